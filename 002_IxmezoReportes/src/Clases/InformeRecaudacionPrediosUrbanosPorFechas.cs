@@ -1,0 +1,58 @@
+using System;
+
+namespace Ixmezo.Reportes.Clases
+{
+    /// <summary>
+    /// Row for urban property tax collection over a date range. Every row carries FechaDesde and
+    /// FechaHasta, so the report can print the range without a separate parameter.
+    /// </summary>
+    public class InformeRecaudacionPrediosUrbanosPorFechas
+    {
+        #region Campos
+        public int Numero { get; set; }
+        public int Periodo { get; set; }
+        public int Zona { get; set; }
+        public int Sector { get; set; }
+        public int Manzana { get; set; }
+        public int Lote { get; set; }
+        public int B { get; set; }
+        public int Nivel { get; set; }
+        public int PH { get; set; }
+
+        /// <summary>
+        /// Both bounds default to DateTime.MinValue if they are never set. A report that prints
+        /// them would then show that value.
+        /// </summary>
+        public DateTime FechaDesde { get; set; }
+        public DateTime FechaHasta { get; set; }
+
+        public DateTime FecPago { get; set; }
+        public decimal ImpMunic { get; set; }
+        public decimal SerTecni { get; set; }
+        public decimal Bomberos { get; set; }
+        public decimal Pavim { get; set; }
+        public decimal AceBordi { get; set; }
+        public decimal ArrSolar { get; set; }
+        public decimal Alcan { get; set; }
+        public decimal MedRural { get; set; }
+        public decimal VivRural { get; set; }
+        public decimal SolVacio { get; set; }
+        public decimal AseoPubli { get; set; }
+        public decimal APagar { get; set; }
+        public decimal Descuento { get; set; }
+        public decimal Mora { get; set; }
+        public decimal Multa { get; set; }
+        public decimal TotPagado { get; set; }
+        #endregion
+
+        #region Constructores
+        /// <summary>
+        /// The parameterless constructor is kept so report binding can create rows.
+        /// </summary>
+        public InformeRecaudacionPrediosUrbanosPorFechas()
+        {
+            
+        }
+        #endregion
+    }
+}

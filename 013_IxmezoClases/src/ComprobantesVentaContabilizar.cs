@@ -1,0 +1,48 @@
+using System;
+
+using System.Windows.Forms;
+
+using Novacode;
+
+namespace Ixmezo.Clases {
+    /// <summary>
+    /// Clase para construir el modelo de datos de la vista apropiada
+    /// </summary>
+    public class ComprobantesVentaContabilizar {
+	
+	#region Propiedades del Modelo de Datos
+        /// <summary>
+        /// Row of a sale to be posted to the accounts; Seleccionado marks the rows the screen
+        /// picks.
+        /// </summary>
+        public int VentaId { get; set; }
+	public int DocumentoId { get; set; }
+        public DateTime Fecha { get; set; }
+	public DateTime FechaEmision { get; set; }
+        public string SerieNumero { get; set; }
+        public string Serie { get; set; }
+        public int Numero { get; set; }
+        public string IdentificacionTercero { get; set; }
+        public string NombreTercero { get; set; }
+        public string NombreEstadoDocumento { get; set; }
+        public string NombreFormaPago { get; set; }
+        public string Referencia { get; set; }
+        public string Exportacion { get; set; }
+        public string Reembolso { get; set; }
+        /// <summary>
+        /// Gravados, NoGravados, Descuento, Subtotal, IVA and Total are stored independently;
+        /// nothing here enforces that they add up.
+        /// </summary>
+        public decimal Gravados { get; set; }
+        public decimal NoGravados { get; set; }
+        public decimal Descuento { get; set; }
+        public decimal Subtotal { get; set; }
+        public decimal IVA { get; set; }
+        public decimal Total { get; set; }
+        public string Concepto { get; set; }
+        public string Notas { get; set; }
+	public bool Seleccionado { get; set; }
+	#endregion
+        
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+
+using System.Windows.Forms;
+
+using Novacode;
+
+using Ixmezo.Entidades;
+
+namespace Ixmezo.Clases {
+    /// <summary>
+    /// Clase para construir el modelo de datos de la vista apropiada
+    /// </summary>
+    public class ConsultaNotasCreditoVenta {
+	
+	#region Propiedades del Modelo de Datos
+	/// <summary>
+	/// Query row for sales credit notes. Tercero and FormaPago start as new empty instances, so the
+	/// derived name getters do not hit null on a fresh row.
+	/// </summary>
+	private Tercero _Tercero = new Tercero();
+	/// <summary>
+	/// Assigning null here makes CodigoTercero, NombreTercero and IdentificacionTercero throw
+	/// NullReferenceException.
+	/// </summary>
+	public Tercero Tercero 
+	{
+	    get { return _Tercero; }
+	    set { _Tercero = value; }
+	}
+	public string CodigoTercero
+	{
+	    get { return _Tercero.Codigo; }
+	}
+	public string NombreTercero
+	{
+	    get { return _Tercero.Nombre; }
+	}
+	public string IdentificacionTercero
+	{
+	    get { return _Tercero.Identificacion; }
+	}
+
+	private FormaPago _FormaPago = new FormaPago();
+	public FormaPago FormaPago 
+	{
+	    get { return _FormaPago; }
+	    set { _FormaPago = value; }
+	}
+	/// <summary>
+	/// Read-only and taken from FormaPago on each read, so it changes whenever FormaPago is
+	/// replaced.
+	/// </summary>
+	public string NombreFormaPago
+	{
+	    get { return _FormaPago.Nombre; }
+	}	
+
+	public int Numero { get; set; }
+	public DateTime FechaEmision { get; set; }
+	public decimal Total { get; set; }        
+	#endregion
+        
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+
+using System.Windows.Forms;
+
+using Novacode;
+
+using Ixmezo.Entidades;
+
+namespace Ixmezo.Clases {
+    /// <summary>
+    /// Clase para construir el modelo de datos de la vista apropiada
+    /// </summary>
+    public class ConsultaPedido {
+	
+	#region Propiedades del Modelo de Datos
+	/// <summary>
+	/// Query row for orders. Tercero and FormaPago start as new instances, so the derived name
+	/// getters work before assignment.
+	/// </summary>
+	private Tercero _Tercero = new Tercero();
+	/// <summary>
+	/// Assigning null here makes the three derived Tercero getters throw.
+	/// </summary>
+	public Tercero Tercero 
+	{
+	    get { return _Tercero; }
+	    set { _Tercero = value; }
+	}
+	public string CodigoTercero
+	{
+	    get { return _Tercero.Codigo; }
+	}
+	public string NombreTercero
+	{
+	    get { return _Tercero.Nombre; }
+	}
+	public string IdentificacionTercero
+	{
+	    get { return _Tercero.Identificacion; }
+	}
+
+	private FormaPago _FormaPago = new FormaPago();
+	public FormaPago FormaPago 
+	{
+	    get { return _FormaPago; }
+	    set { _FormaPago = value; }
+	}
+	/// <summary>
+	/// Read-only and taken from FormaPago on each read.
+	/// </summary>
+	public string NombreFormaPago
+	{
+	    get { return _FormaPago.Nombre; }
+	}	
+
+	public int Numero { get; set; }
+	public DateTime FechaEmision { get; set; }
+	public decimal Total { get; set; }        
+	#endregion
+        
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+using Ixmezo.Entidades;
+
+namespace Ixmezo.Clases
+{
+	/// <summary>
+	/// Indirect cost charged to a production order through a journal voucher. Monto and
+	/// MontoComprobanteDiario are kept separately, as for direct labour.
+	/// </summary>
+	public class DetalleCostoIndirectoOrdenProduccion
+	{
+		public DetalleCostoIndirectoOrdenProduccion()
+		{
+
+		}
+		public int DetalleCostoIndirectoOrdenProduccionId { get; set; }
+		public int OrdenProduccionId { get; set; }
+		public int LibroDiarioId { get; set; }
+		public DateTime Fecha { get; set; }
+		public DateTime FechaEmision { get; set; }
+		public string NumeroComprobanteDiario { get; set; }
+		public string NombreTipoComprobanteDiario { get; set; }
+		public decimal Monto { get; set; }
+		public decimal MontoComprobanteDiario { get; set; }
+		public string ConceptoComprobanteDiario { get; set; }
+		public string ReferenciaComprobanteDiario { get; set; }
+
+	}
+}

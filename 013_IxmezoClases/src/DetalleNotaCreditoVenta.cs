@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+
+using Ixmezo.Entidades;
+
+namespace Ixmezo.Clases
+{
+    /// <summary>
+    /// Saved form of the credit-note line. The money fields are plain decimals, but the package
+    /// fields stay nullable as in the edit type.
+    /// </summary>
+    public class DetalleNotaCreditoVenta
+    {
+        private List<DetalleSeriesProductos> _DetalleSeriesProductos = new List<DetalleSeriesProductos>();
+
+        public List<DetalleSeriesProductos> DetalleSeriesProductos
+        {
+            get { return _DetalleSeriesProductos; }
+            set { _DetalleSeriesProductos = value; }
+        }
+
+        public int DetalleNotaCreditoVentaId { get; set; }
+        public int NotaCreditoVentaId { get; set; }
+        public int ProductoId { get; set; }
+        public string CodigoProducto { get; set; }
+        public string NombreProducto { get; set; }
+        public int UnidadMedidaId { get; set; }
+        public int ImpuestoValorAgregadoId { get; set; }
+        public string NombreUnidadMedida { get; set; }
+        public string NombreImpuestoValorAgregado { get; set; }
+        public string Genero { get; set; }
+        public string GestionarSeries { get; set; }
+        public decimal Cantidad { get; set; }
+        /// <summary>
+        /// Still nullable here, so anything copied from the edit type may hold null and code has to
+        /// handle it.
+        /// </summary>
+        public decimal? UnidadesBulto { get; set; }
+        public decimal? CantidadBultos { get; set; }
+        public decimal? NumeroBultos { get; set; }
+        public decimal? UnidadesAdicionalesBulto { get; set; }
+        public decimal CostoUnitario { get; set; }
+        public decimal TotalCosto { get; set; }
+        public decimal PrecioUnitario { get; set; }
+        public decimal PrecioNeto { get; set; }
+        public decimal PorcentajeDescuento { get; set; }
+        public decimal PorcentajeIVA { get; set; }
+        public decimal Subtotal { get; set; }
+        public decimal SubtotalDescuento { get; set; }
+        public decimal SubtotalNeto { get; set; }
+        public decimal SubtotalIVA { get; set; }
+        public decimal IVAUnitario { get; set; }
+        public decimal DescuentoUnitario { get; set; }
+        public decimal Total { get; set; }
+        /// <summary>
+        /// Kept next to CostoUnitario. Which of the two applies is recorded in CostoSeleccionado.
+        /// </summary>
+        public decimal CostoUltimaCompra { get; set; }
+        public bool Seleccionado { get; set; }
+        public bool InputDescuento { get; set; }
+        public string CostoSeleccionado { get; set; }
+        public string TipoDescuento { get; set; }
+    } 
+}

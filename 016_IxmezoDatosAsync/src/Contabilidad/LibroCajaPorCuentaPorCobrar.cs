@@ -1,0 +1,96 @@
+using MySql.Data.MySqlClient;
+using Ixmezo.Datos.Async;
+using Ixmezo.Entidades;
+using Pandora.Solution.Base;
+using System;
+using System.Collections.Generic;
+
+namespace Ixmezo.Datos.Async.Contabilidad
+{
+	/// <summary>
+	/// Data access for the links between cash book entries and receivables. This class has no
+	/// deletion by receivable.
+	/// </summary>
+	public class LibroCajaPorCuentaPorCobrar
+	{
+		private LibroCajaPorCuentaPorCobrar()
+		{
+		}
+
+		public static LibroCajaPorCuentaPorCobrar Get()
+		{
+			return Singleton<LibroCajaPorCuentaPorCobrar>.Instancia;
+		}
+
+		/// <summary>
+		/// Returns the value from Servicios.Insert. Errors are wrapped in BaseDatosException with
+		/// only the original message kept.
+		/// </summary>
+		public int Agregar(LibroCaja_CuentaPorCobrar libroCaja_CuentaPorCobrar)
+		{
+			int num;
+			try
+			{
+				Servicios<LibroCaja_CuentaPorCobrar> servicio = new Servicios<LibroCaja_CuentaPorCobrar>();
+				MySqlParameter[] mySqlParameter = new MySqlParameter[2];
+				mySqlParameter[0] = new MySqlParameter("_LibroCajaId", libroCaja_CuentaPorCobrar.LibroCajaId);
+				mySqlParameter[1] = new MySqlParameter("_CuentaPorCobrarId", libroCaja_CuentaPorCobrar.CuentaPorCobrarId);
+				num = servicio.Insert("spLibroCajaPorCuentaPorCobrarAgregar", libroCaja_CuentaPorCobrar, mySqlParameter);
+			}
+			catch (Exception exception)
+			{
+				throw new BaseDatosException(exception.Message);
+			}
+			return num;
+		}
+
+		/// <summary>
+		/// Receivables attached to one cash book entry.
+		/// </summary>
+		public List<CuentaPorCobrar> ConsultarPorLibroCaja(int _LibroCajaId)
+		{
+			List<CuentaPorCobrar> cuentaPorCobrars;
+			try
+			{
+				cuentaPorCobrars = (new Servicios<CuentaPorCobrar>()).Select("spLibroCajaPorCuentaPorCobrarConsultarPorLibroCaja", new MySqlParameter[] { new MySqlParameter("_LibroCajaId", _LibroCajaId) });
+			}
+			catch (Exception exception)
+			{
+				throw new BaseDatosException(exception.Message);
+			}
+			return cuentaPorCobrars;
+		}
+
+		/// <summary>
+		/// Cash book entries attached to one receivable.
+		/// </summary>
+		public List<LibroCaja> ConsultarPorCuentasPorCobrar(int _CuentaPorCobrarId)
+		{
+			List<LibroCaja> libroCajas;
+			try
+			{
+				libroCajas = (new Servicios<LibroCaja>()).Select("spLibroCajaPorCuentaPorCobrarConsultarPorCuentasPorCobrar", new MySqlParameter[] { new MySqlParameter("_CuentaPorCobrarId", _CuentaPorCobrarId) });
+			}
+			catch (Exception exception)
+			{
+				throw new BaseDatosException(exception.Message);
+			}
+			return libroCajas;
+		}
+
+		/// <summary>
+		/// Removes all receivable links of the cash book entry.
+		/// </summary>
+		public void EliminarPorLibroCaja(int _LibroCajaId)
+		{
+			try
+			{
+				(new Servicios<CuentaPorPagar>()).Execute("spLibroCajaPorCuentaPorCobrarEliminarPorLibroCaja", new MySqlParameter[] { new MySqlParameter("_LibroCajaId", _LibroCajaId) });
+			}
+			catch (Exception exception)
+			{
+				throw new BaseDatosException(exception.Message);
+			}
+		}
+	}
+}

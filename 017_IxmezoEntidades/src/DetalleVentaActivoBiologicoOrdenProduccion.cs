@@ -1,0 +1,26 @@
+using System;
+using System.Data.SqlClient;
+
+using DAL;
+using Ixmezo.Entidades.Utilidades;
+using Pandora.DAL.Utilidades;
+using Pandora.Utilidades.Reporting;
+
+namespace Ixmezo.Entidades
+{
+    /// <summary>
+    /// Cost booked from a production order onto a sale line, holding quantity, unit cost and total
+    /// as separately stored values.
+    /// </summary>
+    public class DetalleVentaActivoBiologicoOrdenProduccion
+    {
+        public int DetalleVentaActivoBiologicoOrdenProduccionId { get; set; }
+        public int OrdenProduccionId { get; set; }
+        public int DetalleVentaId { get; set; }
+        public DateTime Fecha { get; set; }
+        public DateTime FechaEmision { get; set; }
+        public decimal Cantidad { get; set; }
+        public decimal CostoUnitario { get; set; }
+        public decimal Total { get; set; }
+    }
+}

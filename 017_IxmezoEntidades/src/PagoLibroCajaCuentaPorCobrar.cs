@@ -1,0 +1,19 @@
+namespace Ixmezo.Entidades
+{
+    /// <summary>
+    /// Links a cash book entry to a receivable together with the amount of that payment.
+    /// </summary>
+    public class PagoLibroCajaCuentaPorCobrar
+    {
+        public int PagoLibroCajaCuentaPorCobrarId { get; set; }
+        public int CuentaPorCobrarId { get; set; }
+        public int LibroCajaId { get; set; }
+        public decimal Monto { get; set; }
+        /// <summary>
+        /// Despite its name, this navigation property is typed CuentaPorPagar and keyed by
+        /// CuentaPorCobrarId.
+        /// </summary>
+        public virtual CuentaPorPagar CuentaPorCobrar { get; set; }
+        public virtual LibroCaja LibroCaja { get; set; }
+    }
+}

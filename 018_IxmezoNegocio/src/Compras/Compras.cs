@@ -1,0 +1,389 @@
+using System;
+using System.Xml;
+using System.Collections.Generic;
+using Ixmezo.Entidades;
+using Ixmezo.Clases;
+using Ixmezo.Datos;
+using Ixmezo.Entorno;
+using Ixmezo.Configuracion;
+using Ixmezo.Negocio;
+
+namespace Ixmezo.Negocio.Compras
+{
+    public partial class Compras
+    {
+        /// <summary>
+        /// The writer is a static field shared by every instance, so two exports running at the
+        /// same time would write into each other's document. On an exception it is never closed,
+        /// and the file handle stays open until it is collected.
+        /// </summary>
+        private static XmlWriter _XmlWriter = null;
+
+        public void ExportarComprasInventario(int puntoEmisionId, DateTime fechaEmision, string path)
+        {
+            try
+            {
+                List<PuntoEmision> puntosEmision = Datos.Sistema.PuntosEmision.Get().Consultar(puntoEmisionId);
+                List<ComprobantesCompra> comprobantes = new List<ComprobantesCompra>();
+
+                // The three queries use the same document ids that are later mapped to FACTURA,
+                // LIQUIDACIÓN and NOTA/VENTA. Only rows whose destination equals INVENTARIO,
+                // compared case-insensitively, are kept. Output follows this order: invoices
+                // first, then settlements, then sales notes.
+                List<ComprobantesCompra> tmp = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 1, fechaEmision, fechaEmision, "%");
+                foreach (ComprobantesCompra comprobante in tmp)
+                {
+                    if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
+                        comprobantes.Add(comprobante);
+                }
+
+                tmp = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 9, fechaEmision, fechaEmision, "%");
+                foreach (ComprobantesCompra comprobante in tmp)
+                {
+                    if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
+                        comprobantes.Add(comprobante);
+                }
+
+                tmp = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 59, fechaEmision, fechaEmision, "%");
+                foreach (ComprobantesCompra comprobante in tmp)
+                {
+                    if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
+                        comprobantes.Add(comprobante);
+                }
+
+                // When no inventory document matches, no file is created and the method returns
+                // without error.
+                if (comprobantes.Count > 0)
+                {
+                    // The file name is built from the commercial name, the establishment and point
+                    // numbers padded to three digits each, the issue date as DDMMYYYY, and the
+                    // current time. Hours, minutes and seconds are padded to two digits, but
+                    // milliseconds are not; for example, 09:05:07.042 gives "09050742". Two
+                    // exports with the same parameters therefore normally get different names.
+                    string xmlPath = System.IO.Path.Combine(path, "Compras_Inventario_" + Variables.Establecimiento.NombreComercial + "_" + Variables.Establecimiento.Numero.ToString().PadLeft(3, '0') + puntosEmision[0].Numero.ToString().PadLeft(3, '0') + "_" + fechaEmision.Day.ToString().PadLeft(2, '0') + fechaEmision.Month.ToString().PadLeft(2, '0') + fechaEmision.Year.ToString().PadLeft(4, '0') + "_" + DateTime.Now.Hour.ToString().PadLeft(2, '0') + DateTime.Now.Minute.ToString().PadLeft(2, '0') + DateTime.Now.Second.ToString().PadLeft(2, '0') + DateTime.Now.Millisecond.ToString() + ".xml");
+
+                    // Deleting any existing file first means a name collision overwrites the old
+                    // export instead of appending to it.
+                    if (System.IO.File.Exists(xmlPath))
+                    {
+                        System.IO.File.Delete(xmlPath);
+                    }
+
+                    XmlWriterSettings settings = new XmlWriterSettings();
+                    settings.NewLineChars = "\n";
+                    settings.Indent = true;
+                    // UTF-8 is written without a byte-order mark, and lines end with "\n" only. A
+                    // consumer that expects a BOM or CRLF line endings would see a different file.
+                    settings.Encoding = new System.Text.UTF8Encoding(false);
+
+                    _XmlWriter = XmlWriter.Create(xmlPath, settings);
+
+                    // Passing true writes standalone="yes" in the XML declaration.
+                    _XmlWriter.WriteStartDocument(true);
+
+                    _XmlWriter.WriteStartElement("compras");
+
+                    _XmlWriter.WriteAttributeString("tipo", "inventario");
+
+                    _XmlWriter.WriteAttributeString("id", "comprobante");
+                    // These attributes identify the format to the importer. Changing them or the
+                    // element names changes what a reader of this file accepts.
+                    _XmlWriter.WriteAttributeString("version", "1.1.0");
+
+                    foreach (ComprobantesCompra comprobante in comprobantes)
+                    {
+                        List<Compra> datosCompra = Datos.Compras.Compras.Get().Consultar(comprobante.CompraId);
+
+                        // Purchases whose document state is 3 produce no element at all. Each
+                        // lookup indexes [0], so a purchase, supplier or supplier-provider row
+                        // missing from the data makes the indexing throw, and the whole export
+                        // fails through the catch block.
+                        if (datosCompra[0].EstadoDocumentoId != 3)
+                        {
+                            string documento = null;
+
+                            if (datosCompra[0].DocumentoId == 1)
+                                documento = "FACTURA";
+                            if (datosCompra[0].DocumentoId == 9)
+                                documento = "LIQUIDACIÓN";
+                            if (datosCompra[0].DocumentoId == 59)
+                                documento = "NOTA/VENTA";
+
+                            _XmlWriter.WriteStartElement("compra");
+
+                            WriteDetalleXml("ruc", Variables.Empresa.Identificacion);
+                            WriteDetalleXml("compraId", comprobante.CompraId.ToString());
+                            WriteDetalleXml("puntoEmisionId", datosCompra[0].PuntoEmisionId.ToString());
+                            WriteDetalleXml("documentoId", datosCompra[0].DocumentoId.ToString());
+                            WriteDetalleXml("documento", documento);
+                            // ToShortDateString and the plain decimal ToString calls use the
+                            // current culture, so date order and the decimal separator depend on
+                            // the machine's regional settings.
+                            WriteDetalleXml("fechaEmision", comprobante.FechaEmision.ToShortDateString());
+                            // The series uses the global establishment number together with the
+                            // number of the requested point, not the purchase's own PuntoEmisionId
+                            // written just above.
+                            WriteDetalleXml("serie", Variables.Establecimiento.Numero.PadLeft(3, '0') + puntosEmision[0].Numero.ToString().PadLeft(3, '0'));
+                            WriteDetalleXml("numero", comprobante.Numero.ToString());
+                            WriteDetalleXml("total", comprobante.Total.ToString());
+                            // Only settlements can be flagged as electronic, and only when the
+                            // point has electronic vouchers enabled and settlement electronics set
+                            // to S, each compared case-insensitively. Every other document is
+                            // written as N.
+                            if (datosCompra[0].DocumentoId == 9)
+                            {
+                                if (puntosEmision[0].ComprobantesElectronicos.ToUpper().Equals("S"))
+                                {
+                                    if (puntosEmision[0].LiquidacionElectronica.ToUpper().Equals("S"))
+                                        WriteDetalleXml("electronica", "S");
+                                    else
+                                        WriteDetalleXml("electronica", "N");
+                                }
+                                else
+                                {
+                                    WriteDetalleXml("electronica", "N");
+                                }
+                            }
+                            else
+                            {
+                                WriteDetalleXml("electronica", "N");
+                            }
+
+                            WriteDetalleXml("serieReferencia", comprobante.SerieReferencia);
+                            WriteDetalleXml("autorizacionReferencia", comprobante.AutorizacionReferencia);
+                            WriteDetalleXml("numeroReferencia", comprobante.NumeroReferencia);
+                            WriteDetalleXml("fechaCaducidadReferencia", datosCompra[0].FechaCaducidadReferencia.ToShortDateString());
+                            // The due date is written as the issue date.
+                            WriteDetalleXml("fechaVencimiento", comprobante.FechaEmision.ToShortDateString());
+                            WriteDetalleXml("concepto", comprobante.Concepto);
+
+                            List<Tercero> datosTercero = Datos.Sistema.Terceros.Get().Consultar(datosCompra[0].TerceroId);
+                            WriteDetalleXml("identificacion", datosTercero[0].Identificacion);
+                            WriteDetalleXml("tipoIdentificacionId", datosTercero[0].TipoIdentificacionId.ToString());
+                            WriteDetalleXml("tipoPersonaId", datosTercero[0].TipoPersonaId.ToString());
+                            WriteDetalleXml("claseContribuyente", datosTercero[0].ClaseContribuyente);
+                            WriteDetalleXml("nombre", datosTercero[0].Nombre);
+                            WriteDetalleXml("contacto", datosTercero[0].Contacto);
+                            WriteDetalleXml("ciudad", datosTercero[0].Ciudad);
+                            WriteDetalleXml("direccion", datosTercero[0].Direccion);
+                            WriteDetalleXml("telefonos", datosTercero[0].Telefonos);
+                            WriteDetalleXml("email", datosTercero[0].Email);
+                            List<TerceroProveedor> datosTerceroProveedor = Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(datosTercero[0].TerceroId);
+                            // Only the first provider record of the supplier is exported.
+                            WriteDetalleXml("SustentoTributarioId", datosTerceroProveedor[0].SustentoTributarioId.ToString());
+                            WriteDetalleXml("TipoProveedorId", datosTerceroProveedor[0].TipoProveedorId.ToString());
+                            WriteDetalleXml("CuentaContableId", datosTerceroProveedor[0].CuentaContableId.ToString());
+                            WriteDetalleXml("AutorizacionComprobanteCompra", datosTerceroProveedor[0].AutorizacionComprobanteCompra);
+                            WriteDetalleXml("SerieComprobanteCompra", datosTerceroProveedor[0].SerieComprobanteCompra);
+                            WriteDetalleXml("SujetaRetencion", datosCompra[0].SujetaRetencion);
+
+                            List<ConceptoRetencionImpuestoRenta_Compra> concepto = Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().ConsultarPorCompra(datosCompra[0].CompraId);
+                            // The withholding concept element is written only when one exists, and
+                            // only the first one is written, so readers must treat it as optional.
+                            if (concepto.Count > 0)
+                                WriteDetalleXml("ConceptoRetencionImpuestoRentaId", concepto[0].ConceptoRetencionImpuestoRentaId.ToString());
+
+                            // COMPRAS - DETALLES DE COMPRA
+                            List<DetalleCompra> detallesCompra = Datos.Compras.DetalleCompra.Get().Consultar(comprobante.CompraId);
+                            // The detallesCompra element is always written, even when empty. The
+                            // withholding and voucher detail wrappers further down are omitted
+                            // when they have no rows.
+                            _XmlWriter.WriteStartElement("detallesCompra");
+                            foreach (DetalleCompra detalleCompra in detallesCompra)
+                            {
+                                _XmlWriter.WriteStartElement("detalleCompra");
+                                WriteDetalleXml("detalleCompraId", detalleCompra.DetalleCompraId.ToString());
+                                WriteDetalleXml("compraId", detalleCompra.CompraId.ToString());
+                                WriteDetalleXml("codigo", detalleCompra.CodigoProducto);
+                                WriteDetalleXml("cantidad", detalleCompra.Cantidad.ToString());
+                                WriteDetalleXml("precioUnitario", detalleCompra.PrecioUnitario.ToString());
+                                WriteDetalleXml("costoUnitario", detalleCompra.CostoUnitario.ToString());
+                                WriteDetalleXml("porcentajeDescuento", detalleCompra.PorcentajeDescuento.ToString());
+                                WriteDetalleXml("total", detalleCompra.Total.ToString());
+
+                                List<DetallePesoCompra> detallesPesoCompra = Datos.Compras.DetallePesoCompra.Get().Consultar(detalleCompra.DetalleCompraId);
+                                // Every line item gets a detallesPesoCompra element, which is
+                                // empty when the item has no weighing rows.
+                                _XmlWriter.WriteStartElement("detallesPesoCompra");
+                                foreach (DetallePesoCompra detallePesoCompra in detallesPesoCompra)
+                                {
+                                    _XmlWriter.WriteStartElement("detallePesoCompra");
+                                    // The parent detail id is repeated inside each weighing row so
+                                    // that a row can be matched to its line without relying on
+                                    // nesting.
+                                    WriteDetalleXml("detalleCompraId", detalleCompra.DetalleCompraId.ToString());
+                                    WriteDetalleXml("referencia", detallePesoCompra.Referencia);
+                                    WriteDetalleXml("cantidad", detallePesoCompra.Cantidad.ToString());
+                                    WriteDetalleXml("cantidadNeta", detallePesoCompra.CantidadNeta.ToString());
+                                    WriteDetalleXml("tara", detallePesoCompra.Tara.ToString());
+                                    WriteDetalleXml("porcentajeImpurezas", detallePesoCompra.PorcentajeImpurezas.ToString());
+                                    WriteDetalleXml("porcentajeHumedad", detallePesoCompra.PorcentajeHumedad.ToString());
+                                    WriteDetalleXml("porcentajeFermentacion", detallePesoCompra.PorcentajeFermentacion.ToString());
+                                    WriteDetalleXml("porcentajeVarios", detallePesoCompra.PorcentajeVarios.ToString());
+                                    WriteDetalleXml("recargo", detallePesoCompra.Recargo.ToString());
+                                    _XmlWriter.WriteEndElement();
+                                }
+                                // This closes detallesPesoCompra, and the next end closes
+                                // detalleCompra. The start and end calls must stay paired in this
+                                // order, or the nesting shifts.
+                                _XmlWriter.WriteEndElement();
+
+                                _XmlWriter.WriteEndElement();
+                            }
+                            _XmlWriter.WriteEndElement();
+
+                            // COMPRAS - COMPROBANTES DE RETENCION
+                            List<RetencionImpuesto> retenciones = Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(comprobante.CompraId);
+                            List<LibroCaja> comprobantesEgreso = new List<LibroCaja>();
+                            // When no withholding is linked directly to the purchase, the first
+                            // payable account for the purchase is used to look one up through its
+                            // withholding payments. The same payable account also supplies the
+                            // cash-book voucher. A voucher is therefore only looked for on this
+                            // path, and a purchase with a direct withholding never exports a
+                            // voucher.
+                            if (retenciones.Count < 1)
+                            {
+                                List<CuentaPorPagar> cuentasPorPagar = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(comprobante.CompraId);
+                                if (cuentasPorPagar.Count > 0)
+                                {
+                                    List<DetallePagosRetencionImpuestoCuentaPorPagar> pagosRetencion = Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
+                                    // Only the first withholding payment of the first payable
+                                    // account is followed. If there are several, the rest are
+                                    // ignored.
+                                    if (pagosRetencion.Count > 0)
+                                        retenciones = Datos.Compras.RetencionesImpuesto.Get().Consultar(pagosRetencion[0].RetencionImpuestoId);
+
+                                    List<DetallePagosLibroCajaCuentaPorPagar> pagosLibroCaja = Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
+                                    // Only the first cash-book payment is followed. If it does not
+                                    // cover the full amount, no voucher is written, even when
+                                    // other payments together would cover it.
+                                    if (pagosLibroCaja.Count > 0)
+                                        comprobantesEgreso = Datos.Contabilidad.LibroCaja.Get().Consultar(pagosLibroCaja[0].LibroCajaId);
+                                }
+                            }
+
+                            // Only the first withholding found is exported, together with all of
+                            // its detail rows.
+                            if (retenciones.Count > 0)
+                            {
+                                _XmlWriter.WriteStartElement("retencionImpuesto");
+                                WriteDetalleXml("retencionImpuestoId", retenciones[0].RetencionImpuestoId.ToString());
+                                WriteDetalleXml("puntoEmisionId", retenciones[0].PuntoEmisionId.ToString());
+                                WriteDetalleXml("compraId", comprobante.CompraId.ToString());
+                                WriteDetalleXml("fechaEmision", retenciones[0].FechaEmision.ToShortDateString());
+                                WriteDetalleXml("autorizacion", retenciones[0].Autorizacion);
+                                WriteDetalleXml("serie", retenciones[0].Serie);
+                                WriteDetalleXml("numero", retenciones[0].Numero.ToString());
+
+                                List<DetalleRetencionImpuesto> detallesRetencion = Datos.Compras.DetalleRetencionImpuesto.Get().Consultar(retenciones[0].RetencionImpuestoId);
+                                if (detallesRetencion.Count > 0)
+                                {
+                                    _XmlWriter.WriteStartElement("detallesRetencionImpuesto");
+                                    foreach (DetalleRetencionImpuesto detalleRetencion in detallesRetencion)
+                                    {
+                                        _XmlWriter.WriteStartElement("detalleRetencionImpuesto");
+                                        WriteDetalleXml("retencionImpuestoId", retenciones[0].RetencionImpuestoId.ToString());
+                                        WriteDetalleXml("codigo", detalleRetencion.Codigo);
+                                        WriteDetalleXml("nombre", detalleRetencion.Nombre);
+                                        WriteDetalleXml("tipoImpuesto", detalleRetencion.TipoImpuesto);
+                                        WriteDetalleXml("monto", detalleRetencion.Monto.ToString());
+                                        WriteDetalleXml("porcentaje", detalleRetencion.Porcentaje.ToString());
+                                        WriteDetalleXml("valor", detalleRetencion.Valor.ToString());
+                                        _XmlWriter.WriteEndElement();
+                                    }
+                                    _XmlWriter.WriteEndElement();
+                                }
+                                _XmlWriter.WriteEndElement();
+                            }
+
+                            // A voucher can exist here only when no direct withholding was found,
+                            // but the check below still covers both cases.
+                            if (comprobantesEgreso.Count > 0)
+                            {
+                                bool esPagoTotal = false;
+                                if (retenciones.Count > 0)
+                                {
+                                    // The voucher counts as full payment only when its amount
+                                    // equals the purchase total minus the first withholding's
+                                    // total, compared exactly with no tolerance; for example, a
+                                    // total of 112.00 with a 2.00 withholding needs a voucher of
+                                    // exactly 110.00.
+                                    if (comprobantesEgreso[0].Monto == comprobante.Total - retenciones[0].Total)
+                                    {
+                                        esPagoTotal = true;
+                                    }
+                                }
+                                if (retenciones.Count < 1)
+                                {
+                                    // Without a withholding, the voucher must match the purchase
+                                    // total exactly. A partial payment leaves esPagoTotal false,
+                                    // and the voucher is left out of the output.
+                                    if (comprobantesEgreso[0].Monto == comprobante.Total)
+                                    {
+                                        esPagoTotal = true;
+                                    }
+                                }
+
+                                if (esPagoTotal)
+                                {
+                                    _XmlWriter.WriteStartElement("comprobanteEgreso");
+                                    WriteDetalleXml("comprobanteEgresoId", comprobantesEgreso[0].LibroCajaId.ToString());
+                                    WriteDetalleXml("puntoEmisionId", comprobantesEgreso[0].PuntoEmisionId.ToString());
+                                    WriteDetalleXml("compraId", comprobante.CompraId.ToString());
+                                    WriteDetalleXml("fechaEmision", comprobantesEgreso[0].FechaEmision.ToShortDateString());
+                                    WriteDetalleXml("serie", comprobantesEgreso[0].Serie);
+                                    WriteDetalleXml("numero", comprobantesEgreso[0].Numero.ToString());
+                                    // Concepto and Referencia are converted with ToString, so a
+                                    // null value in either one throws here and aborts the export.
+                                    WriteDetalleXml("concepto", comprobantesEgreso[0].Concepto.ToString());
+                                    WriteDetalleXml("referencia", comprobantesEgreso[0].Referencia.ToString());
+
+                                    List<DetalleLibroCaja> detallesComprobanteEgreso = Datos.Contabilidad.DetalleLibroCaja.Get().Consultar(comprobantesEgreso[0].LibroCajaId);
+                                    if (detallesComprobanteEgreso.Count > 0)
+                                    {
+                                        _XmlWriter.WriteStartElement("detallesComprobanteEgreso");
+                                        foreach (DetalleLibroCaja detalleComprobanteEgreso in detallesComprobanteEgreso)
+                                        {
+                                            _XmlWriter.WriteStartElement("detalleComprobanteEgreso");
+                                            WriteDetalleXml("comprobanteEgresoId", comprobantesEgreso[0].LibroCajaId.ToString());
+                                            WriteDetalleXml("metodoPagoId", detalleComprobanteEgreso.MetodoPagoId.ToString());
+                                            WriteDetalleXml("codigoCuentaContable", detalleComprobanteEgreso.CodigoCuentaContable);
+                                            WriteDetalleXml("numeroCuentaCorriente", detalleComprobanteEgreso.NumeroCuentaCorriente);
+                                            WriteDetalleXml("fechaEmision", detalleComprobanteEgreso.FechaEmision.ToShortDateString());
+                                            WriteDetalleXml("numeroDocumento", detalleComprobanteEgreso.NumeroDocumento.ToString());
+                                            WriteDetalleXml("concepto", detalleComprobanteEgreso.Concepto.ToString());
+                                            WriteDetalleXml("tipo", detalleComprobanteEgreso.Tipo);
+                                            WriteDetalleXml("monto", detalleComprobanteEgreso.Monto.ToString());
+                                            _XmlWriter.WriteEndElement();
+                                        }
+                                        _XmlWriter.WriteEndElement();
+                                    }
+
+                                    _XmlWriter.WriteEndElement();
+                                }
+                            }
+
+                            // This closes the compra element opened for this purchase. It must
+                            // remain inside the state check so that skipped purchases leave no
+                            // unbalanced end.
+                            _XmlWriter.WriteEndElement();
+                        }
+                    }
+
+                    _XmlWriter.WriteEndElement(); // Final Elemento "compras"
+
+                    // Close also flushes, and it finalises the document. Without Close, the file
+                    // stays locked and may be incomplete.
+                    _XmlWriter.Flush();
+                    _XmlWriter.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                // Every failure, including file and lookup errors, is wrapped in NegocioException,
+                // and a file that was partly written may be left on disk.
+                throw new NegocioException(ex);
+            }
+        }
+    }
+}

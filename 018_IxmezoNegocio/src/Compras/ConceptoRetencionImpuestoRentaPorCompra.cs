@@ -1,0 +1,48 @@
+using Ixmezo.Datos.Compras;
+using System;
+using System.Collections.Generic;
+using Ixmezo.Datos;
+
+
+namespace Ixmezo.Negocio.Compras
+{
+    /// <summary>
+    /// Business-layer access to the income-tax withholding concepts of a purchase.
+    /// </summary>
+    public class ConceptoRetencionImpuestoRentaPorCompra
+    {
+        private ConceptoRetencionImpuestoRentaPorCompra() { }
+
+        public static ConceptoRetencionImpuestoRentaPorCompra Get() { return Singleton<ConceptoRetencionImpuestoRentaPorCompra>.Instancia; }
+
+        public List<Entidades.ConceptoRetencionImpuestoRenta_Compra> ConsultarPorCompra(int compraId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().ConsultarPorCompra(compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Updates the withheld amount of one concept on one purchase. The update runs inside its
+        /// own transaction and is confirmed only if the write succeeds.
+        /// </summary>
+        public void Modificar(int _CompraId, int _ConceptoRetencionImpuestoRentaId, decimal _Monto)
+        {
+            try
+            {
+                bool fl = BaseDatos.Get().IniciarTransaccion();
+                Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().Modificar(_CompraId, _ConceptoRetencionImpuestoRentaId, _Monto);
+                BaseDatos.Get().ConfirmarTransaccion(fl);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    }
+}

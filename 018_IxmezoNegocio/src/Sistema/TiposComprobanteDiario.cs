@@ -1,0 +1,248 @@
+using Ixmezo.Datos;
+using Ixmezo.Entidades;
+using Ixmezo.Entorno;
+using System;
+using System.Collections.Generic;
+using TiposComprobanteDiarioModel = Ixmezo.Entidades.TipoComprobanteDiario;
+
+namespace Ixmezo.Negocio.Sistema
+{
+    /// <summary>
+    /// Rules for journal-voucher types; besides the type itself, Agregar and Modificar keep a
+    /// numbering row for each emission point of the current establishment in the current fiscal
+    /// year.
+    /// </summary>
+    public class TiposComprobanteDiario
+    {
+        private TiposComprobanteDiario()
+        {
+        }
+
+        public static TiposComprobanteDiario Get()
+        {
+            return Singleton<TiposComprobanteDiario>.Instancia;
+        }
+
+        public string CodigoSugerido()
+        {
+            try
+            {
+                Int32 codigo = Datos.Sistema.TiposComprobanteDiario.Get().CodigoSugerido();
+                // Zero-padded to at least two digits, e.g. 4 becomes "04".
+                return codigo.ToString().PadLeft(2, '0');
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposComprobanteDiarioModel> ConsultarOrdenCodigo()
+        {
+            try
+            {
+                return Datos.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenCodigo();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposComprobanteDiarioModel> ConsultarOrdenNombre()
+        {
+            try
+            {
+                return Datos.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenNombre();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposComprobanteDiarioModel> Consultar(string codigo)
+        {
+            try
+            {
+                return Datos.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposComprobanteDiarioModel> ConsultarPorTipo(string tipo)
+        {
+            try
+            {
+                return Datos.Sistema.TiposComprobanteDiario.Get().ConsultarPorTipo(tipo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposComprobanteDiarioModel> Consultar(Int32 TiposComprobanteDiario)
+        {
+            try
+            {
+                return Datos.Sistema.TiposComprobanteDiario.Get().Consultar(TiposComprobanteDiario);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Inserts the type and then creates its numbering, all in one transaction, so a failure
+        /// stops before the commit.
+        /// </summary>
+        public Int32 Agregar(string codigo, string nombre, string tipo, Int32 numero, string notas)
+        {
+            try
+            {
+                bool principio = Datos.BaseDatos.Get().IniciarTransaccion(
+                    Constantes.TRANSACCIONES.TIPOS_COMPROBANTE_DIARIO_AGREGAR,
+                    Constantes.PERMISOS.TIPOS_COMPROBANTE_DIARIO);
+
+                TiposComprobanteDiarioModel model = new TiposComprobanteDiarioModel();
+
+                List<TiposComprobanteDiarioModel> temp = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
+
+                if (temp.Count > 0)
+                {
+                    throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
+                }
+
+                model.Codigo = codigo;
+                model.Nombre = nombre;
+                model.Tipo = tipo;
+                model.Numero = numero;
+                model.Notas = notas;
+
+                // al final para que no cuente cuando hay error en alguna de las inserciones 
+                Int32 id = Datos.Sistema.TiposComprobanteDiario.Get().Agregar(model);
+
+                // Any numbering already stored for this id in the current fiscal year is cleared
+                // first, so the loop below starts from a clean set.
+                Datos.Sistema.NumeracionTiposComprobanteDiario.Get().EliminarPorTipoComprobanteDiario(Variables.EjercicioContable.Ejercicio, id);
+
+                // Only the emission points of the current establishment are numbered; an
+                // establishment with none leaves the type with no numbering rows.
+                List<PuntoEmision> tipoPuntoEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                // añadir tipo comproabnte diario a la tabla de numeracion
+                foreach (PuntoEmision p in tipoPuntoEmision)
+                {
+                    NumeracionTipoComprobanteDiario modeTemp = new NumeracionTipoComprobanteDiario();
+                    modeTemp.TipoComprobanteDiarioId = id;
+                    modeTemp.PuntoEmisionId = p.PuntoEmisionId;
+                    // Numbering starts at 0 for each point.
+                    modeTemp.Numero = 0;
+                    // The series joins the establishment number and the point number as text with
+                    // no padding, e.g. 1 and 2 give "12".
+                    modeTemp.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
+
+                    Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
+                }
+
+                Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
+
+                return id;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Besides the update, this adds numbering rows for emission points that do not have one
+        /// yet, such as points created after the type.
+        /// </summary>
+        public void Modificar(int TipoComprobanteDiarioId, string codigo, string nombre, string tipo, Int32 numero, string notas)
+        {
+            try
+            {
+                bool principio = Datos.BaseDatos.Get().IniciarTransaccion(
+                    Constantes.TRANSACCIONES.TIPOS_COMPROBANTE_DIARIO_MODIFICAR,
+                    Constantes.PERMISOS.TIPOS_COMPROBANTE_DIARIO);
+
+                List<TiposComprobanteDiarioModel> temp1 = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
+                // Indexing with [0] throws if the id does not exist, and the failure comes back as
+                // a NegocioException.
+                TiposComprobanteDiarioModel temp2 = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(TipoComprobanteDiarioId)[0];
+
+                if (temp1.Count > 1)
+                {
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                }
+
+                if (temp1.Count == 1)
+                {
+                    // The code is taken by a different record, so the change is refused.
+                    if (!(temp1[0].TipoComprobanteDiarioId == temp2.TipoComprobanteDiarioId))
+                    {
+                        throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
+                    }
+                }
+                temp2.Codigo = codigo;
+                temp2.Nombre = nombre;
+                temp2.Tipo = tipo;
+                temp2.Numero = numero;
+                temp2.Notas = notas;
+
+                Datos.Sistema.TiposComprobanteDiario.Get().Modificar(temp2);
+
+                List<PuntoEmision> tipoPuntoEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                // añadir tipo comproabnte diario a la tabla de numeracion
+                foreach (PuntoEmision p in tipoPuntoEmision)
+                {
+                    // Only missing rows are created; existing counters keep their current number.
+                    List<NumeracionTipoComprobanteDiario> temp = Datos.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(Variables.EjercicioContable.Ejercicio, temp2.TipoComprobanteDiarioId, p.PuntoEmisionId);
+                    
+                    if (temp.Count <= 0)
+                    {
+                        NumeracionTipoComprobanteDiario modeTemp = new NumeracionTipoComprobanteDiario();
+                        modeTemp.TipoComprobanteDiarioId = temp2.TipoComprobanteDiarioId;
+                        modeTemp.PuntoEmisionId = p.PuntoEmisionId;
+                        modeTemp.Numero = 0;
+                        modeTemp.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
+
+                        Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
+                    }
+                }
+
+                Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Deletes only the type row; no numbering rows are touched here.
+        /// </summary>
+        public void Eliminar(Int32 TiposComprobanteDiario)
+        {
+            try
+            {
+                bool principio = Datos.BaseDatos.Get().IniciarTransaccion(
+                    Constantes.TRANSACCIONES.TIPOS_COMPROBANTE_DIARIO_ELIMINAR,
+                    Constantes.PERMISOS.TIPOS_COMPROBANTE_DIARIO);
+
+                Datos.Sistema.TiposComprobanteDiario.Get().Eliminar(TiposComprobanteDiario);
+
+                Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    }
+}

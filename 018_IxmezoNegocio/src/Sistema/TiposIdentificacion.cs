@@ -1,0 +1,196 @@
+using Ixmezo.Datos;
+using Ixmezo.Entorno;
+using System;
+using System.Collections.Generic;
+using TiposIdentificacionModel = Ixmezo.Entidades.TipoIdentificacion;
+
+namespace Ixmezo.Negocio.Sistema
+{
+    /// <summary>
+    /// Rules for identification types; besides code and name, each one stores purchase and sale ATS
+    /// codes.
+    /// </summary>
+    public class TiposIdentificacion
+    {
+        private TiposIdentificacion()
+        {
+        }
+
+        public static TiposIdentificacion Get()
+        {
+            return Singleton<TiposIdentificacion>.Instancia;
+        }
+
+        public string CodigoSugerido()
+        {
+            try
+            {
+                Int32 codigo = Datos.Sistema.TiposIdentificacion.Get().CodigoSugerido();
+                // Zero-padded to at least two digits, e.g. 3 becomes "03".
+                return codigo.ToString().PadLeft(2, '0');
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposIdentificacionModel> ConsultarOrdenCodigo()
+        {
+            try
+            {
+                return Datos.Sistema.TiposIdentificacion.Get().ConsultarOrdenCodigo();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposIdentificacionModel> ConsultarOrdenNombre()
+        {
+            try
+            {
+                return Datos.Sistema.TiposIdentificacion.Get().ConsultarOrdenNombre();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposIdentificacionModel> Consultar(string codigo)
+        {
+            try
+            {
+                return Datos.Sistema.TiposIdentificacion.Get().Consultar(codigo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<TiposIdentificacionModel> Consultar(Int32 TipoIdentificacionId)
+        {
+            try
+            {
+                return Datos.Sistema.TiposIdentificacion.Get().Consultar(TipoIdentificacionId); 
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Uniqueness is checked only on codigo; the two ATS codes are stored without any check.
+        /// </summary>
+        public Int32 Agregar(string codigo, string nombre, string codigoComprasATS, string codigoVentasATS)
+        {
+            try
+            {
+                // The transaction and permission are opened first, so the lookup and the insert
+                // share one transaction.
+                bool principio = Datos.BaseDatos.Get().IniciarTransaccion(
+                    Constantes.TRANSACCIONES.TIPOS_IDENTIFICACION_AGREGAR,
+                    Constantes.PERMISOS.TIPOS_IDENTIFICACION);
+
+                TiposIdentificacionModel model = new TiposIdentificacionModel();
+
+                List<TiposIdentificacionModel> temp = Negocio.Sistema.TiposIdentificacion.Get().Consultar(codigo);
+
+                // Any existing row with this code rejects the insert.
+                if (temp.Count > 0)
+                {
+                    throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
+                }
+                 
+                model.Codigo = codigo;
+                model.Nombre = nombre;
+                model.CodigoCompraATS = codigoComprasATS;
+                model.CodigoVentaATS = codigoVentasATS;
+
+                // al final para que no cuente cuando hay error en alguna de las inserciones
+                Int32 id = Datos.Sistema.TiposIdentificacion.Get().Agregar(model);
+
+                // The commit only runs when the insert succeeded; any exception skips it.
+                Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
+
+                return id;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A record may keep its own code; the update fails only if another record already holds
+        /// it.
+        /// </summary>
+        public void Modificar(int idTipoIdentificacion, string codigo, string nombre, string codigoComprasATS, string codigoVentasATS)
+        {
+            try
+            {
+                bool principio = Datos.BaseDatos.Get().IniciarTransaccion(
+                    Constantes.TRANSACCIONES.TIPOS_IDENTIFICACION_MODIFICAR,
+                    Constantes.PERMISOS.TIPOS_IDENTIFICACION);
+
+                List<TiposIdentificacionModel> temp1 = Negocio.Sistema.TiposIdentificacion.Get().Consultar(codigo);
+                // [0] throws when the id is unknown, and that failure is surfaced as a
+                // NegocioException.
+                TiposIdentificacionModel temp2 = Negocio.Sistema.TiposIdentificacion.Get().Consultar(idTipoIdentificacion)[0];
+
+                // More than one match means duplicate codes already exist, so the change is
+                // refused.
+                if (temp1.Count > 1)
+                {
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                }
+
+                if (temp1.Count == 1)
+                {
+                    // The code is held by a different record.
+                    if (!(temp1[0].TipoIdentificacionId == temp2.TipoIdentificacionId))
+                    {
+                        throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
+                    }
+                }
+                temp2.Codigo = codigo;
+                temp2.Nombre = nombre;
+                temp2.CodigoCompraATS = codigoComprasATS;
+                temp2.CodigoVentaATS = codigoVentasATS;
+
+                Datos.Sistema.TiposIdentificacion.Get().Modificar(temp2);
+
+                Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the identification type with this id inside a permission-checked transaction.
+        /// </summary>
+        public void Eliminar(Int32 tipoProveedorId)
+        {
+            try
+            {
+                bool principio = Datos.BaseDatos.Get().IniciarTransaccion(
+                    Constantes.TRANSACCIONES.TIPOS_IDENTIFICACION_ELIMINAR,
+                    Constantes.PERMISOS.TIPOS_IDENTIFICACION);
+
+                Datos.Sistema.TiposIdentificacion.Get().Eliminar(tipoProveedorId);
+
+                Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    }
+}

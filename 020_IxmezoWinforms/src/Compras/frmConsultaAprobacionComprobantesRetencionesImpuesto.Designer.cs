@@ -1,0 +1,641 @@
+namespace Ixmezo.Winforms.Compras
+{
+    partial class frmConsultaAprobacionComprobantesRetencionesImpuesto
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConsultaAprobacionComprobantesRetencionesImpuesto));
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdDetalle = new Ixmezo.Winforms.Controles.DataGridView();
+            this.grcFecha = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcFechaEmision = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNombreEstadoDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNombreDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNumero = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcSerieCompra = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNumeroReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcIdentificacionTercero = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNombreTercero = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcTotalRetencionIVA = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.totalretencionimpuestorenta_cri = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcSeleccionado = new Ixmezo.Winforms.Controles.DataGridViewCheckBoxColumn();
+            this.btnMarcarTodos = new Ixmezo.Winforms.Controles.Button();
+            this.btnDesmarcarTodos = new Ixmezo.Winforms.Controles.Button();
+            this.btnGuardar = new Ixmezo.Winforms.Controles.Button();
+            this.txtstatus = new Ixmezo.Winforms.Controles.Label();
+            this.grpfechas = new Ixmezo.Winforms.Controles.GroupBox();
+            this.chkFechaDesde = new Ixmezo.Winforms.Controles.CheckBox();
+            this.label3 = new Ixmezo.Winforms.Controles.Label();
+            this.btnfechahasta = new Ixmezo.Winforms.Controles.Button();
+            this.txtFechaHasta = new Ixmezo.Winforms.Controles.DateBox();
+            this.btnfechadesde = new Ixmezo.Winforms.Controles.Button();
+            this.txtFechaDesde = new Ixmezo.Winforms.Controles.DateBox();
+            this.btnGenerar = new Ixmezo.Winforms.Controles.Button();
+            this.dataGridViewTextBoxColumn2 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn5 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn6 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn7 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn8 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.groupBox1 = new Ixmezo.Winforms.Controles.GroupBox();
+            this.cboPuntosEmision = new Ixmezo.Winforms.Controles.ComboBox();
+            this.groupBox2 = new Ixmezo.Winforms.Controles.GroupBox();
+            this.cboComprobantes = new Ixmezo.Winforms.Controles.ComboBox();
+            this.cboAprobados = new Ixmezo.Winforms.Controles.ComboBox();
+            this.lblMotivo = new Ixmezo.Winforms.Controles.Label();
+            this.txtMotivo = new Ixmezo.Winforms.Controles.TextBox();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();
+            this.grpfechas.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "Serie";
+            this.dataGridViewTextBoxColumn1.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn1.HeaderText = "Serie";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn1.Width = 66;
+            // 
+            // dataGridViewTextBoxColumn4
+            // 
+            this.dataGridViewTextBoxColumn4.DataPropertyName = "IdentificacionTercero";
+            this.dataGridViewTextBoxColumn4.HeaderText = "Identificacion";
+            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn4.Width = 131;
+            // 
+            // grdDetalle
+            // 
+            this.grdDetalle.AllowUserToAddRows = false;
+            this.grdDetalle.AllowUserToDeleteRows = false;
+            this.grdDetalle.AllowUserToResizeRows = false;
+            this.grdDetalle.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdDetalle.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.grdDetalle.BackgroundColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.grdDetalle.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdDetalle.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.grdDetalle.ColumnHeadersHeight = 37;
+            this.grdDetalle.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grcFecha,
+            this.grcFechaEmision,
+            this.grcNombreEstadoDocumento,
+            this.grcNombreDocumento,
+            this.grcNumero,
+            this.grcSerieCompra,
+            this.grcNumeroReferencia,
+            this.grcIdentificacionTercero,
+            this.grcNombreTercero,
+            this.grcTotalRetencionIVA,
+            this.totalretencionimpuestorenta_cri,
+            this.grcTotal,
+            this.grcSeleccionado});
+            this.grdDetalle.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.grdDetalle.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.grdDetalle.Location = new System.Drawing.Point(0, 64);
+            this.grdDetalle.MultiSelect = false;
+            this.grdDetalle.Name = "grdDetalle";
+            this.grdDetalle.RowHeadersVisible = false;
+            this.grdDetalle.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(241)))), ((int)(((byte)(150)))));
+            this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            this.grdDetalle.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdDetalle.ShowCellToolTips = false;
+            this.grdDetalle.Size = new System.Drawing.Size(789, 303);
+            this.grdDetalle.TabIndex = 158;
+            this.grdDetalle.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellDoubleClick);
+            // 
+            // grcFecha
+            // 
+            this.grcFecha.DataPropertyName = "Fecha";
+            this.grcFecha.HeaderText = "Fecha";
+            this.grcFecha.Name = "grcFecha";
+            this.grcFecha.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcFecha.Width = 43;
+            // 
+            // grcFechaEmision
+            // 
+            this.grcFechaEmision.DataPropertyName = "FechaEmision";
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcFechaEmision.DefaultCellStyle = dataGridViewCellStyle2;
+            this.grcFechaEmision.FillWeight = 76F;
+            this.grcFechaEmision.HeaderText = "Fecha Emisión";
+            this.grcFechaEmision.Name = "grcFechaEmision";
+            this.grcFechaEmision.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcFechaEmision.Width = 74;
+            // 
+            // grcNombreEstadoDocumento
+            // 
+            this.grcNombreEstadoDocumento.DataPropertyName = "NombreEstadoDocumento";
+            this.grcNombreEstadoDocumento.FillWeight = 70F;
+            this.grcNombreEstadoDocumento.HeaderText = "Estado";
+            this.grcNombreEstadoDocumento.Name = "grcNombreEstadoDocumento";
+            this.grcNombreEstadoDocumento.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNombreEstadoDocumento.Width = 46;
+            // 
+            // grcNombreDocumento
+            // 
+            this.grcNombreDocumento.DataPropertyName = "NombreDocumento";
+            this.grcNombreDocumento.HeaderText = "Documento";
+            this.grcNombreDocumento.Name = "grcNombreDocumento";
+            this.grcNombreDocumento.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNombreDocumento.Width = 68;
+            // 
+            // grcNumero
+            // 
+            this.grcNumero.DataPropertyName = "SerieNumero";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcNumero.DefaultCellStyle = dataGridViewCellStyle3;
+            this.grcNumero.FillWeight = 90F;
+            this.grcNumero.HeaderText = "Número";
+            this.grcNumero.Name = "grcNumero";
+            this.grcNumero.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNumero.Width = 50;
+            // 
+            // grcSerieCompra
+            // 
+            this.grcSerieCompra.DataPropertyName = "SerieReferencia";
+            this.grcSerieCompra.HeaderText = "Serie Compra";
+            this.grcSerieCompra.Name = "grcSerieCompra";
+            this.grcSerieCompra.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcSerieCompra.Width = 68;
+            // 
+            // grcNumeroReferencia
+            // 
+            this.grcNumeroReferencia.DataPropertyName = "NumeroReferencia";
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcNumeroReferencia.DefaultCellStyle = dataGridViewCellStyle4;
+            this.grcNumeroReferencia.FillWeight = 80F;
+            this.grcNumeroReferencia.HeaderText = "Número Compra";
+            this.grcNumeroReferencia.Name = "grcNumeroReferencia";
+            this.grcNumeroReferencia.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNumeroReferencia.Width = 80;
+            // 
+            // grcIdentificacionTercero
+            // 
+            this.grcIdentificacionTercero.DataPropertyName = "IdentificacionTercero";
+            this.grcIdentificacionTercero.FillWeight = 90F;
+            this.grcIdentificacionTercero.HeaderText = "Identificación";
+            this.grcIdentificacionTercero.Name = "grcIdentificacionTercero";
+            this.grcIdentificacionTercero.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcIdentificacionTercero.Width = 76;
+            // 
+            // grcNombreTercero
+            // 
+            this.grcNombreTercero.DataPropertyName = "NombreTercero";
+            this.grcNombreTercero.FillWeight = 200F;
+            this.grcNombreTercero.HeaderText = "Tercero";
+            this.grcNombreTercero.Name = "grcNombreTercero";
+            this.grcNombreTercero.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNombreTercero.Width = 50;
+            // 
+            // grcTotalRetencionIVA
+            // 
+            this.grcTotalRetencionIVA.DataPropertyName = "TotalRetencionIVA";
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle5.Format = "N2";
+            this.grcTotalRetencionIVA.DefaultCellStyle = dataGridViewCellStyle5;
+            this.grcTotalRetencionIVA.FillWeight = 60F;
+            this.grcTotalRetencionIVA.HeaderText = "Retención IVA";
+            this.grcTotalRetencionIVA.Name = "grcTotalRetencionIVA";
+            this.grcTotalRetencionIVA.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcTotalRetencionIVA.Width = 74;
+            // 
+            // totalretencionimpuestorenta_cri
+            // 
+            this.totalretencionimpuestorenta_cri.DataPropertyName = "TotalRetencionImpuestoRenta";
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle6.Format = "N2";
+            this.totalretencionimpuestorenta_cri.DefaultCellStyle = dataGridViewCellStyle6;
+            this.totalretencionimpuestorenta_cri.FillWeight = 60F;
+            this.totalretencionimpuestorenta_cri.HeaderText = "Retención Renta";
+            this.totalretencionimpuestorenta_cri.Name = "totalretencionimpuestorenta_cri";
+            this.totalretencionimpuestorenta_cri.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.totalretencionimpuestorenta_cri.Width = 85;
+            // 
+            // grcTotal
+            // 
+            this.grcTotal.DataPropertyName = "Total";
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle7.Format = "N2";
+            this.grcTotal.DefaultCellStyle = dataGridViewCellStyle7;
+            this.grcTotal.FillWeight = 60F;
+            this.grcTotal.HeaderText = "Total";
+            this.grcTotal.Name = "grcTotal";
+            this.grcTotal.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcTotal.Width = 37;
+            // 
+            // grcSeleccionado
+            // 
+            this.grcSeleccionado.DataPropertyName = "Seleccionado";
+            this.grcSeleccionado.HeaderText = "!";
+            this.grcSeleccionado.Name = "grcSeleccionado";
+            this.grcSeleccionado.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grcSeleccionado.Width = 16;
+            // 
+            // btnMarcarTodos
+            // 
+            this.btnMarcarTodos.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMarcarTodos.Image = global::Ixmezo.Winforms.Properties.Resources.Seleccionado;
+            this.btnMarcarTodos.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnMarcarTodos.Location = new System.Drawing.Point(736, 401);
+            this.btnMarcarTodos.Name = "btnMarcarTodos";
+            this.btnMarcarTodos.Size = new System.Drawing.Size(22, 25);
+            this.btnMarcarTodos.TabIndex = 156;
+            this.btnMarcarTodos.Click += new System.EventHandler(this.btnMarcarTodos_Click);
+            // 
+            // btnDesmarcarTodos
+            // 
+            this.btnDesmarcarTodos.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDesmarcarTodos.Image = global::Ixmezo.Winforms.Properties.Resources.Deseleccionado;
+            this.btnDesmarcarTodos.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnDesmarcarTodos.Location = new System.Drawing.Point(761, 401);
+            this.btnDesmarcarTodos.Name = "btnDesmarcarTodos";
+            this.btnDesmarcarTodos.Size = new System.Drawing.Size(22, 25);
+            this.btnDesmarcarTodos.TabIndex = 157;
+            this.btnDesmarcarTodos.Click += new System.EventHandler(this.btnDesmarcarTodos_Click);
+            // 
+            // btnGuardar
+            // 
+            this.btnGuardar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnGuardar.Image = global::Ixmezo.Winforms.Properties.Resources.Diskette16;
+            this.btnGuardar.Location = new System.Drawing.Point(12, 400);
+            this.btnGuardar.Name = "btnGuardar";
+            this.btnGuardar.Size = new System.Drawing.Size(80, 25);
+            this.btnGuardar.TabIndex = 152;
+            this.btnGuardar.Text = "Aprobar";
+            this.btnGuardar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnGuardar.UseVisualStyleBackColor = true;
+            this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            // 
+            // txtstatus
+            // 
+            this.txtstatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtstatus.BackColor = System.Drawing.SystemColors.Info;
+            this.txtstatus.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.txtstatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtstatus.ForeColor = System.Drawing.Color.Black;
+            this.txtstatus.Location = new System.Drawing.Point(0, 369);
+            this.txtstatus.Name = "txtstatus";
+            this.txtstatus.Size = new System.Drawing.Size(790, 20);
+            this.txtstatus.TabIndex = 151;
+            this.txtstatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // grpfechas
+            // 
+            this.grpfechas.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpfechas.Controls.Add(this.chkFechaDesde);
+            this.grpfechas.Controls.Add(this.label3);
+            this.grpfechas.Controls.Add(this.btnfechahasta);
+            this.grpfechas.Controls.Add(this.txtFechaHasta);
+            this.grpfechas.Controls.Add(this.btnfechadesde);
+            this.grpfechas.Controls.Add(this.txtFechaDesde);
+            this.grpfechas.Location = new System.Drawing.Point(438, 6);
+            this.grpfechas.Name = "grpfechas";
+            this.grpfechas.Size = new System.Drawing.Size(345, 53);
+            this.grpfechas.TabIndex = 3;
+            this.grpfechas.TabStop = false;
+            // 
+            // chkFechaDesde
+            // 
+            this.chkFechaDesde.AutoSize = true;
+            this.chkFechaDesde.Location = new System.Drawing.Point(10, 21);
+            this.chkFechaDesde.Name = "chkFechaDesde";
+            this.chkFechaDesde.Size = new System.Drawing.Size(60, 17);
+            this.chkFechaDesde.TabIndex = 64;
+            this.chkFechaDesde.Text = "Desde:";
+            this.chkFechaDesde.UseVisualStyleBackColor = true;
+            this.chkFechaDesde.CheckedChanged += new System.EventHandler(this.chkFechaDesde_CheckedChanged);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(188, 22);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(38, 13);
+            this.label3.TabIndex = 62;
+            this.label3.Text = "Hasta:";
+            // 
+            // btnfechahasta
+            // 
+            this.btnfechahasta.Image = global::Ixmezo.Winforms.Properties.Resources.Calendario;
+            this.btnfechahasta.Location = new System.Drawing.Point(307, 15);
+            this.btnfechahasta.Name = "btnfechahasta";
+            this.btnfechahasta.Size = new System.Drawing.Size(24, 24);
+            this.btnfechahasta.TabIndex = 60;
+            this.btnfechahasta.UseVisualStyleBackColor = true;
+            this.btnfechahasta.Click += new System.EventHandler(this.btnFechaHasta_Click);
+            // 
+            // txtFechaHasta
+            // 
+            this.txtFechaHasta.AutoSelectText = true;
+            this.txtFechaHasta.AutoTab = true;
+            this.txtFechaHasta.BackColor = System.Drawing.Color.White;
+            this.txtFechaHasta.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtFechaHasta.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtFechaHasta.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
+            this.txtFechaHasta.Location = new System.Drawing.Point(229, 17);
+            this.txtFechaHasta.Mask = "00/00/0000";
+            this.txtFechaHasta.Name = "txtFechaHasta";
+            this.txtFechaHasta.PromptChar = ' ';
+            this.txtFechaHasta.Size = new System.Drawing.Size(76, 21);
+            this.txtFechaHasta.TabIndex = 1;
+            this.txtFechaHasta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // btnfechadesde
+            // 
+            this.btnfechadesde.Enabled = false;
+            this.btnfechadesde.Image = global::Ixmezo.Winforms.Properties.Resources.Calendario;
+            this.btnfechadesde.Location = new System.Drawing.Point(156, 15);
+            this.btnfechadesde.Name = "btnfechadesde";
+            this.btnfechadesde.Size = new System.Drawing.Size(24, 24);
+            this.btnfechadesde.TabIndex = 58;
+            this.btnfechadesde.UseVisualStyleBackColor = true;
+            this.btnfechadesde.Click += new System.EventHandler(this.btnFechaDesde_Click);
+            // 
+            // txtFechaDesde
+            // 
+            this.txtFechaDesde.AutoSelectText = true;
+            this.txtFechaDesde.AutoTab = true;
+            this.txtFechaDesde.BackColor = System.Drawing.Color.White;
+            this.txtFechaDesde.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtFechaDesde.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtFechaDesde.Enabled = false;
+            this.txtFechaDesde.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
+            this.txtFechaDesde.Location = new System.Drawing.Point(74, 18);
+            this.txtFechaDesde.Mask = "00/00/0000";
+            this.txtFechaDesde.Name = "txtFechaDesde";
+            this.txtFechaDesde.PromptChar = ' ';
+            this.txtFechaDesde.Size = new System.Drawing.Size(76, 21);
+            this.txtFechaDesde.TabIndex = 0;
+            this.txtFechaDesde.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // btnGenerar
+            // 
+            this.btnGenerar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnGenerar.Location = new System.Drawing.Point(650, 401);
+            this.btnGenerar.Name = "btnGenerar";
+            this.btnGenerar.Size = new System.Drawing.Size(80, 25);
+            this.btnGenerar.TabIndex = 4;
+            this.btnGenerar.Text = "&Consultar";
+            this.btnGenerar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnGenerar.UseVisualStyleBackColor = true;
+            this.btnGenerar.Click += new System.EventHandler(this.btnGenerar_Click);
+            // 
+            // dataGridViewTextBoxColumn2
+            // 
+            this.dataGridViewTextBoxColumn2.DataPropertyName = "SerieNumero";
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewTextBoxColumn2.DefaultCellStyle = dataGridViewCellStyle8;
+            this.dataGridViewTextBoxColumn2.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn2.HeaderText = "Número";
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn2.Width = 65;
+            // 
+            // dataGridViewTextBoxColumn3
+            // 
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "fechaemision";
+            this.dataGridViewTextBoxColumn3.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn3.HeaderText = "Fecha";
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.dataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn3.Width = 66;
+            // 
+            // dataGridViewTextBoxColumn5
+            // 
+            this.dataGridViewTextBoxColumn5.DataPropertyName = "NombreTercero";
+            this.dataGridViewTextBoxColumn5.FillWeight = 200F;
+            this.dataGridViewTextBoxColumn5.HeaderText = "Cliente";
+            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.ReadOnly = true;
+            this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn5.Width = 263;
+            // 
+            // dataGridViewTextBoxColumn6
+            // 
+            this.dataGridViewTextBoxColumn6.DataPropertyName = "Referencia";
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewTextBoxColumn6.DefaultCellStyle = dataGridViewCellStyle9;
+            this.dataGridViewTextBoxColumn6.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn6.HeaderText = "Referencia";
+            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
+            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            this.dataGridViewTextBoxColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn6.Width = 66;
+            // 
+            // dataGridViewTextBoxColumn7
+            // 
+            this.dataGridViewTextBoxColumn7.DataPropertyName = "nombreformaPago";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.dataGridViewTextBoxColumn7.DefaultCellStyle = dataGridViewCellStyle10;
+            this.dataGridViewTextBoxColumn7.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn7.HeaderText = "Forma de Pago";
+            this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
+            this.dataGridViewTextBoxColumn7.ReadOnly = true;
+            this.dataGridViewTextBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn7.Width = 65;
+            // 
+            // dataGridViewTextBoxColumn8
+            // 
+            this.dataGridViewTextBoxColumn8.DataPropertyName = "total";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewTextBoxColumn8.DefaultCellStyle = dataGridViewCellStyle11;
+            this.dataGridViewTextBoxColumn8.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn8.HeaderText = "Valor";
+            this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
+            this.dataGridViewTextBoxColumn8.ReadOnly = true;
+            this.dataGridViewTextBoxColumn8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn8.Width = 66;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.cboPuntosEmision);
+            this.groupBox1.Location = new System.Drawing.Point(281, 6);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(151, 55);
+            this.groupBox1.TabIndex = 160;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Punto Emisión";
+            // 
+            // cboPuntosEmision
+            // 
+            this.cboPuntosEmision.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.cboPuntosEmision.AutoTab = false;
+            this.cboPuntosEmision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPuntosEmision.FormattingEnabled = true;
+            this.cboPuntosEmision.Location = new System.Drawing.Point(10, 20);
+            this.cboPuntosEmision.Name = "cboPuntosEmision";
+            this.cboPuntosEmision.Size = new System.Drawing.Size(131, 21);
+            this.cboPuntosEmision.TabIndex = 68;
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.cboComprobantes);
+            this.groupBox2.Controls.Add(this.cboAprobados);
+            this.groupBox2.Location = new System.Drawing.Point(12, 6);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(264, 55);
+            this.groupBox2.TabIndex = 159;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Comprobante";
+            // 
+            // cboComprobantes
+            // 
+            this.cboComprobantes.AutoTab = false;
+            this.cboComprobantes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboComprobantes.FormattingEnabled = true;
+            this.cboComprobantes.Location = new System.Drawing.Point(10, 20);
+            this.cboComprobantes.Name = "cboComprobantes";
+            this.cboComprobantes.Size = new System.Drawing.Size(146, 21);
+            this.cboComprobantes.TabIndex = 2;
+            // 
+            // cboAprobados
+            // 
+            this.cboAprobados.AutoTab = false;
+            this.cboAprobados.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboAprobados.FormattingEnabled = true;
+            this.cboAprobados.Items.AddRange(new object[] {
+            "No Aprobados",
+            "Aprobados"});
+            this.cboAprobados.Location = new System.Drawing.Point(162, 20);
+            this.cboAprobados.Name = "cboAprobados";
+            this.cboAprobados.Size = new System.Drawing.Size(93, 21);
+            this.cboAprobados.TabIndex = 1;
+            this.cboAprobados.SelectedIndexChanged += new System.EventHandler(this.cboAprobados_SelectedIndexChanged);
+            // 
+            // lblMotivo
+            // 
+            this.lblMotivo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblMotivo.AutoSize = true;
+            this.lblMotivo.Location = new System.Drawing.Point(98, 406);
+            this.lblMotivo.Name = "lblMotivo";
+            this.lblMotivo.Size = new System.Drawing.Size(42, 13);
+            this.lblMotivo.TabIndex = 162;
+            this.lblMotivo.Text = "Motivo:";
+            // 
+            // txtMotivo
+            // 
+            this.txtMotivo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtMotivo.AutoTab = true;
+            this.txtMotivo.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtMotivo.Location = new System.Drawing.Point(146, 403);
+            this.txtMotivo.Name = "txtMotivo";
+            this.txtMotivo.Size = new System.Drawing.Size(498, 20);
+            this.txtMotivo.TabIndex = 161;
+            // 
+            // frmConsultaAprobacionComprobantesRetencionesImpuesto
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(788, 432);
+            this.Controls.Add(this.lblMotivo);
+            this.Controls.Add(this.txtMotivo);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.grdDetalle);
+            this.Controls.Add(this.btnMarcarTodos);
+            this.Controls.Add(this.btnDesmarcarTodos);
+            this.Controls.Add(this.btnGuardar);
+            this.Controls.Add(this.txtstatus);
+            this.Controls.Add(this.grpfechas);
+            this.Controls.Add(this.btnGenerar);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmConsultaAprobacionComprobantesRetencionesImpuesto";
+            this.ShowInTaskbar = false;
+            this.TabText = "Aprobar Comprobantes";
+            this.Text = "Aprobar Comprobantes";
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).EndInit();
+            this.grpfechas.ResumeLayout(false);
+            this.grpfechas.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private Ixmezo.Winforms.Controles.Label txtstatus;
+        public Ixmezo.Winforms.Controles.DateBox txtFechaDesde;
+        public Ixmezo.Winforms.Controles.DateBox txtFechaHasta;
+        private Ixmezo.Winforms.Controles.Button btnGenerar;
+        private Ixmezo.Winforms.Controles.Button btnfechahasta;
+        private Ixmezo.Winforms.Controles.Button btnfechadesde;
+        private Ixmezo.Winforms.Controles.GroupBox grpfechas;
+        private Ixmezo.Winforms.Controles.Label label3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private Ixmezo.Winforms.Controles.Button btnGuardar;
+        private Ixmezo.Winforms.Controles.Button btnMarcarTodos;
+        private Ixmezo.Winforms.Controles.Button btnDesmarcarTodos;
+        public Ixmezo.Winforms.Controles.DataGridView grdDetalle;
+        private Ixmezo.Winforms.Controles.GroupBox groupBox1;
+        private Ixmezo.Winforms.Controles.ComboBox cboPuntosEmision;
+        private Ixmezo.Winforms.Controles.GroupBox groupBox2;
+        private Ixmezo.Winforms.Controles.ComboBox cboComprobantes;
+        private Ixmezo.Winforms.Controles.ComboBox cboAprobados;
+        private Ixmezo.Winforms.Controles.Label lblMotivo;
+        private Ixmezo.Winforms.Controles.TextBox txtMotivo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcFecha;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcFechaEmision;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreEstadoDocumento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreDocumento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNumero;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcSerieCompra;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNumeroReferencia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcIdentificacionTercero;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreTercero;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcTotalRetencionIVA;
+        private System.Windows.Forms.DataGridViewTextBoxColumn totalretencionimpuestorenta_cri;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcTotal;
+        private Ixmezo.Winforms.Controles.DataGridViewCheckBoxColumn grcSeleccionado;
+        private Ixmezo.Winforms.Controles.CheckBox chkFechaDesde;
+    }
+}

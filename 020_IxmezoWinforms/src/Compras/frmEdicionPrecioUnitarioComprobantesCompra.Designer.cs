@@ -1,0 +1,673 @@
+namespace Ixmezo.Winforms.Compras
+{
+    partial class frmEdicionPrecioUnitarioComprobantesCompra
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEdicionPrecioUnitarioComprobantesCompra));
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grdDetalle = new Ixmezo.Winforms.Controles.DataGridView();
+            this.grcFecha = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcFechaEmision = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNombreEstadoDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNombreDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcAutorizacion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNumero = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcAutorizacionReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcSerieReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNumeroReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcIdentificacionTercero = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNombreTercero = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcTotalRetencionIVA = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcTotalretencionimpuestorenta_cri = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcAuditoria = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcSeleccionado = new Ixmezo.Winforms.Controles.DataGridViewCheckBoxColumn();
+            this.btnMarcarTodos = new Ixmezo.Winforms.Controles.Button();
+            this.btnDesmarcarTodos = new Ixmezo.Winforms.Controles.Button();
+            this.btnGuardar = new Ixmezo.Winforms.Controles.Button();
+            this.txtstatus = new Ixmezo.Winforms.Controles.Label();
+            this.grpfechas = new Ixmezo.Winforms.Controles.GroupBox();
+            this.label3 = new Ixmezo.Winforms.Controles.Label();
+            this.label2 = new Ixmezo.Winforms.Controles.Label();
+            this.btnfechahasta = new Ixmezo.Winforms.Controles.Button();
+            this.txtFechaHasta = new Ixmezo.Winforms.Controles.DateBox();
+            this.btnfechadesde = new Ixmezo.Winforms.Controles.Button();
+            this.txtFechaDesde = new Ixmezo.Winforms.Controles.DateBox();
+            this.btnGenerar = new Ixmezo.Winforms.Controles.Button();
+            this.dataGridViewTextBoxColumn2 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn5 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn6 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn7 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn8 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.groupBox1 = new Ixmezo.Winforms.Controles.GroupBox();
+            this.cboPuntosEmision = new Ixmezo.Winforms.Controles.ComboBox();
+            this.groupBox3 = new Ixmezo.Winforms.Controles.GroupBox();
+            this.cboComprobantes = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label1 = new Ixmezo.Winforms.Controles.Label();
+            this.numericBox1 = new Ixmezo.Winforms.Controles.NumericBox(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();
+            this.grpfechas.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "Serie";
+            this.dataGridViewTextBoxColumn1.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn1.HeaderText = "Serie";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn1.Width = 66;
+            // 
+            // dataGridViewTextBoxColumn4
+            // 
+            this.dataGridViewTextBoxColumn4.DataPropertyName = "IdentificacionTercero";
+            this.dataGridViewTextBoxColumn4.HeaderText = "Identificacion";
+            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn4.Width = 131;
+            // 
+            // grdDetalle
+            // 
+            this.grdDetalle.AllowUserToAddRows = false;
+            this.grdDetalle.AllowUserToDeleteRows = false;
+            this.grdDetalle.AllowUserToResizeRows = false;
+            this.grdDetalle.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdDetalle.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.grdDetalle.BackgroundColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.grdDetalle.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdDetalle.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.grdDetalle.ColumnHeadersHeight = 37;
+            this.grdDetalle.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grcFecha,
+            this.grcFechaEmision,
+            this.grcNombreEstadoDocumento,
+            this.grcNombreDocumento,
+            this.grcAutorizacion,
+            this.grcNumero,
+            this.grcAutorizacionReferencia,
+            this.grcSerieReferencia,
+            this.grcNumeroReferencia,
+            this.grcIdentificacionTercero,
+            this.grcNombreTercero,
+            this.grcTotalRetencionIVA,
+            this.grcTotalretencionimpuestorenta_cri,
+            this.grcTotal,
+            this.grcAuditoria,
+            this.grcSeleccionado});
+            this.grdDetalle.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.grdDetalle.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.grdDetalle.Location = new System.Drawing.Point(0, 69);
+            this.grdDetalle.MultiSelect = false;
+            this.grdDetalle.Name = "grdDetalle";
+            this.grdDetalle.RowHeadersVisible = false;
+            this.grdDetalle.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(241)))), ((int)(((byte)(150)))));
+            this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            this.grdDetalle.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdDetalle.ShowCellToolTips = false;
+            this.grdDetalle.Size = new System.Drawing.Size(789, 305);
+            this.grdDetalle.TabIndex = 158;
+            this.grdDetalle.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellDoubleClick);
+            // 
+            // grcFecha
+            // 
+            this.grcFecha.DataPropertyName = "Fecha";
+            this.grcFecha.HeaderText = "Fecha";
+            this.grcFecha.Name = "grcFecha";
+            this.grcFecha.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcFecha.Width = 43;
+            // 
+            // grcFechaEmision
+            // 
+            this.grcFechaEmision.DataPropertyName = "FechaEmision";
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcFechaEmision.DefaultCellStyle = dataGridViewCellStyle2;
+            this.grcFechaEmision.FillWeight = 76F;
+            this.grcFechaEmision.HeaderText = "Fecha Emisión";
+            this.grcFechaEmision.Name = "grcFechaEmision";
+            this.grcFechaEmision.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcFechaEmision.Width = 74;
+            // 
+            // grcNombreEstadoDocumento
+            // 
+            this.grcNombreEstadoDocumento.DataPropertyName = "NombreEstadoDocumento";
+            this.grcNombreEstadoDocumento.FillWeight = 70F;
+            this.grcNombreEstadoDocumento.HeaderText = "Estado";
+            this.grcNombreEstadoDocumento.Name = "grcNombreEstadoDocumento";
+            this.grcNombreEstadoDocumento.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNombreEstadoDocumento.Width = 46;
+            // 
+            // grcNombreDocumento
+            // 
+            this.grcNombreDocumento.DataPropertyName = "NombreDocumento";
+            this.grcNombreDocumento.HeaderText = "Documento";
+            this.grcNombreDocumento.Name = "grcNombreDocumento";
+            this.grcNombreDocumento.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNombreDocumento.Width = 68;
+            // 
+            // grcAutorizacion
+            // 
+            this.grcAutorizacion.DataPropertyName = "Autorizacion";
+            this.grcAutorizacion.HeaderText = "Autorización";
+            this.grcAutorizacion.Name = "grcAutorizacion";
+            this.grcAutorizacion.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcAutorizacion.Width = 71;
+            // 
+            // grcNumero
+            // 
+            this.grcNumero.DataPropertyName = "SerieNumero";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcNumero.DefaultCellStyle = dataGridViewCellStyle3;
+            this.grcNumero.FillWeight = 90F;
+            this.grcNumero.HeaderText = "Número";
+            this.grcNumero.Name = "grcNumero";
+            this.grcNumero.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNumero.Width = 50;
+            // 
+            // grcAutorizacionReferencia
+            // 
+            this.grcAutorizacionReferencia.DataPropertyName = "AutorizacionReferencia";
+            this.grcAutorizacionReferencia.HeaderText = "Autorización Referencia";
+            this.grcAutorizacionReferencia.Name = "grcAutorizacionReferencia";
+            this.grcAutorizacionReferencia.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcAutorizacionReferencia.Width = 113;
+            // 
+            // grcSerieReferencia
+            // 
+            this.grcSerieReferencia.DataPropertyName = "SerieReferencia";
+            this.grcSerieReferencia.HeaderText = "Serie Referencia";
+            this.grcSerieReferencia.Name = "grcSerieReferencia";
+            this.grcSerieReferencia.Width = 102;
+            // 
+            // grcNumeroReferencia
+            // 
+            this.grcNumeroReferencia.DataPropertyName = "NumeroReferencia";
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcNumeroReferencia.DefaultCellStyle = dataGridViewCellStyle4;
+            this.grcNumeroReferencia.FillWeight = 80F;
+            this.grcNumeroReferencia.HeaderText = "Número Referencia";
+            this.grcNumeroReferencia.Name = "grcNumeroReferencia";
+            this.grcNumeroReferencia.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNumeroReferencia.Width = 95;
+            // 
+            // grcIdentificacionTercero
+            // 
+            this.grcIdentificacionTercero.DataPropertyName = "IdentificacionTercero";
+            this.grcIdentificacionTercero.FillWeight = 90F;
+            this.grcIdentificacionTercero.HeaderText = "Identificación";
+            this.grcIdentificacionTercero.Name = "grcIdentificacionTercero";
+            this.grcIdentificacionTercero.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcIdentificacionTercero.Width = 76;
+            // 
+            // grcNombreTercero
+            // 
+            this.grcNombreTercero.DataPropertyName = "NombreTercero";
+            this.grcNombreTercero.FillWeight = 200F;
+            this.grcNombreTercero.HeaderText = "Tercero";
+            this.grcNombreTercero.Name = "grcNombreTercero";
+            this.grcNombreTercero.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcNombreTercero.Width = 50;
+            // 
+            // grcTotalRetencionIVA
+            // 
+            this.grcTotalRetencionIVA.DataPropertyName = "TotalRetencionIVA";
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle5.Format = "N2";
+            this.grcTotalRetencionIVA.DefaultCellStyle = dataGridViewCellStyle5;
+            this.grcTotalRetencionIVA.FillWeight = 60F;
+            this.grcTotalRetencionIVA.HeaderText = "Retención IVA";
+            this.grcTotalRetencionIVA.Name = "grcTotalRetencionIVA";
+            this.grcTotalRetencionIVA.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcTotalRetencionIVA.Width = 74;
+            // 
+            // grcTotalretencionimpuestorenta_cri
+            // 
+            this.grcTotalretencionimpuestorenta_cri.DataPropertyName = "TotalRetencionImpuestoRenta";
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle6.Format = "N2";
+            this.grcTotalretencionimpuestorenta_cri.DefaultCellStyle = dataGridViewCellStyle6;
+            this.grcTotalretencionimpuestorenta_cri.FillWeight = 60F;
+            this.grcTotalretencionimpuestorenta_cri.HeaderText = "Retención Renta";
+            this.grcTotalretencionimpuestorenta_cri.Name = "grcTotalretencionimpuestorenta_cri";
+            this.grcTotalretencionimpuestorenta_cri.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcTotalretencionimpuestorenta_cri.Width = 85;
+            // 
+            // grcTotal
+            // 
+            this.grcTotal.DataPropertyName = "Total";
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle7.Format = "N2";
+            this.grcTotal.DefaultCellStyle = dataGridViewCellStyle7;
+            this.grcTotal.FillWeight = 60F;
+            this.grcTotal.HeaderText = "Total";
+            this.grcTotal.Name = "grcTotal";
+            this.grcTotal.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.grcTotal.Width = 37;
+            // 
+            // grcAuditoria
+            // 
+            this.grcAuditoria.DataPropertyName = "Auditoria";
+            this.grcAuditoria.HeaderText = "Auditoría";
+            this.grcAuditoria.Name = "grcAuditoria";
+            this.grcAuditoria.Width = 75;
+            // 
+            // grcSeleccionado
+            // 
+            this.grcSeleccionado.DataPropertyName = "Seleccionado";
+            this.grcSeleccionado.HeaderText = "!";
+            this.grcSeleccionado.Name = "grcSeleccionado";
+            this.grcSeleccionado.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grcSeleccionado.Width = 16;
+            // 
+            // btnMarcarTodos
+            // 
+            this.btnMarcarTodos.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMarcarTodos.Image = global::Ixmezo.Winforms.Properties.Resources.Seleccionado;
+            this.btnMarcarTodos.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnMarcarTodos.ImagePadding = 2;
+            this.btnMarcarTodos.Location = new System.Drawing.Point(736, 401);
+            this.btnMarcarTodos.Name = "btnMarcarTodos";
+            this.btnMarcarTodos.Size = new System.Drawing.Size(22, 25);
+            this.btnMarcarTodos.TabIndex = 156;
+            this.btnMarcarTodos.Click += new System.EventHandler(this.btnMarcarTodos_Click);
+            // 
+            // btnDesmarcarTodos
+            // 
+            this.btnDesmarcarTodos.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDesmarcarTodos.Image = global::Ixmezo.Winforms.Properties.Resources.Deseleccionado;
+            this.btnDesmarcarTodos.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnDesmarcarTodos.ImagePadding = 2;
+            this.btnDesmarcarTodos.Location = new System.Drawing.Point(761, 401);
+            this.btnDesmarcarTodos.Name = "btnDesmarcarTodos";
+            this.btnDesmarcarTodos.Size = new System.Drawing.Size(22, 25);
+            this.btnDesmarcarTodos.TabIndex = 157;
+            this.btnDesmarcarTodos.Click += new System.EventHandler(this.btnDesmarcarTodos_Click);
+            // 
+            // btnGuardar
+            // 
+            this.btnGuardar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnGuardar.Image = global::Ixmezo.Winforms.Properties.Resources.Diskette16;
+            this.btnGuardar.ImagePadding = 2;
+            this.btnGuardar.Location = new System.Drawing.Point(12, 400);
+            this.btnGuardar.Name = "btnGuardar";
+            this.btnGuardar.Size = new System.Drawing.Size(177, 25);
+            this.btnGuardar.TabIndex = 152;
+            this.btnGuardar.Text = "Cambiar Precio Unitario";
+            this.btnGuardar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnGuardar.UseVisualStyleBackColor = true;
+            this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            // 
+            // txtstatus
+            // 
+            this.txtstatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtstatus.BackColor = System.Drawing.SystemColors.Info;
+            this.txtstatus.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.txtstatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtstatus.ForeColor = System.Drawing.Color.Black;
+            this.txtstatus.Location = new System.Drawing.Point(-3, 377);
+            this.txtstatus.Name = "txtstatus";
+            this.txtstatus.Size = new System.Drawing.Size(792, 20);
+            this.txtstatus.TabIndex = 151;
+            this.txtstatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // grpfechas
+            // 
+            this.grpfechas.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.grpfechas.Controls.Add(this.label3);
+            this.grpfechas.Controls.Add(this.label2);
+            this.grpfechas.Controls.Add(this.btnfechahasta);
+            this.grpfechas.Controls.Add(this.txtFechaHasta);
+            this.grpfechas.Controls.Add(this.btnfechadesde);
+            this.grpfechas.Controls.Add(this.txtFechaDesde);
+            this.grpfechas.Location = new System.Drawing.Point(470, 6);
+            this.grpfechas.Name = "grpfechas";
+            this.grpfechas.Size = new System.Drawing.Size(313, 53);
+            this.grpfechas.TabIndex = 3;
+            this.grpfechas.TabStop = false;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(162, 22);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(38, 13);
+            this.label3.TabIndex = 62;
+            this.label3.Text = "Hasta:";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(6, 22);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(41, 13);
+            this.label2.TabIndex = 61;
+            this.label2.Text = "Desde:";
+            // 
+            // btnfechahasta
+            // 
+            this.btnfechahasta.Image = global::Ixmezo.Winforms.Properties.Resources.Calendario;
+            this.btnfechahasta.ImagePadding = 2;
+            this.btnfechahasta.Location = new System.Drawing.Point(281, 15);
+            this.btnfechahasta.Name = "btnfechahasta";
+            this.btnfechahasta.Size = new System.Drawing.Size(24, 24);
+            this.btnfechahasta.TabIndex = 60;
+            this.btnfechahasta.UseVisualStyleBackColor = true;
+            this.btnfechahasta.Click += new System.EventHandler(this.btnFechaHasta_Click);
+            // 
+            // txtFechaHasta
+            // 
+            this.txtFechaHasta.AutoSelectText = true;
+            this.txtFechaHasta.AutoTab = true;
+            this.txtFechaHasta.BackColor = System.Drawing.Color.White;
+            this.txtFechaHasta.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtFechaHasta.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtFechaHasta.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
+            this.txtFechaHasta.Location = new System.Drawing.Point(203, 17);
+            this.txtFechaHasta.Mask = "00/00/0000";
+            this.txtFechaHasta.Name = "txtFechaHasta";
+            this.txtFechaHasta.PromptChar = ' ';
+            this.txtFechaHasta.Size = new System.Drawing.Size(76, 21);
+            this.txtFechaHasta.TabIndex = 1;
+            this.txtFechaHasta.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // btnfechadesde
+            // 
+            this.btnfechadesde.Image = global::Ixmezo.Winforms.Properties.Resources.Calendario;
+            this.btnfechadesde.ImagePadding = 2;
+            this.btnfechadesde.Location = new System.Drawing.Point(130, 15);
+            this.btnfechadesde.Name = "btnfechadesde";
+            this.btnfechadesde.Size = new System.Drawing.Size(24, 24);
+            this.btnfechadesde.TabIndex = 58;
+            this.btnfechadesde.UseVisualStyleBackColor = true;
+            this.btnfechadesde.Click += new System.EventHandler(this.btnFechaDesde_Click);
+            // 
+            // txtFechaDesde
+            // 
+            this.txtFechaDesde.AutoSelectText = true;
+            this.txtFechaDesde.AutoTab = true;
+            this.txtFechaDesde.BackColor = System.Drawing.Color.White;
+            this.txtFechaDesde.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtFechaDesde.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtFechaDesde.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
+            this.txtFechaDesde.Location = new System.Drawing.Point(48, 18);
+            this.txtFechaDesde.Mask = "00/00/0000";
+            this.txtFechaDesde.Name = "txtFechaDesde";
+            this.txtFechaDesde.PromptChar = ' ';
+            this.txtFechaDesde.Size = new System.Drawing.Size(76, 21);
+            this.txtFechaDesde.TabIndex = 0;
+            this.txtFechaDesde.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // btnGenerar
+            // 
+            this.btnGenerar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnGenerar.ImagePadding = 2;
+            this.btnGenerar.Location = new System.Drawing.Point(650, 401);
+            this.btnGenerar.Name = "btnGenerar";
+            this.btnGenerar.Size = new System.Drawing.Size(80, 25);
+            this.btnGenerar.TabIndex = 4;
+            this.btnGenerar.Text = "&Consultar";
+            this.btnGenerar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.btnGenerar.UseVisualStyleBackColor = true;
+            this.btnGenerar.Click += new System.EventHandler(this.btnGenerar_Click);
+            // 
+            // dataGridViewTextBoxColumn2
+            // 
+            this.dataGridViewTextBoxColumn2.DataPropertyName = "SerieNumero";
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewTextBoxColumn2.DefaultCellStyle = dataGridViewCellStyle8;
+            this.dataGridViewTextBoxColumn2.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn2.HeaderText = "Número";
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn2.Width = 65;
+            // 
+            // dataGridViewTextBoxColumn3
+            // 
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "fechaemision";
+            this.dataGridViewTextBoxColumn3.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn3.HeaderText = "Fecha";
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.dataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn3.Width = 66;
+            // 
+            // dataGridViewTextBoxColumn5
+            // 
+            this.dataGridViewTextBoxColumn5.DataPropertyName = "NombreTercero";
+            this.dataGridViewTextBoxColumn5.FillWeight = 200F;
+            this.dataGridViewTextBoxColumn5.HeaderText = "Cliente";
+            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.ReadOnly = true;
+            this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn5.Width = 263;
+            // 
+            // dataGridViewTextBoxColumn6
+            // 
+            this.dataGridViewTextBoxColumn6.DataPropertyName = "Referencia";
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewTextBoxColumn6.DefaultCellStyle = dataGridViewCellStyle9;
+            this.dataGridViewTextBoxColumn6.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn6.HeaderText = "Referencia";
+            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
+            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            this.dataGridViewTextBoxColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn6.Width = 66;
+            // 
+            // dataGridViewTextBoxColumn7
+            // 
+            this.dataGridViewTextBoxColumn7.DataPropertyName = "nombreformaPago";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.dataGridViewTextBoxColumn7.DefaultCellStyle = dataGridViewCellStyle10;
+            this.dataGridViewTextBoxColumn7.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn7.HeaderText = "Forma de Pago";
+            this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
+            this.dataGridViewTextBoxColumn7.ReadOnly = true;
+            this.dataGridViewTextBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn7.Width = 65;
+            // 
+            // dataGridViewTextBoxColumn8
+            // 
+            this.dataGridViewTextBoxColumn8.DataPropertyName = "total";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewTextBoxColumn8.DefaultCellStyle = dataGridViewCellStyle11;
+            this.dataGridViewTextBoxColumn8.FillWeight = 50F;
+            this.dataGridViewTextBoxColumn8.HeaderText = "Valor";
+            this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
+            this.dataGridViewTextBoxColumn8.ReadOnly = true;
+            this.dataGridViewTextBoxColumn8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.dataGridViewTextBoxColumn8.Width = 66;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.cboPuntosEmision);
+            this.groupBox1.Location = new System.Drawing.Point(174, 8);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(148, 55);
+            this.groupBox1.TabIndex = 201;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Punto Emisión:";
+            // 
+            // cboPuntosEmision
+            // 
+            this.cboPuntosEmision.AutoTab = false;
+            this.cboPuntosEmision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPuntosEmision.FormattingEnabled = true;
+            this.cboPuntosEmision.Location = new System.Drawing.Point(11, 19);
+            this.cboPuntosEmision.Name = "cboPuntosEmision";
+            this.cboPuntosEmision.Size = new System.Drawing.Size(126, 21);
+            this.cboPuntosEmision.TabIndex = 199;
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.cboComprobantes);
+            this.groupBox3.Location = new System.Drawing.Point(5, 6);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(163, 55);
+            this.groupBox3.TabIndex = 2;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Documento";
+            // 
+            // cboComprobantes
+            // 
+            this.cboComprobantes.AutoTab = false;
+            this.cboComprobantes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboComprobantes.FormattingEnabled = true;
+            this.cboComprobantes.Location = new System.Drawing.Point(8, 20);
+            this.cboComprobantes.Name = "cboComprobantes";
+            this.cboComprobantes.Size = new System.Drawing.Size(147, 21);
+            this.cboComprobantes.TabIndex = 3;
+            // 
+            // label1
+            // 
+            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(195, 406);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(79, 13);
+            this.label1.TabIndex = 204;
+            this.label1.Text = "Precio Unitario:";
+            // 
+            // numericBox1
+            // 
+            this.numericBox1.AllowNegative = true;
+            this.numericBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.numericBox1.AutoSelectText = true;
+            this.numericBox1.AutoTab = true;
+            this.numericBox1.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.numericBox1.EnterFocusColor = System.Drawing.Color.White;
+            this.numericBox1.LeaveFocusColor = System.Drawing.Color.White;
+            this.numericBox1.Location = new System.Drawing.Point(277, 403);
+            this.numericBox1.Monto = new decimal(new int[] {
+            0,
+            0,
+            0,
+            131072});
+            this.numericBox1.Name = "numericBox1";
+            this.numericBox1.NumericPrecision = 50;
+            this.numericBox1.NumericScaleOnFocus = 2;
+            this.numericBox1.NumericScaleOnLostFocus = 2;
+            this.numericBox1.NumericValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.numericBox1.Size = new System.Drawing.Size(75, 20);
+            this.numericBox1.TabIndex = 205;
+            this.numericBox1.Text = "0.00";
+            this.numericBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numericBox1.ZeroIsValid = true;
+            // 
+            // frmEdicionPrecioUnitarioComprobantesCompra
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(788, 432);
+            this.Controls.Add(this.numericBox1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.grdDetalle);
+            this.Controls.Add(this.btnMarcarTodos);
+            this.Controls.Add(this.btnDesmarcarTodos);
+            this.Controls.Add(this.btnGuardar);
+            this.Controls.Add(this.txtstatus);
+            this.Controls.Add(this.grpfechas);
+            this.Controls.Add(this.btnGenerar);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmEdicionPrecioUnitarioComprobantesCompra";
+            this.ShowInTaskbar = false;
+            this.TabText = "Editar Precio Unitario de Compras";
+            this.Text = "Modificar Precio";
+            this.Load += new System.EventHandler(this.frmEdicionEstadoDocumentosComprobantesCompra_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).EndInit();
+            this.grpfechas.ResumeLayout(false);
+            this.grpfechas.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox3.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        private Ixmezo.Winforms.Controles.Label txtstatus;
+        public Ixmezo.Winforms.Controles.DateBox txtFechaDesde;
+        public Ixmezo.Winforms.Controles.DateBox txtFechaHasta;
+        private Ixmezo.Winforms.Controles.Button btnGenerar;
+        private Ixmezo.Winforms.Controles.Button btnfechahasta;
+        private Ixmezo.Winforms.Controles.Button btnfechadesde;
+        private Ixmezo.Winforms.Controles.GroupBox grpfechas;
+        private Ixmezo.Winforms.Controles.Label label2;
+        private Ixmezo.Winforms.Controles.Label label3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private Ixmezo.Winforms.Controles.Button btnGuardar;
+        private Ixmezo.Winforms.Controles.Button btnMarcarTodos;
+        private Ixmezo.Winforms.Controles.Button btnDesmarcarTodos;
+        public Ixmezo.Winforms.Controles.DataGridView grdDetalle;
+        private Ixmezo.Winforms.Controles.GroupBox groupBox1;
+        private Ixmezo.Winforms.Controles.ComboBox cboPuntosEmision;
+        private Ixmezo.Winforms.Controles.GroupBox groupBox3;
+        private Ixmezo.Winforms.Controles.ComboBox cboComprobantes;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcFecha;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcFechaEmision;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreEstadoDocumento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreDocumento;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcAutorizacion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNumero;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcAutorizacionReferencia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcSerieReferencia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNumeroReferencia;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcIdentificacionTercero;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreTercero;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcTotalRetencionIVA;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcTotalretencionimpuestorenta_cri;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcAuditoria;
+        private Ixmezo.Winforms.Controles.DataGridViewCheckBoxColumn grcSeleccionado;
+        private Ixmezo.Winforms.Controles.Label label1;
+        private Ixmezo.Winforms.Controles.NumericBox numericBox1;
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Text;
+using System.Windows.Forms;
+
+using Ixmezo.Clases;
+using Ixmezo.Winforms.Controles;
+using Ixmezo.Winforms.Formularios;
+using Ixmezo.Negocio;
+
+namespace Ixmezo.Winforms
+{
+    /// <summary>
+    /// Static entry points that open the read-only screen for a stored document, chosen by its
+    /// document type and identified by its comprobante id.
+    /// </summary>
+    public class Comprobantes
+    {
+        /// <summary>
+        /// Every check is a separate if, not else-if, so each matching type opens its own modal
+        /// window in turn. An unknown documentoId opens nothing and returns quietly.
+        /// </summary>
+        public static void Ver(int documentoId, int comprobanteId)
+        {
+            if (documentoId == (int)Documentos.OtrosIngresos)
+            {
+                new Ixmezo.Winforms.Inventario.frmConsultaOtrosIngresos(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.OtrosEgresos)
+            {
+                new Ixmezo.Winforms.Inventario.frmConsultaOtrosEgresos(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.Pesos)
+            {
+                new Ixmezo.Winforms.Inventario.frmConsultaPesoBascula(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.TransformacionProducto)
+            {
+                new Ixmezo.Winforms.Inventario.frmConsultaTransformacionProducto(comprobanteId).ShowDialog();
+            }
+
+            // Compra, ServicioCompra and ConsignacionCompra share one purchase screen. Kardex
+            // groups the same three when it looks up stock movements.
+            if (documentoId == (int)Documentos.Compra)
+            {
+                new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.ServicioCompra)
+            {
+                new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.ConsignacionCompra)
+            {
+                new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.NotaCreditoCompra)
+            {
+                new Ixmezo.Winforms.Compras.frmConsultaNotaCreditoCompra(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.NotaDebitoCompra)
+            {
+                new Ixmezo.Winforms.Compras.frmConsultaNotaDebitoCompra(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.Retenciones)
+            {
+                new Ixmezo.Winforms.Compras.frmConsultaRetencionImpuesto(comprobanteId).ShowDialog();
+            }
+
+            // Ventas and Consignacion share one sales screen, as they also do in Kardex.
+            if (documentoId == (int)Documentos.Ventas)
+            {
+                new Ixmezo.Winforms.Ventas.frmConsultaVentas(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.Consignacion)
+            {
+                new Ixmezo.Winforms.Ventas.frmConsultaVentas(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.NotaCreditoVenta)
+            {
+                new Ixmezo.Winforms.Ventas.frmConsultaNotaCreditoVenta(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.NotaDebitoVenta)
+            {
+                new Ixmezo.Winforms.Ventas.frmConsultaNotaDebitoVenta(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.Proforma)
+            {
+                new Ixmezo.Winforms.Ventas.frmConsultaProforma(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.Pedidos)
+            {
+                new Ixmezo.Winforms.Pedidos.frmConsultaPedidos(comprobanteId).ShowDialog();
+            }
+
+            // All five payable document kinds open the same payable-document screen.
+            if (documentoId == (int)Documentos.CuentasPorPagarInterno || documentoId == (int)Documentos.CuentasPorPagarMercadería || documentoId == (int)Documentos.CuentasPorPagarNota || documentoId == (int)Documentos.CuentasPorPagarCompra || documentoId == (int)Documentos.CuentasPorPagarAnticipo)
+            {
+                new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(comprobanteId).ShowDialog();
+            }
+
+            // All six receivable document kinds open the same receivable-document screen.
+            if (documentoId == (int)Documentos.CuentasPorCobrarInterno || documentoId == (int)Documentos.CuentasPorCobrarMercadería || documentoId == (int)Documentos.CuentasPorCobrarVenta || documentoId == (int)Documentos.CuentasPorCobrarNotaOtros || documentoId == (int)Documentos.CuentasPorCobrarFactoring || documentoId == (int)Documentos.CuentasPorCobrarAnticipo)
+            {
+                new Ixmezo.Winforms.CuentasPorCobrar.frmConsultaDocumentoCuentaPorCobrar(comprobanteId).ShowDialog();
+            }
+
+            // DocumentoCaja and MovimientoCaja both open the cash-document screen.
+            if (documentoId == (int)Documentos.DocumentoCaja)
+            {
+                new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.MovimientoCaja)
+            {
+                new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.DebitoBancario)
+            {
+                new Ixmezo.Winforms.Banco.frmConsultaCheque(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.DebitoBancarioACtaProveedor)
+            {
+                new Ixmezo.Winforms.Banco.frmConsultaDeposito(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.RetiroBancoConfianza)
+            {
+                new Ixmezo.Winforms.Banco.frmConsultaRetiro(comprobanteId).ShowDialog();
+            }
+
+            // Bank debit and credit notes share one screen, which receives only the id.
+            if (documentoId == (int)Documentos.NotaDebitoBancario)
+            {
+                new Ixmezo.Winforms.Banco.frmConsultaNotaDebitoCredito(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.NotaCreditoBancario)
+            {
+                new Ixmezo.Winforms.Banco.frmConsultaNotaDebitoCredito(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.Remision)
+            {
+                new Ixmezo.Winforms.Remisiones.frmConsultaRemision(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.ComprobanteDiario)
+            {
+                new Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario(comprobanteId).ShowDialog();
+            }
+
+            if (documentoId == (int)Documentos.OrdenProduccion)
+            {
+                new Ixmezo.Winforms.Produccion.frmConsultaOrdenProduccion(comprobanteId).ShowDialog();
+            }
+
+        }
+
+        /// <summary>
+        /// Finds the inventory movement recorded for a purchase, sale, return or adjustment and
+        /// shows it. Other document types never load any movement, so they always end in the
+        /// exception below.
+        /// </summary>
+        public static void Kardex(int documentoId, int comprobanteId)
+        {
+            // Starts empty rather than null, so the Count check below works even when no branch
+            // matches.
+            List<Ixmezo.Entidades.Inventario> inventarios = new List<Ixmezo.Entidades.Inventario>();
+
+            if (documentoId == (int)Documentos.OtrosIngresos)
+            {
+                inventarios = Ixmezo.Negocio.Inventario.InventariosPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobanteId);
+            }
+
+            if (documentoId == (int)Documentos.OtrosEgresos)
+            {
+                inventarios = Ixmezo.Negocio.Inventario.InventariosPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobanteId);
+            }
+
+            // Purchase, consignment purchase and service purchase all look up stock through the
+            // purchase query.
+            if (documentoId == (int)Documentos.Compra || documentoId == (int)Documentos.ConsignacionCompra || documentoId == (int)Documentos.ServicioCompra)
+            {
+                inventarios = Ixmezo.Negocio.Inventario.InventariosPorCompra.Get().ConsultarPorCompra(comprobanteId);
+            }
+
+            if (documentoId == (int)Documentos.NotaCreditoCompra)
+            {
+                inventarios = Ixmezo.Negocio.Inventario.InventariosPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(comprobanteId);
+            }
+
+            // Sales and consignment sales both look up stock through the sales query.
+            if (documentoId == (int)Documentos.Ventas || documentoId == (int)Documentos.Consignacion)
+            {
+                inventarios = Ixmezo.Negocio.Inventario.InventarioPorVenta.Get().ConsultarPorVenta(comprobanteId);
+            }
+
+            if (documentoId == (int)Documentos.NotaCreditoVenta)
+            {
+                inventarios = Ixmezo.Negocio.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(comprobanteId);
+            }
+
+            // An empty result, from an unsupported type or a document with no stock movement, is
+            // an error for the caller to handle. The message carries both ids, for example
+            // "Documento de inventario no existe: 5-120".
+            if (inventarios.Count == 0)
+            {
+                throw new Exception("Documento de inventario no existe: " + documentoId.ToString() + "-" + comprobanteId.ToString());
+            }
+
+            // Only the first movement is shown, even when the query returns more than one.
+            new Ixmezo.Winforms.Inventario.frmConsultaDocumentoInventario(inventarios[0].InventarioId).ShowDialog();
+        }
+    }
+}

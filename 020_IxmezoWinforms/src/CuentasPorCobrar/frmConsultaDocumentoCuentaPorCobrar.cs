@@ -1,0 +1,374 @@
+namespace Ixmezo.Winforms.CuentasPorCobrar
+{
+    using System;
+    using System.Windows.Forms;
+    using Ixmezo.Clases;
+    using Ixmezo.Entidades;
+    using Ixmezo.Entorno;
+    using Ixmezo.Winforms.Contabilidad;
+    using Ixmezo.Winforms.Controles;
+    using Ixmezo.Winforms.Formularios;
+    using Ixmezo.Winforms.Sistema;
+    using Ixmezo.Negocio.Administracion;
+    using Ixmezo.Negocio.Personas;
+    using Ixmezo.Negocio.CuentasPorCobrar;
+
+    public partial class frmConsultaDocumentoCuentaPorCobrar : Modal
+    {
+        /// <summary>
+        /// Enables the up and down buttons from the position in the result list. With Count 5,
+        /// index 0 disables up and index 4 disables down; with a single row both are disabled. Only
+        /// the equal and in-range cases are handled, so an index outside 0..Count-1 leaves the
+        /// buttons as they were.
+        /// </summary>
+        private void ValidarBotones(Int32 CurrentIndex, Int32 Count)
+        {
+            try
+            {
+                #region Validar Boton Arriba
+
+                if (CurrentIndex > 0)
+                {
+                    btnUp.Enabled = true;
+                    btnUp2.Enabled = true;
+                }
+
+                if (CurrentIndex == 0)
+                {
+                    btnUp.Enabled = false;
+                    btnUp2.Enabled = false;
+                }
+
+                #endregion
+
+                #region Validar Boton Abajo
+
+                if (CurrentIndex < Count - 1)
+                {
+                    btnDown.Enabled = true;
+                    btnDown2.Enabled = true;
+                }
+
+                if (CurrentIndex == Count - 1)
+                {
+                    btnDown.Enabled = false;
+                    btnDown2.Enabled = false;
+                }
+
+                #endregion
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void ComprobanteDiario()
+        {
+            try
+            {
+                // Opens the journal entry for LibroDiarioId; 36 is passed as the first argument.
+                MostrarComprobanteDiario.Mostrar(36, LibroDiarioId);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void mnuVenta_Click(object sender, EventArgs e)
+        {
+            Venta();
+        }
+
+        private void grdDetalleFacturasDebitos_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (_DetallePagosCuentaPorCobrar.Count > 0)
+                {
+                    // The clicked grid row index is used directly as the list index, so the grid
+                    // must stay bound in the same order as _DetallePagosCuentaPorCobrar.
+                    frmConsultaDocumentoCuentaPorCobrar frmConsultaDocumentoCuentaPorCobrar = new frmConsultaDocumentoCuentaPorCobrar(_DetallePagosCuentaPorCobrar[grdDetalleFacturasDebitos.CurrentRow.Index].CuentaPorCobrarDebitoId); frmConsultaDocumentoCuentaPorCobrar.ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void grdDetallePagos_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (_PagosCuentasPorCobrar.Count > 0)
+                {
+                    // A payment with a CuentaPorCobrarId above zero came from another receivable
+                    // document and opens in a new copy of this screen; otherwise it came from a
+                    // cash entry and opens by its LibroCajaId.
+                    if (_PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].CuentaPorCobrarId > 0)
+                    {
+                        frmConsultaDocumentoCuentaPorCobrar frmConsultaDocumentoCuentaPorCobrar = new frmConsultaDocumentoCuentaPorCobrar(_PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].CuentaPorCobrarId); frmConsultaDocumentoCuentaPorCobrar.ShowDialog();
+                    }
+                    else
+                    {
+                        frmConsultaDocumentoCaja frmConsultaDocumentoCaja = new frmConsultaDocumentoCaja(_PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].LibroCajaId); frmConsultaDocumentoCaja.ShowDialog();
+
+                        if (frmConsultaDocumentoCaja.OkReturn)
+                        {
+                            try
+                            {
+                                // Tag set to false tells grdDetallePagos_SelectionChanged to skip
+                                // its work while the list is swapped, since rebinding the
+                                // DataSource raises SelectionChanged against a list that may not
+                                // match the rows yet. It must be set back to true afterwards, or
+                                // the delete-payment menu item stays frozen.
+                                grdDetallePagos.Tag = false;
+                                // The payments are reloaded by the current debit's id because the
+                                // cash entry just closed reported a change, so the grid would
+                                // otherwise show stale amounts. A failed reload is swallowed,
+                                // which leaves the old list bound and Tag still false.
+                                _PagosCuentasPorCobrar = PagosCuentasPorCobrar.Get().ConsultarPorDebito(_CuentaPorCobrar.CuentaPorCobrarId);
+                                grdDetallePagos.DataSource = _PagosCuentasPorCobrar;
+                                grdDetallePagos.Tag = true;
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Auditoria()
+        {
+            // Shows the audit trail for this document type and receivable id.
+            frmConsultaAuditoriaDocumento frmConsultaAuditoriaDocumento = new frmConsultaAuditoriaDocumento(_CuentaPorCobrar.DocumentoId, _CuentaPorCobrar.CuentaPorCobrarId); frmConsultaAuditoriaDocumento.ShowDialog();
+        }
+
+        private void btnSalir_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnVerPagos_Click(object sender, EventArgs e)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnImprimir_Click(object sender, EventArgs e)
+        {
+            Imprimir();
+        }
+
+        private void btnUp_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Moving the current cell of the owning list's grid is what advances the position;
+                // the new CurrentRow index then chooses the document to show and the button state.
+                // Stepping past the first or last row throws and ends up in the message box, which
+                // is why ValidarBotones disables the buttons at the ends.
+                _frmComprobantes.grdDetalle.CurrentCell = _frmComprobantes.grdDetalle.Rows[_frmComprobantes.grdDetalle.CurrentRow.Index - 1].Cells[1];
+                MostrarDatos(_frmComprobantes._CuentasPorCobrar[_frmComprobantes.grdDetalle.CurrentRow.Index].CuentaPorCobrarId);
+                ValidarBotones(_frmComprobantes.grdDetalle.CurrentRow.Index, _frmComprobantes.grdDetalle.Rows.Count);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnDown_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Same as moving up, one row forward; the grid row index must match the position
+                // in _CuentasPorCobrar.
+                _frmComprobantes.grdDetalle.CurrentCell = _frmComprobantes.grdDetalle.Rows[_frmComprobantes.grdDetalle.CurrentRow.Index + 1].Cells[1];
+                MostrarDatos(_frmComprobantes._CuentasPorCobrar[_frmComprobantes.grdDetalle.CurrentRow.Index].CuentaPorCobrarId);
+                ValidarBotones(_frmComprobantes.grdDetalle.CurrentRow.Index, _frmComprobantes.grdDetalle.Rows.Count);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnVerDetallePagos_Click(object sender, EventArgs e)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnVerDetalleCheques_Click(object sender, EventArgs e)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnVerDetalleTarjetas_Click(object sender, EventArgs e)
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnOpciones_Click(object sender, EventArgs e)
+        {
+            // Opens the options menu at the cursor, translated into the button's coordinates.
+            mnuOpciones.Show(btnOpciones, btnOpciones.PointToClient(Cursor.Position));
+        }
+
+        private void mnuImprimir_Click(object sender, EventArgs e)
+        {
+            Imprimir();
+        }
+
+        private void mnuAuditoria_Click(object sender, EventArgs e)
+        {
+            Auditoria();
+        }
+
+        private void mnuComprobanteDiario_Click(object sender, EventArgs e)
+        {
+            ComprobanteDiario();
+        }
+
+        private void mnuEliminarPago_Click(object sender, EventArgs e)
+        {
+            EliminarPago();
+        }
+
+        private void grdDetallePagos_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
+        {
+            // Right-clicking moves the current cell to the clicked row so that menu actions apply
+            // to that payment and not to the row that was selected before. A header click gives a
+            // RowIndex of -1 and would throw here.
+            grdDetallePagos.CurrentCell = grdDetallePagos.Rows[e.RowIndex].Cells[1];
+            grdDetallePagos.Select();
+        }
+
+        private void grdDetallePagos_SelectionChanged(object sender, EventArgs e)
+        {
+            // Tag is a boxed bool that acts as a guard; a null Tag would throw here, so the grid's
+            // Tag must be set before the first selection event. The menu item is first turned off
+            // so an empty list leaves deleting disabled.
+            if ((bool)grdDetallePagos.Tag)
+            {
+                mnuEliminarPago.Enabled = false;
+                if (_PagosCuentasPorCobrar.Count > 0)
+                {
+                    // Deleting is offered only for payments whose DocumentoId is 25, 31 or 33; any
+                    // other document type keeps the menu item disabled.
+                    if (_PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == 25 ||
+                        _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == 31 ||
+                        _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == 33)
+                    {
+                        mnuEliminarPago.Enabled = true;
+                    }
+                    else
+                    {
+                        mnuEliminarPago.Enabled = false;
+                    }
+                }
+            }
+        }
+
+        private void grdDetalleFacturasDebitos_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
+        {
+            // Makes the right-clicked debit row current before the context menu opens.
+            grdDetalleFacturasDebitos.CurrentCell = grdDetalleFacturasDebitos.Rows[e.RowIndex].Cells[1];
+            grdDetalleFacturasDebitos.Select();
+        }
+
+        private void mnuCorregirSaldo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The message is shown only when CorregirSaldo returns without throwing; the
+                // screen is not refreshed afterwards, so the displayed balance stays as it was
+                // until reloaded.
+                CuentasPorCobrar.Get().CorregirSaldo(_CuentaPorCobrar.CuentaPorCobrarId);
+                MessageBox.Show("Proceso realizado satisfactoriamente.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void mnuAnular_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                frmAnulacionCuentaPorCobrar frmAnulacionCuentaPorCobrar = new frmAnulacionCuentaPorCobrar(_CuentaPorCobrar.DocumentoId, _CuentaPorCobrar.CuentaPorCobrarId); frmAnulacionCuentaPorCobrar.ShowDialog();
+
+                // The document is reloaded only when the annulment dialog reports success, so a
+                // cancelled dialog leaves the screen unchanged.
+                if (frmAnulacionCuentaPorCobrar.OkReturn)
+                {
+                    MostrarDatos(_CuentaPorCobrar.CuentaPorCobrarId);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void mnuRestaurar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                frmRestauracionCuentaPorCobrar frmRestauracionCuentaPorCobrar = new frmRestauracionCuentaPorCobrar(_CuentaPorCobrar.DocumentoId, _CuentaPorCobrar.CuentaPorCobrarId); frmRestauracionCuentaPorCobrar.ShowDialog();
+
+                // Reloads only after a confirmed restore.
+                if (frmRestauracionCuentaPorCobrar.OkReturn)
+                {
+                    MostrarDatos(_CuentaPorCobrar.CuentaPorCobrarId);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Designer-generated disposal of the components container.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

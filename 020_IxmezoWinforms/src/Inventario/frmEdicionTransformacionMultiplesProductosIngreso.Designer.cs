@@ -1,0 +1,1340 @@
+namespace Ixmezo.Winforms.Inventario
+{
+    partial class frmEdicionTransformacionMultiplesProductosIngreso
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle15 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.txtConcepto = new Ixmezo.Winforms.Controles.TextBox();
+            this.txtFechaEmision = new Ixmezo.Winforms.Controles.DateBox();
+            this.label6 = new Ixmezo.Winforms.Controles.Label();
+            this.btnCalendario = new Ixmezo.Winforms.Controles.Button();
+            this.label1 = new Ixmezo.Winforms.Controles.Label();
+            this.grdDetalle = new Ixmezo.Winforms.Controles.DataGridViewEdicion();
+            this.grcCodigo = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcNombre = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcUnidad = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcGestionarSeries = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcCantidad = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcCostoUnitario = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcTotal = new Ixmezo.Clases.ColumnaLock();
+            this.mnuOtrosEgresos = new Ixmezo.Winforms.Controles.MenuStrip();
+            this.mnuDocumento = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
+            this.mnuCargarXML = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
+            this.mnuAgregarTercero = new System.Windows.Forms.ToolStripMenuItem();
+            this.cboBodegas = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label5 = new Ixmezo.Winforms.Controles.Label();
+            this.cboMotivosMovimientoInventario = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label3 = new Ixmezo.Winforms.Controles.Label();
+            this.pnlProductos = new Ixmezo.Winforms.Controles.Panel();
+            this.grdProductos = new Ixmezo.Winforms.Controles.DataGridViewEdicion();
+            this.dataGridViewTextBoxColumn1 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcStockDiponible = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.txtTotalEgreso = new Ixmezo.Winforms.Controles.Label();
+            this.label2 = new Ixmezo.Winforms.Controles.Label();
+            this.txtNotas = new Ixmezo.Winforms.Controles.TextBox();
+            this.lblStatusGrid = new Ixmezo.Winforms.Controles.Label();
+            this.label7 = new Ixmezo.Winforms.Controles.Label();
+            this.txtNumero = new Ixmezo.Winforms.Controles.NumericBox(this.components);
+            this.lblNumero = new Ixmezo.Winforms.Controles.Label();
+            this.label4 = new Ixmezo.Winforms.Controles.Label();
+            this.txtIdentificacion = new Ixmezo.Winforms.Controles.TextBox();
+            this.btnBuscaTercero = new Ixmezo.Winforms.Controles.Button();
+            this.txtNombreTercero = new Ixmezo.Winforms.Controles.TextBox();
+            this.label8 = new Ixmezo.Winforms.Controles.Label();
+            this.btnBuscarProducto = new Ixmezo.Winforms.Controles.Button();
+            this.txtCodigoProductoIngreso = new Ixmezo.Winforms.Controles.TextBox();
+            this.label9 = new Ixmezo.Winforms.Controles.Label();
+            this.txtNombreProductoIngreso = new Ixmezo.Winforms.Controles.TextBox();
+            this.label10 = new Ixmezo.Winforms.Controles.Label();
+            this.label12 = new Ixmezo.Winforms.Controles.Label();
+            this.txtCantidadIngreso = new Ixmezo.Winforms.Controles.NumericBox(this.components);
+            this.groupBox1 = new Ixmezo.Winforms.Controles.GroupBox();
+            this.btnAgregarProductoIngreso = new Ixmezo.Winforms.Controles.Button();
+            this.label14 = new Ixmezo.Winforms.Controles.Label();
+            this.cboBodegaIngreso = new Ixmezo.Winforms.Controles.ComboBox();
+            this.odlgFile = new System.Windows.Forms.OpenFileDialog();
+            this.label16 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotalCantidadEgreso = new Ixmezo.Winforms.Controles.NumericBox(this.components);
+            this.cboPuntosEmision = new Ixmezo.Winforms.Controles.ComboBox();
+            this.chkContabilizar = new Ixmezo.Winforms.Controles.CheckBox();
+            this.chkProcesarInventario = new Ixmezo.Winforms.Controles.CheckBox();
+            this.tabControl = new Ixmezo.Winforms.Controles.TabControl();
+            this.tabPage1 = new Ixmezo.Winforms.Controles.TabPage();
+            this.tabPage2 = new Ixmezo.Winforms.Controles.TabPage();
+            this.btnEliminarProducto = new Ixmezo.Winforms.Controles.Button();
+            this.txtTotalCantidadIngreso = new Ixmezo.Winforms.Controles.NumericBox(this.components);
+            this.label15 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotalIngreso = new Ixmezo.Winforms.Controles.Label();
+            this.label18 = new Ixmezo.Winforms.Controles.Label();
+            this.grdDetalleIngreso = new Ixmezo.Winforms.Controles.DataGridViewEdicion();
+            this.dataGridViewTextBoxColumn2 = new Ixmezo.Clases.ColumnaLock();
+            this.dataGridViewTextBoxColumn4 = new Ixmezo.Clases.ColumnaLock();
+            this.dataGridViewTextBoxColumn5 = new Ixmezo.Clases.ColumnaLock();
+            this.dataGridViewTextBoxColumn6 = new Ixmezo.Clases.ColumnaLock();
+            this.dataGridViewTextBoxColumn7 = new Ixmezo.Clases.ColumnaLock();
+            this.grdCostoUnitarioIngreso = new Ixmezo.Clases.ColumnaLock();
+            this.grcTotalIngreso = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.chkValidarTotalDetalleIngreso = new Ixmezo.Winforms.Controles.CheckBox();
+            this.label11 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotal = new Ixmezo.Winforms.Controles.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();
+            this.mnuOtrosEgresos.SuspendLayout();
+            this.pnlProductos.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdProductos)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.tabControl.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalleIngreso)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // txtConcepto
+            // 
+            this.txtConcepto.AcceptsReturn = true;
+            this.txtConcepto.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtConcepto.AutoTab = true;
+            this.txtConcepto.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtConcepto.Location = new System.Drawing.Point(757, 49);
+            this.txtConcepto.Name = "txtConcepto";
+            this.txtConcepto.Size = new System.Drawing.Size(158, 20);
+            this.txtConcepto.TabIndex = 2;
+            this.txtConcepto.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtConcepto_KeyDown);
+            // 
+            // txtFechaEmision
+            // 
+            this.txtFechaEmision.AutoSelectText = true;
+            this.txtFechaEmision.AutoTab = true;
+            this.txtFechaEmision.BackColor = System.Drawing.Color.White;
+            this.txtFechaEmision.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtFechaEmision.Cursor = System.Windows.Forms.Cursors.IBeam;
+            this.txtFechaEmision.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
+            this.txtFechaEmision.Location = new System.Drawing.Point(251, 22);
+            this.txtFechaEmision.Mask = "00/00/0000";
+            this.txtFechaEmision.Name = "txtFechaEmision";
+            this.txtFechaEmision.PromptChar = ' ';
+            this.txtFechaEmision.Size = new System.Drawing.Size(76, 21);
+            this.txtFechaEmision.TabIndex = 4;
+            this.txtFechaEmision.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtFechaEmision.Validated += new System.EventHandler(this.txtCalendario_Validated);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label6.Location = new System.Drawing.Point(249, 7);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(40, 13);
+            this.label6.TabIndex = 48;
+            this.label6.Text = "Fecha:";
+            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // btnCalendario
+            // 
+            this.btnCalendario.Image = global::Ixmezo.Winforms.Properties.Resources.Calendario;
+            this.btnCalendario.Location = new System.Drawing.Point(331, 20);
+            this.btnCalendario.Name = "btnCalendario";
+            this.btnCalendario.Size = new System.Drawing.Size(24, 24);
+            this.btnCalendario.TabIndex = 5;
+            this.btnCalendario.TabStop = false;
+            this.btnCalendario.UseVisualStyleBackColor = true;
+            this.btnCalendario.Click += new System.EventHandler(this.btnCalendario_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Location = new System.Drawing.Point(695, 52);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(56, 13);
+            this.label1.TabIndex = 57;
+            this.label1.Text = "Concepto:";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // grdDetalle
+            // 
+            this.grdDetalle.AllowUserToAddRows = false;
+            this.grdDetalle.AllowUserToDeleteRows = false;
+            this.grdDetalle.AllowUserToResizeColumns = false;
+            this.grdDetalle.AllowUserToResizeRows = false;
+            this.grdDetalle.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdDetalle.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.grdDetalle.BackgroundColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.grdDetalle.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdDetalle.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.grdDetalle.ColumnHeadersHeight = 35;
+            this.grdDetalle.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grcCodigo,
+            this.grcNombre,
+            this.grcUnidad,
+            this.grcGestionarSeries,
+            this.grcCantidad,
+            this.grcCostoUnitario,
+            this.grcTotal});
+            this.grdDetalle.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
+            this.grdDetalle.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.grdDetalle.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.grdDetalle.Location = new System.Drawing.Point(3, 4);
+            this.grdDetalle.MultiSelect = false;
+            this.grdDetalle.Name = "grdDetalle";
+            this.grdDetalle.RowHeadersVisible = false;
+            this.grdDetalle.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(241)))), ((int)(((byte)(150)))));
+            this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            this.grdDetalle.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.grdDetalle.ShowCellToolTips = false;
+            this.grdDetalle.Size = new System.Drawing.Size(898, 341);
+            this.grdDetalle.TabIndex = 2;
+            this.grdDetalle.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.grdDetalle_CellBeginEdit);
+            this.grdDetalle.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellEndEdit);
+            this.grdDetalle.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grdDetalle_CellValidating);
+            this.grdDetalle.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grdDetalle_DataError);
+            this.grdDetalle.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdDetalle_EditingControlShowing);
+            this.grdDetalle.Scroll += new System.Windows.Forms.ScrollEventHandler(this.grdDetalle_Scroll);
+            this.grdDetalle.SelectionChanged += new System.EventHandler(this.grdDetalle_SelectionChanged);
+            this.grdDetalle.Click += new System.EventHandler(this.grdDetalle_Click);
+            this.grdDetalle.Enter += new System.EventHandler(this.grdDetalle_Enter);
+            this.grdDetalle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDetalle_KeyDown);
+            this.grdDetalle.Leave += new System.EventHandler(this.grdDetalle_Leave);
+            this.grdDetalle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grdDetalle_MouseUp);
+            // 
+            // grcCodigo
+            // 
+            this.grcCodigo.DataPropertyName = "CodigoProducto";
+            this.grcCodigo.HeaderText = "Código";
+            this.grcCodigo.Name = "grcCodigo";
+            this.grcCodigo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcNombre
+            // 
+            this.grcNombre.DataPropertyName = "NombreProducto";
+            this.grcNombre.FillWeight = 300F;
+            this.grcNombre.HeaderText = "Descripción";
+            this.grcNombre.Name = "grcNombre";
+            this.grcNombre.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcUnidad
+            // 
+            this.grcUnidad.DataPropertyName = "NombreUnidadMedida";
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.grcUnidad.DefaultCellStyle = dataGridViewCellStyle2;
+            this.grcUnidad.FillWeight = 70F;
+            this.grcUnidad.HeaderText = "Unidad";
+            this.grcUnidad.Name = "grcUnidad";
+            this.grcUnidad.ReadOnly = true;
+            this.grcUnidad.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grcUnidad.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcGestionarSeries
+            // 
+            this.grcGestionarSeries.DataPropertyName = "GestionarSeries";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.grcGestionarSeries.DefaultCellStyle = dataGridViewCellStyle3;
+            this.grcGestionarSeries.FillWeight = 40F;
+            this.grcGestionarSeries.HeaderText = "Series";
+            this.grcGestionarSeries.Name = "grcGestionarSeries";
+            this.grcGestionarSeries.ReadOnly = true;
+            this.grcGestionarSeries.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcCantidad
+            // 
+            this.grcCantidad.DataPropertyName = "Cantidad";
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle4.Format = "N2";
+            dataGridViewCellStyle4.NullValue = null;
+            this.grcCantidad.DefaultCellStyle = dataGridViewCellStyle4;
+            this.grcCantidad.FillWeight = 70F;
+            this.grcCantidad.HeaderText = "Cantidad";
+            this.grcCantidad.Name = "grcCantidad";
+            this.grcCantidad.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcCostoUnitario
+            // 
+            this.grcCostoUnitario.DataPropertyName = "CostoUnitario";
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle5.Format = "N4";
+            dataGridViewCellStyle5.NullValue = null;
+            this.grcCostoUnitario.DefaultCellStyle = dataGridViewCellStyle5;
+            this.grcCostoUnitario.FillWeight = 70F;
+            this.grcCostoUnitario.HeaderText = "Costo Unitario";
+            this.grcCostoUnitario.Name = "grcCostoUnitario";
+            this.grcCostoUnitario.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grcCostoUnitario.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcTotal
+            // 
+            this.grcTotal.DataPropertyName = "Total";
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle6.Format = "N2";
+            dataGridViewCellStyle6.NullValue = null;
+            this.grcTotal.DefaultCellStyle = dataGridViewCellStyle6;
+            this.grcTotal.FillWeight = 70F;
+            this.grcTotal.HeaderText = "Total";
+            this.grcTotal.Name = "grcTotal";
+            this.grcTotal.ReadOnly = true;
+            this.grcTotal.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grcTotal.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // mnuOtrosEgresos
+            // 
+            this.mnuOtrosEgresos.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuDocumento});
+            this.mnuOtrosEgresos.Location = new System.Drawing.Point(5, 5);
+            this.mnuOtrosEgresos.Name = "mnuOtrosEgresos";
+            this.mnuOtrosEgresos.Size = new System.Drawing.Size(778, 24);
+            this.mnuOtrosEgresos.TabIndex = 70;
+            this.mnuOtrosEgresos.Visible = false;
+            // 
+            // mnuDocumento
+            // 
+            this.mnuDocumento.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuCargarXML,
+            this.mnuGuardar,
+            this.mnuAgregarTercero});
+            this.mnuDocumento.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
+            this.mnuDocumento.MergeIndex = 0;
+            this.mnuDocumento.Name = "mnuDocumento";
+            this.mnuDocumento.Size = new System.Drawing.Size(60, 20);
+            this.mnuDocumento.Text = "&Archivo";
+            // 
+            // mnuCargarXML
+            // 
+            this.mnuCargarXML.MergeAction = System.Windows.Forms.MergeAction.Insert;
+            this.mnuCargarXML.MergeIndex = 0;
+            this.mnuCargarXML.Name = "mnuCargarXML";
+            this.mnuCargarXML.Size = new System.Drawing.Size(199, 22);
+            this.mnuCargarXML.Text = "Cargar XML";
+            this.mnuCargarXML.Click += new System.EventHandler(this.mnuCargarXML_Click);
+            // 
+            // mnuGuardar
+            // 
+            this.mnuGuardar.MergeAction = System.Windows.Forms.MergeAction.Insert;
+            this.mnuGuardar.MergeIndex = 1;
+            this.mnuGuardar.Name = "mnuGuardar";
+            this.mnuGuardar.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.G)));
+            this.mnuGuardar.Size = new System.Drawing.Size(199, 22);
+            this.mnuGuardar.Text = "&Guardar";
+            this.mnuGuardar.Click += new System.EventHandler(this.mnuGuardar_Click);
+            // 
+            // mnuAgregarTercero
+            // 
+            this.mnuAgregarTercero.MergeAction = System.Windows.Forms.MergeAction.Insert;
+            this.mnuAgregarTercero.MergeIndex = 2;
+            this.mnuAgregarTercero.Name = "mnuAgregarTercero";
+            this.mnuAgregarTercero.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
+            this.mnuAgregarTercero.Size = new System.Drawing.Size(199, 22);
+            this.mnuAgregarTercero.Text = "&Agregar Tercero";
+            this.mnuAgregarTercero.Click += new System.EventHandler(this.mnuAgregarTercero_Click);
+            // 
+            // cboBodegas
+            // 
+            this.cboBodegas.AutoTab = false;
+            this.cboBodegas.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBodegas.FormattingEnabled = true;
+            this.cboBodegas.Location = new System.Drawing.Point(88, 47);
+            this.cboBodegas.Name = "cboBodegas";
+            this.cboBodegas.Size = new System.Drawing.Size(114, 21);
+            this.cboBodegas.TabIndex = 3;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label5.Location = new System.Drawing.Point(6, 51);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(83, 13);
+            this.label5.TabIndex = 72;
+            this.label5.Text = "Bodega Egreso:";
+            this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // cboMotivosMovimientoInventario
+            // 
+            this.cboMotivosMovimientoInventario.AutoTab = false;
+            this.cboMotivosMovimientoInventario.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboMotivosMovimientoInventario.FormattingEnabled = true;
+            this.cboMotivosMovimientoInventario.Location = new System.Drawing.Point(464, 48);
+            this.cboMotivosMovimientoInventario.Name = "cboMotivosMovimientoInventario";
+            this.cboMotivosMovimientoInventario.Size = new System.Drawing.Size(225, 21);
+            this.cboMotivosMovimientoInventario.TabIndex = 1;
+            this.cboMotivosMovimientoInventario.SelectedIndexChanged += new System.EventHandler(this.cmbNovedades_SelectedIndexChanged);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Location = new System.Drawing.Point(416, 52);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(42, 13);
+            this.label3.TabIndex = 73;
+            this.label3.Text = "Motivo:";
+            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // pnlProductos
+            // 
+            this.pnlProductos.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlProductos.Controls.Add(this.grdProductos);
+            this.pnlProductos.Location = new System.Drawing.Point(6, 44);
+            this.pnlProductos.Name = "pnlProductos";
+            this.pnlProductos.Size = new System.Drawing.Size(561, 114);
+            this.pnlProductos.TabIndex = 74;
+            this.pnlProductos.Visible = false;
+            // 
+            // grdProductos
+            // 
+            this.grdProductos.AllowUserToAddRows = false;
+            this.grdProductos.AllowUserToDeleteRows = false;
+            this.grdProductos.AllowUserToResizeColumns = false;
+            this.grdProductos.AllowUserToResizeRows = false;
+            this.grdProductos.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.grdProductos.BackgroundColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.grdProductos.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle7.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdProductos.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle7;
+            this.grdProductos.ColumnHeadersHeight = 22;
+            this.grdProductos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.grdProductos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1,
+            this.dataGridViewTextBoxColumn3,
+            this.grcStockDiponible});
+            this.grdProductos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grdProductos.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
+            this.grdProductos.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.grdProductos.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.grdProductos.Location = new System.Drawing.Point(0, 0);
+            this.grdProductos.MultiSelect = false;
+            this.grdProductos.Name = "grdProductos";
+            this.grdProductos.ReadOnly = true;
+            this.grdProductos.RowHeadersVisible = false;
+            this.grdProductos.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.grdProductos.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(241)))), ((int)(((byte)(150)))));
+            this.grdProductos.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            this.grdProductos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdProductos.ShowCellToolTips = false;
+            this.grdProductos.Size = new System.Drawing.Size(559, 112);
+            this.grdProductos.TabIndex = 31;
+            this.grdProductos.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdProductos_KeyDown);
+            this.grdProductos.Leave += new System.EventHandler(this.pnlProductos_Leave);
+            this.grdProductos.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grdProductos_MouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "codigo";
+            dataGridViewCellStyle8.SelectionBackColor = System.Drawing.Color.Teal;
+            this.dataGridViewTextBoxColumn1.DefaultCellStyle = dataGridViewCellStyle8;
+            this.dataGridViewTextBoxColumn1.FillWeight = 120F;
+            this.dataGridViewTextBoxColumn1.HeaderText = "Codigo";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            // 
+            // dataGridViewTextBoxColumn3
+            // 
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "nombre";
+            this.dataGridViewTextBoxColumn3.FillWeight = 367F;
+            this.dataGridViewTextBoxColumn3.HeaderText = "Descripción";
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.dataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcStockDiponible
+            // 
+            this.grcStockDiponible.DataPropertyName = "stockdisponible";
+            dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.grcStockDiponible.DefaultCellStyle = dataGridViewCellStyle9;
+            this.grcStockDiponible.FillWeight = 70F;
+            this.grcStockDiponible.HeaderText = "Stock";
+            this.grcStockDiponible.Name = "grcStockDiponible";
+            this.grcStockDiponible.ReadOnly = true;
+            this.grcStockDiponible.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // txtTotalEgreso
+            // 
+            this.txtTotalEgreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTotalEgreso.BackColor = System.Drawing.SystemColors.Info;
+            this.txtTotalEgreso.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.txtTotalEgreso.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTotalEgreso.ForeColor = System.Drawing.Color.Black;
+            this.txtTotalEgreso.Location = new System.Drawing.Point(819, 372);
+            this.txtTotalEgreso.Name = "txtTotalEgreso";
+            this.txtTotalEgreso.Size = new System.Drawing.Size(80, 20);
+            this.txtTotalEgreso.TabIndex = 95;
+            this.txtTotalEgreso.Text = "0.00";
+            this.txtTotalEgreso.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label2
+            // 
+            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Location = new System.Drawing.Point(743, 375);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(70, 13);
+            this.label2.TabIndex = 94;
+            this.label2.Text = "Total Egreso:";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtNotas
+            // 
+            this.txtNotas.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtNotas.AutoTab = false;
+            this.txtNotas.BackColor = System.Drawing.Color.White;
+            this.txtNotas.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtNotas.ForeColor = System.Drawing.Color.Black;
+            this.txtNotas.Location = new System.Drawing.Point(46, 503);
+            this.txtNotas.Multiline = true;
+            this.txtNotas.Name = "txtNotas";
+            this.txtNotas.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtNotas.Size = new System.Drawing.Size(873, 34);
+            this.txtNotas.TabIndex = 172;
+            this.txtNotas.TabStop = false;
+            // 
+            // lblStatusGrid
+            // 
+            this.lblStatusGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblStatusGrid.BackColor = System.Drawing.SystemColors.Info;
+            this.lblStatusGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblStatusGrid.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblStatusGrid.ForeColor = System.Drawing.Color.Black;
+            this.lblStatusGrid.Location = new System.Drawing.Point(3, 346);
+            this.lblStatusGrid.Name = "lblStatusGrid";
+            this.lblStatusGrid.Size = new System.Drawing.Size(898, 20);
+            this.lblStatusGrid.TabIndex = 171;
+            this.lblStatusGrid.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label7
+            // 
+            this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label7.Location = new System.Drawing.Point(4, 505);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(38, 13);
+            this.label7.TabIndex = 173;
+            this.label7.Text = "Notas:";
+            this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtNumero
+            // 
+            this.txtNumero.AcceptsReturn = true;
+            this.txtNumero.AllowNegative = true;
+            this.txtNumero.AutoSelectText = true;
+            this.txtNumero.AutoTab = false;
+            this.txtNumero.BackColor = System.Drawing.Color.White;
+            this.txtNumero.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtNumero.EnterFocusColor = System.Drawing.Color.White;
+            this.txtNumero.ForeColor = System.Drawing.Color.Black;
+            this.txtNumero.LeaveFocusColor = System.Drawing.Color.White;
+            this.txtNumero.Location = new System.Drawing.Point(185, 22);
+            this.txtNumero.MaxLength = 9;
+            this.txtNumero.Monto = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtNumero.Name = "txtNumero";
+            this.txtNumero.NumericPrecision = 50;
+            this.txtNumero.NumericScaleOnFocus = 0;
+            this.txtNumero.NumericScaleOnLostFocus = 0;
+            this.txtNumero.NumericValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtNumero.Size = new System.Drawing.Size(60, 20);
+            this.txtNumero.TabIndex = 0;
+            this.txtNumero.Text = "0";
+            this.txtNumero.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtNumero.Visible = false;
+            this.txtNumero.ZeroIsValid = true;
+            this.txtNumero.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNumero_KeyDown);
+            // 
+            // lblNumero
+            // 
+            this.lblNumero.AutoSize = true;
+            this.lblNumero.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblNumero.Location = new System.Drawing.Point(6, 24);
+            this.lblNumero.Name = "lblNumero";
+            this.lblNumero.Size = new System.Drawing.Size(54, 13);
+            this.lblNumero.TabIndex = 196;
+            this.lblNumero.Text = "Número:";
+            this.lblNumero.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblNumero.Visible = false;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label4.Location = new System.Drawing.Point(358, 5);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(48, 13);
+            this.label4.TabIndex = 205;
+            this.label4.Text = "RUC/CI:";
+            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtIdentificacion
+            // 
+            this.txtIdentificacion.AcceptsReturn = true;
+            this.txtIdentificacion.AutoTab = true;
+            this.txtIdentificacion.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtIdentificacion.Location = new System.Drawing.Point(360, 22);
+            this.txtIdentificacion.Name = "txtIdentificacion";
+            this.txtIdentificacion.Size = new System.Drawing.Size(98, 20);
+            this.txtIdentificacion.TabIndex = 201;
+            this.txtIdentificacion.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtIdentificacion_KeyDown);
+            // 
+            // btnBuscaTercero
+            // 
+            this.btnBuscaTercero.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBuscaTercero.Image = global::Ixmezo.Winforms.Properties.Resources.Lupa;
+            this.btnBuscaTercero.Location = new System.Drawing.Point(895, 19);
+            this.btnBuscaTercero.Name = "btnBuscaTercero";
+            this.btnBuscaTercero.Size = new System.Drawing.Size(24, 24);
+            this.btnBuscaTercero.TabIndex = 203;
+            this.btnBuscaTercero.TabStop = false;
+            this.btnBuscaTercero.UseVisualStyleBackColor = true;
+            this.btnBuscaTercero.Click += new System.EventHandler(this.btnBuscaTercero_Click);
+            // 
+            // txtNombreTercero
+            // 
+            this.txtNombreTercero.AcceptsReturn = true;
+            this.txtNombreTercero.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtNombreTercero.AutoTab = true;
+            this.txtNombreTercero.BackColor = System.Drawing.Color.White;
+            this.txtNombreTercero.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtNombreTercero.Location = new System.Drawing.Point(462, 22);
+            this.txtNombreTercero.Name = "txtNombreTercero";
+            this.txtNombreTercero.Size = new System.Drawing.Size(427, 20);
+            this.txtNombreTercero.TabIndex = 202;
+            this.txtNombreTercero.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNombreTercero_KeyDown);
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Location = new System.Drawing.Point(462, 7);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(47, 13);
+            this.label8.TabIndex = 204;
+            this.label8.Text = "Tercero:";
+            this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // btnBuscarProducto
+            // 
+            this.btnBuscarProducto.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBuscarProducto.Image = global::Ixmezo.Winforms.Properties.Resources.Lupa;
+            this.btnBuscarProducto.Location = new System.Drawing.Point(701, 36);
+            this.btnBuscarProducto.Name = "btnBuscarProducto";
+            this.btnBuscarProducto.Size = new System.Drawing.Size(24, 24);
+            this.btnBuscarProducto.TabIndex = 211;
+            this.btnBuscarProducto.TabStop = false;
+            this.btnBuscarProducto.UseVisualStyleBackColor = true;
+            this.btnBuscarProducto.Click += new System.EventHandler(this.btnBuscarProducto_Click);
+            // 
+            // txtCodigoProductoIngreso
+            // 
+            this.txtCodigoProductoIngreso.AcceptsReturn = true;
+            this.txtCodigoProductoIngreso.AutoTab = false;
+            this.txtCodigoProductoIngreso.BackColor = System.Drawing.Color.White;
+            this.txtCodigoProductoIngreso.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtCodigoProductoIngreso.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCodigoProductoIngreso.ForeColor = System.Drawing.Color.Black;
+            this.txtCodigoProductoIngreso.Location = new System.Drawing.Point(8, 38);
+            this.txtCodigoProductoIngreso.Name = "txtCodigoProductoIngreso";
+            this.txtCodigoProductoIngreso.Size = new System.Drawing.Size(87, 20);
+            this.txtCodigoProductoIngreso.TabIndex = 207;
+            this.txtCodigoProductoIngreso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodigoProductoIngreso_KeyDown);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label9.Location = new System.Drawing.Point(8, 23);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(43, 13);
+            this.label9.TabIndex = 210;
+            this.label9.Text = "Código:";
+            this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtNombreProductoIngreso
+            // 
+            this.txtNombreProductoIngreso.AcceptsReturn = true;
+            this.txtNombreProductoIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtNombreProductoIngreso.AutoTab = false;
+            this.txtNombreProductoIngreso.BackColor = System.Drawing.Color.White;
+            this.txtNombreProductoIngreso.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtNombreProductoIngreso.ForeColor = System.Drawing.Color.Black;
+            this.txtNombreProductoIngreso.Location = new System.Drawing.Point(100, 38);
+            this.txtNombreProductoIngreso.Name = "txtNombreProductoIngreso";
+            this.txtNombreProductoIngreso.Size = new System.Drawing.Size(595, 20);
+            this.txtNombreProductoIngreso.TabIndex = 208;
+            this.txtNombreProductoIngreso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNombreProductoIngreso_KeyDown);
+            // 
+            // label10
+            // 
+            this.label10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label10.AutoSize = true;
+            this.label10.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label10.Location = new System.Drawing.Point(100, 23);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(63, 13);
+            this.label10.TabIndex = 209;
+            this.label10.Text = "Descipción:";
+            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label12
+            // 
+            this.label12.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.label12.AutoSize = true;
+            this.label12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label12.Location = new System.Drawing.Point(738, 22);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(49, 13);
+            this.label12.TabIndex = 233;
+            this.label12.Text = "Cantidad";
+            this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtCantidadIngreso
+            // 
+            this.txtCantidadIngreso.AcceptsReturn = true;
+            this.txtCantidadIngreso.AllowNegative = true;
+            this.txtCantidadIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtCantidadIngreso.AutoSelectText = true;
+            this.txtCantidadIngreso.AutoTab = true;
+            this.txtCantidadIngreso.BackColor = System.Drawing.Color.White;
+            this.txtCantidadIngreso.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtCantidadIngreso.EnterFocusColor = System.Drawing.Color.White;
+            this.txtCantidadIngreso.ForeColor = System.Drawing.Color.Black;
+            this.txtCantidadIngreso.LeaveFocusColor = System.Drawing.Color.White;
+            this.txtCantidadIngreso.Location = new System.Drawing.Point(731, 38);
+            this.txtCantidadIngreso.MaxLength = 9;
+            this.txtCantidadIngreso.Monto = new decimal(new int[] {
+            0,
+            0,
+            0,
+            131072});
+            this.txtCantidadIngreso.Name = "txtCantidadIngreso";
+            this.txtCantidadIngreso.NumericPrecision = 50;
+            this.txtCantidadIngreso.NumericScaleOnFocus = 2;
+            this.txtCantidadIngreso.NumericScaleOnLostFocus = 2;
+            this.txtCantidadIngreso.NumericValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtCantidadIngreso.Size = new System.Drawing.Size(80, 20);
+            this.txtCantidadIngreso.TabIndex = 232;
+            this.txtCantidadIngreso.Text = "0.00";
+            this.txtCantidadIngreso.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCantidadIngreso.ZeroIsValid = true;
+            this.txtCantidadIngreso.TextChanged += new System.EventHandler(this.txtCantidadIngreso_TextChanged);
+            this.txtCantidadIngreso.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCantidadIngreso_KeyDown);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Controls.Add(this.btnAgregarProductoIngreso);
+            this.groupBox1.Controls.Add(this.btnBuscarProducto);
+            this.groupBox1.Controls.Add(this.txtCodigoProductoIngreso);
+            this.groupBox1.Controls.Add(this.label9);
+            this.groupBox1.Controls.Add(this.label12);
+            this.groupBox1.Controls.Add(this.txtNombreProductoIngreso);
+            this.groupBox1.Controls.Add(this.label10);
+            this.groupBox1.Controls.Add(this.txtCantidadIngreso);
+            this.groupBox1.Location = new System.Drawing.Point(4, 5);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(897, 65);
+            this.groupBox1.TabIndex = 235;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Producto";
+            // 
+            // btnAgregarProductoIngreso
+            // 
+            this.btnAgregarProductoIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAgregarProductoIngreso.Location = new System.Drawing.Point(815, 36);
+            this.btnAgregarProductoIngreso.Name = "btnAgregarProductoIngreso";
+            this.btnAgregarProductoIngreso.Size = new System.Drawing.Size(78, 24);
+            this.btnAgregarProductoIngreso.TabIndex = 233;
+            this.btnAgregarProductoIngreso.Text = "Agregar";
+            this.btnAgregarProductoIngreso.UseVisualStyleBackColor = true;
+            this.btnAgregarProductoIngreso.Click += new System.EventHandler(this.btnAgregarProductoIngreso_Click);
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label14.Location = new System.Drawing.Point(208, 51);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(85, 13);
+            this.label14.TabIndex = 236;
+            this.label14.Text = "Bodega Ingreso:";
+            this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // cboBodegaIngreso
+            // 
+            this.cboBodegaIngreso.AutoTab = false;
+            this.cboBodegaIngreso.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBodegaIngreso.FormattingEnabled = true;
+            this.cboBodegaIngreso.Location = new System.Drawing.Point(296, 48);
+            this.cboBodegaIngreso.Name = "cboBodegaIngreso";
+            this.cboBodegaIngreso.Size = new System.Drawing.Size(114, 21);
+            this.cboBodegaIngreso.TabIndex = 236;
+            // 
+            // odlgFile
+            // 
+            this.odlgFile.FileName = "odlgFile";
+            // 
+            // label16
+            // 
+            this.label16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label16.AutoSize = true;
+            this.label16.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label16.Location = new System.Drawing.Point(572, 376);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(79, 13);
+            this.label16.TabIndex = 237;
+            this.label16.Text = "Total Cantidad:";
+            this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtTotalCantidadEgreso
+            // 
+            this.txtTotalCantidadEgreso.AcceptsReturn = true;
+            this.txtTotalCantidadEgreso.AllowNegative = true;
+            this.txtTotalCantidadEgreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTotalCantidadEgreso.AutoSelectText = true;
+            this.txtTotalCantidadEgreso.AutoTab = true;
+            this.txtTotalCantidadEgreso.BackColor = System.Drawing.Color.White;
+            this.txtTotalCantidadEgreso.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtTotalCantidadEgreso.EnterFocusColor = System.Drawing.Color.White;
+            this.txtTotalCantidadEgreso.ForeColor = System.Drawing.Color.Black;
+            this.txtTotalCantidadEgreso.LeaveFocusColor = System.Drawing.Color.White;
+            this.txtTotalCantidadEgreso.Location = new System.Drawing.Point(655, 372);
+            this.txtTotalCantidadEgreso.MaxLength = 9;
+            this.txtTotalCantidadEgreso.Monto = new decimal(new int[] {
+            0,
+            0,
+            0,
+            131072});
+            this.txtTotalCantidadEgreso.Name = "txtTotalCantidadEgreso";
+            this.txtTotalCantidadEgreso.NumericPrecision = 50;
+            this.txtTotalCantidadEgreso.NumericScaleOnFocus = 2;
+            this.txtTotalCantidadEgreso.NumericScaleOnLostFocus = 2;
+            this.txtTotalCantidadEgreso.NumericValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtTotalCantidadEgreso.Size = new System.Drawing.Size(80, 20);
+            this.txtTotalCantidadEgreso.TabIndex = 236;
+            this.txtTotalCantidadEgreso.Text = "0.00";
+            this.txtTotalCantidadEgreso.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTotalCantidadEgreso.ZeroIsValid = true;
+            // 
+            // cboPuntosEmision
+            // 
+            this.cboPuntosEmision.AutoTab = false;
+            this.cboPuntosEmision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPuntosEmision.FormattingEnabled = true;
+            this.cboPuntosEmision.Location = new System.Drawing.Point(66, 21);
+            this.cboPuntosEmision.Name = "cboPuntosEmision";
+            this.cboPuntosEmision.Size = new System.Drawing.Size(113, 21);
+            this.cboPuntosEmision.TabIndex = 325;
+            this.cboPuntosEmision.TabStop = false;
+            // 
+            // chkContabilizar
+            // 
+            this.chkContabilizar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.chkContabilizar.AutoSize = true;
+            this.chkContabilizar.Checked = true;
+            this.chkContabilizar.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkContabilizar.Location = new System.Drawing.Point(9, 546);
+            this.chkContabilizar.Name = "chkContabilizar";
+            this.chkContabilizar.Size = new System.Drawing.Size(80, 17);
+            this.chkContabilizar.TabIndex = 326;
+            this.chkContabilizar.Text = "Contabilizar";
+            this.chkContabilizar.UseVisualStyleBackColor = true;
+            // 
+            // chkProcesarInventario
+            // 
+            this.chkProcesarInventario.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.chkProcesarInventario.AutoSize = true;
+            this.chkProcesarInventario.Checked = true;
+            this.chkProcesarInventario.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkProcesarInventario.Location = new System.Drawing.Point(95, 546);
+            this.chkProcesarInventario.Name = "chkProcesarInventario";
+            this.chkProcesarInventario.Size = new System.Drawing.Size(203, 17);
+            this.chkProcesarInventario.TabIndex = 340;
+            this.chkProcesarInventario.Text = "Procesar Inventario Automaticamente";
+            this.chkProcesarInventario.UseVisualStyleBackColor = true;
+            // 
+            // tabControl
+            // 
+            this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabControl.Controls.Add(this.tabPage1);
+            this.tabControl.Controls.Add(this.tabPage2);
+            this.tabControl.Location = new System.Drawing.Point(7, 74);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new System.Drawing.Size(912, 423);
+            this.tabControl.TabIndex = 341;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.pnlProductos);
+            this.tabPage1.Controls.Add(this.txtTotalCantidadEgreso);
+            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.txtTotalEgreso);
+            this.tabPage1.Controls.Add(this.lblStatusGrid);
+            this.tabPage1.Controls.Add(this.label16);
+            this.tabPage1.Controls.Add(this.grdDetalle);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(904, 397);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "Egresos";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.btnEliminarProducto);
+            this.tabPage2.Controls.Add(this.txtTotalCantidadIngreso);
+            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.txtTotalIngreso);
+            this.tabPage2.Controls.Add(this.label18);
+            this.tabPage2.Controls.Add(this.grdDetalleIngreso);
+            this.tabPage2.Controls.Add(this.groupBox1);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(904, 278);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "Ingresos";
+            this.tabPage2.UseVisualStyleBackColor = true;
+            // 
+            // btnEliminarProducto
+            // 
+            this.btnEliminarProducto.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnEliminarProducto.Location = new System.Drawing.Point(4, 249);
+            this.btnEliminarProducto.Name = "btnEliminarProducto";
+            this.btnEliminarProducto.Size = new System.Drawing.Size(24, 24);
+            this.btnEliminarProducto.TabIndex = 242;
+            this.btnEliminarProducto.TabStop = false;
+            this.btnEliminarProducto.Text = "-";
+            this.btnEliminarProducto.UseVisualStyleBackColor = true;
+            // 
+            // txtTotalCantidadIngreso
+            // 
+            this.txtTotalCantidadIngreso.AcceptsReturn = true;
+            this.txtTotalCantidadIngreso.AllowNegative = true;
+            this.txtTotalCantidadIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTotalCantidadIngreso.AutoSelectText = true;
+            this.txtTotalCantidadIngreso.AutoTab = true;
+            this.txtTotalCantidadIngreso.BackColor = System.Drawing.Color.White;
+            this.txtTotalCantidadIngreso.BorderColor = System.Drawing.SystemColors.ControlDark;
+            this.txtTotalCantidadIngreso.EnterFocusColor = System.Drawing.Color.White;
+            this.txtTotalCantidadIngreso.ForeColor = System.Drawing.Color.Black;
+            this.txtTotalCantidadIngreso.LeaveFocusColor = System.Drawing.Color.White;
+            this.txtTotalCantidadIngreso.Location = new System.Drawing.Point(655, 253);
+            this.txtTotalCantidadIngreso.MaxLength = 9;
+            this.txtTotalCantidadIngreso.Monto = new decimal(new int[] {
+            0,
+            0,
+            0,
+            131072});
+            this.txtTotalCantidadIngreso.Name = "txtTotalCantidadIngreso";
+            this.txtTotalCantidadIngreso.NumericPrecision = 50;
+            this.txtTotalCantidadIngreso.NumericScaleOnFocus = 2;
+            this.txtTotalCantidadIngreso.NumericScaleOnLostFocus = 2;
+            this.txtTotalCantidadIngreso.NumericValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtTotalCantidadIngreso.Size = new System.Drawing.Size(80, 20);
+            this.txtTotalCantidadIngreso.TabIndex = 240;
+            this.txtTotalCantidadIngreso.Text = "0.00";
+            this.txtTotalCantidadIngreso.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtTotalCantidadIngreso.ZeroIsValid = true;
+            // 
+            // label15
+            // 
+            this.label15.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label15.AutoSize = true;
+            this.label15.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label15.Location = new System.Drawing.Point(743, 256);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(72, 13);
+            this.label15.TabIndex = 238;
+            this.label15.Text = "Total Ingreso:";
+            this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtTotalIngreso
+            // 
+            this.txtTotalIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTotalIngreso.BackColor = System.Drawing.SystemColors.Info;
+            this.txtTotalIngreso.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.txtTotalIngreso.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTotalIngreso.ForeColor = System.Drawing.Color.Black;
+            this.txtTotalIngreso.Location = new System.Drawing.Point(819, 253);
+            this.txtTotalIngreso.Name = "txtTotalIngreso";
+            this.txtTotalIngreso.Size = new System.Drawing.Size(80, 20);
+            this.txtTotalIngreso.TabIndex = 239;
+            this.txtTotalIngreso.Text = "0.00";
+            this.txtTotalIngreso.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label18
+            // 
+            this.label18.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label18.AutoSize = true;
+            this.label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Location = new System.Drawing.Point(572, 257);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(79, 13);
+            this.label18.TabIndex = 241;
+            this.label18.Text = "Total Cantidad:";
+            this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // grdDetalleIngreso
+            // 
+            this.grdDetalleIngreso.AllowUserToAddRows = false;
+            this.grdDetalleIngreso.AllowUserToDeleteRows = false;
+            this.grdDetalleIngreso.AllowUserToResizeColumns = false;
+            this.grdDetalleIngreso.AllowUserToResizeRows = false;
+            this.grdDetalleIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdDetalleIngreso.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.grdDetalleIngreso.BackgroundColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.grdDetalleIngreso.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle10.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdDetalleIngreso.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle10;
+            this.grdDetalleIngreso.ColumnHeadersHeight = 35;
+            this.grdDetalleIngreso.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.grdDetalleIngreso.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn2,
+            this.dataGridViewTextBoxColumn4,
+            this.dataGridViewTextBoxColumn5,
+            this.dataGridViewTextBoxColumn6,
+            this.dataGridViewTextBoxColumn7,
+            this.grdCostoUnitarioIngreso,
+            this.grcTotalIngreso});
+            this.grdDetalleIngreso.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
+            this.grdDetalleIngreso.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.grdDetalleIngreso.ImeMode = System.Windows.Forms.ImeMode.On;
+            this.grdDetalleIngreso.Location = new System.Drawing.Point(3, 77);
+            this.grdDetalleIngreso.MultiSelect = false;
+            this.grdDetalleIngreso.Name = "grdDetalleIngreso";
+            this.grdDetalleIngreso.RowHeadersVisible = false;
+            this.grdDetalleIngreso.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.grdDetalleIngreso.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(241)))), ((int)(((byte)(150)))));
+            this.grdDetalleIngreso.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            this.grdDetalleIngreso.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.grdDetalleIngreso.ShowCellToolTips = false;
+            this.grdDetalleIngreso.Size = new System.Drawing.Size(898, 170);
+            this.grdDetalleIngreso.TabIndex = 236;
+            this.grdDetalleIngreso.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grdDetalleIngreso_CellValidating);
+            // 
+            // dataGridViewTextBoxColumn2
+            // 
+            this.dataGridViewTextBoxColumn2.DataPropertyName = "CodigoProducto";
+            this.dataGridViewTextBoxColumn2.HeaderText = "Código";
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.dataGridViewTextBoxColumn2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn4
+            // 
+            this.dataGridViewTextBoxColumn4.DataPropertyName = "NombreProducto";
+            this.dataGridViewTextBoxColumn4.FillWeight = 300F;
+            this.dataGridViewTextBoxColumn4.HeaderText = "Descripción";
+            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
+            this.dataGridViewTextBoxColumn4.ReadOnly = true;
+            this.dataGridViewTextBoxColumn4.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewTextBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn5
+            // 
+            this.dataGridViewTextBoxColumn5.DataPropertyName = "NombreUnidadMedida";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dataGridViewTextBoxColumn5.DefaultCellStyle = dataGridViewCellStyle11;
+            this.dataGridViewTextBoxColumn5.FillWeight = 70F;
+            this.dataGridViewTextBoxColumn5.HeaderText = "Unidad";
+            this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
+            this.dataGridViewTextBoxColumn5.ReadOnly = true;
+            this.dataGridViewTextBoxColumn5.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewTextBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn6
+            // 
+            this.dataGridViewTextBoxColumn6.DataPropertyName = "GestionarSeries";
+            dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            this.dataGridViewTextBoxColumn6.DefaultCellStyle = dataGridViewCellStyle12;
+            this.dataGridViewTextBoxColumn6.FillWeight = 40F;
+            this.dataGridViewTextBoxColumn6.HeaderText = "Series";
+            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
+            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            this.dataGridViewTextBoxColumn6.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewTextBoxColumn6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn7
+            // 
+            this.dataGridViewTextBoxColumn7.DataPropertyName = "Cantidad";
+            dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle13.Format = "N2";
+            this.dataGridViewTextBoxColumn7.DefaultCellStyle = dataGridViewCellStyle13;
+            this.dataGridViewTextBoxColumn7.FillWeight = 70F;
+            this.dataGridViewTextBoxColumn7.HeaderText = "Cantidad";
+            this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
+            this.dataGridViewTextBoxColumn7.ReadOnly = true;
+            this.dataGridViewTextBoxColumn7.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewTextBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grdCostoUnitarioIngreso
+            // 
+            this.grdCostoUnitarioIngreso.DataPropertyName = "CostoUnitario";
+            dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle14.Format = "N4";
+            this.grdCostoUnitarioIngreso.DefaultCellStyle = dataGridViewCellStyle14;
+            this.grdCostoUnitarioIngreso.FillWeight = 70F;
+            this.grdCostoUnitarioIngreso.HeaderText = "Costo Unitario";
+            this.grdCostoUnitarioIngreso.Name = "grdCostoUnitarioIngreso";
+            this.grdCostoUnitarioIngreso.ReadOnly = true;
+            this.grdCostoUnitarioIngreso.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grdCostoUnitarioIngreso.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcTotalIngreso
+            // 
+            this.grcTotalIngreso.DataPropertyName = "Total";
+            dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle15.BackColor = System.Drawing.SystemColors.Info;
+            dataGridViewCellStyle15.Format = "N2";
+            this.grcTotalIngreso.DefaultCellStyle = dataGridViewCellStyle15;
+            this.grcTotalIngreso.FillWeight = 70F;
+            this.grcTotalIngreso.HeaderText = "Total";
+            this.grcTotalIngreso.Name = "grcTotalIngreso";
+            this.grcTotalIngreso.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.grcTotalIngreso.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // chkValidarTotalDetalleIngreso
+            // 
+            this.chkValidarTotalDetalleIngreso.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.chkValidarTotalDetalleIngreso.AutoSize = true;
+            this.chkValidarTotalDetalleIngreso.Checked = true;
+            this.chkValidarTotalDetalleIngreso.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkValidarTotalDetalleIngreso.Location = new System.Drawing.Point(304, 546);
+            this.chkValidarTotalDetalleIngreso.Name = "chkValidarTotalDetalleIngreso";
+            this.chkValidarTotalDetalleIngreso.Size = new System.Drawing.Size(174, 17);
+            this.chkValidarTotalDetalleIngreso.TabIndex = 342;
+            this.chkValidarTotalDetalleIngreso.Text = "Validar Total de Detalle Ingreso";
+            this.chkValidarTotalDetalleIngreso.UseVisualStyleBackColor = true;
+            this.chkValidarTotalDetalleIngreso.Visible = false;
+            // 
+            // label11
+            // 
+            this.label11.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.label11.AutoSize = true;
+            this.label11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label11.Location = new System.Drawing.Point(798, 548);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(34, 13);
+            this.label11.TabIndex = 343;
+            this.label11.Text = "Total:";
+            this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // txtTotal
+            // 
+            this.txtTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTotal.BackColor = System.Drawing.SystemColors.Info;
+            this.txtTotal.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.txtTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTotal.ForeColor = System.Drawing.Color.Black;
+            this.txtTotal.Location = new System.Drawing.Point(838, 544);
+            this.txtTotal.Name = "txtTotal";
+            this.txtTotal.Size = new System.Drawing.Size(80, 20);
+            this.txtTotal.TabIndex = 344;
+            this.txtTotal.Text = "0.00";
+            this.txtTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // frmEdicionTransformacionMultiplesProductosIngreso
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(924, 571);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.txtTotal);
+            this.Controls.Add(this.chkValidarTotalDetalleIngreso);
+            this.Controls.Add(this.tabControl);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.chkProcesarInventario);
+            this.Controls.Add(this.cboBodegaIngreso);
+            this.Controls.Add(this.chkContabilizar);
+            this.Controls.Add(this.cboPuntosEmision);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txtIdentificacion);
+            this.Controls.Add(this.btnBuscaTercero);
+            this.Controls.Add(this.txtNombreTercero);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.lblNumero);
+            this.Controls.Add(this.txtNumero);
+            this.Controls.Add(this.txtNotas);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cboMotivosMovimientoInventario);
+            this.Controls.Add(this.cboBodegas);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.btnCalendario);
+            this.Controls.Add(this.txtConcepto);
+            this.Controls.Add(this.txtFechaEmision);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.mnuOtrosEgresos);
+            this.Icon = global::Ixmezo.Winforms.Properties.Resources.iconoIn;
+            this.MainMenuStrip = this.mnuOtrosEgresos;
+            this.Name = "frmEdicionTransformacionMultiplesProductosIngreso";
+            this.TabText = "Transformación de Productos";
+            this.Text = "Transformación de Productos";
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).EndInit();
+            this.mnuOtrosEgresos.ResumeLayout(false);
+            this.mnuOtrosEgresos.PerformLayout();
+            this.pnlProductos.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grdProductos)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.tabControl.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage1.PerformLayout();
+            this.tabPage2.ResumeLayout(false);
+            this.tabPage2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalleIngreso)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        public Ixmezo.Winforms.Controles.NumericBox txtNumero;
+        private Ixmezo.Winforms.Controles.Label label7;
+        public Ixmezo.Winforms.Controles.TextBox txtNotas;
+        public Ixmezo.Winforms.Controles.Label txtTotalEgreso;
+        private Ixmezo.Winforms.Controles.DataGridViewEdicion grdProductos;
+        public Ixmezo.Winforms.Controles.DateBox txtFechaEmision;
+        public Ixmezo.Winforms.Controles.TextBox txtConcepto;
+        private Ixmezo.Winforms.Controles.DataGridViewEdicion grdDetalle;
+        private Ixmezo.Winforms.Controles.ComboBox cboBodegas;
+        private Ixmezo.Winforms.Controles.ComboBox cboMotivosMovimientoInventario;
+        private Ixmezo.Winforms.Controles.Label lblStatusGrid;
+        private Ixmezo.Winforms.Controles.Panel pnlProductos;
+        private Ixmezo.Winforms.Controles.ToolStripMenuItem mnuDocumento;
+        private Ixmezo.Winforms.Controles.Label label3;
+        private Ixmezo.Winforms.Controles.Label label5;
+        private Ixmezo.Winforms.Controles.ToolStripMenuItem mnuGuardar;
+        private Ixmezo.Winforms.Controles.MenuStrip mnuOtrosEgresos;
+        private Ixmezo.Winforms.Controles.Label label2;
+        private Ixmezo.Winforms.Controles.Label label1;
+        private Ixmezo.Winforms.Controles.Button btnCalendario;
+        private Ixmezo.Winforms.Controles.Label label6;
+        private Ixmezo.Winforms.Controles.Label lblNumero;
+        private Ixmezo.Winforms.Controles.Label label4;
+        public Ixmezo.Winforms.Controles.TextBox txtIdentificacion;
+        private Ixmezo.Winforms.Controles.Button btnBuscaTercero;
+        public Ixmezo.Winforms.Controles.TextBox txtNombreTercero;
+        private Ixmezo.Winforms.Controles.Label label8;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcStockDiponible;
+        private System.Windows.Forms.ToolStripMenuItem mnuAgregarTercero;
+        private Ixmezo.Winforms.Controles.Button btnBuscarProducto;
+        public Ixmezo.Winforms.Controles.TextBox txtCodigoProductoIngreso;
+        private Ixmezo.Winforms.Controles.Label label9;
+        public Ixmezo.Winforms.Controles.TextBox txtNombreProductoIngreso;
+        private Ixmezo.Winforms.Controles.Label label10;
+        private Ixmezo.Winforms.Controles.Label label12;
+        public Ixmezo.Winforms.Controles.NumericBox txtCantidadIngreso;
+        private Ixmezo.Winforms.Controles.GroupBox groupBox1;
+        private Ixmezo.Winforms.Controles.Label label14;
+        private Ixmezo.Winforms.Controles.ComboBox cboBodegaIngreso;
+        private System.Windows.Forms.ToolStripMenuItem mnuCargarXML;
+        private System.Windows.Forms.OpenFileDialog odlgFile;
+        private Ixmezo.Winforms.Controles.Label label16;
+        public Ixmezo.Winforms.Controles.NumericBox txtTotalCantidadEgreso;
+        private Ixmezo.Winforms.Controles.ComboBox cboPuntosEmision;
+        private Ixmezo.Winforms.Controles.CheckBox chkContabilizar;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcCodigo;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcNombre;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcUnidad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcGestionarSeries;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcCantidad;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcCostoUnitario;
+        private Ixmezo.Clases.ColumnaLock grcTotal;
+        private Ixmezo.Winforms.Controles.CheckBox chkProcesarInventario;
+        private Ixmezo.Winforms.Controles.TabControl tabControl;
+        private Ixmezo.Winforms.Controles.TabPage tabPage1;
+        private Ixmezo.Winforms.Controles.TabPage tabPage2;
+        private Ixmezo.Winforms.Controles.Button btnAgregarProductoIngreso;
+        private Ixmezo.Winforms.Controles.DataGridViewEdicion grdDetalleIngreso;
+        public Ixmezo.Winforms.Controles.NumericBox txtTotalCantidadIngreso;
+        private Ixmezo.Winforms.Controles.Label label15;
+        public Ixmezo.Winforms.Controles.Label txtTotalIngreso;
+        private Ixmezo.Winforms.Controles.Label label18;
+        private Ixmezo.Winforms.Controles.Button btnEliminarProducto;
+        private Ixmezo.Winforms.Controles.CheckBox chkValidarTotalDetalleIngreso;
+        private Ixmezo.Winforms.Controles.Label label11;
+        public Ixmezo.Winforms.Controles.Label txtTotal;
+        private Ixmezo.Clases.ColumnaLock dataGridViewTextBoxColumn2;
+        private Ixmezo.Clases.ColumnaLock dataGridViewTextBoxColumn4;
+        private Ixmezo.Clases.ColumnaLock dataGridViewTextBoxColumn5;
+        private Ixmezo.Clases.ColumnaLock dataGridViewTextBoxColumn6;
+        private Ixmezo.Clases.ColumnaLock dataGridViewTextBoxColumn7;
+        private Ixmezo.Clases.ColumnaLock grdCostoUnitarioIngreso;
+        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcTotalIngreso;
+    }
+}
