@@ -1,9 +1,6 @@
 using System;
 using Ixmezo.Entidades;
-using Pandora.Empresarial;
-using Pandora.Empresarial.Sri;
 using System.Windows.Forms;
-using Pandora.Herramientas;
 
 namespace Ixmezo.Clases
 {

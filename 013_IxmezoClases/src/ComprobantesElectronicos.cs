@@ -1,7 +1,5 @@
 using System;
 using Ixmezo.Entidades;
-using Pandora.Herramientas;
-using Pandora.Empresarial;
 
 namespace Ixmezo.Clases
 {

@@ -1,6 +1,5 @@
 using System;
 using Ixmezo.Entidades;
-using Pandora.Herramientas;
 using System.Windows.Forms;
 
 namespace Ixmezo.Clases

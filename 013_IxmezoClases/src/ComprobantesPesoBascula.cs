@@ -2,7 +2,6 @@ using System;
 
 using System.Windows.Forms;
 
-using Novacode;
 
 namespace Ixmezo.Clases {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using Novacode;
 
 namespace Ixmezo.Clases {
     /// <summary>

@@ -1,9 +1,5 @@
 using System;
 using Ixmezo.Entidades;
-using Pandora.Herramientas;
-using Pandora.Empresarial.Tablas;
-using Pandora.Empresarial.Transacciones;
-using Pandora.Empresarial;
 
 namespace Ixmezo.Clases
 {

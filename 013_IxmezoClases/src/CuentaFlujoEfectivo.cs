@@ -1,7 +1,5 @@
 using System;
 using Ixmezo.Entidades;
-using Pandora.Empresarial.Tablas;
-using Pandora.Empresarial.Transacciones;
 
 
 namespace Ixmezo.Clases

@@ -1,7 +1,6 @@
 using System;
 using Ixmezo.Entidades;
 using System.Windows.Forms;
-using Pandora.Empresarial;
 
 namespace Ixmezo.Clases
 {

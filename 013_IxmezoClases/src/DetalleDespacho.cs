@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Ixmezo.Entidades;
 using System.Windows.Forms;
-using Pandora.Empresarial;
 
 namespace Ixmezo.Clases
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Entidades;
-using Pandora.Empresarial;
 
 namespace Ixmezo.Clases
 {

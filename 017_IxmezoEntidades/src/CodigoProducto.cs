@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DAL;
 using System.Data.SqlClient;
 
 namespace Ixmezo.Entidades

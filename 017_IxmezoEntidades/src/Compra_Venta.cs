@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 
-using DAL;
 
 namespace Ixmezo.Entidades
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data.OleDb;
-using DAL;
 
 namespace Ixmezo.Entidades
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DAL;
 using System.Data.OleDb;
 
 namespace Ixmezo.Entidades

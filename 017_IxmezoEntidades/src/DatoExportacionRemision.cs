@@ -1,6 +1,5 @@
 using System;
 
-using DAL;
 using System.Data.SqlClient;
 
 namespace Ixmezo.Entidades

@@ -1,10 +1,6 @@
 using System.Data.OleDb;
 
-using DAL;
-using Pandora.DAL.Utilidades;
 using System.Data.SqlClient;
-using Ixmezo.Entidades.Utilidades;
-using Pandora.Utilidades.Reporting;
 
 namespace Ixmezo.Entidades
 {

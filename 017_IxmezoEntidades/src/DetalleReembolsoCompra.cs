@@ -2,10 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-using DAL;
-using Ixmezo.Entidades.Utilidades;
-using Pandora.DAL.Utilidades;
-using Pandora.Utilidades.Reporting;
 
 namespace Ixmezo.Entidades
 {

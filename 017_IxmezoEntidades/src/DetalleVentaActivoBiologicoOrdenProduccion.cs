@@ -1,10 +1,6 @@
 using System;
 using System.Data.SqlClient;
 
-using DAL;
-using Ixmezo.Entidades.Utilidades;
-using Pandora.DAL.Utilidades;
-using Pandora.Utilidades.Reporting;
 
 namespace Ixmezo.Entidades
 {

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 
-using DAL;
-using Pandora.DAL.Utilidades;
 using System.Data.SqlClient;
-using Ixmezo.Entidades.Utilidades;
-using Pandora.Utilidades.Reporting;
 
 namespace Ixmezo.Entidades
 {

@@ -3,7 +3,7 @@ using System.IO;
 using Ixmezo.Entorno;
 
 
-namespace Ixmezo.Utilitarios.Async
+namespace Ixmezo.Utilitarios
 {
    /// <summary>
    /// Static helpers that append one line per call to a log file under PathAplicacion. Every I/O

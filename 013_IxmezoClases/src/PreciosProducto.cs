@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Ixmezo.Entidades;
+
+namespace Ixmezo.Clases
+{
+    /// <summary>
+    /// Price of a product in a price list and warehouse, with its discounts.
+    /// </summary>
+    public class PreciosProducto : PrecioProducto
+    {
+        public List<DescuentoPrecioProducto> DescuentosPrecioProducto { get; set; }
+    }
+}
