@@ -14,9 +14,9 @@ namespace Ixmezo.Actualizacion
 	
 	public class Actualizacion
 	{
-		public const string UpdateURL = "http://updates.example/erp/actualizacion.php";
+		public static readonly string UpdateURL = new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlActualizacion", "http://updates.example/erp") + "/actualizacion.php";
 		
-		public const string LogURL = "http://updates.example/erp/cambios.php";
+		public static readonly string LogURL = new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlActualizacion", "http://updates.example/erp") + "/cambios.php";
 		
 		public event Actualizacion.endallEventHandler endall
 		{
@@ -44,14 +44,14 @@ namespace Ixmezo.Actualizacion
 			try {
 				wClient = new WebClient();
 				//Descarga del servidor la versión publicada
-				urlContents = wClient.DownloadData("http://updates.example/erp/actualizacion.php?id=" + identificacion + "&project=" + projectname + "&action=check");
+				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=check");
 				//Convierte los datos descargados de bytes a String y crea con ellos la clase Version
 				_newVersion = new System.Version(Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents)));
 				
-				urlContents = wClient.DownloadData("http://updates.example/erp/actualizacion.php?id=" + identificacion + "&project=" + projectname + "&action=getupdatefilename");
+				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=getupdatefilename");
 				object updatefilename = Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents));
 				
-				urlContents = wClient.DownloadData("http://updates.example/erp/actualizacion.php?id=" + identificacion + "&project=" + projectname + "&action=getexecutefilename");
+				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=getexecutefilename");
 				object executefilename = Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents));
 				
 				if (System.IO.File.Exists(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Pandora.Actualizador.exe.config")) {
@@ -75,7 +75,7 @@ namespace Ixmezo.Actualizacion
 				updateconfig.Flush();
 				updateconfig.Close();
 				
-				urlContents = wClient.DownloadData("http://updates.example/erp/cambios.php?project=" + projectname + "&action=check");
+				urlContents = wClient.DownloadData(LogURL + "?project=" + projectname + "&action=check");
 				ChangeLog = System.Text.Encoding.UTF8.GetString(urlContents);
 				
 				//compara la actual con la nueva. Se asigna el valor devuelto por la función a la variable
@@ -100,11 +100,11 @@ namespace Ixmezo.Actualizacion
 			try {
 				wClient = new WebClient();
 				//Descarga del servidor la versión publicada
-				urlContents = wClient.DownloadData("http://updates.example/erp/actualizacion.php?id=" + identificacion + "&project=" + projectname + "&action=check");
+				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=check");
 				//Convierte los datos descargados de bytes a String y crea con ellos la clase Version
 				_newVersion = new System.Version(Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents)));
 				
-				urlContents = wClient.DownloadData("http://updates.example/erp/cambios.php?project=" + projectname + "&action=get");
+				urlContents = wClient.DownloadData(LogURL + "?project=" + projectname + "&action=get");
 				Change = System.Text.Encoding.UTF8.GetString(urlContents);
 				
 				//compara la actual con la nueva. Se asigna el valor devuelto por la función a la variable

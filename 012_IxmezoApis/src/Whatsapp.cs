@@ -48,7 +48,7 @@ namespace Ixmezo.Apis
         {
             try
             {
-                string url = "https://graph.facebook.com/v17.0/<PHONE_NUMBER_ID>/messages";
+                string url = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlWhatsapp", "https://graph.facebook.com") + "/v17.0/<PHONE_NUMBER_ID>/messages";
                 string token = "Bearer <ACCESS_TOKEN>";
 
                 Peticion data = new Peticion() { messaging_product = "whatsapp", to = numero, type = "template" };

@@ -42,7 +42,7 @@ namespace Ixmezo.WebServices
         }
 
         public System.Net.HttpWebRequest CreateWebRequest() {
-            System.Net.HttpWebRequest webRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://services.example/webservices/ArchivosTemporales.php?wsdl");
+            System.Net.HttpWebRequest webRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlWebServices", "http://services.example/webservices") + "/ArchivosTemporales.php?wsdl");
             webRequest.Headers.Add(@"SOAP:Action");
             webRequest.ContentType = "text/xml;charset=\"utf-8\"";
             webRequest.Accept      = "text/xml";
