@@ -68,6 +68,7 @@ namespace Ixmezo.Entorno
         public static string NombreAplicacion = "Torrono6";
         public static string TituloAplicacion = "Torrono® Pandora ERP";
         public static string TipoAplicacion = "Winforms";
+        public static string TipoCatastro = "";
 
         public static bool Forzar = false;
         public static bool Opcional = false;
