@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SWF = System.Windows.Forms;
 using Ixmezo.Entorno;
 
-namespace Ixmezo.Negocio.Winforms
+namespace Ixmezo.Winforms.Controles
 {
   /// <summary>
   /// Masked box for dd/mm/yyyy style dates, with Enter-to-next-field and a custom border.
@@ -58,6 +58,8 @@ namespace Ixmezo.Negocio.Winforms
     private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
     [DllImport("user32.dll")]
     static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprc, IntPtr hrgn, uint flags);
+    // user32 exists only on Windows: elsewhere the box repaints itself and keeps the native frame.
+    static readonly bool Win32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
     System.Drawing.Color borderColor = System.Drawing.SystemColors.ControlDark;
     //Constructor simple to usar el maskedtextbox del cuadro de texto llamado DateBox
     public DateBox() : base()
@@ -113,13 +115,14 @@ namespace Ixmezo.Negocio.Winforms
       {
         borderColor = value;
         // Forces a frame repaint through WM_NCPAINT. This creates the handle if needed.
-        RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+        if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
       }
     }
     protected override void WndProc(ref SWF.Message m)
     {
       // The native frame is painted first and the custom borders go over it.
       base.WndProc(ref m);
+      if (!Win32) return;
       // Only Fixed3D boxes get the coloured border. Transparent means no coloured border is drawn.
       if (m.Msg == WM_NCPAINT && BorderColor != System.Drawing.Color.Transparent && this.BorderStyle == SWF.BorderStyle.Fixed3D)
       {
@@ -150,7 +153,7 @@ namespace Ixmezo.Negocio.Winforms
     {
       base.OnSizeChanged(e);
       // Repaints the border at the new size after a resize.
-      RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+      if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
     }
   }
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SWF = System.Windows.Forms;
 using Ixmezo.Entorno;
 
-namespace Ixmezo.Negocio.Winforms
+namespace Ixmezo.Winforms.Controles
 {
   /// <summary>
   /// Masked text box with Enter-to-next-field, select-on-enter and a custom drawn border.
@@ -50,6 +50,8 @@ namespace Ixmezo.Negocio.Winforms
     private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
     [DllImport("user32.dll")]
     static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprc, IntPtr hrgn, uint flags);
+    // user32 exists only on Windows: elsewhere the box repaints itself and keeps the native frame.
+    static readonly bool Win32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
     
     //Color del borde del control
     System.Drawing.Color borderColor = System.Drawing.SystemColors.ControlDark;
@@ -102,7 +104,7 @@ namespace Ixmezo.Negocio.Winforms
         borderColor = value;
         // Reading Handle creates the window if needed. RDW_FRAME triggers WM_NCPAINT so the border
         // is repainted with the new colour.
-        RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+        if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
       }
     }
     //Función base para sobreescribir el método de pintado de una caja de texto, usando las funciones previamente
@@ -111,6 +113,7 @@ namespace Ixmezo.Negocio.Winforms
     {
       // The base call must run first, or the native frame would paint over the custom border.
       base.WndProc(ref m);
+      if (!Win32) return;
       if (m.Msg == WM_NCPAINT && BorderColor != System.Drawing.Color.Transparent && this.BorderStyle == SWF.BorderStyle.Fixed3D)
       {
         // Each GetWindowDC has a matching ReleaseDC. The Graphics is disposed before the DC is
@@ -144,7 +147,7 @@ namespace Ixmezo.Negocio.Winforms
     {
       base.OnSizeChanged(e);
       // Without this redraw the frame keeps the outline drawn at the previous size.
-      RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+      if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
     }
   }
 }

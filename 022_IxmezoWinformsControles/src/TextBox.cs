@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SWF = System.Windows.Forms;
 using Ixmezo.Entorno;
 
-namespace Ixmezo.Negocio.Winforms
+namespace Ixmezo.Winforms.Controles
 {
   /// <summary>
   /// Text box that moves to the next field on Enter and draws its own border over the native frame.
@@ -37,6 +37,8 @@ namespace Ixmezo.Negocio.Winforms
     private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
     [DllImport("user32.dll")]
     static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprc, IntPtr hrgn, uint flags);
+    // user32 exists only on Windows: elsewhere the box repaints itself and keeps the native frame.
+    static readonly bool Win32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
     
     const uint RDW_INVALIDATE = 0x0001;
     const uint RDW_IUPDATENOW = 0x0100;
@@ -89,7 +91,7 @@ namespace Ixmezo.Negocio.Winforms
         borderColor = value;
         // Reading Handle creates the window if it does not exist yet. RDW_FRAME makes Windows send
         // WM_NCPAINT, so the new colour shows immediately.
-        RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+        if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
       }
     }
     //Función base para sobreescribir el método de pintado de una caja de texto, usando las funciones previamente
@@ -98,6 +100,7 @@ namespace Ixmezo.Negocio.Winforms
     {
       // The base handler paints the native frame first. Everything drawn below goes on top of it.
       base.WndProc(ref m);
+      if (!Win32) return;
       if (m.Msg == WM_NCPAINT && BorderColor != System.Drawing.Color.Transparent && this.BorderStyle == SWF.BorderStyle.Fixed3D)
       {
         // Every GetWindowDC must be paired with ReleaseDC, or device contexts leak on each
@@ -133,7 +136,7 @@ namespace Ixmezo.Negocio.Winforms
       base.OnSizeChanged(e);
       // Redraws the frame after a resize, otherwise the border drawn at the old size would stay
       // visible.
-      RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+      if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
     }
     
   }

@@ -228,7 +228,7 @@ namespace Ixmezo.Winforms.Sistema
         private Ixmezo.Winforms.Controles.ComboBox cboActivoVendedor;
         private Ixmezo.Winforms.Controles.Label label64;
         private System.Windows.Forms.Label label65;
-        private Ixmezo.Negocio.Winforms.TextBox txtWhatsApp;
+        private Ixmezo.Winforms.Controles.TextBox txtWhatsApp;
 
         #endregion Controles
 
