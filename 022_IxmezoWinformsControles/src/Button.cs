@@ -13,5 +13,14 @@ namespace Ixmezo.Winforms.Controles
         {
         }
         #endregion
+
+        /// <summary>
+        /// Space in pixels left around the image and text, on every side of the button.
+        /// </summary>
+        public int ImagePadding
+        {
+            get { return this.Padding.All; }
+            set { this.Padding = new Padding(value); }
+        }
     }
 }
