@@ -1,0 +1,9 @@
+namespace Ixmezo.Winforms.Formularios
+{
+	/// <summary>
+	/// Dialog form, opened with ShowDialog.
+	/// </summary>
+	public class Modal : Base
+	{
+	}
+}
