@@ -5,12 +5,12 @@ using System.Windows.Forms;
 using SWF = System.Windows.Forms;
 using Ixmezo.Entorno;
 
-namespace Ixmezo.Negocio.Winforms
+namespace Ixmezo.Winforms.Controles
 {
   /// <summary>
-  /// Masked box for dd/mm/yyyy style dates, with Enter-to-next-field and a custom border.
+  /// Masked text box with Enter-to-next-field, select-on-enter and a custom drawn border.
   /// </summary>
-  public class DateBox:System.Windows.Forms.MaskedTextBox
+  public class MaskedTextBox:System.Windows.Forms.MaskedTextBox
   {
     public bool AutoTab
     {
@@ -34,21 +34,13 @@ namespace Ixmezo.Negocio.Winforms
         this._AutoSelectText = value;
       }
     }
-    //Este es la propiedad pública de esta clase, la que devuelve la fecha que está dentro del textbox a formato datetime convencional
-    //para el uso ordinario de un datetimepicker
-    public DateTime Fecha
-    {
-      get
-      {
-        // Convert.ToDateTime parses with the current culture. An incomplete mask such as "05/03/
-        // " throws FormatException. "05/03/2024" is read as day/month or month/day depending on
-        // that culture.
-        return Convert.ToDateTime(base.Text);
-      }
-    }
+    //Mensaje usado para dibujar el marco de un textbox. Es código estándar nativo en Windows 
     const int WM_NCPAINT = 0x0085;
     private bool _AutoTab = true;
     private bool _AutoSelectText = true;
+
+    //Funciones para obtener y liberar áreas gráficas de nuestro control. Son funciones nativas del API de Windows, incluidas
+    //aquí mediante interoperabilidad C# - API Nativo DLL.
     const uint RDW_INVALIDATE = 0x0001;
     const uint RDW_IUPDATENOW = 0x0100;
     const uint RDW_FRAME = 0x0400;
@@ -58,25 +50,20 @@ namespace Ixmezo.Negocio.Winforms
     private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
     [DllImport("user32.dll")]
     static extern bool RedrawWindow(IntPtr hWnd, IntPtr lprc, IntPtr hrgn, uint flags);
+    // user32 exists only on Windows: elsewhere the box repaints itself and keeps the native frame.
+    static readonly bool Win32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
+    
+    //Color del borde del control
     System.Drawing.Color borderColor = System.Drawing.SystemColors.ControlDark;
-    //Constructor simple to usar el maskedtextbox del cuadro de texto llamado DateBox
-    public DateBox() : base()
+
+    //Constructor del control. Se recoge datos de color y características del control usados a nivel global
+    //a través de DarkUI
+    public MaskedTextBox() : base()
     {
       this.KeyDown += MyKeyDown;
       this.Enter += MyEnter;
-      base.BackColor = Color.White;
-      base.Cursor = System.Windows.Forms.Cursors.IBeam;
-      // GraphicsUnit.World is used with 11, not points, so the displayed size differs from an 11pt
-      // font.
-      base.Font = new Font("Tahoma", 11f, FontStyle.Bold, GraphicsUnit.World);
-      // Ten characters, all digits required. With a space as the prompt, an empty box reads "  /
-      // /    ".
-      this.Mask = "00/00/0000";
-      this.PromptChar = ' ';
-      this.Size = new Size(76, 21);
-      this.TabIndex = 0;
-      this.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      // The dark mode colours are applied after the white background, so they override it.
+      // Dark mode sets FixedSingle, which skips the coloured-border branch in WndProc. Only the
+      // focus outline is custom drawn.
       if (Variables.DarkMode)
       {
         this.BackColor = DarkUI.Config.Colors.LightBackground;
@@ -85,24 +72,27 @@ namespace Ixmezo.Negocio.Winforms
         this.BorderStyle = SWF.BorderStyle.FixedSingle;
       }
     }
+    //Procedimiento que se lanza al presionar Enter, usado para avanzar con la tecla Tab
     private void MyKeyDown(object sender, SWF.KeyEventArgs e)
     {
       if (e.KeyCode == SWF.Keys.Return)
       {
         if (AutoTab == true)
         {
-          // Sends Tab on Enter to move to the next control in tab order. The Enter keystroke
-          // itself still reaches the box.
+          // Enter is turned into a Tab so focus follows the form's tab order. The key is not
+          // consumed.
           SWF.SendKeys.Send("{tab}");
         }
       }
     }
+    //Procedimiento usado para seleccionar el contenido de la caja de texto.
     public void MyEnter(object sender, EventArgs e)
     {
-      // Selects all the text whenever the box gains focus, so typing replaces the whole date.
-      this.Focus();
-      this.SelectAll();
-    }
+        // Runs on the Enter event, so tabbing into the box selects its content and typing
+        // overwrites it.
+        this.SelectAll();}
+    //Función para recoger datos de color del borde, interactuar con la función WndProc, sobreescribiendo el método
+    //de pintado habitual
     public System.Drawing.Color BorderColor
     {
       get
@@ -112,30 +102,35 @@ namespace Ixmezo.Negocio.Winforms
       set
       {
         borderColor = value;
-        // Forces a frame repaint through WM_NCPAINT. This creates the handle if needed.
-        RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+        // Reading Handle creates the window if needed. RDW_FRAME triggers WM_NCPAINT so the border
+        // is repainted with the new colour.
+        if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
       }
     }
+    //Función base para sobreescribir el método de pintado de una caja de texto, usando las funciones previamente
+    //descritas sobre áreas gráficas de un control
     protected override void WndProc(ref SWF.Message m)
     {
-      // The native frame is painted first and the custom borders go over it.
+      // The base call must run first, or the native frame would paint over the custom border.
       base.WndProc(ref m);
-      // Only Fixed3D boxes get the coloured border. Transparent means no coloured border is drawn.
+      if (!Win32) return;
       if (m.Msg == WM_NCPAINT && BorderColor != System.Drawing.Color.Transparent && this.BorderStyle == SWF.BorderStyle.Fixed3D)
       {
-        // This DC must be released on every path, and the Graphics built on it is disposed before
-        // the release.
+        // Each GetWindowDC has a matching ReleaseDC. The Graphics is disposed before the DC is
+        // released.
         IntPtr hdc = GetWindowDC(this.Handle);
         using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHdcInternal(hdc))
         {
           using (System.Drawing.Pen p = new Pen(BorderColor))
           {
+            // Width-1 and Height-1 keep the outline inside the window, since DrawRectangle draws
+            // its far edge inclusive.
             g.DrawRectangle(p, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
           }
         }
         ReleaseDC(this.Handle, hdc);
       }
-      // Drawn after the coloured border, so focus always shows in orange.
+      // Drawn last, so the orange focus outline covers any coloured border.
       if (m.Msg == WM_NCPAINT && this.Focused)
       {
         IntPtr hdc = GetWindowDC(this.Handle);
@@ -146,11 +141,13 @@ namespace Ixmezo.Negocio.Winforms
         ReleaseDC(this.Handle, hdc);
       }
     }
+    
+     //Se bordea la caja de texto cuando el tamaño de esta es modificado
     protected override void OnSizeChanged(System.EventArgs e)
     {
       base.OnSizeChanged(e);
-      // Repaints the border at the new size after a resize.
-      RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW);
+      // Without this redraw the frame keeps the outline drawn at the previous size.
+      if (Win32) RedrawWindow(this.Handle, IntPtr.Zero, IntPtr.Zero, RDW_FRAME | RDW_INVALIDATE | RDW_IUPDATENOW); else Invalidate();
     }
   }
 }
