@@ -37,7 +37,7 @@ namespace Ixmezo.Mensajes
                 registro.Mensaje = mensaje;
 
 
-                var httpWebRequest = (HttpWebRequest)WebRequest.Create(new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlRegistros", "http://torrono.example/api/registros"));
+                var httpWebRequest = (HttpWebRequest)WebRequest.Create(new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlRegistros", "http://torrono.example") + "/api/registros");
                 httpWebRequest.ContentType = "application/json; charset=utf-8";
                 httpWebRequest.Method = "POST";
                 httpWebRequest.Accept = "application/json; charset=utf-8";

@@ -3,6 +3,7 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using DetalleOtrosEgresos = Ixmezo.Entidades.DetalleOtrosEgresos;
 using System;
 
 namespace Ixmezo.Datos.Compras
@@ -75,11 +76,11 @@ namespace Ixmezo.Datos.Compras
         /// <summary>
         /// Returns the purchase detail lines linked to an other-expense line.
         /// </summary>
-        public List<DetalleCompra> ConsultarPorDetalleOtrosEgresos(int _DetalleOtrosEgresosId)
+        public List<Entidades.DetalleCompra> ConsultarPorDetalleOtrosEgresos(int _DetalleOtrosEgresosId)
         {
             try
             {
-                Servicios<DetalleCompra> servicio = new Servicios<DetalleCompra>();
+                Servicios<Entidades.DetalleCompra> servicio = new Servicios<Entidades.DetalleCompra>();
 
                 MySqlParameter _DetalleOtrosEgresosId2 = new MySqlParameter("_DetalleOtrosEgresosId", _DetalleOtrosEgresosId);
 

@@ -27,7 +27,7 @@ namespace Ixmezo.Datos.Compras
         {
             try
             {
-                Servicios<DetalleReembolsoCompra> servicio = new Servicios<DetalleReembolsoCompra>();
+                Servicios<Entidades.DetalleReembolsoCompra> servicio = new Servicios<Entidades.DetalleReembolsoCompra>();
 
                 MySqlParameter _CompraId = new MySqlParameter("_CompraId", _ParametroNutriente_ProductoId);
                 MySqlParameter _UnidadMedidaId = new MySqlParameter("_UnidadMedidaId", _DetalleCompraId);

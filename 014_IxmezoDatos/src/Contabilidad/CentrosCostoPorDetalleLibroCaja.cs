@@ -1,5 +1,4 @@
 using Ixmezo.Entidades;
-using Ixmezo.Utilitarios.Mensajeria;
 using System;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;

@@ -6,7 +6,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
-using Puntoventa.Utilitarios.Metodos;
 
 #endregion
 
@@ -45,14 +44,14 @@ namespace Ixmezo.Datos.Contabilidad
         ///     Consulta el registro de los diariosPorPunto de compras de un LibroDiario dado.
         /// </summary>
         /// <param name="_LibroDiarioId">Id del LibroDiario a buscar</param>
-        public List<LibroDiario> ConsultarPorLibroDiario(int _LibroDiarioId)
+        public List<Entidades.LibroDiario> ConsultarPorLibroDiario(int _LibroDiarioId)
         {
             // Every exception is rethrown as a BaseDatosException carrying only the message. The
             // original type and stack trace are not kept, so callers can catch a single exception
             // type.
             try
             {
-                var servicios = new Servicios<LibroDiario>();
+                var servicios = new Servicios<Entidades.LibroDiario>();
                 var p1 = new MySqlParameter("_LibroDiarioId", _LibroDiarioId);
                 // The rows come back mapped to LibroDiario, so the procedure's columns have to
                 // match that entity.
@@ -69,11 +68,11 @@ namespace Ixmezo.Datos.Contabilidad
         /// </summary>
         /// <param name="_PuntoEmisionId">Id del PuntoEmision a buscar</param>
         /// <param name="_FechaEmision">Fecha de emision a buscar</param>
-        public List<LibroDiario> ConsultarPorFechaEmision(int _PuntoEmisionId, DateTime _FechaEmision)
+        public List<Entidades.LibroDiario> ConsultarPorFechaEmision(int _PuntoEmisionId, DateTime _FechaEmision)
         {
             try
             {
-                var servicios = new Servicios<LibroDiario>();
+                var servicios = new Servicios<Entidades.LibroDiario>();
                 var p1 = new MySqlParameter("_PuntoEmisionId", _PuntoEmisionId);
                 var p2 = new MySqlParameter("_FechaEmision", _FechaEmision);
                 // Both the emission point and the issue date filter the rows. The DateTime is

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
-using Ixmezo.Datos.Comunes;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Datos.Contabilidad
@@ -39,7 +38,7 @@ namespace Ixmezo.Datos.Contabilidad
         {
             try
             {
-                var servicios = new Servicios<DetalleMetodoPagoVenta>();
+                var servicios = new Servicios<Entidades.DetalleMetodoPagoVenta>();
 
                 // Each MySqlParameter name is written out to match the stored procedure's argument
                 // name. Renaming one here or in the procedure breaks the call.

@@ -6,7 +6,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
-using Puntoventa.Utilitarios.Metodos;
 
 #endregion
 
@@ -144,7 +143,7 @@ namespace Ixmezo.Datos.Contabilidad
         {
             try
             {
-                var servicios = new Servicios<RolAnticipoNomina>();
+                var servicios = new Servicios<Entidades.RolAnticipoNomina>();
                 var p1 = new MySqlParameter("_LibroCajaId", _LibroCajaId);
                 var p2 = new MySqlParameter("_RolAnticipoNominaId", _RolAnticipoNominaId);
                 var p3 = new MySqlParameter("_Tipo", _Tipo);

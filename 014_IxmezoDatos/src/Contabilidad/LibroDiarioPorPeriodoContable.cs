@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixmezo.Entidades;
-using Puntoventa.Utilitarios.Metodos;
 
 #endregion
 
@@ -76,11 +75,11 @@ namespace Ixmezo.Datos.Contabilidad
         ///     Consulta el registro de los DiariosContables asociados a un PeriodoContable dado.
         /// </summary>
         /// <param name="_PeriodoContableId">Id del PeriodoContable a buscar</param>
-        public List<LibroDiario> ConsultarPorPeriodoContable(int _PeriodoContableId)
+        public List<Entidades.LibroDiario> ConsultarPorPeriodoContable(int _PeriodoContableId)
         {
             try
             {
-                var servicios = new Servicios<LibroDiario>();
+                var servicios = new Servicios<Entidades.LibroDiario>();
                 var p1 = new MySql.Data.MySqlClient.MySqlParameter("_PeriodoContableId", _PeriodoContableId);
                 // Rows come back as LibroDiario, which gives the journals linked to the period
                 // rather than the link rows themselves.

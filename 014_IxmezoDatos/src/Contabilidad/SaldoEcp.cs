@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
-using Puntoventa.Utilitarios.Metodos;
 
 #endregion
 

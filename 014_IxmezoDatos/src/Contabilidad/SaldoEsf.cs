@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
-using Puntoventa.Utilitarios.Metodos;
 
 #endregion
 
@@ -153,7 +152,7 @@ namespace Ixmezo.Datos.Contabilidad
         {
             try
             {
-                var servicios = new Servicios<FlujoEfectivo>();
+                var servicios = new Servicios<Entidades.FlujoEfectivo>();
                 var p1 = new MySql.Data.MySqlClient.MySqlParameter("_EjercicioContableId", _EjercicioContableId);
                 servicios.Execute("spSaldoEsfEliminarPorEjercicioContable", p1);
             }

@@ -5,6 +5,7 @@ namespace Ixmezo.Datos.Despachos {
     using MySql.Data.MySqlClient;
     using Ixmezo.Entidades;
     using Ixmezo.Clases;
+    using Despacho = Ixmezo.Entidades.Despacho;
 
     /// <summary>
     /// Data object for dispatches. Every method runs one stored procedure through Servicios and

@@ -5,7 +5,6 @@ namespace Ixmezo.Datos.Farming
     using System;
     using System.Collections.Generic;
     using MySql.Data.MySqlClient;
-    using Ixmezo.Clases.Farming;
     using Ixmezo.Entidades.Farming;
 
     #endregion

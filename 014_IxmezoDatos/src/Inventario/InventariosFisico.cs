@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using InventarioFisico = Ixmezo.Entidades.InventarioFisico;
 
 namespace Ixmezo.Datos.Inventario
 {

@@ -47,7 +47,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -73,7 +73,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -90,7 +90,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -109,7 +109,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -128,7 +128,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -165,7 +165,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -178,7 +178,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -191,7 +191,7 @@ namespace Ixmezo.Datos.Produccion
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
     }

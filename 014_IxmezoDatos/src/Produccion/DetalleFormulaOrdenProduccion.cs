@@ -15,7 +15,7 @@ namespace Ixmezo.Datos.Produccion
         private DetalleFormulaOrdenProduccion() { }
         public static DetalleFormulaOrdenProduccion Get()
         {
-            return Datos.Singleton<DetalleFormulaOrdenProduccion>.Instancia;
+            return Singleton<DetalleFormulaOrdenProduccion>.Instancia;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Ixmezo.Datos.Produccion
         private DetalleFormulaOrdenProduccionPorDetalleOtrosEgresos() { }
         public static DetalleFormulaOrdenProduccionPorDetalleOtrosEgresos Get()
         {
-            return Datos.Singleton<DetalleFormulaOrdenProduccionPorDetalleOtrosEgresos>.Instancia;
+            return Singleton<DetalleFormulaOrdenProduccionPorDetalleOtrosEgresos>.Instancia;
         }
 
         /// <summary>

@@ -16,12 +16,12 @@ namespace Ixmezo.Datos.Produccion
         /// </summary>
         private DetalleVentaActivoBiologicoOrdenProduccion() { }
         /// <summary>
-        /// Returns the shared instance held by Datos.Singleton. Every caller receives the same
+        /// Returns the shared instance held by Singleton. Every caller receives the same
         /// object.
         /// </summary>
         public static DetalleVentaActivoBiologicoOrdenProduccion Get()
         {
-            return Datos.Singleton<DetalleVentaActivoBiologicoOrdenProduccion>.Instancia;
+            return Singleton<DetalleVentaActivoBiologicoOrdenProduccion>.Instancia;
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Ixmezo.Datos.Produccion
         private EtapaActivoBiologicoPorOrdenProduccion() { }
         public static EtapaActivoBiologicoPorOrdenProduccion Get()
         {
-            return Datos.Singleton<EtapaActivoBiologicoPorOrdenProduccion>.Instancia;
+            return Singleton<EtapaActivoBiologicoPorOrdenProduccion>.Instancia;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Ixmezo.Datos.Produccion
         private EtapasActivosBiologicos() { }
         public static EtapasActivosBiologicos Get()
         {
-            return Datos.Singleton<EtapasActivosBiologicos>.Instancia;
+            return Singleton<EtapasActivosBiologicos>.Instancia;
         }
 
         /// <summary>

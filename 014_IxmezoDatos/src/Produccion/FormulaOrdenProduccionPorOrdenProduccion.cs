@@ -16,7 +16,7 @@ namespace Ixmezo.Datos.Produccion
         private FormulaOrdenProduccionPorOrdenProduccion() { }
         public static FormulaOrdenProduccionPorOrdenProduccion Get()
         {
-            return Datos.Singleton<FormulaOrdenProduccionPorOrdenProduccion>.Instancia;
+            return Singleton<FormulaOrdenProduccionPorOrdenProduccion>.Instancia;
         }
 
         /// <summary>

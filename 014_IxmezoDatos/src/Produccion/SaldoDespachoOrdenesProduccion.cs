@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Ixmezo.Clases;
-using Ixmezo.Datos.Parametros;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Produccion

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Clases;
-using Ixmezo.Datos.Parametros;
 using Ixmezo.Entidades;
 using MySql.Data.MySqlClient;
 using System.Data;

@@ -54,7 +54,7 @@ namespace Ixmezo.Datos.Remisiones
         {
             try
             {
-                Servicios<EtapaActivoBiologico_OrdenProduccion> servicio = new Servicios<EtapaActivoBiologico_OrdenProduccion>();
+                Servicios<Entidades.EtapaActivoBiologico_OrdenProduccion> servicio = new Servicios<Entidades.EtapaActivoBiologico_OrdenProduccion>();
                 MySqlParameter _DetalleRemisionIdParam = new MySqlParameter("_DetalleRemisionId", _DetalleRemisionId);
                 servicio.Execute("spDetalleRemisionPorOrdenProduccionEliminarPorDetalleRemision", _DetalleRemisionIdParam);
             }

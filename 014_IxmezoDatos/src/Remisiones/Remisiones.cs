@@ -55,7 +55,7 @@ namespace Ixmezo.Datos.Remisiones
                 // Only the message is carried into BaseDatosException. The original exception
                 // type, inner exception and stack trace are dropped, so callers can catch one
                 // exception type but cannot tell which driver error happened.
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -98,7 +98,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -117,7 +117,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -136,7 +136,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -220,7 +220,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -241,7 +241,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -284,7 +284,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -306,7 +306,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -349,7 +349,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -366,7 +366,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -385,7 +385,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -406,7 +406,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -426,7 +426,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
 
@@ -442,7 +442,7 @@ namespace Ixmezo.Datos.Remisiones
             }
             catch (Exception ex)
             {
-                throw new Ixmezo.Entidades.Excepciones.BaseDatosException(ex.Message);
+                throw new BaseDatosException(ex.Message);
             }
         }
     }

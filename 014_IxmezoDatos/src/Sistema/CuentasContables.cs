@@ -10,11 +10,6 @@ namespace Ixmezo.Datos.Sistema
     using Ixmezo.Entorno;
     using Ixmezo.Clases;
     using Ixmezo.Entidades;
-    using Ixmezo.Entidades.GrabacionCompra;
-    using Ixmezo.Entidades.GrabacionVenta;
-    using Ixmezo.Entidades.GrabacionGeneral;
-    using Ixmezo.Utilitarios.Textos;
-    using Ixmezo.Utilitarios.Conversores;
 
     using CuentaContable = Ixmezo.Entidades.CuentaContable;
 

@@ -1,5 +1,4 @@
 using System;
-using Ixmezo.Utilitarios.Mensajeria;
 using Ixmezo.Utilitarios;
 using Ixmezo.Entidades;
 using MySql.Data.MySqlClient;
@@ -29,7 +28,7 @@ namespace Ixmezo.Datos.Sistema
         {
             try
             {
-                Servicios<DetalleDocumentoDashboard> servicios = new Servicios<DetalleDocumentoDashboard>();
+                Servicios<Entidades.DetalleDocumentoDashboard> servicios = new Servicios<Entidades.DetalleDocumentoDashboard>();
                 MySqlParameter _Ejercicio1 = new MySqlParameter("_Ejercicio", _Ejercicio);
 
                 servicios.Execute("spDashboardProcesar", _Ejercicio1);

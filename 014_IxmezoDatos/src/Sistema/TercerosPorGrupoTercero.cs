@@ -5,6 +5,7 @@ using Ixmezo.Entidades;
 using Ixmezo.Datos;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Datos.Sistema
 {

@@ -6,6 +6,7 @@ using MySql.Data.MySqlClient;
 
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using Usuario = Ixmezo.Entidades.Usuario;
 
 namespace Ixmezo.Datos.Sistema
 {

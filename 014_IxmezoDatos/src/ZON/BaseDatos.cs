@@ -21,7 +21,7 @@ using PERMISOS = Ixmezo.Entorno.Constantes.PERMISOS;
 /// <summary>
 /// Clase para generar el puente a la base de datos
 /// </summary>
-namespace Ixmezo.Datos.ZON
+namespace Ixmezo.Datos
 {
     public class BaseDatos
     {
@@ -87,11 +87,11 @@ namespace Ixmezo.Datos.ZON
         {
             try
             {
-                _servidor = "192.168.0.10";
-                _puerto = 33062;
-                _db = "db000";
-                _user = "root";
-                _pass = "PASSWORD_PLACEHOLDER";
+                _servidor = Variables.ServidorBaseDatos;
+                _puerto = Variables.PuertoServidorBaseDatos;
+                _db = Variables.BaseDatos;
+                _user = Variables.Login;
+                _pass = Variables.Password;
 
                 if (Conexion != null)
                     if (!Conexion.State.Equals(ConnectionState.Closed))
@@ -157,11 +157,12 @@ namespace Ixmezo.Datos.ZON
             {
                 MySqlConnectionStringBuilder stringBuilder = new MySqlConnectionStringBuilder();
 
-                stringBuilder.Database = Variables.PrefijoBaseDatos.Trim() + db;
+                stringBuilder.Database = ("" + Variables.PrefijoBaseDatos).Trim() + db;
                 stringBuilder.Password = pass;
                 stringBuilder.Port = puerto;
                 stringBuilder.Server = servidor;
                 stringBuilder.UserID = user;
+                stringBuilder.AllowUserVariables = true;
 
                 return stringBuilder.ConnectionString;
             }
@@ -262,12 +263,12 @@ namespace Ixmezo.Datos.ZON
                 Permiso Permiso = new Permiso();
                 List<Transaccion> Transacciones = new List<Transaccion>();
 
-                Transacciones = Datos.Sistema.Transacciones.Get().ConsultarPorCodigo(_Transaccion.ToString().ToLower());
+                Transacciones = Datos.Async.Sistema.Transacciones.Get().ConsultarPorCodigo(_Transaccion.ToString().ToLower());
 
                 if (Transacciones.Count <= 0)
                     throw new BaseDatosException("Transacción [" + _Transaccion.ToString() + "] no existe.");
 
-                List<Permiso> Permisos = Datos.Sistema.Permisos.Get().ConsultarPorCodigo(_Permiso.ToString());
+                List<Permiso> Permisos = Datos.Async.Sistema.Permisos.Get().ConsultarPorCodigo(_Permiso.ToString());
 
                 if (Permisos.Count <= 0)
                 {
@@ -276,8 +277,8 @@ namespace Ixmezo.Datos.ZON
                     _Item.Sistema = "N";
                     _Item.Autorizacion = "N";
 
-                    Datos.Sistema.Permisos.Get().Agregar(_Item);
-                    Permisos = Datos.Sistema.Permisos.Get().ConsultarPorCodigo(_Permiso.ToString());
+                    Datos.Async.Sistema.Permisos.Get().Agregar(_Item);
+                    Permisos = Datos.Async.Sistema.Permisos.Get().ConsultarPorCodigo(_Permiso.ToString());
                 }
 
                 Permiso = Permisos[0];
@@ -296,7 +297,7 @@ namespace Ixmezo.Datos.ZON
                         {
                             if (Variables.Perfil.PerfilId != 2)
                             {
-                                Permisos = Datos.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, _Permiso.ToString().ToLower());
+                                Permisos = Datos.Async.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, _Permiso.ToString().ToLower());
                             }
 
                             if (Permisos.Count <= 0)

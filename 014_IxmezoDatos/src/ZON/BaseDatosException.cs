@@ -1,7 +1,7 @@
 using System;
 using Ixmezo.Mensajes;
 
-namespace Ixmezo.Datos.ZON
+namespace Ixmezo.Datos
 { 
     /// <summary>
     /// Database error type. Building any instance rolls back the current transaction and closes the

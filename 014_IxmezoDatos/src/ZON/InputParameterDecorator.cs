@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixmezo.Datos.ZON
+namespace Ixmezo.Datos
 {
     /// <summary>
     /// Marks a property as a stored-procedure input parameter. IncludeOnInsert says whether the

@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixmezo.Datos.ZON
+namespace Ixmezo.Datos
 {
     /// <summary>
     /// Maps a property to a database column name. It can be applied once per property.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using MySql.Data.MySqlClient;
-namespace Ixmezo.Datos.ZON {
+namespace Ixmezo.Datos {
     /// <summary>
     /// Maps result rows onto T by matching public property names to column names, so T needs a
     /// parameterless constructor and properties named exactly like the selected columns.

@@ -40,7 +40,7 @@ namespace Ixmezo.Datos.ZON.Sistema
                 MySql.Data.MySqlClient.MySqlParameter _IdentificacionP = new MySql.Data.MySqlClient.MySqlParameter("_Identificacion", _Identificacion);
                 MySql.Data.MySqlClient.MySqlParameter _AnioP = new MySql.Data.MySqlClient.MySqlParameter("_Anio", _Anio);
 
-                return Ixmezo.Datos.ZON.BaseDatos.Get().ExecuteScalarDecimal("spTercerosProveedoresConsultarCantidadAnualCompraPorCedula", _IdentificacionP, _AnioP);
+                return Ixmezo.Datos.BaseDatos.Get().ExecuteScalarDecimal("spTercerosProveedoresConsultarCantidadAnualCompraPorCedula", _IdentificacionP, _AnioP);
 
             }
             catch (Exception Exception)
