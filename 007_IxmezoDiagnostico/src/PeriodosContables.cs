@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Entorno;
-using Pandora.Controlador.Utils;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using DetalleCompra = Ixmezo.Clases.DetalleCompra;
+using DetalleInventario = Ixmezo.Entidades.DetalleInventario;
+using DetalleVenta = Ixmezo.Clases.DetalleVenta;
+using DetalleOtrosIngresos = Ixmezo.Clases.DetalleOtrosIngresos;
+using DetalleOtrosEgresos = Ixmezo.Clases.DetalleOtrosEgresos;
 
 namespace Ixmezo.Diagnostico
 {
@@ -29,7 +33,7 @@ namespace Ixmezo.Diagnostico
             try
             {
                 mensaje = "";
-                List<PeriodoContable> periodo = Datos.Sistema.PeriodosContables.Get().Consultar(periodoContableId);
+                List<PeriodoContable> periodo = Datos.Async.Sistema.PeriodosContables.Get().Consultar(periodoContableId);
                 // Only the first row returned is used. An unknown id gives an empty list, and
                 // indexing it throws, which the catch below rethrows.
                 int p = periodo[0].Periodo;
@@ -131,18 +135,18 @@ namespace Ixmezo.Diagnostico
             try
             {
                 mensaje = "";
-                List<PuntoEmision> puntosEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                List<PuntoEmision> puntosEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
 
                 foreach (PuntoEmision p in puntosEmision)
                 {
-                    List<ComprobantesLibroCaja> documentos = Datos.Contabilidad.LibroCaja.Get().ConsultarComprobantesPorFecha(p.PuntoEmisionId, fechaDesde, fechaHasta);
+                    List<ComprobantesLibroCaja> documentos = Datos.Async.Contabilidad.LibroCaja.Get().ConsultarComprobantesPorFecha(p.PuntoEmisionId, fechaDesde, fechaHasta);
 
                     foreach (ComprobantesLibroCaja d in documentos)
                     {
                         // The document type name is looked up once per voucher, which costs one
                         // query per voucher.
-                        string nombreDocumento = "[" + Datos.Sistema.Documentos.Get().Consultar(d.DocumentoId)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
-                        List<LibroDiario> diarios = Datos.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroCaja(d.LibroCajaId);
+                        string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(d.DocumentoId)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                        List<LibroDiario> diarios = Datos.Async.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroCaja(d.LibroCajaId);
 
                         if (diarios.Count == 0)
                             mensaje += nombreDocumento + "No tiene comprobante de diario relacionado." + Environment.NewLine + Environment.NewLine;
@@ -183,11 +187,11 @@ namespace Ixmezo.Diagnostico
                 // These documents are loaded but never read again in this method. Each lookup
                 // still throws if its id returns no row.
                 List<Documento> documentos = new List<Documento>();
-                documentos.Add(Datos.Sistema.Documentos.Get().Consultar(1)[0]);
-                documentos.Add(Datos.Sistema.Documentos.Get().Consultar(9)[0]);
-                documentos.Add(Datos.Sistema.Documentos.Get().Consultar(59)[0]);
+                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar(1)[0]);
+                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar(9)[0]);
+                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar(59)[0]);
 
-                List<PuntoEmision> puntosEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                List<PuntoEmision> puntosEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
                 TimeSpan ts = fechaHasta - fechaDesde;
                 // The day count is inclusive, so with a range of the 1st to the 31st, dias is 30
                 // and the loop covers 31 days.
@@ -203,12 +207,12 @@ namespace Ixmezo.Diagnostico
                         // day.
                         decimal sumaCostosCompras = 0.00M;
 
-                        List<ComprobantesCompraContabilizar> documentosCompra = Datos.Compras.Compras.Get().ConsultarComprobantesContabilizarPorFecha(p.PuntoEmisionId, fechaDesde.AddDays(i), fechaDesde.AddDays(i));
+                        List<ComprobantesCompraContabilizar> documentosCompra = Datos.Async.Compras.Compras.Get().ConsultarComprobantesContabilizarPorFecha(p.PuntoEmisionId, fechaDesde.AddDays(i), fechaDesde.AddDays(i));
                         foreach (ComprobantesCompraContabilizar d in documentosCompra)
                         {
-                            List<Compra> compras = Datos.Compras.Compras.Get().Consultar(d.CompraId);
-                            string nombreDocumento = "[" + Datos.Sistema.Documentos.Get().Consultar(d.DocumentoId)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
-                            List<DetalleCompra> detalleDocumentoCompras = Datos.Compras.DetalleCompra.Get().Consultar(d.CompraId);
+                            List<Compra> compras = Datos.Async.Compras.Compras.Get().Consultar(d.CompraId);
+                            string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(d.DocumentoId)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                            List<DetalleCompra> detalleDocumentoCompras = Datos.Async.Compras.DetalleCompra.Get().Consultar(d.CompraId);
                             decimal sumaDetalle = 0.00M;
                             foreach (DetalleCompra dC in detalleDocumentoCompras)
                                 sumaDetalle += dC.SubtotalNeto;
@@ -218,7 +222,7 @@ namespace Ixmezo.Diagnostico
                             if (compras[0].Total != sumaDetalle)
                                 mensaje += nombreDocumento + "Existen diferencias entre la suma del detalle [" + sumaDetalle + "] y el total de costo del documento [" + d.Total + "]." + Environment.NewLine + Environment.NewLine;
 
-                            List<Inventario> inventarios = Datos.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(d.CompraId);
+                            List<Inventario> inventarios = Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(d.CompraId);
                             if (inventarios.Count == 0)
                                 mensaje += nombreDocumento + "No existe documento de inventario relacionado a este documento." + Environment.NewLine + Environment.NewLine;
                             if (inventarios.Count > 1)
@@ -228,7 +232,7 @@ namespace Ixmezo.Diagnostico
                                 if (inventarios[0].Total != compras[0].Total)
                                     mensaje += nombreDocumento + "Existen diferencias entre el total del documento de inventario [" + inventarios[0].Total + "] y el total del documento [" + compras[0].Total + "]." + Environment.NewLine + Environment.NewLine;
 
-                                List<DetalleInventario> detalleInventario = Datos.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
+                                List<DetalleInventario> detalleInventario = Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
                                 sumaDetalle = 0.00M;
                                 foreach (DetalleInventario dI in detalleInventario)
                                     sumaDetalle += dI.Total;
@@ -240,7 +244,7 @@ namespace Ixmezo.Diagnostico
                                 foreach (DetalleCompra dC in detalleDocumentoCompras)
                                 {
                                     bool tieneRegistro = false;
-                                    List<Producto> productos = Datos.Sistema.Productos.Get().Consultar(dC.ProductoId);
+                                    List<Producto> productos = Datos.Async.Sistema.Productos.Get().Consultar(dC.ProductoId);
                                     string nombreProducto = "[" + productos[0].Codigo + "-" + productos[0].Nombre + "] ";
                                     foreach (DetalleInventario dI in detalleInventario)
                                     {
@@ -262,14 +266,14 @@ namespace Ixmezo.Diagnostico
 
                             if ((Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("LOTE")) || (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("DIARIA")))
                             {
-                                List<CuentaPorPagar> cuentasPorPagar = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compras[0].CompraId);
+                                List<CuentaPorPagar> cuentasPorPagar = Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compras[0].CompraId);
                                 if (cuentasPorPagar.Count > 0)
                                     contabilizacionPorCompra = true;
                             }
 
                             if (contabilizacionPorCompra)
                             {
-                                List<LibroDiario> diarios = Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(d.CompraId);
+                                List<LibroDiario> diarios = Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(d.CompraId);
                                 if (diarios.Count == 0)
                                     mensaje += nombreDocumento + "No tiene comprobante de diario relacionado." + Environment.NewLine + Environment.NewLine;
                                 // Up to two linked entries are accepted without a message, but the
@@ -290,13 +294,13 @@ namespace Ixmezo.Diagnostico
                         // Journal entries under process 59 for this issuing point and day. Only
                         // those whose purchase has no account payable count as the shared daily
                         // purchase entry.
-                        List<LibroDiario> libroDiarios = Datos.Contabilidad.LibroDiario.Get().ConsultarPorProcesoPorFecha(p.PuntoEmisionId, 59, fecha);
+                        List<LibroDiario> libroDiarios = Datos.Async.Contabilidad.LibroDiario.Get().ConsultarPorProcesoPorFecha(p.PuntoEmisionId, 59, fecha);
                         foreach (LibroDiario ld in libroDiarios)
                         {
-                            List<Compra> compras = Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(ld.LibroDiarioId);
+                            List<Compra> compras = Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(ld.LibroDiarioId);
                             if(compras.Count > 0)
                             {
-                                List<CuentaPorPagar> cpp = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compras[0].CompraId);
+                                List<CuentaPorPagar> cpp = Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compras[0].CompraId);
                                 if (cpp.Count == 0)
                                     diariosCompras.Add(ld);
                             }
@@ -338,18 +342,18 @@ namespace Ixmezo.Diagnostico
             try
             {
                 mensaje = "";
-                List<PuntoEmision> puntosEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                List<PuntoEmision> puntosEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
 
                 foreach (PuntoEmision p in puntosEmision)
                 {
                     // The first argument, 6, is passed through to the sales query unchanged.
-                    List<ComprobantesVenta> documentos = Datos.Ventas.Ventas.Get().ConsultarComprobantesPorFecha(6, p.PuntoEmisionId, fechaDesde, fechaHasta);
+                    List<ComprobantesVenta> documentos = Datos.Async.Ventas.Ventas.Get().ConsultarComprobantesPorFecha(6, p.PuntoEmisionId, fechaDesde, fechaHasta);
 
                     foreach (ComprobantesVenta d in documentos)
                     {
-                        List<Venta> ventas = Datos.Ventas.Ventas.Get().Consultar(d.VentaId);
-                        string nombreDocumento = "[" + Datos.Sistema.Documentos.Get().Consultar(ventas[0].DocumentoId)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
-                        List<DetalleVenta> detalles = Datos.Ventas.DetalleVenta.Get().Consultar(d.VentaId);
+                        List<Venta> ventas = Datos.Async.Ventas.Ventas.Get().Consultar(d.VentaId);
+                        string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(ventas[0].DocumentoId)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                        List<DetalleVenta> detalles = Datos.Async.Ventas.DetalleVenta.Get().Consultar(d.VentaId);
                         decimal sumaDetalle = 0.00M;
                         foreach (DetalleVenta dVenta in detalles)
                             sumaDetalle += Math.Round((dVenta.Cantidad * dVenta.CostoUnitario),2, MidpointRounding.AwayFromZero);
@@ -360,7 +364,7 @@ namespace Ixmezo.Diagnostico
                         if (ventas[0].TotalCostos != sumaDetalle)
                             mensaje += nombreDocumento + "Existen diferencias entre la suma del detalle [" + sumaDetalle + "] y el total de costo del documento [" + ventas[0].TotalCostos + "]." + Environment.NewLine + Environment.NewLine;
 
-                        List<Inventario> inventarios = Datos.Inventario.InventarioPorVenta.Get().ConsultarPorVenta(d.VentaId);
+                        List<Inventario> inventarios = Datos.Async.Inventario.InventarioPorVenta.Get().ConsultarPorVenta(d.VentaId);
                         if (inventarios.Count == 0)
                             mensaje += nombreDocumento + "No existe documento de inventario relacionado a este documento." + Environment.NewLine + Environment.NewLine;
                         if (inventarios.Count > 1)
@@ -369,7 +373,7 @@ namespace Ixmezo.Diagnostico
                         {
                             if (inventarios[0].Total != ventas[0].TotalCostos)
                                 mensaje += nombreDocumento + "Existen diferencias entre el total del documento de inventario [" + inventarios[0].Total + "] y el total del documento [" + ventas[0].TotalCostos + "]." + Environment.NewLine + Environment.NewLine;
-                            List<DetalleInventario> detalleInventario = Datos.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
+                            List<DetalleInventario> detalleInventario = Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
                             sumaDetalle = 0.00M;
                             foreach (DetalleInventario dInv in detalleInventario)
                                 sumaDetalle += dInv.Total;
@@ -382,7 +386,7 @@ namespace Ixmezo.Diagnostico
                             foreach (DetalleVenta dVenta in detalles)
                             {
                                 bool tieneRegistro = false;
-                                List<Producto> productos = Datos.Sistema.Productos.Get().Consultar(dVenta.ProductoId);
+                                List<Producto> productos = Datos.Async.Sistema.Productos.Get().Consultar(dVenta.ProductoId);
                                 string nombreProducto = "[" + productos[0].Codigo + "-" + productos[0].Nombre + "] ";
                                 foreach (DetalleInventario detInventario in detalleInventario)
                                 {
@@ -394,7 +398,7 @@ namespace Ixmezo.Diagnostico
                             }
                         }
 
-                        List<LibroDiario> diarios = Datos.Contabilidad.LibroDiarioPorVenta.Get().ConsultarPorVenta(d.VentaId);
+                        List<LibroDiario> diarios = Datos.Async.Contabilidad.LibroDiarioPorVenta.Get().ConsultarPorVenta(d.VentaId);
                         if (diarios.Count == 0)
                             mensaje += nombreDocumento + "No tiene comprobante de diario relacionado." + Environment.NewLine + Environment.NewLine;
                         // A sale can have up to two journal entries: one for cost of sales, with
@@ -443,21 +447,21 @@ namespace Ixmezo.Diagnostico
             try
             {
                 mensaje = "";
-                List<ComprobantesOtrosIngresos> documentos = Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
+                List<ComprobantesOtrosIngresos> documentos = Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
 
                 foreach (ComprobantesOtrosIngresos d in documentos)
                 {
                     // The name shown in the report always comes from document 2, whatever the
                     // receipt's own document type is.
-                    string nombreDocumento = "[" + Datos.Sistema.Documentos.Get().Consultar(2)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
-                    List<DetalleOtrosIngresos> detalles = Datos.Inventario.DetalleOtrosIngresos.Get().Consultar(d.OtrosIngresosId);
+                    string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(2)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                    List<DetalleOtrosIngresos> detalles = Datos.Async.Inventario.DetalleOtrosIngresos.Get().Consultar(d.OtrosIngresosId);
                     decimal sumaDetalle = 0.00M;
                     foreach (DetalleOtrosIngresos dI in detalles)
                         sumaDetalle += dI.Total;
                     if (d.Total != sumaDetalle)
                         mensaje += nombreDocumento + "Existen diferencias entre la suma del detalle [" + sumaDetalle + "] y el total del documento [" + d.Total + "]." + Environment.NewLine + Environment.NewLine;
 
-                    List <Inventario> inventarios = Datos.Inventario.InventarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(d.OtrosIngresosId);
+                    List <Inventario> inventarios = Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(d.OtrosIngresosId);
                     if (inventarios.Count == 0)
                         mensaje += nombreDocumento + "No existe documento de inventario relacionado a este documento." + Environment.NewLine + Environment.NewLine;
                     if (inventarios.Count > 1)
@@ -466,7 +470,7 @@ namespace Ixmezo.Diagnostico
                     {
                         if (inventarios[0].Total != d.Total)
                             mensaje += nombreDocumento + "Existen diferencias entre el total del documento de inventario [" + inventarios[0].Total + "] y el total del documento [" + d.Total + "]." + Environment.NewLine + Environment.NewLine;
-                        List<DetalleInventario> detalleInventario = Datos.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
+                        List<DetalleInventario> detalleInventario = Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
                         sumaDetalle = 0.00M;
                         foreach (DetalleInventario dInv in detalleInventario)
                             sumaDetalle += dInv.Total;
@@ -475,7 +479,7 @@ namespace Ixmezo.Diagnostico
                         foreach (DetalleOtrosIngresos dI in detalles)
                         {
                             bool tieneRegistro = false;
-                            List<Producto> productos = Datos.Sistema.Productos.Get().Consultar(dI.ProductoId);
+                            List<Producto> productos = Datos.Async.Sistema.Productos.Get().Consultar(dI.ProductoId);
                             string nombreProducto = "[" + productos[0].Codigo + "-" + productos[0].Nombre + "] ";
                             foreach (DetalleInventario detInventario in detalleInventario)
                             {
@@ -487,7 +491,7 @@ namespace Ixmezo.Diagnostico
                         }
                     }
 
-                    List<LibroDiario> diarios = Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(d.OtrosIngresosId);
+                    List<LibroDiario> diarios = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(d.OtrosIngresosId);
                     if(diarios.Count == 0)
                         mensaje += nombreDocumento + "No tiene comprobante de diario relacionado." + Environment.NewLine + Environment.NewLine;
                     if(diarios.Count > 1)
@@ -519,20 +523,20 @@ namespace Ixmezo.Diagnostico
             try
             {
                 mensaje = "";
-                List<ComprobantesOtrosEgresos> documentos = Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
+                List<ComprobantesOtrosEgresos> documentos = Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
 
                 foreach (ComprobantesOtrosEgresos d in documentos)
                 {
                     // The name shown in the report always comes from document 3.
-                    string nombreDocumento = "[" + Datos.Sistema.Documentos.Get().Consultar(3)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
-                    List<DetalleOtrosEgresos> detalles = Datos.Inventario.DetalleOtrosEgresos.Get().Consultar(d.OtrosEgresosId);
+                    string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(3)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                    List<DetalleOtrosEgresos> detalles = Datos.Async.Inventario.DetalleOtrosEgresos.Get().Consultar(d.OtrosEgresosId);
                     decimal sumaDetalle = 0.00M;
                     foreach (DetalleOtrosEgresos dE in detalles)
                         sumaDetalle += dE.Total;
                     if (d.Total != sumaDetalle)
                         mensaje += nombreDocumento + "Existen diferencias entre la suma del detalle [" + sumaDetalle + "] y el total del documento [" + d.Total + "]." + Environment.NewLine + Environment.NewLine;
 
-                    List<Inventario> inventarios = Datos.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(d.OtrosEgresosId);
+                    List<Inventario> inventarios = Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(d.OtrosEgresosId);
                     if (inventarios.Count == 0)
                         mensaje += nombreDocumento + "No existe documento de inventario relacionado a este documento." + Environment.NewLine + Environment.NewLine;
                     if (inventarios.Count > 1)
@@ -541,7 +545,7 @@ namespace Ixmezo.Diagnostico
                     {
                         if (inventarios[0].Total != d.Total)
                             mensaje += nombreDocumento + "Existen diferencias entre el total del documento de inventario [" + inventarios[0].Total + "] y el total del documento [" + d.Total + "]." + Environment.NewLine + Environment.NewLine;
-                        List<DetalleInventario> detalleInventario = Datos.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
+                        List<DetalleInventario> detalleInventario = Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventarios[0].InventarioId);
                         sumaDetalle = 0.00M;
                         foreach (DetalleInventario dInv in detalleInventario)
                             sumaDetalle += dInv.Total;
@@ -552,7 +556,7 @@ namespace Ixmezo.Diagnostico
                         foreach (DetalleOtrosEgresos dE in detalles)
                         {
                             bool tieneRegistro = false;
-                            List<Producto> productos = Datos.Sistema.Productos.Get().Consultar(dE.ProductoId);
+                            List<Producto> productos = Datos.Async.Sistema.Productos.Get().Consultar(dE.ProductoId);
                             string nombreProducto = "[" + productos[0].Codigo + "-" + productos[0].Nombre + "] ";
                             foreach (DetalleInventario detInventario in detalleInventario)
                             {
@@ -564,7 +568,7 @@ namespace Ixmezo.Diagnostico
                         }
                     }
 
-                    List<LibroDiario> diarios = Datos.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(d.OtrosEgresosId);
+                    List<LibroDiario> diarios = Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(d.OtrosEgresosId);
                     if (diarios.Count == 0)
                         mensaje += nombreDocumento + "No tiene comprobante de diario relacionado." + Environment.NewLine + Environment.NewLine;
                     if (diarios.Count > 1)
