@@ -182,6 +182,7 @@ namespace Ixmezo.Datos.Actualizador
                 build.Port = puerto;
                 build.Server = servidor;
                 build.UserID = user;
+                build.AllowUserVariables = true;
 
                 return build.ConnectionString;
             }
