@@ -1,0 +1,40 @@
+#!/usr/bin/env bash
+# Creates, on the local MariaDB, the system database and one company database from the files
+# beside this script, and the MariaDB login of the seeded user (admin / admin). Both databases
+# are dropped first, so a second run starts them anew. Run it as a user that reaches MariaDB's
+# root account through the unix socket (root on Debian); the server must run with
+# lower_case_table_names=1.
+#   database/create.sh [system database] [company database]     (default: root db000)
+set -euo pipefail
+cd "$(dirname "$0")"
+SISTEMA=${1:-root}
+EMPRESA=${2:-db000}
+
+if [ "$(mysql -uroot -N -e 'SELECT @@lower_case_table_names')" != "1" ]; then
+    echo "MariaDB must run with lower_case_table_names=1" >&2
+    exit 1
+fi
+
+# Each routine file holds one CREATE statement without a delimiter, as 015 Comandos sends it.
+rutinas() {
+    echo 'DELIMITER ;;'
+    for f in "$@"; do cat "$f"; echo ';;'; done
+}
+
+for db in "$SISTEMA" "$EMPRESA"; do
+    mysql -uroot -e "DROP DATABASE IF EXISTS \`$db\`; CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
+done
+mysql -uroot "$SISTEMA" < sistema.sql
+rutinas routines/sistema/*.sql | mysql -uroot "$SISTEMA"
+mysql -uroot "$EMPRESA" < empresa.sql
+mysql -uroot "$EMPRESA" < datos.sql
+mysql -uroot "$EMPRESA" -e "UPDATE Empresa SET BaseDatos = '$EMPRESA';"
+mysql -uroot "$SISTEMA" -e "UPDATE BaseDato SET Nombre = '$EMPRESA' WHERE BaseDatoId = 1;"
+rutinas routines/*.sql | mysql -uroot "$EMPRESA"
+
+for host in localhost 127.0.0.1; do
+    mysql -uroot -e "CREATE USER IF NOT EXISTS 'admin'@'$host' IDENTIFIED BY 'admin';
+        GRANT ALL PRIVILEGES ON \`$SISTEMA\`.* TO 'admin'@'$host';
+        GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'admin'@'$host';"
+done
+echo "Bases de datos $SISTEMA y $EMPRESA creadas; usuario admin."

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBaseDatosConsultar`()
+BEGIN
+    SELECT * FROM BaseDato ORDER BY Nombre;
+END

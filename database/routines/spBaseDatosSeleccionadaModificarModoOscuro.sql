@@ -1,0 +1,6 @@
+CREATE PROCEDURE `spBaseDatosSeleccionadaModificarModoOscuro`(IN _Usuario VARCHAR(250), IN _ModoOscuro VARCHAR(250))
+BEGIN
+    INSERT INTO BaseDatosSeleccionada (Usuario) SELECT _Usuario FROM DUAL
+        WHERE NOT EXISTS (SELECT 1 FROM BaseDatosSeleccionada WHERE Usuario = _Usuario);
+    UPDATE BaseDatosSeleccionada SET ModoOscuro = _ModoOscuro WHERE Usuario = _Usuario;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEjerciciosContableConsultarOrdenEjercicio`()
+BEGIN
+    SELECT * FROM EjercicioContable ORDER BY Ejercicio;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEjerciciosContableConsultarOrdenEjercicioAscendente`()
+BEGIN
+    SELECT * FROM EjercicioContable ORDER BY Ejercicio ASC;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEmpresasConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Empresa ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEstablecimientosConsultar`(IN _EstablecimientoId INT)
+BEGIN
+    SELECT * FROM Establecimiento WHERE EstablecimientoId = _EstablecimientoId;
+END

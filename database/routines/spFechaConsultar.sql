@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFechaConsultar`()
+BEGIN
+    SELECT CURDATE();
+END

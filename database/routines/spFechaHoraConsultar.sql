@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFechaHoraConsultar`()
+BEGIN
+    SELECT NOW();
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLicenciaConsultar`()
+BEGIN
+    SELECT * FROM Licencia;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMetodosValoracionInventarioConsultar`()
+BEGIN
+    SELECT * FROM MetodoValoracionInventario ORDER BY FechaDesde;
+END
