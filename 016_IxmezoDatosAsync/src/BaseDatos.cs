@@ -162,6 +162,7 @@ namespace Ixmezo.Datos.Async
                 cnb.Port = puerto;
                 cnb.Server = servidor;
                 cnb.UserID = user;
+                cnb.AllowUserVariables = true;
 
                 return cnb.ConnectionString;
             }

@@ -7,6 +7,7 @@ using MySql.Data.MySqlClient;
 
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using SaldoCuentaCorriente = Ixmezo.Clases.SaldoCuentaCorriente;
 
 namespace Ixmezo.Datos.Async.Banco
 {

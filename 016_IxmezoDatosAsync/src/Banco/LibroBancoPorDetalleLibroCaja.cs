@@ -57,11 +57,11 @@ namespace Ixmezo.Datos.Async.Banco
         /// Lists the bank ledger entries linked to one cash book detail line. If there are no
         /// links, the result depends on what Select returns.
         /// </summary>
-        public List<LibroBanco> ConsultarPorDetalleLibroCaja(int _DetalleLibroCajaId)
+        public List<Entidades.LibroBanco> ConsultarPorDetalleLibroCaja(int _DetalleLibroCajaId)
         {
             try
             {
-                Servicios<LibroBanco> servicio = new Servicios<LibroBanco>();
+                Servicios<Entidades.LibroBanco> servicio = new Servicios<Entidades.LibroBanco>();
                 MySqlParameter parDetalleLibroCajaId = new MySqlParameter("_DetalleLibroCajaId", _DetalleLibroCajaId);
 
                 return servicio.Select("spLibroBancoPorDetalleLibroCajaConsultarPorDetalleLibroCaja",
@@ -100,7 +100,7 @@ namespace Ixmezo.Datos.Async.Banco
         {
             try
             {
-                Servicios<LibroBanco> servicio = new Servicios<LibroBanco>();
+                Servicios<Entidades.LibroBanco> servicio = new Servicios<Entidades.LibroBanco>();
                 MySqlParameter parDetalleLibroCajaId = new MySqlParameter("_DetalleLibroCajaId", _DetalleLibroCajaId);
 
                 servicio.Execute("spLibroBancoPorDetalleLibroCajaEliminarPorDetalleLibroCaja",
@@ -120,7 +120,7 @@ namespace Ixmezo.Datos.Async.Banco
         {
             try
             {
-                Servicios<LibroBanco> servicio = new Servicios<LibroBanco>();
+                Servicios<Entidades.LibroBanco> servicio = new Servicios<Entidades.LibroBanco>();
                 MySqlParameter parLibroBancoId = new MySqlParameter("_LibroBancoId", _LibroBancoId);
 
                 servicio.Execute("spLibroBancoPorDetalleLibroCajaEliminarPorLibroBanco",

@@ -47,7 +47,7 @@ namespace Ixmezo.Datos.Async.Compras
         {
             try
             {
-                Servicios<DetalleCompra> manager = new Servicios<DetalleCompra>();
+                Servicios<Entidades.DetalleCompra> manager = new Servicios<Entidades.DetalleCompra>();
                 MySqlParameter parameter = new MySqlParameter("_CompraId", _CompraId);
 
                 manager.Update("spDetalleReembolsoCompraEliminar", parameter);

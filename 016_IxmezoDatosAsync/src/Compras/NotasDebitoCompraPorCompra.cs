@@ -5,7 +5,6 @@ using MySql.Data.MySqlClient;
 
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 
 
 

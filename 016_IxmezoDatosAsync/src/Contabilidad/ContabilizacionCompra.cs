@@ -32,11 +32,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Lists the journal entries that a purchase posting produced for one journal entry id. An
         /// empty list means nothing is linked.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorLibroDiario(int _LibroDiarioId)
+        public  List<Entidades.LibroDiario> ConsultarPorLibroDiario(int _LibroDiarioId)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pLibroDiarioId = new MySqlParameter("_LibroDiarioId", _LibroDiarioId);
                 return   servicio.Select("spContabilizacionCompraConsultarPorLibroDiario", _pLibroDiarioId);
             }
@@ -50,11 +50,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// The time part of the date is sent as well. The stored procedure decides how the date is
         /// compared.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorFechaEmision(int _PuntoEmisionId, DateTime _FechaEmision)
+        public  List<Entidades.LibroDiario> ConsultarPorFechaEmision(int _PuntoEmisionId, DateTime _FechaEmision)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pPuntoEmisionId = new MySqlParameter("_PuntoEmisionId", _PuntoEmisionId);
                    MySqlParameter _pFechaEmision = new MySqlParameter("_FechaEmision", _FechaEmision);
                 return   servicio.Select("spContabilizacionCompraConsultarPorFecha", _pPuntoEmisionId,_pFechaEmision);

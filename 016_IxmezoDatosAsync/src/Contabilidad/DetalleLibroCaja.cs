@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 // ENTIDADES ---
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using DetalleMetodoPagoVenta = Ixmezo.Entidades.DetalleMetodoPagoVenta;
 
 namespace Ixmezo.Datos.Async.Contabilidad
     {

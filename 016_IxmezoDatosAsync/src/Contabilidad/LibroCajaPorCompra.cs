@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -65,12 +64,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 			return compras;
 		}
 
-		public List<LibroCaja> ConsultarPorCompra(int _CompraId)
+		public List<Entidades.LibroCaja> ConsultarPorCompra(int _CompraId)
 		{
-			List<LibroCaja> libroCajas;
+			List<Entidades.LibroCaja> libroCajas;
 			try
 			{
-				libroCajas = (new Servicios<LibroCaja>()).Select("spLibroCajaPorCompraConsultarPorCompra", new MySqlParameter[] { new MySqlParameter("_CompraId", _CompraId) });
+				libroCajas = (new Servicios<Entidades.LibroCaja>()).Select("spLibroCajaPorCompraConsultarPorCompra", new MySqlParameter[] { new MySqlParameter("_CompraId", _CompraId) });
 			}
 			catch (Exception exception)
 			{

@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -64,12 +63,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// <summary>
 		/// Cash book entries attached to one receivable.
 		/// </summary>
-		public List<LibroCaja> ConsultarPorCuentasPorCobrar(int _CuentaPorCobrarId)
+		public List<Entidades.LibroCaja> ConsultarPorCuentasPorCobrar(int _CuentaPorCobrarId)
 		{
-			List<LibroCaja> libroCajas;
+			List<Entidades.LibroCaja> libroCajas;
 			try
 			{
-				libroCajas = (new Servicios<LibroCaja>()).Select("spLibroCajaPorCuentaPorCobrarConsultarPorCuentasPorCobrar", new MySqlParameter[] { new MySqlParameter("_CuentaPorCobrarId", _CuentaPorCobrarId) });
+				libroCajas = (new Servicios<Entidades.LibroCaja>()).Select("spLibroCajaPorCuentaPorCobrarConsultarPorCuentasPorCobrar", new MySqlParameter[] { new MySqlParameter("_CuentaPorCobrarId", _CuentaPorCobrarId) });
 			}
 			catch (Exception exception)
 			{

@@ -50,11 +50,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Returns every cash-book entry recorded under one sales shift; a shift with none should
         /// come back as an empty list.
         /// </summary>
-        public List<LibroCaja> ConsultarPorTurnoVenta(int _TurnoVentaId)
+        public List<Entidades.LibroCaja> ConsultarPorTurnoVenta(int _TurnoVentaId)
             {
             try
                 {
-                var _Servicio = new Servicios<LibroCaja>();
+                var _Servicio = new Servicios<Entidades.LibroCaja>();
 
                 var TurnoVentaId = new MySqlParameter("_TurnoVentaId", _TurnoVentaId);
 
@@ -73,7 +73,7 @@ namespace Ixmezo.Datos.Async.Contabilidad
             {
             try
                 {
-                var _Servicio = new Servicios<LibroCaja>();
+                var _Servicio = new Servicios<Entidades.LibroCaja>();
 
                 var TurnoVentaId = new MySqlParameter("_TurnoVentaId", _TurnoVentaId);
 

@@ -93,13 +93,13 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// </summary>
         /// <param name="_CompraId">Identificador Único del Compra</param>
         /// <returns>Lista de Registros (Libro Diario)</returns>  
-        public List<LibroDiario> ConsultarPorCompra(Int32 _CompraId)
+        public List<Entidades.LibroDiario> ConsultarPorCompra(Int32 _CompraId)
         {
             try
             {
                 // The result is mapped to LibroDiario, so the procedure's columns must match that
                 // type's properties.
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                 //Parametros
                 MySqlParameter _parCompraId = new MySqlParameter("_CompraId", _CompraId);
 

@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -54,12 +53,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// Returns journal entries linked to the receivable, mapped by Servicios into LibroDiario
 		/// objects.
 		/// </summary>
-		public List<LibroDiario> ConsultarPorCuentaPorCobrar(int _CuentaPorCobrarId)
+		public List<Entidades.LibroDiario> ConsultarPorCuentaPorCobrar(int _CuentaPorCobrarId)
 		{
-			List<LibroDiario> libroDiarios;
+			List<Entidades.LibroDiario> libroDiarios;
 			try
 			{
-				libroDiarios = (new Servicios<LibroDiario>()).Select("spLibroDiarioPorCuentaPorCobrarConsultarPorCuentaPorCobrar", new MySqlParameter[] { new MySqlParameter("_CuentaPorCobrarId", _CuentaPorCobrarId) });
+				libroDiarios = (new Servicios<Entidades.LibroDiario>()).Select("spLibroDiarioPorCuentaPorCobrarConsultarPorCuentaPorCobrar", new MySqlParameter[] { new MySqlParameter("_CuentaPorCobrarId", _CuentaPorCobrarId) });
 			}
 			catch (Exception exception)
 			{

@@ -67,11 +67,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// <summary>
         /// Returns the journal entries linked to the payable, or an empty list if there are none.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorCuentaPorPagar(int _CuentaPorPagarId)
+        public  List<Entidades.LibroDiario> ConsultarPorCuentaPorPagar(int _CuentaPorPagarId)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pCuentaPorPagarId = new MySqlParameter("_CuentaPorPagarId", _CuentaPorPagarId);
                 return   servicio.Select("spLibroDiarioPorCuentaPorPagarConsultarPorCuentaPorPagar", _pCuentaPorPagarId);
             }

@@ -67,11 +67,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Returns the journal entries linked to the fiscal year, or an empty list if there are
         /// none.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorEjercicioContable(int _EjercicioContableId)
+        public  List<Entidades.LibroDiario> ConsultarPorEjercicioContable(int _EjercicioContableId)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pEjercicioContableId = new MySqlParameter("_EjercicioContableId", _EjercicioContableId);
                 return   servicio.Select("spLibroDiarioPorEjercicioContableConsultarPorEjercicioContable", _pEjercicioContableId);
             }

@@ -49,11 +49,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Returns the journal entries linked to the bank entry, or an empty list if there are
         /// none.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorLibroBanco(int _LibroBancoId)
+        public  List<Entidades.LibroDiario> ConsultarPorLibroBanco(int _LibroBancoId)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pLibroBancoId = new MySqlParameter("_LibroBancoId", _LibroBancoId);
                 return   servicio.Select("spLibroDiarioPorLibroBancoConsultarPorLibroBanco", _pLibroBancoId);
             }

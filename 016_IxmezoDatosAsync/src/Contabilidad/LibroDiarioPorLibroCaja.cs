@@ -91,13 +91,13 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// </summary>
         /// <param name="_LibroCajaId">Identificador Único del Libro Caja</param>
         /// <returns>Lista de Registros (LibroDiario)</returns>  
-        public List<LibroDiario> ConsultarPorLibroCaja(Int32 _LibroCajaId)
+        public List<Entidades.LibroDiario> ConsultarPorLibroCaja(Int32 _LibroCajaId)
         {
             try
             {
                 // Rows are mapped to LibroDiario, so the procedure's columns must line up with
                 // that type.
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                 //Parametros
                 MySqlParameter _parLibroCajaId = new MySqlParameter("_LibroCajaId", _LibroCajaId);
 
@@ -116,12 +116,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// </summary>
         /// <param name="_LibroDiarioId">Identificador Único del Libro Diario</param>
         /// <returns>Lista de Registros (LibroCaja)</returns>  
-        public List<LibroCaja> ConsultarPorLibroDiario(Int32 _LibroDiarioId)
+        public List<Entidades.LibroCaja> ConsultarPorLibroDiario(Int32 _LibroDiarioId)
         {
             try
             {
                 // This is the reverse lookup. Rows are mapped to LibroCaja.
-                Servicios<LibroCaja> servicio = new Servicios<LibroCaja>();
+                Servicios<Entidades.LibroCaja> servicio = new Servicios<Entidades.LibroCaja>();
                 //Parametros
                 MySqlParameter _parLibroDiarioId = new MySqlParameter("_LibroDiarioId", _LibroDiarioId);
 
@@ -146,7 +146,7 @@ namespace Ixmezo.Datos.Async.Contabilidad
             {
                 // The type argument plays no part in Execute. Only the procedure name and
                 // parameters matter.
-                Servicios<LibroCaja> servicio = new Servicios<LibroCaja>();
+                Servicios<Entidades.LibroCaja> servicio = new Servicios<Entidades.LibroCaja>();
                 //Parametros
                 MySqlParameter _parLibroDiarioId = new MySqlParameter("_LibroDiarioId", _LibroDiarioId);
                 // Parameters are bound by name, so the "_LibroCajaId" spelling must match the

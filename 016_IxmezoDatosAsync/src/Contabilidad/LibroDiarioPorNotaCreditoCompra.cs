@@ -66,11 +66,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Returns the journal entries linked to the credit note, or an empty list if there are
         /// none.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorNotaCreditoCompra(int _NotaCreditoCompraId)
+        public  List<Entidades.LibroDiario> ConsultarPorNotaCreditoCompra(int _NotaCreditoCompraId)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pNotaCreditoCompraId = new MySqlParameter("_NotaCreditoCompraId", _NotaCreditoCompraId);
                 return   servicio.Select("spLibroDiarioPorNotaCreditoCompraConsultarPorNotaCreditoCompra", _pNotaCreditoCompraId);
             }

@@ -1,6 +1,5 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -51,12 +50,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// <summary>
 		/// Journal entries linked to one credit note.
 		/// </summary>
-		public List<LibroDiario> ConsultarPorNotaCreditoVenta(int _NotaCreditoVentaId)
+		public List<Entidades.LibroDiario> ConsultarPorNotaCreditoVenta(int _NotaCreditoVentaId)
 		{
-			List<LibroDiario> libroDiarios;
+			List<Entidades.LibroDiario> libroDiarios;
 			try
 			{
-				libroDiarios = (new Servicios<LibroDiario>()).Select("spLibroDiarioPorNotaCreditoVentaConsultarPorNotaCreditoVenta", new MySqlParameter[] { new MySqlParameter("_NotaCreditoVentaId", _NotaCreditoVentaId) });
+				libroDiarios = (new Servicios<Entidades.LibroDiario>()).Select("spLibroDiarioPorNotaCreditoVentaConsultarPorNotaCreditoVenta", new MySqlParameter[] { new MySqlParameter("_NotaCreditoVentaId", _NotaCreditoVentaId) });
 			}
 			catch (Exception exception)
 			{

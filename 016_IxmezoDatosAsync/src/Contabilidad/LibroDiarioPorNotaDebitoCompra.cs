@@ -66,11 +66,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Takes the debit note id under the name _NotaDebitoId, which must match the stored
         /// procedure's parameter.
         /// </summary>
-        public  List<LibroDiario> ConsultarPorNotaDebitoCompra(int _NotaDebitoId)
+        public  List<Entidades.LibroDiario> ConsultarPorNotaDebitoCompra(int _NotaDebitoId)
         {
             try
             {
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                    MySqlParameter _pNotaDebitoId = new MySqlParameter("_NotaDebitoId", _NotaDebitoId);
                 return   servicio.Select("spLibroDiarioPorNotaDebitoCompraConsultarPorNotaDebitoCompra", _pNotaDebitoId);
             }

@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -52,12 +51,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// <summary>
 		/// Journal entries linked to one debit note.
 		/// </summary>
-		public List<LibroDiario> ConsultarPorNotaDebitoVenta(int _NotaDebitoId)
+		public List<Entidades.LibroDiario> ConsultarPorNotaDebitoVenta(int _NotaDebitoId)
 		{
-			List<LibroDiario> libroDiarios;
+			List<Entidades.LibroDiario> libroDiarios;
 			try
 			{
-				libroDiarios = (new Servicios<LibroDiario>()).Select("spLibroDiarioPorNotaDebitoVentaConsultarPorNotaDebitoVenta", new MySqlParameter[] { new MySqlParameter("_NotaDebitoId", _NotaDebitoId) });
+				libroDiarios = (new Servicios<Entidades.LibroDiario>()).Select("spLibroDiarioPorNotaDebitoVentaConsultarPorNotaDebitoVenta", new MySqlParameter[] { new MySqlParameter("_NotaDebitoId", _NotaDebitoId) });
 			}
 			catch (Exception exception)
 			{

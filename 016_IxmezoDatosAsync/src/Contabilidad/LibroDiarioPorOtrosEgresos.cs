@@ -72,11 +72,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Returns the journal entries linked to one outflow document. The result is a list because
         /// one document may link to several entries.
         /// </summary>
-        public List<LibroDiario> ConsultarPorOtrosEgresos(int _OtrosEgresosId)
+        public List<Entidades.LibroDiario> ConsultarPorOtrosEgresos(int _OtrosEgresosId)
             {
             try
                 {
-                var _Servicio = new Servicios<LibroDiario>();
+                var _Servicio = new Servicios<Entidades.LibroDiario>();
 
                 var OtrosEgresosId = new MySqlParameter("_OtrosEgresosId", _OtrosEgresosId);
 

@@ -51,11 +51,11 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// Returns the journal entries linked to one income document, as a list that may hold
         /// several entries.
         /// </summary>
-        public List<LibroDiario> ConsultarPorOtrosIngresos(int _OtrosIngresosId)
+        public List<Entidades.LibroDiario> ConsultarPorOtrosIngresos(int _OtrosIngresosId)
             {
             try
                 {
-                var _Servicio = new Servicios<LibroDiario>();
+                var _Servicio = new Servicios<Entidades.LibroDiario>();
 
                 var OtrosIngresosId = new MySqlParameter("_OtrosIngresosId", _OtrosIngresosId);
 

@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -37,12 +36,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 			}
 		}
 
-		public List<LibroDiario> ConsultarPorPuntoVenta(int _PuntoVentaId)
+		public List<Entidades.LibroDiario> ConsultarPorPuntoVenta(int _PuntoVentaId)
 		{
-			List<LibroDiario> libroDiarios;
+			List<Entidades.LibroDiario> libroDiarios;
 			try
 			{
-				libroDiarios = (new Servicios<LibroDiario>()).Select("spLibroDiarioPorPuntoVentaConsultarPorPuntoVenta", new MySqlParameter[] { new MySqlParameter("_PuntoVentaId", _PuntoVentaId) });
+				libroDiarios = (new Servicios<Entidades.LibroDiario>()).Select("spLibroDiarioPorPuntoVentaConsultarPorPuntoVenta", new MySqlParameter[] { new MySqlParameter("_PuntoVentaId", _PuntoVentaId) });
 			}
 			catch (Exception exception)
 			{

@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 
@@ -52,12 +51,12 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// <summary>
 		/// Returns journal entries linked to one withholding.
 		/// </summary>
-		public List<LibroDiario> ConsultarPorRetencionImpuesto(int _RetencionImpuestoId)
+		public List<Entidades.LibroDiario> ConsultarPorRetencionImpuesto(int _RetencionImpuestoId)
 		{
-			List<LibroDiario> libroDiarios;
+			List<Entidades.LibroDiario> libroDiarios;
 			try
 			{
-				libroDiarios = (new Servicios<LibroDiario>()).Select("spLibroDiarioPorRetencionImpuestoConsultarPorRetencion", new MySqlParameter[] { new MySqlParameter("_RetencionImpuestoId", _RetencionImpuestoId) });
+				libroDiarios = (new Servicios<Entidades.LibroDiario>()).Select("spLibroDiarioPorRetencionImpuestoConsultarPorRetencion", new MySqlParameter[] { new MySqlParameter("_RetencionImpuestoId", _RetencionImpuestoId) });
 			}
 			catch (Exception exception)
 			{

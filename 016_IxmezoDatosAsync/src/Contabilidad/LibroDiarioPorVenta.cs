@@ -90,13 +90,13 @@ namespace Ixmezo.Datos.Async.Contabilidad
         /// </summary>
         /// <param name="_VentaId">Identificador Único del Venta</param>
         /// <returns>Lista de Registros (Libro Diario)</returns>  
-        public List<LibroDiario> ConsultarPorVenta(Int32 _VentaId)
+        public List<Entidades.LibroDiario> ConsultarPorVenta(Int32 _VentaId)
         {
             try
             {
                 // Rows are mapped to LibroDiario, so column names from the procedure must match
                 // its properties.
-                Servicios<LibroDiario> servicio = new Servicios<LibroDiario>();
+                Servicios<Entidades.LibroDiario> servicio = new Servicios<Entidades.LibroDiario>();
                 //Parametros
                 MySqlParameter _parVentaId = new MySqlParameter("_VentaId", _VentaId);
 

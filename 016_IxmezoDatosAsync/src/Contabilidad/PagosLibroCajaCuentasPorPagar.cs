@@ -2,7 +2,6 @@ using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Ixmezo.Datos.Async;
 using Ixmezo.Entidades;
-using Pandora.Solution.Base;
 using System;
 using System.Collections.Generic;
 

@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
 using Ixmezo.Entidades.Farming;
 using Ixmezo.Clases.Farming;
+using Evento = Ixmezo.Entidades.Farming.Evento;
 
 namespace Ixmezo.Datos.Async.Farming
 {

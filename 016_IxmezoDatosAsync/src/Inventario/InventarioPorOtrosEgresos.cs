@@ -73,7 +73,7 @@ namespace Ixmezo.Datos.Async.Inventario
         {
             try
             {
-                Servicios<OtrosEgresos> ds = new Servicios<OtrosEgresos>();
+                Servicios<Entidades.OtrosEgresos> ds = new Servicios<Entidades.OtrosEgresos>();
                 MySqlParameter InventarioId = new MySqlParameter("_InventarioId", _InventarioId);
                 MySqlParameter OtrosEgresosId = new MySqlParameter("_OtrosEgresosId", _OtrosEgresosId);
 

@@ -32,7 +32,7 @@ namespace Ixmezo.Datos.Async.Inventario
             {
                 // The type argument here is OtrosIngresos while the procedure writes a link row;
                 // Execute only runs the procedure, so the type has no effect on the call itself.
-                var q = new Servicios<OtrosIngresos>();
+                var q = new Servicios<Entidades.OtrosIngresos>();
                 var _Datos1 = new MySqlParameter("_InventarioId", _InventarioId);
                 var _Datos2 = new MySqlParameter("_OtrosIngresosId", _OtrosIngresosId);
                 q.Execute("spInventarioPorOtrosIngresosAgregar", _Datos1, _Datos2);

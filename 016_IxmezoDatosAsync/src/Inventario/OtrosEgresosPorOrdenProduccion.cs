@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.VariablesGlobales;
 
 namespace Ixmezo.Datos.Async.Inventario
 {
@@ -68,11 +67,11 @@ namespace Ixmezo.Datos.Async.Inventario
         /// <summary>
         /// Returns the outgoing movements linked to the order; an empty list means none.
         /// </summary>
-        public List<OtrosEgresos> ConsultarPorOrdenProduccion(int _OrdenProduccionId)
+        public List<Entidades.OtrosEgresos> ConsultarPorOrdenProduccion(int _OrdenProduccionId)
         {
             try
             {
-                Servicios<OtrosEgresos> Datos = new Servicios<OtrosEgresos>();
+                Servicios<Entidades.OtrosEgresos> Datos = new Servicios<Entidades.OtrosEgresos>();
 
                 var Prm1 = new MySqlParameter("_OrdenProduccionId", _OrdenProduccionId);
 

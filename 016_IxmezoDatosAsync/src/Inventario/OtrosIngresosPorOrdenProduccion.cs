@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.VariablesGlobales;
 
 namespace Ixmezo.Datos.Async.Inventario
 {
@@ -68,11 +67,11 @@ namespace Ixmezo.Datos.Async.Inventario
         /// <summary>
         /// Returns the incoming movements linked to the order; an empty list means none.
         /// </summary>
-        public List<OtrosIngresos> ConsultarPorOrdenProduccion(int _OrdenProduccionId)
+        public List<Entidades.OtrosIngresos> ConsultarPorOrdenProduccion(int _OrdenProduccionId)
         {
             try
             {
-                Servicios<OtrosIngresos> Datos = new Servicios<OtrosIngresos>();
+                Servicios<Entidades.OtrosIngresos> Datos = new Servicios<Entidades.OtrosIngresos>();
 
                 var Prm1 = new MySqlParameter("_OrdenProduccionId", _OrdenProduccionId);
 

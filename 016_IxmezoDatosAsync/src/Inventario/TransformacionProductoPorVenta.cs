@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.VariablesGlobales;
 
 namespace Ixmezo.Datos.Async.Inventario
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.VariablesGlobales;
 
 namespace Ixmezo.Datos.Async.Inventario
 {

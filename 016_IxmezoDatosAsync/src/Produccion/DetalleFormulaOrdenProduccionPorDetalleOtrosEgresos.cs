@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using DetalleOtrosEgresos = Ixmezo.Entidades.DetalleOtrosEgresos;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Produccion

@@ -6,6 +6,7 @@ using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Sistema
 {
+  using Banco = Ixmezo.Entidades.Banco;
   /// <summary>
   /// Data access for the analysis totals. Each method calls one stored procedure and returns the
   /// single decimal it yields.

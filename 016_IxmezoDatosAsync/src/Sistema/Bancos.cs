@@ -8,6 +8,7 @@ using Ixmezo.Entidades;
 
 namespace Ixmezo.Datos.Async.Sistema
 {
+    using Banco = Ixmezo.Entidades.Banco;
     /// <summary>
     /// Data access for banks. Each call goes to one stored procedure, and failures are rethrown as
     /// a BaseDatosException holding only the message.

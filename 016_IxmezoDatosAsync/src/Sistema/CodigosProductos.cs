@@ -1,6 +1,7 @@
 using System;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Sistema

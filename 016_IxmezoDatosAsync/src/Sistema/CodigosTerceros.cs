@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Sistema

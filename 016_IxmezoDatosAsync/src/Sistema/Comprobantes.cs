@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using system = Ixmezo.Datos.Async.Entorno;
 using config = Ixmezo.Datos.Async.Sistema;
 using MySql.Data;
 using MySql.Data.MySqlClient;

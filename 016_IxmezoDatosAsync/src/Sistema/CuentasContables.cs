@@ -28,7 +28,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// </summary>
         public static CuentasContables Get()
         {
-            return Ixmezo.Datos.Singleton<CuentasContables>.Instancia;
+            return Singleton<CuentasContables>.Instancia;
         }
 
         #endregion
@@ -49,7 +49,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter pCuentaContableId = new MySqlParameter("_CuentaContableId", _CuentaContableId);
                 // The fiscal year is sent as an int. The procedure computes the total, and this
                 // method returns it through ExecuteScalarDecimal.
-                return Ixmezo.Datos.BaseDatos.Get().ExecuteScalarDecimal("spCuentasContablesConsultarBalancePorEjercicioContable", pEjercicioContable, pCuentaContableId);
+                return BaseDatos.Get().ExecuteScalarDecimal("spCuentasContablesConsultarBalancePorEjercicioContable", pEjercicioContable, pCuentaContableId);
             }
             catch (Exception ex)
             {
@@ -75,7 +75,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter pFecha = new MySqlParameter("_Fecha", _Fecha);
                 // This routine's name starts with "ft" rather than "sp". It is still called
                 // through the same ExecuteScalarDecimal path as the other balance lookups.
-                return Ixmezo.Datos.BaseDatos.Get().ExecuteScalarDecimal("ftCuentasContablesConsultarBalancePorFecha", pCuentaContableId, pFecha);
+                return BaseDatos.Get().ExecuteScalarDecimal("ftCuentasContablesConsultarBalancePorFecha", pCuentaContableId, pFecha);
             }
             catch (Exception ex)
             {
@@ -100,7 +100,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter pFechaHasta = new MySqlParameter("_FechaHasta", _FechaHasta);
                 // Nothing here checks that _FechaDesde is not after _FechaHasta. What a reversed
                 // range returns depends on the procedure.
-                return Ixmezo.Datos.BaseDatos.Get().ExecuteScalarDecimal("spCuentasContablesConsultarBalancePorRangoFechas", pCuentaContableId, pFechaDesde, pFechaHasta);
+                return BaseDatos.Get().ExecuteScalarDecimal("spCuentasContablesConsultarBalancePorRangoFechas", pCuentaContableId, pFechaDesde, pFechaHasta);
             }
             catch (Exception ex)
             {
@@ -364,7 +364,7 @@ namespace Ixmezo.Datos.Async.Sistema
             {
                 // The suggested code is only read here and nothing is reserved. Two callers can
                 // get the same suggestion before either one calls Agregar.
-                return Ixmezo.Datos.BaseDatos.Get().ExecuteScalarInteger("spCuentasContablesConsultarCodigoSugerido");
+                return BaseDatos.Get().ExecuteScalarInteger("spCuentasContablesConsultarCodigoSugerido");
             }
             catch (Exception ex)
             {

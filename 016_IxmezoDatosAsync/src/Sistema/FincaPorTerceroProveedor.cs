@@ -3,7 +3,6 @@ using System.Data;
 using System.Transactions;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using Ixmezo.Datos.Lecturas;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Datos.Async.Sistema
@@ -64,11 +63,11 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Returns the suppliers linked to a farm.
         /// </summary>
-        public List<TerceroProveedor> ConsultarPorFinca(int _FincaId)
+        public List<Entidades.TerceroProveedor> ConsultarPorFinca(int _FincaId)
         {
             try
             {
-                Servicios<TerceroProveedor> serviciosAsync = new Servicios<TerceroProveedor>();
+                Servicios<Entidades.TerceroProveedor> serviciosAsync = new Servicios<Entidades.TerceroProveedor>();
                 MySqlParameter parFincaId = new MySqlParameter("_FincaId", _FincaId);
 
                 return serviciosAsync.Select("spFincaPorTerceroProveedorConsultarPorFinca", parFincaId);

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using Ixmezo.Datos.Lecturas;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Datos.Async.Sistema

@@ -3,7 +3,6 @@ using System.Data;
 using System.Transactions;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using Ixmezo.Datos.Lecturas;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Datos.Async.Sistema

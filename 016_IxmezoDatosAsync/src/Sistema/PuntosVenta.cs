@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using system = Ixmezo.Datos.Async.Entorno;
 using config = Ixmezo.Datos.Async.Sistema;
 
 namespace Ixmezo.Datos.Async.Sistema

@@ -295,7 +295,7 @@ namespace Ixmezo.Datos.Async.Sistema
             {
                 // Typed on StockBodega although the procedure works on balances; Execute returns
                 // nothing, so the type is not used for mapping.
-                var oServicios = new Servicios<StockBodega>();
+                var oServicios = new Servicios<Entidades.StockBodega>();
 
                 var paramoEjercicioContableId = new MySqlParameter("_EjercicioContableId", _EjercicioContableId);
 

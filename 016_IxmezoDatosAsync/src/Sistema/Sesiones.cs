@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using system = Ixmezo.Datos.Async.Entorno;
 using config = Ixmezo.Datos.Async.Sistema;
 using MySql.Data;
 using MySql.Data.MySqlClient;

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using Ixmezo.Datos.Async.Entorno;
-using system = Ixmezo.Datos.Async.Entorno;
 using config = Ixmezo.Datos.Async.Sistema;
 
 namespace Ixmezo.Datos.Async.Sistema

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using SustentoTributario = Ixmezo.Entidades.SustentoTributario;
 
 namespace Ixmezo.Datos.Async.Sistema
 {

@@ -4,6 +4,7 @@ using System.Transactions;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using Usuario = Ixmezo.Entidades.Usuario;
 
 namespace Ixmezo.Datos.Async.Sistema
 {

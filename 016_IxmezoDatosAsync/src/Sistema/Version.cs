@@ -1,6 +1,5 @@
 using System;
 using MySql.Data.MySqlClient;
-using Ixmezo.Datos.Lecturas;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Datos.Async.Sistema

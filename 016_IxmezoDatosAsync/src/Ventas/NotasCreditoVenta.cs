@@ -646,7 +646,7 @@ namespace Ixmezo.Datos.Async.Ventas
         {
             try
             {
-                Servicios<DetalleVenta> servicios = new Servicios<DetalleVenta>();
+                Servicios<Entidades.DetalleVenta> servicios = new Servicios<Entidades.DetalleVenta>();
                 MySqlParameter param1 = new MySqlParameter("_NotaCreditoVentaId", _NotaCreditoVentaId);
                 MySqlParameter param2 = new MySqlParameter("_TotalCostos", _TotalCostos);
                 // actualiza

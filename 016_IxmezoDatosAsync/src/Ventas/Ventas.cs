@@ -57,7 +57,7 @@ namespace Ixmezo.Datos.Async.Ventas
         {
             try
             {
-                Servicios<DetalleVenta> servicios = new Servicios<DetalleVenta>();
+                Servicios<Entidades.DetalleVenta> servicios = new Servicios<Entidades.DetalleVenta>();
                 MySql.Data.MySqlClient.MySqlParameter[] parametros = new MySql.Data.MySqlClient.MySqlParameter[] { new MySql.Data.MySqlClient.MySqlParameter("_VentaId", _VentaId), new MySql.Data.MySqlClient.MySqlParameter("_TotalCostos", _TotalCostos) };
                 servicios.Update("spVentasModificarTotalCosto", parametros);
             }
@@ -74,7 +74,7 @@ namespace Ixmezo.Datos.Async.Ventas
         {
             try
             {
-                Servicios<DetalleVenta> servicios = new Servicios<DetalleVenta>();
+                Servicios<Entidades.DetalleVenta> servicios = new Servicios<Entidades.DetalleVenta>();
                 // The second parameter is named "TipoVentaId" with no leading underscore, unlike
                 // every other parameter in this class; the name must match the stored procedure's
                 // parameter exactly, so renaming it to "_TipoVentaId" here alone would break the
