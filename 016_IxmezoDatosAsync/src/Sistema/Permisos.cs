@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
-using PermisoClase = Ixmezo.Entidades.Permiso;
+using PermisoClase = Ixmezo.Clases.Permiso;
 
 namespace Ixmezo.Datos.Async.Sistema
 {
@@ -44,7 +44,9 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// Maps rows into the entity Permiso (aliased PermisoClase), like the other queries.
+        /// Unlike the other queries, this one maps rows into Ixmezo.Clases.Permiso (aliased
+        /// PermisoClase), not the entity Permiso. The procedure's columns must therefore match that
+        /// class.
         /// </summary>
         public List<PermisoClase> ConsultarPorPerfil(int _PerfilId)
         {
