@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Tercero = Ixmezo.Entidades.Tercero;
+using Permiso = Ixmezo.Entidades.Permiso;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Sistema
