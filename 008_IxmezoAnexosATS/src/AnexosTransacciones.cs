@@ -8,6 +8,8 @@ using System.IO;
 using System.Xml;
 namespace Ixmezo.Anexos.ATS
 {
+    using Datos = Ixmezo.Datos.Async;
+    using DetalleReembolsoCompra = Ixmezo.Clases.DetalleReembolsoCompra;
     /// <summary>
     /// Builds the transactions annex XML for one period or one range of months. The only way to get
     /// an instance is through Get. All writing goes through the static writer below, so the

@@ -353,6 +353,26 @@ namespace Ixmezo.Datos.Async.Compras
             }
         }
 
+
+        /// <summary>
+        /// Same rows as the monthly ConsultarATS, for the months _MesInicio to _MesFin of one year.
+        /// </summary>
+        public System.Data.DataSet ConsultarATS(int _Orden, int _Ano, int _MesInicio, int _MesFin)
+        {
+            try
+            {
+                MySqlParameter Orden = new MySqlParameter("_Orden", _Orden);
+                MySqlParameter Ano = new MySqlParameter("_Ano", _Ano);
+                MySqlParameter MesInicio = new MySqlParameter("_MesInicio", _MesInicio);
+                MySqlParameter MesFin = new MySqlParameter("_MesFin", _MesFin);
+                return BaseDatos.Get().ExecuteQueryDataSet("spComprasConsultarATSPorRangoMeses", Orden, Ano, MesInicio, MesFin);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         public System.Data.DataSet ConsultarMetodosPagoATS(int _CompraId)
         {
             try

@@ -538,6 +538,26 @@ namespace Ixmezo.Datos.Async.Compras
                 throw (new BaseDatosException(exception.Message));
             }
         }
+
+
+        /// <summary>
+        /// Same rows as the monthly ConsultarATS, for the months _MesInicio to _MesFin of one year.
+        /// </summary>
+        public DataSet ConsultarATS(Int32 _Orden, Int32 _Ano, Int32 _MesInicio, Int32 _MesFin)
+        {
+            try
+            {
+                MySqlParameter Orden = new MySqlParameter("_Orden", _Orden);
+                MySqlParameter Ano = new MySqlParameter("_Ano", _Ano);
+                MySqlParameter MesInicio = new MySqlParameter("_MesInicio", _MesInicio);
+                MySqlParameter MesFin = new MySqlParameter("_MesFin", _MesFin);
+                return BaseDatos.Get().ExecuteQueryDataSet("spNotasCreditoCompraConsultarATSPorRangoMeses", Orden, Ano, MesInicio, MesFin);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
         #endregion
 
         #region ConsultarComprobantesAprobadosPorFecha

@@ -592,6 +592,26 @@ namespace Ixmezo.Datos.Async.Ventas
 
 
         /// <summary>
+        /// Same rows as the monthly ConsultarATS, for the months _MesInicio to _MesFin of one year.
+        /// </summary>
+        public DataSet ConsultarATS(int _Orden, int _Ano, int _MesInicio, int _MesFin)
+        {
+            try
+            {
+                MySqlParameter Orden = new MySqlParameter("_Orden", _Orden);
+                MySqlParameter Ano = new MySqlParameter("_Ano", _Ano);
+                MySqlParameter MesInicio = new MySqlParameter("_MesInicio", _MesInicio);
+                MySqlParameter MesFin = new MySqlParameter("_MesFin", _MesFin);
+                return BaseDatos.Get().ExecuteQueryDataSet("spNotasCreditoVentaConsultarATSPorRangoMeses", Orden, Ano, MesInicio, MesFin);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+
+        /// <summary>
         /// Lists only approved vouchers in the date range. The approval rule is applied by the
         /// procedure, not here.
         /// </summary>

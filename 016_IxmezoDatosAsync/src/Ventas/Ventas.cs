@@ -322,6 +322,23 @@ namespace Ixmezo.Datos.Async.Ventas
             }
         }
 
+
+        /// <summary>
+        /// Same rows as the monthly ConsultarATS, for the months _MesInicio to _MesFin of one year.
+        /// </summary>
+        public DataSet ConsultarATS(int _Orden, int _Ano, int _MesInicio, int _MesFin)
+        {
+            try
+            {
+                MySql.Data.MySqlClient.MySqlParameter[] parametros = new MySql.Data.MySqlClient.MySqlParameter[] { new MySql.Data.MySqlClient.MySqlParameter("_Orden", _Orden), new MySql.Data.MySqlClient.MySqlParameter("_Ano", _Ano), new MySql.Data.MySqlClient.MySqlParameter("_MesInicio", _MesInicio), new MySql.Data.MySqlClient.MySqlParameter("_MesFin", _MesFin) };
+                return BaseDatos.Get().ExecuteQueryDataSet("spVentasConsultarATSPorRangoMeses", parametros);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         /// <summary>
         /// Sets the document status of a sale. The procedure name starts with "spVenta" (singular),
         /// unlike the "spVentas" prefix used elsewhere, and must be kept as is to match the stored
