@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using Permiso = Ixmezo.Entidades.Permiso;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Sistema

@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using Permiso = Ixmezo.Entidades.Permiso;
 using MySql.Data.MySqlClient;
 
 namespace Ixmezo.Datos.Async.Sistema

@@ -35,7 +35,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Consulta los terceros vendedores ordenados por código
         /// </summary>
         /// <returns></returns>
-        public List<TerceroVendedor> ConsultarVendedoresOrdenCodigo()
+        public List<Clases.TerceroVendedor> ConsultarVendedoresOrdenCodigo()
         {
             // Every method here catches any exception and rethrows a BaseDatosException built from
             // the message text alone. Callers see neither the original exception type nor its
@@ -43,7 +43,7 @@ namespace Ixmezo.Datos.Async.Sistema
             // type.
             try
             {
-                Servicios<TerceroVendedor> servicios = new Servicios<TerceroVendedor>();
+                Servicios<Clases.TerceroVendedor> servicios = new Servicios<Clases.TerceroVendedor>();
 
                 // Takes no parameters. The order by code comes from the procedure named here, not
                 // from any sorting in this method.
@@ -82,11 +82,11 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Consulta los terceros vendedores ordenados por nombre
         /// </summary>
         /// <returns></returns>
-        public List<TerceroVendedor> ConsultarVendedoresOrdenNombre()
+        public List<Clases.TerceroVendedor> ConsultarVendedoresOrdenNombre()
         {
             try
             {
-                Servicios<TerceroVendedor> servicios = new Servicios<TerceroVendedor>();
+                Servicios<Clases.TerceroVendedor> servicios = new Servicios<Clases.TerceroVendedor>();
 
                 // This is the name-ordered twin of ConsultarVendedoresOrdenCodigo. Only the
                 // procedure name differs between the two.
@@ -128,11 +128,11 @@ namespace Ixmezo.Datos.Async.Sistema
         /// </summary>
         /// <param name="_TerceroVendedorId"></param>
         /// <returns></returns>
-        public List<TerceroCliente> ConsultarTercerosClientesPorTerceroVendedor(int _TerceroVendedorId)
+        public List<Entidades.TerceroCliente> ConsultarTercerosClientesPorTerceroVendedor(int _TerceroVendedorId)
         {
             try
             {
-                Servicios<TerceroCliente> servicios = new Servicios<TerceroCliente>();
+                Servicios<Entidades.TerceroCliente> servicios = new Servicios<Entidades.TerceroCliente>();
                 MySqlParameter Parameter_TerceroVendedorId = new MySqlParameter("_TerceroVendedorId", _TerceroVendedorId);
 
                 return servicios.Select("spTercerosClientesConsultarPorTerceroVendedor", Parameter_TerceroVendedorId);
