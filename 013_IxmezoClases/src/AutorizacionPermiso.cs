@@ -30,5 +30,15 @@ namespace Ixmezo.Clases
         public DateTime FechaAutorizacion { get; set; }
         public DateTime FechaAplicacion { get; set; }
         public bool Seleccionado { get; set; }
+
+        /// <summary>
+        /// The values of Estado: requested, approved and not yet used, already used.
+        /// </summary>
+        public enum EstadoAutorizacionPermiso
+        {
+            Creado = 0,
+            Autorizado = 1,
+            Aplicado = 2
+        }
     }
 }

@@ -32,5 +32,17 @@ namespace Ixmezo.Clases
         public Tercero Tercero { get; set; }
         public int Estado { get; set; }
         public bool Seleccionado { get; set; }
+        public string SerieNumeroRetencion { get; set; }
+        /// <summary>
+        /// Sums of the retention voucher read from its XML: bases, VAT, retained amounts, total.
+        /// </summary>
+        public decimal Gravados { get; set; }
+        public decimal NoGravados { get; set; }
+        public decimal TotalBasesImponibles { get; set; }
+        public decimal IVA { get; set; }
+        public decimal RetencionIVA { get; set; }
+        public decimal RetencionRenta { get; set; }
+        public decimal RetencionTotal { get; set; }
+        public decimal Total { get; set; }
     }
 }
