@@ -148,7 +148,44 @@ namespace Ixmezo.Entorno
             /// </summary>
             NOMINA_CONTRATO = 69,
             ROL_ANTICIPO_NOMINA = 70,
-            ROL_PAGO_NOMINA = 71
+            ROL_PAGO_NOMINA = 71,
+
+            /// <summary>
+            /// The same documents under the names other callers use.
+            /// </summary>
+            FACTURA = COMPRAS_FACTURA,
+            Factura = COMPRAS_FACTURA,
+            FACTURAS_COMPRAS = COMPRAS_FACTURA,
+            COMPRA_LOCAL_INVENTARIO = COMPRAS_FACTURA,
+            Nota_de_Venta = COMPRAS_NOTA_VENTA,
+            NOTAS_COMPRA = COMPRAS_NOTA_VENTA,
+            LIQUIDACION_COMPRA = COMPRAS_LIQUIDACION,
+            LIQUIDACIONES_COMPRAS = COMPRAS_LIQUIDACION,
+            Liquidacion_de_Compra = COMPRAS_LIQUIDACION,
+            NOTA_CREDITO = COMPRAS_NOTA_CREDITO,
+            nota_credito_compra = COMPRAS_NOTA_CREDITO,
+            RETENCION_IMPUESTO = COMPRAS_COMPROBANTE_RETENCION,
+            RETENCIONES_COMPRA = COMPRAS_COMPROBANTE_RETENCION,
+            FACTURAS_VENTA = VENTAS_FACTURA,
+            NOTAS_CREDITO_VENTA = VENTAS_NOTA_CREDITO,
+            nota_credito_venta = VENTAS_NOTA_CREDITO,
+            OTROS_INGRESOS = INVENTARIO_OTROS_INGRESOS,
+            OTROS_EGRESOS = INVENTARIO_OTROS_EGRESOS,
+            COMPROBANTE_INGRESO = CONTABILIDAD_COMPROBANTE_INGRESO,
+            COMPROBANTE_EGRESO = CONTABILIDAD_COMPROBANTE_EGRESO,
+            EGRESO_CAJA = CONTABILIDAD_COMPROBANTE_EGRESO,
+            OtrosEgresos = INVENTARIO_OTROS_EGRESOS,
+            OrdenProduccion = PRODUCCION_ORDEN,
+            Creditos = VENTAS_FACTURA,
+            APERTURA = LIBRO_CAJA_TURNO,
+
+            /// <summary>
+            /// Purchases of services, imports and invoices of a trading company, each its own
+            /// document.
+            /// </summary>
+            COMPRA_SERVICIO_INVENTARIO = 74,
+            COMPRA_IMPORTACION_INVENTARIO = 75,
+            Factura_Comercializadora = 76
         }
 
         /// <summary>
@@ -187,7 +224,8 @@ namespace Ixmezo.Entorno
             REGISTRADO = 26,
             SINCRONIZADO = 27,
             CONFIRMADO = 28,
-            NOENVIADO = 29
+            NOENVIADO = 29,
+            ESTADO_PENDIENTE = PENDIENTE
         }
 
         /// <summary>
@@ -735,6 +773,80 @@ namespace Ixmezo.Entorno
             /// can be added on the next line without editing this one.
             /// </summary>
             SISTEMA_INCOTERM_GESTIONAR,
+
+            ACTIVAR_DESACTIVAR,
+            ACTIVIDADES_ORDEN_PRODUCCION,
+            ADICIÓN_RETENCION,
+            AGREGAR,
+            agregar_nota_credito_venta,
+            AGREGAR_PROFORMA,
+            AGREGAR_VENTA,
+            ANULAR,
+            ANULAR_MOVIMIENTO_INVENTARIO,
+            anular_nota_credito_venta,
+            ANULAR_PROFORMA,
+            ANULAR_RETENCION,
+            CATALOGOS,
+            COMPRA_IMPORTACION_INVENTARIO,
+            COMPRA_IMPORTACION_MODIFICAR,
+            COMPRA_LOCAL_INVENTARIO,
+            COMPRA_PRODUCTO_MODIFICAR,
+            COMPRA_SERVICIO_INVENTARIO,
+            COMPRAS,
+            COMPRAS_ICO,
+            CREADO,
+            CREAR_MOVIMIENTO_INVENTARIO,
+            CREATE_SISTEMA_PROVINCIAS,
+            CupoPorTipoOrdenProduccionPorTerceroProveedorModificar,
+            ENCUESTAS,
+            EstablecimientoModificarPuntoVenta,
+            EVENTOS,
+            FAC_INGRESO,
+            FAC_MODIFICACION,
+            GUARDAR,
+            INGRESAR,
+            LCBS_INGRESO,
+            LCBS_MODIFICACION,
+            MODIFICAR,
+            MODIFICAR_ESTADO,
+            MODIFICAR_ESTADO_PROFORMA,
+            MODIFICAR_MOVIMIENTO_INVENTARIO,
+            modificar_nota_credito_venta,
+            Motivo_Movimiento_de_Inventario,
+            NEGOCIO,
+            No_Acceso,
+            NOTA_COMPRA_MODIFICAR,
+            Nuevo,
+            NVC_INGRESO,
+            NVC_MODIFICACION,
+            OPERACION,
+            ORDEN_PRODUCCION_INGRESO_PRODUCTOS,
+            PAG_CONFIGURACION_TABLAS_SUSTENTOSTRIBUTARIOS,
+            PAG_CONFIGURACION_TABLAS_TARJETASCREDITO,
+            Parametros_del_Sistema,
+            PRODUCTOS,
+            PRODUCTOS_AGREGAR,
+            RESTAURAR,
+            RESTAURAR_MOVIMIENTO_INVENTARIO,
+            restaurar_nota_credito_venta,
+            RESTAURAR_PROFORMA_ANULADO,
+            RESTAURAR_RETENCION,
+            SISTEMA_CATALOGOS_CAJAS,
+            SISTEMA_PARAMETROS_CIUDADES,
+            SistemaAdministracionConceptosRetencionImpuestoRenta,
+            SistemaAdministracionDocumento,
+            Supervisor,
+            TIPO_COMPROBANTE_MODIFICAR,
+            Tipo_de_Pago,
+            TIPOS_AGENTE_RETENCION,
+            TIPOS_COMPRA,
+            TIPOS_COMPROBANTE_DIARIO,
+            TIPOS_IDENTIFICACION,
+            TIPOS_PROVEEDOR,
+            VENTAS_NOTAS_CREDITO_AGREGAR_DOCUMENTO,
+            VENTAS_NOTAS_CREDITO_EDITAR_DOCUMENTO,
+            VENTAS_NOTAS_CREDITO_MODIFICAR_ESTADO_DOCUMENTO,
+            ZONAS_FINCAS,
         }
 
         /// <summary>
@@ -812,7 +924,9 @@ namespace Ixmezo.Entorno
             PRODUCCION_ORDEN_PRODUCCION = 66,
 
             NOMINA_ROL_PAGOS = 67,
-            NOMINA_PROVISION_BENEFICIOS = 68
+            NOMINA_PROVISION_BENEFICIOS = 68,
+
+            INVENTARIO = COMPRAS_INVENTARIO
         }
 
         /// <summary>
@@ -1372,7 +1486,234 @@ namespace Ixmezo.Entorno
             /// existing numbers are kept.
             /// </summary>
             SISTEMA_INCOTERM_ELIMINAR,
+
+            AGREGAR,
+            AGREGAR_ACTIVIDADES_ORDEN_PRODUCCION,
+            AGREGAR_CODIGO_PRODUCTO,
+            agregar_nota_credito_venta,
+            AGREGAR_PRECIO_A_CODIGO_PRODUCTO,
+            AGREGAR_PROFORMA,
+            AGREGAR_VENTA,
+            ANULAR,
+            ANULAR_MOVIMIENTO_INVENTARIO,
+            anular_nota_credito_venta,
+            ANULAR_PROFORMA,
+            AUDITORIA_INGRESO_FACTURACOMPRA,
+            AUDITORIA_INGRESO_LIQUIDACION_COMPRAS_BIENES_SERVICIOS,
+            AUDITORIA_INGRESO_NOTAVENTACOMPRA,
+            AUDITORIA_MODIFICACION_FACTURACOMPRA,
+            AUDITORIA_MODIFICACION_LIQUIDACION_COMPRAS_BIENES_SERVICIOS,
+            AUDITORIA_MODIFICACION_NOTAVENTACOMPRA,
+            CAJAS_AGREGAR,
+            CAJAS_ELIMINAR,
+            CAJAS_MODIFICAR,
+            CATALOGO_ORDEN,
+            CATALOGOS_TERCEROS_CIUDADES_ELIMINAR,
+            CIUDADES_AGREGAR,
+            CIUDADES_MODIFICAR,
+            COMPRA_IMPORTACION_INVENTARIO,
+            COMPRA_IMPORTACION_MODIFICAR,
+            COMPRA_LOCAL_INVENTARIO,
+            COMPRA_PRODUCTO_MODIFICAR,
+            COMPRA_SERVICIO_INVENTARIO,
+            COMPRAS_ADMINISTRAR_RETENCIONES_INGRESADAS,
+            COMPRAS_AGREGAR,
+            COMPRAS_ICO_AGREGAR,
+            CREAR_MOVIMIENTO_INVENTARIO,
+            CupoPorTipoOrdenProduccionPorTerceroProveedorModificar,
+            ELIMINAR_ACTIVIDADES_ORDEN_PRODUCCION,
+            EMISIONES_NOTAS_COMPRA_GUARDAR,
+            ENCUESTAS_AGREGAR,
+            ENCUESTAS_ELIMINAR,
+            ENCUESTAS_MODIFICAR,
+            EstablecimientoAgregarPuntoVenta,
+            EstablecimientoEliminarPuntoVenta,
+            EstablecimientoModificarPuntoVenta,
+            EVENTOS_AGREGAR,
+            EVENTOS_ELIMINAR,
+            EVENTOS_MODIFICAR,
+            FACTURAS_COMPRAS,
+            INGRESAR,
+            LIQUIDACIONES_COMPRAS,
+            MODIFICACION,
+            MODIFICAR,
+            MODIFICAR_ACTIVIDADES_ORDEN_PRODUCCION,
+            MODIFICAR_ESTADO_PROFORMA,
+            MODIFICAR_MOVIMIENTO_INVENTARIO,
+            modificar_nota_credito_venta,
+            Motivo_Movimiento_Inventario_Agregar,
+            Motivo_Movimiento_Inventario_Eliminar,
+            Motivo_Movimiento_Inventario_Modificar,
+            NEGOCIO_CATEGORIASCHEQUE_AGREGAR,
+            NEGOCIO_CATEGORIASCHEQUE_ELIMINAR,
+            NEGOCIO_CATEGORIASCHEQUE_MODIFICAR,
+            NOTA_COMPRA_MODIFICAR,
+            NOTAS_COMPRAS,
+            ORDEN_PRODUCCION_INGRESO_PRODUCTOS_COMPRAS,
+            Parametros_Modificar,
+            PRODUCCION,
+            PRODUCTOS_AGREGAR,
+            PRODUCTOS_MODIFICAR,
+            PROVINCIAS_CREATE,
+            PROVINCIAS_DELETE,
+            PROVINCIAS_UPDATE,
+            RESTAURAR,
+            RESTAURAR_MOVIMIENTO_INVENTARIO,
+            restaurar_nota_credito_venta,
+            RESTAURAR_PROFORMA_ANULADO,
+            RETENCION_IMPUESTO_ANULAR,
+            RETENCION_IMPUESTO_GUARDAR,
+            RETENCION_IMPUESTO_RESTAURAR,
+            RetencionCompra,
+            SistemaAgregarConceptoRetencionImpuestoRenta,
+            SistemaEliminarConceptoRetencionImpuestoRenta,
+            SistemaModificarConceptoRetencionImpuestoRenta,
+            SistemaModificarNumeracionDocumento,
+            SUSTENTOSTRIBUTARIOS_AGREGAR,
+            SUSTENTOSTRIBUTARIOS_EDITAR,
+            SUSTENTOSTRIBUTARIOS_ELIMINAR,
+            TARJETASCREDITO_AGREGAR,
+            TARJETASCREDITO_EDITAR,
+            TARJETASCREDITO_ELIMINAR,
+            TerceroProveedores_Modificacion,
+            TIPO_COMPROBANTE_MODIFICAR,
+            TIPOS_AGENTE_RETENCION_AGREGAR,
+            TIPOS_AGENTE_RETENCION_ELIMINAR,
+            TIPOS_AGENTE_RETENCION_MODIFICAR,
+            TIPOS_COMPRA_AGREGAR_REGISTRO,
+            TIPOS_COMPRA_ELIMINAR_REGISTRO,
+            TIPOS_COMPRA_MODIFICAR_REGISTRO,
+            TIPOS_COMPROBANTE_DIARIO_AGREGAR,
+            TIPOS_COMPROBANTE_DIARIO_ELIMINAR,
+            TIPOS_COMPROBANTE_DIARIO_MODIFICAR,
+            Tipos_de_Pagos_Agregar,
+            Tipos_de_Pagos_Eliminar,
+            Tipos_de_Pagos_Modificar,
+            TIPOS_IDENTIFICACION_AGREGAR,
+            TIPOS_IDENTIFICACION_ELIMINAR,
+            TIPOS_IDENTIFICACION_MODIFICAR,
+            TIPOS_PROVEEDOR_AGREGAR,
+            TIPOS_PROVEEDOR_ELIMINAR,
+            TIPOS_PROVEEDOR_MODIFICAR,
+            TIPOSVENTA_AGREGAR,
+            TIPOSVENTA_ELIMINAR,
+            TIPOSVENTA_MODIFICAR,
+            Unidad_Medida_Crear,
+            Unidad_Medida_Editar,
+            Unidad_Medida_Eliminar,
+            VALOR_TOLERANCIA_ARROZ_AGREGAR,
+            VALOR_TOLERANCIA_ARROZ_ELIMINAR,
+            VALOR_TOLERANCIA_ARROZ_MODIFICAR,
+            VENTAS_NOTAS_CREDITO_AGREGAR_DOCUMENTO,
+            VENTAS_NOTAS_CREDITO_EDITAR_DOCUMENTO,
+            VENTAS_NOTAS_CREDITO_MODIFICAR_ESTADO_DOCUMENTO,
+            ZONAS_FINCAS_ADICIONAR,
+            ZONAS_FINCAS_ELIMINAR,
+            ZONAS_FINCAS_MODIFICAR,
         }
         #endregion
+
+        /// <summary>
+        /// Document states under the names other callers use, each the value of ESTADO_DOCUMENTO.
+        /// </summary>
+        public enum ESTADOS_DOCUMENTOS
+        {
+            INGRESADO = ESTADO_DOCUMENTO.INGRESADO,
+            ingresado = ESTADO_DOCUMENTO.INGRESADO,
+            ELABORADO = ESTADO_DOCUMENTO.INGRESADO,
+            EDITADO = ESTADO_DOCUMENTO.EDITADO,
+            MODIFICADO = ESTADO_DOCUMENTO.EDITADO,
+            edicion = ESTADO_DOCUMENTO.EDITADO,
+            ANULADO = ESTADO_DOCUMENTO.ANULADO,
+            anulado = ESTADO_DOCUMENTO.ANULADO,
+            RESTAURADO = ESTADO_DOCUMENTO.RESTAURADO,
+            GENERADO = ESTADO_DOCUMENTO.GENERADO,
+            generado = ESTADO_DOCUMENTO.GENERADO,
+            NO_AUTORIZADO = ESTADO_DOCUMENTO.NOAUTORIZADO,
+            APROBADO = ESTADO_DOCUMENTO.APROBADO,
+            PENDIENTE = ESTADO_DOCUMENTO.PENDIENTE
+        }
+
+        /// <summary>
+        /// States of a document as ids, and the first state of a new one.
+        /// </summary>
+        public const int NUEVO = (int)ESTADO_DOCUMENTO.INGRESADO;
+        public const int EDITADO = (int)ESTADO_DOCUMENTO.EDITADO;
+        public const int ANULADO = (int)ESTADO_DOCUMENTO.ANULADO;
+        public const int CANTIDAD_INT_CERO = 0;
+
+        /// <summary>
+        /// Modules of the main menu under the names the menu uses; those with no MODULOS entry
+        /// take numbers of their own.
+        /// </summary>
+        public enum Modulos
+        {
+            Inventario = MODULOS.INVENTARIO,
+            Caja = MODULOS.LIBRO_CAJA,
+            CXP = MODULOS.CUENTAS_PAGAR,
+            CXC = MODULOS.CUENTAS_COBRAR,
+            Despacho = MODULOS.REMISIONES,
+            Bancos = MODULOS.LIBRO_BANCO,
+            Contabilidad = MODULOS.CONTABILIDAD,
+            Interfaz = 19,
+            Estacion,
+            Documentos,
+            Activos,
+            SRI,
+            CuadrarInventarioaContabilidad,
+            CentrosCosto,
+            Presupuesto,
+            RDEP
+        }
+
+        /// <summary>
+        /// Purchase vouchers that a tax retention may refer to.
+        /// </summary>
+        public enum TIPOS_COMPROBANTE_COMPRA
+        {
+            FACTURA = DOCUMENTOS.COMPRAS_FACTURA,
+            TICKET = DOCUMENTOS.COMPRAS_NOTA_VENTA
+        }
+
+        /// <summary>
+        /// Payment methods under the names other callers use.
+        /// </summary>
+        public enum TipoPago
+        {
+            Efectivo = METODOS_PAGO.EFECTIVO,
+            Cheque = METODOS_PAGO.CHEQUE
+        }
+
+        /// <summary>
+        /// The accounting processes of the inventory vouchers, as the journal entries take them.
+        /// </summary>
+        public enum TIPO_IMPRESION
+        {
+            OTROS_INGRESOS = PROCESOS.INVENTARIO_OTROS_INGRESOS
+        }
+
+        public static class ASIENTO_INVENTARIO_OTROS_EGRESOS
+        {
+            public const int ID = (int)PROCESOS.INVENTARIO_OTROS_EGRESOS;
+        }
+
+        public static class Documento
+        {
+            public const int Compra = (int)DOCUMENTOS.COMPRAS_FACTURA;
+            public const int Liquidacion_Compra = (int)DOCUMENTOS.COMPRAS_LIQUIDACION;
+            public const int Pago_Inventario_Peso_Producto = (int)DOCUMENTOS.COMPRAS_NOTA_VENTA;
+        }
+
+        /// <summary>
+        /// Search orders, field modes, detail cursor and tab titles of the sale form.
+        /// </summary>
+        public const int OrdenCodigo = 1;
+        public const int OrdenNombre = 2;
+        public const int ModoConsultar = 2;
+        public const int ColumnaCodigoProducto = 3;
+        public const string NombreVentanaNuevaFacturaVenta = "Nueva Factura de Venta";
+        public const string NombreVentanaNuevaNotaVenta = "Nueva Nota de Venta";
+        public const string NombreVentanaModificarFacturaVenta = "Modificar Factura de Venta";
+        public const string NombreVentanaModificarNotaVenta = "Modificar Nota de Venta";
     }
 }

@@ -99,6 +99,17 @@ namespace Ixmezo.Entorno
         /// Also based on the current working directory, like PathTMP.
         /// </summary>
         public static string PathATSXML = Directory.GetCurrentDirectory() + "\\XML\\";
+        public static string PathDocumentos = Application.StartupPath.ToString() + "\\documentos";
+        /// <summary>
+        /// The folders of one issuer's electronic vouchers under PathDocumentos, set when its
+        /// vouchers are read, with the issuer's identification and the period being read.
+        /// </summary>
+        public static string PathIdentificacion = null;
+        public static string PathXML = null;
+        public static string PathPDF = null;
+        public static string PathXLS = null;
+        public static string Identificacion = null;
+        public static int Periodo = 0;
 
         /// <summary>
         /// This is a string flag rather than a bool and starts as "N".
@@ -156,5 +167,62 @@ namespace Ixmezo.Entorno
         public static bool Remoto = false;
 
         public static bool DarkMode = false;
+
+        public static string TipoCatastro = "";
+        public static decimal Porcentaje_Impuesto_Producto = 0;
+
+        /// <summary>
+        /// Lists of the establishment kept for the forms that fill their combos from them.
+        /// </summary>
+        public static List<Bodega> Bodegas = new List<Bodega>();
+        public static List<FormaPago> FormasPago = new List<FormaPago>();
+        public static List<PuntoEmision> PuntosEmision = new List<PuntoEmision>();
+        public static List<ListaVenta> ListasVenta = new List<ListaVenta>();
+
+        /// <summary>
+        /// The default customer and seller of invoices and sales notes, as parameters name them
+        /// by code.
+        /// </summary>
+        public static Tercero Cliente_Predeterminado_Factura = new Tercero();
+        public static TerceroCliente TerceroCliente_Predeterminado_Factura = new TerceroCliente();
+        public static Tercero Cliente_Predeterminado_Nota_Venta = new Tercero();
+        public static TerceroCliente TerceroCliente_Predeterminado_Nota_Venta = new TerceroCliente();
+        public static Tercero Vendedor_Predeterminado_Factura = new Tercero();
+        public static TerceroVendedor TerceroVendedor_Predeterminado_Factura = new TerceroVendedor();
+        public static Tercero Vendedor_Predeterminado_Nota_Venta = new Tercero();
+        public static TerceroVendedor TerceroVendedor_Predeterminado_Nota_Venta = new TerceroVendedor();
+
+        /// <summary>
+        /// Electronic documents the company issues, by document id.
+        /// </summary>
+        public enum Documentos
+        {
+            Venta = Constantes.DOCUMENTOS.VENTAS_FACTURA,
+            NotaCredito = Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO,
+            NotaDebito = Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO,
+            Compra = Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION,
+            RetencionImpuesto = Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION,
+            Remision = Constantes.DOCUMENTOS.REMISIONES_GUIA
+        }
+
+        /// <summary>
+        /// States of an electronic document, by state id.
+        /// </summary>
+        public enum EstadosDocumento
+        {
+            Guardado = Constantes.ESTADO_DOCUMENTO.INGRESADO,
+            Anulado = Constantes.ESTADO_DOCUMENTO.ANULADO,
+            Autorizado = Constantes.ESTADO_DOCUMENTO.AUTORIZADO,
+            Notificacion = Constantes.ESTADO_DOCUMENTO.NOTIFICADO,
+            AnulacionAprobada = Constantes.ESTADO_DOCUMENTO.APROBADO
+        }
+
+        /// <summary>
+        /// Search orders of the third-party lookups.
+        /// </summary>
+        public static class Busquedas
+        {
+            public const int ClaveInterna = 0;
+        }
     }
 }
