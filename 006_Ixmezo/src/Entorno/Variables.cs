@@ -169,7 +169,6 @@ namespace Ixmezo.Entorno
 
         public static bool DarkMode = false;
 
-        public static string TipoCatastro = "";
         public static decimal Porcentaje_Impuesto_Producto = 0;
 
         /// <summary>
