@@ -42,6 +42,15 @@ namespace Ixmezo.Entidades
         public string Impuesto { get; set; }
 
         public string Genero { get; set; }
+        public int ImpuestoValorAgregadoId { get; set; }
+
+        /// <summary>
+        /// The same columns under the names the order's callers use.
+        /// </summary>
+        public Nullable<decimal> PorcentajeIVA { get { return PorcentajeImpuesto; } set { PorcentajeImpuesto = value; } }
+        public Nullable<decimal> IVAUnitario { get { return ValorImpuesto; } set { ValorImpuesto = value; } }
+        public Nullable<decimal> DescuentoUnitario { get { return ValorDescuento; } set { ValorDescuento = value; } }
+        public Nullable<decimal> SubtotalIVA { get { return SubtotalImpuesto; } set { SubtotalImpuesto = value; } }
 
         public virtual OrdenCompra OrdenCompra { get; set; }
         public virtual Producto Producto { get; set; }

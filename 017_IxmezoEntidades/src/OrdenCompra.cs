@@ -71,6 +71,31 @@ namespace Ixmezo.Entidades
         public decimal DescuentoServivcios { get; set; }
         public decimal DescuentoBienes { get; set; }
         public int PuntoEmisionId { get; set; }
+        public int EstadoDocumentoId { get; set; }
+        public string Gasto { get; set; }
+        public string Serie { get; set; }
+        public string Autorizacion { get; set; }
+        public decimal Excentos { get; set; }
+        public decimal NoObjeto { get; set; }
+        public decimal GravadosDiferenciado { get; set; }
+        public decimal DescuentoExcentos { get; set; }
+        public decimal SubtotalExcentos { get; set; }
+        public decimal ICE { get; set; }
+        public decimal IVADiferenciado { get; set; }
+
+        /// <summary>
+        /// The same columns under the names the order's callers use.
+        /// </summary>
+        public System.DateTime FechaEmision { get { return Fechaemision; } set { Fechaemision = value; } }
+        public decimal Subtotales { get { return SubTotales; } set { SubTotales = value; } }
+        public decimal Descuento { get { return ValorDescuento; } set { ValorDescuento = value; } }
+        public decimal PorcentajeIVA { get { return PorcentajeImpuesto; } set { PorcentajeImpuesto = value; } }
+        public decimal IVA { get { return Impuesto; } set { Impuesto = value; } }
+        public decimal IVABienes { get { return ImpuestoBienes; } set { ImpuestoBienes = value; } }
+        public decimal IVAServicios { get { return ImpuestoServicios; } set { ImpuestoServicios = value; } }
+        public decimal SubtotalServicios { get { return SubtotalServicicos; } set { SubtotalServicicos = value; } }
+        public decimal DescuentoServicios { get { return DescuentoServivcios; } set { DescuentoServivcios = value; } }
+    
     
         public virtual ICollection<DetalleOrdenCompra> DetalleOrdenCompra { get; set; }
         public virtual Documento Documento { get; set; }

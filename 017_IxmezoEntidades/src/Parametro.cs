@@ -325,5 +325,10 @@ namespace Ixmezo.Entidades
         public string Datos_Adicionales_Detalle_Remision { get; set; }
         public string Gestionar_Fecha_Caducidad_Productos { get; set; }
         public string Permitir_Saldos_Iniciales_Negativos_Inventario { get; set; }
+        public string Aprobacion_Automatica_Comprobantes_Electronicos { get; set; }
+        public string Calcular_Multa_Coactiva { get; set; }
+        public string Impresion_Ticket_Adicional_Compra_Productos { get; set; }
+        public decimal Factor_Conversion_Kilos_Quintales { get; set; }
+        public int Punto_Emision_Compras_No_Deducibles { get; set; }
     }
 }
