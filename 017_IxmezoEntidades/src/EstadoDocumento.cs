@@ -51,5 +51,30 @@ namespace Ixmezo.Entidades
         public virtual ICollection<LibroBanco> LibroBanco { get; set; }
         public virtual ICollection<Compra> Compra { get; set; }
         public virtual ICollection<AuditoriaDocumento> AuditoriaDocumento { get; set; }
+
+        /// <summary>
+        /// States of the retention vouchers form, by the ids of Constantes.ESTADO_DOCUMENTO.
+        /// </summary>
+        public enum EstadosDocumentos
+        {
+            Anulado = 3,
+            Aprobado = 14,
+            Pendiente = 15,
+            Cerrado = 18,
+            Pagado = 25,
+            Asumido = 30,
+            Atendido = 31,
+            Cancelado = 32,
+            Cobrado = 33,
+            EnEmision = 34,
+            EnProceso = 35,
+            Entregado = 36,
+            Negado = 37,
+            Observado = 38,
+            ParaElPago = 39,
+            PorEntregar = 40,
+            Rechazado = 41,
+            Solicitado = 42,
+        }
     }
 }

@@ -189,7 +189,7 @@ namespace Ixmezo.Entorno
         }
 
         /// <summary>
-        /// The states are numbered 1 through 29 with no gaps. The number order does not show the
+        /// The states are numbered 1 through 42 with no gaps. The number order does not show the
         /// order in which a document moves through these states; for example, AUTORIZADO is 9 and
         /// APROBADO is 14. Base transition rules on explicit checks, not on comparing which number
         /// is larger.
@@ -225,6 +225,19 @@ namespace Ixmezo.Entorno
             SINCRONIZADO = 27,
             CONFIRMADO = 28,
             NOENVIADO = 29,
+            ASUMIDO = 30,
+            ATENDIDO = 31,
+            CANCELADO = 32,
+            COBRADO = 33,
+            ENEMISION = 34,
+            ENPROCESO = 35,
+            ENTREGADO = 36,
+            NEGADO = 37,
+            OBSERVADO = 38,
+            PARAELPAGO = 39,
+            PORENTREGAR = 40,
+            RECHAZADO = 41,
+            SOLICITADO = 42,
             ESTADO_PENDIENTE = PENDIENTE
         }
 
