@@ -3351,6 +3351,11 @@ CREATE TABLE IF NOT EXISTS `Parametro` (
   `Datos_Adicionales_Detalle_Remision` VARCHAR(250) NOT NULL DEFAULT '',
   `Gestionar_Fecha_Caducidad_Productos` CHAR(1) NOT NULL DEFAULT 'N',
   `Permitir_Saldos_Iniciales_Negativos_Inventario` CHAR(1) NOT NULL DEFAULT 'N',
+  `Aprobacion_Automatica_Comprobantes_Electronicos` CHAR(1) NOT NULL DEFAULT 'N',
+  `Calcular_Multa_Coactiva` CHAR(1) NOT NULL DEFAULT 'N',
+  `Impresion_Ticket_Adicional_Compra_Productos` CHAR(1) NOT NULL DEFAULT 'N',
+  `Factor_Conversion_Kilos_Quintales` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `Punto_Emision_Compras_No_Deducibles` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`ParametroId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `ParametroReporte` (

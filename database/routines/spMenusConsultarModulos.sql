@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spMenusConsultarModulos`()
 BEGIN
-    SELECT * FROM Menu WHERE Nivel = 0 AND Activo = 'S' ORDER BY Orden, MenuId;
+    SELECT m.*, p.Codigo AS CodigoPermiso FROM Menu m LEFT JOIN Permiso p ON p.PermisoId = m.PermisoId WHERE m.Nivel = 0 AND m.Activo = 'S' ORDER BY m.Orden, m.MenuId;
 END

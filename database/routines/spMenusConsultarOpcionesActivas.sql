@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spMenusConsultarOpcionesActivas`(IN _MenuPadreId INT)
 BEGIN
-    SELECT * FROM Menu WHERE MenuPadreId = _MenuPadreId AND Nivel = 2 AND Activo = 'S' ORDER BY Orden, MenuId;
+    SELECT m.*, p.Codigo AS CodigoPermiso FROM Menu m LEFT JOIN Permiso p ON p.PermisoId = m.PermisoId WHERE m.MenuPadreId = _MenuPadreId AND m.Nivel = 2 AND m.Activo = 'S' ORDER BY m.Orden, m.MenuId;
 END
