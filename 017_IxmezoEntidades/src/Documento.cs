@@ -32,6 +32,21 @@ namespace Ixmezo.Entidades
             this.AuditoriaDocumento = new HashSet<AuditoriaDocumento>();
         }
     
+        /// <summary>
+        /// Ids of the documents the forms name through this class: the values of
+        /// Constantes.DOCUMENTOS, which this assembly cannot reach. A purchase ticket is the
+        /// purchase liquidation.
+        /// </summary>
+        public const int FACTURA = 1;
+        public const int TICKET = 9;
+        public const int Liquidacion_Compra = 9;
+        public const int NOTA_VENTA = 59;
+        public const int Pago_Inventario_Peso_Producto = 59;
+        public const int Factura_Venta = 6;
+        public const int VentaFacturaRestaurante = 6;
+        public const int VentaNotaRestaurante = 5;
+        public const int PesoBascula = 67;
+
         public int DocumentoId { get; set; }
         public int ModuloId { get; set; }
         public string Nombre { get; set; }

@@ -1685,7 +1685,7 @@ namespace Ixmezo.Entorno
         public enum TIPOS_COMPROBANTE_COMPRA
         {
             FACTURA = DOCUMENTOS.COMPRAS_FACTURA,
-            TICKET = DOCUMENTOS.COMPRAS_NOTA_VENTA
+            TICKET = DOCUMENTOS.COMPRAS_LIQUIDACION
         }
 
         /// <summary>
