@@ -4,6 +4,11 @@ namespace Ixmezo.Entidades
     public partial class Modulo
     {
         /// <summary>
+        /// The purchases module, whose documents the purchase forms list.
+        /// </summary>
+        public const int Comercial = 13;
+
+        /// <summary>
         /// Every collection starts empty so a new module can take documents, events, menus,
         /// profiles, permissions and processes.
         /// </summary>

@@ -10,6 +10,12 @@ namespace Ixmezo.Entidades
 
         public TipoComprobante() { }
 
+        /// <summary>
+        /// Ids of the delivery-guide and sale documents, as the delivery-guide form names them.
+        /// </summary>
+        public const int Remision = 10;
+        public const int Venta = 6;
+
         public int TipoComprobanteId { get; set; }
         public string Codigo { get; set; }
         public string Nombre { get; set; }
