@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMenusConsultarModulos`()
+BEGIN
+    SELECT m.*, p.Codigo AS CodigoPermiso FROM Menu m LEFT JOIN Permiso p ON p.PermisoId = m.PermisoId WHERE m.Nivel = 0 AND m.Activo = 'S' ORDER BY m.Orden, m.MenuId;
+END
