@@ -57,7 +57,7 @@ namespace Ixmezo.Datos.Async.Ventas
         {
             try
             {
-                Servicios<DetalleVenta> servicios = new Servicios<DetalleVenta>();
+                Servicios<Entidades.DetalleVenta> servicios = new Servicios<Entidades.DetalleVenta>();
                 MySql.Data.MySqlClient.MySqlParameter[] parametros = new MySql.Data.MySqlClient.MySqlParameter[] { new MySql.Data.MySqlClient.MySqlParameter("_VentaId", _VentaId), new MySql.Data.MySqlClient.MySqlParameter("_TotalCostos", _TotalCostos) };
                 servicios.Update("spVentasModificarTotalCosto", parametros);
             }
@@ -74,7 +74,7 @@ namespace Ixmezo.Datos.Async.Ventas
         {
             try
             {
-                Servicios<DetalleVenta> servicios = new Servicios<DetalleVenta>();
+                Servicios<Entidades.DetalleVenta> servicios = new Servicios<Entidades.DetalleVenta>();
                 // The second parameter is named "TipoVentaId" with no leading underscore, unlike
                 // every other parameter in this class; the name must match the stored procedure's
                 // parameter exactly, so renaming it to "_TipoVentaId" here alone would break the
@@ -319,6 +319,23 @@ namespace Ixmezo.Datos.Async.Ventas
             catch (Exception exception)
             {
                 throw new BaseDatosException(exception.Message);
+            }
+        }
+
+
+        /// <summary>
+        /// Same rows as the monthly ConsultarATS, for the months _MesInicio to _MesFin of one year.
+        /// </summary>
+        public DataSet ConsultarATS(int _Orden, int _Ano, int _MesInicio, int _MesFin)
+        {
+            try
+            {
+                MySql.Data.MySqlClient.MySqlParameter[] parametros = new MySql.Data.MySqlClient.MySqlParameter[] { new MySql.Data.MySqlClient.MySqlParameter("_Orden", _Orden), new MySql.Data.MySqlClient.MySqlParameter("_Ano", _Ano), new MySql.Data.MySqlClient.MySqlParameter("_MesInicio", _MesInicio), new MySql.Data.MySqlClient.MySqlParameter("_MesFin", _MesFin) };
+                return BaseDatos.Get().ExecuteQueryDataSet("spVentasConsultarATSPorRangoMeses", parametros);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
             }
         }
 
