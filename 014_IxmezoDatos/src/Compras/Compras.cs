@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using DetalleCaducidadProductoCompra = Ixmezo.Clases.DetalleCompra;
 
 namespace Ixmezo.Datos.Compras
 {

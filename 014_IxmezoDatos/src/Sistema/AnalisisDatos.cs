@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using Banco = Ixmezo.Entidades.Banco;
 
 namespace Ixmezo.Datos.Sistema
 {

@@ -221,7 +221,7 @@ namespace Ixmezo.Datos.Sistema
     {
       try
       {
-        Servicios<TerceroProveedor> servicios = new Servicios<TerceroProveedor>();
+        Servicios<Entidades.TerceroProveedor> servicios = new Servicios<Entidades.TerceroProveedor>();
         MySqlParameter par1 = new MySqlParameter("_TerceroProveedorId", _TerceroProveedorId);
         // Deletes all limit rows for the supplier in every fiscal year.
         servicios.Execute("spCupoPorTerceroProveedorEliminarPorTerceroProveedor", par1);

@@ -63,7 +63,7 @@ namespace Ixmezo.Datos.Sistema
         {
             try
             {
-                Servicios<CuentaContable> servicios = new Servicios<CuentaContable>();
+                Servicios<Entidades.CuentaContable> servicios = new Servicios<Entidades.CuentaContable>();
                 // Parameter names must match the procedure's declared parameters, because
                 // Connector/NET binds stored-procedure arguments by name. This applies to every
                 // MySqlParameter in the class.
@@ -1107,7 +1107,7 @@ namespace Ixmezo.Datos.Sistema
         {
             try
             {
-                Servicios<CuentaContable> servicios = new Servicios<CuentaContable>();
+                Servicios<Entidades.CuentaContable> servicios = new Servicios<Entidades.CuentaContable>();
                 MySqlParameter parametroProductoId = new MySqlParameter("_ProductoId", _EstablecimientoId);
                 MySqlParameter parametroProductoNuevoId = new MySqlParameter("_ProductoNuevoId", _Codigo);
                 servicios.Execute("spProductoCodigoSugeridoModificar", parametroProductoId, parametroProductoNuevoId);

@@ -6,6 +6,7 @@ using MySql.Data.MySqlClient;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
+using TerceroVendedor = Ixmezo.Clases.TerceroVendedor;
 using Ixmezo.Mensajes;
 using Ixmezo.Utilitarios;
 namespace Ixmezo.Datos.Sistema
@@ -164,11 +165,11 @@ namespace Ixmezo.Datos.Sistema
         /// <summary>
         /// Lists the customers assigned to the given seller id.
         /// </summary>
-        public List<TerceroCliente> ConsultarTercerosClientesPorTerceroVendedor(int _TerceroVendedorId)
+        public List<Entidades.TerceroCliente> ConsultarTercerosClientesPorTerceroVendedor(int _TerceroVendedorId)
         {
             try
             {
-                Servicios<TerceroCliente> _RegistroServicios = new Servicios<TerceroCliente>();
+                Servicios<Entidades.TerceroCliente> _RegistroServicios = new Servicios<Entidades.TerceroCliente>();
                 MySqlParameter _P1 = new MySqlParameter("_TerceroVendedorId", _TerceroVendedorId);
                 return _RegistroServicios.Select("spTercerosClientesConsultarPorTerceroVendedor", _P1);
             }
@@ -278,7 +279,7 @@ namespace Ixmezo.Datos.Sistema
         {
             try
             {
-                Servicios<CuentaContable> _RegistroServicios = new Servicios<CuentaContable>();
+                Servicios<Entidades.CuentaContable> _RegistroServicios = new Servicios<Entidades.CuentaContable>();
                 MySqlParameter _P1 = new MySqlParameter("_TerceroId", _EstablecimientoId);
                 MySqlParameter _P2 = new MySqlParameter("_TerceroNuevoId", _Codigo);
                 _RegistroServicios.Execute("spTercerosModificarCodigoSugerido",_P1, _P2);

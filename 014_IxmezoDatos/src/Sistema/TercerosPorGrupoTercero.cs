@@ -6,6 +6,7 @@ using Ixmezo.Datos;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
 using Tercero = Ixmezo.Entidades.Tercero;
+using Permiso = Ixmezo.Entidades.Permiso;
 
 namespace Ixmezo.Datos.Sistema
 {

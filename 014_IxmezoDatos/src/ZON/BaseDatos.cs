@@ -17,6 +17,7 @@ using Ixmezo.Mensajes;
 
 using TRANSACCION = Ixmezo.Entorno.Constantes.TRANSACCIONES;
 using PERMISOS = Ixmezo.Entorno.Constantes.PERMISOS;
+using Permiso = Ixmezo.Entidades.Permiso;
 
 /// <summary>
 /// Clase para generar el puente a la base de datos
