@@ -5,6 +5,8 @@ using Ixmezo.Entidades;
 using Ixmezo.Datos;
 using MySql.Data.MySqlClient;
 using Ixmezo.Clases;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Permiso = Ixmezo.Entidades.Permiso;
 
 namespace Ixmezo.Datos.Sistema
 {
