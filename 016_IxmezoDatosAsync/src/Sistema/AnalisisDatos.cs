@@ -27,7 +27,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the inventory income amount for one third party up to the given date.
     /// </summary>
-    public decimal InventarioIngresosPorTerceroPorFecha(int _TerceroId, DateTime _Fecha)
+    public decimal InventarioIngresosPorTerceroPorFecha(int _TerceroId, System.DateTime _Fecha)
     {
       try
       {
@@ -51,7 +51,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Mirrors the income query for the same third party and date, but reads outgoing inventory.
     /// </summary>
-    public decimal InventarioEgresosPorTerceroPorFecha(int _TerceroId, DateTime _Fecha)
+    public decimal InventarioEgresosPorTerceroPorFecha(int _TerceroId, System.DateTime _Fecha)
     {
       try
       {
@@ -70,7 +70,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets inventory income for the date across all third parties.
     /// </summary>
-    public decimal InventarioIngresosPorFecha(DateTime _Fecha)
+    public decimal InventarioIngresosPorFecha(System.DateTime _Fecha)
     {
       try
       {
@@ -89,7 +89,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets inventory outflow for the date across all third parties.
     /// </summary>
-    public decimal InventarioEgresosPorFecha(DateTime _Fecha)
+    public decimal InventarioEgresosPorFecha(System.DateTime _Fecha)
     {
       try
       {
@@ -108,7 +108,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the kardex cost for a single document at the given date.
     /// </summary>
-    public decimal InventarioCostoKardexPorDocumento(int _DocumentoId, DateTime _Fecha)
+    public decimal InventarioCostoKardexPorDocumento(int _DocumentoId, System.DateTime _Fecha)
     {
       try
       {
@@ -129,7 +129,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// range are passed to the procedure as they are.
     /// </summary>
     public decimal RetencionesPorDocumento(int _EstablecimientoId, int _DocumentoId,
-     DateTime _FechaDesde, DateTime _FechaHasta)
+     System.DateTime _FechaDesde, System.DateTime _FechaHasta)
     {
       try
       {
@@ -152,7 +152,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the kardex cost for all documents at the given date.
     /// </summary>
-    public decimal InventarioCostoKardex(DateTime _Fecha)
+    public decimal InventarioCostoKardex(System.DateTime _Fecha)
     {
       try
       {
@@ -171,7 +171,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the inventory closing balance at the given date.
     /// </summary>
-    public decimal InventarioSaldoFinal(DateTime _Fecha)
+    public decimal InventarioSaldoFinal(System.DateTime _Fecha)
     {
       try
       {
@@ -190,7 +190,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets a document's cost as computed by its module, as opposed to the kardex figure above.
     /// </summary>
-    public decimal InventarioCostoModuloPorDocumento(int _DocumentoId, DateTime _Fecha)
+    public decimal InventarioCostoModuloPorDocumento(int _DocumentoId, System.DateTime _Fecha)
     {
       try
       {
@@ -209,7 +209,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the ledger balance of one account, limited to one document, at the given date.
     /// </summary>
-    public decimal ContabilidadBalancePorDocumento(int _DocumentoId, int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadBalancePorDocumento(int _DocumentoId, int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {
@@ -230,7 +230,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// Same inputs as ContabilidadBalancePorDocumento, but the stored procedure it calls is
     /// restricted to withholding entries.
     /// </summary>
-    public decimal ContabilidadRetencionesBalancePorDocumento(int _DocumentoId, int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadRetencionesBalancePorDocumento(int _DocumentoId, int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {
@@ -251,7 +251,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// The method name ends in Balance, but the procedure it calls is
     /// adCuentasPorCobrarMontoPorFechaPorDocumento. Search for the procedure by that name.
     /// </summary>
-    public decimal CuentasPorCobrarMontoPorFechaPorDocumentoBalance(int _EstablecimientoId, int _DocumentoId, DateTime _Fecha)
+    public decimal CuentasPorCobrarMontoPorFechaPorDocumentoBalance(int _EstablecimientoId, int _DocumentoId, System.DateTime _Fecha)
     {
       try
       {
@@ -274,7 +274,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// Receivables amount for a document over a date range. The procedure called is the one spelled
     /// with Rango.
     /// </summary>
-    public decimal CuentasPorCobrarMontoPorRagoFechasPorDocumento(int _EstablecimientoId, int _DocumentoId, DateTime _FechaDesde, DateTime _FechaHasta)
+    public decimal CuentasPorCobrarMontoPorRagoFechasPorDocumento(int _EstablecimientoId, int _DocumentoId, System.DateTime _FechaDesde, System.DateTime _FechaHasta)
     {
       try
       {
@@ -296,7 +296,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// Payables counterpart of the receivables range query. It takes the same four inputs.
     /// </summary>
     public decimal CuentasPorPagarMontoPorRagoFechasPorDocumento(int _EstablecimientoId, int _DocumentoId,
-      DateTime _FechaDesde, DateTime _FechaHasta)
+      System.DateTime _FechaDesde, System.DateTime _FechaHasta)
     {
       try
       {
@@ -317,7 +317,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the total receivables balance of an establishment at the given date.
     /// </summary>
-    public decimal CuentasPorCobrarBalancePorFecha(int _EstablecimientoId, DateTime _Fecha)
+    public decimal CuentasPorCobrarBalancePorFecha(int _EstablecimientoId, System.DateTime _Fecha)
     {
       try
       {
@@ -336,7 +336,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the total payables balance of an establishment at the given date.
     /// </summary>
-    public decimal CuentasPorPagarBalancePorFecha(int _EstablecimientoId, DateTime _Fecha)
+    public decimal CuentasPorPagarBalancePorFecha(int _EstablecimientoId, System.DateTime _Fecha)
     {
       try
       {
@@ -356,7 +356,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// As with the receivables version, the method name ends in Balance, but the procedure it calls
     /// is named ...MontoPorFechaPorDocumento.
     /// </summary>
-    public decimal CuentasPorPagarMontoPorFechaPorDocumentoBalance(int _EstablecimientoId, int _DocumentoId, DateTime _Fecha)
+    public decimal CuentasPorPagarMontoPorFechaPorDocumentoBalance(int _EstablecimientoId, int _DocumentoId, System.DateTime _Fecha)
     {
       try
       {
@@ -377,7 +377,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// Gets the debit side of one account for an establishment at the given date. It pairs with
     /// ContabilidadMontoHaberPorFecha.
     /// </summary>
-    public decimal ContabilidadMontoDebePorFecha(int _EstablecimientoId, int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadMontoDebePorFecha(int _EstablecimientoId, int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {
@@ -397,7 +397,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the credit side matching ContabilidadMontoDebePorFecha, with the same inputs.
     /// </summary>
-    public decimal ContabilidadMontoHaberPorFecha(int _EstablecimientoId, int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadMontoHaberPorFecha(int _EstablecimientoId, int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {
@@ -417,7 +417,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the debit amount of an account, also restricted to one document.
     /// </summary>
-    public decimal ContabilidadMontoDebePorFechaPorDocumento(int _EstablecimientoId, int _DocumentoId, int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadMontoDebePorFechaPorDocumento(int _EstablecimientoId, int _DocumentoId, int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {
@@ -438,7 +438,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// Gets the credit amount matching ContabilidadMontoDebePorFechaPorDocumento.
     /// </summary>
-    public decimal ContabilidadMontoHaberPorFechaPorDocumento(int _EstablecimientoId, int _DocumentoId, int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadMontoHaberPorFechaPorDocumento(int _EstablecimientoId, int _DocumentoId, int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {
@@ -459,7 +459,7 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// This overload takes an int and a DateTime, and reads the account balance at a date.
     /// </summary>
-    public decimal ContabilidadBalance(int _CuentaContableId, DateTime _Fecha)
+    public decimal ContabilidadBalance(int _CuentaContableId, System.DateTime _Fecha)
     {
       try
       {

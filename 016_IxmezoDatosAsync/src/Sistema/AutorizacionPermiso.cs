@@ -27,7 +27,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Returns authorizations as Clases.AutorizacionPermiso, unlike the other queries in this
         /// class, which return Entidades.AutorizacionPermiso.
         /// </summary>
-        public List<Clases.AutorizacionPermiso> ConsultarPorFecha(DateTime _FechaDesde, DateTime _FechaHasta)
+        public List<Clases.AutorizacionPermiso> ConsultarPorFecha(System.DateTime _FechaDesde, System.DateTime _FechaHasta)
         {
             try
             {

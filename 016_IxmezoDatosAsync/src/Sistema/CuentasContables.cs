@@ -66,7 +66,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <param name="_CuentaContableId">Cuenta Contable Id</param>
         /// <param name="_Fecha">Fecha</param>
         /// <returns>Retorna el total del balance a una fecha en específica</returns>
-        public decimal ConsultarBalancePorFecha(int _CuentaContableId, DateTime _Fecha)
+        public decimal ConsultarBalancePorFecha(int _CuentaContableId, System.DateTime _Fecha)
         {
             try
             {
@@ -90,7 +90,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <param name="_FechaDesde">Fecha desde</param>
         /// <param name="_FechaHasta">Fecha hasta</param>
         /// <returns>Retorna el total del balance de un rango de fechas</returns>
-        public decimal ConsultarBalancePorRangoFechas(int _CuentaContableId, DateTime _FechaDesde, DateTime _FechaHasta)
+        public decimal ConsultarBalancePorRangoFechas(int _CuentaContableId, System.DateTime _FechaDesde, System.DateTime _FechaHasta)
         {
             try
             {

@@ -316,7 +316,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Balance as of the given date; whether that date is inclusive is decided by the
         /// procedure.
         /// </summary>
-        public decimal ConsultarSaldo(int _CuentaCorrienteId, DateTime _Fecha)
+        public decimal ConsultarSaldo(int _CuentaCorrienteId, System.DateTime _Fecha)
         {
             try
             {

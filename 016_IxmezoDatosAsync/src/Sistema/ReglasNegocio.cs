@@ -32,7 +32,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Returns the rules for a code that apply on the given date. The procedure decides which
         /// rows count as applying on that date, and the result may be empty.
         /// </summary>
-        public List<ReglaNegocio> ConsultarPorCodigoPorFecha(string _Codigo, DateTime _Fecha)
+        public List<ReglaNegocio> ConsultarPorCodigoPorFecha(string _Codigo, System.DateTime _Fecha)
         {
             try
             {

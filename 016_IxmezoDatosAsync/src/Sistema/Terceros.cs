@@ -1339,7 +1339,7 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <param name="_Discapacidad"></param>
         /// <param name="_FechaNacimiento"></param>
         /// <param name="_EstadoCivil"></param>
-        public void Modificar(int _TerceroId, string _Sexo, string _Instruccion, string _Discapacidad, DateTime _FechaNacimiento,
+        public void Modificar(int _TerceroId, string _Sexo, string _Instruccion, string _Discapacidad, System.DateTime _FechaNacimiento,
                 string _EstadoCivil)
         {
             // These fields live apart from the main record and are written by their own procedure.
