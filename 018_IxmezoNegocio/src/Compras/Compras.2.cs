@@ -17,7 +17,7 @@ using Ixmezo.Negocio.Sistema;
 
 namespace Ixmezo.Negocio.Compras
 {
-    public class Compras
+    public partial class Compras
     {
         /// <summary>
         /// Saves one imported purchase document (invoice, settlement or purchase note) and

@@ -10,7 +10,7 @@ using System.Xml;
 
 namespace Ixmezo.Negocio.Compras
 {
-    public class Compras
+    public partial class Compras
     {
         /// <summary>
         /// DETALLE DE COMPRAS SYVEVAN

@@ -20,7 +20,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                Datos.Compras.DetalleNotaDebitoCompra.Get().Agregar(detalleNotaDebito);
+                Datos.Async.Compras.DetalleNotaDebitoCompra.Get().Agregar(detalleNotaDebito);
             }
             catch (Exception e)
             {
@@ -32,7 +32,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.DetalleNotaDebitoCompra.Get().Consultar(notaDebitoCompraId);
+                return Datos.Async.Compras.DetalleNotaDebitoCompra.Get().Consultar(notaDebitoCompraId);
             }
             catch (Exception e)
             {
@@ -48,7 +48,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                Datos.Compras.DetalleNotaDebitoCompra.Get().Eliminar(notaDebitoCompraId);
+                Datos.Async.Compras.DetalleNotaDebitoCompra.Get().Eliminar(notaDebitoCompraId);
             }
             catch (Exception e)
             {

@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.DetallePesoCompra.Get().Consultar(detalleCompraId);
+                return Datos.Async.Compras.DetallePesoCompra.Get().Consultar(detalleCompraId);
             }
             catch (Exception e)
             {
@@ -35,7 +35,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.DetallePesoCompra.Get().ConsultarPorCompra(compraId);
+                return Datos.Async.Compras.DetallePesoCompra.Get().ConsultarPorCompra(compraId);
             }
             catch (Exception e)
             {

@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Compras
                 det.DetalleCompraId = detalleCompraId;
                 det.SerieProductoId = serieProductoId;
 
-                int id = Datos.Compras.DetalleSerieProductoCompra.Get().Agregar( det);
+                int id = Datos.Async.Compras.DetalleSerieProductoCompra.Get().Agregar( det);
 
                 BaseDatos.Get().ConfirmarTransaccion(transaccion);
                 return id;
@@ -48,7 +48,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.DetalleSerieProductoCompra.Get().Consultar(detalleCompraId);
+                return Datos.Async.Compras.DetalleSerieProductoCompra.Get().Consultar(detalleCompraId);
             }
             catch (Exception ex)
             {

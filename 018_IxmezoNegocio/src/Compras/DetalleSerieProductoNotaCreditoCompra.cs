@@ -27,7 +27,7 @@ namespace Ixmezo.Negocio.Compras
                   detalleSerieProdNotaCreditoCompra.DetalleNotaCreditoCompraId = detalleNotaCreditoCompraId;
                   detalleSerieProdNotaCreditoCompra.SerieProductoId = serieProductoId;
 
-                  int detalleSerieProductoNotaCreditoCompraId = Ixmezo.Datos.Compras.DetalleSerieProductoNotaCreditoCompra.Get().Agregar(detalleSerieProdNotaCreditoCompra);
+                  int detalleSerieProductoNotaCreditoCompraId = Ixmezo.Datos.Async.Compras.DetalleSerieProductoNotaCreditoCompra.Get().Agregar(detalleSerieProdNotaCreditoCompra);
 
                   Datos.BaseDatos.Get().ConfirmarTransaccion(fl);
 
@@ -49,7 +49,7 @@ namespace Ixmezo.Negocio.Compras
           {
               try
               {
-                  return Ixmezo.Datos.Compras.DetalleSerieProductoCompra.Get().Consultar(detalleCompraId);
+                  return Ixmezo.Datos.Async.Compras.DetalleSerieProductoCompra.Get().Consultar(detalleCompraId);
               }
               catch (Exception ex)
               {

@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Ixmezo.Datos.Compras.NotasDebitoCompraPorCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId);
+                return Ixmezo.Datos.Async.Compras.NotasDebitoCompraPorCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId);
             }
             catch (Exception ex)
             {

@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId);
+                return Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId);
             }
             catch (Exception ex)
             {
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retencionImpuestoId);
+                return Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retencionImpuestoId);
             }
             catch (Exception ex)
             {

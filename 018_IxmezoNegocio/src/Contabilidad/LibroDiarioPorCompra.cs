@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Contabilidad.LibrosFiscales;
 using Ixmezo.Negocio.Compras;
 
 namespace Ixmezo.Negocio.Contabilidad
@@ -35,7 +34,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().Agregar(libroDiarioId, compraId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().Agregar(libroDiarioId, compraId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -48,7 +47,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId);
             }
             catch (System.Exception Ex)
             {
@@ -59,7 +58,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -74,7 +73,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().EliminarPorCompra(compraId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().EliminarPorCompra(compraId);
             }
             catch (System.Exception Ex)
             {

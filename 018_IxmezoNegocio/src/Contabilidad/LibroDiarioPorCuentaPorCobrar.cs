@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().Agregar(libroDiarioId, CuentaPorCobrarId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().Agregar(libroDiarioId, CuentaPorCobrarId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().ConsultarPorCuentaPorCobrar(CuentaPorCobrarId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().ConsultarPorCuentaPorCobrar(CuentaPorCobrarId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().EliminarPorCuentaPorCobrar(CuentaPorCobrarId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().EliminarPorCuentaPorCobrar(CuentaPorCobrarId);
             }
             catch (System.Exception Ex)
             {

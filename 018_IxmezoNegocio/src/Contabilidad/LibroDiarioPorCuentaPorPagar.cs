@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Contabilidad.LibrosFiscales;
 using Ixmezo.Negocio.Compras;
 
 namespace Ixmezo.Negocio.Contabilidad
@@ -38,7 +37,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // an outer transaction does not commit it early.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().Agregar(libroDiarioId, CuentaPorPagarId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().Agregar(libroDiarioId, CuentaPorPagarId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -53,7 +52,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().ConsultarPorCuentaPorPagar(CuentaPorPagarId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().ConsultarPorCuentaPorPagar(CuentaPorPagarId);
             }
             catch (System.Exception Ex)
             {
@@ -64,7 +63,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -78,7 +77,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().EliminarPorCuentaPorPagar(CuentaPorPagarId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCuentaPorPagar.Get().EliminarPorCuentaPorPagar(CuentaPorPagarId);
             }
             catch (System.Exception Ex)
             {

@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // when this call is nested.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().Agregar(libroDiarioId, EjercicioContableId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().Agregar(libroDiarioId, EjercicioContableId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().ConsultarPorEjercicioContable(EjercicioContableId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().ConsultarPorEjercicioContable(EjercicioContableId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
             try
             {
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().EliminarPorEjercicioContable(EjercicioContableId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().EliminarPorEjercicioContable(EjercicioContableId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
             catch (System.Exception Ex)
@@ -100,17 +100,17 @@ namespace Ixmezo.Negocio.Contabilidad
                 // entry must be dated in that same year.
                 if (Ixmezo.Entorno.Variables.Parametros.Modo_Estado_Situacion_Inicial.ToUpper().Equals("UNICO"))
                 {
-                    List<Ixmezo.Entidades.Empresa> empresa = Ixmezo.Datos.Sistema.Empresas.Get().Consultar(Ixmezo.Entorno.Variables.Empresa.EmpresaId);
+                    List<Ixmezo.Entidades.Empresa> empresa = Ixmezo.Datos.Async.Sistema.Empresas.Get().Consultar(Ixmezo.Entorno.Variables.Empresa.EmpresaId);
                     // Only the year is compared; for example, a start date of 2019-07-01 accepts
                     // any entry dated in 2019.
                     if (!empresa[0].FechaInicioContabilidad.Year.Equals(libroDiario[0].FechaEmision.Year))
                     {
                         throw new System.Exception("El comprobante de diario debe ser del ejercicio contable " + (empresa[0].FechaInicioContabilidad.Year));
                     }
-                    List<Ixmezo.Entidades.EjercicioContable> ejercicioContable = Ixmezo.Datos.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(empresa[0].FechaInicioContabilidad.Year);
+                    List<Ixmezo.Entidades.EjercicioContable> ejercicioContable = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(empresa[0].FechaInicioContabilidad.Year);
                     // Deleting before adding keeps at most one journal entry per fiscal year.
-                    Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().EliminarPorEjercicioContable(ejercicioContable[0].EjercicioContableId);
-                    Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().Agregar(libroDiarioId, ejercicioContable[0].EjercicioContableId);
+                    Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().EliminarPorEjercicioContable(ejercicioContable[0].EjercicioContableId);
+                    Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().Agregar(libroDiarioId, ejercicioContable[0].EjercicioContableId);
                 }
 
                 #endregion
@@ -123,9 +123,9 @@ namespace Ixmezo.Negocio.Contabilidad
                 {
                     // Index 0 is read without a count check, so a missing fiscal year for that
                     // issue year throws here and surfaces as a NegocioException.
-                    List<Ixmezo.Entidades.EjercicioContable> ejercicioContable = Ixmezo.Datos.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(libroDiario[0].FechaEmision.Year);
-                    Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().EliminarPorEjercicioContable(ejercicioContable[0].EjercicioContableId);
-                    Ixmezo.Datos.Contabilidad.LibroDiarioPorEjercicioContable.Get().Agregar(libroDiarioId, ejercicioContable[0].EjercicioContableId);
+                    List<Ixmezo.Entidades.EjercicioContable> ejercicioContable = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(libroDiario[0].FechaEmision.Year);
+                    Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().EliminarPorEjercicioContable(ejercicioContable[0].EjercicioContableId);
+                    Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorEjercicioContable.Get().Agregar(libroDiarioId, ejercicioContable[0].EjercicioContableId);
                 }
 
                 #endregion

@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -43,7 +43,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorLibroBanco.Get().ConsultarPorLibroBanco(libroCajaId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroBanco.Get().ConsultarPorLibroBanco(libroCajaId);
             }
             catch (System.Exception Ex)
             {

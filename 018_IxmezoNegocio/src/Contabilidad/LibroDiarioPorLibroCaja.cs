@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -44,7 +44,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroCaja(libroCajaId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroCaja(libroCajaId);
             }
             catch (System.Exception Ex)
             {

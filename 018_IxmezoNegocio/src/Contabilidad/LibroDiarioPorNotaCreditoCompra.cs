@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().Agregar(libroDiarioId, notaCreditoCompraId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().Agregar(libroDiarioId, notaCreditoCompraId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(notaCreditoCompraId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(notaCreditoCompraId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().EliminarPorNotaCreditoCompra(notaCreditoCompraId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().EliminarPorNotaCreditoCompra(notaCreditoCompraId);
             }
             catch (System.Exception Ex)
             {

@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().Agregar(libroDiarioId, notaCreditoVentaId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().Agregar(libroDiarioId, notaCreditoVentaId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVentaId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVentaId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().EliminarPorNotaCreditoVenta(notaCreditoVentaId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().EliminarPorNotaCreditoVenta(notaCreditoVentaId);
             }
             catch (System.Exception Ex)
             {

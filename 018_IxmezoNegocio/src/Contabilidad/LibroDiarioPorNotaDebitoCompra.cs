@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().Agregar(libroDiarioId, notaDebitoCompraId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().Agregar(libroDiarioId, notaDebitoCompraId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().EliminarPorNotaDebitoCompra(notaDebitoCompraId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().EliminarPorNotaDebitoCompra(notaDebitoCompraId);
             }
             catch (System.Exception Ex)
             {

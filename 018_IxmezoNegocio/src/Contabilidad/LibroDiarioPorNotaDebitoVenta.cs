@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().Agregar(libroDiarioId, notaDebitoVentaId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().Agregar(libroDiarioId, notaDebitoVentaId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().ConsultarPorNotaDebitoVenta(notaDebitoVentaId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().ConsultarPorNotaDebitoVenta(notaDebitoVentaId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().EliminarPorNotaDebitoVenta(notaDebitoVentaId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoVenta.Get().EliminarPorNotaDebitoVenta(notaDebitoVentaId);
             }
             catch (System.Exception Ex)
             {

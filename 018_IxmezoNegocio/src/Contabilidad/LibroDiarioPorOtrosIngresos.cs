@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().Agregar(libroDiarioId, otrosIngresosId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().Agregar(libroDiarioId, otrosIngresosId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
             }
             catch (System.Exception Ex)
             {
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().EliminarPorOtrosIngresos(otrosIngresosId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().EliminarPorOtrosIngresos(otrosIngresosId);
             }
             catch (System.Exception Ex)
             {
@@ -87,7 +87,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().EliminarPorLibroDiario(otrosIngresosId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().EliminarPorLibroDiario(otrosIngresosId);
             }
             catch (System.Exception Ex)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Contabilidad.LibrosFiscales;
 using Ixmezo.Negocio.Compras;
 
 namespace Ixmezo.Negocio.Contabilidad
@@ -35,7 +34,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().Agregar(libroDiarioId, retencionImpuestoId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().Agregar(libroDiarioId, retencionImpuestoId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -48,7 +47,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().ConsultarPorRetencionImpuesto(retencionImpuestoId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().ConsultarPorRetencionImpuesto(retencionImpuestoId);
             }
             catch (System.Exception Ex)
             {
@@ -59,7 +58,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -74,7 +73,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().EliminarPorRetencionImpuesto(retencionImpuestoId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorRetencionImpuesto.Get().EliminarPorRetencionImpuesto(retencionImpuestoId);
             }
             catch (System.Exception Ex)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Contabilidad.LibrosFiscales;
 using Ixmezo.Negocio.Ventas;
 
 namespace Ixmezo.Negocio.Contabilidad
@@ -35,7 +34,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // transaction without committing it.
                 bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorVenta.Get().Agregar(libroDiarioId, ventaId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorVenta.Get().Agregar(libroDiarioId, ventaId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
@@ -48,7 +47,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorVenta.Get().ConsultarPorVenta(ventaId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorVenta.Get().ConsultarPorVenta(ventaId);
             }
             catch (System.Exception Ex)
             {
@@ -59,7 +58,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.LibroDiarioPorVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
             }
             catch (System.Exception Ex)
             {
@@ -74,7 +73,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                Ixmezo.Datos.Contabilidad.LibroDiarioPorVenta.Get().EliminarPorVenta(ventaId);
+                Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorVenta.Get().EliminarPorVenta(ventaId);
             }
             catch (System.Exception Ex)
             {

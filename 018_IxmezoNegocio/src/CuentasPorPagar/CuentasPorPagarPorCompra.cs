@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Datos;
-using Ixmezo.Datos.Default;
 using Ixmezo.Entidades;
-using Ixmezo.Entidades.CuentasPorPagar;
 
 namespace Ixmezo.Negocio.CuentasPorPagar
 {

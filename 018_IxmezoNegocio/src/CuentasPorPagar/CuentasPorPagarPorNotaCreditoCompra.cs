@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Datos;
-using Ixmezo.Datos.Default;
 using Ixmezo.Entidades;
-using Ixmezo.Entidades.CuentasPorPagar;
 
 namespace Ixmezo.Negocio.CuentasPorPagar
 {
@@ -24,7 +22,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
         {
             try
             {
-                return Datos.CuentasPorPagar.CuentaPorPagarPorNotaCreditoCompra.Get().ConsultarPorNotaCredito(notaCreditoId);
+                return Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaCreditoCompra.Get().ConsultarPorNotaCredito(notaCreditoId);
             }
             catch (Exception ex)
             {

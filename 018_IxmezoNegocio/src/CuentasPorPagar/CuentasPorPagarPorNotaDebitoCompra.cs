@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Datos;
-using Ixmezo.Datos.Default;
 using Ixmezo.Entidades;
-using Ixmezo.Entidades.CuentasPorPagar;
 
 namespace Ixmezo.Negocio.CuentasPorPagar
 {
@@ -24,7 +22,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
         {
             try
             {
-                return Datos.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaDebitoId);
+                return Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaDebitoId);
             }
             catch (Exception ex)
             {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using Ixmezo.Clases;
 using Ixmezo.Datos;
-using Ixmezo.Datos.Default;
 using Ixmezo.Entidades;
-using Ixmezo.Entidades.CuentasPorPagar;
 
 namespace Ixmezo.Negocio.CuentasPorPagar
 {
@@ -25,7 +23,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
         {
             try
             {
-                return Datos.CuentasPorPagar.DetalleMetodoPagoCuentaPorPagar.Get().Consultar(cuentaPorPagarId);
+                return Datos.Async.CuentasPorPagar.DetalleMetodoPagoCuentaPorPagar.Get().Consultar(cuentaPorPagarId);
             }
             catch (Exception ex)
             {

@@ -17,14 +17,14 @@ namespace Ixmezo.Negocio.Farming
 
         public static Ixmezo.Negocio.Farming.AsistenciaEventos Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.AsistenciaEventos>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.AsistenciaEventos>.Instancia;
         }
 
         public List<Ixmezo.Clases.Farming.AsistenciaEvento> ConsultarPorTercero(int terceroId)
         {
             try
             {
-                return Ixmezo.Datos.Farming.AsistenciaEventos.Get().ConsultarPorTercero(terceroId);
+                return Ixmezo.Datos.Async.Farming.AsistenciaEventos.Get().ConsultarPorTercero(terceroId);
             }
             catch (Exception ex)
             {
@@ -36,7 +36,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.AsistenciaEventos.Get().ConsultarPorEvento(eventoId);
+                return Ixmezo.Datos.Async.Farming.AsistenciaEventos.Get().ConsultarPorEvento(eventoId);
             }
             catch (Exception ex)
             {
@@ -58,7 +58,7 @@ namespace Ixmezo.Negocio.Farming
                 {
                     // Asistencia goes through Convert.ToInt32, so a boolean flag is stored as 1 or
                     // 0.
-                    Ixmezo.Datos.Farming.AsistenciaEventos.Get().ModificarAsistencia
+                    Ixmezo.Datos.Async.Farming.AsistenciaEventos.Get().ModificarAsistencia
                         (item.AsistenciaEventoId, Convert.ToInt32(item.Asistencia));
                 }
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);

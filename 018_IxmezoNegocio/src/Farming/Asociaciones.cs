@@ -20,14 +20,14 @@ namespace Ixmezo.Negocio.Farming
         /// </summary>
         public static Ixmezo.Negocio.Farming.Asociaciones Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.Asociaciones>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.Asociaciones>.Instancia;
         }
 
         public string CodigoSugerido()
         {
             try
             {
-                int codigo = Ixmezo.Datos.Farming.Asociaciones.Get().CodigoSugerido();
+                int codigo = Ixmezo.Datos.Async.Farming.Asociaciones.Get().CodigoSugerido();
                 // Pads the next code to at least two digits, so 7 becomes "07". Three-digit values
                 // such as 123 stay "123".
                 return codigo.ToString().PadLeft(2, '0');
@@ -42,7 +42,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Asociaciones.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Farming.Asociaciones.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -54,7 +54,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Asociaciones.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Farming.Asociaciones.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -71,7 +71,7 @@ namespace Ixmezo.Negocio.Farming
                 {
                     throw new Ixmezo.Negocio.NegocioException("Ingrese el código.");
                 }
-                return Ixmezo.Datos.Farming.Asociaciones.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Farming.Asociaciones.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace Ixmezo.Negocio.Farming
                 {
                     throw new Ixmezo.Negocio.NegocioException("Seleccione un banco.");
                 }
-                return Ixmezo.Datos.Farming.Asociaciones.Get().Consultar(AsociacionId);
+                return Ixmezo.Datos.Async.Farming.Asociaciones.Get().Consultar(AsociacionId);
             }
             catch (Exception ex)
             {
@@ -126,7 +126,7 @@ namespace Ixmezo.Negocio.Farming
                 Asociacion.Codigo = codigo;
                 Asociacion.Nombre = nombre;
                 Asociacion.Notas = notas;
-                int bancoId = Ixmezo.Datos.Farming.Asociaciones.Get().Agregar(Asociacion);
+                int bancoId = Ixmezo.Datos.Async.Farming.Asociaciones.Get().Agregar(Asociacion);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
                 return bancoId;
@@ -184,7 +184,7 @@ namespace Ixmezo.Negocio.Farming
                 oAsociacion[0].Nombre = nombre;
                 oAsociacion[0].Notas = notas;
 
-                Ixmezo.Datos.Farming.Asociaciones.Get().Modificar(oAsociacion[0]);
+                Ixmezo.Datos.Async.Farming.Asociaciones.Get().Modificar(oAsociacion[0]);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
@@ -205,7 +205,7 @@ namespace Ixmezo.Negocio.Farming
                     throw new Ixmezo.Negocio.NegocioException("Seleccione un banco.");
                 }
 
-                Ixmezo.Datos.Farming.Asociaciones.Get().Eliminar(bancoId);
+                Ixmezo.Datos.Async.Farming.Asociaciones.Get().Eliminar(bancoId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }

@@ -17,14 +17,14 @@ namespace Ixmezo.Negocio.Farming
 
         public static Ixmezo.Negocio.Farming.CalificacionEventos Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.CalificacionEventos>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.CalificacionEventos>.Instancia;
         }
 
         public List<Ixmezo.Clases.Farming.CalificacionEvento> ConsultarPorEvento(int eventoId, int temaEventoId)
         {
             try
             {
-                return Ixmezo.Datos.Farming.CalificacionEventos.Get().ConsultarPorEvento(eventoId, temaEventoId);
+                return Ixmezo.Datos.Async.Farming.CalificacionEventos.Get().ConsultarPorEvento(eventoId, temaEventoId);
             }
             catch (Exception ex)
             {
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Farming
                 {
                     // Calificacion goes through Convert.ToDecimal, so a value that cannot convert
                     // throws and the confirm is never reached.
-                    Ixmezo.Datos.Farming.CalificacionEventos.Get().ModificarCalificacion
+                    Ixmezo.Datos.Async.Farming.CalificacionEventos.Get().ModificarCalificacion
                         (item.CalificacionEventoId, Convert.ToDecimal(item.Calificacion));
                 }
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);

@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Farming
         {
           // Replaces the whole in-memory list with the questions stored for CuestionarioId, so it
           // must run after Buscar sets that id.
-          _Preguntas=Ixmezo.Datos.Farming.Preguntas.Get().Consultar(this.CuestionarioId);
+          _Preguntas=Ixmezo.Datos.Async.Farming.Preguntas.Get().Consultar(this.CuestionarioId);
         }
 
         public void AsigarNumero(String codigo)

@@ -18,14 +18,14 @@ namespace Ixmezo.Negocio.Farming
 
         public static Ixmezo.Negocio.Farming.Encuestas Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.Encuestas>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.Encuestas>.Instancia;
         }
 
         public List<Entidades.Farming.Encuesta> ConsultarOrdenCodigo()
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -37,7 +37,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().ConsultarFormulario(encuestaId);
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarFormulario(encuestaId);
             }
             catch (Exception ex)
             {
@@ -73,7 +73,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().Consultar(encuestaId);
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().Consultar(encuestaId);
             }
             catch (Exception ex)
             {
@@ -85,7 +85,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                int codigo = Ixmezo.Datos.Farming.Encuestas.Get().CodigoSugerido();
+                int codigo = Ixmezo.Datos.Async.Farming.Encuestas.Get().CodigoSugerido();
                 // Pads the next code to at least three digits, so 5 becomes "005".
                 return codigo.ToString().PadLeft(3, '0');
             }
@@ -139,7 +139,7 @@ namespace Ixmezo.Negocio.Farming
                 encuesta.Codigo = codigo.PadLeft(3, '0');
                 encuesta.Nombre = nombre;
                 encuesta.Tabla = tabla;
-                int encuestaId = Ixmezo.Datos.Farming.Encuestas.Get().Agregar(encuesta);
+                int encuestaId = Ixmezo.Datos.Async.Farming.Encuestas.Get().Agregar(encuesta);
                 // Looks the table up in information_schema under the schema named by
                 // Variables.BaseDatos, using the "fp" prefix.
                 String sql = "SELECT Table_Name,AUTO_INCREMENT,Engine FROM Information_Schema.Tables WHERE Table_Type = 'BASE TABLE' " +
@@ -202,7 +202,7 @@ namespace Ixmezo.Negocio.Farming
                 oEncuesta[0].Tabla = tabla;
               
                 //Grabar y conformar al final
-                Ixmezo.Datos.Farming.Encuestas.Get().Modificar(oEncuesta[0]);
+                Ixmezo.Datos.Async.Farming.Encuestas.Get().Modificar(oEncuesta[0]);
 
                 // The survey record is saved and confirmed here, before any table checks. A
                 // failure after this point leaves the record change in place.
@@ -218,7 +218,7 @@ namespace Ixmezo.Negocio.Farming
                 }
 
                 // Picar Preguntas del cuestionario
-                List<Ixmezo.Entidades.Farming.Pregunta> oPreguntas = Ixmezo.Datos.Farming.Preguntas.Get().Consultar(oEncuesta[0].CuestionarioId);
+                List<Ixmezo.Entidades.Farming.Pregunta> oPreguntas = Ixmezo.Datos.Async.Farming.Preguntas.Get().Consultar(oEncuesta[0].CuestionarioId);
 
                 // DESCRIBE returns one row per existing column, with the column name in "Field".
                 sql = "DESCRIBE " + Variables.BaseDatos + ".fp" + oEncuesta[0].Tabla;
@@ -266,7 +266,7 @@ namespace Ixmezo.Negocio.Farming
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 List<Ixmezo.Entidades.Farming.Encuesta> oEncuesta;
-                oEncuesta = Ixmezo.Datos.Farming.Encuestas.Get().Consultar(encuestaId);
+                oEncuesta = Ixmezo.Datos.Async.Farming.Encuestas.Get().Consultar(encuestaId);
                 // Checks the stored table name before it is joined into SQL. An empty list here
                 // throws on [0] and is rewrapped.
                 ValidarNombreTabla(oEncuesta[0].Tabla);
@@ -297,7 +297,7 @@ namespace Ixmezo.Negocio.Farming
             try
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.ENCUESTAS_ELIMINAR, Constantes.PERMISOS.ENCUESTAS);
-                Ixmezo.Datos.Farming.Encuestas.Get().Eliminar(marcaProductoId);
+                Ixmezo.Datos.Async.Farming.Encuestas.Get().Eliminar(marcaProductoId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
@@ -311,7 +311,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().ConsultarDatosFormulario(encuestaId, terceroId);
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarDatosFormulario(encuestaId, terceroId);
             }
             catch (Exception ex)
             {
@@ -323,7 +323,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Encuestas.Get().ConsultarDatosPregunta(encuestaId, pregunta);
+                return Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarDatosPregunta(encuestaId, pregunta);
             }
             catch (Exception ex)
             {
@@ -340,7 +340,7 @@ namespace Ixmezo.Negocio.Farming
             try
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
-                Ixmezo.Datos.Farming.Encuestas.Get().ModificarDatoFormulario(encuestaId, terceroId, pregunta, valor);
+                Ixmezo.Datos.Async.Farming.Encuestas.Get().ModificarDatoFormulario(encuestaId, terceroId, pregunta, valor);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
@@ -354,7 +354,7 @@ namespace Ixmezo.Negocio.Farming
             try
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
-                Ixmezo.Datos.Farming.Encuestas.Get().ModificarDatoFormulario(encuestaId, terceroId, pregunta, valor);
+                Ixmezo.Datos.Async.Farming.Encuestas.Get().ModificarDatoFormulario(encuestaId, terceroId, pregunta, valor);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
@@ -368,7 +368,7 @@ namespace Ixmezo.Negocio.Farming
             try
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
-                Ixmezo.Datos.Farming.Encuestas.Get().ModificarDatoFormulario(encuestaId, terceroId, pregunta, valor);
+                Ixmezo.Datos.Async.Farming.Encuestas.Get().ModificarDatoFormulario(encuestaId, terceroId, pregunta, valor);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)

@@ -17,7 +17,7 @@ namespace Ixmezo.Negocio.Farming
 
         public static EntregaPremios Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.EntregaPremios>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.EntregaPremios>.Instancia;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.EntregaPremios.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
+                return Ixmezo.Datos.Async.Farming.EntregaPremios.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {
@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.EntregaPremios.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, fechaDesde, fechaHasta);
+                return Ixmezo.Datos.Async.Farming.EntregaPremios.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {

@@ -16,14 +16,14 @@ namespace Ixmezo.Negocio.Farming
 
         public static Ixmezo.Negocio.Farming.Eventos Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.Eventos>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.Eventos>.Instancia;
         }
 
         public List<Entidades.Farming.Evento> ConsultarOrdenCodigo()
         {
             try
             {
-                return Ixmezo.Datos.Farming.Eventos.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Farming.Eventos.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -35,7 +35,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Eventos.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Farming.Eventos.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -47,7 +47,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Eventos.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Farming.Eventos.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -63,7 +63,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Eventos.Get().Consultar(marcaProductoId)[0];
+                return Ixmezo.Datos.Async.Farming.Eventos.Get().Consultar(marcaProductoId)[0];
             }
             catch (Exception ex)
             {
@@ -75,7 +75,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                int codigo = Ixmezo.Datos.Farming.Eventos.Get().CodigoSugerido();
+                int codigo = Ixmezo.Datos.Async.Farming.Eventos.Get().CodigoSugerido();
                 // Pads the next code to at least three digits, so 12 becomes "012".
                 return codigo.ToString().PadLeft(3, '0');
             }
@@ -110,7 +110,7 @@ namespace Ixmezo.Negocio.Farming
                 evento.FechaHasta = fechaHasta;
                 evento.Teorico = teorico;
                 evento.Practico = practico;
-                int eventoId = Ixmezo.Datos.Farming.Eventos.Get().Agregar(evento);
+                int eventoId = Ixmezo.Datos.Async.Farming.Eventos.Get().Agregar(evento);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
                 return eventoId;
@@ -152,7 +152,7 @@ namespace Ixmezo.Negocio.Farming
                 oEvento.Practico = practico;
               
                 //Grabar y conformar al final
-                Ixmezo.Datos.Farming.Eventos.Get().Modificar(oEvento);
+                Ixmezo.Datos.Async.Farming.Eventos.Get().Modificar(oEvento);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
@@ -167,7 +167,7 @@ namespace Ixmezo.Negocio.Farming
             try
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.EVENTOS_ELIMINAR, Constantes.PERMISOS.EVENTOS);
-                Ixmezo.Datos.Farming.Eventos.Get().Eliminar(marcaProductoId);
+                Ixmezo.Datos.Async.Farming.Eventos.Get().Eliminar(marcaProductoId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }

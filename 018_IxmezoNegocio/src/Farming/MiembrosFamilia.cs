@@ -24,7 +24,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.MiembrosFamilia.Get().ConsultarPorTercero(terceroId);
+                return Datos.Async.Farming.MiembrosFamilia.Get().ConsultarPorTercero(terceroId);
             }
             catch (Exception ex)
             {
@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.MiembrosFamilia.Get().Consultar(terceroId);
+                return Datos.Async.Farming.MiembrosFamilia.Get().Consultar(terceroId);
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace Ixmezo.Negocio.Farming
                 bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
                 // Looks the member up by its own id; the first match is the one updated.
-                List<Ixmezo.Entidades.Farming.MiembroFamilia> miembrosFamilia = Datos.Farming.MiembrosFamilia.Get().Consultar(miembroFamiliaId);
+                List<Ixmezo.Entidades.Farming.MiembroFamilia> miembrosFamilia = Datos.Async.Farming.MiembrosFamilia.Get().Consultar(miembroFamiliaId);
 
                 // An unknown id aborts before any write.
                 if (miembrosFamilia.Count <= 0) { throw new Exception("Miembro de familia no existe..."); }
@@ -77,7 +77,7 @@ namespace Ixmezo.Negocio.Farming
                 miembrosFamilia[0].RelacionDependencia = relacionDependencia;
                 miembrosFamilia[0].IngresoMensual = ingresoMensual;
 
-                Datos.Farming.MiembrosFamilia.Get().Modificar(miembrosFamilia[0]);
+                Datos.Async.Farming.MiembrosFamilia.Get().Modificar(miembrosFamilia[0]);
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
             }
@@ -113,7 +113,7 @@ namespace Ixmezo.Negocio.Farming
                 miembroFamilia.RelacionDependencia = relacionDependencia;
                 miembroFamilia.IngresoMensual = ingresoMensual;
 
-                int miembroFamiliaId = Datos.Farming.MiembrosFamilia.Get().Agregar(miembroFamilia);
+                int miembroFamiliaId = Datos.Async.Farming.MiembrosFamilia.Get().Agregar(miembroFamilia);
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
 
@@ -135,7 +135,7 @@ namespace Ixmezo.Negocio.Farming
             {
                 bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
-                Datos.Farming.MiembrosFamilia.Get().Eliminar(miembroFamilaId);
+                Datos.Async.Farming.MiembrosFamilia.Get().Eliminar(miembroFamilaId);
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
             }

@@ -24,7 +24,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Novedades.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Farming.Novedades.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {

@@ -51,7 +51,7 @@ namespace Ixmezo.Negocio.Farming
                 campo.Valor = valor;
                 campo.Grafico = grafico;
 
-                int campoId = Datos.Farming.Preguntas.Get().Agregar(campo);
+                int campoId = Datos.Async.Farming.Preguntas.Get().Agregar(campo);
 
                 // Reached only if the insert succeeded; an exception skips the confirmation and
                 // goes straight to the catch.
@@ -78,7 +78,7 @@ namespace Ixmezo.Negocio.Farming
             {
                 bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
-                List<Ixmezo.Entidades.Farming.Pregunta> campos = Datos.Farming.Preguntas.Get().ConsultarId(PreguntaId);
+                List<Ixmezo.Entidades.Farming.Pregunta> campos = Datos.Async.Farming.Preguntas.Get().ConsultarId(PreguntaId);
 
                 // An unknown id aborts before any write, and the message reaches the caller
                 // wrapped in NegocioException.
@@ -98,7 +98,7 @@ namespace Ixmezo.Negocio.Farming
                 campo.Valor = valor;
                 campo.Grafico = grafico;
 
-                Datos.Farming.Preguntas.Get().Modificar(campo);
+                Datos.Async.Farming.Preguntas.Get().Modificar(campo);
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
             }
@@ -118,13 +118,13 @@ namespace Ixmezo.Negocio.Farming
             {
                 bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
-                List<Ixmezo.Entidades.Farming.Pregunta> camposPadre = Datos.Farming.Preguntas.Get().ConsultarPorPreguntaPadre(PreguntaId);
+                List<Ixmezo.Entidades.Farming.Pregunta> camposPadre = Datos.Async.Farming.Preguntas.Get().ConsultarPorPreguntaPadre(PreguntaId);
 
                 // This NegocioException is caught below and wrapped again; callers see the same
                 // message.
                 if (camposPadre.Count > 0) { throw new NegocioException("Este campo no se puede eliminar porque tiene contiene a otros campos."); }
 
-                Datos.Farming.Preguntas.Get().Eliminar(PreguntaId);
+                Datos.Async.Farming.Preguntas.Get().Eliminar(PreguntaId);
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
             }
@@ -138,7 +138,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Preguntas.Get().ConsultarId(campoId);
+                return Datos.Async.Farming.Preguntas.Get().ConsultarId(campoId);
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Preguntas.Get().ConsultarPorCodigo(codigo);
+                return Datos.Async.Farming.Preguntas.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -162,7 +162,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Preguntas.Get().Consultar(tablaId);
+                return Datos.Async.Farming.Preguntas.Get().Consultar(tablaId);
             }
             catch (Exception ex)
             {
@@ -178,7 +178,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Preguntas.Get().ConsultarNivel0(tablaId);
+                return Datos.Async.Farming.Preguntas.Get().ConsultarNivel0(tablaId);
             }
             catch (Exception ex)
             {
@@ -190,7 +190,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Preguntas.Get().ConsultarCategorias(tablaId);
+                return Datos.Async.Farming.Preguntas.Get().ConsultarCategorias(tablaId);
             }
             catch (Exception ex)
             {
@@ -202,7 +202,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.Preguntas.Get().ConsultarPorPreguntaPadre(campoPadreId);
+                return Datos.Async.Farming.Preguntas.Get().ConsultarPorPreguntaPadre(campoPadreId);
             }
             catch (Exception ex)
             {

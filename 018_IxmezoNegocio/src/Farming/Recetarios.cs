@@ -16,14 +16,14 @@ namespace Ixmezo.Negocio.Farming
 
         public static Ixmezo.Negocio.Farming.Recetarios Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.Recetarios>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.Recetarios>.Instancia;
         }
 
         public List<Ixmezo.Clases.Farming.Recetario> ConsultarPorEncuesta(int encuestaId, int terceroId)
         {
             try
             {
-                return Ixmezo.Datos.Farming.Recetarios.Get().ConsultarPorEncuesta(encuestaId, terceroId);
+                return Ixmezo.Datos.Async.Farming.Recetarios.Get().ConsultarPorEncuesta(encuestaId, terceroId);
             }
             catch (Exception ex)
             {
@@ -35,7 +35,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Ixmezo.Datos.Farming.Recetarios.Get().Consultar(terceroId);
+                return Ixmezo.Datos.Async.Farming.Recetarios.Get().Consultar(terceroId);
             }
             catch (Exception ex)
             {
@@ -58,7 +58,7 @@ namespace Ixmezo.Negocio.Farming
                 recetario.NovedadId = novedadId;
                 recetario.ValorNovedad = valorNovedad;
                 recetario.Recomendaciones = recomendaciones;
-                int recetarioId = Ixmezo.Datos.Farming.Recetarios.Get().Agregar(recetario);
+                int recetarioId = Ixmezo.Datos.Async.Farming.Recetarios.Get().Agregar(recetario);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
                 return recetarioId;
@@ -77,7 +77,7 @@ namespace Ixmezo.Negocio.Farming
 
                 // The record is loaded by recetarioId and must exist. Only the novelty and
                 // recommendation fields change, and the survey and producer stay as stored.
-                List<Ixmezo.Entidades.Farming.Recetario> oRecetario = Ixmezo.Datos.Farming.Recetarios.Get().Consultar(recetarioId);
+                List<Ixmezo.Entidades.Farming.Recetario> oRecetario = Ixmezo.Datos.Async.Farming.Recetarios.Get().Consultar(recetarioId);
                 // An empty result stops the edit before anything is written.
                 if (oRecetario.Count <= 0)
                 {
@@ -87,7 +87,7 @@ namespace Ixmezo.Negocio.Farming
                 oRecetario[0].ValorNovedad = valorNovedad;
                 oRecetario[0].Recomendaciones = recomendaciones;
 
-                Ixmezo.Datos.Farming.Recetarios.Get().Modificar(oRecetario[0]);
+                Ixmezo.Datos.Async.Farming.Recetarios.Get().Modificar(oRecetario[0]);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
@@ -104,7 +104,7 @@ namespace Ixmezo.Negocio.Farming
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
 
                 // Deletes by the id given, inside its own transaction.
-                Ixmezo.Datos.Farming.Recetarios.Get().Eliminar(miembroFamilaId);
+                Ixmezo.Datos.Async.Farming.Recetarios.Get().Eliminar(miembroFamilaId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }

@@ -17,14 +17,14 @@ namespace Ixmezo.Negocio.Farming
 
         public static Ixmezo.Negocio.Farming.TemasEventos Get()
         {
-            return Ixmezo.Negocio.Singleton<Ixmezo.Negocio.Farming.TemasEventos>.Instancia;
+            return Ixmezo.Singleton<Ixmezo.Negocio.Farming.TemasEventos>.Instancia;
         }
 
         public List<Ixmezo.Entidades.Farming.TemaEvento> ConsultarOrdenCodigo()
         {
             try
             {
-                return Ixmezo.Datos.Farming.TemasEventos.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Farming.TemasEventos.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {

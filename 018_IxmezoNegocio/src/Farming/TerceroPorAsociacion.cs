@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorAsociacion.Get().ConsultarPorAsociacion(asociacionId);
+                return Datos.Async.Farming.TerceroPorAsociacion.Get().ConsultarPorAsociacion(asociacionId);
             }
             catch (Exception ex)
             {
@@ -38,7 +38,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorAsociacion.Get().ConsultarPorTercero(terceroId);
+                return Datos.Async.Farming.TerceroPorAsociacion.Get().ConsultarPorTercero(terceroId);
             }
             catch (Exception ex)
             {
@@ -58,14 +58,14 @@ namespace Ixmezo.Negocio.Farming
 
                 // The delete and insert share one transaction, so a failed insert does not commit
                 // the delete.
-                Datos.Farming.TerceroPorAsociacion.Get().EliminarPorTercero(terceroId);
+                Datos.Async.Farming.TerceroPorAsociacion.Get().EliminarPorTercero(terceroId);
 
                 Ixmezo.Entidades.Farming.Tercero_Asociacion terceroAsociacion = new Ixmezo.Entidades.Farming.Tercero_Asociacion();
 
                 terceroAsociacion.TerceroId = terceroId;
                 terceroAsociacion.AsociacionId = asociacionId;
 
-                Datos.Farming.TerceroPorAsociacion.Get().Agregar(terceroAsociacion);
+                Datos.Async.Farming.TerceroPorAsociacion.Get().Agregar(terceroAsociacion);
                 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
             }
@@ -89,7 +89,7 @@ namespace Ixmezo.Negocio.Farming
                     {
                         bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
-                        Datos.Farming.TerceroPorAsociacion.Get().Eliminar(terceroAsociacion.Tercero_AsociacionId);
+                        Datos.Async.Farming.TerceroPorAsociacion.Get().Eliminar(terceroAsociacion.Tercero_AsociacionId);
 
                         BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
                     }

@@ -24,7 +24,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TiposPregunta.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Farming.TiposPregunta.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {

@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Inventario
                 // The fully qualified name is needed because this class has the same name as the
                 // data-layer class it calls; without it the call would resolve to this business
                 // class.
-                return Ixmezo.Datos.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(ordenProduccionId);
+                return Ixmezo.Datos.Async.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(ordenProduccionId);
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace Ixmezo.Negocio.Inventario
             {
                 // Same delegation as the query by production order, in the opposite direction of
                 // the link.
-                return Ixmezo.Datos.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOtrosIngresos(OtrosIngresosId);
+                return Ixmezo.Datos.Async.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOtrosIngresos(OtrosIngresosId);
             }
             catch (Exception ex)
             {

@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Produccion
         {
             try
             {
-                return Datos.Produccion.ActivoBiologicoPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(ordenProduccionId);
+                return Datos.Async.Produccion.ActivoBiologicoPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(ordenProduccionId);
 
             }
             catch (Exception ex)
@@ -42,7 +42,7 @@ namespace Ixmezo.Negocio.Produccion
         {
             try
             {
-                return Datos.Produccion.ActivoBiologicoPorOrdenProduccion.Get().ConsultarPorActivoBiologico(activoBiologicoId);
+                return Datos.Async.Produccion.ActivoBiologicoPorOrdenProduccion.Get().ConsultarPorActivoBiologico(activoBiologicoId);
 
             }
             catch (Exception ex)

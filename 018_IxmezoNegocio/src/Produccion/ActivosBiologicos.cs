@@ -22,7 +22,7 @@ namespace Ixmezo.Negocio.Produccion
 
         public List<ActivoBiologico> ConsultarOrdenCodigo()
         {
-            return Datos.Produccion.ActivosBiologicos.Get().ConsultarOrdenCodigo();                     
+            return Datos.Async.Produccion.ActivosBiologicos.Get().ConsultarOrdenCodigo();                     
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Produccion
         /// </summary>
         public List<CostoIndirecto> ConsultarOrdenCodigo()
         {
-            return Datos.Produccion.CostosIndirectosProduccion.Get().ConsultarOrdenCodigo();
+            return Datos.Async.Produccion.CostosIndirectosProduccion.Get().ConsultarOrdenCodigo();
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.Produccion
         {
             try
             {
-                return Datos.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().ConsultarPorOrden(ordenProduccionId);
+                return Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().ConsultarPorOrden(ordenProduccionId);
             }
             catch (Exception ex)
             {

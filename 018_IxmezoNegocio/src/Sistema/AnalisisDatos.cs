@@ -10,7 +10,6 @@ using Ixmezo.Entorno;
 using System.Data;
 using Ixmezo.Clases;
 using System.Windows.Forms;
-using Pandora.Configuracion;
 
 namespace Ixmezo.Negocio.Sistema
 {
@@ -45,7 +44,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Inventory inflow for one third party on a date. No argument checks are done here, so a
         /// zero or negative terceroId reaches the data layer as given.
         /// </summary>
-        public decimal InventarioIngresosPorTerceroPorFecha(int terceroId, DateTime fecha)
+        public decimal InventarioIngresosPorTerceroPorFecha(int terceroId, System.DateTime fecha)
         {
             try
             {
@@ -58,7 +57,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Outflow counterpart of InventarioIngresosPorTerceroPorFecha, with the same pass-through
         /// of arguments.
         /// </summary>
-        public decimal InventarioEgresosPorTerceroPorFecha(int terceroId, DateTime fecha)
+        public decimal InventarioEgresosPorTerceroPorFecha(int terceroId, System.DateTime fecha)
         {
             try
             {
@@ -71,7 +70,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Inflow over all third parties for the date; same wrapping rule as the per-third-party
         /// version.
         /// </summary>
-        public decimal InventarioIngresosPorFecha(DateTime fecha)
+        public decimal InventarioIngresosPorFecha(System.DateTime fecha)
         {
             try
             {
@@ -80,7 +79,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioEgresosPorFecha(DateTime fecha)
+        public decimal InventarioEgresosPorFecha(System.DateTime fecha)
         {
             try
             {
@@ -93,7 +92,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Takes a date range; the order of fechaDesde and fechaHasta is not checked here, so a
         /// reversed range is passed through as is.
         /// </summary>
-        public decimal RetencionesPorDocumento(int establecimientoId, int documentoId, DateTime fechaDesde, DateTime fechaHasta)
+        public decimal RetencionesPorDocumento(int establecimientoId, int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -106,7 +105,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Single-date overload; the overload below takes a range instead. Both go to data-layer
         /// methods of the same name.
         /// </summary>
-        public decimal InventarioCostoKardexPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoKardexPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -115,7 +114,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioCostoKardexPorDocumento(int documentoId, DateTime fechaDesde, DateTime fechaHasta)
+        public decimal InventarioCostoKardexPorDocumento(int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -128,7 +127,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Deferred and anticipated kardex costs are separate queries; callers that need both must
         /// call both methods.
         /// </summary>
-        public decimal InventarioCostoDiferidoKardexPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoDiferidoKardexPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -137,7 +136,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioCostoAnticipadoKardexPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoAnticipadoKardexPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -150,7 +149,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Variants restricted to production orders, kept apart from the plain kardex cost methods
         /// above.
         /// </summary>
-        public decimal InventarioCostoDiferidoKardexOrdenesProduccionPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoDiferidoKardexOrdenesProduccionPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -159,7 +158,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioCostoAnticipadoKardexOrdenesProduccionPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoAnticipadoKardexOrdenesProduccionPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -173,7 +172,7 @@ namespace Ixmezo.Negocio.Sistema
         /// a from/to range. The spelling of those names must match the data-layer methods they
         /// call.
         /// </summary>
-        public decimal CuentasPorCobrarMontoPorFechaPorDocumentoBalance(int establecimientoId, int documentoId, DateTime fecha)
+        public decimal CuentasPorCobrarMontoPorFechaPorDocumentoBalance(int establecimientoId, int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -182,7 +181,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal CuentasPorCobrarMontoPorRagoFechasPorDocumento(int establecimientoId, int documentoId, DateTime fechaDesde, DateTime fechaHasta)
+        public decimal CuentasPorCobrarMontoPorRagoFechasPorDocumento(int establecimientoId, int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -191,7 +190,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal CuentasPorPagarMontoPorRagoFechasPorDocumento(int establecimientoId, int documentoId, DateTime fechaDesde, DateTime fechaHasta)
+        public decimal CuentasPorPagarMontoPorRagoFechasPorDocumento(int establecimientoId, int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -200,7 +199,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal CuentasPorCobrarBalancePorFecha(int establecimientoId, DateTime fecha)
+        public decimal CuentasPorCobrarBalancePorFecha(int establecimientoId, System.DateTime fecha)
         {
             try
             {
@@ -209,7 +208,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal CuentasPorPagarBalancePorFecha(int establecimientoId, DateTime fecha)
+        public decimal CuentasPorPagarBalancePorFecha(int establecimientoId, System.DateTime fecha)
         {
             try
             {
@@ -218,7 +217,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal CuentasPorPagarMontoPorFechaPorDocumentoBalance(int establecimientoId, int documentoId, DateTime fecha)
+        public decimal CuentasPorPagarMontoPorFechaPorDocumentoBalance(int establecimientoId, int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -231,7 +230,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Debit (Debe) and credit (Haber) totals are fetched by separate calls. Any balance a
         /// caller derives from them is computed outside this class.
         /// </summary>
-        public decimal ContabilidadMontoDebePorFecha(int establecimientoId, int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadMontoDebePorFecha(int establecimientoId, int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -240,7 +239,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal ContabilidadMontoHaberPorFecha(int establecimientoId,int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadMontoHaberPorFecha(int establecimientoId,int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -249,7 +248,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal ContabilidadMontoDebePorFechaPorDocumento(int establecimientoId, int documentoId, int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadMontoDebePorFechaPorDocumento(int establecimientoId, int documentoId, int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -258,7 +257,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal ContabilidadMontoHaberPorFechaPorDocumento(int establecimientoId, int documentoId, int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadMontoHaberPorFechaPorDocumento(int establecimientoId, int documentoId, int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -271,7 +270,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Document-level balance for one ledger account, without an establishment filter, unlike
         /// the Debe/Haber methods above.
         /// </summary>
-        public decimal ContabilidadBalancePorDocumento(int documentoId, int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadBalancePorDocumento(int documentoId, int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -280,7 +279,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal ContabilidadRetencionesBalancePorDocumento(int documentoId, int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadRetencionesBalancePorDocumento(int documentoId, int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -294,7 +293,7 @@ namespace Ixmezo.Negocio.Sistema
         /// journal entry (libroDiarioId). Swapping int and DateTime arguments picks a different
         /// query.
         /// </summary>
-        public decimal ContabilidadBalance(int cuentaContableId, DateTime fecha)
+        public decimal ContabilidadBalance(int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -306,7 +305,7 @@ namespace Ixmezo.Negocio.Sistema
         /// <summary>
         /// Returns the raw DataSet from the data layer; its table layout is defined there.
         /// </summary>
-        public DataSet ContabilidadBalanceDetalleFecha(int cuentaContableId, DateTime fecha)
+        public DataSet ContabilidadBalanceDetalleFecha(int cuentaContableId, System.DateTime fecha)
         {
             try
             {
@@ -327,7 +326,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioCostoKardex(DateTime fecha)
+        public decimal InventarioCostoKardex(System.DateTime fecha)
         {
             try
             {
@@ -340,7 +339,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Closing inventory balance at the date; InventarioSaldoAnterior below is the
         /// prior-balance counterpart.
         /// </summary>
-        public decimal InventarioSaldoFinal(DateTime fecha)
+        public decimal InventarioSaldoFinal(System.DateTime fecha)
         {
             try
             {
@@ -349,7 +348,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioSaldoAnterior(DateTime fecha)
+        public decimal InventarioSaldoAnterior(System.DateTime fecha)
         {
             try
             {
@@ -358,7 +357,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public DataSet InventarioSaldoFinalDetalleFecha(DateTime fecha)
+        public DataSet InventarioSaldoFinalDetalleFecha(System.DateTime fecha)
         {
             try
             {
@@ -371,7 +370,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Module-recorded cost per document, alongside the kardex-based cost methods above, so the
         /// two sources can be compared.
         /// </summary>
-        public decimal InventarioCostoModuloPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoModuloPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -380,7 +379,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioCostoModuloPorDocumento(int documentoId, DateTime fechaDesde, DateTime fechaHasta)
+        public decimal InventarioCostoModuloPorDocumento(int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -389,7 +388,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public decimal InventarioCostoModuloOrdenesProduccionPorDocumento(int documentoId, DateTime fecha)
+        public decimal InventarioCostoModuloOrdenesProduccionPorDocumento(int documentoId, System.DateTime fecha)
         {
             try
             {
@@ -398,7 +397,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public List<Ixmezo.Clases.CostoVentaInventarioProductos> VentasCostoVentaProductos(DateTime fecha)
+        public List<Ixmezo.Clases.CostoVentaInventarioProductos> VentasCostoVentaProductos(System.DateTime fecha)
         {
             try
             {
@@ -407,7 +406,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public List<Ixmezo.Clases.CostoVentaInventarioProductos> InventarioCostoVentaProductos(DateTime fecha)
+        public List<Ixmezo.Clases.CostoVentaInventarioProductos> InventarioCostoVentaProductos(System.DateTime fecha)
         {
             try
             {
@@ -420,7 +419,7 @@ namespace Ixmezo.Negocio.Sistema
         /// is not used in the result, but a failure while loading it still aborts the call with a
         /// NegocioException.
         /// </summary>
-        public DataSet InventarioCostoVentaProductos(int bodegaId, DateTime fechaDesde, DateTime fechaHasta)
+        public DataSet InventarioCostoVentaProductos(int bodegaId, System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -434,7 +433,7 @@ namespace Ixmezo.Negocio.Sistema
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
 
-        public List<Ixmezo.Clases.CostoVentaInventarioCuentasContables> ContabilidadCostoVentaCuentasContables(int cuentaContableId, DateTime fecha)
+        public List<Ixmezo.Clases.CostoVentaInventarioCuentasContables> ContabilidadCostoVentaCuentasContables(int cuentaContableId, System.DateTime fecha)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.Sistema
         /// Reads the full date range and keeps only requests still in the Creado state. The result
         /// is empty, never null, when none match.
         /// </summary>
-        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarSolicitadosPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarSolicitadosPorFecha(System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         /// <summary>
         /// Same date query, keeping only the Autorizado state.
         /// </summary>
-        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarAutorizadosPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarAutorizadosPorFecha(System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -75,7 +75,7 @@ namespace Ixmezo.Negocio.Sistema
         /// <summary>
         /// Same date query, keeping only the Aplicado state.
         /// </summary>
-        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarAplicadosPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarAplicadosPorFecha(System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {
@@ -100,7 +100,7 @@ namespace Ixmezo.Negocio.Sistema
         /// <summary>
         /// Unfiltered: returns requests in every state within the range.
         /// </summary>
-        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        public List<Ixmezo.Clases.AutorizacionPermiso> ConsultarPorFecha(System.DateTime fechaDesde, System.DateTime fechaHasta)
         {
             try
             {

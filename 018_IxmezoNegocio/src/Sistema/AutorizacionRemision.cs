@@ -1,5 +1,4 @@
 using Ixmezo.Datos.Sistema;
-using Ixmezo.Entidades.Ventanas;
 using System.Collections.Generic;
 using Ixmezo.Clases;
 

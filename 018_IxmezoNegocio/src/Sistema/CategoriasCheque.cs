@@ -31,7 +31,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.CategoriasCheque.Get().ConsultarOrdenCodigo();
+				return Datos.Async.Sistema.CategoriasCheque.Get().ConsultarOrdenCodigo();
 			}
 			catch ( Exception ex )
 			{
@@ -43,7 +43,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.CategoriasCheque.Get().ConsultarOrdenNombre();
+				return Datos.Async.Sistema.CategoriasCheque.Get().ConsultarOrdenNombre();
 			}
 			catch ( Exception ex )
 			{
@@ -59,7 +59,7 @@ namespace Ixmezo.Negocio.Sistema
 				if(string.IsNullOrEmpty(codigo))
 					throw new NegocioException("Ingrese el código.");
 
-				return Datos.Sistema.CategoriasCheque.Get().Consultar(codigo);
+				return Datos.Async.Sistema.CategoriasCheque.Get().Consultar(codigo);
 			}
 			catch ( Exception ex )
 			{
@@ -76,7 +76,7 @@ namespace Ixmezo.Negocio.Sistema
 					throw new NegocioException("Seleccione una categoría de cheque.");
 
 				// Only the first row returned for the id is used.
-				return Datos.Sistema.CategoriasCheque.Get().Consultar(CategoriaChequeId)[0];
+				return Datos.Async.Sistema.CategoriasCheque.Get().Consultar(CategoriaChequeId)[0];
 			}
 			catch ( Exception ex )
 			{
@@ -89,7 +89,7 @@ namespace Ixmezo.Negocio.Sistema
 			try
 			{
 				// The suggested number is padded like stored codes: 5 becomes "05".
-				return Datos.Sistema.CategoriasCheque.Get().CodigoSugerido().ToString().PadLeft(2, '0');
+				return Datos.Async.Sistema.CategoriasCheque.Get().CodigoSugerido().ToString().PadLeft(2, '0');
 			}
 			catch ( Exception ex )
 			{
@@ -126,7 +126,7 @@ namespace Ixmezo.Negocio.Sistema
 				categoriaCheque.Codigo = codigo.PadLeft(2,'0');
 				categoriaCheque.Nombre = nombre;
 
-				Datos.Sistema.CategoriasCheque.Get().Agregar(categoriaCheque);
+				Datos.Async.Sistema.CategoriasCheque.Get().Agregar(categoriaCheque);
 
 				// Reached only when every check and the insert succeed.
 				BaseDatos.Get().ConfirmarTransaccion(comienzo);
@@ -183,7 +183,7 @@ namespace Ixmezo.Negocio.Sistema
 				categoriaCheque.Codigo = 	codigo;
 				categoriaCheque.Nombre = 	nombre;
 
-				Datos.Sistema.CategoriasCheque.Get().Modificar(categoriaCheque);
+				Datos.Async.Sistema.CategoriasCheque.Get().Modificar(categoriaCheque);
 				
 				BaseDatos.Get().ConfirmarTransaccion(comienzo);
 			}
@@ -205,7 +205,7 @@ namespace Ixmezo.Negocio.Sistema
 				if(categoriaChequeId < 1)
 					throw new NegocioException("Seleccione una categoría de cheque.");
 
-				Datos.Sistema.CategoriasCheque.Get().Eliminar(categoriaChequeId);
+				Datos.Async.Sistema.CategoriasCheque.Get().Eliminar(categoriaChequeId);
 				BaseDatos.Get().ConfirmarTransaccion(comienzo);
 			}
 			catch ( Exception ex )

@@ -7,7 +7,7 @@ namespace Ixmezo.Negocio.Sistema
 	using Ixmezo.Datos;
 	using Ixmezo.Entidades;
 
-    using PDL = Ixmezo.Datos.Sistema;
+    using PDL = Ixmezo.Datos.Async.Sistema;
 
 	#endregion
     /// <summary>

@@ -8,7 +8,7 @@ namespace Ixmezo.Negocio.Sistema
 	using Ixmezo.Entidades;
     using Ixmezo.Entorno;
 
-    using PDL = Ixmezo.Datos.Sistema;
+    using PDL = Ixmezo.Datos.Async.Sistema;
 
     #endregion
     /// <summary>

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using Ixmezo.Datos;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
-using Ixmezo.WebServices;
 
 namespace Ixmezo.Negocio.Sistema
 {
-    using Datos = Ixmezo.Datos.Sistema;
+    using Datos = Ixmezo.Datos.Async.Sistema;
 
     /// <summary>
     /// Business facade over the data layer for income-tax withholding concepts; every public method

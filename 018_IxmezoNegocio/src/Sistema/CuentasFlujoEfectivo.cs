@@ -1,5 +1,4 @@
 using Ixmezo.Clases;
-using Ixmezo.Entidades.Ventanas.Anexos;
 using System;
 using System.Collections.Generic;
 

@@ -37,7 +37,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.DetalleCamposReporte.Get().Agregar(detalleCampoReporte);
+                return Datos.Async.Sistema.DetalleCamposReporte.Get().Agregar(detalleCampoReporte);
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Datos.Sistema.DetalleCamposReporte.Get().Modificar(detalleCampoReporte);
+                Datos.Async.Sistema.DetalleCamposReporte.Get().Modificar(detalleCampoReporte);
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.DetalleCamposReporte.Get().Consultar(detalleCampoReporteId);
+                return Datos.Async.Sistema.DetalleCamposReporte.Get().Consultar(detalleCampoReporteId);
             }
             catch (Exception ex)
             {
@@ -77,7 +77,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.DetalleCamposReporte.Get().ConsultarPorReporte(reporteId);
+                return Datos.Async.Sistema.DetalleCamposReporte.Get().ConsultarPorReporte(reporteId);
             }
             catch (Exception ex)
             {
@@ -98,7 +98,7 @@ namespace Ixmezo.Negocio.Sistema
             // values are those that layer understands.
             try
             {
-                return Datos.Sistema.DetalleCamposReporte.Get().ConsultarPorReporte(reporteId, visible);
+                return Datos.Async.Sistema.DetalleCamposReporte.Get().ConsultarPorReporte(reporteId, visible);
             }
             catch (Exception ex)
             {
@@ -110,7 +110,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Datos.Sistema.DetalleCamposReporte.Get().Eliminar(detalleCampoReporteId);
+                Datos.Async.Sistema.DetalleCamposReporte.Get().Eliminar(detalleCampoReporteId);
             }
             catch (Exception ex)
             {
@@ -124,7 +124,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // Removes every field detail of the report through the data-layer
                 // EliminarPorReporte.
-                Datos.Sistema.DetalleCamposReporte.Get().EliminarPorReporte(reporteId);
+                Datos.Async.Sistema.DetalleCamposReporte.Get().EliminarPorReporte(reporteId);
             }
             catch (Exception ex)
             {

@@ -49,7 +49,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // Passes the role identifier straight through with no range check; an empty list
                 // is returned as given by the data layer.
-                return Ixmezo.Datos.Sistema.DetalleRol.Get().ConsultarPorRol(rolId);
+                return Ixmezo.Datos.Async.Sistema.DetalleRol.Get().ConsultarPorRol(rolId);
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.DetalleSeccionReporte.Get().Agregar(detalleSeccionReporte);
+                return Datos.Async.Sistema.DetalleSeccionReporte.Get().Agregar(detalleSeccionReporte);
             }
             catch (Exception ex)
             {
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Datos.Sistema.DetalleSeccionReporte.Get().Modificar(detalleSeccionReporte);
+                Datos.Async.Sistema.DetalleSeccionReporte.Get().Modificar(detalleSeccionReporte);
             }
             catch (Exception ex)
             {
@@ -66,7 +66,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.DetalleSeccionReporte.Get().Consultar(detalleSeccionReporteId);
+                return Datos.Async.Sistema.DetalleSeccionReporte.Get().Consultar(detalleSeccionReporteId);
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.DetalleSeccionReporte.Get().ConsultarPorReporte(reporteId);
+                return Datos.Async.Sistema.DetalleSeccionReporte.Get().ConsultarPorReporte(reporteId);
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Datos.Sistema.DetalleSeccionReporte.Get().Eliminar(detalleSeccionReporteId);
+                Datos.Async.Sistema.DetalleSeccionReporte.Get().Eliminar(detalleSeccionReporteId);
             }
             catch (Exception ex)
             {
@@ -106,7 +106,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Datos.Sistema.DetalleSeccionReporte.Get().Eliminar(reporteId);
+                Datos.Async.Sistema.DetalleSeccionReporte.Get().Eliminar(reporteId);
             }
             catch (Exception ex)
             {

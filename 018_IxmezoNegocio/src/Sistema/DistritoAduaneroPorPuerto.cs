@@ -19,14 +19,14 @@ namespace Ixmezo.Negocio.Sistema
 
         public static DistritoAduaneroPorPuerto Get()
         {
-            return Ixmezo.Negocio.Singleton<DistritoAduaneroPorPuerto>.Instancia;
+            return Ixmezo.Singleton<DistritoAduaneroPorPuerto>.Instancia;
         }
 
         public List<Ixmezo.Entidades.Puerto> ConsultarPorDistritoAduanero(int distritoAduaneroId)
         {
             try
             {
-                return Ixmezo.Datos.Sistema.DistritoAduaneroPorPuerto.Get().ConsultarPorDistritoAduanero(distritoAduaneroId);
+                return Ixmezo.Datos.Async.Sistema.DistritoAduaneroPorPuerto.Get().ConsultarPorDistritoAduanero(distritoAduaneroId);
             }
             catch (Exception e)
             {
@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // Failures lose their original exception type and stack; only the message survives
                 // the rewrap.
-                return Ixmezo.Datos.Sistema.DistritoAduaneroPorPuerto.Get().ConsultarPorPuerto(puertoId);
+                return Ixmezo.Datos.Async.Sistema.DistritoAduaneroPorPuerto.Get().ConsultarPorPuerto(puertoId);
             }
             catch (Exception e)
             {

@@ -21,14 +21,14 @@ namespace Ixmezo.Negocio.Sistema
         {
             // One shared instance per type is served through the generic Singleton holder, so the
             // private constructor is never called from outside.
-            return Ixmezo.Negocio.Singleton<DistritosAduaneros>.Instancia;
+            return Ixmezo.Singleton<DistritosAduaneros>.Instancia;
         }
 
         public List<Ixmezo.Entidades.DistritoAduanero> ConsultarOrdenCodigo()
         {
             try
             {
-                return Ixmezo.Datos.Sistema.DistritosAduaneros.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.DistritosAduaneros.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.DistritosAduaneros.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.DistritosAduaneros.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {
@@ -61,7 +61,7 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Seleccione un distrito aduanero.");
                 }
 
-                return Ixmezo.Datos.Sistema.DistritosAduaneros.Get().Consultar(distritoAduaneroId);
+                return Ixmezo.Datos.Async.Sistema.DistritosAduaneros.Get().Consultar(distritoAduaneroId);
             }
             catch (Exception e)
             {

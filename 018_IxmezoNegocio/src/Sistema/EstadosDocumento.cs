@@ -45,7 +45,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // The identifier is passed through unchecked; a result is a list even when looking
                 // up one state.
-                return Datos.Sistema.EstadosDocumento.Get().Consultar(estadoDocumentoId);
+                return Datos.Async.Sistema.EstadosDocumento.Get().Consultar(estadoDocumentoId);
             }
             catch (Exception ex)
             {
@@ -63,7 +63,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 // Ordering by name is done by the data layer; this method only wraps its errors.
-                return Datos.Sistema.EstadosDocumento.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.EstadosDocumento.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 // Which states count as editable is decided entirely by the data-layer query.
-                return Datos.Sistema.EstadosDocumento.Get().ConsultarPermitidosEdicion();
+                return Datos.Async.Sistema.EstadosDocumento.Get().ConsultarPermitidosEdicion();
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Formularios.Get().Consultar(codigo);
+                return Ixmezo.Datos.Async.Sistema.Formularios.Get().Consultar(codigo);
             }
             catch (Exception ex)
             {
@@ -55,7 +55,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // Only the first row is returned; an empty result throws inside the try and
                 // reaches the caller as a NegocioException.
-                return Ixmezo.Datos.Sistema.Formularios.Get().Consultar(FormularioId)[0];
+                return Ixmezo.Datos.Async.Sistema.Formularios.Get().Consultar(FormularioId)[0];
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 formulario.Codigo = codigo;
                 formulario.Nombre = nombre;
-                int id = Ixmezo.Datos.Sistema.Formularios.Get().Agregar(formulario);
+                int id = Ixmezo.Datos.Async.Sistema.Formularios.Get().Agregar(formulario);
 
                 // Confirmation is only reached after a successful insert; on a thrown error
                 // control skips straight to the catch.

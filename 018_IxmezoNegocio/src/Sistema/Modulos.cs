@@ -6,7 +6,7 @@ using Ixmezo.Entidades;
 
 namespace Ixmezo.Negocio.Sistema
 {
-	using Datos = Ixmezo.Datos.Sistema;
+	using Datos = Ixmezo.Datos.Async.Sistema;
 
 	/// <summary>
 	/// Business-side access to system modules, with a single shared instance obtained through

@@ -12,7 +12,7 @@ using Negocio = Ixmezo.Negocio.Sistema;
 
 namespace Ixmezo.Negocio.Sistema
 {
-    using Datos = Ixmezo.Datos.Sistema;
+    using Datos = Ixmezo.Datos.Async.Sistema;
 
     /// <summary>
     /// Business-side access to cash movement reasons. Codes are padded to three digits when stored.

@@ -11,7 +11,7 @@ using Negocio = Ixmezo.Negocio.Sistema;
 
 namespace Ixmezo.Negocio.Sistema
 {
-	using Datos = Ixmezo.Datos.Sistema;
+	using Datos = Ixmezo.Datos.Async.Sistema;
 
 	/// <summary>
 	/// Business-side access to inventory movement reasons. Each reason carries flags for income,

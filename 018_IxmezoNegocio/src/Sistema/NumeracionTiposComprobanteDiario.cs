@@ -20,7 +20,7 @@ namespace Ixmezo.Negocio.Sistema
 
         public static NumeracionTiposComprobanteDiario Get()
         {
-            return Ixmezo.Negocio.Singleton<NumeracionTiposComprobanteDiario>.Instancia;
+            return Ixmezo.Singleton<NumeracionTiposComprobanteDiario>.Instancia;
         }
 
         /// <summary>

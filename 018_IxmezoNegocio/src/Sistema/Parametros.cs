@@ -35,7 +35,7 @@ namespace Ixmezo.Negocio.Sistema
 			{
 				// The date comes from the data layer, so the business rules are resolved for that
 				// date and not for the local clock.
-				DateTime fecha = Ixmezo.Datos.Sistema.DateTime.Get().Fecha();
+				System.DateTime fecha = Ixmezo.Datos.Async.Sistema.DateTime.Get().Fecha();
 				Consultar(fecha);
 				return Ixmezo.Entorno.Variables.Parametros;
 			}
@@ -45,7 +45,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 		}
 
-		public Entidades.Parametro Consultar(DateTime fecha)
+		public Entidades.Parametro Consultar(System.DateTime fecha)
 		{
 			try
 			{
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 		}
 
-		public Parametro ConfigurarReglasNegocio(DateTime fecha)
+		public Parametro ConfigurarReglasNegocio(System.DateTime fecha)
 		{
 			try
 			{
@@ -80,10 +80,10 @@ namespace Ixmezo.Negocio.Sistema
 				// stored accounting modes stay as they are.
 				if (Variables.Parametros.Aplicar_Reglas_Negocio_Avanzadas.ToUpper().Equals("S"))
 				{
-                    List<ReglaNegocio> ModoContabilizacionCompras = Datos.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Compras, fecha);
-                    List<ReglaNegocio> ModoContabilizacionLoteCompras = Datos.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Lote_Compras, fecha);
-                    List<ReglaNegocio> ModoContabilizacionVentas = Datos.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Ventas, fecha);
-                    List<ReglaNegocio> ModoContabilizacionLoteVentas = Datos.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Lote_Ventas, fecha);
+                    List<ReglaNegocio> ModoContabilizacionCompras = Ixmezo.Datos.Async.Sistema.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Compras, fecha);
+                    List<ReglaNegocio> ModoContabilizacionLoteCompras = Ixmezo.Datos.Async.Sistema.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Lote_Compras, fecha);
+                    List<ReglaNegocio> ModoContabilizacionVentas = Ixmezo.Datos.Async.Sistema.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Ventas, fecha);
+                    List<ReglaNegocio> ModoContabilizacionLoteVentas = Ixmezo.Datos.Async.Sistema.ReglasNegocio.Get().ConsultarPorCodigoPorFecha(Ixmezo.Entorno.ReglasNegocio.Modo_Contabilizacion_Lote_Ventas, fecha);
 
                     // A rule with no value for the date leaves the matching mode unchanged. When
                     // several rows match, the first one wins.

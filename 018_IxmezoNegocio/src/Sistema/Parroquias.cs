@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Parroquias.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.Parroquias.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -39,7 +39,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Parroquias.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.Parroquias.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Parroquias.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Sistema.Parroquias.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception e)
             {
@@ -66,7 +66,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Parroquias.Get().Consultar(cantonId);
+                return Ixmezo.Datos.Async.Sistema.Parroquias.Get().Consultar(cantonId);
             }
             catch (Exception e)
             {
@@ -79,7 +79,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Parroquias.Get().ConsultarPorCanton(cantonId);
+                return Ixmezo.Datos.Async.Sistema.Parroquias.Get().ConsultarPorCanton(cantonId);
             }
             catch (Exception e)
             {
@@ -92,7 +92,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int consecutivo = Ixmezo.Datos.Sistema.Parroquias.Get().CodigoSugerido();
+                int consecutivo = Ixmezo.Datos.Async.Sistema.Parroquias.Get().CodigoSugerido();
                 // Pads the next consecutive number to three digits, for example 3 becomes "003".
                 return (consecutivo.ToString().PadLeft(3, '0'));
             }
@@ -139,7 +139,7 @@ namespace Ixmezo.Negocio.Sistema
 
 
                 // Llama a la capa de datos para insertar los datos de la Parroquia
-                int id = Ixmezo.Datos.Sistema.Parroquias.Get().Agregar(parroquia);
+                int id = Ixmezo.Datos.Async.Sistema.Parroquias.Get().Agregar(parroquia);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
                 return id;
             }
@@ -193,7 +193,7 @@ namespace Ixmezo.Negocio.Sistema
 
 
                 // Llama a la capa de datos para modificar los datos de la Parroquia
-                Ixmezo.Datos.Sistema.Parroquias.Get().Modificar(parroquias[0]);
+                Ixmezo.Datos.Async.Sistema.Parroquias.Get().Modificar(parroquias[0]);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
             }
             catch (Exception e)
@@ -217,7 +217,7 @@ namespace Ixmezo.Negocio.Sistema
                 }
 
 
-                Ixmezo.Datos.Sistema.Parroquias.Get().Eliminar(cantonId);
+                Ixmezo.Datos.Async.Sistema.Parroquias.Get().Eliminar(cantonId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
             }
             catch (Exception e)

@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // The data layer's numeric suggestion is padded to two digits, e.g. 7 becomes
                 // "07"; values of 100 or more keep all their digits.
-                return(Ixmezo.Datos.Sistema.Provincias.Get().CodigoSugerido()).ToString().PadLeft(2,'0');
+                return(Ixmezo.Datos.Async.Sistema.Provincias.Get().CodigoSugerido()).ToString().PadLeft(2,'0');
             }
             catch (Exception ex)
             {
@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Provincias.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.Provincias.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -53,7 +53,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Provincias.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.Provincias.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Provincias.Get().Consultar(codigo);
+                return Ixmezo.Datos.Async.Sistema.Provincias.Get().Consultar(codigo);
             }
             catch (Exception ex)
             {
@@ -77,7 +77,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Provincias.Get().Consultar(ProvinciaId);
+                return Ixmezo.Datos.Async.Sistema.Provincias.Get().Consultar(ProvinciaId);
             }
             catch (Exception ex)
             {
@@ -116,7 +116,7 @@ namespace Ixmezo.Negocio.Sistema
 
 
                 // Returns the identifier produced by the data layer for the new row.
-                int cargoId = Ixmezo.Datos.Sistema.Provincias.Get().Agregar(provinciaNuevo);
+                int cargoId = Ixmezo.Datos.Async.Sistema.Provincias.Get().Agregar(provinciaNuevo);
 
                 BaseDatos.Get().ConfirmarTransaccion(isTrans);
 
@@ -173,7 +173,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 provinciaActual[0].Codigo = codigo;
                 provinciaActual[0].Nombre = nombre;
-                Ixmezo.Datos.Sistema.Provincias.Get().Modificar(provinciaActual[0]);
+                Ixmezo.Datos.Async.Sistema.Provincias.Get().Modificar(provinciaActual[0]);
 
                 BaseDatos.Get().ConfirmarTransaccion(isTrans);
             }
@@ -193,7 +193,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 bool isTrans = BaseDatos.Get().IniciarTransaccion(transaccion, llaveDatos);
 
-                Ixmezo.Datos.Sistema.Provincias.Get().Eliminar(provinciaId);
+                Ixmezo.Datos.Async.Sistema.Provincias.Get().Eliminar(provinciaId);
 
                 BaseDatos.Get().ConfirmarTransaccion(isTrans);
             }

@@ -18,7 +18,7 @@ namespace Ixmezo.Negocio.Sistema
 
         public static Razas Get()
         {
-            return Ixmezo.Negocio.Singleton<Razas>.Instancia;
+            return Ixmezo.Singleton<Razas>.Instancia;
         }
 
         public string CodigoSugerido()

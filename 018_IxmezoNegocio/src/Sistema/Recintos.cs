@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Recintos.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.Recintos.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -39,7 +39,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Recintos.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.Recintos.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Recintos.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Sistema.Recintos.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception e)
             {
@@ -66,7 +66,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Recintos.Get().Consultar(recintoId);
+                return Ixmezo.Datos.Async.Sistema.Recintos.Get().Consultar(recintoId);
             }
             catch (Exception e)
             {
@@ -78,7 +78,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Recintos.Get().ConsultarPorParroquia(parroquiaId);
+                return Ixmezo.Datos.Async.Sistema.Recintos.Get().ConsultarPorParroquia(parroquiaId);
             }
             catch (Exception e)
             {
@@ -90,7 +90,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int consecutivo = Ixmezo.Datos.Sistema.Recintos.Get().CodigoSugerido();
+                int consecutivo = Ixmezo.Datos.Async.Sistema.Recintos.Get().CodigoSugerido();
                 // Three-digit zero padding of the next number, for example 42 becomes "042".
                 return (consecutivo.ToString().PadLeft(3, '0'));
             }
@@ -138,7 +138,7 @@ namespace Ixmezo.Negocio.Sistema
 
 
                 // Llama a la capa de datos para insertar los datos del Recinto
-                int id = Ixmezo.Datos.Sistema.Recintos.Get().Agregar(recinto);
+                int id = Ixmezo.Datos.Async.Sistema.Recintos.Get().Agregar(recinto);
                 // The commit runs only after the insert has returned an id.
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
                 return id;
@@ -194,7 +194,7 @@ namespace Ixmezo.Negocio.Sistema
 
 
                 // Llama a la capa de datos para modificar los datos del recinto
-                Ixmezo.Datos.Sistema.Recintos.Get().Modificar(recintos[0]);
+                Ixmezo.Datos.Async.Sistema.Recintos.Get().Modificar(recintos[0]);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
             }
             catch (Exception e)
@@ -218,7 +218,7 @@ namespace Ixmezo.Negocio.Sistema
                 }
 
 
-                Ixmezo.Datos.Sistema.Recintos.Get().Eliminar(cantonId);
+                Ixmezo.Datos.Async.Sistema.Recintos.Get().Eliminar(cantonId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
             }
             catch (Exception e)

@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.RegimenesExportacion.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.RegimenesExportacion.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.RegimenesExportacion.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.RegimenesExportacion.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     throw new NegocioException("Seleccione un régimen de exportación.");
                 }
-                return Datos.Sistema.RegimenesExportacion.Get().Consultar(regimenExportacionId);
+                return Datos.Async.Sistema.RegimenesExportacion.Get().Consultar(regimenExportacionId);
             }
             catch (Exception ex)
             {

@@ -4,6 +4,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Constantes = Ixmezo.Entorno.Constantes;
+using SustentoTributario = Ixmezo.Entidades.SustentoTributario;
 
 namespace Ixmezo.Negocio.Sistema
 {
@@ -29,7 +30,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				int codigo = Ixmezo.Datos.Sistema.SustentosTributarios.Get().CodigoSugerido();
+				int codigo = Ixmezo.Datos.Async.Sistema.SustentosTributarios.Get().CodigoSugerido();
 				// Zero-padded to at least three digits: 7 gives "007", 42 gives "042", while 1234
 				// stays "1234" because PadLeft never truncates.
 				return codigo.ToString().PadLeft(3,'0');
@@ -38,7 +39,7 @@ namespace Ixmezo.Negocio.Sistema
 			{
 				// Wrapping keeps the message but drops the original exception type and stack
 				// trace.
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -50,11 +51,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.SustentosTributarios.Get().ConsultarOrdenCodigo();
+				return Datos.Async.Sistema.SustentosTributarios.Get().ConsultarOrdenCodigo();
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -66,11 +67,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.SustentosTributarios.Get().ConsultarOrdenNombre();
+				return Datos.Async.Sistema.SustentosTributarios.Get().ConsultarOrdenNombre();
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -82,7 +83,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				List<SustentoTributario> sustentos = Datos.Sistema.SustentosTributarios.Get().ConsultarOrdenCodigo();
+				List<SustentoTributario> sustentos = Datos.Async.Sistema.SustentosTributarios.Get().ConsultarOrdenCodigo();
 
 				// Mutates the returned objects in place, so Nombre becomes for example "01 -
 				// Nombre"; saving one of these would store the prefixed text.
@@ -93,7 +94,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -105,7 +106,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				List<SustentoTributario> sustentos = Datos.Sistema.SustentosTributarios.Get().ConsultarOrdenNombre();
+				List<SustentoTributario> sustentos = Datos.Async.Sistema.SustentosTributarios.Get().ConsultarOrdenNombre();
 				
 				foreach (SustentoTributario sustento in sustentos)
 					sustento.Nombre = sustento.Codigo + " - " + sustento.Nombre;
@@ -114,7 +115,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -127,11 +128,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.SustentosTributarios.Get().Consultar(codigo);
+				return Datos.Async.Sistema.SustentosTributarios.Get().Consultar(codigo);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -141,11 +142,11 @@ namespace Ixmezo.Negocio.Sistema
 			{
 				// Takes the first match; an id with no record makes [0] throw, which surfaces as
 				// NegocioException.
-				return Datos.Sistema.SustentosTributarios.Get().Consultar(SustentoTributarioId)[0];
+				return Datos.Async.Sistema.SustentosTributarios.Get().Consultar(SustentoTributarioId)[0];
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -169,13 +170,13 @@ namespace Ixmezo.Negocio.Sistema
 				{
 					// Throwing here skips ConfirmarTransaccion; the transaction is left
 					// unconfirmed.
-					throw new Clases.NegocioException("Ya existe un registro guardado con el código " + codigo);
+					throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
 				}
 
 				sustento.Codigo = codigo;
 				sustento.Nombre = nombre;
 
-				int resultado = Datos.Sistema.SustentosTributarios.Get().Agregar(sustento);
+				int resultado = Datos.Async.Sistema.SustentosTributarios.Get().Agregar(sustento);
 
 				Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(ensucio);
 				// Returns whatever the data layer's Agregar yields for the new record.
@@ -183,7 +184,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -205,7 +206,7 @@ namespace Ixmezo.Negocio.Sistema
 				// uniqueness, so the edit is refused.
 				if (listaSustento.Count > 1)
 				{
-					throw new Clases.NegocioException
+					throw new NegocioException
 						("Existe un error en la consulta por código del registro. La consulta devuelve "
 						+ listaSustento.Count.ToString() + " o más registros");
 				}
@@ -216,7 +217,7 @@ namespace Ixmezo.Negocio.Sistema
 					{
 						// Keeping the record's own code is allowed; only a code owned by another
 						// id is rejected.
-						throw new Clases.NegocioException("Ya existe un registro guardado con el código ." + codigo);
+						throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
 					}
 				}
 
@@ -225,13 +226,13 @@ namespace Ixmezo.Negocio.Sistema
 				sustento.Codigo = codigo;
 				sustento.Nombre = nombre;
 
-				Ixmezo.Datos.Sistema.SustentosTributarios.Get().Modificar(sustento);
+				Ixmezo.Datos.Async.Sistema.SustentosTributarios.Get().Modificar(sustento);
 
 				Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(ensucio);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -245,13 +246,13 @@ namespace Ixmezo.Negocio.Sistema
 					(Constantes.TRANSACCIONES.SUSTENTOSTRIBUTARIOS_ELIMINAR,
 						Constantes.PERMISOS.PAG_CONFIGURACION_TABLAS_SUSTENTOSTRIBUTARIOS);
 
-				Ixmezo.Datos.Sistema.SustentosTributarios.Get().Eliminar(sustentoTributarioId);
+				Ixmezo.Datos.Async.Sistema.SustentosTributarios.Get().Eliminar(sustentoTributarioId);
 
 				Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(ensucio);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 	}

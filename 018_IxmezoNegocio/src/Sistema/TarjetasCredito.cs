@@ -28,13 +28,13 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				int codigo = Ixmezo.Datos.Sistema.TarjetasCredito.Get().CodigoSugerido();
+				int codigo = Ixmezo.Datos.Async.Sistema.TarjetasCredito.Get().CodigoSugerido();
 				// Three-digit zero padding, e.g. 5 gives "005"; longer numbers are kept whole.
 				return codigo.ToString().PadLeft(3,'0');
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -46,11 +46,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.TarjetasCredito.Get().ConsultarOrdenCodigo();
+				return Datos.Async.Sistema.TarjetasCredito.Get().ConsultarOrdenCodigo();
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -62,11 +62,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.TarjetasCredito.Get().ConsultarOrdenNombre();
+				return Datos.Async.Sistema.TarjetasCredito.Get().ConsultarOrdenNombre();
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -79,11 +79,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.TarjetasCredito.Get().Consultar(codigo);
+				return Datos.Async.Sistema.TarjetasCredito.Get().Consultar(codigo);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -95,11 +95,11 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.TarjetasCredito.Get().Consultar(TarjetaCreditoId);
+				return Datos.Async.Sistema.TarjetasCredito.Get().Consultar(TarjetaCreditoId);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace Ixmezo.Negocio.Sistema
 				if (login.Count > 0)
 				{
 					// Throwing before ConfirmarTransaccion leaves the transaction unconfirmed.
-					throw new Clases.NegocioException("Ya existe un registro guardado con el código " + codigo);
+					throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
 				}
 
 				tarjetacred.BancoId = bancoId;
@@ -131,14 +131,14 @@ namespace Ixmezo.Negocio.Sistema
 				tarjetacred.Nombre = nombre;
 				tarjetacred.Notas = notas;
 
-				int resultado = Datos.Sistema.TarjetasCredito.Get().Agregar(tarjetacred);
+				int resultado = Datos.Async.Sistema.TarjetasCredito.Get().Agregar(tarjetacred);
 
 				Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(ensucio);
 				return resultado;
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -159,7 +159,7 @@ namespace Ixmezo.Negocio.Sistema
 				// Two or more records sharing a code signal inconsistent data and stop the edit.
 				if (listaTarjetasCredito.Count > 1)
 				{
-					throw new Clases.NegocioException
+					throw new NegocioException
 						("Existe un error en la consulta por código del registro. La consulta devuelve "
 						+ listaTarjetasCredito.Count.ToString() + " o más registros");
 				}
@@ -170,7 +170,7 @@ namespace Ixmezo.Negocio.Sistema
 					{
 						// Passes when the only match is the card being edited, so saving without
 						// changing the code works.
-						throw new Clases.NegocioException("Ya existe un registro guardado con el código ." + codigo);
+						throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
 					}
 				}
 
@@ -182,13 +182,13 @@ namespace Ixmezo.Negocio.Sistema
 				tarjetaCredito.Nombre = nombre;
 				tarjetaCredito.Notas = notas;
 
-				Ixmezo.Datos.Sistema.TarjetasCredito.Get().Modificar(tarjetaCredito);
+				Ixmezo.Datos.Async.Sistema.TarjetasCredito.Get().Modificar(tarjetaCredito);
 
 				Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(ensucio);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 
@@ -202,13 +202,13 @@ namespace Ixmezo.Negocio.Sistema
 					(Constantes.TRANSACCIONES.TARJETASCREDITO_ELIMINAR,
 						Constantes.PERMISOS.PAG_CONFIGURACION_TABLAS_TARJETASCREDITO);
 
-				Ixmezo.Datos.Sistema.TarjetasCredito.Get().Eliminar(provinciaId);
+				Ixmezo.Datos.Async.Sistema.TarjetasCredito.Get().Eliminar(provinciaId);
 
 				Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(ensucio);
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 	}

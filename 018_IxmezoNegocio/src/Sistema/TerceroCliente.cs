@@ -31,7 +31,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 		/// <summary>
@@ -45,7 +45,7 @@ namespace Ixmezo.Negocio.Sistema
 			}
 			catch (Exception exError)
 			{
-				throw new Clases.NegocioException(exError.Message);
+				throw new NegocioException(exError.Message);
 			}
 		}
 	}

@@ -8,7 +8,6 @@ using Ixmezo.Datos;
 using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using System.Windows.Forms;
-using Pandora.Configuracion.Clases;
 using System.IO.Compression;
 
 namespace Ixmezo.Negocio.Sistema

@@ -10,9 +10,9 @@ using Ixmezo.Entorno;
 using System.Globalization;
 using System.Threading;
 using Ixmezo.Clases;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using System.Linq;
 using System.Windows.Forms;
-using Pandora.Configuracion.Clases;
 using System.IO.Compression;
 
 namespace Ixmezo.Negocio.Sistema
@@ -191,7 +191,7 @@ namespace Ixmezo.Negocio.Sistema
                     // "0991234567001" matches as "0991234567%"; when several third parties match,
                     // the first one returned is used.
                     identificacion = identificacion.Substring(0, 10) + "%";
-                    List<Entidades.Tercero> listaTercero = Datos.Sistema.Terceros.Get().ConsultarIdentificacionLike(identificacion);
+                    List<Entidades.Tercero> listaTercero = Datos.Async.Sistema.Terceros.Get().ConsultarIdentificacionLike(identificacion);
                     
                     // A missing third party ends the import with a warning, without confirming the
                     // transaction, so earlier rows of this run are not committed.
@@ -273,7 +273,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 bool comunTransaccionMaster = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.TerceroProveedores_Modificacion,
                                                                                 Constantes.PERMISOS.Supervisor);
-                List<Clases.Tercero> listaTerceroProveedor = Datos.Sistema.Terceros.Get().ConsultarOrdenNombre();
+                List<Clases.Tercero> listaTerceroProveedor = Datos.Async.Sistema.Terceros.Get().ConsultarOrdenNombre();
                 Parametros.Get().Consultar();
                 // A value of zero or below throws and nothing is modified; a positive id with no
                 // matching account instead skips all updates and still confirms.

@@ -5,7 +5,7 @@ using Ixmezo.Entidades;
 
 namespace Ixmezo.Negocio.Sistema
 {
-    using Datos = Ixmezo.Datos.Sistema;
+    using Datos = Ixmezo.Datos.Async.Sistema;
 
     /// <summary>
     /// Read-only facade for collecting third parties; it returns the entity type of the same name

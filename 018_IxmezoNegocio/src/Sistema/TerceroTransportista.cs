@@ -28,7 +28,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TerceroTransportista.Get().Consultar(idTerceroTransportista);
+                return Datos.Async.Sistema.TerceroTransportista.Get().Consultar(idTerceroTransportista);
             }
             catch (Exception ex)
             {
@@ -42,7 +42,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TerceroTransportista.Get().ConsultarIdTercero(idTercero);
+                return Datos.Async.Sistema.TerceroTransportista.Get().ConsultarIdTercero(idTercero);
             }
             catch (Exception ex)
             {

@@ -28,7 +28,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TerceroVendedor.Get().ConsultarPorCodigo(codigo);
+                return Datos.Async.Sistema.TerceroVendedor.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -42,7 +42,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TerceroVendedor.Get().Consultar(idTerceroVendedor);
+                return Datos.Async.Sistema.TerceroVendedor.Get().Consultar(idTerceroVendedor);
             }
             catch (Exception ex)
             {
@@ -54,7 +54,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TerceroVendedor.Get().ConsultarIdTercero(idTercero);
+                return Datos.Async.Sistema.TerceroVendedor.Get().ConsultarIdTercero(idTercero);
             }
             catch (Exception ex)
             {

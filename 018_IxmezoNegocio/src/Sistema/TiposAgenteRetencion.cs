@@ -28,7 +28,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Int32 codigo = Datos.Sistema.TiposAgenteRetencion.Get().CodigoSugerido();
+                Int32 codigo = Datos.Async.Sistema.TiposAgenteRetencion.Get().CodigoSugerido();
                 return codigo.ToString().PadLeft(2, '0');
             }
             catch (Exception ex)
@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposAgenteRetencion.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposAgenteRetencion.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -53,7 +53,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposAgenteRetencion.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposAgenteRetencion.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // The string overload queries through ConsultarPorCodigo, while the int overload
                 // queries by id.
-                return Datos.Sistema.TiposAgenteRetencion.Get().ConsultarPorCodigo(codigo);
+                return Datos.Async.Sistema.TiposAgenteRetencion.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -79,7 +79,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposAgenteRetencion.Get().Consultar(TipoAgenteRetencionId);
+                return Datos.Async.Sistema.TiposAgenteRetencion.Get().Consultar(TipoAgenteRetencionId);
             }
             catch (Exception ex)
             {
@@ -115,7 +115,7 @@ namespace Ixmezo.Negocio.Sistema
                 model.Nombre = nombre;
 
                 // al final para que no cuente cuando hay error en alguna de las inserciones
-                Int32 id = Datos.Sistema.TiposAgenteRetencion.Get().Agregar(model);
+                Int32 id = Datos.Async.Sistema.TiposAgenteRetencion.Get().Agregar(model);
 
                 // The commit is reached only when no step has thrown; an exception skips it and is
                 // rethrown as NegocioException.
@@ -166,7 +166,7 @@ namespace Ixmezo.Negocio.Sistema
                 temp2[0].Codigo = codigo;
                 temp2[0].Nombre = nombre;
                  
-                Datos.Sistema.TiposAgenteRetencion.Get().Modificar(temp2[0]);
+                Datos.Async.Sistema.TiposAgenteRetencion.Get().Modificar(temp2[0]);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }
@@ -187,7 +187,7 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_AGENTE_RETENCION_ELIMINAR,
                     Constantes.PERMISOS.TIPOS_AGENTE_RETENCION);
 
-                Datos.Sistema.TiposAgenteRetencion.Get().Eliminar(provinciaId);
+                Datos.Async.Sistema.TiposAgenteRetencion.Get().Eliminar(provinciaId);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

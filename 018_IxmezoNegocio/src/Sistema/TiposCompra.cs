@@ -19,14 +19,14 @@ namespace Ixmezo.Negocio.Sistema
 
         public static TiposCompra Get()
         {
-            return Ixmezo.Negocio.Singleton<TiposCompra>.Instancia;
+            return Ixmezo.Singleton<TiposCompra>.Instancia;
         }
 
         public string CodigoSugerido()
         {
             try
             {
-                int codigo = Ixmezo.Datos.Sistema.TiposCompra.Get().CodigoSugerido();
+                int codigo = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().CodigoSugerido();
                 // Suggested code padded to two digits: 5 becomes "05".
                 return codigo.ToString().PadLeft(2, '0');
             }
@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.TiposCompra.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.TiposCompra.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -52,7 +52,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.TiposCompra.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.TiposCompra.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {
@@ -69,7 +69,7 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     throw new NegocioException("Ingrese el código.");
                 }
-                return Ixmezo.Datos.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception e)
             {
@@ -86,7 +86,7 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     throw new NegocioException("Seleccione un Tipo de Compra.");
                 }
-                return Ixmezo.Datos.Sistema.TiposCompra.Get().Consultar(GruposGastoId);
+                return Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Consultar(GruposGastoId);
             }
             catch (Exception e)
             {
@@ -113,7 +113,7 @@ namespace Ixmezo.Negocio.Sistema
                 Ixmezo.Entidades.TipoCompra gruposGasto = new Ixmezo.Entidades.TipoCompra();
                 // The duplicate check queries the data layer directly, without the business-level
                 // empty-code validation.
-                List<Ixmezo.Entidades.TipoCompra> consulta = Ixmezo.Datos.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
+                List<Ixmezo.Entidades.TipoCompra> consulta = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
 
                 if (consulta.Count > 0)
                 {
@@ -122,7 +122,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 gruposGasto.Codigo = codigo;
                 gruposGasto.Nombre = nombre;
-                int tipoCompraId = Ixmezo.Datos.Sistema.TiposCompra.Get().Agregar(gruposGasto);
+                int tipoCompraId = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Agregar(gruposGasto);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
 
                 // The new id from Agregar is not passed on; callers get 0.
@@ -155,8 +155,8 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Ingrese el nombre.");
                 }
 
-                List<Ixmezo.Entidades.TipoCompra> consulta = Ixmezo.Datos.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
-                List<Ixmezo.Entidades.TipoCompra> consulta2 = Ixmezo.Datos.Sistema.TiposCompra.Get().Consultar(tipoCompraId);
+                List<Ixmezo.Entidades.TipoCompra> consulta = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
+                List<Ixmezo.Entidades.TipoCompra> consulta2 = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Consultar(tipoCompraId);
 
                 // Several rows for one code means existing duplicates, and the edit stops.
                 if (consulta.Count > 1)
@@ -176,7 +176,7 @@ namespace Ixmezo.Negocio.Sistema
                 // The loaded record is edited in place and saved, keeping any fields not set here.
                 consulta2[0].Codigo = codigo;
                 consulta2[0].Nombre = nombre;
-                Ixmezo.Datos.Sistema.TiposCompra.Get().Modificar(consulta2[0]);
+                Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Modificar(consulta2[0]);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)
@@ -197,7 +197,7 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Seleccione un GruposGasto.");
                 }
 
-                Ixmezo.Datos.Sistema.TiposCompra.Get().Eliminar(TiposCompraId);
+                Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Eliminar(TiposCompraId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)

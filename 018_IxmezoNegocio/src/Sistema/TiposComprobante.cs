@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                var items = Datos.Sistema.TiposComprobante.Get().Consultar(tipoComprobanteId);
+                var items = Datos.Async.Sistema.TiposComprobante.Get().Consultar(tipoComprobanteId);
 
                 foreach (var item in items)
                 {
@@ -51,7 +51,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                var items = Datos.Sistema.TiposComprobante.Get().ConsultarOrdenCodigo();
+                var items = Datos.Async.Sistema.TiposComprobante.Get().ConsultarOrdenCodigo();
 
                 foreach (var item in items)
                 {
@@ -94,7 +94,7 @@ namespace Ixmezo.Negocio.Sistema
                 var _tipos_comprobante = new TipoComprobante();
                 // The duplicate check runs after the transaction starts, so the lookup and the
                 // insert share it.
-                var tiposComprobante = Datos.Sistema.TiposComprobante.Get().ConsultarPorCodigo(codigo);
+                var tiposComprobante = Datos.Async.Sistema.TiposComprobante.Get().ConsultarPorCodigo(codigo);
                 if (tiposComprobante.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
@@ -104,7 +104,7 @@ namespace Ixmezo.Negocio.Sistema
                 _tipos_comprobante.Codigo = codigo;
                 _tipos_comprobante.Nombre = nombre;
 
-                var tipoComprobanteId = Datos.Sistema.TiposComprobante.Get().Agregar(_tipos_comprobante);
+                var tipoComprobanteId = Datos.Async.Sistema.TiposComprobante.Get().Agregar(_tipos_comprobante);
 
                 // Confirmation is reached only after validation and the insert succeed. Any
                 // exception before this point skips it.
@@ -148,8 +148,8 @@ namespace Ixmezo.Negocio.Sistema
 
                 #region Validaciones previas
 
-                var tiposComprobante_codigo = Datos.Sistema.TiposComprobante.Get().ConsultarPorCodigo(codigo);
-                var tiposComprobante_ID = Datos.Sistema.TiposComprobante.Get().Consultar(TipoComprobanteId);
+                var tiposComprobante_codigo = Datos.Async.Sistema.TiposComprobante.Get().ConsultarPorCodigo(codigo);
+                var tiposComprobante_ID = Datos.Async.Sistema.TiposComprobante.Get().Consultar(TipoComprobanteId);
 
                 // More than one row for a single code means the catalogue is already inconsistent,
                 // so the edit stops instead of picking one of them.
@@ -173,7 +173,7 @@ namespace Ixmezo.Negocio.Sistema
                 tiposComprobante_ID[0].Codigo = codigo;
                 tiposComprobante_ID[0].Nombre = nombre;
 
-                Datos.Sistema.TiposComprobante.Get().Modificar(tiposComprobante_ID[0]);
+                Datos.Async.Sistema.TiposComprobante.Get().Modificar(tiposComprobante_ID[0]);
 
 
                 BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
@@ -192,7 +192,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobante.Get().Consultar(tipoComprobanteId);
+                return Datos.Async.Sistema.TiposComprobante.Get().Consultar(tipoComprobanteId);
             }
             catch (Exception e)
             {
@@ -204,7 +204,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobante.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposComprobante.Get().ConsultarOrdenCodigo();
             }
             catch (Exception er)
             {
@@ -216,7 +216,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobante.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposComprobante.Get().ConsultarOrdenNombre();
             }
             catch (Exception er)
             {
@@ -231,7 +231,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobante.Get().ConsultarOrdenCodigo(documentoId);
+                return Datos.Async.Sistema.TiposComprobante.Get().ConsultarOrdenCodigo(documentoId);
             }
             catch (Exception er)
             {
@@ -246,7 +246,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobante.Get().ConsultarOrdenNombre(documentoId);
+                return Datos.Async.Sistema.TiposComprobante.Get().ConsultarOrdenNombre(documentoId);
             }
             catch (Exception er)
             {

@@ -27,7 +27,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Int32 codigo = Datos.Sistema.TiposComprobanteDiario.Get().CodigoSugerido();
+                Int32 codigo = Datos.Async.Sistema.TiposComprobanteDiario.Get().CodigoSugerido();
                 // Zero-padded to at least two digits, e.g. 4 becomes "04".
                 return codigo.ToString().PadLeft(2, '0');
             }
@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -53,7 +53,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
+                return Datos.Async.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
             }
             catch (Exception ex)
             {
@@ -77,7 +77,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobanteDiario.Get().ConsultarPorTipo(tipo);
+                return Datos.Async.Sistema.TiposComprobanteDiario.Get().ConsultarPorTipo(tipo);
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposComprobanteDiario.Get().Consultar(TiposComprobanteDiario);
+                return Datos.Async.Sistema.TiposComprobanteDiario.Get().Consultar(TiposComprobanteDiario);
             }
             catch (Exception ex)
             {
@@ -125,15 +125,15 @@ namespace Ixmezo.Negocio.Sistema
                 model.Notas = notas;
 
                 // al final para que no cuente cuando hay error en alguna de las inserciones 
-                Int32 id = Datos.Sistema.TiposComprobanteDiario.Get().Agregar(model);
+                Int32 id = Datos.Async.Sistema.TiposComprobanteDiario.Get().Agregar(model);
 
                 // Any numbering already stored for this id in the current fiscal year is cleared
                 // first, so the loop below starts from a clean set.
-                Datos.Sistema.NumeracionTiposComprobanteDiario.Get().EliminarPorTipoComprobanteDiario(Variables.EjercicioContable.Ejercicio, id);
+                Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().EliminarPorTipoComprobanteDiario(Variables.EjercicioContable.Ejercicio, id);
 
                 // Only the emission points of the current establishment are numbered; an
                 // establishment with none leaves the type with no numbering rows.
-                List<PuntoEmision> tipoPuntoEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                List<PuntoEmision> tipoPuntoEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
                 // añadir tipo comproabnte diario a la tabla de numeracion
                 foreach (PuntoEmision p in tipoPuntoEmision)
                 {
@@ -146,7 +146,7 @@ namespace Ixmezo.Negocio.Sistema
                     // no padding, e.g. 1 and 2 give "12".
                     modeTemp.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
 
-                    Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
+                    Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
                 }
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
@@ -195,14 +195,14 @@ namespace Ixmezo.Negocio.Sistema
                 temp2.Numero = numero;
                 temp2.Notas = notas;
 
-                Datos.Sistema.TiposComprobanteDiario.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposComprobanteDiario.Get().Modificar(temp2);
 
-                List<PuntoEmision> tipoPuntoEmision = Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                List<PuntoEmision> tipoPuntoEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
                 // añadir tipo comproabnte diario a la tabla de numeracion
                 foreach (PuntoEmision p in tipoPuntoEmision)
                 {
                     // Only missing rows are created; existing counters keep their current number.
-                    List<NumeracionTipoComprobanteDiario> temp = Datos.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(Variables.EjercicioContable.Ejercicio, temp2.TipoComprobanteDiarioId, p.PuntoEmisionId);
+                    List<NumeracionTipoComprobanteDiario> temp = Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(Variables.EjercicioContable.Ejercicio, temp2.TipoComprobanteDiarioId, p.PuntoEmisionId);
                     
                     if (temp.Count <= 0)
                     {
@@ -212,7 +212,7 @@ namespace Ixmezo.Negocio.Sistema
                         modeTemp.Numero = 0;
                         modeTemp.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
 
-                        Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
+                        Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
                     }
                 }
 
@@ -235,7 +235,7 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_COMPROBANTE_DIARIO_ELIMINAR,
                     Constantes.PERMISOS.TIPOS_COMPROBANTE_DIARIO);
 
-                Datos.Sistema.TiposComprobanteDiario.Get().Eliminar(TiposComprobanteDiario);
+                Datos.Async.Sistema.TiposComprobanteDiario.Get().Eliminar(TiposComprobanteDiario);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposExportacion.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposExportacion.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposExportacion.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposExportacion.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -69,7 +69,7 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     throw new NegocioException("Seleccione un tipo de exportación.");
                 }
-                return Datos.Sistema.TiposExportacion.Get().Consultar(tipoExportacionId);
+                return Datos.Async.Sistema.TiposExportacion.Get().Consultar(tipoExportacionId);
             }
             catch (Exception ex)
             {

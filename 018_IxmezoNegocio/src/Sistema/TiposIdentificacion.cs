@@ -25,7 +25,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Int32 codigo = Datos.Sistema.TiposIdentificacion.Get().CodigoSugerido();
+                Int32 codigo = Datos.Async.Sistema.TiposIdentificacion.Get().CodigoSugerido();
                 // Zero-padded to at least two digits, e.g. 3 becomes "03".
                 return codigo.ToString().PadLeft(2, '0');
             }
@@ -39,7 +39,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposIdentificacion.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposIdentificacion.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -51,7 +51,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposIdentificacion.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposIdentificacion.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -63,7 +63,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposIdentificacion.Get().Consultar(codigo);
+                return Datos.Async.Sistema.TiposIdentificacion.Get().Consultar(codigo);
             }
             catch (Exception ex)
             {
@@ -75,7 +75,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposIdentificacion.Get().Consultar(TipoIdentificacionId); 
+                return Datos.Async.Sistema.TiposIdentificacion.Get().Consultar(TipoIdentificacionId); 
             }
             catch (Exception ex)
             {
@@ -112,7 +112,7 @@ namespace Ixmezo.Negocio.Sistema
                 model.CodigoVentaATS = codigoVentasATS;
 
                 // al final para que no cuente cuando hay error en alguna de las inserciones
-                Int32 id = Datos.Sistema.TiposIdentificacion.Get().Agregar(model);
+                Int32 id = Datos.Async.Sistema.TiposIdentificacion.Get().Agregar(model);
 
                 // The commit only runs when the insert succeeded; any exception skips it.
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
@@ -162,7 +162,7 @@ namespace Ixmezo.Negocio.Sistema
                 temp2.CodigoCompraATS = codigoComprasATS;
                 temp2.CodigoVentaATS = codigoVentasATS;
 
-                Datos.Sistema.TiposIdentificacion.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposIdentificacion.Get().Modificar(temp2);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }
@@ -183,7 +183,7 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_IDENTIFICACION_ELIMINAR,
                     Constantes.PERMISOS.TIPOS_IDENTIFICACION);
 
-                Datos.Sistema.TiposIdentificacion.Get().Eliminar(tipoProveedorId);
+                Datos.Async.Sistema.TiposIdentificacion.Get().Eliminar(tipoProveedorId);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

@@ -25,7 +25,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposParametrosProcedimientoReporte.Get().Consultar();
+                return Datos.Async.Sistema.TiposParametrosProcedimientoReporte.Get().Consultar();
             }
             catch (Exception ex)
             {

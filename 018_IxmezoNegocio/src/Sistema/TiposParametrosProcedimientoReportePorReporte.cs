@@ -7,7 +7,7 @@ using Ixmezo.Clases;
 
 namespace Ixmezo.Negocio.Sistema
 {
-    using Datos = Ixmezo.Datos.Sistema;
+    using Datos = Ixmezo.Datos.Async.Sistema;
 
     /// <summary>
     /// Read-only facade for the report procedure parameters of a report.

@@ -24,7 +24,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Int32 codigo = Datos.Sistema.TiposPersona.Get().CodigoSugerido();
+                Int32 codigo = Datos.Async.Sistema.TiposPersona.Get().CodigoSugerido();
                 // Zero-padded to at least two digits, e.g. 9 becomes "09".
                 return codigo.ToString().PadLeft(2, '0');
             }
@@ -38,7 +38,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposPersona.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposPersona.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposPersona.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposPersona.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposPersona.Get().Consultar(codigo);
+                return Datos.Async.Sistema.TiposPersona.Get().Consultar(codigo);
             }
             catch (Exception ex)
             {
@@ -74,7 +74,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposPersona.Get().Consultar(TipoPersonaId);
+                return Datos.Async.Sistema.TiposPersona.Get().Consultar(TipoPersonaId);
             }
             catch (Exception ex)
             {
@@ -106,7 +106,7 @@ namespace Ixmezo.Negocio.Sistema
                 model.Nombre = nombre;
 
                 // al final para que no cuente cuando hay error en alguna de las inserciones
-                Int32 id = Datos.Sistema.TiposPersona.Get().Agregar(model);
+                Int32 id = Datos.Async.Sistema.TiposPersona.Get().Agregar(model);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
 
@@ -149,7 +149,7 @@ namespace Ixmezo.Negocio.Sistema
                 temp2.Codigo = codigo;
                 temp2.Nombre = nombre;
 
-                Datos.Sistema.TiposPersona.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposPersona.Get().Modificar(temp2);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }
@@ -168,7 +168,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 bool principio = Datos.BaseDatos.Get().IniciarTransaccion();
 
-                Datos.Sistema.TiposPersona.Get().Eliminar(tipoProveedorId);
+                Datos.Async.Sistema.TiposPersona.Get().Eliminar(tipoProveedorId);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

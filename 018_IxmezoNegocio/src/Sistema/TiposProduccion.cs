@@ -18,14 +18,14 @@ namespace Ixmezo.Negocio.Sistema
 
         public static TiposProduccion Get()
         {
-            return Ixmezo.Negocio.Singleton<TiposProduccion>.Instancia;
+            return Ixmezo.Singleton<TiposProduccion>.Instancia;
         }
 
         public List<Ixmezo.Entidades.TipoProduccion> ConsultarOrdenCodigo()
         {
             try
             {
-                return Ixmezo.Datos.Sistema.TiposProduccion.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.TiposProduccion.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -38,7 +38,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.TiposProduccion.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.TiposProduccion.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {

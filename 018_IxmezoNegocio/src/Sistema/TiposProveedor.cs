@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Int32 codigo = Datos.Sistema.TiposProveedor.Get().CodigoSugerido();
+                Int32 codigo = Datos.Async.Sistema.TiposProveedor.Get().CodigoSugerido();
                 // Zero-padded to at least two digits, e.g. 5 becomes "05".
                 return codigo.ToString().PadLeft(2, '0');
             }
@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposProveedor.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.TiposProveedor.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -52,7 +52,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposProveedor.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.TiposProveedor.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 // Goes through ConsultarPorCodigo in the data layer.
-                return Datos.Sistema.TiposProveedor.Get().ConsultarPorCodigo(codigo);
+                return Datos.Async.Sistema.TiposProveedor.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -77,7 +77,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposProveedor.Get().Consultar(TipoProveedorId);
+                return Datos.Async.Sistema.TiposProveedor.Get().Consultar(TipoProveedorId);
             }
             catch (Exception ex)
             {
@@ -111,7 +111,7 @@ namespace Ixmezo.Negocio.Sistema
                 model.Nombre = nombre;
                 
                 // al final para que no cuente cuando hay error en alguna de las inserciones
-                Int32 id = Datos.Sistema.TiposProveedor.Get().Agregar(model);
+                Int32 id = Datos.Async.Sistema.TiposProveedor.Get().Agregar(model);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
 
@@ -156,7 +156,7 @@ namespace Ixmezo.Negocio.Sistema
                 temp2.Codigo = codigo;
                 temp2.Nombre = nombre;
 
-                Datos.Sistema.TiposProveedor.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposProveedor.Get().Modificar(temp2);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }
@@ -177,7 +177,7 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_PROVEEDOR_ELIMINAR,
                     Constantes.PERMISOS.TIPOS_PROVEEDOR);
 
-                Datos.Sistema.TiposProveedor.Get().Eliminar(tipoProveedorId);
+                Datos.Async.Sistema.TiposProveedor.Get().Eliminar(tipoProveedorId);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

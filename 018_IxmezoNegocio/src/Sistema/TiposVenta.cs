@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				int codigoSugerido = Datos.Sistema.TiposVenta.Get().CodigoSugerido();
+				int codigoSugerido = Datos.Async.Sistema.TiposVenta.Get().CodigoSugerido();
 
 				// Pads to at least two digits: 7 becomes "07", while 123 stays "123".
 				return codigoSugerido.ToString().PadLeft(2, '0');
@@ -48,7 +48,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.TiposVenta.Get().ConsultarOrdenCodigo();
+				return Datos.Async.Sistema.TiposVenta.Get().ConsultarOrdenCodigo();
 			}
 			catch (Exception ex)
 			{
@@ -60,7 +60,7 @@ namespace Ixmezo.Negocio.Sistema
 		{
 			try
 			{
-				return Datos.Sistema.TiposVenta.Get().ConsultarOrdenNombre();
+				return Datos.Async.Sistema.TiposVenta.Get().ConsultarOrdenNombre();
 			}
 			catch (Exception ex)
 			{
@@ -74,7 +74,7 @@ namespace Ixmezo.Negocio.Sistema
 			{
 				if (String.IsNullOrEmpty(codigo)) { throw new NegocioException("Ingrese el código."); }
 
-				return Datos.Sistema.TiposVenta.Get().ConsultarPorCodigo(codigo);
+				return Datos.Async.Sistema.TiposVenta.Get().ConsultarPorCodigo(codigo);
 			}
 			catch (Exception ex)
 			{
@@ -89,7 +89,7 @@ namespace Ixmezo.Negocio.Sistema
 				if (GruposGastoId <= 0) { throw new NegocioException("Seleccione un Tipo de Venta."); }
 
 
-				return Datos.Sistema.TiposVenta.Get().Consultar(GruposGastoId);
+				return Datos.Async.Sistema.TiposVenta.Get().Consultar(GruposGastoId);
 			}
 			catch (Exception ex)
 			{
@@ -115,14 +115,14 @@ namespace Ixmezo.Negocio.Sistema
 
 				// Any existing row with this code rejects the insert, so codes stay unique when
 				// added.
-				List<TipoVenta> listaDocumento = Datos.Sistema.TiposVenta.Get().ConsultarPorCodigo(codigo);
+				List<TipoVenta> listaDocumento = Datos.Async.Sistema.TiposVenta.Get().ConsultarPorCodigo(codigo);
                 if (listaDocumento.Count > 0) { throw new NegocioException("Ya existe un registro guardado con el código " + codigo); }
 
 
 				gruposGasto.Codigo = codigo;
 				gruposGasto.Nombre = nombre;
 
-				Int32 gruposGastoId = Datos.Sistema.TiposVenta.Get().Agregar(gruposGasto);
+				Int32 gruposGastoId = Datos.Async.Sistema.TiposVenta.Get().Agregar(gruposGasto);
 
 				Datos.BaseDatos.Get().ConfirmarTransaccion(iniciada);
 
@@ -149,10 +149,10 @@ namespace Ixmezo.Negocio.Sistema
 
 				// A code may already belong to this same record, so one match is allowed only when
 				// its id equals the edited one.
-				List<TipoVenta> listaPorCodigo = Datos.Sistema.TiposVenta.Get().ConsultarPorCodigo(codigo);
+				List<TipoVenta> listaPorCodigo = Datos.Async.Sistema.TiposVenta.Get().ConsultarPorCodigo(codigo);
                 // Indexed at [0] below without a count check; an id with no row fails there and
                 // reaches the caller as a NegocioException.
-                List<TipoVenta> gruposGasto = Datos.Sistema.TiposVenta.Get().Consultar(tipoVentaId);
+                List<TipoVenta> gruposGasto = Datos.Async.Sistema.TiposVenta.Get().Consultar(tipoVentaId);
 
 				// More than one row for a code means the uniqueness rule was already broken, so
 				// the edit stops.
@@ -166,7 +166,7 @@ namespace Ixmezo.Negocio.Sistema
 				gruposGasto[0].Codigo = codigo;
 				gruposGasto[0].Nombre = nombre;
 
-				Datos.Sistema.TiposVenta.Get().Modificar(gruposGasto[0]);
+				Datos.Async.Sistema.TiposVenta.Get().Modificar(gruposGasto[0]);
 				Datos.BaseDatos.Get().ConfirmarTransaccion(iniciada);
 			}
 			catch (Exception ex)
@@ -185,7 +185,7 @@ namespace Ixmezo.Negocio.Sistema
 				// Only positive ids are accepted; zero or negative means nothing was selected.
 				if (TiposVentaId <= 0) { throw new NegocioException("Seleccione un GruposGasto."); }
 
-				Datos.Sistema.TiposVenta.Get().Eliminar(TiposVentaId);
+				Datos.Async.Sistema.TiposVenta.Get().Eliminar(TiposVentaId);
 				Datos.BaseDatos.Get().ConfirmarTransaccion(iniciada);
 			}
 

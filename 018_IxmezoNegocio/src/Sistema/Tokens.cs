@@ -30,7 +30,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.Tokens.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.Tokens.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -42,7 +42,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.Tokens.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.Tokens.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {

@@ -44,7 +44,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Transacciones.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Transacciones.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -84,7 +84,7 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Ingrese el código.");
                 }
 
-                List<Transaccion> transacciones = Ixmezo.Datos.Sistema.Transacciones.Get().ConsultarPorCodigo(codigo);
+                List<Transaccion> transacciones = Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarPorCodigo(codigo);
 
                 // Si devuelve 0 y se ejecuta el programa como root
                 // se crea la transaccion si no existe
@@ -96,13 +96,13 @@ namespace Ixmezo.Negocio.Sistema
                     {
                         Transaccion transaccion = new Transaccion();
                         transaccion.Codigo = codigo.ToLower();
-                        Datos.Sistema.Transacciones.Get().Agregar(transaccion);
+                        Datos.Async.Sistema.Transacciones.Get().Agregar(transaccion);
                     }
                 }
 
                 // Queried again so the caller receives the row just created for root, or an empty
                 // list otherwise.
-                return Ixmezo.Datos.Sistema.Transacciones.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Seleccione un transaccion.");
                 }
 
-                return Ixmezo.Datos.Sistema.Transacciones.Get().Consultar(TransaccionId);
+                return Ixmezo.Datos.Async.Sistema.Transacciones.Get().Consultar(TransaccionId);
             }
             catch (Exception ex)
             {
@@ -163,7 +163,7 @@ namespace Ixmezo.Negocio.Sistema
                 }
 
                 transaccion.Codigo = codigo;
-                int id = Ixmezo.Datos.Sistema.Transacciones.Get().Agregar(transaccion);
+                int id = Ixmezo.Datos.Async.Sistema.Transacciones.Get().Agregar(transaccion);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(bandera);
                  return id;
             }
@@ -219,7 +219,7 @@ namespace Ixmezo.Negocio.Sistema
                 // The loaded entity is changed and saved, so any other fields it holds are written
                 // back as read.
                 transaccionActual[0].Codigo = codigo;
-                Ixmezo.Datos.Sistema.Transacciones.Get().Modificar(transaccionActual[0]);
+                Ixmezo.Datos.Async.Sistema.Transacciones.Get().Modificar(transaccionActual[0]);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(bandera);
            }
@@ -245,7 +245,7 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Seleccione un banco.");
                 }
 
-                Ixmezo.Datos.Sistema.Transacciones.Get().Eliminar(transaccionId);
+                Ixmezo.Datos.Async.Sistema.Transacciones.Get().Eliminar(transaccionId);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(bandera);
             }
@@ -267,7 +267,7 @@ namespace Ixmezo.Negocio.Sistema
                 
                 // Loaded once before the loop; codes added during the loop are not in this list,
                 // and TRANSACCIONES names are unique, so none is added twice.
-                List<Transaccion> transacciones = Ixmezo.Datos.Sistema.Transacciones.Get().ConsultarOrdenCodigo();
+                List<Transaccion> transacciones = Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarOrdenCodigo();
                 string[] enum_transacciones = Enum.GetNames(typeof(Constantes.TRANSACCIONES));
                 
                 foreach (string transaccion_str in enum_transacciones)
@@ -293,7 +293,7 @@ namespace Ixmezo.Negocio.Sistema
                         // Stored in lower case, the same form the root auto-create in
                         // ConsultarPorCodigo uses.
                         transaccion_nuevo_reg.Codigo = transaccion_str.ToLower();
-                        Ixmezo.Datos.Sistema.Transacciones.Get().Agregar(transaccion_nuevo_reg);
+                        Ixmezo.Datos.Async.Sistema.Transacciones.Get().Agregar(transaccion_nuevo_reg);
                     }
                 }
 

@@ -24,7 +24,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesConversionProduccion.Get().ConsultarOrdenCodigo(productoId);
+                return Ixmezo.Datos.Async.Sistema.UnidadesConversionProduccion.Get().ConsultarOrdenCodigo(productoId);
             }
             catch (Exception e)
             {

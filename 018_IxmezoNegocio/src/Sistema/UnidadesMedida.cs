@@ -15,7 +15,7 @@ namespace Ixmezo.Negocio.Sistema
         /// </summary>
         public static UnidadesMedida Get()
         {
-            return Ixmezo.Negocio.Singleton<UnidadesMedida>.Instancia;
+            return Ixmezo.Singleton<UnidadesMedida>.Instancia;
         }
 
         //*** UnidadesMedida
@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesMedida.Get().ConsultarUnidadesBasicas();
+                return Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().ConsultarUnidadesBasicas();
             }
             catch( Exception ex )
             {
@@ -35,7 +35,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesMedida.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().ConsultarOrdenCodigo();
             }
             catch( Exception ex )
             {
@@ -47,7 +47,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesMedida.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().ConsultarOrdenNombre();
             }
             catch( Exception ex )
             {
@@ -59,7 +59,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesMedida.Get().ConsultarPorCodigo( codigo );
+                return Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().ConsultarPorCodigo( codigo );
             }
             catch( Exception ex )
             {
@@ -71,7 +71,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar( unidadMedidaId );
+                return Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar( unidadMedidaId );
             }
             catch( Exception ex )
             {
@@ -83,7 +83,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.UnidadesMedida.Get().ConsultarPorUnidadBasica( unidadMedidaBasicaId );
+                return Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().ConsultarPorUnidadBasica( unidadMedidaBasicaId );
             }
             catch( Exception ex )
             {
@@ -95,7 +95,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int numero = Ixmezo.Datos.Sistema.UnidadesMedida.Get().CodigoSugerido();
+                int numero = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().CodigoSugerido();
 
                 // Pads to at least three digits with leading zeros, e.g. 7 becomes "007" and 42
                 // becomes "042"; a number of 1000 or more keeps all its digits.
@@ -135,7 +135,7 @@ namespace Ixmezo.Negocio.Sistema
                 unidadMedida.Factor = factor;
                 unidadMedida.UnidadMedidaBasicaId = unidadBasicaId;
 
-                Ixmezo.Datos.Sistema.UnidadesMedida.Get().Agregar( unidadMedida );
+                Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Agregar( unidadMedida );
 
                 // The transaction is confirmed only when every earlier step succeeded; any
                 // exception skips this call and is rethrown as a NegocioException.
@@ -184,7 +184,7 @@ namespace Ixmezo.Negocio.Sistema
                 unidadMedida[0].Factor = factor;
                 unidadMedida[0].UnidadMedidaBasicaId = unidadBasicaId;
                 
-                Ixmezo.Datos.Sistema.UnidadesMedida.Get().Modificar(unidadMedida[0]);
+                Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Modificar(unidadMedida[0]);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion( transaccion );
 
@@ -201,7 +201,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion( Ixmezo.Entorno.Constantes.TRANSACCIONES.Unidad_Medida_Eliminar, Entorno.Constantes.PERMISOS.No_Acceso );
 
-                Ixmezo.Datos.Sistema.UnidadesMedida.Get().Eliminar( unidadMedidaId );
+                Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Eliminar( unidadMedidaId );
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion( transaccion );
 

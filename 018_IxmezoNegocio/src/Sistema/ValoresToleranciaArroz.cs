@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PAN = Ixmezo.Entidades;
 using PANM = Ixmezo.Mensajes;
-using PANC = Pandora.Configuracion;
 using Ixmezo.Datos.Sistema;
 using Ixmezo.Datos;
 using PANT = Ixmezo.Entorno;
@@ -32,7 +31,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try                
             {
-                int numero = Datos.Sistema.ValoresToleranciaArroz.Get().CodigoSugerido();
+                int numero = Datos.Async.Sistema.ValoresToleranciaArroz.Get().CodigoSugerido();
                 return numero.ToString().PadLeft(2, '0');
             }
             catch (Exception exc) { throw new NegocioException(exc.Message); }
@@ -42,7 +41,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.ValoresToleranciaArroz.Get().ConsultarOrdenCodigo();
+                return Datos.Async.Sistema.ValoresToleranciaArroz.Get().ConsultarOrdenCodigo();
             }
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
@@ -51,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.ValoresToleranciaArroz.Get().ConsultarOrdenNombre();
+                return Datos.Async.Sistema.ValoresToleranciaArroz.Get().ConsultarOrdenNombre();
             }
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
@@ -66,7 +65,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 if (string.IsNullOrEmpty(codigo)) throw new NegocioException("Ingrese el código.");
 
-                return Datos.Sistema.ValoresToleranciaArroz.Get().ConsultarPorCodigo(codigo);
+                return Datos.Async.Sistema.ValoresToleranciaArroz.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
@@ -80,7 +79,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 if (ValorToleranciaArrozId <= 0) throw new NegocioException("Seleccione un Valor Tolerancia Arroz.");
 
-                return Datos.Sistema.ValoresToleranciaArroz.Get().Consultar(ValorToleranciaArrozId);
+                return Datos.Async.Sistema.ValoresToleranciaArroz.Get().Consultar(ValorToleranciaArrozId);
             }
             catch (Exception exc) { throw new NegocioException(exc.Message); }
         }
@@ -120,7 +119,7 @@ namespace Ixmezo.Negocio.Sistema
                 valorToleranciaArroz.Factor = factor;
 
                 // The commit happens only after the insert returns its id.
-                int id = Datos.Sistema.ValoresToleranciaArroz.Get().Agregar(valorToleranciaArroz);
+                int id = Datos.Async.Sistema.ValoresToleranciaArroz.Get().Agregar(valorToleranciaArroz);
                 BaseDatos.Get().ConfirmarTransaccion(continuar);
                 return id;
             }
@@ -170,7 +169,7 @@ namespace Ixmezo.Negocio.Sistema
                 valorToleranciaArroz[0].LibrasBulto = librasSaco;
                 valorToleranciaArroz[0].Factor = factor;
 
-                Datos.Sistema.ValoresToleranciaArroz.Get().Modificar(valorToleranciaArroz[0]);
+                Datos.Async.Sistema.ValoresToleranciaArroz.Get().Modificar(valorToleranciaArroz[0]);
                 BaseDatos.Get().ConfirmarTransaccion(continuar);
             }
             catch (Exception exc) { throw new NegocioException(exc.Message); }
@@ -188,7 +187,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 if (basculaId <= 0) throw new NegocioException("Seleccione un ValorToleranciaArroz.");
 
-                Datos.Sistema.ValoresToleranciaArroz.Get().Eliminar(basculaId);
+                Datos.Async.Sistema.ValoresToleranciaArroz.Get().Eliminar(basculaId);
 
                 BaseDatos.Get().ConfirmarTransaccion(continuar);
             }

@@ -24,7 +24,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ZonasFincas.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -39,7 +39,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ZonasFincas.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ZonasFincas.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception e)
             {
@@ -61,7 +61,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ZonasFincas.Get().ConsultarPorProvincia(provinciaId);
+                return Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().ConsultarPorProvincia(provinciaId);
             }
             catch (Exception e)
             {
@@ -74,7 +74,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 // Takes the first row of the data-layer result. An empty result makes the indexer
                 // throw, and the caller receives that as a NegocioException.
-                return Ixmezo.Datos.Sistema.ZonasFincas.Get().Consultar(zonaFincaId)[0];
+                return Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().Consultar(zonaFincaId)[0];
             }
             catch (Exception e)
             {
@@ -87,7 +87,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int consecutivo = Ixmezo.Datos.Sistema.ZonasFincas.Get().CodigoSugerido();
+                int consecutivo = Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().CodigoSugerido();
                 // Left-pads the next consecutive number to three digits, for example 7 becomes
                 // "007". A value of 1000 or more keeps all its digits.
                 return (consecutivo.ToString().PadLeft(3, '0'));
@@ -130,7 +130,7 @@ namespace Ixmezo.Negocio.Sistema
                 zonaFinca.Nombre = nombre;
 
                 // Llama a la capa de datos para insertar los datos de la ZonaFinca
-                int id = Ixmezo.Datos.Sistema.ZonasFincas.Get().Agregar(zonaFinca);
+                int id = Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().Agregar(zonaFinca);
                 // The commit is reached only if the insert succeeds. Any exception skips it and
                 // goes straight to the catch.
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
@@ -180,7 +180,7 @@ namespace Ixmezo.Negocio.Sistema
 
 
                 // Llama a la capa de datos para modificar los datos de la ZonaFinca
-                Ixmezo.Datos.Sistema.ZonasFincas.Get().Modificar(zonaFincaModificar);
+                Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().Modificar(zonaFincaModificar);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
             }
             catch (Exception e)
@@ -199,7 +199,7 @@ namespace Ixmezo.Negocio.Sistema
                 // the row.
                 bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.ZONAS_FINCAS_ELIMINAR, Entorno.Constantes.PERMISOS.ZONAS_FINCAS);
 
-                Ixmezo.Datos.Sistema.ZonasFincas.Get().Eliminar(zonaFincaId);
+                Ixmezo.Datos.Async.Sistema.ZonasFincas.Get().Eliminar(zonaFincaId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
             }
             catch (Exception e)

@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Ventas
         {
             try
             {
-                return Datos.Ventas.DatosAdicionalesDetalleVenta.Get().ConsultarPorVenta(detalleVentaId);
+                return Datos.Async.Ventas.DatosAdicionalesDetalleVenta.Get().ConsultarPorVenta(detalleVentaId);
             }
             catch (Exception ex)
             {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Ixmezo.Negocio.Ventas
 {
-    using Datos = Ixmezo.Datos.Ventas;
+    using Datos = Ixmezo.Datos.Async.Ventas;
 
     /// <summary>
     /// Business service for credit note lines; calls go to the data layer without opening a

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Ixmezo.Negocio.Ventas
 {
-    using Datos = Ixmezo.Datos.Ventas;
+    using Datos = Ixmezo.Datos.Async.Ventas;
 
     /// <summary>
     /// Business service for debit note lines; unlike the payment entries, these calls open no

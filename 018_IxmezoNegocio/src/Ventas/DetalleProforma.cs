@@ -26,7 +26,7 @@ namespace Ixmezo.Negocio.Ventas
                 try
                 {
 
-                 return Datos.Ventas.DetalleProforma.Get().Consultar(ProformaId);
+                 return Datos.Async.Ventas.DetalleProforma.Get().Consultar(ProformaId);
       
                 }
                 catch (Exception ex)

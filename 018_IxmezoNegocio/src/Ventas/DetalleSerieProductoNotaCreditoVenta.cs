@@ -6,7 +6,7 @@ using Ixmezo.Clases;
 
 namespace Ixmezo.Negocio.Ventas
 {
-    using Datos = Ixmezo.Datos.Ventas;
+    using Datos = Ixmezo.Datos.Async.Ventas;
 
     /// <summary>
     /// Business service linking product serial numbers to credit note lines.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ixmezo.Clases;
-using Ixmezo.Datos.Administracion;
 using Ixmezo.Datos.Ventas;
 
 namespace Ixmezo.Negocio.Ventas
@@ -30,7 +29,7 @@ namespace Ixmezo.Negocio.Ventas
                 oDetalleSerieProductoProforma.SerieProductoId = serieProductoId;
 
                 // The returned id is the one passed back to the caller, after confirmation.
-                int id = Ixmezo.Datos.Ventas.DetalleSerieProductoProforma.Get().Agregar(oDetalleSerieProductoProforma);
+                int id = Ixmezo.Datos.Async.Ventas.DetalleSerieProductoProforma.Get().Agregar(oDetalleSerieProductoProforma);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
 
@@ -51,7 +50,7 @@ namespace Ixmezo.Negocio.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.DetalleSerieProductoProforma.Get().Consultar(detalleProformaId);
+                return Ixmezo.Datos.Async.Ventas.DetalleSerieProductoProforma.Get().Consultar(detalleProformaId);
             }
             catch (Exception ex)
             {

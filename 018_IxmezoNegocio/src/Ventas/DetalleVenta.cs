@@ -7,7 +7,7 @@ using entidad = Ixmezo.Entidades;
 
 namespace Ixmezo.Negocio.Ventas
 {
-    using Datos = Ixmezo.Datos.Ventas;
+    using Datos = Ixmezo.Datos.Async.Ventas;
 
     /// <summary>
     /// Read-only business service for sale lines.

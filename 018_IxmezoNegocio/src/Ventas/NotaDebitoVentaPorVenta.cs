@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixmezo.Datos.Administracion;
 using Ixmezo.Datos.Ventas;
 using Ixmezo.Entidades;
 
@@ -30,7 +29,7 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
                 return
-                    Ixmezo.Datos.Ventas.NotasDebitoVentaPorVenta.Get()
+                    Ixmezo.Datos.Async.Ventas.NotasDebitoVentaPorVenta.Get()
                            .ConsultarPorNotaDebitoVenta(notaDebitoVentaId);
             }
             catch (Exception ex)

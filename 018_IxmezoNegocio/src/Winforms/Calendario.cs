@@ -75,7 +75,7 @@ namespace Ixmezo.Negocio.Winforms
             {
                 // Both the fallback value and the calendar's starting date come from the system
                 // date source, not from the caller.
-                DateTime fecha = Datos.Sistema.DateTime.Get().Fecha();
+                DateTime fecha = Datos.Async.Sistema.DateTime.Get().Fecha();
 
                 frmCalendario frm = new frmCalendario();
                 frm.ShowDialog();

@@ -24,8 +24,8 @@ namespace Ixmezo.Negocio.Winforms
             InitializeComponent();
 
             // The shown date and the "today" marker both come from the system date source.
-            monthCalendar.SetDate(Datos.Sistema.DateTime.Get().FechaHora());
-            monthCalendar.TodayDate = Datos.Sistema.DateTime.Get().FechaHora();
+            monthCalendar.SetDate(Datos.Async.Sistema.DateTime.Get().FechaHora());
+            monthCalendar.TodayDate = Datos.Async.Sistema.DateTime.Get().FechaHora();
             ValReturn = monthCalendar.TodayDate.ToShortDateString();
         }
 
@@ -34,7 +34,7 @@ namespace Ixmezo.Negocio.Winforms
             InitializeComponent();
 
             monthCalendar.SetDate(date);
-            monthCalendar.TodayDate = Datos.Sistema.DateTime.Get().FechaHora();
+            monthCalendar.TodayDate = Datos.Async.Sistema.DateTime.Get().FechaHora();
             ValReturn = monthCalendar.TodayDate.ToShortDateString();
         }
 

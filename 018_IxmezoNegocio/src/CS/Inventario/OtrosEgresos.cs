@@ -32,7 +32,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         /// </summary>
         public static OtrosEgresos Get()
         {
-            return Ixmezo.Negocio.Singleton<OtrosEgresos>.Instancia;
+            return Ixmezo.Singleton<OtrosEgresos>.Instancia;
         }
 
         #region Métodos

@@ -4,9 +4,8 @@ using System.Data;
 using Ixmezo.Entidades;
 using Ixmezo.Datos;
 using Ixmezo.Entorno;
-using Ixmezo.WebServices;
 
-namespace Ixmezo.Negocio
+namespace Ixmezo.Negocio.Sistema
 {
     public class Servidor
     {

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+
+namespace Ixmezo.Negocio.Sistema
+{
+    public class Documentos
+    {
+        private Documentos()
+        {
+        }
+
+        public static Documentos Get()
+        {
+            return Singleton<Documentos>.Instancia;
+        }
+
+        public List<Ixmezo.Entidades.Documento> Consultar(int DocumentoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Documentos.Get().Consultar(DocumentoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Entidades.Documento> ConsultarOrdenNombre()
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarOrdenNombre();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Entidades.Documento> ConsultarPorModulo(int ModuloId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarPorModulo(ModuloId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The next number of a document at an emission point as a preview: the stored counter plus
+        /// one, with nothing written back.
+        /// </summary>
+        public Ixmezo.Entidades.NumeracionDocumento ObtenerNumeracionSinActualizar(int documentoId, int puntoEmisionId)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.NumeracionDocumento> numero = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(documentoId, puntoEmisionId);
+                if (numero.Count <= 0)
+                {
+                    throw new NegocioException("No existe registro de numeración para este documento y punto de emisión [" + documentoId + "][" + puntoEmisionId + "].");
+                }
+
+                numero[0].Numero = numero[0].Numero + 1;
+
+                return numero[0];
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// The stored counter of a document at an emission point, as read.
+        /// </summary>
+        public Ixmezo.Entidades.NumeracionDocumento ObtenerNumeracion(int documentoId, int puntoEmisionId)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.NumeracionDocumento> numero = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracion(documentoId, puntoEmisionId);
+                if (numero.Count <= 0)
+                {
+                    throw new NegocioException("No existe registro de numeración para este documento y punto de emisión [" + documentoId + "][" + puntoEmisionId + "].");
+                }
+
+                return numero[0];
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+
+namespace Ixmezo.Negocio.Sistema
+{
+    public class Productos
+    {
+        private Productos()
+        {
+        }
+
+        public static Productos Get()
+        {
+            return Singleton<Productos>.Instancia;
+        }
+
+        public List<Ixmezo.Entidades.Producto> Consultar(int productoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().Consultar(productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(int _EstablecimientoId, string cadena, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(_EstablecimientoId, cadena, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(string cadena, string genero, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(cadena, genero, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(string cadena, int lineaProductoId, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(cadena, lineaProductoId, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(int _EstablecimientoId, string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(_EstablecimientoId, cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(string cadena, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(cadena, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarGastoCodigo(string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarGastoCodigo(cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarGastoNombre(string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarGastoNombre(cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombre(int _EstablecimientoId, string cadena, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarNombre(_EstablecimientoId, cadena, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombre(string cadena, string genero, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarNombre(cadena, genero, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombre(int _EstablecimientoId, string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarNombre(_EstablecimientoId, cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombre(string cadena, int bodegaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarNombre(cadena, bodegaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Entidades.Producto> ConsultarPorCodigoProducto(string _Codigo)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarPorCodigoProducto(_Codigo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Entidades.Producto> ConsultarPorNombreProducto(string _Nombre)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarPorNombreProducto(_Nombre);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.StockBodegas> ConsultarStockBodegas(int ProductoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarStockBodegas(ProductoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal CostoBodega(int bodegaId, int productoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().CostoBodega(bodegaId, productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal CostoPromedio(int bodegaId, int productoId, System.DateTime fechaMovimiento)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().CostoPromedio(bodegaId, productoId, fechaMovimiento);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal CostoPromedioProducto(int productoId, System.DateTime fechaMovimiento)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().CostoPromedioProducto(productoId, fechaMovimiento);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal Stock(int bodegaId, int productoId, System.DateTime fechaMovimiento)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().Stock(bodegaId, productoId, fechaMovimiento);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal Stock(int productoId, System.DateTime fechaMovimiento, int indice, string operadorIndice)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().Stock(productoId, fechaMovimiento, indice, operadorIndice);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal Stock(int bodegaId, int productoId, System.DateTime fechaMovimiento, int indice, string operadorIndice)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().Stock(bodegaId, productoId, fechaMovimiento, indice, operadorIndice);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public decimal StockDisponible(int bodegaId, int productoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().StockDisponible(bodegaId, productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    }
+}

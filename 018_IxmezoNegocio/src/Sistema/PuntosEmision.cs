@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+
+namespace Ixmezo.Negocio.Sistema
+{
+    public class PuntosEmision
+    {
+        private PuntosEmision()
+        {
+        }
+
+        public static PuntosEmision Get()
+        {
+            return Singleton<PuntosEmision>.Instancia;
+        }
+
+        public List<Ixmezo.Entidades.PuntoEmision> Consultar(int PuntoEmisionId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().Consultar(PuntoEmisionId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Entidades.PuntoEmision> ConsultarOrdenCodigo(int _EstablecimientoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(_EstablecimientoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Entidades.PuntoEmision> ConsultarOrdenCodigoComprobantesElectronicos(int _EstablecimientoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigoComprobantesElectronicos(_EstablecimientoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    }
+}
