@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spVersionConsultar`()
+BEGIN
+    SELECT * FROM Version;
+END
