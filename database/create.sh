@@ -28,6 +28,8 @@ mysql -uroot "$SISTEMA" < sistema.sql
 rutinas routines/sistema/*.sql | mysql -uroot "$SISTEMA"
 mysql -uroot "$EMPRESA" < empresa.sql
 mysql -uroot "$EMPRESA" < datos.sql
+# Seed rows of each module (menu groups and options, catalogues): one file per module.
+for f in datos/*.sql; do [ -e "$f" ] && mysql -uroot "$EMPRESA" < "$f"; done
 mysql -uroot "$EMPRESA" -e "UPDATE Empresa SET BaseDatos = '$EMPRESA';"
 mysql -uroot "$SISTEMA" -e "UPDATE BaseDato SET Nombre = '$EMPRESA' WHERE BaseDatoId = 1;"
 rutinas routines/*.sql | mysql -uroot "$EMPRESA"
