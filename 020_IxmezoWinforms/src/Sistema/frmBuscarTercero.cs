@@ -6,6 +6,7 @@ using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Properties;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -1,4 +1,4 @@
-namespace Ixmezo.Winforms.Sistema
+namespace Ixmezo.Negocio.Winforms
 {
     partial class frmConsultaTercero
     {

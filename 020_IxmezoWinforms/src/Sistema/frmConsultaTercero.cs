@@ -1,13 +1,14 @@
 using System;
 using System.Windows.Forms;
 using Ixmezo.Clases;
+using Tercero = Ixmezo.Entidades.Tercero;
 using Ixmezo.Entidades;
 using System.Collections.Generic;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 
-namespace Ixmezo.Winforms.Sistema
+namespace Ixmezo.Negocio.Winforms
 {
     public partial class frmConsultaTercero : Modal
     {
@@ -32,6 +33,12 @@ namespace Ixmezo.Winforms.Sistema
             {
                 MessageBox.Show(Ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+        }
+        public frmConsultaTercero() : this(0, null)
+        {
+        }
+        public frmConsultaTercero(int orden) : this(orden, null)
+        {
         }
         public frmConsultaTercero(int orden, string cadena)
         {
@@ -89,23 +96,23 @@ namespace Ixmezo.Winforms.Sistema
                 // Order 0 reads the string as a numeric id. A non-numeric value such as "%" makes
                 // Convert.ToInt32 throw, and the catch below shows the message.
                 if (orden.Equals(0))
-                    _Terceros = Terceros.Get().ConsultarId(Convert.ToInt32(cadbus));
+                    _Terceros = Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus));
                 if (orden.Equals(1))
-                    _Terceros = Terceros.Get().ConsultarCodigoLike(Tipo, cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarCodigoLike(Tipo, cadbus);
                 if (orden.Equals(2))
-                    _Terceros = Terceros.Get().ConsultarIdentificacionLike(Tipo, cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarIdentificacionLike(Tipo, cadbus);
                 if (orden.Equals(3))
-                    _Terceros = Terceros.Get().ConsultarNombreLike(Tipo, cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarNombreLike(Tipo, cadbus);
                 if (orden.Equals(4))
-                    _Terceros = Terceros.Get().ConsultarNombreComercialLike(Tipo, cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarNombreComercialLike(Tipo, cadbus);
                 if (orden.Equals(5))
-                    _Terceros = Terceros.Get().ConsultarContactoLike(Tipo, cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarContactoLike(Tipo, cadbus);
                 // Orders 6 and 7 do not pass Tipo, so these searches are not limited by the
                 // requested role.
                 if (orden.Equals(6))
-                    _Terceros = Terceros.Get().ConsultarCodigoVendedorLike(cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarCodigoVendedorLike(cadbus);
                 if (orden.Equals(7))
-                    _Terceros = Terceros.Get().ConsultarCodigoRecaudadorLike(cadbus);
+                    _Terceros = Sistema.Terceros.Get().ConsultarCodigoRecaudadorLike(cadbus);
                 // The grid is bound before the null check. A null result leaves the Aceptar button
                 // and the grid in their previous state.
                 grdDetalle.DataSource = _Terceros;

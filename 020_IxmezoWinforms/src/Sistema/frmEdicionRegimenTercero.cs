@@ -4,6 +4,8 @@ using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
+using SiNo = Ixmezo.Negocio.Winforms.SiNo;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -7,6 +7,9 @@ using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Utilitarios;
 using Ixmezo.Entorno;
+using DatosEntregaTerceroCliente = Ixmezo.Clases.DatosEntregaTerceroCliente;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Usuario = Ixmezo.Entidades.Usuario;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -12,6 +12,9 @@ using Ixmezo.Clases;
 using Ixmezo.Clases.Farming;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio;
+using Tercero = Ixmezo.Entidades.Tercero;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using Finca = Ixmezo.Clases.Finca;
 
 namespace Ixmezo.Winforms.Sistema
 {
@@ -139,9 +142,9 @@ namespace Ixmezo.Winforms.Sistema
                     }
                 }
 
-                // Consult mode reloads the saved record by TerceroId and shows the tabs that match
-                // its roles.
-                if (Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Consultar))
+                // Consult and edit modes reload the saved record by TerceroId and show the tabs
+                // that match its roles.
+                if (Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Consultar) || Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Modificar))
                 {
                     btnVerVentas.Visible = true;
                     btnVerCompras.Visible = true;

@@ -5,8 +5,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Winforms.Herramientas;
 using Variables = Ixmezo.Entorno.Variables;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Sistema
 {
@@ -495,11 +495,11 @@ namespace Ixmezo.Winforms.Sistema
             }
             if ((bool)cboTipoIdentificacion.Tag)
             {
-                if (Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString()) == (int)TipoIdentificacion.Consumidor_final || Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString()) == (int)TipoIdentificacion.Exterior)
+                if (Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString()) == (int)Constantes.TIPO_IDENTIFICACION.CONSUMIDOR_FINAL || Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString()) == (int)Constantes.TIPO_IDENTIFICACION.IDENTIFICACION_EXTERIOR)
                 {
                     btnBuscarIdentificacion.Visible = false;
                 }
-                if (Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString()) == (int)TipoIdentificacion.RUC)
+                if (Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString()) == (int)Constantes.TIPO_IDENTIFICACION.RUC)
                 {
                     // Only RUC lets the user untick identification validation. Every other type
                     // forces the box checked and disabled, so ValidarIdentificacion is saved as

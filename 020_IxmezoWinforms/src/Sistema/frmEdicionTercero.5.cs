@@ -8,9 +8,10 @@ using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Anexos;
-using Pandora.Configuracion;
 using Ixmezo.Entorno;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
+using DatosEntregaTerceroCliente = Ixmezo.Clases.DatosEntregaTerceroCliente;
 using Ixmezo.Winforms.Ventas;
 using Ixmezo.Winforms.Compras;
 
@@ -172,9 +173,9 @@ namespace Ixmezo.Winforms.Sistema
             int id = Convert.ToInt32(cboTipoIdentificacion.SelectedValue.ToString());
             switch (id)
             {
-                case (int)TiposIdentificacionTercero.cedula:
-                case (int)TiposIdentificacionTercero.ruc:
-                case (int)TiposIdentificacionTercero.extranjero:
+                case (int)Constantes.TIPO_IDENTIFICACION.CEDULA:
+                case (int)Constantes.TIPO_IDENTIFICACION.RUC:
+                case (int)Constantes.TIPO_IDENTIFICACION.IDENTIFICACION_EXTERIOR:
                     // For these three types only digits and Backspace get through. Any other
                     // identification type falls outside the switch and accepts every key.
                     if (Char.IsDigit(e.KeyChar) || e.KeyChar.Equals((char)Keys.Back))

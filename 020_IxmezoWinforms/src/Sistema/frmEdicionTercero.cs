@@ -10,6 +10,11 @@ using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Utilitarios;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Usuario = Ixmezo.Entidades.Usuario;
+using Finca = Ixmezo.Entidades.Finca;
+using TerceroVendedor = Ixmezo.Entidades.TerceroVendedor;
+using SiNo = Ixmezo.Negocio.Winforms.SiNo;
 
 namespace Ixmezo.Winforms.Sistema
 {
@@ -541,6 +546,24 @@ namespace Ixmezo.Winforms.Sistema
                 // partial form stays open.
                 MessageBox.Show(exc.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Opens the form on a third party that is not on file yet, such as one found in a tax
+        /// registry, so that it can be reviewed and saved.
+        /// </summary>
+        public frmEdicionTercero(Negocio.Sistema.Modo modo, Tercero tercero, TipoTercero tipo) : this(modo, 0, tipo)
+        {
+            this._Tercero = tercero;
+            this.Busqueda = true;
+            this.MostrarDatos();
+        }
+
+        public frmEdicionTercero(Negocio.Sistema.Modo modo, Tercero tercero) : this(modo, 0)
+        {
+            this._Tercero = tercero;
+            this.Busqueda = true;
+            this.MostrarDatos();
         }
 
         #region Métodos

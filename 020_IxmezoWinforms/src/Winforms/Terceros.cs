@@ -5,13 +5,11 @@ using Ixmezo.Datos.Sistema;
 using Ixmezo.Datos;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Datos.Inventario.Consultas;
-using Pandora.Integracion.GestionAcademica;
 using System.Windows.Forms;
 using Ixmezo.Utilitarios;
-using Ixmezo.WebServices.SRI;
 using Ixmezo.Clases;
-using Ixmezo.WebServices.Registro_Civil;
+using Ixmezo.Winforms.Sistema;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Negocio.Winforms
 {
