@@ -86,6 +86,54 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.Productos.Get().ConsultarCodigo(cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombre(string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.Productos.Get().ConsultarNombre(cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarCodigoActivosInactivos(string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.Productos.Get().ConsultarCodigoActivosInactivos(cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombreActivosInactivos(string cadena)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.Productos.Get().ConsultarNombreActivosInactivos(cadena);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Clases.Productos> ConsultarGastoCodigo(string cadena)
         {
             try

@@ -135,7 +135,7 @@ namespace Ixmezo.Negocio.Winforms
             // 
             // codigopro
             // 
-            this.codigopro.DataPropertyName = "codigo_ter";
+            this.codigopro.DataPropertyName = "Codigo";
             this.codigopro.FillWeight = 65F;
             this.codigopro.HeaderText = "Código";
             this.codigopro.Name = "codigopro";
@@ -144,7 +144,7 @@ namespace Ixmezo.Negocio.Winforms
             // 
             // nombrepro
             // 
-            this.nombrepro.DataPropertyName = "nombre_ter";
+            this.nombrepro.DataPropertyName = "Nombre";
             this.nombrepro.HeaderText = "Nombre";
             this.nombrepro.Name = "nombrepro";
             this.nombrepro.ReadOnly = true;
@@ -152,7 +152,7 @@ namespace Ixmezo.Negocio.Winforms
             // 
             // ruccipro
             // 
-            this.ruccipro.DataPropertyName = "registrotributario_ter";
+            this.ruccipro.DataPropertyName = "Identificacion";
             this.ruccipro.FillWeight = 60F;
             this.ruccipro.HeaderText = "RUC/CI";
             this.ruccipro.Name = "ruccipro";
@@ -161,7 +161,7 @@ namespace Ixmezo.Negocio.Winforms
             // 
             // NombreComercial
             // 
-            this.NombreComercial.DataPropertyName = "nombrecomercial_ter";
+            this.NombreComercial.DataPropertyName = "NombreComercial";
             this.NombreComercial.HeaderText = "Nombre Comercial";
             this.NombreComercial.Name = "NombreComercial";
             this.NombreComercial.ReadOnly = true;
@@ -169,7 +169,7 @@ namespace Ixmezo.Negocio.Winforms
             // 
             // contacto_ter
             // 
-            this.contacto_ter.DataPropertyName = "contacto_ter";
+            this.contacto_ter.DataPropertyName = "Contacto";
             this.contacto_ter.HeaderText = "Contacto";
             this.contacto_ter.Name = "contacto_ter";
             this.contacto_ter.ReadOnly = true;
