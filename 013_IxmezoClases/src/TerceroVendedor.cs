@@ -5,5 +5,9 @@ namespace Ixmezo.Clases
     /// </summary>
     public class TerceroVendedor : Ixmezo.Entidades.TerceroVendedor
     {
+        /// <summary>
+        /// The seller's name, which the seller lists show.
+        /// </summary>
+        public string Nombre { get; set; }
     }
 }

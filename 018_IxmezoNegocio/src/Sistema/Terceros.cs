@@ -38,11 +38,15 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// The searches by role; a role the data layer does not search by (none, every role) searches
+        /// every third party.
+        /// </summary>
         public List<Ixmezo.Entidades.Tercero> ConsultarCodigoLike(Ixmezo.Clases.TipoTercero tipoTercero, string cadena)
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarCodigoLike(tipoTercero, cadena);
+                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarCodigoLike(tipoTercero, cadena) ?? Ixmezo.Datos.Sistema.Terceros.Get().ConsultarCodigoLike(cadena);
             }
             catch (Exception ex)
             {
@@ -90,7 +94,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarContactoLike(tipoTercero, cadena);
+                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarContactoLike(tipoTercero, cadena) ?? Ixmezo.Datos.Sistema.Terceros.Get().ConsultarContactoLike(cadena);
             }
             catch (Exception ex)
             {
@@ -150,7 +154,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarIdentificacionLike(tipoTercero, cadena);
+                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarIdentificacionLike(tipoTercero, cadena) ?? Ixmezo.Datos.Sistema.Terceros.Get().ConsultarIdentificacionLike(cadena);
             }
             catch (Exception ex)
             {
@@ -162,7 +166,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarNombreComercialLike(tipoTercero, cadena);
+                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarNombreComercialLike(tipoTercero, cadena) ?? Ixmezo.Datos.Sistema.Terceros.Get().ConsultarNombreComercialLike(cadena);
             }
             catch (Exception ex)
             {
@@ -186,7 +190,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarNombreLike(tipoTercero, cadena);
+                return Ixmezo.Datos.Sistema.Terceros.Get().ConsultarNombreLike(tipoTercero, cadena) ?? Ixmezo.Datos.Sistema.Terceros.Get().ConsultarNombreLike(cadena);
             }
             catch (Exception ex)
             {
@@ -557,6 +561,10 @@ namespace Ixmezo.Negocio.Sistema
             if (Ixmezo.Entorno.Variables.Parametros.Gestionar_Farming_Program.ToUpper().Equals("S"))
             {
                 Ixmezo.Datos.Sistema.Terceros.Get().Modificar(terceroId, tercero.Sexo, tercero.Instruccion, tercero.Discapacidad, tercero.FechaNacimiento, tercero.EstadoCivil);
+            }
+            if (!string.IsNullOrEmpty(tercero.Activo))
+            {
+                Ixmezo.Datos.Sistema.Terceros.Get().Modificar(terceroId, tercero.Activo);
             }
             if (!string.IsNullOrEmpty(tercero.MensajeriaInstantanea))
             {

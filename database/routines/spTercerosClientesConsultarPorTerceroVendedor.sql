@@ -1,0 +1,8 @@
+CREATE PROCEDURE `spTercerosClientesConsultarPorTerceroVendedor`(IN _TerceroVendedorId INT)
+BEGIN
+    SELECT c.TerceroClienteId, c.TerceroId, c.ListaVentaId, c.FormaPagoId, c.CuentaContableId, c.ZonaVentaId,
+           c.VendedorId, c.MaximoCredito, c.Balance, c.FechaUltimaTransaccion, c.MontoUltimaTransaccion, c.NumeroUltimaTransaccion,
+           c.ReferenciaUltimaTransaccion, c.FechaUltimoPago, c.MontoUltimoPago, c.NumeroultimoPago, c.TipoDescuento, c.PorcentajeInteresMora
+    FROM TerceroCliente c
+    WHERE c.VendedorId = _TerceroVendedorId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTercerosCodigoSugeridoSinActualizar`(IN _EstablecimientoId INT)
+BEGIN
+    SELECT COALESCE((SELECT Codigo FROM CodigoTercero WHERE EstablecimientoId = _EstablecimientoId), 0) + 1;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTercerosConsultarMaximoId`()
+BEGIN
+    SELECT COALESCE(MAX(TerceroId), 0) FROM Tercero;
+END

@@ -1,0 +1,14 @@
+CREATE PROCEDURE `spTercerosVendedoresConsultarPorNombreComercial`(IN _NombreComercial VARCHAR(250))
+BEGIN
+    SELECT t.TerceroId, t.TipoIdentificacionId, t.ProvinciaId, t.TipoPersonaId, t.PaisId, t.Codigo,
+           t.CodigoVendedor, t.Identificacion, t.Nombre, t.Direccion, t.NombreComercial, t.Telefonos,
+           t.Ciudad, t.Fax, t.Contacto, t.RegistroEmpresarial, t.Email, t.ClaseContribuyente,
+           t.ActividadEconomica, t.Notas, t.Cliente, t.Proveedor, t.Vendedor, t.Empleado,
+           t.Transportista, t.Recaudador, t.ParteRelacionada, t.EstadoContribuyente, t.ObligadoContabilidad, t.Activo,
+           t.NumeroEstablecimiento, t.FechaInicioActividades, t.FechaSuspensionDefinitiva, t.FechaActualizacion, t.FechaReinicioActividades, t.Sexo,
+           t.Instruccion, t.Discapacidad, t.FechaNacimiento, t.EstadoCivil, t.EmpresaFantasma, t.AsociacionId,
+           t.MensajeriaInstantanea, 0 AS Seleccionado
+    FROM Tercero t
+    WHERE t.Vendedor = 'S' AND t.NombreComercial LIKE _NombreComercial
+    ORDER BY t.NombreComercial;
+END
