@@ -33,7 +33,7 @@ namespace Ixmezo.Negocio.Inventario
         /// </summary>
         /// <param name="ordenProduccionId">Id del OrdenProduccion</param>
         /// <returns>Una lista con los OtrosIngresos de la OrdenProduccion</returns>
-        public List<OtrosIngresos> ConsultarPorOrdenProduccion(int ordenProduccionId)
+        public List<Entidades.OtrosIngresos> ConsultarPorOrdenProduccion(int ordenProduccionId)
         {
             try
             {

@@ -49,5 +49,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public List<Ixmezo.Entidades.Reporte> ConsultarPorCodigo(string codigo)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Reportes.Get().ConsultarPorCodigo(codigo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCierresCajaConsultar`(IN _CierreCajaId INT)
+BEGIN
+    SELECT * FROM CierreCaja WHERE CierreCajaId = _CierreCajaId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spGastosConsultar`(IN _GastoId INT)
+BEGIN
+    SELECT * FROM Gasto WHERE GastoId = _GastoId;
+END
