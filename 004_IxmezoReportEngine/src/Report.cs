@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Entidades;
 using System.Windows.Forms;
 using System.Collections;
 using Microsoft.Reporting.WinForms;
