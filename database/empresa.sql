@@ -590,6 +590,14 @@ CREATE TABLE IF NOT EXISTS `Compra_Venta` (
   `VentaId` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`Compra_VentaId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `ComprobanteImpresion` (
+  `ComprobanteImpresionId` INT NOT NULL AUTO_INCREMENT,
+  `DocumentoId` INT NOT NULL DEFAULT 0,
+  `ComprobanteId` INT NOT NULL DEFAULT 0,
+  `Estado` INT NOT NULL DEFAULT 0,
+  `Fecha` DATETIME NULL,
+  PRIMARY KEY (`ComprobanteImpresionId`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `ConceptoRetencionImpuestoRenta` (
   `Codigo` VARCHAR(250) NOT NULL DEFAULT '',
   `Nombre` VARCHAR(250) NOT NULL DEFAULT '',

@@ -316,7 +316,7 @@ namespace Ixmezo.Reportes
             // Pages are consumed in the order the renderer created them; m_currentPageIndex must
             // be reset to 0 before each Print call or the first page drawn will be past the end of
             // the list.
-            Metafile pageImage = new Metafile(m_streams[m_currentPageIndex]);
+            Image pageImage = Image.FromStream(m_streams[m_currentPageIndex]);
             ev.Graphics.DrawImage(pageImage, ev.PageBounds);
 
             m_currentPageIndex++;

@@ -9,7 +9,7 @@ using System.IO;
 
 using Microsoft.VisualBasic;
 
-using Pandora.Configuracion;
+using Sistema = Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using RawPrinter = RawPrinterHelper;

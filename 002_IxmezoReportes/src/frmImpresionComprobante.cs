@@ -737,7 +737,7 @@ namespace Ixmezo.Reportes
 
         private static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            string uri = "ftp://ftp.descargas.example/" + nombreArchivo;
+            string uri = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://ftp.descargas.example") + "/" + nombreArchivo;
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(uri);
             request.Credentials = new NetworkCredential(usuario, contrasena);
             return request;

@@ -44,7 +44,7 @@ namespace Ixmezo.Reportes
             Thread.CurrentThread.CurrentUICulture = culture;
             NombreArchivo = nombreArchivo;
             
-            if (!File.Exists(nombreArchivo))
+            if (!File.Exists(Path.Combine(Variables.PathAplicacion, nombreArchivo)))
             {
                 InitializeComponent();
                 btnImprimir.Enabled = false;
@@ -192,7 +192,7 @@ namespace Ixmezo.Reportes
         
         private static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            string urlCompleta = "ftp://www.torrono.example/" + nombreArchivo;
+            string urlCompleta = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://www.torrono.example") + "/" + nombreArchivo;
             FtpWebRequest request;
             request = (FtpWebRequest)WebRequest.Create(urlCompleta);
             request.Credentials = new NetworkCredential(usuario, contrasena);

@@ -12,7 +12,6 @@ namespace Ixmezo.Reportes
 	using Ixmezo.Winforms.Formularios;
     using Ixmezo.Winforms.Controles;
     using Ixmezo.Clases;
-	using Pandora.Configuracion;
 	using Ixmezo.Entorno;
     using Ixmezo.Entidades;
     using Ixmezo.Negocio.Sistema;
@@ -248,7 +247,7 @@ namespace Ixmezo.Reportes
 
                 if (origen.ToUpper().Equals("ARCHIVO"))
                 {
-                    if (!File.Exists(nombreArchivo))
+                    if (!File.Exists(Path.Combine(Variables.PathAplicacion, nombreArchivo)))
                     {
                         var sMensaje = MessageBox.Show("Archivo [" + nombreArchivo + "] no existe. ¿Desea descargar el archivo desde el servidor de Torrono ERP?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1).ToString();
                         if (sMensaje == "No")
@@ -305,7 +304,7 @@ namespace Ixmezo.Reportes
                     {
                         Directory.CreateDirectory(Path.Combine(Variables.PathAplicacion, "Temp"));
                     }
-                    var pathTemp = Path.Combine(Variables.PathAplicacion, "Temp", DateTime.Now.Ticks.ToString() + ".rdlc");
+                    var pathTemp = Path.Combine(Variables.PathAplicacion, "Temp", System.DateTime.Now.Ticks.ToString() + ".rdlc");
                     File.Copy(Path.Combine(Variables.PathAplicacion, nombreArchivo), pathTemp);
                     StreamReader reportDefinition = new StreamReader(pathTemp);
                     reportViewer.LocalReport.LoadReportDefinition(reportDefinition);
@@ -385,7 +384,7 @@ namespace Ixmezo.Reportes
 
         private static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            string uri = "ftp://updates.example/" + nombreArchivo;
+            string uri = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://updates.example") + "/" + nombreArchivo;
             var request = (FtpWebRequest)WebRequest.Create(uri);
             request.Credentials = new NetworkCredential(usuario, contrasena);
 

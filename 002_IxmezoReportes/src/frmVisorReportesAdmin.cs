@@ -509,7 +509,7 @@ namespace Ixmezo.Reportes
                     {
                         System.IO.Directory.CreateDirectory(Path.Combine(Entorno.Variables.PathAplicacion, "Temp"));
                     }
-                    string nuevoArchivo = Path.Combine(Entorno.Variables.PathAplicacion, "Temp", DateTime.Now.Ticks + ".rdlc");
+                    string nuevoArchivo = Path.Combine(Entorno.Variables.PathAplicacion, "Temp", System.DateTime.Now.Ticks + ".rdlc");
                     File.Copy(Path.Combine(Entorno.Variables.PathAplicacion, nombreArchivo), nuevoArchivo);
                     System.IO.StreamReader reader = new System.IO.StreamReader(nuevoArchivo);
                     reportViewer.LocalReport.LoadReportDefinition(reader);
@@ -603,7 +603,7 @@ namespace Ixmezo.Reportes
 
         static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            string _CopiarA = "ftp://updates.example/" + nombreArchivo;
+            string _CopiarA = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://updates.example") + "/" + nombreArchivo;
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(_CopiarA);
             //Credntials
             request.Credentials = new NetworkCredential(usuario, contrasena);

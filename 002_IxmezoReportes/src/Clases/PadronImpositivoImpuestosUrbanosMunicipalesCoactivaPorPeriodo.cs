@@ -1,4 +1,3 @@
-using Ixmezo.Entidades.Interface;
 using Ixmezo.Negocio;
 
 namespace Ixmezo.Reportes.Clases

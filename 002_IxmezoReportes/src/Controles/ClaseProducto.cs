@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Ixmezo.Negocio;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Entidades.Sistema;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Entorno;
 

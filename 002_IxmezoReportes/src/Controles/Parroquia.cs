@@ -6,7 +6,6 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Entidades.Sistema;
 using Ixmezo.Negocio.Winforms;
 
 namespace Ixmezo.Reportes.Controles {

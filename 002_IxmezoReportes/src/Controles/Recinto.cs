@@ -10,7 +10,7 @@ namespace Ixmezo.Reportes.Controles
     public partial class Recinto : Base
     {
         private List<Canton> _Cantones = new List<Canton>();
-        private List<Parroquia> _Parroquias = new List<Parroquia>();
+        private List<Entidades.Parroquia> _Parroquias = new List<Entidades.Parroquia>();
         private List<Entidades.Recinto> _Recintos = new List<Entidades.Recinto>();
 
         private Int32 _CantonId = 0;

@@ -120,5 +120,20 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
         // ___________________________________________________
+        public void Impresion(Int32 _DocumentoId, Int32 _ComprobanteId, Int32 _Estado)
+        {
+            try
+            {
+                BaseDatos.Get().ExecuteWithParameters("spComprobantesImpresion",
+                    new MySqlParameter("_DocumentoId", _DocumentoId),
+                    new MySqlParameter("_ComprobanteId", _ComprobanteId),
+                    new MySqlParameter("_Estado", _Estado));
+            }
+            catch (Exception Error)
+            {
+                throw new Ixmezo.Datos.Async.BaseDatosException(Error.Message);
+            }
+        }
+        // ___________________________________________________
 	}
 }

@@ -49,5 +49,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public void Impresion(int _DocumentoId, int _ComprobanteId, int _Estado)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Comprobantes.Get().Impresion(_DocumentoId, _ComprobanteId, _Estado);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

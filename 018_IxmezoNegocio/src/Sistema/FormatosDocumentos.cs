@@ -26,11 +26,11 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
-        public List<Ixmezo.Entidades.FormatoDocumento> ConsultarPorDocumento(int _DocumentoId, string _Matricial)
+        public List<Ixmezo.Entidades.FormatoDocumento> ConsultarPorDocumento(int _DocumentoId, bool _Matricial)
         {
             try
             {
-                return Ixmezo.Datos.Async.Sistema.FormatosDocumentos.Get().ConsultarPorDocumento(_DocumentoId, _Matricial);
+                return Ixmezo.Datos.Async.Sistema.FormatosDocumentos.Get().ConsultarPorDocumento(_DocumentoId, _Matricial ? "S" : "N");
             }
             catch (Exception ex)
             {
@@ -38,11 +38,11 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
-        public List<Ixmezo.Entidades.FormatoDocumento> ConsultarPredeterminadoPorDocumento(int _DocumentoId, string _Matricial)
+        public List<Ixmezo.Entidades.FormatoDocumento> ConsultarPredeterminadoPorDocumento(int _DocumentoId, bool _Matricial)
         {
             try
             {
-                return Ixmezo.Datos.Async.Sistema.FormatosDocumentos.Get().ConsultarPredeterminadoPorDocumento(_DocumentoId, _Matricial);
+                return Ixmezo.Datos.Async.Sistema.FormatosDocumentos.Get().ConsultarPredeterminadoPorDocumento(_DocumentoId, _Matricial ? "S" : "N");
             }
             catch (Exception ex)
             {
