@@ -96,23 +96,23 @@ namespace Ixmezo.Negocio.Winforms
                 // Order 0 reads the string as a numeric id. A non-numeric value such as "%" makes
                 // Convert.ToInt32 throw, and the catch below shows the message.
                 if (orden.Equals(0))
-                    _Terceros = Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus));
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus));
                 if (orden.Equals(1))
-                    _Terceros = Sistema.Terceros.Get().ConsultarCodigoLike(Tipo, cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(Tipo, cadbus);
                 if (orden.Equals(2))
-                    _Terceros = Sistema.Terceros.Get().ConsultarIdentificacionLike(Tipo, cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Tipo, cadbus);
                 if (orden.Equals(3))
-                    _Terceros = Sistema.Terceros.Get().ConsultarNombreLike(Tipo, cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarNombreLike(Tipo, cadbus);
                 if (orden.Equals(4))
-                    _Terceros = Sistema.Terceros.Get().ConsultarNombreComercialLike(Tipo, cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarNombreComercialLike(Tipo, cadbus);
                 if (orden.Equals(5))
-                    _Terceros = Sistema.Terceros.Get().ConsultarContactoLike(Tipo, cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarContactoLike(Tipo, cadbus);
                 // Orders 6 and 7 do not pass Tipo, so these searches are not limited by the
                 // requested role.
                 if (orden.Equals(6))
-                    _Terceros = Sistema.Terceros.Get().ConsultarCodigoVendedorLike(cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarCodigoVendedorLike(cadbus);
                 if (orden.Equals(7))
-                    _Terceros = Sistema.Terceros.Get().ConsultarCodigoRecaudadorLike(cadbus);
+                    _Terceros = Negocio.Sistema.Terceros.Get().ConsultarCodigoRecaudadorLike(cadbus);
                 // The grid is bound before the null check. A null result leaves the Aceptar button
                 // and the grid in their previous state.
                 grdDetalle.DataSource = _Terceros;

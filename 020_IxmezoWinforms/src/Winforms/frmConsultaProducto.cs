@@ -214,11 +214,11 @@ namespace Ixmezo.Negocio.Winforms
             string cadena = (string.IsNullOrEmpty(txtCadena.Text) ? "*" : txtCadena.Text + "*").Replace("*", "%");
             if (rbtCodigo.Checked)
             {
-                _Productos = ActivosInactivos ? Sistema.Productos.Get().ConsultarCodigoActivosInactivos(cadena) : Sistema.Productos.Get().ConsultarCodigo(cadena);
+                _Productos = ActivosInactivos ? Negocio.Sistema.Productos.Get().ConsultarCodigoActivosInactivos(cadena) : Negocio.Sistema.Productos.Get().ConsultarCodigo(cadena);
             }
             else
             {
-                _Productos = ActivosInactivos ? Sistema.Productos.Get().ConsultarNombreActivosInactivos(cadena) : Sistema.Productos.Get().ConsultarNombre(cadena);
+                _Productos = ActivosInactivos ? Negocio.Sistema.Productos.Get().ConsultarNombreActivosInactivos(cadena) : Negocio.Sistema.Productos.Get().ConsultarNombre(cadena);
             }
             grdDetalle.DataSource = _Productos;
             btnAceptar.Enabled = _Productos.Count > 0;
