@@ -570,14 +570,14 @@ namespace Ixmezo.Negocio.Sistema
             {
                 Ixmezo.Datos.Sistema.Terceros.Get().ModificarMensajeriaInstantanea(terceroId, tercero.MensajeriaInstantanea);
             }
-            Ixmezo.Datos.Async.Sistema.DescuentosPrecioTercero.Get().EliminarPorTercero(terceroId);
-            foreach (Ixmezo.Entidades.DescuentoPrecioTercero descuento in tercero.DescuentoPrecioTercero)
-            {
-                descuento.TerceroId = terceroId;
-                Ixmezo.Datos.Async.Sistema.DescuentosPrecioTercero.Get().Agregar(descuento);
-            }
             if ("S".Equals(tercero.Cliente))
             {
+                Ixmezo.Datos.Async.Sistema.DescuentosPrecioTercero.Get().EliminarPorTercero(terceroId);
+                foreach (Ixmezo.Entidades.DescuentoPrecioTercero descuento in tercero.DescuentoPrecioTercero)
+                {
+                    descuento.TerceroId = terceroId;
+                    Ixmezo.Datos.Async.Sistema.DescuentosPrecioTercero.Get().Agregar(descuento);
+                }
                 cliente.TerceroId = terceroId;
                 cliente.TerceroClienteId = GuardarRol(Ixmezo.Datos.Sistema.TerceroCliente.Get().ConsultarIdTercero(terceroId), r => r.TerceroClienteId,
                     rolId => { cliente.TerceroClienteId = rolId; Ixmezo.Datos.Sistema.TerceroCliente.Get().Modificar(cliente); }, () => Ixmezo.Datos.Sistema.TerceroCliente.Get().Agregar(cliente));

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDescuentosPrecioTerceroEliminarPorTercero`(IN _TerceroId INT)
+BEGIN
+    DELETE FROM DescuentoPrecioTercero WHERE TerceroId = _TerceroId;
+END
