@@ -8,6 +8,7 @@ using TipoTercero = Ixmezo.Clases.TipoTercero;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
+using MySql.Data.MySqlClient;
 using Xunit;
 using Empresas = Ixmezo.Negocio.Sistema.Empresas;
 using Tercero = Ixmezo.Entidades.Tercero;
@@ -73,6 +74,18 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Runs SQL on the company database: the rows a test starts from.
+        /// </summary>
+        static int Ejecutar(string sql)
+        {
+            using (var conexion = new MySqlConnection("server=localhost;port=3306;user=admin;password=admin;database=" + Empresa + ";SslMode=none"))
+            {
+                conexion.Open();
+                return Convert.ToInt32(new MySqlCommand(sql + "; SELECT LAST_INSERT_ID();", conexion).ExecuteScalar());
+            }
+        }
+
+        /// <summary>
         /// A customer with the given identification, added through the business layer.
         /// </summary>
         static int AgregarCliente(string codigo, string identificacion, string nombre)
@@ -105,6 +118,25 @@ namespace Ixmezo.Tests
 
             Assert.True(consulta.OkReturn);
             Assert.Equal(terceroId, consulta.ValReturn);
+        }
+    
+        /// <summary>
+        /// The product look-up lists the active products whose name matches, hands back the one chosen,
+        /// and the documents' search by code finds a single match without asking.
+        /// </summary>
+        [Fact]
+        public void LaConsultaDeProductosDevuelveElProductoActivoElegido()
+        {
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-CONS-1', 'ARROZ CONSULTA', 1, 'S', 'FISICO')");
+            Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-CONS-2', 'ARROZ CONSULTA VIEJO', 1, 'N', 'FISICO')");
+
+            var consulta = new Ixmezo.Negocio.Winforms.frmConsultaProducto(2, "ARROZ CONS");
+            Assert.Equal(1, Control<DataGridView>(consulta, "grdDetalle").Rows.Count);
+            Pulsar(consulta, "btnAceptar");
+
+            Assert.True(consulta.OkReturn);
+            Assert.Equal(productoId, consulta.ValReturn);
+            Assert.Equal("ARROZ CONSULTA", Ixmezo.Negocio.Winforms.Productos.Get().BuscarPorCodigo("P-CONS-1").Nombre);
         }
     }
 }

@@ -351,7 +351,7 @@ namespace Ixmezo.Negocio.Sistema
 
         /// <summary>
         /// The people of the civil registry under a cédula: the service whose address the licence
-        /// names (Servicio_Registro_Civil), asked by GET with the cédula appended, answering a JSON
+        /// names (Servicio_Registro_Civil, "N" when there is none), asked by GET with the cédula appended, answering a JSON
         /// list of Tercero.
         /// </summary>
         public List<Ixmezo.Entidades.Tercero> ConsultarIdentificacionCatastroRegistroCivil(string cedula)
@@ -401,7 +401,7 @@ namespace Ixmezo.Negocio.Sistema
 
         private static List<Ixmezo.Entidades.Tercero> ConsultarServicio(string servicio, string identificacion)
         {
-            if (string.IsNullOrEmpty(servicio))
+            if (string.IsNullOrEmpty(servicio) || servicio == "N")
             {
                 throw new NegocioException("El servicio de consulta de identificaciones no está configurado en la licencia.");
             }

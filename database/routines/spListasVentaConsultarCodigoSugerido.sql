@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spListasVentaConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM ListaVenta;
+END

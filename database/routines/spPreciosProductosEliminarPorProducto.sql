@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPreciosProductosEliminarPorProducto`(IN _ProductoId INT)
+BEGIN
+    DELETE FROM PrecioProducto WHERE ProductoId = _ProductoId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spUnidadesMedidaConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM UnidadMedida;
+END
