@@ -12,12 +12,12 @@ namespace Ixmezo.Clases
         /// Created eagerly because the id, code and name properties below read from and write to
         /// this object.
         /// </summary>
-        private CuentaContable _CuentaContable = new CuentaContable();
+        private Ixmezo.Entidades.CuentaContable _CuentaContable = new Ixmezo.Entidades.CuentaContable();
 
         /// <summary>
         /// Assigning null makes the id, code and name properties throw NullReferenceException.
         /// </summary>
-        public CuentaContable CuentaContable
+        public Ixmezo.Entidades.CuentaContable CuentaContable
         {
             get { return _CuentaContable; }
             set { _CuentaContable = value; }

@@ -11,7 +11,7 @@ namespace Ixmezo.Clases
     /// </summary>
     public class DetalleLibroCaja
     {
-        private CuentaContable _CuentaContable = new CuentaContable();
+        private Ixmezo.Entidades.CuentaContable _CuentaContable = new Ixmezo.Entidades.CuentaContable();
         private int _CuentaContableId;
         private int _TerceroId;
         private int _CentroCostoId;
@@ -30,7 +30,7 @@ namespace Ixmezo.Clases
             this.DetalleChequesLibroCaja = new List<DetalleChequesLibroCaja>();
         }
 
-        public CuentaContable CuentaContable
+        public Ixmezo.Entidades.CuentaContable CuentaContable
         {
             get { return _CuentaContable; }
             set { _CuentaContable = value; }

@@ -10,9 +10,9 @@ namespace Ixmezo.Clases
         /// <summary>
         /// Given an instance when the object is built, so reading its members does not throw.
         /// </summary>
-        private CuentaContable _CuentaContable = new CuentaContable();
+        private Ixmezo.Entidades.CuentaContable _CuentaContable = new Ixmezo.Entidades.CuentaContable();
 
-        public CuentaContable CuentaContable
+        public Ixmezo.Entidades.CuentaContable CuentaContable
         {
             get { return _CuentaContable; }
             set { _CuentaContable = value; }

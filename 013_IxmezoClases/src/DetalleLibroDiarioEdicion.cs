@@ -17,13 +17,13 @@ namespace Ixmezo.Clases
         /// <summary>
         /// Created up front so CuentaContable is not null until someone assigns null.
         /// </summary>
-        private CuentaContable _CuentaContable = new CuentaContable();
+        private Ixmezo.Entidades.CuentaContable _CuentaContable = new Ixmezo.Entidades.CuentaContable();
 
         private string _CodigoCuentaContable;
         private string _NombreCuentaContable;
         private string _Auxiliar;
 
-        public CuentaContable CuentaContable
+        public Ixmezo.Entidades.CuentaContable CuentaContable
         {
             get { return _CuentaContable; }
             set { _CuentaContable = value; }
