@@ -30,6 +30,11 @@ namespace Ixmezo.Reportes
     /// </summary>
     public class frmImpresionComprobante : Winforms.Formularios.Consulta
     {
+        /// <summary>
+        /// Set when the program opens this form on its own (printing a document), not from the menu.
+        /// </summary>
+        public bool Sistema { get; set; }
+
         private List<Entidades.FormatoDocumento> _FormatosDocumentos = new List<FormatoDocumento>();
         private Configuracion.Xml _Perfil = new Configuracion.Xml("Impresora.xml");
         private PrintDocument oPrintDocument = new PrintDocument();

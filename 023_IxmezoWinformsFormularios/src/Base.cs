@@ -16,10 +16,5 @@ namespace Ixmezo.Winforms.Formularios
 		/// caller reads it.
 		/// </summary>
 		public object ValReturn { get; set; }
-
-		/// <summary>
-		/// Set by the forms the program opens on its own (printing, payment methods), not from the menu.
-		/// </summary>
-		public bool Sistema { get; set; }
 	}
 }
