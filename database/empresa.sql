@@ -148,6 +148,7 @@ CREATE TABLE IF NOT EXISTS `AuditoriaDocumento` (
   `Fecha` DATETIME NULL,
   `Motivo` TEXT NULL,
   `Archivo` TEXT NULL,
+  `IdentificadorLocal` VARCHAR(250) NOT NULL DEFAULT '',
   PRIMARY KEY (`AuditoriaDocumentoId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `AutorizacionCompra` (

@@ -61,5 +61,91 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public void Ingresado(int documentoId, int comprobanteId)
+        {
+            Ingresado(documentoId, comprobanteId, "");
+        }
+
+        public void Ingresado(int documentoId, int comprobanteId, string motivo)
+        {
+            Agregar(documentoId, comprobanteId, (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO, motivo);
+        }
+
+        public void Editado(int documentoId, int comprobanteId)
+        {
+            Editado(documentoId, comprobanteId, "");
+        }
+
+        public void Editado(int documentoId, int comprobanteId, string motivo)
+        {
+            Agregar(documentoId, comprobanteId, (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO, motivo);
+        }
+
+        public void Anulado(int documentoId, int comprobanteId, string motivo)
+        {
+            Agregar(documentoId, comprobanteId, (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO, motivo);
+        }
+
+        public void Restaurado(int documentoId, int comprobanteId, string motivo)
+        {
+            Agregar(documentoId, comprobanteId, (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.RESTAURADO, motivo);
+        }
+
+        public void Aprobado(int documentoId, int comprobanteId, string motivo)
+        {
+            Agregar(documentoId, comprobanteId, (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.APROBADO, motivo);
+        }
+
+        public void CambiarEstado(int documentoId, int comprobanteId, int estadoDocumentoId, string motivo)
+        {
+            Agregar(documentoId, comprobanteId, estadoDocumentoId, motivo);
+        }
+
+        /// <summary>
+        /// Checks that a document may take the state it is about to receive, from the last state its
+        /// audit rows hold: an annulled document is only restored, any other only annulled or edited.
+        /// </summary>
+        public void ValidarEstado(int documentoId, int comprobanteId, int estadoDocumentoId)
+        {
+            try
+            {
+                List<Ixmezo.Clases.AuditoriaDocumento> estados = Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
+                bool anulado = estados.Count > 0 && estados[estados.Count - 1].EstadoDocumentoId == (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO;
+                bool restaurar = estadoDocumentoId == (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.RESTAURADO
+                    || estadoDocumentoId == (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                if (restaurar && !anulado)
+                {
+                    throw new NegocioException("El documento no se encuentra anulado.");
+                }
+                if (!restaurar && anulado)
+                {
+                    throw new NegocioException("El documento se encuentra anulado.");
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private void Agregar(int documentoId, int comprobanteId, int estadoDocumentoId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Entidades.AuditoriaDocumento auditoria = new Ixmezo.Entidades.AuditoriaDocumento();
+                auditoria.PuntoEmisionId = Ixmezo.Entorno.Variables.PuntoEmision.PuntoEmisionId;
+                auditoria.DocumentoId = documentoId;
+                auditoria.ComprobanteId = comprobanteId;
+                auditoria.EstadoDocumentoId = estadoDocumentoId;
+                auditoria.SesionId = Ixmezo.Entorno.Variables.Sesion.SesionId;
+                auditoria.Motivo = motivo;
+                Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().Agregar(auditoria);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -50,11 +50,15 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
-        public List<Ixmezo.Clases.Productos> ConsultarCodigo(string cadena, int lineaProductoId, int bodegaId)
+        /// <summary>
+        /// The products of a code with their price in a sale list, kept in the warehouse of the
+        /// establishment's price lists.
+        /// </summary>
+        public List<Ixmezo.Clases.Productos> ConsultarCodigo(string cadena, int bodegaId, int listaVentaId)
         {
             try
             {
-                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(cadena, lineaProductoId, bodegaId);
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCodigo(cadena, bodegaId, Ixmezo.Entorno.Variables.BodegaPreciosProductos.BodegaId, listaVentaId);
             }
             catch (Exception ex)
             {
@@ -271,6 +275,34 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 return Ixmezo.Datos.Async.Sistema.Productos.Get().StockDisponible(bodegaId, productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.Productos> ConsultarNombre(string cadena, int bodegaId, int listaVentaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarNombre(cadena, bodegaId, Ixmezo.Entorno.Variables.BodegaPreciosProductos.BodegaId, listaVentaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The price of a product in a sale list and warehouse; an empty one when it has none.
+        /// </summary>
+        public Ixmezo.Entidades.PrecioProducto PrecioProducto(int bodegaId, int listaVentaId, int productoId)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.PrecioProducto> precios = Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Consultar(bodegaId, productoId, listaVentaId);
+                return precios.Count > 0 ? precios[0] : new Ixmezo.Entidades.PrecioProducto();
             }
             catch (Exception ex)
             {
