@@ -138,5 +138,23 @@ namespace Ixmezo.Tests
             Assert.Equal(productoId, consulta.ValReturn);
             Assert.Equal("ARROZ CONSULTA", Ixmezo.Negocio.Winforms.Productos.Get().BuscarPorCodigo("P-CONS-1").Nombre);
         }
+    
+        /// <summary>
+        /// A basic unit added in its edit dialog is saved under its code and listed by the units screen
+        /// that the menu opens.
+        /// </summary>
+        [Fact]
+        public void UnaUnidadBasicaAgregadaSeListaEnElMaestro()
+        {
+            var edicion = new Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida(Ixmezo.Negocio.Sistema.Modo.Agregar, "S", 0, 0);
+            Control<TextBox>(edicion, "txtNombre").Text = "KILOGRAMO";
+            Pulsar(edicion, "btnGuardar");
+            Assert.True(edicion.OkReturn);
+
+            var menu = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcionesActivas(8001).Find(m => m.Formulario.EndsWith("frmMaestroUnidadMedida"));
+            var maestro = (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida).Assembly.GetType(menu.Formulario));
+            var unidades = (List<UnidadMedida>)Control<ComboBox>(maestro, "cmbUnidadesBasicas").DataSource;
+            Assert.Contains(unidades, u => u.Nombre == "KILOGRAMO" && u.Basica == "S");
+        }
     }
 }
