@@ -1,3 +1,4 @@
+using System.Linq;
 using Entidades = Ixmezo.Entidades;
 using System;
 using System.Collections.Generic;
@@ -29,7 +30,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ClasesProducto.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().ConsultarOrdenCodigo();
             }
             catch (Exception ex)
             {
@@ -43,7 +44,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ClasesProducto.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().ConsultarOrdenNombre();
             }
             catch (Exception ex)
             {
@@ -56,7 +57,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ClasesProducto.Get().ConsultarPorCodigo(codigo);
+                return Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().ConsultarPorCodigo(codigo);
             }
             catch (Exception ex)
             {
@@ -69,7 +70,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.ClasesProducto.Get().Consultar(claseProductoId);
+                return Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().Consultar(claseProductoId);
             }
             catch (Exception ex)
             {
@@ -85,11 +86,11 @@ namespace Ixmezo.Negocio.Sistema
                 // including an unexpected one, orders by name.
                 if (Variables.Parametros.Orden_Lineas_Productos.ToUpper().Equals("CODIGO"))
                 {
-                    return Ixmezo.Datos.Sistema.ClasesProducto.Get().ConsultarPorLineaProductoOrdenCodigo(lineaProductoId);
+                    return Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().ConsultarPorLineaProducto(lineaProductoId).OrderBy(c => c.Codigo).ToList();
                 }
                 else
                 {
-                    return Ixmezo.Datos.Sistema.ClasesProducto.Get().ConsultarPorLineaProductoOrdenNombre(lineaProductoId);
+                    return Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().ConsultarPorLineaProducto(lineaProductoId).OrderBy(c => c.Nombre).ToList();
                 }
             }
             catch (Exception ex)
@@ -102,7 +103,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int codigo = Datos.Sistema.ClasesProducto.Get( ).CodigoSugerido( );
+                int codigo = Ixmezo.Datos.Async.Sistema.ClasesProducto.Get( ).CodigoSugerido( );
 
                 // Codes are shown with four digits, e.g. 7 becomes "0007"; numbers of five or more
                 // digits are returned unchanged.
@@ -137,7 +138,7 @@ namespace Ixmezo.Negocio.Sistema
                 entidad.LineaProductoId = lineaProductoId;
                 entidad.Codigo = codigo.PadLeft( 4 , '0');
                 entidad.Nombre = nombre;
-                int id = Ixmezo.Datos.Sistema.ClasesProducto.Get().Agregar(entidad);
+                int id = Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().Agregar(entidad);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(test);
 
@@ -186,7 +187,7 @@ namespace Ixmezo.Negocio.Sistema
                 listaBusqueda[0].Codigo = codigo;
                 listaBusqueda[0].Nombre = nombre;
                 
-                Ixmezo.Datos.Sistema.ClasesProducto.Get().Modificar(listaBusqueda[0]);
+                Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().Modificar(listaBusqueda[0]);
                 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(test);
             }
@@ -207,7 +208,7 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     throw new NegocioException( "Seleccione una clase de producto." );
                 }
-                Datos.Sistema.ClasesProducto.Get( ).Eliminar( claseProductoId );
+                Ixmezo.Datos.Async.Sistema.ClasesProducto.Get( ).Eliminar( claseProductoId );
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(test);
             }

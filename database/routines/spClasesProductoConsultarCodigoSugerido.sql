@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spClasesProductoConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM ClaseProducto;
+END

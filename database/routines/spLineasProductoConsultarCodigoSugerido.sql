@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLineasProductoConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM LineaProducto;
+END

@@ -1,0 +1,5 @@
+CREATE PROCEDURE `spLineasProductoConsultarPorCodigoPorEstablecimiento`(IN _EstablecimientoId INT, IN _Codigo VARCHAR(250))
+BEGIN
+    SELECT l.LineaProductoId, l.Codigo, l.Nombre, l.TipoDescuento, l.GeneroProducto, 0 AS Seleccionado FROM LineaProducto l
+    WHERE l.LineaProductoId IN (SELECT le.LineaProductoId FROM LineaProducto_Establecimiento le WHERE le.EstablecimientoId = _EstablecimientoId) AND l.Codigo = _Codigo;
+END

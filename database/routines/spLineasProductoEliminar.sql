@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLineasProductoEliminar`(IN _LineaProductoId INT)
+BEGIN
+    DELETE FROM LineaProducto WHERE LineaProductoId = _LineaProductoId;
+END
