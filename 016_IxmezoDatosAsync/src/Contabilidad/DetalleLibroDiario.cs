@@ -121,6 +121,24 @@ namespace Ixmezo.Datos.Async.Contabilidad
         }
 
         /// <summary>
+        /// The lines of an entry, debits before credits and each side from the largest amount.
+        /// </summary>
+        public List<Clases.DetalleLibroDiario> ConsultarOrdenMonto(Int32 _LibroDiarioId)
+        {
+            try
+            {
+                Servicios<Clases.DetalleLibroDiario> servicio = new Servicios<Clases.DetalleLibroDiario>();
+                MySqlParameter _parLibroDiarioId = new MySqlParameter("_LibroDiarioId", _LibroDiarioId);
+
+                return servicio.Select("spDetalleLibroDiarioConsultarOrdenMonto", _parLibroDiarioId);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Consulta el Detalle de un Libro Diario
         /// </summary>
         /// <param name="_LibroDiarioId">Identificador Único del Libro Diario</param>

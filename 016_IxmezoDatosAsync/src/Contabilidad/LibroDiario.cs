@@ -604,5 +604,23 @@ namespace Ixmezo.Datos.Async.Contabilidad
                 throw new BaseDatosException(ex.Message);
             }
         }
+        /// <summary>
+        /// The balance-sheet accounts (balance) or the income and expense accounts with their
+        /// balance at the end of each month of a fiscal year and the change of each month.
+        /// </summary>
+        public List<BalanceGeneral> ConsultarSaldosAcumulados(int _Ejercicio, bool _Balance)
+        {
+            try
+            {
+                Servicios<Clases.BalanceGeneral> clase = new Servicios<Clases.BalanceGeneral>();
+                MySqlParameter _EjercicioParameter = new MySqlParameter("_Ejercicio", _Ejercicio);
+                MySqlParameter _BalanceParameter = new MySqlParameter("_Balance", _Balance ? 1 : 0);
+                return clase.Select("spLibroDiarioConsultarSaldosAcumulados", _EjercicioParameter, _BalanceParameter);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -63,7 +63,7 @@ namespace Ixmezo.Negocio.Contabilidad
             {
                 // The flag returned here is handed back to ConfirmarTransaccion at the end, so
                 // both calls must stay paired.
-                bool transaccionIniciada = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                bool transaccionIniciada = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 foreach (Ixmezo.Clases.MovimientosPorCuentaContable movimientosPorCuentaContable in movimientosCuentaContable)
                 {
                     if (movimientosPorCuentaContable.Seleccionado)
@@ -71,20 +71,20 @@ namespace Ixmezo.Negocio.Contabilidad
                         // Reloads the whole entry and updates only the line whose id equals the
                         // movement's DetalleLibroDiarioId; if no line matches, nothing is changed
                         // in the diary for this movement.
-                        List<Ixmezo.Clases.DetalleLibroDiario> detalles = Ixmezo.Datos.Contabilidad.DetalleLibroDiario.Get().Consultar(movimientosPorCuentaContable.LibroDiarioId);
+                        List<Ixmezo.Clases.DetalleLibroDiario> detalles = Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().Consultar(movimientosPorCuentaContable.LibroDiarioId);
                         foreach (Ixmezo.Clases.DetalleLibroDiario detalleLibroDiario in detalles)
                         {
                             if (movimientosPorCuentaContable.DetalleLibroDiarioId == detalleLibroDiario.DetalleLibroDiarioId)
                             {
-                                Ixmezo.Datos.Contabilidad.DetalleLibroDiario.Get().Modificar(detalleLibroDiario.DetalleLibroDiarioId, cuentaContableId);
+                                Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().Modificar(detalleLibroDiario.DetalleLibroDiarioId, cuentaContableId);
                             }
                         }
                         // Only the first linked cash book is used. With no linked cash book the
                         // cash step is skipped without error.
-                        List<Ixmezo.Entidades.LibroCaja> librosCaja = Ixmezo.Datos.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroDiario(movimientosPorCuentaContable.LibroDiarioId);
+                        List<Ixmezo.Entidades.LibroCaja> librosCaja = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroDiario(movimientosPorCuentaContable.LibroDiarioId);
                         if (librosCaja.Count > 0)
                         {
-                            List<Ixmezo.Clases.DetalleLibroCaja> detallesCaja = Ixmezo.Datos.Contabilidad.DetalleLibroCaja.Get().Consultar(librosCaja[0].LibroCajaId);
+                            List<Ixmezo.Clases.DetalleLibroCaja> detallesCaja = Ixmezo.Datos.Async.Contabilidad.DetalleLibroCaja.Get().Consultar(librosCaja[0].LibroCajaId);
                             bool modificado = false;
                             // A cash line matches on the movement's old account plus amount: Debe
                             // when it is above zero, otherwise Haber. For example, a movement with
@@ -99,13 +99,13 @@ namespace Ixmezo.Negocio.Contabilidad
                                     {
                                         if (((movimientosPorCuentaContable.CuentaContableId == detalleLibroCaja.CuentaContableId) && (movimientosPorCuentaContable.Debe == detalleLibroCaja.Monto)) && !modificado)
                                         {
-                                            Ixmezo.Datos.Contabilidad.DetalleLibroCaja.Get().Modificar(detalleLibroCaja.DetalleLibroCajaId, cuentaContableId);
+                                            Ixmezo.Datos.Async.Contabilidad.DetalleLibroCaja.Get().Modificar(detalleLibroCaja.DetalleLibroCajaId, cuentaContableId);
                                             modificado = true;
                                         }
                                     }
                                     else if (((movimientosPorCuentaContable.CuentaContableId == detalleLibroCaja.CuentaContableId) && (movimientosPorCuentaContable.Haber == detalleLibroCaja.Monto)) && !modificado)
                                     {
-                                        Ixmezo.Datos.Contabilidad.DetalleLibroCaja.Get().Modificar(detalleLibroCaja.DetalleLibroCajaId, cuentaContableId);
+                                        Ixmezo.Datos.Async.Contabilidad.DetalleLibroCaja.Get().Modificar(detalleLibroCaja.DetalleLibroCajaId, cuentaContableId);
                                         modificado = true;
                                     }
                                 }
@@ -120,7 +120,7 @@ namespace Ixmezo.Negocio.Contabilidad
                         }
                     }
                 }
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccionIniciada);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccionIniciada);
             }
             catch (Exception exception)
             {
@@ -152,7 +152,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.DetalleLibroDiario.Get().Consultar(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().Consultar(libroDiarioId);
             }
             catch (Exception exception)
             {
@@ -164,7 +164,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.DetalleLibroDiario.Get().ConsultarOrdenMonto(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().ConsultarOrdenMonto(libroDiarioId);
             }
             catch (Exception exception)
             {
@@ -176,7 +176,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.DetalleLibroDiario.Get().ConsultarSinOrdenar(libroDiarioId);
+                return Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().ConsultarSinOrdenar(libroDiarioId);
             }
             catch (Exception exception)
             {
@@ -188,7 +188,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.DetalleLibroDiario.Get().ConsultarPorProceso(procesoId);
+                return Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().ConsultarPorProceso(procesoId);
             }
             catch (Exception exception)
             {

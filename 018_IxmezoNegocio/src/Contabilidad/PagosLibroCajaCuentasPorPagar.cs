@@ -30,7 +30,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentaPorPagarId);
+                return Ixmezo.Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentaPorPagarId);
             }
             catch (System.Exception Ex)
             {
@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                return Ixmezo.Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorLibroCaja(libroCajaId);
+                return Ixmezo.Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorLibroCaja(libroCajaId);
             }
             catch (System.Exception Ex)
             {
@@ -56,26 +56,26 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                bool existeTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                bool existeTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 // The payment is read before the delete because its payable id and cash book id
                 // are needed afterwards.
-                List<Ixmezo.Entidades.PagoLibroCajaCuentaPorPagar> pagoLibroCaja = Ixmezo.Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().Consultar(pagoLibroCajaCuentasPorPagarId);
+                List<Ixmezo.Entidades.PagoLibroCajaCuentaPorPagar> pagoLibroCaja = Ixmezo.Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().Consultar(pagoLibroCajaCuentasPorPagarId);
 
-                Ixmezo.Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().Eliminar(pagoLibroCajaCuentasPorPagarId);
+                Ixmezo.Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().Eliminar(pagoLibroCajaCuentasPorPagarId);
 
                 if (pagoLibroCaja.Count > 0)
                 {
-                    CuentaPorPagar cxp = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().Consultar(pagoLibroCaja[0].CuentaPorPagarId)[0];
+                    CuentaPorPagar cxp = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().Consultar(pagoLibroCaja[0].CuentaPorPagarId)[0];
                     // The paid total is summed again from the stored payments, so the deleted one
                     // drops out.
-                    cxp.PagosAcumulados = Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(cxp.CuentaPorPagarId);
+                    cxp.PagosAcumulados = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(cxp.CuentaPorPagarId);
                     // For example, an amount of 1000 with 600 still paid leaves a balance of 400.
                     cxp.Saldo = cxp.Monto - cxp.PagosAcumulados;
-                    cxp.NumeroPagos = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(cxp.CuentaPorPagarId);
+                    cxp.NumeroPagos = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(cxp.CuentaPorPagarId);
 
                     // Last-payment date and amount are written back unchanged from the stored
                     // payable.
-                    Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cxp.CuentaPorPagarId, cxp.FechaUltimoPago,
+                    Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cxp.CuentaPorPagarId, cxp.FechaUltimoPago,
                                                                                        cxp.MontoUltimoPago, cxp.PagosAcumulados,
                                                                                        cxp.Saldo, cxp.Total, cxp.NumeroPagos);
                 }
@@ -84,7 +84,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 // and surfaces as a NegocioException.
                 LibroCaja.Get().ModificarReferencia(pagoLibroCaja[0].LibroCajaId);
 
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(existeTransaccion);
             }
             catch (System.Exception Ex)
             {
