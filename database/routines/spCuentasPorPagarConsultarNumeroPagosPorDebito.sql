@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentasPorPagarConsultarNumeroPagosPorDebito`(IN _CuentaPorPagarId INT)
+BEGIN
+    SELECT COUNT(*) FROM PagoLibroCajaCuentaPorPagar WHERE CuentaPorPagarId = _CuentaPorPagarId;
+END

@@ -1,0 +1,13 @@
+CREATE PROCEDURE `spLibroDiarioConsultarComprobantesPorEstadoPorNumeroTipoPorTipo`(IN _PuntoEmisionId INT, IN _TipoComprobanteDiarioId INT, IN _NumeroDesde INT, IN _NumeroHasta INT, IN _EstadoDocumentoId INT)
+BEGIN
+    SELECT l.LibroDiarioId, l.Fecha, l.FechaEmision, l.EstadoDocumentoId, IFNULL(e.Nombre, '') AS NombreEstadoDocumento,
+        IFNULL(t.Nombre, '') AS NombreTipoComprobanteDiario, l.Serie, l.Numero, CONCAT(l.Serie, '-', l.NumeroTipoComprobante) AS NumeroTipoComprobante,
+        l.Monto, l.Referencia, l.Concepto, l.Notas, 0 AS Seleccionado
+    FROM LibroDiario l
+    LEFT JOIN EstadoDocumento e ON e.EstadoDocumentoId = l.EstadoDocumentoId
+    LEFT JOIN TipoComprobanteDiario t ON t.TipoComprobanteDiarioId = l.TipoComprobanteDiarioId
+    WHERE (_PuntoEmisionId = 0 OR l.PuntoEmisionId = _PuntoEmisionId) AND (_TipoComprobanteDiarioId = 0 OR l.TipoComprobanteDiarioId = _TipoComprobanteDiarioId)
+        AND l.NumeroTipoComprobante BETWEEN _NumeroDesde AND _NumeroHasta
+        AND l.EstadoDocumentoId = _EstadoDocumentoId
+    ORDER BY l.FechaEmision, l.NumeroTipoComprobante;
+END

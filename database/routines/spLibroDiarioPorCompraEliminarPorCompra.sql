@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorCompraEliminarPorCompra`(IN _CompraId INT)
+BEGIN
+    DELETE FROM LibroDiario_Compra WHERE CompraId = _CompraId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorCuentaPorPagarEliminarPorLibroDiario`(IN _LibroDiarioId INT)
+BEGIN
+    DELETE FROM LibroDiario_CuentaPorPagar WHERE LibroDiarioId = _LibroDiarioId;
+END

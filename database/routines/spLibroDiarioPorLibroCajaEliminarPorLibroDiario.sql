@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorLibroCajaEliminarPorLibroDiario`(IN _LibroDiarioId INT)
+BEGIN
+    DELETE FROM LibroDiario_LibroCaja WHERE LibroDiarioId = _LibroDiarioId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorNotaDebitoCompraEliminarPorLibroDiario`(IN _LibroDiarioId INT)
+BEGIN
+    DELETE FROM LibroDiario_NotaDebitoCompra WHERE LibroDiarioId = _LibroDiarioId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorNotaDebitoVentaEliminarPorNotaDebitoVenta`(IN _NotaDebitoVentaId INT)
+BEGIN
+    DELETE FROM LibroDiario_NotaDebitoVenta WHERE NotaDebitoVentaId = _NotaDebitoVentaId;
+END

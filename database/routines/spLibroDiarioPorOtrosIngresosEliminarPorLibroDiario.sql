@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorOtrosIngresosEliminarPorLibroDiario`(IN _LibroDiarioId INT)
+BEGIN
+    DELETE FROM LibroDiario_OtrosIngresos WHERE LibroDiarioId = _LibroDiarioId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spLibroDiarioPorPeriodoContableEliminarPorPeriodoContable`(IN _PeriodoContableId INT)
+BEGIN
+    DELETE FROM LibroDiario_PeriodoContable WHERE PeriodoContableId = _PeriodoContableId;
+END
