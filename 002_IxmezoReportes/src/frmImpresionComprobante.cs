@@ -30,6 +30,11 @@ namespace Ixmezo.Reportes
     /// </summary>
     public class frmImpresionComprobante : Winforms.Formularios.Consulta
     {
+        /// <summary>
+        /// Set when the program opens this form on its own (printing a document), not from the menu.
+        /// </summary>
+        public bool Sistema { get; set; }
+
         private List<Entidades.FormatoDocumento> _FormatosDocumentos = new List<FormatoDocumento>();
         private Configuracion.Xml _Perfil = new Configuracion.Xml("Impresora.xml");
         private PrintDocument oPrintDocument = new PrintDocument();
@@ -737,7 +742,7 @@ namespace Ixmezo.Reportes
 
         private static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            string uri = "ftp://ftp.descargas.example/" + nombreArchivo;
+            string uri = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://ftp.descargas.example") + "/" + nombreArchivo;
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(uri);
             request.Credentials = new NetworkCredential(usuario, contrasena);
             return request;
