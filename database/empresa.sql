@@ -1108,6 +1108,7 @@ CREATE TABLE IF NOT EXISTS `DetalleCampoReporte` (
   `Visible` CHAR(1) NOT NULL DEFAULT 'N',
   `TipoDato` VARCHAR(250) NOT NULL DEFAULT '',
   `Decimales` INT NOT NULL DEFAULT 0,
+  `Seleccionado` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleCampoReporteId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleChequeLibroCaja` (
@@ -1736,6 +1737,7 @@ CREATE TABLE IF NOT EXISTS `DetalleSeccionReporte` (
   `CampoAgrupamientoId` INT NOT NULL DEFAULT 0,
   `Total` VARCHAR(250) NOT NULL DEFAULT '',
   `Orden` INT NOT NULL DEFAULT 0,
+  `Seleccionado` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleSeccionReporteId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleSerieProductoCompra` (

@@ -23,9 +23,15 @@ namespace Ixmezo.Tests
         {
             public Bases()
             {
+                Crear(Sistema, Empresa);
+            }
+
+            /// <summary>Makes the two databases with database/create.sh.</summary>
+            internal static void Crear(string sistema, string empresa)
+            {
                 string raiz = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-                var inicio = new ProcessStartInfo("bash", "database/create.sh " + Sistema + " " + Empresa)
+                var inicio = new ProcessStartInfo("bash", "database/create.sh " + sistema + " " + empresa)
                 { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
                 using (Process proceso = Process.Start(inicio))
                 {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spReportesConsultar`(IN _ReporteId INT)
+BEGIN
+    SELECT * FROM Reporte WHERE ReporteId = _ReporteId;
+END
