@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TipoTercero = Ixmezo.Clases.TipoTercero;
@@ -71,6 +72,35 @@ namespace Ixmezo.Tests
         {
             formulario.Show();
             Control<Button>(formulario, boton).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs an action of a screen, answering each message box it shows with the given button.
+        /// </summary>
+        static void Responder(DialogResult respuesta, Action accion)
+        {
+            using (var reloj = new Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = respuesta;
+                };
+                reloj.Start();
+                accion();
+            }
+        }
+
+        /// <summary>
+        /// Reads one value from the company database.
+        /// </summary>
+        static object Leer(string sql)
+        {
+            using (var conexion = new MySqlConnection("server=localhost;port=3306;user=admin;password=admin;database=" + Empresa + ";SslMode=none"))
+            {
+                conexion.Open();
+                return new MySqlCommand(sql, conexion).ExecuteScalar();
+            }
         }
 
         /// <summary>
@@ -155,6 +185,35 @@ namespace Ixmezo.Tests
             var maestro = (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida).Assembly.GetType(menu.Formulario));
             var unidades = (List<UnidadMedida>)Control<ComboBox>(maestro, "cmbUnidadesBasicas").DataSource;
             Assert.Contains(unidades, u => u.Nombre == "KILOGRAMO" && u.Basica == "S");
+        }
+
+        /// <summary>
+        /// The sales price screen assigns a price to every list of the warehouse's products, saves it with its
+        /// margin over the cost, and a price assigned to one list leaves the other lists as they were.
+        /// </summary>
+        [Fact]
+        public void LosPreciosAsignadosSeGuardanPorLista()
+        {
+            Ejecutar("INSERT INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (2, '002', 'MAYORISTA', 2) ON DUPLICATE KEY UPDATE Codigo = '002'");
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero, CostoUltimaCompra) VALUES ('P-PRE-1', 'AZUCAR PRECIO', 1, 'S', 'Fisico', 10)");
+
+            var precios = new Ixmezo.Winforms.Sistema.frmEdicionPreciosProductos();
+            Pulsar(precios, "btnGenerar");
+            Control<TextBox>(precios, "txtValor").Text = "12.5";
+            Control<ComboBox>(precios, "cboOrigen").SelectedIndex = 1;
+            Pulsar(precios, "btnEjecutar");
+            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+
+            Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+            Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT PorcentajeUtilidad FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
+
+            Control<ComboBox>(precios, "cboListasVenta").SelectedValue = 2;
+            Control<TextBox>(precios, "txtValor").Text = "15";
+            Pulsar(precios, "btnEjecutar");
+            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+
+            Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
+            Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
         }
     }
 }

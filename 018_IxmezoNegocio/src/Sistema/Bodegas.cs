@@ -26,6 +26,14 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// The warehouses of the establishment of the session.
+        /// </summary>
+        public List<Ixmezo.Entidades.Bodega> ConsultarOrdenCodigo()
+        {
+            return ConsultarOrdenCodigo(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId);
+        }
+
         public List<Ixmezo.Entidades.Bodega> ConsultarOrdenCodigo(int _EstablecimientoId)
         {
             try

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 
 namespace Ixmezo.Negocio.Sistema
 {
@@ -351,6 +352,63 @@ namespace Ixmezo.Negocio.Sistema
             {
                 List<Ixmezo.Entidades.PrecioProducto> precios = Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Consultar(bodegaId, productoId, listaVentaId);
                 return precios.Count > 0 ? precios[0] : new Ixmezo.Entidades.PrecioProducto();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The prices of the products of a line and class (0: all) in a warehouse, one row a product with the
+        /// columns utilidad, precio and modificado of each sale list. To correct the price records, each list
+        /// a product has no price in gets one at 0 first.
+        /// </summary>
+        public DataSet ConsultarPreciosPorLineaProductoPorClaseProducto(int orden, int bodegaId, int lineaProductoId, int claseProductoId, bool corregir)
+        {
+            try
+            {
+                DataSet precios = Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().ConsultarPorLineaProductoPorClaseProducto(orden, bodegaId, lineaProductoId, claseProductoId);
+                if (!corregir)
+                    return precios;
+                foreach (DataRow fila in precios.Tables[0].Rows)
+                    foreach (Ixmezo.Entidades.ListaVenta lista in ListasVenta.Get().ConsultarOrdenOrden())
+                        if (PrecioProducto(bodegaId, lista.ListaVentaId, Convert.ToInt32(fila["ProductoId"])).PrecioProductoId == 0)
+                            Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Agregar(new Ixmezo.Entidades.PrecioProducto { BodegaId = bodegaId, ListaVentaId = lista.ListaVentaId, ProductoId = Convert.ToInt32(fila["ProductoId"]) });
+                return Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().ConsultarPorLineaProductoPorClaseProducto(orden, bodegaId, lineaProductoId, claseProductoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Saves the prices of the lists whose column modificado + list id is 1 in a row of the table that
+        /// ConsultarPreciosPorLineaProductoPorClaseProducto gives: the price of that warehouse, product and list
+        /// is changed, or added where there is none.
+        /// </summary>
+        public void ModificarPrecios(int bodegaId, DataSet precios)
+        {
+            try
+            {
+                foreach (DataRow fila in precios.Tables[0].Rows)
+                    foreach (DataColumn columna in precios.Tables[0].Columns)
+                    {
+                        if (!columna.ColumnName.StartsWith("modificado") || Convert.ToInt32(fila[columna]) != 1)
+                            continue;
+                        string lista = columna.ColumnName.Substring("modificado".Length);
+                        Ixmezo.Entidades.PrecioProducto precio = PrecioProducto(bodegaId, Convert.ToInt32(lista), Convert.ToInt32(fila["ProductoId"]));
+                        precio.BodegaId = bodegaId;
+                        precio.ListaVentaId = Convert.ToInt32(lista);
+                        precio.ProductoId = Convert.ToInt32(fila["ProductoId"]);
+                        precio.Precio = Convert.ToDecimal(fila["precio" + lista]);
+                        precio.PorcentajeUtilidad = Convert.ToDecimal(fila["utilidad" + lista]);
+                        if (precio.PrecioProductoId > 0)
+                            Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Modificar(precio);
+                        else
+                            Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Agregar(precio);
+                    }
             }
             catch (Exception ex)
             {
