@@ -181,8 +181,7 @@ namespace Ixmezo.Tests
             Pulsar(edicion, "btnGuardar");
             Assert.True(edicion.OkReturn);
 
-            var menu = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcionesActivas(8001).Find(m => m.Formulario.EndsWith("frmMaestroUnidadMedida"));
-            var maestro = (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida).Assembly.GetType(menu.Formulario));
+            Form maestro = AbrirDesdeMenu("frmMaestroUnidadMedida");
             var unidades = (List<UnidadMedida>)Control<ComboBox>(maestro, "cmbUnidadesBasicas").DataSource;
             Assert.Contains(unidades, u => u.Nombre == "KILOGRAMO" && u.Basica == "S");
         }
@@ -214,6 +213,38 @@ namespace Ixmezo.Tests
 
             Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
             Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// A screen of the menu group MAESTROS, opened as the menu opens it.
+        /// </summary>
+        static Form AbrirDesdeMenu(string formulario)
+        {
+            var menu = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcionesActivas(8001).Find(m => m.Formulario.EndsWith(formulario));
+            var pantalla = (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida).Assembly.GetType(menu.Formulario));
+            pantalla.Show();
+            return pantalla;
+        }
+
+        /// <summary>
+        /// A third party found by name among those outside the group is ticked and added to it: the group
+        /// then lists it and the search no longer offers it.
+        /// </summary>
+        [Fact]
+        public void UnTerceroAgregadoAlGrupoSeListaEnEl()
+        {
+            int terceroId = AgregarCliente("C-GRUPO", "0923456784", "COMERCIAL GRUPO");
+
+            Form grupos = AbrirDesdeMenu("frmEdicionTercerosPorGruposTerceros");
+            Control<TextBox>(grupos, "txtCadena").Text = "COMERCIAL GRUPO";
+            Pulsar(grupos, "btnBuscarProveedores");
+            var fuera = Control<List<Tercero>>(grupos, "_TercerosPorGrupoTerceroNoRelacionados");
+            Assert.Equal(terceroId, Assert.Single(fuera).TerceroId);
+            fuera[0].Seleccionado = true;
+            Pulsar(grupos, "btnAgregar");
+
+            Assert.Contains(Control<List<Ixmezo.Clases.TerceroPorGrupoTercero>>(grupos, "_TercerosPorGrupoTercero"), t => t.TerceroId == terceroId);
+            Assert.Empty(Control<List<Tercero>>(grupos, "_TercerosPorGrupoTerceroNoRelacionados"));
         }
     }
 }

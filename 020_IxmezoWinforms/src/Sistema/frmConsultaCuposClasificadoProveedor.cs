@@ -8,7 +8,6 @@ namespace Ixmezo.Winforms.Sistema
     using Ixmezo.Negocio.Winforms;
     using Ixmezo.Utilitarios;
     using Ixmezo.Winforms.Formularios;
-    using SpreadsheetLight;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
