@@ -246,5 +246,34 @@ namespace Ixmezo.Tests
             Assert.Contains(Control<List<Ixmezo.Clases.TerceroPorGrupoTercero>>(grupos, "_TercerosPorGrupoTercero"), t => t.TerceroId == terceroId);
             Assert.Empty(Control<List<Tercero>>(grupos, "_TercerosPorGrupoTerceroNoRelacionados"));
         }
+
+        /// <summary>
+        /// Products ticked in one class and moved are listed under the class chosen next in the tree;
+        /// the ticked ones deleted are gone; a product's bar code is drawn from its code.
+        /// </summary>
+        [Fact]
+        public void LosProductosMarcadosSeMuevenDeClaseYSeEliminan()
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('MV', 'LINEA MOVER', 'Fisico')");
+            int origenId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'MV1', 'ORIGEN')");
+            int destinoId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'MV2', 'DESTINO')");
+            int productoId = Ejecutar("INSERT INTO Producto (ClaseProductoId, Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES (" + origenId + ", 'P-MOV-1', 'PRODUCTO MOVIDO', 1, 'S', 'Fisico')");
+
+            Form mantenimiento = AbrirDesdeMenu("frmMantenimientoProductos");
+            var arbol = Control<TreeView>(mantenimiento, "tvwClasificacion");
+            TreeNode linea = arbol.Nodes["LineaProductoId_" + lineaId];
+            arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + origenId];
+            Control<List<Producto>>(mantenimiento, "_Productos").ForEach(p => p.Seleccionado = true);
+            Responder(DialogResult.OK, () => Pulsar(mantenimiento, "btnMover"));
+            Responder(DialogResult.OK, () => arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + destinoId]);
+
+            Assert.Equal(productoId, Assert.Single(Control<List<Producto>>(mantenimiento, "_Productos")).ProductoId);
+            Assert.NotNull(Control<PictureBox>(new Ixmezo.Winforms.Sistema.frmConsultaCodigoBarrasProducto(productoId), "pctCodigoBarras").Image);
+
+            Control<List<Producto>>(mantenimiento, "_Productos")[0].Seleccionado = true;
+            Responder(DialogResult.Yes, () => Pulsar(mantenimiento, "btnEliminar"));
+            Assert.Empty(Control<List<Producto>>(mantenimiento, "_Productos"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE ProductoId = " + productoId));
+        }
     }
 }

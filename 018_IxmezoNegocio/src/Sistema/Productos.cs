@@ -360,6 +360,45 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
+        /// The products of a class, by code.
+        /// </summary>
+        public List<Ixmezo.Entidades.Producto> ConsultarPorClaseProducto(int claseProductoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarPorClaseProductoOrdenCodigo(claseProductoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarClaseProducto(int productoId, int claseProductoId)
+        {
+            try
+            {
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarClaseProducto(productoId, claseProductoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Eliminar(int productoId)
+        {
+            try
+            {
+                Ixmezo.Datos.Sistema.Productos.Get().Eliminar(productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The prices of the products of a line and class (0: all) in a warehouse, one row a product with the
         /// columns utilidad, precio and modificado of each sale list. To correct the price records, each list
         /// a product has no price in gets one at 0 first.
