@@ -1173,6 +1173,8 @@ CREATE TABLE IF NOT EXISTS `DetalleCompra_DetalleOtrosEgresos` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleCompra_TransformacionProducto` (
   `DetalleCompra_TransformacionProductoId` INT NOT NULL AUTO_INCREMENT,
+  `DetalleCompraId` INT NOT NULL DEFAULT 0,
+  `TransformacionProductoId` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleCompra_TransformacionProductoId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleCostoIndirectoOrdenProduccion` (

@@ -33,7 +33,33 @@ namespace Ixmezo.Tests
                     INSERT INTO CuentaPorCobrar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, Monto, Saldo, Total) VALUES
                         (1, 16, 50, 1, '001001', 1, '2024-01-10', 100, 70, 100), (1, 16, 50, 1, '001001', 2, '2024-02-10', 50, 50, 50),
                         (1, 31, 50, 1, '001001', 1, '2024-02-15', 30, 0, 30), (1, 16, 50, 3, '001001', 3, '2024-02-16', 999, 999, 999),
-                        (1, 34, 51, 1, '001001', 1, '2024-03-01', 80, 80, 80), (1, 33, 51, 1, '001001', 1, '2025-01-05', 80, 0, 80);");
+                        (1, 34, 51, 1, '001001', 1, '2024-03-01', 80, 80, 80), (1, 33, 51, 1, '001001', 1, '2025-01-05', 80, 0, 80);
+                    INSERT INTO Tercero (TerceroId, Identificacion, Nombre, Proveedor) VALUES (60, '0990000003', 'PROVEEDOR', 'S');
+                    INSERT INTO CuentaPorPagar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Monto) VALUES
+                        (1, 15, 60, 1, '2024-01-10', 200), (1, 48, 60, 1, '2024-01-11', 2), (1, 26, 60, 1, '2024-01-20', 100);
+                    INSERT INTO LineaProducto (LineaProductoId, Codigo, Nombre) VALUES (1, 'L1', 'GRANOS');
+                    INSERT INTO ClaseProducto (ClaseProductoId, LineaProductoId, Codigo, Nombre) VALUES (1, 1, 'C1', 'CEREALES');
+                    INSERT INTO Producto (ProductoId, ClaseProductoId, Codigo, Nombre) VALUES (1, 1, 'P1', 'ARROZ');
+                    INSERT INTO Inventario (InventarioId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES
+                        (1, 1, 1, '2024-01-05', 'INGRESO'), (2, 1, 1, '2024-02-05', 'INGRESO'), (3, 1, 1, '2024-03-05', 'EGRESO'), (4, 1, 3, '2024-03-06', 'INGRESO');
+                    INSERT INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario) VALUES (1, 1, 10, 2), (2, 1, 10, 4), (3, 1, 5, 3), (4, 1, 100, 9);
+                    INSERT INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                        (1, '1', 'ACTIVO', 1, 'ACTIVO', 'GRUPO', 'DEUDORA'), (2, '1.1', 'CAJA', 2, 'ACTIVO', 'DETALLE', 'DEUDORA'),
+                        (3, '4', 'INGRESOS', 1, 'INGRESOS', 'GRUPO', 'ACREEDORA'), (4, '4.1', 'VENTAS', 2, 'INGRESOS', 'DETALLE', 'ACREEDORA');
+                    INSERT INTO LibroDiario (LibroDiarioId, EstadoDocumentoId, FechaEmision, PuntoEmisionId) VALUES
+                        (1, 1, '2023-12-20', 1), (2, 1, '2024-01-10', 1), (3, 1, '2024-03-10', 1), (4, 3, '2024-03-11', 1);
+                    INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES
+                        (1, 2, 40, 0), (1, 4, 0, 40), (2, 2, 100, 0), (2, 4, 0, 100), (3, 2, 50, 0), (3, 4, 0, 50), (4, 2, 999, 0), (4, 4, 0, 999);
+                    INSERT INTO CuentaCorriente (CuentaCorrienteId, Nombre, Numero, SaldoInicial) VALUES (1, 'BANCO', '123', 1000);
+                    INSERT INTO LibroBanco (CuentaCorrienteId, DocumentoId, EstadoDocumentoId, FechaEmision, Debe, Haber, Conciliado, FechaConciliado) VALUES
+                        (1, 40, 1, '2024-01-05', 500, 0, 1, '2024-01-31'), (1, 13, 1, '2024-01-20', 0, 200, 0, NULL), (1, 13, 1, '2024-01-25', 0, 50, 1, '2024-02-03');
+                    INSERT INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Serie, Numero, CantidadProducidas) VALUES (1, 1, 1, '2024-04-01', '001', 1, 30);
+                    INSERT INTO OtrosIngresos (OtrosIngresosId, EstadoDocumentoId) VALUES (1, 1);
+                    INSERT INTO DetalleOtrosIngresos (OtrosIngresosId, ProductoId, Cantidad) VALUES (1, 1, 25);
+                    INSERT INTO OtrosIngresos_OrdenProduccion (OtrosIngresosId, OrdenProduccionId) VALUES (1, 1);
+                    INSERT INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
+                    INSERT INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
+                    INSERT INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);");
             }
         }
 
@@ -44,6 +70,7 @@ namespace Ixmezo.Tests
             Variables.BaseDatosSistema = Sistema;
             Variables.BaseDatos = Empresa;
             Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            Variables.VersionAplicacion = new Version(1, 0);
             Usuarios.Get().Conectar("admin", "admin");
             Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin()[0];
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, empresa.Establecimientos[0].Numero, empresa.Establecimientos[0].EstablecimientoId, true, false, true);
@@ -85,6 +112,114 @@ namespace Ixmezo.Tests
                 Assert.Equal(8, cuadricula.Columns.Count);
                 Assert.Equal("Saldo", cuadricula.Columns[7].HeaderText);
             }
+        }
+
+        /// <summary>
+        /// A report built from its stored fields asks for the fields to show; the field left
+        /// unchecked is not a column of what the report engine lays out.
+        /// </summary>
+        [Fact]
+        public void UnReporteDeCamposMuestraLosCamposQueQuedanMarcados()
+        {
+            using (Form visor = new Ixmezo.Reportes.frmVisorReportes(6))
+            {
+                visor.Show();
+                ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Origen == "PROGRAMACION");
+                visor.Controls.Find("txtFecha", true)[0].Text = new System.DateTime(2024, 12, 31).ToShortDateString();
+                int campos = 0;
+                Timer reloj = new Timer { Interval = 100 };
+                reloj.Tick += (o, e) =>
+                {
+                    Form elegir = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmCamposReporte);
+                    if (elegir == null) return;
+                    reloj.Stop();
+                    CheckedListBox lista = (CheckedListBox)elegir.Controls.Find("lstCampos", true)[0];
+                    campos = lista.Items.Count;
+                    lista.SetItemChecked(0, false);
+                    ((Button)elegir.Controls.Find("btnAceptar", true)[0]).PerformClick();
+                };
+                reloj.Start();
+                ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+
+                ReportViewer pantalla = (ReportViewer)visor.Controls.Find("reportViewer", true)[0];
+                DataGridView cuadricula = pantalla.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
+                Assert.Equal(8, campos);
+                Assert.Equal(7, cuadricula.Columns.Count);
+                Assert.Equal("Cliente", cuadricula.Columns[0].HeaderText);
+                Assert.Equal(2, cuadricula.Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// A client's statement starts from the balance before the range and carries it through each
+        /// document; a supplier's retention counts as a credit.
+        /// </summary>
+        [Fact]
+        public void ElEstadoDeCuentaArrastraElSaldoYLaRetencionAbonaAlProveedor()
+        {
+            var estado = Ixmezo.Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarEstadoCuentaPorFecha(1, 50, new System.DateTime(2024, 2, 1), new System.DateTime(2024, 12, 31));
+            Assert.Equal(new[] { 50m, -30m }, estado.Select(f => f.Monto));
+            Assert.Equal(new[] { 100m, 100m }, estado.Select(f => f.SaldoAnterior));
+            Assert.Equal(new[] { 150m, 120m }, estado.Select(f => f.SaldoActual));
+
+            var proveedor = Assert.Single(Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarBalancePorFecha(1, new System.DateTime(2024, 12, 31)));
+            Assert.Equal(98m, proveedor.TerceroProveedorBalance);
+            Assert.Equal(100m, proveedor.TerceroProveedorMontoUltimoPago);
+        }
+
+        /// <summary>
+        /// The stock at a date adds entries and subtracts exits up to it, voided movements aside; it
+        /// is valued at the average cost of the entries, month by month.
+        /// </summary>
+        [Fact]
+        public void LasExistenciasSeValoranAlCostoPromedioDeLasEntradas()
+        {
+            var productos = Ixmezo.Datos.Sistema.Productos.Get();
+            Assert.Equal(20m, Assert.Single(productos.ReporteExistenciasFisicasProductosPorLineaPorFecha(1, 1, new System.DateTime(2024, 2, 28))).ProductoStockActual);
+            var arroz = Assert.Single(productos.ReporteExistenciasValoradasProductos(1, new System.DateTime(2024, 12, 31)));
+            Assert.Equal(new[] { 15m, 3m, 45m }, new[] { arroz.ProductoStockActual, arroz.ProductoCostoPromedio, arroz.ProductoTotalCosto });
+            Assert.Equal(new[] { 20m, 60m, 45m, -15m }, new[] { arroz.TotalCostoEnero, arroz.TotalCostoFebrero, arroz.TotalCostoMarzo, arroz._TotalCostoMarzo });
+        }
+
+        /// <summary>
+        /// A group account holds its accounts' balances; balance-sheet accounts carry every year,
+        /// results only the date's year, credit accounts show credits less debits, voided entries
+        /// aside.
+        /// </summary>
+        [Fact]
+        public void ElBalanceSumaLasCuentasDelGrupoYLosResultadosDelAno()
+        {
+            var diario = Ixmezo.Datos.Contabilidad.LibroDiario.Get();
+            var activo = Assert.Single(diario.ConsultarBalanceGeneral(new System.DateTime(2024, 12, 31), 1));
+            Assert.Equal(new[] { 190m, 190m, 150m }, new[] { activo.Balance, activo.TotalActivo, activo.Resultado });
+            var resultados = diario.ConsultarEstadoResultados(new System.DateTime(2024, 12, 31), 2);
+            Assert.Equal(new[] { "4", "4.1" }, resultados.Select(c => c.CodigoCuentaContable));
+            Assert.All(resultados, c => Assert.Equal(150m, c.Balance));
+            Assert.Equal(new[] { 100m, 50m }, new[] { resultados[0].BalanceEnero, resultados[0]._BalanceMarzo });
+        }
+
+        /// <summary>
+        /// The reconciliation lists what the bank had not reconciled by the date and takes it from the
+        /// book balance to give the bank's.
+        /// </summary>
+        [Fact]
+        public void LaConciliacionListaLoQueElBancoNoHabiaConciliado()
+        {
+            var pendientes = Ixmezo.Datos.Async.Banco.LibroBanco.Get().ConsultarConciliacion(1, new System.DateTime(2024, 1, 31));
+            Assert.Equal(new[] { -200m, -50m }, pendientes.Select(p => p.Monto));
+            Assert.Equal(new[] { 1250m, 1500m }, new[] { pendientes[0].SaldoLibroBanco, pendientes[0].SaldoEstadoCuenta });
+        }
+
+        /// <summary>
+        /// What a production order has left to dispatch is what entered the inventory less what its
+        /// sales took, voided sales aside.
+        /// </summary>
+        [Fact]
+        public void LaOrdenDeProduccionTieneLoIngresadoMenosLoVendido()
+        {
+            DataRow orden = Ixmezo.Datos.Produccion.SaldoDespachoOrdenesProduccion.Get().ReporteSaldoDespachoOrdenProduccion(new System.DateTime(2024, 1, 1), new System.DateTime(2024, 12, 31)).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 30m, 25m, 8m, 17m }, new[] { "CantidadProducidas", "Ingresos", "Cantidad", "CantidadDisponible" }.Select(c => Convert.ToDecimal(orden[c])));
         }
     }
 }
