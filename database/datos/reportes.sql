@@ -9,7 +9,7 @@ INSERT INTO `TipoParametroProcedimientoReporte` (`TipoParametroProcedimientoRepo
   (4, 'Proveedor', 'Ixmezo.Reportes.Controles.Opcion', 'IxmezoReportes.dll', 'STRING=SELECT TerceroId, Nombre FROM Tercero WHERE Proveedor IN (''S'') ORDER BY Nombre;STRING=Nombre;STRING=TerceroId'),
   (5, 'Bodega', 'Ixmezo.Reportes.Controles.Opcion', 'IxmezoReportes.dll', 'STRING=SELECT BodegaId, Nombre FROM Bodega WHERE EstablecimientoId IN (@EstablecimientoId) ORDER BY Nombre;STRING=Nombre;STRING=BodegaId'),
   (6, 'Línea de producto', 'Ixmezo.Reportes.Controles.Opcion', 'IxmezoReportes.dll', 'STRING=SELECT LineaProductoId, Nombre FROM LineaProducto ORDER BY Nombre;STRING=Nombre;STRING=LineaProductoId'),
-  (7, 'Clase de producto', 'Ixmezo.Reportes.Controles.Opcion', 'IxmezoReportes.dll', 'STRING=SELECT ClaseProductoId, Nombre FROM ClaseProducto ORDER BY Nombre;STRING=Nombre;STRING=ClaseProductoId'),
+  (7, 'Clase de producto', 'Ixmezo.Reportes.Controles.ClaseProducto', 'IxmezoReportes.dll', ''),
   (8, 'Cuenta corriente', 'Ixmezo.Reportes.Controles.Opcion', 'IxmezoReportes.dll', 'STRING=SELECT CuentaCorrienteId, CONCAT(Nombre, '' '', Numero) AS Nombre FROM CuentaCorriente ORDER BY Nombre;STRING=Nombre;STRING=CuentaCorrienteId'),
   (9, 'Nivel', 'Ixmezo.Reportes.Controles.MontoDecimal', 'IxmezoReportes.dll', ''),
   (10, 'Transformación de productos', 'Ixmezo.Reportes.Controles.Opcion', 'IxmezoReportes.dll', 'STRING=SELECT TransformacionProductoId, CONCAT(Serie, ''-'', Numero) AS Nombre FROM TransformacionProducto ORDER BY FechaEmision DESC;STRING=Nombre;STRING=TransformacionProductoId');

@@ -50,6 +50,8 @@ namespace Ixmezo.Tests
                         (1, 1, '2023-12-20', 1), (2, 1, '2024-01-10', 1), (3, 1, '2024-03-10', 1), (4, 3, '2024-03-11', 1);
                     INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES
                         (1, 2, 40, 0), (1, 4, 0, 40), (2, 2, 100, 0), (2, 4, 0, 100), (3, 2, 50, 0), (3, 4, 0, 50), (4, 2, 999, 0), (4, 4, 0, 999);
+                    INSERT INTO EjercicioContable (EjercicioContableId, Ejercicio) VALUES (2024, 2024);
+                    INSERT INTO SaldoCuentaContable (EjercicioContableId, EstablecimientoId, CuentaContableId, SaldoInicial) VALUES (2024, 1, 2, 40);
                     INSERT INTO CuentaCorriente (CuentaCorrienteId, Nombre, Numero, SaldoInicial) VALUES (1, 'BANCO', '123', 1000);
                     INSERT INTO LibroBanco (CuentaCorrienteId, DocumentoId, EstadoDocumentoId, FechaEmision, Debe, Haber, Conciliado, FechaConciliado) VALUES
                         (1, 40, 1, '2024-01-05', 500, 0, 1, '2024-01-31'), (1, 13, 1, '2024-01-20', 0, 200, 0, NULL), (1, 13, 1, '2024-01-25', 0, 50, 1, '2024-02-03');
@@ -183,9 +185,9 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// A group account holds its accounts' balances; balance-sheet accounts carry every year,
-        /// results only the date's year, credit accounts show credits less debits, voided entries
-        /// aside.
+        /// A group account holds its accounts' balances; balance-sheet accounts start the year from
+        /// their opening balance, results from zero (last year's entries aside); credit accounts show
+        /// credits less debits; voided entries count nowhere.
         /// </summary>
         [Fact]
         public void ElBalanceSumaLasCuentasDelGrupoYLosResultadosDelAno()
