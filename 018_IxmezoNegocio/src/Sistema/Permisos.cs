@@ -27,5 +27,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public System.Collections.Generic.List<Ixmezo.Entidades.Permiso> ConsultarOrdenCodigo()
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Permisos.Get().ConsultarOrdenCodigo();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

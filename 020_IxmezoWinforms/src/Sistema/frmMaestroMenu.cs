@@ -10,6 +10,8 @@ using Ixmezo.Negocio;
 using Ixmezo.Clases;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Sistema;
+using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPermisosConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Permiso ORDER BY Codigo;
+END
