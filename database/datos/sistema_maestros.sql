@@ -1,6 +1,11 @@
 -- Seed rows of the master data of Sistema (products, services, units, price lists, third parties):
 -- the catalogues their screens read and nothing in the program creates.
 INSERT INTO `ListaVenta` (`ListaVentaId`, `Codigo`, `Nombre`, `Orden`) VALUES (1, '001', 'PRECIO DE VENTA AL PUBLICO', 1);
+-- The taxes a product carries: the VAT rates and the income tax withholding concept the product screens
+-- propose (15); other modules may seed the same rows.
+INSERT IGNORE INTO `ImpuestoValorAgregado` (`ImpuestoValorAgregadoId`, `Codigo`, `Nombre`, `Porcentaje`) VALUES (1, '0', 'IVA 0%', 0), (2, '4', 'IVA 15%', 15);
+INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
+  VALUES (15, '312', 'TRANSFERENCIA DE BIENES MUEBLES DE NATURALEZA CORPORAL', 'Porcentaje', 100, 1.75, 'Renta');
 INSERT INTO `GrupoTercero` (`GrupoTerceroId`, `Codigo`, `Nombre`, `Cliente`, `Proveedor`, `Activo`) VALUES (1, '001', 'GRUPO GENERAL', 'S', 'S', 'S');
 INSERT INTO `UnidadMedida` (`UnidadMedidaId`, `UnidadMedidaBasicaId`, `Codigo`, `Nombre`, `Basica`, `Factor`) VALUES (1, 0, 'UND', 'UNIDAD', 'S', 1);
 

@@ -19,7 +19,8 @@ namespace Ixmezo.Negocio.Sistema
         INSERCION = Agregar, Inserccion = Agregar,
         Editar = Modificar, EDITAR = Modificar, Edit = Modificar, Edicion = Modificar, EDICION = Modificar,
         MODIFICAR = Modificar, Modificacion = Modificar, Actualizar = Modificar, Update = Modificar,
-        Consulta = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar,
+        Inicio = Agregar,
+        Consulta = Consultar, Leer = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar,
 
         // Modes of their own.
         Ninguno = 0,

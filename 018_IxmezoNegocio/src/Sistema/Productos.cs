@@ -398,6 +398,268 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public int CodigoSugerido()
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.Productos.Get().CodigoSugerido(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The next code of the establishment's numbering, without taking it.
+        /// </summary>
+        public string CodigoSugeridoSinActualizar()
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().CodigoSugeridoSinActualizar(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId).ToString();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The cost of a product in each warehouse, with its prices there in each sale list and the discounts of each price.
+        /// </summary>
+        public List<Ixmezo.Clases.CostoBodegas> ConsultarCostosBodegas(int productoId)
+        {
+            try
+            {
+                List<Ixmezo.Clases.CostoBodegas> costos = Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarCostosBodegas(productoId);
+                foreach (Ixmezo.Clases.CostoBodegas costo in costos)
+                {
+                    costo.PreciosProductos = Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarPreciosProducto(costo.BodegaId, productoId);
+                    foreach (Ixmezo.Clases.PreciosProducto precio in costo.PreciosProductos)
+                        precio.DescuentosPrecioProducto = Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Consultar(precio.PrecioProductoId);
+                }
+                return costos;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.PreciosServicio> ConsultarPreciosServicio(int productoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Productos.Get().ConsultarPreciosServicio(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// An empty list of products, to clear a grid.
+        /// </summary>
+        public List<Ixmezo.Entidades.Producto> ConsultarVaciaPorClase()
+        {
+            return new List<Ixmezo.Entidades.Producto>();
+        }
+
+        /// <summary>
+        /// Sets one column to one value in every product of a line, or of a class when one is given.
+        /// </summary>
+        public void Modificar(int lineaProductoId, int claseProductoId, string campo, object valor)
+        {
+            try
+            {
+                Ixmezo.Datos.Sistema.Productos.Get().Modificar(lineaProductoId, claseProductoId, campo, Convert.ToString(valor));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Adds a product or a service after checking that its class, units, code and name are given and that no other
+        /// product has its code; a physical product gets a zero price in each warehouse and sale list, a service one in
+        /// each sale list of the establishment. Returns its id.
+        /// </summary>
+        public int Agregar(int claseProductoId, int marcaProductoId, int cuentaContableId, int cuentaContableIngresosId, int cuentaContableEgresosId,
+            int conceptoRetencionImpuestoRentaFacturaId, int conceptoRetencionImpuestoRentaLiquidacionId, int unidadMedidaBasicaId, int unidadMedidaId,
+            int impuestoValorAgregadoId, int grupoProductoId, string codigo, string codigoAlterno, string nombre, string genero, string uso, string detalle,
+            string numeroRegistro, string codigoProveedor, string ubicacion, string seccion, string facturarSinStock, string gestionarStockGlobal,
+            string activo, string actualizarAutomaticamentePrecio, string tipoDescuento, string tipoInventario, string kit, decimal costoUltimaCompra,
+            decimal unidadesBulto, string permitirFraccionBulto, string permitirFraccionUnidad, string costoPredeterminado, string gestionarSeries,
+            decimal montoRecargoCompra, string tipoRecargoCompra, decimal montoRecargoVenta, string tipoRecargoVenta, string actualizarCostoUltimaCompra,
+            string normaInen, List<Ixmezo.Entidades.CodigoProducto> codigosProducto)
+        {
+            try
+            {
+                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.PRODUCTOS_AGREGAR, Ixmezo.Entorno.Constantes.PERMISOS.PRODUCTOS_AGREGAR);
+                Ixmezo.Entidades.Producto producto = Validar(new Ixmezo.Entidades.Producto(), claseProductoId, unidadMedidaBasicaId, unidadMedidaId, codigo, nombre);
+                producto.FechaCreacion = DateTime.Get().FechaHora();
+                producto.FechaUltimoMovimiento = producto.FechaCreacion;
+                Asignar(producto, marcaProductoId, cuentaContableId, cuentaContableIngresosId, cuentaContableEgresosId, conceptoRetencionImpuestoRentaFacturaId,
+                    conceptoRetencionImpuestoRentaLiquidacionId, impuestoValorAgregadoId, grupoProductoId, genero, uso, detalle, numeroRegistro, codigoProveedor,
+                    ubicacion, seccion, facturarSinStock, gestionarStockGlobal, activo, actualizarAutomaticamentePrecio, tipoDescuento, tipoInventario, kit,
+                    costoUltimaCompra, unidadesBulto, permitirFraccionBulto, permitirFraccionUnidad, costoPredeterminado, gestionarSeries, montoRecargoCompra,
+                    tipoRecargoCompra, montoRecargoVenta, tipoRecargoVenta, actualizarCostoUltimaCompra);
+                int productoId = Ixmezo.Datos.Sistema.Productos.Get().Agregar(producto);
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarCodigoAlterno(productoId, codigoAlterno);
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarNormaInen(productoId, normaInen);
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarTipos(productoId, grupoProductoId, tipoInventario, kit);
+                foreach (Ixmezo.Entidades.ListaVenta lista in ListasVenta.Get().ConsultarOrdenCodigo())
+                {
+                    if (genero.ToUpper().Equals("FISICO"))
+                    {
+                        foreach (Ixmezo.Entidades.Bodega bodega in Bodegas.Get().ConsultarOrdenCodigo())
+                            Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Agregar(new Ixmezo.Entidades.PrecioProducto { BodegaId = bodega.BodegaId, ProductoId = productoId, ListaVentaId = lista.ListaVentaId });
+                    }
+                    else
+                    {
+                        Ixmezo.Datos.Async.Sistema.PreciosServicios.Get().Agregar(new Ixmezo.Entidades.PrecioServicio { EstablecimientoId = Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, ProductoId = productoId, ListaVentaId = lista.ListaVentaId });
+                    }
+                }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
+                return productoId;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Modifies a product or a service with the checks of Agregar (its own code excepted), and saves what the screen
+        /// changed beside it: a product's minimum and maximum stock per warehouse, its prices per warehouse and sale list
+        /// with their discounts (a discount of no quantity is removed); a service's prices in the establishment.
+        /// </summary>
+        public void Modificar(int productoId, int claseProductoId, int marcaProductoId, int cuentaContableId, int cuentaContableIngresosId,
+            int cuentaContableEgresosId, int conceptoRetencionImpuestoRentaFacturaId, int conceptoRetencionImpuestoRentaLiquidacionId,
+            int unidadMedidaBasicaId, int unidadMedidaId, int impuestoValorAgregadoId, int grupoProductoId, string codigo, string codigoAlterno,
+            string nombre, string genero, string uso, string detalle, string numeroRegistro, string codigoProveedor, string ubicacion, string seccion,
+            string facturarSinStock, string gestionarStockGlobal, string activo, string actualizarAutomaticamentePrecio, string tipoDescuento,
+            string tipoInventario, string kit, decimal costoUltimaCompra, decimal unidadesBulto, string permitirFraccionBulto,
+            string permitirFraccionUnidad, string costoPredeterminado, string gestionarSeries, decimal montoRecargoCompra, string tipoRecargoCompra,
+            decimal montoRecargoVenta, string tipoRecargoVenta, string actualizarCostoUltimaCompra, string normaInen,
+            List<Ixmezo.Clases.StockBodegas> stockBodegas, List<Ixmezo.Clases.CostoBodegas> costosBodegas,
+            List<Ixmezo.Clases.PreciosServicio> preciosServicio, List<Ixmezo.Entidades.CodigoProducto> codigosProducto)
+        {
+            try
+            {
+                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.PRODUCTOS_MODIFICAR, Ixmezo.Entorno.Constantes.PERMISOS.PRODUCTOS_AGREGAR);
+                List<Ixmezo.Entidades.Producto> productos = Consultar(productoId);
+                if (productos.Count == 0)
+                    throw new NegocioException("Producto seleccionado no existe.");
+                Ixmezo.Entidades.Producto producto = Validar(productos[0], claseProductoId, unidadMedidaBasicaId, unidadMedidaId, codigo, nombre);
+                Asignar(producto, marcaProductoId, cuentaContableId, cuentaContableIngresosId, cuentaContableEgresosId, conceptoRetencionImpuestoRentaFacturaId,
+                    conceptoRetencionImpuestoRentaLiquidacionId, impuestoValorAgregadoId, grupoProductoId, genero, uso, detalle, numeroRegistro, codigoProveedor,
+                    ubicacion, seccion, facturarSinStock, gestionarStockGlobal, activo, actualizarAutomaticamentePrecio, tipoDescuento, tipoInventario, kit,
+                    costoUltimaCompra, unidadesBulto, permitirFraccionBulto, permitirFraccionUnidad, costoPredeterminado, gestionarSeries, montoRecargoCompra,
+                    tipoRecargoCompra, montoRecargoVenta, tipoRecargoVenta, actualizarCostoUltimaCompra);
+                Ixmezo.Datos.Sistema.Productos.Get().Modificar(producto);
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarCodigoAlterno(productoId, codigoAlterno);
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarNormaInen(productoId, normaInen);
+                foreach (Ixmezo.Clases.StockBodegas stock in stockBodegas ?? new List<Ixmezo.Clases.StockBodegas>())
+                    Ixmezo.Datos.Async.Inventario.StockBodegas.Get().ModificarMinimoMaximo(stock.StockBodegaId, stock.StockMinimo, stock.StockMaximo);
+                foreach (Ixmezo.Clases.CostoBodegas costo in costosBodegas ?? new List<Ixmezo.Clases.CostoBodegas>())
+                    foreach (Ixmezo.Clases.PreciosProducto precio in costo.PreciosProductos ?? new List<Ixmezo.Clases.PreciosProducto>())
+                    {
+                        Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Modificar(precio);
+                        foreach (Ixmezo.Entidades.DescuentoPrecioProducto descuento in precio.DescuentosPrecioProducto ?? new List<Ixmezo.Entidades.DescuentoPrecioProducto>())
+                        {
+                            descuento.PrecioProductoId = precio.PrecioProductoId;
+                            if (descuento.Cantidad <= 0)
+                                Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Eliminar(descuento.DescuentoPrecioProductoId);
+                            else if (descuento.DescuentoPrecioProductoId <= 0)
+                                Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Agregar(descuento);
+                            else
+                                Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Modificar(descuento);
+                        }
+                    }
+                if (preciosServicio != null)
+                {
+                    Ixmezo.Datos.Async.Sistema.PreciosServicios.Get().Eliminar(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, productoId);
+                    foreach (Ixmezo.Clases.PreciosServicio precio in preciosServicio)
+                        Ixmezo.Datos.Async.Sistema.PreciosServicios.Get().Agregar(new Ixmezo.Entidades.PrecioServicio { EstablecimientoId = Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, ProductoId = productoId, ListaVentaId = precio.ListaVentaId, Precio = precio.Precio });
+                }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The checks of a product being saved: class, units, code and name given, and a code no other product has.
+        /// </summary>
+        private Ixmezo.Entidades.Producto Validar(Ixmezo.Entidades.Producto producto, int claseProductoId, int unidadMedidaBasicaId, int unidadMedidaId, string codigo, string nombre)
+        {
+            if (claseProductoId <= 0)
+                throw new NegocioException("Seleccione la clase del producto.");
+            if (unidadMedidaBasicaId <= 0 || unidadMedidaId <= 0)
+                throw new NegocioException("Seleccione la unidad de medida.");
+            if (string.IsNullOrEmpty(codigo))
+                throw new NegocioException("Ingrese el código.");
+            if (string.IsNullOrEmpty(nombre))
+                throw new NegocioException("Ingrese el nombre.");
+            if (ConsultarPorCodigoProducto(codigo).Exists(p => p.ProductoId != producto.ProductoId))
+                throw new NegocioException("Ya existe un registro guardado con el código " + codigo + ".");
+            producto.ClaseProductoId = claseProductoId;
+            producto.UnidadMedidaBasicaId = unidadMedidaBasicaId;
+            producto.UnidadMedidaId = unidadMedidaId;
+            producto.Codigo = codigo;
+            producto.Nombre = nombre;
+            return producto;
+        }
+
+        private static void Asignar(Ixmezo.Entidades.Producto producto, int marcaProductoId, int cuentaContableId, int cuentaContableIngresosId,
+            int cuentaContableEgresosId, int conceptoRetencionImpuestoRentaFacturaId, int conceptoRetencionImpuestoRentaLiquidacionId,
+            int impuestoValorAgregadoId, int grupoProductoId, string genero, string uso, string detalle, string numeroRegistro, string codigoProveedor,
+            string ubicacion, string seccion, string facturarSinStock, string gestionarStockGlobal, string activo, string actualizarAutomaticamentePrecio,
+            string tipoDescuento, string tipoInventario, string kit, decimal costoUltimaCompra, decimal unidadesBulto, string permitirFraccionBulto,
+            string permitirFraccionUnidad, string costoPredeterminado, string gestionarSeries, decimal montoRecargoCompra, string tipoRecargoCompra,
+            decimal montoRecargoVenta, string tipoRecargoVenta, string actualizarCostoUltimaCompra)
+        {
+            producto.MarcaProductoId = marcaProductoId;
+            producto.CuentaContableId = cuentaContableId;
+            producto.CuentaContableIngresosId = cuentaContableIngresosId;
+            producto.CuentaContableEgresosId = cuentaContableEgresosId;
+            producto.ConceptoRetencionImpuestoRentaFacturaId = conceptoRetencionImpuestoRentaFacturaId;
+            producto.ConceptoRetencionImpuestoRentaLiquidacionId = conceptoRetencionImpuestoRentaLiquidacionId;
+            producto.ImpuestoValorAgregadoId = impuestoValorAgregadoId;
+            producto.GrupoProductoId = grupoProductoId;
+            producto.Genero = genero;
+            producto.Uso = uso;
+            producto.Detalle = detalle;
+            producto.NumeroRegistro = numeroRegistro;
+            producto.CodigoProveedor = codigoProveedor;
+            producto.Ubicacion = ubicacion;
+            producto.Seccion = seccion;
+            producto.FacturarSinStock = facturarSinStock;
+            producto.GestionarStockGlobal = gestionarStockGlobal;
+            producto.Activo = activo;
+            producto.ActualizarAutomaticamentePrecio = actualizarAutomaticamentePrecio;
+            producto.TipoDescuento = tipoDescuento;
+            producto.TipoInventario = tipoInventario;
+            producto.Kit = kit;
+            producto.CostoUltimaCompra = costoUltimaCompra;
+            producto.UnidadesBulto = unidadesBulto;
+            producto.PermitirFraccionBulto = permitirFraccionBulto;
+            producto.PermitirFraccionUnidad = permitirFraccionUnidad;
+            producto.CostoPredeterminado = costoPredeterminado;
+            producto.GestionarSeries = gestionarSeries;
+            producto.MontoRecargoCompra = montoRecargoCompra;
+            producto.TipoRecargoCompra = tipoRecargoCompra;
+            producto.MontoRecargoVenta = montoRecargoVenta;
+            producto.TipoRecargoVenta = tipoRecargoVenta;
+            producto.ActualizarCostoUltimaCompra = actualizarCostoUltimaCompra;
+        }
+
         /// <summary>
         /// The prices of the products of a line and class (0: all) in a warehouse, one row a product with the
         /// columns utilidad, precio and modificado of each sale list. To correct the price records, each list

@@ -25,5 +25,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public int Agregar(int productoId, int establecimientoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.ProductosPorEstablecimiento.Get().Agregar(new Ixmezo.Entidades.Producto_Establecimiento { ProductoId = productoId, EstablecimientoId = establecimientoId });
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

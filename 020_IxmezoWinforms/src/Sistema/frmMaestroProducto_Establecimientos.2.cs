@@ -9,6 +9,8 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -5,6 +5,7 @@ using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Sistema
 {

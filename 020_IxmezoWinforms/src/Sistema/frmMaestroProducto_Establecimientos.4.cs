@@ -4,16 +4,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Ixmezo.Entidades;
-using ExtendedControls;
-using SpreadsheetLight;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Clases;
-using Ixmezo.Diagnostico;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Reportes;
-using Pandora.Configuracion;
-using Ixmezo.Anexos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -1,11 +1,9 @@
 #region Librerías de clases
-using ExtendedControls;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Utilitarios.Clases;
 using Ixmezo.Winforms.Formularios;
 using System;
 using System.Data;

@@ -5,17 +5,12 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Winforms;
-using Pandora.Configuracion.IO;
 using Ixmezo.Entidades;
 using System.Drawing;
-using Ixmezo.Winforms.Utilitarios;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Entidades.IO;
-using Pandora.Configuracion;
-using static Ixmezo.Entidades.Enumerados.TipoDocumento;
-using Ixmezo.Entidades.Enumerados;
-using Vod;
-using Ixmezo.Anexos.Mensajeria.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
+
 
 namespace Ixmezo.Winforms.Sistema
 {

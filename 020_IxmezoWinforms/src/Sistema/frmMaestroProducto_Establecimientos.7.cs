@@ -7,6 +7,8 @@ using Ixmezo.Negocio.Winforms;
 using System;
 using System.Windows.Forms;
 using Variables = Ixmezo.Entorno.Variables;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
 
 #endregion
 

@@ -1,7 +1,6 @@
 namespace Ixmezo.Winforms.Sistema
 {
     using Ixmezo.Clases;
-    using Pandora.Configuracion;
     using Ixmezo.Entidades;
     using Ixmezo.Mensajes;
     using Ixmezo.Winforms.Formularios;

@@ -9,7 +9,6 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Util;
 
 namespace Ixmezo.Negocio.CS.Sistema
 {
@@ -292,9 +291,9 @@ namespace Ixmezo.Negocio.CS.Sistema
                     // Existing rows for this id are removed first, so that each warehouse ends up
                     // with exactly one cost row and one stock row, plus one price row per sales
                     // list.
-                    Datos.Sistema.CostosBodega.Get().EliminarPorProducto(productoId);
-                    Datos.Sistema.StockBodega.Get().EliminarPorProducto(productoId);
-                    Datos.Sistema.PreciosProductos.Get().EliminarPorProducto(productoId);
+                    Datos.Async.Sistema.CostosBodega.Get().EliminarPorProducto(productoId);
+                    Datos.Async.Sistema.StockBodega.Get().EliminarPorProducto(productoId);
+                    Datos.Async.Sistema.PreciosProductos.Get().EliminarPorProducto(productoId);
 
                     // Each warehouse gets zeroed cost and stock. Each warehouse and sales list
                     // pair gets a zero price with a single quantity-1 discount at zero. For
@@ -305,7 +304,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                         costoBodega.BodegaId = bodega.BodegaId;
                         costoBodega.ProductoId = productoId;
                         costoBodega.Costo = 0.00m;
-                        Datos.Sistema.CostosBodega.Get().AgregarCosto(costoBodega);
+                        Datos.Async.Sistema.CostosBodega.Get().AgregarCosto(costoBodega);
                         StockBodega stockBodega = new StockBodega();
                         stockBodega.BodegaId = bodega.BodegaId;
                         stockBodega.ProductoId = productoId;
@@ -314,7 +313,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                         stockBodega.StockActual = 0.00m;
                         stockBodega.StockReservado = 0.00m;
                         stockBodega.StockDisponible = 0.00m;
-                        Datos.Inventario.StockBodegas.Get().Agregar(stockBodega);
+                        Datos.Async.Inventario.StockBodegas.Get().Agregar(stockBodega);
                         foreach (ListaVenta lista in listaVenta)
                         {
                             PrecioProducto precioProducto = new PrecioProducto();
@@ -323,16 +322,16 @@ namespace Ixmezo.Negocio.CS.Sistema
                             precioProducto.ListaVentaId = lista.ListaVentaId;
                             precioProducto.Precio = 0.00m;
 
-                            int precioProductoId = Datos.Sistema.PreciosProductos.Get().Agregar(precioProducto);
+                            int precioProductoId = Datos.Async.Sistema.PreciosProductos.Get().Agregar(precioProducto);
 
-                            Datos.Sistema.DescuentosPrecioProducto.Get().EliminarPorPrecioProducto(precioProductoId);
+                            Datos.Async.Sistema.DescuentosPrecioProducto.Get().EliminarPorPrecioProducto(precioProductoId);
 
                             DescuentoPrecioProducto descuentoPrecioProducto = new DescuentoPrecioProducto();
                             descuentoPrecioProducto.PrecioProductoId = precioProductoId;
                             descuentoPrecioProducto.Cantidad = 1;
                             descuentoPrecioProducto.PorcentajeDescuento = 0.00m;
                             descuentoPrecioProducto.ValorDescuento = 0.00m;
-                            Datos.Sistema.DescuentosPrecioProducto.Get().Agregar(descuentoPrecioProducto);
+                            Datos.Async.Sistema.DescuentosPrecioProducto.Get().Agregar(descuentoPrecioProducto);
                         }
                     }
                 }
@@ -349,14 +348,14 @@ namespace Ixmezo.Negocio.CS.Sistema
                         precioServicio.ProductoId = productoId;
                         precioServicio.ListaVentaId = lista.ListaVentaId;
                         precioServicio.Precio = 0.00m;
-                        int precioServicioId = Datos.Sistema.PreciosServicios.Get().Agregar(precioServicio);
+                        int precioServicioId = Datos.Async.Sistema.PreciosServicios.Get().Agregar(precioServicio);
 
                         DescuentoPrecioServicio descuentoPrecioServicio = new DescuentoPrecioServicio();
                         descuentoPrecioServicio.PrecioServicioId = precioServicioId;
                         descuentoPrecioServicio.Cantidad = 1;
                         descuentoPrecioServicio.PorcentajeDescuento = 0.00m;
                         descuentoPrecioServicio.ValorDescuento = 0.00m;
-                        Datos.Sistema.DescuentosPrecioServicio.Get().Agregar(descuentoPrecioServicio);
+                        Datos.Async.Sistema.DescuentosPrecioServicio.Get().Agregar(descuentoPrecioServicio);
                     }
                 }
 
@@ -702,7 +701,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                     // and available stock are left as they are.
                     foreach (Ixmezo.Clases.StockBodegas sb in stockBodegas)
                     {
-                        Datos.Inventario.StockBodegas.Get().ModificarMinimoMaximo(sb.StockBodegaId, sb.StockMinimo, sb.StockMaximo);
+                        Datos.Async.Inventario.StockBodegas.Get().ModificarMinimoMaximo(sb.StockBodegaId, sb.StockMinimo, sb.StockMaximo);
                     }
 
                     foreach (Ixmezo.Clases.CostoBodegas cb in costosBodegas)
@@ -714,7 +713,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                             precioProducto.Precio = precioItem.Precio;
                             precioProducto.PorcentajeUtilidad = precioItem.PorcentajeUtilidad;
 
-                            Ixmezo.Datos.Sistema.PreciosProductos.Get().Modificar(precioProducto);
+                            Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Modificar(precioProducto);
 
                             foreach (DescuentoPrecioProducto descuento in precioItem.DescuentosPrecioProducto)
                             {
@@ -723,7 +722,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                                 // one with an id is updated.
                                 if (descuento.Cantidad <= 0)
                                 {
-                                    Ixmezo.Datos.Sistema.DescuentosPrecioProducto.Get().Eliminar(descuento.DescuentoPrecioProductoId);
+                                    Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Eliminar(descuento.DescuentoPrecioProductoId);
                                 }
                                 else
                                 {
@@ -735,11 +734,11 @@ namespace Ixmezo.Negocio.CS.Sistema
                                         descuentoPrecioProducto.Cantidad = descuento.Cantidad;
                                         descuentoPrecioProducto.PorcentajeDescuento = descuento.PorcentajeDescuento;
                                         descuentoPrecioProducto.ValorDescuento = descuento.ValorDescuento;
-                                        Datos.Sistema.DescuentosPrecioProducto.Get().Agregar(descuentoPrecioProducto);
+                                        Datos.Async.Sistema.DescuentosPrecioProducto.Get().Agregar(descuentoPrecioProducto);
                                     }
                                     else
                                     {
-                                        Ixmezo.Datos.Sistema.DescuentosPrecioProducto.Get().Modificar(descuento);
+                                        Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Modificar(descuento);
                                     }
                                 }
                             }
@@ -751,7 +750,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                     // All service prices for the current establishment are deleted and inserted
                     // again from the supplied list. Their ids change on every save, and the new id
                     // is written back onto each item so its discounts point at the new row.
-                    Ixmezo.Datos.Sistema.PreciosServicios.Get().Eliminar(Variables.Establecimiento.EstablecimientoId, productoId);
+                    Ixmezo.Datos.Async.Sistema.PreciosServicios.Get().Eliminar(Variables.Establecimiento.EstablecimientoId, productoId);
                     foreach (Ixmezo.Clases.PreciosServicio ps in preciosServicio)
                     {
                         PrecioServicio ps1 = new PrecioServicio();
@@ -759,7 +758,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                         ps1.ProductoId = lst[0].ProductoId;
                         ps1.ListaVentaId = ps.ListaVentaId;
                         ps1.Precio = ps.Precio;
-                        ps.PrecioServicioId = Ixmezo.Datos.Sistema.PreciosServicios.Get().Agregar(ps1);
+                        ps.PrecioServicioId = Ixmezo.Datos.Async.Sistema.PreciosServicios.Get().Agregar(ps1);
 
 
 
@@ -770,7 +769,7 @@ namespace Ixmezo.Negocio.CS.Sistema
                             descuentoPrecioServicio.Cantidad = item.Cantidad;
                             descuentoPrecioServicio.PorcentajeDescuento = item.PorcentajeDescuento;
                             descuentoPrecioServicio.ValorDescuento = item.ValorDescuento;
-                            Datos.Sistema.DescuentosPrecioServicio.Get().Agregar(descuentoPrecioServicio);
+                            Datos.Async.Sistema.DescuentosPrecioServicio.Get().Agregar(descuentoPrecioServicio);
                         }
                     }
                 }

@@ -1,0 +1,7 @@
+CREATE PROCEDURE `spConceptosRetencionImpuestoRentaConsultarOrdenNombre`()
+BEGIN
+    SELECT c.Codigo, c.Nombre, c.ConceptoRetencionImpuestoRentaId, c.CuentaContableId, c.TipoCalculo, c.PorcentajeBase,
+           c.Porcentaje, c.Valor, c.TipoImpuesto
+    FROM ConceptoRetencionImpuestoRenta c
+    ORDER BY c.Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spProductoConsultarNumeroProductosIngresados`()
+BEGIN
+    SELECT COUNT(*) FROM Producto;
+END
