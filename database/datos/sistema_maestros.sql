@@ -6,6 +6,8 @@ INSERT INTO `ListaVenta` (`ListaVentaId`, `Codigo`, `Nombre`, `Orden`) VALUES (1
 INSERT IGNORE INTO `ImpuestoValorAgregado` (`ImpuestoValorAgregadoId`, `Codigo`, `Nombre`, `Porcentaje`) VALUES (1, '0', 'IVA 0%', 0), (2, '4', 'IVA 15%', 15);
 INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
   VALUES (15, '312', 'TRANSFERENCIA DE BIENES MUEBLES DE NATURALEZA CORPORAL', 'Porcentaje', 100, 1.75, 'Renta');
+UPDATE `Parametro` SET `Concepto_Retencion_Impuesto_Renta_FacturaId` = 15, `Concepto_Retencion_Impuesto_Renta_LiquidacionId` = 15,
+  `Tipo_Descuento_Producto` = 'Cantidad', `Unidad_Medida_Predeterminada` = 'UNIDAD' WHERE `EstablecimientoId` = 1;
 INSERT INTO `GrupoTercero` (`GrupoTerceroId`, `Codigo`, `Nombre`, `Cliente`, `Proveedor`, `Activo`) VALUES (1, '001', 'GRUPO GENERAL', 'S', 'S', 'S');
 INSERT INTO `UnidadMedida` (`UnidadMedidaId`, `UnidadMedidaBasicaId`, `Codigo`, `Nombre`, `Basica`, `Factor`) VALUES (1, 0, 'UND', 'UNIDAD', 'S', 1);
 

@@ -77,18 +77,25 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Runs an action of a screen, answering each message box it shows with the given button.
         /// </summary>
-        static void Responder(DialogResult respuesta, Action accion)
+        static List<string> Responder(DialogResult respuesta, Action accion)
         {
+            var mensajes = new List<string>();
             using (var reloj = new Timer { Interval = 50 })
             {
                 reloj.Tick += (o, e) =>
                 {
                     foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
-                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = respuesta;
+                        if (abierto.GetType().Name == "MessageBoxForm" && abierto.DialogResult != respuesta)
+                        {
+                            mensajes.Add(string.Join(" ", abierto.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(abierto))));
+                            abierto.DialogResult = respuesta;
+                        }
                 };
                 reloj.Start();
                 accion();
             }
+            return mensajes;
         }
 
         /// <summary>
@@ -274,6 +281,54 @@ namespace Ixmezo.Tests
             Responder(DialogResult.Yes, () => Pulsar(mantenimiento, "btnEliminar"));
             Assert.Empty(Control<List<Producto>>(mantenimiento, "_Productos"));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// Adds a product in a new class of the product screen, as a user does: its class chosen in the tree,
+        /// the suggested code or the one given, the name typed, every question answered yes. Returns the
+        /// messages shown.
+        /// </summary>
+        static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId)
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
+            claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
+            var pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos();
+            pantalla.Show();
+            var arbol = Control<TreeView>(pantalla, "tvwClasificacion");
+            arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
+            Control<ToolStripMenuItem>(pantalla, "tsiAgregarProducto").PerformClick();
+            if (codigo != null) Control<TextBox>(pantalla, "txtCodigoProducto").Text = codigo;
+            Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            return Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+        }
+
+        /// <summary>
+        /// A product added in a class of the product screen is saved under the suggested code with the
+        /// name typed, and gets a price of zero in each warehouse and sale list.
+        /// </summary>
+        [Fact]
+        public void UnProductoAgregadoEnLaPantallaSeGuardaConSusPrecios()
+        {
+            int claseId;
+            var mensajes = AgregarEnPantalla("AG", "LECHE AGREGADA", null, out claseId);
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'LECHE AGREGADA' AND Codigo REGEXP '^[0-9]+$' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioProducto WHERE BodegaId = 1 AND ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// A product whose code another product has is refused and not saved.
+        /// </summary>
+        [Fact]
+        public void UnProductoConElCodigoDeOtroNoSeGuarda()
+        {
+            Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-DUP', 'ORIGINAL', 1, 'S', 'Fisico')");
+            int claseId;
+            var mensajes = AgregarEnPantalla("DU", "COPIA", "P-DUP", out claseId);
+
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-DUP"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM Producto WHERE Codigo = 'P-DUP'"));
         }
     }
 }
