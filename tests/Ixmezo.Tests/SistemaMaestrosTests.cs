@@ -65,7 +65,9 @@ namespace Ixmezo.Tests
 
         static T Control<T>(object formulario, string nombre)
         {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+            Type tipo = formulario.GetType();
+            while (tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
         }
 
         static void Pulsar(Form formulario, string boton)
@@ -329,6 +331,71 @@ namespace Ixmezo.Tests
 
             Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-DUP"));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM Producto WHERE Codigo = 'P-DUP'"));
+        }
+
+        /// <summary>
+        /// The products of a class all marked on the migration screen are saved as to migrate.
+        /// </summary>
+        [Fact]
+        public void LosProductosMarcadosSeGuardanParaMigrar()
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('MI', 'LINEA MIGRAR', 'Fisico')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'MI1', 'CLASE MIGRAR')");
+            int productoId = Ejecutar("INSERT INTO Producto (ClaseProductoId, Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES (" + claseId + ", 'P-MIG-1', 'PRODUCTO MIGRAR', 1, 'S', 'Fisico')");
+
+            Form migracion = AbrirDesdeMenu("frmMigracionProductos");
+            var arbol = Control<TreeView>(migracion, "tvwClasificacion");
+            arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
+            Pulsar(migracion, "btnSeleccionarTodo");
+            Responder(DialogResult.OK, () => Pulsar(migracion, "btnMover"));
+
+            Assert.Equal(1, Convert.ToInt32(Leer("SELECT Migracion FROM Producto WHERE ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// A file of products loaded and saved on the bulk screen adds each product in its line and class
+        /// (added by name), with its prices in the warehouse and its stock and cost as the opening balance;
+        /// a code already saved is refused when codes are validated.
+        /// </summary>
+        [Fact]
+        public void UnArchivoDeProductosSeIngresaConPreciosYSaldoInicial()
+        {
+            string archivo = Path.GetTempFileName();
+            File.WriteAllText(archivo, "<productos><producto><LINEA>LINEA MASIVA</LINEA><clase>CLASE MASIVA</clase><codigo>P-MAS-1</codigo>" +
+                "<descripcion>AVENA MASIVA</descripcion><stock>10</stock><costo>2.5</costo><precio1>3.75</precio1><impuesto>S</impuesto></producto></productos>");
+            Form masivo = AbrirDesdeMenu("frmIngresoMasivoProductos");
+            masivo.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(masivo, new object[] { archivo });
+            var mensajes = Responder(DialogResult.OK, () => Pulsar(masivo, "btnGuardar"));
+
+            object productoId = Leer("SELECT p.ProductoId FROM Producto p INNER JOIN ClaseProducto c ON c.ClaseProductoId = p.ClaseProductoId INNER JOIN LineaProducto l ON l.LineaProductoId = c.LineaProductoId " +
+                "WHERE p.Codigo = 'P-MAS-1' AND p.Nombre = 'AVENA MASIVA' AND c.Nombre = 'CLASE MASIVA' AND l.Nombre = 'LINEA MASIVA'");
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(3.75m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+            Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT TotalInicial FROM SaldoBodega WHERE BodegaId = 1 AND ProductoId = " + productoId)));
+
+            masivo.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(masivo, new object[] { archivo });
+            mensajes = Responder(DialogResult.OK, () => Pulsar(masivo, "btnGuardar"));
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-MAS-1"));
+        }
+
+        /// <summary>
+        /// A line added in its dialog with the code proposed, and a class added to it in its own, are saved
+        /// and handed back to the product screen that opened them.
+        /// </summary>
+        [Fact]
+        public void UnaLineaYSuClaseSeAgreganEnSusDialogos()
+        {
+            var linea = new Ixmezo.Winforms.Sistema.frmEdicionLinea(Ixmezo.Negocio.Sistema.Modo.Nuevo, 0, "Fisico");
+            Control<TextBox>(linea, "txtNombre").Text = "LINEA DIALOGO";
+            Pulsar(linea, "btnGuardar");
+            Assert.True(linea.OkReturn);
+            Assert.Equal("Fisico", Leer("SELECT GeneroProducto FROM LineaProducto WHERE Nombre = 'LINEA DIALOGO' AND LineaProductoId = " + linea.ValReturn));
+
+            var clase = new Ixmezo.Winforms.Sistema.frmEdicionClase(Ixmezo.Negocio.Sistema.Modo.Nuevo, Convert.ToInt32(linea.ValReturn), 0);
+            Control<TextBox>(clase, "txtNombre").Text = "CLASE DIALOGO";
+            Pulsar(clase, "btnGuardar");
+            Assert.True(clase.OkReturn);
+            Assert.Equal(Convert.ToInt64(linea.ValReturn), Convert.ToInt64(Leer("SELECT LineaProductoId FROM ClaseProducto WHERE Nombre = 'CLASE DIALOGO' AND ClaseProductoId = " + clase.ValReturn)));
         }
     }
 }

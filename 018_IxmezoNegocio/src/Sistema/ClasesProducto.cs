@@ -138,6 +138,7 @@ namespace Ixmezo.Negocio.Sistema
                 entidad.LineaProductoId = lineaProductoId;
                 entidad.Codigo = codigo.PadLeft( 4 , '0');
                 entidad.Nombre = nombre;
+                entidad.TipoDescuento = "";
                 int id = Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().Agregar(entidad);
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(test);

@@ -398,11 +398,11 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
-        public int CodigoSugerido()
+        public string CodigoSugerido()
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Productos.Get().CodigoSugerido(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId);
+                return Ixmezo.Datos.Sistema.Productos.Get().CodigoSugerido(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId).ToString();
             }
             catch (Exception ex)
             {
@@ -658,6 +658,103 @@ namespace Ixmezo.Negocio.Sistema
             producto.MontoRecargoVenta = montoRecargoVenta;
             producto.TipoRecargoVenta = tipoRecargoVenta;
             producto.ActualizarCostoUltimaCompra = actualizarCostoUltimaCompra;
+        }
+
+        public void ModificarMigracion(int productoId, int migracionId)
+        {
+            try
+            {
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarMigracion(productoId, migracionId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The sale prices of the products of a purchase in its warehouse, one row a product with the columns of
+        /// ConsultarPreciosPorLineaProductoPorClaseProducto and the quantity, unit cost and price of its line.
+        /// </summary>
+        public DataSet ConsultarPreciosPorCompra(int orden, int compraId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().ConsultarPorCompra(orden, compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Loads the products of a file, one row each (columns LINEA, clase, codigo, codigoproveedor, descripcion, stock,
+        /// costo, precio1 to precio6 in the order of the sale lists, impuesto S/N, FacturarSinStock, UnidadesBulto,
+        /// PermitirFraccionUnidad, PermitirFraccionBulto): the line and class are found by name or added, the product is
+        /// added with the establishment's defaults and its prices in the warehouse, and its stock and cost are the
+        /// warehouse's opening balance of the fiscal year. A code already saved is refused when codes are validated, and
+        /// otherwise names the product the row's prices and balance go to.
+        /// </summary>
+        public void Agregar(DataSet productos, int bodegaId, bool agregarProductos, bool agregarSaldoInicial, bool validarCodigos)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.ListaVenta> listas = ListasVenta.Get().ConsultarOrdenOrden();
+                List<Ixmezo.Entidades.UnidadMedida> unidades = UnidadesMedida.Get().ConsultarUnidadesBasicas();
+                Ixmezo.Entidades.UnidadMedida unidad = unidades.Find(u => u.Nombre == Ixmezo.Entorno.Variables.Parametros.Unidad_Medida_Predeterminada) ?? unidades[0];
+                List<Ixmezo.Entidades.ImpuestoValorAgregado> impuestos = ImpuestoValorAgreagado.Get().ConsultarOrdenCodigo();
+                foreach (DataRow fila in productos.Tables[0].Rows)
+                {
+                    string codigo = Convert.ToString(fila["codigo"]);
+                    List<Ixmezo.Entidades.Producto> existentes = ConsultarPorCodigoProducto(codigo);
+                    if (existentes.Count > 0 && validarCodigos)
+                        throw new NegocioException("Ya existe un registro guardado con el código " + codigo + ".");
+                    int productoId = existentes.Count > 0 ? existentes[0].ProductoId : 0;
+                    if (productoId == 0 && agregarProductos)
+                    {
+                        Func<string, string> valor = c => fila.Table.Columns.Contains(c) ? Convert.ToString(fila[c]) : "";
+                        Func<string, decimal> numero = c => string.IsNullOrEmpty(valor(c)) ? 0 : Convert.ToDecimal(valor(c), System.Globalization.CultureInfo.InvariantCulture);
+                        Ixmezo.Entidades.ImpuestoValorAgregado impuesto = impuestos.Find(i => (i.Porcentaje > 0) == (valor("impuesto").ToUpper() == "S"));
+                        productoId = Agregar(Clase(valor("LINEA"), valor("clase")), 0, Ixmezo.Entorno.Variables.Parametros.Cuenta_Contable_Producto_Predeterminada,
+                            Ixmezo.Entorno.Variables.Parametros.Cuenta_Contable_Producto_Predeterminada, Ixmezo.Entorno.Variables.Parametros.Cuenta_Contable_Producto_Predeterminada,
+                            Ixmezo.Entorno.Variables.Parametros.Concepto_Retencion_Impuesto_Renta_FacturaId, Ixmezo.Entorno.Variables.Parametros.Concepto_Retencion_Impuesto_Renta_LiquidacionId,
+                            unidad.UnidadMedidaId, unidad.UnidadMedidaId, impuesto == null ? 0 : impuesto.ImpuestoValorAgregadoId, 0, codigo, "", valor("descripcion"), "Fisico",
+                            "Inventario", "", "", valor("codigoproveedor"), "", "", valor("FacturarSinStock") == "" ? "N" : valor("FacturarSinStock"), "N", "S", "N",
+                            Ixmezo.Entorno.Variables.Parametros.Tipo_Descuento_Producto, "Producto_Terminado", "N", numero("costo"), numero("UnidadesBulto"),
+                            valor("PermitirFraccionBulto") == "" ? "N" : valor("PermitirFraccionBulto"), valor("PermitirFraccionUnidad") == "" ? "N" : valor("PermitirFraccionUnidad"),
+                            "U", "N", 0, "Porcentaje", 0, "Porcentaje", "S", "", null);
+                        for (int i = 0; i < listas.Count && i < 6; i++)
+                        {
+                            Ixmezo.Entidades.PrecioProducto precio = PrecioProducto(bodegaId, listas[i].ListaVentaId, productoId);
+                            precio.Precio = numero("precio" + (i + 1));
+                            Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Modificar(precio);
+                        }
+                    }
+                    if (productoId > 0 && agregarSaldoInicial && fila.Table.Columns.Contains("stock"))
+                    {
+                        decimal stock = Convert.ToDecimal(fila["stock"], System.Globalization.CultureInfo.InvariantCulture);
+                        decimal costo = fila.Table.Columns.Contains("costo") ? Convert.ToDecimal(fila["costo"], System.Globalization.CultureInfo.InvariantCulture) : 0;
+                        Ixmezo.Datos.Async.Sistema.SaldoBodegas.Get().EliminarPorProducto(Ixmezo.Entorno.Variables.EjercicioContable.EjercicioContableId, bodegaId, productoId);
+                        Ixmezo.Datos.Async.Sistema.SaldoBodegas.Get().Agregar(new Ixmezo.Entidades.SaldoBodega { EjercicioContableId = Ixmezo.Entorno.Variables.EjercicioContable.EjercicioContableId, BodegaId = bodegaId, ProductoId = productoId, StockInicial = stock, CostoUnitarioInicial = costo, TotalInicial = stock * costo });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The class of that name in the line of that name, each added when there is none.
+        /// </summary>
+        private static int Clase(string linea, string clase)
+        {
+            List<Ixmezo.Entidades.LineaProducto> lineas = Ixmezo.Datos.Async.Sistema.LineasProducto.Get().ConsultarPorNombre(linea);
+            int lineaId = lineas.Count > 0 ? lineas[0].LineaProductoId : LineasProducto.Get().Agregar(LineasProducto.Get().CodigoSugerido(), linea, "Fisico");
+            List<Ixmezo.Entidades.ClaseProducto> clases = Ixmezo.Datos.Async.Sistema.ClasesProducto.Get().ConsultarPorNombre(lineaId, clase);
+            return clases.Count > 0 ? clases[0].ClaseProductoId : ClasesProducto.Get().Agregar(lineaId, ClasesProducto.Get().CodigoSugerido(), clase);
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
 
 namespace Ixmezo.Winforms.Sistema
 {
