@@ -397,5 +397,28 @@ namespace Ixmezo.Tests
             Assert.True(clase.OkReturn);
             Assert.Equal(Convert.ToInt64(linea.ValReturn), Convert.ToInt64(Leer("SELECT LineaProductoId FROM ClaseProducto WHERE Nombre = 'CLASE DIALOGO' AND ClaseProductoId = " + clase.ValReturn)));
         }
+
+        /// <summary>
+        /// A service added in a class of the services screen is saved as a service under the suggested code,
+        /// with a price of zero in each sale list of the establishment.
+        /// </summary>
+        [Fact]
+        public void UnServicioAgregadoSeGuardaConSusPreciosDelEstablecimiento()
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('SV', 'LINEA SERVICIOS', 'Servicio')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'SV1', 'CLASE SERVICIOS')");
+
+            Form servicios = AbrirDesdeMenu("frmMaestroServicio");
+            var arbol = Control<TreeView>(servicios, "tvwClasificacion");
+            TreeNode linea = arbol.Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == lineaId);
+            arbol.SelectedNode = linea.Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == claseId);
+            Control<ToolStripMenuItem>(servicios, "tsiAgregarProducto").PerformClick();
+            Control<TextBox>(servicios, "txtNombre").Text = "MANTENIMIENTO";
+            var mensajes = Responder(DialogResult.Yes, () => Pulsar(servicios, "btnGuardar"));
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'MANTENIMIENTO' AND Genero = 'Servicio' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioServicio WHERE EstablecimientoId = 1 AND ProductoId = " + productoId));
+        }
     }
 }

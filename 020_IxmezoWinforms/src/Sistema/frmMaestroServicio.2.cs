@@ -10,8 +10,9 @@ using Ixmezo.Clases;
 using System.Drawing.Drawing2D;
 using Ixmezo.Mensajes;
 using Ixmezo.Utilitarios;
-using Ixmezo.Anexos;
 using System.Drawing.Printing;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 namespace Ixmezo.Winforms.Sistema
 {

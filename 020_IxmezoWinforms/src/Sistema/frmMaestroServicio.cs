@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SpreadsheetLight;
 using Entidades = Ixmezo.Entidades;
 using Entorno = Ixmezo.Entorno;
 using Negocio = Ixmezo.Negocio;
