@@ -420,5 +420,58 @@ namespace Ixmezo.Tests
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioServicio WHERE EstablecimientoId = 1 AND ProductoId = " + productoId));
         }
+
+        /// <summary>
+        /// The quotas screen of a group of suppliers, opened from the menu and listing the group by its
+        /// button (the list is read in the background).
+        /// </summary>
+        static Form CuposDelGrupo(string grupo, string proveedor, out List<Ixmezo.Clases.CupoMaximoCompraProveedor> cupos)
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('" + grupo + "', '" + grupo + "', '" + proveedor + "', 'S', 'S')");
+            Ejecutar("INSERT INTO TerceroProveedor (TerceroId) VALUES (" + terceroId + ")");
+            int grupoId = Ejecutar("INSERT INTO GrupoTercero (Codigo, Nombre, Proveedor, Activo) VALUES ('" + grupo + "', 'GRUPO " + grupo + "', 'S', 'S')");
+            Ejecutar("INSERT INTO Tercero_GrupoTercero (TerceroId, GrupoTerceroId) VALUES (" + terceroId + ", " + grupoId + ")");
+            Form pantalla = AbrirDesdeMenu("frmEdicionCuposCompraProveedorPorGrupoTercero");
+            Control<ComboBox>(pantalla, "cboGrupos").SelectedValue = grupoId;
+            Pulsar(pantalla, "btnConsultar");
+            var espera = Stopwatch.StartNew();
+            while (Control<List<Ixmezo.Clases.CupoMaximoCompraProveedor>>(pantalla, "_Proveedores") == null && espera.ElapsedMilliseconds < 10000) Application.DoEvents();
+            cupos = Control<List<Ixmezo.Clases.CupoMaximoCompraProveedor>>(pantalla, "_Proveedores");
+            return pantalla;
+        }
+
+        /// <summary>
+        /// The quota of a supplier of the group, typed in the screen, is saved for the fiscal year, and read
+        /// back when the group is listed again.
+        /// </summary>
+        [Fact]
+        public void ElCupoDeUnProveedorDelGrupoSeGuarda()
+        {
+            List<Ixmezo.Clases.CupoMaximoCompraProveedor> cupos;
+            Form pantalla = CuposDelGrupo("CUP1", "AGRICOLA CUPO", out cupos);
+            Assert.Equal("AGRICOLA CUPO", Assert.Single(cupos).NombreTercero);
+            cupos[0].CupoMaximoCompra = 1000;
+            cupos[0].CupoDisponible = 800;
+            var mensajes = Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+
+            Assert.Equal(800m, Convert.ToDecimal(Leer("SELECT CupoDisponible FROM Cupo_TerceroProveedor WHERE CupoMaximoCompra = 1000 AND TerceroProveedorId = " + cupos[0].TerceroProveedorId)));
+            Assert.Equal(1000m, Ixmezo.Negocio.Sistema.CuposPorTerceroProveedor.Get().ConsultarOrdenNombre(cupos[0].Cupo_TerceroProveedor_GrupoTerceroId)[0].CupoMaximoCompra);
+        }
+
+        /// <summary>
+        /// A quota whose available amount is above its maximum is refused and not saved.
+        /// </summary>
+        [Fact]
+        public void UnCupoDisponibleMayorAlMaximoNoSeGuarda()
+        {
+            List<Ixmezo.Clases.CupoMaximoCompraProveedor> cupos;
+            Form pantalla = CuposDelGrupo("CUP2", "AGRICOLA EXCESO", out cupos);
+            cupos[0].CupoMaximoCompra = 100;
+            cupos[0].CupoDisponible = 200;
+            var mensajes = Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+
+            Assert.Contains(mensajes, m => m.Contains("El cupo disponible es mayor a el cupo máximo de compra"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Cupo_TerceroProveedor WHERE TerceroProveedorId = " + cupos[0].TerceroProveedorId));
+        }
     }
 }

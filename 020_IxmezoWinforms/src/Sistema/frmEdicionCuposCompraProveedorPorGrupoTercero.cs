@@ -412,6 +412,37 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
+        /// <summary>
+        /// Writes the quotas the grid shows, its visible columns under their headers, to an Excel book the user names.
+        /// </summary>
+        private void GenerarXLS()
+        {
+            try
+            {
+                using (SaveFileDialog dialogo = new SaveFileDialog { Filter = "Libro de Excel (*.xlsx)|*.xlsx", FileName = "Cupos " + cboGrupos.Text + ".xlsx" })
+                {
+                    if (dialogo.ShowDialog() != DialogResult.OK)
+                        return;
+                    using (ClosedXML.Excel.XLWorkbook libro = new ClosedXML.Excel.XLWorkbook())
+                    {
+                        ClosedXML.Excel.IXLWorksheet hoja = libro.Worksheets.Add("Cupos");
+                        DataGridViewColumn[] columnas = grdDetalle.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
+                        for (int c = 0; c < columnas.Length; c++)
+                        {
+                            hoja.Cell(1, c + 1).Value = columnas[c].HeaderText;
+                            for (int f = 0; f < grdDetalle.Rows.Count; f++)
+                                hoja.Cell(f + 2, c + 1).Value = grdDetalle.Rows[f].Cells[columnas[c].Index].Value;
+                        }
+                        libro.SaveAs(dialogo.FileName);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         private void btnExportarExcel_Click(object sender, EventArgs e)
         {
             GenerarXLS();
