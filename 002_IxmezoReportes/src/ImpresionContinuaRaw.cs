@@ -193,7 +193,6 @@ namespace Ixmezo.Reportes
                     Directory.CreateDirectory(Variables.PathImpresiones);
 
                 NombreArchivo = Path.Combine(Variables.PathImpresiones, NombreArchivo);
-                oPrintDocument.PrinterSettings.PrinterName = PrintName;
                     
                 if (Matricial.Equals(true))
                 {

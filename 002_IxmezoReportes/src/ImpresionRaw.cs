@@ -211,7 +211,6 @@ namespace Ixmezo.Reportes
                 // From here on NombreArchivo holds the full path. PrintToMatricial writes to this
                 // path and then sends it to the printer.
                 NombreArchivo = Path.Combine(Variables.PathImpresiones, NombreArchivo);
-                oPrintDocument.PrinterSettings.PrinterName = PrintName;
                 if (Matricial.Equals(true))
                 {
                     ExecuteSql(3);//Obtener datos de formatos

@@ -116,6 +116,60 @@ INSERT INTO `DetalleCampoReporte` (`ReporteId`, `CampoId`, `Titulo`, `Ancho`, `A
   (25, 2506, 'Último pago', 1.2, 'DERECHA', 'N', 6, 'S', 'FECHA', 0, 1),
   (25, 2507, 'Monto', 1.2, 'DERECHA', 'N', 7, 'S', 'DECIMAL', 2, 1),
   (25, 2508, 'Saldo', 1.2, 'DERECHA', 'S', 8, 'S', 'DECIMAL', 2, 1);
+INSERT INTO `FormatoDocumento` (`DocumentoId`, `Matricial`, `Nombre`, `Predeterminado`, `Copias`, `FilasMatricial`, `FilasDetalle`, `NombreArchivo`, `VistaPrevia`, `LimitarFilasDetalle`, `MetodoGeneracion`, `Continuo`) VALUES
+  (5, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Ventas\\repComprobanteVenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (6, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Ventas\\repComprobanteVenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (1, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (9, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (59, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (74, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (75, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (76, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (2, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Inventario\\repComprobanteInventario.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (3, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Inventario\\repComprobanteInventario.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (36, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Contabilidad\\repComprobanteDiario.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (25, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Caja\\repComprobanteCaja.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (35, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Caja\\repComprobanteCaja.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (13, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Banco\\repComprobanteBanco.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (37, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Banco\\repComprobanteBanco.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (38, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Banco\\repComprobanteBanco.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (39, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Banco\\repComprobanteBanco.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (40, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Banco\\repComprobanteBanco.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (16, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (31, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (32, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (33, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (34, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (58, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (15, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (26, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (27, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (28, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (30, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (60, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (36, 'S', 'Formato 1', 'S', 1, 40, 10, '', 'N', 'S', 'PROGRAMACION', 0);
+INSERT INTO `VariableEntonno` (`VariableEntornoId`, `Nombre`, `Alias`) VALUES
+  (1, 'EMPRESA.NOMBRE', 'Empresa');
+INSERT INTO `Campo` (`CampoId`, `Codigo`, `Nombre`) VALUES
+  (1001, 'SerieNumero', 'SerieNumero'),
+  (1002, 'FechaEmision', 'FechaEmision'),
+  (1003, 'Concepto', 'Concepto'),
+  (1004, 'Codigo', 'Codigo'),
+  (1005, 'Nombre', 'Nombre'),
+  (1006, 'Debe', 'Debe'),
+  (1007, 'Haber', 'Haber');
+INSERT INTO `DetalleFormatoDocumento` (`FormatoDocumentoId`, `Tipo`, `CampoId`, `VariableEntornoId`, `Etiqueta`, `X`, `Y`, `TipoDato`, `Longitud`, `Decimales`, `Alineacion`, `Ubicacion`, `Caracter`, `Visible`)
+  SELECT f.`FormatoDocumentoId`, d.* FROM `FormatoDocumento` f, (
+    SELECT 'VARIABLE' AS `Tipo`, 0 AS `CampoId`, 1 AS `VariableEntornoId`, '' AS `Etiqueta`, 1 AS `X`, 1 AS `Y`, 'STRING' AS `TipoDato`, 40 AS `Longitud`, 0 AS `Decimales`, 'IZQUIERDA' AS `Alineacion`, 'CABECERA' AS `Ubicacion`, 'Normal' AS `Caracter`, 'S' AS `Visible`
+    UNION ALL SELECT 'ETIQUETA', 0, 0, 'COMPROBANTE DIARIO', 1, 2, 'STRING', 20, 0, 'IZQUIERDA', 'CABECERA', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1001, 0, '', 30, 2, 'STRING', 20, 0, 'IZQUIERDA', 'CABECERA', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1002, 0, '', 1, 3, 'FECHA', 12, 0, 'IZQUIERDA', 'CABECERA', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1003, 0, '', 20, 3, 'STRING', 40, 0, 'IZQUIERDA', 'CABECERA', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1004, 0, '', 1, 5, 'STRING', 10, 0, 'IZQUIERDA', 'DETALLE', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1005, 0, '', 12, 5, 'STRING', 25, 0, 'IZQUIERDA', 'DETALLE', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1006, 0, '', 40, 5, 'DECIMAL', 12, 2, 'DERECHA', 'DETALLE', 'Normal', 'S'
+    UNION ALL SELECT 'CAMPO', 1007, 0, '', 55, 5, 'DECIMAL', 12, 2, 'DERECHA', 'DETALLE', 'Normal', 'S') d
+  WHERE f.`DocumentoId` = 36 AND f.`MetodoGeneracion` = 'PROGRAMACION';
 INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Activo`)
   SELECT m.`ModuloId`, CONCAT(m.`Codigo`, '_reportes'), 'REPORTES', 'REPORTES', m.`MenuId`, 1, 99, 'S' FROM `Menu` m
   WHERE m.`Nivel` = 0 AND m.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`);

@@ -46,8 +46,8 @@ namespace Ixmezo.Tests
                     INSERT INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (1, '1', 'ACTIVO', 1, 'ACTIVO', 'GRUPO', 'DEUDORA'), (2, '1.1', 'CAJA', 2, 'ACTIVO', 'DETALLE', 'DEUDORA'),
                         (3, '4', 'INGRESOS', 1, 'INGRESOS', 'GRUPO', 'ACREEDORA'), (4, '4.1', 'VENTAS', 2, 'INGRESOS', 'DETALLE', 'ACREEDORA');
-                    INSERT INTO LibroDiario (LibroDiarioId, EstadoDocumentoId, FechaEmision, PuntoEmisionId) VALUES
-                        (1, 1, '2023-12-20', 1), (2, 1, '2024-01-10', 1), (3, 1, '2024-03-10', 1), (4, 3, '2024-03-11', 1);
+                    INSERT INTO LibroDiario (LibroDiarioId, EstadoDocumentoId, FechaEmision, PuntoEmisionId, TipoComprobanteDiarioId, Serie, NumeroTipoComprobante, Concepto) VALUES
+                        (1, 1, '2023-12-20', 1, 1, '001001', 9, ''), (2, 1, '2024-01-10', 1, 1, '001001', 5, 'VENTA AL CONTADO'), (3, 1, '2024-03-10', 1, 1, '001001', 6, ''), (4, 3, '2024-03-11', 1, 1, '001001', 7, '');
                     INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES
                         (1, 2, 40, 0), (1, 4, 0, 40), (2, 2, 100, 0), (2, 4, 0, 100), (3, 2, 50, 0), (3, 4, 0, 50), (4, 2, 999, 0), (4, 4, 0, 999);
                     INSERT INTO EjercicioContable (EjercicioContableId, Ejercicio) VALUES (2024, 2024);
@@ -222,6 +222,45 @@ namespace Ixmezo.Tests
         {
             DataRow orden = Ixmezo.Datos.Produccion.SaldoDespachoOrdenesProduccion.Get().ReporteSaldoDespachoOrdenProduccion(new System.DateTime(2024, 1, 1), new System.DateTime(2024, 12, 31)).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new[] { 30m, 25m, 8m, 17m }, new[] { "CantidadProducidas", "Ingresos", "Cantidad", "CantidadDisponible" }.Select(c => Convert.ToDecimal(orden[c])));
+        }
+
+        /// <summary>
+        /// Printing a journal voucher on the dot-matrix printer sends it as text laid out by its
+        /// format, the header and then a line per account, and records the print.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDiarioSaleALaMatricialConSuFormato()
+        {
+            string impresora = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prn");
+            Environment.SetEnvironmentVariable("IXMEZO_IMPRESORA_RAW", impresora);
+            Variables.PathImpresiones = Path.GetTempPath();
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
+                {
+                    ventana.Show();
+                    Assert.Equal("Comprobante/Diario Tipo: COMPROBANTE DE DIARIO No: 001-001001-5", ventana.Controls.Find("lblDocumento", true)[0].Text);
+                    ((CheckBox)ventana.Controls.Find("chkMatricial", true)[0]).Checked = true;
+                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
+                }
+                string[] lineas = File.ReadAllLines(impresora);
+                Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
+                Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
+                string caja = lineas.Single(l => l.Trim().StartsWith("1.1"));
+                Assert.Contains("CAJA", caja);
+                Assert.Contains("100", caja);
+                Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+                File.Delete(impresora);
+            }
+            var registro = new DataTable();
+            new MySql.Data.MySqlClient.MySqlDataAdapter("SELECT Estado FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2", BaseDatosTests.Abrir(Empresa)).Fill(registro);
+            Assert.Equal(0, Convert.ToInt32(registro.Rows.Cast<DataRow>().Single()[0]));
         }
     }
 }

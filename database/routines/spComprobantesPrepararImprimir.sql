@@ -1,0 +1,60 @@
+CREATE PROCEDURE `spComprobantesPrepararImprimir`(IN _DocumentoId INT, IN _ComprobanteId INT)
+BEGIN
+    -- Fills tmpComprobanteCabecera (one row: the header of the document to print) and
+    -- tmpComprobanteDetalle (its lines) for the document families that print: sales, purchases,
+    -- other entries and exits, journal vouchers, cash receipts and disbursements, bank entries,
+    -- receivables and payables. A document of another kind gets empty tables.
+    DECLARE _Tabla VARCHAR(30) DEFAULT CASE
+        WHEN _DocumentoId IN (5, 6) THEN 'Venta'
+        WHEN _DocumentoId IN (1, 9, 59, 74, 75, 76) THEN 'Compra'
+        WHEN _DocumentoId = 2 THEN 'OtrosIngresos'
+        WHEN _DocumentoId = 3 THEN 'OtrosEgresos'
+        WHEN _DocumentoId = 36 THEN 'LibroDiario'
+        WHEN _DocumentoId IN (25, 35) THEN 'LibroCaja'
+        WHEN _DocumentoId IN (13, 37, 38, 39, 40) THEN 'LibroBanco'
+        WHEN _DocumentoId IN (16, 31, 32, 33, 34, 58) THEN 'CuentaPorCobrar'
+        WHEN _DocumentoId IN (15, 26, 27, 28, 30, 60) THEN 'CuentaPorPagar'
+        ELSE '' END;
+    DROP TEMPORARY TABLE IF EXISTS tmpComprobanteCabecera;
+    DROP TEMPORARY TABLE IF EXISTS tmpComprobanteDetalle;
+    CREATE TEMPORARY TABLE tmpComprobanteCabecera (DocumentoId INT, ComprobanteId INT, NombreDocumento VARCHAR(250), Serie VARCHAR(250),
+        Numero INT, SerieNumero VARCHAR(250), FechaEmision DATETIME, TerceroId INT, Concepto TEXT, Referencia VARCHAR(250),
+        Subtotal DECIMAL(18,8), IVA DECIMAL(18,8), Total DECIMAL(18,8));
+    CREATE TEMPORARY TABLE tmpComprobanteDetalle (Orden INT, Codigo VARCHAR(250), Nombre VARCHAR(250), Descripcion TEXT,
+        Cantidad DECIMAL(18,8), PrecioUnitario DECIMAL(18,8), Debe DECIMAL(18,8), Haber DECIMAL(18,8), Monto DECIMAL(18,8));
+    CASE _Tabla
+    WHEN 'Venta' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, VentaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM Venta WHERE VentaId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleVentaId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total
+            FROM DetalleVenta d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.VentaId = _ComprobanteId;
+    WHEN 'Compra' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, CompraId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, NumeroReferencia, Subtotal, IVA, Total FROM Compra WHERE CompraId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleCompraId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total
+            FROM DetalleCompra d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.CompraId = _ComprobanteId;
+    WHEN 'OtrosIngresos' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, OtrosIngresosId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, '', Total, 0, Total FROM OtrosIngresos WHERE OtrosIngresosId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleOtrosIngresosId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total
+            FROM DetalleOtrosIngresos d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.OtrosIngresosId = _ComprobanteId;
+    WHEN 'OtrosEgresos' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, OtrosEgresosId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, '', Total, 0, Total FROM OtrosEgresos WHERE OtrosEgresosId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleOtrosEgresosId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total
+            FROM DetalleOtrosEgresos d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.OtrosEgresosId = _ComprobanteId;
+    WHEN 'LibroDiario' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, LibroDiarioId, '', Serie, NumeroTipoComprobante, '', FechaEmision, 0, Concepto, Referencia, Debe, 0, Haber FROM LibroDiario WHERE LibroDiarioId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleLibroDiarioId, c.Codigo, c.Nombre, d.Concepto, 0, 0, d.Debe, d.Haber, d.Debe - d.Haber
+            FROM DetalleLibroDiario d INNER JOIN CuentaContable c ON c.CuentaContableId = d.CuentaContableId WHERE d.LibroDiarioId = _ComprobanteId;
+    WHEN 'LibroCaja' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, LibroCajaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM LibroCaja WHERE LibroCajaId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleLibroCajaId, d.NumeroDocumento, IFNULL(m.Nombre, d.Tipo), d.Concepto, 0, 0, 0, 0, d.Monto
+            FROM DetalleLibroCaja d LEFT JOIN MetodoPago m ON m.MetodoPagoId = d.MetodoPagoId WHERE d.LibroCajaId = _ComprobanteId;
+    WHEN 'LibroBanco' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, LibroBancoId, '', Serie, Numero, NumeroDocumento, FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM LibroBanco WHERE LibroBancoId = _ComprobanteId;
+    WHEN 'CuentaPorCobrar' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, CuentaPorCobrarId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM CuentaPorCobrar WHERE CuentaPorCobrarId = _ComprobanteId;
+    WHEN 'CuentaPorPagar' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, CuentaPorPagarId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM CuentaPorPagar WHERE CuentaPorPagarId = _ComprobanteId;
+    ELSE BEGIN END;
+    END CASE;
+    UPDATE tmpComprobanteCabecera c LEFT JOIN Documento d ON d.DocumentoId = c.DocumentoId
+        SET c.NombreDocumento = IFNULL(d.Nombre, ''), c.SerieNumero = IF(c.SerieNumero = '', CONCAT(c.Serie, '-', c.Numero), c.SerieNumero);
+END

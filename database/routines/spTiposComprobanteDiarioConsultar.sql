@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposComprobanteDiarioConsultar`(IN _TipoComprobanteDiarioId INT)
+BEGIN
+    SELECT * FROM TipoComprobanteDiario WHERE TipoComprobanteDiarioId = _TipoComprobanteDiarioId;
+END
