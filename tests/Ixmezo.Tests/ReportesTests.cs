@@ -258,9 +258,45 @@ namespace Ixmezo.Tests
                 System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
                 File.Delete(impresora);
             }
-            var registro = new DataTable();
-            new MySql.Data.MySqlClient.MySqlDataAdapter("SELECT Estado FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2", BaseDatosTests.Abrir(Empresa)).Fill(registro);
-            Assert.Equal(0, Convert.ToInt32(registro.Rows.Cast<DataRow>().Single()[0]));
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal(1, Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand("SELECT COUNT(*) FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2 AND Estado = 0", conexion).ExecuteScalar()));
+        }
+
+        /// <summary>
+        /// With its layout format the voucher is previewed before it prints: a row per account line,
+        /// with the header of the voucher.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDiarioSeVeConSuDisenoAntesDeImprimirse()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DataTable filas = null;
+            Timer reloj = new Timer { Interval = 100 };
+            reloj.Tick += (o, e) =>
+            {
+                Form vista = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmVisorReporte);
+                if (vista == null) return;
+                reloj.Stop();
+                filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
+                vista.Close();
+            };
+            try
+            {
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
+                {
+                    ventana.Show();
+                    reloj.Start();
+                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            }
+            Assert.Equal(new[] { "1.1", "4.1" }, filas.Rows.Cast<DataRow>().Select(f => f["Codigo"]));
+            Assert.Equal(new[] { 100m, 0m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["Debe"])));
+            Assert.All(filas.Rows.Cast<DataRow>(), f => Assert.Equal("001001-5", f["SerieNumero"]));
         }
     }
 }
