@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.Produccion
         /// <summary>
         /// Returns the orders linked to the formula id; data errors come back as NegocioException.
         /// </summary>
-        public List<OrdenProduccion> ConsultarPorFormulaOrdenProduccion(int formulaOrdenProduccionId)
+        public List<Entidades.OrdenProduccion> ConsultarPorFormulaOrdenProduccion(int formulaOrdenProduccionId)
         {
             try
             {

@@ -25,5 +25,20 @@ namespace Ixmezo.Negocio.Produccion
                 throw new NegocioException(ex.Message);
             }
         }
+    
+        /// <summary>
+        /// The orders of this establishment with that series and number.
+        /// </summary>
+        public List<Ixmezo.Entidades.OrdenProduccion> BuscarPorNumero(string serie, int numero)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
