@@ -101,6 +101,15 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     Variables.Bodega_Usuario = bodegas[0];
                 }
+                // The establishment's emission points: its first is the one documents are numbered
+                // on, the user's own is the one the document forms propose.
+                List<Ixmezo.Entidades.PuntoEmision> puntosEmision = Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(establecimientoId);
+                if (puntosEmision.Count > 0)
+                {
+                    Variables.PuntosEmision = puntosEmision;
+                    Variables.PuntoEmisionPrincipal = puntosEmision[0];
+                    Variables.PuntoEmision = puntosEmision.FirstOrDefault(p => p.PuntoEmisionId == Variables.Usuario.PuntoEmisionId) ?? puntosEmision[0];
+                }
                 Variables.Licencia = Ixmezo.Datos.Async.Sistema.Servidor.Get().ConsultarLicencia();
 
                 Ixmezo.Entidades.Sesion sesion = new Ixmezo.Entidades.Sesion();
