@@ -99,7 +99,7 @@ namespace Ixmezo.Negocio.Inventario
             {
                 _Contabilizar = contabilizar;
                 _OtroEgreso.AsignarContabilizar(contabilizar);
-                _OtroEgreso.AsignarContabilizar(contabilizar);
+                _OtroIngreso.AsignarContabilizar(contabilizar);
             }
             catch (Exception error)
             {
@@ -244,7 +244,7 @@ namespace Ixmezo.Negocio.Inventario
         {
             try
             {
-                List<Entidades.PuntoEmision> puntosEmision = Datos.Sistema.PuntosEmision.Get().Consultar(puntoEmisionId);
+                List<Entidades.PuntoEmision> puntosEmision = Datos.Async.Sistema.PuntosEmision.Get().Consultar(puntoEmisionId);
                 // An unknown issue point id throws instead of showing a message, unlike the lookup
                 // by series.
                 if (!(puntosEmision.Count > 0))
@@ -271,7 +271,7 @@ namespace Ixmezo.Negocio.Inventario
                 // Looks up by establishment, series and number, so the same series and number
                 // under another establishment is not found. Any count other than one ends the
                 // search with a message and returns false, leaving this object unchanged.
-                List<Entidades.TransferenciaProducto> _TransferenciaProductos = Datos.Inventario.TransferenciasProductos.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.TransferenciaProducto> _TransferenciaProductos = Datos.Async.Inventario.TransferenciasProductos.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (!(_TransferenciaProductos.Count > 0))
                 {
                     MessageBox.Show("Documento no existe...!", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);

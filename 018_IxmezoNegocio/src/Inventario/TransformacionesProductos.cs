@@ -25,5 +25,63 @@ namespace Ixmezo.Negocio.Inventario
                 throw new NegocioException(ex.Message);
             }
         }
+    
+        public int[] Agregar(TransformacionProducto transformacion)
+        {
+            return Guardar(transformacion, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_AGREGAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_AGREGAR);
+        }
+
+        public int[] Modificar(TransformacionProducto transformacion)
+        {
+            return Guardar(transformacion, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_MODIFICAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_MODIFICAR);
+        }
+
+        /// <summary>
+        /// Saves a transformation as one transaction: the issue of the products consumed, the
+        /// receipt of the products made, and the transformation that joins them. Returns the ids
+        /// of the transformation, the issue and the receipt.
+        /// </summary>
+        private int[] Guardar(TransformacionProducto transformacion, Entorno.Constantes.TRANSACCIONES codigoTransaccion, Entorno.Constantes.PERMISOS permiso)
+        {
+            try
+            {
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(codigoTransaccion, permiso);
+
+                if (transformacion.Modo == Sistema.Modo.Modificar && transformacion.TransformacionProductoId <= 0)
+                    throw new NegocioException("Seleccione un documento.");
+
+                transformacion.OtroEgreso.OtrosEgresosId = OtrosEgresos.Get().Guardar(transformacion.OtroEgreso);
+                transformacion.OtroIngreso.OtrosIngresosId = OtrosIngresos.Get().Guardar(transformacion.OtroIngreso);
+
+                transformacion.OtrosEgresosId = transformacion.OtroEgreso.OtrosEgresosId;
+                transformacion.OtrosIngresosId = transformacion.OtroIngreso.OtrosIngresosId;
+                transformacion.TerceroId = transformacion.OtroEgreso.TerceroId;
+                transformacion.MotivoMovimientoInventarioId = transformacion.OtroEgreso.MotivoMovimientoInventarioId;
+                transformacion.FechaEmision = transformacion.OtroEgreso.FechaEmision;
+                transformacion.Total = transformacion.OtroEgreso.Total;
+                if (transformacion.Modo == Sistema.Modo.Agregar)
+                {
+                    transformacion.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                    transformacion.PuntoEmisionId = Entorno.Variables.PuntoEmisionPrincipal.PuntoEmisionId;
+                    Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracion((int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, transformacion.PuntoEmisionId)[0];
+                    transformacion.Serie = numeracion.Serie;
+                    transformacion.Numero = numeracion.Numero;
+                    transformacion.TransformacionProductoId = Ixmezo.Datos.Async.Inventario.TransformacionesProductos.Get().Agregar(transformacion);
+                    Sistema.AuditoriaDocumentos.Get().Ingresado((int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, transformacion.TransformacionProductoId);
+                }
+                else
+                {
+                    Ixmezo.Datos.Async.Inventario.TransformacionesProductos.Get().Modificar(transformacion);
+                    Sistema.AuditoriaDocumentos.Get().Editado((int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, transformacion.TransformacionProductoId);
+                }
+
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                return new int[] { transformacion.TransformacionProductoId, transformacion.OtrosEgresosId, transformacion.OtrosIngresosId };
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -2,22 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SqlClient;
-using Ixmezo.Negocio.Properties;
 //ENTORNO
-using Ixmezo.Negocio.Reportes;
 using Ixmezo.Entorno;
 //CLASES
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Negocio.Inventario.Reportes;
 using Ixmezo.Negocio.Inventario.Winforms;
 using Ixmezo.Clases;
 using Ixmezo.Datos.Sistema;
 using Ixmezo.Datos.Inventario;
 using Ixmezo.Datos.Contabilidad;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
-namespace Ixmezo.Negocio.CS.Inventario
+namespace Ixmezo.Negocio.Inventario
 {
     /// <summary>
     /// Edit model for an "other receipts" document. It keeps the line items in a fixed grid of
@@ -39,10 +36,25 @@ namespace Ixmezo.Negocio.CS.Inventario
         private bool _Contabilizar = true;
         public bool Contabilizar { get { return _Contabilizar; } set { _Contabilizar = value; } }
 
-        public OtroIngreso(int otroIngresoId)
+        private bool _ExisteOrdenProduccion = false;
+        public bool ExisteOrdenProduccion { get { return _ExisteOrdenProduccion; } }
+
+        private Ixmezo.Entidades.OrdenProduccion _OrdenProduccion = new Ixmezo.Entidades.OrdenProduccion();
+        public Ixmezo.Entidades.OrdenProduccion OrdenProduccion { get { return _OrdenProduccion; } }
+
+        private bool _NumeracionManual = false;
+        public bool NumeracionManual { get { return _NumeracionManual; } }
+
+        /// <summary>
+        /// The selected lines, the ones a save stores.
+        /// </summary>
+        public int NumeroRegistros { get { return _Detalle.Count(d => d.Seleccionado); } }
+
+        public OtroIngreso(Modo modo)
         {
             try
             {
+                Modo = modo;
                 FechaEmision = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
 
                 ConsultarDetalle();
@@ -146,7 +158,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                             // A back-dated document takes the average cost as of its own emission
                             // date, not the current warehouse cost.
                             if (fechaEmision < fechaH)
-                                costoU = Ixmezo.Datos.Sistema.Productos.Get().CostoPromedio(bodegaId, producto.ProductoId, fechaEmision, 0, null);
+                                costoU = Ixmezo.Datos.Sistema.Productos.Get().CostoPromedio(bodegaId, producto.ProductoId, fechaEmision);
                             else
                             {
                                 // For the current date, the simple-cost parameter chooses the
@@ -154,7 +166,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                                 if (Variables.Parametros.Calcular_Costo_Simple.ToUpper().Equals("S"))
                                     costoU = Ixmezo.Datos.Sistema.Productos.Get().CostoBodega(bodegaId, producto.ProductoId);
                                 else
-                                    costoU = Ixmezo.Datos.Sistema.Productos.Get().CostoPromedio(bodegaId, producto.ProductoId, fechaEmision, 0, null);
+                                    costoU = Ixmezo.Datos.Sistema.Productos.Get().CostoPromedio(bodegaId, producto.ProductoId, fechaEmision);
                             }
                         }
                     }
@@ -393,6 +405,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                     throw new NegocioException("Seleccione un tercero.");
 
                 TerceroId = terceroId;
+                Tercero = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(terceroId)[0];
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
@@ -426,7 +439,7 @@ namespace Ixmezo.Negocio.CS.Inventario
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
 
-        public void AsignarMotiovMovimientoInventario(int motivoMovimientoInventarioId)
+        public void AsignarMotivoMovimientoInventario(int motivoMovimientoInventarioId)
         {
             try
             {
@@ -509,7 +522,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                     // A saved line whose product or unit no longer exists stops the whole load.
                     if (productos.Count <= 0) throw new NegocioException("Producto inexistente...");
 
-                    var unidadesMedidas = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(d.UnidadMedidaId);
+                    var unidadesMedidas = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(d.UnidadMedidaId);
 
                     if (unidadesMedidas.Count <= 0) throw new NegocioException("Unidad medida inexistente...");
 
@@ -568,6 +581,12 @@ namespace Ixmezo.Negocio.CS.Inventario
                 Total = _OtrosIngresos.Total;
                 Concepto = _OtrosIngresos.Concepto;
                 Notas = _OtrosIngresos.Notas;
+                Tercero = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(TerceroId).FirstOrDefault();
+
+                var ordenes = Ixmezo.Datos.Async.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOtrosIngresos(OtrosIngresosId);
+                _ExisteOrdenProduccion = ordenes.Count > 0;
+                _OrdenProduccion = _ExisteOrdenProduccion ? ordenes[0] : new Ixmezo.Entidades.OrdenProduccion();
+                _OrdenProduccionId = _OrdenProduccion.OrdenProduccionId;
 
                 ConsultarDetalle(_OtrosIngresos.OtrosIngresosId);
 
@@ -598,7 +617,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                var documentos = Ixmezo.Datos.Inventario.OtrosIngresos.Get().Consultar(otrosIngresosId);
+                var documentos = Ixmezo.Datos.Async.Inventario.OtrosIngresos.Get().Consultar(otrosIngresosId);
 
                 if (documentos.Count <= 0)
                 {
@@ -656,7 +675,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                var documentos = Ixmezo.Datos.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                var documentos = Ixmezo.Datos.Async.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
 
                 if (documentos.Count <= 0)
                 {
@@ -698,6 +717,117 @@ namespace Ixmezo.Negocio.CS.Inventario
                 ConfigurarPropiedades(documentos[0]);
 
                 return true;
+            }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        public void AsignarModo(Modo modo)
+        {
+            Modo = modo;
+        }
+
+        public void AsignarContabilizar(bool contabilizar)
+        {
+            _Contabilizar = contabilizar;
+        }
+
+        public void AsignarNumeracionManual(bool numeracionManual)
+        {
+            _NumeracionManual = numeracionManual;
+        }
+
+        public void AsignarNumero(string serie, int numero)
+        {
+            Serie = serie;
+            Numero = numero;
+        }
+
+        public void AsignarPuntoEmision(int puntoEmisionId)
+        {
+            try
+            {
+                if (puntoEmisionId <= 0)
+                    throw new NegocioException("Seleccione un punto de emisión.");
+
+                PuntoEmisionId = puntoEmisionId;
+            }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        public void AsignarNotas(string notas)
+        {
+            Notas = notas;
+        }
+
+        public void QuitarTercero()
+        {
+            TerceroId = 0;
+            Tercero = null;
+        }
+
+        public void AsignarExisteOrdenProduccion(bool existeOrdenProduccion)
+        {
+            _ExisteOrdenProduccion = existeOrdenProduccion;
+        }
+
+        public void AsignarOrdenProduccion(int ordenProduccionId)
+        {
+            _OrdenProduccionId = ordenProduccionId;
+        }
+
+        /// <summary>
+        /// Links the production order of that series and number when the document is tied to one,
+        /// and drops the link when it is not.
+        /// </summary>
+        public void AsignarNumeroOrdenProduccion(string serie, int numero)
+        {
+            try
+            {
+                _OrdenProduccionId = 0;
+                if (!_ExisteOrdenProduccion) return;
+
+                var ordenes = Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                if (ordenes.Count <= 0)
+                    throw new NegocioException("Orden de producción no existe.");
+
+                _OrdenProduccion = ordenes[0];
+                _OrdenProduccionId = ordenes[0].OrdenProduccionId;
+            }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        /// <summary>
+        /// Works every selected line out again from its quantity and cost, and the document total
+        /// from the lines, so the save receives them consistent.
+        /// </summary>
+        public void Procesar()
+        {
+            try
+            {
+                for (int i = 0; i < _Detalle.Count; i++)
+                {
+                    if (_Detalle[i].Seleccionado) CalcularTotalDetalle(i);
+                }
+                CalcularTotal();
+            }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        /// <summary>
+        /// After line totals were typed, each selected line's unit cost becomes its total over its
+        /// quantity, and the document total their sum.
+        /// </summary>
+        public void ReCalcularDsitribucionCostos()
+        {
+            try
+            {
+                foreach (DetalleOtrosIngresosEdicion d in _Detalle)
+                {
+                    if (!d.Seleccionado || !(d.Cantidad > 0)) continue;
+                    d.CostoUnitario = Math.Round(d.Total.Value / d.Cantidad.Value, 8, MidpointRounding.AwayFromZero);
+                    d.CostoBulto = d.CostoUnitario;
+                }
+                CalcularTotal();
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }

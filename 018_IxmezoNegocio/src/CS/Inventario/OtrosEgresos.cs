@@ -12,7 +12,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Sistema.Validaciones;
 
-namespace Ixmezo.Negocio.CS.Inventario
+namespace Ixmezo.Negocio.Inventario
 {
     /// <summary>
     /// Business entry point for "other issues" inventory documents. Each write method opens one
@@ -54,8 +54,8 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // The state row is written before the audit entry. Both are in the same
                 // transaction, so a failure in the audit also leaves the state unconfirmed.
-                Ixmezo.Datos.Inventario.OtrosEgresos.Get().ModificarEstado(otrosEgresosId, estadoDocumentoId);
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, estadoDocumentoId, motivo);
+                Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ModificarEstado(otrosEgresosId, estadoDocumentoId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, estadoDocumentoId, motivo);
 
                 BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
             }
@@ -79,12 +79,12 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // Checks that the document may move to ANULADO before anything is changed. Moving
                 // this below ModificarEstado would void first and validate afterwards.
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado(Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
 
                 this.ModificarEstado(otrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO, motivo);
 
                 //REVIERTE LIBRO DIARIO
-                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
+                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
                 // Only the first linked journal entry is voided here. AnularDocumentosRelacionados
                 // instead walks every linked entry. A document with no journal entry, such as one
                 // saved with Contabilizar false, skips this step.
@@ -94,7 +94,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 }
 
                 //ELIMINA EL INVENTARIO Y SUS DEBIDOS ENLACES
-                Ixmezo.Negocio.Inventario.Inventario.Get().Anular(Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId);
+                Ixmezo.Negocio.Inventario.Inventario.Get().Anular((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId);
 
                 BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
             }
@@ -118,9 +118,9 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // Checks that the document may move to RESTAURADO before the stock check and the
                 // writes.
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado(Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.RESTAURADO);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.RESTAURADO);
 
-                List<Ixmezo.Entidades.OtrosEgresos> otrosEgresos = Ixmezo.Datos.Inventario.OtrosEgresos.Get().Consultar(otrosEgresosId);
+                List<Ixmezo.Entidades.OtrosEgresos> otrosEgresos = Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Consultar(otrosEgresosId);
                 List<Ixmezo.Clases.DetalleOtrosEgresos> detalle = Ixmezo.Datos.Inventario.DetalleOtrosEgresos.Get().Consultar(otrosEgresosId);
                 foreach (Ixmezo.Clases.DetalleOtrosEgresos item in detalle)
                 {
@@ -142,7 +142,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 this.ModificarEstado(otrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.RESTAURADO, motivo);
 
                 //RESTAURA LIBRO DIARIO
-                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
+                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
                 // As in Anular, only the first linked journal entry is restored.
                 if (libroDiario.Count > 0)
                 {
@@ -150,7 +150,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 }
 
                 //RESTAURA EL INVENTARIO Y SUS DEBIDOS ENLACES
-                Ixmezo.Negocio.Inventario.Inventario.Get().Restaurar(Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId);
+                Ixmezo.Negocio.Inventario.Inventario.Get().Restaurar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId);
 
                 BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
             }
@@ -169,9 +169,9 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                Ixmezo.Negocio.Inventario.Inventario.Get().Eliminar(Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, true);
+                Ixmezo.Negocio.Inventario.Inventario.Get().Eliminar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, true);
 
-                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
+                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
                 foreach (Ixmezo.Entidades.LibroDiario item in libroDiario)
                 {
                     // Skipping entries that are already voided keeps Anular from being called
@@ -200,7 +200,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 ArrayList DineroMovimiento = new ArrayList();
                 string mensaje = null;
 
-                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
+                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otrosEgresosId);
                 if (libroDiario.Count > 0)
                 {
                     // Only the first linked journal entry is named in the message.
@@ -327,9 +327,12 @@ namespace Ixmezo.Negocio.CS.Inventario
                 // The series and number come from the numbering of the main emission point, while
                 // PuntoEmisionId is set from the current one. If no numbering row exists, [0]
                 // throws.
-                Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Sistema.Documentos.Get().ConsultarNumeracion((byte)Constantes.DOCUMENTOS.OTROS_EGRESOS, Variables.PuntoEmisionPrincipal.PuntoEmisionId)[0];
-                otroEgreso.Serie = numeracion.Serie;
-                otroEgreso.Numero = numeracion.Numero;
+                if (!otroEgreso.NumeracionManual)
+                {
+                    Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracion((byte)Constantes.DOCUMENTOS.OTROS_EGRESOS, Variables.PuntoEmisionPrincipal.PuntoEmisionId)[0];
+                    otroEgreso.Serie = numeracion.Serie;
+                    otroEgreso.Numero = numeracion.Numero;
+                }
 
                 if (string.IsNullOrEmpty(otroEgreso.Serie)) { throw new NegocioException("La serie de documento es nula."); }
                 if (string.IsNullOrEmpty(otroEgreso.Numero.ToString())) { throw new NegocioException("El número de documento es nulo."); }
@@ -347,7 +350,7 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // The ID from the data layer is written back onto the entity before the detail
                 // lines, the stock and the journal are written, because all of them refer to it.
-                otroEgreso.OtrosEgresosId = Ixmezo.Datos.Inventario.OtrosEgresos.Get().Agregar(otroEgreso);
+                otroEgreso.OtrosEgresosId = Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Agregar(otroEgreso);
                 if (string.IsNullOrEmpty(otroEgreso.OtrosEgresosId.ToString()) || !(otroEgreso.OtrosEgresosId > 0)) { throw new NegocioException("Id del documento agregado no existe."); }
 
                 // Clears any detail rows already stored under the new ID before inserting, so that
@@ -391,15 +394,15 @@ namespace Ixmezo.Negocio.CS.Inventario
                 {
                     Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(Constantes.ASIENTO_INVENTARIO_OTROS_EGRESOS.ID, otroEgreso.OtrosEgresosId);
                 }
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado(Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId);
 
                 // The link to a production order is replaced, not added to. Any old link is
                 // deleted, then the new one is added only when OrdenProduccionId > 0, and that
                 // order's costs are reprocessed inside the same transaction.
-                Datos.Inventario.OtrosEgresosPorOrdenProduccion.Get().EliminarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
+                Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().EliminarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
                 if (otroEgreso.OrdenProduccionId > 0)
                 {
-                    Datos.Inventario.OtrosEgresosPorOrdenProduccion.Get().Agregar(otroEgreso.OtrosEgresosId, otroEgreso.OrdenProduccionId);
+                    Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().Agregar(otroEgreso.OtrosEgresosId, otroEgreso.OrdenProduccionId);
                     Ixmezo.Negocio.Produccion.OrdenProduccion ordenProduccion = new Produccion.OrdenProduccion(otroEgreso.OrdenProduccionId);
                     ordenProduccion.ProcesarCostos();
                     ordenProduccion = null;
@@ -426,14 +429,14 @@ namespace Ixmezo.Negocio.CS.Inventario
                 if (bodegaId <= 0)
                 {
                     // todas las bodegas
-                    if (anulado) return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(fechaDesde, fechaHasta, Constantes.ANULADO);
-                    return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
+                    if (anulado) return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(fechaDesde, fechaHasta, Constantes.ANULADO);
+                    return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
                 }
                 else
                 {
                     //una bodega
-                    if (anulado) return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorFecha(bodegaId, fechaDesde, fechaHasta, Constantes.ANULADO);
-                    return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorFecha(bodegaId, fechaDesde, fechaHasta);
+                    if (anulado) return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorFecha(bodegaId, fechaDesde, fechaHasta, Constantes.ANULADO);
+                    return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorFecha(bodegaId, fechaDesde, fechaHasta);
                 }
             }
             catch (Exception ex)
@@ -452,14 +455,14 @@ namespace Ixmezo.Negocio.CS.Inventario
                 if (bodegaId <= 0)
                 {
                     //todas las bodegas
-                    if (anulado) return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(numeroDesde, numeroHasta, Constantes.ANULADO);
-                    return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorNumero(numeroDesde, numeroHasta);
+                    if (anulado) return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(numeroDesde, numeroHasta, Constantes.ANULADO);
+                    return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorNumero(numeroDesde, numeroHasta);
                 }
                 else
                 {
                     //una bodega
-                    if (anulado) return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorNumero(bodegaId, numeroDesde, numeroHasta, Constantes.ANULADO);
-                    return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorNumero(bodegaId, numeroDesde, numeroHasta);
+                    if (anulado) return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorNumero(bodegaId, numeroDesde, numeroHasta, Constantes.ANULADO);
+                    return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarComprobantesPorBodegaPorNumero(bodegaId, numeroDesde, numeroHasta);
                 }
             }
             catch (Exception ex)
@@ -472,7 +475,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                return Ixmezo.Datos.Inventario.OtrosEgresos.Get().Consultar(otrosEngresosId);
+                return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Consultar(otrosEngresosId);
             }
             catch (Exception ex)
             {
@@ -487,7 +490,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                return Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                return Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
             }
             catch (Exception ex)
             {
@@ -503,7 +506,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                List<Ixmezo.Entidades.OtrosEgresos> movimientos = Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.OtrosEgresos> movimientos = Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (movimientos.Count > 1) { throw new NegocioException("Existen " + movimientos.Count.ToString() + " registros con los datos ingresados."); }
                 return movimientos;
             }
@@ -521,7 +524,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                List<Ixmezo.Entidades.OtrosEgresos> movimientos = Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.OtrosEgresos> movimientos = Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (movimientos.Count > 1) { throw new NegocioException("Existen " + movimientos.Count.ToString() + " registros con los datos ingresados."); }
                 if (movimientos.Count == 1)
                 {
@@ -542,7 +545,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                List<Ixmezo.Entidades.OtrosEgresos> movimientos = Ixmezo.Datos.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.OtrosEgresos> movimientos = Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (movimientos.Count > 1) { throw new NegocioException("Existen " + movimientos.Count.ToString() + " registros con los datos ingresados."); }
                 if (movimientos.Count == 1)
                 {
@@ -633,7 +636,7 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // The document must be allowed to move to EDITADO. A voided document is expected
                 // to stop here.
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado(Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.EDITADO);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, (int)Constantes.ESTADOS_DOCUMENTOS.EDITADO);
 
                 if (!(otroEgreso.TerceroId > 0)) { throw new NegocioException("Seleccione un tercero."); }
                 if (!(otroEgreso.BodegaId > 0)) { throw new NegocioException("Seleccione una bodega."); }
@@ -649,7 +652,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 // The document's existing stock movements are loaded so their Indice can bound the
                 // stock query below. If none exist, inventario[0] throws on the first selected
                 // line.
-                List<Ixmezo.Entidades.Inventario> inventario = Ixmezo.Datos.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
+                List<Ixmezo.Entidades.Inventario> inventario = Ixmezo.Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
                foreach (Ixmezo.Clases.DetalleOtrosEgresosEdicion item in otroEgreso.Detalle)
                 {
                     if (item.Seleccionado == true)
@@ -718,7 +721,7 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // The stored row is loaded and only its editable fields are overwritten. The
                 // series, the number and the emission point keep their stored values.
-                List<Ixmezo.Entidades.OtrosEgresos> egreso = Ixmezo.Datos.Inventario.OtrosEgresos.Get().Consultar(otroEgreso.OtrosEgresosId);
+                List<Ixmezo.Entidades.OtrosEgresos> egreso = Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Consultar(otroEgreso.OtrosEgresosId);
                 if (!(egreso.Count > 0)) { throw new NegocioException("El documento no existe..."); }
 
                 egreso[0].EstadoDocumentoId = Constantes.EDITADO;
@@ -756,6 +759,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                         detalle.OtrosEgresosId = egreso[0].OtrosEgresosId;
                         detalle.ProductoId = item.ProductoId;
                         detalle.UnidadMedidaId = item.UnidadMedidaId;
+                        detalle.GestionarSeries = item.GestionarSeries;
                         detalle.Cantidad = item.Cantidad.Value;
                         detalle.CantidadBultos = item.CantidadBultos.Value;
                         detalle.UnidadesBulto = item.UnidadesBulto;
@@ -779,12 +783,12 @@ namespace Ixmezo.Negocio.CS.Inventario
                 }
 
                 // MODIFICO EL INVENTARIO
-                Ixmezo.Datos.Inventario.OtrosEgresos.Get().Modificar(egreso[0]);
+                Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Modificar(egreso[0]);
                 // The header is saved before the stock movements are rebuilt from the edited
                 // document.
                 Ixmezo.Negocio.Inventario.Inventario.Get().Modificar(otroEgreso);
                
-                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
+                List<Ixmezo.Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
                 // If a journal entry exists, it is regenerated when Contabilizar is set and voided
                 // otherwise. If none exists, none is created here even when Contabilizar is set.
                 if (libroDiario.Count > 0)
@@ -800,14 +804,14 @@ namespace Ixmezo.Negocio.CS.Inventario
                         Ixmezo.Negocio.Contabilidad.LibroDiario.Get().Anular(libroDiario[0].LibroDiarioId, "Modificación", true);
                     }
                 }
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId);
 
                 // The production link is replaced just as on creation, and the linked order's
                 // costs are reprocessed.
-                Datos.Inventario.OtrosEgresosPorOrdenProduccion.Get().EliminarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
+                Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().EliminarPorOtrosEgresos(otroEgreso.OtrosEgresosId);
                 if (otroEgreso.OrdenProduccionId > 0)
                 {
-                    Datos.Inventario.OtrosEgresosPorOrdenProduccion.Get().Agregar(otroEgreso.OtrosEgresosId, otroEgreso.OrdenProduccionId);
+                    Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().Agregar(otroEgreso.OtrosEgresosId, otroEgreso.OrdenProduccionId);
                     Ixmezo.Negocio.Produccion.OrdenProduccion ordenProduccion = new Produccion.OrdenProduccion(otroEgreso.OrdenProduccionId);
                     ordenProduccion.ProcesarCostos();
                     ordenProduccion = null;

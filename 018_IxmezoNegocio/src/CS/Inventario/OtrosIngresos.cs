@@ -9,8 +9,10 @@ using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema.Validaciones;
+using DateTime = System.DateTime;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
-namespace Ixmezo.Negocio.CS.Inventario
+namespace Ixmezo.Negocio.Inventario
 {
     /// <summary>
     /// Business rules for inventory receipts that don't come from purchases. One shared instance is
@@ -50,7 +52,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 // The flag returned here is the one ConfirmarTransaccion receives. When this runs
                 // inside Anular or Restaurar, a transaction is already open at this point.
                 bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.MODIFICAR_ESTADO);
-                Datos.Inventario.OtrosIngresos.Get().ModificarEstado(otrosIngresosId, estadoDocumentoId);
+                Datos.Async.Inventario.OtrosIngresos.Get().ModificarEstado(otrosIngresosId, estadoDocumentoId);
                 AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, estadoDocumentoId, motivo);
                 BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
             }
@@ -76,7 +78,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 ModificarEstado(otrosIngresosId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO, motivo);
                 // Only the first linked journal entry is voided here. AnularDocumentosRelacionados
                 // goes through all of them.
-                List<LibroDiario> listaLibroDiario = Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
+                List<LibroDiario> listaLibroDiario = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
                 // Anular el Libro Diario
                 if (listaLibroDiario.Count > 0)
                 {
@@ -107,7 +109,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, (int)Constantes.ESTADOS_DOCUMENTOS.RESTAURADO);
 
                 ModificarEstado(otrosIngresosId, (int)Constantes.ESTADOS_DOCUMENTOS.RESTAURADO, motivo);
-                List<LibroDiario> listaLibroDiario = Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
+                List<LibroDiario> listaLibroDiario = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
                 // Restaurar el Libro Diario
                 if (listaLibroDiario.Count > 0)
                 {
@@ -134,7 +136,7 @@ namespace Ixmezo.Negocio.CS.Inventario
             {
                 Negocio.Inventario.Inventario.Get().Eliminar((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, true);
 
-                List<LibroDiario> listaLibroDiario = Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
+                List<LibroDiario> listaLibroDiario = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
                 foreach (LibroDiario libroDiario in listaLibroDiario)
                 {
                     // Entries that are already voided are skipped, so they are not voided a second
@@ -163,7 +165,7 @@ namespace Ixmezo.Negocio.CS.Inventario
                 ArrayList listaDocumentosRelacionados = new ArrayList();
                 String mensajeMostrar = null;
 
-                List<LibroDiario> listaLibroDiario = Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
+                List<LibroDiario> listaLibroDiario = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
                 if (listaLibroDiario.Count > 0)
                 {
                     listaDocumentosRelacionados.Add("Libro Diario [ Número: " + listaLibroDiario [0].Serie + "-" + listaLibroDiario[0].Numero + "] ");
@@ -363,9 +365,13 @@ namespace Ixmezo.Negocio.CS.Inventario
                 otroIngreso.PuntoEmisionId = Variables.PuntoEmisionPrincipal.PuntoEmisionId;
                 // The first numbering row for this document type and emission point supplies the
                 // series and number. If no row comes back, indexing [0] throws.
-                NumeracionDocumento numeracionDocumento = Datos.Sistema.Documentos.Get().ConsultarNumeracion((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, Variables.PuntoEmisionPrincipal.PuntoEmisionId)[0];
-                otroIngreso.Serie = numeracionDocumento.Serie;
-                otroIngreso.Numero = numeracionDocumento.Numero;
+                // A manually numbered document keeps the series and number typed on it.
+                if (!otroIngreso.NumeracionManual)
+                {
+                    NumeracionDocumento numeracionDocumento = Datos.Async.Sistema.Documentos.Get().ConsultarNumeracion((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, Variables.PuntoEmisionPrincipal.PuntoEmisionId)[0];
+                    otroIngreso.Serie = numeracionDocumento.Serie;
+                    otroIngreso.Numero = numeracionDocumento.Numero;
+                }
 
                 #region Validaciones
 
@@ -389,7 +395,7 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 #endregion
 
-                otroIngreso.OtrosIngresosId = Datos.Inventario.OtrosIngresos.Get().Agregar(otroIngreso);
+                otroIngreso.OtrosIngresosId = Datos.Async.Inventario.OtrosIngresos.Get().Agregar(otroIngreso);
                 // A non-positive id from the insert is treated as a failed insert, and the whole
                 // transaction is abandoned.
                 if (string.IsNullOrEmpty(otroIngreso.OtrosIngresosId.ToString()) || otroIngreso.OtrosIngresosId <= 0)
@@ -405,10 +411,11 @@ namespace Ixmezo.Negocio.CS.Inventario
                     // stored.
                     if (detalleEdicion.Seleccionado && detalleEdicion.ProductoId > 0 && detalleEdicion.UnidadMedidaId > 0 && detalleEdicion.Cantidad > 0 && detalleEdicion.CostoUnitario > 0 && detalleEdicion.Total > 0)
                     {
-                        DetalleOtrosIngresos detalle = new DetalleOtrosIngresos();
+                        Entidades.DetalleOtrosIngresos detalle = new Entidades.DetalleOtrosIngresos();
                         detalle.OtrosIngresosId = otroIngreso.OtrosIngresosId;
                         detalle.ProductoId = detalleEdicion.ProductoId;
                         detalle.UnidadMedidaId = detalleEdicion.UnidadMedidaId;
+                        detalle.GestionarSeries = detalleEdicion.GestionarSeries;
                         detalle.Cantidad = (decimal)detalleEdicion.Cantidad;
                         detalle.CantidadBultos = (decimal)detalleEdicion.CantidadBultos;
                         detalle.UnidadesBulto = detalleEdicion.UnidadesBulto;
@@ -456,11 +463,11 @@ namespace Ixmezo.Negocio.CS.Inventario
                 // Any existing production order link is cleared, and a new one is added only when
                 // an order id greater than 0 is given. A document can therefore have at most the
                 // one link added here.
-                Datos.Inventario.OtrosIngresosPorOrdenProduccion.Get().EliminarPorOtrosIngresos(otroIngreso.OtrosIngresosId);
+                Datos.Async.Inventario.OtrosIngresosPorOrdenProduccion.Get().EliminarPorOtrosIngresos(otroIngreso.OtrosIngresosId);
 
                 if (otroIngreso.OrdenProduccionId > 0)
                 {
-                    Datos.Inventario.OtrosIngresosPorOrdenProduccion.Get().Agregar(otroIngreso.OtrosIngresosId, otroIngreso.OrdenProduccionId);
+                    Datos.Async.Inventario.OtrosIngresosPorOrdenProduccion.Get().Agregar(otroIngreso.OtrosIngresosId, otroIngreso.OrdenProduccionId);
                 }
                 #endregion
 
@@ -613,7 +620,7 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // The stored record is loaded and only the editable fields are copied onto it.
                 // Series, number, emission point and the other columns keep their stored values.
-                List<Entidades.OtrosIngresos> listaOtrosIngresos = Datos.Inventario.OtrosIngresos.Get().Consultar(otroIngreso.OtrosIngresosId);
+                List<Entidades.OtrosIngresos> listaOtrosIngresos = Datos.Async.Inventario.OtrosIngresos.Get().Consultar(otroIngreso.OtrosIngresosId);
                 if (listaOtrosIngresos.Count <= 0)
                 {
                     throw new NegocioException("El documento no existe...");
@@ -653,10 +660,11 @@ namespace Ixmezo.Negocio.CS.Inventario
                     // already enforced for every selected line by the validation loop.
                     if (detalleEdicion.Seleccionado && detalleEdicion.Cantidad > 0)
                     {
-                        DetalleOtrosIngresos detalle = new DetalleOtrosIngresos();
+                        Entidades.DetalleOtrosIngresos detalle = new Entidades.DetalleOtrosIngresos();
                         detalle.OtrosIngresosId = listaOtrosIngresos[0].OtrosIngresosId;
                         detalle.ProductoId = detalleEdicion.ProductoId;
                         detalle.UnidadMedidaId = detalleEdicion.UnidadMedidaId;
+                        detalle.GestionarSeries = detalleEdicion.GestionarSeries;
                         detalle.Cantidad = (decimal)detalleEdicion.Cantidad;
                         detalle.CantidadBultos = (decimal)detalleEdicion.CantidadBultos;
                         detalle.UnidadesBulto = detalleEdicion.UnidadesBulto;
@@ -685,12 +693,12 @@ namespace Ixmezo.Negocio.CS.Inventario
 
                 // The header is written after the lines are rebuilt and before the stock movement
                 // is updated from the edited document.
-                Datos.Inventario.OtrosIngresos.Get().Modificar(listaOtrosIngresos[0]);
+                Datos.Async.Inventario.OtrosIngresos.Get().Modificar(listaOtrosIngresos[0]);
 
                 //Modificar el Movimiento Inventario 
                 Negocio.Inventario.Inventario.Get().Modificar(otroIngreso);
                 // Contabilizar el Ingreso por Otros Ingresos
-                List<LibroDiario> libroDiario = Datos.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otroIngreso.OtrosIngresosId);
+                List<LibroDiario> libroDiario = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otroIngreso.OtrosIngresosId);
                 // Modificar / Contabilizar / Anular el Libro Diario
                 if (libroDiario.Count > 0)
                 {
@@ -730,22 +738,22 @@ namespace Ixmezo.Negocio.CS.Inventario
                 {
                     if (anulado)
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                     }
                     else
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorFecha(fechaDesde, fechaHasta);
                     }
                 }
                 else
                 {
                     if (anulado)
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorFecha(bodegaId, fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorFecha(bodegaId, fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                     }
                     else
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorFecha(bodegaId, fechaDesde, fechaHasta);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorFecha(bodegaId, fechaDesde, fechaHasta);
                     }
                 }
             }
@@ -767,24 +775,74 @@ namespace Ixmezo.Negocio.CS.Inventario
                 {
                     if (anulado)
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                     }
                     else
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorNumero(numeroDesde, numeroHasta);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorNumero(numeroDesde, numeroHasta);
                     }
                 }
                 else
                 {
                     if (anulado)
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorNumero(bodegaId, numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorEstadoDocumentoPorNumero(bodegaId, numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                     }
                     else
                     {
-                        return Datos.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorNumero(bodegaId, numeroDesde, numeroHasta);
+                        return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarComprobantesPorBodegaPorNumero(bodegaId, numeroDesde, numeroHasta);
                     }
                 }
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// Posts the journal entry of a saved document, or works its existing entry out again.
+        /// </summary>
+        public void Contabilizar(int otrosIngresosId)
+        {
+            try
+            {
+                bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.INVENTARIO_COMPROBANTES_EMITIDOS_CONTABILIZAR);
+                AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, (int)Constantes.ESTADOS_DOCUMENTOS.MODIFICADO);
+                List<LibroDiario> libroDiario = Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(otrosIngresosId);
+                if (libroDiario.Count > 0)
+                    Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.TIPO_IMPRESION.OTROS_INGRESOS, otrosIngresosId, libroDiario[0].LibroDiarioId);
+                else
+                    Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.TIPO_IMPRESION.OTROS_INGRESOS, otrosIngresosId);
+                BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// Moves a saved document, and its stock movement, to another warehouse.
+        /// </summary>
+        public void ModificarBodega(int otrosIngresosId, int bodegaId)
+        {
+            try
+            {
+                bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.MODIFICAR);
+                List<Entidades.OtrosIngresos> documentos = Datos.Async.Inventario.OtrosIngresos.Get().Consultar(otrosIngresosId);
+                if (documentos.Count <= 0)
+                    throw new NegocioException("El documento no existe...");
+
+                OtroIngreso otroIngreso = new OtroIngreso(Modo.Modificar);
+                if (!otroIngreso.Buscar(otrosIngresosId, false))
+                    throw new NegocioException("El documento no se puede modificar.");
+
+                otroIngreso.AsignarBodega(bodegaId);
+                documentos[0].BodegaId = bodegaId;
+                Datos.Async.Inventario.OtrosIngresos.Get().Modificar(documentos[0]);
+                Negocio.Inventario.Inventario.Get().Modificar(otroIngreso);
+                BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
             }
             catch (Exception e)
             {
@@ -796,7 +854,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                return Datos.Inventario.OtrosIngresos.Get().Consultar(otrosIngresosId);
+                return Datos.Async.Inventario.OtrosIngresos.Get().Consultar(otrosIngresosId);
             }
             catch (Exception e)
             {
@@ -812,7 +870,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                return Datos.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                return Datos.Async.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
             }
             catch (Exception e)
             {
@@ -828,7 +886,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                List<Entidades.OtrosIngresos> lista = Datos.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.OtrosIngresos> lista = Datos.Async.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (lista.Count > 1)
                 {
                     throw new NegocioException("Existen " + lista.Count + " registros con los datos ingresados.");
@@ -849,7 +907,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                List<Entidades.OtrosIngresos> lista = Datos.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.OtrosIngresos> lista = Datos.Async.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (lista.Count > 1)
                 {
                     throw new NegocioException("Existen " + lista.Count + " registros con los datos ingresados.");
@@ -878,7 +936,7 @@ namespace Ixmezo.Negocio.CS.Inventario
         {
             try
             {
-                List<Entidades.OtrosIngresos> lista = Datos.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.OtrosIngresos> lista = Datos.Async.Inventario.OtrosIngresos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (lista.Count > 1)
                 {
                     throw new NegocioException("Existen " + lista.Count + " registros con los datos ingresados.");

@@ -11,10 +11,10 @@ namespace Ixmezo.Negocio.Inventario.Winforms
     using System.Drawing;
     using System.Windows.Forms;
 
-    public class frmEdicionEgresoSeriesProducto : Ixmezo.Negocio.Winforms.Consulta
+    public class frmEdicionEgresoSeriesProducto : Ixmezo.Winforms.Formularios.Consulta
     {
         private System.Windows.Forms.CheckBox chkTodos;
-        private Ixmezo.Negocio.Winforms.Button btnCancelar;
+        private Ixmezo.Winforms.Controles.Button btnCancelar;
         private Ixmezo.Negocio.Winforms.DataGridViewEdicion grdDetalle;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label label2;
@@ -22,17 +22,17 @@ namespace Ixmezo.Negocio.Inventario.Winforms
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Collections.Generic.List<DetalleSeriesProductos> _DetalleSeriesProductos = new List<DetalleSeriesProductos>();
-        private Ixmezo.Negocio.Winforms.Button btnAceptar;
+        private Ixmezo.Winforms.Controles.Button btnAceptar;
         private string Titulo = null;
         private Ixmezo.Clases.ColumnaLock columnaLock1;
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem mnuSeries;
         private System.Windows.Forms.ToolStripMenuItem mnuRangoNumerico;
-        private Ixmezo.Negocio.Winforms.NumericBox txtCantidad;
+        private Ixmezo.Winforms.Controles.NumericBox txtCantidad;
         private System.Windows.Forms.Label label1;
         private Ixmezo.Clases.ColumnaLock grcSerie;
         private System.Windows.Forms.DataGridViewCheckBoxColumn grcSeleccionado;
-        private Ixmezo.Negocio.Winforms.Button btnSeleccionar;
+        private Ixmezo.Winforms.Controles.Button btnSeleccionar;
         private System.Windows.Forms.BindingSource _BindingSource = new System.Windows.Forms.BindingSource();
         private System.ComponentModel.IContainer components = null;
         private bool OkReturn = false;
@@ -194,8 +194,8 @@ namespace Ixmezo.Negocio.Inventario.Winforms
             this.grdDetalle = new Ixmezo.Negocio.Winforms.DataGridViewEdicion();
             this.grcSerie = new Ixmezo.Clases.ColumnaLock();
             this.grcSeleccionado = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.btnAceptar = new Ixmezo.Negocio.Winforms.Button();
-            this.btnCancelar = new Ixmezo.Negocio.Winforms.Button();
+            this.btnAceptar = new Ixmezo.Winforms.Controles.Button();
+            this.btnCancelar = new Ixmezo.Winforms.Controles.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -206,9 +206,9 @@ namespace Ixmezo.Negocio.Inventario.Winforms
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.mnuSeries = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRangoNumerico = new System.Windows.Forms.ToolStripMenuItem();
-            this.txtCantidad = new Ixmezo.Negocio.Winforms.NumericBox(this.components);
+            this.txtCantidad = new Ixmezo.Winforms.Controles.NumericBox(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.btnSeleccionar = new Ixmezo.Negocio.Winforms.Button();
+            this.btnSeleccionar = new Ixmezo.Winforms.Controles.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.menuStrip.SuspendLayout();

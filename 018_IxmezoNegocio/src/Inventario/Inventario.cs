@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using Ixmezo.Clases;
+using Ixmezo.Entorno;
+
+namespace Ixmezo.Negocio.Inventario
+{
+    /// <summary>
+    /// The kardex: every document that moves stock leaves one movement (an Inventario row with its
+    /// DetalleInventario lines) in the warehouse it names, linked to the document. Stock and average
+    /// cost are read back from these movements in date and index order; an annulled movement no
+    /// longer counts. The callers hold the transaction.
+    /// </summary>
+    public class Inventario
+    {
+        public const string INGRESO = "INGRESO";
+        public const string EGRESO = "EGRESO";
+
+        private Inventario()
+        {
+        }
+
+        public static Inventario Get()
+        {
+            return Singleton<Inventario>.Instancia;
+        }
+
+        public void Agregar(OtroIngreso otroIngreso)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                foreach (DetalleOtrosIngresosEdicion d in otroIngreso.Detalle)
+                {
+                    if (d.Seleccionado && d.Cantidad > 0)
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, d.CostoUnitario.Value, d.Total.Value, d.DetalleSeriesProductos));
+                }
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otroIngreso.OtrosIngresosId, otroIngreso.BodegaId, otroIngreso.PuntoEmisionId,
+                    otroIngreso.Serie + "-" + otroIngreso.Numero, otroIngreso.FechaEmision, otroIngreso.Total, otroIngreso.Notas, otroIngreso.Concepto, INGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().Agregar(inventarioId, otroIngreso.OtrosIngresosId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Agregar(OtroEgreso otroEgreso)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                foreach (DetalleOtrosEgresosEdicion d in otroEgreso.Detalle)
+                {
+                    if (d.Seleccionado && d.Cantidad > 0)
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, d.CostoUnitario.Value, d.Total.Value, d.DetalleSeriesProductos));
+                }
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, otroEgreso.BodegaId, otroEgreso.PuntoEmisionId,
+                    otroEgreso.Serie + "-" + otroEgreso.Numero, otroEgreso.FechaEmision, otroEgreso.Total, otroEgreso.Notas, otroEgreso.Concepto, EGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().Agregar(inventarioId, otroEgreso.OtrosEgresosId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// An edited document replaces its movement: the old one goes, the document's lines enter
+        /// again at its (possibly new) date.
+        /// </summary>
+        public void Modificar(OtroIngreso otroIngreso)
+        {
+            try
+            {
+                Eliminar((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otroIngreso.OtrosIngresosId, true);
+                Agregar(otroIngreso);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(OtroEgreso otroEgreso)
+        {
+            try
+            {
+                Eliminar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, true);
+                Agregar(otroEgreso);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The movement stays, marked annulled, so it no longer counts in stock and cost; its
+        /// serials leave (or come back to) stock.
+        /// </summary>
+        public void Anular(int documentoId, int comprobanteId)
+        {
+            try
+            {
+                foreach (Entidades.Inventario inventario in ConsultarPorDocumento(documentoId, comprobanteId))
+                {
+                    Datos.Async.Inventario.Inventarios.Get().ModificarEstadoDocumento(inventario.InventarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+                    MoverSeries(inventario, !inventario.TipoMovimiento.Equals(INGRESO));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Restaurar(int documentoId, int comprobanteId)
+        {
+            try
+            {
+                foreach (Entidades.Inventario inventario in ConsultarPorDocumento(documentoId, comprobanteId))
+                {
+                    Datos.Async.Inventario.Inventarios.Get().ModificarEstadoDocumento(inventario.InventarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+                    MoverSeries(inventario, inventario.TipoMovimiento.Equals(INGRESO));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the movement of a document with its lines and, when eliminarRelacion is set, the
+        /// link from the document to it.
+        /// </summary>
+        public void Eliminar(int documentoId, int comprobanteId, bool eliminarRelacion)
+        {
+            try
+            {
+                foreach (Entidades.Inventario inventario in ConsultarPorDocumento(documentoId, comprobanteId))
+                {
+                    if (inventario.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
+                        MoverSeries(inventario, !inventario.TipoMovimiento.Equals(INGRESO));
+                    Datos.Async.Inventario.DetalleInventario.Get().Eliminar(inventario.InventarioId);
+                    Datos.Async.Inventario.Inventarios.Get().Eliminar(inventario.InventarioId);
+                }
+                if (!eliminarRelacion) return;
+
+                switch (documentoId)
+                {
+                    case (int)Constantes.DOCUMENTOS.OTROS_INGRESOS:
+                        Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().EliminarPorOtrosIngresos(comprobanteId);
+                        break;
+                    case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
+                        Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().EliminarPorOtrosEgresos(comprobanteId);
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Entidades.Inventario> Consultar(int inventarioId)
+        {
+            try
+            {
+                return Datos.Async.Inventario.Inventarios.Get().Consultar(inventarioId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private List<Entidades.Inventario> ConsultarPorDocumento(int documentoId, int comprobanteId)
+        {
+            switch (documentoId)
+            {
+                case (int)Constantes.DOCUMENTOS.OTROS_INGRESOS:
+                    return Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
+                    return Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobanteId);
+                default:
+                    throw new NegocioException("Documento sin movimiento de inventario: " + documentoId);
+            }
+        }
+
+        private Clases.DetalleInventario Linea(int productoId, int unidadMedidaId, string gestionarSeries, decimal cantidad, decimal costoUnitario, decimal total, List<DetalleSeriesProductos> series)
+        {
+            Clases.DetalleInventario linea = new Clases.DetalleInventario();
+            linea.ProductoId = productoId;
+            linea.UnidadMedidaId = unidadMedidaId;
+            linea.GestionarSeries = string.IsNullOrEmpty(gestionarSeries) ? "N" : gestionarSeries;
+            linea.Cantidad = cantidad;
+            linea.CostoUnitario = costoUnitario;
+            linea.Total = total;
+            linea.DetalleSeriesProductos = series ?? new List<DetalleSeriesProductos>();
+            return linea;
+        }
+
+        /// <summary>
+        /// Writes the movement at the end of its emission date (the next index of that date) and
+        /// its lines with their serials, which enter or leave stock with it.
+        /// </summary>
+        private int Agregar(int documentoId, int comprobanteId, int bodegaId, int puntoEmisionId, string numero, System.DateTime fechaEmision,
+            decimal total, string notas, string concepto, string tipoMovimiento, List<Clases.DetalleInventario> detalle)
+        {
+            if (bodegaId <= 0)
+                throw new NegocioException("Seleccione una bodega.");
+
+            Entidades.Inventario inventario = new Entidades.Inventario();
+            inventario.DocumentoId = documentoId;
+            inventario.ComprobanteId = comprobanteId;
+            inventario.BodegaId = bodegaId;
+            inventario.PuntoEmisionId = puntoEmisionId;
+            inventario.Numero = numero;
+            inventario.FechaEmision = fechaEmision.Date;
+            inventario.Total = total;
+            inventario.Notas = notas ?? "";
+            inventario.Referencia = numero;
+            inventario.Concepto = concepto ?? "";
+            inventario.TipoMovimiento = tipoMovimiento;
+            inventario.Indice = Datos.Async.Inventario.Inventarios.Get().ConsultarIndice(inventario.FechaEmision);
+            inventario.InventarioId = Datos.Async.Inventario.Inventarios.Get().Agregar(inventario);
+
+            foreach (Clases.DetalleInventario linea in detalle)
+            {
+                linea.InventarioId = inventario.InventarioId;
+                linea.DetalleInventarioId = Datos.Async.Inventario.DetalleInventario.Get().Agregar(linea);
+                foreach (DetalleSeriesProductos serie in linea.DetalleSeriesProductos)
+                {
+                    if (!serie.Seleccionado) continue;
+                    Entidades.DetalleSerieProductoInventario serieInventario = new Entidades.DetalleSerieProductoInventario();
+                    serieInventario.DetalleInventarioId = linea.DetalleInventarioId;
+                    serieInventario.SerieProductoId = serie.SerieProductoId;
+                    Datos.Async.Inventario.DetalleSerieProductoInventario.Get().Agregar(serieInventario);
+                    Datos.Async.Inventario.SeriesProductos.Get().ModificarStock(serie.SerieProductoId, tipoMovimiento.Equals(INGRESO) ? 1 : 0);
+                }
+            }
+            return inventario.InventarioId;
+        }
+
+        /// <summary>
+        /// Puts the serials of a movement in stock (enStock) or takes them out.
+        /// </summary>
+        private void MoverSeries(Entidades.Inventario inventario, bool enStock)
+        {
+            foreach (Entidades.DetalleInventario linea in Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventario.InventarioId))
+            {
+                foreach (DetalleSeriesProductos serie in Datos.Async.Inventario.DetalleSerieProductoInventario.Get().Consultar(linea.DetalleInventarioId))
+                    Datos.Async.Inventario.SeriesProductos.Get().ModificarStock(serie.SerieProductoId, enStock ? 1 : 0);
+            }
+        }
+    }
+}
