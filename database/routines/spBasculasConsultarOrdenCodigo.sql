@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBasculasConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Bascula ORDER BY Codigo;
+END

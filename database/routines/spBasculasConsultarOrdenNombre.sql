@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBasculasConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Bascula ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBasculasConsultarPorCodigo`(IN _Codigo VARCHAR(250))
+BEGIN
+    SELECT * FROM Bascula WHERE Codigo = _Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBasculasModificar`(IN _BasculaId INT, IN _TipoBasculaId INT, IN _Codigo VARCHAR(250), IN _Nombre VARCHAR(250), IN _Puerto VARCHAR(250), IN _TasaBaudios INT, IN _Paridad VARCHAR(250), IN _BitDatos INT, IN _BitParada INT, IN _HandShaking INT, IN _TipoLectura VARCHAR(250), IN _ComandoSolicitudPeso VARCHAR(250), IN _ComandoFinRespuesta VARCHAR(250), IN _PosicionInicialPeso INT, IN _PosicionFinalPeso INT, IN _Decimales INT, IN _TipoPeso INT)
+BEGIN
+    UPDATE Bascula SET TipoBasculaId = _TipoBasculaId, Codigo = _Codigo, Nombre = _Nombre, Puerto = _Puerto, TasaBaudios = _TasaBaudios, Paridad = _Paridad, BitDatos = _BitDatos, BitParada = _BitParada, HandShaking = _HandShaking, TipoLectura = _TipoLectura, ComandoSolicitudPeso = _ComandoSolicitudPeso, ComandoFinRespuesta = _ComandoFinRespuesta, PosicionInicialPeso = _PosicionInicialPeso, PosicionFinalPeso = _PosicionFinalPeso, Decimales = _Decimales, TipoPeso = _TipoPeso WHERE BasculaId = _BasculaId;
+END

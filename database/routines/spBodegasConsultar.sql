@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBodegasConsultar`(IN _BodegaId INT)
+BEGIN
+    SELECT * FROM Bodega WHERE BodegaId = _BodegaId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBodegasNoPredeterminarPrecioProducto`()
+BEGIN
+    UPDATE Bodega SET PredeterminadaListaVenta = 'N';
+END

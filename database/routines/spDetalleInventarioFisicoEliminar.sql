@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleInventarioFisicoEliminar`(IN _InventarioFisicoId INT)
+BEGIN
+    DELETE FROM DetalleInventarioFisico WHERE InventarioFisicoId = _InventarioFisicoId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetallePesoBasculaConsultar`(IN _PesoBasculaId INT)
+BEGIN
+    SELECT * FROM DetallePesoBascula WHERE PesoBasculaId = _PesoBasculaId;
+END

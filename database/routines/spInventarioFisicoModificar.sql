@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spInventarioFisicoModificar`(IN _InventarioFisicoId INT, IN _MotivoMovimientoInventarioId INT, IN _BodegaId INT, IN _EstadoDocumentoId INT, IN _TerceroId INT, IN _FechaEmision DATETIME, IN _Concepto TEXT, IN _Notas TEXT, IN _Total DECIMAL(18,8))
+BEGIN
+    UPDATE InventarioFisico SET MotivoMovimientoInventarioId = _MotivoMovimientoInventarioId, BodegaId = _BodegaId, EstadoDocumentoId = _EstadoDocumentoId, TerceroId = _TerceroId, FechaEmision = _FechaEmision, Concepto = _Concepto, Notas = _Notas, Total = _Total WHERE InventarioFisicoId = _InventarioFisicoId;
+END

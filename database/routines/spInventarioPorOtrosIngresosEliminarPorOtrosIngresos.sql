@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spInventarioPorOtrosIngresosEliminarPorOtrosIngresos`(IN _OtrosIngresosId INT)
+BEGIN
+    DELETE FROM Inventario_OtrosIngresos WHERE OtrosIngresosId = _OtrosIngresosId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMotivosMovimientoInventarioConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM MotivoMovimientoInventario ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMotivosMovimientoInventarioConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM MotivoMovimientoInventario ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMotivosMovimientoInventarioConsultarTipoRemision`()
+BEGIN
+    SELECT * FROM MotivoMovimientoInventario WHERE Remision = 'S' ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMotivosMovimientoInventarioConsultarTipoTransferencia`()
+BEGIN
+    SELECT * FROM MotivoMovimientoInventario WHERE Transferencia = 'S' ORDER BY Codigo;
+END

@@ -1,0 +1,6 @@
+CREATE PROCEDURE `spOtrosEgresosAgregar`(IN _PuntoEmisionId INT, IN _BodegaId INT, IN _BodegaDestinoId INT, IN _MotivoMovimientoInventarioId INT, IN _EstadoDocumentoId INT, IN _TerceroId INT, IN _Serie VARCHAR(250), IN _Numero INT, IN _FechaEmision DATETIME, IN _Total DECIMAL(18,8), IN _Concepto TEXT, IN _Notas TEXT)
+BEGIN
+    INSERT INTO OtrosEgresos (PuntoEmisionId, BodegaId, BodegaDestinoId, MotivoMovimientoInventarioId, EstadoDocumentoId, TerceroId, Serie, Numero, FechaEmision, Total, Concepto, Notas, Fecha)
+    VALUES (_PuntoEmisionId, _BodegaId, _BodegaDestinoId, _MotivoMovimientoInventarioId, _EstadoDocumentoId, _TerceroId, _Serie, _Numero, _FechaEmision, _Total, _Concepto, _Notas, NOW());
+    SELECT LAST_INSERT_ID();
+END

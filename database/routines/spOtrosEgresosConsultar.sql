@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spOtrosEgresosConsultar`(IN _OtrosEgresosId INT)
+BEGIN
+    SELECT * FROM OtrosEgresos WHERE OtrosEgresosId = _OtrosEgresosId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spOtrosEgresosPorOrdenProduccionEliminarPorOrdenProduccion`(IN _OrdenProduccionId INT)
+BEGIN
+    DELETE FROM OtrosEgresos_OrdenProduccion WHERE OrdenProduccionId = _OrdenProduccionId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spSaldoBodegaEliminarPorEjercicioContable`(IN _EjercicioContableId INT)
+BEGIN
+    DELETE FROM SaldoBodega WHERE EjercicioContableId = _EjercicioContableId;
+END

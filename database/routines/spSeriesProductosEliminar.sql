@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spSeriesProductosEliminar`(IN _SerieProductoId INT)
+BEGIN
+    DELETE FROM SerieProducto WHERE SerieProductoId = _SerieProductoId;
+END

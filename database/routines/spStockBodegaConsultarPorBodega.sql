@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spStockBodegaConsultarPorBodega`(IN _BodegaId INT)
+BEGIN
+    SELECT * FROM StockBodega WHERE BodegaId = _BodegaId;
+END

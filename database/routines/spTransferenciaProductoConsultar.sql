@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTransferenciaProductoConsultar`(IN _TransferenciaProductoId INT)
+BEGIN
+    SELECT * FROM TransferenciaProducto WHERE TransferenciaProductoId = _TransferenciaProductoId;
+END

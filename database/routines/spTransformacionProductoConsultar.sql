@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTransformacionProductoConsultar`(IN _TransformacionProductoId INT)
+BEGIN
+    SELECT * FROM TransformacionProducto WHERE TransformacionProductoId = _TransformacionProductoId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spValorToleranciaArrozPorPesoBasculaEliminarPorTransformacion`(IN _ValorToleranciaArrozId INT)
+BEGIN
+    DELETE FROM ValorToleranciaArroz_PesoBascula WHERE ValorToleranciaArrozId = _ValorToleranciaArrozId;
+END

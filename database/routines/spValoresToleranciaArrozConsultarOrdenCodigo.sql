@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spValoresToleranciaArrozConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM ValorToleranciaArroz ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spValoresToleranciaArrozConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM ValorToleranciaArroz ORDER BY Nombre;
+END

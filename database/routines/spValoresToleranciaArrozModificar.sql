@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spValoresToleranciaArrozModificar`(IN _ValorToleranciaArrozId INT, IN _Codigo VARCHAR(250), IN _Nombre VARCHAR(250), IN _Humedad DECIMAL(18,8), IN _Impurezas DECIMAL(18,8), IN _GranosRojos DECIMAL(18,8), IN _GranosVerdes DECIMAL(18,8), IN _Hongos DECIMAL(18,8), IN _DeterioroCalor DECIMAL(18,8), IN _GranosQuebrados DECIMAL(18,8), IN _GranosYesosos DECIMAL(18,8), IN _LibrasBulto DECIMAL(18,8), IN _Factor DECIMAL(18,8))
+BEGIN
+    UPDATE ValorToleranciaArroz SET Codigo = _Codigo, Nombre = _Nombre, Humedad = _Humedad, Impurezas = _Impurezas, GranosRojos = _GranosRojos, GranosVerdes = _GranosVerdes, Hongos = _Hongos, DeterioroCalor = _DeterioroCalor, GranosQuebrados = _GranosQuebrados, GranosYesosos = _GranosYesosos, LibrasBulto = _LibrasBulto, Factor = _Factor WHERE ValorToleranciaArrozId = _ValorToleranciaArrozId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spVehiculosConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Vehiculo ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spVehiculosConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Vehiculo ORDER BY Nombre;
+END

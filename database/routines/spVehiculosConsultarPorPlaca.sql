@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spVehiculosConsultarPorPlaca`(IN _Placa VARCHAR(250))
+BEGIN
+    SELECT * FROM Vehiculo WHERE Placa = _Placa;
+END

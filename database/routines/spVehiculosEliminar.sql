@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spVehiculosEliminar`(IN _VehiculoId INT)
+BEGIN
+    DELETE FROM Vehiculo WHERE VehiculoId = _VehiculoId;
+END
