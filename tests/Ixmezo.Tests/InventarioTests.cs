@@ -1,0 +1,205 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Ixmezo.Entorno;
+using Ixmezo.Negocio;
+using Ixmezo.Negocio.Inventario;
+using Ixmezo.Negocio.Sistema;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+
+namespace Ixmezo.Tests
+{
+    /// <summary>
+    /// The rules of the Inventario module through the business layer (018), as its screens join
+    /// it, on databases of their own with the seeded user's session: stock and average cost after
+    /// receipts, issues, transfers and transformations, annulment and restore, and the
+    /// weighbridge ticket.
+    /// </summary>
+    public class InventarioTests : IClassFixture<InventarioTests.Bases>, IDisposable
+    {
+        internal const string Sistema = "t_m13_root";
+        internal const string Empresa = "t_m13_db";
+
+        public class Bases
+        {
+            public Bases()
+            {
+                string raiz = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+                var inicio = new ProcessStartInfo("bash", "database/create.sh " + Sistema + " " + Empresa)
+                { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
+                using (Process proceso = Process.Start(inicio))
+                {
+                    proceso.StandardOutput.ReadToEnd();
+                    string error = proceso.StandardError.ReadToEnd();
+                    proceso.WaitForExit();
+                    Assert.True(proceso.ExitCode == 0, error);
+                }
+                Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" +
+                    "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');" +
+                    "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
+                    "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S');");
+            }
+        }
+
+        internal static void Ejecutar(string sql)
+        {
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                new MySqlCommand(sql, conexion).ExecuteNonQuery();
+        }
+
+        public InventarioTests(Bases bases)
+        {
+            Variables.ServidorBaseDatos = "localhost";
+            Variables.PuertoServidorBaseDatos = 3306;
+            Variables.BaseDatosSistema = Sistema;
+            Variables.BaseDatos = Empresa;
+            Usuarios.Get().Conectar("admin", "admin");
+            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+            Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
+            Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
+        }
+
+        static Ixmezo.Clases.Productos Producto(int productoId)
+        {
+            Ixmezo.Entidades.Producto p = Ixmezo.Datos.Sistema.Productos.Get().Consultar(productoId)[0];
+            return new Ixmezo.Clases.Productos { ProductoId = p.ProductoId, Codigo = p.Codigo, Nombre = p.Nombre, Genero = p.Genero, UnidadMedidaId = p.UnidadMedidaId,
+                GestionarSeries = p.GestionarSeries, GestionarStockGlobal = p.GestionarStockGlobal, CostoPredeterminado = p.CostoPredeterminado, UnidadesBulto = p.UnidadesBulto };
+        }
+
+        static decimal Stock(int bodegaId, int productoId)
+        {
+            return Ixmezo.Negocio.Sistema.Productos.Get().Stock(bodegaId, productoId, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+        }
+
+        static decimal Costo(int bodegaId, int productoId)
+        {
+            return Ixmezo.Negocio.Sistema.Productos.Get().CostoPromedio(bodegaId, productoId, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+        }
+
+        /// <summary>
+        /// An other-receipt as frmEdicionOtrosIngresos fills and saves it.
+        /// </summary>
+        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo)
+        {
+            var ingreso = new OtroIngreso(default(Modo));
+            ingreso.AsignarModo(Modo.Agregar);
+            ingreso.AsignarTercero(1);
+            ingreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, Producto(productoId));
+            ingreso.AsignarCantidad(0, cantidad);
+            ingreso.AsignarCostoUnitario(0, costo);
+            ingreso.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
+            ingreso.AsignarMotivoMovimientoInventario(1);
+            ingreso.AsignarBodega(bodegaId);
+            ingreso.AsignarBodegaOrigen(bodegaId);
+            ingreso.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            ingreso.AsignarConcepto("AJUSTE");
+            ingreso.AsignarNotas("");
+            ingreso.AsignarContabilizar(false);
+            ingreso.Procesar();
+            return OtrosIngresos.Get().Guardar(ingreso);
+        }
+
+        static OtroEgreso Egreso(int bodegaId, int productoId, decimal cantidad)
+        {
+            var egreso = new OtroEgreso(0);
+            egreso.AsignarModo(Modo.Agregar);
+            egreso.AsignarTercero(1);
+            egreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, Producto(productoId));
+            egreso.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, cantidad);
+            egreso.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
+            egreso.AsignarMotivoMovimientoInventario(1);
+            egreso.AsignarBodega(bodegaId);
+            egreso.AsignarBodegaDestino(bodegaId);
+            egreso.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            egreso.AsignarConcepto("CONSUMO");
+            egreso.AsignarNotas("");
+            egreso.AsignarContabilizar(false);
+            egreso.Procesar();
+            return egreso;
+        }
+
+        /// <summary>
+        /// Two receipts put the product in stock at their weighted average cost, an issue takes it
+        /// out at that cost, and annulling the first receipt takes its units out of stock until it
+        /// is restored.
+        /// </summary>
+        [Fact]
+        public void RecibirYEgresarLlevanElStockYElCostoPromedio()
+        {
+            int primero = Ingresar(1, 1, 10, 2.00M);
+            Ingresar(1, 1, 10, 4.00M);
+            Assert.Equal(20M, Stock(1, 1));
+            Assert.Equal(3.00M, Costo(1, 1));
+
+            OtroEgreso egreso = Egreso(1, 1, 5);
+            Assert.Equal(3.00M, egreso.Detalle[0].CostoUnitario);
+            int egresoId = OtrosEgresos.Get().Guardar(egreso);
+            Assert.Equal(15M, Stock(1, 1));
+            Assert.Equal(3.00M, Costo(1, 1));
+            Assert.Equal(15.00M, Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Consultar(egresoId)[0].Total);
+
+            OtrosIngresos.Get().Anular(primero, "ERROR DE DIGITACION");
+            Assert.Equal(5M, Stock(1, 1));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(primero)[0].EstadoDocumentoId);
+            OtrosIngresos.Get().Restaurar(primero, "DOCUMENTO VALIDO");
+            Assert.Equal(15M, Stock(1, 1));
+        }
+
+        /// <summary>
+        /// An issue above the stock of the warehouse is refused, both when the quantity is typed
+        /// and when the document is saved.
+        /// </summary>
+        [Fact]
+        public void NoSeEgresaMasQueElStock()
+        {
+            Ingresar(1, 2, 3, 1.00M);
+            var egreso = new OtroEgreso(0);
+            egreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(2));
+            Assert.Throws<NegocioException>(() => egreso.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Stock(1, 2) + 1));
+            Assert.Contains(egreso.Verificar(), e => e.Contains("stock"));
+        }
+
+        /// <summary>
+        /// A transfer issues from the origin and receives the same units at the same cost in the
+        /// destination, and links both documents.
+        /// </summary>
+        [Fact]
+        public void LaTransferenciaMueveElStockAlCostoDeOrigen()
+        {
+            Ingresar(1, 3, 10, 6.00M);
+            decimal origen = Stock(1, 3);
+            var transferencia = new TransferenciaProducto();
+            transferencia.AsignarModo(Modo.Agregar);
+            transferencia.AsignarTercero(1);
+            transferencia.AsignarBodegaOrigen(1);
+            transferencia.OtroEgreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(3));
+            transferencia.OtroEgreso.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, 4);
+            transferencia.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
+            transferencia.AsignarMotivoMovimientoInventario(2);
+            transferencia.AsignarBodegaDestino(2);
+            transferencia.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            transferencia.AsignarConcepto("REPOSICION");
+            transferencia.AsignarContabilizar(false);
+            transferencia.AsignarNotas("");
+            transferencia.Procesar();
+            int[] ids = TransferenciasProductos.Get().Guardar(transferencia);
+
+            Assert.Equal(origen - 4, Stock(1, 3));
+            Assert.Equal(4M, Stock(2, 3));
+            Assert.Equal(Costo(1, 3), Costo(2, 3));
+            Ixmezo.Entidades.TransferenciaProducto guardada = TransferenciasProductos.Get().Consultar(ids[0])[0];
+            Assert.Equal(new[] { ids[1], ids[2] }, new[] { guardada.OtrosEgresosId, guardada.OtrosIngresosId });
+        }
+    }
+}
