@@ -42,7 +42,9 @@ namespace Ixmezo.Tests
                 Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" +
                     "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');" +
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
-                    "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S');");
+                    "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
+                    "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
+                    "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
 
@@ -200,6 +202,98 @@ namespace Ixmezo.Tests
             Assert.Equal(Costo(1, 3), Costo(2, 3));
             Ixmezo.Entidades.TransferenciaProducto guardada = TransferenciasProductos.Get().Consultar(ids[0])[0];
             Assert.Equal(new[] { ids[1], ids[2] }, new[] { guardada.OtrosEgresosId, guardada.OtrosIngresosId });
+        }
+
+        /// <summary>
+        /// A transformation issues what it consumes at its average cost and receives the product
+        /// made carrying that whole cost.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionPasaElCostoConsumidoAlProductoElaborado()
+        {
+            Ingresar(1, 4, 10, 5.00M);
+            var transformacion = new TransformacionProducto();
+            transformacion.AsignarModo(Modo.Agregar);
+            transformacion.AsignarTercero(1);
+            transformacion.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
+            transformacion.AsignarMotiovMovimientoInventario(1);
+            transformacion.AsignarBodegaOrigen(1);
+            transformacion.AsignarBodegaDestino(1);
+            transformacion.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            transformacion.AsignarConcepto("PILADO");
+            transformacion.AsignarNotas("");
+            transformacion.AsignarContabilizar(false);
+            transformacion.AsignarProductoEgreso(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(4));
+            transformacion.AsignarCantidadEgreso(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, 4);
+            transformacion.AsignarProductoIngreso(5);
+            transformacion.AsignarCantidadIngreso(2);
+            transformacion.Procesar();
+            TransformacionesProductos.Get().Agregar(transformacion);
+
+            Assert.Equal(6M, Stock(1, 4));
+            Assert.Equal(2M, Stock(1, 5));
+            Assert.Equal(10.00M, Costo(1, 5));
+        }
+
+        static Ixmezo.Entidades.Bascula Bascula()
+        {
+            return Ixmezo.Datos.Async.Sistema.Basculas.Get().Consultar(1)[0];
+        }
+
+        /// <summary>
+        /// A ticket saved at the first weighing has no net weight; the second weighing completes
+        /// it: net weight after tare, pounds and quintals by the factor, less impurities,
+        /// humidity and the sacks' tare, at the price per quintal. A tare above the gross weight
+        /// is refused.
+        /// </summary>
+        [Fact]
+        public void ElPesoNetoDescuentaTaraImpurezasHumedadYSacos()
+        {
+            var entrada = new PesoBascula(Bascula(), Modo.Agregar);
+            entrada.AsignarTercero(1);
+            entrada.AsignarProducto(3);
+            entrada.Placa = "GBA-1234";
+            entrada.AsignarPesoBruto(12000);
+            Assert.Equal(0M, entrada.PesoNeto);
+            int id = PesosBascula.Get().Guardar(entrada);
+
+            var salida = new PesoBascula(Bascula(), Modo.Modificar);
+            Assert.True(salida.Buscar(id));
+            Assert.Throws<NegocioException>(() => salida.AsignarTara(13000));
+            salida.AsignarTara(2000);
+            salida.AsignarFactorConversion(2.2M);
+            salida.AsignarPorcentajeImpurezas(2);
+            salida.AsignarPorcentajeHumedad(5);
+            salida.AsignarTaraSacos(1);
+            salida.AsignarPrecioUnitario(30);
+            PesosBascula.Get().Guardar(salida);
+
+            Ixmezo.Entidades.PesoBascula guardado = PesosBascula.Get().Consultar(id)[0];
+            Assert.Equal(10000M, guardado.PesoNeto);
+            Assert.Equal(220M, guardado.Quintales);
+            Assert.Equal(203.60M, guardado.TotalQuintales);
+            Assert.Equal(6108.00M, guardado.Total);
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.EDITADO, guardado.EstadoDocumentoId);
+        }
+
+        /// <summary>
+        /// Rice is discounted only for what exceeds its tolerances, and the exceeded ones are
+        /// flagged.
+        /// </summary>
+        [Fact]
+        public void ElArrozDescuentaSoloElExcesoSobreLaTolerancia()
+        {
+            var peso = new PesoBasculaArroz(Bascula(), Modo.Agregar);
+            peso.AsignarValorToleranciaArroz(1);
+            peso.AsignarPesoBruto(11000);
+            peso.AsignarTara(1000);
+            peso.AsignarPorcentajeHumedad(20);
+            peso.AsignarPorcentajeImpurezas(1);
+            Assert.Equal(100M, peso.Quintales);
+            Assert.Equal(6M, peso.Merma);
+            Assert.Equal(94M, peso.TotalQuintales);
+            Assert.True(peso.ErrorHumedad);
+            Assert.False(peso.ErrorImpurezas);
         }
     }
 }

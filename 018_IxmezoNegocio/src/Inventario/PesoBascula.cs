@@ -52,6 +52,7 @@ namespace Ixmezo.Negocio.Inventario
                 FechaEmision = Sistema.DateTime.Get().Fecha();
                 Notas = "";
                 Placa = "";
+                IdentificacionTransportista = NombreTransportista = "";
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
@@ -315,6 +316,7 @@ namespace Ixmezo.Negocio.Inventario
             FechaEntrada = FechaSalida = new System.DateTime();
             Placa = "";
             Notas = "";
+            IdentificacionTransportista = NombreTransportista = "";
             _DetallePesoBascula.Clear();
             CalcularPesoNeto();
         }
