@@ -133,6 +133,23 @@ namespace Ixmezo.Datos.Async.Inventario
         /// Parameter names and their order must match spInventariosAgregar's signature. Indice is
         /// supplied by the caller, usually from ConsultarIndice for the same FechaEmision.
         /// </summary>
+        /// <summary>
+        /// Each product's valued stock at the end of every month of a year, in one warehouse or,
+        /// with 0, in all of them.
+        /// </summary>
+        public List<Ixmezo.Clases.ExistenciasValoradasProductos> ConsultarExistenciasValoradasAcumulado(int _BodegaId, int _Ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Clases.ExistenciasValoradasProductos> _servicios = new Servicios<Ixmezo.Clases.ExistenciasValoradasProductos>();
+                return _servicios.Select("spInventarioConsultarExistenciasValoradasAcumulado", new MySqlParameter("_BodegaId", _BodegaId), new MySqlParameter("_Ejercicio", _Ejercicio));
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
         public int Agregar(Ixmezo.Entidades.Inventario inventario)
         {
             try

@@ -176,6 +176,18 @@ namespace Ixmezo.Negocio.Inventario
             }
         }
 
+        public List<Clases.ExistenciasValoradasProductos> ConsultarExistenciasValoradasAcumulado(int bodegaId, int ejercicio)
+        {
+            try
+            {
+                return Datos.Async.Inventario.Inventarios.Get().ConsultarExistenciasValoradasAcumulado(bodegaId, ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         private List<Entidades.Inventario> ConsultarPorDocumento(int documentoId, int comprobanteId)
         {
             switch (documentoId)

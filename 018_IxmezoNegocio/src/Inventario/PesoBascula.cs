@@ -22,7 +22,16 @@ namespace Ixmezo.Negocio.Inventario
         public const string ENTRADA = "ENTRADA";
         public const string SALIDA = "SALIDA";
 
-        public Modo Modo = Modo.Agregar;
+        private Modo _Modo = Modo.Agregar;
+        /// <summary>
+        /// The weighing modes name the two weighings: Entrada is the first (Agregar), Salida the
+        /// second (Modificar).
+        /// </summary>
+        public Modo Modo
+        {
+            get { return _Modo; }
+            set { _Modo = value == Modo.Entrada ? Modo.Agregar : value == Modo.Salida ? Modo.Modificar : value; }
+        }
 
         private Entidades.Empresa _Empresa = Variables.Empresa ?? new Entidades.Empresa();
         public Entidades.Empresa Empresa { get { return _Empresa; } set { _Empresa = value; } }

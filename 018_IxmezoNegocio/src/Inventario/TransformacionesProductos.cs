@@ -31,6 +31,20 @@ namespace Ixmezo.Negocio.Inventario
             return Guardar(transformacion, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_AGREGAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_AGREGAR);
         }
 
+        /// <summary>
+        /// Costs a saved transformation again: its issue at the average cost of its date and its
+        /// receipt carrying that cost.
+        /// </summary>
+        public void Procesar(string numero)
+        {
+            TransformacionProducto transformacion = new TransformacionProducto();
+            if (!transformacion.Buscar(Entorno.Variables.PuntoEmisionPrincipal.PuntoEmisionId, Convert.ToInt32(numero)))
+                throw new NegocioException("Documento no existe.");
+            transformacion.AsignarModo(Sistema.Modo.Modificar);
+            transformacion.Procesar();
+            Modificar(transformacion);
+        }
+
         public int[] Modificar(TransformacionProducto transformacion)
         {
             return Guardar(transformacion, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_MODIFICAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_MODIFICAR);

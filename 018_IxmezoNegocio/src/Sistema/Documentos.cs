@@ -5,6 +5,16 @@ namespace Ixmezo.Negocio.Sistema
 {
     public class Documentos
     {
+        /// <summary>
+        /// The inventory documents the lists tell apart, by their DOCUMENTOS codes.
+        /// </summary>
+        public enum Id
+        {
+            OtrosIngresos = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS,
+            OtrosEgresos = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS,
+            InventarioFisico = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_INVENTARIO_FISICO
+        }
+
         private Documentos()
         {
         }
