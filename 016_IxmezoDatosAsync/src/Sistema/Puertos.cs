@@ -50,6 +50,21 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Lookup by id; an empty list signals an unknown port.
         /// </summary>
+        public List<Puerto> ConsultarPorPais(int _PaisId)
+        {
+            try
+            {
+                Servicios<Puerto> servicios = new Servicios<Puerto>();
+                MySqlParameter pPaisId = new MySqlParameter("_PaisId", _PaisId);
+                return servicios.Select("spPuertosConsultarPorPais", pPaisId);
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
+
         public List<Puerto> Consultar(int _PuertoId)
         {
             try

@@ -143,6 +143,21 @@ namespace Ixmezo.Datos.Async.Ventas {
         }
 
         /// <summary>
+        /// Método para actualizar el destino de una venta al exterior
+        /// </summary>
+        public  void ModificarDatosExterior(int _VentaId, int _PaisDestinoId, int _PuertoDestinoId, int _TipoExportacionId, int _TipoIngresoExteriorId) {
+            try {
+                var datosServicios = new Servicios<DatoExportacionVenta>();
+                datosServicios.Execute("spDatosExportacionVentaModificarDatosExterior",
+                    new MySqlParameter("_VentaId", _VentaId), new MySqlParameter("_PaisDestinoId", _PaisDestinoId),
+                    new MySqlParameter("_PuertoDestinoId", _PuertoDestinoId), new MySqlParameter("_TipoExportacionId", _TipoExportacionId),
+                    new MySqlParameter("_TipoIngresoExteriorId", _TipoIngresoExteriorId));
+            } catch (Exception ex) {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Método para eliminar los datos de exportacion asociados a una venta
         /// </summary>
         /// <param name="_VentaId">id de venta</param>

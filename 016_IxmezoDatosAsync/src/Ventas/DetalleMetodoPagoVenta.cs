@@ -153,6 +153,22 @@ namespace Ixmezo.Datos.Async.Ventas {
             }
         }
 
+
+        /// <summary>
+        /// Método para eliminar un detalle del metodo de pago por venta
+        /// </summary>
+        /// <param name="_DetalleMetodoPagoVentaId">Id</param>
+        public void EliminarId(int _DetalleMetodoPagoVentaId) {
+            try {
+                var datosServicios = new Servicios<Clases.DetalleMetodoPagoVenta>();
+                var parId = new MySqlParameter("_DetalleMetodoPagoVentaId", _DetalleMetodoPagoVentaId);
+                datosServicios.Execute("spDetalleMetodoPagoVentaEliminarId", parId);
+            }
+            catch (Exception ex) {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         #endregion
     }
 }

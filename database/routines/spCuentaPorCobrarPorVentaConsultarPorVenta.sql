@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentaPorCobrarPorVentaConsultarPorVenta`(IN _VentaId INT)
+BEGIN
+    SELECT e.* FROM CuentaPorCobrar e INNER JOIN CuentaPorCobrar_Venta l ON l.CuentaPorCobrarId = e.CuentaPorCobrarId WHERE l.VentaId = _VentaId;
+END

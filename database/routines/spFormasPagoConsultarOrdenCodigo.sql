@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFormasPagoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM FormaPago ORDER BY Codigo;
+END

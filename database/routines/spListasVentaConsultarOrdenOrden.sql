@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spListasVentaConsultarOrdenOrden`()
+BEGIN
+    SELECT * FROM ListaVenta ORDER BY Orden;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMetodosPagoConsultar`(IN _MetodoPagoId INT)
+BEGIN
+    SELECT * FROM MetodoPago WHERE MetodoPagoId = _MetodoPagoId;
+END

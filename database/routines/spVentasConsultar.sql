@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spVentasConsultar`(IN _VentaId INT)
+BEGIN
+    SELECT * FROM Venta WHERE VentaId = _VentaId;
+END
