@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spCuentasPorCobrarConsultar`(IN _CuentaPorCobrarId INT)
 BEGIN
-    SELECT * FROM CuentaPorCobrar WHERE CuentaPorCobrarId = _CuentaPorCobrarId;
+    SELECT c.*, 0 AS Seleccionado FROM CuentaPorCobrar c WHERE c.CuentaPorCobrarId = _CuentaPorCobrarId;
 END

@@ -1,4 +1,5 @@
 CREATE PROCEDURE `spListasVentaConsultarOrdenOrden`()
 BEGIN
-    SELECT * FROM ListaVenta ORDER BY Orden;
+    SELECT l.ListaVentaId, l.Codigo, l.Nombre, l.Orden FROM ListaVenta l
+    ORDER BY l.Orden, l.Codigo;
 END

@@ -1,4 +1,5 @@
 CREATE PROCEDURE `spPreciosProductosConsultaPorBodegaPorProductoPorListaVenta`(IN _BodegaId INT, IN _ProductoId INT, IN _ListaVentaId INT)
 BEGIN
-    SELECT * FROM PrecioProducto WHERE BodegaId = _BodegaId AND ProductoId = _ProductoId AND ListaVentaId = _ListaVentaId;
+    SELECT x.PrecioProductoId, x.ListaVentaId, x.ProductoId, x.BodegaId, x.Precio, x.PorcentajeUtilidad FROM PrecioProducto x
+    WHERE x.BodegaId = _BodegaId AND x.ProductoId = _ProductoId AND x.ListaVentaId = _ListaVentaId;
 END
