@@ -31,5 +31,19 @@ namespace Ixmezo.Datos.Async.Caja
                 throw new BaseDatosException(ex.Message);
             }
         }
+
+        public List<CierreCaja> ConsultarPorFecha(DateTime _Fecha)
+        {
+            try
+            {
+                Servicios<CierreCaja> servicios = new Servicios<CierreCaja>();
+                MySqlParameter pFecha = new MySqlParameter("_Fecha", _Fecha);
+                return servicios.Select("spCierresCajaConsultarPorFecha", pFecha);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -25,5 +25,23 @@ namespace Ixmezo.Negocio.Caja
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// A document dated in a cash closing already made cannot be added nor changed.
+        /// </summary>
+        public void ValidarCierre(System.DateTime fecha)
+        {
+            try
+            {
+                if (Ixmezo.Datos.Async.Caja.CierresCaja.Get().ConsultarPorFecha(fecha).Count > 0)
+                {
+                    throw new NegocioException("La caja del " + fecha.ToShortDateString() + " se encuentra cerrada.");
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -471,6 +471,21 @@ namespace Ixmezo.Negocio.Contabilidad
         #region Asientos de procesos
 
         /// <summary>
+        /// The journal entries of a cash book document.
+        /// </summary>
+        public List<Ixmezo.Entidades.LibroDiario> ConsultarLibroDiario_LibroCaja(int libroCajaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroCaja(libroCajaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Generates the entry of a document from the account rules of its process: each rule
         /// reads its amount (CampoValor of Tabla where CampoId is the document) and debits or
         /// credits its account; a personalised rule takes one amount per row, each with the account

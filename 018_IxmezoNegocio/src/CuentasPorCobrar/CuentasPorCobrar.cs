@@ -1,8 +1,17 @@
 using System;
 using System.Collections.Generic;
+using Ixmezo.Entorno;
 
 namespace Ixmezo.Negocio.CuentasPorCobrar
 {
+    using Datos = Ixmezo.Datos.Async.CuentasPorCobrar;
+
+    /// <summary>
+    /// The receivables of the customers. A sale leaves a debit for its total, of which what was paid
+    /// at the sale is already paid; a credit note leaves a credit, applied to the debit of the sale it
+    /// returns. A credit applied to a debit is a payment between the two (PagoCuentaPorCobrar): the
+    /// balance of both goes down by its amount. The callers hold the transaction.
+    /// </summary>
     public class CuentasPorCobrar
     {
         private CuentasPorCobrar()
@@ -25,5 +34,295 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// What the customer owes in the establishment: the balance of its debits less that of its
+        /// credits.
+        /// </summary>
+        public decimal ConsultarBalancePorTercero(int establecimientoId, int terceroId)
+        {
+            try
+            {
+                return Datos.CuentasPorCobrar.Get().ConsultarBalancePorTercero(establecimientoId, terceroId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        #region Ventas
+
+        /// <summary>
+        /// The debit of a sale: its total, less what was paid with the sale; the credits of the
+        /// customer chosen as previous payments are then applied to it.
+        /// </summary>
+        public Entidades.CuentaPorCobrar AgregarVenta(Ventas.Venta venta)
+        {
+            try
+            {
+                Entidades.CuentaPorCobrar debito = Nueva(venta.PuntoEmisionId, Ventas.Ventas.ProcesoId(venta.DocumentoId), venta.DocumentoId, venta.TerceroId, venta.Serie, venta.Numero,
+                    venta.FechaEmision, venta.FechaVencimiento, venta.Concepto, venta.Referencia, venta.Total);
+                CargarPagosVenta(debito, venta);
+                debito.CuentaPorCobrarId = Datos.CuentasPorCobrar.Get().Agregar(debito);
+                Entidades.CuentaPorCobrar_Venta relacion = new Entidades.CuentaPorCobrar_Venta();
+                relacion.CuentaPorCobrarId = debito.CuentaPorCobrarId;
+                relacion.VentaId = venta.VentaId;
+                Datos.CuentaPorCobrarPorVenta.Get().Agregar(relacion);
+                AplicarCreditos(debito, venta);
+                return debito;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// An edited sale brings its debit to its new total and payments; the credits it had taken
+        /// go back to the customer and those chosen now are applied.
+        /// </summary>
+        public void ModificarVenta(Ventas.Venta venta)
+        {
+            try
+            {
+                List<Entidades.CuentaPorCobrar> debitos = Datos.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId);
+                if (debitos.Count <= 0)
+                {
+                    AgregarVenta(venta);
+                    return;
+                }
+                Entidades.CuentaPorCobrar debito = debitos[0];
+                LiberarPagos(debito.CuentaPorCobrarId);
+                debito.TerceroId = venta.TerceroId;
+                debito.FechaEmision = venta.FechaEmision;
+                debito.FechaVencimiento = venta.FechaVencimiento;
+                debito.Concepto = venta.Concepto;
+                debito.Referencia = venta.Referencia;
+                debito.Monto = venta.Total;
+                debito.Total = venta.Total;
+                debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
+                CargarPagosVenta(debito, venta);
+                Datos.CuentasPorCobrar.Get().Modificar(debito);
+                AplicarCreditos(debito, venta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private static void CargarPagosVenta(Entidades.CuentaPorCobrar debito, Ventas.Venta venta)
+        {
+            decimal pagado = 0.0M;
+            foreach (Clases.DetalleMetodoPagoVenta pago in venta.DetalleMetodoPagoVenta)
+            {
+                pagado += pago.Monto;
+            }
+            debito.PagosAcumulados = pagado;
+            debito.Saldo = venta.Total - pagado;
+            debito.NumeroPagos = pagado > 0 ? 1 : 0;
+            debito.MontoUltimoPago = pagado;
+            debito.FechaUltimoPago = venta.FechaEmision;
+        }
+
+        private void AplicarCreditos(Entidades.CuentaPorCobrar debito, Ventas.Venta venta)
+        {
+            decimal pendiente = venta.PagosPrevios;
+            foreach (Clases.DetalleCreditosCuentaPorCobrar credito in venta.Creditos)
+            {
+                if (!credito.Seleccionado || pendiente <= 0)
+                {
+                    continue;
+                }
+                decimal monto = Math.Min(credito.Saldo, pendiente);
+                Aplicar(Consultar(credito.CuentaPorCobrarId)[0], debito, monto);
+                pendiente -= monto;
+            }
+        }
+
+        #endregion
+
+        #region Notas de credito
+
+        /// <summary>
+        /// The credit of a credit note, applied to the debit of the sale it returns up to the balance
+        /// of that debit; what is left stays as a credit of the customer.
+        /// </summary>
+        public void AgregarCredito(Ventas.NotaCreditoVenta notaCreditoVenta)
+        {
+            try
+            {
+                Entidades.CuentaPorCobrar credito = Nueva(notaCreditoVenta.PuntoEmisionId, 5, notaCreditoVenta.DocumentoId, notaCreditoVenta.TerceroId, notaCreditoVenta.Serie,
+                    notaCreditoVenta.Numero, notaCreditoVenta.FechaEmision, notaCreditoVenta.FechaVencimiento, notaCreditoVenta.Notas, "Venta " + notaCreditoVenta.SerieVenta + "-" + notaCreditoVenta.NumeroVenta, notaCreditoVenta.Total);
+                credito.CuentaPorCobrarId = Datos.CuentasPorCobrar.Get().Agregar(credito);
+                Entidades.CuentaPorCobrar_NotaCreditoVenta relacion = new Entidades.CuentaPorCobrar_NotaCreditoVenta();
+                relacion.CuentaPorCobrarId = credito.CuentaPorCobrarId;
+                relacion.NotaCreditoVentaId = notaCreditoVenta.NotaCreditoVentaId;
+                Datos.CuentaPorCobrarPorNotaCreditoVenta.Get().Agregar(relacion);
+                AplicarAVenta(credito, notaCreditoVenta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarCredito(Ventas.NotaCreditoVenta notaCreditoVenta)
+        {
+            try
+            {
+                List<Entidades.CuentaPorCobrar> creditos = Datos.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoVenta.NotaCreditoVentaId);
+                if (creditos.Count <= 0)
+                {
+                    AgregarCredito(notaCreditoVenta);
+                    return;
+                }
+                Entidades.CuentaPorCobrar credito = creditos[0];
+                LiberarPagos(credito.CuentaPorCobrarId);
+                credito = Consultar(credito.CuentaPorCobrarId)[0];
+                credito.FechaEmision = notaCreditoVenta.FechaEmision;
+                credito.Monto = notaCreditoVenta.Total;
+                credito.Total = notaCreditoVenta.Total;
+                credito.Saldo = notaCreditoVenta.Total;
+                credito.PagosAcumulados = 0.0M;
+                credito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
+                Datos.CuentasPorCobrar.Get().Modificar(credito);
+                AplicarAVenta(credito, notaCreditoVenta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private void AplicarAVenta(Entidades.CuentaPorCobrar credito, Ventas.NotaCreditoVenta notaCreditoVenta)
+        {
+            List<Entidades.Venta> ventas = Ixmezo.Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId,
+                (int)Constantes.DOCUMENTOS.VENTAS_FACTURA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
+            if (ventas.Count <= 0)
+            {
+                return;
+            }
+            foreach (Entidades.CuentaPorCobrar debito in Datos.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId))
+            {
+                if (debito.Saldo > 0 && debito.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
+                {
+                    Aplicar(credito, debito, Math.Min(debito.Saldo, credito.Saldo));
+                }
+            }
+        }
+
+        #endregion
+
+        #region Estados
+
+        /// <summary>
+        /// An annulled receivable no longer counts: when liberarPagos is set, the credits applied
+        /// to it or from it are given back first.
+        /// </summary>
+        public void Anular(int cuentaPorCobrarId, string motivo, bool liberarPagos)
+        {
+            try
+            {
+                if (liberarPagos)
+                {
+                    LiberarPagos(cuentaPorCobrarId);
+                }
+                Datos.CuentasPorCobrar.Get().ModificarEstado(cuentaPorCobrarId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Restaurar(int cuentaPorCobrarId, string motivo)
+        {
+            try
+            {
+                Datos.CuentasPorCobrar.Get().ModificarEstado(cuentaPorCobrarId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        #endregion
+
+        #region Pagos entre creditos y debitos
+
+        private static Entidades.CuentaPorCobrar Nueva(int puntoEmisionId, int procesoId, int documentoId, int terceroId, string serie, int numero,
+            System.DateTime fechaEmision, System.DateTime fechaVencimiento, string concepto, string referencia, decimal total)
+        {
+            Entidades.CuentaPorCobrar cuenta = new Entidades.CuentaPorCobrar();
+            cuenta.PuntoEmisionId = puntoEmisionId;
+            cuenta.ProcesoId = procesoId;
+            cuenta.DocumentoId = documentoId;
+            cuenta.TerceroId = terceroId;
+            cuenta.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+            cuenta.UsuarioId = Variables.Usuario.UsuarioId;
+            cuenta.Serie = serie;
+            cuenta.Numero = numero;
+            cuenta.FechaEmision = fechaEmision;
+            cuenta.FechaVencimiento = fechaVencimiento < fechaEmision ? fechaEmision : fechaVencimiento;
+            cuenta.FechaUltimoPago = fechaEmision;
+            cuenta.Concepto = concepto ?? "";
+            cuenta.Referencia = referencia ?? "";
+            cuenta.Notas = "";
+            cuenta.Monto = total;
+            cuenta.Total = total;
+            cuenta.Saldo = total;
+            return cuenta;
+        }
+
+        /// <summary>
+        /// A credit pays a debit by the amount given: both balances go down by it.
+        /// </summary>
+        private void Aplicar(Entidades.CuentaPorCobrar credito, Entidades.CuentaPorCobrar debito, decimal monto)
+        {
+            if (monto <= 0)
+            {
+                return;
+            }
+            Entidades.PagoCuentaPorCobrar pago = new Entidades.PagoCuentaPorCobrar();
+            pago.CuentaPorCobrarCreditoId = credito.CuentaPorCobrarId;
+            pago.CuentaPorCobrarDebitoId = debito.CuentaPorCobrarId;
+            pago.Monto = monto;
+            Datos.PagosCuentasPorCobrar.Get().Agregar(pago);
+            Mover(credito, -monto);
+            Mover(debito, -monto);
+        }
+
+        private static void Mover(Entidades.CuentaPorCobrar cuenta, decimal monto)
+        {
+            cuenta.Saldo += monto;
+            cuenta.PagosAcumulados -= monto;
+            cuenta.NumeroPagos += monto < 0 ? 1 : -1;
+            cuenta.MontoUltimoPago = Math.Abs(monto);
+            Datos.CuentasPorCobrar.Get().ModificarPagos(cuenta.CuentaPorCobrarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, cuenta.PagosAcumulados, cuenta.Saldo, cuenta.Total, cuenta.NumeroPagos);
+        }
+
+        /// <summary>
+        /// Undoes the payments between this receivable and others: each one's balance comes back.
+        /// </summary>
+        private void LiberarPagos(int cuentaPorCobrarId)
+        {
+            foreach (Clases.DetallePagosCuentaPorCobrar pago in Datos.PagosCuentasPorCobrar.Get().ConsultarPorDebito(cuentaPorCobrarId))
+            {
+                Mover(Consultar(pago.CuentaPorCobrarCreditoId)[0], pago.Monto);
+                Mover(Consultar(cuentaPorCobrarId)[0], pago.Monto);
+            }
+            Datos.PagosCuentasPorCobrar.Get().EliminarPorDebito(cuentaPorCobrarId);
+            foreach (Clases.DetallePagosCuentaPorCobrar pago in Datos.PagosCuentasPorCobrar.Get().ConsultarPorCredito(cuentaPorCobrarId))
+            {
+                Mover(Consultar(pago.CuentaPorCobrarDebitoId)[0], pago.Monto);
+                Mover(Consultar(cuentaPorCobrarId)[0], pago.Monto);
+            }
+            Datos.PagosCuentasPorCobrar.Get().EliminarPorCredito(cuentaPorCobrarId);
+        }
+
+        #endregion
     }
 }

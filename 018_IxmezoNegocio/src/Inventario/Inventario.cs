@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
 
@@ -66,6 +67,60 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
+        /// A sale takes its physical lines out of stock: one movement for each warehouse its lines
+        /// leave from (a line's own, or else the sale's).
+        /// </summary>
+        public void Agregar(Ventas.Venta venta)
+        {
+            try
+            {
+                Dictionary<int, List<Clases.DetalleInventario>> bodegas = new Dictionary<int, List<Clases.DetalleInventario>>();
+                foreach (DetalleVentaEdicion d in venta.Detalle)
+                {
+                    if (!d.Seleccionado || (d.Cantidad ?? 0) <= 0 || !"FISICO".Equals(d.Genero, StringComparison.OrdinalIgnoreCase))
+                        continue;
+                    int bodegaId = d.BodegaId > 0 ? d.BodegaId : venta.BodegaId;
+                    if (!bodegas.ContainsKey(bodegaId))
+                        bodegas[bodegaId] = new List<Clases.DetalleInventario>();
+                    bodegas[bodegaId].Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, d.CostoUnitario ?? 0, d.TotalCosto, d.DetalleSeriesProductos));
+                }
+                foreach (KeyValuePair<int, List<Clases.DetalleInventario>> bodega in bodegas)
+                {
+                    int inventarioId = Agregar(venta.DocumentoId, venta.VentaId, bodega.Key, venta.PuntoEmisionId, venta.Serie + "-" + venta.Numero, venta.FechaEmision,
+                        bodega.Value.Sum(l => l.Total), venta.Notas, venta.Concepto, EGRESO, bodega.Value);
+                    Datos.Async.Inventario.InventarioPorVenta.Get().Agregar(inventarioId, venta.VentaId);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A credit note of a sale brings its physical lines back into its warehouse.
+        /// </summary>
+        public void Agregar(Ventas.NotaCreditoVenta notaCreditoVenta)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                foreach (DetalleNotaCreditoVentaEdicion d in notaCreditoVenta.Detalle)
+                {
+                    if (d.Seleccionado && (d.Cantidad ?? 0) > 0 && "FISICO".Equals(d.Genero, StringComparison.OrdinalIgnoreCase))
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, d.CostoUnitario ?? 0, d.TotalCosto, d.DetalleSeriesProductos));
+                }
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, notaCreditoVenta.NotaCreditoVentaId, notaCreditoVenta.BodegaId, notaCreditoVenta.PuntoEmisionId,
+                    notaCreditoVenta.Serie + "-" + notaCreditoVenta.Numero, notaCreditoVenta.FechaEmision, detalle.Sum(l => l.Total), notaCreditoVenta.Notas, notaCreditoVenta.Concepto, INGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorNotaCreditoVenta.Get().Agregar(inventarioId, notaCreditoVenta.NotaCreditoVentaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// An edited document replaces its movement: the old one goes, the document's lines enter
         /// again at its (possibly new) date.
         /// </summary>
@@ -88,6 +143,32 @@ namespace Ixmezo.Negocio.Inventario
             {
                 Eliminar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, true);
                 Agregar(otroEgreso);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(Ventas.Venta venta)
+        {
+            try
+            {
+                Eliminar(venta.DocumentoId, venta.VentaId, true);
+                Agregar(venta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(Ventas.NotaCreditoVenta notaCreditoVenta)
+        {
+            try
+            {
+                Eliminar((int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, notaCreditoVenta.NotaCreditoVentaId, true);
+                Agregar(notaCreditoVenta);
             }
             catch (Exception ex)
             {
@@ -156,6 +237,13 @@ namespace Ixmezo.Negocio.Inventario
                     case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
                         Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().EliminarPorOtrosEgresos(comprobanteId);
                         break;
+                    case (int)Constantes.DOCUMENTOS.VENTAS_FACTURA:
+                    case (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA:
+                        Datos.Async.Inventario.InventarioPorVenta.Get().EliminarPorVenta(comprobanteId);
+                        break;
+                    case (int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO:
+                        Datos.Async.Inventario.InventarioPorNotaCreditoVenta.Get().EliminarPorNotaCreditoVenta(comprobanteId);
+                        break;
                 }
             }
             catch (Exception ex)
@@ -196,6 +284,11 @@ namespace Ixmezo.Negocio.Inventario
                     return Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobanteId);
                 case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
                     return Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.VENTAS_FACTURA:
+                case (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA:
+                    return Datos.Async.Inventario.InventarioPorVenta.Get().ConsultarPorVenta(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO:
+                    return Datos.Async.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(comprobanteId);
                 default:
                     throw new NegocioException("Documento sin movimiento de inventario: " + documentoId);
             }

@@ -110,7 +110,10 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                List<Ixmezo.Clases.AuditoriaDocumento> estados = Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
+                // Read and written on the connection of the open transaction: 014's when it holds one, else 016's.
+                List<Ixmezo.Clases.AuditoriaDocumento> estados = Ixmezo.Datos.BaseDatos.Transaccion != null
+                    ? Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId)
+                    : Ixmezo.Datos.Async.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
                 bool anulado = estados.Count > 0 && estados[estados.Count - 1].EstadoDocumentoId == (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO;
                 bool restaurar = estadoDocumentoId == (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.RESTAURADO
                     || estadoDocumentoId == (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
@@ -140,7 +143,14 @@ namespace Ixmezo.Negocio.Sistema
                 auditoria.EstadoDocumentoId = estadoDocumentoId;
                 auditoria.SesionId = Ixmezo.Entorno.Variables.Sesion.SesionId;
                 auditoria.Motivo = motivo;
-                Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().Agregar(auditoria);
+                if (Ixmezo.Datos.BaseDatos.Transaccion != null)
+                {
+                    Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().Agregar(auditoria);
+                }
+                else
+                {
+                    Ixmezo.Datos.Async.Sistema.AuditoriaDocumentos.Get().Agregar(auditoria);
+                }
             }
             catch (Exception ex)
             {

@@ -25,7 +25,7 @@ namespace Ixmezo.Negocio.Ventas
         {
             try
             {
-                return Datos.Ventas.DatosExportacionVenta.Get().ConsultarPorVenta(ventaId);
+                return Datos.Async.Ventas.DatosExportacionVenta.Get().ConsultarPorVenta(ventaId);
             }
             catch (Exception ex)
             {
@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     throw new NegocioException("La longitud del número correlativo debe ser 8.");
                 }
-                Datos.Ventas.DatosExportacionVenta.Get().ModificarDatosAdicionales(ventaId, tipoExportacionId, regimenExportacionId, declaracionAduaneraExportacion, contenedores, guiaEmbarque, numeroCorrelativo, numeroContrato, numeroCertificadoOrigen, fechaEmbarque);
+                Datos.Async.Ventas.DatosExportacionVenta.Get().ModificarDatosAdicionales(ventaId, tipoExportacionId, regimenExportacionId, declaracionAduaneraExportacion, contenedores, guiaEmbarque, numeroCorrelativo, numeroContrato, numeroCertificadoOrigen, fechaEmbarque);
                 BaseDatos.Get().ConfirmarTransaccion(ft);
             }
             catch (Exception ex)
@@ -63,13 +63,13 @@ namespace Ixmezo.Negocio.Ventas
 
                 // The first port of the destination country is taken as the destination port. A
                 // country with no ports is rejected.
-                List<Puerto> puertos = Ixmezo.Datos.Sistema.Puertos.Get().ConsultarPorPais(paisDestinoId);
+                List<Puerto> puertos = Ixmezo.Datos.Async.Sistema.Puertos.Get().ConsultarPorPais(paisDestinoId);
 
                 if(puertos.Count<=0)
                 {
                     throw new NegocioException("No existen puerto de destino.");
                 }
-                Datos.Ventas.DatosExportacionVenta.Get().ModificarDatosExterior(ventaId, paisDestinoId, puertos[0].PuertoId, tipoExportacionId, tipoIngresoExteriorId);
+                Datos.Async.Ventas.DatosExportacionVenta.Get().ModificarDatosExterior(ventaId, paisDestinoId, puertos[0].PuertoId, tipoExportacionId, tipoIngresoExteriorId);
                 BaseDatos.Get().ConfirmarTransaccion(ft);
             }
             catch (Exception ex)

@@ -1,13 +1,16 @@
 using Ixmezo.Clases;
 using Ixmezo.Datos;
-using Ixmezo.Datos.Sistema;
+using Ixmezo.Datos.Async.Sistema;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using ConceptoRetencionImpuestoRenta = Ixmezo.Entidades.ConceptoRetencionImpuestoRenta;
+using DateTime = System.DateTime;
 using Ixmezo.Entidades;
 using System;
 using System.Collections.Generic;
 
 namespace Ixmezo.Negocio.Ventas
 {
-    using Datos = Ixmezo.Datos.Ventas;
+    using Datos = Ixmezo.Datos.Async.Ventas;
 
     /// <summary>
     /// Business service for payment-method entries of a sale; every entry point rethrows failures
@@ -129,7 +132,7 @@ namespace Ixmezo.Negocio.Ventas
 
                 if (bancoId > 0)
                 {
-                    List<Banco> listaBancoseleccionado = Bancos.Get().Consultar(bancoId);
+                    List<Ixmezo.Entidades.Banco> listaBancoseleccionado = Bancos.Get().Consultar(bancoId);
 
                     if (listaBancoseleccionado.Count <= 0) { throw new NegocioException("Banco no existe."); }
 

@@ -7,7 +7,7 @@ using Ixmezo.Clases;
 
 namespace Ixmezo.Negocio.Ventas
 {
-    using Datos = Ixmezo.Datos.Ventas;
+    using Datos = Ixmezo.Datos.Async.Ventas;
 
     /// <summary>
     /// Business service linking product serial numbers to sale lines.
@@ -31,7 +31,7 @@ namespace Ixmezo.Negocio.Ventas
         {
             try
             {
-                bool iniciarTransaccion = BaseDatos.Get().IniciarTransaccion();
+                bool iniciarTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
 
                 Ixmezo.Entidades.DetalleSerieProductoVenta detalleSerie = new Ixmezo.Entidades.DetalleSerieProductoVenta();
                 detalleSerie.DetalleVentaId = detalleVentaId;
@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Ventas
                 // If the insert throws, ConfirmarTransaccion is not reached.
                 int detalleId = Datos.DetalleSerieProductoVenta.Get().Agregar(detalleSerie);
 
-                BaseDatos.Get().ConfirmarTransaccion(iniciarTransaccion);
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciarTransaccion);
 
                 return detalleId;
             }

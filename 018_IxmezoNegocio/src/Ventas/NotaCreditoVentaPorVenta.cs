@@ -21,11 +21,11 @@ namespace Ixmezo.Negocio.Ventas
         /// <summary>
         /// Sales covered by the given credit note; errors are wrapped in NegocioException.
         /// </summary>
-        public List<Venta> ConsultarPorNotaCreditoVenta(int notaCreditoVentaId)
+        public List<Entidades.Venta> ConsultarPorNotaCreditoVenta(int notaCreditoVentaId)
         {
             try
             {
-                return NotasCreditoVentaPorVenta.Get().ConsultarPorNotaCredito(notaCreditoVentaId);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().ConsultarPorNotaCredito(notaCreditoVentaId);
             }
             catch (Exception ex)
             {

@@ -100,7 +100,7 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
 
-                return Ixmezo.Datos.Ventas.Proformas.Get().Consultar(ProformaId);
+                return Ixmezo.Datos.Async.Ventas.Proformas.Get().Consultar(ProformaId);
             }
             catch (Exception ex)
             {
@@ -130,7 +130,7 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
 
-                return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
+                return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
             }
             catch (Exception ex)
             {
@@ -149,7 +149,7 @@ namespace Ixmezo.Negocio.Ventas
 
             try
             {
-                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
+                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
 
                 if (tabla.Count > 1)
                 {
@@ -174,7 +174,7 @@ namespace Ixmezo.Negocio.Ventas
         {
             try
             {
-                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
+                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
 
                 if (tabla.Count > 1)
                 {
@@ -202,7 +202,7 @@ namespace Ixmezo.Negocio.Ventas
         {
             try
             {
-                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
+                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
 
                 if (tabla.Count > 1)
                 {
@@ -476,7 +476,7 @@ namespace Ixmezo.Negocio.Ventas
                 // This is the number that the series rows below are keyed to. Moving this insert
                 // after the detail loop would leave every detail row pointing at an id that does
                 // not yet exist.
-                Proforma.ProformaId = Ixmezo.Datos.Ventas.Proformas.Get().Agregar(Proforma);
+                Proforma.ProformaId = Ixmezo.Datos.Async.Ventas.Proformas.Get().Agregar(Proforma);
 
                 if (String.IsNullOrEmpty(Proforma.ProformaId.ToString()) || !(Proforma.ProformaId > 0))
                 {
@@ -492,7 +492,7 @@ namespace Ixmezo.Negocio.Ventas
                 // delete-then-insert pattern in Modificar is what keeps an edit from duplicating
                 // lines. Because the delete runs inside the open transaction, a failure later in
                 // the loop leaves the old lines in place.
-                Ixmezo.Datos.Ventas.DetalleProforma.Get().Eliminar(Proforma.ProformaId);
+                Ixmezo.Datos.Async.Ventas.DetalleProforma.Get().Eliminar(Proforma.ProformaId);
 
                 foreach (Clases.DetalleProformaEdicion detalle in Proforma.Detalle)
                 {
@@ -538,7 +538,7 @@ namespace Ixmezo.Negocio.Ventas
 
                         // The id returned by the detail insert is the key for the series links
                         // just below. Series are added only for entries marked Seleccionado.
-                        int detalleProformaId = Ixmezo.Datos.Ventas.DetalleProforma.Get().Agregar(detallePro);
+                        int detalleProformaId = Ixmezo.Datos.Async.Ventas.DetalleProforma.Get().Agregar(detallePro);
                         Proforma.DetalleProforma.Add(detallePro);
 
 
@@ -598,7 +598,7 @@ namespace Ixmezo.Negocio.Ventas
                 List<Entidades.Proforma> tabla = Get().Consultar(proformaId);                
                
                 Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(14, proformaId, estadoDocumentoId, motivo);
-                Ixmezo.Datos.Ventas.Proformas.Get().ModificarEstado(proformaId, estadoDocumentoId);
+                Ixmezo.Datos.Async.Ventas.Proformas.Get().ModificarEstado(proformaId, estadoDocumentoId);
 
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
@@ -749,12 +749,12 @@ namespace Ixmezo.Negocio.Ventas
                 // The stored row, not the incoming object, supplies the series and number for the
                 // duplicate check. Whatever Serie or Numero the caller sets on Proforma are not
                 // used in that check.
-                List<Ixmezo.Entidades.Proforma> tablaEditar = Ixmezo.Datos.Ventas.Proformas.Get().Consultar(Proforma.ProformaId);
+                List<Ixmezo.Entidades.Proforma> tablaEditar = Ixmezo.Datos.Async.Ventas.Proformas.Get().Consultar(Proforma.ProformaId);
                 if (tablaEditar.Count <= 0)
                 {
                     throw new NegocioException("El documento no existe...");
                 }
-                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, 14, tablaEditar[0].Serie, tablaEditar[0].Numero);
+                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, 14, tablaEditar[0].Serie, tablaEditar[0].Numero);
                 if (tabla.Count != 0)
                 {
 
@@ -777,7 +777,7 @@ namespace Ixmezo.Negocio.Ventas
 
 
 
-                Ixmezo.Datos.Ventas.Proformas.Get().Modificar(Proforma);
+                Ixmezo.Datos.Async.Ventas.Proformas.Get().Modificar(Proforma);
 
 
                 Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(14, tablaEditar[0].ProformaId);
@@ -786,7 +786,7 @@ namespace Ixmezo.Negocio.Ventas
 
                 // The old lines are wiped and then rebuilt from the selected entries. A line
                 // deselected in the editor simply disappears from the stored detail.
-                Ixmezo.Datos.Ventas.DetalleProforma.Get().Eliminar(Proforma.ProformaId);
+                Ixmezo.Datos.Async.Ventas.DetalleProforma.Get().Eliminar(Proforma.ProformaId);
 
                 foreach (Clases.DetalleProformaEdicion detalle in Proforma.Detalle)
                 {
@@ -829,7 +829,7 @@ namespace Ixmezo.Negocio.Ventas
                         detallePro.PermitirFraccionBulto = detalle.PermitirFraccionBulto;
 
 
-                        int detalleProformaId = Ixmezo.Datos.Ventas.DetalleProforma.Get().Agregar(detallePro);
+                        int detalleProformaId = Ixmezo.Datos.Async.Ventas.DetalleProforma.Get().Agregar(detallePro);
                         Proforma.DetalleProforma.Add(detallePro);
 
                         foreach (Ixmezo.Clases.DetalleSeriesProductos serie in detalle.DetalleSeriesProductos)
@@ -880,11 +880,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta, 3);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta, 3);
                     }
 
                 }
@@ -892,11 +892,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorFecha(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorFecha(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta);
                     }
                 }
             }
@@ -915,11 +915,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, puntoEmisionId, numeroDesde, numeroHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, puntoEmisionId, numeroDesde, numeroHasta, 3);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta, 3);
                     }
 
                 }
@@ -927,11 +927,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorNumero(documentoId, puntoEmisionId, numeroDesde, numeroHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorNumero(documentoId, puntoEmisionId, numeroDesde, numeroHasta);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorNumero(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorNumero(documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta);
                     }
                 }
 
@@ -955,11 +955,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, puntoEmisionId, fechaDesde, fechaHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, puntoEmisionId, fechaDesde, fechaHasta, 3);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta, 3);
 
                     }
                 }
@@ -967,11 +967,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, puntoEmisionId, fechaDesde, fechaHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, puntoEmisionId, fechaDesde, fechaHasta);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, fechaDesde, fechaHasta);
                     }
                 }
 
@@ -993,11 +993,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, puntoEmisionId, numeroDesde, numeroHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, puntoEmisionId, numeroDesde, numeroHasta, 3);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta, 3);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta, 3);
                     }
 
                 }
@@ -1005,11 +1005,11 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     if (!Entorno.Variables.POS)
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, puntoEmisionId, numeroDesde, numeroHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, puntoEmisionId, numeroDesde, numeroHasta);
                     }
                     else
                     {
-                        return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta);
+                        return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, puntoEmisionId, Entorno.Variables.TurnoVenta.TurnoVentaId, numeroDesde, numeroHasta);
                     }
                 }
 
@@ -1038,11 +1038,11 @@ namespace Ixmezo.Negocio.Ventas
             {
                 if (puntoEmisionId > 0)
                 {
-                    return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesResumenPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesResumenPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesResumen(fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesResumen(fechaDesde, fechaHasta);
                 }
 
             }
@@ -1060,11 +1060,11 @@ namespace Ixmezo.Negocio.Ventas
             {
                 if (puntoEmisionId > 0)
                 {
-                    return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesResumenContadoPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesResumenContadoPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesResumenContado(fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesResumenContado(fechaDesde, fechaHasta);
                 }
 
             }
@@ -1081,11 +1081,11 @@ namespace Ixmezo.Negocio.Ventas
             {
                 if (puntoEmisionId > 0)
                 {
-                    return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesResumenCreditoPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesResumenCreditoPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesResumenCredito(fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesResumenCredito(fechaDesde, fechaHasta);
                 }
 
             }
@@ -1101,7 +1101,7 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
 
-                return Ixmezo.Datos.Ventas.Proformas.Get().ConsultarComprobantesSinContabilizarPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta);
+                return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesSinContabilizarPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta);
 
 
             }

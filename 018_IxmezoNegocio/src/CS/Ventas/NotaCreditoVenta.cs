@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Ixmezo.Datos;
 using Ixmezo.Datos.Ventas;
 using Ixmezo.Negocio.Winforms;
@@ -9,12 +10,12 @@ using Ixmezo.Entorno;
 using System;
 using Ixmezo.Utilitarios;
 using Ixmezo.Clases;
-using DatosSistema = Ixmezo.Datos.Sistema;
-using DatosVentas = Ixmezo.Datos.Ventas;
-using DatosInventario = Ixmezo.Datos.Inventario;
+using DatosSistema = Ixmezo.Datos.Async.Sistema;
+using DatosVentas = Ixmezo.Datos.Async.Ventas;
+using DatosInventario = Ixmezo.Datos.Async.Inventario;
 
 
-namespace Ixmezo.Negocio.CS.Ventas
+namespace Ixmezo.Negocio.Ventas
 {
 
     public class NotaCreditoVenta : Entidades.NotaCreditoVenta
@@ -653,7 +654,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                     detalleEdicion.Seleccionado = true;
                     //---CARGAR SERIES----
                  
-                    detalleEdicion.DetalleSeriesProductos = Ixmezo.Datos.Ventas.DetalleSerieProductoVenta.Get().Consultar(detalle.DetalleNotaCreditoVentaId);
+                    detalleEdicion.DetalleSeriesProductos = Ixmezo.Datos.Async.Ventas.DetalleSerieProductoVenta.Get().Consultar(detalle.DetalleNotaCreditoVentaId);
 
                     List<Entidades.DatoAdicionalDetalleNotaCreditoVenta> datos = Ixmezo.Datos.Ventas.DatosAdicionalesDetalleNotaCreditoVenta.Get().ConsultarPorDetalleNotaCreditoVenta(detalle.DetalleNotaCreditoVentaId);
                     if (datos.Count > 0)
@@ -847,7 +848,7 @@ namespace Ixmezo.Negocio.CS.Ventas
 
 
                     // Only the first linked invoice is shown as the source of the note.
-                    List<Entidades.Venta> ventas = Datos.Ventas.NotasCreditoVentaPorVenta.Get().ConsultarPorNotaCredito(_NotaCreditoVenta.NotaCreditoVentaId);
+                    List<Entidades.Venta> ventas = Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().ConsultarPorNotaCredito(_NotaCreditoVenta.NotaCreditoVentaId);
                     if (ventas.Count > 0)
                     {
                         this.SerieVenta = ventas[0].Serie;
@@ -874,16 +875,16 @@ namespace Ixmezo.Negocio.CS.Ventas
                 switch (orden)
                 {
                     case 0: //buscar por id...
-                        tercero = Negocio.Winforms.Terceros.Get().BuscarId(Convert.ToInt32(cadbus));                       
+                        tercero = Sistema.Terceros.Get().Consultar(Convert.ToInt32(cadbus)).FirstOrDefault();                       
                         break;
                     case 1: //buscar por codigo...
-                        tercero = Negocio.Winforms.Terceros.Get().BuscarCodigoLike(TipoTercero.Cliente, cadbus);                        
+                        tercero = Sistema.Terceros.Get().ConsultarCodigoLike(TipoTercero.Cliente, cadbus).FirstOrDefault();                        
                         break;
                     case 2: //buscar por identificacion...
-                        tercero = Negocio.Winforms.Terceros.Get().BuscarIdentificacionLike(TipoTercero.Cliente, cadbus);                        
+                        tercero = Sistema.Terceros.Get().ConsultarIdentificacionLike(TipoTercero.Cliente, cadbus).FirstOrDefault();                        
                         break;
                     case 3: //buscar por nombre...
-                        tercero = Negocio.Winforms.Terceros.Get().BuscarNombreLike(TipoTercero.Cliente, cadbus);                        
+                        tercero = Sistema.Terceros.Get().ConsultarNombreLike(TipoTercero.Cliente, cadbus).FirstOrDefault();                        
                         break;
                 }
                 if (tercero != null)
@@ -915,7 +916,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                List<Entidades.NotaCreditoVenta> NotaCreditoVentas = Datos.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId,
+                List<Entidades.NotaCreditoVenta> NotaCreditoVentas = Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId,
                     serie, numero);
                 if (NotaCreditoVentas.Count <= 0)
                 {
@@ -972,7 +973,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                List<Entidades.Venta> ventas = Ixmezo.Datos.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId,
+                List<Entidades.Venta> ventas = Ixmezo.Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId,
                     documentoId,serie, numero);
                 if (ventas.Count <= 0)
                 {
@@ -991,7 +992,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 }
                 // Existing notes for this invoice only produce a warning; another note can still
                 // be made from it.
-                List<Entidades.NotaCreditoVenta> nc = Ixmezo.Datos.Ventas.NotasCreditoVentaPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId);
+                List<Entidades.NotaCreditoVenta> nc = Ixmezo.Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId);
                 if (nc.Count > 0)
                 {
                     string mensaje = null;

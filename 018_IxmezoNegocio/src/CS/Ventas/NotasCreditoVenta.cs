@@ -8,8 +8,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using DateTime = System.DateTime;
+using BaseDatos = Ixmezo.Datos.Async.BaseDatos;
 
-namespace Ixmezo.Negocio.CS.Ventas
+namespace Ixmezo.Negocio.Ventas
 {
     public class NotasCreditoVenta
     {
@@ -45,7 +46,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                         try
                         {
                             AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, not.NotaCreditoVentaId, (int)Constantes.ESTADOS_DOCUMENTOS.APROBADO);
-                            Datos.Ventas.NotasCreditoVenta.Get().ModificarEstado(not.NotaCreditoVentaId, (int)Constantes.ESTADOS_DOCUMENTOS.APROBADO);
+                            Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarEstado(not.NotaCreditoVentaId, (int)Constantes.ESTADOS_DOCUMENTOS.APROBADO);
                             AuditoriaDocumentos.Get().Aprobado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, not.NotaCreditoVentaId, "Emisión de comprobante electrónico.");
                         }
                         catch (Exception ex)
@@ -82,7 +83,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                         try
                         {
                             AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, not.NotaCreditoVentaId, (int)Constantes.ESTADOS_DOCUMENTOS.NO_AUTORIZADO);
-                            Datos.Ventas.NotasCreditoVenta.Get().ModificarEstado(not.NotaCreditoVentaId, (int)Constantes.ESTADOS_DOCUMENTOS.NO_AUTORIZADO);
+                            Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarEstado(not.NotaCreditoVentaId, (int)Constantes.ESTADOS_DOCUMENTOS.NO_AUTORIZADO);
                             AuditoriaDocumentos.Get().Ingresado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, not.NotaCreditoVentaId, "[No Aprobación/Documento] " + motivo);
                         }
                         catch (Exception ex)
@@ -109,12 +110,13 @@ namespace Ixmezo.Negocio.CS.Ventas
                 // The state change is audited before it is written. Both happen in the same
                 // transaction, which also checks the permission.
                 AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoId, estadoDocumentoId, motivo);
-                Datos.Ventas.NotasCreditoVenta.Get().ModificarEstado(notaCreditoId, estadoDocumentoId);
+                Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarEstado(notaCreditoId, estadoDocumentoId);
 
                 BaseDatos.Get().ConfirmarTransaccion(trans);
             }
             catch (Exception ex)
             {
+                BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -132,7 +134,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 {
                     if (nota.Seleccionado == true)
                     {
-                        Datos.Ventas.NotasCreditoVenta.Get().ModificarEstado(nota.NotaCreditoVentaId, estadoDocumentoId);
+                        Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarEstado(nota.NotaCreditoVentaId, estadoDocumentoId);
 
                         AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, nota.NotaCreditoVentaId, estadoDocumentoId, motivo);
                     }
@@ -142,6 +144,7 @@ namespace Ixmezo.Negocio.CS.Ventas
             }
             catch (Exception ex)
             {
+                BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -155,17 +158,17 @@ namespace Ixmezo.Negocio.CS.Ventas
                 bool trans = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTA_CREDITO_ANULAR, Constantes.PERMISOS.VENTAS_NOTA_CREDITO_ANULAR);
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                 List<Ixmezo.Entidades.NotaCreditoVenta> notasCredito = Negocio.Ventas.NotasCreditoVenta.Get().Consultar(notaCreditoId);
-                List<CuentaPorCobrar> cuentasPorCobrar = Datos.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoId);
+                List<CuentaPorCobrar> cuentasPorCobrar = Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoId);
                 foreach (CuentaPorCobrar cuentaPorCobrar in cuentasPorCobrar)
                 {
                     // Each receivable tied to this note is voided with the same reason. The true
                     // flag is passed through to CuentasPorCobrar.Anular unchanged.
                     Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().Anular(cuentaPorCobrar.CuentaPorCobrarId, motivo, true);
                 }
-                Datos.Ventas.NotasCreditoVenta.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
 
                 // notasCredito[0] throws when the id matches no note. The exception is wrapped as
-                // a NegocioException, and the transaction is never confirmed.
+                // a NegocioException, and the transaction is rolled back.
                 AuditoriaDocumentos.Get().Anulado((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notasCredito[0].NotaCreditoVentaId, motivo);
                 Ixmezo.Negocio.Inventario.Inventario.Get().Anular((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoId);
 
@@ -173,6 +176,7 @@ namespace Ixmezo.Negocio.CS.Ventas
             }
             catch (Exception ex)
             {
+                BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -187,12 +191,12 @@ namespace Ixmezo.Negocio.CS.Ventas
                 bool trans = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTA_CREDITO_RESTAURAR, Constantes.PERMISOS.VENTAS_NOTA_CREDITO_RESTAURAR);
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.INGRESADO);
                 List<Ixmezo.Entidades.NotaCreditoVenta> notasCredito = Negocio.Ventas.NotasCreditoVenta.Get().Consultar(notaCreditoId);
-                List<CuentaPorCobrar> cuentasPorCobrar = Datos.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoId);
+                List<CuentaPorCobrar> cuentasPorCobrar = Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoId);
                 foreach (CuentaPorCobrar cuentaPorCobrar in cuentasPorCobrar)
                 {
                     Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().Restaurar(cuentaPorCobrar.CuentaPorCobrarId, motivo);
                 }
-                Datos.Ventas.NotasCreditoVenta.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.INGRESADO);
+                Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.INGRESADO);
 
                 AuditoriaDocumentos.Get().Restaurado((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notasCredito[0].NotaCreditoVentaId, motivo);
                 Ixmezo.Negocio.Inventario.Inventario.Get().Restaurar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoId);
@@ -201,6 +205,7 @@ namespace Ixmezo.Negocio.CS.Ventas
             }
             catch (Exception ex)
             {
+                BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -245,7 +250,7 @@ namespace Ixmezo.Negocio.CS.Ventas
             try
             {
                 int bodegaId = 0;
-                List<Ixmezo.Entidades.Inventario> inventarios = Datos.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoId);
+                List<Ixmezo.Entidades.Inventario> inventarios = Datos.Async.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoId);
                 if (inventarios.Count > 0)
                 {
                     bodegaId = inventarios[0].BodegaId;
@@ -271,7 +276,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 string documentosRelacionados = null;
 
                 //Se consulta si la nota de crédito tiene cuentas por cobrar
-                List<CuentaPorCobrar> _CuentaPorCobrar = Datos.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(NotaCreditoId);
+                List<CuentaPorCobrar> _CuentaPorCobrar = Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(NotaCreditoId);
 
                 if (_CuentaPorCobrar.Count > 0)
                 {
@@ -279,7 +284,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 }
 
                 //Se consulta si la nota de crédito tiene comprobantes de diario
-                List<LibroDiario> _LibroDiario = Datos.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(NotaCreditoId);
+                List<LibroDiario> _LibroDiario = Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(NotaCreditoId);
 
                 if (_LibroDiario.Count > 0)
                 {
@@ -306,7 +311,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Datos.Ventas.NotasCreditoVenta.Get().Consultar(NotaCreditoId);
+                return Datos.Async.Ventas.NotasCreditoVenta.Get().Consultar(NotaCreditoId);
             }
             catch (Exception ex)
             {
@@ -317,7 +322,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Datos.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                return Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
             }
             catch (Exception ex)
             {
@@ -332,7 +337,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                List<Ixmezo.Entidades.NotaCreditoVenta> notaCredito = Datos.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.NotaCreditoVenta> notaCredito = Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if(notaCredito.Count > 1)
                 {
                     throw new NegocioException("Existen " + notaCredito.Count.ToString() + " registros con los datos ingresados.");
@@ -353,7 +358,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                List<Ixmezo.Entidades.NotaCreditoVenta> notaCredito = Datos.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.NotaCreditoVenta> notaCredito = Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (notaCredito.Count > 1)
                 {
                     throw new NegocioException("Existen " + notaCredito.Count.ToString() + " registros con los datos ingresados.");
@@ -382,7 +387,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                List<Ixmezo.Entidades.NotaCreditoVenta> notaCredito = Datos.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.NotaCreditoVenta> notaCredito = Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (notaCredito.Count > 1)
                 {
                     throw new NegocioException("Existen " + notaCredito.Count.ToString() + " registros con los datos ingresados.");
@@ -451,10 +456,10 @@ namespace Ixmezo.Negocio.CS.Ventas
                 Ixmezo.Negocio.Caja.CierresCaja.Get().ValidarCierre(notaCredito.FechaEmision);
                 switch (notaCredito.Modo)
                 {
-                    case Modo.Agregar:
+                    case Sistema.Modo.Agregar:
                         notaCreditoId = Agregar(notaCredito);
                         break;
-                    case Modo.Modificar:
+                    case Sistema.Modo.Modificar:
                         notaCreditoId = Modificar(notaCredito);
                         break;
 
@@ -472,7 +477,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         /// <summary>
         /// Validates and saves a new note against an earlier invoice. It computes stock costs, then
         /// writes details, inventory, the receivables link and the journal entry, all in one
-        /// transaction confirmed at the end. Any exception before that point leaves it unconfirmed.
+        /// transaction confirmed at the end. Any exception before that point rolls it back.
         /// </summary>
         public int Agregar(NotaCreditoVenta notaCreditoVenta)
         {
@@ -485,7 +490,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 Ixmezo.Negocio.Sistema.Validaciones.Identificacion.Get().Validar(tercero.Identificacion.ToString(), tercero.TipoIdentificacionId, tercero.TipoPersonaId);
 
                 //Validar permisos y Iniciar conexión y transacción
-                trans = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTAS_CREDITO_AGREGAR_DOCUMENTO, Constantes.PERMISOS.VENTAS_NOTAS_CREDITO_AGREGAR_DOCUMENTO);
+                trans = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTAS_CREDITO_AGREGAR_DOCUMENTO, Constantes.PERMISOS.VENTAS_NOTAS_CREDITO_AGREGAR_DOCUMENTO);
 
                 bool existeInventario = false;
                 notaCreditoVenta.TotalCostos = 0;
@@ -524,7 +529,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 }
 
                 //CONSULTAR VENTA A APLICAR LA NOTA DE CREDITO
-                List<Venta> ventas = Datos.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, (int)Constantes.DOCUMENTOS.FACTURAS_VENTA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
+                List<Entidades.Venta> ventas = Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, (int)Constantes.DOCUMENTOS.FACTURAS_VENTA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
                 if (ventas.Count <= 0)
                 {
                     throw new NegocioException("Número de venta no existe.");
@@ -643,7 +648,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 notaCreditoVenta.ClaveAcceso = Negocio.Sistema.Comprobantes.Get().GenerarClaveAcceso("04", notaCreditoVenta.Serie, notaCreditoVenta.Numero, notaCreditoVenta.FechaEmision);
 
                 //VALIDAR NUMERO DEL DOCUMENTO
-                List<Venta> facturasFiltro = Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(notaCreditoVenta.DocumentoId, notaCreditoVenta.Serie, notaCreditoVenta.Numero);
+                List<Entidades.Venta> facturasFiltro = Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(notaCreditoVenta.DocumentoId, notaCreditoVenta.Serie, notaCreditoVenta.Numero);
                 // The save is rejected when any document already has this series and number under
                 // DocumentoId.
                 if (facturasFiltro.Count != 0)
@@ -652,7 +657,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 }
 
                 //AGREGAR
-                notaCreditoVenta.NotaCreditoVentaId = Datos.Ventas.NotasCreditoVenta.Get().Agregar(notaCreditoVenta);
+                notaCreditoVenta.NotaCreditoVentaId = Datos.Async.Ventas.NotasCreditoVenta.Get().Agregar(notaCreditoVenta);
                 // A non-positive id from the insert aborts the whole transaction before any detail
                 // is written.
                 if (string.IsNullOrEmpty(notaCreditoVenta.NotaCreditoVentaId.ToString()) || notaCreditoVenta.NotaCreditoVentaId <= 0)
@@ -663,7 +668,7 @@ namespace Ixmezo.Negocio.CS.Ventas
 
                 // This clears any detail rows already stored under this id before the lines are
                 // inserted, so the note holds only the lines written below.
-                Datos.Ventas.DetalleNotaCreditoVenta.Get().Eliminar(notaCreditoVenta.NotaCreditoVentaId);
+                Datos.Async.Ventas.DetalleNotaCreditoVenta.Get().Eliminar(notaCreditoVenta.NotaCreditoVentaId);
 
                 foreach (Clases.DetalleNotaCreditoVentaEdicion detalleNotaCreditoVenta in notaCreditoVenta.Detalle)
                 {
@@ -692,12 +697,12 @@ namespace Ixmezo.Negocio.CS.Ventas
 
                         detalle.GestionarSeries = detalleNotaCreditoVenta.GestionarSeries;
 
-                        int detalleVentaIdTemp = Datos.Ventas.DetalleNotaCreditoVenta.Get().Agregar(detalle);
+                        int detalleVentaIdTemp = Datos.Async.Ventas.DetalleNotaCreditoVenta.Get().Agregar(detalle);
 
                         notaCreditoVenta.DetalleNotaCreditoVenta.Add(detalle);
 
                         //VALIDAR QUE EXISTA EL DETALLE DE VENTA DEL PRODUCTO
-                        List<DetalleVenta> detallesventa = Datos.Ventas.DetalleVenta.Get().ConsultarPorProducto(ventas[0].VentaId, detalleNotaCreditoVenta.ProductoId);
+                        List<Entidades.DetalleVenta> detallesventa = Datos.Async.Ventas.DetalleVenta.Get().ConsultarPorProducto(ventas[0].VentaId, detalleNotaCreditoVenta.ProductoId);
                         if (detallesventa.Count <= 0)
                         {
                             throw new NegocioException(detalleNotaCreditoVenta.CodigoProducto + "-" + detalleNotaCreditoVenta.NombreProducto + ". No existe detalle de venta. ");
@@ -751,11 +756,11 @@ namespace Ixmezo.Negocio.CS.Ventas
                 // The link is deleted before it is added, so the note never holds more than one
                 // link row. It is added only when the invoice has receivables, and in that case
                 // the credit is applied to them.
-                Ixmezo.Datos.Ventas.NotasCreditoVentaPorVenta.Get().EliminarPorNotaCredito(notaCreditoVenta.NotaCreditoVentaId);
-                List<CuentaPorCobrar> CuentaPorCobrar_Existe = Datos.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId);
+                Ixmezo.Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().EliminarPorNotaCredito(notaCreditoVenta.NotaCreditoVentaId);
+                List<CuentaPorCobrar> CuentaPorCobrar_Existe = Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId);
                 if (CuentaPorCobrar_Existe.Count > 0)
                 {
-                    Ixmezo.Datos.Ventas.NotasCreditoVentaPorVenta.Get().Agregar(notaCreditoPorVenta);
+                    Ixmezo.Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().Agregar(notaCreditoPorVenta);
 
                     // ACTUALIZAR CUENTAS POR COBRAR
                     Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().AgregarCredito(notaCreditoVenta);
@@ -775,6 +780,7 @@ namespace Ixmezo.Negocio.CS.Ventas
             }
             catch (Exception ex)
             {
+                BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -794,7 +800,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 notaCreditoVenta.TotalCostos = 0;
                 // Modificar is reached from Guardar only in Modo.Modificar, so this check always
                 // applies on that path.
-                if (notaCreditoVenta.Modo == Modo.Modificar)
+                if (notaCreditoVenta.Modo == Sistema.Modo.Modificar)
                 {
                     if (notaCreditoVenta.NotaCreditoVentaId <= 0)
                     {
@@ -817,7 +823,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 }
 
                 //Validar permisos y Iniciar conexión y transacción
-                bool trans = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTAS_CREDITO_EDITAR_DOCUMENTO, Constantes.PERMISOS.VENTAS_NOTAS_CREDITO_EDITAR_DOCUMENTO);
+                bool trans = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTAS_CREDITO_EDITAR_DOCUMENTO, Constantes.PERMISOS.VENTAS_NOTAS_CREDITO_EDITAR_DOCUMENTO);
 
                 // ValidarEstado runs inside the transaction, after the permission check that
                 // IniciarTransaccion performs.
@@ -828,7 +834,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 DateTime fechaSQL = Negocio.Sistema.DateTime.Get().FechaHora();
 
                 //CONSULTAR VENTA A APLICAR LA NOTA DE CREDITO
-                List<Venta> ventas = Datos.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, (int)Constantes.DOCUMENTOS.FACTURAS_VENTA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
+                List<Entidades.Venta> ventas = Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, (int)Constantes.DOCUMENTOS.FACTURAS_VENTA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
                 if (ventas.Count <= 0)
                 {
                     throw new NegocioException("Número de venta no existe.");
@@ -914,18 +920,18 @@ namespace Ixmezo.Negocio.CS.Ventas
                 // the database.
                 if (notaCreditoVenta.NumeracionManual == true)
                 {
-                    Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ModificarNumeracionDocumento(notaCreditoVenta.NotaCreditoVentaId, notaCreditoVenta.PuntoEmisionId, notaCreditoVenta.Autorizacion, notaCreditoVenta.Serie, notaCreditoVenta.Numero);
+                    Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarNumeracionDocumento(notaCreditoVenta.NotaCreditoVentaId, notaCreditoVenta.PuntoEmisionId, notaCreditoVenta.Autorizacion, notaCreditoVenta.Serie, notaCreditoVenta.Numero);
                 }
 
                 //CONSULTAR EL DOCUMENTO SELECCIONADO PARA EDITAR
-                List<Ixmezo.Entidades.NotaCreditoVenta> notasCredito = Datos.Ventas.NotasCreditoVenta.Get().Consultar(notaCreditoVenta.NotaCreditoVentaId);
+                List<Ixmezo.Entidades.NotaCreditoVenta> notasCredito = Datos.Async.Ventas.NotasCreditoVenta.Get().Consultar(notaCreditoVenta.NotaCreditoVentaId);
                 if (notasCredito.Count <= 0)
                 {
                     throw new NegocioException("El documento no existe...");
                 }
 
                 //VALIDAR NUMERO DE NOTA DE CREDITO
-                List<Ixmezo.Entidades.NotaCreditoVenta> notasCreditoFiltro = Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, notasCredito[0].Serie, notasCredito[0].Numero);
+                List<Ixmezo.Entidades.NotaCreditoVenta> notasCreditoFiltro = Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, notasCredito[0].Serie, notasCredito[0].Numero);
 
                 if (notasCreditoFiltro.Count != 0)
                 {
@@ -951,11 +957,11 @@ namespace Ixmezo.Negocio.CS.Ventas
 
                 notaCreditoVenta.Referencia = "Nota/Credito";
 
-                Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().Modificar(notaCreditoVenta);
+                Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().Modificar(notaCreditoVenta);
                 Negocio.Sistema.AuditoriaDocumentos.Get().Editado((int)Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoVenta.NotaCreditoVentaId);
 
                 // All details are deleted and rewritten from the incoming lines.
-                Datos.Ventas.DetalleNotaCreditoVenta.Get().Eliminar(notasCredito[0].NotaCreditoVentaId);
+                Datos.Async.Ventas.DetalleNotaCreditoVenta.Get().Eliminar(notasCredito[0].NotaCreditoVentaId);
                
                 foreach (Clases.DetalleNotaCreditoVentaEdicion detalleNotaCreditoVenta in notaCreditoVenta.Detalle)
                 {
@@ -982,7 +988,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                         detalle.Total = (decimal)detalleNotaCreditoVenta.Total;
                         detalle.Genero = detalleNotaCreditoVenta.Genero;
                         detalle.GestionarSeries = detalleNotaCreditoVenta.GestionarSeries;
-                        int detalleNotaCreditoVentaId = Datos.Ventas.DetalleNotaCreditoVenta.Get().Agregar(detalle);
+                        int detalleNotaCreditoVentaId = Datos.Async.Ventas.DetalleNotaCreditoVenta.Get().Agregar(detalle);
 
                         notaCreditoVenta.DetalleNotaCreditoVenta.Add(detalle);
 
@@ -1018,7 +1024,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 // this note is removed, so stock matches the edited note.
                 if (existeInventario && notaCreditoVenta.RecibirProductos)
                 {
-                    List<Ixmezo.Entidades.Inventario> inventarios = Datos.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVenta.NotaCreditoVentaId);
+                    List<Ixmezo.Entidades.Inventario> inventarios = Datos.Async.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVenta.NotaCreditoVentaId);
                     if (inventarios.Count > 0)
                     {
                         Ixmezo.Negocio.Inventario.Inventario.Get().Modificar(notaCreditoVenta);
@@ -1031,7 +1037,7 @@ namespace Ixmezo.Negocio.CS.Ventas
                 else
                 {
                     //Verificar si existió inventario físico primero
-                    List<Ixmezo.Entidades.Inventario> inventarios = Datos.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVenta.NotaCreditoVentaId);
+                    List<Ixmezo.Entidades.Inventario> inventarios = Datos.Async.Inventario.InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVenta.NotaCreditoVentaId);
                     if (inventarios.Count > 0)
                     {
                         Ixmezo.Negocio.Inventario.Inventario.Get().Eliminar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.NOTAS_CREDITO_VENTA, notaCreditoVenta.NotaCreditoVentaId, true);
@@ -1046,11 +1052,11 @@ namespace Ixmezo.Negocio.CS.Ventas
 
                 // The link is rebuilt the same way as in Agregar. ModificarCredito is used instead
                 // of AgregarCredito.
-                Ixmezo.Datos.Ventas.NotasCreditoVentaPorVenta.Get().EliminarPorNotaCredito(notaCreditoVenta.NotaCreditoVentaId);
-                List<CuentaPorCobrar> CuentaPorCobrar_Existe = Datos.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId);
+                Ixmezo.Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().EliminarPorNotaCredito(notaCreditoVenta.NotaCreditoVentaId);
+                List<CuentaPorCobrar> CuentaPorCobrar_Existe = Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId);
                 if (CuentaPorCobrar_Existe.Count > 0)
                 {
-                    Ixmezo.Datos.Ventas.NotasCreditoVentaPorVenta.Get().Agregar(notaCreditoPorVenta);
+                    Ixmezo.Datos.Async.Ventas.NotasCreditoVentaPorVenta.Get().Agregar(notaCreditoPorVenta);
 
                     //ACTUALIZAR CUENTAS POR COBRAR
                     Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().ModificarCredito(notaCreditoVenta);
@@ -1063,7 +1069,7 @@ namespace Ixmezo.Negocio.CS.Ventas
 
                 // The journal is reprocessed only when the note already has an entry. Only the
                 // first entry's id is passed.
-                List<LibroDiario> libro = Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVenta.NotaCreditoVentaId);
+                List<LibroDiario> libro = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(notaCreditoVenta.NotaCreditoVentaId);
                 if (libro.Count > 0)
                 {
                     //Se eliminan las cuentas contables que se relacionaron con el documento para que se ingresen en la modificación
@@ -1072,11 +1078,12 @@ namespace Ixmezo.Negocio.CS.Ventas
 
                 #endregion
 
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(trans);
+                BaseDatos.Get().ConfirmarTransaccion(trans);
                 return notasCredito[0].NotaCreditoVentaId;
             }
             catch (Exception ex)
             {
+                BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -1091,11 +1098,11 @@ namespace Ixmezo.Negocio.CS.Ventas
             {
                 if (anulado)
                 {
-                   return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                   return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
                 }
             }
             catch (Exception ex)
@@ -1113,11 +1120,11 @@ namespace Ixmezo.Negocio.CS.Ventas
             {
                 if (anulado)
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorNumero(puntoEmisionId, numeroDesde, numeroHasta);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorNumero(puntoEmisionId, numeroDesde, numeroHasta);
                 }
             }
             catch (Exception ex)
@@ -1129,7 +1136,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
             }
             catch (Exception ex)
             {
@@ -1147,11 +1154,11 @@ namespace Ixmezo.Negocio.CS.Ventas
             {
                 if (anulado)
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta);
                 }
             }
             catch (Exception ex)
@@ -1169,11 +1176,11 @@ namespace Ixmezo.Negocio.CS.Ventas
             {
                 if (anulado)
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, (int)Ixmezo.Entorno.Constantes.ESTADOS_DOCUMENTOS.ANULADO);
                 }
                 else
                 {
-                    return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta);
+                    return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta);
                 }
             }
             catch (Exception ex)
@@ -1190,7 +1197,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
             }
             catch (Exception ex)
             {
@@ -1201,7 +1208,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
             }
             catch (Exception ex)
             {
@@ -1217,7 +1224,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
             }
             catch (Exception ex)
             {
@@ -1232,7 +1239,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
             }
             catch (Exception ex)
             {
@@ -1244,7 +1251,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {
@@ -1255,7 +1262,7 @@ namespace Ixmezo.Negocio.CS.Ventas
         {
             try
             {
-                return Ixmezo.Datos.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesNoAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                return Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ConsultarComprobantesNoAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {
