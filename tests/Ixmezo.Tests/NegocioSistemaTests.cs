@@ -23,9 +23,17 @@ namespace Ixmezo.Tests
         {
             public Bases()
             {
+                Crear(Sistema, Empresa);
+            }
+
+            /// <summary>
+            /// Makes the system and the company database anew with database/create.sh.
+            /// </summary>
+            public static void Crear(string sistema, string empresa)
+            {
                 string raiz = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-                var inicio = new ProcessStartInfo("bash", "database/create.sh " + Sistema + " " + Empresa)
+                var inicio = new ProcessStartInfo("bash", "database/create.sh " + sistema + " " + empresa)
                 { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
                 using (Process proceso = Process.Start(inicio))
                 {

@@ -17,7 +17,7 @@ namespace Ixmezo.Negocio.Sistema
         Adicion = Agregar, Adicionar = Agregar, Alta = Agregar, Crear = Agregar, CREAR = Agregar, Creacion = Agregar,
         Ingreso = Agregar, Ingresar = Agregar, Insertar = Agregar, Insertado = Agregar, Insercion = Agregar,
         INSERCION = Agregar, Inserccion = Agregar,
-        Editar = Modificar, EDITAR = Modificar, Edit = Modificar, Edicion = Modificar, EDICION = Modificar,
+        Editar = Modificar, EDITAR = Modificar, Editando = Modificar, Edit = Modificar, Edicion = Modificar, EDICION = Modificar,
         MODIFICAR = Modificar, Modificacion = Modificar, Actualizar = Modificar, Update = Modificar,
         Consulta = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar,
 

@@ -10,6 +10,7 @@ namespace Ixmezo.Winforms.Sistema
     using System.Windows.Forms;
     using Ixmezo.Winforms.Formularios;
     using Ixmezo.Winforms.Properties;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
 
     public class frmEdicionNivelesCuentaContable : Edicion
     {

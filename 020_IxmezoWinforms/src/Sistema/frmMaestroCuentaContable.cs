@@ -10,6 +10,8 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Clases;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spNivelesCuentasContablesConsultar`(IN _NivelCuentaContableId INT)
+BEGIN
+    SELECT * FROM NivelCuentaContable WHERE NivelCuentaContableId = _NivelCuentaContableId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spNivelesCuentasContablesConsultarOrdenNivel`()
+BEGIN
+    SELECT * FROM NivelCuentaContable ORDER BY Nivel;
+END
