@@ -123,8 +123,8 @@ namespace Ixmezo.Winforms.Controles
 
         private void MySelectionChanged(object sender, EventArgs e)
         {
-            // A single-row grid never updates the saved position. Under Mono the selection also
-            // changes while a new DataSource clears the old rows, when there is no current row.
+            // A single-row grid never updates the saved position. Mono raises this event with no
+            // current row while it clears a binding.
             if ((this.SelectIndex == true) && (this.Rows.Count > 1) && (this.CurrentRow != null))
             {
                 this.CurRow = this.CurrentRow.Index;

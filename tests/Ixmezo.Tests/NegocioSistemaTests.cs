@@ -26,10 +26,8 @@ namespace Ixmezo.Tests
                 Crear(Sistema, Empresa);
             }
 
-            /// <summary>
-            /// Makes the system and the company database anew with database/create.sh.
-            /// </summary>
-            public static void Crear(string sistema, string empresa)
+            /// <summary>Makes the two databases with database/create.sh.</summary>
+            internal static void Crear(string sistema, string empresa)
             {
                 string raiz = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
