@@ -906,15 +906,17 @@ namespace Ixmezo
                 if (formAutorizado)
                 {
                     // The additional-codes parameter takes precedence. The per-establishment
-                    // parameter is consulted only when that one is not "S".
+                    // parameter is consulted only when that one is not "S". The screens of
+                    // additional codes and of the general master came without their code
+                    // (README), so every choice opens the product master by establishment.
                     if (Variables.Parametros.Gesionar_Codigos_Adicionales_Producto.ToUpper().Equals("S"))
                     {
-                        Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos f = new Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos();
+                        frmMaestroProducto_Establecimientos f = new frmMaestroProducto_Establecimientos();
                         f.Show(dockPanel);
                     }
                     else if (!Variables.Parametros.Gestionar_Productos_Por_Establecimientos.ToUpper().Equals("S"))
                     {
-                        frmMaestroProducto f = new frmMaestroProducto();
+                        frmMaestroProducto_Establecimientos f = new frmMaestroProducto_Establecimientos();
                         f.Show(dockPanel);
                     }
                     else

@@ -997,11 +997,12 @@ namespace Ixmezo
 
                 if (permiso)
                 {
-                    // Parameter compared case-insensitively to "S". Any other value, including
-                    // "N", opens the general product master.
+                    // Parameter compared case-insensitively to "S". The general product master
+                    // came without its code (README), so either value opens the master by
+                    // establishment.
                     if (!Variables.Parametros.Gestionar_Productos_Por_Establecimientos.ToUpper().Equals("S"))
                     {
-                        frmMaestroProducto dialog = new frmMaestroProducto();
+                        frmMaestroProducto_Establecimientos dialog = new frmMaestroProducto_Establecimientos();
                         dialog.Show(dockPanel);
                     }
                     else
