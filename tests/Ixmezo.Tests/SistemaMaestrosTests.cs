@@ -473,5 +473,24 @@ namespace Ixmezo.Tests
             Assert.Contains(mensajes, m => m.Contains("El cupo disponible es mayor a el cupo máximo de compra"));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Cupo_TerceroProveedor WHERE TerceroProveedorId = " + cupos[0].TerceroProveedorId));
         }
+
+        /// <summary>
+        /// Two third parties unified in their dialog: the one kept takes over what named the other, and the
+        /// other is gone.
+        /// </summary>
+        [Fact]
+        public void DosTercerosUnificadosQuedanEnElConservado()
+        {
+            int unificadoId = AgregarCliente("C-UNI-1", "1700000019", "COMERCIAL REPETIDO");
+            int conservadoId = AgregarCliente("C-UNI-2", "0102030400", "COMERCIAL CONSERVADO");
+            int codigoId = Ejecutar("INSERT INTO Producto_Tercero (ProductoId, TerceroId, Codigo) VALUES (1, " + unificadoId + ", 'REP-1')");
+
+            var dialogo = new Ixmezo.Winforms.Sistema.frmUnificarTercero(unificadoId, conservadoId);
+            Pulsar(dialogo, "btnUnificar");
+
+            Assert.Equal(conservadoId, dialogo.ValReturn);
+            Assert.Equal(conservadoId, Convert.ToInt32(Leer("SELECT TerceroId FROM Producto_Tercero WHERE Producto_TerceroId = " + codigoId)));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE TerceroId = " + unificadoId));
+        }
     }
 }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spGruposTerceroConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM GrupoTercero;
+END

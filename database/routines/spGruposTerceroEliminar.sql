@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spGruposTerceroEliminar`(IN _GrupoTerceroId INT)
+BEGIN
+    DELETE FROM GrupoTercero WHERE GrupoTerceroId = _GrupoTerceroId;
+END

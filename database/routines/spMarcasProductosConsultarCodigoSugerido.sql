@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMarcasProductosConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM MarcaProducto;
+END

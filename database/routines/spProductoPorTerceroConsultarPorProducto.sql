@@ -1,0 +1,8 @@
+CREATE PROCEDURE `spProductoPorTerceroConsultarPorProducto`(IN _ProductoId INT)
+BEGIN
+    SELECT pt.Producto_TerceroId, pt.ProductoId, pt.TerceroId, pt.Codigo, p.Codigo AS ProductoCodigo, p.Nombre AS ProductoNombre,
+           t.Identificacion AS TerceroIdentificacion, t.Nombre AS TerceroNombre
+    FROM Producto_Tercero pt INNER JOIN Producto p ON p.ProductoId = pt.ProductoId INNER JOIN Tercero t ON t.TerceroId = pt.TerceroId
+    WHERE pt.ProductoId = _ProductoId
+    ORDER BY t.Nombre;
+END

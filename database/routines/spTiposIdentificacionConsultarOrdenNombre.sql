@@ -1,0 +1,5 @@
+CREATE PROCEDURE `spTiposIdentificacionConsultarOrdenNombre`()
+BEGIN
+    SELECT x.TipoIdentificacionId, x.Codigo, x.CodigoCompraATS, x.CodigoVentaATS, x.Nombre FROM TipoIdentificacion x
+    ORDER BY x.Nombre;
+END
