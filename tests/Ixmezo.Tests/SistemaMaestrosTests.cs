@@ -492,5 +492,20 @@ namespace Ixmezo.Tests
             Assert.Equal(conservadoId, Convert.ToInt32(Leer("SELECT TerceroId FROM Producto_Tercero WHERE Producto_TerceroId = " + codigoId)));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE TerceroId = " + unificadoId));
         }
+
+        /// <summary>
+        /// A third party is refused when its identification does not check out for its type, or when another
+        /// third party holds its code; neither is saved.
+        /// </summary>
+        [Fact]
+        public void UnTerceroConIdentificacionInvalidaOCodigoAjenoNoSeGuarda()
+        {
+            AgregarCliente("C-REGLA", "0934567892", "COMERCIAL REGLA");
+
+            Assert.Throws<NegocioException>(() => AgregarCliente("C-REGLA-2", "0934567891", "CEDULA ERRADA"));
+            var repetido = Assert.Throws<NegocioException>(() => AgregarCliente("C-REGLA", "0923456784", "CODIGO REPETIDO"));
+            Assert.Contains("C-REGLA", repetido.Message);
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE Nombre IN ('CEDULA ERRADA', 'CODIGO REPETIDO')"));
+        }
     }
 }
