@@ -507,5 +507,27 @@ namespace Ixmezo.Tests
             Assert.Contains("C-REGLA", repetido.Message);
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE Nombre IN ('CEDULA ERRADA', 'CODIGO REPETIDO')"));
         }
+
+        /// <summary>
+        /// A cédula searched in the local tax registry shows the taxpayer its RUC names there.
+        /// </summary>
+        [Fact]
+        public void UnaIdentificacionSeBuscaEnElCatastroTributario()
+        {
+            using (var conexion = new MySqlConnection("server=localhost;port=3306;user=admin;password=admin;database=" + Sistema + ";SslMode=none"))
+            {
+                conexion.Open();
+                new MySqlCommand("INSERT INTO CatastroTributario (Ruc, RazonSocial, NombreComercial, EstadoContribuyente) VALUES ('0912345675001', 'PEREZ PEREZ JUAN', 'TIENDA JUAN', 'ACTIVO')", conexion).ExecuteNonQuery();
+            }
+
+            var buscar = new Ixmezo.Winforms.Sistema.frmBuscarTercero();
+            buscar.Show();
+            Control<CheckBox>(buscar, "chkBasDatosLocal").Checked = true;
+            Control<TextBox>(buscar, "txtIdentificacion").Text = "0912345675";
+            var mensajes = Responder(DialogResult.OK, () => Pulsar(buscar, "btnBuscarIdentificacion"));
+
+            Assert.True("PEREZ PEREZ JUAN" == Control<TextBox>(buscar, "txtNombre").Text, string.Join(" / ", mensajes));
+            Assert.Equal("TIENDA JUAN", Control<TextBox>(buscar, "txtNombreComercial").Text);
+        }
     }
 }
