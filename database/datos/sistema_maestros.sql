@@ -8,6 +8,10 @@ INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoR
   VALUES (15, '312', 'TRANSFERENCIA DE BIENES MUEBLES DE NATURALEZA CORPORAL', 'Porcentaje', 100, 1.75, 'Renta');
 UPDATE `Parametro` SET `Concepto_Retencion_Impuesto_Renta_FacturaId` = 15, `Concepto_Retencion_Impuesto_Renta_LiquidacionId` = 15,
   `Tipo_Descuento_Producto` = 'Cantidad', `Unidad_Medida_Predeterminada` = 'UNIDAD' WHERE `EstablecimientoId` = 1;
+-- The supplier types and tax supports of the tax regime of a supplier; other modules may seed the same rows.
+INSERT IGNORE INTO `TipoProveedor` (`TipoProveedorId`, `Codigo`, `Nombre`) VALUES (1, '01', 'PERSONA NATURAL'), (2, '02', 'SOCIEDAD');
+INSERT IGNORE INTO `SustentoTributario` (`SustentoTributarioId`, `Codigo`, `Nombre`) VALUES
+  (1, '01', 'CREDITO TRIBUTARIO PARA DECLARACION DE IVA'), (2, '02', 'COSTO O GASTO PARA DECLARACION DE IMPUESTO A LA RENTA');
 INSERT INTO `GrupoTercero` (`GrupoTerceroId`, `Codigo`, `Nombre`, `Cliente`, `Proveedor`, `Activo`) VALUES (1, '001', 'GRUPO GENERAL', 'S', 'S', 'S');
 INSERT INTO `UnidadMedida` (`UnidadMedidaId`, `UnidadMedidaBasicaId`, `Codigo`, `Nombre`, `Basica`, `Factor`) VALUES (1, 0, 'UND', 'UNIDAD', 'S', 1);
 

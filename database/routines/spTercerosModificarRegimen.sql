@@ -2,11 +2,4 @@ CREATE PROCEDURE `spTercerosModificarRegimen`(IN _TerceroId INT, IN _TerceroProv
 BEGIN
     UPDATE Tercero SET ClaseContribuyente = _ClaseContribuyente WHERE TerceroId = _TerceroId;
     UPDATE TerceroProveedor SET SustentoTributarioId = _SustentoTributarioId, TipoProveedorId = _TipoProveedorId WHERE TerceroProveedorId = _TerceroProveedorId;
-    IF _ClaseContribuyente LIKE 'RIMPE%' THEN
-        IF EXISTS (SELECT 1 FROM CatastroRimpe WHERE Identificacion = _Identificacion) THEN
-            UPDATE CatastroRimpe SET NegocioPopular = _NegocioPopular WHERE Identificacion = _Identificacion;
-        ELSE
-            INSERT INTO CatastroRimpe (Identificacion, NegocioPopular) VALUES (_Identificacion, _NegocioPopular);
-        END IF;
-    END IF;
 END

@@ -529,5 +529,24 @@ namespace Ixmezo.Tests
             Assert.True("PEREZ PEREZ JUAN" == Control<TextBox>(buscar, "txtNombre").Text, string.Join(" / ", mensajes));
             Assert.Equal("TIENDA JUAN", Control<TextBox>(buscar, "txtNombreComercial").Text);
         }
+
+        /// <summary>
+        /// The supplier type and tax support chosen in a supplier's tax regime dialog are saved with its role.
+        /// </summary>
+        [Fact]
+        public void ElRegimenDeUnProveedorSeGuarda()
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo, ClaseContribuyente) VALUES ('P-REG', '0992345678001', 'SOCIEDAD REGIMEN', 'S', 'S', 'OTROS')");
+            int proveedorId = Ejecutar("INSERT INTO TerceroProveedor (TerceroId, TipoProveedorId, SustentoTributarioId) VALUES (" + terceroId + ", 1, 1)");
+
+            var regimen = new Ixmezo.Winforms.Sistema.frmEdicionRegimenTercero(terceroId);
+            regimen.Show();
+            Control<ComboBox>(regimen, "cboTipoProveedor").SelectedValue = 2;
+            Control<ComboBox>(regimen, "cboSustentosTributarios").SelectedValue = 2;
+            var mensajes = Responder(DialogResult.OK, () => Pulsar(regimen, "btnGuardar"));
+
+            Assert.True(regimen.OkReturn, string.Join(" / ", mensajes));
+            Assert.Equal("2 2", Leer("SELECT CONCAT(TipoProveedorId, ' ', SustentoTributarioId) FROM TerceroProveedor WHERE TerceroProveedorId = " + proveedorId));
+        }
     }
 }
