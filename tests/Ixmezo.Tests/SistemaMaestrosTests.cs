@@ -292,16 +292,23 @@ namespace Ixmezo.Tests
         /// </summary>
         static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId)
         {
+            Form pantalla;
+            return AgregarEnPantalla(linea, nombre, codigo, out claseId, out pantalla);
+        }
+
+        static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId, out Form pantalla)
+        {
             int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
             claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
-            var pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos();
+            pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos();
             pantalla.Show();
             var arbol = Control<TreeView>(pantalla, "tvwClasificacion");
             arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
             Control<ToolStripMenuItem>(pantalla, "tsiAgregarProducto").PerformClick();
             if (codigo != null) Control<TextBox>(pantalla, "txtCodigoProducto").Text = codigo;
             Control<TextBox>(pantalla, "txtNombre").Text = nombre;
-            return Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+            Form abierta = pantalla;
+            return Responder(DialogResult.Yes, () => Pulsar(abierta, "btnGuardar"));
         }
 
         /// <summary>
@@ -547,6 +554,31 @@ namespace Ixmezo.Tests
 
             Assert.True(regimen.OkReturn, string.Join(" / ", mensajes));
             Assert.Equal("2 2", Leer("SELECT CONCAT(TipoProveedorId, ' ', SustentoTributarioId) FROM TerceroProveedor WHERE TerceroProveedorId = " + proveedorId));
+        }
+
+        /// <summary>
+        /// A product chosen in the product screen and modified saves its new name and the price typed for a
+        /// sale list in a warehouse, leaving its other prices as they were.
+        /// </summary>
+        [Fact]
+        public void UnProductoModificadoGuardaSuPrecioDeLaLista()
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla("MO", "QUESO ORIGINAL", null, out claseId, out pantalla);
+            var grilla = Control<DataGridView>(pantalla, "grdProductos");
+            grilla.CurrentCell = null;
+            grilla.CurrentCell = grilla.Rows[0].Cells[0];
+            Pulsar(pantalla, "btnModificar");
+            Control<TextBox>(pantalla, "txtNombre").Text = "QUESO MODIFICADO";
+            var costos = Control<List<Ixmezo.Clases.CostoBodegas>>(pantalla, "_CostosBodegas");
+            costos.Find(c => c.BodegaId == 1).PreciosProductos.Find(p => p.ListaVentaId == 1).Precio = 9.99m;
+            var mensajes = Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'QUESO MODIFICADO' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(9.99m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+            Assert.Equal(0m, Convert.ToDecimal(Leer("SELECT COALESCE(SUM(Precio), 0) FROM PrecioProducto WHERE ListaVentaId <> 1 AND ProductoId = " + productoId)));
         }
     }
 }

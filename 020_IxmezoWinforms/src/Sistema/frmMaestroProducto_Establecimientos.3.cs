@@ -60,6 +60,7 @@ namespace Ixmezo.Winforms.Sistema
                         // This sets Text, not SelectedValue, so the default unit is matched by its
                         // shown name rather than by its id.
                         cboUnidadesBasicas.Text = Variables.Parametros.Unidad_Medida_Predeterminada;
+                        cboUnidadesBasicas_SelectedIndexChanged(this, null);
                         cboTipoDescuento.SelectedValue = Variables.Parametros.Tipo_Descuento_Producto;
                         cboGenero.SelectedValue = "Fisico";
                         cboFacturarSinStock.SelectedValue = Variables.Parametros.Facturar_Sin_Stock;
