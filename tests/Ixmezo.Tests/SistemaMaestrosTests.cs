@@ -27,6 +27,13 @@ namespace Ixmezo.Tests
         const string Sistema = "t_m08_root";
         const string Empresa = "t_m08_db";
 
+        /// <summary>
+        /// Answers yes to every message box a screen shows while a test runs, keeping its text: a screen
+        /// waiting for an answer would hold the test run.
+        /// </summary>
+        readonly Timer reloj = new Timer { Interval = 50 };
+        static readonly List<string> Mensajes = new List<string>();
+
         public class Bases
         {
             public Bases()
@@ -54,10 +61,22 @@ namespace Ixmezo.Tests
             Usuarios.Get().Conectar("admin", "admin");
             Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin()[0];
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, "001", empresa.Establecimientos[0].EstablecimientoId, false, false, false);
+            reloj.Tick += (o, e) =>
+            {
+                foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    if (abierto.GetType().Name == "MessageBoxForm" && abierto.DialogResult != DialogResult.Yes)
+                    {
+                        Mensajes.Add(string.Join(" ", abierto.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(abierto))));
+                        abierto.DialogResult = DialogResult.Yes;
+                    }
+            };
+            reloj.Start();
         }
 
         public void Dispose()
         {
+            reloj.Dispose();
             Usuarios.Get().CerrarSesion();
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
@@ -77,27 +96,13 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen, answering each message box it shows with the given button.
+        /// The messages an action of a screen shows, each answered yes.
         /// </summary>
-        static List<string> Responder(DialogResult respuesta, Action accion)
+        static List<string> Responder(Action accion)
         {
-            var mensajes = new List<string>();
-            using (var reloj = new Timer { Interval = 50 })
-            {
-                reloj.Tick += (o, e) =>
-                {
-                    foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
-                        if (abierto.GetType().Name == "MessageBoxForm" && abierto.DialogResult != respuesta)
-                        {
-                            mensajes.Add(string.Join(" ", abierto.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(abierto))));
-                            abierto.DialogResult = respuesta;
-                        }
-                };
-                reloj.Start();
-                accion();
-            }
-            return mensajes;
+            Mensajes.Clear();
+            accion();
+            return new List<string>(Mensajes);
         }
 
         /// <summary>
@@ -210,7 +215,7 @@ namespace Ixmezo.Tests
             Control<TextBox>(precios, "txtValor").Text = "12.5";
             Control<ComboBox>(precios, "cboOrigen").SelectedIndex = 1;
             Pulsar(precios, "btnEjecutar");
-            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+            Responder(() => Pulsar(precios, "btnGuardar"));
 
             Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
             Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT PorcentajeUtilidad FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
@@ -218,7 +223,7 @@ namespace Ixmezo.Tests
             Control<ComboBox>(precios, "cboListasVenta").SelectedValue = 2;
             Control<TextBox>(precios, "txtValor").Text = "15";
             Pulsar(precios, "btnEjecutar");
-            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+            Responder(() => Pulsar(precios, "btnGuardar"));
 
             Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
             Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
@@ -273,14 +278,14 @@ namespace Ixmezo.Tests
             TreeNode linea = arbol.Nodes["LineaProductoId_" + lineaId];
             arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + origenId];
             Control<List<Producto>>(mantenimiento, "_Productos").ForEach(p => p.Seleccionado = true);
-            Responder(DialogResult.OK, () => Pulsar(mantenimiento, "btnMover"));
-            Responder(DialogResult.OK, () => arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + destinoId]);
+            Responder(() => Pulsar(mantenimiento, "btnMover"));
+            Responder(() => arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + destinoId]);
 
             Assert.Equal(productoId, Assert.Single(Control<List<Producto>>(mantenimiento, "_Productos")).ProductoId);
             Assert.NotNull(Control<PictureBox>(new Ixmezo.Winforms.Sistema.frmConsultaCodigoBarrasProducto(productoId), "pctCodigoBarras").Image);
 
             Control<List<Producto>>(mantenimiento, "_Productos")[0].Seleccionado = true;
-            Responder(DialogResult.Yes, () => Pulsar(mantenimiento, "btnEliminar"));
+            Responder(() => Pulsar(mantenimiento, "btnEliminar"));
             Assert.Empty(Control<List<Producto>>(mantenimiento, "_Productos"));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE ProductoId = " + productoId));
         }
@@ -308,7 +313,7 @@ namespace Ixmezo.Tests
             if (codigo != null) Control<TextBox>(pantalla, "txtCodigoProducto").Text = codigo;
             Control<TextBox>(pantalla, "txtNombre").Text = nombre;
             Form abierta = pantalla;
-            return Responder(DialogResult.Yes, () => Pulsar(abierta, "btnGuardar"));
+            return Responder(() => Pulsar(abierta, "btnGuardar"));
         }
 
         /// <summary>
@@ -354,7 +359,7 @@ namespace Ixmezo.Tests
             var arbol = Control<TreeView>(migracion, "tvwClasificacion");
             arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
             Pulsar(migracion, "btnSeleccionarTodo");
-            Responder(DialogResult.OK, () => Pulsar(migracion, "btnMover"));
+            Responder(() => Pulsar(migracion, "btnMover"));
 
             Assert.Equal(1, Convert.ToInt32(Leer("SELECT Migracion FROM Producto WHERE ProductoId = " + productoId)));
         }
@@ -372,7 +377,7 @@ namespace Ixmezo.Tests
                 "<descripcion>AVENA MASIVA</descripcion><stock>10</stock><costo>2.5</costo><precio1>3.75</precio1><impuesto>S</impuesto></producto></productos>");
             Form masivo = AbrirDesdeMenu("frmIngresoMasivoProductos");
             masivo.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(masivo, new object[] { archivo });
-            var mensajes = Responder(DialogResult.OK, () => Pulsar(masivo, "btnGuardar"));
+            var mensajes = Responder(() => Pulsar(masivo, "btnGuardar"));
 
             object productoId = Leer("SELECT p.ProductoId FROM Producto p INNER JOIN ClaseProducto c ON c.ClaseProductoId = p.ClaseProductoId INNER JOIN LineaProducto l ON l.LineaProductoId = c.LineaProductoId " +
                 "WHERE p.Codigo = 'P-MAS-1' AND p.Nombre = 'AVENA MASIVA' AND c.Nombre = 'CLASE MASIVA' AND l.Nombre = 'LINEA MASIVA'");
@@ -381,7 +386,7 @@ namespace Ixmezo.Tests
             Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT TotalInicial FROM SaldoBodega WHERE BodegaId = 1 AND ProductoId = " + productoId)));
 
             masivo.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(masivo, new object[] { archivo });
-            mensajes = Responder(DialogResult.OK, () => Pulsar(masivo, "btnGuardar"));
+            mensajes = Responder(() => Pulsar(masivo, "btnGuardar"));
             Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-MAS-1"));
         }
 
@@ -421,7 +426,7 @@ namespace Ixmezo.Tests
             arbol.SelectedNode = linea.Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == claseId);
             Control<ToolStripMenuItem>(servicios, "tsiAgregarProducto").PerformClick();
             Control<TextBox>(servicios, "txtNombre").Text = "MANTENIMIENTO";
-            var mensajes = Responder(DialogResult.Yes, () => Pulsar(servicios, "btnGuardar"));
+            var mensajes = Responder(() => Pulsar(servicios, "btnGuardar"));
 
             object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'MANTENIMIENTO' AND Genero = 'Servicio' AND ClaseProductoId = " + claseId);
             Assert.True(productoId != null, string.Join(" / ", mensajes));
@@ -459,7 +464,7 @@ namespace Ixmezo.Tests
             Assert.Equal("AGRICOLA CUPO", Assert.Single(cupos).NombreTercero);
             cupos[0].CupoMaximoCompra = 1000;
             cupos[0].CupoDisponible = 800;
-            var mensajes = Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
 
             Assert.Equal(800m, Convert.ToDecimal(Leer("SELECT CupoDisponible FROM Cupo_TerceroProveedor WHERE CupoMaximoCompra = 1000 AND TerceroProveedorId = " + cupos[0].TerceroProveedorId)));
             Assert.Equal(1000m, Ixmezo.Negocio.Sistema.CuposPorTerceroProveedor.Get().ConsultarOrdenNombre(cupos[0].Cupo_TerceroProveedor_GrupoTerceroId)[0].CupoMaximoCompra);
@@ -475,7 +480,7 @@ namespace Ixmezo.Tests
             Form pantalla = CuposDelGrupo("CUP2", "AGRICOLA EXCESO", out cupos);
             cupos[0].CupoMaximoCompra = 100;
             cupos[0].CupoDisponible = 200;
-            var mensajes = Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
 
             Assert.Contains(mensajes, m => m.Contains("El cupo disponible es mayor a el cupo máximo de compra"));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Cupo_TerceroProveedor WHERE TerceroProveedorId = " + cupos[0].TerceroProveedorId));
@@ -531,7 +536,7 @@ namespace Ixmezo.Tests
             buscar.Show();
             Control<CheckBox>(buscar, "chkBasDatosLocal").Checked = true;
             Control<TextBox>(buscar, "txtIdentificacion").Text = "0912345675";
-            var mensajes = Responder(DialogResult.OK, () => Pulsar(buscar, "btnBuscarIdentificacion"));
+            var mensajes = Responder(() => Pulsar(buscar, "btnBuscarIdentificacion"));
 
             Assert.True("PEREZ PEREZ JUAN" == Control<TextBox>(buscar, "txtNombre").Text, string.Join(" / ", mensajes));
             Assert.Equal("TIENDA JUAN", Control<TextBox>(buscar, "txtNombreComercial").Text);
@@ -550,7 +555,7 @@ namespace Ixmezo.Tests
             regimen.Show();
             Control<ComboBox>(regimen, "cboTipoProveedor").SelectedValue = 2;
             Control<ComboBox>(regimen, "cboSustentosTributarios").SelectedValue = 2;
-            var mensajes = Responder(DialogResult.OK, () => Pulsar(regimen, "btnGuardar"));
+            var mensajes = Responder(() => Pulsar(regimen, "btnGuardar"));
 
             Assert.True(regimen.OkReturn, string.Join(" / ", mensajes));
             Assert.Equal("2 2", Leer("SELECT CONCAT(TipoProveedorId, ' ', SustentoTributarioId) FROM TerceroProveedor WHERE TerceroProveedorId = " + proveedorId));
@@ -573,7 +578,7 @@ namespace Ixmezo.Tests
             Control<TextBox>(pantalla, "txtNombre").Text = "QUESO MODIFICADO";
             var costos = Control<List<Ixmezo.Clases.CostoBodegas>>(pantalla, "_CostosBodegas");
             costos.Find(c => c.BodegaId == 1).PreciosProductos.Find(p => p.ListaVentaId == 1).Precio = 9.99m;
-            var mensajes = Responder(DialogResult.Yes, () => Pulsar(pantalla, "btnGuardar"));
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
 
             object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'QUESO MODIFICADO' AND ClaseProductoId = " + claseId);
             Assert.True(productoId != null, string.Join(" / ", mensajes));
