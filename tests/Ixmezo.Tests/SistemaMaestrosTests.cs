@@ -318,7 +318,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A product added in a class of the product screen is saved under the suggested code with the
-        /// name typed, and gets a price of zero in each warehouse and sale list.
+        /// name typed, and gets its stock row and a price of zero in each warehouse and sale list.
         /// </summary>
         [Fact]
         public void UnProductoAgregadoEnLaPantallaSeGuardaConSusPrecios()
@@ -329,6 +329,7 @@ namespace Ixmezo.Tests
             object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'LECHE AGREGADA' AND Codigo REGEXP '^[0-9]+$' AND ClaseProductoId = " + claseId);
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioProducto WHERE BodegaId = 1 AND ProductoId = " + productoId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM StockBodega WHERE BodegaId = 1 AND ProductoId = " + productoId));
         }
 
         /// <summary>

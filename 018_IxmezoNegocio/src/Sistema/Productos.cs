@@ -484,8 +484,8 @@ namespace Ixmezo.Negocio.Sistema
 
         /// <summary>
         /// Adds a product or a service after checking that its class, units, code and name are given and that no other
-        /// product has its code; a physical product gets a zero price in each warehouse and sale list, a service one in
-        /// each sale list of the establishment. Returns its id.
+        /// product has its code; a physical product gets its stock row and a zero price in each warehouse and sale list,
+        /// a service a zero price in each sale list of the establishment. Returns its id.
         /// </summary>
         public int Agregar(int claseProductoId, int marcaProductoId, int cuentaContableId, int cuentaContableIngresosId, int cuentaContableEgresosId,
             int conceptoRetencionImpuestoRentaFacturaId, int conceptoRetencionImpuestoRentaLiquidacionId, int unidadMedidaBasicaId, int unidadMedidaId,
@@ -511,17 +511,20 @@ namespace Ixmezo.Negocio.Sistema
                 Ixmezo.Datos.Sistema.Productos.Get().ModificarCodigoAlterno(productoId, codigoAlterno);
                 Ixmezo.Datos.Sistema.Productos.Get().ModificarNormaInen(productoId, normaInen);
                 Ixmezo.Datos.Sistema.Productos.Get().ModificarTipos(productoId, grupoProductoId, tipoInventario, kit);
-                foreach (Ixmezo.Entidades.ListaVenta lista in ListasVenta.Get().ConsultarOrdenCodigo())
+                List<Ixmezo.Entidades.ListaVenta> listas = ListasVenta.Get().ConsultarOrdenCodigo();
+                if (genero.ToUpper().Equals("FISICO"))
                 {
-                    if (genero.ToUpper().Equals("FISICO"))
+                    foreach (Ixmezo.Entidades.Bodega bodega in Bodegas.Get().ConsultarOrdenCodigo())
                     {
-                        foreach (Ixmezo.Entidades.Bodega bodega in Bodegas.Get().ConsultarOrdenCodigo())
+                        Ixmezo.Datos.Async.Inventario.StockBodegas.Get().Agregar(new Ixmezo.Entidades.StockBodega { BodegaId = bodega.BodegaId, ProductoId = productoId });
+                        foreach (Ixmezo.Entidades.ListaVenta lista in listas)
                             Ixmezo.Datos.Async.Sistema.PreciosProductos.Get().Agregar(new Ixmezo.Entidades.PrecioProducto { BodegaId = bodega.BodegaId, ProductoId = productoId, ListaVentaId = lista.ListaVentaId });
                     }
-                    else
-                    {
+                }
+                else
+                {
+                    foreach (Ixmezo.Entidades.ListaVenta lista in listas)
                         Ixmezo.Datos.Async.Sistema.PreciosServicios.Get().Agregar(new Ixmezo.Entidades.PrecioServicio { EstablecimientoId = Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, ProductoId = productoId, ListaVentaId = lista.ListaVentaId });
-                    }
                 }
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
                 return productoId;
