@@ -586,5 +586,23 @@ namespace Ixmezo.Tests
             Assert.Equal(9.99m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
             Assert.Equal(0m, Convert.ToDecimal(Leer("SELECT COALESCE(SUM(Precio), 0) FROM PrecioProducto WHERE ListaVentaId <> 1 AND ProductoId = " + productoId)));
         }
+
+        /// <summary>
+        /// The sales list a third party's screen opens shows the customer's invoices of this year, not those of
+        /// others.
+        /// </summary>
+        [Fact]
+        public void LasVentasDeUnClienteSeListan()
+        {
+            int clienteId = AgregarCliente("C-VENTAS", "0104567896", "CLIENTE VENTAS");
+            Ejecutar("INSERT INTO Venta (TerceroId, DocumentoId, FechaEmision, Serie, Numero, Total) VALUES (" + clienteId + ", 6, NOW(), '001-001', 77, 11.5)");
+            Ejecutar("INSERT INTO Venta (TerceroId, DocumentoId, FechaEmision, Serie, Numero, Total) VALUES (" + (clienteId + 1000) + ", 6, NOW(), '001-001', 78, 20)");
+
+            var ventas = new Ixmezo.Winforms.Ventas.frmConsultaComprobantesVentas(clienteId, 6);
+
+            var venta = Assert.Single(ventas._Ventas);
+            Assert.Equal("001-001-77", venta.SerieNumero);
+            Assert.Equal(11.5m, venta.Total);
+        }
     }
 }

@@ -1112,6 +1112,19 @@ namespace Ixmezo.Negocio.Ventas
             }
         }
 
-
+        /// <summary>
+        /// A customer's proformas issued between two dates, at every emission point.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesProforma> ConsultarComprobantesPorTerceroPorFecha(int terceroId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, 0, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -601,5 +601,20 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         #endregion
+
+        /// <summary>
+        /// A customer's documents of one kind issued between two dates, at every emission point.
+        /// </summary>
+        public List<Clases.ComprobantesVenta> ConsultarComprobantesPorTerceroPorFecha(int terceroId, int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Datos.Ventas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, 0, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
