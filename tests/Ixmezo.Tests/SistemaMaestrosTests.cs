@@ -132,19 +132,21 @@ namespace Ixmezo.Tests
         /// <summary>
         /// A customer with the given identification, added through the business layer.
         /// </summary>
-        static int AgregarCliente(string codigo, string identificacion, string nombre)
+        static int AgregarCliente(string codigo, string identificacion, string nombre, string proveedor = "N")
         {
             var tercero = new Tercero
             {
                 TipoIdentificacionId = (int)Constantes.TIPO_IDENTIFICACION.CEDULA, TipoPersonaId = 1, ProvinciaId = 1, PaisId = 1,
                 Codigo = codigo, Identificacion = identificacion, Nombre = nombre, NombreComercial = nombre, Direccion = "CENTRO",
                 Telefonos = "042000000", Ciudad = "GUAYAQUIL", Fax = "", Contacto = nombre, RegistroEmpresarial = "", Email = "a@b.ec",
-                ActividadEconomica = "", ClaseContribuyente = "OTROS", Notas = "", Cliente = "S", Proveedor = "N", Vendedor = "N",
+                ActividadEconomica = "", ClaseContribuyente = "OTROS", Notas = "", Cliente = "S", Proveedor = proveedor, Vendedor = "N",
                 Empleado = "N", Transportista = "N", Recaudador = "N", ParteRelacionada = "N", EstadoContribuyente = "ACTIVO",
                 ObligadoContabilidad = "N", Activo = "S"
             };
             var cliente = new TerceroCliente { ListaVentaId = 1, FormaPagoId = 1, VendedorId = 0, ZonaVentaId = 1, TipoDescuento = "Cantidad" };
-            return Terceros.Get().Agregar(TipoTercero.Cliente, tercero, cliente, new TerceroProveedor(), new TerceroVendedor(), new TerceroEmpleado(),
+            var terceroProveedor = new TerceroProveedor { FormaPagoId = 1, TipoProveedorId = 1, SustentoTributarioId = 1, AutorizacionComprobanteCompra = "",
+                SerieComprobanteCompra = "", FechaCaducidadComprobanteCompra = System.DateTime.Today, TipoCupoMaximoCompra = "" };
+            return Terceros.Get().Agregar(TipoTercero.Cliente, tercero, cliente, terceroProveedor, new TerceroVendedor(), new TerceroEmpleado(),
                 new TerceroTransportista(), new TerceroRecaudador(), new List<Usuario>(), true, true);
         }
 
@@ -519,6 +521,24 @@ namespace Ixmezo.Tests
             var repetido = Assert.Throws<NegocioException>(() => AgregarCliente("C-REGLA", "0923456784", "CODIGO REPETIDO"));
             Assert.Contains("C-REGLA", repetido.Message);
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE Nombre IN ('CEDULA ERRADA', 'CODIGO REPETIDO')"));
+        }
+
+        /// <summary>
+        /// While the micro-enterprise regime is ignored, as the purchase imports set it, a supplier still saves its role.
+        /// </summary>
+        [Fact]
+        public void UnProveedorSeGuardaIgnorandoElRegimenMicroempresas()
+        {
+            try
+            {
+                Variables.IgnorarRegimenMicroEmpresa = true;
+                int terceroId = AgregarCliente("P-MICRO", "0912345675", "PROVEEDOR MICRO", "S");
+                Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroProveedor WHERE TerceroId = " + terceroId));
+            }
+            finally
+            {
+                Variables.IgnorarRegimenMicroEmpresa = false;
+            }
         }
 
         /// <summary>

@@ -1,0 +1,5 @@
+CREATE PROCEDURE `_spTercerosProveedoresAgregar`(IN _TerceroId INT, IN _FormaPagoId INT, IN _TipoProveedorId INT, IN _SustentoTributarioId INT, IN _CuentaContableId INT, IN _MaximoCredito DECIMAL(20,8), IN _PorcentajeInteresMora DECIMAL(20,8), IN _AutorizacionComprobanteCompra VARCHAR(250), IN _SerieComprobanteCompra VARCHAR(250), IN _FechaCaducidadComprobanteCompra DATETIME, IN _CupoMaximoCompra DECIMAL(20,8), IN _TipoCupoMaximoCompra VARCHAR(250))
+BEGIN
+    INSERT INTO TerceroProveedor (TerceroId, FormaPagoId, TipoProveedorId, SustentoTributarioId, CuentaContableId, MaximoCredito, PorcentajeInteresMora, AutorizacionComprobanteCompra, SerieComprobanteCompra, FechaCaducidadComprobanteCompra, CupoMaximoCompra, TipoCupoMaximoCompra) VALUES (_TerceroId, _FormaPagoId, _TipoProveedorId, _SustentoTributarioId, _CuentaContableId, _MaximoCredito, _PorcentajeInteresMora, _AutorizacionComprobanteCompra, _SerieComprobanteCompra, _FechaCaducidadComprobanteCompra, _CupoMaximoCompra, _TipoCupoMaximoCompra);
+    SELECT LAST_INSERT_ID();
+END
