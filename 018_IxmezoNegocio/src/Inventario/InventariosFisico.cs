@@ -29,6 +29,18 @@ namespace Ixmezo.Negocio.Inventario
             }
         }
 
+        public List<DetalleInventarioFisico> ConsultarDetalle(int inventarioFisicoId)
+        {
+            try
+            {
+                return Datos.Inventario.DetalleInventarioFisico.Get().Consultar(inventarioFisicoId);
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
         /// <summary>
         /// The counts of a date range, of one warehouse or (0) of all, only the annulled ones when
         /// asked. The annulled counts of one warehouse are those of both lists, since their routine

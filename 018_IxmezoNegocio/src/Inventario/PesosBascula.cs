@@ -26,6 +26,18 @@ namespace Ixmezo.Negocio.Inventario
             }
         }
 
+        public List<Ixmezo.Entidades.DetallePesoBascula> ConsultarDetalle(int _PesoBasculaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Inventario.DetallePesoBascula.Get().Consultar(_PesoBasculaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Clases.ComprobantesPesoBascula> ConsultarComprobantesPorFecha(System.DateTime _FechaDesde, System.DateTime _FechaHasta)
         {
             try
