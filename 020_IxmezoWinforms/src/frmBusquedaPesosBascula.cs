@@ -11,17 +11,15 @@ namespace Ixmezo.Winforms
     using System.IO;
     using Ixmezo.Entorno;
     using System.Xml.Serialization;
-    using Pandora.Configuracion;
     using Ixmezo.Utilitarios;
     using Ixmezo.Negocio;
     using Ixmezo.Entidades;
-    using Ixmezo.Negocio.Configuracion;
-    using Ixmezo.Mensajes.Logica;
-    using Ixmezo.Negocio.General;
     using Ixmezo.Negocio.Produccion;
     using Ixmezo.Negocio.Inventario;
-    using Ixmezo.Winforms.Comun;
     using System.Linq;
+    using Ixmezo.Configuracion;
+    using Perfil = Ixmezo.Configuracion.Perfil;
+    using PesoBascula = Ixmezo.Entidades.PesoBascula;
 
     public class frmBusquedaPesosBascula : Consulta
     {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Pandora.Configuracion;
 using Ixmezo.Entorno;
 
 using Ixmezo.Clases;

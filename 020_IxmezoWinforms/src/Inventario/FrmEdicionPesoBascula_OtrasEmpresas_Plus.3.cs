@@ -7,12 +7,12 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
 using Keys=System.Windows.Forms.Keys;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Inventario
 {

@@ -6,9 +6,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Inventario;
-using Ixmezo.Winforms.Informes;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio.Winforms;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 
 namespace Ixmezo.Winforms.Inventario

@@ -99,6 +99,7 @@ namespace Ixmezo.Winforms.Inventario
         /// <summary>
         /// Marks which operation is running; it starts as PROCESO.NINGUNO, meaning none.
         /// </summary>
+        private enum PROCESO { NINGUNO, RESUMEN, ANALISIS }
         private PROCESO Proceso = PROCESO.NINGUNO;
         /// <summary>
         /// Holds the lines shown as results, such as the title added by AgregarTitulo.

@@ -11,6 +11,10 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Entorno;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio.Produccion;
+using DetalleSerieProductoOtrosIngresos = Ixmezo.Negocio.Inventario.DetalleSerieProductoOtrosIngresos;
+using OrdenProduccion = Ixmezo.Entidades.OrdenProduccion;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
 
 namespace Ixmezo.Winforms.Inventario
 {

@@ -6,6 +6,8 @@ using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Winforms.Formularios;
+using TransformacionProducto = Ixmezo.Negocio.Inventario.TransformacionProducto;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Inventario
 {

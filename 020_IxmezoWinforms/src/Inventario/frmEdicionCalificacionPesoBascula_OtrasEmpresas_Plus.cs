@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Sistema;
 using System.IO;
+using DateTime = System.DateTime;
 
 namespace Ixmezo.Winforms.Inventario
 {

@@ -23,6 +23,7 @@ using frmEdicionTercero = Ixmezo.Winforms.Sistema.frmEdicionTercero;
 using Documentos = Ixmezo.Negocio.Sistema.Documentos;
 using Modulos = Ixmezo.Negocio.Sistema.Modulos;
 using Productos = Ixmezo.Negocio.Sistema.Productos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Inventario
 {

@@ -11,6 +11,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Entidades;
 using System.Drawing;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Inventario
 {
@@ -371,7 +373,7 @@ namespace Ixmezo.Winforms.Inventario
                     MessageBox.Show("Seleccione una bodega para consultar el costo promedio.");
                     return;
                 }
-                Negocio.Sistema.Validaciones.Fecha.Get().Validar(txtFechaEmision.Text);
+                Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
                 this._OtroIngreso.AsignarProducto(this.grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId, producto);
                 this.MostrarTotal();
                 // Rebinds so every column of the row, not just the current cell, shows what the

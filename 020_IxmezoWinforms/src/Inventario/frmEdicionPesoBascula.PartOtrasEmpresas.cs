@@ -4,12 +4,12 @@ using System.Collections.Generic;
 namespace Ixmezo.Winforms.Inventario
 {
     using System;
+    using Ixmezo.Configuracion;
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
     using Ixmezo.Clases;
-    using Pandora.Configuracion;
     using Ixmezo.Entidades;
     using Ixmezo.Entorno;
     using Ixmezo.Mensajes;

@@ -1,4 +1,3 @@
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;

@@ -11,7 +11,6 @@ using Ixmezo.Clases;
 using Ixmezo.Utilitarios;
 using Ixmezo.Negocio.Inventario;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Comercial;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Sistema;
@@ -25,6 +24,8 @@ using CheckBox = Ixmezo.Winforms.Controles.CheckBox;
 using MenuStrip = Ixmezo.Winforms.Controles.MenuStrip;
 using Panel = Ixmezo.Winforms.Controles.Panel;
 using DateBox = Ixmezo.Winforms.Controles.DateBox;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Inventario
 {

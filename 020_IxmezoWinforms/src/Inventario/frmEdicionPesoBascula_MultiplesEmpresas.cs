@@ -1,7 +1,5 @@
   #region UsingDirectives
 
-using AxWMPLib;
-using Ixmezo.Anexos;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
@@ -19,6 +17,7 @@ using System.Windows.Forms;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
 using PesoBascula = Ixmezo.Negocio.Inventario.PesoBascula;
 using Bascula = Ixmezo.Entidades.Bascula;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 #endregion UsingDirectives
 

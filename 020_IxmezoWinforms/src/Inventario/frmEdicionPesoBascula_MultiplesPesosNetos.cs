@@ -28,6 +28,10 @@ using MaskedTextBox = Ixmezo.Winforms.Controles.MaskedTextBox;
 using CheckBox = Ixmezo.Winforms.Controles.CheckBox;
 using MenuStrip = Ixmezo.Winforms.Controles.MenuStrip;
 using Panel = Ixmezo.Winforms.Controles.Panel;
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Inventario
 {

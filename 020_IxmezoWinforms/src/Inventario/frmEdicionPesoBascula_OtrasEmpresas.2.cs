@@ -9,17 +9,15 @@ using Ixmezo.Clases;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Administracion;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Inventario;
-using Ixmezo.Negocio.Empresas;
-using Ixmezo.Negocio.Configuracion;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Utilitarios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Inventario {
     public partial class frmEdicionPesoBascula_OtrasEmpresas : Modal {

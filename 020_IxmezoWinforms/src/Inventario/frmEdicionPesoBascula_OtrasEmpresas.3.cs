@@ -1,9 +1,7 @@
 namespace Ixmezo.Winforms.Inventario
 {
     using Ixmezo.Clases;
-    using Pandora.Configuracion;
     using Ixmezo.Entidades;
-    using Ixmezo.Reportes.Bascula;
     using Ixmezo.Winforms.Formularios;
     using System.Drawing.Printing;
     using System.IO.Ports;

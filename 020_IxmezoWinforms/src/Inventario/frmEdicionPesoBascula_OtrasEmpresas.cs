@@ -12,6 +12,7 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Entorno;
 
 using Ixmezo.Winforms.Formularios;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Inventario
 {

@@ -11,8 +11,9 @@ using Ixmezo.Negocio.Inventario;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Inventario;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Winforms.Reportes;
-using Ixmezo.Negocio.Costos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
 
 namespace Ixmezo.Winforms.Inventario

@@ -1,17 +1,11 @@
-using ExtendedControls;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Logica;
-using Ixmezo.Negocio.Verificacion;
 using Ixmezo.Reportes;
 using Ixmezo.Utilitarios;
-using Ixmezo.Winforms.Manual;
-using Ixmezo.Winforms.Utilitarios;
 using System.Data.SqlClient;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using TPLBarCodePrinter;
 
 namespace Ixmezo.Winforms.Inventario
 {

@@ -1,18 +1,17 @@
 using System;
+using Ixmezo.Configuracion;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using System.Xml.XPath;
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
-using Ixmezo.Diagnostico;
 
 namespace Ixmezo.Winforms.Inventario
 {

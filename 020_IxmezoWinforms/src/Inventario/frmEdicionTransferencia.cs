@@ -16,6 +16,9 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Reportes;
 using Productos = Ixmezo.Clases.Productos;
 using TransferenciaProducto = Ixmezo.Negocio.Inventario.TransferenciaProducto;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
 #endregion
 

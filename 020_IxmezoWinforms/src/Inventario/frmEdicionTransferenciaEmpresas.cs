@@ -10,6 +10,9 @@ using Ixmezo.Entidades;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Configuracion;
 using Ixmezo.Winforms.Controles;
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Inventario
 {
@@ -255,8 +258,7 @@ namespace Ixmezo.Winforms.Inventario
 
         /// <summary>
         /// Builds one flat list of warehouses from every establishment returned for _Empresa's
-        /// database, in the order they come back. At construction _Empresa is a new, empty Empresa,
-        /// and choosing a company later does not call this method.
+        /// database, in the order they come back; it runs again each time a company is chosen.
         /// </summary>
         private void ConsultarBodegaDestino()
         {
@@ -1113,6 +1115,7 @@ namespace Ixmezo.Winforms.Inventario
                 if (frm.OkReturn)
                 {
                     _Empresa = (Empresa)frm.ValReturn;
+                    ConsultarBodegaDestino();
                 }
             }
             catch (Exception ex)

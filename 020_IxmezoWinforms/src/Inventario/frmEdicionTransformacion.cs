@@ -10,6 +10,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Inventario;
 using System.Drawing;
 using Ixmezo.Reportes;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
 namespace Ixmezo.Winforms.Inventario
 {

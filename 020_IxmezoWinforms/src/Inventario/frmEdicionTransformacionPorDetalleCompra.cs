@@ -932,7 +932,7 @@ namespace Ixmezo.Winforms.Inventario
                 }
                 if (e.KeyData.Equals(Keys.F9))
                 {
-                    Ixmezo.Winforms.Inventario.frmEdicionIncrementoPorcentajeCantidad _frm = new frmEdicionIncrementoPorcentajeCantidad();
+                    Ixmezo.Winforms.frmEdicionIncrementoPorcentajeCantidad _frm = new frmEdicionIncrementoPorcentajeCantidad();
                     _frm.ShowDialog();
                     if (_frm.OkReturn)
                     {

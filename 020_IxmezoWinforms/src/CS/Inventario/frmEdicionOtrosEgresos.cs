@@ -7,13 +7,15 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.CS.Inventario;
+using Ixmezo.Negocio.Inventario;
 using Ixmezo.Negocio.CS;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Sistema;
 using Productos = Ixmezo.Clases.Productos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.CS.Inventario
 {
@@ -628,7 +630,7 @@ namespace Ixmezo.Winforms.CS.Inventario
                     #endregion
 
                     #region Asignando Valores a la Entidad.
-                    _OtroEgreso.AsignarMotiovMovimientoInventario(MotivoMovimientoInventarioId);
+                    _OtroEgreso.AsignarMotivoMovimientoInventario(MotivoMovimientoInventarioId);
                     _OtroEgreso.AsignarBodega(BodegaId);
                     // The destination warehouse is the same as the source warehouse.
                     _OtroEgreso.AsignarBodegaDestino(BodegaId);
@@ -638,7 +640,7 @@ namespace Ixmezo.Winforms.CS.Inventario
                     #endregion
 
                     // The returned id replaces the document's id and is the one sent to printing.
-                    _OtroEgreso.OtrosEgresosId = Ixmezo.Negocio.CS.Inventario.OtrosEgresos.Get().Guardar(_OtroEgreso);
+                    _OtroEgreso.OtrosEgresosId = Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Guardar(_OtroEgreso);
                     Imprimir(_OtroEgreso.OtrosEgresosId);
                     // Clears the document and the form for the next entry, only after printing has
                     // closed.
