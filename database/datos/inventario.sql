@@ -7,3 +7,24 @@ INSERT INTO `MotivoMovimientoInventario` (`MotivoMovimientoInventarioId`, `Codig
 INSERT INTO `Bascula` (`BasculaId`, `TipoBasculaId`, `Codigo`, `Nombre`, `Puerto`, `TasaBaudios`, `Paridad`, `BitDatos`, `BitParada`,
   `HandShaking`, `TipoPeso`, `MultiplesPesos`, `PosicionInicialPeso`, `PosicionFinalPeso`)
   VALUES (1, 1, '001', 'BASCULA PRINCIPAL', 'COM1', 9600, 'None', 8, 1, 0, 0, 'N', 0, 5);
+
+-- Menu of INVENTARIO (module 1): documents, queries and the weighbridge screens it opens.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (13000, 1, 'inventario_documentos', 'DOCUMENTOS', 'DOCUMENTOS', 1, 1, 10, '', '', 0, '', '', 'S'),
+  (13001, 1, 'inventario_otros_ingresos', 'Otros Ingresos', 'Otros Ingresos', 13000, 2, 1, 'Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13002, 1, 'inventario_otros_egresos', 'Otros Egresos', 'Otros Egresos', 13000, 2, 2, 'Ixmezo.Winforms.CS.Inventario.frmEdicionOtrosEgresos', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13003, 1, 'inventario_transferencia', 'Transferencia entre Bodegas', 'Transferencia entre Bodegas', 13000, 2, 3, 'Ixmezo.Winforms.Inventario.frmEdicionTransferencia', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13004, 1, 'inventario_transferencia_empresas', 'Transferencia entre Empresas', 'Transferencia entre Empresas', 13000, 2, 4, 'Ixmezo.Winforms.Inventario.frmEdicionTransferenciaEmpresas', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13005, 1, 'inventario_transformacion', 'Transformación de Productos', 'Transformación de Productos', 13000, 2, 5, 'Ixmezo.Winforms.Inventario.frmEdicionTransformacion', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13006, 1, 'inventario_transformacion_multiple', 'Transformación a varios Productos', 'Transformación a varios Productos', 13000, 2, 6, 'Ixmezo.Winforms.Inventario.frmEdicionTransformacionMultiplesProductosIngreso', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13007, 1, 'inventario_transformacion_compra', 'Transformación por Detalle de Compra', 'Transformación por Detalle de Compra', 13000, 2, 7, 'Ixmezo.Winforms.Inventario.frmEdicionTransformacionPorDetalleCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13100, 1, 'inventario_consultas', 'CONSULTAS', 'CONSULTAS', 1, 1, 20, '', '', 0, '', '', 'S'),
+  (13101, 1, 'inventario_comprobantes', 'Comprobantes de Inventario', 'Comprobantes de Inventario', 13100, 2, 1, 'Ixmezo.Winforms.Inventario.frmConsultaComprobantesInventario', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (13102, 1, 'inventario_existencias_valoradas', 'Existencias Valoradas', 'Existencias Valoradas', 13100, 2, 2, 'Ixmezo.Winforms.Inventario.frmConsultaExistenciasValoradasAcumulado', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (13103, 1, 'inventario_costo_ventas', 'Costo de Ventas', 'Costo de Ventas', 13100, 2, 3, 'Ixmezo.Winforms.Inventario.frmConsultaCostoVentaDetallado', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (13200, 1, 'inventario_bascula', 'BASCULA', 'BASCULA', 1, 1, 30, '', '', 0, '', '', 'S'),
+  (13201, 1, 'inventario_bascula_comprobantes', 'Comprobantes de Báscula', 'Comprobantes de Báscula', 13200, 2, 1, 'Ixmezo.Winforms.Inventario.frmConsultaComprobantesBascula', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (13202, 1, 'inventario_bascula_multiples_empresas', 'Peso para varias Empresas', 'Peso para varias Empresas', 13200, 2, 2, 'Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesEmpresas', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13203, 1, 'inventario_bascula_otras_empresas', 'Peso para otras Empresas', 'Peso para otras Empresas', 13200, 2, 3, 'Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas_Plus', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13204, 1, 'inventario_bascula_calificacion', 'Calificación de Peso', 'Calificación de Peso', 13200, 2, 4, 'Ixmezo.Winforms.Inventario.frmEdicionCalificacionPesoBascula_OtrasEmpresas_Plus', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13205, 1, 'inventario_bascula_busqueda', 'Búsqueda de Pesos', 'Búsqueda de Pesos', 13200, 2, 5, 'Ixmezo.Winforms.frmBusquedaPesosBascula', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

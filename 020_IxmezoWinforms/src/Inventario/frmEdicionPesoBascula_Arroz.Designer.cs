@@ -972,10 +972,12 @@ namespace Ixmezo.Winforms.Inventario
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Fecha Salida", AutoSize = true });
             tabla.Controls.Add(this.txtFechaSalida);
             this.cboTipoMovimiento.Name = "cboTipoMovimiento";
+            this.cboTipoMovimiento.Items.AddRange(new object[] { "ENTRADA", "SALIDA" });
             this.cboTipoMovimiento.Width = 160;
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Tipo Movimiento", AutoSize = true });
             tabla.Controls.Add(this.cboTipoMovimiento);
             this.cboTipoPeso.Name = "cboTipoPeso";
+            this.cboTipoPeso.Items.AddRange(new object[] { "BRUTO", "TARA" });
             this.cboTipoPeso.Width = 160;
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Tipo Peso", AutoSize = true });
             tabla.Controls.Add(this.cboTipoPeso);
@@ -1004,6 +1006,7 @@ namespace Ixmezo.Winforms.Inventario
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Procesos", AutoSize = true });
             tabla.Controls.Add(this.cboProcesos);
             this.cboFactor.Name = "cboFactor";
+            this.cboFactor.Items.AddRange(new object[] { "2.15", "2.16", "2.17", "2.18", "2.19", "2.2", "2.2046" });
             this.cboFactor.Width = 160;
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Factor", AutoSize = true });
             tabla.Controls.Add(this.cboFactor);

@@ -247,6 +247,7 @@ namespace Ixmezo.Winforms.Inventario
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Fecha Salida", AutoSize = true });
             tabla.Controls.Add(this.txtFechaSalida);
             this.cboTipoPeso.Name = "cboTipoPeso";
+            this.cboTipoPeso.Items.AddRange(new object[] { "BRUTO", "TARA" });
             this.cboTipoPeso.Width = 160;
             tabla.Controls.Add(new System.Windows.Forms.Label { Text = "Tipo Peso", AutoSize = true });
             tabla.Controls.Add(this.cboTipoPeso);
