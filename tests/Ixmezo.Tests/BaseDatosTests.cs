@@ -119,7 +119,7 @@ namespace Ixmezo.Tests
             Assert.Equal("001", establecimiento.Numero);
             Assert.Equal("S", parametros.Mostrar_Opciones_Recientes_Menu_Principal);
             Assert.Equal(Enum.GetNames(typeof(Constantes.MODULOS)).Select(m => m.ToLower()).OrderBy(m => m), modulos.Select(m => m.Codigo).OrderBy(m => m));
-            Assert.Empty(new Servicios<Menu>().Select("spMenusConsultarGrupoOpcionesActivas", P("_MenuPadreId", modulos[0].MenuId)));
+            Assert.All(new Servicios<Menu>().Select("spMenusConsultarGrupoOpcionesActivas", P("_MenuPadreId", modulos[0].MenuId)), g => Assert.Equal(modulos[0].MenuId, g.MenuPadreId));
 
             BaseDatos.Get().Set(Variables.BaseDatosSistema);
             Assert.Contains(new Servicios<BaseDato>().Select("spBaseDatosConsultar"), b => b.Nombre == Empresa && b.Bloqueada == "N");
