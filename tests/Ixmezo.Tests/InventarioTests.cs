@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Inventario;
@@ -43,7 +45,8 @@ namespace Ixmezo.Tests
                     "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');" +
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
-                    "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
+                    "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
+                    "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -294,6 +297,85 @@ namespace Ixmezo.Tests
             Assert.Equal(94M, peso.TotalQuintales);
             Assert.True(peso.ErrorHumedad);
             Assert.False(peso.ErrorImpurezas);
+        }
+
+        static T Campo<T>(object formulario, string nombre)
+        {
+            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+        }
+
+        /// <summary>
+        /// Runs an action of a screen answering Yes to each message box it shows.
+        /// </summary>
+        static void Aceptando(Action accion)
+        {
+            using (var reloj = new Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.Yes;
+                };
+                reloj.Start();
+                accion();
+            }
+        }
+
+        /// <summary>
+        /// The kardex document of a receipt shows its movement: the supplier, the total and its lines.
+        /// </summary>
+        [Fact]
+        public void ElDocumentoDeKardexMuestraElMovimientoDelIngreso()
+        {
+            int ingreso = Ingresar(1, 7, 4, 2.50M);
+            int inventarioId = InventariosPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(ingreso)[0].InventarioId;
+            using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaDocumentoInventario(inventarioId))
+            {
+                Assert.Equal("PROVEEDOR DE PRUEBA", Campo<Control>(formulario, "txtNombre").Text);
+                Assert.Equal(10.00M, Convert.ToDecimal(Campo<Control>(formulario, "txtTotal").Text));
+                Assert.Equal(1, Campo<DataGridView>(formulario, "grdDetalle").Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// The valued stock of the year carries each receipt into the month it was made and every
+        /// month after it.
+        /// </summary>
+        [Fact]
+        public void LasExistenciasValoradasSeAcumulanPorMes()
+        {
+            Ingresar(1, 6, 10, 2.00M);
+            using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaExistenciasValoradasAcumulado())
+            {
+                formulario.Show();
+                Campo<Button>(formulario, "btnGenerar").PerformClick();
+                var fila = Campo<System.Collections.Generic.List<Ixmezo.Clases.ExistenciasValoradasProductos>>(formulario, "_ExistenciaValoradas").Single(p => p.ProductoId == 6);
+                int mes = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().Month;
+                string[] meses = { "Enero", "Febrero", "Marzo", "Abril", "Mayo", "Junio", "Julio", "Agosto", "Septiembre", "Octubre", "Noviembre", "Diciembre" };
+                Func<int, decimal> alCierre = m => (decimal)fila.GetType().GetProperty("TotalCosto" + meses[m - 1]).GetValue(fila);
+                Assert.Equal(20.00M, alCierre(mes));
+                Assert.Equal(20.00M, fila.TotalCostoDiciembre);
+                if (mes > 1) Assert.Equal(0M, alCierre(mes - 1));
+            }
+        }
+
+        /// <summary>
+        /// The annulment dialog, given a reason, annuls the receipt and takes its units out of stock.
+        /// </summary>
+        [Fact]
+        public void LaAnulacionDelDialogoAnulaElIngreso()
+        {
+            int ingreso = Ingresar(2, 6, 5, 1.00M);
+            decimal antes = Stock(2, 6);
+            using (var formulario = new Ixmezo.Winforms.Inventario.frmAnulacionInventario((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso))
+            {
+                formulario.Show();
+                Campo<Control>(formulario, "txtMotivo").Text = "DUPLICADO";
+                Aceptando(() => Campo<Button>(formulario, "btnAnular").PerformClick());
+                Assert.True(formulario.OkReturn);
+            }
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
+            Assert.Equal(antes - 5, Stock(2, 6));
         }
     }
 }
