@@ -524,6 +524,27 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A customer edited as a supplier keeps its one customer row, gains the supplier role and saves its new name.
+        /// </summary>
+        [Fact]
+        public void UnClienteModificadoComoProveedorGuardaSusDosRoles()
+        {
+            int terceroId = AgregarCliente("C-EDITA", "0926789017", "CLIENTE EDITADO");
+            Tercero tercero = Terceros.Get().Consultar(terceroId)[0];
+            tercero.Nombre = "CLIENTE Y PROVEEDOR";
+            var cliente = new TerceroCliente { ListaVentaId = 1, FormaPagoId = 1, VendedorId = 0, ZonaVentaId = 1, TipoDescuento = "Cantidad" };
+            var proveedor = new TerceroProveedor { FormaPagoId = 1, TipoProveedorId = 1, SustentoTributarioId = 1, AutorizacionComprobanteCompra = "",
+                SerieComprobanteCompra = "", FechaCaducidadComprobanteCompra = System.DateTime.Today, TipoCupoMaximoCompra = "" };
+
+            Terceros.Get().Modificar(TipoTercero.Proveedor, tercero, cliente, proveedor, new TerceroVendedor(), new TerceroEmpleado(),
+                new TerceroTransportista(), new TerceroRecaudador(), new List<Usuario>(), true);
+
+            Assert.Equal("CLIENTE Y PROVEEDOR", Leer("SELECT Nombre FROM Tercero WHERE TerceroId = " + terceroId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroCliente WHERE TerceroId = " + terceroId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroProveedor WHERE TerceroId = " + terceroId));
+        }
+
+        /// <summary>
         /// While the micro-enterprise regime is ignored, as the purchase imports set it, a supplier still saves its role.
         /// </summary>
         [Fact]
