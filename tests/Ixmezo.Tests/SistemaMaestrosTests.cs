@@ -27,6 +27,13 @@ namespace Ixmezo.Tests
         const string Sistema = "t_m08_root";
         const string Empresa = "t_m08_db";
 
+        /// <summary>
+        /// Answers yes to every message box a screen shows while a test runs, keeping its text: a screen
+        /// waiting for an answer would hold the test run.
+        /// </summary>
+        readonly Timer reloj = new Timer { Interval = 50 };
+        static readonly List<string> Mensajes = new List<string>();
+
         public class Bases
         {
             public Bases()
@@ -54,10 +61,22 @@ namespace Ixmezo.Tests
             Usuarios.Get().Conectar("admin", "admin");
             Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin()[0];
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, "001", empresa.Establecimientos[0].EstablecimientoId, false, false, false);
+            reloj.Tick += (o, e) =>
+            {
+                foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    if (abierto.GetType().Name == "MessageBoxForm" && abierto.DialogResult != DialogResult.Yes)
+                    {
+                        Mensajes.Add(string.Join(" ", abierto.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(abierto))));
+                        abierto.DialogResult = DialogResult.Yes;
+                    }
+            };
+            reloj.Start();
         }
 
         public void Dispose()
         {
+            reloj.Dispose();
             Usuarios.Get().CerrarSesion();
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
@@ -65,7 +84,9 @@ namespace Ixmezo.Tests
 
         static T Control<T>(object formulario, string nombre)
         {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+            Type tipo = formulario.GetType();
+            while (tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
         }
 
         static void Pulsar(Form formulario, string boton)
@@ -75,20 +96,13 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen, answering each message box it shows with the given button.
+        /// The messages an action of a screen shows, each answered yes.
         /// </summary>
-        static void Responder(DialogResult respuesta, Action accion)
+        static List<string> Responder(Action accion)
         {
-            using (var reloj = new Timer { Interval = 50 })
-            {
-                reloj.Tick += (o, e) =>
-                {
-                    foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
-                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = respuesta;
-                };
-                reloj.Start();
-                accion();
-            }
+            Mensajes.Clear();
+            accion();
+            return new List<string>(Mensajes);
         }
 
         /// <summary>
@@ -118,19 +132,21 @@ namespace Ixmezo.Tests
         /// <summary>
         /// A customer with the given identification, added through the business layer.
         /// </summary>
-        static int AgregarCliente(string codigo, string identificacion, string nombre)
+        static int AgregarCliente(string codigo, string identificacion, string nombre, string proveedor = "N")
         {
             var tercero = new Tercero
             {
                 TipoIdentificacionId = (int)Constantes.TIPO_IDENTIFICACION.CEDULA, TipoPersonaId = 1, ProvinciaId = 1, PaisId = 1,
                 Codigo = codigo, Identificacion = identificacion, Nombre = nombre, NombreComercial = nombre, Direccion = "CENTRO",
                 Telefonos = "042000000", Ciudad = "GUAYAQUIL", Fax = "", Contacto = nombre, RegistroEmpresarial = "", Email = "a@b.ec",
-                ActividadEconomica = "", ClaseContribuyente = "OTROS", Notas = "", Cliente = "S", Proveedor = "N", Vendedor = "N",
+                ActividadEconomica = "", ClaseContribuyente = "OTROS", Notas = "", Cliente = "S", Proveedor = proveedor, Vendedor = "N",
                 Empleado = "N", Transportista = "N", Recaudador = "N", ParteRelacionada = "N", EstadoContribuyente = "ACTIVO",
                 ObligadoContabilidad = "N", Activo = "S"
             };
             var cliente = new TerceroCliente { ListaVentaId = 1, FormaPagoId = 1, VendedorId = 0, ZonaVentaId = 1, TipoDescuento = "Cantidad" };
-            return Terceros.Get().Agregar(TipoTercero.Cliente, tercero, cliente, new TerceroProveedor(), new TerceroVendedor(), new TerceroEmpleado(),
+            var terceroProveedor = new TerceroProveedor { FormaPagoId = 1, TipoProveedorId = 1, SustentoTributarioId = 1, AutorizacionComprobanteCompra = "",
+                SerieComprobanteCompra = "", FechaCaducidadComprobanteCompra = System.DateTime.Today, TipoCupoMaximoCompra = "" };
+            return Terceros.Get().Agregar(TipoTercero.Cliente, tercero, cliente, terceroProveedor, new TerceroVendedor(), new TerceroEmpleado(),
                 new TerceroTransportista(), new TerceroRecaudador(), new List<Usuario>(), true, true);
         }
 
@@ -201,7 +217,7 @@ namespace Ixmezo.Tests
             Control<TextBox>(precios, "txtValor").Text = "12.5";
             Control<ComboBox>(precios, "cboOrigen").SelectedIndex = 1;
             Pulsar(precios, "btnEjecutar");
-            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+            Responder(() => Pulsar(precios, "btnGuardar"));
 
             Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
             Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT PorcentajeUtilidad FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
@@ -209,7 +225,7 @@ namespace Ixmezo.Tests
             Control<ComboBox>(precios, "cboListasVenta").SelectedValue = 2;
             Control<TextBox>(precios, "txtValor").Text = "15";
             Pulsar(precios, "btnEjecutar");
-            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+            Responder(() => Pulsar(precios, "btnGuardar"));
 
             Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
             Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
@@ -264,16 +280,370 @@ namespace Ixmezo.Tests
             TreeNode linea = arbol.Nodes["LineaProductoId_" + lineaId];
             arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + origenId];
             Control<List<Producto>>(mantenimiento, "_Productos").ForEach(p => p.Seleccionado = true);
-            Responder(DialogResult.OK, () => Pulsar(mantenimiento, "btnMover"));
-            Responder(DialogResult.OK, () => arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + destinoId]);
+            Responder(() => Pulsar(mantenimiento, "btnMover"));
+            Responder(() => arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + destinoId]);
 
             Assert.Equal(productoId, Assert.Single(Control<List<Producto>>(mantenimiento, "_Productos")).ProductoId);
             Assert.NotNull(Control<PictureBox>(new Ixmezo.Winforms.Sistema.frmConsultaCodigoBarrasProducto(productoId), "pctCodigoBarras").Image);
 
             Control<List<Producto>>(mantenimiento, "_Productos")[0].Seleccionado = true;
-            Responder(DialogResult.Yes, () => Pulsar(mantenimiento, "btnEliminar"));
+            Responder(() => Pulsar(mantenimiento, "btnEliminar"));
             Assert.Empty(Control<List<Producto>>(mantenimiento, "_Productos"));
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// Adds a product in a new class of the product screen, as a user does: its class chosen in the tree,
+        /// the suggested code or the one given, the name typed, every question answered yes. Returns the
+        /// messages shown.
+        /// </summary>
+        static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId)
+        {
+            Form pantalla;
+            return AgregarEnPantalla(linea, nombre, codigo, out claseId, out pantalla);
+        }
+
+        static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId, out Form pantalla)
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
+            claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
+            pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos();
+            pantalla.Show();
+            var arbol = Control<TreeView>(pantalla, "tvwClasificacion");
+            arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
+            Control<ToolStripMenuItem>(pantalla, "tsiAgregarProducto").PerformClick();
+            if (codigo != null) Control<TextBox>(pantalla, "txtCodigoProducto").Text = codigo;
+            Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            Form abierta = pantalla;
+            return Responder(() => Pulsar(abierta, "btnGuardar"));
+        }
+
+        /// <summary>
+        /// A product added in a class of the product screen is saved under the suggested code with the
+        /// name typed, and gets its stock row and a price of zero in each warehouse and sale list.
+        /// </summary>
+        [Fact]
+        public void UnProductoAgregadoEnLaPantallaSeGuardaConSusPrecios()
+        {
+            int claseId;
+            var mensajes = AgregarEnPantalla("AG", "LECHE AGREGADA", null, out claseId);
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'LECHE AGREGADA' AND Codigo REGEXP '^[0-9]+$' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioProducto WHERE BodegaId = 1 AND ProductoId = " + productoId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM StockBodega WHERE BodegaId = 1 AND ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// A product whose code another product has is refused and not saved.
+        /// </summary>
+        [Fact]
+        public void UnProductoConElCodigoDeOtroNoSeGuarda()
+        {
+            Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-DUP', 'ORIGINAL', 1, 'S', 'Fisico')");
+            int claseId;
+            var mensajes = AgregarEnPantalla("DU", "COPIA", "P-DUP", out claseId);
+
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-DUP"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM Producto WHERE Codigo = 'P-DUP'"));
+        }
+
+        /// <summary>
+        /// The products of a class all marked on the migration screen are saved as to migrate.
+        /// </summary>
+        [Fact]
+        public void LosProductosMarcadosSeGuardanParaMigrar()
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('MI', 'LINEA MIGRAR', 'Fisico')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'MI1', 'CLASE MIGRAR')");
+            int productoId = Ejecutar("INSERT INTO Producto (ClaseProductoId, Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES (" + claseId + ", 'P-MIG-1', 'PRODUCTO MIGRAR', 1, 'S', 'Fisico')");
+
+            Form migracion = AbrirDesdeMenu("frmMigracionProductos");
+            var arbol = Control<TreeView>(migracion, "tvwClasificacion");
+            arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
+            Pulsar(migracion, "btnSeleccionarTodo");
+            Responder(() => Pulsar(migracion, "btnMover"));
+
+            Assert.Equal(1, Convert.ToInt32(Leer("SELECT Migracion FROM Producto WHERE ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// A file of products loaded and saved on the bulk screen adds each product in its line and class
+        /// (added by name), with its prices in the warehouse and its stock and cost as the opening balance;
+        /// a code already saved is refused when codes are validated.
+        /// </summary>
+        [Fact]
+        public void UnArchivoDeProductosSeIngresaConPreciosYSaldoInicial()
+        {
+            string archivo = Path.GetTempFileName();
+            File.WriteAllText(archivo, "<productos><producto><LINEA>LINEA MASIVA</LINEA><clase>CLASE MASIVA</clase><codigo>P-MAS-1</codigo>" +
+                "<descripcion>AVENA MASIVA</descripcion><stock>10</stock><costo>2.5</costo><precio1>3.75</precio1><impuesto>S</impuesto></producto></productos>");
+            Form masivo = AbrirDesdeMenu("frmIngresoMasivoProductos");
+            masivo.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(masivo, new object[] { archivo });
+            var mensajes = Responder(() => Pulsar(masivo, "btnGuardar"));
+
+            object productoId = Leer("SELECT p.ProductoId FROM Producto p INNER JOIN ClaseProducto c ON c.ClaseProductoId = p.ClaseProductoId INNER JOIN LineaProducto l ON l.LineaProductoId = c.LineaProductoId " +
+                "WHERE p.Codigo = 'P-MAS-1' AND p.Nombre = 'AVENA MASIVA' AND c.Nombre = 'CLASE MASIVA' AND l.Nombre = 'LINEA MASIVA'");
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(3.75m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+            Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT TotalInicial FROM SaldoBodega WHERE BodegaId = 1 AND ProductoId = " + productoId)));
+
+            masivo.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(masivo, new object[] { archivo });
+            mensajes = Responder(() => Pulsar(masivo, "btnGuardar"));
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-MAS-1"));
+        }
+
+        /// <summary>
+        /// A line added in its dialog with the code proposed, and a class added to it in its own, are saved
+        /// and handed back to the product screen that opened them.
+        /// </summary>
+        [Fact]
+        public void UnaLineaYSuClaseSeAgreganEnSusDialogos()
+        {
+            var linea = new Ixmezo.Winforms.Sistema.frmEdicionLinea(Ixmezo.Negocio.Sistema.Modo.Nuevo, 0, "Fisico");
+            Control<TextBox>(linea, "txtNombre").Text = "LINEA DIALOGO";
+            Pulsar(linea, "btnGuardar");
+            Assert.True(linea.OkReturn);
+            Assert.Equal("Fisico", Leer("SELECT GeneroProducto FROM LineaProducto WHERE Nombre = 'LINEA DIALOGO' AND LineaProductoId = " + linea.ValReturn));
+
+            var clase = new Ixmezo.Winforms.Sistema.frmEdicionClase(Ixmezo.Negocio.Sistema.Modo.Nuevo, Convert.ToInt32(linea.ValReturn), 0);
+            Control<TextBox>(clase, "txtNombre").Text = "CLASE DIALOGO";
+            Pulsar(clase, "btnGuardar");
+            Assert.True(clase.OkReturn);
+            Assert.Equal(Convert.ToInt64(linea.ValReturn), Convert.ToInt64(Leer("SELECT LineaProductoId FROM ClaseProducto WHERE Nombre = 'CLASE DIALOGO' AND ClaseProductoId = " + clase.ValReturn)));
+        }
+
+        /// <summary>
+        /// A service added in a class of the services screen is saved as a service under the suggested code,
+        /// with a price of zero in each sale list of the establishment.
+        /// </summary>
+        [Fact]
+        public void UnServicioAgregadoSeGuardaConSusPreciosDelEstablecimiento()
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('SV', 'LINEA SERVICIOS', 'Servicio')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'SV1', 'CLASE SERVICIOS')");
+
+            Form servicios = AbrirDesdeMenu("frmMaestroServicio");
+            var arbol = Control<TreeView>(servicios, "tvwClasificacion");
+            TreeNode linea = arbol.Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == lineaId);
+            arbol.SelectedNode = linea.Nodes.Cast<TreeNode>().First(n => Convert.ToInt32(n.Tag) == claseId);
+            Control<ToolStripMenuItem>(servicios, "tsiAgregarProducto").PerformClick();
+            Control<TextBox>(servicios, "txtNombre").Text = "MANTENIMIENTO";
+            var mensajes = Responder(() => Pulsar(servicios, "btnGuardar"));
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'MANTENIMIENTO' AND Genero = 'Servicio' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioServicio WHERE EstablecimientoId = 1 AND ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// The quotas screen of a group of suppliers, opened from the menu and listing the group by its
+        /// button (the list is read in the background).
+        /// </summary>
+        static Form CuposDelGrupo(string grupo, string proveedor, out List<Ixmezo.Clases.CupoMaximoCompraProveedor> cupos)
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('" + grupo + "', '" + grupo + "', '" + proveedor + "', 'S', 'S')");
+            Ejecutar("INSERT INTO TerceroProveedor (TerceroId) VALUES (" + terceroId + ")");
+            int grupoId = Ejecutar("INSERT INTO GrupoTercero (Codigo, Nombre, Proveedor, Activo) VALUES ('" + grupo + "', 'GRUPO " + grupo + "', 'S', 'S')");
+            Ejecutar("INSERT INTO Tercero_GrupoTercero (TerceroId, GrupoTerceroId) VALUES (" + terceroId + ", " + grupoId + ")");
+            Form pantalla = AbrirDesdeMenu("frmEdicionCuposCompraProveedorPorGrupoTercero");
+            Control<ComboBox>(pantalla, "cboGrupos").SelectedValue = grupoId;
+            Pulsar(pantalla, "btnConsultar");
+            var espera = Stopwatch.StartNew();
+            while (Control<List<Ixmezo.Clases.CupoMaximoCompraProveedor>>(pantalla, "_Proveedores") == null && espera.ElapsedMilliseconds < 10000) Application.DoEvents();
+            cupos = Control<List<Ixmezo.Clases.CupoMaximoCompraProveedor>>(pantalla, "_Proveedores");
+            return pantalla;
+        }
+
+        /// <summary>
+        /// The quota of a supplier of the group, typed in the screen, is saved for the fiscal year, and read
+        /// back when the group is listed again.
+        /// </summary>
+        [Fact]
+        public void ElCupoDeUnProveedorDelGrupoSeGuarda()
+        {
+            List<Ixmezo.Clases.CupoMaximoCompraProveedor> cupos;
+            Form pantalla = CuposDelGrupo("CUP1", "AGRICOLA CUPO", out cupos);
+            Assert.Equal("AGRICOLA CUPO", Assert.Single(cupos).NombreTercero);
+            cupos[0].CupoMaximoCompra = 1000;
+            cupos[0].CupoDisponible = 800;
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
+
+            Assert.Equal(800m, Convert.ToDecimal(Leer("SELECT CupoDisponible FROM Cupo_TerceroProveedor WHERE CupoMaximoCompra = 1000 AND TerceroProveedorId = " + cupos[0].TerceroProveedorId)));
+            Assert.Equal(1000m, Ixmezo.Negocio.Sistema.CuposPorTerceroProveedor.Get().ConsultarOrdenNombre(cupos[0].Cupo_TerceroProveedor_GrupoTerceroId)[0].CupoMaximoCompra);
+        }
+
+        /// <summary>
+        /// A quota whose available amount is above its maximum is refused and not saved.
+        /// </summary>
+        [Fact]
+        public void UnCupoDisponibleMayorAlMaximoNoSeGuarda()
+        {
+            List<Ixmezo.Clases.CupoMaximoCompraProveedor> cupos;
+            Form pantalla = CuposDelGrupo("CUP2", "AGRICOLA EXCESO", out cupos);
+            cupos[0].CupoMaximoCompra = 100;
+            cupos[0].CupoDisponible = 200;
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
+
+            Assert.Contains(mensajes, m => m.Contains("El cupo disponible es mayor a el cupo máximo de compra"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Cupo_TerceroProveedor WHERE TerceroProveedorId = " + cupos[0].TerceroProveedorId));
+        }
+
+        /// <summary>
+        /// Two third parties unified in their dialog: the one kept takes over what named the other, and the
+        /// other is gone.
+        /// </summary>
+        [Fact]
+        public void DosTercerosUnificadosQuedanEnElConservado()
+        {
+            int unificadoId = AgregarCliente("C-UNI-1", "1700000019", "COMERCIAL REPETIDO");
+            int conservadoId = AgregarCliente("C-UNI-2", "0102030400", "COMERCIAL CONSERVADO");
+            int codigoId = Ejecutar("INSERT INTO Producto_Tercero (ProductoId, TerceroId, Codigo) VALUES (1, " + unificadoId + ", 'REP-1')");
+
+            var dialogo = new Ixmezo.Winforms.Sistema.frmUnificarTercero(unificadoId, conservadoId);
+            Pulsar(dialogo, "btnUnificar");
+
+            Assert.Equal(conservadoId, dialogo.ValReturn);
+            Assert.Equal(conservadoId, Convert.ToInt32(Leer("SELECT TerceroId FROM Producto_Tercero WHERE Producto_TerceroId = " + codigoId)));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE TerceroId = " + unificadoId));
+        }
+
+        /// <summary>
+        /// A third party is refused when its identification does not check out for its type, or when another
+        /// third party holds its code; neither is saved.
+        /// </summary>
+        [Fact]
+        public void UnTerceroConIdentificacionInvalidaOCodigoAjenoNoSeGuarda()
+        {
+            AgregarCliente("C-REGLA", "0934567892", "COMERCIAL REGLA");
+
+            Assert.Throws<NegocioException>(() => AgregarCliente("C-REGLA-2", "0934567891", "CEDULA ERRADA"));
+            var repetido = Assert.Throws<NegocioException>(() => AgregarCliente("C-REGLA", "0923456784", "CODIGO REPETIDO"));
+            Assert.Contains("C-REGLA", repetido.Message);
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE Nombre IN ('CEDULA ERRADA', 'CODIGO REPETIDO')"));
+        }
+
+        /// <summary>
+        /// A customer edited as a supplier keeps its one customer row, gains the supplier role and saves its new name.
+        /// </summary>
+        [Fact]
+        public void UnClienteModificadoComoProveedorGuardaSusDosRoles()
+        {
+            int terceroId = AgregarCliente("C-EDITA", "0926789017", "CLIENTE EDITADO");
+            Tercero tercero = Terceros.Get().Consultar(terceroId)[0];
+            tercero.Nombre = "CLIENTE Y PROVEEDOR";
+            var cliente = new TerceroCliente { ListaVentaId = 1, FormaPagoId = 1, VendedorId = 0, ZonaVentaId = 1, TipoDescuento = "Cantidad" };
+            var proveedor = new TerceroProveedor { FormaPagoId = 1, TipoProveedorId = 1, SustentoTributarioId = 1, AutorizacionComprobanteCompra = "",
+                SerieComprobanteCompra = "", FechaCaducidadComprobanteCompra = System.DateTime.Today, TipoCupoMaximoCompra = "" };
+
+            Terceros.Get().Modificar(TipoTercero.Proveedor, tercero, cliente, proveedor, new TerceroVendedor(), new TerceroEmpleado(),
+                new TerceroTransportista(), new TerceroRecaudador(), new List<Usuario>(), true);
+
+            Assert.Equal("CLIENTE Y PROVEEDOR", Leer("SELECT Nombre FROM Tercero WHERE TerceroId = " + terceroId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroCliente WHERE TerceroId = " + terceroId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroProveedor WHERE TerceroId = " + terceroId));
+        }
+
+        /// <summary>
+        /// While the micro-enterprise regime is ignored, as the purchase imports set it, a supplier still saves its role.
+        /// </summary>
+        [Fact]
+        public void UnProveedorSeGuardaIgnorandoElRegimenMicroempresas()
+        {
+            try
+            {
+                Variables.IgnorarRegimenMicroEmpresa = true;
+                int terceroId = AgregarCliente("P-MICRO", "0912345675", "PROVEEDOR MICRO", "S");
+                Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroProveedor WHERE TerceroId = " + terceroId));
+            }
+            finally
+            {
+                Variables.IgnorarRegimenMicroEmpresa = false;
+            }
+        }
+
+        /// <summary>
+        /// A cédula searched in the local tax registry shows the taxpayer its RUC names there.
+        /// </summary>
+        [Fact]
+        public void UnaIdentificacionSeBuscaEnElCatastroTributario()
+        {
+            using (var conexion = new MySqlConnection("server=localhost;port=3306;user=admin;password=admin;database=" + Sistema + ";SslMode=none"))
+            {
+                conexion.Open();
+                new MySqlCommand("INSERT INTO CatastroTributario (Ruc, RazonSocial, NombreComercial, EstadoContribuyente) VALUES ('0912345675001', 'PEREZ PEREZ JUAN', 'TIENDA JUAN', 'ACTIVO')", conexion).ExecuteNonQuery();
+            }
+
+            var buscar = new Ixmezo.Winforms.Sistema.frmBuscarTercero();
+            buscar.Show();
+            Control<CheckBox>(buscar, "chkBasDatosLocal").Checked = true;
+            Control<TextBox>(buscar, "txtIdentificacion").Text = "0912345675";
+            var mensajes = Responder(() => Pulsar(buscar, "btnBuscarIdentificacion"));
+
+            Assert.True("PEREZ PEREZ JUAN" == Control<TextBox>(buscar, "txtNombre").Text, string.Join(" / ", mensajes));
+            Assert.Equal("TIENDA JUAN", Control<TextBox>(buscar, "txtNombreComercial").Text);
+        }
+
+        /// <summary>
+        /// The supplier type and tax support chosen in a supplier's tax regime dialog are saved with its role.
+        /// </summary>
+        [Fact]
+        public void ElRegimenDeUnProveedorSeGuarda()
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo, ClaseContribuyente) VALUES ('P-REG', '0992345678001', 'SOCIEDAD REGIMEN', 'S', 'S', 'OTROS')");
+            int proveedorId = Ejecutar("INSERT INTO TerceroProveedor (TerceroId, TipoProveedorId, SustentoTributarioId) VALUES (" + terceroId + ", 1, 1)");
+
+            var regimen = new Ixmezo.Winforms.Sistema.frmEdicionRegimenTercero(terceroId);
+            regimen.Show();
+            Control<ComboBox>(regimen, "cboTipoProveedor").SelectedValue = 2;
+            Control<ComboBox>(regimen, "cboSustentosTributarios").SelectedValue = 2;
+            var mensajes = Responder(() => Pulsar(regimen, "btnGuardar"));
+
+            Assert.True(regimen.OkReturn, string.Join(" / ", mensajes));
+            Assert.Equal("2 2", Leer("SELECT CONCAT(TipoProveedorId, ' ', SustentoTributarioId) FROM TerceroProveedor WHERE TerceroProveedorId = " + proveedorId));
+        }
+
+        /// <summary>
+        /// A product chosen in the product screen and modified saves its new name and the price typed for a
+        /// sale list in a warehouse, leaving its other prices as they were.
+        /// </summary>
+        [Fact]
+        public void UnProductoModificadoGuardaSuPrecioDeLaLista()
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla("MO", "QUESO ORIGINAL", null, out claseId, out pantalla);
+            var grilla = Control<DataGridView>(pantalla, "grdProductos");
+            grilla.CurrentCell = null;
+            grilla.CurrentCell = grilla.Rows[0].Cells[0];
+            Pulsar(pantalla, "btnModificar");
+            Control<TextBox>(pantalla, "txtNombre").Text = "QUESO MODIFICADO";
+            var costos = Control<List<Ixmezo.Clases.CostoBodegas>>(pantalla, "_CostosBodegas");
+            costos.Find(c => c.BodegaId == 1).PreciosProductos.Find(p => p.ListaVentaId == 1).Precio = 9.99m;
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'QUESO MODIFICADO' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(9.99m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+            Assert.Equal(0m, Convert.ToDecimal(Leer("SELECT COALESCE(SUM(Precio), 0) FROM PrecioProducto WHERE ListaVentaId <> 1 AND ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// The sales list a third party's screen opens shows the customer's invoices of this year, not those of
+        /// others.
+        /// </summary>
+        [Fact]
+        public void LasVentasDeUnClienteSeListan()
+        {
+            int clienteId = AgregarCliente("C-VENTAS", "0104567896", "CLIENTE VENTAS");
+            Ejecutar("INSERT INTO Venta (TerceroId, DocumentoId, FechaEmision, Serie, Numero, Total) VALUES (" + clienteId + ", 6, NOW(), '001-001', 77, 11.5)");
+            Ejecutar("INSERT INTO Venta (TerceroId, DocumentoId, FechaEmision, Serie, Numero, Total) VALUES (" + (clienteId + 1000) + ", 6, NOW(), '001-001', 78, 20)");
+
+            var ventas = new Ixmezo.Winforms.Ventas.frmConsultaComprobantesVentas(clienteId, 6);
+
+            var venta = Assert.Single(ventas._Ventas);
+            Assert.Equal("001-001-77", venta.SerieNumero);
+            Assert.Equal(11.5m, venta.Total);
         }
     }
 }
