@@ -5,5 +5,10 @@ namespace Ixmezo.Clases
     /// </summary>
     public class ModulosPorPerfil : Ixmezo.Entidades.Modulo_Perfil
     {
+        /// <summary>
+        /// The names the profile screens show in their grids.
+        /// </summary>
+        public string NombreModulo { get; set; }
+        public string NombrePerfil { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace Ixmezo.Clases
     /// </summary>
     public class PermisosPorModulo : Ixmezo.Entidades.Permiso_Modulo
     {
+        /// <summary>
+        /// The permission's code and system flag, which the module screen shows.
+        /// </summary>
+        public string Codigo { get; set; }
+        public string Sistema { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace Ixmezo.Clases
     public class PermisosPorModulosPorPerfil : Ixmezo.Entidades.Permiso_Modulo_Perfil
     {
         public bool Seleccionado { get; set; }
+        public string CodigoPermiso { get; set; }
+        public string NombrePerfil { get; set; }
     }
 }

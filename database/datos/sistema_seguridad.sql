@@ -8,4 +8,17 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `PermisoId`, `Codigo`, `Nombre`, `Desc
 SELECT o.MenuId, 4, IFNULL(p.PermisoId, 0), o.Codigo, o.Nombre, o.Nombre, o.MenuPadreId, 2, o.Orden, 10, 11, o.Formulario, 'IxmezoWinforms.dll', o.Acoplable, 'FRM', o.Parametros, 'S'
 FROM (
   SELECT 10010 AS MenuId, 'menu' AS Codigo, 'Menú principal' AS Nombre, 10000 AS MenuPadreId, 1 AS Orden, 'Ixmezo.Winforms.Sistema.frmMaestroMenu' AS Formulario, 1 AS Acoplable, '' AS Parametros, 'sistema_menus_gestionar' AS Permiso
+  UNION ALL SELECT 10011, 'permisos_modulos', 'Permisos por módulo', 10000, 2, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModulos', 1, '', 'sistema_permisos_gestionar'
+  UNION ALL SELECT 10012, 'perfiles_modulo', 'Perfiles por módulo', 10000, 3, 'Ixmezo.Winforms.Sistema.frmEdicionPerfilesPorModulo', 1, '', 'sistema_perfiles_usuarios_gestionar'
+  UNION ALL SELECT 10013, 'permisos_perfil', 'Permisos por módulo por perfil', 10000, 4, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModuloPorPerfil', 1, '', 'sistema_permisos_perfiles_gestionar'
 ) o LEFT JOIN `Permiso` p ON p.Codigo = o.Permiso;
+
+-- The permissions of each module, by the prefix of their code (those of sistema go to PANEL CONTROL),
+-- which the profile screens offer per module.
+INSERT INTO `Permiso_Modulo` (`PermisoId`, `ModuloId`)
+SELECT p.PermisoId, m.ModuloId FROM `Permiso` p INNER JOIN `Modulo` m
+  ON p.Codigo LIKE CONCAT(IF(m.ModuloId = 4, 'sistema', m.Codigo), '\_%');
+
+-- A profile besides the administrator's, whose modules and permissions the profile screens edit
+-- (they leave profiles 1 and 2 out).
+INSERT INTO `Perfil` (`PerfilId`, `Codigo`, `Nombre`, `Visible`) VALUES (3, '003', 'USUARIO', 1);

@@ -11,6 +11,7 @@ using Ixmezo.Winforms.Sistema;
 using Xunit;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+using Permisos = Ixmezo.Negocio.Sistema.Permisos;
 
 namespace Ixmezo.Tests
 {
@@ -125,6 +126,49 @@ namespace Ixmezo.Tests
                 TreeNode grupo = arbol.Nodes.Cast<TreeNode>().Single(n => n.Text == "PRUEBAS");
                 Assert.Equal("Menú principal P--> sistema_menus_gestionar", grupo.Nodes.Cast<TreeNode>().Single().Text);
             }
+        }
+
+        /// <summary>
+        /// A permission joins a module, a profile gets the module, and the permission given to the
+        /// profile there lets it through the check that refused it before.
+        /// </summary>
+        [Fact]
+        public void UnPerfilRecibeUnPermisoPorModuloYDejaDeSerRechazado()
+        {
+            const string permiso = "compras_factura_agregar";
+            using (var modulos = new frmEdicionPermisosPorModulos())
+            {
+                modulos.Show();
+                Control<ComboBox>(modulos, "cboModulos").SelectedValue = 4;
+                DataGridView disponibles = Control<DataGridView>(modulos, "grdPermisosPorModuloNoRelacionados");
+                disponibles.CurrentCell = disponibles.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.Permiso)f.DataBoundItem).Codigo == permiso).Cells[0];
+                Assert.Empty(Responder(() => Control<Button>(modulos, "btnAgregar").PerformClick()));
+                Assert.Contains(permiso, Control<DataGridView>(modulos, "grdPermisosPorModulo").Rows.Cast<DataGridViewRow>().Select(f => ((Ixmezo.Clases.PermisosPorModulo)f.DataBoundItem).Codigo));
+            }
+            using (var perfiles = new frmEdicionPerfilesPorModulo())
+            {
+                perfiles.Show();
+                Control<ComboBox>(perfiles, "cboModulos").SelectedValue = 4;
+                Responder(() => Control<Button>(perfiles, "btnAgregarPerfil").PerformClick(), ventana =>
+                {
+                    CheckedListBox lista = Control<CheckedListBox>(ventana, "lstElementos");
+                    lista.SetItemChecked(lista.Items.Cast<Ixmezo.Clases.ModulosPorPerfil>().ToList().FindIndex(f => f.NombrePerfil == "USUARIO"), true);
+                    Control<Button>(ventana, "btnAceptar").PerformClick();
+                });
+                Assert.Contains("USUARIO", Control<DataGridView>(perfiles, "grdPerfilesPorModulo").Rows.Cast<DataGridViewRow>().Select(f => ((Ixmezo.Clases.ModulosPorPerfil)f.DataBoundItem).NombrePerfil));
+            }
+            Assert.False(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 3, permiso));
+
+            frmEdicionPermisosPorModuloPorPerfil permisos = null;
+            Assert.Empty(Responder(() => { permisos = new frmEdicionPermisosPorModuloPorPerfil(); permisos.Show(); }));
+            using (permisos)
+            {
+                Assert.Equal("USUARIO", Control<ComboBox>(permisos, "cboPerfiles").Text);
+                DataGridView sinMenu = Control<DataGridView>(permisos, "grdPermisosNoRelacionadosMenu");
+                ((Ixmezo.Clases.PermisosPorModulosPorPerfil)sinMenu.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Clases.PermisosPorModulosPorPerfil)f.DataBoundItem).CodigoPermiso == permiso).DataBoundItem).Seleccionado = true;
+                Assert.Equal(new[] { "Permisos actualizados satisfactoriamente...!" }, Responder(() => Control<Button>(permisos, "btnGuardar").PerformClick()));
+            }
+            Assert.True(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 3, permiso));
         }
     }
 }

@@ -6,7 +6,7 @@ using Ixmezo.Clases;
 
 namespace Ixmezo.Negocio.Sistema
 {
-    using Datos = Ixmezo.Datos.Sistema;
+    using Datos = Ixmezo.Datos.Async.Sistema;
 
     /// <summary>
     /// Manages which modules each profile can use per establishment.

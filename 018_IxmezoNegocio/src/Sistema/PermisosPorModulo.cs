@@ -37,5 +37,29 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public void Agregar(int permisoId, int moduloId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.PermisosPorModulo.Get().Agregar(new Ixmezo.Entidades.Permiso_Modulo { PermisoId = permisoId, ModuloId = moduloId });
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Eliminar(int permiso_ModuloId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.PermisosPorModulo.Get().Eliminar(permiso_ModuloId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -18,6 +18,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using Ixmezo.Configuracion;
 using Ixmezo.Negocio;
+using Perfil = Ixmezo.Entidades.Perfil;
 
 #endregion
 
@@ -47,12 +48,14 @@ namespace Ixmezo.Winforms.Sistema
                 InitializeComponent();
                 // SelectionChange is false while the combos are first filled, so
                 // ConsultarModulosPorPerfil returns right after clearing and no modules are
-                // queried before both combos hold a value.
+                // queried before both combos hold a value; the handler loads them when the form
+                // shows its grid.
                 SelectionChange = false;
                 ConsultarEstablecimientos();
                 ConsultarPerfiles();
                 SelectionChange = true;
                 _Modulos = Negocio.Sistema.Menus.Get().ConsultarModulos();
+                Load += cmbPerfiles_SelectedIndexChanged;
             }
             catch (Exception ex)
             {
@@ -432,7 +435,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void CargarGrupoOpciones(TreeView trv, int ModuloId)
+        private void CargarGrupoOpciones(System.Windows.Forms.TreeView trv, int ModuloId)
         {
             try
             {

@@ -1,0 +1,5 @@
+CREATE PROCEDURE `spModulosPorPerfilEliminar`(IN _ModuloPorPerfilId INT)
+BEGIN
+    DELETE FROM Permiso_Modulo_Perfil WHERE Modulo_PerfilId = _ModuloPorPerfilId;
+    DELETE FROM Modulo_Perfil WHERE Modulo_PerfilId = _ModuloPorPerfilId;
+END
