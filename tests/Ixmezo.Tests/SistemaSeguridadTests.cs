@@ -19,7 +19,7 @@ namespace Ixmezo.Tests
     /// The jobs of Sistema, security and tools, on a system and a company database of their own made
     /// by database/create.sh, in a session of the seeded user started through 018.
     /// </summary>
-    public class SistemaSeguridadTests : IClassFixture<SistemaSeguridadTests.Bases>
+    public class SistemaSeguridadTests : IClassFixture<SistemaSeguridadTests.Bases>, IDisposable
     {
         const string Sistema = "t_m10_root";
         const string Empresa = "t_m10_db";
@@ -47,10 +47,17 @@ namespace Ixmezo.Tests
             Variables.ServidorBaseDatos = "localhost";
             Variables.PuertoServidorBaseDatos = 3306;
             Variables.BaseDatosSistema = Sistema;
+            Variables.BaseDatos = Empresa;
             Usuarios.Get().Conectar("admin", "admin");
             Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
             Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
@@ -59,11 +66,12 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen; each window it opens meanwhile is handed to the answers, and each
-        /// message box is closed and its text kept in the list returned. A window the answers leave open
-        /// is closed; a failure of theirs is thrown when the action returns.
+        /// Runs an action of a screen; each window it opens meanwhile is handed to the answer that
+        /// takes its type, and each message box is closed and its text kept in the list returned. A
+        /// window left open by its answer, or that no answer takes, is closed; the failure is thrown
+        /// when the action returns.
         /// </summary>
-        static List<string> Responder(Action accion, params Action<Form>[] respuestas)
+        static List<string> Responder(Action accion, params Delegate[] respuestas)
         {
             var mensajes = new List<string>();
             var abiertas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -80,10 +88,16 @@ namespace Ixmezo.Tests
                         ventana.Close();
                         continue;
                     }
+                    Delegate respuesta = respuestas.FirstOrDefault(r => r.Method.GetParameters()[0].ParameterType.IsInstanceOfType(ventana));
                     // After this tick, so that the timer goes on closing what the answer opens.
                     ventana.BeginInvoke((Action)(() =>
                     {
-                        try { foreach (Action<Form> respuesta in respuestas) respuesta(ventana); }
+                        try
+                        {
+                            if (respuesta == null) throw new InvalidOperationException("Ventana sin respuesta: " + ventana.GetType());
+                            respuesta.DynamicInvoke(ventana);
+                        }
+                        catch (TargetInvocationException ex) { falla = falla ?? ex.InnerException; }
                         catch (Exception ex) { falla = falla ?? ex; }
                         if (!ventana.IsDisposed) ventana.Close();
                     }));
@@ -107,7 +121,7 @@ namespace Ixmezo.Tests
             {
                 maestro.Show();
                 Control<ComboBox>(maestro, "cboModulos").SelectedValue = 4;
-                var mensajes = Responder(() => Control<Button>(maestro, "btnAgregarGrupoOpciones").PerformClick(), ventana =>
+                var mensajes = Responder(() => Control<Button>(maestro, "btnAgregarGrupoOpciones").PerformClick(), (frmEdicionGrupoOpciones ventana) =>
                 {
                     Control<TextBox>(ventana, "txtNombre").Text = "PRUEBAS";
                     Control<Button>(ventana, "btnGuardar").PerformClick();
@@ -115,7 +129,7 @@ namespace Ixmezo.Tests
                 Assert.Equal(new string[0], mensajes);
                 TreeView arbol = Control<TreeView>(maestro, "otrv");
                 arbol.SelectedNode = arbol.Nodes.Cast<TreeNode>().Single(n => n.Text == "PRUEBAS");
-                Responder(() => arbol.ContextMenuStrip.Items["mnuAgregar"].PerformClick(), ventana =>
+                Responder(() => arbol.ContextMenuStrip.Items["mnuAgregar"].PerformClick(), (frmEdicionOpcion ventana) =>
                 {
                     Control<TextBox>(ventana, "txtNombre").Text = "Menú principal";
                     Control<TextBox>(ventana, "txtFormulario").Text = "Ixmezo.Winforms.Sistema.frmMaestroMenu";
@@ -149,7 +163,7 @@ namespace Ixmezo.Tests
             {
                 perfiles.Show();
                 Control<ComboBox>(perfiles, "cboModulos").SelectedValue = 4;
-                Responder(() => Control<Button>(perfiles, "btnAgregarPerfil").PerformClick(), ventana =>
+                Responder(() => Control<Button>(perfiles, "btnAgregarPerfil").PerformClick(), (frmConsultaPerfiles ventana) =>
                 {
                     CheckedListBox lista = Control<CheckedListBox>(ventana, "lstElementos");
                     lista.SetItemChecked(lista.Items.Cast<Ixmezo.Clases.ModulosPorPerfil>().ToList().FindIndex(f => f.NombrePerfil == "USUARIO"), true);
@@ -169,6 +183,73 @@ namespace Ixmezo.Tests
                 Assert.Equal(new[] { "Permisos actualizados satisfactoriamente...!" }, Responder(() => Control<Button>(permisos, "btnGuardar").PerformClick()));
             }
             Assert.True(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 3, permiso));
+        }
+
+        static void Sql(string sentencia)
+        {
+            using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))
+            {
+                conexion.Open();
+                new MySql.Data.MySqlClient.MySqlCommand(sentencia, conexion).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// For a profile other than the administrator's, a permission that needs authorisation asks
+        /// for the reason and files a request, which the authorisation screen lists (and refuses to
+        /// authorise for this login); once authorised it lets one transaction through, and the next
+        /// one asks again.
+        /// </summary>
+        [Fact]
+        public void UnaAutorizacionDesbloqueaUnaSolaTransaccion()
+        {
+            Sql("UPDATE Permiso SET Autorizacion = 'S' WHERE Codigo = 'inventario_otros_ingresos_anular';" +
+                "INSERT INTO Modulo_Perfil (ModuloId, PerfilId, EstablecimientoId) VALUES (1, 3, 1);" +
+                "INSERT INTO Permiso_Modulo_Perfil (Modulo_PerfilId, PermisoId) SELECT LAST_INSERT_ID(), PermisoId FROM Permiso WHERE Codigo = 'inventario_otros_ingresos_anular';");
+            Ixmezo.Entidades.Perfil perfil = Variables.Perfil;
+            Variables.Perfil = new Ixmezo.Entidades.Perfil { PerfilId = 3 };
+            Variables.Parametros.Gestionar_Autorizacion_Permisos = "S";
+            Variables.DocumentoId = 1;
+            Variables.ComprobanteId = 77;
+            Func<bool> anular = () => Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.INVENTARIO_OTROS_INGRESOS_ANULAR, Constantes.PERMISOS.INVENTARIO_OTROS_INGRESOS_ANULAR);
+            Action<Ixmezo.Datos.frmEdicionMotivoAutorizacionPermiso> motivo = ventana =>
+            {
+                ventana.Controls.OfType<TextBox>().Single().Text = "Anular el ingreso 77";
+                ventana.Controls.OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+            };
+            try
+            {
+                Exception solicitud = null;
+                Responder(() => solicitud = Record.Exception(() => anular()), motivo);
+                Assert.Equal("La autorización ha sido solicitada.", solicitud.Message);
+
+                frmConsultaAutorizacionesPermisos pantalla = null;
+                Responder(() => { pantalla = new frmConsultaAutorizacionesPermisos(); pantalla.Show(); });
+                using (pantalla)
+                {
+                    var pedidas = (List<Ixmezo.Clases.AutorizacionPermiso>)Control<DataGridView>(pantalla, "grdAutorizaciones").DataSource;
+                    Ixmezo.Clases.AutorizacionPermiso pedida = pedidas.Single(a => a.Motivo == "Anular el ingreso 77");
+                    Assert.Equal("inventario_otros_ingresos_anular", pedida.PermisoCodigo);
+                    pedida.Seleccionado = true;
+                    Assert.Equal(new[] { "Estimado usuario usted no está autorizado para realizar esta operación." }, Responder(() => Control<Button>(pantalla, "btnAutorizar").PerformClick()));
+
+                    Ixmezo.Datos.Sistema.AutorizacionPermiso.Get().ModificarEstado(pedida.AutorizacionPermisoId, 1);
+                    Assert.True(anular());
+                    Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(true);
+                    Control<ComboBox>(pantalla, "cboEstado").SelectedIndex = 2;
+                    Control<Button>(pantalla, "btnConsultar").PerformClick();
+                    Assert.Contains(((List<Ixmezo.Clases.AutorizacionPermiso>)Control<DataGridView>(pantalla, "grdAutorizaciones").DataSource), a => a.AutorizacionPermisoId == pedida.AutorizacionPermisoId);
+                }
+                Responder(() => solicitud = Record.Exception(() => anular()), motivo);
+                Assert.Equal("La autorización ha sido solicitada.", solicitud.Message);
+            }
+            finally
+            {
+                Variables.Perfil = perfil;
+                Variables.Parametros.Gestionar_Autorizacion_Permisos = "N";
+                Variables.DocumentoId = 0;
+                Variables.ComprobanteId = 0;
+            }
         }
     }
 }

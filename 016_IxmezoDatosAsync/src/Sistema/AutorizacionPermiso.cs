@@ -91,8 +91,8 @@ namespace Ixmezo.Datos.Async.Sistema
 
 
         /// <summary>
-        /// Inserts an authorization from the entity's PermisoId, UsuarioId, DocumentoId and
-        /// ComprobanteId. It returns the int produced by Insert.
+        /// Inserts an authorization from the entity's PermisoId, UsuarioId, DocumentoId,
+        /// ComprobanteId and Motivo, as 014 does. It returns the int produced by Insert.
         /// </summary>
         public int Agregar(Entidades.AutorizacionPermiso autorizacionPermiso)
         {
@@ -104,8 +104,9 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter _FechaDesde = new MySqlParameter("_FechaDesde", autorizacionPermiso.UsuarioId);
                 MySqlParameter _FechaHasta = new MySqlParameter("_FechaHasta", autorizacionPermiso.DocumentoId);
                 MySqlParameter _FechaHasta2 = new MySqlParameter("_FechaHasta", autorizacionPermiso.ComprobanteId);
+                MySqlParameter _Motivo = new MySqlParameter("_Motivo", autorizacionPermiso.Motivo ?? "");
 
-                return servicios.Insert("spAutorizacionPermisosAgregar", autorizacionPermiso, _UsuarioId, _FechaDesde, _FechaHasta, _FechaHasta2);
+                return servicios.Insert("spAutorizacionPermisosAgregar", autorizacionPermiso, _UsuarioId, _FechaDesde, _FechaHasta, _FechaHasta2, _Motivo);
             }
             catch (Exception ex)
             {
