@@ -9,7 +9,7 @@ using System.IO;
 
 using Microsoft.VisualBasic;
 
-using Pandora.Configuracion;
+using Sistema = Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using RawPrinter = RawPrinterHelper;
@@ -193,7 +193,6 @@ namespace Ixmezo.Reportes
                     Directory.CreateDirectory(Variables.PathImpresiones);
 
                 NombreArchivo = Path.Combine(Variables.PathImpresiones, NombreArchivo);
-                oPrintDocument.PrinterSettings.PrinterName = PrintName;
                     
                 if (Matricial.Equals(true))
                 {

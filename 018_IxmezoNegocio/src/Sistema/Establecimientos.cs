@@ -25,5 +25,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public List<Ixmezo.Entidades.Establecimiento> ConsultarOrdenCodigo(string db, int _EmpresaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.Establecimientos.Get().ConsultarOrdenCodigo(db, _EmpresaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
