@@ -931,13 +931,13 @@ namespace Ixmezo.Winforms.Sistema
                 {
                     if (!this.chkPuntoEmision.Checked)
                     {
-                        Winforms.Sistema.frmDashboardConsultaComprobantesPorEstadoAprobar f = new frmDashboardConsultaComprobantesPorEstadoAprobar(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
+                        frmDashboardConsultaComprobantesPorEstadoAprobar f = new frmDashboardConsultaComprobantesPorEstadoAprobar(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
                         f.ShowDialog();
                         RealizarConsultas = f.OkReturn;
                     }
                     else
                     {
-                        Winforms.Sistema.frmDashboardConsultaComprobantesPorEstadoAprobar f = new frmDashboardConsultaComprobantesPorEstadoAprobar(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), Convert.ToInt32(this.cboPuntosEmision.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
+                        frmDashboardConsultaComprobantesPorEstadoAprobar f = new frmDashboardConsultaComprobantesPorEstadoAprobar(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), Convert.ToInt32(this.cboPuntosEmision.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
                         f.ShowDialog();
                         RealizarConsultas = f.OkReturn;
                     }
@@ -946,13 +946,13 @@ namespace Ixmezo.Winforms.Sistema
                 {
                     if (!this.chkPuntoEmision.Checked)
                     {
-                        Winforms.Sistema.frmDashboardConsultaComprobantesPorEstado f = new frmDashboardConsultaComprobantesPorEstado(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
+                        frmDashboardConsultaComprobantesPorEstado f = new frmDashboardConsultaComprobantesPorEstado(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
                         f.ShowDialog();
                         RealizarConsultas = f.OkReturn;
                     }
                     else
                     {
-                        Winforms.Sistema.frmDashboardConsultaComprobantesPorEstado f = new frmDashboardConsultaComprobantesPorEstado(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), Convert.ToInt32(this.cboPuntosEmision.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
+                        frmDashboardConsultaComprobantesPorEstado f = new frmDashboardConsultaComprobantesPorEstado(Convert.ToInt32(this.cboEjerciciosContables.SelectedValue), Convert.ToInt32(this.cboPuntosEmision.SelectedValue), this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].DocumentoId, this._detalleDashboardDocumentoEstados[this.grdEstadosComprobantes.CurrentRow.Index].EstadoDocumentoId);
                         f.ShowDialog();
                         RealizarConsultas = f.OkReturn;
                     }
