@@ -251,5 +251,47 @@ namespace Ixmezo.Tests
                 Variables.ComprobanteId = 0;
             }
         }
+
+        static void Raiz(string sentencia)
+        {
+            var inicio = new ProcessStartInfo("mysql", "-uroot -e \"" + sentencia + "\"") { RedirectStandardError = true, UseShellExecute = false };
+            using (Process proceso = Process.Start(inicio))
+            {
+                string error = proceso.StandardError.ReadToEnd();
+                proceso.WaitForExit();
+                Assert.True(proceso.ExitCode == 0, error);
+            }
+        }
+
+        /// <summary>
+        /// A user changes the password in session; the next login refuses the old one and takes the
+        /// new one.
+        /// </summary>
+        [Fact]
+        public void UnaClaveCambiadaRigeDesdeElSiguienteIngreso()
+        {
+            Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost'; CREATE USER 't_m10_usuario'@'localhost' IDENTIFIED BY 'uno';" +
+                " GRANT ALL PRIVILEGES ON " + Sistema + ".* TO 't_m10_usuario'@'localhost'; GRANT ALL PRIVILEGES ON " + Empresa + ".* TO 't_m10_usuario'@'localhost';");
+            Sql("INSERT INTO Usuario (PerfilId, PuntoEmisionId, BodegaId, Codigo, Nombre) VALUES (1, 1, 1, '010', 't_m10_usuario')");
+            try
+            {
+                Usuarios.Get().Conectar("t_m10_usuario", "uno");
+                Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+                Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, "001", empresa.Establecimientos.Single().EstablecimientoId, false, false, false);
+                using (var clave = new frmEdicionPassword())
+                {
+                    clave.Show();
+                    Control<TextBox>(clave, "txtPasswordActual").Text = "uno";
+                    Control<TextBox>(clave, "txtPasswordNuevo").Text = "dos";
+                    Control<TextBox>(clave, "txtConfirmacion").Text = "dos";
+                    Assert.Equal(new[] { "Contraseña modificada satisfactoriamente." }, Responder(() => Control<Button>(clave, "btnGuardar").PerformClick()));
+                }
+                // The next login is a new start of the program, with no connection kept open.
+                MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();
+                Assert.Throws<Ixmezo.Negocio.NegocioException>(() => Usuarios.Get().Conectar("t_m10_usuario", "uno"));
+                Usuarios.Get().Conectar("t_m10_usuario", "dos");
+            }
+            finally { Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost';"); }
+        }
     }
 }

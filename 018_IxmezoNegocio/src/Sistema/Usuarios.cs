@@ -146,6 +146,21 @@ namespace Ixmezo.Negocio.Sistema
             IniciarSesion(baseDatos, empresaId, codigoEstablecimiento, establecimientoId, recordarEmpresa, false, darkMode);
         }
 
+        /// <summary>
+        /// The user's new password, which the next login asks for.
+        /// </summary>
+        public void Modificar(int usuarioId, string password)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Usuarios.Get().Modificar(usuarioId, password);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public void CerrarSesion()
         {
             try
