@@ -11,6 +11,8 @@ FROM (
   UNION ALL SELECT 10011, 'permisos_modulos', 'Permisos por módulo', 10000, 2, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModulos', 1, '', 'sistema_permisos_gestionar'
   UNION ALL SELECT 10012, 'perfiles_modulo', 'Perfiles por módulo', 10000, 3, 'Ixmezo.Winforms.Sistema.frmEdicionPerfilesPorModulo', 1, '', 'sistema_perfiles_usuarios_gestionar'
   UNION ALL SELECT 10013, 'permisos_perfil', 'Permisos por módulo por perfil', 10000, 4, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModuloPorPerfil', 1, '', 'sistema_permisos_perfiles_gestionar'
+  UNION ALL SELECT 10020, 'catalogo_reportes', 'Catálogo de reportes', 10001, 1, 'Ixmezo.Winforms.Sistema.frmMaestroReportes', 1, '', 'sistema_reportes_gestionar'
+  UNION ALL SELECT 10021, 'reportes_programacion', 'Programación de reportes', 10001, 2, 'Ixmezo.Winforms.Sistema.frmMaestroReportesProgramacion', 1, '', 'sistema_reportes_gestionar'
 ) o LEFT JOIN `Permiso` p ON p.Codigo = o.Permiso;
 
 -- The permissions of each module, by the prefix of their code (those of sistema go to PANEL CONTROL),

@@ -293,5 +293,60 @@ namespace Ixmezo.Tests
             }
             finally { Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost';"); }
         }
+
+        /// <summary>
+        /// Chooses a value of a list as the user does, which raises SelectionChangeCommitted.
+        /// </summary>
+        static void Elegir(ComboBox lista, object valor)
+        {
+            lista.SelectedValue = valor;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A report is added to a module's catalogue from the programming screen, changed from the
+        /// catalogue, and deleted.
+        /// </summary>
+        [Fact]
+        public void ElCatalogoDeReportesAgregaModificaYBorraUnReporte()
+        {
+            Func<Form, List<Ixmezo.Entidades.Reporte>> reportes = pantalla => (List<Ixmezo.Entidades.Reporte>)Control<DataGridView>(pantalla, "grdDetalle").DataSource;
+            using (var programacion = new frmMaestroReportesProgramacion())
+            {
+                programacion.Show();
+                Elegir(Control<ComboBox>(programacion, "cboModulos"), 4);
+                Responder(() => Control<Button>(programacion, "btnNueva").PerformClick(), (frmEdicionReportesProgramacion edicion) =>
+                {
+                    Control<TextBox>(edicion, "txtCodigo").Text = "T10";
+                    Control<TextBox>(edicion, "txtNombre").Text = "Permisos por perfil";
+                    Control<TextBox>(edicion, "txtNombreProcedimiento").Text = "repPermisosPorPerfil";
+                    Control<ComboBox>(edicion, "cboOrigen").Text = "PROGRAMACION";
+                    Control<Button>(edicion, "btnGuardar").PerformClick();
+                });
+                Assert.Equal("PROGRAMACION", reportes(programacion).Single(r => r.Codigo == "T10").Origen);
+            }
+            using (var catalogo = new frmMaestroReportes())
+            {
+                catalogo.Show();
+                Elegir(Control<ComboBox>(catalogo, "cboModulos"), 4);
+                DataGridView grilla = Control<DataGridView>(catalogo, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[reportes(catalogo).FindIndex(r => r.Codigo == "T10")].Cells[0];
+                Responder(() => Control<Button>(catalogo, "btnmodificar").PerformClick(), (frmEdicionReportesProgramacion edicion) =>
+                {
+                    Control<TextBox>(edicion, "txtNombre").Text = "Permisos de cada perfil";
+                    Control<Button>(edicion, "btnGuardar").PerformClick();
+                });
+                Assert.Equal("Permisos de cada perfil", reportes(catalogo).Single(r => r.Codigo == "T10").Nombre);
+            }
+            using (var programacion = new frmMaestroReportesProgramacion())
+            {
+                programacion.Show();
+                Elegir(Control<ComboBox>(programacion, "cboModulos"), 4);
+                DataGridView grilla = Control<DataGridView>(programacion, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[reportes(programacion).FindIndex(r => r.Codigo == "T10")].Cells[0];
+                Assert.Equal(new[] { "Registro borrado satisfactoriamente..." }, Responder(() => ((ContextMenuStrip)grilla.ContextMenuStrip).Items["tsiEliminar"].PerformClick()));
+                Assert.DoesNotContain(reportes(programacion), r => r.Codigo == "T10");
+            }
+        }
     }
 }

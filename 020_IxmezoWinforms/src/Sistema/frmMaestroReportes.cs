@@ -4,6 +4,7 @@ using System.Net;
 using System.Collections.Generic;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using System.IO;
 
 
@@ -114,8 +115,8 @@ namespace Ixmezo.Winforms.Sistema
         /// </summary>
         private static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            // Carga la página root del ftp.
-            string uri = "ftp://archivos.example/"+ nombreArchivo;
+            // Carga la página root del ftp, la que indica la configuración.
+            string uri = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://archivos.example") + "/" + nombreArchivo;
             // Preparamos la página para los datos de FTP con los login y demás.
             FtpWebRequest requestFTP = (FtpWebRequest)WebRequest.Create(uri);
             requestFTP.Credentials = new NetworkCredential(usuario, contrasena);

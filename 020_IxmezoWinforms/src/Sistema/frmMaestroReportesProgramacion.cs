@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Ixmezo.Negocio.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Utilitarios;
@@ -94,9 +95,9 @@ namespace Ixmezo.Winforms.Sistema
 
         private static FtpWebRequest Data(string usuario, string contrasena, string nombreArchivo)
         {
-            // The host is fixed here, so the servidor argument passed to Descargar never takes
-            // part in the request.
-            string URI = "ftp://reportes.example/" + nombreArchivo;
+            // The host comes from the setting, as for the report viewer's downloads; the
+            // servidor argument passed to Descargar takes no part in the request.
+            string URI = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlDescargas", "ftp://reportes.example") + "/" + nombreArchivo;
             System.Net.FtpWebRequest ftp = (FtpWebRequest)WebRequest.Create(URI);
             ftp.Credentials = new System.Net.NetworkCredential(usuario, contrasena);
             return ftp;
