@@ -11,6 +11,7 @@ FROM (
   UNION ALL SELECT 10011, 'permisos_modulos', 'Permisos por módulo', 10000, 2, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModulos', 1, '', 'sistema_permisos_gestionar'
   UNION ALL SELECT 10012, 'perfiles_modulo', 'Perfiles por módulo', 10000, 3, 'Ixmezo.Winforms.Sistema.frmEdicionPerfilesPorModulo', 1, '', 'sistema_perfiles_usuarios_gestionar'
   UNION ALL SELECT 10013, 'permisos_perfil', 'Permisos por módulo por perfil', 10000, 4, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModuloPorPerfil', 1, '', 'sistema_permisos_perfiles_gestionar'
+  UNION ALL SELECT 10014, 'auditoria_transacciones', 'Auditoría de transacciones', 10000, 5, 'Ixmezo.Winforms.Sistema.frmConsultaAuditoriaTransaccion', 1, '', 'sistema_auditoria_transacciones_consultar'
   UNION ALL SELECT 10020, 'catalogo_reportes', 'Catálogo de reportes', 10001, 1, 'Ixmezo.Winforms.Sistema.frmMaestroReportes', 1, '', 'sistema_reportes_gestionar'
   UNION ALL SELECT 10021, 'reportes_programacion', 'Programación de reportes', 10001, 2, 'Ixmezo.Winforms.Sistema.frmMaestroReportesProgramacion', 1, '', 'sistema_reportes_gestionar'
 ) o LEFT JOIN `Permiso` p ON p.Codigo = o.Permiso;

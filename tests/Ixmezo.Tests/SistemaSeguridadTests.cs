@@ -348,5 +348,33 @@ namespace Ixmezo.Tests
                 Assert.DoesNotContain(reportes(programacion), r => r.Codigo == "T10");
             }
         }
+
+        /// <summary>
+        /// A transaction and the document it wrote are audited: the audit of transactions lists it
+        /// by its kind, and opens the documents it wrote.
+        /// </summary>
+        [Fact]
+        public void LaAuditoriaDeTransaccionesMuestraLosComprobantesQueEscribio()
+        {
+            Assert.True(Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.INVENTARIO_OTROS_INGRESOS_ANULAR, Constantes.PERMISOS.INVENTARIO_OTROS_INGRESOS_ANULAR));
+            AuditoriaDocumentos.Get().Anulado(1, 88, "Auditoría");
+            Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(true);
+
+            using (var auditoria = new frmConsultaAuditoriaTransaccion())
+            {
+                auditoria.Show();
+                Control<CheckBox>(auditoria, "chkTransaccion").Checked = true;
+                Control<ComboBox>(auditoria, "cboTransacciones").Text = "inventario_otros_ingresos_anular";
+                Assert.Empty(Responder(() => Control<Button>(auditoria, "btnGenerar").PerformClick()));
+                DataGridView grilla = Control<DataGridView>(auditoria, "grdDetalle");
+                var transacciones = (List<Ixmezo.Clases.AuditoriaTransaccion>)((BindingSource)grilla.DataSource).DataSource;
+                Assert.Equal(new[] { "inventario_otros_ingresos_anular" }, transacciones.Select(t => t.CodigoTransaccion).Distinct());
+                grilla.CurrentCell = grilla.Rows[transacciones.Count - 1].Cells[0];
+                List<Ixmezo.Clases.ComprobantesAuditoriaDocumento> comprobantes = null;
+                Responder(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grilla, new object[] { new DataGridViewCellEventArgs(0, transacciones.Count - 1) }),
+                    (frmConsultaComprobantesAuditoriaDocumento documentos) => comprobantes = (List<Ixmezo.Clases.ComprobantesAuditoriaDocumento>)Control<DataGridView>(documentos, "grdDetalle").DataSource);
+                Assert.Equal(88, comprobantes.Single().ComprobanteId);
+            }
+        }
     }
 }

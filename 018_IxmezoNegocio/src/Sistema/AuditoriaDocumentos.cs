@@ -157,5 +157,20 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The documents that the transaction with this identifier wrote.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesAuditoriaDocumento> ConsultarComprobantePorIdentificadorLocal(string identificadorLocal)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().ConsultarComprobantePorIdentificadorLocal(identificadorLocal);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

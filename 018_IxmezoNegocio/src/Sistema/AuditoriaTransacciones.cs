@@ -37,5 +37,31 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The transactions of one kind in the range.
+        /// </summary>
+        public List<Ixmezo.Clases.AuditoriaTransaccion> ConsultarPorFecha(int transaccionId, System.DateTime _FechaDesde, System.DateTime _FechaHasta)
+        {
+            return DeLaTransaccion(transaccionId, ConsultarPorFecha(_FechaDesde, _FechaHasta));
+        }
+
+        public List<Ixmezo.Clases.AuditoriaTransaccion> ConsultarPorUsuarioPorFecha(int _UsuarioId, int transaccionId, System.DateTime _FechaDesde, System.DateTime _FechaHasta)
+        {
+            return DeLaTransaccion(transaccionId, ConsultarPorUsuarioPorFecha(_UsuarioId, _FechaDesde, _FechaHasta));
+        }
+
+        private List<Ixmezo.Clases.AuditoriaTransaccion> DeLaTransaccion(int transaccionId, List<Ixmezo.Clases.AuditoriaTransaccion> auditoria)
+        {
+            try
+            {
+                string codigo = Ixmezo.Datos.Async.Sistema.Transacciones.Get().Consultar(transaccionId)[0].Codigo;
+                return auditoria.FindAll(a => a.CodigoTransaccion.Equals(codigo, StringComparison.OrdinalIgnoreCase));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

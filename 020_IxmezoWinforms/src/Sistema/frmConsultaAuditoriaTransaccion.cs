@@ -6,6 +6,7 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
+using Usuario = Ixmezo.Entidades.Usuario;
 
 namespace Ixmezo.Winforms.Sistema
 {

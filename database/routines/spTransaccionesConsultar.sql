@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTransaccionesConsultar`(IN _TransaccionId INT)
+BEGIN
+    SELECT * FROM Transaccion WHERE TransaccionId = _TransaccionId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTransaccionesConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Transaccion ORDER BY Codigo;
+END
