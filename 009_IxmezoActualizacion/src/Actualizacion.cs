@@ -14,9 +14,9 @@ namespace Ixmezo.Actualizacion
 	
 	public class Actualizacion
 	{
-		public static readonly string UpdateURL = new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlActualizacion", "http://updates.example/erp") + "/actualizacion.php";
+		public static string UpdateURL { get { return new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlActualizacion", "http://updates.example/erp") + "/actualizacion.php"; } }
 		
-		public static readonly string LogURL = new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlActualizacion", "http://updates.example/erp") + "/cambios.php";
+		public static string LogURL { get { return new Ixmezo.Configuracion.Xml("Pandora.xml").GetValue("Conexion", "UrlActualizacion", "http://updates.example/erp") + "/cambios.php"; } }
 		
 		public event Actualizacion.endallEventHandler endall
 		{

@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Ixmezo.Winforms
+namespace Ixmezo.Winforms.Sistema
 {
 	/// <summary>
 	/// Description of frmActualizacion.
@@ -46,7 +46,7 @@ namespace Ixmezo.Winforms
 				SendRegistro(Environment.NewLine + Environment.NewLine + "Esta opción podría tardar varios minutos dependiendo de su conexión a internet. " + Environment.NewLine);
 				SendRegistro("Verificando servidor...");
 				SendRegistro("Espere un momento por favor..." + Environment.NewLine);
-				if (Dominio.Conectar("http://www.torrono.com"))
+				if (Dominio.Conectar(Ixmezo.Actualizacion.Actualizacion.UpdateURL))
 				{
 					SendRegistro("Buscando actualizaciones...");
 					SendRegistro("Espere un momento por favor..." + Environment.NewLine);

@@ -376,5 +376,26 @@ namespace Ixmezo.Tests
                 Assert.Equal(88, comprobantes.Single().ComprobanteId);
             }
         }
+
+        /// <summary>
+        /// The update check asks the update source the setting names, and shows the newer version
+        /// it offers with its changes.
+        /// </summary>
+        [Fact]
+        public void LaBusquedaDeActualizacionesMuestraLaVersionNueva()
+        {
+            using (ServidorLocal servidor = new ServidorLocal(r => r.Url.AbsolutePath.EndsWith("actualizacion.php") ? " 99.1.0.0 " : "Permisos por perfil"))
+            {
+                new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
+                Variables.VersionAplicacion = new Version(7, 0, 0, 0);
+                using (var actualizacion = new frmActualizacion())
+                {
+                    string registro = Control<RichTextBox>(actualizacion, "txtRegistros").Text;
+                    Assert.Contains("Permisos por perfil", registro);
+                    Assert.Contains("Esta disponible la nueva versión", registro);
+                    Assert.Contains("99.1.0.0", registro);
+                }
+            }
+        }
     }
 }
