@@ -397,5 +397,28 @@ namespace Ixmezo.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The backup writes the company and the system database, tables and rows, to the folder
+        /// chosen.
+        /// </summary>
+        [Fact]
+        public void ElRespaldoEscribeLasBasesDeDatosEnLaCarpeta()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "t_m10_respaldo_" + Guid.NewGuid());
+            try
+            {
+                using (var respaldo = new frmRespaldoBaseDatos(true))
+                {
+                    Assert.True(respaldo.Valid);
+                    respaldo.Show();
+                    Control<TextBox>(respaldo, "txtDirectorio").Text = carpeta;
+                    Assert.Equal(new[] { "Respaldo realizado satisfactoriamente en " + carpeta }, Responder(() => Control<Button>(respaldo, "btnRespaldar").PerformClick()));
+                }
+                Assert.Contains("'Ixmezo.Winforms.Sistema.frmMaestroMenu'", File.ReadAllText(Directory.GetFiles(carpeta, Empresa + "_*.sql").Single()));
+                Assert.Contains("CREATE TABLE `basedato`", File.ReadAllText(Directory.GetFiles(carpeta, Sistema + "_*.sql").Single()), StringComparison.OrdinalIgnoreCase);
+            }
+            finally { if (Directory.Exists(carpeta)) Directory.Delete(carpeta, true); }
+        }
     }
 }
