@@ -420,5 +420,32 @@ namespace Ixmezo.Tests
             }
             finally { if (Directory.Exists(carpeta)) Directory.Delete(carpeta, true); }
         }
+
+        /// <summary>
+        /// The printer chosen is kept in Impresora.xml, where the printing window reads it.
+        /// </summary>
+        [Fact]
+        public void LaImpresoraConfiguradaQuedaParaLaImpresion()
+        {
+            string archivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Impresora.xml");
+            string anterior = File.Exists(archivo) ? File.ReadAllText(archivo) : null;
+            try
+            {
+                using (var impresora = new frmConfiguracionImpresora())
+                {
+                    impresora.Show();
+                    Control<ComboBox>(impresora, "cboImpresoras").Text = "Caja 1";
+                    Control<CheckBox>(impresora, "chkMatricial").Checked = true;
+                    Control<NumericUpDown>(impresora, "nudCopias").Value = 2;
+                    Assert.Equal(new[] { "Configuración guardada satisfactoriamente." }, Responder(() => Control<Button>(impresora, "btnGuardar").PerformClick()));
+                }
+                var perfil = new Configuracion.Xml("Impresora.xml");
+                Assert.Equal(new[] { "Caja 1", "1", "2" }, new[] { perfil.GetValue("Impresora", "Nombre", ""), perfil.GetValue("Impresora", "Tipo", ""), perfil.GetValue("Impresora", "Copias", "") });
+            }
+            finally
+            {
+                if (anterior == null) File.Delete(archivo); else File.WriteAllText(archivo, anterior);
+            }
+        }
     }
 }
