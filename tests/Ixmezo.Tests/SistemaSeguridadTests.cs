@@ -447,5 +447,25 @@ namespace Ixmezo.Tests
                 if (anterior == null) File.Delete(archivo); else File.WriteAllText(archivo, anterior);
             }
         }
+
+        /// <summary>
+        /// The calendar hands back the day picked in it, and the date it was given when closed
+        /// without a pick.
+        /// </summary>
+        [Fact]
+        public void ElCalendarioDevuelveElDiaElegido()
+        {
+            var dia = new System.DateTime(2024, 3, 15);
+            System.DateTime elegido = System.DateTime.MinValue;
+            Responder(() => elegido = Ixmezo.Negocio.Winforms.Calendario.Get().Show(new System.DateTime(2024, 1, 1)), (Ixmezo.Negocio.Winforms.frmCalendario calendario) =>
+            {
+                MonthCalendar mes = Control<MonthCalendar>(calendario, "monthCalendar");
+                mes.SetDate(dia);
+                typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mes, new object[] { new DateRangeEventArgs(dia, dia) });
+            });
+            Assert.Equal(dia, elegido.Date);
+            Responder(() => elegido = Ixmezo.Negocio.Winforms.Calendario.Get().Show(new System.DateTime(2024, 1, 1)), (Ixmezo.Negocio.Winforms.frmCalendario calendario) => calendario.Close());
+            Assert.Equal(new System.DateTime(2024, 1, 1), elegido);
+        }
     }
 }
