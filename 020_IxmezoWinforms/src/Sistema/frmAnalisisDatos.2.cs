@@ -9,13 +9,8 @@ using Ixmezo.Negocio;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
 using Ixmezo.Utilitarios;
-using Ixmezo.Winforms.Configuracion;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Entorno;
-using Ixmezo.Winforms.Utilitarios;
 using Ixmezo.Winforms.Formularios;
-using SpreadsheetLight;
-using Ixmezo.Diagnostico;
 
 #endregion
 

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Actualizacion;
-using Ixmezo.Anexos;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Winforms.Sistema;
 
 namespace Ixmezo.Winforms.Sistema

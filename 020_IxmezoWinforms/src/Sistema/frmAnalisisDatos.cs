@@ -21,6 +21,7 @@ using DetalleCompra = Ixmezo.Clases.DetalleCompra;
 using DetalleNotaCreditoCompra = Ixmezo.Clases.DetalleNotaCreditoCompra;
 using DetalleVenta = Ixmezo.Clases.DetalleVenta;
 using DetalleNotaCreditoVenta = Ixmezo.Clases.DetalleNotaCreditoVenta;
+using DateTime = System.DateTime;
 
 namespace Ixmezo.Winforms.Sistema
 {
