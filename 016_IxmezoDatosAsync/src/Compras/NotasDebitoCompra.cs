@@ -462,5 +462,25 @@ namespace Ixmezo.Datos.Async.Compras
                 throw new BaseDatosException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The debit notes of a supplier with a reference series and number.
+        /// </summary>
+        public List<NotaDebitoCompra> ConsultarPorTerceroPorNumeroReferencia(int _TerceroId, string _SerieReferencia, string _NumeroReferencia)
+        {
+            try
+            {
+                Servicios<NotaDebitoCompra> servicios = new Servicios<NotaDebitoCompra>();
+                MySqlParameter parametro1 = new MySqlParameter("_TerceroId", _TerceroId);
+                MySqlParameter parametro2 = new MySqlParameter("_SerieReferencia", _SerieReferencia);
+                MySqlParameter parametro3 = new MySqlParameter("_NumeroReferencia", _NumeroReferencia);
+
+                return servicios.Select("spNotasDebitoCompraConsultarPorTerceroPorNumeroReferencia", parametro1, parametro2, parametro3);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -848,5 +848,23 @@ namespace Ixmezo.Datos.Async.Compras
         }
 
         #endregion Consultas pendiente aprobación
+
+        /// <summary>
+        /// The summary of the withholding vouchers of an emission point between two dates.
+        /// </summary>
+        public DataSet RetencionesImpuestoInventarioConsultarResumenPorPuntoEmision(int _PuntoEmisionId, DateTime _FechaDesde, DateTime _FechaHasta)
+        {
+            try
+            {
+                MySqlParameter par = new MySqlParameter("_PuntoEmisionId", _PuntoEmisionId);
+                MySqlParameter par1 = new MySqlParameter("_FechaDesde", _FechaDesde);
+                MySqlParameter par2 = new MySqlParameter("_FechaHasta", _FechaHasta);
+                return BaseDatos.Get().ExecuteQueryDataSet("spRetencionesImpuestoInventarioConsultarResumenPorPuntoEmision", par, par1, par2);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

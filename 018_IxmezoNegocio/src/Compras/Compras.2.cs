@@ -8,13 +8,13 @@ using Ixmezo.Datos.Compras;
 using Ixmezo.Datos.Contabilidad;
 using Ixmezo.Datos.Inventario;
 using Ixmezo.Datos.Sistema;
-using Ixmezo.Diagnostico;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Sistema;
 
+using Tercero = Ixmezo.Entidades.Tercero;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class Compras
@@ -47,7 +47,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     // Invoices and purchase notes are unique per supplier, document type and
                     // reference series-number. Two suppliers may reuse the same reference.
-                    List<Compra> comprasPorNumeracionRef = Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia( compra.TerceroId, compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia );
+                    List<Entidades.Compra> comprasPorNumeracionRef = Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia( compra.TerceroId, compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia );
 
                     if (comprasPorNumeracionRef.Count > 0) { throw new NegocioException("[COMPRA] Este proveedor ya tiene una factura de compra con la serie y número de referencia ingresados."); }
 
@@ -57,7 +57,7 @@ namespace Ixmezo.Negocio.Compras
                     // Every other document type, purchase settlements included, is checked for
                     // reference uniqueness across all suppliers. The message points to the
                     // settlement that already holds the number.
-                    List<Compra> otrasCompras = Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia( compra.DocumentoId , compra.SerieReferencia, compra.NumeroReferencia);
+                    List<Entidades.Compra> otrasCompras = Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia( compra.DocumentoId , compra.SerieReferencia, compra.NumeroReferencia);
                     if (otrasCompras.Count > 0)
                     {
                         string mensajeCompras = "[COMPRA] " + "El número de referencia ingresado ya esta registrado en la liquidación de compra No. " + otrasCompras[0].Serie + "-" + otrasCompras[0].Numero.ToString();                 
@@ -70,12 +70,12 @@ namespace Ixmezo.Negocio.Compras
                 // zero total skips every reuse check below.
                 if ( compra.CompraSujetaRetencion && compra.Retencion.Guardar && compra.Retencion.Total > 0.00m)
                 {
-                    List<RetencionImpuesto> retImpuestos = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                    List<RetencionImpuesto> retImpuestos = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
 
                     if (retImpuestos.Count > 0)
                     {
                         // A voucher number already linked to a purchase cannot be reused.
-                        List<Compra> retImpuestoPorCompras = Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retImpuestos[0].RetencionImpuestoId);
+                        List<Entidades.Compra> retImpuestoPorCompras = Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retImpuestos[0].RetencionImpuestoId);
 
                         if (retImpuestoPorCompras.Count > 0)
                         {
@@ -87,7 +87,7 @@ namespace Ixmezo.Negocio.Compras
                             List<DetallePagosRetencionImpuestoCuentaPorPagar> listaPagos = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
                             // A voucher already tied to a payable cannot be reused either, even
                             // when no purchase holds it.
-                            listaPagos = Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retImpuestos[0].RetencionImpuestoId);
+                            listaPagos = Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retImpuestos[0].RetencionImpuestoId);
 
                             if (listaPagos.Count > 0)
                             {
@@ -208,7 +208,7 @@ namespace Ixmezo.Negocio.Compras
                     // Automatic numbering takes the next series, number and authorization for this
                     // document type and emission point. It assumes at least one numbering row
                     // exists.
-                    NumeracionDocumento numeracionDocumento = Ixmezo.Datos.Sistema.Documentos.Get().ConsultarNumeracion(compra.DocumentoId, compra.PuntoEmisionId)[0];
+                    NumeracionDocumento numeracionDocumento = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracion(compra.DocumentoId, compra.PuntoEmisionId)[0];
                     compra.Numero = numeracionDocumento.Numero;
                     compra.Serie = numeracionDocumento.Serie;
                     compra.Autorizacion = numeracionDocumento.Autorizacion;
@@ -239,7 +239,7 @@ namespace Ixmezo.Negocio.Compras
                 #region Validar que no exista la numeracion
                 // Even after automatic numbering the system number is checked for duplicates. A
                 // number that is out of step must be corrected in the document numbering window.
-                List<Compra> comprasPorNumeroSistema = Get().ConsultarPorNumero( compra.DocumentoId , compra.Serie , compra.Numero );
+                List<Entidades.Compra> comprasPorNumeroSistema = Get().ConsultarPorNumero( compra.DocumentoId , compra.Serie , compra.Numero );
                 if ( comprasPorNumeroSistema.Count != 0 ) { throw new NegocioException("[COMPRA] El numero de la compra que intenta guardar ya existe. " + compra.Numero.ToString() + Environment.NewLine + "Modifique el numero en la ventana numeracion de documentos"); }
                 #endregion
 
@@ -331,7 +331,7 @@ namespace Ixmezo.Negocio.Compras
                             foreach (Ixmezo.Entidades.DetallePesoCompra detallePesoCompra in detalle.DetallePesoCompra)
                             {
                                 detallePesoCompra.DetalleCompraId = detalle.DetalleCompraId;
-                                Datos.Compras.DetallePesoCompra.Get().Agregar(detallePesoCompra);
+                                Datos.Async.Compras.DetallePesoCompra.Get().Agregar(detallePesoCompra);
                             }
                         }
                     }

@@ -29,12 +29,12 @@ namespace Ixmezo.Negocio.Compras
                 // Consultar la retención ingresada en la compra.
                 if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && compra.Retencion.Total > 0)
                 {
-                    System.Collections.Generic.List<Ixmezo.Entidades.RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                    System.Collections.Generic.List<Ixmezo.Entidades.RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
                     if (retenciones.Count > 0)
                     {
-                        System.Collections.Generic.List<Ixmezo.Entidades.Compra> comprasRetenciones = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                        System.Collections.Generic.List<Ixmezo.Entidades.Compra> comprasRetenciones = Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
                         System.Collections.Generic.List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> pagos = new System.Collections.Generic.List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar>();
-                        pagos = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                        pagos = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
                     }
                 }
 
@@ -258,7 +258,7 @@ namespace Ixmezo.Negocio.Compras
                             foreach (Ixmezo.Entidades.DetallePesoCompra item2 in item.DetallePesoCompra)
                             {
                                 item2.DetalleCompraId = item.DetalleCompraId;
-                                Ixmezo.Datos.Compras.DetallePesoCompra.Get().Agregar(item2);
+                                Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().Agregar(item2);
                             }
                         }
                     }
@@ -751,7 +751,7 @@ namespace Ixmezo.Negocio.Compras
                 compra.FechaContabilizacion = compra.Fecha;
 
                 // Validar que el número de la retención no exista aún en el sistema en caso ser diferente sólo a total.
-                List<Ixmezo.Entidades.RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                List<Ixmezo.Entidades.RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
 
                 int idRetencionImpuesto = 0;
 
@@ -768,7 +768,7 @@ namespace Ixmezo.Negocio.Compras
 
                     if (cuentasPorPagar.Count > 0)
                     {
-                        pagos = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
+                        pagos = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
 
                         // Any existing payment or withholding link on the first payable stops the
                         // import. This prevents a second withholding from being attached to the

@@ -11,6 +11,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.CuentasPorPagar;
 
+using LibroDiario = Ixmezo.Negocio.Contabilidad.LibroDiario;
+using LibroCaja = Ixmezo.Negocio.Contabilidad.LibroCaja;
+using DateTime = System.DateTime;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class Compras
@@ -73,7 +76,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         if (!Variables.Login.ToLower().Equals("root") && !Variables.Login.ToLower().Equals("admin"))
                         {
-                            DateTime fechaactua = Datos.Sistema.DateTime.Get().Fecha();
+                            DateTime fechaactua = Datos.Async.Sistema.DateTime.Get().Fecha();
                             // This compares full DateTime values, so the check only passes when
                             // FechaEmision matches exactly what Fecha() returns, time part
                             // included.
@@ -212,10 +215,10 @@ namespace Ixmezo.Negocio.Compras
                         // without regard to case.
                         if (detalle.Genero.ToUpper().Equals("FISICO")) //Solo para productos físicos
                         {
-                            foreach (DetallePesoCompra detallepeso in detalleCompra.DetallePesoCompra)
+                            foreach (Entidades.DetallePesoCompra detallepeso in detalleCompra.DetallePesoCompra)
                             {
                                 detallepeso.DetalleCompraId = detalleCompra.DetalleCompraId;
-                                Datos.Compras.DetallePesoCompra.Get().Agregar(detallepeso);
+                                Datos.Async.Compras.DetallePesoCompra.Get().Agregar(detallepeso);
                             }
                         }
                         //Agrega el detalle de parametro nutrientes del dalleCompra
@@ -247,7 +250,7 @@ namespace Ixmezo.Negocio.Compras
                         {
                             decimal cupoMensualDisponible = 0.00M;
 
-                            List<EjercicioContable> ejercicio = Datos.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(compra.FechaEmision.Year);
+                            List<EjercicioContable> ejercicio = Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(compra.FechaEmision.Year);
 
                             if (ejercicio.Count > 0)
                             {
@@ -401,7 +404,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     if (compra.CertificacionId > 0)
                     {
-                        List<Certificacion> certificacion = Ixmezo.Datos.Sistema.Certificaciones.Get().Consultar(compra.CertificacionId);
+                        List<Certificacion> certificacion = Ixmezo.Datos.Async.Sistema.Certificaciones.Get().Consultar(compra.CertificacionId);
                         if (certificacion.Count <= 0)
                         {
                             throw new NegocioException("[COMPRA] Certificación no existe.");
@@ -493,11 +496,11 @@ namespace Ixmezo.Negocio.Compras
                     {
                         // A new withholding is tied to the payable when one exists, and otherwise
                         // saved against the purchase alone.
-                        iId = Ixmezo.Negocio.CuentasPorPagar.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
+                        iId = RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
                     }
                     else
                     {
-                        iId = Ixmezo.Negocio.CuentasPorPagar.RetencionesImpuesto.Get().Agregar(compra);
+                        iId = RetencionesImpuesto.Get().Agregar(compra);
 
                     }
                 }
@@ -508,11 +511,11 @@ namespace Ixmezo.Negocio.Compras
                     compra.Retencion.RetencionImpuestoId = iId;
                     if (generarCuentaPorPagar)
                     {
-                        Ixmezo.Negocio.CuentasPorPagar.RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
+                        RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
                     }
                     else
                     {
-                        Ixmezo.Negocio.CuentasPorPagar.RetencionesImpuesto.Get().Modificar(compra);
+                        RetencionesImpuesto.Get().Modificar(compra);
                     }
                 }
 

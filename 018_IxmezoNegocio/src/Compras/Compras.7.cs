@@ -84,7 +84,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         if ((!Variables.Login.ToLower().Equals("root")) && (!Variables.Login.ToLower().Equals("admin")))
                         {
-                            DateTime fechaActual = Datos.Sistema.DateTime.Get().Fecha();
+                            DateTime fechaActual = Datos.Async.Sistema.DateTime.Get().Fecha();
                             // The comparison is an exact DateTime equality. An issue date that
                             // carries a time part never matches unless the system date carries the
                             // same time.
@@ -216,10 +216,10 @@ namespace Ixmezo.Negocio.Compras
                         //Procesamiento de peso del producto
                         if (detalleCompra.Genero.ToUpper().Equals("FISICO"))
                         {
-                            foreach (DetallePesoCompra de in d.DetallePesoCompra)
+                            foreach (Entidades.DetallePesoCompra de in d.DetallePesoCompra)
                             {
                                 de.DetalleCompraId = d.DetalleCompraId;
-                                Ixmezo.Datos.Compras.DetallePesoCompra.Get().Agregar(de);
+                                Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().Agregar(de);
                             }
                         }
 
@@ -256,7 +256,7 @@ namespace Ixmezo.Negocio.Compras
                         if (Variables.Parametros.Calcular_Cupo_Mensual_Maximo_Compra_Proveedor.Equals("S"))
                         {
                             decimal cupoMensualMaximoCompra;
-                            List<EjercicioContable> ejercicioContable = Datos.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(compra.FechaEmision.Year);
+                            List<EjercicioContable> ejercicioContable = Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(compra.FechaEmision.Year);
                             if (ejercicioContable.Count > 0)
                             {
                                 List<Cupo_TerceroProveedor> cupo_TerceroProveedor = Datos.Sistema.CupoPorTerceroProveedor.Get().ConsultarPorTerceroProveedor(ejercicioContable[0].EjercicioContableId, compra.TerceroProveedor.TerceroProveedorId);
@@ -389,7 +389,7 @@ namespace Ixmezo.Negocio.Compras
                 //Modificando Certificación de la compra
                 if (Variables.Parametros.Gestionar_Certificaciones_Compras.ToUpper().Equals("S"))
                 {
-                    List<Certificacion> listaDatos = Datos.Sistema.Certificaciones.Get().Consultar(compra.CertificacionId);
+                    List<Certificacion> listaDatos = Datos.Async.Sistema.Certificaciones.Get().Consultar(compra.CertificacionId);
                     if (listaDatos.Count > 0)
                     {
                         // The certification link is replaced, not added to. The old link is
@@ -427,7 +427,7 @@ namespace Ixmezo.Negocio.Compras
                 // Inventory is modified if movements for this purchase already exist, and added
                 // otherwise. The warehouse link is recreated only for purchases received under
                 // process 59.
-                List<Entidades.Inventario> inventarios = Datos.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                List<Entidades.Inventario> inventarios = Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                 if (inventarios.Count > 0)
                 {
                     Negocio.Inventario.Inventario.Get().Modificar(compra);
@@ -445,13 +445,13 @@ namespace Ixmezo.Negocio.Compras
                 List<CuentaPorPagar> listadoCuentasPorPagar = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                 List<DetallePagosLibroCajaCuentaPorPagar> pagosLibroCaja = new List<DetallePagosLibroCajaCuentaPorPagar>();
                 List<DetallePagosRetencionImpuestoCuentaPorPagar> pagosRetenciones = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
-                List<RetencionImpuesto> retenciones = Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                List<RetencionImpuesto> retenciones = Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                 if (listadoCuentasPorPagar.Count > 0)
                 {
                     // Only the first payable linked to the purchase is used to gather the
                     // cash-book payments and the withholding payments.
-                    pagosLibroCaja = Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
-                    pagosRetenciones = Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
+                    pagosLibroCaja = Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
+                    pagosRetenciones = Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
 
                 }
 
@@ -467,14 +467,14 @@ namespace Ixmezo.Negocio.Compras
                 }
 
                 //Elimina las retenciones de la compra
-                Datos.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
+                Datos.Async.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
                 Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().EliminarPorCompra(compra.CompraId);
 
                 //Anulación de pagos
                 if (pagosLibroCaja.Count > 0)
                 {
                     //Eliminar detalle de pagos libro caja
-                    Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().EliminarPorCuentaPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
+                    Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().EliminarPorCuentaPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
                     // For each cash-book payment removed, the payable's accumulated payments and
                     // number of payments are recalculated from the debits that remain. The balance
                     // is set to the payment amount minus those accumulated payments. The total is
@@ -482,12 +482,12 @@ namespace Ixmezo.Negocio.Compras
                     foreach (DetallePagosLibroCajaCuentaPorPagar pagoLibroCaja in pagosLibroCaja)
                     {
                         //Actualizar pagos en cuenta por pagar
-                        CuentaPorPagar cuentasPorPagar = Datos.CuentasPorPagar.CuentasPorPagar.Get().Consultar(pagoLibroCaja.CuentaPorPagarId)[0];
-                        cuentasPorPagar.PagosAcumulados = Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(pagoLibroCaja.CuentaPorPagarId);
+                        CuentaPorPagar cuentasPorPagar = Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().Consultar(pagoLibroCaja.CuentaPorPagarId)[0];
+                        cuentasPorPagar.PagosAcumulados = Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(pagoLibroCaja.CuentaPorPagarId);
                         cuentasPorPagar.Saldo = pagoLibroCaja.Monto - cuentasPorPagar.PagosAcumulados;
                         cuentasPorPagar.Total = cuentasPorPagar.Saldo;
-                        cuentasPorPagar.NumeroPagos = Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(pagoLibroCaja.CuentaPorPagarId);
-                        Datos.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cuentasPorPagar.CuentaPorPagarId, cuentasPorPagar.FechaUltimoPago, cuentasPorPagar.MontoUltimoPago, cuentasPorPagar.PagosAcumulados, cuentasPorPagar.Saldo, cuentasPorPagar.Total, cuentasPorPagar.NumeroPagos);
+                        cuentasPorPagar.NumeroPagos = Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(pagoLibroCaja.CuentaPorPagarId);
+                        Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cuentasPorPagar.CuentaPorPagarId, cuentasPorPagar.FechaUltimoPago, cuentasPorPagar.MontoUltimoPago, cuentasPorPagar.PagosAcumulados, cuentasPorPagar.Saldo, cuentasPorPagar.Total, cuentasPorPagar.NumeroPagos);
 
                         //Libro caja.- Actualiza valor del pago
                         Negocio.Contabilidad.LibroCaja.Get().ModificarReferencia(pagoLibroCaja.LibroCajaId);
@@ -501,18 +501,18 @@ namespace Ixmezo.Negocio.Compras
                 if (pagosRetenciones.Count > 0)
                 {
                     //Eliminar detalle de pagos con retenciones
-                    Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().EliminarPorCuentaPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
+                    Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().EliminarPorCuentaPorPagar(listadoCuentasPorPagar[0].CuentaPorPagarId);
                     foreach (DetallePagosRetencionImpuestoCuentaPorPagar pagoRetencion in pagosRetenciones)
                     {
                         //Actualizar pagos en cuenta por pagar
-                        CuentaPorPagar cuentasPorPagar = Datos.CuentasPorPagar.CuentasPorPagar.Get().Consultar(pagoRetencion.CuentaPorPagarId)[0];
-                        cuentasPorPagar.PagosAcumulados = Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(pagoRetencion.CuentaPorPagarId);
+                        CuentaPorPagar cuentasPorPagar = Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().Consultar(pagoRetencion.CuentaPorPagarId)[0];
+                        cuentasPorPagar.PagosAcumulados = Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(pagoRetencion.CuentaPorPagarId);
                         // Unlike the cash-book case, the payable's total is left unchanged here.
                         // Only the accumulated payments, the balance and the number of payments
                         // are recalculated.
                         cuentasPorPagar.Saldo = pagoRetencion.Monto - cuentasPorPagar.PagosAcumulados;
-                        cuentasPorPagar.NumeroPagos = Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(pagoRetencion.CuentaPorPagarId);
-                        Datos.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cuentasPorPagar.CuentaPorPagarId, cuentasPorPagar.FechaUltimoPago, cuentasPorPagar.MontoUltimoPago, cuentasPorPagar.PagosAcumulados, cuentasPorPagar.Saldo, cuentasPorPagar.Total, cuentasPorPagar.NumeroPagos);
+                        cuentasPorPagar.NumeroPagos = Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(pagoRetencion.CuentaPorPagarId);
+                        Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cuentasPorPagar.CuentaPorPagarId, cuentasPorPagar.FechaUltimoPago, cuentasPorPagar.MontoUltimoPago, cuentasPorPagar.PagosAcumulados, cuentasPorPagar.Saldo, cuentasPorPagar.Total, cuentasPorPagar.NumeroPagos);
 
                         //Guardar auditoria documento (Cuentas por pagar - Retenciones)
                         Negocio.Sistema.AuditoriaDocumentos.Get().Editado(cuentasPorPagar.DocumentoId, cuentasPorPagar.CuentaPorPagarId, "Eliminación de pago por modificación de compra.");
@@ -616,11 +616,11 @@ namespace Ixmezo.Negocio.Compras
                     // purchase instead of to a payable.
                     if (eliminar)
                     {
-                        Datos.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
+                        Datos.Async.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
                         RetencionImpuesto_Compra m = new RetencionImpuesto_Compra();
                         m.RetencionImpuestoId = compra.Retencion.RetencionImpuestoId;
                         m.CompraId = compra.CompraId;
-                        Datos.Compras.RetencionImpuestoPorCompra.Get().Agregar(m);
+                        Datos.Async.Compras.RetencionImpuestoPorCompra.Get().Agregar(m);
                         RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion);
                     }
                     else
@@ -631,11 +631,11 @@ namespace Ixmezo.Negocio.Compras
                         }
                         else
                         {
-                            Datos.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
+                            Datos.Async.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
                             RetencionImpuesto_Compra a = new RetencionImpuesto_Compra();
                             a.RetencionImpuestoId = compra.Retencion.RetencionImpuestoId;
                             a.CompraId = compra.CompraId;
-                            Datos.Compras.RetencionImpuestoPorCompra.Get().Agregar(a);
+                            Datos.Async.Compras.RetencionImpuestoPorCompra.Get().Agregar(a);
                             RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion);
                         }
                     }
@@ -655,7 +655,7 @@ namespace Ixmezo.Negocio.Compras
                 // created otherwise.
                 if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL") && (insertar || modificar))
                 {
-                    List<LibroDiario> listaTipoProcesos = Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                    List<LibroDiario> listaTipoProcesos = Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                     if (listaTipoProcesos.Count > 0)
                     {
                         Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar(compra.ProcesoId, compra.CompraId, listaTipoProcesos[0].LibroDiarioId);
@@ -678,7 +678,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         throw new NegocioException("[COMPRA] Existen [" + contabilizacionDiaria.Count.ToString() + "] comprobantes de diario de compras de productos para contabilización diaria.");
                     }
-                    List<LibroDiario> libroDiarioPorCompra = Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                    List<LibroDiario> libroDiarioPorCompra = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                     bool contabilizacionDatosNuevos = true;
                     if (libroDiarioPorCompra.Count > 0)
                     {
@@ -702,7 +702,7 @@ namespace Ixmezo.Negocio.Compras
 
                 if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("LOTE") && (insertar || modificar))
                 {
-                    List<LibroDiario> listaTipoProcesos = Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                    List<LibroDiario> listaTipoProcesos = Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                     if (listaTipoProcesos.Count > 0)
                     {
                         Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar(compra.ProcesoId, compra.CompraId, listaTipoProcesos[0].LibroDiarioId);

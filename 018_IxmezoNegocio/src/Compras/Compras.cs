@@ -8,6 +8,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Configuracion;
 using Ixmezo.Negocio;
 
+using Tercero = Ixmezo.Entidades.Tercero;
+using DetalleCompra = Ixmezo.Clases.DetalleCompra;
+using DetalleLibroCaja = Ixmezo.Clases.DetalleLibroCaja;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class Compras
@@ -23,7 +26,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                List<PuntoEmision> puntosEmision = Datos.Sistema.PuntosEmision.Get().Consultar(puntoEmisionId);
+                List<PuntoEmision> puntosEmision = Datos.Async.Sistema.PuntosEmision.Get().Consultar(puntoEmisionId);
                 List<ComprobantesCompra> comprobantes = new List<ComprobantesCompra>();
 
                 // The three queries use the same document ids that are later mapped to FACTURA,
@@ -92,7 +95,7 @@ namespace Ixmezo.Negocio.Compras
 
                     foreach (ComprobantesCompra comprobante in comprobantes)
                     {
-                        List<Compra> datosCompra = Datos.Compras.Compras.Get().Consultar(comprobante.CompraId);
+                        List<Entidades.Compra> datosCompra = Datos.Compras.Compras.Get().Consultar(comprobante.CompraId);
 
                         // Purchases whose document state is 3 produce no element at all. Each
                         // lookup indexes [0], so a purchase, supplier or supplier-provider row
@@ -201,11 +204,11 @@ namespace Ixmezo.Negocio.Compras
                                 WriteDetalleXml("porcentajeDescuento", detalleCompra.PorcentajeDescuento.ToString());
                                 WriteDetalleXml("total", detalleCompra.Total.ToString());
 
-                                List<DetallePesoCompra> detallesPesoCompra = Datos.Compras.DetallePesoCompra.Get().Consultar(detalleCompra.DetalleCompraId);
+                                List<Ixmezo.Entidades.DetallePesoCompra> detallesPesoCompra = Datos.Async.Compras.DetallePesoCompra.Get().Consultar(detalleCompra.DetalleCompraId);
                                 // Every line item gets a detallesPesoCompra element, which is
                                 // empty when the item has no weighing rows.
                                 _XmlWriter.WriteStartElement("detallesPesoCompra");
-                                foreach (DetallePesoCompra detallePesoCompra in detallesPesoCompra)
+                                foreach (Ixmezo.Entidades.DetallePesoCompra detallePesoCompra in detallesPesoCompra)
                                 {
                                     _XmlWriter.WriteStartElement("detallePesoCompra");
                                     // The parent detail id is repeated inside each weighing row so
@@ -233,7 +236,7 @@ namespace Ixmezo.Negocio.Compras
                             _XmlWriter.WriteEndElement();
 
                             // COMPRAS - COMPROBANTES DE RETENCION
-                            List<RetencionImpuesto> retenciones = Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(comprobante.CompraId);
+                            List<RetencionImpuesto> retenciones = Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(comprobante.CompraId);
                             List<LibroCaja> comprobantesEgreso = new List<LibroCaja>();
                             // When no withholding is linked directly to the purchase, the first
                             // payable account for the purchase is used to look one up through its
@@ -246,14 +249,14 @@ namespace Ixmezo.Negocio.Compras
                                 List<CuentaPorPagar> cuentasPorPagar = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(comprobante.CompraId);
                                 if (cuentasPorPagar.Count > 0)
                                 {
-                                    List<DetallePagosRetencionImpuestoCuentaPorPagar> pagosRetencion = Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
+                                    List<DetallePagosRetencionImpuestoCuentaPorPagar> pagosRetencion = Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
                                     // Only the first withholding payment of the first payable
                                     // account is followed. If there are several, the rest are
                                     // ignored.
                                     if (pagosRetencion.Count > 0)
-                                        retenciones = Datos.Compras.RetencionesImpuesto.Get().Consultar(pagosRetencion[0].RetencionImpuestoId);
+                                        retenciones = Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(pagosRetencion[0].RetencionImpuestoId);
 
-                                    List<DetallePagosLibroCajaCuentaPorPagar> pagosLibroCaja = Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
+                                    List<DetallePagosLibroCajaCuentaPorPagar> pagosLibroCaja = Datos.Async.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
                                     // Only the first cash-book payment is followed. If it does not
                                     // cover the full amount, no voucher is written, even when
                                     // other payments together would cover it.
@@ -338,7 +341,7 @@ namespace Ixmezo.Negocio.Compras
                                     WriteDetalleXml("concepto", comprobantesEgreso[0].Concepto.ToString());
                                     WriteDetalleXml("referencia", comprobantesEgreso[0].Referencia.ToString());
 
-                                    List<DetalleLibroCaja> detallesComprobanteEgreso = Datos.Contabilidad.DetalleLibroCaja.Get().Consultar(comprobantesEgreso[0].LibroCajaId);
+                                    List<DetalleLibroCaja> detallesComprobanteEgreso = Datos.Async.Contabilidad.DetalleLibroCaja.Get().Consultar(comprobantesEgreso[0].LibroCajaId);
                                     if (detallesComprobanteEgreso.Count > 0)
                                     {
                                         _XmlWriter.WriteStartElement("detallesComprobanteEgreso");

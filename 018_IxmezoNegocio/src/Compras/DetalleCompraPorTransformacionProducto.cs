@@ -7,6 +7,7 @@ using Ixmezo.Datos.Inventario;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
 
+using DetalleCompra_TransformacionProducto = Ixmezo.Clases.DetalleCompra_TransformacionProducto;
 namespace Ixmezo.Negocio.Compras
 {
     /// <summary>
@@ -30,7 +31,7 @@ namespace Ixmezo.Negocio.Compras
                 bool fl = BaseDatos.Get().IniciarTransaccion();
 
                 // se consulta que el registro de la numeración sea válido
-                List<TransformacionProducto> lTransformacionProducto = TransformacionesProductos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, "001001", numeroTransformacion);
+                List<TransformacionProducto> lTransformacionProducto = Datos.Async.Inventario.TransformacionesProductos.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, "001001", numeroTransformacion);
                 // The link is written only when the numbering matches a transformation of the
                 // current establishment. When several match, the first one is used.
                 if (lTransformacionProducto.Count > 0)
@@ -105,7 +106,8 @@ namespace Ixmezo.Negocio.Compras
 
                 // The transformation record stores the same total that was written to the
                 // inventory rows.
-                TransformacionesProductos.Get().Modificar(lTransformacionProducto[0].TransformacionProductoId, costoTotal);
+                lTransformacionProducto[0].Total = costoTotal;
+                Datos.Async.Inventario.TransformacionesProductos.Get().Modificar(lTransformacionProducto[0]);
                 
                 BaseDatos.Get().ConfirmarTransaccion(fl);
             }
@@ -133,7 +135,7 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
-        public List<DetalleCompra_TransformacionProducto> ConsultarPorDetalleCompra(int _DetalleCompraId)
+        public List<Ixmezo.Clases.DetalleCompra_TransformacionProducto> ConsultarPorDetalleCompra(int _DetalleCompraId)
         {
             try
             {

@@ -19,7 +19,7 @@ namespace Ixmezo.Negocio.Compras
         /// Returns the purchases found for the credit note id. Errors are wrapped as
         /// NegocioException with only the message kept.
         /// </summary>
-        public List<Compra> ConsultarPorNotaCreditoNotaDebitoCompra(int notaCreditoCompraId)
+        public List<Entidades.Compra> ConsultarPorNotaCreditoNotaDebitoCompra(int notaCreditoCompraId)
         {
             try
             {

@@ -19,7 +19,7 @@ namespace Ixmezo.Negocio.Compras
         /// Returns the purchases for the debit note. Errors are wrapped as NegocioException with
         /// only the message kept.
         /// </summary>
-        public List<Compra> ConsultarPorNotaDebitoCompra(int notaDebitoCompraId)
+        public List<Entidades.Compra> ConsultarPorNotaDebitoCompra(int notaDebitoCompraId)
         {
             try
             {

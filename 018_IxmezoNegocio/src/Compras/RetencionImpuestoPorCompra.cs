@@ -42,7 +42,7 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
-        public List<Compra> ConsultarPorRetencionImpuesto(int retencionImpuestoId)
+        public List<Entidades.Compra> ConsultarPorRetencionImpuesto(int retencionImpuestoId)
         {
             try
             {

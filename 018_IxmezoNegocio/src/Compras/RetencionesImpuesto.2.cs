@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.Mensajes;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Negocio.Sistema;
-using Pandora.Sistema;
 
 namespace Ixmezo.Negocio.Compras
 {
@@ -65,7 +63,7 @@ namespace Ixmezo.Negocio.Compras
                 // before the authorization checks, so that value is the one validated below.
                 if (retencionImpuesto.DocumentoId == 9)//LIQUIDACION DE COMPRA
                 {
-                    var listaDocumentoPuntoEmision = Datos.Sistema.PuntosEmision.Get().Consultar(retencionImpuesto.PuntoEmisionId);
+                    var listaDocumentoPuntoEmision = Datos.Async.Sistema.PuntosEmision.Get().Consultar(retencionImpuesto.PuntoEmisionId);
                     if (listaDocumentoPuntoEmision.Count > 0)
                     {
                         if (!String.IsNullOrEmpty(listaDocumentoPuntoEmision[0].LiquidacionElectronica))
@@ -140,7 +138,7 @@ namespace Ixmezo.Negocio.Compras
                 if (retencionImpuesto.DocumentoId == 1 || retencionImpuesto.DocumentoId == 59)
                 {
                     var numeroReferenciaRetencionRegistrada =
-                                        Datos.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId,
+                                        Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId,
                                         retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
 
                     if (numeroReferenciaRetencionRegistrada.Count > 0)
@@ -161,7 +159,7 @@ namespace Ixmezo.Negocio.Compras
                 }
                 else
                 {
-                    var numeroReferenciaRetencionRegistrada = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId,
+                    var numeroReferenciaRetencionRegistrada = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId,
                                         retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
                     if (numeroReferenciaRetencionRegistrada.Count > 0)
                     {
@@ -617,13 +615,13 @@ namespace Ixmezo.Negocio.Compras
                 }
                 else
                 {
-                    var numeracion = Datos.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(48, retencionImpuesto.PuntoEmisionId)[0];
+                    var numeracion = Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(48, retencionImpuesto.PuntoEmisionId)[0];
                     retencionImpuesto.Serie = numeracion.Serie;
                 }
 
                 // This duplicate check runs after numbering, so it also catches a manually entered
                 // number that already exists for the current establishment and series.
-                var listaDocumentoPorNumeroSistema = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, retencionImpuesto.Serie, retencionImpuesto.Numero);
+                var listaDocumentoPorNumeroSistema = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, retencionImpuesto.Serie, retencionImpuesto.Numero);
 
                 if (listaDocumentoPorNumeroSistema.Count != 0)
                 {
@@ -656,13 +654,13 @@ namespace Ixmezo.Negocio.Compras
 
                 // The header insert returns the id that every detail row and the audit entry are
                 // linked to.
-                retencionImpuesto.RetencionImpuestoId = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().Agregar(retencionImpuesto);
+                retencionImpuesto.RetencionImpuestoId = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Agregar(retencionImpuesto);
 
                 // The zero-amount flag is written in a separate update after the header insert,
                 // and only when it is "S".
                 if (retencionImpuesto.RetencionRentaMontoCero.ToUpper().Equals("S"))
                 {
-                    Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ModificarMontoCero(retencionImpuesto.RetencionImpuestoId, retencionImpuesto.RetencionRentaMontoCero);
+                    Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarMontoCero(retencionImpuesto.RetencionImpuestoId, retencionImpuesto.RetencionRentaMontoCero);
                 }
                 
                 //DETALLE RETENCION RENTA

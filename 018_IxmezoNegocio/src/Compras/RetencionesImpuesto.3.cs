@@ -4,6 +4,7 @@ using Ixmezo.Clases;
 using Ixmezo.Datos.Sistema;
 using Ixmezo.Entidades;
 using Ixmezo.Datos;
+using DetalleRetencionIVA = Ixmezo.Entidades.DetalleRetencionIVA;
 namespace Ixmezo.Negocio.Compras
 {
     /// <summary>
@@ -17,7 +18,7 @@ namespace Ixmezo.Negocio.Compras
         /// <param name="compraId"></param>
         /// <param name="retencionImpuesto"></param>
         /// <returns></returns>
-        public int Modificar(int compraId, Ixmezo.Entidades.Retencion retencionImpuesto)
+        public int Modificar(int compraId, Retencion retencionImpuesto)
         {
             // Built before the try so the catch can prefix every error message with the voucher's
             // series and number, e.g. "Retención [001-123] ..." followed by the original message.
@@ -41,7 +42,7 @@ namespace Ixmezo.Negocio.Compras
                     throw new NegocioException("[RETENCIÓN] Seleccione un punto de emisión para la retención.");
                 }
                 List<Compra> compra = new List<Compra>();
-                List<Compra> resultado = new List<Compra>();
+                List<Entidades.Compra> resultado = new List<Entidades.Compra>();
                 // Document types 1 and 59 are looked up by supplier plus reference series and
                 // number. Other document types are looked up by reference series and number alone.
                 // The duplicate-voucher check further down uses the same split.
@@ -74,7 +75,7 @@ namespace Ixmezo.Negocio.Compras
                 // the authorization checks below so those checks see the replaced value.
                 if (retencionImpuesto.DocumentoId == 9)
                 {
-                    List<PuntoEmision> pes = PuntosEmision.Get().Consultar((int) retencionImpuesto.PuntoEmisionId);
+                    List<PuntoEmision> pes = Negocio.Sistema.PuntosEmision.Get().Consultar((int) retencionImpuesto.PuntoEmisionId);
                     if (pes.Count > 0)
                     {
                         if (!string.IsNullOrEmpty(pes[0].LiquidacionElectronica))
@@ -273,7 +274,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     // Convert.ToInt32 throws on a non-numeric or out-of-range NumeroReferencia.
                     // The Numero validator above is expected to have rejected such input already.
-                    List<RetencionImpuesto> resultadoRetencion = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId, retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
+                    List<RetencionImpuesto> resultadoRetencion = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId, retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
                     if (resultadoRetencion.Count > 0)
                     {
                         if (compra.Count > 0 && compra[0].TipoComprobanteId != 42)//Si son reembolsos NO validamos por proveedor
@@ -287,7 +288,7 @@ namespace Ixmezo.Negocio.Compras
                 }
                 else
                 {
-                    List<RetencionImpuesto> resultadoRetencion = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
+                    List<RetencionImpuesto> resultadoRetencion = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
                     // For other document types, any other voucher using the reference conflicts
                     // unless its state is 3, which the purchase check below treats as annulled.
                     if (resultadoRetencion.Count > 0 && resultadoRetencion[0].RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId)
@@ -603,10 +604,10 @@ namespace Ixmezo.Negocio.Compras
                     Ixmezo.Negocio.Sistema.Validaciones.Serie.Get().Validar(retencionImpuesto.Serie, "[RETENCIÓN] Error en el número de serie del número del sistema de la retención.");
                     Ixmezo.Negocio.Sistema.Validaciones.Numero.Get().Validar(retencionImpuesto.Numero, "[RETENCIÓN] Error en el número del sistema de la retención.");
 
-                    Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ModificarNumeracionDocumento(retencionImpuesto.RetencionImpuestoId, (int) retencionImpuesto.PuntoEmisionId, retencionImpuesto.Autorizacion, retencionImpuesto.Serie, retencionImpuesto.Numero);
+                    Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarNumeracionDocumento(retencionImpuesto.RetencionImpuestoId, (int) retencionImpuesto.PuntoEmisionId, retencionImpuesto.Autorizacion, retencionImpuesto.Serie, retencionImpuesto.Numero);
                 }
                
-                List<RetencionImpuesto> existente = Datos.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuesto.RetencionImpuestoId);
+                List<RetencionImpuesto> existente = Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuesto.RetencionImpuestoId);
 
                 retencionImpuesto.EstadoDocumentoId = 2;
                 // Access key document code "07" is used. Series and number come from the stored
@@ -614,7 +615,7 @@ namespace Ixmezo.Negocio.Compras
                 retencionImpuesto.ClaveAcceso = Ixmezo.Negocio.Sistema.Comprobantes.Get().GenerarClaveAcceso("07", existente[0].Serie, existente[0].Numero, retencionImpuesto.FechaEmision);
 
                 //Verificar si ya existe en la bd
-                List<RetencionImpuesto> rets = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, retencionImpuesto.Serie, retencionImpuesto.Numero);
+                List<RetencionImpuesto> rets = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, retencionImpuesto.Serie, retencionImpuesto.Numero);
                 if (rets.Count != 0)
                 {
                     if (retencionImpuesto.RetencionImpuestoId != rets[0].RetencionImpuestoId)
@@ -623,7 +624,7 @@ namespace Ixmezo.Negocio.Compras
                     }
                 }
 
-                Datos.Compras.RetencionesImpuesto.Get().Modificar(retencionImpuesto);
+                Datos.Async.Compras.RetencionesImpuesto.Get().Modificar(retencionImpuesto);
 
                 // Detail lines are replaced rather than merged: all existing income-tax lines are
                 // deleted, then each current line is inserted again.

@@ -9,20 +9,24 @@ using Ixmezo.Datos.Contabilidad;
 using Ixmezo.Datos.CuentasPorPagar;
 using Ixmezo.Datos.Sistema;
 using Ixmezo.Negocio.Sistema;
+using Validaciones = Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Contabilidad;
-using RetencionesImpuestoDAL = Ixmezo.Datos.Compras.RetencionesImpuesto;
+using RetencionesImpuestoDAL = Ixmezo.Datos.Async.Compras.RetencionesImpuesto;
 using ComprasDAL = Ixmezo.Datos.Compras.Compras;
 using ConceptoRetencionImpuestoRentaPorCompraDAL = Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra;
 using DetalleRetencionImpuestoRentaDAL = Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta;
 using DetalleRetencionIVADAL = Ixmezo.Datos.Compras.DetalleRetencionIVA;
-using RetencionImpuestoPorCompraDAL = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra;
-using PagosRetencionImpuestoCuentasPorPagarDAL = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar;
-using LibroDiarioPorRetencionImpuestoDAL = Ixmezo.Datos.Contabilidad.LibroDiarioPorRetencionImpuesto;
-using CuentasPorPagarDAL = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar;
+using RetencionImpuestoPorCompraDAL = Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra;
+using PagosRetencionImpuestoCuentasPorPagarDAL = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar;
+using LibroDiarioPorRetencionImpuestoDAL = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorRetencionImpuesto;
+using CuentasPorPagarDAL = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar;
 using TerceroProveedorDAL = Ixmezo.Datos.Sistema.TerceroProveedor;
-using DocumentosDAL = Ixmezo.Datos.Sistema.Documentos;
+using DocumentosDAL = Ixmezo.Datos.Async.Sistema.Documentos;
 
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
+using AuditoriaDocumentos = Ixmezo.Negocio.Sistema.AuditoriaDocumentos;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class RetencionesImpuesto
@@ -32,7 +36,7 @@ namespace Ixmezo.Negocio.Compras
         /// Permite modificar un retencionImpuesto de compra
         /// </summary>
         /// <param name="RetencionImpuesto"></param>
-        public int _Modificar(Entidades.Retencion retencionImpuesto, int debitoId, bool pagarDebito)
+        public int _Modificar(Retencion retencionImpuesto, int debitoId, bool pagarDebito)
         {
             // Any failure inside is rethrown as a NegocioException carrying only the message. The
             // original exception type and stack trace are lost, and the opened transaction is
@@ -276,7 +280,7 @@ namespace Ixmezo.Negocio.Compras
                     }
                 }
 
-                List<Compra> listaCompra = new List<Compra>();
+                List<Entidades.Compra> listaCompra = new List<Entidades.Compra>();
 
                 if (retencionImpuesto.DocumentoId == (int)Constantes.TIPOS_COMPROBANTE_COMPRA.FACTURA
                     || retencionImpuesto.DocumentoId == (int)Constantes.TIPOS_COMPROBANTE_COMPRA.TICKET)

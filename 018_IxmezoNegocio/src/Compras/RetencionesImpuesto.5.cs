@@ -4,13 +4,11 @@ using System.IO;
 using System.Data;
 using Ixmezo.Datos.Compras;
 using Ixmezo.Datos;
-using Ixmezo.Datos.Comprobantes;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Utilitarios;
 using Ixmezo.Clases;
-using Pandora.Comprobantes.Entidades;
 using Ixmezo.Negocio.Contabilidad;
 
 
@@ -33,7 +31,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 List<RetencionImpuesto> lista;
-                lista = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                lista = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 // Two or more matches mean the series and number do not identify one receipt, so
                 // neither can be chosen safely.
                 if (lista.Count > 1)
@@ -68,7 +66,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 List<RetencionImpuesto> lista;
-                lista = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                lista = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (lista.Count > 1)
                 {
                     throw new NegocioException("Existen " + lista.Count + " registros con los datos ingresados.");
@@ -103,7 +101,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 List<RetencionImpuesto> lista;
-                lista = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                lista = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (lista.Count > 1)
                 {
                     throw new NegocioException("Existen " + lista.Count + " registros con los datos ingresados.");
@@ -130,10 +128,10 @@ namespace Ixmezo.Negocio.Compras
 
                 if (anulado)
                 {
-                    return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorEstadoPorFecha(puntoEmisionId, 3, fechaDesde, fechaHasta, referencia);
+                    return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorEstadoPorFecha(puntoEmisionId, 3, fechaDesde, fechaHasta, referencia);
                 }
 
-                return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorFecha(puntoEmisionId, fechaDesde, fechaHasta, referencia);
+                return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorFecha(puntoEmisionId, fechaDesde, fechaHasta, referencia);
 
             }
             catch (Exception ex)
@@ -147,7 +145,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
 			{
-				return Datos.Compras.RetencionesImpuesto.Get().RetencionesImpuestoInventarioConsultarResumenPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
+				return Datos.Async.Compras.RetencionesImpuesto.Get().RetencionesImpuestoInventarioConsultarResumenPorPuntoEmision(puntoEmisionId, fechaDesde, fechaHasta);
 			}
 			catch (Exception ex)
 			{
@@ -168,10 +166,10 @@ namespace Ixmezo.Negocio.Compras
 
 				if (anulado)
 				{
-					return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorEstadoPorFecha(puntoEmisionId, terceroId, 3, fechaDesde, fechaHasta, referencia);
+					return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorEstadoPorFecha(puntoEmisionId, terceroId, 3, fechaDesde, fechaHasta, referencia);
 				}
 
-				return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorFecha(puntoEmisionId, terceroId, fechaDesde, fechaHasta, referencia);
+				return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorFecha(puntoEmisionId, terceroId, fechaDesde, fechaHasta, referencia);
 
 			}
 			catch (Exception ex)
@@ -189,7 +187,7 @@ namespace Ixmezo.Negocio.Compras
 			try
 			{
 				referencia = "%" + referencia + "%";
-				return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorEstadoPorFecha(puntoEmisionId, terceroId, estadoDocumentoId, fechaDesde, fechaHasta, referencia);
+				return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorEstadoPorFecha(puntoEmisionId, terceroId, estadoDocumentoId, fechaDesde, fechaHasta, referencia);
 			}
 			catch (Exception ex)
 			{
@@ -209,10 +207,10 @@ namespace Ixmezo.Negocio.Compras
 
                 if (anulado)
                 {
-                    return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorEstadoPorNumero(puntoEmisionId, 3, numeroDesde, numeroHasta, referencia);
+                    return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorEstadoPorNumero(puntoEmisionId, 3, numeroDesde, numeroHasta, referencia);
                 }
 
-                return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorNumero(puntoEmisionId, numeroDesde, numeroHasta, referencia);
+                return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorNumero(puntoEmisionId, numeroDesde, numeroHasta, referencia);
 
             }
             catch (Exception ex)
@@ -232,10 +230,10 @@ namespace Ixmezo.Negocio.Compras
 
                 if (anulado)
                 {
-                    return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorEstadoPorNumero(puntoEmisionId, terceroId, 3, numeroDesde, numeroHasta, referencia);
+                    return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorEstadoPorNumero(puntoEmisionId, terceroId, 3, numeroDesde, numeroHasta, referencia);
                 }
 
-                return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorNumero(puntoEmisionId, terceroId, numeroDesde, numeroHasta, referencia);
+                return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorTerceroPorNumero(puntoEmisionId, terceroId, numeroDesde, numeroHasta, referencia);
 
             }
             catch (Exception ex)
@@ -249,7 +247,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {
@@ -261,7 +259,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {
@@ -275,7 +273,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 referencia = "%" + referencia + "%";
-                return Datos.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorEstadoPorFecha(puntoEmisionId, estadoDocumentoId, fechaDesde, fechaHasta, referencia);
+                return Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarComprobantesPorEstadoPorFecha(puntoEmisionId, estadoDocumentoId, fechaDesde, fechaHasta, referencia);
             }
             catch (Exception ex)
             {
@@ -321,7 +319,7 @@ namespace Ixmezo.Negocio.Compras
 
 
                         List<RetencionImpuesto> retimp;
-                        retimp = Datos.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId);
+                        retimp = Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId);
                         if (retimp.Count > 0)
                         {
 
@@ -345,10 +343,10 @@ namespace Ixmezo.Negocio.Compras
                                     if (dias > 89)
                                     {
                                         //modificar estado 
-                                        Datos.Compras.RetencionesImpuesto.Get().ModificarEstado(retencionImpuestoId, 1);
-                                        Datos.Compras.RetencionesImpuesto.Get().ModificarFechaEmision(retencionImpuestoId,Sistema.DateTime.Get().Fecha().AddDays(-89)); //la fecha de emision de la retencion
+                                        Datos.Async.Compras.RetencionesImpuesto.Get().ModificarEstado(retencionImpuestoId, 1);
+                                        Datos.Async.Compras.RetencionesImpuesto.Get().ModificarFechaEmision(retencionImpuestoId,Sistema.DateTime.Get().Fecha().AddDays(-89)); //la fecha de emision de la retencion
                                         Get().GenerarClaveAcceso(retencionImpuestoId);
-                                        Datos.Compras.RetencionesImpuesto.Get().ModificarEstado(retencionImpuestoId, 14);
+                                        Datos.Async.Compras.RetencionesImpuesto.Get().ModificarEstado(retencionImpuestoId, 14);
 
                                     }
                                 }
@@ -368,7 +366,7 @@ namespace Ixmezo.Negocio.Compras
                                     int dias = dt.Days;
                                     if (dias > 90)
                                     {
-                                        Datos.Compras.RetencionesImpuesto.Get().ModificarFechaEmision(retencionImpuestoId, fe_in); //la fecha de emision de la retencion
+                                        Datos.Async.Compras.RetencionesImpuesto.Get().ModificarFechaEmision(retencionImpuestoId, fe_in); //la fecha de emision de la retencion
 
                                     }
                                 }
@@ -399,7 +397,7 @@ namespace Ixmezo.Negocio.Compras
                 foreach (ComprobantesRetencionesImpuesto item in retenciones)
                 {
 
-                    List<DetallePagosRetencionImpuestoCuentaPorPagar> listpagoreten = Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(item.RetencionImpuestoId);
+                    List<DetallePagosRetencionImpuestoCuentaPorPagar> listpagoreten = Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(item.RetencionImpuestoId);
                     item.ExisteCompra = false;
                     if (listpagoreten.Count > 0)
                         item.ExisteCompra = true;

@@ -7,6 +7,109 @@ namespace Ixmezo.Negocio.Compras
 {
     public partial class RetencionesImpuesto
     {
+        private RetencionesImpuesto()
+        {
+        }
+
+        public static RetencionesImpuesto Get()
+        {
+            return Singleton<RetencionesImpuesto>.Instancia;
+        }
+
+        /// <summary>
+        /// The withholding voucher of a purchase that left no payable: saved and linked to the purchase.
+        /// </summary>
+        public int Agregar(Compra compra)
+        {
+            try
+            {
+                int retencionImpuestoId = Agregar(compra.CompraId, compra.Retencion);
+                Entidades.RetencionImpuesto_Compra relacion = new Entidades.RetencionImpuesto_Compra();
+                relacion.RetencionImpuestoId = retencionImpuestoId;
+                relacion.CompraId = compra.CompraId;
+                Datos.Async.Compras.RetencionImpuestoPorCompra.Get().Agregar(relacion);
+                return retencionImpuestoId;
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// The withholding voucher of a purchase that left a payable; with pagarCuentaPorPagar its total
+        /// is a payment of that payable.
+        /// </summary>
+        public int Agregar(int compraId, Retencion retencionImpuesto, int cuentaPorPagarId, bool pagarCuentaPorPagar)
+        {
+            try
+            {
+                int retencionImpuestoId = Agregar(compraId, retencionImpuesto);
+                if (pagarCuentaPorPagar)
+                {
+                    PagarCuentaPorPagar(retencionImpuestoId, retencionImpuesto.Total, cuentaPorPagarId);
+                }
+                return retencionImpuestoId;
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
+        public int Modificar(Compra compra)
+        {
+            return Modificar(compra.CompraId, compra.Retencion);
+        }
+
+        public int Modificar(int compraId, Retencion retencionImpuesto, int cuentaPorPagarId, bool pagarCuentaPorPagar)
+        {
+            try
+            {
+                int retencionImpuestoId = Modificar(compraId, retencionImpuesto);
+                if (pagarCuentaPorPagar)
+                {
+                    Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().EliminarPorRetencionImpuesto(retencionImpuesto.RetencionImpuestoId);
+                    PagarCuentaPorPagar(retencionImpuesto.RetencionImpuestoId, retencionImpuesto.Total, cuentaPorPagarId);
+                }
+                return retencionImpuestoId;
+            }
+            catch (Exception e)
+            {
+                throw new NegocioException(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// The state of a voucher; with auditar the change is written to the document audit with its
+        /// reason.
+        /// </summary>
+        private void ModificarEstado(int retencionImpuestoId, int estadoDocumentoId, string motivo, bool auditar = true)
+        {
+            Datos.Async.Compras.RetencionesImpuesto.Get().ModificarEstado(retencionImpuestoId, estadoDocumentoId);
+            if (auditar)
+            {
+                Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION, retencionImpuestoId, estadoDocumentoId, motivo);
+            }
+        }
+
+        /// <summary>
+        /// Records the voucher as a payment of the payable and brings its payments and balance up to date.
+        /// </summary>
+        private void PagarCuentaPorPagar(int retencionImpuestoId, decimal monto, int cuentaPorPagarId)
+        {
+            Entidades.PagoRetencionImpuestoCuentaPorPagar pago = new Entidades.PagoRetencionImpuestoCuentaPorPagar();
+            pago.CuentaPorPagarId = cuentaPorPagarId;
+            pago.RetencionImpuestoId = retencionImpuestoId;
+            pago.Monto = monto;
+            Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().Agregar(pago);
+
+            CuentasPorPagar.CuentasPorPagar cuentas = CuentasPorPagar.CuentasPorPagar.Get();
+            Entidades.CuentaPorPagar cuenta = cuentas.Consultar(cuentaPorPagarId)[0];
+            decimal pagosAcumulados = cuentas.ConsultarPagosAcumuladosPorDebito(cuentaPorPagarId);
+            cuentas.ModificarPagos(cuentaPorPagarId, cuenta.FechaEmision, monto, pagosAcumulados, cuenta.Total - pagosAcumulados, cuenta.Total, cuentas.ConsultarNumeroPagosPorDebito(cuentaPorPagarId));
+        }
+
         /// <summary>
         /// Validates a withholding receipt against the debit note it references, then numbers it,
         /// builds its access key and saves the header and its detail lines. Returns the new receipt
@@ -37,7 +140,7 @@ namespace Ixmezo.Negocio.Compras
                 List<Ixmezo.Entidades.NotaDebitoCompra> compraReferencia = new List<Entidades.NotaDebitoCompra>();
                 // The purchase lookup runs before the field checks. Its result is only used from
                 // the compraReferencia block on.
-                compraReferencia = Datos.Compras.NotasDebitoCompra.Get().ConsultarPorTerceroPorNumeroReferencia
+                compraReferencia = Datos.Async.Compras.NotasDebitoCompra.Get().ConsultarPorTerceroPorNumeroReferencia
                     (retencionImpuesto.TerceroId, retencionImpuesto.SerieReferencia, retencionImpuesto.NumeroReferencia);
 
                 if (string.IsNullOrEmpty(retencionImpuesto.DocumentoId.ToString()) || retencionImpuesto.DocumentoId <= 0)
@@ -124,7 +227,7 @@ namespace Ixmezo.Negocio.Compras
                 // Convert.ToInt32 throws on a reference number that does not fit an int.
                 // Numero.Validar above runs first, so malformed input is reported by that
                 // validator.
-                List<Entidades.RetencionImpuesto> referenciaRetencion = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia
+                List<Entidades.RetencionImpuesto> referenciaRetencion = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia
                     (retencionImpuesto.TerceroId, retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
 
                 // A receipt for the same supplier, document and reference blocks this one only
@@ -595,7 +698,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     // Indexing the first element means an issuing point with no numbering row for
                     // this document throws here.
-                    Entidades.NumeracionDocumento numeracionDocumento = Datos.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar
+                    Entidades.NumeracionDocumento numeracionDocumento = Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar
                         ((int)Constantes.DOCUMENTOS.RETENCIONES_COMPRA, retencionImpuesto.PuntoEmisionId)[0];
 
                     //Solo la serie no se puede cambiar, se envia el idPuntoEmisión para obtenerla.
@@ -604,7 +707,7 @@ namespace Ixmezo.Negocio.Compras
 
                 // The duplicate check uses the current establishment and the final series and
                 // number, so it covers manual numbers and numbers drawn from the sequence.
-                List<Entidades.RetencionImpuesto> retencionesMismoNumero = Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero
+                List<Entidades.RetencionImpuesto> retencionesMismoNumero = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero
                     (Variables.Establecimiento.EstablecimientoId, retencionImpuesto.Serie, retencionImpuesto.Numero);
 
                 if (retencionesMismoNumero.Count != 0)
@@ -647,12 +750,12 @@ namespace Ixmezo.Negocio.Compras
 
                 // The header insert returns the new id. Every detail row and the audit entry below
                 // depend on it, so they must stay after this call.
-                retencionImpuesto.RetencionImpuestoId = Datos.Compras.RetencionesImpuesto.Get().Agregar(retencionImpuesto);
+                retencionImpuesto.RetencionImpuestoId = Datos.Async.Compras.RetencionesImpuesto.Get().Agregar(retencionImpuesto);
 
                 // The S flag is written with a separate update after the insert.
                 if (retencionImpuesto.RetencionRentaMontoCero.ToUpper().Equals("S"))
                 {
-                    Datos.Compras.RetencionesImpuesto.Get().ModificarMontoCero(retencionImpuesto.RetencionImpuestoId, retencionImpuesto.RetencionRentaMontoCero);
+                    Datos.Async.Compras.RetencionesImpuesto.Get().ModificarMontoCero(retencionImpuesto.RetencionImpuestoId, retencionImpuesto.RetencionRentaMontoCero);
                 }
 
                 foreach (Clases.DetalleRetencionImpuestoRenta detalleRenta in retencionImpuesto.DetalleRetencionRenta)

@@ -48,6 +48,74 @@ namespace Ixmezo.Negocio.Contabilidad
             }
         }
 
+        #region Compras
+
+        /// <summary>
+        /// The payment made when a purchase is entered: a disbursement voucher with the payment lines
+        /// of the purchase, linked to it and, when the purchase left a payable, paying it.
+        /// </summary>
+        public int PagarCompraAgregar(Ixmezo.Negocio.Compras.Compra compra, Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar)
+        {
+            try
+            {
+                ComprobanteEgreso egreso = compra.Egreso;
+                egreso.TerceroId = compra.TerceroId;
+                egreso.FechaEmision = compra.FechaEmision;
+                if (egreso.PuntoEmisionId <= 0)
+                {
+                    egreso.PuntoEmisionId = compra.PuntoEmisionId;
+                }
+                if (string.IsNullOrEmpty(egreso.Concepto))
+                {
+                    egreso.Concepto = compra.Concepto;
+                }
+                if (string.IsNullOrEmpty(egreso.Referencia))
+                {
+                    egreso.Referencia = compra.SerieReferencia + "-" + compra.NumeroReferencia;
+                }
+                egreso.CalcularTotal();
+                bool pagarDebito = cuentaPorPagar != null && cuentaPorPagar.CuentaPorPagarId > 0;
+                egreso.Debitos = new List<Ixmezo.Clases.DetalleDebitosCuentaPorPagar>();
+                if (pagarDebito)
+                {
+                    Ixmezo.Clases.DetalleDebitosCuentaPorPagar debito = new Ixmezo.Clases.DetalleDebitosCuentaPorPagar();
+                    debito.CuentaPorPagarId = cuentaPorPagar.CuentaPorPagarId;
+                    debito.Saldo = cuentaPorPagar.Saldo;
+                    debito.Pago = egreso.Monto;
+                    debito.Seleccionado = true;
+                    egreso.Debitos.Add(debito);
+                }
+                AgregarComprobante(egreso, pagarDebito);
+
+                Ixmezo.Entidades.LibroCaja_Compra relacion = new Ixmezo.Entidades.LibroCaja_Compra();
+                relacion.LibroCajaId = egreso.LibroCajaId;
+                relacion.CompraId = compra.CompraId;
+                Ixmezo.Datos.Async.Contabilidad.LibroCajaPorCompra.Get().Agregar(relacion);
+                return egreso.LibroCajaId;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void PagarCompraAgregarImportarCompras(Ixmezo.Negocio.Compras.Compra compra, Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar)
+        {
+            PagarCompraAgregarImportarCompras(compra, cuentaPorPagar, false);
+        }
+
+        /// <summary>
+        /// The payment of an imported purchase; with manual numbering the voucher keeps the number it
+        /// was given.
+        /// </summary>
+        public void PagarCompraAgregarImportarCompras(Ixmezo.Negocio.Compras.Compra compra, Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar, bool numeracionManual)
+        {
+            compra.Egreso.AsignarNumeracionManual(numeracionManual);
+            PagarCompraAgregar(compra, cuentaPorPagar);
+        }
+
+        #endregion
+
         #region Comprobantes
 
         public int AgregarEgreso(ComprobanteEgreso egreso, bool pagarDebitos)

@@ -741,5 +741,20 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         #endregion
+
+        /// <summary>
+        /// The journal entries of a cash voucher.
+        /// </summary>
+        public List<Ixmezo.Entidades.LibroDiario> ConsultarLibroDiario_LibroCaja(int libroCajaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorLibroCaja.Get().ConsultarPorLibroCaja(libroCajaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

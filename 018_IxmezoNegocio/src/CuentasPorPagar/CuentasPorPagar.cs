@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Ixmezo.Entorno;
+using CuentasPorPagarDAL = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar;
 
 namespace Ixmezo.Negocio.CuentasPorPagar
 {
@@ -24,6 +26,268 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        public decimal ConsultarPagosAcumuladosPorDebito(int cuentaPorPagarId)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(cuentaPorPagarId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public int ConsultarNumeroPagosPorDebito(int cuentaPorPagarId)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(cuentaPorPagarId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarPagos(int cuentaPorPagarId, DateTime fechaUltimoPago, decimal montoUltimoPago, decimal pagosAcumulados, decimal saldo, decimal total, int numeroPagos)
+        {
+            try
+            {
+                CuentasPorPagarDAL.Get().ModificarPagos(cuentaPorPagarId, fechaUltimoPago, montoUltimoPago, pagosAcumulados, saldo, total, numeroPagos);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The debit of a purchase: its whole total falls due after the days of its payment form.
+        /// </summary>
+        public Ixmezo.Entidades.CuentaPorPagar AgregarCompra(Ixmezo.Negocio.Compras.Compra compra)
+        {
+            try
+            {
+                Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar = new Ixmezo.Entidades.CuentaPorPagar();
+                AsignarCompra(cuentaPorPagar, compra);
+                cuentaPorPagar.CuentaPorPagarId = CuentasPorPagarDAL.Get().Agregar(cuentaPorPagar);
+
+                Ixmezo.Entidades.CuentaPorPagar_Compra relacion = new Ixmezo.Entidades.CuentaPorPagar_Compra();
+                relacion.CuentaPorPagarId = cuentaPorPagar.CuentaPorPagarId;
+                relacion.CompraId = compra.CompraId;
+                Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().Agregar(relacion);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado(cuentaPorPagar.DocumentoId, cuentaPorPagar.CuentaPorPagarId);
+                return cuentaPorPagar;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A modified purchase carries its new total and dates to its payable; the payments already
+        /// made stay and the balance is what they leave.
+        /// </summary>
+        public void ModificarCompra(Ixmezo.Negocio.Compras.Compra compra)
+        {
+            try
+            {
+                foreach (Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId))
+                {
+                    AsignarCompra(cuentaPorPagar, compra);
+                    cuentaPorPagar.PagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(cuentaPorPagar.CuentaPorPagarId);
+                    cuentaPorPagar.NumeroPagos = CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(cuentaPorPagar.CuentaPorPagarId);
+                    cuentaPorPagar.Saldo = cuentaPorPagar.Total - cuentaPorPagar.PagosAcumulados;
+                    CuentasPorPagarDAL.Get().Modificar(cuentaPorPagar);
+                    Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(cuentaPorPagar.DocumentoId, cuentaPorPagar.CuentaPorPagarId);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The credit of a purchase credit note: a credit entry of the supplier, linked to the note and
+        /// paid out against the payable of the purchase it refers to, up to that payable's balance.
+        /// </summary>
+        public Ixmezo.Entidades.CuentaPorPagar AgregarCredito(Ixmezo.Negocio.Compras.NotaCreditoCompra notaCreditoCompra)
+        {
+            try
+            {
+                Ixmezo.Entidades.CuentaPorPagar credito = new Ixmezo.Entidades.CuentaPorPagar();
+                AsignarCredito(credito, notaCreditoCompra);
+                credito.CuentaPorPagarId = CuentasPorPagarDAL.Get().Agregar(credito);
+
+                Ixmezo.Entidades.CuentaPorPagar_NotaCreditoCompra relacion = new Ixmezo.Entidades.CuentaPorPagar_NotaCreditoCompra();
+                relacion.CuentaPorPagarId = credito.CuentaPorPagarId;
+                relacion.NotaCreditoCompraId = notaCreditoCompra.NotaCreditoCompraId;
+                Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaCreditoCompra.Get().Agregar(relacion);
+                AplicarCredito(credito, notaCreditoCompra.NotaCreditoCompraId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado(credito.DocumentoId, credito.CuentaPorPagarId);
+                return credito;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A modified credit note takes its credit back from the payable it paid and applies it anew.
+        /// </summary>
+        public void ModificarCredito(Ixmezo.Negocio.Compras.NotaCreditoCompra notaCreditoCompra)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.CuentaPorPagar> creditos = Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaCreditoCompra.Get().ConsultarPorNotaCredito(notaCreditoCompra.NotaCreditoCompraId);
+                if (creditos.Count <= 0)
+                {
+                    AgregarCredito(notaCreditoCompra);
+                    return;
+                }
+                Ixmezo.Entidades.CuentaPorPagar credito = creditos[0];
+                List<Ixmezo.Clases.DetallePagosCuentaPorPagar> pagos = Ixmezo.Datos.Async.CuentasPorPagar.PagosCuentasPorPagar.Get().ConsultarPorCredito(credito.CuentaPorPagarId);
+                Ixmezo.Datos.Async.CuentasPorPagar.PagosCuentasPorPagar.Get().EliminarPorCredito(credito.CuentaPorPagarId);
+                foreach (Ixmezo.Clases.DetallePagosCuentaPorPagar pago in pagos)
+                {
+                    ActualizarPagos(pago.CuentaPorPagarDebitoId, credito.FechaEmision, 0.00M);
+                }
+                AsignarCredito(credito, notaCreditoCompra);
+                CuentasPorPagarDAL.Get().Modificar(credito);
+                AplicarCredito(credito, notaCreditoCompra.NotaCreditoCompraId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(credito.DocumentoId, credito.CuentaPorPagarId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private void AsignarCredito(Ixmezo.Entidades.CuentaPorPagar credito, Ixmezo.Negocio.Compras.NotaCreditoCompra notaCreditoCompra)
+        {
+            credito.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_CREDITO;
+            credito.ProcesoId = (int)Constantes.PROCESOS.COMPRAS_NOTA_CREDITO;
+            credito.TerceroId = notaCreditoCompra.TerceroId;
+            credito.PuntoEmisionId = notaCreditoCompra.PuntoEmisionId;
+            credito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+            credito.FechaEmision = notaCreditoCompra.FechaEmision;
+            credito.FechaVencimiento = notaCreditoCompra.FechaEmision;
+            credito.FechaUltimoPago = notaCreditoCompra.FechaEmision;
+            credito.Serie = notaCreditoCompra.Serie;
+            credito.Numero = notaCreditoCompra.Numero;
+            credito.Referencia = notaCreditoCompra.SerieReferencia + "-" + notaCreditoCompra.NumeroReferencia;
+            credito.Concepto = notaCreditoCompra.Concepto;
+            credito.Notas = notaCreditoCompra.Notas;
+            credito.Monto = notaCreditoCompra.Total;
+            credito.Total = notaCreditoCompra.Total;
+            credito.Saldo = notaCreditoCompra.Total;
+        }
+
+        /// <summary>
+        /// Pays the payables of the purchases a credit note refers to with its credit, each up to
+        /// its balance.
+        /// </summary>
+        private void AplicarCredito(Ixmezo.Entidades.CuentaPorPagar credito, int notaCreditoCompraId)
+        {
+            decimal disponible = credito.Total;
+            foreach (Ixmezo.Entidades.Compra compra in Ixmezo.Datos.Async.Compras.NotasCreditoCompraPorCompra.Get().ConsultarPorNotaCredito(notaCreditoCompraId))
+            {
+                foreach (Ixmezo.Entidades.CuentaPorPagar debito in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId))
+                {
+                    decimal monto = Math.Min(disponible, CuentasPorPagarDAL.Get().Consultar(debito.CuentaPorPagarId)[0].Saldo);
+                    if (monto <= 0.00M)
+                    {
+                        continue;
+                    }
+                    Ixmezo.Entidades.PagoCuentaPorPagar pago = new Ixmezo.Entidades.PagoCuentaPorPagar();
+                    pago.CuentaPorPagarCreditoId = credito.CuentaPorPagarId;
+                    pago.CuentaPorPagarDebitoId = debito.CuentaPorPagarId;
+                    pago.Monto = monto;
+                    Ixmezo.Datos.Async.CuentasPorPagar.PagosCuentasPorPagar.Get().Agregar(pago);
+                    ActualizarPagos(debito.CuentaPorPagarId, credito.FechaEmision, monto);
+                    disponible = disponible - monto;
+                }
+            }
+            CuentasPorPagarDAL.Get().ModificarPagos(credito.CuentaPorPagarId, credito.FechaEmision, credito.Total - disponible, credito.Total - disponible, disponible, credito.Total, 0);
+        }
+
+        /// <summary>
+        /// The payments, balance and last payment of a payable from what has been paid on it.
+        /// </summary>
+        private void ActualizarPagos(int cuentaPorPagarId, DateTime fecha, decimal monto)
+        {
+            Ixmezo.Entidades.CuentaPorPagar cuenta = CuentasPorPagarDAL.Get().Consultar(cuentaPorPagarId)[0];
+            decimal pagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(cuentaPorPagarId);
+            CuentasPorPagarDAL.Get().ModificarPagos(cuentaPorPagarId, fecha, monto, pagosAcumulados, cuenta.Total - pagosAcumulados, cuenta.Total, CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(cuentaPorPagarId));
+        }
+
+        /// <summary>
+        /// An annulled payable is owed no more; with auditar the annulment is written to the document
+        /// audit with its reason.
+        /// </summary>
+        public void Anular(int cuentaPorPagarId, string motivo, bool auditar)
+        {
+            CambiarEstado(cuentaPorPagarId, Constantes.ESTADO_DOCUMENTO.ANULADO, motivo, auditar);
+        }
+
+        public void Restaurar(int cuentaPorPagarId, string motivo)
+        {
+            CambiarEstado(cuentaPorPagarId, Constantes.ESTADO_DOCUMENTO.RESTAURADO, motivo, true);
+        }
+
+        private void CambiarEstado(int cuentaPorPagarId, Constantes.ESTADO_DOCUMENTO estado, string motivo, bool auditar)
+        {
+            try
+            {
+                CuentasPorPagarDAL.Get().ModificarEstado(cuentaPorPagarId, (int)estado);
+                if (auditar)
+                {
+                    Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar = CuentasPorPagarDAL.Get().Consultar(cuentaPorPagarId)[0];
+                    Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(cuentaPorPagar.DocumentoId, cuentaPorPagarId, (int)estado, motivo);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private void AsignarCompra(Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar, Ixmezo.Negocio.Compras.Compra compra)
+        {
+            switch (compra.DocumentoId)
+            {
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                    cuentaPorPagar.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_VENTA;
+                    break;
+                case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                    cuentaPorPagar.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_LIQUIDACION;
+                    break;
+                default:
+                    cuentaPorPagar.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_FACTURA;
+                    break;
+            }
+            cuentaPorPagar.ProcesoId = compra.ProcesoId;
+            cuentaPorPagar.TerceroId = compra.TerceroId;
+            cuentaPorPagar.PuntoEmisionId = compra.PuntoEmisionId;
+            cuentaPorPagar.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+            cuentaPorPagar.FechaEmision = compra.FechaEmision;
+            cuentaPorPagar.DiasVencimiento = compra.FormaPago.Dias;
+            cuentaPorPagar.FechaVencimiento = compra.FechaEmision.AddDays(compra.FormaPago.Dias);
+            cuentaPorPagar.FechaUltimoPago = compra.FechaEmision;
+            cuentaPorPagar.Serie = compra.Serie;
+            cuentaPorPagar.Numero = compra.Numero;
+            cuentaPorPagar.Referencia = compra.SerieReferencia + "-" + compra.NumeroReferencia;
+            cuentaPorPagar.Concepto = compra.Concepto;
+            cuentaPorPagar.Notas = compra.Notas;
+            cuentaPorPagar.Monto = compra.Total;
+            cuentaPorPagar.Total = compra.Total;
+            cuentaPorPagar.Saldo = compra.Total;
         }
     }
 }

@@ -25,5 +25,31 @@ namespace Ixmezo.Negocio.Produccion
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The purchase unit cost of an order from a purchase weighed in: the purchase total over its
+        /// net weight less the water it carried. 1000.00 for 1000 kg with 50 kg of moisture gives 1.0526.
+        /// </summary>
+        public void ProcesarHumedad(int ordenProduccionId, int compraId)
+        {
+            try
+            {
+                decimal total = 0.00M;
+                decimal pesoSeco = 0.00M;
+                foreach (Ixmezo.Entidades.DetallePesoCompra peso in Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().ConsultarPorCompra(compraId))
+                {
+                    total = total + peso.Total;
+                    pesoSeco = pesoSeco + peso.CantidadNeta - peso.CantidadHumedad;
+                }
+                if (pesoSeco > 0.00M)
+                {
+                    Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarCostoUnitarioCompra(ordenProduccionId, Math.Round(total / pesoSeco, Ixmezo.Entorno.Variables.Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

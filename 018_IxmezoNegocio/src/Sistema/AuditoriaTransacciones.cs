@@ -37,5 +37,29 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// With the parameter on, no transaction is recorded while electronic documents of an earlier
+        /// day wait for their authorisation.
+        /// </summary>
+        public void RestringirTransaccionesComprobantesEletronicos()
+        {
+            try
+            {
+                string restringir = Ixmezo.Entorno.Variables.Parametros.Restringir_Transacciones_Comprobantes_Eletronicos;
+                if (!string.IsNullOrEmpty(restringir) && restringir.ToUpper().Equals("S"))
+                {
+                    System.DateTime fecha = Ixmezo.Datos.Sistema.DetalleDocumentoDashboard.Get().ConsultarFechaMinimaNoAutorizados();
+                    if (fecha.Date < DateTime.Get().Fecha().Date)
+                    {
+                        throw new NegocioException("Existen comprobantes electrónicos sin autorizar desde el " + fecha.ToShortDateString() + ". Autorícelos antes de continuar.");
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

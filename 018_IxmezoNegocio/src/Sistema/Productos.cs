@@ -357,5 +357,20 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The cost and quantity of the last purchase of a product.
+        /// </summary>
+        public void Modificar(int productoId, decimal costoUltimaCompra, decimal cantidadUltimaCompra)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Productos.Get().Modificar(productoId, costoUltimaCompra, cantidadUltimaCompra);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

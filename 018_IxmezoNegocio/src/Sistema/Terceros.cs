@@ -634,5 +634,17 @@ namespace Ixmezo.Negocio.Sistema
                     rolId => { recaudador.TerceroRecaudadorId = rolId; Ixmezo.Datos.Async.Sistema.TerceroRecaudador.Get().Modificar(recaudador); }, () => Ixmezo.Datos.Async.Sistema.TerceroRecaudador.Get().Agregar(recaudador));
             }
         }
+
+        public void ModificarNombre(int terceroId, string nombre)
+        {
+            try
+            {
+                Ixmezo.Datos.Sistema.Terceros.Get().ModificarNombre(terceroId, nombre);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

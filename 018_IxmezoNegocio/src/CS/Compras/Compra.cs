@@ -16,11 +16,11 @@ using Ixmezo.Datos.Contabilidad;
 using Ixmezo.Datos.Compras;
 using ImpuestoValorAgregado = Ixmezo.Entidades.ImpuestoValorAgregado;
 using Tercero = Ixmezo.Entidades.Tercero;
-using Pandora.Configuracion;
 using Ixmezo.Negocio.Inventario.Winforms;
+using Ixmezo.Configuracion;
 using System.Windows.Forms;
 
-namespace Ixmezo.Negocio.CS.Compras
+namespace Ixmezo.Negocio.Compras
 {
     public class Compra : Entidades.Compra
     {
@@ -81,6 +81,8 @@ namespace Ixmezo.Negocio.CS.Compras
         public bool DetallePesoProducto = false;
         public bool _Confirmada = false;
         private string ReferenciaPago;
+        public bool GestionarOrdenProduccion = false;
+        public Ixmezo.Entidades.OrdenProduccion OrdenProduccion = new Ixmezo.Entidades.OrdenProduccion();
 
         #endregion
 
@@ -272,6 +274,32 @@ namespace Ixmezo.Negocio.CS.Compras
             try
             {
                 _Egreso.AsignarNumeroDocumentoCancelacion(0, SerieReferencia + "-" + NumeroReferencia);
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        public void AsignarCompraSujetaRetencion(bool compraSujetaRetencion)
+        {
+            AsignarCompraSujetaRetencion(compraSujetaRetencion, _Confirmada);
+        }
+
+        /// <summary>
+        /// A purchase subject to withholding saves its voucher, one that is not saves none and
+        /// withholds nothing; the confirmation given is the one the purchase keeps.
+        /// </summary>
+        public void AsignarCompraSujetaRetencion(bool compraSujetaRetencion, bool confirmada)
+        {
+            try
+            {
+                CompraSujetaRetencion = compraSujetaRetencion;
+                SujetaRetencion = compraSujetaRetencion ? "S" : "N";
+                _Retencion.Guardar = compraSujetaRetencion;
+                TotalRetenciones = compraSujetaRetencion ? _Retencion.Total : 0.00M;
+                _Confirmada = confirmada;
+                CalcularMontoEfectivo();
             }
             catch (Exception Ex)
             {
@@ -615,7 +643,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 // every case.
                 if (_Detalle[indice].Seleccionado)
                 {
-                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
+                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
                     _Detalle[indice].ImpuestoValorAgregadoId = impuestoValorAgregadoId;
                     _Detalle[indice].NombreImpuestoValorAgregado = impuestosValorAgregados[0].Nombre;
                     _Detalle[indice].PorcentajeIVA = impuestosValorAgregados[0].Porcentaje;
@@ -714,7 +742,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 Ixmezo.Entidades.TerceroProveedor tercero = _TerceroProveedor[0];
                 // Reads the next number for document 48 without advancing the sequence. The number
                 // is only a proposal until saved.
-                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(48);
+                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(48, PuntoEmisionId);
                 _Retencion.TerceroId = TerceroId;
                 _Retencion.Numero = numeracionDocumento.Numero;
                 _Retencion.Serie = numeracionDocumento.Serie;
@@ -1168,10 +1196,10 @@ namespace Ixmezo.Negocio.CS.Compras
                     List<Ixmezo.Entidades.Producto> producto = Ixmezo.Datos.Sistema.Productos.Get().Consultar(dc.ProductoId);
                     if (producto.Count < 0) { throw new NegocioException("Producto inexistente..."); }
 
-                    List<Ixmezo.Entidades.UnidadMedida> unidadMedida = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(dc.UnidadMedidaId);
+                    List<Ixmezo.Entidades.UnidadMedida> unidadMedida = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(dc.UnidadMedidaId);
                     if (unidadMedida.Count < 0) { throw new NegocioException("Unidad medida inexistente..."); }
                     
-                    List<Ixmezo.Entidades.ImpuestoValorAgregado> impuestoValorAgregado = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(dc.ImpuestoValorAgregadoId);
+                    List<Ixmezo.Entidades.ImpuestoValorAgregado> impuestoValorAgregado = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(dc.ImpuestoValorAgregadoId);
                     if (impuestoValorAgregado.Count < 0) { throw new NegocioException("Impuesto al valor agregado no existe..."); }
 
                     det.Producto = producto[0];
@@ -1205,8 +1233,8 @@ namespace Ixmezo.Negocio.CS.Compras
                     det.SubtotalIVA = dc.SubtotalIVA;
                     det.SubtotalDescuento = dc.SubtotalDescuento;
                     det.Seleccionado = true;
-                    det.DetalleSeriesProductos = Ixmezo.Datos.Compras.DetalleSerieProductoCompra.Get().Consultar(dc.DetalleCompraId);
-                    det.DetallePesoCompra = Ixmezo.Datos.Compras.DetallePesoCompra.Get().Consultar(dc.DetalleCompraId);
+                    det.DetalleSeriesProductos = Ixmezo.Datos.Async.Compras.DetalleSerieProductoCompra.Get().Consultar(dc.DetalleCompraId);
+                    det.DetallePesoCompra = Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().Consultar(dc.DetalleCompraId);
 
                     // An unreadable expiry date falls back to the first day of 2000 instead of
                     // failing the load.
@@ -1337,10 +1365,10 @@ namespace Ixmezo.Negocio.CS.Compras
                         List<Ixmezo.Entidades.CuentaPorPagar> _CuentasPorPagar = Ixmezo.Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(_Compra.CompraId);
                         if (_CuentasPorPagar.Count > 0)
                         {
-                            List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> _PagosRetenciones = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(_CuentasPorPagar[0].CuentaPorPagarId);
+                            List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> _PagosRetenciones = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(_CuentasPorPagar[0].CuentaPorPagarId);
                             if (_PagosRetenciones.Count > 0)
                             { 
-                                List<Ixmezo.Entidades.RetencionImpuesto> _RetencionesImpuesto = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().Consultar(_PagosRetenciones[0].RetencionImpuestoId);
+                                List<Ixmezo.Entidades.RetencionImpuesto> _RetencionesImpuesto = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(_PagosRetenciones[0].RetencionImpuestoId);
                                 if (_RetencionesImpuesto.Count > 0)
                                 {
                                     CompraSujetaRetencion = true;
@@ -1372,7 +1400,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                List<Entidades.RetencionImpuesto> retencionesImpuesto = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId);
+                List<Entidades.RetencionImpuesto> retencionesImpuesto = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId);
                 _Retencion.DetalleRetencionRenta = Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().Consultar(retencionImpuestoId);
                 _Retencion.RetencionImpuestoId = retencionesImpuesto[0].RetencionImpuestoId;
                 _Retencion.TerceroId = retencionesImpuesto[0].TerceroId;
@@ -1412,6 +1440,14 @@ namespace Ixmezo.Negocio.CS.Compras
         }
 
         /// <summary>
+        /// The supplier lookups of the business layer answer a list; a document takes the first match.
+        /// </summary>
+        internal static Ixmezo.Entidades.Tercero PrimerTercero(List<Ixmezo.Entidades.Tercero> terceros)
+        {
+            return terceros.Count > 0 ? terceros[0] : null;
+        }
+
+        /// <summary>
         /// Finds the supplier by id (0), code (1), identification (2) or name (3). Any other order
         /// returns an empty supplier that is still checked as a provider. Document-type mismatches
         /// only warn.
@@ -1427,16 +1463,16 @@ namespace Ixmezo.Negocio.CS.Compras
                     case 0:
                         // With order 0, the search text must parse as an integer or the search
                         // throws.
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarId(Convert.ToInt32(cadbus));
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
                         break;
                     case 1:
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarCodigoLike(Clases.TipoTercero.Proveedor, cadbus);
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 2:
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarIdentificacionLike(Clases.TipoTercero.Proveedor, cadbus);
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 3:
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarNombreLike(Clases.TipoTercero.Proveedor, cadbus);
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                 }
                 if (tercero != null)
@@ -1667,7 +1703,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 {
                     throw new NegocioException("Producto ya existe...");
                 }
-                List<Entidades.UnidadMedida> unidadesMedida = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(producto.UnidadMedidaId);
+                List<Entidades.UnidadMedida> unidadesMedida = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(producto.UnidadMedidaId);
                 if (!(unidadesMedida.Count > 0))
                 {
                     throw new NegocioException("Unidad de medida no existe...");
@@ -1690,7 +1726,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 if (producto.PorcentajeImpuestoValorAgregado > 0.00M)
                 {
                     bool existen = false;
-                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                     // Checks that some positive rate covers today's date, but then assigns the
                     // rate valid on the issue date. If none covers the issue date, the product
                     // keeps its own rate.
@@ -1867,7 +1903,7 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 PorcentajeIVA = 0;
                 bool existen = false;
-                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                 foreach (Entidades.ImpuestoValorAgregado impuestoValorAgregado in impuestosValorAgregados)
                 {
                     if (FechaEmision >= impuestoValorAgregado.FechaDesde && FechaEmision <= impuestoValorAgregado.FechaHasta && impuestoValorAgregado.Porcentaje > 0.00M)
@@ -2889,7 +2925,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 Subtotal = Gravados + NoGravados + Excentos - Descuento;
                 PorcentajeIVA = 0;
                 bool existen = false;
-                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                 // When several configured rates cover the issue date, the last one in code order
                 // wins. A date with no positive rate stops the calculation.
                 foreach (Entidades.ImpuestoValorAgregado impuestoValorAgregado in impuestosValorAgregados)

@@ -9,10 +9,13 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
+using Validaciones = Ixmezo.Negocio.Sistema.Validaciones;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using DateTime = System.DateTime;
 
-namespace Ixmezo.Negocio.CS.Compras
+namespace Ixmezo.Negocio.Compras
 {
-    public class Compras
+    public partial class Compras
     {
         /// <summary>
         /// The constructor is private, so the single instance is obtained through Get().
@@ -84,7 +87,7 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 int bodegaId = 0;
 
-                List<Ixmezo.Entidades.Inventario> inventario = Ixmezo.Datos.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(compraId);
+                List<Ixmezo.Entidades.Inventario> inventario = Ixmezo.Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(compraId);
                 // A purchase with no stock rows returns warehouse 0.
                 if (inventario.Count > 0)
                 {
@@ -114,12 +117,12 @@ namespace Ixmezo.Negocio.CS.Compras
                     documentos.Add("Cuentas Por Pagar (Factura) [ Número: " + CPP[0].Serie + "-" + CPP[0].Numero + "] ");
                 }
 
-                List<LibroDiario> LD = Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(CompraId);
+                List<LibroDiario> LD = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(CompraId);
                 if (LD.Count > 0)
                 {
                     documentos.Add("Comprobantes de Diario [ Número: " + LD[0].Serie + "-" + LD[0].Numero + "] ");
                 }
-                List<RetencionImpuesto> RI = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(CompraId);
+                List<RetencionImpuesto> RI = Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(CompraId);
                 if (RI.Count > 0)
                 {
                     documentos.Add("Retención de Impuesto [ Número: " + RI[0].Serie + "-" + RI[0].Numero + "] ");
@@ -316,7 +319,6 @@ namespace Ixmezo.Negocio.CS.Compras
             }
         }
 
-        private static XmlWriter _XmlWriter;
         /// <summary>
         /// Validar
         /// </summary>
@@ -649,7 +651,7 @@ namespace Ixmezo.Negocio.CS.Compras
             descuento = descuentoGravados + descuentoNoGravados + descuentoExcentos;
             subtotalGravados = gravados - descuentoGravados;
             subtotalNoGravados = noGravados - descuentoNoGravados;
-            subtotalNoGravados = excentos - descuentoExcentos;
+            subtotalExcentos = excentos - descuentoExcentos;
 
             subtotalBienes = bienes - descuentoBienes;
             subtotalServicios = servicios - descuentoServicios;
@@ -762,1492 +764,520 @@ namespace Ixmezo.Negocio.CS.Compras
             }
         }
 
-        /// <summary>
-        /// Agregar compra inventario
-        /// </summary>
-        private int AgregarCompraInventario(Compra compra)
+        private void ValidarTercero(Compra compra)
         {
-            // The thread culture is replaced before anything else and is not restored when the
-            // method returns. The dd/MM/yyyy patterns drive Convert.ToDateTime and the decimal
-            // formats in later messages on this thread.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE");
-            CultureInfo dtfi = new CultureInfo("es-PE");
-            dtfi.DateTimeFormat.DateSeparator = "/";
-            dtfi.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            dtfi.DateTimeFormat.LongDatePattern = "dd/MM/yyyy hh:mm:ss tt";
-            Thread.CurrentThread.CurrentCulture = dtfi;
-            Thread.CurrentThread.CurrentUICulture = dtfi;
+            Ixmezo.Entidades.Tercero tercero = Terceros.Get().Consultar(compra.TerceroId)[0];
+            Validaciones.Identificacion.Get().Validar(tercero.Identificacion.ToString(), tercero.TipoIdentificacionId, tercero.TipoPersonaId);
 
-            // This is built outside the try block. A failure looking up the document here reaches
-            // the caller unwrapped and without the reference prefix.
-            string infoReferencia = "Documento: " + Documentos.Get().Consultar(compra.DocumentoId)[0].Nombre + " " + compra.SerieReferencia + "-" + compra.NumeroReferencia;
-
-            try
+            if (!tercero.EstadoContribuyente.ToUpper().Equals("ACTIVO"))
             {
-                // The parameters are reloaded into the shared Variables, so every later check in
-                // this save reads fresh settings.
-                Variables.Parametros = Parametros.Get().Consultar();
+                throw new NegocioException("[COMPRA] El tercero tiene estado: " + tercero.EstadoContribuyente + ".");
+            }
 
-                Ixmezo.Entidades.Tercero tercero = Terceros.Get().Consultar(compra.TerceroId)[0];
-                Validaciones.Identificacion.Get().Validar(tercero.Identificacion.ToString(), tercero.TipoIdentificacionId, tercero.TipoPersonaId);
+            #region Proveedor Consumidor Final
 
-                if (!tercero.EstadoContribuyente.ToUpper().Equals("ACTIVO"))
-                {
-                    throw new NegocioException("[COMPRA] El tercero tiene estado: " + tercero.EstadoContribuyente + ".");
-                }
+            // Suppliers with identification type 4 are refused before any other supplier rule
+            // runs.
+            if (tercero.TipoIdentificacionId == 4)
+            {
+                throw new NegocioException("[COMPRA] No esta permitido ingresar compras a proveedores con tipo de identificación 'CONSUMIDOR FINAL'.");
+            }
 
-                #region Proveedor Consumidor Final
+            #endregion
 
-                // Suppliers with identification type 4 are refused before any other supplier rule
-                // runs.
-                if (tercero.TipoIdentificacionId == 4)
-                {
-                    throw new NegocioException("[COMPRA] No esta permitido ingresar compras a proveedores con tipo de identificación 'CONSUMIDOR FINAL'.");
-                }
+            #region Validar Proveedores
 
-                #endregion
-
-                #region Validar Proveedores
-
-                if (Variables.Parametros.Validar_Proveedor_Compra.ToUpper().Equals("S"))
-                {
-                    if (compra.DocumentoId == 1)
-                    {
-                        if (tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
-                        {
-                            throw new NegocioException("[COMPRA] Este contribuyente es de clase RISE, por favor seleccione el documento de Nota de Venta de Compra.");
-                        }
-                        if (tercero.TipoIdentificacionId == 2)
-                        {
-                            throw new NegocioException("[COMPRA] El tipo de identificación debe ser RUC.");
-                        }
-
-                    }
-
-                    if (compra.DocumentoId == 59)
-                    {
-                        if (!tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
-                        {
-                            throw new NegocioException("[COMPRA] Este contribuyente NO es de clase RISE, por favor seleccione el documento de Factura de Compra.");
-                        }
-                        if (tercero.TipoIdentificacionId == 2)
-                        {
-                            throw new NegocioException("[COMPRA] El tipo de identificación debe ser RUC.");
-                        }
-                    }
-
-                    if (compra.DocumentoId == 9)
-                    {
-                        if (!(tercero.TipoIdentificacionId == 2))
-                        {
-                            throw new NegocioException("[COMPRA] Al proveedor no se le puede emitir liquidaciones de compra porque el tipo de identificación es RUC.");
-                        }
-                    }
-                    
-                    
-                }
-
-                #endregion
-
-
-                #region Validar Documento Referencia
-
-                if ((compra.DocumentoId == 1) || (compra.DocumentoId == 59))
-                {
-
-                    // For documents 1 and 59, duplicates are searched per supplier. For other
-                    // documents the reference series and number must be unique for the document
-                    // regardless of supplier.
-                    List<Ixmezo.Entidades.Compra> nvc = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia(compra.TerceroId, compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia);
-                    if (nvc.Count > 0)
-                    {
-                        throw new NegocioException("[COMPRA] Este proveedor ya tiene una factura de compra con la serie y número de referencia ingresados.");
-                    }
-                }
-                else
-                {
-                    List<Ixmezo.Entidades.Compra> rise = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia(compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia);
-                    if (rise.Count > 0)
-                    {
-                        string strMensaje = "[COMPRA] El número de referencia ingresado ya esta registrado en la liquidación de compra No. " + rise[0].Serie + "-" + rise[0].Numero.ToString();
-                        throw new  NegocioException(strMensaje);
-                    }
-                }
-
-                #endregion
-
-                #region Validar Retenciones de Fuente
-
-                // The existing-withholding checks run before the transaction starts. The same
-                // lookups are repeated after the payable is created, because the data can change
-                // between the two points.
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M))
-                {
-                    List<RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
-                    if (retenciones.Count > 0)
-                    {
-                        List<Ixmezo.Entidades.Compra> comprasRI =  Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                        if (comprasRI.Count > 0)
-                        {
-                            throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero +  ".");
-                        }
-                        // compra.CompraId is not yet assigned when adding, so this lookup uses
-                        // whatever id the caller placed on the entity.
-                        List<CuentaPorPagar> cpps = Ixmezo.Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId);
-                        List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
-                        if (cpps.Count > 0)
-                        {
-                            detallecpps = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                        }
-                        if (detallecpps.Count > 0)
-                        {
-                            throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
-                        }
-                        
-                        // The user is asked directly from this layer, and the dialog blocks the
-                        // thread. The default button is No, so pressing Enter cancels.
-                        string respuesta = MessageBox.Show("[COMPRA] Existe una retención con la numeración ingresada y no se encuentra relacionada a ninguna compra. " + System.Environment.NewLine +
-                                "Esta retención se modificará y se enlazará a la presente compra. " + Environment.NewLine +
-                                "¿Desea Continuar?", Variables.TituloAplicacion,
-                                    MessageBoxButtons.YesNo,
-                                    MessageBoxIcon.Warning,
-                                    MessageBoxDefaultButton.Button2).ToString();
-                        // The dialog result is compared through its enum name. "No" is the text
-                        // produced by DialogResult.No.ToString().
-                        if (respuesta == "No")
-                        {
-                            throw new NegocioException("Operación cancelada por el usuario.");
-                        }
-                        if (compra.DocumentoId != retenciones[0].DocumentoId)
-                        {
-                            throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
-                        }
-                        if (compra.TerceroId != retenciones[0].TerceroId)
-                        {
-                            throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
-                        }
-                        if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
-                            (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
-                            (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
-                        {
-                            throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
-                        }
-                    }
-                }
-
-                #endregion
-                                
-                #region Validar Información de Compra
-
-                #region Validar
-                // Only documents 1, 9 and 59 open a transaction, each with its own audit and
-                // permission constants. Any other document leaves bandera false, and that value is
-                // what gets passed to ConfirmarTransaccion.
-                bool bandera = false;
+            if (Variables.Parametros.Validar_Proveedor_Compra.ToUpper().Equals("S"))
+            {
                 if (compra.DocumentoId == 1)
                 {
-                    bandera = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
-                                 Constantes.TRANSACCIONES.AUDITORIA_INGRESO_NOTAVENTACOMPRA,
-                                 Constantes.PERMISOS.NVC_INGRESO);
-                }
-                else if (compra.DocumentoId == 9)
-                {
-                    bandera = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
-                                 Constantes.TRANSACCIONES.AUDITORIA_INGRESO_LIQUIDACION_COMPRAS_BIENES_SERVICIOS,
-                                 Constantes.PERMISOS.LCBS_INGRESO);
-                }
-                else if (compra.DocumentoId == 59)
-                {
-                    bandera = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
-                                 Constantes.TRANSACCIONES.AUDITORIA_INGRESO_FACTURACOMPRA,
-                                 Constantes.PERMISOS.FAC_INGRESO);
+                    if (tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
+                    {
+                        throw new NegocioException("[COMPRA] Este contribuyente es de clase RISE, por favor seleccione el documento de Nota de Venta de Compra.");
+                    }
+                    if (tercero.TipoIdentificacionId == 2)
+                    {
+                        throw new NegocioException("[COMPRA] El tipo de identificación debe ser RUC.");
+                    }
+
                 }
 
-                // A DateTime always formats to a non-empty short date, so the real date checks are
-                // the validator calls below.
-                if (string.IsNullOrEmpty(compra.FechaEmision.ToShortDateString()))
+                if (compra.DocumentoId == 59)
                 {
-                    throw new NegocioException("[COMPRA] Ingrese la fecha de emisión.");
-                }
-                Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaEmision), "[COMPRA] Error en el formato de fecha de emisión.");
-                Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaVencimiento), "[COMPRA] Error en el formato de fecha de vencimiento.");
-                Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaCaducidadReferencia), "[COMPRA] Error en el formato de fecha de caducidad.");
-
-                // The withholding dates are copied from the purchase just before they are
-                // compared. This means the date checks below cannot fail through these fields.
-                compra.Retencion.FechaEmision = compra.FechaEmision;
-                compra.Retencion.FechaEmisionReferencia = compra.FechaEmision;
-                compra.Retencion.FechaCaducidadReferencia = compra.FechaCaducidadReferencia;
-
-                Validaciones.Autorizacion.Get().Validar(compra.AutorizacionReferencia, "[COMPRA] Error en el formato de la autorización del número de referencia.");
-                Validaciones.Serie.Get().Validar(compra.SerieReferencia, "[COMPRA] Error en el formato de número de serie de referencia de la compra.");
-                Validaciones.Numero.Get().Validar(compra.NumeroReferencia, "[COMPRA] Error en el número de referencia de la compra.");
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.0M))
-                {
-                    Validaciones.Serie.Get().Validar(compra.Retencion.Serie, "[COMPRA] Error en el formato de número de serie de la retención.");
-                    Validaciones.Numero.Get().Validar(compra.Retencion.Numero, "[COMPRA] Error en el número de la retención.");
-                    if (compra.PuntoEmision.ComprobantesElectronicos.ToUpper().Equals("N"))
+                    if (!tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
                     {
-                        Validaciones.Autorizacion.Get().Validar(compra.Retencion.Autorizacion, "[COMPRA] Error en el formato de número de autorización de la retención");
+                        throw new NegocioException("[COMPRA] Este contribuyente NO es de clase RISE, por favor seleccione el documento de Factura de Compra.");
                     }
-                }
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.0M))
-                {
-                    if (compra.Retencion.FechaEmision < compra.FechaEmision)
+                    if (tercero.TipoIdentificacionId == 2)
                     {
-                        throw new NegocioException("[COMPRA] La fecha de emisión de la retención de impuestos debe ser mayor o igual a la fecha de emisión de la compra.");
-                    }
-                    if (compra.Retencion.FechaEmision < compra.FechaEmision)
-                    {
-                        throw new NegocioException("[COMPRA] La fecha de emisión de la retención de impuestos debe ser mayor o igual a la fecha de emisión de la compra.");
-                    }
-                    if (compra.Retencion.FechaEmisionReferencia != compra.FechaEmision)
-                    {
-                        throw new NegocioException("[COMPRA] La fecha de emisión de la referencia de la retención de impuestos debe ser igual a la fecha de emisión de la compra.");
-                    }
-                    // The withholding's reference fields are overwritten with the purchase's own
-                    // reference. Later matches against an existing withholding compare these same
-                    // values.
-                    compra.Retencion.AutorizacionReferencia = compra.AutorizacionReferencia;
-                    compra.Retencion.SerieReferencia = compra.SerieReferencia;
-                    compra.Retencion.NumeroReferencia = compra.NumeroReferencia;
-                }
-
-                if (compra.Productos)
-                {
-                    // The warehouse is required only when the purchase has products and ProcesoId
-                    // is 59.
-                    if ((string.IsNullOrEmpty(compra.BodegaId.ToString()) || (compra.BodegaId <= 0)) && compra.ProcesoId == 59)
-                    {
-                        throw new NegocioException("[COMPRA] Seleccione una bodega.");
+                        throw new NegocioException("[COMPRA] El tipo de identificación debe ser RUC.");
                     }
                 }
 
-                if ((string.IsNullOrEmpty(compra.DocumentoId.ToString()) || (compra.DocumentoId <= 0)))
+                if (compra.DocumentoId == 9)
                 {
-                    throw new NegocioException("[COMPRA] Seleccione un documento.");
-                }
-
-                if ((string.IsNullOrEmpty(compra.PuntoEmisionId.ToString()) || (compra.PuntoEmisionId <= 0)))
-                {
-                    throw new NegocioException("[COMPRA] Seleccione un punto de emision.");
-                }
-
-                if ((string.IsNullOrEmpty(compra.TerceroId.ToString()) || (compra.TerceroId <= 0)))
-                {
-                    throw new NegocioException("[COMPRA] Seleccione un tercero.");
-                }
-
-                if ((string.IsNullOrEmpty(compra.FormaPagoId.ToString()) || (compra.FormaPagoId <= 0)))
-                {
-                    throw new NegocioException("[COMPRA] Seleccione una forma de pago.");
-                }
-
-                if (compra.SustentoTributarioId <= 0)
-                {
-                    throw new NegocioException("[COMPRA] Seleccione un sustento tributario.");
-                }
-
-                // The payment term and the balance must agree. With no credit days the balance
-                // must be zero, and with credit days it must be positive.
-                if (compra.FormaPago.Dias <= 0)
-                {
-                    if (compra.Saldo > 0.00M)
+                    if (!(tercero.TipoIdentificacionId == 2))
                     {
-                        throw new NegocioException("[COMPRA] Según la forma de pago el saldo debe ser = 0.");
-                    }
-                }
-
-                if (compra.FormaPago.Dias > 0)
-                {
-                    if (compra.Saldo <= 0.00M)
-                    {
-                        throw new NegocioException("[COMPRA] Según la forma de pago el saldo debe ser > 0.");
+                        throw new NegocioException("[COMPRA] Al proveedor no se le puede emitir liquidaciones de compra porque el tipo de identificación es RUC.");
                     }
                 }
                 
-                if (compra.Total <= 0.0M)
-                {
-                    throw new NegocioException("[COMPRA] No existe total del documento.");
-                }
-
-                // This compares the caller's accounting date. Two lines below, that date is
-                // replaced by compra.Fecha, so the stored value is never checked against the issue
-                // date.
-                if (compra.FechaContabilizacion < compra.FechaEmision)
-                {
-                    throw new NegocioException("[COMPRA] La fecha de contabilizacion debe ser mayor o igual a la fecha de emisión.");
-                }
-
-                // The total checks in Validar run only after the header checks have passed. A
-                // header error is therefore reported before any arithmetic error.
-                Validar(compra);
-
-                compra.EstadoDocumentoId = 1;
-                compra.FechaContabilizacion = compra.Fecha;
-
-                if (compra.NumeracionManual)
-                {
-                    // With manual numbering, the typed series and number are kept and only the
-                    // authorization is read, through the lookup that does not update the sequence.
-                    // Otherwise series, number and authorization all come from the sequence
-                    // lookup.
-                    Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(compra.DocumentoId, compra.PuntoEmisionId)[0];
-                    compra.Autorizacion = numeracion.Autorizacion;
-                }
-                else
-                {
-                    Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Sistema.Documentos.Get().ConsultarNumeracion(compra.DocumentoId, compra.PuntoEmisionId)[0];
-                    compra.Numero = numeracion.Numero;
-                    compra.Serie = numeracion.Serie;
-                    compra.Autorizacion = numeracion.Autorizacion;
-                }
-
-                if (string.IsNullOrEmpty(compra.Serie))
-                {
-                    throw new NegocioException("[COMPRA] Error, la serie de documento es nula.");
-                }
-                if (string.IsNullOrEmpty(compra.Numero.ToString()))
-                {
-                    throw new NegocioException("[COMPRA] Error, el número de documento es nulo.");
-                }
-
-                Validaciones.Autorizacion.Get().Validar(compra.Autorizacion, "[COMPRA] Error en el número de autorización del número del sistema de la compra.");
-                Validaciones.Serie.Get().Validar(compra.Serie, "[COMPRA] Error en el número de serie del número del sistema de la compra.");
-
-                // The system number must be unique within the current establishment for this
-                // document. The lookup goes through this class, so it is scoped by
-                // Variables.Establecimiento.
-                List<Ixmezo.Entidades.Compra> todas = Get().ConsultarPorNumero(compra.DocumentoId, compra.Serie, compra.Numero);
-                if (todas.Count != 0)
-                {
-                    throw new NegocioException("[COMPRA] El número de la compra que intenta guardar ya existe. " + compra.Numero.ToString() + Environment.NewLine + "Modifique el numero en la ventana numeracion de documentos");
-                }
-
-                if (compra.CompraSujetaRetencion)
-                {
-                    compra.SujetaRetencion = "S";
-                }
-                else
-                {
-                    compra.SujetaRetencion = "N";
-                }
-
-                // Subject-to-withholding and withholding data must go together: either both are
-                // present or neither is.
-                if (compra.CompraSujetaRetencion)
-                {
-                    if (!compra.Retencion.Guardar)
-                    {
-                        throw new NegocioException("[COMPRA] Ingrese los datos de la retención.");
-                    }
-                }
-
-                if (!compra.CompraSujetaRetencion)
-                {
-                    if (compra.Retencion.Guardar)
-                    {
-                        throw new NegocioException("[COMPRA] La compra no debe tener retención.");
-                    }
-                }
-
-                #endregion
-
-                #endregion
-
-                #region Agregar Compra
-
-                // The header insert returns the new id. Every child row below is keyed on it.
-                compra.CompraId = Ixmezo.Datos.Compras.Compras.Get().Agregar(compra);
-
-                // Existing detail rows for the new id are cleared before the lines are inserted,
-                // so only the rows written below remain.
-                Ixmezo.Datos.Compras.DetalleCompra.Get().Eliminar(compra.CompraId);
-
-                // The id is checked only after the header insert and the detail delete have run
-                // with it. A value of zero or less stops the save before any detail, stock or
-                // payable rows are written.
-                if (string.IsNullOrEmpty(compra.CompraId.ToString()) || (compra.CompraId <= 0))
-                {
-                    throw new NegocioException("[COMPRA] Error en id de documento.");
-                }
-
-                AuditoriaDocumentos.Get().Ingresado(compra.DocumentoId, compra.CompraId);
-
-                #endregion
-
-                #region Agregar Detalle Compra
-
-                decimal nc = decimal.Round(0.0M, 2, MidpointRounding.AwayFromZero);
-                foreach (DetalleCompraEdicion det in compra.Detalle)
-                {
-                    // A selected line with quantity zero or less is skipped silently, and it adds
-                    // nothing to nc.
-                    if (det.Seleccionado && (det.Cantidad > 0))
-                    {
-                        Ixmezo.Entidades.DetalleCompra detcom = new Ixmezo.Entidades.DetalleCompra();
-                        detcom.CompraId = compra.CompraId;
-                        detcom.ProductoId = det.ProductoId;
-                        detcom.ConceptoRetencionImpuestoRentaId = det.ConceptoRetencionImpuestoRentaId;
-                        detcom.UnidadMedidaId = det.UnidadMedidaId;
-                        detcom.ImpuestoValorAgregadoId = det.ImpuestoValorAgregadoId;
-                        detcom.Cantidad = det.Cantidad.Value;
-                        detcom.Total = det.Total.Value;
-                        detcom.CostoUnitario = det.CostoUnitario.Value;
-                        detcom.PrecioUnitario = det.PrecioUnitario.Value;
-                        detcom.IVAUnitario = det.IVAUnitario;
-                        detcom.PorcentajeIVA = det.PorcentajeIVA;
-                        detcom.PorcentajeDescuento = det.PorcentajeDescuento.Value;
-                        detcom.DescuentoUnitario = det.DescuentoUnitario.Value;
-                        detcom.SubtotalIVA = det.SubtotalIVA.Value;
-                        detcom.SubtotalDescuento = det.SubtotalDescuento.Value;
-                        detcom.Subtotal = det.Subtotal.Value;
-                        detcom.SubtotalNeto = det.SubtotalNeto.Value;
-                        detcom.Genero = det.Genero;
-                        detcom.GestionarSeries = det.GestionarSeries;
-                        detcom.CostoBulto = det.CostoBulto.Value;
-                        detcom.CantidadBultos = det.CantidadBultos.Value;
-                        detcom.UnidadesBulto = det.UnidadesBulto;
-                        detcom.UnidadesAdicionalesBulto = det.UnidadesAdicionalesBulto.Value;
-                        
-                        // A unit discount without a discount percentage is rejected per line, so
-                        // the two fields must be set together.
-                        if ((detcom.DescuentoUnitario > 0.00M) && (detcom.PorcentajeDescuento == 0.00M))
-                        {
-                            throw new Exception("Existe un error entre Descuento Unitario y Porcentaje de Descuento [" + detcom.DescuentoUnitario + "/" + detcom.PorcentajeDescuento + "]");
-                        }
-
-                        try
-                        {
-                            // Any value that Convert.ToDateTime cannot parse under the culture set
-                            // above aborts the whole save and names the product.
-                            detcom.FechaCaducidad = Convert.ToDateTime(det.FechaCaducidad);
-                        }
-                        catch
-                        {
-                            throw new Exception("Error en fecha de caducidad de producto " + det.NombreProducto);
-                        }
-
-                        // nc adds up quantities, not amounts. Three lines with quantities 2, 1.5
-                        // and 10 give nc = 13.50, and that figure is taken off the supplier's
-                        // available balance below.
-                        nc = decimal.Round(nc + det.Cantidad.Value, 2, MidpointRounding.AwayFromZero);
-                        // The new detail id is stored back on the editing line, because the serial
-                        // and weight rows below reference it.
-                        det.DetalleCompraId = Ixmezo.Datos.Compras.DetalleCompra.Get().Agregar(detcom);
-                        detcom.DetalleCompraId = det.DetalleCompraId;
-                        Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarDatosBultos(detcom);
-
-                        // Last-purchase cost is updated only for products flagged with "S". With
-                        // additional codes enabled, the bulk-aware update and the code price
-                        // refresh are used. Otherwise the plain price and quantity update is used.
-                        if (det.Producto.ActualizarCostoUltimaCompra.ToUpper().Equals("S"))
-                        {
-                            if (Variables.Parametros.Gesionar_Codigos_Adicionales_Producto.ToUpper().Equals("S"))
-                            {
-                                if (det.Producto.ActualizarCostoUltimaCompra.ToUpper().Equals("S"))
-                                {
-                                    Ixmezo.Negocio.CS.Sistema.Productos.Get().Modificar(det.Producto, compra.BodegaId, compra.FechaEmision, det.Cantidad.Value, det.PrecioUnitario.Value, det.CostoBulto.Value);
-                                    Ixmezo.Negocio.CS.Sistema.Productos.Get().ModificarPrecioCodigoProducto(det.ProductoId);
-                                }
-                            }
-                            else
-                            {
-                                Ixmezo.Negocio.Sistema.Productos.Get().Modificar(det.ProductoId, det.PrecioUnitario.Value, det.Cantidad.Value);
-                                
-                            }
-                        }
-
-                        compra.DetalleCompra.Add(detcom);
-
-                        // A serial is created and linked only when it is selected. Serials of
-                        // unselected or skipped lines are not stored.
-                        foreach (DetalleSeriesProductos detser in det.DetalleSeriesProductos)
-                        {
-                            if (detser.Seleccionado)
-                            {
-                                detser.SerieProductoId = Ixmezo.Negocio.Inventario.SeriesProductos.Get().Agregar(det.ProductoId, detser.Serie);
-                                Ixmezo.Negocio.Compras.DetalleSerieProductoCompra.Get().Agregar(det.DetalleCompraId, detser.SerieProductoId);
-                            }
-                        }
-
-                        // Weight rows are stored only for lines whose Genero is "FISICO". Lines of
-                        // any other type drop them, even though Validar summed them.
-                        if (detcom.Genero.ToUpper().Equals("FISICO"))
-                        {
-                            foreach (Ixmezo.Entidades.DetallePesoCompra detpeso in det.DetallePesoCompra)
-                            {
-                                detpeso.DetalleCompraId = det.DetalleCompraId;
-                                Ixmezo.Datos.Compras.DetallePesoCompra.Get().Agregar(detpeso);
-                            }
-                        }
-                        Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarFechaCaducidad(det.DetalleCompraId, detcom.FechaCaducidad);
-                    }
-                }
-
-                #endregion
-
-                #region Modificar Cupos
-
-                if (Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor.Equals("S"))
-                {
-                    decimal cupoMaximo = 0.00M;
-                    decimal cupoActual = 0.00M;
-
-                    List<Ixmezo.Entidades.TerceroProveedor> terceroProveedor = null;
-                    terceroProveedor = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
-
-                    if (terceroProveedor.Count > 0)
-                    {
-                        cupoMaximo = terceroProveedor[0].CupoMaximoCompra;
-                        // The new balance is the stored CupoDisponible less nc. For example, 100
-                        // available and nc 30 leaves 70, which is written back further down. A
-                        // result below zero stops the save.
-                        cupoActual = terceroProveedor[0].CupoDisponible - nc;
-                    }
-                    else
-                    {
-                        // With no supplier record the balance starts at zero, so any selected
-                        // quantity makes it negative and the check below throws.
-                        cupoActual = cupoActual - nc;
-                    }
-
-                    if (cupoActual < 0.00M)
-                    {
-                        throw new NegocioException("[COMPRA] El cupo disponible [" + terceroProveedor[0].CupoDisponible + "] " +
-                                         " de un cupo máximo de compra de [" + terceroProveedor[0].CupoMaximoCompra + "], " +
-                                         " ya se ha superado [" + nc + "].");
-                    }
-
-                    // The supplier record is read again here to get the id for the update. The
-                    // first read only supplied the amounts.
-                    List<Ixmezo.Entidades.TerceroProveedor> terceroProveedorUpdate = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
-                    Ixmezo.Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(terceroProveedorUpdate[0].TerceroProveedorId, cupoActual);
-                }
-
-                #endregion
-
-                #region Agregar Movimientos de Inventario
-
-                // Stock movements and the warehouse link are written only when products are
-                // received and ProcesoId is 59. The old link is removed first so that only one
-                // link remains.
-                if ((compra.RecibirProductos) && (compra.ProcesoId == 59))
-                {
-                    Ixmezo.Negocio.Inventario.Inventario.Get().Agregar(compra);
-                    Ixmezo.Datos.Compras.BodegaPorCompra.Get().EliminarPorCompra(compra.CompraId);
-                    Ixmezo.Datos.Compras.BodegaPorCompra.Get().Agregar(compra.BodegaId, compra.CompraId);
-                }
-
-                #endregion
-
-                #region Agregar Cuenta Por Pagar por Compra
-
-                Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar = new CuentaPorPagar();
-
-                bool existeCuentaPorPagar = false;
-
-                // In INDIVIDUAL mode a payable is always created. In other modes one is created
-                // only for credit terms or when the outflow has a positive value for
-                // ObtenerValor(2).
-                if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
-                {
-                    existeCuentaPorPagar = true;
-                }          
-                else
-                {
-                    if (compra.FormaPago.Dias > 0)
-                    {
-                        existeCuentaPorPagar = true;
-                    }
-                    else
-                    { 
-                        if (compra.Egreso.ObtenerValor(2) > 0)
-                        {
-                            existeCuentaPorPagar = true;
-                        }
-                    }
-                }
-
-                if (existeCuentaPorPagar)
-                {
-                    cuentaPorPagar = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().AgregarCompra(compra);
-                }
-
-                #endregion
-
-                #region Agregar Retenciones de Impuestos
-
-                int retencionImpuestoId = 0;
-                bool agregarRetencion = false;
-                bool modificarRetencion = false;
-
-                // The withholding is looked up again by series and number within the transaction.
-                // A match is reused and relinked only if it belongs to no other purchase or
-                // payable and matches document, supplier and reference.
-                if (compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M) && compra.CompraSujetaRetencion)
-                {
-                    compra.Retencion.DocumentoId = compra.DocumentoId;
-                    compra.Retencion.FechaEmision = compra.FechaEmision;
-                    compra.Retencion.Notas = "Comprobante generado automáticamente.";
-                    List<RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
-                    if (retenciones.Count > 0)
-                    {
-
-                        List<Ixmezo.Entidades.Compra> comprasRI =  Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                        if (comprasRI.Count > 0)
-                        {
-                            throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero + ".");
-                        }
-                        List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps =  Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                        if (detallecpps.Count > 0)
-                        {
-                            throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
-                        }
-                        if (compra.DocumentoId != retenciones[0].DocumentoId)
-                        {
-                            throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
-                        }
-                        if (compra.TerceroId != retenciones[0].TerceroId)
-                        {
-                            throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
-                        }
-                        if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
-                            (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
-                            (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
-                        {
-                            throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
-                        }
-
-                        // Numbering for the reused withholding is switched off, so that it keeps
-                        // the series and number it already has.
-                        compra.Retencion.AsignarNumeracionManual(false);
-                        modificarRetencion = true;
-                        retencionImpuestoId = retenciones[0].RetencionImpuestoId;
-                    }
-                    else
-                    {
-                        agregarRetencion = true;
-                    }
-                }
-
-                // A purchase not subject to withholding still stores one income-tax concept row,
-                // carrying the header concept and the whole subtotal as the amount.
-                if (!compra.CompraSujetaRetencion)
-                {
-                    Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().EliminarPorCompra(compra.CompraId);
-                    ConceptoRetencionImpuestoRenta_Compra ConceptoRetencionImpuestoRentaPorCompra = new ConceptoRetencionImpuestoRenta_Compra();
-                    ConceptoRetencionImpuestoRentaPorCompra.ConceptoRetencionImpuestoRentaId = compra.ConceptoRetencionImpuestoRentaId;
-                    ConceptoRetencionImpuestoRentaPorCompra.CompraId = compra.CompraId;
-                    ConceptoRetencionImpuestoRentaPorCompra.Monto = compra.Subtotal;
-                    Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().Agregar(ConceptoRetencionImpuestoRentaPorCompra);
-                }
-
-                // When a payable exists, the withholding is linked to it. Otherwise it is added
-                // through the purchase alone.
-                if (agregarRetencion)
-                {
-                    if (existeCuentaPorPagar)
-                    {
-                        retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
-                    }
-                    else
-                    {
-                        retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra);
-                    }
-                }
-
-                if (modificarRetencion)
-                {
-                    compra.Retencion.RetencionImpuestoId = retencionImpuestoId;
-                    if (existeCuentaPorPagar)
-                    {
-                        Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
-                    }
-                    else
-                    {
-                        Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Modificar(compra);
-                    }
-                }
-
-                #endregion
-
-                #region Modo Contabilización Compras = Individual
-
-                // In INDIVIDUAL mode the journal entry is generated immediately for process 59 and
-                // this purchase, and only when a payable was created.
-                if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
-                {
-                    if (existeCuentaPorPagar)
-                    {
-                        Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(59, compra.CompraId);
-                    }
-                }
-
-                #endregion
-
-                #region Egreso
-                // The outflow payment is recorded only with a positive amount and with
-                // CalcularEgreso set, and it follows the same rule used for the payable. The
-                // payable created above is passed in so that the payment can apply to it.
-                if (compra.Egreso.Monto > 0.00M && compra.CalcularEgreso)
-                {
-                    bool existeEgreso = false;
-
-                    if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
-                    {
-                        existeEgreso = true;
-                    }
-                    else
-                    {
-                        if (compra.FormaPago.Dias > 0)
-                        {
-                            existeEgreso = true;
-                        }
-                        else
-                        {
-                            if (compra.Egreso.ObtenerValor(2) > 0)
-                            {
-                                existeEgreso = true;
-                            }
-                        }
-                    }
-
-                    if (existeEgreso)
-                    {
-                        Ixmezo.Negocio.Contabilidad.LibroCaja.Get().PagarCompraAgregar(compra, cuentaPorPagar);
-                    }
-                }
-                #endregion
-
-                #region Agregar Finca
-                // The farm link is replaced rather than added to, so each purchase keeps one farm.
-                if (Variables.Parametros.Gestionar_Fincas_Proveedores.ToUpper().Equals("S"))
-                {
-                    Ixmezo.Datos.Compras.CompraPorFinca.Get().EliminarPorCompra(compra.CompraId);
-                    Ixmezo.Datos.Compras.CompraPorFinca.Get().Agregar(compra.CompraId, compra.Finca.FincaId);
-                }
-                #endregion
-
-                // The commit comes last. Any exception before it skips the commit and reaches the
-                // caller as a NegocioException carrying only the message, prefixed with the
-                // document reference.
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(bandera);
-
-                return compra.CompraId;
+                
             }
-            catch (System.Exception ex)
-            {
-                throw new NegocioException("[" + infoReferencia + "] " + ex.Message);
-            }
+
+            #endregion
         }
 
-        /// <summary>
-        /// Modificar compra inventario
-        /// </summary>
-        private int ModificarCompraInventario(Compra compra)
+        private void ValidarDocumentoReferencia(Compra compra)
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE");
-            CultureInfo dtfi = new CultureInfo("es-PE");
-            dtfi.DateTimeFormat.DateSeparator = "/";
-            dtfi.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            dtfi.DateTimeFormat.LongDatePattern = "dd/MM/yyyy hh:mm:ss tt";
-            Thread.CurrentThread.CurrentCulture = dtfi;
-            Thread.CurrentThread.CurrentUICulture = dtfi;
+            #region Validar Documento Referencia
 
-            string infoReferencia = "Documento: " + Documentos.Get().Consultar(compra.DocumentoId)[0].Nombre + " " + compra.SerieReferencia + "-" + compra.NumeroReferencia;
-
-            try
+            if ((compra.DocumentoId == 1) || (compra.DocumentoId == 59))
             {
-                // Consultar Parámetros de sistema
-                Ixmezo.Entidades.Parametro parametro = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
 
-                #region Consultar
-
-                Ixmezo.Entidades.Tercero tercero = Terceros.Get().Consultar(compra.TerceroId)[0];
-                Validaciones.Identificacion.Get().Validar(tercero.Identificacion.ToString(), tercero.TipoIdentificacionId, tercero.TipoPersonaId);
-
-                if (!tercero.EstadoContribuyente.ToUpper().Equals("ACTIVO"))
+                // For documents 1 and 59, duplicates are searched per supplier. For other
+                // documents the reference series and number must be unique for the document
+                // regardless of supplier.
+                List<Ixmezo.Entidades.Compra> nvc = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia(compra.TerceroId, compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia);
+                if (nvc.Count > 0)
                 {
-                    throw new NegocioException("[COMPRA] El tercero tiene estado: " + tercero.EstadoContribuyente + ".");
+                    throw new NegocioException("[COMPRA] Este proveedor ya tiene una factura de compra con la serie y número de referencia ingresados.");
                 }
-
-                // Cash-term edits may not carry the value read by ObtenerValor(2). Credit-term
-                // edits may not carry an outflow payment at all.
-                if (!(compra.FormaPago.Dias > 0))
+            }
+            else
+            {
+                List<Ixmezo.Entidades.Compra> rise = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia(compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia);
+                if (rise.Count > 0)
                 {
-                    if (compra.Egreso.ObtenerValor(2) > 0)
-                    {
-                        throw new NegocioException("[COMPRA] Si a va incluir pagos con cheque debe guardar esta compra con forma de pago a crédito.");
-                    }                    
+                    string strMensaje = "[COMPRA] El número de referencia ingresado ya esta registrado en la liquidación de compra No. " + rise[0].Serie + "-" + rise[0].Numero.ToString();
+                    throw new  NegocioException(strMensaje);
                 }
-                else
+            }
+
+            #endregion
+        }
+
+        private void ValidarExistenciaRetencion(Compra compra)
+        {
+            #region Validar Retenciones de Fuente
+
+            // The existing-withholding checks run before the transaction starts. The same
+            // lookups are repeated after the payable is created, because the data can change
+            // between the two points.
+            if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M))
+            {
+                List<RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                if (retenciones.Count > 0)
                 {
-                    if (compra.Egreso.Monto > 0.00M && compra.CalcularEgreso)
+                    List<Ixmezo.Entidades.Compra> comprasRI =  Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                    if (comprasRI.Count > 0)
                     {
-                        throw new NegocioException("[COMPRA] En la modificación de la compra a crédito no deben existir pagos mediante comprobante de egreso.");
+                        throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero +  ".");
                     }
-                }
-
-                if (parametro.Validar_Proveedor_Compra.ToUpper().Equals("S"))
-                {
-                    if (compra.DocumentoId == 1)
+                    // compra.CompraId is not yet assigned when adding, so this lookup uses
+                    // whatever id the caller placed on the entity.
+                    List<CuentaPorPagar> cpps = Ixmezo.Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                    List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
+                    if (cpps.Count > 0)
                     {
-                        if (tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
-                        {
-                            throw new NegocioException("[COMPRA] Este contribuyente es de clase RISE, por favor seleccione el documento de Nota de Venta de Compra.");
-                        }
-                        if (tercero.TipoIdentificacionId == 2)
-                        {
-                            throw new NegocioException("[COMPRA] El tipo de identificación debe ser RUC.");
-                        }
+                        detallecpps = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
                     }
-
-                    if (compra.DocumentoId == 59)
+                    if (detallecpps.Count > 0)
                     {
-                        if (!tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
-                        {
-                            throw new NegocioException("[COMPRA] Este contribuyente NO es de clase RISE, por favor seleccione el documento de Factura de Compra.");
-                        }
-                        if (tercero.TipoIdentificacionId == 2)
-                        {
-                            throw new NegocioException("[COMPRA] El tipo de identificación debe ser RUC.");
-                        }
+                        throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
                     }
-
-                    if (compra.DocumentoId == 9)
-                    {
-                        if (!(tercero.TipoIdentificacionId == 2))
-                        {
-                            throw new NegocioException("[COMPRA] Al proveedor no se le puede emitir liquidaciones de compra porque el tipo de identificación es RUC.");
-                        }
-                    }
-                }
-
-                #region Validar Documento Referencia
-                // In modify mode a duplicate reference is only a warning. The user may continue
-                // unless the match is this same purchase.
-                if ((compra.DocumentoId == 1) || (compra.DocumentoId == 59))
-                {
-                    List<Ixmezo.Entidades.Compra> nvc = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia(compra.TerceroId, compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia);
-                    if (nvc.Count > 0)
-                    {
-                        if (nvc[0].CompraId != compra.CompraId)
-                        {
-                            string respuesta = "[COMPRA] Este proveedor ya tiene una compra con la serie y numero de referencia ingresados. ¿Desea continuar?";
-                            Ixmezo.Mensajes.Mensaje.EnviarAdvertencia(respuesta);
-                            respuesta = MessageBox.Show(respuesta, Variables.TituloAplicacion,
-                                    MessageBoxButtons.YesNo,
-                                    MessageBoxIcon.Warning,
-                                    MessageBoxDefaultButton.Button2).ToString();
-
-                            if (respuesta == "No")
-                            {
-                                throw new NegocioException("Operación cancelada por el usuario.");
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    List<Ixmezo.Entidades.Compra> rise = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia(compra.DocumentoId, compra.SerieReferencia, compra.NumeroReferencia);
-                    if (rise.Count > 0)
-                    {
-                        if (rise[0].CompraId != compra.CompraId)
-                        {
-                            string respuesta = "[COMPRA] El número de referencia ingresado ya esta registrado en la compra No. " + rise[0].Serie + "-" + rise[0].Numero.ToString() + " ¿Desea continuar?";
-                            Ixmezo.Mensajes.Mensaje.EnviarAdvertencia(respuesta);
-                            respuesta = MessageBox.Show(respuesta, Variables.TituloAplicacion,
-                                    MessageBoxButtons.YesNo,
-                                    MessageBoxIcon.Warning,
-                                    MessageBoxDefaultButton.Button2).ToString();
-
-                            if (respuesta == "No")
-                            {
-                                throw new NegocioException("Operación cancelada por el usuario.");
-                            }
-                        }
-                    }
-                }
-
-                #endregion
-
-                #region Consultar Documentos Relacionados
-                // In Modificar mode an id is required before related documents are looked up.
-                if (compra.Modo == Modo.Modificar)
-                {
-                    if(!(compra.CompraId>0))
-                    {
-                        throw new NegocioException("[COMPRA] Seleccione un documento. ");
-                    }
-                }
-
-                // Payables, journal entries and withholdings already tied to the purchase are
-                // listed, and the user must confirm before they are rewritten.
-                string documentos = Ixmezo.Negocio.Compras.Compras.Get().ConsultarDocumentosRelacionados(compra.CompraId);
-                if (!string.IsNullOrEmpty(documentos))
-                {
-                    string respuesta = MessageBox.Show("[COMPRA] " + documentos + System.Environment.NewLine +
-                            "Estos movimientos se modificarán en el momento de guardar el documento. " + Environment.NewLine +
+                    
+                    // The user is asked directly from this layer, and the dialog blocks the
+                    // thread. The default button is No, so pressing Enter cancels.
+                    string respuesta = MessageBox.Show("[COMPRA] Existe una retención con la numeración ingresada y no se encuentra relacionada a ninguna compra. " + System.Environment.NewLine +
+                            "Esta retención se modificará y se enlazará a la presente compra. " + Environment.NewLine +
                             "¿Desea Continuar?", Variables.TituloAplicacion,
                                 MessageBoxButtons.YesNo,
-                                MessageBoxIcon.Exclamation,
+                                MessageBoxIcon.Warning,
                                 MessageBoxDefaultButton.Button2).ToString();
+                    // The dialog result is compared through its enum name. "No" is the text
+                    // produced by DialogResult.No.ToString().
                     if (respuesta == "No")
                     {
                         throw new NegocioException("Operación cancelada por el usuario.");
                     }
-                }
-                #endregion
-                #region Validar Retenciones de Fuente
-
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M))
-                {
-                    List<CuentaPorPagar> cuentasporpagar = Ixmezo.Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId);
-                    List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecppsCPP = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
-                    if (cuentasporpagar.Count > 0)
+                    if (compra.DocumentoId != retenciones[0].DocumentoId)
                     {
-                         detallecppsCPP = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasporpagar[0].CuentaPorPagarId);
+                        throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
                     }
-                    if (detallecppsCPP.Count < 0)
+                    if (compra.TerceroId != retenciones[0].TerceroId)
                     {
-                        List<RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
-                        if (retenciones.Count > 0)
-                        {
-                            List<Ixmezo.Entidades.Compra> comprasRI = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                            if (comprasRI.Count > 0)
-                            {
-                                throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero + ".");
-                            }
-                            List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecppsRI = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
-                            if (cuentasporpagar.Count > 0)
-                            {
-                                detallecppsRI = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                            }
-                            if (detallecppsRI.Count > 0)
-                            {
-                                throw new NegocioException("[COMPRA] La retención ingresada está relacionada a otra cuenta por pagar.");
-                            }
-                            string respuesta = MessageBox.Show("[COMPRA] Existe una retención con la numeración ingresada y no se encuentra relacionada a ninguna compra. " + System.Environment.NewLine +
-                                "Esta retención se modificará y se enlazará a la presente compra. " + Environment.NewLine +
-                                "¿Desea Continuar?", Variables.TituloAplicacion,
-                                    MessageBoxButtons.YesNo,
-                                    MessageBoxIcon.Warning,
-                                    MessageBoxDefaultButton.Button2).ToString();
-                            if (respuesta == "No")
-                            {
-                                throw new NegocioException("Operación cancelada por el usuario.");
-                            }
-                            if (compra.DocumentoId != retenciones[0].DocumentoId)
-                            {
-                                throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
-                            }
-                            if (compra.TerceroId != retenciones[0].TerceroId)
-                            {
-                                throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
-                            }
-                            if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
-                                (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
-                                (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
-                            {
-                                throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
-                            }
-                        }
+                        throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
+                    }
+                    if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
+                        (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
+                        (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
+                    {
+                        throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
                     }
                 }
+            }
 
-                #endregion
+            #endregion
+        }
 
-                #endregion
+        private void ValidarCompraInventario(Compra compra)
+        {
 
-                #region Validar
-                bool bandera = false;
-                if (compra.DocumentoId == 1)
+            // A DateTime always formats to a non-empty short date, so the real date checks are
+            // the validator calls below.
+            if (string.IsNullOrEmpty(compra.FechaEmision.ToShortDateString()))
+            {
+                throw new NegocioException("[COMPRA] Ingrese la fecha de emisión.");
+            }
+            Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaEmision), "[COMPRA] Error en el formato de fecha de emisión.");
+            Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaVencimiento), "[COMPRA] Error en el formato de fecha de vencimiento.");
+            Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaCaducidadReferencia), "[COMPRA] Error en el formato de fecha de caducidad.");
+
+            // The withholding dates are copied from the purchase just before they are
+            // compared. This means the date checks below cannot fail through these fields.
+            compra.Retencion.FechaEmision = compra.FechaEmision;
+            compra.Retencion.FechaEmisionReferencia = compra.FechaEmision;
+            compra.Retencion.FechaCaducidadReferencia = compra.FechaCaducidadReferencia;
+
+            if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.0M))
+            {
+                Validaciones.Serie.Get().Validar(compra.Retencion.Serie, "[COMPRA] Error en el formato de número de serie de la retención.");
+                Validaciones.Numero.Get().Validar(compra.Retencion.Numero, "[COMPRA] Error en el número de la retención.");
+                if (compra.PuntoEmision.ComprobantesElectronicos.ToUpper().Equals("N"))
                 {
-                    bandera = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
-                                 Constantes.TRANSACCIONES.AUDITORIA_MODIFICACION_NOTAVENTACOMPRA,
-                                 Constantes.PERMISOS.NVC_MODIFICACION);
+                    Validaciones.Autorizacion.Get().Validar(compra.Retencion.Autorizacion, "[COMPRA] Error en el formato de número de autorización de la retención");
                 }
-                else if (compra.DocumentoId == 9)
+            }
+            if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.0M))
+            {
+                if (compra.Retencion.FechaEmision < compra.FechaEmision)
                 {
-                    bandera = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
-                                 Constantes.TRANSACCIONES.AUDITORIA_MODIFICACION_LIQUIDACION_COMPRAS_BIENES_SERVICIOS,
-                                 Constantes.PERMISOS.LCBS_MODIFICACION);
+                    throw new NegocioException("[COMPRA] La fecha de emisión de la retención de impuestos debe ser mayor o igual a la fecha de emisión de la compra.");
                 }
-                else if (compra.DocumentoId == 59)
+                if (compra.Retencion.FechaEmision < compra.FechaEmision)
                 {
-                    bandera = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
-                                 Constantes.TRANSACCIONES.AUDITORIA_MODIFICACION_FACTURACOMPRA,
-                                 Constantes.PERMISOS.FAC_MODIFICACION);
+                    throw new NegocioException("[COMPRA] La fecha de emisión de la retención de impuestos debe ser mayor o igual a la fecha de emisión de la compra.");
                 }
-
-                // The document state is checked inside the transaction, before any other
-                // validation or write.
-                AuditoriaDocumentos.Get().ValidarEstado(compra.DocumentoId, compra.CompraId, 2);
-
-                if ((string.IsNullOrEmpty(compra.BodegaId.ToString()) || (compra.BodegaId <= 0)))
+                if (compra.Retencion.FechaEmisionReferencia != compra.FechaEmision)
                 {
-                    throw new NegocioException("Seleccione una bodega.");
+                    throw new NegocioException("[COMPRA] La fecha de emisión de la referencia de la retención de impuestos debe ser igual a la fecha de emisión de la compra.");
                 }
+                // The withholding's reference fields are overwritten with the purchase's own
+                // reference. Later matches against an existing withholding compare these same
+                // values.
+                compra.Retencion.AutorizacionReferencia = compra.AutorizacionReferencia;
+                compra.Retencion.SerieReferencia = compra.SerieReferencia;
+                compra.Retencion.NumeroReferencia = compra.NumeroReferencia;
+            }
 
-                if ((string.IsNullOrEmpty(compra.DocumentoId.ToString()) || (compra.DocumentoId <= 0)))
+            if (compra.Productos)
+            {
+                // The warehouse is required only when the purchase has products and ProcesoId
+                // is 59.
+                if ((string.IsNullOrEmpty(compra.BodegaId.ToString()) || (compra.BodegaId <= 0)) && compra.ProcesoId == 59)
                 {
-                    throw new NegocioException("Seleccione un documento.");
+                    throw new NegocioException("[COMPRA] Seleccione una bodega.");
                 }
+            }
 
-                if ((string.IsNullOrEmpty(compra.PuntoEmisionId.ToString()) || (compra.PuntoEmisionId <= 0)))
+            if ((string.IsNullOrEmpty(compra.DocumentoId.ToString()) || (compra.DocumentoId <= 0)))
+            {
+                throw new NegocioException("[COMPRA] Seleccione un documento.");
+            }
+
+            if ((string.IsNullOrEmpty(compra.PuntoEmisionId.ToString()) || (compra.PuntoEmisionId <= 0)))
+            {
+                throw new NegocioException("[COMPRA] Seleccione un punto de emision.");
+            }
+
+            if ((string.IsNullOrEmpty(compra.TerceroId.ToString()) || (compra.TerceroId <= 0)))
+            {
+                throw new NegocioException("[COMPRA] Seleccione un tercero.");
+            }
+
+            if ((string.IsNullOrEmpty(compra.FormaPagoId.ToString()) || (compra.FormaPagoId <= 0)))
+            {
+                throw new NegocioException("[COMPRA] Seleccione una forma de pago.");
+            }
+
+            if (compra.SustentoTributarioId <= 0)
+            {
+                throw new NegocioException("[COMPRA] Seleccione un sustento tributario.");
+            }
+
+            // The payment term and the balance must agree. With no credit days the balance
+            // must be zero, and with credit days it must be positive.
+            if (compra.FormaPago.Dias <= 0)
+            {
+                if (compra.Saldo > 0.00M)
                 {
-                    throw new NegocioException("Seleccione un punto de emisión.");
+                    throw new NegocioException("[COMPRA] Según la forma de pago el saldo debe ser = 0.");
                 }
+            }
 
-                if ((string.IsNullOrEmpty(compra.TerceroId.ToString()) || (compra.TerceroId <= 0)))
+            if (compra.FormaPago.Dias > 0)
+            {
+                if (compra.Saldo <= 0.00M)
                 {
-                    throw new NegocioException("Seleccione un tercero.");
+                    throw new NegocioException("[COMPRA] Según la forma de pago el saldo debe ser > 0.");
                 }
+            }
+            
+            if (compra.Total <= 0.0M)
+            {
+                throw new NegocioException("[COMPRA] No existe total del documento.");
+            }
 
-                if ((string.IsNullOrEmpty(compra.FormaPagoId.ToString()) || (compra.FormaPagoId <= 0)))
+            // This compares the caller's accounting date. Two lines below, that date is
+            // replaced by compra.Fecha, so the stored value is never checked against the issue
+            // date.
+            if (compra.FechaContabilizacion < compra.FechaEmision)
+            {
+                throw new NegocioException("[COMPRA] La fecha de contabilizacion debe ser mayor o igual a la fecha de emisión.");
+            }
+
+            // The total checks in Validar run only after the header checks have passed. A
+            // header error is therefore reported before any arithmetic error.
+            Validar(compra);
+        }
+
+        private void ValidarNumeroReferencia(Compra compra)
+        {
+            Validaciones.Autorizacion.Get().Validar(compra.AutorizacionReferencia, "[COMPRA] Error en el formato de la autorización del número de referencia.");
+            Validaciones.Serie.Get().Validar(compra.SerieReferencia, "[COMPRA] Error en el formato de número de serie de referencia de la compra.");
+            Validaciones.Numero.Get().Validar(compra.NumeroReferencia, "[COMPRA] Error en el número de referencia de la compra.");
+        }
+
+        private void ConfigurarNumeracion(Compra compra)
+        {
+
+            if (compra.NumeracionManual)
+            {
+                // With manual numbering, the typed series and number are kept and only the
+                // authorization is read, through the lookup that does not update the sequence.
+                // Otherwise series, number and authorization all come from the sequence
+                // lookup.
+                Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(compra.DocumentoId, compra.PuntoEmisionId)[0];
+                compra.Autorizacion = numeracion.Autorizacion;
+            }
+            else
+            {
+                Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracion(compra.DocumentoId, compra.PuntoEmisionId)[0];
+                compra.Numero = numeracion.Numero;
+                compra.Serie = numeracion.Serie;
+                compra.Autorizacion = numeracion.Autorizacion;
+            }
+
+            if (string.IsNullOrEmpty(compra.Serie))
+            {
+                throw new NegocioException("[COMPRA] Error, la serie de documento es nula.");
+            }
+            if (string.IsNullOrEmpty(compra.Numero.ToString()))
+            {
+                throw new NegocioException("[COMPRA] Error, el número de documento es nulo.");
+            }
+
+            Validaciones.Autorizacion.Get().Validar(compra.Autorizacion, "[COMPRA] Error en el número de autorización del número del sistema de la compra.");
+            Validaciones.Serie.Get().Validar(compra.Serie, "[COMPRA] Error en el número de serie del número del sistema de la compra.");
+
+            // The system number must be unique within the current establishment for this
+            // document. The lookup goes through this class, so it is scoped by
+            // Variables.Establecimiento.
+            List<Ixmezo.Entidades.Compra> todas = Get().ConsultarPorNumero(compra.DocumentoId, compra.Serie, compra.Numero);
+            if (todas.Count != 0)
+            {
+                throw new NegocioException("[COMPRA] El número de la compra que intenta guardar ya existe. " + compra.Numero.ToString() + Environment.NewLine + "Modifique el numero en la ventana numeracion de documentos");
+            }
+        }
+
+        private void ConfigurarSujetaRetencion(Compra compra)
+        {
+            if (compra.CompraSujetaRetencion)
+            {
+                compra.SujetaRetencion = "S";
+            }
+            else
+            {
+                compra.SujetaRetencion = "N";
+            }
+
+            // Subject-to-withholding and withholding data must go together: either both are
+            // present or neither is.
+            if (compra.CompraSujetaRetencion)
+            {
+                if (!compra.Retencion.Guardar)
                 {
-                    throw new NegocioException("Seleccione una forma de pago.");
+                    throw new NegocioException("[COMPRA] Ingrese los datos de la retención.");
                 }
+            }
 
-                if ((string.IsNullOrEmpty(compra.FechaEmision.ToShortDateString())))
+            if (!compra.CompraSujetaRetencion)
+            {
+                if (compra.Retencion.Guardar)
                 {
-                    throw new NegocioException("Ingrese la fecha.");
+                    throw new NegocioException("[COMPRA] La compra no debe tener retención.");
                 }
+            }
+        }
 
-                if (compra.SustentoTributarioId <= 0)
-                {
-                    throw new NegocioException("Seleccione un sustento tributario.");
-                }
-
-                if (compra.Total <= 0.0M)
-                {
-                    throw new NegocioException("No existe total del documento.");
-                }
-
-                Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaEmision), "[COMPRA] Error en el formato de fecha de emisión.");
-                Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaVencimiento), "[COMPRA] Error en el formato de fecha de vencimiento.");
-                Validaciones.Fecha.Get().Validar(Convert.ToDateTime(compra.FechaCaducidadReferencia), "[COMPRA] Error en el formato de fecha de caducidad.");
-
+        private void ValidarRetencionAgregar(Compra compra, out int iId, out bool bExisteRetencionPorFactura, out bool bExisteRetencionPorCompra)
+        {
+            iId = 0;
+            bExisteRetencionPorFactura = false;
+            bExisteRetencionPorCompra = false;
+            // The withholding is looked up again by series and number within the transaction.
+            // A match is reused and relinked only if it belongs to no other purchase or
+            // payable and matches document, supplier and reference.
+            if (compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M) && compra.CompraSujetaRetencion)
+            {
+                compra.Retencion.DocumentoId = compra.DocumentoId;
                 compra.Retencion.FechaEmision = compra.FechaEmision;
-                compra.Retencion.FechaEmisionReferencia = compra.FechaEmision;
-                compra.Retencion.FechaCaducidadReferencia = compra.FechaCaducidadReferencia;
-                Validaciones.Autorizacion.Get().Validar(compra.AutorizacionReferencia, "[COMPRA] Error en el formato de la autorización del número de referencia.");
-                Validaciones.Serie.Get().Validar(compra.SerieReferencia, "[COMPRA] Error en el formato de número de serie de la compra.");
-                Validaciones.Numero.Get().Validar(compra.NumeroReferencia, "[COMPRA] Error en el número de referencia de la compra.");
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.0M))
+                compra.Retencion.Notas = "Comprobante generado automáticamente.";
+                List<RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                if (retenciones.Count > 0)
                 {
-                    Validaciones.Serie.Get().Validar(compra.Retencion.Serie, "[COMPRA] Error en el formato de número de serie de la retención.");
-                    Validaciones.Numero.Get().Validar(compra.Retencion.Numero, "[COMPRA] Error en el número de la retención.");
-                    if (compra.PuntoEmision.ComprobantesElectronicos.ToUpper().Equals("N"))
-                    {
-                        Validaciones.Autorizacion.Get().Validar(compra.Retencion.Autorizacion, "[COMPRA] Error en el formato de número de autorización de la retención");
-                    }
-                }
 
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.0M))
-                {
-                    if (compra.Retencion.FechaEmision < compra.FechaEmision)
+                    List<Ixmezo.Entidades.Compra> comprasRI =  Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                    if (comprasRI.Count > 0)
                     {
-                        throw new NegocioException("[COMPRA] La fecha de emisión de la retención de impuestos debe ser mayor o igual a la fecha de emisión de la compra.");
+                        throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero + ".");
                     }
-                    if (compra.Retencion.FechaEmision < compra.FechaEmision)
+                    List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps =  Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                    if (detallecpps.Count > 0)
                     {
-                        throw new NegocioException("[COMPRA] La fecha de emisión de la retención de impuestos debe ser mayor o igual a la fecha de emisión de la compra.");
+                        throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
                     }
-                    if (compra.Retencion.FechaEmisionReferencia != compra.FechaEmision)
+                    if (compra.DocumentoId != retenciones[0].DocumentoId)
                     {
-                        throw new NegocioException("[COMPRA] La fecha de emisión de la referencia de la retención de impuestos debe ser igual a la fecha de emisión de la compra.");
+                        throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
                     }
-                    compra.Retencion.AutorizacionReferencia = compra.AutorizacionReferencia;
-                    compra.Retencion.SerieReferencia = compra.SerieReferencia;
-                    compra.Retencion.NumeroReferencia = compra.NumeroReferencia;
-                }
-
-                Validar(compra);
-
-                List<Ixmezo.Entidades.Compra> compraTemp = Ixmezo.Datos.Compras.Compras.Get().Consultar(compra.CompraId);
-                if (compraTemp.Count <= 0)
-                {
-                    throw new NegocioException("[COMPRA] El documento no existe...");
-                }
-                // This is the stored number, searched in the current establishment. Another
-                // purchase holding it means the stored numbering is already ambiguous.
-                List<Ixmezo.Entidades.Compra> todas = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compraTemp[0].DocumentoId, compraTemp[0].Serie, compraTemp[0].Numero);
-                if (todas.Count != 0)
-                {
-                    if (compraTemp[0].CompraId != todas[0].CompraId)
+                    if (compra.TerceroId != retenciones[0].TerceroId)
                     {
-                        throw new NegocioException("[COMPRA] El número del documento que intenta guardar ya existe. " + compra.Serie + "-" + compra.Numero + Environment.NewLine + "modifique el número en la ventana numeracion de documentos");
+                        throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
+                    }
+                    if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
+                        (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
+                        (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
+                    {
+                        throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
                     }
 
-                }
-
-                // The id and number come from the stored record. Without manual numbering, the
-                // series, number and authorization sent by the caller are discarded.
-                compra.CompraId = compraTemp[0].CompraId;
-                compra.EstadoDocumentoId = 2;
-                compra.FechaContabilizacion = compra.Fecha;
-
-                if (compra.NumeracionManual)
-                {
-                    Ixmezo.Datos.Compras.Compras.Get().ModificarNumeracionDocumento(compra.CompraId, compra.PuntoEmisionId, compra.Autorizacion, compra.Serie, compra.Numero);
+                    // Numbering for the reused withholding is switched off, so that it keeps
+                    // the series and number it already has.
+                    compra.Retencion.AsignarNumeracionManual(false);
+                    bExisteRetencionPorCompra = true;
+                    iId = retenciones[0].RetencionImpuestoId;
                 }
                 else
                 {
-                    compra.Numero = compraTemp[0].Numero;
-                    compra.Serie = compraTemp[0].Serie;
-                    compra.Autorizacion = compraTemp[0].Autorizacion;
+                    bExisteRetencionPorFactura = true;
+                }
+            }
+        }
+
+        private void ValidarRetencionModificar(Compra compra, List<CuentaPorPagar> listadoCuentasPorPagar, List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps2, List<RetencionImpuesto> compraRI, out int iId, out bool bAgregarRetencion, out bool bProcesoRetencion)
+        {
+            iId = 0;
+            bAgregarRetencion = false;
+            bProcesoRetencion = false;
+            if (detallecpps2.Count > 0)
+            {
+                iId = detallecpps2[0].RetencionImpuestoId;
+            }
+            if (compraRI.Count > 0)
+            {
+                iId = compraRI[0].RetencionImpuestoId;
+            }
+            // The withholding is reused when the purchase already had one, either through the
+            // payable or directly. Otherwise a free withholding with the same number is
+            // adopted under the same rules as when adding, or a new one is created.
+            if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M))
+            {
+                int cuentaPorPagarId=0 ;
+                if (listadoCuentasPorPagar.Count > 0)
+                {
+                    cuentaPorPagarId = listadoCuentasPorPagar[0].CuentaPorPagarId;
                 }
 
-                // The number is checked again after a possible manual renumbering, so a new number
-                // cannot collide with another purchase.
-                List<Ixmezo.Entidades.Compra> todasTemp = Get().ConsultarPorNumero(compra.DocumentoId, compra.Serie, compra.Numero);
-                if (todasTemp.Count > 0)
-                {
-                    if (compraTemp[0].CompraId != todasTemp[0].CompraId)
-                    {
-                        throw new NegocioException("[COMPRA] El número de la compra que intenta guardar ya existe. " + compra.Numero.ToString() + Environment.NewLine + "Modifique el numero en la ventana numeracion de documentos");
-                    }
-
-                }
-
-                if (compra.CompraSujetaRetencion)
-                {
-                    compra.SujetaRetencion = "S";
-                }
-                else
-                {
-                    compra.SujetaRetencion = "N";
-                }
-
-                if (compra.CompraSujetaRetencion)
-                {
-                    if (!compra.Retencion.Guardar)
-                    {
-                        throw new NegocioException("[COMPRA] Ingrese los datos de la retención.");
-                    }
-                }
-
-                if (!compra.CompraSujetaRetencion)
-                {
-                    if (compra.Retencion.Guardar)
-                    {
-                        throw new NegocioException("[COMPRA] La compra no debe tener retención.");
-                    }
-                }
-
-                #endregion
-
-                #region Modificar Compra
-
-                Ixmezo.Datos.Compras.Compras.Get().Modificar(compra);
-                // The audit entry uses the stored document and id, not the values in the edit.
-                AuditoriaDocumentos.Get().Editado(compraTemp[0].DocumentoId, compraTemp[0].CompraId);
-
-                // All detail rows are deleted and inserted again, so detail ids change on every
-                // modification. Serial and weight rows are attached to the new ids.
-                Ixmezo.Datos.Compras.DetalleCompra.Get().Eliminar(compra.CompraId);
-                foreach (DetalleCompraEdicion det in compra.Detalle)
-                {
-                    if (det.Seleccionado && (det.Cantidad > 0))
-                    {
-                        Ixmezo.Entidades.DetalleCompra detcom = new Ixmezo.Entidades.DetalleCompra();
-                        detcom.CompraId = compra.CompraId;
-                        detcom.ProductoId = det.ProductoId;
-                        detcom.ConceptoRetencionImpuestoRentaId = det.ConceptoRetencionImpuestoRentaId;
-                        detcom.UnidadMedidaId = det.UnidadMedidaId;
-                        detcom.ImpuestoValorAgregadoId = det.ImpuestoValorAgregadoId;
-                        detcom.Cantidad = det.Cantidad.Value;
-                        detcom.CantidadBultos = det.CantidadBultos.Value;
-                        detcom.UnidadesBulto = det.UnidadesBulto;
-                        detcom.UnidadesAdicionalesBulto = det.UnidadesAdicionalesBulto.Value;
-                        detcom.Total = det.Total.Value;
-                        detcom.CostoBulto = det.CostoBulto.Value;
-                        detcom.CostoUnitario = det.CostoUnitario.Value;
-                        detcom.PrecioUnitario = det.PrecioUnitario.Value;
-                        detcom.IVAUnitario = det.IVAUnitario;
-                        detcom.PorcentajeIVA = det.PorcentajeIVA;
-                        detcom.PorcentajeDescuento = det.PorcentajeDescuento.Value;
-                        detcom.DescuentoUnitario = det.DescuentoUnitario.Value;
-                        detcom.SubtotalIVA = det.SubtotalIVA.Value;
-                        detcom.SubtotalDescuento = det.SubtotalDescuento.Value;
-                        detcom.Subtotal = det.Subtotal.Value;
-                        detcom.SubtotalNeto = det.SubtotalNeto.Value;
-                        detcom.Genero = det.Genero;
-                        detcom.GestionarSeries = det.GestionarSeries;
-
-                        if ((detcom.DescuentoUnitario > 0.00M) && (detcom.PorcentajeDescuento == 0.00M))
-                        {
-                            throw new Exception("Existe un error entre Descuento Unitario y Porcentaje de Descuento [" + detcom.DescuentoUnitario + "/" + detcom.PorcentajeDescuento + "]");
-                        }
-
-                        try
-                        {
-                            detcom.FechaCaducidad = Convert.ToDateTime(det.FechaCaducidad);
-                        }
-                        catch
-                        {
-                            throw new Exception("Error en fecha de caducidad de producto " + det.NombreProducto);
-                        }
-                                                
-                        int detalleCompraId = Ixmezo.Datos.Compras.DetalleCompra.Get().Agregar(detcom);
-                        detcom.DetalleCompraId = detalleCompraId;                        
-                        Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarDatosBultos(detcom);
-
-                        // In modify mode the last-purchase cost always uses the plain update, even
-                        // when additional product codes are enabled.
-                        if (det.Producto.ActualizarCostoUltimaCompra.ToUpper().Equals("S"))
-                        {
-                            Ixmezo.Negocio.Sistema.Productos.Get().Modificar(det.ProductoId, det.PrecioUnitario.Value, det.Cantidad.Value);
-                        }
-
-                        compra.DetalleCompra.Add(detcom);
-
-                        foreach (DetalleSeriesProductos detser in det.DetalleSeriesProductos)
-                        {
-                            if (detser.Seleccionado)
-                            {
-                                detser.SerieProductoId = Ixmezo.Negocio.Inventario.SeriesProductos.Get().Agregar(det.ProductoId, detser.Serie);
-                                Ixmezo.Negocio.Compras.DetalleSerieProductoCompra.Get().Agregar(detalleCompraId, detser.SerieProductoId);
-                            }
-                        }
-                       
-
-                        if (detcom.Genero.ToUpper().Equals("FISICO"))
-                        {
-                            foreach (Ixmezo.Entidades.DetallePesoCompra detpeso in det.DetallePesoCompra)
-                            {
-                                detpeso.DetalleCompraId = detalleCompraId;
-                                Ixmezo.Datos.Compras.DetallePesoCompra.Get().Agregar(detpeso);
-                            }
-                        }
-                        
-                        Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarFechaCaducidad(detalleCompraId, detcom.FechaCaducidad);
-                        
-                    }
-                }  
-                #endregion
-
-                #region Restablecer Cupos
-
-                decimal cupoMaximo = 0.00M;
-                decimal cupoActual = 0.00M;
-                List<Ixmezo.Entidades.TerceroProveedor> terceroProveedor = null;
-                terceroProveedor = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
-                if (terceroProveedor.Count > 0)
-                {
-                    cupoMaximo = terceroProveedor[0].CupoMaximoCompra;
-                }
-                
-                // The supplier's purchased total is read back from the database inside the same
-                // transaction. The detail rows were deleted and reinserted above, so the total
-                // already includes this purchase's new lines, and the old lines are not double
-                // counted.
-                cupoActual = Ixmezo.Datos.Compras.Compras.Get().ConsultarTotalPorTerceroPorProductoPorPeriodo(Variables.Establecimiento.EstablecimientoId, compra.TerceroId, Variables.EjercicioContable.Ejercicio);
-
-                if (parametro.Calcular_Cupo_Maximo_Compra_Proveedor.Equals("S"))
-                {
-                    // In modify mode the ceiling is compared against the accumulated total for the
-                    // fiscal period, not against the available balance. For example, with
-                    // CupoMaximoCompra 5000 and a recomputed total of 5200, the save is rejected.
-                    if (cupoActual > cupoMaximo)
-                    {
-                        throw new NegocioException("[COMPRA] El cupo comprado [" + cupoActual + "] " +
-                                         " ya se ha superado [" + cupoMaximo + "].");
-                    }
-                }
-                
-                #endregion
-
-                // The warehouse link is always removed. It is added back only when products are
-                // received and ProcesoId is 59, after the stock movements have been rewritten.
-                Ixmezo.Datos.Compras.BodegaPorCompra.Get().EliminarPorCompra(compra.CompraId);
-
-                Ixmezo.Negocio.Inventario.Inventario.Get().Modificar(compra);
-
-                if ((compra.RecibirProductos) && (compra.ProcesoId == 59))
-                {
-                    Ixmezo.Datos.Compras.BodegaPorCompra.Get().Agregar(compra.BodegaId, compra.CompraId);
-                }
-
-                // Existing cash and withholding payments on the payable are captured before their
-                // links are deleted, so the balances can be rebuilt below.
-                List<CuentaPorPagar> cuentasPorPagar = Ixmezo.Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compraTemp[0].CompraId);
-                List<DetallePagosLibroCajaCuentaPorPagar> detallecpps = new List<DetallePagosLibroCajaCuentaPorPagar>();
-                List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps2 = new List<DetallePagosRetencionImpuestoCuentaPorPagar>();
-                List<RetencionImpuesto> compraRI = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compra.CompraId);
-                if (cuentasPorPagar.Count > 0)
-                {
-                    detallecpps = Ixmezo.Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
-                    detallecpps2 = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
-                }
-
-                int retencionImpuestoId = 0;
-                // A withholding may be tied to the purchase through the payable or directly, but
-                // not both. Whichever link exists supplies the id that is reused.
-                if (detallecpps2.Count > 0 && compraRI.Count > 0)
-                {
-                    throw new NegocioException("[COMPRA] La compra tiene varias relaciones con retención(es) de impuesto.");
-                }
-                if (detallecpps2.Count > 0)
-                {
-                    retencionImpuestoId = detallecpps2[0].RetencionImpuestoId;
-                }
-                if (compraRI.Count > 0)
-                {
-                    retencionImpuestoId = compraRI[0].RetencionImpuestoId;
-                }
-
-                // Direct withholding links and income-tax concept rows are cleared here and
-                // rebuilt further down.
-                Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
-
-                Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().EliminarPorCompra(compra.CompraId);
-
-                if (detallecpps.Count > 0)
-                {
-                    Ixmezo.Datos.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().EliminarPorCuentaPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
-                    foreach (DetallePagosLibroCajaCuentaPorPagar item in detallecpps)
-                    {
-                        Ixmezo.Entidades.CuentaPorPagar temp = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().Consultar(item.CuentaPorPagarId)[0];
-                        temp.PagosAcumulados = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(temp.CuentaPorPagarId);
-                        // The balance is recomputed from the payment amount less the debits still
-                        // recorded. For example, 500 less 200 remaining gives a balance of 300.
-                        temp.Saldo = item.Monto - temp.PagosAcumulados;
-                        temp.NumeroPagos = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(temp.CuentaPorPagarId);
-                        Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(temp.CuentaPorPagarId, temp.FechaUltimoPago, temp.MontoUltimoPago, temp.PagosAcumulados, temp.Saldo, temp.Total, temp.NumeroPagos);
-                        Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(temp.DocumentoId, temp.CuentaPorPagarId, "Eliminación de pago por modificación de compra.");
-                        // Document 35 and the first cash payment are audited once for each payment
-                        // in the loop.
-                        Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(35, detallecpps[0].LibroCajaId, "Eliminación de pago por modificación de compra.");
-                    }
-                }
-
-                if (detallecpps2.Count > 0)
-                {
-                    Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().EliminarPorCuentaPorPagar(cuentasPorPagar[0].CuentaPorPagarId);
-                    foreach (DetallePagosRetencionImpuestoCuentaPorPagar item in detallecpps2)
-                    {
-                        Ixmezo.Entidades.CuentaPorPagar temp = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().Consultar(item.CuentaPorPagarId)[0];
-                        temp.PagosAcumulados = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(temp.CuentaPorPagarId);
-                        temp.Saldo = item.Monto - temp.PagosAcumulados;
-                        temp.NumeroPagos = Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(temp.CuentaPorPagarId);
-                        Ixmezo.Datos.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(temp.CuentaPorPagarId, temp.FechaUltimoPago, temp.MontoUltimoPago, temp.PagosAcumulados, temp.Saldo, temp.Total, temp.NumeroPagos);
-                        Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(temp.DocumentoId, temp.CuentaPorPagarId, "Eliminación de pago por modificación de compra.");
-                        // Document 48 and the first withholding payment are audited once for each
-                        // payment in the loop.
-                        Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(48, detallecpps2[0].RetencionImpuestoId, "Eliminación de pago por modificación de compra.");
-                    }
-                }
-
-                bool agregarCuentaPorPagar = false;
-                bool modificarCuentaPorPagar = false;
-                bool eliminarCuentaPorPagar = false;
-
-                // INDIVIDUAL mode keeps or creates a payable. Otherwise, credit terms keep or
-                // create one, and cash terms keep it only when ObtenerValor(2) is positive. In any
-                // other case the existing payable is annulled.
                 if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
                 {
-                    if (cuentasPorPagar.Count > 0)
+                    if (detallecpps2.Count > 0)
                     {
-                        modificarCuentaPorPagar = true;
+                        bProcesoRetencion = true;
                     }
                     else
                     {
-                        agregarCuentaPorPagar = true;
-                    }
-                }
-                else
-                {
-                    if (compra.FormaPago.Dias > 0)
-                    {
-                        if (cuentasPorPagar.Count > 0)
+                        if (compraRI.Count > 0)
                         {
-                            modificarCuentaPorPagar = true;
+                            bProcesoRetencion = true;
                         }
                         else
                         {
-                            agregarCuentaPorPagar = true;
-                        }
-                    }
-                    else
-                    {
-                        if (cuentasPorPagar.Count > 0)
-                        {
-                            if (compra.Egreso.ObtenerValor(2) > 0)
+                            List<RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                            if (retenciones.Count > 0)
                             {
-                                modificarCuentaPorPagar = true;
+                                List<Ixmezo.Entidades.Compra> comprasRI = Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                                if (comprasRI.Count > 0)
+                                {
+                                    throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero + ".");
+                                }
+                                List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps3 =  Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                                if (detallecpps3.Count > 0)
+                                {
+                                    throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
+                                }
+                                if (compra.DocumentoId != retenciones[0].DocumentoId)
+                                {
+                                    throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
+                                }
+                                if (compra.TerceroId != retenciones[0].TerceroId)
+                                {
+                                    throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
+                                }
+                                if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
+                                    (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
+                                    (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
+                                {
+                                    throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
+                                }
+                                compra.Retencion.AsignarNumeracionManual(false);
+                                bProcesoRetencion = true;
+                                iId = retenciones[0].RetencionImpuestoId;
                             }
                             else
                             {
-                                eliminarCuentaPorPagar = true;
+                                bAgregarRetencion = true;
                             }
                         }
                     }
                 }
-
-                if (agregarCuentaPorPagar)
+                else
                 {
-                    if (cuentasPorPagar.Count == 0)
-                    {
-                        // An empty slot is added so that index 0 can hold the new payable used by
-                        // the withholding step below.
-                        cuentasPorPagar.Add(new CuentaPorPagar());
-                    }
-                    cuentasPorPagar[0] = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().AgregarCompra(compra);
-                }
 
-                if (modificarCuentaPorPagar)
-                {
-                    Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().ModificarCompra(compra);
-                }
-
-                if (eliminarCuentaPorPagar)
-                {
-                    Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Anular(
-                        cuentasPorPagar[0].CuentaPorPagarId, "Modificación de compra.", true);
-                }
-
-                int retencionImpuestoIdM = 0;
-
-                // The withholding is reused when the purchase already had one, either through the
-                // payable or directly. Otherwise a free withholding with the same number is
-                // adopted under the same rules as when adding, or a new one is created.
-                if (compra.CompraSujetaRetencion && compra.Retencion.Guardar && (compra.Retencion.Total > 0.00M))
-                {
-                    bool modificarRetencion = false;
-                    bool agregarRetencion = false;
-                    int cuentaPorPagarId=0 ;
-                    if (cuentasPorPagar.Count > 0)
-                    {
-                        cuentaPorPagarId = cuentasPorPagar[0].CuentaPorPagarId;
-                    }
-
-                    if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
+                    if (compra.FormaPago.Dias > 0)
                     {
                         if (detallecpps2.Count > 0)
                         {
-                            modificarRetencion = true;
+                            bProcesoRetencion = true;
                         }
                         else
                         {
                             if (compraRI.Count > 0)
                             {
-                                modificarRetencion = true;
+                                bProcesoRetencion = true;
                             }
                             else
                             {
-                                List<RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
+                                List<RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
                                 if (retenciones.Count > 0)
                                 {
-                                    List<Ixmezo.Entidades.Compra> comprasRI = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                                    List<Ixmezo.Entidades.Compra> comprasRI = Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
                                     if (comprasRI.Count > 0)
                                     {
                                         throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero + ".");
                                     }
-                                    List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps3 =  Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
+                                    List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps3 = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
                                     if (detallecpps3.Count > 0)
                                     {
                                         throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
@@ -2267,288 +1297,198 @@ namespace Ixmezo.Negocio.CS.Compras
                                         throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
                                     }
                                     compra.Retencion.AsignarNumeracionManual(false);
-                                    modificarRetencion = true;
-                                    retencionImpuestoId = retenciones[0].RetencionImpuestoId;
+                                    bProcesoRetencion = true;
+                                    iId = retenciones[0].RetencionImpuestoId;
                                 }
                                 else
                                 {
-                                    agregarRetencion = true;
+                                    bAgregarRetencion = true;
                                 }
                             }
                         }
-                    }
-                    else
-                    {
-
-                        if (compra.FormaPago.Dias > 0)
-                        {
-                            if (detallecpps2.Count > 0)
-                            {
-                                modificarRetencion = true;
-                            }
-                            else
-                            {
-                                if (compraRI.Count > 0)
-                                {
-                                    modificarRetencion = true;
-                                }
-                                else
-                                {
-                                    List<RetencionImpuesto> retenciones = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, compra.Retencion.Serie, compra.Retencion.Numero);
-                                    if (retenciones.Count > 0)
-                                    {
-                                        List<Ixmezo.Entidades.Compra> comprasRI = Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                                        if (comprasRI.Count > 0)
-                                        {
-                                            throw new NegocioException("[COMPRA] La retención ingresada está relacionada a la compra número de sistema " + comprasRI[0].Serie + "-" + comprasRI[0].Numero + ".");
-                                        }
-                                        List<DetallePagosRetencionImpuestoCuentaPorPagar> detallecpps3 = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retenciones[0].RetencionImpuestoId);
-                                        if (detallecpps3.Count > 0)
-                                        {
-                                            throw new NegocioException("[COMPRA] La retención ingresada está relacionada a una cuenta por pagar.");
-                                        }
-                                        if (compra.DocumentoId != retenciones[0].DocumentoId)
-                                        {
-                                            throw new NegocioException("Los documentos de la compra y de la retención consultada no coinciden.");
-                                        }
-                                        if (compra.TerceroId != retenciones[0].TerceroId)
-                                        {
-                                            throw new NegocioException("Los terceros de la compra y de la retención consultada no coinciden.");
-                                        }
-                                        if ((compra.AutorizacionReferencia != retenciones[0].AutorizacionReferencia) ||
-                                            (compra.SerieReferencia != retenciones[0].SerieReferencia) ||
-                                            (compra.NumeroReferencia != retenciones[0].NumeroReferencia))
-                                        {
-                                            throw new NegocioException("Las numeraciones de referencias de la compra y de la retención consultada no coinciden.");
-                                        }
-                                        compra.Retencion.AsignarNumeracionManual(false);
-                                        modificarRetencion = true;
-                                        retencionImpuestoId = retenciones[0].RetencionImpuestoId;
-                                    }
-                                    else
-                                    {
-                                        agregarRetencion = true;
-                                    }
-                                }
-                            }
-                        }
-                        else
-                        {
-                            if (compra.Egreso.ObtenerValor(2) > 0)
-                            {
-                                if (detallecpps2.Count > 0)
-                                {
-                                    modificarRetencion = true;
-                                }
-                                else
-                                {
-                                    if (compraRI.Count > 0)
-                                    {
-                                        modificarRetencion = true;
-                                    }
-                                    else
-                                    {
-                                        agregarRetencion = true;
-                                    }
-                                }
-                            }
-                            else
-                            {
-
-                                if (detallecpps2.Count > 0)
-                                {
-                                    modificarRetencion = true;
-                                }
-                                else
-                                {
-                                    if (compraRI.Count > 0)
-                                    {
-                                        modificarRetencion = true;
-                                    }
-                                    else
-                                    {
-                                        agregarRetencion = true;
-                                    }
-                                }
-                            }
-                        }
-                    }
-
-                    if (agregarRetencion)
-                    {
-                        if (cuentasPorPagar.Count > 0)
-                        {
-                            retencionImpuestoIdM = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentasPorPagar[0].CuentaPorPagarId, true);
-                        }
-                        else
-                        {
-                            retencionImpuestoIdM = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra);
-                        }
-                    }
-
-                    if (modificarRetencion)
-                    {
-                        compra.Retencion.RetencionImpuestoId = retencionImpuestoId;
-                        // When the payable was annulled, the withholding is relinked straight to
-                        // the purchase instead of to a payable.
-                        if (eliminarCuentaPorPagar)
-                        {
-                            Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
-                            RetencionImpuesto_Compra RetencionImpuestoRetencionPorCompra = new RetencionImpuesto_Compra();
-                            RetencionImpuestoRetencionPorCompra.RetencionImpuestoId = compra.Retencion.RetencionImpuestoId;
-                            RetencionImpuestoRetencionPorCompra.CompraId = compra.CompraId;
-                            Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().Agregar(RetencionImpuestoRetencionPorCompra);
-                            Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion);                            
-                        }
-                        else
-                        {
-                            if (cuentasPorPagar.Count > 0)
-                            {
-                                Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion, cuentasPorPagar[0].CuentaPorPagarId, true);
-                            }
-                            else
-                            {
-                                Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().EliminarPorCompra(compra.CompraId);
-                                RetencionImpuesto_Compra RetencionImpuestoRetencionPorCompra = new RetencionImpuesto_Compra();
-                                RetencionImpuestoRetencionPorCompra.RetencionImpuestoId = compra.Retencion.RetencionImpuestoId;
-                                RetencionImpuestoRetencionPorCompra.CompraId = compra.CompraId;
-                                Ixmezo.Datos.Compras.RetencionImpuestoPorCompra.Get().Agregar(RetencionImpuestoRetencionPorCompra);
-                                Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Modificar(compra.CompraId, compra.Retencion);
-                            }
-                        }
-                    }
-                }
-
-                // Like the add path, a purchase not subject to withholding gets one concept row
-                // for its whole subtotal. The old rows were deleted above.
-                if (!compra.CompraSujetaRetencion)
-                {
-                    ConceptoRetencionImpuestoRenta_Compra ConceptoRetencionImpuestoRentaPorCompra = new ConceptoRetencionImpuestoRenta_Compra();
-                    ConceptoRetencionImpuestoRentaPorCompra.ConceptoRetencionImpuestoRentaId = compra.ConceptoRetencionImpuestoRentaId;
-                    ConceptoRetencionImpuestoRentaPorCompra.CompraId = compra.CompraId;
-                    ConceptoRetencionImpuestoRentaPorCompra.Monto = compra.Subtotal;
-                    Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().Agregar(ConceptoRetencionImpuestoRentaPorCompra);
-                }
-
-
-
-                #region Modo Contabilización Compras = Individual
-
-                // The journal entry is regenerated only when a payable was added or kept. It
-                // updates the existing entry linked to the purchase, or creates one.
-                if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
-                {
-                    if (agregarCuentaPorPagar || modificarCuentaPorPagar)
-                    {
-                        List<LibroDiario> libroDiarioPorCompraTemp = Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
-                        if (libroDiarioPorCompraTemp.Count > 0)
-                        {
-                            Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar(compra.ProcesoId, compra.CompraId, libroDiarioPorCompraTemp[0].LibroDiarioId, null);
-                        }
-                        else
-                        {
-                            Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(compra.ProcesoId, compra.CompraId, null);
-                        }
-                    }
-
-                }
-
-                #endregion
-
-                #region Modo Contabilización Compras = Diaria
-
-                if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("DIARIA"))
-                {
-                    if (agregarCuentaPorPagar || modificarCuentaPorPagar)
-                    {
-                        // In DIARIA mode, more than one purchase journal for the issue point and
-                        // date stops the save. The entry is left alone when the purchase is
-                        // already linked to that day's journal.
-                        List<LibroDiario> libroDiarios = Ixmezo.Datos.Contabilidad.ContabilizacionCompra.Get().ConsultarPorFechaEmision(compra.PuntoEmisionId, compra.FechaEmision);
-                        if (libroDiarios.Count > 1)
-                        {
-                            throw new NegocioException("[COMPRA] Existen [" + libroDiarios.Count.ToString() + "] comprobantes de diario de compras de productos para contabilización diaria.");
-                        }
-
-                        List<LibroDiario> libroDiarioPorCompraTemp = Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
-
-                        bool generarComprobante = true;
-                        if (libroDiarioPorCompraTemp.Count > 0)
-                        {
-                            if (libroDiarios.Count > 0)
-                            {
-                                if (libroDiarioPorCompraTemp[0].LibroDiarioId == libroDiarios[0].LibroDiarioId)
-                                {
-                                    generarComprobante = false;
-                                }
-                            }
-                        }
-
-                        if (generarComprobante)
-                        {
-                            Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar(compra.ProcesoId, compra.CompraId, libroDiarioPorCompraTemp[0].LibroDiarioId, null);
-                        }
-                    }
-                }
-
-                #endregion
-
-                #region Modo Contabilización Compras = Lote
-
-                if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("LOTE"))
-                {
-                    if (agregarCuentaPorPagar || modificarCuentaPorPagar)
-                    {                        
-                        List<Ixmezo.Entidades.LibroDiario> libroDiarioPorCompraTemp = Ixmezo.Datos.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
-
-                        if (libroDiarioPorCompraTemp.Count > 0)
-                        {
-                            Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar(compra.ProcesoId, compra.CompraId, libroDiarioPorCompraTemp[0].LibroDiarioId, null);
-                        }
-                        else
-                        {
-                            Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(compra.ProcesoId, compra.CompraId, null);
-                        }
-                    }
-                }
-
-                #endregion
-
-                #region Egreso
-                // These checks run after every write above. Throwing here leaves the commit below
-                // unreached.
-                if (compra.Egreso.Monto > 0.00M && compra.CalcularEgreso)
-                {
-                    if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("INDIVIDUAL"))
-                    {
-                        throw new NegocioException("[COMPRA] En la modificación de la compra no deben existir pagos mediante comprobante de egreso."); 
                     }
                     else
                     {
                         if (compra.Egreso.ObtenerValor(2) > 0)
                         {
-                            throw new NegocioException("[COMPRA] En la modificación de la compra no deben existir pagos mediante comprobante de egreso."); 
+                            if (detallecpps2.Count > 0)
+                            {
+                                bProcesoRetencion = true;
+                            }
+                            else
+                            {
+                                if (compraRI.Count > 0)
+                                {
+                                    bProcesoRetencion = true;
+                                }
+                                else
+                                {
+                                    bAgregarRetencion = true;
+                                }
+                            }
+                        }
+                        else
+                        {
+
+                            if (detallecpps2.Count > 0)
+                            {
+                                bProcesoRetencion = true;
+                            }
+                            else
+                            {
+                                if (compraRI.Count > 0)
+                                {
+                                    bProcesoRetencion = true;
+                                }
+                                else
+                                {
+                                    bAgregarRetencion = true;
+                                }
+                            }
                         }
                     }
                 }
-                #endregion                
-
-                #region Añadir Finca a la compra
-                // The farm link is replaced the same way as when adding.
-                if (Variables.Parametros.Gestionar_Fincas_Proveedores.ToUpper().Equals("S"))
-                {
-                    Ixmezo.Datos.Compras.CompraPorFinca.Get().EliminarPorCompra(compra.CompraId);
-                    Ixmezo.Datos.Compras.CompraPorFinca.Get().Agregar(compra.CompraId, compra.Finca.FincaId);
-                }
-                #endregion
-
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(bandera);
-
-                return compra.CompraId;
             }
-            catch (System.Exception ex)
+        }
+
+        private void ValidarDocumentosRelacionados(Compra compra)
+        {
+            if (compra.Modo == Modo.Modificar)
             {
-                throw new NegocioException("[" + infoReferencia + "] " + ex.Message);
+                if(!(compra.CompraId>0))
+                {
+                    throw new NegocioException("[COMPRA] Seleccione un documento. ");
+                }
+            }
+
+            // Payables, journal entries and withholdings already tied to the purchase are
+            // listed, and the user must confirm before they are rewritten.
+            string documentos = Ixmezo.Negocio.Compras.Compras.Get().ConsultarDocumentosRelacionados(compra.CompraId);
+            if (!string.IsNullOrEmpty(documentos))
+            {
+                string respuesta = MessageBox.Show("[COMPRA] " + documentos + System.Environment.NewLine +
+                        "Estos movimientos se modificarán en el momento de guardar el documento. " + Environment.NewLine +
+                        "¿Desea Continuar?", Variables.TituloAplicacion,
+                            MessageBoxButtons.YesNo,
+                            MessageBoxIcon.Exclamation,
+                            MessageBoxDefaultButton.Button2).ToString();
+                if (respuesta == "No")
+                {
+                    throw new NegocioException("Operación cancelada por el usuario.");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The amount limits of the parameters: a purchase settlement may not exceed its maximum, nor
+        /// with the other settlements of the supplier the maximum of the day or of the year; the cash
+        /// paid on a settlement or an invoice may not exceed its maximum, nor with the cash paid to the
+        /// supplier that day the daily maximum.
+        /// </summary>
+        private void ValidarMontoMaximo(Compra compra)
+        {
+            Parametro parametros = Variables.Parametros;
+            decimal efectivo = compra.Egreso.ObtenerValor((int)Constantes.METODOS_PAGO.EFECTIVO);
+            if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
+            {
+                if (Activo(parametros.Validar_Monto_Maximo_Liquidacion_Compra) && compra.Total > parametros.Monto_Maximo_Liquidacion_Compra)
+                {
+                    throw new NegocioException("[COMPRA] El total de la liquidación de compra supera el monto máximo [" + parametros.Monto_Maximo_Liquidacion_Compra + "].");
+                }
+                if (Activo(parametros.Validar_Monto_Maximo_Diario_Liquidacion_Compra))
+                {
+                    decimal diario = Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarMontoLiquidacionPorTerceroPorFecha(compra.TerceroId, compra.FechaEmision.Date, compra.FechaEmision.Date);
+                    if (diario + compra.Total > parametros.Monto_Maximo_Diario_Liquidacion_Compra)
+                    {
+                        throw new NegocioException("[COMPRA] Las liquidaciones de compra del proveedor en el día superan el monto máximo diario [" + parametros.Monto_Maximo_Diario_Liquidacion_Compra + "].");
+                    }
+                }
+                if (Activo(parametros.Validar_Monto_Maximo_Anual_Liquidacion_Compra))
+                {
+                    decimal anual = Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarMontoLiquidacionPorTerceroPorEjercicio(compra.TerceroId, compra.FechaEmision.Year);
+                    if (anual + compra.Total > parametros.Monto_Maximo_Anual_Liquidacion_Compra)
+                    {
+                        throw new NegocioException("[COMPRA] Las liquidaciones de compra del proveedor en el año superan el monto máximo anual [" + parametros.Monto_Maximo_Anual_Liquidacion_Compra + "].");
+                    }
+                }
+                ValidarEfectivo(compra, efectivo, parametros.Validar_Monto_Maximo_Efectivo_Liquidacion_Compra, parametros.Monto_Maximo_Efectivo_Liquidacion_Compra, parametros.Validar_Monto_Maximo_Diario_Efectivo_Liquidacion_Compra, parametros.Monto_Maximo_Diario_Efectivo_Liquidacion_Compra);
+            }
+            if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)
+            {
+                ValidarEfectivo(compra, efectivo, parametros.Validar_Monto_Maximo_Efectivo_Factura_Compra, parametros.Monto_Maximo_Efectivo_Factura_Compra, parametros.Validar_Monto_Maximo_Diario_Efectivo_Factura_Compra, parametros.Monto_Maximo_Diario_Efectivo_Factura_Compra);
+            }
+        }
+
+        private void ValidarEfectivo(Compra compra, decimal efectivo, string validar, decimal maximo, string validarDiario, decimal maximoDiario)
+        {
+            if (Activo(validar) && efectivo > maximo)
+            {
+                throw new NegocioException("[COMPRA] El pago en efectivo supera el monto máximo [" + maximo + "].");
+            }
+            if (Activo(validarDiario))
+            {
+                decimal diario = Ixmezo.Datos.Contabilidad.LibroCaja.Get().ConsultarMontoMetodoPagoPorTerceroPorFecha(compra.TerceroId, (int)Constantes.METODOS_PAGO.EFECTIVO, compra.FechaEmision.Date, compra.FechaEmision.Date);
+                if (diario + efectivo > maximoDiario)
+                {
+                    throw new NegocioException("[COMPRA] Los pagos en efectivo al proveedor en el día superan el monto máximo diario [" + maximoDiario + "].");
+                }
+            }
+        }
+
+        private static bool Activo(string parametro)
+        {
+            return !string.IsNullOrEmpty(parametro) && parametro.ToUpper().Equals("S");
+        }
+
+        /// <summary>
+        /// An imported purchase passes the checks of the amounts of its lines and header.
+        /// </summary>
+        private void ValidarCompraInventarioSyvevan(Compra compra)
+        {
+            Validar(compra);
+        }
+
+        /// <summary>
+        /// After it is posted a purchase has its journal voucher, and the voucher balances.
+        /// </summary>
+        private void ValidarComprobanteDiarioInventario(Compra compra)
+        {
+            List<LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+            if (libroDiario.Count <= 0)
+            {
+                throw new NegocioException("[COMPRA] No se generó el comprobante de diario de la compra.");
+            }
+            if (libroDiario[0].Debe != libroDiario[0].Haber)
+            {
+                throw new NegocioException("[COMPRA] El comprobante de diario de la compra no está cuadrado [" + libroDiario[0].Debe + "/" + libroDiario[0].Haber + "].");
+            }
+        }
+
+        private void ContabilizacionDiariaInventario(int compraId)
+        {
+            Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
+            ContabilizacionDiariaInventario(compra.PuntoEmisionId, compra.FechaEmision);
+        }
+
+        /// <summary>
+        /// The purchases of an emission point on one day share one journal voucher: it is written
+        /// again with every purchase of that day.
+        /// </summary>
+        private void ContabilizacionDiariaInventario(int puntoEmisionId, DateTime fechaEmision)
+        {
+            List<LibroDiario> diarios = Ixmezo.Datos.Contabilidad.ContabilizacionCompra.Get().ConsultarPorFechaEmision(puntoEmisionId, fechaEmision);
+            int libroDiarioId = diarios.Count > 0 ? diarios[0].LibroDiarioId : 0;
+            foreach (ComprobantesCompra comprobante in Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 0, fechaEmision.Date, fechaEmision.Date, ""))
+            {
+                if (libroDiarioId <= 0)
+                {
+                    libroDiarioId = Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_INVENTARIO, comprobante.CompraId);
+                    Ixmezo.Datos.Contabilidad.ContabilizacionCompra.Get().Agregar(puntoEmisionId, libroDiarioId, fechaEmision.Date);
+                }
+                else
+                {
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.PROCESOS.COMPRAS_INVENTARIO, comprobante.CompraId, libroDiarioId);
+                }
             }
         }
     }

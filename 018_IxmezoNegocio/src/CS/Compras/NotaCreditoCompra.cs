@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace Ixmezo.Negocio.CS.Compras
+namespace Ixmezo.Negocio.Compras
 {
     public class NotaCreditoCompra : Ixmezo.Entidades.NotaCreditoCompra
     {
@@ -71,7 +71,7 @@ namespace Ixmezo.Negocio.CS.Compras
 
                 // The first warehouse returned becomes the default price warehouse for the
                 // environment. When none is returned, the previous value stays.
-                List<Ixmezo.Entidades.Bodega> DatosBodega = Ixmezo.Datos.Sistema.Bodegas.Get().ConsultarPredeterminadaPrecioProducto(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId);
+                List<Ixmezo.Entidades.Bodega> DatosBodega = Ixmezo.Datos.Async.Sistema.Bodegas.Get().ConsultarPredeterminadaPrecioProducto(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId);
                 if (DatosBodega.Count > 0)
                 {
                     Ixmezo.Entorno.Variables.BodegaPreciosProductos = DatosBodega[0];
@@ -232,7 +232,7 @@ namespace Ixmezo.Negocio.CS.Compras
                     Costo = Convert.ToDecimal(producto.CostoUltimaCompra);                   
                 }
 
-                List<Ixmezo.Entidades.UnidadMedida> UnidadMedidaDatos = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(producto.UnidadMedidaId);
+                List<Ixmezo.Entidades.UnidadMedida> UnidadMedidaDatos = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(producto.UnidadMedidaId);
                 if (!(UnidadMedidaDatos.Count > 0)) { throw new NegocioException("Unidad de medida no existe..."); }
 
                 _Detalle[indice].ProductoId = producto.ProductoId;
@@ -364,7 +364,7 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 if (_Detalle[indice].Seleccionado)
                 {
-                    List<Ixmezo.Entidades.ImpuestoValorAgregado> ImpuestoDatos = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
+                    List<Ixmezo.Entidades.ImpuestoValorAgregado> ImpuestoDatos = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
                     _Detalle[indice].ImpuestoValorAgregadoId = impuestoValorAgregadoId;
                     _Detalle[indice].NombreImpuestoValorAgregado = ImpuestoDatos[0].Nombre;
                 }
@@ -386,7 +386,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 PorcentajeIVA = 0.00M;
                 bool porcentajeExiste = false;
 
-                List<Ixmezo.Entidades.ImpuestoValorAgregado> _ImpuestoesValoresAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                List<Ixmezo.Entidades.ImpuestoValorAgregado> _ImpuestoesValoresAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                 foreach (Ixmezo.Entidades.ImpuestoValorAgregado item in _ImpuestoesValoresAgregados)
                 {
                     if (FechaEmision >= item.FechaDesde && FechaEmision <= item.FechaHasta && item.Porcentaje > 0)
@@ -534,7 +534,7 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 if (_Detalle[indice].Seleccionado)
                 {
-                    List<Ixmezo.Entidades.UnidadMedida> UnidadMedidaDatos = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(unidadMedidaId);
+                    List<Ixmezo.Entidades.UnidadMedida> UnidadMedidaDatos = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(unidadMedidaId);
                     if (!(UnidadMedidaDatos.Count > 0)) { throw new NegocioException("Unidad de medida no existe."); }
                     _Detalle[indice].UnidadMedidaId = UnidadMedidaDatos[0].UnidadMedidaId;
                     _Detalle[indice].NombreUnidadMedida = UnidadMedidaDatos[0].Nombre;
@@ -674,9 +674,9 @@ namespace Ixmezo.Negocio.CS.Compras
 
                     List<Ixmezo.Entidades.Producto> _ProductoDatos = Ixmezo.Datos.Sistema.Productos.Get().Consultar(item.ProductoId);
                     if (!(_ProductoDatos.Count > 0)) { throw new NegocioException("Producto inexistente..."); }
-                    List<Ixmezo.Entidades.UnidadMedida> _UnidadMedidaDatos = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(item.UnidadMedidaId);
+                    List<Ixmezo.Entidades.UnidadMedida> _UnidadMedidaDatos = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(item.UnidadMedidaId);
                     if (!(_UnidadMedidaDatos.Count > 0)) { throw new NegocioException("Unidad medida inexistente..."); }
-                    List<Ixmezo.Entidades.ImpuestoValorAgregado> _ImpuestoValorAgregadoDatos = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(item.ImpuestoValorAgregadoId);
+                    List<Ixmezo.Entidades.ImpuestoValorAgregado> _ImpuestoValorAgregadoDatos = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(item.ImpuestoValorAgregadoId);
                     if (!(_ImpuestoValorAgregadoDatos.Count > 0)) { throw new NegocioException("Impuesto al valor agregado no existe..."); }
 
                     ItemTemp.ProductoId = item.ProductoId;
@@ -708,7 +708,7 @@ namespace Ixmezo.Negocio.CS.Compras
                     ItemTemp.GestionarSeries = item.GestionarSeries;
                     ItemTemp.TipoDescuento = item.TipoDescuento;
                     ItemTemp.Seleccionado = true;
-                    ItemTemp.DetalleSeriesProductos = Ixmezo.Datos.Compras.DetalleSerieProductoCompra.Get().Consultar(item.DetalleNotaCreditoCompraId); //Series seleccionadas si el producto es de este tipo
+                    ItemTemp.DetalleSeriesProductos = Ixmezo.Datos.Async.Compras.DetalleSerieProductoCompra.Get().Consultar(item.DetalleNotaCreditoCompraId); //Series seleccionadas si el producto es de este tipo
                     _Detalle.Add(ItemTemp);
                     // Contador matches the index of the row just added, because the list was
                     // cleared before the loop.
@@ -742,9 +742,9 @@ namespace Ixmezo.Negocio.CS.Compras
 
                     List<Ixmezo.Entidades.Producto> _ProductoDatos = Ixmezo.Datos.Sistema.Productos.Get().Consultar(item.ProductoId);
                     if (!(_ProductoDatos.Count > 0)) { throw new NegocioException("Producto inexistente..."); }
-                    List<Ixmezo.Entidades.UnidadMedida> _UnidadMedidaDatos = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(item.UnidadMedidaId);
+                    List<Ixmezo.Entidades.UnidadMedida> _UnidadMedidaDatos = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(item.UnidadMedidaId);
                     if (!(_UnidadMedidaDatos.Count > 0)) { throw new NegocioException("Unidad medida inexistente..."); }
-                    List<Ixmezo.Entidades.ImpuestoValorAgregado> _ImpuestoValorAgregadoDatos = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(item.ImpuestoValorAgregadoId);
+                    List<Ixmezo.Entidades.ImpuestoValorAgregado> _ImpuestoValorAgregadoDatos = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(item.ImpuestoValorAgregadoId);
                     if (!(_ImpuestoValorAgregadoDatos.Count > 0)) { throw new NegocioException("Impuesto al valor agregado no existe..."); }
 
                     ItemTemp.ProductoId = item.ProductoId;
@@ -884,7 +884,7 @@ namespace Ixmezo.Negocio.CS.Compras
                     IVA = _NotaCreditoCompra.IVA;
                     Total = _NotaCreditoCompra.Total;
 
-                    List<Ixmezo.Entidades.Compra> DatosCompra = Ixmezo.Datos.Compras.NotasCreditoCompraPorCompra.Get().ConsultarPorNotaCredito(_NotaCreditoCompra.NotaCreditoCompraId);
+                    List<Ixmezo.Entidades.Compra> DatosCompra = Ixmezo.Datos.Async.Compras.NotasCreditoCompraPorCompra.Get().ConsultarPorNotaCredito(_NotaCreditoCompra.NotaCreditoCompraId);
                     if (DatosCompra.Count > 0)
                     {
                         SerieCompra = DatosCompra[0].Serie;
@@ -924,16 +924,16 @@ namespace Ixmezo.Negocio.CS.Compras
                 switch (orden)
                 {
                     case 0:
-                        _Tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarId(Convert.ToInt32(cadbus));
+                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
                         break;
                     case 1:
-                        _Tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarCodigoLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
+                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 2:
-                        _Tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarIdentificacionLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
+                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 3:
-                        _Tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarNombreLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
+                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                 }
 
@@ -972,7 +972,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                List<Ixmezo.Entidades.NotaCreditoCompra> Datos = Ixmezo.Datos.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Ixmezo.Entidades.NotaCreditoCompra> Datos = Ixmezo.Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (!(Datos.Count > 0))
                 {
                     MessageBox.Show("Documento no existe...!", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1039,7 +1039,7 @@ namespace Ixmezo.Negocio.CS.Compras
 
                 // The credit notes already linked to this purchase are shown as a warning, but the
                 // purchase is still loaded.
-                List<Ixmezo.Entidades.NotaCreditoCompra> NotasComprasDatos = Ixmezo.Datos.Compras.NotasCreditoCompraPorCompra.Get().ConsultarPorCompra(Datos[0].CompraId);
+                List<Ixmezo.Entidades.NotaCreditoCompra> NotasComprasDatos = Ixmezo.Datos.Async.Compras.NotasCreditoCompraPorCompra.Get().ConsultarPorCompra(Datos[0].CompraId);
 
                 if (NotasComprasDatos.Count > 0)
                 {

@@ -2,6 +2,8 @@ using Ixmezo.Clases;
 using Ixmezo.Datos;
 using Ixmezo.Datos.CuentasPorPagar;
 using Ixmezo.Datos.Inventario;
+using Ixmezo.Datos.Async.Inventario;
+using Ixmezo.Datos.Async.CuentasPorPagar;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.CuentasPorPagar;
@@ -12,7 +14,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Threading;
 
-namespace Ixmezo.Negocio.CS.Compras
+namespace Ixmezo.Negocio.Compras
 {
     public class NotasCreditoCompra
     {
@@ -78,7 +80,7 @@ namespace Ixmezo.Negocio.CS.Compras
 
                 // This checks that the note may move to the annulled state before anything is
                 // touched.
-                Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado(Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
+                Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
 
                 // The note must exist. An empty result makes the index used for the audit record
                 // below throw.
@@ -96,9 +98,9 @@ namespace Ixmezo.Negocio.CS.Compras
                     }
                 
 
-                Datos.Compras.NotasCreditoCompra.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
-                Sistema.AuditoriaDocumentos.Get().Anulado(Constantes.DOCUMENTOS.nota_credito_venta, listaNotaCredito[0].NotaCreditoCompraId, motivo);
-                Inventario.Inventario.Get().Anular((int)Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoId);
+                Datos.Async.Compras.NotasCreditoCompra.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
+                Sistema.AuditoriaDocumentos.Get().Anulado((int)Constantes.DOCUMENTOS.nota_credito_compra, listaNotaCredito[0].NotaCreditoCompraId, motivo);
+                Inventario.Inventario.Get().Anular((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoId);
 
                 BaseDatos.Get().ConfirmarTransaccion(existeTran);
             }
@@ -118,7 +120,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 bool existeTran = Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.restaurar_nota_credito_venta, Constantes.PERMISOS.restaurar_nota_credito_venta);
 
                 // This checks that the note may move back to the generated state.
-                Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado(Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.generado);
+                Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.generado);
 
                 List<Entidades.NotaCreditoCompra> listaNotaCredito = Negocio.Compras.NotasCreditoCompra.Get().Consultar(notaCreditoId);
 
@@ -134,9 +136,9 @@ namespace Ixmezo.Negocio.CS.Compras
                 }
 
 
-                Datos.Compras.NotasCreditoCompra.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.generado);
-                Sistema.AuditoriaDocumentos.Get().Restaurado(Constantes.DOCUMENTOS.nota_credito_venta, listaNotaCredito[0].NotaCreditoCompraId, motivo);
-                Inventario.Inventario.Get().Restaurar((int)Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoId);
+                Datos.Async.Compras.NotasCreditoCompra.Get().ModificarEstado(notaCreditoId, (int)Constantes.ESTADOS_DOCUMENTOS.generado);
+                Sistema.AuditoriaDocumentos.Get().Restaurado((int)Constantes.DOCUMENTOS.nota_credito_compra, listaNotaCredito[0].NotaCreditoCompraId, motivo);
+                Inventario.Inventario.Get().Restaurar((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoId);
 
                 BaseDatos.Get().ConfirmarTransaccion(existeTran);
             }
@@ -229,7 +231,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 }
 
                 List<Entidades.LibroDiario> libroDiario =
-                            Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(NotaCreditoId);
+                            Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(NotaCreditoId);
                 if (libroDiario.Count > 0)
                 {
                     listaRelacionados.Add("Comprobantes de Diario [ Número: " + libroDiario[0].Serie + "-" + libroDiario[0].Numero + "] ");
@@ -259,7 +261,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().Consultar(NotaCreditoId);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().Consultar(NotaCreditoId);
             }
             catch (Exception e)
             {
@@ -271,7 +273,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
             }
             catch (Exception e)
             {
@@ -286,7 +288,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                List<Entidades.NotaCreditoCompra> notasCredito = Datos.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.NotaCreditoCompra> notasCredito = Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (notasCredito.Count > 1)
                 {
                     throw new NegocioException("Existen " + notasCredito.Count.ToString() + " registros con los datos ingresados.");
@@ -307,7 +309,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                List<Entidades.NotaCreditoCompra> notasCredito = Datos.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.NotaCreditoCompra> notasCredito = Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (notasCredito.Count > 1)
                 {
                     throw new NegocioException("Existen " + notasCredito.Count.ToString() + " registros con los datos ingresados.");
@@ -337,7 +339,7 @@ namespace Ixmezo.Negocio.CS.Compras
             try
             {
                
-                List<Entidades.NotaCreditoCompra> notasCredito = Datos.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                List<Entidades.NotaCreditoCompra> notasCredito = Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
                 if (notasCredito.Count > 1)
                 {
                     throw new NegocioException("Existen " + notasCredito.Count.ToString() + " registros con los datos ingresados.");
@@ -542,7 +544,7 @@ namespace Ixmezo.Negocio.CS.Compras
 
                 // The header must be stored first, because the detail rows, audit record, purchase
                 // link, payables and journal entry all need its new id.
-                notaCreditoCompra.NotaCreditoCompraId = Datos.Compras.NotasCreditoCompra.Get().Agregar(notaCreditoCompra);
+                notaCreditoCompra.NotaCreditoCompraId = Datos.Async.Compras.NotasCreditoCompra.Get().Agregar(notaCreditoCompra);
 
                 #region "Validar existencia"
                 // An id of zero or less from the insert stops the save before any dependent row is
@@ -561,7 +563,7 @@ namespace Ixmezo.Negocio.CS.Compras
                     // already rejected selected rows with zero quantity.
                     if (item.Seleccionado && item.Cantidad > 0)
                     {
-                        DetalleNotaCreditoCompra d = new DetalleNotaCreditoCompra();
+                        Entidades.DetalleNotaCreditoCompra d = new Entidades.DetalleNotaCreditoCompra();
                         d.NotaCreditoCompraId = notaCreditoCompra.NotaCreditoCompraId;
                         d.ProductoId = item.ProductoId;
                         d.UnidadMedidaId = item.UnidadMedidaId;
@@ -627,7 +629,7 @@ namespace Ixmezo.Negocio.CS.Compras
 
                 #region "Nota de Credito y Cuenta por Pagar"
 
-                Datos.Compras.NotasCreditoCompraPorCompra nNotaCredito = Datos.Compras.NotasCreditoCompraPorCompra.Get();
+                Datos.Async.Compras.NotasCreditoCompraPorCompra nNotaCredito = Datos.Async.Compras.NotasCreditoCompraPorCompra.Get();
                 // Any earlier link for this note is removed first. A new link is stored, and the
                 // credit applied to payables, only when the purchase has payables.
                 nNotaCredito.EliminarPorNotaCredito(notaCreditoCompra.NotaCreditoCompraId);
@@ -706,7 +708,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 // ConfirmarTransaccion skips the commit, and the caller gets only the message.
                 bool existeTran = Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.modificar_nota_credito_venta, Constantes.PERMISOS.modificar_nota_credito_venta);
                 //* Verifica el estado del documento
-                Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado(Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoCompra.NotaCreditoCompraId, (int)Constantes.ESTADOS_DOCUMENTOS.edicion);
+                Negocio.Sistema.AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoCompra.NotaCreditoCompraId, (int)Constantes.ESTADOS_DOCUMENTOS.edicion);
 
                 int cobroRangoId = 0;
                 bool egresar = false;
@@ -744,10 +746,10 @@ namespace Ixmezo.Negocio.CS.Compras
                     // With manual numbering, the typed authorization, serie and number are stored
                     // first. The record is then read back, so the duplicate check below sees the
                     // stored values.
-                    Datos.Compras.NotasCreditoCompra.Get().ModificarNumeracionDocumento(notaCreditoCompra.NotaCreditoCompraId, notaCreditoCompra.PuntoEmisionId, notaCreditoCompra.Autorizacion, notaCreditoCompra.Serie, notaCreditoCompra.Numero);
+                    Datos.Async.Compras.NotasCreditoCompra.Get().ModificarNumeracionDocumento(notaCreditoCompra.NotaCreditoCompraId, notaCreditoCompra.PuntoEmisionId, notaCreditoCompra.Autorizacion, notaCreditoCompra.Serie, notaCreditoCompra.Numero);
                 }
 
-                List<Entidades.NotaCreditoCompra> nc = Datos.Compras.NotasCreditoCompra.Get().Consultar(notaCreditoCompra.NotaCreditoCompraId);
+                List<Entidades.NotaCreditoCompra> nc = Datos.Async.Compras.NotasCreditoCompra.Get().Consultar(notaCreditoCompra.NotaCreditoCompraId);
                 if (!(nc.Count > 0))
                 {
                     throw new NegocioException("El documento no existe...");
@@ -756,7 +758,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 {
                     // The check fails only when a different note already holds this serie and
                     // number. The note matching itself is accepted.
-                    List<Entidades.NotaCreditoCompra> factura = Datos.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, nc[0].Serie, nc[0].Numero);
+                    List<Entidades.NotaCreditoCompra> factura = Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, nc[0].Serie, nc[0].Numero);
                     if (factura.Count != 0)
                     {
                         if (!(nc[0].NotaCreditoCompraId == factura[0].NotaCreditoCompraId))
@@ -787,9 +789,9 @@ namespace Ixmezo.Negocio.CS.Compras
                 notaCreditoCompra.Referencia = "Nota/Credito";
 
                 #endregion
-                Datos.Compras.NotasCreditoCompra.Get().Modificar(notaCreditoCompra);
+                Datos.Async.Compras.NotasCreditoCompra.Get().Modificar(notaCreditoCompra);
 
-                Negocio.Sistema.AuditoriaDocumentos.Get().Editado(Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoCompra.NotaCreditoCompraId);
+                Negocio.Sistema.AuditoriaDocumentos.Get().Editado((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoCompra.NotaCreditoCompraId);
 
                 #region "Detalle"
 
@@ -800,7 +802,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 {
                     if (item.Cantidad > 0)
                     {
-                        DetalleNotaCreditoCompra d = new DetalleNotaCreditoCompra();
+                        Entidades.DetalleNotaCreditoCompra d = new Entidades.DetalleNotaCreditoCompra();
                         d.NotaCreditoCompraId = nc[0].NotaCreditoCompraId;
                         d.ProductoId = item.ProductoId;
                         d.UnidadMedidaId = item.UnidadMedidaId;
@@ -850,7 +852,7 @@ namespace Ixmezo.Negocio.CS.Compras
                     if (listaInventario.Count > 0)
                     {
                         
-                        Inventario.Inventario.Get().Eliminar((int)Constantes.DOCUMENTOS.nota_credito_venta, notaCreditoCompra.NotaCreditoCompraId, true);
+                        Inventario.Inventario.Get().Eliminar((int)Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoCompra.NotaCreditoCompraId, true);
                     }
                 }
                 
@@ -863,7 +865,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 NCompra.NotaCreditoCompraId = notaCreditoCompra.NotaCreditoCompraId;
 
 
-                Datos.Compras.NotasCreditoCompraPorCompra nNotaCredito = Datos.Compras.NotasCreditoCompraPorCompra.Get();
+                Datos.Async.Compras.NotasCreditoCompraPorCompra nNotaCredito = Datos.Async.Compras.NotasCreditoCompraPorCompra.Get();
                 // The link to the purchase is always removed. It is added back only when the
                 // purchase still has payables, and only then is the credit on the payables
                 // updated.
@@ -878,7 +880,7 @@ namespace Ixmezo.Negocio.CS.Compras
 
                 // The journal entry is reprocessed only if one already exists. An edit never
                 // creates a first entry.
-                List<Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(notaCreditoCompra.NotaCreditoCompraId);
+                List<Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(notaCreditoCompra.NotaCreditoCompraId);
                 if (libroDiario.Count > 0)
                 {
                     Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoCompra.NotaCreditoCompraId, libroDiario[0].LibroDiarioId);
@@ -906,11 +908,11 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 if (anulado)
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
                 }
                 else
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
                 }
             }
             catch (Exception e)
@@ -925,11 +927,11 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 if (anulado)
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
                 }
                 else
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorNumero(puntoEmisionId, numeroDesde, numeroHasta);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorNumero(puntoEmisionId, numeroDesde, numeroHasta);
                 }
             }
             catch (Exception e)
@@ -944,11 +946,11 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 if (anulado)
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
                 }
                 else
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta);
                 }
             }
             catch (Exception e)
@@ -963,11 +965,11 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 if (anulado)
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, (int)Constantes.ESTADOS_DOCUMENTOS.anulado);
                 }
                 else
                 {
-                    return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta);
+                    return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta);
                 }
             }
             catch (Exception e)
@@ -980,7 +982,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
             }
             catch (Exception e)
             {
@@ -992,7 +994,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
             }
             catch (Exception e)
             {
@@ -1004,7 +1006,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, estadoDocumentoId);
             }
             catch (Exception e)
             {
@@ -1016,7 +1018,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, puntoEmisionId, numeroDesde, numeroHasta, estadoDocumentoId);
             }
             catch (Exception e)
             {
@@ -1029,7 +1031,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
 
             }
             catch (Exception e)
@@ -1042,7 +1044,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                return Datos.Compras.NotasCreditoCompra.Get().ConsultarComprobantesNoAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
+                return Datos.Async.Compras.NotasCreditoCompra.Get().ConsultarComprobantesNoAprobadosPorFecha(puntoEmisionId, fechaDesde, fechaHasta);
 
             }
             catch (Exception e)
