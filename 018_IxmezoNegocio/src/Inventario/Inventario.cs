@@ -1,15 +1,21 @@
 using System;
 using System.Collections.Generic;
+using Ixmezo.Clases;
 using Ixmezo.Entorno;
 
 namespace Ixmezo.Negocio.Inventario
 {
     /// <summary>
-    /// The stock movements of the documents: one inventory header per document, one line per
-    /// physical product, and the stock of each warehouse moved by the quantities.
+    /// The kardex: every document that moves stock leaves one movement (an Inventario row with its
+    /// DetalleInventario lines) in the warehouse it names, linked to the document. Stock and average
+    /// cost are read back from these movements in date and index order; an annulled movement no
+    /// longer counts. The callers hold the transaction.
     /// </summary>
     public class Inventario
     {
+        public const string INGRESO = "INGRESO";
+        public const string EGRESO = "EGRESO";
+
         private Inventario()
         {
         }
@@ -19,23 +25,39 @@ namespace Ixmezo.Negocio.Inventario
             return Singleton<Inventario>.Instancia;
         }
 
-        /// <summary>
-        /// The receipt of a purchase: the physical lines enter its warehouse at their net cost.
-        /// </summary>
-        public int Agregar(Ixmezo.Negocio.Compras.Compra compra)
+        public void Agregar(OtroIngreso otroIngreso)
         {
             try
             {
-                List<Ixmezo.Clases.DetalleInventario> lineas = new List<Ixmezo.Clases.DetalleInventario>();
-                foreach (Ixmezo.Clases.DetalleCompraEdicion det in compra.Detalle)
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                foreach (DetalleOtrosIngresosEdicion d in otroIngreso.Detalle)
                 {
-                    if (det.Seleccionado && det.Cantidad.GetValueOrDefault() > 0.00M && "FISICO".Equals((det.Genero ?? "").ToUpper()))
-                    {
-                        lineas.Add(Linea(det.ProductoId, det.UnidadMedidaId, det.GestionarSeries, det.Cantidad.Value, det.SubtotalNeto.GetValueOrDefault(), det.PrecioUnitario.GetValueOrDefault()));
-                    }
+                    if (d.Seleccionado && d.Cantidad > 0)
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, d.CostoUnitario.Value, d.Total.Value, d.DetalleSeriesProductos));
                 }
-                Ixmezo.Entidades.Inventario inventario = Cabecera(compra.DocumentoId, compra.CompraId, compra.BodegaId, compra.PuntoEmisionId, compra.FechaEmision, compra.Serie + "-" + compra.Numero, compra.SerieReferencia + "-" + compra.NumeroReferencia, compra.Concepto, compra.Notas, "INGRESO");
-                return Registrar(inventario, lineas, 1.00M);
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otroIngreso.OtrosIngresosId, otroIngreso.BodegaId, otroIngreso.PuntoEmisionId,
+                    otroIngreso.Serie + "-" + otroIngreso.Numero, otroIngreso.FechaEmision, otroIngreso.Total, otroIngreso.Notas, otroIngreso.Concepto, INGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().Agregar(inventarioId, otroIngreso.OtrosIngresosId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Agregar(OtroEgreso otroEgreso)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                foreach (DetalleOtrosEgresosEdicion d in otroEgreso.Detalle)
+                {
+                    if (d.Seleccionado && d.Cantidad > 0)
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, d.CostoUnitario.Value, d.Total.Value, d.DetalleSeriesProductos));
+                }
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, otroEgreso.BodegaId, otroEgreso.PuntoEmisionId,
+                    otroEgreso.Serie + "-" + otroEgreso.Numero, otroEgreso.FechaEmision, otroEgreso.Total, otroEgreso.Notas, otroEgreso.Concepto, EGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().Agregar(inventarioId, otroEgreso.OtrosEgresosId);
             }
             catch (Exception ex)
             {
@@ -44,22 +66,25 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
-        /// The return of a purchase credit note: its physical lines leave the warehouse of the purchase.
+        /// The receipt of a purchase: its physical lines enter the warehouse at their net cost.
         /// </summary>
-        public int Agregar(Ixmezo.Negocio.Compras.NotaCreditoCompra notaCreditoCompra)
+        public void Agregar(Compras.Compra compra)
         {
             try
             {
-                List<Ixmezo.Clases.DetalleInventario> lineas = new List<Ixmezo.Clases.DetalleInventario>();
-                foreach (Ixmezo.Clases.DetalleNotaCreditoCompraEdicion det in notaCreditoCompra.Detalle)
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                decimal total = 0.00M;
+                foreach (DetalleCompraEdicion d in compra.Detalle)
                 {
-                    if (det.Seleccionado && det.Cantidad.GetValueOrDefault() > 0.00M && "FISICO".Equals((det.Genero ?? "").ToUpper()))
+                    if (d.Seleccionado && d.Cantidad > 0 && "FISICO".Equals((d.Genero ?? "").ToUpper()))
                     {
-                        lineas.Add(Linea(det.ProductoId, det.UnidadMedidaId, det.GestionarSeries, det.Cantidad.Value, det.SubtotalNeto.GetValueOrDefault(), det.PrecioUnitario.GetValueOrDefault()));
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, Costo(d.SubtotalNeto.Value, d.Cantidad.Value), d.SubtotalNeto.Value, d.DetalleSeriesProductos));
+                        total += d.SubtotalNeto.Value;
                     }
                 }
-                Ixmezo.Entidades.Inventario inventario = Cabecera(notaCreditoCompra.DocumentoId, notaCreditoCompra.NotaCreditoCompraId, notaCreditoCompra.BodegaId, notaCreditoCompra.PuntoEmisionId, notaCreditoCompra.FechaEmision, notaCreditoCompra.Serie + "-" + notaCreditoCompra.Numero, notaCreditoCompra.SerieReferencia + "-" + notaCreditoCompra.NumeroReferencia, notaCreditoCompra.Concepto, notaCreditoCompra.Notas, "EGRESO");
-                return Registrar(inventario, lineas, -1.00M);
+                int inventarioId = Agregar(compra.DocumentoId, compra.CompraId, compra.BodegaId, compra.PuntoEmisionId,
+                    compra.Serie + "-" + compra.Numero, compra.FechaEmision, total, compra.Notas, compra.Concepto, INGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorCompra.Get().Agregar(inventarioId, compra.CompraId);
             }
             catch (Exception ex)
             {
@@ -68,14 +93,73 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
-        /// A modified purchase takes its earlier receipt out and enters the one it has now.
+        /// The goods a purchase credit note returns leave the warehouse of the purchase at their net cost.
         /// </summary>
-        public int Modificar(Ixmezo.Negocio.Compras.Compra compra)
+        public void Agregar(Compras.NotaCreditoCompra notaCreditoCompra)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                decimal total = 0.00M;
+                foreach (DetalleNotaCreditoCompraEdicion d in notaCreditoCompra.Detalle)
+                {
+                    if (d.Seleccionado && d.Cantidad > 0 && "FISICO".Equals((d.Genero ?? "").ToUpper()))
+                    {
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, Costo(d.SubtotalNeto.Value, d.Cantidad.Value), d.SubtotalNeto.Value, d.DetalleSeriesProductos));
+                        total += d.SubtotalNeto.Value;
+                    }
+                }
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, notaCreditoCompra.BodegaId, notaCreditoCompra.PuntoEmisionId,
+                    notaCreditoCompra.Serie + "-" + notaCreditoCompra.Numero, notaCreditoCompra.FechaEmision, total, notaCreditoCompra.Notas, notaCreditoCompra.Concepto, EGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().Agregar(inventarioId, notaCreditoCompra.NotaCreditoCompraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(Compras.Compra compra)
         {
             try
             {
                 Eliminar(compra.DocumentoId, compra.CompraId, true);
-                return Agregar(compra);
+                Agregar(compra);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private static decimal Costo(decimal total, decimal cantidad)
+        {
+            return Math.Round(total / cantidad, Variables.Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// An edited document replaces its movement: the old one goes, the document's lines enter
+        /// again at its (possibly new) date.
+        /// </summary>
+        public void Modificar(OtroIngreso otroIngreso)
+        {
+            try
+            {
+                Eliminar((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otroIngreso.OtrosIngresosId, true);
+                Agregar(otroIngreso);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(OtroEgreso otroEgreso)
+        {
+            try
+            {
+                Eliminar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otroEgreso.OtrosEgresosId, true);
+                Agregar(otroEgreso);
             }
             catch (Exception ex)
             {
@@ -84,58 +168,33 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
-        /// An annulled purchase takes its receipt back out of the warehouse.
+        /// The movement stays, marked annulled, so it no longer counts in stock and cost; its
+        /// serials leave (or come back to) stock.
         /// </summary>
         public void Anular(int documentoId, int comprobanteId)
         {
-            CambiarEstado(documentoId, comprobanteId, Constantes.ESTADO_DOCUMENTO.ANULADO, -Signo(documentoId));
+            try
+            {
+                foreach (Entidades.Inventario inventario in ConsultarPorDocumento(documentoId, comprobanteId))
+                {
+                    Datos.Async.Inventario.Inventarios.Get().ModificarEstadoDocumento(inventario.InventarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+                    MoverSeries(inventario, !inventario.TipoMovimiento.Equals(INGRESO));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
         }
 
         public void Restaurar(int documentoId, int comprobanteId)
         {
-            CambiarEstado(documentoId, comprobanteId, Constantes.ESTADO_DOCUMENTO.RESTAURADO, Signo(documentoId));
-        }
-
-        /// <summary>
-        /// Deletes the receipt of a purchase; with revertirStock its quantities leave the warehouse
-        /// first (an annulled receipt left already).
-        /// </summary>
-        public void Eliminar(int documentoId, int comprobanteId, bool revertirStock)
-        {
             try
             {
-                foreach (Ixmezo.Entidades.Inventario inventario in Consultar(documentoId, comprobanteId))
+                foreach (Entidades.Inventario inventario in ConsultarPorDocumento(documentoId, comprobanteId))
                 {
-                    if (revertirStock && inventario.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
-                    {
-                        Mover(inventario, -Signo(documentoId));
-                    }
-                    Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Eliminar(inventario.InventarioId);
-                    Ixmezo.Datos.Async.Inventario.Inventarios.Get().Eliminar(inventario.InventarioId);
-                }
-                if (documentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
-                {
-                    Ixmezo.Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().EliminarPorNotaCreditoCompra(comprobanteId);
-                }
-                else
-                {
-                    Ixmezo.Datos.Async.Inventario.InventarioPorCompra.Get().EliminarPorCompra(comprobanteId);
-                }
-            }
-            catch (Exception ex)
-            {
-                throw new NegocioException(ex.Message);
-            }
-        }
-
-        private void CambiarEstado(int documentoId, int comprobanteId, Constantes.ESTADO_DOCUMENTO estado, decimal signo)
-        {
-            try
-            {
-                foreach (Ixmezo.Entidades.Inventario inventario in Consultar(documentoId, comprobanteId))
-                {
-                    Mover(inventario, signo);
-                    Ixmezo.Datos.Async.Inventario.Inventarios.Get().ModificarEstadoDocumento(inventario.InventarioId, (int)estado);
+                    Datos.Async.Inventario.Inventarios.Get().ModificarEstadoDocumento(inventario.InventarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+                    MoverSeries(inventario, inventario.TipoMovimiento.Equals(INGRESO));
                 }
             }
             catch (Exception ex)
@@ -145,112 +204,141 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
-        /// The inventory of a purchase credit note, or of a purchase for any other document.
+        /// Deletes the movement of a document with its lines and, when eliminarRelacion is set, the
+        /// link from the document to it.
         /// </summary>
-        private List<Ixmezo.Entidades.Inventario> Consultar(int documentoId, int comprobanteId)
+        public void Eliminar(int documentoId, int comprobanteId, bool eliminarRelacion)
         {
-            if (documentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
+            try
             {
-                return Ixmezo.Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(comprobanteId);
+                foreach (Entidades.Inventario inventario in ConsultarPorDocumento(documentoId, comprobanteId))
+                {
+                    if (inventario.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
+                        MoverSeries(inventario, !inventario.TipoMovimiento.Equals(INGRESO));
+                    Datos.Async.Inventario.DetalleInventario.Get().Eliminar(inventario.InventarioId);
+                    Datos.Async.Inventario.Inventarios.Get().Eliminar(inventario.InventarioId);
+                }
+                if (!eliminarRelacion) return;
+
+                switch (documentoId)
+                {
+                    case (int)Constantes.DOCUMENTOS.OTROS_INGRESOS:
+                        Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().EliminarPorOtrosIngresos(comprobanteId);
+                        break;
+                    case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
+                        Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().EliminarPorOtrosEgresos(comprobanteId);
+                        break;
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO:
+                        Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().EliminarPorNotaCreditoCompra(comprobanteId);
+                        break;
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA:
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                        Datos.Async.Inventario.InventarioPorCompra.Get().EliminarPorCompra(comprobanteId);
+                        break;
+                }
             }
-            return Ixmezo.Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(comprobanteId);
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
         }
 
-        /// <summary>
-        /// A credit note takes goods out (-1); a purchase brings them in (1).
-        /// </summary>
-        private static decimal Signo(int documentoId)
+        public List<Entidades.Inventario> Consultar(int inventarioId)
         {
-            return documentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO ? -1.00M : 1.00M;
+            try
+            {
+                return Datos.Async.Inventario.Inventarios.Get().Consultar(inventarioId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
         }
 
-        private Ixmezo.Entidades.Inventario Cabecera(int documentoId, int comprobanteId, int bodegaId, int puntoEmisionId, System.DateTime fechaEmision, string numero, string referencia, string concepto, string notas, string tipoMovimiento)
+        private List<Entidades.Inventario> ConsultarPorDocumento(int documentoId, int comprobanteId)
         {
-            Ixmezo.Entidades.Inventario inventario = new Ixmezo.Entidades.Inventario();
-            inventario.DocumentoId = documentoId;
-            inventario.ComprobanteId = comprobanteId;
-            inventario.BodegaId = bodegaId;
-            inventario.PuntoEmisionId = puntoEmisionId;
-            inventario.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
-            inventario.FechaEmision = fechaEmision;
-            inventario.Numero = numero;
-            inventario.Referencia = referencia;
-            inventario.Concepto = concepto;
-            inventario.Notas = notas;
-            inventario.TipoMovimiento = tipoMovimiento;
-            inventario.Indice = Ixmezo.Datos.Async.Inventario.Inventarios.Get().ConsultarIndice(fechaEmision);
-            return inventario;
+            switch (documentoId)
+            {
+                case (int)Constantes.DOCUMENTOS.OTROS_INGRESOS:
+                    return Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
+                    return Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO:
+                    return Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA:
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                    return Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(comprobanteId);
+                default:
+                    throw new NegocioException("Documento sin movimiento de inventario: " + documentoId);
+            }
         }
 
-        private Ixmezo.Clases.DetalleInventario Linea(int productoId, int unidadMedidaId, string gestionarSeries, decimal cantidad, decimal total, decimal precioUnitario)
+        private Clases.DetalleInventario Linea(int productoId, int unidadMedidaId, string gestionarSeries, decimal cantidad, decimal costoUnitario, decimal total, List<DetalleSeriesProductos> series)
         {
-            Ixmezo.Clases.DetalleInventario linea = new Ixmezo.Clases.DetalleInventario();
+            Clases.DetalleInventario linea = new Clases.DetalleInventario();
             linea.ProductoId = productoId;
             linea.UnidadMedidaId = unidadMedidaId;
-            linea.GestionarSeries = gestionarSeries;
+            linea.GestionarSeries = string.IsNullOrEmpty(gestionarSeries) ? "N" : gestionarSeries;
             linea.Cantidad = cantidad;
+            linea.CostoUnitario = costoUnitario;
             linea.Total = total;
-            linea.CostoUnitario = Math.Round(total / cantidad, Variables.Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero);
-            linea.PrecioUnitario = precioUnitario;
+            linea.DetalleSeriesProductos = series ?? new List<DetalleSeriesProductos>();
             return linea;
         }
 
         /// <summary>
-        /// Writes the header and lines of a movement, links it to its document and moves the stock
-        /// by the quantities, in the direction of the sign.
+        /// Writes the movement at the end of its emission date (the next index of that date) and
+        /// its lines with their serials, which enter or leave stock with it.
         /// </summary>
-        private int Registrar(Ixmezo.Entidades.Inventario inventario, List<Ixmezo.Clases.DetalleInventario> lineas, decimal signo)
+        private int Agregar(int documentoId, int comprobanteId, int bodegaId, int puntoEmisionId, string numero, System.DateTime fechaEmision,
+            decimal total, string notas, string concepto, string tipoMovimiento, List<Clases.DetalleInventario> detalle)
         {
-            decimal total = 0.00M;
-            foreach (Ixmezo.Clases.DetalleInventario linea in lineas)
-            {
-                total = total + linea.Total;
-            }
+            if (bodegaId <= 0)
+                throw new NegocioException("Seleccione una bodega.");
+
+            Entidades.Inventario inventario = new Entidades.Inventario();
+            inventario.DocumentoId = documentoId;
+            inventario.ComprobanteId = comprobanteId;
+            inventario.BodegaId = bodegaId;
+            inventario.PuntoEmisionId = puntoEmisionId;
+            inventario.Numero = numero;
+            inventario.FechaEmision = fechaEmision.Date;
             inventario.Total = total;
-            inventario.InventarioId = Ixmezo.Datos.Async.Inventario.Inventarios.Get().Agregar(inventario);
-            if (inventario.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
-            {
-                Ixmezo.Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().Agregar(inventario.InventarioId, inventario.ComprobanteId);
-            }
-            else
-            {
-                Ixmezo.Datos.Async.Inventario.InventarioPorCompra.Get().Agregar(inventario.InventarioId, inventario.ComprobanteId);
-            }
-            foreach (Ixmezo.Clases.DetalleInventario linea in lineas)
+            inventario.Notas = notas ?? "";
+            inventario.Referencia = numero;
+            inventario.Concepto = concepto ?? "";
+            inventario.TipoMovimiento = tipoMovimiento;
+            inventario.Indice = Datos.Async.Inventario.Inventarios.Get().ConsultarIndice(inventario.FechaEmision);
+            inventario.InventarioId = Datos.Async.Inventario.Inventarios.Get().Agregar(inventario);
+
+            foreach (Clases.DetalleInventario linea in detalle)
             {
                 linea.InventarioId = inventario.InventarioId;
-                linea.DetalleInventarioId = Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Agregar(linea);
-                MoverStock(inventario.BodegaId, linea.ProductoId, signo * linea.Cantidad);
+                linea.DetalleInventarioId = Datos.Async.Inventario.DetalleInventario.Get().Agregar(linea);
+                foreach (DetalleSeriesProductos serie in linea.DetalleSeriesProductos)
+                {
+                    if (!serie.Seleccionado) continue;
+                    Entidades.DetalleSerieProductoInventario serieInventario = new Entidades.DetalleSerieProductoInventario();
+                    serieInventario.DetalleInventarioId = linea.DetalleInventarioId;
+                    serieInventario.SerieProductoId = serie.SerieProductoId;
+                    Datos.Async.Inventario.DetalleSerieProductoInventario.Get().Agregar(serieInventario);
+                    Datos.Async.Inventario.SeriesProductos.Get().ModificarStock(serie.SerieProductoId, tipoMovimiento.Equals(INGRESO) ? 1 : 0);
+                }
             }
             return inventario.InventarioId;
         }
 
-        private void Mover(Ixmezo.Entidades.Inventario inventario, decimal signo)
-        {
-            foreach (Ixmezo.Entidades.DetalleInventario linea in Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventario.InventarioId))
-            {
-                MoverStock(inventario.BodegaId, linea.ProductoId, signo * linea.Cantidad);
-            }
-        }
-
         /// <summary>
-        /// Adds a quantity (negative to take it out) to the stock of a product in a warehouse.
+        /// Puts the serials of a movement in stock (enStock) or takes them out.
         /// </summary>
-        private void MoverStock(int bodegaId, int productoId, decimal cantidad)
+        private void MoverSeries(Entidades.Inventario inventario, bool enStock)
         {
-            List<Ixmezo.Entidades.StockBodega> stock = Ixmezo.Datos.Async.Inventario.StockBodegas.Get().Consultar(bodegaId, productoId);
-            if (stock.Count <= 0)
+            foreach (Entidades.DetalleInventario linea in Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventario.InventarioId))
             {
-                Ixmezo.Entidades.StockBodega nuevo = new Ixmezo.Entidades.StockBodega();
-                nuevo.BodegaId = bodegaId;
-                nuevo.ProductoId = productoId;
-                nuevo.StockActual = cantidad;
-                nuevo.StockDisponible = cantidad;
-                Ixmezo.Datos.Async.Inventario.StockBodegas.Get().Agregar(nuevo);
-            }
-            else
-            {
-                Ixmezo.Datos.Async.Inventario.StockBodegas.Get().ModificarStockDisponible(stock[0].StockBodegaId, stock[0].StockActual + cantidad, stock[0].StockDisponible + cantidad);
+                foreach (DetalleSeriesProductos serie in Datos.Async.Inventario.DetalleSerieProductoInventario.Get().Consultar(linea.DetalleInventarioId))
+                    Datos.Async.Inventario.SeriesProductos.Get().ModificarStock(serie.SerieProductoId, enStock ? 1 : 0);
             }
         }
     }

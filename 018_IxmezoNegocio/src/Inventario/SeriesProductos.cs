@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 namespace Ixmezo.Negocio.Inventario
 {
-    /// <summary>
-    /// The serial numbers of the products.
-    /// </summary>
     public class SeriesProductos
     {
         private SeriesProductos()
@@ -17,19 +14,28 @@ namespace Ixmezo.Negocio.Inventario
             return Singleton<SeriesProductos>.Instancia;
         }
 
+        public List<Ixmezo.Clases.MovimientoSerieProducto> ConsultarMovimientos(int _SerieProductoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Inventario.SeriesProductos.Get().ConsultarMovimientos(_SerieProductoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    
         /// <summary>
-        /// Registers a serial of a product and returns its id; a serial the product already has is
-        /// not registered twice.
+        /// The id of the serial of that product, registered first when it is new.
         /// </summary>
         public int Agregar(int productoId, string serie)
         {
             try
             {
-                List<Ixmezo.Entidades.SerieProducto> existentes = Ixmezo.Datos.Async.Inventario.SeriesProductos.Get().ConsultarPorSerie(productoId, serie);
-                if (existentes.Count > 0)
-                {
-                    return existentes[0].SerieProductoId;
-                }
+                var series = Ixmezo.Datos.Async.Inventario.SeriesProductos.Get().ConsultarPorSerie(productoId, serie);
+                if (series.Count > 0) return series[0].SerieProductoId;
+
                 Ixmezo.Entidades.SerieProducto serieProducto = new Ixmezo.Entidades.SerieProducto();
                 serieProducto.ProductoId = productoId;
                 serieProducto.Serie = serie;

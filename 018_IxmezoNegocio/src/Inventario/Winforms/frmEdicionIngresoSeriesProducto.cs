@@ -1,52 +1,49 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Ixmezo.Clases;
 
 namespace Ixmezo.Negocio.Inventario.Winforms
 {
     /// <summary>
-    /// Entry of the serials of a product line: one row per serial. Aceptar keeps the rows that carry a
-    /// serial, each marked as selected, in the caller's own list.
+    /// The serials a receipt line brings in, one row each, typed into the caller's own list: on
+    /// Aceptar the rows left blank go and the others are the line's serials.
     /// </summary>
-    public class frmEdicionIngresoSeriesProducto : Form
+    public class frmEdicionIngresoSeriesProducto : Ixmezo.Winforms.Formularios.Modal
     {
-        private List<DetalleSeriesProductos> _DetalleSeriesProductos;
-        private BindingSource _BindingSource = new BindingSource();
-        private DataGridView grdDetalle = new DataGridView();
-        private Button btnAceptar = new Button();
+        private readonly List<DetalleSeriesProductos> _DetalleSeriesProductos;
+        private readonly BindingList<DetalleSeriesProductos> _Series;
+        private readonly DataGridView grdDetalle = new DataGridView();
 
         public frmEdicionIngresoSeriesProducto(List<DetalleSeriesProductos> detalleSeriesProductos)
         {
             _DetalleSeriesProductos = detalleSeriesProductos;
+            _Series = new BindingList<DetalleSeriesProductos>(new List<DetalleSeriesProductos>(detalleSeriesProductos)) { AllowNew = true };
+
             Text = "Ingreso de Series";
-            StartPosition = FormStartPosition.CenterParent;
-            Width = 360;
-            Height = 420;
-
-            grdDetalle.Dock = DockStyle.Fill;
+            ClientSize = new System.Drawing.Size(360, 320);
+            grdDetalle.SetBounds(10, 10, 340, 260);
             grdDetalle.AutoGenerateColumns = false;
-            grdDetalle.Columns.Add(new DataGridViewTextBoxColumn { Name = "grcSerie", HeaderText = "Serie", DataPropertyName = "Serie", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
-            _BindingSource.DataSource = _DetalleSeriesProductos;
-            grdDetalle.DataSource = _BindingSource;
-
-            btnAceptar.Text = "&Aceptar";
-            btnAceptar.Dock = DockStyle.Bottom;
-            btnAceptar.Click += new EventHandler(btnAceptar_Click);
-
-            Controls.Add(grdDetalle);
-            Controls.Add(btnAceptar);
+            grdDetalle.Columns.Add(new DataGridViewTextBoxColumn { Name = "grcSerie", DataPropertyName = "Serie", HeaderText = "Serie", Width = 290 });
+            grdDetalle.DataSource = _Series;
+            var btnAceptar = new Button { Text = "Aceptar", Left = 275, Top = 285, Width = 75 };
+            btnAceptar.Click += btnAceptar_Click;
+            Controls.AddRange(new Control[] { grdDetalle, btnAceptar });
         }
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             grdDetalle.EndEdit();
-            _DetalleSeriesProductos.RemoveAll(d => string.IsNullOrEmpty(d.Serie) || d.Serie.Trim().Length == 0);
-            foreach (DetalleSeriesProductos detalle in _DetalleSeriesProductos)
+            _DetalleSeriesProductos.Clear();
+            foreach (DetalleSeriesProductos serie in _Series)
             {
-                detalle.Serie = detalle.Serie.Trim();
-                detalle.Seleccionado = true;
+                if (string.IsNullOrWhiteSpace(serie.Serie)) continue;
+                serie.Serie = serie.Serie.Trim();
+                serie.Seleccionado = true;
+                _DetalleSeriesProductos.Add(serie);
             }
+            OkReturn = true;
             Close();
         }
     }
