@@ -1160,6 +1160,7 @@ CREATE TABLE IF NOT EXISTS `DetalleCompra` (
   `PermitirFraccionUnidad` VARCHAR(250) NOT NULL DEFAULT '',
   `PermitirFraccionBulto` VARCHAR(250) NOT NULL DEFAULT '',
   `Lote` VARCHAR(250) NOT NULL DEFAULT '',
+  `LoteCompra` VARCHAR(250) NOT NULL DEFAULT '',
   `FechaElaboracion` DATETIME NULL,
   `FechaCaducidad` DATETIME NULL,
   PRIMARY KEY (`DetalleCompraId`)

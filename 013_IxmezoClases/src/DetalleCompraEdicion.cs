@@ -21,11 +21,13 @@ namespace Ixmezo.Clases
         private List<DetalleCompra_DetalleOtrosEgresos> _DetalleCompra_DetalleOtrosEgresos = new List<DetalleCompra_DetalleOtrosEgresos>();
 
         /// <summary>
-        /// Producto is created up front so its members can be read before a product is chosen.
+        /// Producto is created up front so its members can be read before a product is chosen; a
+        /// line saved without the supplier's lot stores it empty.
         /// </summary>
         public DetalleCompraEdicion()
         {
             this.Producto = new Producto();
+            this.LoteCompra = "";
         }
 
         public List<DetalleSeriesProductos> DetalleSeriesProductos

@@ -1,4 +1,6 @@
 CREATE PROCEDURE `spCuentasPorPagarConsultarPagosAcumuladosPorDebito`(IN _CuentaPorPagarId INT)
 BEGIN
-    SELECT IFNULL(SUM(Monto), 0) FROM PagoLibroCajaCuentaPorPagar WHERE CuentaPorPagarId = _CuentaPorPagarId;
+    SELECT IFNULL((SELECT SUM(Monto) FROM PagoLibroCajaCuentaPorPagar WHERE CuentaPorPagarId = _CuentaPorPagarId), 0)
+         + IFNULL((SELECT SUM(Monto) FROM PagoRetencionImpuestoCuentaPorPagar WHERE CuentaPorPagarId = _CuentaPorPagarId), 0)
+         + IFNULL((SELECT SUM(Monto) FROM PagoCuentaPorPagar WHERE CuentaPorPagarDebitoId = _CuentaPorPagarId), 0);
 END

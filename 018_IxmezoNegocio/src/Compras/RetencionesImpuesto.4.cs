@@ -628,9 +628,7 @@ namespace Ixmezo.Negocio.Compras
                     // Accumulated payments are recomputed after the deletion, so they no longer
                     // include this voucher's payments.
                     listaCP[0].PagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(listaCP[0].CuentaPorPagarId);
-                    // The balance is computed from the deleted payment's Monto minus the
-                    // recomputed accumulated payments, not from the payable's Total.
-                    listaCP[0].Saldo = item.Monto -  listaCP[0].PagosAcumulados;
+                    listaCP[0].Saldo = listaCP[0].Total -  listaCP[0].PagosAcumulados;
                     listaCP[0].NumeroPagos = CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(listaCP[0].CuentaPorPagarId);
 
                     CuentasPorPagarDAL.Get().ModificarPagos(listaCP[0].CuentaPorPagarId, listaCP[0].FechaUltimoPago, listaCP[0].MontoUltimoPago, listaCP[0].PagosAcumulados, listaCP[0].Saldo, listaCP[0].Total, listaCP[0].NumeroPagos);

@@ -307,6 +307,20 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        /// <summary>
+        /// Whether the supplier's document is electronic; a document with no access key keeps an
+        /// empty one.
+        /// </summary>
+        public void AsignarCompraElectronica(bool compraElectronica)
+        {
+            CompraElectronica = compraElectronica;
+            Electronica = compraElectronica ? "S" : "N";
+            if (ClaveAcceso == null)
+            {
+                ClaveAcceso = "";
+            }
+        }
+
         public void AsignarConfirmada(bool confirmada)
         {
             try

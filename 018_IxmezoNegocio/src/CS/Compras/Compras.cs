@@ -260,6 +260,118 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// Annuls a purchase with what it left: its stock movement no longer counts, its payables are
+        /// owed no more, the withholding voucher it issued and its journal entries are annulled, all in
+        /// one transaction.
+        /// </summary>
+        public void Anular(int compraId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(TransaccionEstado(compra.DocumentoId, true), PermisoEstado(compra.DocumentoId, true));
+                AuditoriaDocumentos.Get().ValidarEstado(compra.DocumentoId, compraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+
+                Ixmezo.Negocio.Inventario.Inventario.Get().Anular(compra.DocumentoId, compraId);
+                foreach (RetencionImpuesto retencion in Retenciones(compraId))
+                {
+                    RetencionesImpuesto.Get().Anular(retencion.RetencionImpuestoId, motivo);
+                }
+                foreach (CuentaPorPagar cuentaPorPagar in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compraId))
+                {
+                    Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Anular(cuentaPorPagar.CuentaPorPagarId, motivo, true);
+                }
+                foreach (LibroDiario libroDiario in Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId))
+                {
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().Anular(libroDiario.LibroDiarioId, motivo, true);
+                }
+                Ixmezo.Datos.Compras.Compras.Get().ModificarEstado(compraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+                AuditoriaDocumentos.Get().Anulado(compra.DocumentoId, compraId, motivo);
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Brings an annulled purchase back with its stock movement, payables and journal entries; its
+        /// annulled withholding voucher stays annulled.
+        /// </summary>
+        public void Restaurar(int compraId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(TransaccionEstado(compra.DocumentoId, false), PermisoEstado(compra.DocumentoId, false));
+                AuditoriaDocumentos.Get().ValidarEstado(compra.DocumentoId, compraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+
+                Ixmezo.Negocio.Inventario.Inventario.Get().Restaurar(compra.DocumentoId, compraId);
+                foreach (CuentaPorPagar cuentaPorPagar in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compraId))
+                {
+                    Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Restaurar(cuentaPorPagar.CuentaPorPagarId, motivo);
+                }
+                foreach (LibroDiario libroDiario in Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId))
+                {
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().Restaurar(libroDiario.LibroDiarioId, motivo);
+                }
+                Ixmezo.Datos.Compras.Compras.Get().ModificarEstado(compraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+                AuditoriaDocumentos.Get().Restaurado(compra.DocumentoId, compraId, motivo);
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The withholding vouchers of a purchase: linked to it, or paying its payables.
+        /// </summary>
+        private List<RetencionImpuesto> Retenciones(int compraId)
+        {
+            List<RetencionImpuesto> retenciones = Ixmezo.Datos.Async.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId);
+            foreach (CuentaPorPagar cuentaPorPagar in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compraId))
+            {
+                foreach (DetallePagosRetencionImpuestoCuentaPorPagar pago in Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentaPorPagar.CuentaPorPagarId))
+                {
+                    if (!retenciones.Exists(r => r.RetencionImpuestoId == pago.RetencionImpuestoId))
+                    {
+                        retenciones.Add(Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(pago.RetencionImpuestoId)[0]);
+                    }
+                }
+            }
+            return retenciones;
+        }
+
+        private static Constantes.TRANSACCIONES TransaccionEstado(int documentoId, bool anular)
+        {
+            switch (documentoId)
+            {
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                    return anular ? Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_ANULAR : Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_RESTAURAR;
+                case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                    return anular ? Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_ANULAR : Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_RESTAURAR;
+                default:
+                    return anular ? Constantes.TRANSACCIONES.COMPRAS_FACTURA_ANULAR : Constantes.TRANSACCIONES.COMPRAS_FACTURA_RESTAURAR;
+            }
+        }
+
+        private static Constantes.PERMISOS PermisoEstado(int documentoId, bool anular)
+        {
+            switch (documentoId)
+            {
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                    return anular ? Constantes.PERMISOS.COMPRAS_NOTA_VENTA_ANULAR : Constantes.PERMISOS.COMPRAS_NOTA_VENTA_RESTAURAR;
+                case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                    return anular ? Constantes.PERMISOS.COMPRAS_LIQUIDACION_ANULAR : Constantes.PERMISOS.COMPRAS_LIQUIDACION_RESTAURAR;
+                default:
+                    return anular ? Constantes.PERMISOS.COMPRAS_FACTURA_ANULAR : Constantes.PERMISOS.COMPRAS_FACTURA_RESTAURAR;
+            }
+        }
+
+        /// <summary>
         /// Guardar
         /// </summary>
         public int Guardar(Modo modo, Compra compra)

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+
+namespace Ixmezo.Negocio.Compras
+{
+    /// <summary>
+    /// The withholding vouchers that pay a supplier's payables.
+    /// </summary>
+    public class PagosRetencionImpuestoCuentasPorPagar
+    {
+        private PagosRetencionImpuestoCuentasPorPagar()
+        {
+        }
+
+        public static PagosRetencionImpuestoCuentasPorPagar Get()
+        {
+            return Singleton<PagosRetencionImpuestoCuentasPorPagar>.Instancia;
+        }
+
+        public List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> ConsultarPorCuentasPorPagar(int cuentaPorPagarId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentaPorPagarId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> ConsultarPorRetencionImpuesto(int retencionImpuestoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retencionImpuestoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Takes a withholding payment off its payable, whose payments and balance follow.
+        /// </summary>
+        public void EliminarPago(int pagoRetencionImpuestoCuentaPorPagarId)
+        {
+            try
+            {
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                Ixmezo.Entidades.PagoRetencionImpuestoCuentaPorPagar pago = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().Consultar(pagoRetencionImpuestoCuentaPorPagarId)[0];
+                Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().Eliminar(pagoRetencionImpuestoCuentaPorPagarId);
+                CuentasPorPagar.CuentasPorPagar cuentas = CuentasPorPagar.CuentasPorPagar.Get();
+                Ixmezo.Entidades.CuentaPorPagar cuenta = cuentas.Consultar(pago.CuentaPorPagarId)[0];
+                decimal pagosAcumulados = cuentas.ConsultarPagosAcumuladosPorDebito(cuenta.CuentaPorPagarId);
+                cuentas.ModificarPagos(cuenta.CuentaPorPagarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, pagosAcumulados, cuenta.Total - pagosAcumulados, cuenta.Total, cuentas.ConsultarNumeroPagosPorDebito(cuenta.CuentaPorPagarId));
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(cuenta.DocumentoId, cuenta.CuentaPorPagarId, "Eliminación de pago con retención.");
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentaPorPagarPorCompraConsultarPorCompra`(IN _CompraId INT)
+BEGIN
+    SELECT c.* FROM CuentaPorPagar c INNER JOIN CuentaPorPagar_Compra r ON r.CuentaPorPagarId = c.CuentaPorPagarId WHERE r.CompraId = _CompraId;
+END

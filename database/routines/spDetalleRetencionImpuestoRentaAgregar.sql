@@ -1,0 +1,6 @@
+CREATE PROCEDURE `spDetalleRetencionImpuestoRentaAgregar`(IN _RetencionImpuestoId INT, IN _ConceptoRetencionImpuestoRentaId INT, IN _Monto DECIMAL(20,8), IN _Porcentaje DECIMAL(20,8), IN _Valor DECIMAL(20,8))
+BEGIN
+    INSERT INTO DetalleRetencionImpuestoRenta (RetencionImpuestoId, ConceptoRetencionImpuestoRentaId, Monto, Porcentaje, Valor)
+    VALUES (_RetencionImpuestoId, _ConceptoRetencionImpuestoRentaId, _Monto, _Porcentaje, _Valor);
+    SELECT LAST_INSERT_ID();
+END

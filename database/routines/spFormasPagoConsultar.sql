@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFormasPagoConsultar`(IN _FormaPagoId INT)
+BEGIN
+    SELECT * FROM FormaPago WHERE FormaPagoId = _FormaPagoId;
+END

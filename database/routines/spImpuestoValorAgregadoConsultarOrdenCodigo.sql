@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spImpuestoValorAgregadoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM ImpuestoValorAgregado ORDER BY Codigo;
+END

@@ -1,0 +1,5 @@
+CREATE PROCEDURE `spRetencionesImpuestoConsultarPorTerceroPorNumeroReferencia`(IN _TerceroId INT, IN _DocumentoId INT, IN _SerieReferencia VARCHAR(250), IN _NumeroReferencia INT)
+BEGIN
+    SELECT * FROM RetencionImpuesto
+    WHERE TerceroId = _TerceroId AND DocumentoId = _DocumentoId AND SerieReferencia = _SerieReferencia AND CAST(NumeroReferencia AS UNSIGNED) = _NumeroReferencia AND EstadoDocumentoId <> 3;
+END

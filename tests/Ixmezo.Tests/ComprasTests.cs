@@ -1,0 +1,206 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Ixmezo.Entorno;
+using Ixmezo.Negocio;
+using Ixmezo.Negocio.Compras;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Empresas = Ixmezo.Negocio.Sistema.Empresas;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+
+namespace Ixmezo.Tests
+{
+    /// <summary>
+    /// Purchases through the business layer (018) as the seeded user, on databases of their own with
+    /// a supplier, a taxed and an untaxed product, the VAT rate, two payment forms and the
+    /// withholding concepts.
+    /// </summary>
+    public class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
+    {
+        const string Sistema = "t_m11_root";
+        const string Empresa = "t_m11_db";
+
+        const int Proveedor = 1, Gravado = 1, Exento = 2, Contado = 1, Credito = 2;
+        const int Inventarios = 11, Caja = 12, IvaCompras = 13, Proveedores = 21;
+
+        public class Bases
+        {
+            public Bases()
+            {
+                string raiz = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+                var inicio = new ProcessStartInfo("bash", "database/create.sh " + Sistema + " " + Empresa)
+                { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
+                using (Process proceso = Process.Start(inicio))
+                {
+                    proceso.StandardOutput.ReadToEnd();
+                    string error = proceso.StandardError.ReadToEnd();
+                    proceso.WaitForExit();
+                    Assert.True(proceso.ExitCode == 0, error);
+                }
+                Ejecutar(@"
+INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
+  (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'), (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
+  (11, 1, '101', '101', 'INVENTARIOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (12, 1, '102', '102', 'CAJA', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'),
+  (13, 1, '103', '103', 'IVA EN COMPRAS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (21, 2, '201', '201', 'PROVEEDORES', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N'),
+  (22, 2, '202', '202', 'RETENCIONES POR PAGAR', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N');
+UPDATE MetodoPago SET CuentaContableId = 12;
+INSERT INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje, FechaDesde, FechaHasta) VALUES
+  (1, '0', 'IVA 0%', 0, '2000-01-01', '2099-12-31'), (2, '4', 'IVA 15%', 15, '2000-01-01', '2099-12-31');
+INSERT INTO FormaPago (FormaPagoId, Codigo, Nombre, Dias) VALUES (1, '01', 'CONTADO', 0), (2, '02', 'CREDITO 30 DIAS', 30);
+INSERT INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
+INSERT INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD');
+INSERT INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
+  (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
+INSERT INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codigo, Nombre, Porcentaje, Genero, TipoImpuesto) VALUES
+  (1, 22, '721', 'RETENCION 30% BIENES', 30, 'Bienes', 'IVA'), (2, 22, '723', 'RETENCION 70% SERVICIOS', 70, 'Servicios', 'IVA');
+INSERT INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId)
+  SELECT TipoAgenteRetencionId, 1, 1 FROM Empresa UNION ALL SELECT TipoAgenteRetencionId, 1, 2 FROM Empresa;
+INSERT INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
+  (1, 1, 2, '001', '0991000003001', 'PROVEEDOR DE PRUEBA', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+INSERT INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId) VALUES (1, 1, 2, 21, 1, 1);
+INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, CuentaContableId,
+  ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
+  (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
+  (2, 1, 1, 1, 1, 11, 1, 'P002', 'PRODUCTO EXENTO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR');
+INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);");
+            }
+        }
+
+        public ComprasTests(Bases bases)
+        {
+            Variables.ServidorBaseDatos = "localhost";
+            Variables.PuertoServidorBaseDatos = 3306;
+            Variables.BaseDatosSistema = Sistema;
+            Variables.BaseDatos = Empresa;
+            Usuarios.Get().Conectar("admin", "admin");
+            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+            Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
+            Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
+        }
+
+        static MySqlConnection Conexion()
+        {
+            var conexion = new MySqlConnection(new MySqlConnectionStringBuilder
+            { Server = "localhost", Port = 3306, Database = Empresa, UserID = "admin", Password = "admin", AllowUserVariables = true }.ConnectionString);
+            conexion.Open();
+            return conexion;
+        }
+
+        internal static void Ejecutar(string sql)
+        {
+            using (MySqlConnection conexion = Conexion()) new MySqlCommand(sql, conexion).ExecuteNonQuery();
+        }
+
+        internal static object Valor(string sql)
+        {
+            using (MySqlConnection conexion = Conexion()) return new MySqlCommand(sql, conexion).ExecuteScalar();
+        }
+
+        static decimal Decimal(string sql)
+        {
+            return Convert.ToDecimal(Valor(sql));
+        }
+
+        static decimal Stock(int productoId)
+        {
+            return Ixmezo.Negocio.Sistema.Productos.Get().Stock(1, productoId, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+        }
+
+        /// <summary>
+        /// An invoice of the supplier as the purchase screen fills it: lines of a product, quantity and
+        /// unit price, with the withholding the supplier's type applies.
+        /// </summary>
+        static Compra Factura(int formaPagoId, string numeroReferencia, params (int productoId, decimal cantidad, decimal precio)[] lineas)
+        {
+            var compra = new Compra((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, 0);
+            compra.Modo = Modo.Agregar;
+            compra.AsignarPuntoEmision(Variables.PuntoEmision);
+            compra.AsignarTercero(Proveedor);
+            compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(formaPagoId).Single());
+            compra.AsignarBodega(1);
+            compra.AsignarCompraElectronica(false);
+            compra.AsignarSerieReferencia("001001");
+            compra.AsignarNumeroReferencia(numeroReferencia);
+            compra.AsignarAutorizacioReferencia("1234567890");
+            compra.Concepto = "COMPRA DE PRUEBA";
+            compra.Notas = "";
+            for (int i = 0; i < lineas.Length; i++)
+            {
+                Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, "P00" + lineas[i].productoId, 1).Single();
+                compra.AsignarProducto(i, compra.FechaEmision, producto);
+                compra.AsignarCantidad(i, lineas[i].cantidad);
+                compra.AsignarPrecioUnitario(i, lineas[i].precio);
+            }
+            compra.CalcularDetalleRetencion();
+            compra.CalcularRetencion();
+            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
+            compra.AsignarCompraSujetaRetencion(true);
+            return compra;
+        }
+
+        /// <summary>
+        /// A credit invoice of 10 taxed units at 5.00 and 4 untaxed at 2.50: the taxed base pays VAT at
+        /// 15%, the supplier's type withholds 30% of that VAT and the income tax concept 1.75% of the
+        /// net subtotal; the goods enter the warehouse at their cost, the product keeps its last cost,
+        /// and the payable is the total less the withholding paid with the voucher.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaACreditoIngresaElStockYDejaLaCuentaPorPagar()
+        {
+            decimal gravado = Stock(Gravado), exento = Stock(Exento);
+            Compra compra = Factura(Credito, "1001", (Gravado, 10, 5.00M), (Exento, 4, 2.50M));
+            compra.AsignarMontoEfectivo(0.00M);
+
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(compraId).Single();
+            Assert.Equal(new[] { 50.00M, 10.00M, 60.00M, 7.50M, 67.50M }, new[] { guardada.SubtotalGravados, guardada.SubtotalNoGravados, guardada.Subtotal, guardada.IVA, guardada.Total });
+            Assert.Equal(new[] { gravado + 10, exento + 4 }, new[] { Stock(Gravado), Stock(Exento) });
+            Assert.Equal(5.00M, Decimal("SELECT CostoUltimaCompra FROM Producto WHERE ProductoId = 1"));
+
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
+            Assert.Equal(new[] { 67.50M, 3.30M, 64.20M }, new[] { cuenta.Total, cuenta.PagosAcumulados, cuenta.Saldo });
+            Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar pago = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single();
+            Ixmezo.Entidades.RetencionImpuesto retencion = RetencionesImpuesto.Get().Consultar(pago.RetencionImpuestoId).Single();
+            Assert.Equal(new[] { 2.25M, 1.05M, 3.30M, 3.30M }, new[] { retencion.TotalRetencionIVA, retencion.TotalRetencionImpuestoRenta, retencion.Total, pago.Monto });
+        }
+
+        /// <summary>
+        /// Annulling a purchase takes its goods back out of stock, annuls its payable and the
+        /// withholding voucher that paid part of it; restoring it brings the goods and the payable back.
+        /// </summary>
+        [Fact]
+        public void AnularUnaCompraRevierteElStockYLaCuentaPorPagar()
+        {
+            decimal antes = Stock(Gravado);
+            Compra compra = Factura(Credito, "2001", (Gravado, 6, 3.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
+            int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
+            Assert.Equal(antes + 6, Stock(Gravado));
+
+            Compras.Get().Anular(compraId, "PRUEBA");
+            Func<int> estado = () => Compras.Get().Consultar(compraId).Single().EstadoDocumentoId;
+            Func<int> estadoCuenta = () => Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().EstadoDocumentoId;
+            Assert.Equal(antes, Stock(Gravado));
+            Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.ANULADO, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, (int)Constantes.ESTADO_DOCUMENTO.ANULADO },
+                new[] { estado(), estadoCuenta(), RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId });
+            Assert.Throws<NegocioException>(() => Compras.Get().Anular(compraId, "OTRA VEZ"));
+
+            Compras.Get().Restaurar(compraId, "PRUEBA");
+            Assert.Equal(antes + 6, Stock(Gravado));
+            Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO }, new[] { estado(), estadoCuenta() });
+        }
+    }
+}
