@@ -1,4 +1,6 @@
 CREATE PROCEDURE `spBodegasConsultarOrdenCodigo`(IN _EstablecimientoId INT)
 BEGIN
-    SELECT * FROM Bodega WHERE EstablecimientoId = _EstablecimientoId ORDER BY Codigo;
+    SELECT b.BodegaId, b.EstablecimientoId, b.Codigo, b.Nombre, b.PredeterminadaListaVenta FROM Bodega b
+    WHERE b.EstablecimientoId = _EstablecimientoId
+    ORDER BY b.Codigo;
 END

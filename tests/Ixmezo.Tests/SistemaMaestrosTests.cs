@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TipoTercero = Ixmezo.Clases.TipoTercero;
@@ -71,6 +72,35 @@ namespace Ixmezo.Tests
         {
             formulario.Show();
             Control<Button>(formulario, boton).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs an action of a screen, answering each message box it shows with the given button.
+        /// </summary>
+        static void Responder(DialogResult respuesta, Action accion)
+        {
+            using (var reloj = new Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = respuesta;
+                };
+                reloj.Start();
+                accion();
+            }
+        }
+
+        /// <summary>
+        /// Reads one value from the company database.
+        /// </summary>
+        static object Leer(string sql)
+        {
+            using (var conexion = new MySqlConnection("server=localhost;port=3306;user=admin;password=admin;database=" + Empresa + ";SslMode=none"))
+            {
+                conexion.Open();
+                return new MySqlCommand(sql, conexion).ExecuteScalar();
+            }
         }
 
         /// <summary>
@@ -151,10 +181,99 @@ namespace Ixmezo.Tests
             Pulsar(edicion, "btnGuardar");
             Assert.True(edicion.OkReturn);
 
-            var menu = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcionesActivas(8001).Find(m => m.Formulario.EndsWith("frmMaestroUnidadMedida"));
-            var maestro = (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida).Assembly.GetType(menu.Formulario));
+            Form maestro = AbrirDesdeMenu("frmMaestroUnidadMedida");
             var unidades = (List<UnidadMedida>)Control<ComboBox>(maestro, "cmbUnidadesBasicas").DataSource;
             Assert.Contains(unidades, u => u.Nombre == "KILOGRAMO" && u.Basica == "S");
+        }
+
+        /// <summary>
+        /// The sales price screen assigns a price to every list of the warehouse's products, saves it with its
+        /// margin over the cost, and a price assigned to one list leaves the other lists as they were.
+        /// </summary>
+        [Fact]
+        public void LosPreciosAsignadosSeGuardanPorLista()
+        {
+            Ejecutar("INSERT INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (2, '002', 'MAYORISTA', 2) ON DUPLICATE KEY UPDATE Codigo = '002'");
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero, CostoUltimaCompra) VALUES ('P-PRE-1', 'AZUCAR PRECIO', 1, 'S', 'Fisico', 10)");
+
+            var precios = new Ixmezo.Winforms.Sistema.frmEdicionPreciosProductos();
+            Pulsar(precios, "btnGenerar");
+            Control<TextBox>(precios, "txtValor").Text = "12.5";
+            Control<ComboBox>(precios, "cboOrigen").SelectedIndex = 1;
+            Pulsar(precios, "btnEjecutar");
+            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+
+            Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+            Assert.Equal(25m, Convert.ToDecimal(Leer("SELECT PorcentajeUtilidad FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
+
+            Control<ComboBox>(precios, "cboListasVenta").SelectedValue = 2;
+            Control<TextBox>(precios, "txtValor").Text = "15";
+            Pulsar(precios, "btnEjecutar");
+            Responder(DialogResult.Yes, () => Pulsar(precios, "btnGuardar"));
+
+            Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
+            Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// A screen of the menu group MAESTROS, opened as the menu opens it.
+        /// </summary>
+        static Form AbrirDesdeMenu(string formulario)
+        {
+            var menu = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcionesActivas(8001).Find(m => m.Formulario.EndsWith(formulario));
+            var pantalla = (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida).Assembly.GetType(menu.Formulario));
+            pantalla.Show();
+            return pantalla;
+        }
+
+        /// <summary>
+        /// A third party found by name among those outside the group is ticked and added to it: the group
+        /// then lists it and the search no longer offers it.
+        /// </summary>
+        [Fact]
+        public void UnTerceroAgregadoAlGrupoSeListaEnEl()
+        {
+            int terceroId = AgregarCliente("C-GRUPO", "0923456784", "COMERCIAL GRUPO");
+
+            Form grupos = AbrirDesdeMenu("frmEdicionTercerosPorGruposTerceros");
+            Control<TextBox>(grupos, "txtCadena").Text = "COMERCIAL GRUPO";
+            Pulsar(grupos, "btnBuscarProveedores");
+            var fuera = Control<List<Tercero>>(grupos, "_TercerosPorGrupoTerceroNoRelacionados");
+            Assert.Equal(terceroId, Assert.Single(fuera).TerceroId);
+            fuera[0].Seleccionado = true;
+            Pulsar(grupos, "btnAgregar");
+
+            Assert.Contains(Control<List<Ixmezo.Clases.TerceroPorGrupoTercero>>(grupos, "_TercerosPorGrupoTercero"), t => t.TerceroId == terceroId);
+            Assert.Empty(Control<List<Tercero>>(grupos, "_TercerosPorGrupoTerceroNoRelacionados"));
+        }
+
+        /// <summary>
+        /// Products ticked in one class and moved are listed under the class chosen next in the tree;
+        /// the ticked ones deleted are gone; a product's bar code is drawn from its code.
+        /// </summary>
+        [Fact]
+        public void LosProductosMarcadosSeMuevenDeClaseYSeEliminan()
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('MV', 'LINEA MOVER', 'Fisico')");
+            int origenId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'MV1', 'ORIGEN')");
+            int destinoId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", 'MV2', 'DESTINO')");
+            int productoId = Ejecutar("INSERT INTO Producto (ClaseProductoId, Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES (" + origenId + ", 'P-MOV-1', 'PRODUCTO MOVIDO', 1, 'S', 'Fisico')");
+
+            Form mantenimiento = AbrirDesdeMenu("frmMantenimientoProductos");
+            var arbol = Control<TreeView>(mantenimiento, "tvwClasificacion");
+            TreeNode linea = arbol.Nodes["LineaProductoId_" + lineaId];
+            arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + origenId];
+            Control<List<Producto>>(mantenimiento, "_Productos").ForEach(p => p.Seleccionado = true);
+            Responder(DialogResult.OK, () => Pulsar(mantenimiento, "btnMover"));
+            Responder(DialogResult.OK, () => arbol.SelectedNode = linea.Nodes["ClaseProductoId_" + destinoId]);
+
+            Assert.Equal(productoId, Assert.Single(Control<List<Producto>>(mantenimiento, "_Productos")).ProductoId);
+            Assert.NotNull(Control<PictureBox>(new Ixmezo.Winforms.Sistema.frmConsultaCodigoBarrasProducto(productoId), "pctCodigoBarras").Image);
+
+            Control<List<Producto>>(mantenimiento, "_Productos")[0].Seleccionado = true;
+            Responder(DialogResult.Yes, () => Pulsar(mantenimiento, "btnEliminar"));
+            Assert.Empty(Control<List<Producto>>(mantenimiento, "_Productos"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE ProductoId = " + productoId));
         }
     }
 }
