@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spCuentaPorPagarPorCompraConsultarPorCompra`(IN _CompraId INT)
 BEGIN
-    SELECT c.* FROM CuentaPorPagar c INNER JOIN CuentaPorPagar_Compra r ON r.CuentaPorPagarId = c.CuentaPorPagarId WHERE r.CompraId = _CompraId;
+    SELECT c.*, 0 AS Seleccionado FROM CuentaPorPagar c INNER JOIN CuentaPorPagar_Compra r ON r.CuentaPorPagarId = c.CuentaPorPagarId WHERE r.CompraId = _CompraId;
 END

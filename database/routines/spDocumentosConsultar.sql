@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spDocumentosConsultar`(IN _DocumentoId INT)
 BEGIN
-    SELECT * FROM Documento WHERE DocumentoId = _DocumentoId;
+    SELECT *, 0 AS Seleccionado FROM Documento WHERE DocumentoId = _DocumentoId;
 END

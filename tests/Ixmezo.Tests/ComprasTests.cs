@@ -50,7 +50,6 @@ INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, Cod
 UPDATE MetodoPago SET CuentaContableId = 12;
 INSERT INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje, FechaDesde, FechaHasta) VALUES
   (1, '0', 'IVA 0%', 0, '2000-01-01', '2099-12-31'), (2, '4', 'IVA 15%', 15, '2000-01-01', '2099-12-31');
-INSERT INTO FormaPago (FormaPagoId, Codigo, Nombre, Dias) VALUES (1, '01', 'CONTADO', 0), (2, '02', 'CREDITO 30 DIAS', 30);
 INSERT INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
 INSERT INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD');
 INSERT INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
