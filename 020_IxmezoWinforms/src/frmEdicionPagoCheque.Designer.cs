@@ -4,6 +4,7 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Clases;
+using DateTime = System.DateTime;
 
 namespace Ixmezo.Winforms
 {

@@ -134,7 +134,7 @@ namespace Ixmezo.Winforms
 
             // Default ledger account for the "deposito" payment method. It is replaced when a bank
             // account is selected.
-            cboCuentasContables.SelectedValue = Sistema.MetodosPago.Get().ConsultarPorTipo("deposito").CuentaContableId;
+            cboCuentasContables.SelectedValue = Negocio.Sistema.MetodosPago.Get().ConsultarPorTipo("deposito").CuentaContableId;
             
             // Binding ran with events suppressed, so this call copies the first bank account's
             // ledger account into the ledger combo. It replaces the default picked just above.
@@ -147,13 +147,13 @@ namespace Ixmezo.Winforms
         public frmEdicionPagoDeposito(Clases.DetalleLibroCaja detalle)
         {
             InitializeComponent();
-            txtFechaVencimiento.Text = Sistema.DateTime.Get().Fecha().ToShortDateString();
+            txtFechaVencimiento.Text = Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
 
             
             ConsultarCuentasContables();
             ConsultarCuentasCorrientes();
 
-            cboCuentasContables.SelectedValue = Sistema.MetodosPago.Get().ConsultarPorTipo("deposito").CuentaContableId;
+            cboCuentasContables.SelectedValue = Negocio.Sistema.MetodosPago.Get().ConsultarPorTipo("deposito").CuentaContableId;
             txtFechaVencimiento.Text = detalle.FechaEmision.ToShortDateString();
             cboCuentasContables.SelectedValue = detalle.CuentaContableId;
             // Changing the bank account raises SelectedIndexChanged, which sets the ledger combo
@@ -212,7 +212,7 @@ namespace Ixmezo.Winforms
                 // before the first event, because the handler casts it straight to bool and a null
                 // Tag would throw.
                 cboCuentasCorrientes.Tag = false;
-                _CuentasCorrientes = Sistema.CuentasCorriente.Get().ConsultarOrdenCodigo();
+                _CuentasCorrientes = Negocio.Sistema.CuentasCorriente.Get().ConsultarOrdenCodigo();
                 cboCuentasCorrientes.DataSource = _CuentasCorrientes;
                 cboCuentasCorrientes.DisplayMember = "Nombre";
                 cboCuentasCorrientes.ValueMember = "CuentaCorrienteId";
@@ -228,7 +228,7 @@ namespace Ixmezo.Winforms
         {
             try
             {
-                this.cboCuentasContables.DataSource = Sistema.CuentasContables.Get().ConsultarOrdenNombrePorGenero(Entorno.GeneroCuentaContable.DebeDeposito);        
+                this.cboCuentasContables.DataSource = Negocio.Sistema.CuentasContables.Get().ConsultarOrdenNombrePorGenero(Entorno.GeneroCuentaContable.DebeDeposito);        
                 this.cboCuentasContables.DisplayMember = "Nombre";
                 this.cboCuentasContables.ValueMember = "CuentaContableId";
             }

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using Ixmezo.Entorno.Constantes;
+using static Ixmezo.Entorno.Constantes;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Produccion;
 using Ixmezo.Negocio.Inventario;

@@ -40,7 +40,14 @@ namespace Ixmezo.Tests
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
-                    INSERT INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);");
+                    INSERT INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
+                    INSERT INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                        (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
+                        (503, '503', '503', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (504, '504', '504', 'DEVOLUCIONES', 1, 'Ingresos', 'Detalle', 'Deudora');
+                    INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar)
+                        SELECT c, p, v, d, IF(p = 5, 'NotaCreditoVenta', 'Venta'), IF(p = 5, 'NotaCreditoVentaId', 'VentaId'), 'N', o, 1 FROM (
+                        SELECT 501 c, 1 p, 'Total' v, 1 d, 1 o UNION SELECT 503, 1, 'Subtotal', 0, 2 UNION SELECT 502, 1, 'IVA', 0, 3
+                        UNION SELECT 504, 5, 'Subtotal', 1, 1 UNION SELECT 502, 5, 'IVA', 1, 2 UNION SELECT 501, 5, 'Total', 0, 3) r;");
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixmezo.Definiciones;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Negocio.CuentasPorCobrar
@@ -24,7 +23,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                return Datos.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoId);
+                return Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorNotaCreditoVenta.Get().ConsultarPorNotaCredito(notaCreditoId);
             }
             catch (Exception ex)
             {

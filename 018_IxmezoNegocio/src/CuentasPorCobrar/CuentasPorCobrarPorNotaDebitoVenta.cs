@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixmezo.Definiciones;
 using Ixmezo.Entidades;
 
 namespace Ixmezo.Negocio.CuentasPorCobrar
@@ -24,7 +23,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                return Datos.CuentasPorCobrar.CuentaPorCobrarPorNotaDebitoVenta.Get().ConsultarPorNotaDebito(notaDebitoId);
+                return Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorNotaDebitoVenta.Get().ConsultarPorNotaDebito(notaDebitoId);
             }
             catch (Exception ex)
             {

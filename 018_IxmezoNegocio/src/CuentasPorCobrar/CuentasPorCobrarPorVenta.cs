@@ -23,7 +23,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                return Datos.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId);
+                return Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId);
             }
             catch (Exception ex)
             {
@@ -38,7 +38,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                return Datos.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorCuentaPorCobrar(cuentaPorCobrarId);
+                return Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorCuentaPorCobrar(cuentaPorCobrarId);
             }
             catch (Exception ex)
             {

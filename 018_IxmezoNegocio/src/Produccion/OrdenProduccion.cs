@@ -53,5 +53,18 @@ namespace Ixmezo.Negocio.Produccion
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The problems that would stop the order from being saved, one message each: the product
+        /// it makes, the warehouse and the quantity to produce.
+        /// </summary>
+        public System.Collections.Generic.List<string> Verificar()
+        {
+            System.Collections.Generic.List<string> errores = new System.Collections.Generic.List<string>();
+            if (ProductoId <= 0) errores.Add("Seleccione el producto a producir.");
+            if (BodegaId <= 0) errores.Add("Seleccione una bodega.");
+            if (Cantidad <= 0) errores.Add("Ingrese la cantidad a producir.");
+            return errores;
+        }
     }
 }

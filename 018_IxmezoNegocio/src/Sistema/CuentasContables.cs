@@ -38,6 +38,15 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// The accounts of a kind: group accounts, or the detail accounts that take entries (every
+        /// other name of the kind).
+        /// </summary>
+        public List<Ixmezo.Clases.CuentaContable> ConsultarOrdenNombrePorGenero(Ixmezo.Entorno.GeneroCuentaContable genero)
+        {
+            return ConsultarOrdenNombrePorGenero(genero == Ixmezo.Entorno.GeneroCuentaContable.Grupo ? "Grupo" : "Detalle");
+        }
+
         public List<Ixmezo.Clases.CuentaContable> ConsultarOrdenNombrePorGenero(string _Genero)
         {
             try

@@ -26,6 +26,14 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// The emission points of the session's establishment.
+        /// </summary>
+        public List<Ixmezo.Entidades.PuntoEmision> ConsultarOrdenCodigo()
+        {
+            return ConsultarOrdenCodigo(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId);
+        }
+
         public List<Ixmezo.Entidades.PuntoEmision> ConsultarOrdenCodigo(int _EstablecimientoId)
         {
             try

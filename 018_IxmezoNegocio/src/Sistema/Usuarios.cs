@@ -40,6 +40,31 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
+        /// Whether the password opens the database server under that login (the logins are the
+        /// server's users); the session keeps its own login.
+        /// </summary>
+        public bool ValidarPassword(string usuario, string password)
+        {
+            MySql.Data.MySqlClient.MySqlConnectionStringBuilder cadena = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder();
+            cadena.Server = Variables.ServidorBaseDatos;
+            cadena.Port = (uint)Variables.PuertoServidorBaseDatos;
+            cadena.UserID = usuario;
+            cadena.Password = password;
+            try
+            {
+                using (MySql.Data.MySqlClient.MySqlConnection conexion = new MySql.Data.MySqlClient.MySqlConnection(cadena.ConnectionString))
+                {
+                    conexion.Open();
+                    return true;
+                }
+            }
+            catch (MySql.Data.MySqlClient.MySqlException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// The company database and establishment this login chose last, read from the database
         /// the login connects to.
         /// </summary>

@@ -1,8 +1,7 @@
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.Constantes;
+using static Ixmezo.Entorno.Constantes;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Reportes.Contabilidad.ComprobanteDiario;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -12,6 +11,23 @@ namespace Ixmezo.Winforms.Contabilidad
     public partial class frmConsultaMetodosPago : Ixmezo.Winforms.Formularios.Modal
     {
         #region [ Constructores ]
+        /// <summary>
+        /// Every payment method, for the payment dialogs of sales and purchases, which name no
+        /// document.
+        /// </summary>
+        public frmConsultaMetodosPago()
+        {
+            try
+            {
+                InitializeComponent();
+                _MetodosPago = MetodosPago.Get().ConsultarOrdenCodigo();
+                grdDetalle.DataSource = _MetodosPago;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
         /// <summary>
         /// Opens the dialog without setting AnulacionCheque, so it keeps its default of false. Any
         /// error while loading is shown in a message box rather than thrown to the caller.

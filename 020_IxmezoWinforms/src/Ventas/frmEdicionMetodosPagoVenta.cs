@@ -4,13 +4,15 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
-using Pandora.Configuracion;
+using Ixmezo.Configuracion;
 using Ixmezo.Clases;
 using Ixmezo.Reportes;
 using Ixmezo.Entidades;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
+using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Negocio.Ventas;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {
@@ -23,6 +25,10 @@ namespace Ixmezo.Winforms.Ventas
 		public System.DateTime ProximaFecha;
 		private Ixmezo.Negocio.Ventas.Venta _Venta;
 		public bool FlagMontos = false;
+		/// <summary>
+		/// Set when the program opens the dialog on its own, from a sale form's save.
+		/// </summary>
+		public bool Sistema { get; set; }
 		private Ixmezo.Winforms.Controles.Button btnPagosCreditos;
 		public Ixmezo.Winforms.Controles.Label txtGeneral_PagosPrevios;
 		private Ixmezo.Winforms.Controles.TabControl tabControl;

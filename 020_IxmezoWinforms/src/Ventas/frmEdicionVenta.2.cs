@@ -8,6 +8,7 @@ using Ixmezo.Entidades;
 using C_LIB = Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
+using TerceroVendedor = Ixmezo.Entidades.TerceroVendedor;
 
 namespace Ixmezo.Winforms.Ventas
 {

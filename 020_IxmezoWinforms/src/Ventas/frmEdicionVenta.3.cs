@@ -8,17 +8,16 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Ixmezo.Clases;
-using Pandora.Configuracion.Incontrol;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.Impresos;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Impresos;
 using Ixmezo.Winforms.Sistema;
+using Validaciones = Ixmezo.Negocio.Sistema.Validaciones;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 
 #endregion
 

@@ -8,6 +8,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Winforms;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {

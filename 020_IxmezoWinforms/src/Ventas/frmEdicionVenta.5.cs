@@ -10,23 +10,19 @@ using System.IO;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Winforms;
-using Pandora.Configuracion;
-using Ixmezo.Winforms.Papeleria;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Entorno;
 
-using Ixmezo.Negocio.Inventarios;
-using Ixmezo.Negocio.Generales;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
-using Ixmezo.Negocio.Comun;
-using Ixmezo.Negocio.Ventas.ModeloVentas.Excepciones;
-using Ixmezo.Winforms.Remisiones;
+//using Ixmezo.Winforms.Remisiones;
 using Ixmezo.Reportes;
-using Ixmezo.Winforms.Caja;
+using Ixmezo.Configuracion;
+//using Ixmezo.Winforms.Caja;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.CuentasPorCobrar;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 #endregion
 

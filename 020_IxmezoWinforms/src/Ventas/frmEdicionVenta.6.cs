@@ -12,8 +12,7 @@ using Ixmezo.Negocio.Ventas;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Inventario;
-using Ixmezo.Winforms.Seleccionar;
+//using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.ImprimirDocumento;
 
@@ -35,7 +34,7 @@ namespace Ixmezo.Winforms.Ventas
 
                     // The warehouse is taken from the form only while inserting, so a sale opened
                     // for editing keeps its stored warehouse.
-                    if (_Venta.Modo.Equals(Sistema.Modo.Insertar))
+                    if (_Venta.Modo.Equals(Negocio.Sistema.Modo.Insertar))
                     {
                         _Venta.BodegaId = Convert.ToInt32(cboBodegas.SelectedValue);
                         ConfigurarBodega(); 
@@ -153,7 +152,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             // Serie and number can be typed by hand only while inserting; an existing document
             // keeps its numbering.
-            if (_Venta.Modo.Equals(Sistema.Modo.Insertar))
+            if (_Venta.Modo.Equals(Negocio.Sistema.Modo.Insertar))
             {
                 this.txtSerie.Enabled = this.chkNumeracionManual.Checked;
                 this.txtNumero.Enabled = this.chkNumeracionManual.Checked;
@@ -187,7 +186,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // The weight picker's result is an id that is passed to AgregarPesoBascula as an
                 // int.
-                frmConsultaPesoBascula_MultiplesPesosNetos Formulario = new frmConsultaPesoBascula_MultiplesPesosNetos(Sistema.Modo.Modificar);
+                frmConsultaPesoBascula_MultiplesPesosNetos Formulario = new frmConsultaPesoBascula_MultiplesPesosNetos(Negocio.Sistema.Modo.Modificar);
                 Formulario.ActivarBotonAceptar();
 
                 Formulario.ShowDialog();
@@ -336,7 +335,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 // In edit mode a document must already be loaded; a VentaId of zero or less means
                 // nothing was selected to modify.
-                if (_Venta.Modo == Sistema.Modo.Modificar && _Venta.VentaId <= 0)
+                if (_Venta.Modo == Negocio.Sistema.Modo.Modificar && _Venta.VentaId <= 0)
                 {
                     MessageBox.Show("Seleccione un documento. ", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

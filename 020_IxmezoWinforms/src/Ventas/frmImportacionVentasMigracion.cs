@@ -2,12 +2,8 @@
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Ixmezo.Clases.Filtros;
-using Ixmezo.Clases.Documentos;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Entidades.Sistema;
-using Ixmezo.Entidades.Ventas;
 
 
 namespace Ixmezo.Winforms.Ventas

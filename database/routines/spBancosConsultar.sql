@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBancosConsultar`(IN _BancoId INT)
+BEGIN
+    SELECT * FROM Banco WHERE BancoId = _BancoId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMetodosPagoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM MetodoPago ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spMetodosPagoConsultarPorTipo`(IN _Tipo VARCHAR(250))
+BEGIN
+    SELECT * FROM MetodoPago WHERE Tipo = _Tipo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposMetodosPagoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoMetodoPago ORDER BY Codigo;
+END
