@@ -5,6 +5,7 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using DateTime = System.DateTime;
+using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
 
 namespace Ixmezo.Winforms
 {

@@ -10,6 +10,7 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 
 using DateTime = System.DateTime;
+using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
 
 namespace Ixmezo.Winforms
 {

@@ -114,7 +114,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 foreach (Ixmezo.Clases.DetalleCreditosCuentaPorCobrar d in _Venta.Creditos)
                 {
-                    d.Seleccionado = false;
+                    d.Seleccionado = true;
                 }
 
                 SettingTotales();
