@@ -43,7 +43,6 @@ namespace Ixmezo.Tests
                 }
                 Ejecutar(@"
 INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
-  (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'), (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
   (11, 1, '101', '101', 'INVENTARIOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (12, 1, '102', '102', 'CAJA', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'),
   (13, 1, '103', '103', 'IVA EN COMPRAS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (21, 2, '201', '201', 'PROVEEDORES', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N'),
   (22, 2, '202', '202', 'RETENCIONES POR PAGAR', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N');
@@ -140,10 +139,11 @@ INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 
                 compra.AsignarCantidad(i, lineas[i].cantidad);
                 compra.AsignarPrecioUnitario(i, lineas[i].precio);
             }
-            compra.CalcularDetalleRetencion();
-            compra.CalcularRetencion();
-            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
+            compra.AsignarGuardarRetencion(true);
             compra.AsignarCompraSujetaRetencion(true);
+            compra.AsignarRecibirProductos(true);
+            compra.Procesar();
+            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
             return compra;
         }
 

@@ -84,7 +84,7 @@ namespace Ixmezo.Negocio.Compras
         /// The state of a voucher; with auditar the change is written to the document audit with its
         /// reason.
         /// </summary>
-        private void ModificarEstado(int retencionImpuestoId, int estadoDocumentoId, string motivo, bool auditar = true)
+        public void ModificarEstado(int retencionImpuestoId, int estadoDocumentoId, string motivo, bool auditar = true)
         {
             Datos.Async.Compras.RetencionesImpuesto.Get().ModificarEstado(retencionImpuestoId, estadoDocumentoId);
             if (auditar)

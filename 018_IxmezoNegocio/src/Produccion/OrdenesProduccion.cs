@@ -27,6 +27,21 @@ namespace Ixmezo.Negocio.Produccion
         }
 
         /// <summary>
+        /// The orders of the session's establishment in one state.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ConsultarComprobantesPorEstado(int estadoDocumentoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorEstado(Ixmezo.Entorno.Variables.PuntoEmision.EstablecimientoId, estadoDocumentoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The purchase unit cost of an order from a purchase weighed in: the purchase total over its
         /// net weight less the water it carried. 1000.00 for 1000 kg with 50 kg of moisture gives 1.0526.
         /// </summary>

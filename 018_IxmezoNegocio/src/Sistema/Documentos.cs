@@ -15,6 +15,13 @@ namespace Ixmezo.Negocio.Sistema
             InventarioFisico = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_INVENTARIO_FISICO
         }
 
+        /// <summary>
+        /// The purchase documents the payment window of a purchase tells apart.
+        /// </summary>
+        public const int FacturaCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA;
+        public const int Liquidacion_Compra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
+        public const int RetencionImpuesto = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION;
+
         private Documentos()
         {
         }

@@ -9,7 +9,6 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Winforms.Configuracion;
 using Ixmezo.Reportes;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;

@@ -14,6 +14,11 @@ using Ixmezo.Clases;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using LibroBanco = Ixmezo.Entidades.LibroBanco;
+using Productos = Ixmezo.Clases.Productos;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -8,16 +8,14 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
-using Ixmezo.Negocio.Reportes;
-using Ixmezo.Winforms.Anexos;
 using Ixmezo.Winforms.Sistema;
-using Ixmezo.Winforms.Utilitarios;
 using System.Xml;
 using Ixmezo.Utilitarios;
 using Microsoft.SqlServer.Server;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Comun.Kardex;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -11,6 +11,7 @@ using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Winforms.Controles;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Ixmezo.Winforms.Formularios;
 
 namespace Ixmezo.Winforms.Compras

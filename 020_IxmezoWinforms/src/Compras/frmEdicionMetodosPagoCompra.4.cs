@@ -8,6 +8,8 @@ using Ixmezo.Winforms.Controles;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
 using Ixmezo.Utilitarios;
+using Ixmezo.Winforms.Contabilidad;
+using Ixmezo.Winforms.Ventas;
 
 namespace Ixmezo.Winforms.Compras
 {

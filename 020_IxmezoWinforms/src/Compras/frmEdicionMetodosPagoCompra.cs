@@ -13,11 +13,10 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Negocio.Produccion;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Winforms.Configuracion;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Utilidades;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Compra = Ixmezo.Negocio.Compras.Compra;
 using Label = Ixmezo.Winforms.Controles.Label;
 using GroupBox = Ixmezo.Winforms.Controles.GroupBox;
@@ -32,6 +31,8 @@ using DataGridView = Ixmezo.Winforms.Controles.DataGridView;
 using ContextMenuStrip = Ixmezo.Winforms.Controles.ContextMenuStrip;
 using DataGridViewTextBoxColumn = Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn;
 using MaskedTextBox = Ixmezo.Winforms.Controles.MaskedTextBox;
+using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
+using Panel = System.Windows.Forms.Panel;
 
 #endregion
 

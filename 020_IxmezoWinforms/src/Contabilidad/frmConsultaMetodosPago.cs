@@ -93,6 +93,14 @@ namespace Ixmezo.Winforms.Contabilidad
             }
         }
 
+        /// <summary>
+        /// The methods that pay a purchase: those of a disbursement voucher.
+        /// </summary>
+        public void ConsultarDetalleCompraInventario()
+        {
+            ConsultarDetalle(DOCUMENTOS.COMPROBANTE_EGRESO);
+        }
+
         void Aceptar()
         {
             try

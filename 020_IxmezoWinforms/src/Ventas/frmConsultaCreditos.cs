@@ -17,6 +17,7 @@ namespace Ixmezo.Winforms.Ventas
     {
         public decimal MontoSeleccionado = 0.00m;
         private Ixmezo.Negocio.Ventas.Venta _Venta = null;
+        private Ixmezo.Negocio.Compras.Compra _Compra = null;
 
         public Ixmezo.Winforms.Controles.Label txttotal;
         private Ixmezo.Winforms.Controles.Label label3;
@@ -59,6 +60,24 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
+        /// The supplier's credits a purchase can be paid with; the ticked ones are its previous payments.
+        /// </summary>
+        public frmConsultaCreditos(Ixmezo.Negocio.Compras.Compra compra)
+        {
+            try
+            {
+                _Compra = compra;
+                InitializeComponent();
+                this.Text = "Pagos/Créditos de " + _Compra.Tercero.Nombre;
+                this.grdDetalle.DataSource = _Compra.Creditos;
+                SettingTotales();
+            } catch (Exception e) {
+                MessageBox.Show(e.Message, Variables.TituloAplicacion,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
         /// Sums Saldo, the remaining balance, of the ticked credits, not Monto. Ticks of 100.00 and
         /// 40.50 give 140.50, and none ticked gives 0.00.
         /// </summary>
@@ -66,6 +85,19 @@ namespace Ixmezo.Winforms.Ventas
         {
             try {
                 decimal montoTemporal = 0.00M;
+                if (_Compra != null)
+                {
+                    foreach (Ixmezo.Clases.DetalleCreditosCuentaPorPagar c in _Compra.Creditos)
+                    {
+                        if (c.Seleccionado)
+                        {
+                            montoTemporal += c.Saldo;
+                        }
+                    }
+                    _Compra.AsignarPagosPrevios(montoTemporal);
+                    txttotal.Text = montoTemporal.ToString();
+                    return;
+                }
                 foreach (Ixmezo.Clases.DetalleCreditosCuentaPorCobrar d in _Venta.Creditos)
                 {
                     if (d.Seleccionado)

@@ -287,8 +287,8 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
-        /// A purchase subject to withholding saves its voucher, one that is not saves none and
-        /// withholds nothing; the confirmation given is the one the purchase keeps.
+        /// Whether the purchase is subject to withholding; what it withholds is the voucher's total
+        /// while the voucher is to be saved. The confirmation given is the one the purchase keeps.
         /// </summary>
         public void AsignarCompraSujetaRetencion(bool compraSujetaRetencion, bool confirmada)
         {
@@ -296,8 +296,7 @@ namespace Ixmezo.Negocio.Compras
             {
                 CompraSujetaRetencion = compraSujetaRetencion;
                 SujetaRetencion = compraSujetaRetencion ? "S" : "N";
-                _Retencion.Guardar = compraSujetaRetencion;
-                TotalRetenciones = compraSujetaRetencion ? _Retencion.Total : 0.00M;
+                TotalRetenciones = _Retencion.Guardar ? _Retencion.Total : 0.00M;
                 _Confirmada = confirmada;
                 CalcularMontoEfectivo();
             }
@@ -318,6 +317,178 @@ namespace Ixmezo.Negocio.Compras
             if (ClaveAcceso == null)
             {
                 ClaveAcceso = "";
+            }
+        }
+
+        public void AsignarModo(Ixmezo.Negocio.Sistema.Modo modo)
+        {
+            Modo = modo;
+        }
+
+        public void AsignarDetallePesoProducto(bool detallePesoProducto)
+        {
+            DetallePesoProducto = detallePesoProducto;
+        }
+
+        public void AsignarNumero(string serie, int numero)
+        {
+            Serie = serie;
+            Numero = numero;
+        }
+
+        public void AsignarNumeracionManual(bool numeracionManual)
+        {
+            NumeracionManual = numeracionManual;
+        }
+
+        public void AsignarConcepto(string concepto)
+        {
+            Concepto = concepto;
+        }
+
+        public void AsignarNotas(string notas)
+        {
+            Notas = notas;
+        }
+
+        /// <summary>
+        /// The income tax concept of a purchase not subject to withholding (or of the part of it
+        /// that is not): its withholding voucher carries this concept on the whole base.
+        /// </summary>
+        public void AsignarConceptoRetencionImpuestoRenta(int conceptoRetencionImpuestoRentaId)
+        {
+            ConceptoRetencionImpuestoRentaId = conceptoRetencionImpuestoRentaId;
+        }
+
+        /// <summary>
+        /// Total or Parcial: a partial one leaves MontoNoRetenible out of the withholding.
+        /// </summary>
+        public void AsignarTipoSujetaRetencion(string tipoSujetaRetencion)
+        {
+            TipoSujetaRetencion = tipoSujetaRetencion;
+        }
+
+        public void AsignarMontoNoRetenible(decimal montoNoRetenible)
+        {
+            MontoNoRetenible = montoNoRetenible;
+        }
+
+        /// <summary>
+        /// A voucher whose income tax comes to zero is still issued when this is set.
+        /// </summary>
+        public void AsignarRetencionRentaMontoCero(bool retencionRentaMontoCero)
+        {
+            _Retencion.RetencionRentaMontoCero = retencionRentaMontoCero ? "S" : "N";
+        }
+
+        /// <summary>
+        /// The lot of each line the supplier's lot left empty: the supplier's code and the issue date
+        /// as ddMMyyyy; the save adds the purchase's id.
+        /// </summary>
+        public void AsignarLote()
+        {
+            foreach (Ixmezo.Clases.DetalleCompraEdicion d in _Detalle)
+            {
+                if (d.Seleccionado && string.IsNullOrEmpty(d.Lote))
+                    d.Lote = d.CodigoProveedor + "-" + FechaEmision.ToString("ddMMyyyy");
+            }
+        }
+
+        /// <summary>
+        /// Works the lines, the totals and the withholding voucher out again from what was entered,
+        /// before the payment window: each selected line, the header totals, the income tax lines
+        /// (a purchase not subject to withholding has its own concept on every line) and the VAT
+        /// withheld, and the cash that pays what is left.
+        /// </summary>
+        public void Procesar()
+        {
+            try
+            {
+                for (int i = 0; i < _Detalle.Count; i++)
+                {
+                    if (_Detalle[i].Seleccionado) CalcularDetalle(i);
+                }
+                CalcularTotal();
+                CalcularDetalleRetencion();
+                if (!CompraSujetaRetencion && ConceptoRetencionImpuestoRentaId > 0)
+                {
+                    for (int i = 0; i < _Retencion.DetalleRetencionRenta.Count; i++)
+                        _Retencion.AsignarConceptoRetencionImpuestoRenta(i, ConceptoRetencionImpuestoRentaId);
+                }
+                CalcularRetencion();
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The production order (lot) the weighed goods of the purchase go to; the save links them.
+        /// </summary>
+        public void AsignarOrdenProduccion(int ordenProduccionId)
+        {
+            try
+            {
+                OrdenProduccion = Ixmezo.Negocio.Produccion.OrdenesProduccion.Get().Consultar(ordenProduccionId)[0];
+                GestionarOrdenProduccion = true;
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Fills the purchase from the supplier's electronic invoice (the XML of the tax authority,
+        /// alone or inside its authorization): the supplier by its RUC, the document's series,
+        /// number, authorization, access key and date, and one line per detail whose main code is a
+        /// product's code, with its quantity, unit price and discount. A detail whose code is no
+        /// product's is refused.
+        /// </summary>
+        public void ImportarXML(string archivo)
+        {
+            try
+            {
+                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+                xml.Load(archivo);
+                string autorizacion = null;
+                if (xml.DocumentElement.Name == "autorizacion")
+                {
+                    autorizacion = xml.DocumentElement["numeroAutorizacion"].InnerText;
+                    string comprobante = xml.DocumentElement["comprobante"].InnerText;
+                    xml = new System.Xml.XmlDocument();
+                    xml.LoadXml(comprobante);
+                }
+                System.Xml.XmlElement tributaria = xml.DocumentElement["infoTributaria"];
+                System.Xml.XmlElement factura = xml.DocumentElement["infoFactura"];
+                Limpiar();
+                if (BuscarTercero(tributaria["ruc"].InnerText, 2) == null)
+                    throw new NegocioException("El proveedor " + tributaria["ruc"].InnerText + " no está registrado.");
+                AsignarFechaEmision(DateTime.ParseExact(factura["fechaEmision"].InnerText, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
+                AsignarSerieReferencia(tributaria["estab"].InnerText + tributaria["ptoEmi"].InnerText);
+                AsignarNumeroReferencia(tributaria["secuencial"].InnerText);
+                AsignarAutorizacioReferencia(autorizacion ?? tributaria["claveAcceso"].InnerText);
+                AsignarCompraElectronica(true);
+                ClaveAcceso = tributaria["claveAcceso"].InnerText;
+                int indice = 0;
+                foreach (System.Xml.XmlElement detalle in xml.DocumentElement["detalles"].ChildNodes)
+                {
+                    string codigo = detalle["codigoPrincipal"].InnerText;
+                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, codigo, BodegaId);
+                    if (productos.Count == 0)
+                        throw new NegocioException("El producto " + codigo + " (" + detalle["descripcion"].InnerText + ") no está registrado.");
+                    AsignarProducto(indice, FechaEmision, productos[0]);
+                    AsignarCantidad(indice, Convert.ToDecimal(detalle["cantidad"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
+                    AsignarPrecioUnitario(indice, Convert.ToDecimal(detalle["precioUnitario"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
+                    AsignarSubtotalDescuento(indice, Convert.ToDecimal(detalle["descuento"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
+                    indice++;
+                }
+                CalcularTotal();
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
             }
         }
 
@@ -1459,6 +1630,46 @@ namespace Ixmezo.Negocio.Compras
         internal static Ixmezo.Entidades.Tercero PrimerTercero(List<Ixmezo.Entidades.Tercero> terceros)
         {
             return terceros.Count > 0 ? terceros[0] : null;
+        }
+
+        /// <summary>
+        /// As BuscarTercero(cadbus, orden); a third party found who is no supplier yet is not an
+        /// error here: esProveedorExt tells so, personaId is the one found, and no supplier is returned.
+        /// </summary>
+        public Ixmezo.Entidades.Tercero BuscarTercero(string cadbus, int orden, out bool esProveedorExt, out int personaId)
+        {
+            esProveedorExt = false;
+            personaId = 0;
+            try
+            {
+                Ixmezo.Entidades.Tercero persona = null;
+                switch (orden)
+                {
+                    case 0:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
+                        break;
+                    case 1:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(cadbus + "%"));
+                        break;
+                    case 2:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(cadbus + "%"));
+                        break;
+                    case 3:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(cadbus + "%"));
+                        break;
+                }
+                if (persona != null && Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(persona.TerceroId).Count == 0)
+                {
+                    esProveedorExt = true;
+                    personaId = persona.TerceroId;
+                    return null;
+                }
+                return BuscarTercero(cadbus, orden);
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
         }
 
         /// <summary>

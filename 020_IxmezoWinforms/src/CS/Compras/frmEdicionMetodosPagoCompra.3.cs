@@ -4,14 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
 
-namespace Ixmezo.Winforms.CS.Compras
+namespace Ixmezo.Winforms.Compras
 {
 	public partial class frmEdicionMetodosPagoCompra : Modal
 	{
@@ -23,6 +22,7 @@ namespace Ixmezo.Winforms.CS.Compras
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
+			chkNumeracionManual = new System.Windows.Forms.CheckBox();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEdicionMetodosPagoCompra));
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -824,6 +824,7 @@ namespace Ixmezo.Winforms.CS.Compras
 			grpFacturaCompra.Controls.Add(chkElectronica);
 			grpFacturaCompra.Controls.Add(txtSerieReferencia);
 			grpFacturaCompra.Controls.Add(txtNumeroReferencia);
+			grpFacturaCompra.Controls.Add(chkNumeracionManual);
 			grpFacturaCompra.Controls.Add(txtAutorizacionReferencia);
 			grpFacturaCompra.Controls.Add(label6);
 			grpFacturaCompra.Controls.Add(label15);
@@ -2384,6 +2385,16 @@ namespace Ixmezo.Winforms.CS.Compras
 			chkValidarIdentificacion.TabIndex = 176;
 			chkValidarIdentificacion.Text = "Validar Identificación";
 			chkValidarIdentificacion.UseVisualStyleBackColor = true;
+			// 
+			// chkNumeracionManual
+			// 
+			chkNumeracionManual.AutoSize = true;
+			chkNumeracionManual.Location = new System.Drawing.Point(245, 36);
+			chkNumeracionManual.Name = "chkNumeracionManual";
+			chkNumeracionManual.Size = new System.Drawing.Size(61, 17);
+			chkNumeracionManual.Text = "Manual";
+			chkNumeracionManual.UseVisualStyleBackColor = true;
+			chkNumeracionManual.CheckedChanged += new System.EventHandler(chkNumeracionManual_CheckedChanged);
 			// 
 			// frmEdicionMetodosPagoCompra
 			// 

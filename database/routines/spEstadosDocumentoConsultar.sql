@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEstadosDocumentoConsultar`(IN _EstadoDocumentoId INT)
+BEGIN
+    SELECT * FROM EstadoDocumento WHERE EstadoDocumentoId = _EstadoDocumentoId;
+END

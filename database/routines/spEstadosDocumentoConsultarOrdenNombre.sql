@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEstadosDocumentoConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM EstadoDocumento ORDER BY Nombre;
+END
