@@ -13,6 +13,7 @@ using Ixmezo.Reportes;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Compras
 {

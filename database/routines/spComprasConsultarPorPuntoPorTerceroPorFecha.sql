@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spComprasConsultarPorPuntoPorTerceroPorFecha`(IN _PuntoEmisionId INT, IN _TerceroId INT, IN _DocumentoId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME, IN _Referencia VARCHAR(250))
+BEGIN
+    CALL spComprasConsultarComprobantes(_PuntoEmisionId, _TerceroId, _DocumentoId, NULL, NULL, _FechaDesde, _FechaHasta, NULL, NULL, _Referencia);
+END

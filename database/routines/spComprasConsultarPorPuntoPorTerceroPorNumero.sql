@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spComprasConsultarPorPuntoPorTerceroPorNumero`(IN _PuntoEmisionId INT, IN _TerceroId INT, IN _DocumentoId INT, IN _NumeroDesde INT, IN _NumeroHasta INT, IN _Referencia VARCHAR(250))
+BEGIN
+    CALL spComprasConsultarComprobantes(_PuntoEmisionId, _TerceroId, _DocumentoId, _NumeroDesde, _NumeroHasta, NULL, NULL, NULL, NULL, _Referencia);
+END

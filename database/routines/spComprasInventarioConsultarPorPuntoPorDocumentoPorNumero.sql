@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spComprasInventarioConsultarPorPuntoPorDocumentoPorNumero`(IN _PuntoEmisionId INT, IN _DocumentoId INT, IN _NumeroDesde INT, IN _NumeroHasta INT, IN _Referencia VARCHAR(250))
+BEGIN
+    CALL spComprasConsultarComprobantes(_PuntoEmisionId, 0, _DocumentoId, _NumeroDesde, _NumeroHasta, NULL, NULL, NULL, 'N', _Referencia);
+END
