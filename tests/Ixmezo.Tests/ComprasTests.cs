@@ -23,7 +23,7 @@ namespace Ixmezo.Tests
         const string Sistema = "t_m11_root";
         const string Empresa = "t_m11_db";
 
-        const int Proveedor = 1, Gravado = 1, Exento = 2, Contado = 1, Credito = 2;
+        const int Proveedor = 1, Especial = 2, Gravado = 1, Exento = 2, Contado = 1, Credito = 2;
         const int Inventarios = 11, Caja = 12, IvaCompras = 13, Proveedores = 21;
 
         public class Bases
@@ -50,7 +50,7 @@ UPDATE MetodoPago SET CuentaContableId = 12;
 INSERT INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje, FechaDesde, FechaHasta) VALUES
   (1, '0', 'IVA 0%', 0, '2000-01-01', '2099-12-31'), (2, '4', 'IVA 15%', 15, '2000-01-01', '2099-12-31');
 INSERT INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
-INSERT INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD');
+INSERT INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
 INSERT INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
   (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
 INSERT INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codigo, Nombre, Porcentaje, Genero, TipoImpuesto) VALUES
@@ -58,8 +58,9 @@ INSERT INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codi
 INSERT INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId)
   SELECT TipoAgenteRetencionId, 1, 1 FROM Empresa UNION ALL SELECT TipoAgenteRetencionId, 1, 2 FROM Empresa;
 INSERT INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
-  (1, 1, 2, '001', '0991000003001', 'PROVEEDOR DE PRUEBA', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
-INSERT INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId) VALUES (1, 1, 2, 21, 1, 1);
+  (1, 1, 2, '001', '0991000003001', 'PROVEEDOR DE PRUEBA', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S'),
+  (2, 1, 2, '002', '0991000004001', 'CONTRIBUYENTE ESPECIAL', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+INSERT INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId) VALUES (1, 1, 2, 21, 1, 1), (2, 2, 2, 21, 1, 2);
 INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, CuentaContableId,
   ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
   (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
@@ -118,12 +119,12 @@ INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 
         /// An invoice of the supplier as the purchase screen fills it: lines of a product, quantity and
         /// unit price, with the withholding the supplier's type applies.
         /// </summary>
-        static Compra Factura(int formaPagoId, string numeroReferencia, params (int productoId, decimal cantidad, decimal precio)[] lineas)
+        static Compra Factura(int terceroId, int formaPagoId, string numeroReferencia, params (int productoId, decimal cantidad, decimal precio)[] lineas)
         {
             var compra = new Compra((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, 0);
             compra.Modo = Modo.Agregar;
             compra.AsignarPuntoEmision(Variables.PuntoEmision);
-            compra.AsignarTercero(Proveedor);
+            compra.AsignarTercero(terceroId);
             compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(formaPagoId).Single());
             compra.AsignarBodega(1);
             compra.AsignarCompraElectronica(false);
@@ -157,7 +158,7 @@ INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 
         public void UnaFacturaACreditoIngresaElStockYDejaLaCuentaPorPagar()
         {
             decimal gravado = Stock(Gravado), exento = Stock(Exento);
-            Compra compra = Factura(Credito, "1001", (Gravado, 10, 5.00M), (Exento, 4, 2.50M));
+            Compra compra = Factura(Proveedor, Credito, "1001", (Gravado, 10, 5.00M), (Exento, 4, 2.50M));
             compra.AsignarMontoEfectivo(0.00M);
 
             int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
@@ -182,7 +183,7 @@ INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 
         public void AnularUnaCompraRevierteElStockYLaCuentaPorPagar()
         {
             decimal antes = Stock(Gravado);
-            Compra compra = Factura(Credito, "2001", (Gravado, 6, 3.00M));
+            Compra compra = Factura(Proveedor, Credito, "2001", (Gravado, 6, 3.00M));
             compra.AsignarMontoEfectivo(0.00M);
             int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
             Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
@@ -200,6 +201,51 @@ INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 
             Compras.Get().Restaurar(compraId, "PRUEBA");
             Assert.Equal(antes + 6, Stock(Gravado));
             Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO }, new[] { estado(), estadoCuenta() });
+        }
+    
+
+        /// <summary>
+        /// A cash invoice is paid at entry: its goods enter the warehouse and it leaves no payable.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaAlContadoNoDejaCuentaPorPagar()
+        {
+            decimal antes = Stock(Exento);
+            Compra compra = Factura(Proveedor, Contado, "3001", (Exento, 8, 1.25M));
+
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+
+            Assert.Equal(antes + 8, Stock(Exento));
+            Assert.Empty(Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId));
+            Assert.Equal(10.00M, Compras.Get().Consultar(compraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The VAT withheld follows the supplier's type: a type the company's agent type withholds
+        /// no VAT from keeps only the income tax of its lines.
+        /// </summary>
+        [Fact]
+        public void UnProveedorSinConceptoDeIVASoloRetieneLaRenta()
+        {
+            Compra compra = Factura(Especial, Credito, "4001", (Gravado, 10, 5.00M));
+
+            Assert.Equal(new[] { 0.00M, 0.88M, 0.88M }, new[] { compra.Retencion.TotalRetencionIVA, compra.Retencion.TotalRetencionImpuestoRenta, compra.TotalRetenciones });
+        }
+
+        /// <summary>
+        /// A supplier's invoice is recorded once: another purchase with its series and number is
+        /// refused and leaves no trace.
+        /// </summary>
+        [Fact]
+        public void LaMismaFacturaDelProveedorNoSeRegistraDosVeces()
+        {
+            Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "5001", (Exento, 1, 1.00M)));
+            decimal antes = Stock(Exento);
+
+            NegocioException error = Assert.Throws<NegocioException>(() => Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "5001", (Exento, 1, 1.00M))));
+
+            Assert.Contains("serie y número de referencia", error.Message);
+            Assert.Equal(antes, Stock(Exento));
         }
     }
 }
