@@ -20,6 +20,7 @@ namespace Ixmezo.Clases
             // Starts with an empty Producto, so Producto is never null unless null is assigned
             // explicitly.
             Producto = new Producto();
+            CostoSeleccionado = "";
         }
 
         public List<DetalleSeriesProductos> DetalleSeriesProductos

@@ -6,3 +6,10 @@ INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) V
   (4, '04', 'NOTA DE CREDITO'),
   (5, '05', 'NOTA DE DEBITO'),
   (7, '07', 'COMPROBANTE DE RETENCION');
+-- The accounting processes of the purchase documents, left unposted until the company gives them
+-- their accounts (CuentaContable_Proceso).
+INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`, `DocumentoId`, `Codigo`, `Nombre`, `Contabilizar`, `Visible`, `Notas`) VALUES
+  (59, 13, 1, 1, 'compras_inventario', 'COMPRA DE INVENTARIO', 'N', 'S', ''),
+  (58, 13, 1, 1, 'compras_gasto', 'COMPRA DE COSTO O GASTO', 'N', 'S', ''),
+  (15, 13, 1, 4, 'compras_nota_credito', 'NOTA DE CREDITO EN COMPRAS', 'N', 'S', ''),
+  (52, 13, 1, 65, 'compras_nota_debito', 'NOTA DE DEBITO EN COMPRAS', 'N', 'S', '');

@@ -65,7 +65,10 @@ INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Concepto
   ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
   (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
   (2, 1, 1, 1, 1, 11, 1, 'P002', 'PRODUCTO EXENTO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR');
-INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);");
+INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
+INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
+  (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
+  (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1);");
             }
         }
 
@@ -246,6 +249,39 @@ INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 
 
             Assert.Contains("serie y número de referencia", error.Message);
             Assert.Equal(antes, Stock(Exento));
+        }
+    
+
+        /// <summary>
+        /// A credit note of the supplier on a purchase takes its goods back out of the warehouse and
+        /// pays the purchase's payable with its credit, up to the balance the withholding left.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDeCreditoDevuelveLaMercaderiaYAbonaLaCuentaPorPagar()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6001", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(compraId).Single();
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
+            decimal antes = Stock(Gravado);
+
+            var nota = new NotaCreditoCompra((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO, 0);
+            Assert.True(nota.BuscarCompra((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, guardada.Serie, guardada.Numero));
+            nota.Modo = Modo.Agregar;
+            nota.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
+            nota.FechaEmision = compra.FechaEmision;
+            nota.SerieReferencia = "001001";
+            nota.NumeroReferencia = "77";
+            nota.AutorizacionReferencia = "1234567890";
+            nota.Concepto = "DEVOLUCION";
+            nota.Referencia = "";
+            nota.EgresarProductos = true;
+            int notaId = NotasCreditoCompra.Get().Guardar(nota);
+
+            Assert.Equal(antes - 4, Stock(Gravado));
+            Assert.Equal(new[] { 9.20M, 9.20M }, new[] { NotasCreditoCompra.Get().Consultar(notaId).Single().Total, guardada.Total });
+            Assert.Equal(new[] { 8.70M, 0.00M }, new[] { cuenta.Saldo, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo });
         }
     }
 }

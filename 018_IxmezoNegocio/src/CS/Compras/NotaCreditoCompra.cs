@@ -760,6 +760,7 @@ namespace Ixmezo.Negocio.Compras
                     ItemTemp.CantidadBultos = item.CantidadBultos;
                     ItemTemp.UnidadesBulto = item.UnidadesBulto;
                     ItemTemp.UnidadesAdicionalesBulto = item.UnidadesAdicionalesBulto;
+                    ItemTemp.CostoBulto = item.CostoBulto;
                     ItemTemp.CostoUnitario = item.CostoUnitario;
                     ItemTemp.PrecioUnitario = item.PrecioUnitario;
                     // Lines copied from a purchase use the purchase unit price as their net price.
@@ -1016,7 +1017,7 @@ namespace Ixmezo.Negocio.Compras
         /// <summary>
         /// Este método busca una Compra por medio de su Documento, Serie y Número.
         /// </summary>
-        public bool BuscarPorCompra(int documentoId, string serie, int numero)
+        public bool BuscarCompra(int documentoId, string serie, int numero)
         {
             try
             {

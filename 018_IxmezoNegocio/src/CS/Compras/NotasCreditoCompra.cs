@@ -634,7 +634,7 @@ namespace Ixmezo.Negocio.Compras
                 // credit applied to payables, only when the purchase has payables.
                 nNotaCredito.EliminarPorNotaCredito(notaCreditoCompra.NotaCreditoCompraId);
 
-                List<Entidades.CuentaPorPagar> listaCxP = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(listaDatos[0].CompraId);
+                List<Entidades.CuentaPorPagar> listaCxP = Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(listaDatos[0].CompraId);
                 if (listaCxP.Count > 0)
                 {
                     nNotaCredito.Agregar(NCompra);
@@ -643,7 +643,7 @@ namespace Ixmezo.Negocio.Compras
                 #endregion
 
                 //Libro Diario
-                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoCompra.NotaCreditoCompraId);
+                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId);
                 Datos.BaseDatos.Get().ConfirmarTransaccion(existeTran);
 
                 return notaCreditoCompra.NotaCreditoCompraId;
@@ -871,7 +871,7 @@ namespace Ixmezo.Negocio.Compras
                 // updated.
                 nNotaCredito.EliminarPorNotaCredito(notaCreditoCompra.NotaCreditoCompraId);
 
-                List<Entidades.CuentaPorPagar> listaCxP = Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(listaDatos[0].CompraId);
+                List<Entidades.CuentaPorPagar> listaCxP = Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(listaDatos[0].CompraId);
                 if (listaCxP.Count > 0)
                 {
                     nNotaCredito.Agregar(NCompra);
@@ -883,7 +883,7 @@ namespace Ixmezo.Negocio.Compras
                 List<Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(notaCreditoCompra.NotaCreditoCompraId);
                 if (libroDiario.Count > 0)
                 {
-                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.nota_credito_compra, notaCreditoCompra.NotaCreditoCompraId, libroDiario[0].LibroDiarioId);
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, libroDiario[0].LibroDiarioId);
                 }
                 #endregion
 

@@ -285,7 +285,7 @@ namespace Ixmezo.Winforms.CS.Compras.Notas_Crédito
                 {
                     // The search is by purchase document 1 with the given serie and number, not by
                     // the credit note itself; fields are reconfigured only on a match.
-                    if (_NotaCreditoCompra.BuscarPorCompra(1, serie, numero))
+                    if (_NotaCreditoCompra.BuscarCompra(1, serie, numero))
                     {
                         ConfigurarCampos(2);
                     }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleNotaCreditoCompraEliminar`(IN _NotaCreditoId INT)
+BEGIN
+    DELETE FROM DetalleNotaCreditoCompra WHERE NotaCreditoCompraId = _NotaCreditoId;
+END
