@@ -1,8 +1,9 @@
 -- Seed rows of the company and accounting set-up: the levels of the chart of accounts (digits each
--- level adds to its parent's code), the six level-1 accounts every account hangs from, and the
+-- level adds to its parent's code), the six level-1 accounts every account hangs from, the lines of
+-- the financial statements (ERI, ESF, EFE, ECP, cash flow) with their accounts or formulas, and the
 -- menu groups and options that open the set-up screens.
 INSERT INTO `NivelCuentaContable` (`NivelCuentaContableId`, `Nivel`, `Digitos`) VALUES
-  (1, 1, 1), (2, 2, 1), (3, 3, 2), (4, 4, 2), (5, 5, 3);
+  (1, 1, 1), (2, 2, 3), (3, 3, 2), (4, 4, 2), (5, 5, 3);
 INSERT INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codigo`, `CodigoCuentaContable`, `Nombre`, `Nivel`, `Tipo`, `Genero`, `Naturaleza`, `Tercero`, `CentroCosto`) VALUES
   (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'),
   (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
@@ -10,10 +11,22 @@ INSERT INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codi
   (4, 0, '4', '4', 'INGRESOS', 1, 'Ingresos', 'Grupo', 'Acreedora', 'N', 'N'),
   (5, 0, '5', '5', 'COSTOS', 1, 'Costos', 'Grupo', 'Deudora', 'N', 'N'),
   (6, 0, '6', '6', 'GASTOS', 1, 'Gastos', 'Grupo', 'Deudora', 'N', 'N');
+INSERT INTO `Eri` (`EriId`, `Codigo`, `Nombre`, `CuentaContableId`, `Formula`) VALUES
+  (1, '401', 'INGRESOS DE ACTIVIDADES ORDINARIAS', 4, ''), (2, '501', 'COSTO DE VENTAS Y PRODUCCION', 5, ''),
+  (3, '502', 'GANANCIA BRUTA', 0, '401-501'), (4, '503', 'GASTOS', 6, ''),
+  (5, '600', 'GANANCIA (PERDIDA) ANTES DE IMPUESTOS', 0, '502-503');
+INSERT INTO `Esf` (`EsfId`, `Codigo`, `Nombre`, `CuentaContableId`, `Formula`) VALUES
+  (1, '101', 'ACTIVO', 1, ''), (2, '201', 'PASIVO', 2, ''), (3, '301', 'PATRIMONIO NETO', 3, ''),
+  (4, '399', 'TOTAL PASIVO Y PATRIMONIO', 0, '201+301');
+INSERT INTO `Efe` (`EfeId`, `Codigo`, `Nombre`, `Formula`) VALUES (1, '96', 'GANANCIA (PERDIDA) ANTES DE IMPUESTOS', '600');
+INSERT INTO `Ecp` (`EcpId`, `CodigoX`, `CodigoY`, `Nombre`, `Formula`) VALUES (1, '301', '99', 'CAPITAL SOCIAL AL FINAL DEL PERIODO', '');
+INSERT INTO `CuentaFlujoEfectivo` (`CuentaFlujoEfectivoId`, `Codigo`, `Nombre`, `Tipo`, `CuentaContableId`, `Formula`) VALUES
+  (1, '01', 'EFECTIVO Y EQUIVALENTES AL EFECTIVO', 'ACTIVO', 1, '');
 
 -- Menu: group 9001 under CONTABILIDAD (module 9).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (9001, 9, 'plan_cuentas', 'PLAN DE CUENTAS', 'PLAN DE CUENTAS', 9, 1, 90, '', '', 0, '', '', 'S'),
   (9010, 9, 'plan_cuentas_maestro', 'Plan de Cuentas', 'Plan de Cuentas', 9001, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9011, 9, 'plan_cuentas_niveles', 'Niveles de Plan de Cuentas', 'Niveles de Plan de Cuentas', 9001, 2, 2, 'Ixmezo.Winforms.Sistema.frmEdicionNivelesCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),
-  (9012, 9, 'plan_cuentas_masivo', 'Ingreso masivo de Cuentas Contables', 'Ingreso masivo de Cuentas Contables', 9001, 2, 3, 'Ixmezo.Winforms.Sistema.frmIngresoMasivoCuentasContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (9012, 9, 'plan_cuentas_masivo', 'Ingreso masivo de Cuentas Contables', 'Ingreso masivo de Cuentas Contables', 9001, 2, 3, 'Ixmezo.Winforms.Sistema.frmIngresoMasivoCuentasContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (9013, 9, 'ejercicios_contables', 'Ejercicios Contables', 'Ejercicios Contables', 9001, 2, 4, 'Ixmezo.Winforms.Sistema.frmMaestroEjerciciosContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

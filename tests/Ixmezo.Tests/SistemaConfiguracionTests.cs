@@ -8,6 +8,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Sistema;
+using EjerciciosContables = Ixmezo.Negocio.Sistema.EjerciciosContables;
 using MySql.Data.MySqlClient;
 using Xunit;
 using CuentaContable = Ixmezo.Entidades.CuentaContable;
@@ -56,7 +57,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Runs the action while a timer answers what it opens: each message box is closed (its text
-        /// kept in Mensajes) and each other dialog is handed to dialogo.
+        /// kept in Mensajes) and each other dialog is handed to dialogo, outside the timer's tick so
+        /// that what dialogo opens is answered too.
         /// </summary>
         static void Atender(Action accion, Action<Form> dialogo = null)
         {
@@ -70,7 +72,7 @@ namespace Ixmezo.Tests
                     {
                         FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (texto != null) { Mensajes.Add((string)texto.GetValue(f)); f.Close(); }
-                        else if (f.Modal && dialogo != null && atendidos.Add(f)) dialogo(f);
+                        else if (f.Modal && dialogo != null && atendidos.Add(f)) f.BeginInvoke((Action)(() => dialogo(f)));
                     }
                 };
                 reloj.Start();
@@ -78,9 +80,24 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// Builds a screen as its opener does, answering what its constructor shows; it shows no message.
+        /// </summary>
+        static T Abrir<T>(Func<T> crear)
+        {
+            T formulario = default(T);
+            Atender(() => formulario = crear());
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            return formulario;
+        }
+
         static T Control<T>(object formulario, string nombre)
         {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(formulario);
+            for (Type tipo = formulario.GetType(); ; tipo = tipo.BaseType)
+            {
+                FieldInfo campo = tipo.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (campo != null) return (T)campo.GetValue(formulario);
+            }
         }
 
         /// <summary>
@@ -110,31 +127,31 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The chart opens with its six level-1 accounts; "Agregar" on ACTIVO opens the account form
-        /// with the next code of level 2, and the saved account hangs from ACTIVO in the tree.
+        /// The chart opens with its six level-1 accounts; "Agregar" on PATRIMONIO opens the account
+        /// form with the next code of level 2, and the saved account hangs from PATRIMONIO in the tree.
         /// </summary>
         [Fact]
         public void PlanDeCuentasAgregaUnaSubcuenta()
         {
-            using (var maestro = new frmMaestroCuentaContable())
+            using (var maestro = Abrir(() => new frmMaestroCuentaContable()))
             {
                 TreeView arbol = Control<TreeView>(maestro, "tvwClasificacion");
                 Assert.Equal(new[] { "1 ACTIVO", "2 PASIVO", "3 PATRIMONIO", "4 INGRESOS", "5 COSTOS", "6 GASTOS" }, arbol.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                arbol.SelectedNode = arbol.Nodes[0];
+                arbol.SelectedNode = arbol.Nodes[2];
 
                 string sugerido = null;
                 Atender(() => Control<ToolStripMenuItem>(maestro, "mnuAgregar").PerformClick(), dialogo =>
                 {
                     sugerido = Control<TextBox>(dialogo, "txtCodigo").Text;
-                    Control<TextBox>(dialogo, "txtNombre").Text = "ACTIVO CORRIENTE";
+                    Control<TextBox>(dialogo, "txtNombre").Text = "CAPITAL";
                     Control<ComboBox>(dialogo, "cmbGenero").Text = "Grupo";
                     Pulsar(dialogo, "btnGuardar");
                 });
 
-                Assert.Empty(Mensajes);
-                Assert.Equal("11", sugerido);
-                Assert.Equal("11 ACTIVO CORRIENTE", arbol.Nodes[0].Nodes.Cast<TreeNode>().Last().Text);
-                Assert.Equal("1,2,Grupo,Activo", Escalar("SELECT CONCAT(CuentaContablePadreId, ',', Nivel, ',', Genero, ',', Tipo) FROM CuentaContable WHERE Codigo = '11'"));
+                Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+                Assert.Matches("^3[0-9]{3}$", sugerido);
+                Assert.Equal(sugerido + " CAPITAL", arbol.Nodes[2].Nodes.Cast<TreeNode>().Last().Text);
+                Assert.Equal("3,2,Grupo,Patrimonio", Escalar("SELECT CONCAT(CuentaContablePadreId, ',', Nivel, ',', Genero, ',', Tipo) FROM CuentaContable WHERE Codigo = '" + sugerido + "'"));
             }
         }
 
@@ -145,26 +162,25 @@ namespace Ixmezo.Tests
         [Fact]
         public void CodigosDeCuentaSiguenSusNiveles()
         {
-            CuentaContable pasivo = CuentasContables.Get().Consultar("2")[0];
+            CuentaContable padre = CuentasContables.Get().Consultar("2")[0];
             Func<string, string, string> agregar = (codigo, genero) =>
             {
                 try
                 {
-                    CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = pasivo.CuentaContableId, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "PASIVO " + codigo, Genero = genero, Tipo = "Pasivo", Naturaleza = "Acreedora", Tercero = "N", CentroCosto = "N" });
+                    CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = padre.CuentaContableId, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "PASIVO " + codigo, Genero = genero, Tipo = "Pasivo", Naturaleza = "Acreedora", Tercero = "N", CentroCosto = "N" });
                     return null;
                 }
                 catch (NegocioException e) { return e.Message; }
             };
 
-            Assert.Contains("empezar con el de su cuenta padre", agregar("31", "Grupo"));
-            Assert.Contains("agregan 1 dígito", agregar("201", "Grupo"));
-            Assert.Null(agregar("21", "Detalle"));
-            Assert.Contains("Ya existe", agregar("21", "Detalle"));
-            Assert.Equal("22", CuentasContables.Get().CodigoSugerido(pasivo.CuentaContableId));
+            string codigoLibre = CuentasContables.Get().CodigoSugerido(padre.CuentaContableId);
+            Assert.Contains("empezar con el de su cuenta padre", agregar("3" + codigoLibre.Substring(1), "Detalle"));
+            Assert.Contains("agregan 3 dígito", agregar("21", "Detalle"));
+            Assert.Null(agregar(codigoLibre, "Detalle"));
+            Assert.Contains("Ya existe", agregar(codigoLibre, "Detalle"));
 
-            CuentaContable detalle = CuentasContables.Get().Consultar("21")[0];
-            pasivo = detalle;
-            Assert.Contains("es de detalle", agregar("2101", "Detalle"));
+            padre = CuentasContables.Get().Consultar(codigoLibre)[0];
+            Assert.Contains("es de detalle", agregar(codigoLibre + "01", "Detalle"));
         }
 
         /// <summary>
@@ -173,7 +189,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void NivelesDelPlanDeCuentasSeGuardan()
         {
-            using (var niveles = new frmEdicionNivelesCuentaContable(Modo.Agregar, 0))
+            using (var niveles = Abrir(() => new frmEdicionNivelesCuentaContable(Modo.Agregar, 0)))
             {
                 Control<TextBox>(niveles, "txtNivel").Text = "6";
                 Control<TextBox>(niveles, "txtDigitos").Text = "4";
@@ -193,10 +209,10 @@ namespace Ixmezo.Tests
         {
             string archivo = Path.Combine(Path.GetTempPath(), "t_m09_cuentas.xml");
             File.WriteAllText(archivo, "<Cuentas>" +
-                "<Cuenta><codigo>1201</codigo><nombre>TERRENOS</nombre><Genero>Detalle</Genero><Tipo>Activo</Tipo></Cuenta>" +
-                "<Cuenta><codigo>12</codigo><nombre>ACTIVO NO CORRIENTE</nombre><Genero>Grupo</Genero><Tipo>Activo</Tipo></Cuenta>" +
-                "<Cuenta><codigo>41</codigo><nombre>VENTAS</nombre><Genero>Grupo</Genero><Tipo>Ingresos</Tipo></Cuenta></Cuentas>");
-            using (var masivo = new frmIngresoMasivoCuentasContables())
+                "<Cuenta><codigo>180101</codigo><nombre>TERRENOS</nombre><Genero>Detalle</Genero><Tipo>Activo</Tipo></Cuenta>" +
+                "<Cuenta><codigo>1801</codigo><nombre>ACTIVO NO CORRIENTE</nombre><Genero>Grupo</Genero><Tipo>Activo</Tipo></Cuenta>" +
+                "<Cuenta><codigo>4801</codigo><nombre>OTROS INGRESOS</nombre><Genero>Grupo</Genero><Tipo>Ingresos</Tipo></Cuenta></Cuentas>");
+            using (var masivo = Abrir(() => new frmIngresoMasivoCuentasContables()))
             {
                 Invocar(masivo, "LoadData", archivo);
                 Control<CheckBox>(masivo, "chkActivo").Checked = true;
@@ -204,8 +220,8 @@ namespace Ixmezo.Tests
             }
 
             Assert.Equal(new[] { "Resgistro(s) guardado(s) satisfactoriamente" }, Mensajes);
-            Assert.Equal("12,3", Escalar("SELECT CONCAT(p.Codigo, ',', c.Nivel) FROM CuentaContable c JOIN CuentaContable p ON p.CuentaContableId = c.CuentaContablePadreId WHERE c.Codigo = '1201'"));
-            Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM CuentaContable WHERE Codigo = '41'"));
+            Assert.Equal("1801,3", Escalar("SELECT CONCAT(p.Codigo, ',', c.Nivel) FROM CuentaContable c JOIN CuentaContable p ON p.CuentaContableId = c.CuentaContablePadreId WHERE c.Codigo = '180101'"));
+            Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM CuentaContable WHERE Codigo = '4801'"));
         }
 
         /// <summary>
@@ -215,10 +231,11 @@ namespace Ixmezo.Tests
         [Fact]
         public void ConsultaDeCuentasDevuelveLaCuentaEscogida()
         {
-            var caja = new CuentaContable { CuentaContablePadreId = 3, Codigo = "31", CodigoCuentaContable = "31", Nombre = "CAPITAL SOCIAL", Genero = "Detalle", Tipo = "Patrimonio", Naturaleza = "Acreedora", Tercero = "N", CentroCosto = "N" };
+            string codigo = CuentasContables.Get().CodigoSugerido(3);
+            var caja = new CuentaContable { CuentaContablePadreId = 3, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "CAPITAL SOCIAL", Genero = "Detalle", Tipo = "Patrimonio", Naturaleza = "Acreedora", Tercero = "N", CentroCosto = "N" };
             caja.CuentaContableId = CuentasContables.Get().Agregar(caja);
 
-            using (var consulta = new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(0, null, GeneroCuentaContable.Detalle))
+            using (var consulta = Abrir(() => new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(0, null, GeneroCuentaContable.Detalle)))
             {
                 DataGridView grilla = Control<DataGridView>(consulta, "grdDetalle");
                 Assert.DoesNotContain(grilla.Rows.Cast<DataGridViewRow>(), f => ((CuentaContable)f.DataBoundItem).Genero == "Grupo");
@@ -226,7 +243,7 @@ namespace Ixmezo.Tests
                 Atender(() =>
                 {
                     Control<RadioButton>(consulta, "rbtNombre").Checked = true;
-                    Control<TextBox>(consulta, "txtCadena").Text = "CAPITAL*";
+                    Control<TextBox>(consulta, "txtCadena").Text = "CAPITAL SOC*";
                     Pulsar(consulta, "btnBuscar");
                     Pulsar(consulta, "btnAceptar");
                 });
@@ -235,6 +252,117 @@ namespace Ixmezo.Tests
                 Assert.True(consulta.OkReturn);
                 Assert.Equal(caja.CuentaContableId, consulta.ValReturn);
             }
+        }
+
+        /// <summary>
+        /// Closing the fiscal year from its list closes it and its periods; opening it again opens
+        /// both.
+        /// </summary>
+        [Fact]
+        public void EjerciciosContablesSeCierranYSeAbren()
+        {
+            int ano = System.DateTime.Now.Year;
+            using (var ejercicios = Abrir(() => new frmMaestroEjerciciosContables()))
+            {
+                DataGridView grilla = Control<DataGridView>(ejercicios, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(f => ((Ixmezo.Entidades.EjercicioContable)f.DataBoundItem).Ejercicio == ano).Cells[1];
+
+                Atender(() => Control<ToolStripMenuItem>(ejercicios, "mnuCerrar").PerformClick());
+                Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.LastOrDefault());
+                Assert.Equal("C,C", Escalar("SELECT CONCAT(e.Estado, ',', MAX(p.Estado)) FROM EjercicioContable e JOIN PeriodoContable p ON p.EjercicioContableId = e.EjercicioContableId WHERE e.Ejercicio = " + ano + " GROUP BY e.Estado"));
+
+                Atender(() => Control<ToolStripMenuItem>(ejercicios, "mnuAbrir").PerformClick());
+                Assert.Equal("A,A", Escalar("SELECT CONCAT(e.Estado, ',', MIN(p.Estado)) FROM EjercicioContable e JOIN PeriodoContable p ON p.EjercicioContableId = e.EjercicioContableId WHERE e.Ejercicio = " + ano + " GROUP BY e.Estado"));
+                Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.Last());
+            }
+        }
+
+        /// <summary>
+        /// Passing the balances of a year creates the next year, closed with its periods, and gives
+        /// each balance-sheet account the balance it ended the year with; only one year is open at a
+        /// time.
+        /// </summary>
+        [Fact]
+        public void PasarSaldosCreaElEjercicioSiguienteYSoloUnoQuedaAbierto()
+        {
+            int ano = System.DateTime.Now.Year;
+            string codigo = CuentasContables.Get().CodigoSugerido(1);
+            int caja = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 1, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "CAJA", Genero = "Detalle", Tipo = "Activo", Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
+            Escalar("INSERT INTO LibroDiario (LibroDiarioId, FechaEmision, EstadoDocumentoId) VALUES (90001, NOW(), 1); " +
+                "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES (90001, " + caja + ", 150, 0), (90001, " + caja + ", 0, 40)");
+            int actual = EjerciciosContables.Get().ConsultarPorEjercicio(ano)[0].EjercicioContableId;
+
+            EjerciciosContables.Get().PasarSaldos(actual);
+
+            Ixmezo.Entidades.EjercicioContable siguiente = Assert.Single(EjerciciosContables.Get().ConsultarPorEjercicio(ano + 1));
+            Assert.Equal("C", siguiente.Estado);
+            Assert.Equal(12L, Escalar("SELECT COUNT(*) FROM PeriodoContable WHERE EjercicioContableId = " + siguiente.EjercicioContableId));
+            Assert.Equal(110m, Escalar("SELECT SaldoInicial FROM SaldoCuentaContable WHERE EjercicioContableId = " + siguiente.EjercicioContableId + " AND CuentaContableId = " + caja));
+
+            NegocioException error = Assert.Throws<NegocioException>(() => EjerciciosContables.Get().Abrir(siguiente.EjercicioContableId));
+            Assert.Contains("El ejercicio " + ano + " está abierto", error.Message);
+            EjerciciosContables.Get().Cerrar(actual);
+            EjerciciosContables.Get().Abrir(siguiente.EjercicioContableId);
+            EjerciciosContables.Get().Cerrar(siguiente.EjercicioContableId);
+            EjerciciosContables.Get().Abrir(actual);
+        }
+
+        /// <summary>
+        /// The income statement of the year loads each line from its account and each formula from
+        /// the lines it names, and saving keeps those balances for the year.
+        /// </summary>
+        [Fact]
+        public void EstadoDeResultadosCargaCuentasYFormulas()
+        {
+            int ano = System.DateTime.Now.Year;
+            string codigo = CuentasContables.Get().CodigoSugerido(4);
+            int ventas = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 4, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "VENTAS DE BIENES", Genero = "Detalle", Tipo = "Ingresos", Naturaleza = "Acreedora", Tercero = "N", CentroCosto = "N" });
+            Escalar("INSERT INTO LibroDiario (LibroDiarioId, FechaEmision, EstadoDocumentoId) VALUES (90002, NOW(), 1); " +
+                "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES (90002, " + ventas + ", 0, 500)");
+            decimal ingresos = Convert.ToDecimal(Escalar("SELECT SUM(d.Haber - d.Debe) FROM DetalleLibroDiario d JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId JOIN CuentaContable c ON c.CuentaContableId = d.CuentaContableId WHERE c.Codigo LIKE '4%' AND l.EstadoDocumentoId <> 3 AND YEAR(l.FechaEmision) = " + ano));
+
+            using (var eri = Abrir(() => new Ixmezo.Winforms.Contabilidad.frmSaldosEri(ano)))
+            {
+                Atender(() =>
+                {
+                    Pulsar(eri, "btnCargarEstadoResultados");
+                    Pulsar(eri, "btnGuardar");
+                });
+            }
+
+            Assert.Equal(2, Mensajes.Count(m => m == "Proceso realizado satisfactoriamente."));
+            Assert.Equal(ingresos, Convert.ToDecimal(Escalar("SELECT s.Saldo FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE r.Codigo = '401' AND e.Ejercicio = " + ano)));
+            Assert.Equal(0m, Convert.ToDecimal(Escalar("SELECT SUM(CASE r.Codigo WHEN '401' THEN s.Saldo WHEN '501' THEN -s.Saldo WHEN '502' THEN -s.Saldo ELSE 0 END) FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE e.Ejercicio = " + ano)));
+        }
+
+        /// <summary>
+        /// The fiscal years list opens the statement of financial position of the selected year,
+        /// where a line takes the account chosen in the look-up.
+        /// </summary>
+        [Fact]
+        public void EstadoDeSituacionFinancieraTomaLaCuentaEscogida()
+        {
+            using (var ejercicios = Abrir(() => new frmMaestroEjerciciosContables()))
+            {
+                Atender(() => Pulsar(ejercicios, "btnESF"), dialogo =>
+                {
+                    if (dialogo is frmSaldosEsf)
+                    {
+                        DataGridView lineas = Control<DataGridView>(dialogo, "grdDetalle");
+                        lineas.CurrentCell = lineas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.Esf)f.DataBoundItem).Codigo == "399").Cells[0];
+                        Pulsar(dialogo, "btnCuentaContable");
+                        dialogo.Close();
+                    }
+                    else
+                    {
+                        DataGridView cuentas = Control<DataGridView>(dialogo, "grdDetalle");
+                        cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((CuentaContable)f.DataBoundItem).Codigo == "2").Cells[0];
+                        Pulsar(dialogo, "btnAceptar");
+                    }
+                });
+            }
+
+            Assert.Equal(",2", Escalar("SELECT CONCAT(Formula, ',', CuentaContableId) FROM Esf WHERE Codigo = '399'"));
         }
     }
 }

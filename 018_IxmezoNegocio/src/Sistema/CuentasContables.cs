@@ -102,23 +102,25 @@ namespace Ixmezo.Negocio.Sistema
 
         /// <summary>
         /// Código de la siguiente subcuenta de la cuenta padre: el código del padre seguido del
-        /// número que sigue al último de sus hijos, con los dígitos de su nivel.
+        /// número que sigue al último de sus hijos del largo de su nivel, con los dígitos del nivel.
         /// </summary>
         public string CodigoSugerido(int cuentaContablePadreId)
         {
             try
             {
                 Ixmezo.Entidades.CuentaContable padre = Consultar(cuentaContablePadreId)[0];
+                int digitos = Digitos(padre.Nivel + 1);
                 long ultimo = 0;
 
                 foreach (Ixmezo.Entidades.CuentaContable hijo in ConsultarPorCuentaContablePadre(cuentaContablePadreId))
                 {
                     long numero;
-                    if (hijo.Codigo.StartsWith(padre.Codigo) && long.TryParse(hijo.Codigo.Substring(padre.Codigo.Length), out numero) && numero > ultimo)
+                    string sufijo = hijo.Codigo.StartsWith(padre.Codigo) ? hijo.Codigo.Substring(padre.Codigo.Length) : "";
+                    if ((digitos == 0 || sufijo.Length == digitos) && long.TryParse(sufijo, out numero) && numero > ultimo)
                         ultimo = numero;
                 }
 
-                return padre.Codigo + (ultimo + 1).ToString().PadLeft(Digitos(padre.Nivel + 1), '0');
+                return padre.Codigo + (ultimo + 1).ToString().PadLeft(digitos, '0');
             }
             catch (Exception ex)
             {

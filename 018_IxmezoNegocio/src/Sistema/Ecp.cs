@@ -57,5 +57,16 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public List<Entidades.Ecp> ConsultarOrdenCodigo()
+        {
+            try
+            {
+                return Datos.Sistema.Ecp.Get().ConsultarOrdenCodigo();
+            }
+            catch (System.Exception exc)
+            {
+                throw new NegocioException(exc.Message);
+            }
+        }
     }
 }

@@ -59,5 +59,16 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public List<Entidades.Efe> ConsultarOrdenCodigo()
+        {
+            try
+            {
+                return Datos.Sistema.Efe.Get().ConsultarOrdenCodigo();
+            }
+            catch (System.Exception exc)
+            {
+                throw new NegocioException(exc.Message);
+            }
+        }
     }
 }

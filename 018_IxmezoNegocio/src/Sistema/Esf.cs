@@ -83,5 +83,16 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public List<Entidades.Esf> ConsultarOrdenCodigo()
+        {
+            try
+            {
+                return Datos.Sistema.Esf.Get().ConsultarOrdenCodigo();
+            }
+            catch (System.Exception exc)
+            {
+                throw new NegocioException(exc.Message);
+            }
+        }
     }
 }

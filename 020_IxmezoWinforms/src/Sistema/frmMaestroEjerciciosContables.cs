@@ -269,6 +269,10 @@ namespace Ixmezo.Winforms.Sistema
 
         private void grdDetalle_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono raises this event while the list is bound, before there is a current row.
+            if (grdDetalle.CurrentRow == null)
+                return;
+
             // The button names the year that receives the balances, which is the selected year
             // plus one. For example, selecting 2023 shows "&Pasar Saldos al Ejercicio 2024".
             btnPasarSaldos.Text =   "&Pasar Saldos al Ejercicio " + (_EjerciciosContables[grdDetalle.CurrentRow.Index].Ejercicio + 1).ToString();
@@ -284,33 +288,33 @@ namespace Ixmezo.Winforms.Sistema
 
         private void btnECP_Click(object sender, EventArgs e)
         {
-            // Each statement window receives the selected year's EjercicioContableId and opens
-            // modally, so this form waits until it is closed.
-            frmSaldosEcp f = new frmSaldosEcp(_EjerciciosContables[grdDetalle.CurrentRow.Index].EjercicioContableId);
+            // Each statement window receives the selected year, as the main window's menu gives it,
+            // and opens modally, so this form waits until it is closed.
+            frmSaldosEcp f = new frmSaldosEcp(_EjerciciosContables[grdDetalle.CurrentRow.Index].Ejercicio);
             f.ShowDialog();
         }
 
         private void btnEFE_Click(object sender, EventArgs e)
         {
-            frmSaldosEfe f = new frmSaldosEfe(_EjerciciosContables[grdDetalle.CurrentRow.Index].EjercicioContableId);
+            frmSaldosEfe f = new frmSaldosEfe(_EjerciciosContables[grdDetalle.CurrentRow.Index].Ejercicio);
             f.ShowDialog();
         }
 
         private void btnERI_Click(object sender, EventArgs e)
         {
-            frmSaldosEri f = new frmSaldosEri(_EjerciciosContables[grdDetalle.CurrentRow.Index].EjercicioContableId);
+            frmSaldosEri f = new frmSaldosEri(_EjerciciosContables[grdDetalle.CurrentRow.Index].Ejercicio);
             f.ShowDialog();
         }
 
         private void btnESF_Click(object sender, EventArgs e)
         {
-            frmSaldosEsf f = new frmSaldosEsf(_EjerciciosContables[grdDetalle.CurrentRow.Index].EjercicioContableId);
+            frmSaldosEsf f = new frmSaldosEsf(_EjerciciosContables[grdDetalle.CurrentRow.Index].Ejercicio);
             f.ShowDialog();
         }
 
         private void btnFlujoEfectivo_Click(object sender, EventArgs e)
         {
-            frmFlujoEfectivo f = new frmFlujoEfectivo(_EjerciciosContables[grdDetalle.CurrentRow.Index].EjercicioContableId);
+            frmFlujoEfectivo f = new frmFlujoEfectivo(_EjerciciosContables[grdDetalle.CurrentRow.Index].Ejercicio);
             f.ShowDialog();
         }
 

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentasContablesConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM CuentaContable ORDER BY Codigo;
+END

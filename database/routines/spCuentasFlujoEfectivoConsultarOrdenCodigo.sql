@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentasFlujoEfectivoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM CuentaFlujoEfectivo ORDER BY Codigo;
+END

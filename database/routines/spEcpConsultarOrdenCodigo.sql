@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEcpConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Ecp ORDER BY CodigoY, CodigoX;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEriConsultar`(IN _EriId INT)
+BEGIN
+    SELECT * FROM Eri WHERE EriId = _EriId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEsfConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Esf ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spSaldoCuentaContableEliminarPorEjercicioContable`(IN _EjercicioContableId INT)
+BEGIN
+    DELETE FROM SaldoCuentaContable WHERE EjercicioContableId = _EjercicioContableId;
+END
