@@ -1,7 +1,8 @@
--- Seed rows of the company and accounting set-up: the levels of the chart of accounts (digits each
+-- Seed rows of the company and accounting set-up: a bank for the bank accounts, the levels of the chart of accounts (digits each
 -- level adds to its parent's code), the six level-1 accounts every account hangs from, the lines of
 -- the financial statements (ERI, ESF, EFE, ECP, cash flow) with their accounts or formulas, and the
 -- menu groups and options that open the set-up screens.
+INSERT INTO `Banco` (`BancoId`, `Codigo`, `Nombre`) VALUES (1, '001', 'BANCO DE PRUEBA');
 INSERT INTO `NivelCuentaContable` (`NivelCuentaContableId`, `Nivel`, `Digitos`) VALUES
   (1, 1, 1), (2, 2, 3), (3, 3, 2), (4, 4, 2), (5, 5, 3);
 INSERT INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codigo`, `CodigoCuentaContable`, `Nombre`, `Nivel`, `Tipo`, `Genero`, `Naturaleza`, `Tercero`, `CentroCosto`) VALUES
@@ -23,8 +24,10 @@ INSERT INTO `Ecp` (`EcpId`, `CodigoX`, `CodigoY`, `Nombre`, `Formula`) VALUES (1
 INSERT INTO `CuentaFlujoEfectivo` (`CuentaFlujoEfectivoId`, `Codigo`, `Nombre`, `Tipo`, `CuentaContableId`, `Formula`) VALUES
   (1, '01', 'EFECTIVO Y EQUIVALENTES AL EFECTIVO', 'ACTIVO', 1, '');
 
--- Menu: group 9001 under CONTABILIDAD (module 9).
+-- Menu: group 9000 under PANEL CONTROL (module 4), group 9001 under CONTABILIDAD (module 9).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (9000, 4, 'configuracion', 'CONFIGURACION', 'CONFIGURACION', 4, 1, 90, '', '', 0, '', '', 'S'),
+  (9020, 4, 'cuentas_corrientes', 'Cuentas Corrientes', 'Cuentas Corrientes', 9000, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroCuentasCorrientes', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9001, 9, 'plan_cuentas', 'PLAN DE CUENTAS', 'PLAN DE CUENTAS', 9, 1, 90, '', '', 0, '', '', 'S'),
   (9010, 9, 'plan_cuentas_maestro', 'Plan de Cuentas', 'Plan de Cuentas', 9001, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9011, 9, 'plan_cuentas_niveles', 'Niveles de Plan de Cuentas', 'Niveles de Plan de Cuentas', 9001, 2, 2, 'Ixmezo.Winforms.Sistema.frmEdicionNivelesCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),

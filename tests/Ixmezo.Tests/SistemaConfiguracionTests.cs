@@ -364,5 +364,44 @@ namespace Ixmezo.Tests
 
             Assert.Equal(",2", Escalar("SELECT CONCAT(Formula, ',', CuentaContableId) FROM Esf WHERE Codigo = '399'"));
         }
+
+        /// <summary>
+        /// "Nueva" on the bank accounts list opens the account form with the next code; the saved
+        /// account, with its bank and detail account, shows in the list.
+        /// </summary>
+        [Fact]
+        public void CuentasCorrientesAgregaUnaCuenta()
+        {
+            string codigo = CuentasContables.Get().CodigoSugerido(1);
+            int banco = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 1, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "BANCO DE PRUEBA CTA. 1001", Genero = "Detalle", Tipo = "Activo", Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
+
+            using (var cuentas = Abrir(() => new frmMaestroCuentasCorrientes()))
+            {
+                Atender(() => Pulsar(cuentas, "btnNueva"), dialogo =>
+                {
+                    if (dialogo is frmEdicionCuentasCorrientes)
+                    {
+                        Control<TextBox>(dialogo, "txtNumero").Text = "1001";
+                        Control<TextBox>(dialogo, "txtNombre").Text = "CUENTA PRINCIPAL";
+                        Control<TextBox>(dialogo, "txtSaldoInicial").Text = "250.50";
+                        Pulsar(dialogo, "btnCuentaContable");
+                        Pulsar(dialogo, "btnGuardar");
+                    }
+                    else
+                    {
+                        Control<RadioButton>(dialogo, "rbtNombre").Checked = true;
+                        Control<TextBox>(dialogo, "txtCadena").Text = "BANCO DE PRUEBA CTA";
+                        Pulsar(dialogo, "btnBuscar");
+                        Pulsar(dialogo, "btnAceptar");
+                    }
+                });
+
+                Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+                var lista = (System.Collections.Generic.List<Ixmezo.Entidades.CuentaCorriente>)Control<DataGridView>(cuentas, "grdDetalle").DataSource;
+                Ixmezo.Entidades.CuentaCorriente cuenta = Assert.Single(lista, c => c.Numero == "1001");
+                Assert.Equal(new object[] { 1, banco, 250.50m, "CUENTA PRINCIPAL" }, new object[] { cuenta.BancoId, cuenta.CuentaContableId, cuenta.SaldoInicial, cuenta.Nombre });
+                Assert.Matches("^[0-9]{3}$", cuenta.Codigo);
+            }
+        }
     }
 }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spBancosConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Banco ORDER BY Codigo;
+END
