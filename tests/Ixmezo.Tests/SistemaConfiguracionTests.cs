@@ -403,5 +403,71 @@ namespace Ixmezo.Tests
                 Assert.Matches("^[0-9]{3}$", cuenta.Codigo);
             }
         }
+
+        /// <summary>
+        /// Only root adds establishments; editing the seeded one from its list saves what the form
+        /// shows.
+        /// </summary>
+        [Fact]
+        public void EstablecimientosSeModifican()
+        {
+            using (var establecimientos = Abrir(() => new frmMaestroEstablecimiento()))
+            {
+                Atender(() => Pulsar(establecimientos, "btnnueva"));
+                Assert.StartsWith("Esta operación únicamente la puede realizar el usuario root.", Assert.Single(Mensajes));
+
+                Atender(() => Pulsar(establecimientos, "btnmodificar"), dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtDireccion").Text = "AV. NUEVA 200";
+                    Pulsar(dialogo, "btnGuardar");
+                });
+            }
+
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal("AV. NUEVA 200,MATRIZ,001", Escalar("SELECT CONCAT(Direccion, ',', NombreComercial, ',', Numero) FROM Establecimiento WHERE EstablecimientoId = 1"));
+        }
+
+        /// <summary>
+        /// Editing an emission point of the establishment saves its number, name and warehouse.
+        /// </summary>
+        [Fact]
+        public void PuntosDeEmisionSeModifican()
+        {
+            using (var puntos = Abrir(() => new frmMaestroPuntoEmision()))
+            {
+                Atender(() => Pulsar(puntos, "btnmodificar"), dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtNombre").Text = "CAJA PRINCIPAL";
+                    Pulsar(dialogo, "btnGuardar");
+                });
+
+                Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+                var lista = (System.Collections.Generic.List<Ixmezo.Entidades.PuntoEmision>)Control<DataGridView>(puntos, "grdDetalle").DataSource;
+                Ixmezo.Entidades.PuntoEmision punto = Assert.Single(lista, p => p.Nombre == "CAJA PRINCIPAL");
+                Assert.Equal(new object[] { 1, 1, "001" }, new object[] { punto.EstablecimientoId, punto.BodegaId, punto.Numero });
+            }
+        }
+
+        /// <summary>
+        /// A credit card is added with its bank; a second card with the same code is refused.
+        /// </summary>
+        [Fact]
+        public void TarjetasDeCreditoAgregaUnaTarjetaDeCodigoUnico()
+        {
+            using (var tarjetas = Abrir(() => new frmMaestroTarjetasCredito()))
+            {
+                foreach (string nombre in new[] { "VISA", "MASTERCARD" })
+                    Atender(() => Pulsar(tarjetas, "btnNuevo"), dialogo =>
+                    {
+                        Control<TextBox>(dialogo, "txtCodigo").Text = "001";
+                        Control<TextBox>(dialogo, "txtNombre").Text = nombre;
+                        Pulsar(dialogo, "btnGuardar");
+                        if (dialogo.Visible) dialogo.Close();
+                    });
+            }
+
+            Assert.Equal(new[] { "Ya existe un registro guardado con el código 001" }, Mensajes);
+            Assert.Equal("VISA,1", Escalar("SELECT GROUP_CONCAT(CONCAT(Nombre, ',', BancoId)) FROM TarjetaCredito WHERE Codigo = '001'"));
+        }
     }
 }

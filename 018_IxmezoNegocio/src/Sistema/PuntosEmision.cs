@@ -49,5 +49,56 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// Código que sigue al último, de tres dígitos.
+        /// </summary>
+        public string CodigoSugerido()
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().CodigoSugerido().ToString().PadLeft(3, '0');
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public int Agregar(Ixmezo.Entidades.PuntoEmision puntoEmision)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().Agregar(puntoEmision);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(Ixmezo.Entidades.PuntoEmision puntoEmision)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().Modificar(puntoEmision);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Eliminar(int puntoEmisionId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().Eliminar(puntoEmisionId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

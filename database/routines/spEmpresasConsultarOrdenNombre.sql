@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEmpresasConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Empresa ORDER BY RazonSocial;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPuntosEmisionEliminar`(IN _PuntoEmisionId INT)
+BEGIN
+    DELETE FROM PuntoEmision WHERE PuntoEmisionId = _PuntoEmisionId;
+END

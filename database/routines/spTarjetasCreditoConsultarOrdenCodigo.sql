@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTarjetasCreditoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TarjetaCredito ORDER BY Codigo;
+END
