@@ -1,16 +1,14 @@
 CREATE PROCEDURE `repCuentasPorCobrarEstadoCuentaGeneralPorClientePorFecha`(IN _EstablecimientoId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME)
 BEGIN
-    -- Debits are the documents 16, 34, 32; credits 31, 33, 58. Voided documents (state 3) do not count.
-    SELECT t.TerceroId, t.Identificacion AS TerceroIdentificacion, t.Nombre AS TerceroNombre,
-        _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta,
-        SUM(CASE WHEN DATE(c.FechaEmision) < DATE(_FechaDesde) THEN CASE WHEN c.DocumentoId IN (16,34,32) THEN c.Monto ELSE -c.Monto END ELSE 0 END) AS SaldoAnterior,
-        SUM(CASE WHEN DATE(c.FechaEmision) >= DATE(_FechaDesde) AND c.DocumentoId IN (16,34,32) THEN c.Monto ELSE 0 END) AS Monto,
-        SUM(CASE WHEN DATE(c.FechaEmision) >= DATE(_FechaDesde) AND c.DocumentoId IN (31,33,58) THEN c.Monto ELSE 0 END) AS PagosAcumulados,
-        SUM(CASE WHEN c.DocumentoId IN (16,34,32) THEN c.Monto ELSE -c.Monto END) AS SaldoActual
-    FROM CuentaPorCobrar c
-    INNER JOIN PuntoEmision pe ON pe.PuntoEmisionId = c.PuntoEmisionId
-    INNER JOIN Tercero t ON t.TerceroId = c.TerceroId
-    WHERE pe.EstablecimientoId = _EstablecimientoId AND c.EstadoDocumentoId <> 3 AND c.DocumentoId IN (16,34,32,31,33,58) AND DATE(c.FechaEmision) <= DATE(_FechaHasta)
+    -- A row per third party: the balance before the range, its debits and credits, the balance at its end.
+    CALL repCuentasPorCobrarMovimientos(_EstablecimientoId);
+    SELECT t.TerceroId, t.Identificacion AS TerceroIdentificacion, t.Nombre AS TerceroNombre, _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta,
+        SUM(IF(DATE(m.FechaEmision) < DATE(_FechaDesde), m.Monto, 0)) AS SaldoAnterior,
+        SUM(IF(DATE(m.FechaEmision) >= DATE(_FechaDesde) AND m.Monto > 0, m.Monto, 0)) AS Monto,
+        SUM(IF(DATE(m.FechaEmision) >= DATE(_FechaDesde) AND m.Monto < 0, -m.Monto, 0)) AS PagosAcumulados,
+        SUM(m.Monto) AS SaldoActual
+    FROM tmpMovimientoCuenta m INNER JOIN Tercero t ON t.TerceroId = m.TerceroId
+    WHERE DATE(m.FechaEmision) <= DATE(_FechaHasta)
     GROUP BY t.TerceroId, t.Identificacion, t.Nombre
     ORDER BY t.Nombre;
 END

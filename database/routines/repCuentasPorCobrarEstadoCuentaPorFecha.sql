@@ -1,20 +1,17 @@
 CREATE PROCEDURE `repCuentasPorCobrarEstadoCuentaPorFecha`(IN _EstablecimientoId INT, IN _TerceroId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME)
 BEGIN
-    -- Debits are the documents 16, 34, 32; credits 31, 33, 58. Voided documents (state 3) do not count.
-    SELECT _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta, m.*, m.SaldoAnterior AS SaldoInicial, 0 AS RetencionIVA, 0 AS RetencionRenta,
-        m.SaldoAnterior + SUM(m.Monto) OVER (ORDER BY m.FechaEmision, m.CuentaPorCobrarId) AS SaldoActual
-    FROM (SELECT c.TerceroId, c.CuentaPorCobrarId, c.FechaEmision, c.FechaVencimiento, c.Serie, c.Numero, CONCAT(c.Serie, '-', c.Numero) AS SerieNumero,
-            c.DocumentoId, d.Nombre AS DocumentoNombre, t.Identificacion AS TerceroIdentificacion, t.Nombre AS TerceroNombre,
-            c.Concepto, c.Referencia, c.FechaUltimoPago, c.MontoUltimoPago, c.Total AS VentaTotal, CASE WHEN c.DocumentoId IN (16,34,32) THEN c.Monto ELSE -c.Monto END AS Monto,
-            c.PagosAcumulados, c.Saldo, c.CuentaPorCobrarId AS ComprobanteId, c.Total AS DocumentoTotal, c.Saldo AS SaldoDocumento,
-            (SELECT IFNULL(SUM(CASE WHEN a.DocumentoId IN (16,34,32) THEN a.Monto ELSE -a.Monto END), 0)
-                FROM CuentaPorCobrar a INNER JOIN PuntoEmision ap ON ap.PuntoEmisionId = a.PuntoEmisionId
-                WHERE a.TerceroId = c.TerceroId AND ap.EstablecimientoId = _EstablecimientoId AND a.EstadoDocumentoId <> 3
-                AND a.DocumentoId IN (16,34,32,31,33,58) AND DATE(a.FechaEmision) < DATE(_FechaDesde)) AS SaldoAnterior
-        FROM CuentaPorCobrar c
-        INNER JOIN PuntoEmision pe ON pe.PuntoEmisionId = c.PuntoEmisionId
-        INNER JOIN Tercero t ON t.TerceroId = c.TerceroId
-        INNER JOIN Documento d ON d.DocumentoId = c.DocumentoId
-        WHERE pe.EstablecimientoId = _EstablecimientoId AND c.EstadoDocumentoId <> 3 AND c.DocumentoId IN (16,34,32,31,33,58) AND DATE(c.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND c.TerceroId = _TerceroId) m
-    ORDER BY m.FechaEmision, m.CuentaPorCobrarId;
+    -- A row per movement of the third party in the range, with the balance before it and after each.
+    CALL repCuentasPorCobrarMovimientos(_EstablecimientoId);
+    CREATE TEMPORARY TABLE tmpMovimientoCuenta2 AS SELECT * FROM tmpMovimientoCuenta;
+    SELECT _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta, r.*, r.SaldoAnterior AS SaldoInicial, 0 AS RetencionIVA, 0 AS RetencionRenta,
+        r.SaldoAnterior + SUM(r.Monto) OVER (ORDER BY r.FechaEmision, r.DocumentoId, r.ComprobanteId) AS SaldoActual
+    FROM (SELECT m.TerceroId, m.CuentaPorCobrarId, m.ComprobanteId, m.DocumentoId, m.FechaEmision, m.FechaVencimiento, m.Serie, m.Numero,
+        CONCAT(m.Serie, '-', m.Numero) AS SerieNumero, IFNULL(d.Nombre, '') AS DocumentoNombre, t.Identificacion AS TerceroIdentificacion,
+        t.Nombre AS TerceroNombre, m.Concepto, m.Referencia, m.FechaUltimoPago, m.MontoUltimoPago, m.Total AS VentaTotal, m.Total AS DocumentoTotal,
+        m.Monto, m.PagosAcumulados, m.Saldo, m.Saldo AS SaldoDocumento,
+        (SELECT IFNULL(SUM(a.Monto), 0) FROM tmpMovimientoCuenta2 a WHERE a.TerceroId = m.TerceroId AND DATE(a.FechaEmision) < DATE(_FechaDesde)) AS SaldoAnterior
+        FROM tmpMovimientoCuenta m INNER JOIN Tercero t ON t.TerceroId = m.TerceroId LEFT JOIN Documento d ON d.DocumentoId = m.DocumentoId
+        WHERE DATE(m.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND m.TerceroId = _TerceroId) r
+    ORDER BY r.TerceroNombre, r.TerceroId, r.FechaEmision, r.DocumentoId, r.ComprobanteId;
+    DROP TEMPORARY TABLE tmpMovimientoCuenta2;
 END

@@ -1,20 +1,17 @@
 CREATE PROCEDURE `repCuentasPorPagarEstadoCuentaPorFecha`(IN _EstablecimientoId INT, IN _TerceroId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME)
 BEGIN
-    -- Debits are the documents 15, 60, 30, 27; credits 26, 28, 48. Voided documents (state 3) do not count.
-    SELECT _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta, m.*, m.SaldoAnterior AS SaldoInicial,
-        m.SaldoAnterior + SUM(m.Monto) OVER (ORDER BY m.FechaEmision, m.CuentaPorPagarId) AS SaldoActual
-    FROM (SELECT c.TerceroId, c.CuentaPorPagarId, c.FechaEmision, c.FechaVencimiento, c.Serie, c.Numero, CONCAT(c.Serie, '-', c.Numero) AS SerieNumero,
-            c.DocumentoId, d.Nombre AS DocumentoNombre, t.Identificacion AS TerceroIdentificacion, t.Nombre AS TerceroNombre,
-            c.Concepto, c.Referencia, c.FechaUltimoPago, c.MontoUltimoPago, c.Total AS CompraTotal, CASE WHEN c.DocumentoId IN (15,60,30,27) THEN c.Monto ELSE -c.Monto END AS Monto,
-            c.PagosAcumulados, c.Saldo, c.CuentaPorPagarId AS ComprobanteId, c.Total AS DocumentoTotal, c.Saldo AS SaldoDocumento,
-            (SELECT IFNULL(SUM(CASE WHEN a.DocumentoId IN (15,60,30,27) THEN a.Monto ELSE -a.Monto END), 0)
-                FROM CuentaPorPagar a INNER JOIN PuntoEmision ap ON ap.PuntoEmisionId = a.PuntoEmisionId
-                WHERE a.TerceroId = c.TerceroId AND ap.EstablecimientoId = _EstablecimientoId AND a.EstadoDocumentoId <> 3
-                AND a.DocumentoId IN (15,60,30,27,26,28,48) AND DATE(a.FechaEmision) < DATE(_FechaDesde)) AS SaldoAnterior
-        FROM CuentaPorPagar c
-        INNER JOIN PuntoEmision pe ON pe.PuntoEmisionId = c.PuntoEmisionId
-        INNER JOIN Tercero t ON t.TerceroId = c.TerceroId
-        INNER JOIN Documento d ON d.DocumentoId = c.DocumentoId
-        WHERE pe.EstablecimientoId = _EstablecimientoId AND c.EstadoDocumentoId <> 3 AND c.DocumentoId IN (15,60,30,27,26,28,48) AND DATE(c.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND c.TerceroId = _TerceroId) m
-    ORDER BY m.FechaEmision, m.CuentaPorPagarId;
+    -- A row per movement of the third party in the range, with the balance before it and after each.
+    CALL repCuentasPorPagarMovimientos(_EstablecimientoId);
+    CREATE TEMPORARY TABLE tmpMovimientoCuenta2 AS SELECT * FROM tmpMovimientoCuenta;
+    SELECT _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta, r.*, r.SaldoAnterior AS SaldoInicial,
+        r.SaldoAnterior + SUM(r.Monto) OVER (ORDER BY r.FechaEmision, r.DocumentoId, r.ComprobanteId) AS SaldoActual
+    FROM (SELECT m.TerceroId, m.CuentaPorPagarId, m.ComprobanteId, m.DocumentoId, m.FechaEmision, m.FechaVencimiento, m.Serie, m.Numero,
+        CONCAT(m.Serie, '-', m.Numero) AS SerieNumero, IFNULL(d.Nombre, '') AS DocumentoNombre, t.Identificacion AS TerceroIdentificacion,
+        t.Nombre AS TerceroNombre, m.Concepto, m.Referencia, m.FechaUltimoPago, m.MontoUltimoPago, m.Total AS CompraTotal, m.Total AS DocumentoTotal,
+        m.Monto, m.PagosAcumulados, m.Saldo, m.Saldo AS SaldoDocumento,
+        (SELECT IFNULL(SUM(a.Monto), 0) FROM tmpMovimientoCuenta2 a WHERE a.TerceroId = m.TerceroId AND DATE(a.FechaEmision) < DATE(_FechaDesde)) AS SaldoAnterior
+        FROM tmpMovimientoCuenta m INNER JOIN Tercero t ON t.TerceroId = m.TerceroId LEFT JOIN Documento d ON d.DocumentoId = m.DocumentoId
+        WHERE DATE(m.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND m.TerceroId = _TerceroId) r
+    ORDER BY r.TerceroNombre, r.TerceroId, r.FechaEmision, r.DocumentoId, r.ComprobanteId;
+    DROP TEMPORARY TABLE tmpMovimientoCuenta2;
 END

@@ -77,7 +77,7 @@ BEGIN
         FROM (SELECT d.ProductoId, DATE(i.FechaEmision) AS Fecha,
             CASE i.TipoMovimiento WHEN 'INGRESO' THEN d.Cantidad WHEN 'EGRESO' THEN -d.Cantidad ELSE 0 END AS Cantidad,
             CASE i.TipoMovimiento WHEN 'INGRESO' THEN d.Cantidad ELSE 0 END AS CantidadIngreso,
-            CASE i.TipoMovimiento WHEN 'INGRESO' THEN d.Cantidad * d.CostoUnitario ELSE 0 END AS CostoIngreso
+            CASE i.TipoMovimiento WHEN 'INGRESO' THEN d.Total ELSE 0 END AS CostoIngreso
         FROM Inventario i INNER JOIN DetalleInventario d ON d.InventarioId = i.InventarioId
         WHERE _BodegaId IN (0, i.BodegaId) AND i.EstadoDocumentoId <> 3 AND DATE(i.FechaEmision) <= DATE(_Fecha)) k
         INNER JOIN Producto p ON p.ProductoId = k.ProductoId

@@ -35,14 +35,18 @@ namespace Ixmezo.Tests
                         (1, 31, 50, 1, '001001', 1, '2024-02-15', 30, 0, 30), (1, 16, 50, 3, '001001', 3, '2024-02-16', 999, 999, 999),
                         (1, 34, 51, 1, '001001', 1, '2024-03-01', 80, 80, 80), (1, 33, 51, 1, '001001', 1, '2025-01-05', 80, 0, 80);
                     INSERT INTO Tercero (TerceroId, Identificacion, Nombre, Proveedor) VALUES (60, '0990000003', 'PROVEEDOR', 'S');
-                    INSERT INTO CuentaPorPagar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Monto) VALUES
-                        (1, 15, 60, 1, '2024-01-10', 200), (1, 48, 60, 1, '2024-01-11', 2), (1, 26, 60, 1, '2024-01-20', 100);
+                    INSERT INTO LibroCaja (LibroCajaId, DocumentoId, EstadoDocumentoId, FechaEmision, Monto) VALUES (1, 25, 1, '2024-02-20', 10), (2, 25, 3, '2024-02-21', 40);
+                    INSERT INTO PagoLibroCajaCuentaPorCobrar (CuentaPorCobrarId, LibroCajaId, Monto) VALUES (2, 1, 10), (2, 2, 40);
+                    INSERT INTO CuentaPorPagar (CuentaPorPagarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Monto) VALUES
+                        (1, 1, 15, 60, 1, '2024-01-10', 200), (2, 1, 26, 60, 1, '2024-01-20', 100);
+                    INSERT INTO RetencionImpuesto (RetencionImpuestoId, DocumentoId, EstadoDocumentoId, FechaEmision) VALUES (1, 48, 1, '2024-01-11');
+                    INSERT INTO PagoRetencionImpuestoCuentaPorPagar (CuentaPorPagarId, RetencionImpuestoId, Monto) VALUES (1, 1, 2);
                     INSERT INTO LineaProducto (LineaProductoId, Codigo, Nombre) VALUES (1, 'L1', 'GRANOS');
                     INSERT INTO ClaseProducto (ClaseProductoId, LineaProductoId, Codigo, Nombre) VALUES (1, 1, 'C1', 'CEREALES');
                     INSERT INTO Producto (ProductoId, ClaseProductoId, Codigo, Nombre) VALUES (1, 1, 'P1', 'ARROZ');
                     INSERT INTO Inventario (InventarioId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES
                         (1, 1, 1, '2024-01-05', 'INGRESO'), (2, 1, 1, '2024-02-05', 'INGRESO'), (3, 1, 1, '2024-03-05', 'EGRESO'), (4, 1, 3, '2024-03-06', 'INGRESO');
-                    INSERT INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario) VALUES (1, 1, 10, 2), (2, 1, 10, 4), (3, 1, 5, 3), (4, 1, 100, 9);
+                    INSERT INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario, Total) VALUES (1, 1, 10, 2, 20), (2, 1, 10, 4, 40), (3, 1, 5, 3, 15), (4, 1, 100, 9, 900);
                     INSERT INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (1, '1', 'ACTIVO', 1, 'ACTIVO', 'GRUPO', 'DEUDORA'), (2, '1.1', 'CAJA', 2, 'ACTIVO', 'DETALLE', 'DEUDORA'),
                         (3, '4', 'INGRESOS', 1, 'INGRESOS', 'GRUPO', 'ACREEDORA'), (4, '4.1', 'VENTAS', 2, 'INGRESOS', 'DETALLE', 'ACREEDORA');
@@ -107,8 +111,8 @@ namespace Ixmezo.Tests
                 ReportViewer pantalla = (ReportViewer)visor.Controls.Find("reportViewer", true)[0];
                 DataTable filas = (DataTable)pantalla.LocalReport.DataSources.Single().Value;
                 Assert.Equal(new[] { "CLIENTE DOS", "CLIENTE UNO" }, filas.Rows.Cast<DataRow>().Select(f => f["TerceroNombre"]));
-                Assert.Equal(new[] { 80m, 120m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["TerceroClienteBalance"])));
-                Assert.Equal(30m, Convert.ToDecimal(filas.Rows[1]["TerceroClienteMontoUltimoPago"]));
+                Assert.Equal(new[] { 80m, 110m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["TerceroClienteBalance"])));
+                Assert.Equal(10m, Convert.ToDecimal(filas.Rows[1]["TerceroClienteMontoUltimoPago"]));
                 Assert.Equal(500m, Convert.ToDecimal(filas.Rows[1]["TerceroClienteMaximoCredito"]));
                 DataGridView cuadricula = pantalla.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
                 Assert.Equal(8, cuadricula.Columns.Count);
@@ -155,15 +159,15 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A client's statement starts from the balance before the range and carries it through each
-        /// document; a supplier's retention counts as a credit.
+        /// document and cash receipt (a voided receipt aside); a withholding pays a supplier's invoice.
         /// </summary>
         [Fact]
-        public void ElEstadoDeCuentaArrastraElSaldoYLaRetencionAbonaAlProveedor()
+        public void ElEstadoDeCuentaArrastraElSaldoYLosPagosLoReducen()
         {
             var estado = Ixmezo.Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarEstadoCuentaPorFecha(1, 50, new System.DateTime(2024, 2, 1), new System.DateTime(2024, 12, 31));
-            Assert.Equal(new[] { 50m, -30m }, estado.Select(f => f.Monto));
-            Assert.Equal(new[] { 100m, 100m }, estado.Select(f => f.SaldoAnterior));
-            Assert.Equal(new[] { 150m, 120m }, estado.Select(f => f.SaldoActual));
+            Assert.Equal(new[] { 50m, -30m, -10m }, estado.Select(f => f.Monto));
+            Assert.All(estado, f => Assert.Equal(100m, f.SaldoAnterior));
+            Assert.Equal(new[] { 150m, 120m, 110m }, estado.Select(f => f.SaldoActual));
 
             var proveedor = Assert.Single(Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarBalancePorFecha(1, new System.DateTime(2024, 12, 31)));
             Assert.Equal(98m, proveedor.TerceroProveedorBalance);
