@@ -1,17 +1,4 @@
 CREATE PROCEDURE `repCuentasPorCobrarEstadoCuentaPorFecha`(IN _EstablecimientoId INT, IN _TerceroId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME)
 BEGIN
-    -- A row per movement of the third party in the range, with the balance before it and after each.
-    CALL repCuentasPorCobrarMovimientos(_EstablecimientoId);
-    CREATE TEMPORARY TABLE tmpMovimientoCuenta2 AS SELECT * FROM tmpMovimientoCuenta;
-    SELECT _FechaDesde AS FechaDesde, _FechaHasta AS FechaHasta, r.*, r.SaldoAnterior AS SaldoInicial, 0 AS RetencionIVA, 0 AS RetencionRenta,
-        r.SaldoAnterior + SUM(r.Monto) OVER (ORDER BY r.FechaEmision, r.DocumentoId, r.ComprobanteId) AS SaldoActual
-    FROM (SELECT m.TerceroId, m.CuentaPorCobrarId, m.ComprobanteId, m.DocumentoId, m.FechaEmision, m.FechaVencimiento, m.Serie, m.Numero,
-        CONCAT(m.Serie, '-', m.Numero) AS SerieNumero, IFNULL(d.Nombre, '') AS DocumentoNombre, t.Identificacion AS TerceroIdentificacion,
-        t.Nombre AS TerceroNombre, m.Concepto, m.Referencia, m.FechaUltimoPago, m.MontoUltimoPago, m.Total AS VentaTotal, m.Total AS DocumentoTotal,
-        m.Monto, m.PagosAcumulados, m.Saldo, m.Saldo AS SaldoDocumento,
-        (SELECT IFNULL(SUM(a.Monto), 0) FROM tmpMovimientoCuenta2 a WHERE a.TerceroId = m.TerceroId AND DATE(a.FechaEmision) < DATE(_FechaDesde)) AS SaldoAnterior
-        FROM tmpMovimientoCuenta m INNER JOIN Tercero t ON t.TerceroId = m.TerceroId LEFT JOIN Documento d ON d.DocumentoId = m.DocumentoId
-        WHERE DATE(m.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND m.TerceroId = _TerceroId) r
-    ORDER BY r.TerceroNombre, r.TerceroId, r.FechaEmision, r.DocumentoId, r.ComprobanteId;
-    DROP TEMPORARY TABLE tmpMovimientoCuenta2;
+    CALL repCuentasPorCobrarEstadoCuenta(_EstablecimientoId, _TerceroId, _FechaDesde, _FechaHasta);
 END
