@@ -4,6 +4,8 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Clases;
+using DateTime = System.DateTime;
+using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
 
 namespace Ixmezo.Winforms
 {
