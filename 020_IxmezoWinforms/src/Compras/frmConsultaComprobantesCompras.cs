@@ -9,11 +9,11 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Winforms.Configuracion;
 using Ixmezo.Reportes;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Compras
 {
