@@ -1,5 +1,4 @@
 CREATE PROCEDURE `spImpuestoValorAgregadoConsultarOrdenCodigo`()
 BEGIN
-    SELECT i.ImpuestoValorAgregadoId, i.Codigo, i.Nombre, i.Porcentaje, i.FechaDesde, i.FechaHasta FROM ImpuestoValorAgregado i
-    ORDER BY i.Codigo;
+    SELECT * FROM ImpuestoValorAgregado ORDER BY Codigo;
 END

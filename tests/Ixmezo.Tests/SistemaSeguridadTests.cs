@@ -11,6 +11,7 @@ using Ixmezo.Winforms.Sistema;
 using Xunit;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+using Permisos = Ixmezo.Negocio.Sistema.Permisos;
 
 namespace Ixmezo.Tests
 {
@@ -18,7 +19,7 @@ namespace Ixmezo.Tests
     /// The jobs of Sistema, security and tools, on a system and a company database of their own made
     /// by database/create.sh, in a session of the seeded user started through 018.
     /// </summary>
-    public class SistemaSeguridadTests : IClassFixture<SistemaSeguridadTests.Bases>
+    public class SistemaSeguridadTests : IClassFixture<SistemaSeguridadTests.Bases>, IDisposable
     {
         const string Sistema = "t_m10_root";
         const string Empresa = "t_m10_db";
@@ -46,10 +47,17 @@ namespace Ixmezo.Tests
             Variables.ServidorBaseDatos = "localhost";
             Variables.PuertoServidorBaseDatos = 3306;
             Variables.BaseDatosSistema = Sistema;
+            Variables.BaseDatos = Empresa;
             Usuarios.Get().Conectar("admin", "admin");
             Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
             Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
@@ -58,11 +66,12 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen; each window it opens meanwhile is handed to the answers, and each
-        /// message box is closed and its text kept in the list returned. A window the answers leave open
-        /// is closed; a failure of theirs is thrown when the action returns.
+        /// Runs an action of a screen; each window it opens meanwhile is handed to the answer that
+        /// takes its type, and each message box is closed and its text kept in the list returned. A
+        /// window left open by its answer, or that no answer takes, is closed; the failure is thrown
+        /// when the action returns.
         /// </summary>
-        static List<string> Responder(Action accion, params Action<Form>[] respuestas)
+        static List<string> Responder(Action accion, params Delegate[] respuestas)
         {
             var mensajes = new List<string>();
             var abiertas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -79,10 +88,16 @@ namespace Ixmezo.Tests
                         ventana.Close();
                         continue;
                     }
+                    Delegate respuesta = respuestas.FirstOrDefault(r => r.Method.GetParameters()[0].ParameterType.IsInstanceOfType(ventana));
                     // After this tick, so that the timer goes on closing what the answer opens.
                     ventana.BeginInvoke((Action)(() =>
                     {
-                        try { foreach (Action<Form> respuesta in respuestas) respuesta(ventana); }
+                        try
+                        {
+                            if (respuesta == null) throw new InvalidOperationException("Ventana sin respuesta: " + ventana.GetType());
+                            respuesta.DynamicInvoke(ventana);
+                        }
+                        catch (TargetInvocationException ex) { falla = falla ?? ex.InnerException; }
                         catch (Exception ex) { falla = falla ?? ex; }
                         if (!ventana.IsDisposed) ventana.Close();
                     }));
@@ -106,7 +121,7 @@ namespace Ixmezo.Tests
             {
                 maestro.Show();
                 Control<ComboBox>(maestro, "cboModulos").SelectedValue = 4;
-                var mensajes = Responder(() => Control<Button>(maestro, "btnAgregarGrupoOpciones").PerformClick(), ventana =>
+                var mensajes = Responder(() => Control<Button>(maestro, "btnAgregarGrupoOpciones").PerformClick(), (frmEdicionGrupoOpciones ventana) =>
                 {
                     Control<TextBox>(ventana, "txtNombre").Text = "PRUEBAS";
                     Control<Button>(ventana, "btnGuardar").PerformClick();
@@ -114,7 +129,7 @@ namespace Ixmezo.Tests
                 Assert.Equal(new string[0], mensajes);
                 TreeView arbol = Control<TreeView>(maestro, "otrv");
                 arbol.SelectedNode = arbol.Nodes.Cast<TreeNode>().Single(n => n.Text == "PRUEBAS");
-                Responder(() => arbol.ContextMenuStrip.Items["mnuAgregar"].PerformClick(), ventana =>
+                Responder(() => arbol.ContextMenuStrip.Items["mnuAgregar"].PerformClick(), (frmEdicionOpcion ventana) =>
                 {
                     Control<TextBox>(ventana, "txtNombre").Text = "Menú principal";
                     Control<TextBox>(ventana, "txtFormulario").Text = "Ixmezo.Winforms.Sistema.frmMaestroMenu";
@@ -125,6 +140,332 @@ namespace Ixmezo.Tests
                 TreeNode grupo = arbol.Nodes.Cast<TreeNode>().Single(n => n.Text == "PRUEBAS");
                 Assert.Equal("Menú principal P--> sistema_menus_gestionar", grupo.Nodes.Cast<TreeNode>().Single().Text);
             }
+        }
+
+        /// <summary>
+        /// A permission joins a module, a profile gets the module, and the permission given to the
+        /// profile there lets it through the check that refused it before.
+        /// </summary>
+        [Fact]
+        public void UnPerfilRecibeUnPermisoPorModuloYDejaDeSerRechazado()
+        {
+            const string permiso = "compras_factura_agregar";
+            using (var modulos = new frmEdicionPermisosPorModulos())
+            {
+                modulos.Show();
+                Control<ComboBox>(modulos, "cboModulos").SelectedValue = 4;
+                DataGridView disponibles = Control<DataGridView>(modulos, "grdPermisosPorModuloNoRelacionados");
+                disponibles.CurrentCell = disponibles.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.Permiso)f.DataBoundItem).Codigo == permiso).Cells[0];
+                Assert.Empty(Responder(() => Control<Button>(modulos, "btnAgregar").PerformClick()));
+                Assert.Contains(permiso, Control<DataGridView>(modulos, "grdPermisosPorModulo").Rows.Cast<DataGridViewRow>().Select(f => ((Ixmezo.Clases.PermisosPorModulo)f.DataBoundItem).Codigo));
+            }
+            using (var perfiles = new frmEdicionPerfilesPorModulo())
+            {
+                perfiles.Show();
+                Control<ComboBox>(perfiles, "cboModulos").SelectedValue = 4;
+                Responder(() => Control<Button>(perfiles, "btnAgregarPerfil").PerformClick(), (frmConsultaPerfiles ventana) =>
+                {
+                    CheckedListBox lista = Control<CheckedListBox>(ventana, "lstElementos");
+                    lista.SetItemChecked(lista.Items.Cast<Ixmezo.Clases.ModulosPorPerfil>().ToList().FindIndex(f => f.NombrePerfil == "USUARIO"), true);
+                    Control<Button>(ventana, "btnAceptar").PerformClick();
+                });
+                Assert.Contains("USUARIO", Control<DataGridView>(perfiles, "grdPerfilesPorModulo").Rows.Cast<DataGridViewRow>().Select(f => ((Ixmezo.Clases.ModulosPorPerfil)f.DataBoundItem).NombrePerfil));
+            }
+            Assert.False(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 3, permiso));
+
+            frmEdicionPermisosPorModuloPorPerfil permisos = null;
+            Assert.Empty(Responder(() => { permisos = new frmEdicionPermisosPorModuloPorPerfil(); permisos.Show(); }));
+            using (permisos)
+            {
+                Assert.Equal("USUARIO", Control<ComboBox>(permisos, "cboPerfiles").Text);
+                DataGridView sinMenu = Control<DataGridView>(permisos, "grdPermisosNoRelacionadosMenu");
+                ((Ixmezo.Clases.PermisosPorModulosPorPerfil)sinMenu.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Clases.PermisosPorModulosPorPerfil)f.DataBoundItem).CodigoPermiso == permiso).DataBoundItem).Seleccionado = true;
+                Assert.Equal(new[] { "Permisos actualizados satisfactoriamente...!" }, Responder(() => Control<Button>(permisos, "btnGuardar").PerformClick()));
+            }
+            Assert.True(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 3, permiso));
+        }
+
+        static void Sql(string sentencia)
+        {
+            using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))
+            {
+                conexion.Open();
+                new MySql.Data.MySqlClient.MySqlCommand(sentencia, conexion).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// For a profile other than the administrator's, a permission that needs authorisation asks
+        /// for the reason and files a request, which the authorisation screen lists (and refuses to
+        /// authorise for this login); once authorised it lets one transaction through, and the next
+        /// one asks again.
+        /// </summary>
+        [Fact]
+        public void UnaAutorizacionDesbloqueaUnaSolaTransaccion()
+        {
+            Sql("UPDATE Permiso SET Autorizacion = 'S' WHERE Codigo = 'inventario_otros_ingresos_anular';" +
+                "INSERT INTO Modulo_Perfil (ModuloId, PerfilId, EstablecimientoId) VALUES (1, 3, 1);" +
+                "INSERT INTO Permiso_Modulo_Perfil (Modulo_PerfilId, PermisoId) SELECT LAST_INSERT_ID(), PermisoId FROM Permiso WHERE Codigo = 'inventario_otros_ingresos_anular';");
+            Ixmezo.Entidades.Perfil perfil = Variables.Perfil;
+            Variables.Perfil = new Ixmezo.Entidades.Perfil { PerfilId = 3 };
+            Variables.Parametros.Gestionar_Autorizacion_Permisos = "S";
+            Variables.DocumentoId = 1;
+            Variables.ComprobanteId = 77;
+            Func<bool> anular = () => Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.INVENTARIO_OTROS_INGRESOS_ANULAR, Constantes.PERMISOS.INVENTARIO_OTROS_INGRESOS_ANULAR);
+            Action<Ixmezo.Datos.frmEdicionMotivoAutorizacionPermiso> motivo = ventana =>
+            {
+                ventana.Controls.OfType<TextBox>().Single().Text = "Anular el ingreso 77";
+                ventana.Controls.OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+            };
+            try
+            {
+                Exception solicitud = null;
+                Responder(() => solicitud = Record.Exception(() => anular()), motivo);
+                Assert.Equal("La autorización ha sido solicitada.", solicitud.Message);
+
+                frmConsultaAutorizacionesPermisos pantalla = null;
+                Responder(() => { pantalla = new frmConsultaAutorizacionesPermisos(); pantalla.Show(); });
+                using (pantalla)
+                {
+                    var pedidas = (List<Ixmezo.Clases.AutorizacionPermiso>)Control<DataGridView>(pantalla, "grdAutorizaciones").DataSource;
+                    Ixmezo.Clases.AutorizacionPermiso pedida = pedidas.Single(a => a.Motivo == "Anular el ingreso 77");
+                    Assert.Equal("inventario_otros_ingresos_anular", pedida.PermisoCodigo);
+                    pedida.Seleccionado = true;
+                    Assert.Equal(new[] { "Estimado usuario usted no está autorizado para realizar esta operación." }, Responder(() => Control<Button>(pantalla, "btnAutorizar").PerformClick()));
+
+                    Ixmezo.Datos.Sistema.AutorizacionPermiso.Get().ModificarEstado(pedida.AutorizacionPermisoId, 1);
+                    Assert.True(anular());
+                    Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(true);
+                    Control<ComboBox>(pantalla, "cboEstado").SelectedIndex = 2;
+                    Control<Button>(pantalla, "btnConsultar").PerformClick();
+                    Assert.Contains(((List<Ixmezo.Clases.AutorizacionPermiso>)Control<DataGridView>(pantalla, "grdAutorizaciones").DataSource), a => a.AutorizacionPermisoId == pedida.AutorizacionPermisoId);
+                }
+                Responder(() => solicitud = Record.Exception(() => anular()), motivo);
+                Assert.Equal("La autorización ha sido solicitada.", solicitud.Message);
+            }
+            finally
+            {
+                Variables.Perfil = perfil;
+                Variables.Parametros.Gestionar_Autorizacion_Permisos = "N";
+                Variables.DocumentoId = 0;
+                Variables.ComprobanteId = 0;
+            }
+        }
+
+        static void Raiz(string sentencia)
+        {
+            var inicio = new ProcessStartInfo("mysql", "-uroot -e \"" + sentencia + "\"") { RedirectStandardError = true, UseShellExecute = false };
+            using (Process proceso = Process.Start(inicio))
+            {
+                string error = proceso.StandardError.ReadToEnd();
+                proceso.WaitForExit();
+                Assert.True(proceso.ExitCode == 0, error);
+            }
+        }
+
+        /// <summary>
+        /// A user changes the password in session; the next login refuses the old one and takes the
+        /// new one.
+        /// </summary>
+        [Fact]
+        public void UnaClaveCambiadaRigeDesdeElSiguienteIngreso()
+        {
+            Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost'; CREATE USER 't_m10_usuario'@'localhost' IDENTIFIED BY 'uno';" +
+                " GRANT ALL PRIVILEGES ON " + Sistema + ".* TO 't_m10_usuario'@'localhost'; GRANT ALL PRIVILEGES ON " + Empresa + ".* TO 't_m10_usuario'@'localhost';");
+            Sql("INSERT INTO Usuario (PerfilId, PuntoEmisionId, BodegaId, Codigo, Nombre) VALUES (1, 1, 1, '010', 't_m10_usuario')");
+            try
+            {
+                Usuarios.Get().Conectar("t_m10_usuario", "uno");
+                Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+                Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, "001", empresa.Establecimientos.Single().EstablecimientoId, false, false, false);
+                using (var clave = new frmEdicionPassword())
+                {
+                    clave.Show();
+                    Control<TextBox>(clave, "txtPasswordActual").Text = "uno";
+                    Control<TextBox>(clave, "txtPasswordNuevo").Text = "dos";
+                    Control<TextBox>(clave, "txtConfirmacion").Text = "dos";
+                    Assert.Equal(new[] { "Contraseña modificada satisfactoriamente." }, Responder(() => Control<Button>(clave, "btnGuardar").PerformClick()));
+                }
+                // The next login is a new start of the program, with no connection kept open.
+                MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();
+                Assert.Throws<Ixmezo.Negocio.NegocioException>(() => Usuarios.Get().Conectar("t_m10_usuario", "uno"));
+                Usuarios.Get().Conectar("t_m10_usuario", "dos");
+            }
+            finally { Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost';"); }
+        }
+
+        /// <summary>
+        /// Chooses a value of a list as the user does, which raises SelectionChangeCommitted.
+        /// </summary>
+        static void Elegir(ComboBox lista, object valor)
+        {
+            lista.SelectedValue = valor;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A report is added to a module's catalogue from the programming screen, changed from the
+        /// catalogue, and deleted.
+        /// </summary>
+        [Fact]
+        public void ElCatalogoDeReportesAgregaModificaYBorraUnReporte()
+        {
+            Func<Form, List<Ixmezo.Entidades.Reporte>> reportes = pantalla => (List<Ixmezo.Entidades.Reporte>)Control<DataGridView>(pantalla, "grdDetalle").DataSource;
+            using (var programacion = new frmMaestroReportesProgramacion())
+            {
+                programacion.Show();
+                Elegir(Control<ComboBox>(programacion, "cboModulos"), 4);
+                Responder(() => Control<Button>(programacion, "btnNueva").PerformClick(), (frmEdicionReportesProgramacion edicion) =>
+                {
+                    Control<TextBox>(edicion, "txtCodigo").Text = "T10";
+                    Control<TextBox>(edicion, "txtNombre").Text = "Permisos por perfil";
+                    Control<TextBox>(edicion, "txtNombreProcedimiento").Text = "repPermisosPorPerfil";
+                    Control<ComboBox>(edicion, "cboOrigen").Text = "PROGRAMACION";
+                    Control<Button>(edicion, "btnGuardar").PerformClick();
+                });
+                Assert.Equal("PROGRAMACION", reportes(programacion).Single(r => r.Codigo == "T10").Origen);
+            }
+            using (var catalogo = new frmMaestroReportes())
+            {
+                catalogo.Show();
+                Elegir(Control<ComboBox>(catalogo, "cboModulos"), 4);
+                DataGridView grilla = Control<DataGridView>(catalogo, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[reportes(catalogo).FindIndex(r => r.Codigo == "T10")].Cells[0];
+                Responder(() => Control<Button>(catalogo, "btnmodificar").PerformClick(), (frmEdicionReportesProgramacion edicion) =>
+                {
+                    Control<TextBox>(edicion, "txtNombre").Text = "Permisos de cada perfil";
+                    Control<Button>(edicion, "btnGuardar").PerformClick();
+                });
+                Assert.Equal("Permisos de cada perfil", reportes(catalogo).Single(r => r.Codigo == "T10").Nombre);
+            }
+            using (var programacion = new frmMaestroReportesProgramacion())
+            {
+                programacion.Show();
+                Elegir(Control<ComboBox>(programacion, "cboModulos"), 4);
+                DataGridView grilla = Control<DataGridView>(programacion, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[reportes(programacion).FindIndex(r => r.Codigo == "T10")].Cells[0];
+                Assert.Equal(new[] { "Registro borrado satisfactoriamente..." }, Responder(() => ((ContextMenuStrip)grilla.ContextMenuStrip).Items["tsiEliminar"].PerformClick()));
+                Assert.DoesNotContain(reportes(programacion), r => r.Codigo == "T10");
+            }
+        }
+
+        /// <summary>
+        /// A transaction and the document it wrote are audited: the audit of transactions lists it
+        /// by its kind, and opens the documents it wrote.
+        /// </summary>
+        [Fact]
+        public void LaAuditoriaDeTransaccionesMuestraLosComprobantesQueEscribio()
+        {
+            Assert.True(Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.INVENTARIO_OTROS_INGRESOS_ANULAR, Constantes.PERMISOS.INVENTARIO_OTROS_INGRESOS_ANULAR));
+            AuditoriaDocumentos.Get().Anulado(1, 88, "Auditoría");
+            Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(true);
+
+            using (var auditoria = new frmConsultaAuditoriaTransaccion())
+            {
+                auditoria.Show();
+                Control<CheckBox>(auditoria, "chkTransaccion").Checked = true;
+                Control<ComboBox>(auditoria, "cboTransacciones").Text = "inventario_otros_ingresos_anular";
+                Assert.Empty(Responder(() => Control<Button>(auditoria, "btnGenerar").PerformClick()));
+                DataGridView grilla = Control<DataGridView>(auditoria, "grdDetalle");
+                var transacciones = (List<Ixmezo.Clases.AuditoriaTransaccion>)((BindingSource)grilla.DataSource).DataSource;
+                Assert.Equal(new[] { "inventario_otros_ingresos_anular" }, transacciones.Select(t => t.CodigoTransaccion).Distinct());
+                grilla.CurrentCell = grilla.Rows[transacciones.Count - 1].Cells[0];
+                List<Ixmezo.Clases.ComprobantesAuditoriaDocumento> comprobantes = null;
+                Responder(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grilla, new object[] { new DataGridViewCellEventArgs(0, transacciones.Count - 1) }),
+                    (frmConsultaComprobantesAuditoriaDocumento documentos) => comprobantes = (List<Ixmezo.Clases.ComprobantesAuditoriaDocumento>)Control<DataGridView>(documentos, "grdDetalle").DataSource);
+                Assert.Equal(88, comprobantes.Single().ComprobanteId);
+            }
+        }
+
+        /// <summary>
+        /// The update check asks the update source the setting names, and shows the newer version
+        /// it offers with its changes.
+        /// </summary>
+        [Fact]
+        public void LaBusquedaDeActualizacionesMuestraLaVersionNueva()
+        {
+            using (ServidorLocal servidor = new ServidorLocal(r => r.Url.AbsolutePath.EndsWith("actualizacion.php") ? " 99.1.0.0 " : "Permisos por perfil"))
+            {
+                new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
+                Variables.VersionAplicacion = new Version(7, 0, 0, 0);
+                using (var actualizacion = new frmActualizacion())
+                {
+                    string registro = Control<RichTextBox>(actualizacion, "txtRegistros").Text;
+                    Assert.Contains("Permisos por perfil", registro);
+                    Assert.Contains("Esta disponible la nueva versión", registro);
+                    Assert.Contains("99.1.0.0", registro);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The backup writes the company and the system database, tables and rows, to the folder
+        /// chosen.
+        /// </summary>
+        [Fact]
+        public void ElRespaldoEscribeLasBasesDeDatosEnLaCarpeta()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "t_m10_respaldo_" + Guid.NewGuid());
+            try
+            {
+                using (var respaldo = new frmRespaldoBaseDatos(true))
+                {
+                    Assert.True(respaldo.Valid);
+                    respaldo.Show();
+                    Control<TextBox>(respaldo, "txtDirectorio").Text = carpeta;
+                    Assert.Equal(new[] { "Respaldo realizado satisfactoriamente en " + carpeta }, Responder(() => Control<Button>(respaldo, "btnRespaldar").PerformClick()));
+                }
+                Assert.Contains("'Ixmezo.Winforms.Sistema.frmMaestroMenu'", File.ReadAllText(Directory.GetFiles(carpeta, Empresa + "_*.sql").Single()));
+                Assert.Contains("CREATE TABLE `basedato`", File.ReadAllText(Directory.GetFiles(carpeta, Sistema + "_*.sql").Single()), StringComparison.OrdinalIgnoreCase);
+            }
+            finally { if (Directory.Exists(carpeta)) Directory.Delete(carpeta, true); }
+        }
+
+        /// <summary>
+        /// The printer chosen is kept in Impresora.xml, where the printing window reads it.
+        /// </summary>
+        [Fact]
+        public void LaImpresoraConfiguradaQuedaParaLaImpresion()
+        {
+            string archivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Impresora.xml");
+            string anterior = File.Exists(archivo) ? File.ReadAllText(archivo) : null;
+            try
+            {
+                using (var impresora = new frmConfiguracionImpresora())
+                {
+                    impresora.Show();
+                    Control<ComboBox>(impresora, "cboImpresoras").Text = "Caja 1";
+                    Control<CheckBox>(impresora, "chkMatricial").Checked = true;
+                    Control<NumericUpDown>(impresora, "nudCopias").Value = 2;
+                    Assert.Equal(new[] { "Configuración guardada satisfactoriamente." }, Responder(() => Control<Button>(impresora, "btnGuardar").PerformClick()));
+                }
+                var perfil = new Configuracion.Xml("Impresora.xml");
+                Assert.Equal(new[] { "Caja 1", "1", "2" }, new[] { perfil.GetValue("Impresora", "Nombre", ""), perfil.GetValue("Impresora", "Tipo", ""), perfil.GetValue("Impresora", "Copias", "") });
+            }
+            finally
+            {
+                if (anterior == null) File.Delete(archivo); else File.WriteAllText(archivo, anterior);
+            }
+        }
+
+        /// <summary>
+        /// The calendar hands back the day picked in it, and the date it was given when closed
+        /// without a pick.
+        /// </summary>
+        [Fact]
+        public void ElCalendarioDevuelveElDiaElegido()
+        {
+            var dia = new System.DateTime(2024, 3, 15);
+            System.DateTime elegido = System.DateTime.MinValue;
+            Responder(() => elegido = Ixmezo.Negocio.Winforms.Calendario.Get().Show(new System.DateTime(2024, 1, 1)), (Ixmezo.Negocio.Winforms.frmCalendario calendario) =>
+            {
+                MonthCalendar mes = Control<MonthCalendar>(calendario, "monthCalendar");
+                mes.SetDate(dia);
+                typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mes, new object[] { new DateRangeEventArgs(dia, dia) });
+            });
+            Assert.Equal(dia, elegido.Date);
+            Responder(() => elegido = Ixmezo.Negocio.Winforms.Calendario.Get().Show(new System.DateTime(2024, 1, 1)), (Ixmezo.Negocio.Winforms.frmCalendario calendario) => calendario.Close());
+            Assert.Equal(new System.DateTime(2024, 1, 1), elegido);
         }
     }
 }

@@ -121,6 +121,78 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
+        /// The receipt of a purchase: its physical lines enter the warehouse at their net cost.
+        /// </summary>
+        public void Agregar(Compras.Compra compra)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                decimal total = 0.00M;
+                foreach (DetalleCompraEdicion d in compra.Detalle)
+                {
+                    if (d.Seleccionado && d.Cantidad > 0 && "FISICO".Equals((d.Genero ?? "").ToUpper()))
+                    {
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, Costo(d.SubtotalNeto.Value, d.Cantidad.Value), d.SubtotalNeto.Value, d.DetalleSeriesProductos));
+                        total += d.SubtotalNeto.Value;
+                    }
+                }
+                int inventarioId = Agregar(compra.DocumentoId, compra.CompraId, compra.BodegaId, compra.PuntoEmisionId,
+                    compra.Serie + "-" + compra.Numero, compra.FechaEmision, total, compra.Notas, compra.Concepto, INGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorCompra.Get().Agregar(inventarioId, compra.CompraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The goods a purchase credit note returns leave the warehouse of the purchase at their net cost.
+        /// </summary>
+        public void Agregar(Compras.NotaCreditoCompra notaCreditoCompra)
+        {
+            try
+            {
+                List<Clases.DetalleInventario> detalle = new List<Clases.DetalleInventario>();
+                decimal total = 0.00M;
+                foreach (DetalleNotaCreditoCompraEdicion d in notaCreditoCompra.Detalle)
+                {
+                    if (d.Seleccionado && d.Cantidad > 0 && "FISICO".Equals((d.Genero ?? "").ToUpper()))
+                    {
+                        detalle.Add(Linea(d.ProductoId, d.UnidadMedidaId, d.GestionarSeries, d.Cantidad.Value, Costo(d.SubtotalNeto.Value, d.Cantidad.Value), d.SubtotalNeto.Value, d.DetalleSeriesProductos));
+                        total += d.SubtotalNeto.Value;
+                    }
+                }
+                int inventarioId = Agregar((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, notaCreditoCompra.BodegaId, notaCreditoCompra.PuntoEmisionId,
+                    notaCreditoCompra.Serie + "-" + notaCreditoCompra.Numero, notaCreditoCompra.FechaEmision, total, notaCreditoCompra.Notas, notaCreditoCompra.Concepto, EGRESO, detalle);
+                Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().Agregar(inventarioId, notaCreditoCompra.NotaCreditoCompraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(Compras.Compra compra)
+        {
+            try
+            {
+                Eliminar(compra.DocumentoId, compra.CompraId, true);
+                Agregar(compra);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private static decimal Costo(decimal total, decimal cantidad)
+        {
+            return Math.Round(total / cantidad, Variables.Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
         /// An edited document replaces its movement: the old one goes, the document's lines enter
         /// again at its (possibly new) date.
         /// </summary>
@@ -237,6 +309,14 @@ namespace Ixmezo.Negocio.Inventario
                     case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
                         Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().EliminarPorOtrosEgresos(comprobanteId);
                         break;
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO:
+                        Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().EliminarPorNotaCreditoCompra(comprobanteId);
+                        break;
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA:
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                    case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                        Datos.Async.Inventario.InventarioPorCompra.Get().EliminarPorCompra(comprobanteId);
+                        break;
                     case (int)Constantes.DOCUMENTOS.VENTAS_FACTURA:
                     case (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA:
                         Datos.Async.Inventario.InventarioPorVenta.Get().EliminarPorVenta(comprobanteId);
@@ -284,6 +364,12 @@ namespace Ixmezo.Negocio.Inventario
                     return Datos.Async.Inventario.InventarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobanteId);
                 case (int)Constantes.DOCUMENTOS.OTROS_EGRESOS:
                     return Datos.Async.Inventario.InventarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO:
+                    return Datos.Async.Inventario.InventarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(comprobanteId);
+                case (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA:
+                case (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
+                case (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
+                    return Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(comprobanteId);
                 case (int)Constantes.DOCUMENTOS.VENTAS_FACTURA:
                 case (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA:
                     return Datos.Async.Inventario.InventarioPorVenta.Get().ConsultarPorVenta(comprobanteId);

@@ -360,6 +360,21 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
+        /// The cost and quantity of the last purchase of a product.
+        /// </summary>
+        public void Modificar(int productoId, decimal costoUltimaCompra, decimal cantidadUltimaCompra)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Productos.Get().Modificar(productoId, costoUltimaCompra, cantidadUltimaCompra);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The products of a class, by code.
         /// </summary>
         public List<Ixmezo.Entidades.Producto> ConsultarPorClaseProducto(int claseProductoId)

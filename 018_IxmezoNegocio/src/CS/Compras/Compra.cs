@@ -16,11 +16,11 @@ using Ixmezo.Datos.Contabilidad;
 using Ixmezo.Datos.Compras;
 using ImpuestoValorAgregado = Ixmezo.Entidades.ImpuestoValorAgregado;
 using Tercero = Ixmezo.Entidades.Tercero;
-using Pandora.Configuracion;
 using Ixmezo.Negocio.Inventario.Winforms;
+using Ixmezo.Configuracion;
 using System.Windows.Forms;
 
-namespace Ixmezo.Negocio.CS.Compras
+namespace Ixmezo.Negocio.Compras
 {
     public class Compra : Entidades.Compra
     {
@@ -81,6 +81,8 @@ namespace Ixmezo.Negocio.CS.Compras
         public bool DetallePesoProducto = false;
         public bool _Confirmada = false;
         private string ReferenciaPago;
+        public bool GestionarOrdenProduccion = false;
+        public Ixmezo.Entidades.OrdenProduccion OrdenProduccion = new Ixmezo.Entidades.OrdenProduccion();
 
         #endregion
 
@@ -272,6 +274,217 @@ namespace Ixmezo.Negocio.CS.Compras
             try
             {
                 _Egreso.AsignarNumeroDocumentoCancelacion(0, SerieReferencia + "-" + NumeroReferencia);
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        public void AsignarCompraSujetaRetencion(bool compraSujetaRetencion)
+        {
+            AsignarCompraSujetaRetencion(compraSujetaRetencion, _Confirmada);
+        }
+
+        /// <summary>
+        /// Whether the purchase is subject to withholding; what it withholds is the voucher's total
+        /// while the voucher is to be saved. The confirmation given is the one the purchase keeps.
+        /// </summary>
+        public void AsignarCompraSujetaRetencion(bool compraSujetaRetencion, bool confirmada)
+        {
+            try
+            {
+                CompraSujetaRetencion = compraSujetaRetencion;
+                SujetaRetencion = compraSujetaRetencion ? "S" : "N";
+                TotalRetenciones = _Retencion.Guardar ? _Retencion.Total : 0.00M;
+                _Confirmada = confirmada;
+                CalcularMontoEfectivo();
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Whether the supplier's document is electronic; a document with no access key keeps an
+        /// empty one.
+        /// </summary>
+        public void AsignarCompraElectronica(bool compraElectronica)
+        {
+            CompraElectronica = compraElectronica;
+            Electronica = compraElectronica ? "S" : "N";
+            if (ClaveAcceso == null)
+            {
+                ClaveAcceso = "";
+            }
+        }
+
+        public void AsignarModo(Ixmezo.Negocio.Sistema.Modo modo)
+        {
+            Modo = modo;
+        }
+
+        public void AsignarDetallePesoProducto(bool detallePesoProducto)
+        {
+            DetallePesoProducto = detallePesoProducto;
+        }
+
+        public void AsignarNumero(string serie, int numero)
+        {
+            Serie = serie;
+            Numero = numero;
+        }
+
+        public void AsignarNumeracionManual(bool numeracionManual)
+        {
+            NumeracionManual = numeracionManual;
+        }
+
+        public void AsignarConcepto(string concepto)
+        {
+            Concepto = concepto;
+        }
+
+        public void AsignarNotas(string notas)
+        {
+            Notas = notas;
+        }
+
+        /// <summary>
+        /// The income tax concept of a purchase not subject to withholding (or of the part of it
+        /// that is not): its withholding voucher carries this concept on the whole base.
+        /// </summary>
+        public void AsignarConceptoRetencionImpuestoRenta(int conceptoRetencionImpuestoRentaId)
+        {
+            ConceptoRetencionImpuestoRentaId = conceptoRetencionImpuestoRentaId;
+        }
+
+        /// <summary>
+        /// Total or Parcial: a partial one leaves MontoNoRetenible out of the withholding.
+        /// </summary>
+        public void AsignarTipoSujetaRetencion(string tipoSujetaRetencion)
+        {
+            TipoSujetaRetencion = tipoSujetaRetencion;
+        }
+
+        public void AsignarMontoNoRetenible(decimal montoNoRetenible)
+        {
+            MontoNoRetenible = montoNoRetenible;
+        }
+
+        /// <summary>
+        /// A voucher whose income tax comes to zero is still issued when this is set.
+        /// </summary>
+        public void AsignarRetencionRentaMontoCero(bool retencionRentaMontoCero)
+        {
+            _Retencion.RetencionRentaMontoCero = retencionRentaMontoCero ? "S" : "N";
+        }
+
+        /// <summary>
+        /// The lot of each line the supplier's lot left empty: the supplier's code and the issue date
+        /// as ddMMyyyy; the save adds the purchase's id.
+        /// </summary>
+        public void AsignarLote()
+        {
+            foreach (Ixmezo.Clases.DetalleCompraEdicion d in _Detalle)
+            {
+                if (d.Seleccionado && string.IsNullOrEmpty(d.Lote))
+                    d.Lote = d.CodigoProveedor + "-" + FechaEmision.ToString("ddMMyyyy");
+            }
+        }
+
+        /// <summary>
+        /// Works the lines, the totals and the withholding voucher out again from what was entered,
+        /// before the payment window: each selected line, the header totals, the income tax lines
+        /// (a purchase not subject to withholding has its own concept on every line) and the VAT
+        /// withheld, and the cash that pays what is left.
+        /// </summary>
+        public void Procesar()
+        {
+            try
+            {
+                for (int i = 0; i < _Detalle.Count; i++)
+                {
+                    if (_Detalle[i].Seleccionado) CalcularDetalle(i);
+                }
+                CalcularTotal();
+                CalcularDetalleRetencion();
+                if (!CompraSujetaRetencion && ConceptoRetencionImpuestoRentaId > 0)
+                {
+                    for (int i = 0; i < _Retencion.DetalleRetencionRenta.Count; i++)
+                        _Retencion.AsignarConceptoRetencionImpuestoRenta(i, ConceptoRetencionImpuestoRentaId);
+                }
+                CalcularRetencion();
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The production order (lot) the weighed goods of the purchase go to; the save links them.
+        /// </summary>
+        public void AsignarOrdenProduccion(int ordenProduccionId)
+        {
+            try
+            {
+                OrdenProduccion = Ixmezo.Negocio.Produccion.OrdenesProduccion.Get().Consultar(ordenProduccionId)[0];
+                GestionarOrdenProduccion = true;
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Fills the purchase from the supplier's electronic invoice (the XML of the tax authority,
+        /// alone or inside its authorization): the supplier by its RUC, the document's series,
+        /// number, authorization, access key and date, and one line per detail whose main code is a
+        /// product's code, with its quantity, unit price and discount. A detail whose code is no
+        /// product's is refused.
+        /// </summary>
+        public void ImportarXML(string archivo)
+        {
+            try
+            {
+                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+                xml.Load(archivo);
+                string autorizacion = null;
+                if (xml.DocumentElement.Name == "autorizacion")
+                {
+                    autorizacion = xml.DocumentElement["numeroAutorizacion"].InnerText;
+                    string comprobante = xml.DocumentElement["comprobante"].InnerText;
+                    xml = new System.Xml.XmlDocument();
+                    xml.LoadXml(comprobante);
+                }
+                System.Xml.XmlElement tributaria = xml.DocumentElement["infoTributaria"];
+                System.Xml.XmlElement factura = xml.DocumentElement["infoFactura"];
+                Limpiar();
+                if (BuscarTercero(tributaria["ruc"].InnerText, 2) == null)
+                    throw new NegocioException("El proveedor " + tributaria["ruc"].InnerText + " no está registrado.");
+                AsignarFechaEmision(DateTime.ParseExact(factura["fechaEmision"].InnerText, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
+                AsignarSerieReferencia(tributaria["estab"].InnerText + tributaria["ptoEmi"].InnerText);
+                AsignarNumeroReferencia(tributaria["secuencial"].InnerText);
+                AsignarAutorizacioReferencia(autorizacion ?? tributaria["claveAcceso"].InnerText);
+                AsignarCompraElectronica(true);
+                ClaveAcceso = tributaria["claveAcceso"].InnerText;
+                int indice = 0;
+                foreach (System.Xml.XmlElement detalle in xml.DocumentElement["detalles"].ChildNodes)
+                {
+                    string codigo = detalle["codigoPrincipal"].InnerText;
+                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, codigo, BodegaId);
+                    if (productos.Count == 0)
+                        throw new NegocioException("El producto " + codigo + " (" + detalle["descripcion"].InnerText + ") no está registrado.");
+                    AsignarProducto(indice, FechaEmision, productos[0]);
+                    AsignarCantidad(indice, Convert.ToDecimal(detalle["cantidad"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
+                    AsignarPrecioUnitario(indice, Convert.ToDecimal(detalle["precioUnitario"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
+                    AsignarSubtotalDescuento(indice, Convert.ToDecimal(detalle["descuento"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
+                    indice++;
+                }
+                CalcularTotal();
             }
             catch (Exception Ex)
             {
@@ -615,7 +828,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 // every case.
                 if (_Detalle[indice].Seleccionado)
                 {
-                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
+                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
                     _Detalle[indice].ImpuestoValorAgregadoId = impuestoValorAgregadoId;
                     _Detalle[indice].NombreImpuestoValorAgregado = impuestosValorAgregados[0].Nombre;
                     _Detalle[indice].PorcentajeIVA = impuestosValorAgregados[0].Porcentaje;
@@ -714,7 +927,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 Ixmezo.Entidades.TerceroProveedor tercero = _TerceroProveedor[0];
                 // Reads the next number for document 48 without advancing the sequence. The number
                 // is only a proposal until saved.
-                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(48);
+                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(48, PuntoEmisionId);
                 _Retencion.TerceroId = TerceroId;
                 _Retencion.Numero = numeracionDocumento.Numero;
                 _Retencion.Serie = numeracionDocumento.Serie;
@@ -1168,10 +1381,10 @@ namespace Ixmezo.Negocio.CS.Compras
                     List<Ixmezo.Entidades.Producto> producto = Ixmezo.Datos.Sistema.Productos.Get().Consultar(dc.ProductoId);
                     if (producto.Count < 0) { throw new NegocioException("Producto inexistente..."); }
 
-                    List<Ixmezo.Entidades.UnidadMedida> unidadMedida = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(dc.UnidadMedidaId);
+                    List<Ixmezo.Entidades.UnidadMedida> unidadMedida = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(dc.UnidadMedidaId);
                     if (unidadMedida.Count < 0) { throw new NegocioException("Unidad medida inexistente..."); }
                     
-                    List<Ixmezo.Entidades.ImpuestoValorAgregado> impuestoValorAgregado = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().Consultar(dc.ImpuestoValorAgregadoId);
+                    List<Ixmezo.Entidades.ImpuestoValorAgregado> impuestoValorAgregado = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(dc.ImpuestoValorAgregadoId);
                     if (impuestoValorAgregado.Count < 0) { throw new NegocioException("Impuesto al valor agregado no existe..."); }
 
                     det.Producto = producto[0];
@@ -1205,8 +1418,8 @@ namespace Ixmezo.Negocio.CS.Compras
                     det.SubtotalIVA = dc.SubtotalIVA;
                     det.SubtotalDescuento = dc.SubtotalDescuento;
                     det.Seleccionado = true;
-                    det.DetalleSeriesProductos = Ixmezo.Datos.Compras.DetalleSerieProductoCompra.Get().Consultar(dc.DetalleCompraId);
-                    det.DetallePesoCompra = Ixmezo.Datos.Compras.DetallePesoCompra.Get().Consultar(dc.DetalleCompraId);
+                    det.DetalleSeriesProductos = Ixmezo.Datos.Async.Compras.DetalleSerieProductoCompra.Get().Consultar(dc.DetalleCompraId);
+                    det.DetallePesoCompra = Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().Consultar(dc.DetalleCompraId);
 
                     // An unreadable expiry date falls back to the first day of 2000 instead of
                     // failing the load.
@@ -1337,10 +1550,10 @@ namespace Ixmezo.Negocio.CS.Compras
                         List<Ixmezo.Entidades.CuentaPorPagar> _CuentasPorPagar = Ixmezo.Datos.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(_Compra.CompraId);
                         if (_CuentasPorPagar.Count > 0)
                         {
-                            List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> _PagosRetenciones = Ixmezo.Datos.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(_CuentasPorPagar[0].CuentaPorPagarId);
+                            List<Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar> _PagosRetenciones = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(_CuentasPorPagar[0].CuentaPorPagarId);
                             if (_PagosRetenciones.Count > 0)
                             { 
-                                List<Ixmezo.Entidades.RetencionImpuesto> _RetencionesImpuesto = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().Consultar(_PagosRetenciones[0].RetencionImpuestoId);
+                                List<Ixmezo.Entidades.RetencionImpuesto> _RetencionesImpuesto = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(_PagosRetenciones[0].RetencionImpuestoId);
                                 if (_RetencionesImpuesto.Count > 0)
                                 {
                                     CompraSujetaRetencion = true;
@@ -1372,7 +1585,7 @@ namespace Ixmezo.Negocio.CS.Compras
         {
             try
             {
-                List<Entidades.RetencionImpuesto> retencionesImpuesto = Ixmezo.Datos.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId);
+                List<Entidades.RetencionImpuesto> retencionesImpuesto = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId);
                 _Retencion.DetalleRetencionRenta = Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().Consultar(retencionImpuestoId);
                 _Retencion.RetencionImpuestoId = retencionesImpuesto[0].RetencionImpuestoId;
                 _Retencion.TerceroId = retencionesImpuesto[0].TerceroId;
@@ -1412,6 +1625,54 @@ namespace Ixmezo.Negocio.CS.Compras
         }
 
         /// <summary>
+        /// The supplier lookups of the business layer answer a list; a document takes the first match.
+        /// </summary>
+        internal static Ixmezo.Entidades.Tercero PrimerTercero(List<Ixmezo.Entidades.Tercero> terceros)
+        {
+            return terceros.Count > 0 ? terceros[0] : null;
+        }
+
+        /// <summary>
+        /// As BuscarTercero(cadbus, orden); a third party found who is no supplier yet is not an
+        /// error here: esProveedorExt tells so, personaId is the one found, and no supplier is returned.
+        /// </summary>
+        public Ixmezo.Entidades.Tercero BuscarTercero(string cadbus, int orden, out bool esProveedorExt, out int personaId)
+        {
+            esProveedorExt = false;
+            personaId = 0;
+            try
+            {
+                Ixmezo.Entidades.Tercero persona = null;
+                switch (orden)
+                {
+                    case 0:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
+                        break;
+                    case 1:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(cadbus + "%"));
+                        break;
+                    case 2:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(cadbus + "%"));
+                        break;
+                    case 3:
+                        persona = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(cadbus + "%"));
+                        break;
+                }
+                if (persona != null && Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(persona.TerceroId).Count == 0)
+                {
+                    esProveedorExt = true;
+                    personaId = persona.TerceroId;
+                    return null;
+                }
+                return BuscarTercero(cadbus, orden);
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Finds the supplier by id (0), code (1), identification (2) or name (3). Any other order
         /// returns an empty supplier that is still checked as a provider. Document-type mismatches
         /// only warn.
@@ -1427,16 +1688,16 @@ namespace Ixmezo.Negocio.CS.Compras
                     case 0:
                         // With order 0, the search text must parse as an integer or the search
                         // throws.
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarId(Convert.ToInt32(cadbus));
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
                         break;
                     case 1:
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarCodigoLike(Clases.TipoTercero.Proveedor, cadbus);
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 2:
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarIdentificacionLike(Clases.TipoTercero.Proveedor, cadbus);
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 3:
-                        tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarNombreLike(Clases.TipoTercero.Proveedor, cadbus);
+                        tercero = PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                 }
                 if (tercero != null)
@@ -1667,7 +1928,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 {
                     throw new NegocioException("Producto ya existe...");
                 }
-                List<Entidades.UnidadMedida> unidadesMedida = Ixmezo.Datos.Sistema.UnidadesMedida.Get().Consultar(producto.UnidadMedidaId);
+                List<Entidades.UnidadMedida> unidadesMedida = Ixmezo.Datos.Async.Sistema.UnidadesMedida.Get().Consultar(producto.UnidadMedidaId);
                 if (!(unidadesMedida.Count > 0))
                 {
                     throw new NegocioException("Unidad de medida no existe...");
@@ -1690,7 +1951,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 if (producto.PorcentajeImpuestoValorAgregado > 0.00M)
                 {
                     bool existen = false;
-                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                    List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                     // Checks that some positive rate covers today's date, but then assigns the
                     // rate valid on the issue date. If none covers the issue date, the product
                     // keeps its own rate.
@@ -1867,7 +2128,7 @@ namespace Ixmezo.Negocio.CS.Compras
             {
                 PorcentajeIVA = 0;
                 bool existen = false;
-                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                 foreach (Entidades.ImpuestoValorAgregado impuestoValorAgregado in impuestosValorAgregados)
                 {
                     if (FechaEmision >= impuestoValorAgregado.FechaDesde && FechaEmision <= impuestoValorAgregado.FechaHasta && impuestoValorAgregado.Porcentaje > 0.00M)
@@ -2889,7 +3150,7 @@ namespace Ixmezo.Negocio.CS.Compras
                 Subtotal = Gravados + NoGravados + Excentos - Descuento;
                 PorcentajeIVA = 0;
                 bool existen = false;
-                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
+                List<ImpuestoValorAgregado> impuestosValorAgregados = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().ConsultarOrdenCodigo();
                 // When several configured rates cover the issue date, the last one in code order
                 // wins. A date with no positive rate stops the calculation.
                 foreach (Entidades.ImpuestoValorAgregado impuestoValorAgregado in impuestosValorAgregados)
