@@ -94,7 +94,7 @@ namespace Ixmezo.Tests
                     }
                 }
             }
-            Assert.Empty(errores);
+            Assert.True(errores.Count == 0, string.Join("\n", errores));
         }
 
         /// <summary>

@@ -47,6 +47,7 @@ namespace Ixmezo.Tests
                     INSERT INTO Inventario (InventarioId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES
                         (1, 1, 1, '2024-01-05', 'INGRESO'), (2, 1, 1, '2024-02-05', 'INGRESO'), (3, 1, 1, '2024-03-05', 'EGRESO'), (4, 1, 3, '2024-03-06', 'INGRESO');
                     INSERT INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario, Total) VALUES (1, 1, 10, 2, 20), (2, 1, 10, 4, 40), (3, 1, 5, 3, 15), (4, 1, 100, 9, 900);
+                    DELETE FROM CuentaContable;
                     INSERT INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (1, '1', 'ACTIVO', 1, 'ACTIVO', 'GRUPO', 'DEUDORA'), (2, '1.1', 'CAJA', 2, 'ACTIVO', 'DETALLE', 'DEUDORA'),
                         (3, '4', 'INGRESOS', 1, 'INGRESOS', 'GRUPO', 'ACREEDORA'), (4, '4.1', 'VENTAS', 2, 'INGRESOS', 'DETALLE', 'ACREEDORA');
