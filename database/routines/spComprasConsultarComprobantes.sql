@@ -4,7 +4,8 @@ BEGIN
     -- a range of numbers or of issue dates, one state (or, with none, every state but annulled),
     -- inventory or expense purchases (or both), and a supplier's identification or name, or the
     -- supplier's document number, that contains the reference.
-    SELECT c.CompraId, c.TerceroId, c.Fecha, c.FechaEmision, CONCAT(c.SerieReferencia, '-', c.NumeroReferencia) AS SerieNumero,
+    SELECT c.CompraId, c.TerceroId, c.Fecha, c.FechaEmision, CONCAT(c.Serie, '-', c.Numero) AS SerieNumero, c.SerieReferencia, c.NumeroReferencia,
+           CONCAT(c.SerieReferencia, ' - ', c.NumeroReferencia) AS SerieNumeroReferencia,
            c.AutorizacionReferencia, c.Autorizacion, c.Serie, c.Numero, c.EstadoDocumentoId, IFNULL(e.Nombre, '') AS NombreEstadoDocumento,
            t.Identificacion AS IdentificacionTercero, t.Nombre AS NombreTercero, IFNULL(f.Nombre, '') AS NombreFormaPago,
            IFNULL(d.Nombre, '') AS NombreDocumento, c.Gravados, c.NoGravados, c.NoObjeto, c.Excentos, c.Descuento, c.Subtotal, c.IVA, c.Total,

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Compras;
@@ -68,7 +71,9 @@ INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Concepto
 INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
 INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
-  (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1);");
+  (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
+  (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
+  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1);");
             }
         }
 
@@ -96,6 +101,29 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
             { Server = "localhost", Port = 3306, Database = Empresa, UserID = "admin", Password = "admin", AllowUserVariables = true }.ConnectionString);
             conexion.Open();
             return conexion;
+        }
+
+        static T Control<T>(object formulario, string nombre)
+        {
+            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+        }
+
+        /// <summary>
+        /// Presses a button of a screen, accepting each message box it shows.
+        /// </summary>
+        static void Pulsar(Form formulario, string boton)
+        {
+            formulario.Show();
+            using (var reloj = new Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.OK;
+                };
+                reloj.Start();
+                Control<Ixmezo.Winforms.Controles.Button>(formulario, boton).PerformClick();
+            }
         }
 
         internal static void Ejecutar(string sql)
@@ -282,6 +310,33 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
             Assert.Equal(antes - 4, Stock(Gravado));
             Assert.Equal(new[] { 9.20M, 9.20M }, new[] { NotasCreditoCompra.Get().Consultar(notaId).Single().Total, guardada.Total });
             Assert.Equal(new[] { 8.70M, 0.00M }, new[] { cuenta.Saldo, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo });
+        }
+    
+
+        /// <summary>
+        /// The posting window lists the purchases of the dates that have no journal voucher and posts
+        /// them: each gets its voucher, balanced by the rules of an inventory purchase, and leaves the list.
+        /// </summary>
+        [Fact]
+        public void ContabilizarComprasGeneraSuComprobanteDeDiario()
+        {
+            Compra compra = Factura(Proveedor, Contado, "7001", (Gravado, 2, 10.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            string fecha = compra.FechaEmision.ToShortDateString();
+
+            using (var pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasContabilizacion())
+            {
+                pantalla.txtFechaDesde.Text = fecha;
+                pantalla.txtFechaHasta.Text = fecha;
+                Pulsar(pantalla, "btnGenerar");
+                Assert.Contains(pantalla._Compras, c => c.CompraId == compraId);
+                Pulsar(pantalla, "btnContabilizar");
+                Assert.DoesNotContain(pantalla._Compras, c => c.CompraId == compraId);
+            }
+
+            Assert.Equal(new[] { 23.00M, 23.00M }, new[] {
+                Decimal("SELECT l.Debe FROM LibroDiario l INNER JOIN LibroDiario_Compra r ON r.LibroDiarioId = l.LibroDiarioId WHERE r.CompraId = " + compraId),
+                Decimal("SELECT l.Haber FROM LibroDiario l INNER JOIN LibroDiario_Compra r ON r.LibroDiarioId = l.LibroDiarioId WHERE r.CompraId = " + compraId) });
         }
     }
 }

@@ -147,6 +147,339 @@ namespace Ixmezo.Negocio.Compras
         }
 
 
+        #region Listas de comprobantes
+
+        // The purchase documents of the lists: of an emission point or any, of a supplier or any, by
+        // number or issue date, all purchases or those of inventory or of expense; the annulled ones
+        // when asked for, otherwise every one that is not annulled.
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorPuntoPorNumero(int puntoEmisionId, int documentoId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorEstadoDocumentoPorNumero(puntoEmisionId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorNumero(puntoEmisionId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorPuntoPorTerceroPorNumero(int puntoEmisionId, int documentoId, int terceroId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorTerceroPorEstadoDocumentoPorNumero(puntoEmisionId, terceroId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorTerceroPorNumero(puntoEmisionId, terceroId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorNumero(int documentoId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorNumero(documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorTerceroPorNumero(int documentoId, int terceroId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorPuntoPorFecha(int puntoEmisionId, int documentoId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorEstadoDocumentoPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorPuntoPorTerceroPorFecha(int puntoEmisionId, int documentoId, int terceroId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorTerceroPorEstadoDocumentoPorFecha(puntoEmisionId, terceroId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorTerceroPorFecha(puntoEmisionId, terceroId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorFecha(int documentoId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorFecha(documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorTerceroPorFecha(int documentoId, int terceroId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorPuntoPorNumero(int puntoEmisionId, int documentoId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorNumero(puntoEmisionId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorPuntoPorNumero(int puntoEmisionId, int documentoId, int terceroId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(puntoEmisionId, terceroId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorNumero(puntoEmisionId, terceroId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorNumero(int documentoId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorNumero(documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorNumero(int documentoId, int terceroId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorPuntoPorFecha(int puntoEmisionId, int documentoId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorPuntoPorFecha(int puntoEmisionId, int documentoId, int terceroId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(puntoEmisionId, terceroId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorFecha(puntoEmisionId, terceroId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorFecha(int documentoId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorFecha(documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> InventarioConsultarComprobantesPorFecha(int documentoId, int terceroId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().InventarioConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorPuntoPorNumero(int puntoEmisionId, int documentoId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorEstadoDocumentoPorNumero(puntoEmisionId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorNumero(puntoEmisionId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorPuntoPorNumero(int puntoEmisionId, int documentoId, int terceroId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(puntoEmisionId, terceroId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorNumero(puntoEmisionId, terceroId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorNumero(int documentoId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorEstadoDocumentoPorNumero(documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorNumero(documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorNumero(int documentoId, int terceroId, int numeroDesde, int numeroHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorEstadoDocumentoPorNumero(terceroId, documentoId, numeroDesde, numeroHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorNumero(terceroId, documentoId, numeroDesde, numeroHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorPuntoPorFecha(int puntoEmisionId, int documentoId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorEstadoDocumentoPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorPuntoPorFecha(int puntoEmisionId, int documentoId, int terceroId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(puntoEmisionId, terceroId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorFecha(puntoEmisionId, terceroId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorFecha(int documentoId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorEstadoDocumentoPorFecha(documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorFecha(documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> GastoConsultarComprobantesPorFecha(int documentoId, int terceroId, DateTime fechaDesde, DateTime fechaHasta, bool anulados, string referencia)
+        {
+            try
+            {
+                return anulados ? Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, documentoId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, referencia) : Ixmezo.Datos.Compras.Compras.Get().GastoConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, fechaDesde, fechaHasta, referencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The purchases issued between two dates that have no journal voucher yet.
+        /// </summary>
+        public List<ComprobantesCompraContabilizar> ConsultarComprobantesNoContabilizadosPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesNoContabilizadosPorFecha(fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Posts each ticked purchase that has no journal voucher yet, with a voucher of its own by
+        /// the process of an inventory purchase.
+        /// </summary>
+        public void ContabilizarIndividualInventario(List<ComprobantesCompraContabilizar> comprobantes)
+        {
+            try
+            {
+                foreach (ComprobantesCompraContabilizar comprobante in comprobantes)
+                {
+                    if (comprobante.Seleccionado && Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(comprobante.CompraId).Count == 0)
+                    {
+                        Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_INVENTARIO, comprobante.CompraId);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        #endregion
+
         /// <summary>
         /// Consultar
         /// </summary>
