@@ -338,5 +338,37 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
                 Decimal("SELECT l.Debe FROM LibroDiario l INNER JOIN LibroDiario_Compra r ON r.LibroDiarioId = l.LibroDiarioId WHERE r.CompraId = " + compraId),
                 Decimal("SELECT l.Haber FROM LibroDiario l INNER JOIN LibroDiario_Compra r ON r.LibroDiarioId = l.LibroDiarioId WHERE r.CompraId = " + compraId) });
         }
+    
+
+        /// <summary>
+        /// A purchase order asks the supplier for goods at their prices: it is numbered and saved
+        /// with its lines and totals, and moves no stock.
+        /// </summary>
+        [Fact]
+        public void UnaOrdenDeCompraSeGuardaSinMoverElStock()
+        {
+            decimal antes = Stock(Gravado);
+            var orden = new OrdenCompra();
+            orden.AsignarModo(Modo.Agregar);
+            bool enPadron = false;
+            int terceroId = 0;
+            Assert.NotNull(orden.BuscarTercero("0991000003001", 2, ref enPadron, ref terceroId));
+            orden.AsignarPuntoEmision(Variables.PuntoEmision);
+            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Credito).Single());
+            orden.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            orden.AsignarConcepto("ORDEN DE PRUEBA");
+            Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, "P001", 1).Single();
+            orden.AsignarProducto(0, orden.FechaEmision, producto);
+            orden.AsignarCantidad(0, 3);
+            orden.AsignarPrecioUnitario(0, 4.00M);
+            orden.Procesar();
+
+            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
+
+            Assert.Equal(new[] { 12.00M, 1.80M, 13.80M }, new[] { Decimal("SELECT Subtotal FROM OrdenCompra WHERE OrdenCompraId = " + ordenId),
+                Decimal("SELECT Impuesto FROM OrdenCompra WHERE OrdenCompraId = " + ordenId), Decimal("SELECT Total FROM OrdenCompra WHERE OrdenCompraId = " + ordenId) });
+            Assert.Equal(3.00M, Decimal("SELECT SUM(Cantidad) FROM DetalleOrdenCompra WHERE OrdenCompraId = " + ordenId));
+            Assert.Equal(antes, Stock(Gravado));
+        }
     }
 }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleOrdenCompraEliminar`(IN _OrdenCompraId INT)
+BEGIN
+    DELETE FROM DetalleOrdenCompra WHERE OrdenCompraId = _OrdenCompraId;
+END
