@@ -13,3 +13,7 @@ INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`
   (58, 13, 1, 1, 'compras_gasto', 'COMPRA DE COSTO O GASTO', 'N', 'S', ''),
   (15, 13, 1, 4, 'compras_nota_credito', 'NOTA DE CREDITO EN COMPRAS', 'N', 'S', ''),
   (52, 13, 1, 65, 'compras_nota_debito', 'NOTA DE DEBITO EN COMPRAS', 'N', 'S', '');
+-- Menu: group 11000 under COMPRAS (module 13) with the purchase windows the menu opens.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11000, 13, 'compras_procesos', 'PROCESOS DE COMPRAS', 'PROCESOS DE COMPRAS', 13, 1, 10, '', '', 0, '', '', 'S'),
+  (11001, 13, 'compras_contabilizacion', 'Contabilizar Compras', 'Contabilizar Compras', 11000, 2, 1, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasContabilizacion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
