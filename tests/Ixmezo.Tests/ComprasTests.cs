@@ -370,5 +370,30 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
             Assert.Equal(3.00M, Decimal("SELECT SUM(Cantidad) FROM DetalleOrdenCompra WHERE OrdenCompraId = " + ordenId));
             Assert.Equal(antes, Stock(Gravado));
         }
+    
+
+        /// <summary>
+        /// A withholding voucher waits among those to approve until it is approved, and then stands
+        /// among the approved ones.
+        /// </summary>
+        [Fact]
+        public void UnComprobanteDeRetencionAprobadoPasaALosAprobados()
+        {
+            Compra compra = Factura(Proveedor, Contado, "8001", (Gravado, 1, 10.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            int retencionId = RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId).Single().RetencionImpuestoId;
+            System.DateTime fecha = compra.FechaEmision;
+            Func<bool, bool> lista = aprobados => (aprobados
+                ? RetencionesImpuesto.Get().ConsultarComprobantesAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)
+                : RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)).Any(r => r.RetencionImpuestoId == retencionId);
+            Assert.Equal(new[] { true, false }, new[] { lista(false), lista(true) });
+
+            var pendientes = RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha);
+            pendientes.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
+            RetencionesImpuesto.Get().Aprobar(pendientes);
+
+            Assert.Equal(new[] { false, true }, new[] { lista(false), lista(true) });
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+        }
     }
 }

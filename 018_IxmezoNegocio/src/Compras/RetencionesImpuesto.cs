@@ -81,6 +81,38 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The ticked vouchers are approved.
+        /// </summary>
+        public void Aprobar(List<Ixmezo.Clases.ComprobantesRetencionesImpuesto> comprobantes)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.ComprobantesRetencionesImpuesto c in comprobantes.FindAll(c => c.Seleccionado))
+                    ModificarEstado(c.RetencionImpuestoId, (int)Constantes.ESTADO_DOCUMENTO.APROBADO, "Aprobado.");
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The ticked vouchers are denied, with the reason given.
+        /// </summary>
+        public void NoAprobar(List<Ixmezo.Clases.ComprobantesRetencionesImpuesto> comprobantes, string motivo)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.ComprobantesRetencionesImpuesto c in comprobantes.FindAll(c => c.Seleccionado))
+                    ModificarEstado(c.RetencionImpuestoId, (int)Constantes.ESTADO_DOCUMENTO.NEGADO, motivo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The state of a voucher; with auditar the change is written to the document audit with its
         /// reason.
         /// </summary>

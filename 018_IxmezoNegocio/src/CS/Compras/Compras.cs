@@ -478,6 +478,65 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        public List<ComprobantesCompra> ConsultarComprobantesAprobadosPorFecha(int documentoId, int puntoEmisionId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesAprobadosPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesNoAprobadosPorFecha(int documentoId, int puntoEmisionId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesNoAprobadosPorFecha(documentoId, puntoEmisionId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The state of a purchase, written to the document audit with its reason.
+        /// </summary>
+        public void ModificarEstado(int compraId, int estadoDocumentoId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
+                Ixmezo.Datos.Compras.Compras.Get().ModificarEstado(compraId, estadoDocumentoId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(compra.DocumentoId, compraId, estadoDocumentoId, motivo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The ticked purchases of the emission point are approved.
+        /// </summary>
+        public void Aprobar(int puntoEmisionId, List<ComprobantesCompra> comprobantes)
+        {
+            foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                ModificarEstado(c.CompraId, (int)Constantes.ESTADO_DOCUMENTO.APROBADO, "Aprobado.");
+        }
+
+        /// <summary>
+        /// The ticked purchases are denied, with the reason given.
+        /// </summary>
+        public void NoAprobar(List<ComprobantesCompra> comprobantes, string motivo)
+        {
+            foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                ModificarEstado(c.CompraId, (int)Constantes.ESTADO_DOCUMENTO.NEGADO, motivo);
+        }
+
         #endregion
 
         /// <summary>
