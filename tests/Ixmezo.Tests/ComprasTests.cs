@@ -69,6 +69,7 @@ INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Concepto
   (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
   (2, 1, 1, 1, 1, 11, 1, 'P002', 'PRODUCTO EXENTO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR');
 INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
+INSERT INTO UnidadMedida (UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (2, 1, 'CAJ', 'CAJA', 'N', 12);
 INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
@@ -394,6 +395,25 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
 
             Assert.Equal(new[] { false, true }, new[] { lista(false), lista(true) });
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+        }
+    
+
+        /// <summary>
+        /// The unit conversion of a purchase line turns a quantity of another unit of the product's
+        /// basic unit into the line's unit by that unit's factor, and the amount paid into its unit cost.
+        /// </summary>
+        [Fact]
+        public void LaConversionDeUnidadesDaLaCantidadYElCostoEnLaUnidadDelProducto()
+        {
+            using (var conversion = new Ixmezo.Winforms.Compras.frmEdicionConversionUnidades(1))
+            {
+                conversion.Show();
+                Control<Ixmezo.Winforms.Controles.NumericBox>(conversion, "txtCantidad").Text = "2";
+                Control<Ixmezo.Winforms.Controles.NumericBox>(conversion, "txtTotal").Text = "36.00";
+                Pulsar(conversion, "btnAceptar");
+
+                Assert.Equal(new[] { 24.00M, 1.50M }, new[] { conversion.Cantidad, conversion.CostoUnitario });
+            }
         }
     }
 }
