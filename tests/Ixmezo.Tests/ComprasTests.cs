@@ -415,5 +415,29 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
                 Assert.Equal(new[] { 24.00M, 1.50M }, new[] { conversion.Cantidad, conversion.CostoUnitario });
             }
         }
+    
+
+        /// <summary>
+        /// Correcting the supplier of ticked purchases moves each one, with its payable and its
+        /// withholding voucher, to the supplier chosen; the purchases not ticked keep theirs.
+        /// </summary>
+        [Fact]
+        public void CambiarElProveedorDeComprasMueveSuCuentaPorPagarYSuRetencion()
+        {
+            Compra compra = Factura(Proveedor, Credito, "9001", (Exento, 2, 3.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            int otraId = Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9002", (Exento, 1, 3.00M)));
+            System.DateTime fecha = compra.FechaEmision;
+            var lista = Compras.Get().ConsultarComprobantesPorPuntoPorFecha(compra.PuntoEmisionId, compra.DocumentoId, fecha, fecha, false, "");
+            lista.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+
+            Compras.Get().ModificarTercero(lista, Especial);
+
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
+            int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
+            Assert.Equal(new[] { Especial, Especial, Especial, Proveedor }, new[] { Compras.Get().Consultar(compraId).Single().TerceroId, cuenta.TerceroId,
+                RetencionesImpuesto.Get().Consultar(retencionId).Single().TerceroId, Compras.Get().Consultar(otraId).Single().TerceroId });
+        }
     }
 }

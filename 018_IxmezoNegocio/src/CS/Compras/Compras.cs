@@ -520,6 +520,35 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The ticked purchases pass to another supplier, with their payables and the withholding
+        /// vouchers linked to them or paying their payables.
+        /// </summary>
+        public void ModificarTercero(List<ComprobantesCompra> comprobantes, int terceroId)
+        {
+            try
+            {
+                foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Ixmezo.Datos.Async.Compras.Compras.Get().ModificarTercero(c.CompraId, terceroId);
+                    foreach (Ixmezo.Entidades.RetencionImpuesto retencion in Ixmezo.Negocio.Compras.RetencionImpuestoPorCompra.Get().ConsultarPorCompra(c.CompraId))
+                        Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarTercero(retencion.RetencionImpuestoId, terceroId);
+                    foreach (Ixmezo.Entidades.CuentaPorPagar cuenta in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(c.CompraId))
+                    {
+                        cuenta.TerceroId = terceroId;
+                        Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().Modificar(cuenta);
+                        foreach (Ixmezo.Clases.DetallePagosRetencionImpuestoCuentaPorPagar pago in Ixmezo.Negocio.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId))
+                            Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarTercero(pago.RetencionImpuestoId, terceroId);
+                    }
+                    Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(Ixmezo.Datos.Compras.Compras.Get().Consultar(c.CompraId)[0].DocumentoId, c.CompraId);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The ticked purchases of the emission point are approved.
         /// </summary>
         public void Aprobar(int puntoEmisionId, List<ComprobantesCompra> comprobantes)
