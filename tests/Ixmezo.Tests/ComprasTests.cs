@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Compras;
@@ -66,9 +69,12 @@ INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Concepto
   (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
   (2, 1, 1, 1, 1, 11, 1, 'P002', 'PRODUCTO EXENTO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR');
 INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
+INSERT INTO UnidadMedida (UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (2, 1, 'CAJ', 'CAJA', 'N', 12);
 INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
-  (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1);");
+  (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
+  (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
+  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1);");
             }
         }
 
@@ -96,6 +102,29 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
             { Server = "localhost", Port = 3306, Database = Empresa, UserID = "admin", Password = "admin", AllowUserVariables = true }.ConnectionString);
             conexion.Open();
             return conexion;
+        }
+
+        static T Control<T>(object formulario, string nombre)
+        {
+            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+        }
+
+        /// <summary>
+        /// Presses a button of a screen, accepting each message box it shows.
+        /// </summary>
+        static void Pulsar(Form formulario, string boton)
+        {
+            formulario.Show();
+            using (var reloj = new Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (Form abierto in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.OK;
+                };
+                reloj.Start();
+                Control<Ixmezo.Winforms.Controles.Button>(formulario, boton).PerformClick();
+            }
         }
 
         internal static void Ejecutar(string sql)
@@ -282,6 +311,133 @@ INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Deb
             Assert.Equal(antes - 4, Stock(Gravado));
             Assert.Equal(new[] { 9.20M, 9.20M }, new[] { NotasCreditoCompra.Get().Consultar(notaId).Single().Total, guardada.Total });
             Assert.Equal(new[] { 8.70M, 0.00M }, new[] { cuenta.Saldo, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo });
+        }
+    
+
+        /// <summary>
+        /// The posting window lists the purchases of the dates that have no journal voucher and posts
+        /// them: each gets its voucher, balanced by the rules of an inventory purchase, and leaves the list.
+        /// </summary>
+        [Fact]
+        public void ContabilizarComprasGeneraSuComprobanteDeDiario()
+        {
+            Compra compra = Factura(Proveedor, Contado, "7001", (Gravado, 2, 10.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            string fecha = compra.FechaEmision.ToShortDateString();
+
+            using (var pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasContabilizacion())
+            {
+                pantalla.txtFechaDesde.Text = fecha;
+                pantalla.txtFechaHasta.Text = fecha;
+                Pulsar(pantalla, "btnGenerar");
+                Assert.Contains(pantalla._Compras, c => c.CompraId == compraId);
+                Pulsar(pantalla, "btnContabilizar");
+                Assert.DoesNotContain(pantalla._Compras, c => c.CompraId == compraId);
+            }
+
+            Assert.Equal(new[] { 23.00M, 23.00M }, new[] {
+                Decimal("SELECT l.Debe FROM LibroDiario l INNER JOIN LibroDiario_Compra r ON r.LibroDiarioId = l.LibroDiarioId WHERE r.CompraId = " + compraId),
+                Decimal("SELECT l.Haber FROM LibroDiario l INNER JOIN LibroDiario_Compra r ON r.LibroDiarioId = l.LibroDiarioId WHERE r.CompraId = " + compraId) });
+        }
+    
+
+        /// <summary>
+        /// A purchase order asks the supplier for goods at their prices: it is numbered and saved
+        /// with its lines and totals, and moves no stock.
+        /// </summary>
+        [Fact]
+        public void UnaOrdenDeCompraSeGuardaSinMoverElStock()
+        {
+            decimal antes = Stock(Gravado);
+            var orden = new OrdenCompra();
+            orden.AsignarModo(Modo.Agregar);
+            bool enPadron = false;
+            int terceroId = 0;
+            Assert.NotNull(orden.BuscarTercero("0991000003001", 2, ref enPadron, ref terceroId));
+            orden.AsignarPuntoEmision(Variables.PuntoEmision);
+            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Credito).Single());
+            orden.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            orden.AsignarConcepto("ORDEN DE PRUEBA");
+            Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, "P001", 1).Single();
+            orden.AsignarProducto(0, orden.FechaEmision, producto);
+            orden.AsignarCantidad(0, 3);
+            orden.AsignarPrecioUnitario(0, 4.00M);
+            orden.Procesar();
+
+            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
+
+            Assert.Equal(new[] { 12.00M, 1.80M, 13.80M }, new[] { Decimal("SELECT Subtotal FROM OrdenCompra WHERE OrdenCompraId = " + ordenId),
+                Decimal("SELECT Impuesto FROM OrdenCompra WHERE OrdenCompraId = " + ordenId), Decimal("SELECT Total FROM OrdenCompra WHERE OrdenCompraId = " + ordenId) });
+            Assert.Equal(3.00M, Decimal("SELECT SUM(Cantidad) FROM DetalleOrdenCompra WHERE OrdenCompraId = " + ordenId));
+            Assert.Equal(antes, Stock(Gravado));
+        }
+    
+
+        /// <summary>
+        /// A withholding voucher waits among those to approve until it is approved, and then stands
+        /// among the approved ones.
+        /// </summary>
+        [Fact]
+        public void UnComprobanteDeRetencionAprobadoPasaALosAprobados()
+        {
+            Compra compra = Factura(Proveedor, Contado, "8001", (Gravado, 1, 10.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            int retencionId = RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId).Single().RetencionImpuestoId;
+            System.DateTime fecha = compra.FechaEmision;
+            Func<bool, bool> lista = aprobados => (aprobados
+                ? RetencionesImpuesto.Get().ConsultarComprobantesAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)
+                : RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)).Any(r => r.RetencionImpuestoId == retencionId);
+            Assert.Equal(new[] { true, false }, new[] { lista(false), lista(true) });
+
+            var pendientes = RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha);
+            pendientes.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
+            RetencionesImpuesto.Get().Aprobar(pendientes);
+
+            Assert.Equal(new[] { false, true }, new[] { lista(false), lista(true) });
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+        }
+    
+
+        /// <summary>
+        /// The unit conversion of a purchase line turns a quantity of another unit of the product's
+        /// basic unit into the line's unit by that unit's factor, and the amount paid into its unit cost.
+        /// </summary>
+        [Fact]
+        public void LaConversionDeUnidadesDaLaCantidadYElCostoEnLaUnidadDelProducto()
+        {
+            using (var conversion = new Ixmezo.Winforms.Compras.frmEdicionConversionUnidades(1))
+            {
+                conversion.Show();
+                Control<Ixmezo.Winforms.Controles.NumericBox>(conversion, "txtCantidad").Text = "2";
+                Control<Ixmezo.Winforms.Controles.NumericBox>(conversion, "txtTotal").Text = "36.00";
+                Pulsar(conversion, "btnAceptar");
+
+                Assert.Equal(new[] { 24.00M, 1.50M }, new[] { conversion.Cantidad, conversion.CostoUnitario });
+            }
+        }
+    
+
+        /// <summary>
+        /// Correcting the supplier of ticked purchases moves each one, with its payable and its
+        /// withholding voucher, to the supplier chosen; the purchases not ticked keep theirs.
+        /// </summary>
+        [Fact]
+        public void CambiarElProveedorDeComprasMueveSuCuentaPorPagarYSuRetencion()
+        {
+            Compra compra = Factura(Proveedor, Credito, "9001", (Exento, 2, 3.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            int otraId = Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9002", (Exento, 1, 3.00M)));
+            System.DateTime fecha = compra.FechaEmision;
+            var lista = Compras.Get().ConsultarComprobantesPorPuntoPorFecha(compra.PuntoEmisionId, compra.DocumentoId, fecha, fecha, false, "");
+            lista.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+
+            Compras.Get().ModificarTercero(lista, Especial);
+
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
+            int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
+            Assert.Equal(new[] { Especial, Especial, Especial, Proveedor }, new[] { Compras.Get().Consultar(compraId).Single().TerceroId, cuenta.TerceroId,
+                RetencionesImpuesto.Get().Consultar(retencionId).Single().TerceroId, Compras.Get().Consultar(otraId).Single().TerceroId });
         }
     }
 }
