@@ -61,7 +61,11 @@ namespace Ixmezo.Negocio.Inventario
                 FechaEmision = Sistema.DateTime.Get().Fecha();
                 Notas = "";
                 Placa = "";
+                Lote = "";
                 IdentificacionTransportista = NombreTransportista = "";
+                Tercero = new Entidades.Tercero();
+                Transportista = new Entidades.Tercero { Identificacion = "", Nombre = "" };
+                Producto = new Entidades.Producto();
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
@@ -318,7 +322,7 @@ namespace Ixmezo.Negocio.Inventario
             TransportistaId = 0;
             ProductoId = 0;
             Tercero = new Entidades.Tercero();
-            Transportista = new Entidades.Tercero();
+            Transportista = new Entidades.Tercero { Identificacion = "", Nombre = "" };
             Producto = new Entidades.Producto();
             PesoBruto = Tara = PesoNeto = Quintales = Libras = 0;
             PorcentajeImpurezas = PorcentajeHumedad = TaraSacos = NumeroBultos = PrecioUnitario = 0;
@@ -373,7 +377,7 @@ namespace Ixmezo.Negocio.Inventario
                     propiedad.SetValue(this, propiedad.GetValue(p));
             }
             Tercero = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(TerceroId).FirstOrDefault() ?? new Entidades.Tercero();
-            Transportista = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(TransportistaId).FirstOrDefault() ?? new Entidades.Tercero();
+            Transportista = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(TransportistaId).FirstOrDefault() ?? new Entidades.Tercero { Identificacion = IdentificacionTransportista, Nombre = NombreTransportista };
             Producto = Ixmezo.Datos.Sistema.Productos.Get().Consultar(ProductoId).FirstOrDefault() ?? new Entidades.Producto();
             _DetallePesoBascula = Ixmezo.Datos.Async.Inventario.DetallePesoBascula.Get().Consultar(PesoBasculaId);
 

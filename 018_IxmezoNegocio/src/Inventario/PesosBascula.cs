@@ -157,7 +157,7 @@ namespace Ixmezo.Negocio.Inventario
                     Sistema.AuditoriaDocumentos.Get().Editado((int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, pesoBascula.PesoBasculaId);
                 }
                 Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ModificarBascula(pesoBascula.PesoBasculaId, pesoBascula.BasculaId);
-                Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ModificarTransportista(pesoBascula.PesoBasculaId, pesoBascula.IdentificacionTransportista, pesoBascula.NombreTransportista);
+                Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ModificarTransportista(pesoBascula.PesoBasculaId, pesoBascula.Transportista.Identificacion ?? "", pesoBascula.Transportista.Nombre ?? "");
 
                 Ixmezo.Datos.Async.Inventario.DetallePesoBascula.Get().Eliminar(pesoBascula.PesoBasculaId);
                 foreach (Entidades.DetallePesoBascula peso in pesoBascula.DetallePesoBascula)

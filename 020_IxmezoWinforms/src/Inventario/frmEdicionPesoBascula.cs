@@ -3,11 +3,10 @@ using Modo = Ixmezo.Negocio.Sistema.Modo;
 namespace Ixmezo.Winforms.Inventario
 {
     /// <summary>
-    /// The weighing of a scale that takes one weight and grades no rice: the weighing form whose
-    /// part frmEdicionPesoBascula.PartOtrasEmpresas.cs is, for the company of the session unless
-    /// EmpresasPesoBascula.xml lists others.
+    /// The weighing of a scale that takes one weight: the weighing form with the process and factor
+    /// of each weighing, whose grading stays empty where the product is not graded.
     /// </summary>
-    public class frmEdicionPesoBascula : frmEdicionPesoBascula_OtrasEmpresas
+    public class frmEdicionPesoBascula : frmEdicionPesoBascula_Arroz
     {
         public frmEdicionPesoBascula(Modo modo) : base(modo)
         {
