@@ -1,14 +1,23 @@
 -- Seed rows of the Inventario module: the reasons that other receipts, other issues, transfers and
 -- transformations are entered under, the processes a weighing is for (purchase, other receipt, other
--- issue), and the weighbridge scale (its port is a setting of this row).
+-- issue) with the accounts and rules of the journal entries of other receipts and issues (inventory
+-- against inventory adjustments), and the weighbridge scale (its port is a setting of this row).
 INSERT INTO `MotivoMovimientoInventario` (`MotivoMovimientoInventarioId`, `Codigo`, `Nombre`, `Ingreso`, `Egreso`, `Transferencia`, `Transformacion`, `Remision`, `StockGlobal`) VALUES
   (1, '001', 'AJUSTE DE INVENTARIO', 'S', 'S', 'N', 'N', 'N', 'N'),
   (2, '002', 'TRANSFERENCIA ENTRE BODEGAS', 'N', 'N', 'S', 'N', 'N', 'N'),
   (3, '003', 'TRANSFORMACION DE PRODUCTOS', 'N', 'N', 'N', 'S', 'N', 'N');
 INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`, `DocumentoId`, `Codigo`, `Nombre`, `Contabilizar`, `Visible`, `Notas`) VALUES
-  (23, 1, 1, 2, 'inventario_otros_ingresos', 'OTROS INGRESOS', 'N', 'S', ''),
-  (24, 1, 1, 3, 'inventario_otros_egresos', 'OTROS EGRESOS', 'N', 'S', ''),
+  (23, 1, 1, 2, 'inventario_otros_ingresos', 'OTROS INGRESOS', 'S', 'S', ''),
+  (24, 1, 1, 3, 'inventario_otros_egresos', 'OTROS EGRESOS', 'S', 'S', ''),
   (59, 13, 1, 1, 'compras_inventario', 'COMPRA DE INVENTARIO', 'N', 'S', '');
+INSERT IGNORE INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codigo`, `CodigoCuentaContable`, `Nombre`, `Nivel`, `Tipo`, `Genero`, `Naturaleza`, `Tercero`, `CentroCosto`) VALUES
+  (13101, 1, '1301', '1301', 'INVENTARIOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'),
+  (13102, 5, '5301', '5301', 'AJUSTES DE INVENTARIO', 2, 'Costos', 'Detalle', 'Deudora', 'N', 'N');
+INSERT INTO `CuentaContable_Proceso` (`CuentaContableId`, `ProcesoId`, `CampoValor`, `Descripcion`, `Debito`, `Credito`, `Tabla`, `CampoId`, `Personalizada`, `Orden`, `Contabilizar`) VALUES
+  (13101, 23, 'Total', 'INVENTARIOS', 1, 0, 'OtrosIngresos', 'OtrosIngresosId', 'N', 1, 1),
+  (13102, 23, 'Total', 'AJUSTES DE INVENTARIO', 0, 1, 'OtrosIngresos', 'OtrosIngresosId', 'N', 2, 1),
+  (13102, 24, 'Total', 'AJUSTES DE INVENTARIO', 1, 0, 'OtrosEgresos', 'OtrosEgresosId', 'N', 1, 1),
+  (13101, 24, 'Total', 'INVENTARIOS', 0, 1, 'OtrosEgresos', 'OtrosEgresosId', 'N', 2, 1);
 INSERT INTO `Bascula` (`BasculaId`, `TipoBasculaId`, `Codigo`, `Nombre`, `Puerto`, `TasaBaudios`, `Paridad`, `BitDatos`, `BitParada`,
   `HandShaking`, `TipoPeso`, `MultiplesPesos`, `PosicionInicialPeso`, `PosicionFinalPeso`)
   VALUES (1, 1, '001', 'BASCULA PRINCIPAL', 'COM1', 9600, 'None', 8, 1, 0, 0, 'N', 0, 5);
