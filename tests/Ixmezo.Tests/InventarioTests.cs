@@ -95,7 +95,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// An other-receipt as frmEdicionOtrosIngresos fills and saves it.
         /// </summary>
-        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo)
+        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false)
         {
             var ingreso = new OtroIngreso(default(Modo));
             ingreso.AsignarModo(Modo.Agregar);
@@ -110,7 +110,7 @@ namespace Ixmezo.Tests
             ingreso.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
             ingreso.AsignarConcepto("AJUSTE");
             ingreso.AsignarNotas("");
-            ingreso.AsignarContabilizar(false);
+            ingreso.AsignarContabilizar(contabilizar);
             ingreso.Procesar();
             return OtrosIngresos.Get().Guardar(ingreso);
         }
@@ -376,6 +376,19 @@ namespace Ixmezo.Tests
             }
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
             Assert.Equal(antes - 5, Stock(2, 6));
+        }
+
+        /// <summary>
+        /// A receipt saved to be posted gets its journal entry: inventory debited and the
+        /// adjustment credited with its total.
+        /// </summary>
+        [Fact]
+        public void UnIngresoContabilizadoTieneSuAsiento()
+        {
+            int ingreso = Ingresar(1, 7, 5, 2.50M, true);
+            Ixmezo.Entidades.LibroDiario asiento = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(ingreso).Single();
+            Assert.Equal(12.50M, asiento.Debe);
+            Assert.Equal(12.50M, asiento.Haber);
         }
     }
 }
