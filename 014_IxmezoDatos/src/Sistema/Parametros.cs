@@ -142,7 +142,7 @@ namespace Ixmezo.Datos.Sistema
                 // Adding or removing a setting means touching three places: this declaration
                 // block, the argument list passed to Update, and the stored procedure's signature.
                 // All three must change together.
-                MySqlParameter paramFoco_Vendedor_Nota_Venta = new MySqlParameter("_Foco_Vendedor_Nota_Venta", _Parametro.Foco_Cliente_Nota_Venta);
+                MySqlParameter paramFoco_Vendedor_Nota_Venta = new MySqlParameter("_Foco_Vendedor_Nota_Venta", _Parametro.Foco_Vendedor_Nota_Venta);
                 MySqlParameter paramCalcular_Descuento_Por_Producto_Venta = new MySqlParameter("_Calcular_Descuento_Por_Producto_Venta", _Parametro.Calcular_Descuento_Por_Producto_Venta);
                 MySqlParameter paramCalcular_Impuesto_Por_Producto_Venta = new MySqlParameter("_Calcular_Impuesto_Por_Producto_Venta", _Parametro.Calcular_Impuesto_Por_Producto_Venta);
                 MySqlParameter paramCalcular_Descuento_Por_Producto_Compra = new MySqlParameter("_Calcular_Descuento_Por_Producto_Compra", _Parametro.Calcular_Descuento_Por_Producto_Compra);

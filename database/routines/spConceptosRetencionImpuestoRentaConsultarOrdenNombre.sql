@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spConceptosRetencionImpuestoRentaConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM ConceptoRetencionImpuestoRenta ORDER BY Nombre;
+END

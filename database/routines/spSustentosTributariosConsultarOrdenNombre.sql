@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spSustentosTributariosConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM SustentoTributario ORDER BY Nombre;
+END
