@@ -35,4 +35,5 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (9010, 9, 'plan_cuentas_maestro', 'Plan de Cuentas', 'Plan de Cuentas', 9001, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9011, 9, 'plan_cuentas_niveles', 'Niveles de Plan de Cuentas', 'Niveles de Plan de Cuentas', 9001, 2, 2, 'Ixmezo.Winforms.Sistema.frmEdicionNivelesCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),
   (9012, 9, 'plan_cuentas_masivo', 'Ingreso masivo de Cuentas Contables', 'Ingreso masivo de Cuentas Contables', 9001, 2, 3, 'Ixmezo.Winforms.Sistema.frmIngresoMasivoCuentasContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (9013, 9, 'ejercicios_contables', 'Ejercicios Contables', 'Ejercicios Contables', 9001, 2, 4, 'Ixmezo.Winforms.Sistema.frmMaestroEjerciciosContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (9013, 9, 'ejercicios_contables', 'Ejercicios Contables', 'Ejercicios Contables', 9001, 2, 4, 'Ixmezo.Winforms.Sistema.frmMaestroEjerciciosContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (9014, 9, 'cuentas_enlace', 'Cuentas de Enlace', 'Cuentas de Enlace', 9001, 2, 5, 'Ixmezo.Winforms.Sistema.frmEdicionCuentasEnlace', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

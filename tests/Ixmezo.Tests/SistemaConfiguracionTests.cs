@@ -469,5 +469,32 @@ namespace Ixmezo.Tests
             Assert.Equal(new[] { "Ya existe un registro guardado con el código 001" }, Mensajes);
             Assert.Equal("VISA,1", Escalar("SELECT GROUP_CONCAT(CONCAT(Nombre, ',', BancoId)) FROM TarjetaCredito WHERE Codigo = '001'"));
         }
+
+        /// <summary>
+        /// The link accounts of a process take the detail account chosen in the look-up for the
+        /// selected posting line, and saving keeps them.
+        /// </summary>
+        [Fact]
+        public void CuentasDeEnlaceSeAsignanAlProceso()
+        {
+            string codigo = CuentasContables.Get().CodigoSugerido(1);
+            int inventario = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 1, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "INVENTARIO DE MERCADERIAS", Genero = "Detalle", Tipo = "Activo", Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
+            Escalar("INSERT INTO Proceso (ProcesoId, ModuloId, TipoComprobanteDiarioId, Codigo, Nombre, Contabilizar, Visible) VALUES (9901, 1, 1, 't_m09', 'AAA AJUSTE DE INVENTARIO', 'S', 'S'); " +
+                "INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Descripcion, Debito, Credito, Tabla, Tipo, Orden, Contabilizar) VALUES (0, 9901, 'Total', 'INVENTARIO', 1, 0, 'Inventario', 'Activo', 1, 1)");
+
+            using (var enlace = Abrir(() => new frmEdicionCuentasEnlace()))
+            {
+                Atender(() => Pulsar(enlace, "btnBuscarCuenta"), dialogo =>
+                {
+                    DataGridView cuentas = Control<DataGridView>(dialogo, "grdDetalle");
+                    cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((CuentaContable)f.DataBoundItem).CuentaContableId == inventario).Cells[0];
+                    Pulsar(dialogo, "btnAceptar");
+                });
+                Atender(() => Pulsar(enlace, "btnAceptar"));
+            }
+
+            Assert.Equal(new[] { "Registros actualizados satisfactoriamente..." }, Mensajes);
+            Assert.Equal((long)inventario, Convert.ToInt64(Escalar("SELECT CuentaContableId FROM CuentaContable_Proceso WHERE ProcesoId = 9901")));
+        }
     }
 }

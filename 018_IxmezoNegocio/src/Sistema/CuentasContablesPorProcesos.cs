@@ -25,5 +25,26 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// Guarda la cuenta contable y si se contabiliza cada línea del proceso.
+        /// </summary>
+        public void Modificar(List<Ixmezo.Clases.DetalleCuentasContablesPorProcesos> detalle)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.DetalleCuentasContablesPorProcesos linea in detalle)
+                {
+                    Ixmezo.Entidades.CuentaContable_Proceso registro = Ixmezo.Datos.Async.Sistema.CuentaContablePorProceso.Get().Consultar(linea.CuentaContable_ProcesoId)[0];
+                    registro.CuentaContableId = linea.CuentaContableId;
+                    registro.Contabilizar = linea.Contabilizar ? 1 : 0;
+                    Ixmezo.Datos.Async.Sistema.CuentaContablePorProceso.Get().Modificar(registro);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

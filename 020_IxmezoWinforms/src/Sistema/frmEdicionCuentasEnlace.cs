@@ -10,10 +10,10 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Entidades;
 
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Winforms;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 namespace Ixmezo.Winforms.Sistema
 {
