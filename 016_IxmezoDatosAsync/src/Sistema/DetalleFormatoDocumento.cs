@@ -135,6 +135,26 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
+        /// Guarda la imagen que la línea del formato imprime.
+        /// </summary>
+        public void ModificarImagen(int _DetalleFormatoDocumentoId, byte[] _Imagen)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.DetalleFormatoDocumento> db = new Servicios<Ixmezo.Entidades.DetalleFormatoDocumento>();
+
+                MySqlParameter DetalleFormatoDocumentoId = new MySqlParameter("_DetalleFormatoDocumentoId", _DetalleFormatoDocumentoId);
+                MySqlParameter Imagen = new MySqlParameter("_Imagen", _Imagen);
+
+                db.Update("spDetalleFormatoDocumentoModificarImagen", new MySqlParameter[] { DetalleFormatoDocumentoId, Imagen });
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Updates just the horizontal position, for example after a field is dragged horizontally
         /// in a designer, without sending the rest of the entity.
         /// </summary>
