@@ -1265,6 +1265,7 @@ CREATE TABLE IF NOT EXISTS `DetalleFormatoDocumento` (
   `Caracter` VARCHAR(250) NOT NULL DEFAULT '',
   `CultureInfo` VARCHAR(250) NOT NULL DEFAULT '',
   `Indice` INT NOT NULL DEFAULT 0,
+  `Imagen` LONGBLOB NULL,
   PRIMARY KEY (`DetalleFormatoDocumentoId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleFormulaOrdenProduccion` (

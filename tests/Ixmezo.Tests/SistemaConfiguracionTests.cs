@@ -496,5 +496,25 @@ namespace Ixmezo.Tests
             Assert.Equal(new[] { "Registros actualizados satisfactoriamente..." }, Mensajes);
             Assert.Equal((long)inventario, Convert.ToInt64(Escalar("SELECT CuentaContableId FROM CuentaContable_Proceso WHERE ProcesoId = 9901")));
         }
+
+        /// <summary>
+        /// An image loaded into the print-format form is saved as a line of the format, at the
+        /// position typed.
+        /// </summary>
+        [Fact]
+        public void ImagenDelFormatoDeDocumentoSeGuarda()
+        {
+            int formato = Convert.ToInt32(Escalar("SELECT MIN(FormatoDocumentoId) FROM FormatoDocumento WHERE DocumentoId = 6"));
+            using (var imagen = Abrir(() => new frmEdicionImagenDetalleFormatoDocumento(Modo.Agregar, 6, formato)))
+            {
+                typeof(frmEdicionImagenDetalleFormatoDocumento).GetField("Imagen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(imagen, new byte[] { 137, 80, 78, 71 });
+                Control<TextBox>(imagen, "txtx").Text = "10";
+                Control<TextBox>(imagen, "txty").Text = "20";
+                Atender(() => Pulsar(imagen, "btnGuardar"));
+            }
+
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal("IMAGEN,10,20,4", Escalar("SELECT CONCAT(Tipo, ',', ROUND(X), ',', ROUND(Y), ',', LENGTH(Imagen)) FROM DetalleFormatoDocumento WHERE FormatoDocumentoId = " + formato + " AND Tipo = 'IMAGEN'"));
+        }
     }
 }

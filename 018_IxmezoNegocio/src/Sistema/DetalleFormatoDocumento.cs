@@ -25,5 +25,26 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// Agrega al formato una imagen impresa en la posición dada.
+        /// </summary>
+        public int Agregar(int formatoDocumentoId, byte[] imagen, int x, int y)
+        {
+            try
+            {
+                if (imagen == null)
+                    throw new NegocioException("Cargue una imagen.");
+
+                int detalleFormatoDocumentoId = Ixmezo.Datos.Async.Sistema.DetalleFormatoDocumento.Get().Agregar(new Ixmezo.Entidades.DetalleFormatoDocumento { FormatoDocumentoId = formatoDocumentoId, Tipo = "IMAGEN", X = x, Y = y, Etiqueta = "", Ubicacion = "", Alineacion = "", TipoDato = "", Formato = "", Caracter = "" });
+                Ixmezo.Datos.Async.Sistema.DetalleFormatoDocumento.Get().ModificarImagen(detalleFormatoDocumentoId, imagen);
+
+                return detalleFormatoDocumentoId;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

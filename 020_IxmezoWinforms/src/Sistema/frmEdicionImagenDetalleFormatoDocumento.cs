@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Ixmezo.Mensajes;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 namespace Ixmezo.Winforms.Sistema
 {
     /// <summary>
