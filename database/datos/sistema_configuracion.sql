@@ -1,7 +1,9 @@
--- Seed rows of the company and accounting set-up: a bank for the bank accounts, the levels of the chart of accounts (digits each
+-- Seed rows of the company and accounting set-up: the company's country, a bank for the bank accounts, the levels of the chart of accounts (digits each
 -- level adds to its parent's code), the six level-1 accounts every account hangs from, the lines of
 -- the financial statements (ERI, ESF, EFE, ECP, cash flow) with their accounts or formulas, and the
 -- menu groups and options that open the set-up screens.
+INSERT IGNORE INTO `Pais` (`PaisId`, `Codigo`, `Nombre`, `CodigoSRI`, `Iso2`, `Iso3`, `Nacionalidad`, `ParaisoFiscal`) VALUES (1, '593', 'ECUADOR', '593', 'EC', 'ECU', 'ECUATORIANA', 'N');
+UPDATE `Empresa` SET `PaisId` = 1 WHERE `EmpresaId` = 1;
 INSERT INTO `Banco` (`BancoId`, `Codigo`, `Nombre`) VALUES (1, '001', 'BANCO DE PRUEBA');
 INSERT INTO `NivelCuentaContable` (`NivelCuentaContableId`, `Nivel`, `Digitos`) VALUES
   (1, 1, 1), (2, 2, 3), (3, 3, 2), (4, 4, 2), (5, 5, 3);

@@ -516,5 +516,26 @@ namespace Ixmezo.Tests
             Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
             Assert.Equal("IMAGEN,10,20,4", Escalar("SELECT CONCAT(Tipo, ',', ROUND(X), ',', ROUND(Y), ',', LENGTH(Imagen)) FROM DetalleFormatoDocumento WHERE FormatoDocumentoId = " + formato + " AND Tipo = 'IMAGEN'"));
         }
+
+        /// <summary>
+        /// The company form, as the main window's "Empresa" button opens it, shows the company and
+        /// saves what it shows, with its legal representative and accountant.
+        /// </summary>
+        [Fact]
+        public void EmpresaSeModifica()
+        {
+            Escalar("INSERT INTO Tercero (TerceroId, Identificacion, Nombre) VALUES (9901, '0900000001', 'REPRESENTANTE'), (9902, '0900000002', 'CONTADOR'); " +
+                "UPDATE Empresa SET RepresentanteLegalId = 9901, ContadorId = 9902 WHERE EmpresaId = 1");
+
+            using (var empresa = Abrir(() => new frmEdicionEmpresa(Modo.Modificar, 1)))
+            {
+                Assert.Equal("EMPRESA DE PRUEBA S.A.", Control<TextBox>(empresa, "txtRazonSocial").Text);
+                Control<TextBox>(empresa, "txtTelefonos").Text = "042000000";
+                Atender(() => Pulsar(empresa, "btnGuardar"));
+            }
+
+            Assert.Equal("Registro guardado satisfactoriamente.", Mensajes.First());
+            Assert.Equal("042000000,9901,9902,0990000000001", Escalar("SELECT CONCAT(Telefonos, ',', RepresentanteLegalId, ',', ContadorId, ',', Identificacion) FROM Empresa WHERE EmpresaId = 1"));
+        }
     }
 }

@@ -9,6 +9,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Winforms;
 using System.IO;
 using Ixmezo.Clases;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -8,6 +8,8 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Entidades;
 
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
+using SiNo = Ixmezo.Negocio.Winforms.SiNo;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPaisesConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Pais ORDER BY Nombre;
+END

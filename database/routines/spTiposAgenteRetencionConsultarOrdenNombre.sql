@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposAgenteRetencionConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM TipoAgenteRetencion ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposIdentificacionConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoIdentificacion ORDER BY Codigo;
+END

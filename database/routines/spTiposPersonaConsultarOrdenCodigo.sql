@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposPersonaConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoPersona ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTokensConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Token ORDER BY Nombre;
+END
