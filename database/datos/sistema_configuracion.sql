@@ -1,10 +1,13 @@
--- Seed rows of the company and accounting set-up: the company's country, a bank for the bank accounts, the levels of the chart of accounts (digits each
+-- Seed rows of the company and accounting set-up: the company's country, a bank for the bank accounts, an export
+-- type and regime for the export data of a sale, the levels of the chart of accounts (digits each
 -- level adds to its parent's code), the six level-1 accounts every account hangs from, the lines of
 -- the financial statements (ERI, ESF, EFE, ECP, cash flow) with their accounts or formulas, and the
 -- menu groups and options that open the set-up screens.
 INSERT IGNORE INTO `Pais` (`PaisId`, `Codigo`, `Nombre`, `CodigoSRI`, `Iso2`, `Iso3`, `Nacionalidad`, `ParaisoFiscal`) VALUES (1, '593', 'ECUADOR', '593', 'EC', 'ECU', 'ECUATORIANA', 'N');
 UPDATE `Empresa` SET `PaisId` = 1 WHERE `EmpresaId` = 1;
 INSERT INTO `Banco` (`BancoId`, `Codigo`, `Nombre`) VALUES (1, '001', 'BANCO DE PRUEBA');
+INSERT IGNORE INTO `TipoExportacion` (`TipoExportacionId`, `Codigo`, `Nombre`) VALUES (1, '01', 'CON REFRENDO');
+INSERT IGNORE INTO `RegimenExportacion` (`RegimenExportacionId`, `Codigo`, `Nombre`) VALUES (1, '40', 'EXPORTACION DEFINITIVA');
 INSERT INTO `NivelCuentaContable` (`NivelCuentaContableId`, `Nivel`, `Digitos`) VALUES
   (1, 1, 1), (2, 2, 3), (3, 3, 2), (4, 4, 2), (5, 5, 3);
 INSERT INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codigo`, `CodigoCuentaContable`, `Nombre`, `Nivel`, `Tipo`, `Genero`, `Naturaleza`, `Tercero`, `CentroCosto`) VALUES
@@ -33,6 +36,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (9021, 4, 'establecimientos', 'Establecimientos', 'Establecimientos', 9000, 2, 2, 'Ixmezo.Winforms.Sistema.frmMaestroEstablecimiento', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9022, 4, 'puntos_emision', 'Puntos de Emision', 'Puntos de Emision', 9000, 2, 3, 'Ixmezo.Winforms.Sistema.frmMaestroPuntoEmision', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9023, 4, 'tarjetas_credito', 'Tarjetas de Credito', 'Tarjetas de Credito', 9000, 2, 4, 'Ixmezo.Winforms.Sistema.frmMaestroTarjetasCredito', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (9025, 4, 'datos_exportacion', 'Datos Adicionales de Exportacion', 'Datos Adicionales de Exportacion', 9000, 2, 6, 'Ixmezo.Winforms.Sistema.frmEdicionDatosAdicionalesExportacion', 'IxmezoWinforms.dll', 0, 'FRM', '', 'S'),
   (9024, 4, 'imagen_formato_factura', 'Imagen del Formato de Factura', 'Imagen del Formato de Factura', 9000, 2, 5, 'Ixmezo.Winforms.Sistema.frmEdicionImagenDetalleFormatoDocumento', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR;INT32:6;INT32:2', 'S'),
   (9001, 9, 'plan_cuentas', 'PLAN DE CUENTAS', 'PLAN DE CUENTAS', 9, 1, 90, '', '', 0, '', '', 'S'),
   (9010, 9, 'plan_cuentas_maestro', 'Plan de Cuentas', 'Plan de Cuentas', 9001, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),

@@ -537,5 +537,32 @@ namespace Ixmezo.Tests
             Assert.Equal("Registro guardado satisfactoriamente.", Mensajes.First());
             Assert.Equal("042000000,9901,9902,0990000000001", Escalar("SELECT CONCAT(Telefonos, ',', RepresentanteLegalId, ',', ContadorId, ',', Identificacion) FROM Empresa WHERE EmpresaId = 1"));
         }
+
+        /// <summary>
+        /// The export data of an export invoice, found by its series and number, are saved with the
+        /// customs declaration built from the district, the sale's year, the regime and the
+        /// correlative typed.
+        /// </summary>
+        [Fact]
+        public void DatosAdicionalesDeExportacionSeGuardan()
+        {
+            Escalar("INSERT INTO Venta (VentaId, DocumentoId, PuntoEmisionId, Serie, Numero, FechaEmision, Exportacion) VALUES (9901, 6, 1, '001001', 9901, NOW(), 'S'); " +
+                "INSERT INTO DatoExportacionVenta (VentaId, TipoExportacionId, RegimenExportacionId) VALUES (9901, 1, 1)");
+
+            using (var exportacion = Abrir(() => new frmEdicionDatosAdicionalesExportacion()))
+            {
+                Control<TextBox>(exportacion, "txtNumero").Text = "9901";
+                Atender(() => Pulsar(exportacion, "btnBuscar"));
+                Control<TextBox>(exportacion, "txtDeclaracionAduaneraExportacion_1").Text = "00012345";
+                Control<TextBox>(exportacion, "txtContenedores").Text = "MSCU1234567";
+                Control<TextBox>(exportacion, "txtGuiaEmbarque").Text = "GE-1";
+                Control<TextBox>(exportacion, "txtNumeroContrato").Text = "C-1";
+                Control<TextBox>(exportacion, "txtNumeroCertificadoOrigen").Text = "CO-1";
+                Atender(() => Pulsar(exportacion, "btnGuardar"));
+            }
+
+            Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Mensajes);
+            Assert.Equal("028-" + System.DateTime.Now.Year + "-40-00012345,MSCU1234567,1,1", Escalar("SELECT CONCAT(DeclaracionAduaneraExportacion, ',', Contenedores, ',', TipoExportacionId, ',', RegimenExportacionId) FROM DatoExportacionVenta WHERE VentaId = 9901"));
+        }
     }
 }

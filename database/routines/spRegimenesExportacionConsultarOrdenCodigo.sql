@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spRegimenesExportacionConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM RegimenExportacion ORDER BY Codigo;
+END

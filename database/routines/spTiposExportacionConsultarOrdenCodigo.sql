@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposExportacionConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoExportacion ORDER BY Codigo;
+END
