@@ -1,33 +1,26 @@
 -- Seed rows of the company and accounting set-up: the company's country, a bank for the bank accounts, an export
 -- type and regime for the export data of a sale, the levels of the chart of accounts (digits each
--- level adds to its parent's code), the six level-1 accounts every account hangs from, the lines of
--- the financial statements (ERI, ESF, EFE, ECP, cash flow) with their accounts or formulas, and the
--- menu groups and options that open the set-up screens.
+-- level adds to its parent's code; the accounts themselves come from the bulk load), the lines of
+-- the financial statements (ERI, ESF, EFE, ECP, cash flow) with their formulas, each line's account
+-- chosen in its screen, and the menu groups and options that open the set-up screens.
+INSERT INTO `Banco` (`BancoId`, `Codigo`, `Nombre`) VALUES (9000, '900', 'BANCO GENERAL');
 INSERT IGNORE INTO `Pais` (`PaisId`, `Codigo`, `Nombre`, `CodigoSRI`, `Iso2`, `Iso3`, `Nacionalidad`, `ParaisoFiscal`) VALUES (1, '593', 'ECUADOR', '593', 'EC', 'ECU', 'ECUATORIANA', 'N');
 UPDATE `Empresa` SET `PaisId` = 1 WHERE `EmpresaId` = 1;
-INSERT INTO `Banco` (`BancoId`, `Codigo`, `Nombre`) VALUES (1, '001', 'BANCO DE PRUEBA');
 INSERT IGNORE INTO `TipoExportacion` (`TipoExportacionId`, `Codigo`, `Nombre`) VALUES (1, '01', 'CON REFRENDO');
 INSERT IGNORE INTO `RegimenExportacion` (`RegimenExportacionId`, `Codigo`, `Nombre`) VALUES (1, '40', 'EXPORTACION DEFINITIVA');
 INSERT INTO `NivelCuentaContable` (`NivelCuentaContableId`, `Nivel`, `Digitos`) VALUES
   (1, 1, 1), (2, 2, 3), (3, 3, 2), (4, 4, 2), (5, 5, 3);
-INSERT INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codigo`, `CodigoCuentaContable`, `Nombre`, `Nivel`, `Tipo`, `Genero`, `Naturaleza`, `Tercero`, `CentroCosto`) VALUES
-  (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'),
-  (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
-  (3, 0, '3', '3', 'PATRIMONIO', 1, 'Patrimonio', 'Grupo', 'Acreedora', 'N', 'N'),
-  (4, 0, '4', '4', 'INGRESOS', 1, 'Ingresos', 'Grupo', 'Acreedora', 'N', 'N'),
-  (5, 0, '5', '5', 'COSTOS', 1, 'Costos', 'Grupo', 'Deudora', 'N', 'N'),
-  (6, 0, '6', '6', 'GASTOS', 1, 'Gastos', 'Grupo', 'Deudora', 'N', 'N');
 INSERT INTO `Eri` (`EriId`, `Codigo`, `Nombre`, `CuentaContableId`, `Formula`) VALUES
-  (1, '401', 'INGRESOS DE ACTIVIDADES ORDINARIAS', 4, ''), (2, '501', 'COSTO DE VENTAS Y PRODUCCION', 5, ''),
-  (3, '502', 'GANANCIA BRUTA', 0, '401-501'), (4, '503', 'GASTOS', 6, ''),
+  (1, '401', 'INGRESOS DE ACTIVIDADES ORDINARIAS', 0, ''), (2, '501', 'COSTO DE VENTAS Y PRODUCCION', 0, ''),
+  (3, '502', 'GANANCIA BRUTA', 0, '401-501'), (4, '503', 'GASTOS', 0, ''),
   (5, '600', 'GANANCIA (PERDIDA) ANTES DE IMPUESTOS', 0, '502-503');
 INSERT INTO `Esf` (`EsfId`, `Codigo`, `Nombre`, `CuentaContableId`, `Formula`) VALUES
-  (1, '101', 'ACTIVO', 1, ''), (2, '201', 'PASIVO', 2, ''), (3, '301', 'PATRIMONIO NETO', 3, ''),
+  (1, '101', 'ACTIVO', 0, ''), (2, '201', 'PASIVO', 0, ''), (3, '301', 'PATRIMONIO NETO', 0, ''),
   (4, '399', 'TOTAL PASIVO Y PATRIMONIO', 0, '201+301');
 INSERT INTO `Efe` (`EfeId`, `Codigo`, `Nombre`, `Formula`) VALUES (1, '96', 'GANANCIA (PERDIDA) ANTES DE IMPUESTOS', '600');
 INSERT INTO `Ecp` (`EcpId`, `CodigoX`, `CodigoY`, `Nombre`, `Formula`) VALUES (1, '301', '99', 'CAPITAL SOCIAL AL FINAL DEL PERIODO', '');
 INSERT INTO `CuentaFlujoEfectivo` (`CuentaFlujoEfectivoId`, `Codigo`, `Nombre`, `Tipo`, `CuentaContableId`, `Formula`) VALUES
-  (1, '01', 'EFECTIVO Y EQUIVALENTES AL EFECTIVO', 'ACTIVO', 1, '');
+  (1, '01', 'EFECTIVO Y EQUIVALENTES AL EFECTIVO', 'ACTIVO', 0, '');
 
 -- Menu: group 9000 under PANEL CONTROL (module 4), group 9001 under CONTABILIDAD (module 9).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES

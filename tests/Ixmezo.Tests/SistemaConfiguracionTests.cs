@@ -31,6 +31,13 @@ namespace Ixmezo.Tests
             public Sesion()
             {
                 NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
+                Escalar(@"INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
+  (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'), (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
+  (3, 0, '3', '3', 'PATRIMONIO', 1, 'Patrimonio', 'Grupo', 'Acreedora', 'N', 'N'), (4, 0, '4', '4', 'INGRESOS', 1, 'Ingresos', 'Grupo', 'Acreedora', 'N', 'N'),
+  (5, 0, '5', '5', 'COSTOS', 1, 'Costos', 'Grupo', 'Deudora', 'N', 'N'), (6, 0, '6', '6', 'GASTOS', 1, 'Gastos', 'Grupo', 'Deudora', 'N', 'N');
+UPDATE Eri SET CuentaContableId = 4 + (Codigo = '501') + 2 * (Codigo = '503') WHERE Formula = '';
+UPDATE Esf SET CuentaContableId = LEFT(Codigo, 1) WHERE Formula = '';
+UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             }
         }
 
@@ -399,7 +406,7 @@ namespace Ixmezo.Tests
                 Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
                 var lista = (System.Collections.Generic.List<Ixmezo.Entidades.CuentaCorriente>)Control<DataGridView>(cuentas, "grdDetalle").DataSource;
                 Ixmezo.Entidades.CuentaCorriente cuenta = Assert.Single(lista, c => c.Numero == "1001");
-                Assert.Equal(new object[] { 1, banco, 250.50m, "CUENTA PRINCIPAL" }, new object[] { cuenta.BancoId, cuenta.CuentaContableId, cuenta.SaldoInicial, cuenta.Nombre });
+                Assert.Equal(new object[] { 9000, banco, 250.50m, "CUENTA PRINCIPAL" }, new object[] { cuenta.BancoId, cuenta.CuentaContableId, cuenta.SaldoInicial, cuenta.Nombre });
                 Assert.Matches("^[0-9]{3}$", cuenta.Codigo);
             }
         }
@@ -467,7 +474,7 @@ namespace Ixmezo.Tests
             }
 
             Assert.Equal(new[] { "Ya existe un registro guardado con el código 001" }, Mensajes);
-            Assert.Equal("VISA,1", Escalar("SELECT GROUP_CONCAT(CONCAT(Nombre, ',', BancoId)) FROM TarjetaCredito WHERE Codigo = '001'"));
+            Assert.Equal("VISA,9000", Escalar("SELECT GROUP_CONCAT(CONCAT(Nombre, ',', BancoId)) FROM TarjetaCredito WHERE Codigo = '001'"));
         }
 
         /// <summary>
