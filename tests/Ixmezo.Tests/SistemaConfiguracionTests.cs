@@ -263,7 +263,7 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
 
         /// <summary>
         /// Closing the fiscal year from its list closes it and its periods; opening it again opens
-        /// both.
+        /// both; correcting it gives each stock movement of the year its lines' total and date.
         /// </summary>
         [Fact]
         public void EjerciciosContablesSeCierranYSeAbren()
@@ -281,6 +281,12 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
                 Atender(() => Control<ToolStripMenuItem>(ejercicios, "mnuAbrir").PerformClick());
                 Assert.Equal("A,A", Escalar("SELECT CONCAT(e.Estado, ',', MIN(p.Estado)) FROM EjercicioContable e JOIN PeriodoContable p ON p.EjercicioContableId = e.EjercicioContableId WHERE e.Ejercicio = " + ano + " GROUP BY e.Estado"));
                 Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.Last());
+
+                Escalar("INSERT INTO Inventario (InventarioId, FechaEmision, Total) VALUES (90001, NOW(), 1); " +
+                    "INSERT INTO DetalleInventario (InventarioId, FechaEmisionDetalle, Total) VALUES (90001, '2000-01-01', 20), (90001, '2000-01-01', 5)");
+                Atender(() => Pulsar(ejercicios, "btnCorregir"));
+                Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.Last());
+                Assert.Equal("25.00000000,0", Escalar("SELECT CONCAT(i.Total, ',', SUM(d.FechaEmisionDetalle <> i.FechaEmision)) FROM Inventario i JOIN DetalleInventario d ON d.InventarioId = i.InventarioId WHERE i.InventarioId = 90001"));
             }
         }
 
