@@ -577,5 +577,19 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Mensajes);
             Assert.Equal("028-" + System.DateTime.Now.Year + "-40-00012345,MSCU1234567,1,1", Escalar("SELECT CONCAT(DeclaracionAduaneraExportacion, ',', Contenedores, ',', TipoExportacionId, ',', RegimenExportacionId) FROM DatoExportacionVenta WHERE VentaId = 9901"));
         }
+        /// <summary>
+        /// A document takes a new authorisation, series and number at an emission point; its issue
+        /// date changes only when the change of date and point is asked for.
+        /// </summary>
+        [Fact]
+        public void NumeracionDeUnDocumentoCambiaSuFechaSoloSiSePide()
+        {
+            Escalar("INSERT INTO Venta (VentaId, DocumentoId, PuntoEmisionId, Serie, Numero, FechaEmision) VALUES (9902, 6, 1, '001001', 5, '2024-01-10')");
+            Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 1, new System.DateTime(2024, 2, 1), "123", "001001", 6, false, false);
+            Assert.Equal("123,001001,6,2024-01-10", Escalar("SELECT CONCAT(Autorizacion, ',', Serie, ',', Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
+
+            Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 1, new System.DateTime(2024, 2, 1), "123", "001001", 7, true, false);
+            Assert.Equal("7,2024-02-01", Escalar("SELECT CONCAT(Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
+        }
     }
 }

@@ -350,6 +350,22 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
+        /// The kardex date and index of a document's stock movement; the document keeps its own
+        /// date (fechaDocumento).
+        /// </summary>
+        public void ModificarFechaEmision(int inventarioId, System.DateTime fechaDocumento, System.DateTime fechaEmision, int indice)
+        {
+            try
+            {
+                Datos.Async.Inventario.Inventarios.Get().ModificarFechaEmision(inventarioId, fechaEmision, indice);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Puts the serials of a movement in stock (enStock) or takes them out.
         /// </summary>
         private void MoverSeries(Entidades.Inventario inventario, bool enStock)

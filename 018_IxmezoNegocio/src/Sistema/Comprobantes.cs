@@ -63,6 +63,105 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
+        /// Gives a stored document a new authorisation, series and number at the emission point
+        /// chosen; with cambiarFechaPuntoEmision its issue date changes too. A purchase settlement
+        /// (document 9) keeps whether it is electronic.
+        /// </summary>
+        public void ModificarNumeroDocumento(int documentoId, int comprobanteId, int puntoEmisionId, System.DateTime fechaEmision, string autorizacion, string serie, int numero, bool cambiarFechaPuntoEmision, bool liquidacionElectronica)
+        {
+            try
+            {
+                switch (documentoId)
+                {
+                    case 1:
+                    case 9:
+                    case 59:
+                        Ixmezo.Datos.Compras.Compras.Get().ModificarNumeracionDocumento(comprobanteId, puntoEmisionId, autorizacion, serie, numero);
+                        break;
+                    case 48:
+                        Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarNumeracionDocumento(comprobanteId, puntoEmisionId, autorizacion, serie, numero);
+                        break;
+                    case 6:
+                        Ixmezo.Datos.Async.Ventas.Ventas.Get().ModificarNumeracionDocumento(comprobanteId, puntoEmisionId, autorizacion, serie, numero);
+                        break;
+                    case 7:
+                        Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarNumeracionDocumento(comprobanteId, puntoEmisionId, autorizacion, serie, numero);
+                        break;
+                    case 55:
+                        Ixmezo.Datos.Async.Ventas.NotasDebitoVenta.Get().ModificarNumeracionDocumento(comprobanteId, puntoEmisionId, autorizacion, serie, numero);
+                        break;
+                    case 10:
+                        Ixmezo.Datos.Remisiones.Remisiones.Get().ModificarNumeracionDocumento(comprobanteId, puntoEmisionId, autorizacion, serie, numero);
+                        break;
+                }
+
+                if (cambiarFechaPuntoEmision)
+                    ModificarFechaEmisionDocumento(documentoId, comprobanteId, fechaEmision, liquidacionElectronica);
+                else if (documentoId == 9)
+                    Ixmezo.Datos.Compras.Compras.Get().ModificarElectronica(comprobanteId, liquidacionElectronica ? "S" : "N");
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The authorisation, series and number of the document a purchase or a withholding refers
+        /// to.
+        /// </summary>
+        public void ModificarNumeroReferencia(int documentoId, int comprobanteId, string autorizacion, string serie, int numero)
+        {
+            try
+            {
+                if (documentoId == 48)
+                    Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarNumeroReferencia(comprobanteId, autorizacion, serie, numero);
+                else
+                    Ixmezo.Datos.Compras.Compras.Get().ModificarNumeroReferencia(comprobanteId, autorizacion, serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarFechaEmisionDocumento(int documentoId, int comprobanteId, System.DateTime fechaEmision, bool liquidacionElectronica)
+        {
+            try
+            {
+                switch (documentoId)
+                {
+                    case 1:
+                    case 9:
+                    case 59:
+                        Ixmezo.Datos.Compras.Compras.Get().ModificarFechaEmision(comprobanteId, fechaEmision);
+                        if (documentoId == 9)
+                            Ixmezo.Datos.Compras.Compras.Get().ModificarElectronica(comprobanteId, liquidacionElectronica ? "S" : "N");
+                        break;
+                    case 48:
+                        Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarFechaEmision(comprobanteId, fechaEmision);
+                        break;
+                    case 6:
+                        Ixmezo.Datos.Async.Ventas.Ventas.Get().ModificarFechaEmision(comprobanteId, fechaEmision);
+                        break;
+                    case 7:
+                        Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().ModificarFechaEmision(comprobanteId, fechaEmision);
+                        break;
+                    case 55:
+                        Ixmezo.Datos.Async.Ventas.NotasDebitoVenta.Get().ModificarFechaEmision(comprobanteId, fechaEmision);
+                        break;
+                    case 10:
+                        Ixmezo.Datos.Remisiones.Remisiones.Get().ModificarFechaEmision(comprobanteId, fechaEmision);
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The access key of an electronic document: issue date, document code, the company's
         /// identification, environment, series, sequential, numeric code and emission type, closed by
         /// its modulo 11 check digit.
