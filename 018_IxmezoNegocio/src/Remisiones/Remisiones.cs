@@ -25,5 +25,16 @@ namespace Ixmezo.Negocio.Remisiones
                 throw new NegocioException(ex.Message);
             }
         }
+        public List<Ixmezo.Entidades.Remision> ConsultarPorNumero(string serie, int numero)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Remisiones.Remisiones.Get().ConsultarPorNumero(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
