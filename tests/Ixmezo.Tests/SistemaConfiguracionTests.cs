@@ -579,7 +579,8 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
         /// <summary>
         /// A document takes a new authorisation, series and number at an emission point; its issue
-        /// date changes only when the change of date and point is asked for.
+        /// date changes only when the change of date and point is asked for. Each emission point
+        /// numbers a document on its own counter.
         /// </summary>
         [Fact]
         public void NumeracionDeUnDocumentoCambiaSuFechaSoloSiSePide()
@@ -588,8 +589,14 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 1, new System.DateTime(2024, 2, 1), "123", "001001", 6, false, false);
             Assert.Equal("123,001001,6,2024-01-10", Escalar("SELECT CONCAT(Autorizacion, ',', Serie, ',', Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
 
-            Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 1, new System.DateTime(2024, 2, 1), "123", "001001", 7, true, false);
-            Assert.Equal("7,2024-02-01", Escalar("SELECT CONCAT(Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
+            Escalar("INSERT INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, Numero) VALUES (9902, 1, '002'); " +
+                "INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Serie, Numero) VALUES (9902, 6, 6, '001002', 40)");
+            Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 9902, new System.DateTime(2024, 2, 1), "123", "001002", 7, true, false);
+            Assert.Equal("9902,001002,7,2024-02-01", Escalar("SELECT CONCAT(PuntoEmisionId, ',', Serie, ',', Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
+
+            int primero = Documentos.Get().ObtenerNumeracionSinActualizar(6, 1).Numero;
+            Assert.Equal(41, Documentos.Get().ObtenerNumeracion(6, 9902).Numero);
+            Assert.Equal(primero, Documentos.Get().ObtenerNumeracionSinActualizar(6, 1).Numero);
         }
     }
 }
