@@ -31,6 +31,13 @@ namespace Ixmezo.Tests
             public Sesion()
             {
                 NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
+                Escalar(@"INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
+  (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'), (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
+  (3, 0, '3', '3', 'PATRIMONIO', 1, 'Patrimonio', 'Grupo', 'Acreedora', 'N', 'N'), (4, 0, '4', '4', 'INGRESOS', 1, 'Ingresos', 'Grupo', 'Acreedora', 'N', 'N'),
+  (5, 0, '5', '5', 'COSTOS', 1, 'Costos', 'Grupo', 'Deudora', 'N', 'N'), (6, 0, '6', '6', 'GASTOS', 1, 'Gastos', 'Grupo', 'Deudora', 'N', 'N');
+UPDATE Eri SET CuentaContableId = 4 + (Codigo = '501') + 2 * (Codigo = '503') WHERE Formula = '';
+UPDATE Esf SET CuentaContableId = LEFT(Codigo, 1) WHERE Formula = '';
+UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             }
         }
 
@@ -256,7 +263,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Closing the fiscal year from its list closes it and its periods; opening it again opens
-        /// both.
+        /// both; correcting it gives each stock movement of the year its lines' total and date.
         /// </summary>
         [Fact]
         public void EjerciciosContablesSeCierranYSeAbren()
@@ -274,6 +281,12 @@ namespace Ixmezo.Tests
                 Atender(() => Control<ToolStripMenuItem>(ejercicios, "mnuAbrir").PerformClick());
                 Assert.Equal("A,A", Escalar("SELECT CONCAT(e.Estado, ',', MIN(p.Estado)) FROM EjercicioContable e JOIN PeriodoContable p ON p.EjercicioContableId = e.EjercicioContableId WHERE e.Ejercicio = " + ano + " GROUP BY e.Estado"));
                 Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.Last());
+
+                Escalar("INSERT INTO Inventario (InventarioId, FechaEmision, Total) VALUES (90001, NOW(), 1); " +
+                    "INSERT INTO DetalleInventario (InventarioId, FechaEmisionDetalle, Total) VALUES (90001, '2000-01-01', 20), (90001, '2000-01-01', 5)");
+                Atender(() => Pulsar(ejercicios, "btnCorregir"));
+                Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.Last());
+                Assert.Equal("25.00000000,0", Escalar("SELECT CONCAT(i.Total, ',', SUM(d.FechaEmisionDetalle <> i.FechaEmision)) FROM Inventario i JOIN DetalleInventario d ON d.InventarioId = i.InventarioId WHERE i.InventarioId = 90001"));
             }
         }
 
@@ -309,7 +322,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The income statement of the year loads each line from its account and each formula from
-        /// the lines it names, and saving keeps those balances for the year.
+        /// the lines it names, and saving keeps those balances for the year; the cash-flow
+        /// statement's lines take the income statement's lines their formulas name.
         /// </summary>
         [Fact]
         public void EstadoDeResultadosCargaCuentasYFormulas()
@@ -333,6 +347,12 @@ namespace Ixmezo.Tests
             Assert.Equal(2, Mensajes.Count(m => m == "Proceso realizado satisfactoriamente."));
             Assert.Equal(ingresos, Convert.ToDecimal(Escalar("SELECT s.Saldo FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE r.Codigo = '401' AND e.Ejercicio = " + ano)));
             Assert.Equal(0m, Convert.ToDecimal(Escalar("SELECT SUM(CASE r.Codigo WHEN '401' THEN s.Saldo WHEN '501' THEN -s.Saldo WHEN '502' THEN -s.Saldo ELSE 0 END) FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE e.Ejercicio = " + ano)));
+
+            using (var efe = Abrir(() => new frmSaldosEfe(ano)))
+                Atender(() => Pulsar(efe, "btnActualizar"));
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal(Escalar("SELECT s.Saldo FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE r.Codigo = '600' AND e.Ejercicio = " + ano),
+                Escalar("SELECT s.Saldo FROM SaldoEfe s JOIN Efe f ON f.EfeId = s.EfeId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE f.Codigo = '96' AND e.Ejercicio = " + ano));
         }
 
         /// <summary>
@@ -399,7 +419,7 @@ namespace Ixmezo.Tests
                 Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
                 var lista = (System.Collections.Generic.List<Ixmezo.Entidades.CuentaCorriente>)Control<DataGridView>(cuentas, "grdDetalle").DataSource;
                 Ixmezo.Entidades.CuentaCorriente cuenta = Assert.Single(lista, c => c.Numero == "1001");
-                Assert.Equal(new object[] { 1, banco, 250.50m, "CUENTA PRINCIPAL" }, new object[] { cuenta.BancoId, cuenta.CuentaContableId, cuenta.SaldoInicial, cuenta.Nombre });
+                Assert.Equal(new object[] { 9000, banco, 250.50m, "CUENTA PRINCIPAL" }, new object[] { cuenta.BancoId, cuenta.CuentaContableId, cuenta.SaldoInicial, cuenta.Nombre });
                 Assert.Matches("^[0-9]{3}$", cuenta.Codigo);
             }
         }
@@ -467,7 +487,123 @@ namespace Ixmezo.Tests
             }
 
             Assert.Equal(new[] { "Ya existe un registro guardado con el código 001" }, Mensajes);
-            Assert.Equal("VISA,1", Escalar("SELECT GROUP_CONCAT(CONCAT(Nombre, ',', BancoId)) FROM TarjetaCredito WHERE Codigo = '001'"));
+            Assert.Equal("VISA,9000", Escalar("SELECT GROUP_CONCAT(CONCAT(Nombre, ',', BancoId)) FROM TarjetaCredito WHERE Codigo = '001'"));
+        }
+
+        /// <summary>
+        /// The link accounts of a process take the detail account chosen in the look-up for the
+        /// selected posting line, and saving keeps them.
+        /// </summary>
+        [Fact]
+        public void CuentasDeEnlaceSeAsignanAlProceso()
+        {
+            string codigo = CuentasContables.Get().CodigoSugerido(1);
+            int inventario = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 1, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "INVENTARIO DE MERCADERIAS", Genero = "Detalle", Tipo = "Activo", Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
+            Escalar("INSERT INTO Proceso (ProcesoId, ModuloId, TipoComprobanteDiarioId, Codigo, Nombre, Contabilizar, Visible) VALUES (9901, 1, 1, 't_m09', 'AAA AJUSTE DE INVENTARIO', 'S', 'S'); " +
+                "INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Descripcion, Debito, Credito, Tabla, Tipo, Orden, Contabilizar) VALUES (0, 9901, 'Total', 'INVENTARIO', 1, 0, 'Inventario', 'Activo', 1, 1)");
+
+            using (var enlace = Abrir(() => new frmEdicionCuentasEnlace()))
+            {
+                Atender(() => Pulsar(enlace, "btnBuscarCuenta"), dialogo =>
+                {
+                    DataGridView cuentas = Control<DataGridView>(dialogo, "grdDetalle");
+                    cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((CuentaContable)f.DataBoundItem).CuentaContableId == inventario).Cells[0];
+                    Pulsar(dialogo, "btnAceptar");
+                });
+                Atender(() => Pulsar(enlace, "btnAceptar"));
+            }
+
+            Assert.Equal(new[] { "Registros actualizados satisfactoriamente..." }, Mensajes);
+            Assert.Equal((long)inventario, Convert.ToInt64(Escalar("SELECT CuentaContableId FROM CuentaContable_Proceso WHERE ProcesoId = 9901")));
+        }
+
+        /// <summary>
+        /// An image loaded into the print-format form is saved as a line of the format, at the
+        /// position typed.
+        /// </summary>
+        [Fact]
+        public void ImagenDelFormatoDeDocumentoSeGuarda()
+        {
+            int formato = Convert.ToInt32(Escalar("SELECT MIN(FormatoDocumentoId) FROM FormatoDocumento WHERE DocumentoId = 6"));
+            using (var imagen = Abrir(() => new frmEdicionImagenDetalleFormatoDocumento(Modo.Agregar, 6, formato)))
+            {
+                typeof(frmEdicionImagenDetalleFormatoDocumento).GetField("Imagen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(imagen, new byte[] { 137, 80, 78, 71 });
+                Control<TextBox>(imagen, "txtx").Text = "10";
+                Control<TextBox>(imagen, "txty").Text = "20";
+                Atender(() => Pulsar(imagen, "btnGuardar"));
+            }
+
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal("IMAGEN,10,20,4", Escalar("SELECT CONCAT(Tipo, ',', ROUND(X), ',', ROUND(Y), ',', LENGTH(Imagen)) FROM DetalleFormatoDocumento WHERE FormatoDocumentoId = " + formato + " AND Tipo = 'IMAGEN'"));
+        }
+
+        /// <summary>
+        /// The company form, as the main window's "Empresa" button opens it, shows the company and
+        /// saves what it shows, with its legal representative and accountant.
+        /// </summary>
+        [Fact]
+        public void EmpresaSeModifica()
+        {
+            Escalar("INSERT INTO Tercero (TerceroId, Identificacion, Nombre) VALUES (9901, '0900000001', 'REPRESENTANTE'), (9902, '0900000002', 'CONTADOR'); " +
+                "UPDATE Empresa SET RepresentanteLegalId = 9901, ContadorId = 9902 WHERE EmpresaId = 1");
+
+            using (var empresa = Abrir(() => new frmEdicionEmpresa(Modo.Modificar, 1)))
+            {
+                Assert.Equal("EMPRESA DE PRUEBA S.A.", Control<TextBox>(empresa, "txtRazonSocial").Text);
+                Control<TextBox>(empresa, "txtTelefonos").Text = "042000000";
+                Atender(() => Pulsar(empresa, "btnGuardar"));
+            }
+
+            Assert.Equal("Registro guardado satisfactoriamente.", Mensajes.First());
+            Assert.Equal("042000000,9901,9902,0990000000001", Escalar("SELECT CONCAT(Telefonos, ',', RepresentanteLegalId, ',', ContadorId, ',', Identificacion) FROM Empresa WHERE EmpresaId = 1"));
+        }
+
+        /// <summary>
+        /// The export data of an export invoice, found by its series and number, are saved with the
+        /// customs declaration built from the district, the sale's year, the regime and the
+        /// correlative typed.
+        /// </summary>
+        [Fact]
+        public void DatosAdicionalesDeExportacionSeGuardan()
+        {
+            Escalar("INSERT INTO Venta (VentaId, DocumentoId, PuntoEmisionId, Serie, Numero, FechaEmision, Exportacion) VALUES (9901, 6, 1, '001001', 9901, NOW(), 'S'); " +
+                "INSERT INTO DatoExportacionVenta (VentaId, TipoExportacionId, RegimenExportacionId) VALUES (9901, 1, 1)");
+
+            using (var exportacion = Abrir(() => new frmEdicionDatosAdicionalesExportacion()))
+            {
+                Control<TextBox>(exportacion, "txtNumero").Text = "9901";
+                Atender(() => Pulsar(exportacion, "btnBuscar"));
+                Control<TextBox>(exportacion, "txtDeclaracionAduaneraExportacion_1").Text = "00012345";
+                Control<TextBox>(exportacion, "txtContenedores").Text = "MSCU1234567";
+                Control<TextBox>(exportacion, "txtGuiaEmbarque").Text = "GE-1";
+                Control<TextBox>(exportacion, "txtNumeroContrato").Text = "C-1";
+                Control<TextBox>(exportacion, "txtNumeroCertificadoOrigen").Text = "CO-1";
+                Atender(() => Pulsar(exportacion, "btnGuardar"));
+            }
+
+            Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Mensajes);
+            Assert.Equal("028-" + System.DateTime.Now.Year + "-40-00012345,MSCU1234567,1,1", Escalar("SELECT CONCAT(DeclaracionAduaneraExportacion, ',', Contenedores, ',', TipoExportacionId, ',', RegimenExportacionId) FROM DatoExportacionVenta WHERE VentaId = 9901"));
+        }
+        /// <summary>
+        /// A document takes a new authorisation, series and number at an emission point; its issue
+        /// date changes only when the change of date and point is asked for. Each emission point
+        /// numbers a document on its own counter.
+        /// </summary>
+        [Fact]
+        public void NumeracionDeUnDocumentoCambiaSuFechaSoloSiSePide()
+        {
+            Escalar("INSERT INTO Venta (VentaId, DocumentoId, PuntoEmisionId, Serie, Numero, FechaEmision) VALUES (9902, 6, 1, '001001', 5, '2024-01-10')");
+            Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 1, new System.DateTime(2024, 2, 1), "123", "001001", 6, false, false);
+            Assert.Equal("123,001001,6,2024-01-10", Escalar("SELECT CONCAT(Autorizacion, ',', Serie, ',', Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
+
+            Escalar("INSERT INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, Numero) VALUES (9902, 1, '002'); " +
+                "INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Serie, Numero) VALUES (9902, 6, 6, '001002', 40)");
+            Comprobantes.Get().ModificarNumeroDocumento(6, 9902, 9902, new System.DateTime(2024, 2, 1), "123", "001002", 7, true, false);
+            Assert.Equal("9902,001002,7,2024-02-01", Escalar("SELECT CONCAT(PuntoEmisionId, ',', Serie, ',', Numero, ',', DATE(FechaEmision)) FROM Venta WHERE VentaId = 9902"));
+
+            int primero = Documentos.Get().ObtenerNumeracionSinActualizar(6, 1).Numero;
+            Assert.Equal(41, Documentos.Get().ObtenerNumeracion(6, 9902).Numero);
+            Assert.Equal(primero, Documentos.Get().ObtenerNumeracionSinActualizar(6, 1).Numero);
         }
     }
 }
