@@ -45,32 +45,32 @@ namespace Ixmezo.Tests
                     Assert.True(proceso.ExitCode == 0, error);
                 }
                 Ejecutar(@"
-INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
+REPLACE INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
   (11, 1, '101', '101', 'INVENTARIOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (12, 1, '102', '102', 'CAJA', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'),
   (13, 1, '103', '103', 'IVA EN COMPRAS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (21, 2, '201', '201', 'PROVEEDORES', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N'),
   (22, 2, '202', '202', 'RETENCIONES POR PAGAR', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N');
 UPDATE MetodoPago SET CuentaContableId = 12;
-INSERT INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje, FechaDesde, FechaHasta) VALUES
+REPLACE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje, FechaDesde, FechaHasta) VALUES
   (1, '0', 'IVA 0%', 0, '2000-01-01', '2099-12-31'), (2, '4', 'IVA 15%', 15, '2000-01-01', '2099-12-31');
-INSERT INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
-INSERT INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
-INSERT INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
+REPLACE INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
+REPLACE INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
+REPLACE INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
   (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
-INSERT INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codigo, Nombre, Porcentaje, Genero, TipoImpuesto) VALUES
+REPLACE INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codigo, Nombre, Porcentaje, Genero, TipoImpuesto) VALUES
   (1, 22, '721', 'RETENCION 30% BIENES', 30, 'Bienes', 'IVA'), (2, 22, '723', 'RETENCION 70% SERVICIOS', 70, 'Servicios', 'IVA');
-INSERT INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId)
+REPLACE INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId)
   SELECT TipoAgenteRetencionId, 1, 1 FROM Empresa UNION ALL SELECT TipoAgenteRetencionId, 1, 2 FROM Empresa;
-INSERT INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
+REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
   (1, 1, 2, '001', '0991000003001', 'PROVEEDOR DE PRUEBA', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S'),
   (2, 1, 2, '002', '0991000004001', 'CONTRIBUYENTE ESPECIAL', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
-INSERT INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId) VALUES (1, 1, 2, 21, 1, 1), (2, 2, 2, 21, 1, 2);
-INSERT INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, CuentaContableId,
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId) VALUES (1, 1, 2, 21, 1, 1), (2, 2, 2, 21, 1, 2);
+REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, CuentaContableId,
   ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
   (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
   (2, 1, 1, 1, 1, 11, 1, 'P002', 'PRODUCTO EXENTO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR');
-INSERT INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
-INSERT INTO UnidadMedida (UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (2, 1, 'CAJ', 'CAJA', 'N', 12);
-INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
+REPLACE INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
+REPLACE INTO UnidadMedida (UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (2, 1, 'CAJ', 'CAJA', 'N', 12);
+REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
   (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),

@@ -41,7 +41,7 @@ namespace Ixmezo.Tests
                 }
                 Ejecutar(@"
 DELETE FROM CuentaContable;
-INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
+REPLACE INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES
   (1, 0, '1', '1', 'ACTIVO', 1, 'Activo', 'Grupo', 'Deudora', 'N', 'N'), (2, 0, '2', '2', 'PASIVO', 1, 'Pasivo', 'Grupo', 'Acreedora', 'N', 'N'),
   (3, 0, '3', '3', 'PATRIMONIO', 1, 'Patrimonio', 'Grupo', 'Acreedora', 'N', 'N'), (4, 0, '4', '4', 'INGRESOS', 1, 'Ingresos', 'Grupo', 'Acreedora', 'N', 'N'),
   (5, 0, '5', '5', 'COSTOS', 1, 'Costos', 'Grupo', 'Deudora', 'N', 'N'),
@@ -49,10 +49,10 @@ INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, Cod
   (21, 2, '201', '201', 'PROVEEDORES', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N'), (31, 3, '301', '301', 'CAPITAL', 2, 'Patrimonio', 'Detalle', 'Acreedora', 'N', 'N'),
   (41, 4, '401', '401', 'VENTAS', 2, 'Ingresos', 'Detalle', 'Acreedora', 'N', 'N'), (51, 5, '501', '501', 'COSTO DE VENTAS', 2, 'Costos', 'Detalle', 'Deudora', 'N', 'N');
 UPDATE MetodoPago SET CuentaContableId = IF(MetodoPagoId = 1, 11, 12);
-INSERT INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor, Cliente) VALUES (1, '001', '0990000000001', 'PROVEEDOR DE PRUEBA', 'S', 'S');
-INSERT INTO Banco (BancoId, Codigo, Nombre) VALUES (1, '001', 'BANCO DE PRUEBA');
-INSERT INTO CuentaCorriente (CuentaCorrienteId, CuentaContableId, BancoId, Codigo, Numero, Nombre, Estado) VALUES (1, 12, 1, '001', '1234567890', 'CUENTA CORRIENTE', 'A');
-INSERT INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero,
+REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor, Cliente) VALUES (1, '001', '0990000000001', 'PROVEEDOR DE PRUEBA', 'S', 'S');
+REPLACE INTO Banco (BancoId, Codigo, Nombre) VALUES (1, '001', 'BANCO DE PRUEBA');
+REPLACE INTO CuentaCorriente (CuentaCorrienteId, CuentaContableId, BancoId, Codigo, Numero, Nombre, Estado) VALUES (1, 12, 1, '001', '1234567890', 'CUENTA CORRIENTE', 'A');
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero,
   Monto, Saldo, Total, Concepto, Referencia) VALUES (1, 15, 31, 1, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 7, 300, 300, 300, 'FACTURA', '001001-7');");
             }
         }

@@ -28,45 +28,45 @@ namespace Ixmezo.Tests
                 NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
                 // Two clients: invoices, a payment, a voided invoice, a credit note after the report's date.
                 DatosAsyncTests.Mysql("USE " + Empresa + @";
-                    INSERT INTO Tercero (TerceroId, Identificacion, Nombre, Cliente) VALUES (50, '0990000001', 'CLIENTE UNO', 'S'), (51, '0990000002', 'CLIENTE DOS', 'S');
-                    INSERT INTO TerceroCliente (TerceroId, MaximoCredito) VALUES (50, 500);
-                    INSERT INTO CuentaPorCobrar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, Monto, Saldo, Total) VALUES
+                    REPLACE INTO Tercero (TerceroId, Identificacion, Nombre, Cliente) VALUES (50, '0990000001', 'CLIENTE UNO', 'S'), (51, '0990000002', 'CLIENTE DOS', 'S');
+                    REPLACE INTO TerceroCliente (TerceroId, MaximoCredito) VALUES (50, 500);
+                    REPLACE INTO CuentaPorCobrar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, Monto, Saldo, Total) VALUES
                         (1, 16, 50, 1, '001001', 1, '2024-01-10', 100, 70, 100), (1, 16, 50, 1, '001001', 2, '2024-02-10', 50, 50, 50),
                         (1, 31, 50, 1, '001001', 1, '2024-02-15', 30, 0, 30), (1, 16, 50, 3, '001001', 3, '2024-02-16', 999, 999, 999),
                         (1, 34, 51, 1, '001001', 1, '2024-03-01', 80, 80, 80), (1, 33, 51, 1, '001001', 1, '2025-01-05', 80, 0, 80);
-                    INSERT INTO Tercero (TerceroId, Identificacion, Nombre, Proveedor) VALUES (60, '0990000003', 'PROVEEDOR', 'S');
-                    INSERT INTO LibroCaja (LibroCajaId, DocumentoId, EstadoDocumentoId, FechaEmision, Monto) VALUES (1, 25, 1, '2024-02-20', 10), (2, 25, 3, '2024-02-21', 40);
-                    INSERT INTO PagoLibroCajaCuentaPorCobrar (CuentaPorCobrarId, LibroCajaId, Monto) VALUES (2, 1, 10), (2, 2, 40);
-                    INSERT INTO CuentaPorPagar (CuentaPorPagarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Monto) VALUES
+                    REPLACE INTO Tercero (TerceroId, Identificacion, Nombre, Proveedor) VALUES (60, '0990000003', 'PROVEEDOR', 'S');
+                    REPLACE INTO LibroCaja (LibroCajaId, DocumentoId, EstadoDocumentoId, FechaEmision, Monto) VALUES (1, 25, 1, '2024-02-20', 10), (2, 25, 3, '2024-02-21', 40);
+                    REPLACE INTO PagoLibroCajaCuentaPorCobrar (CuentaPorCobrarId, LibroCajaId, Monto) VALUES (2, 1, 10), (2, 2, 40);
+                    REPLACE INTO CuentaPorPagar (CuentaPorPagarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Monto) VALUES
                         (1, 1, 15, 60, 1, '2024-01-10', 200), (2, 1, 26, 60, 1, '2024-01-20', 100);
-                    INSERT INTO RetencionImpuesto (RetencionImpuestoId, DocumentoId, EstadoDocumentoId, FechaEmision) VALUES (1, 48, 1, '2024-01-11');
-                    INSERT INTO PagoRetencionImpuestoCuentaPorPagar (CuentaPorPagarId, RetencionImpuestoId, Monto) VALUES (1, 1, 2);
-                    INSERT INTO LineaProducto (LineaProductoId, Codigo, Nombre) VALUES (1, 'L1', 'GRANOS');
-                    INSERT INTO ClaseProducto (ClaseProductoId, LineaProductoId, Codigo, Nombre) VALUES (1, 1, 'C1', 'CEREALES');
-                    INSERT INTO Producto (ProductoId, ClaseProductoId, Codigo, Nombre) VALUES (1, 1, 'P1', 'ARROZ');
-                    INSERT INTO Inventario (InventarioId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES
+                    REPLACE INTO RetencionImpuesto (RetencionImpuestoId, DocumentoId, EstadoDocumentoId, FechaEmision) VALUES (1, 48, 1, '2024-01-11');
+                    REPLACE INTO PagoRetencionImpuestoCuentaPorPagar (CuentaPorPagarId, RetencionImpuestoId, Monto) VALUES (1, 1, 2);
+                    REPLACE INTO LineaProducto (LineaProductoId, Codigo, Nombre) VALUES (1, 'L1', 'GRANOS');
+                    REPLACE INTO ClaseProducto (ClaseProductoId, LineaProductoId, Codigo, Nombre) VALUES (1, 1, 'C1', 'CEREALES');
+                    REPLACE INTO Producto (ProductoId, ClaseProductoId, Codigo, Nombre) VALUES (1, 1, 'P1', 'ARROZ');
+                    REPLACE INTO Inventario (InventarioId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES
                         (1, 1, 1, '2024-01-05', 'INGRESO'), (2, 1, 1, '2024-02-05', 'INGRESO'), (3, 1, 1, '2024-03-05', 'EGRESO'), (4, 1, 3, '2024-03-06', 'INGRESO');
-                    INSERT INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario, Total) VALUES (1, 1, 10, 2, 20), (2, 1, 10, 4, 40), (3, 1, 5, 3, 15), (4, 1, 100, 9, 900);
+                    REPLACE INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario, Total) VALUES (1, 1, 10, 2, 20), (2, 1, 10, 4, 40), (3, 1, 5, 3, 15), (4, 1, 100, 9, 900);
                     DELETE FROM CuentaContable;
-                    INSERT INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                    REPLACE INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (1, '1', 'ACTIVO', 1, 'ACTIVO', 'GRUPO', 'DEUDORA'), (2, '1.1', 'CAJA', 2, 'ACTIVO', 'DETALLE', 'DEUDORA'),
                         (3, '4', 'INGRESOS', 1, 'INGRESOS', 'GRUPO', 'ACREEDORA'), (4, '4.1', 'VENTAS', 2, 'INGRESOS', 'DETALLE', 'ACREEDORA');
-                    INSERT INTO LibroDiario (LibroDiarioId, EstadoDocumentoId, FechaEmision, PuntoEmisionId, TipoComprobanteDiarioId, Serie, NumeroTipoComprobante, Concepto) VALUES
+                    REPLACE INTO LibroDiario (LibroDiarioId, EstadoDocumentoId, FechaEmision, PuntoEmisionId, TipoComprobanteDiarioId, Serie, NumeroTipoComprobante, Concepto) VALUES
                         (1, 1, '2023-12-20', 1, 1, '001001', 9, ''), (2, 1, '2024-01-10', 1, 1, '001001', 5, 'VENTA AL CONTADO'), (3, 1, '2024-03-10', 1, 1, '001001', 6, ''), (4, 3, '2024-03-11', 1, 1, '001001', 7, '');
-                    INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES
+                    REPLACE INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES
                         (1, 2, 40, 0), (1, 4, 0, 40), (2, 2, 100, 0), (2, 4, 0, 100), (3, 2, 50, 0), (3, 4, 0, 50), (4, 2, 999, 0), (4, 4, 0, 999);
-                    INSERT INTO EjercicioContable (EjercicioContableId, Ejercicio) VALUES (2024, 2024);
-                    INSERT INTO SaldoCuentaContable (EjercicioContableId, EstablecimientoId, CuentaContableId, SaldoInicial) VALUES (2024, 1, 2, 40);
-                    INSERT INTO CuentaCorriente (CuentaCorrienteId, Nombre, Numero, SaldoInicial) VALUES (1, 'BANCO', '123', 1000);
-                    INSERT INTO LibroBanco (CuentaCorrienteId, DocumentoId, EstadoDocumentoId, FechaEmision, Debe, Haber, Conciliado, FechaConciliado) VALUES
+                    REPLACE INTO EjercicioContable (EjercicioContableId, Ejercicio) VALUES (2024, 2024);
+                    REPLACE INTO SaldoCuentaContable (EjercicioContableId, EstablecimientoId, CuentaContableId, SaldoInicial) VALUES (2024, 1, 2, 40);
+                    REPLACE INTO CuentaCorriente (CuentaCorrienteId, Nombre, Numero, SaldoInicial) VALUES (1, 'BANCO', '123', 1000);
+                    REPLACE INTO LibroBanco (CuentaCorrienteId, DocumentoId, EstadoDocumentoId, FechaEmision, Debe, Haber, Conciliado, FechaConciliado) VALUES
                         (1, 40, 1, '2024-01-05', 500, 0, 1, '2024-01-31'), (1, 13, 1, '2024-01-20', 0, 200, 0, NULL), (1, 13, 1, '2024-01-25', 0, 50, 1, '2024-02-03');
-                    INSERT INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Serie, Numero, CantidadProducidas) VALUES (1, 1, 1, '2024-04-01', '001', 1, 30);
-                    INSERT INTO OtrosIngresos (OtrosIngresosId, EstadoDocumentoId) VALUES (1, 1);
-                    INSERT INTO DetalleOtrosIngresos (OtrosIngresosId, ProductoId, Cantidad) VALUES (1, 1, 25);
-                    INSERT INTO OtrosIngresos_OrdenProduccion (OtrosIngresosId, OrdenProduccionId) VALUES (1, 1);
-                    INSERT INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
-                    INSERT INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
-                    INSERT INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);");
+                    REPLACE INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Serie, Numero, CantidadProducidas) VALUES (1, 1, 1, '2024-04-01', '001', 1, 30);
+                    REPLACE INTO OtrosIngresos (OtrosIngresosId, EstadoDocumentoId) VALUES (1, 1);
+                    REPLACE INTO DetalleOtrosIngresos (OtrosIngresosId, ProductoId, Cantidad) VALUES (1, 1, 25);
+                    REPLACE INTO OtrosIngresos_OrdenProduccion (OtrosIngresosId, OrdenProduccionId) VALUES (1, 1);
+                    REPLACE INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
+                    REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);");
             }
         }
 

@@ -32,19 +32,19 @@ namespace Ixmezo.Tests
                     INSERT IGNORE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje) VALUES (1, '0', 'IVA 0%', 0), (2, '4', 'IVA 15%', 15);
                     INSERT IGNORE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
                     INSERT IGNORE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
-                    INSERT INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
+                    REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
                         VALUES (500, 2, 1, 'C500', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (501, 2, 1, 'V501', '1710034065', 'VENDEDOR DE PRUEBA', 'N', 'S', 'S');
-                    INSERT INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (500, 1, 1, 501, 'C');
-                    INSERT INTO TerceroVendedor (TerceroId, Codigo, Activo) VALUES (501, 'V501', 'S');
-                    INSERT INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
+                    REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (500, 1, 1, 501, 'C');
+                    REPLACE INTO TerceroVendedor (TerceroId, Codigo, Activo) VALUES (501, 'V501', 'S');
+                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
-                    INSERT INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
-                    INSERT INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
+                    REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
                         (503, '503', '503', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (504, '504', '504', 'DEVOLUCIONES', 1, 'Ingresos', 'Detalle', 'Deudora');
-                    INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar)
+                    REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar)
                         SELECT c, p, v, d, IF(p = 5, 'NotaCreditoVenta', 'Venta'), IF(p = 5, 'NotaCreditoVentaId', 'VentaId'), 'N', o, 1 FROM (
                         SELECT 501 c, 1 p, 'Total' v, 1 d, 1 o UNION SELECT 503, 1, 'Subtotal', 0, 2 UNION SELECT 502, 1, 'IVA', 0, 3
                         UNION SELECT 504, 5, 'Subtotal', 1, 1 UNION SELECT 502, 5, 'IVA', 1, 2 UNION SELECT 501, 5, 'Total', 0, 3) r;");
@@ -265,7 +265,7 @@ namespace Ixmezo.Tests
         public void UnaVentaSacaSuStockYAnuladaLoDevuelve()
         {
             Ejecutar(@"INSERT INTO Inventario (InventarioId, DocumentoId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (500, 3, 1, 1, '2020-01-01', 'INGRESO');
-                INSERT INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (500, 502, 1, 5, 12, 60);");
+                REPLACE INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (500, 502, 1, 5, 12, 60);");
             System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
 
             int ventaId = VentaGuardada(2, SinStock, 3);
