@@ -31,6 +31,8 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (9023, 4, 'tarjetas_credito', 'Tarjetas de Credito', 'Tarjetas de Credito', 9000, 2, 4, 'Ixmezo.Winforms.Sistema.frmMaestroTarjetasCredito', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9025, 4, 'datos_exportacion', 'Datos Adicionales de Exportacion', 'Datos Adicionales de Exportacion', 9000, 2, 6, 'Ixmezo.Winforms.Sistema.frmEdicionDatosAdicionalesExportacion', 'IxmezoWinforms.dll', 0, 'FRM', '', 'S'),
   (9024, 4, 'imagen_formato_factura', 'Imagen del Formato de Factura', 'Imagen del Formato de Factura', 9000, 2, 5, 'Ixmezo.Winforms.Sistema.frmEdicionImagenDetalleFormatoDocumento', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR;INT32:6;INT32:2', 'S'),
+  (9026, 4, 'numero_referencia', 'Numero de Referencia de Documentos', 'Numero de Referencia de Documentos', 9000, 2, 7, 'Ixmezo.Winforms.Sistema.frmEdicionNumeroReferenciaDocumentos', 'IxmezoWinforms.dll', 0, 'FRM', '', 'S'),
+  (9027, 4, 'fecha_documento_inventario', 'Fecha de Documentos en Inventario', 'Fecha de Documentos en Inventario', 9000, 2, 8, 'Ixmezo.Winforms.Sistema.frmEdicionFechaDocumentoInventario', 'IxmezoWinforms.dll', 0, 'FRM', '', 'S'),
   (9001, 9, 'plan_cuentas', 'PLAN DE CUENTAS', 'PLAN DE CUENTAS', 9, 1, 90, '', '', 0, '', '', 'S'),
   (9010, 9, 'plan_cuentas_maestro', 'Plan de Cuentas', 'Plan de Cuentas', 9001, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (9011, 9, 'plan_cuentas_niveles', 'Niveles de Plan de Cuentas', 'Niveles de Plan de Cuentas', 9001, 2, 2, 'Ixmezo.Winforms.Sistema.frmEdicionNivelesCuentaContable', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),

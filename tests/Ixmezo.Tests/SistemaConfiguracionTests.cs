@@ -605,5 +605,63 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             Assert.Equal(41, Documentos.Get().ObtenerNumeracion(6, 9902).Numero);
             Assert.Equal(primero, Documentos.Get().ObtenerNumeracionSinActualizar(6, 1).Numero);
         }
+        /// <summary>
+        /// A purchase invoice found by its series and number takes the authorisation, series and
+        /// number of the document it refers to.
+        /// </summary>
+        [Fact]
+        public void NumeroDeReferenciaDeUnaCompraSeModifica()
+        {
+            Escalar("INSERT INTO Compra (CompraId, DocumentoId, PuntoEmisionId, Serie, Numero, FechaEmision) VALUES (9903, 1, 1, '001001', 9903, NOW())");
+
+            using (var referencia = Abrir(() => new frmEdicionNumeroReferenciaDocumentos()))
+            {
+                Control<ComboBox>(referencia, "cboDocumentos").SelectedValue = 1;
+                Control<MaskedTextBox>(referencia, "txtSerieActual").Text = "001001";
+                Control<TextBox>(referencia, "txtNumeroActual").Text = "9903";
+                Atender(() => Pulsar(referencia, "btnBuscar"));
+                Control<TextBox>(referencia, "txtAutorizacionNuevo").Text = "1111";
+                Control<MaskedTextBox>(referencia, "txtSerieNuevo").Text = "002003";
+                Control<TextBox>(referencia, "txtNumeroNuevo").Text = "77";
+                Atender(() => Pulsar(referencia, "btnGuardar"));
+            }
+
+            Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Mensajes);
+            Assert.Equal("1111,002003,77", Escalar("SELECT CONCAT(AutorizacionReferencia, ',', SerieReferencia, ',', NumeroReferencia) FROM Compra WHERE CompraId = 9903"));
+        }
+
+        /// <summary>
+        /// The stock movement of a purchase takes the kardex date and index typed, keeps the
+        /// purchase's own date and is marked as moved on purpose.
+        /// </summary>
+        [Fact]
+        public void FechaDelInventarioDeUnaCompraSeModifica()
+        {
+            Escalar("INSERT INTO Compra (CompraId, DocumentoId, PuntoEmisionId, Serie, Numero, FechaEmision) VALUES (9904, 1, 1, '001001', 9904, '2024-03-10'); " +
+                "INSERT INTO Inventario (InventarioId, FechaEmision, Indice) VALUES (9904, '2024-03-11', 3); INSERT INTO Inventario_Compra (InventarioId, CompraId) VALUES (9904, 9904)");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                using (var fechas = Abrir(() => new frmEdicionFechaDocumentoInventario()))
+                {
+                    Control<ComboBox>(fechas, "cboDocumentos").SelectedValue = 1;
+                    Control<MaskedTextBox>(fechas, "txtSerieActual").Text = "001001";
+                    Control<TextBox>(fechas, "txtNumeroActual").Text = "9904";
+                    Atender(() => Pulsar(fechas, "btnBuscar"));
+                    Assert.Equal("10/03/2024,11/03/2024", Control<MaskedTextBox>(fechas, "txtFechaDocumento").Text + "," + Control<MaskedTextBox>(fechas, "txtFechaEmision").Text);
+                    Control<MaskedTextBox>(fechas, "txtFechaEmision").Text = "12/03/2024";
+                    Control<TextBox>(fechas, "txtIndice").Text = "5";
+                    Atender(() => Pulsar(fechas, "btnGuardar"));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+
+            Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Mensajes);
+            Assert.Equal("2024-03-12,5,S,2024-03-10", Escalar("SELECT CONCAT(DATE(i.FechaEmision), ',', i.Indice, ',', i.FechaEmisionModificada, ',', DATE(c.FechaEmision)) FROM Inventario i JOIN Compra c ON c.CompraId = 9904 WHERE i.InventarioId = 9904"));
+        }
     }
 }

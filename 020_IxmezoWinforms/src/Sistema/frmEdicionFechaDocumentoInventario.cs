@@ -6,6 +6,8 @@ using Ixmezo.Entorno;
 
 namespace Ixmezo.Winforms.Sistema
 {
+    using Inventario = Ixmezo.Entidades.Inventario;
+
     public partial class frmEdicionFechaDocumentoInventario : Ixmezo.Winforms.Formularios.Modal
     {
         /// <summary>
