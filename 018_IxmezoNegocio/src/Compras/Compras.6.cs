@@ -149,7 +149,7 @@ namespace Ixmezo.Negocio.Compras
                     // are skipped entirely, so they add nothing to the quota count.
                     if (detalleCompra.Seleccionado && detalleCompra.Cantidad > 0)
                     {
-                        DetalleCompra detalle = new DetalleCompra();
+                        Ixmezo.Entidades.DetalleCompra detalle = new Ixmezo.Entidades.DetalleCompra();
 
                         detalle.CompraId = compra.CompraId;
                         detalle.ProductoId = detalleCompra.ProductoId;

@@ -187,12 +187,12 @@ namespace Ixmezo.Negocio.Compras
                                 WriteDetalleXml("ConceptoRetencionImpuestoRentaId", concepto[0].ConceptoRetencionImpuestoRentaId.ToString());
 
                             // COMPRAS - DETALLES DE COMPRA
-                            List<DetalleCompra> detallesCompra = Datos.Compras.DetalleCompra.Get().Consultar(comprobante.CompraId);
+                            List<Ixmezo.Clases.DetalleCompra> detallesCompra = Datos.Compras.DetalleCompra.Get().Consultar(comprobante.CompraId);
                             // The detallesCompra element is always written, even when empty. The
                             // withholding and voucher detail wrappers further down are omitted
                             // when they have no rows.
                             _XmlWriter.WriteStartElement("detallesCompra");
-                            foreach (DetalleCompra detalleCompra in detallesCompra)
+                            foreach (Ixmezo.Clases.DetalleCompra detalleCompra in detallesCompra)
                             {
                                 _XmlWriter.WriteStartElement("detalleCompra");
                                 WriteDetalleXml("detalleCompraId", detalleCompra.DetalleCompraId.ToString());
@@ -278,11 +278,11 @@ namespace Ixmezo.Negocio.Compras
                                 WriteDetalleXml("serie", retenciones[0].Serie);
                                 WriteDetalleXml("numero", retenciones[0].Numero.ToString());
 
-                                List<DetalleRetencionImpuesto> detallesRetencion = Datos.Compras.DetalleRetencionImpuesto.Get().Consultar(retenciones[0].RetencionImpuestoId);
+                                List<Ixmezo.Clases.DetalleRetencionImpuesto> detallesRetencion = Datos.Compras.DetalleRetencionImpuesto.Get().Consultar(retenciones[0].RetencionImpuestoId);
                                 if (detallesRetencion.Count > 0)
                                 {
                                     _XmlWriter.WriteStartElement("detallesRetencionImpuesto");
-                                    foreach (DetalleRetencionImpuesto detalleRetencion in detallesRetencion)
+                                    foreach (Ixmezo.Clases.DetalleRetencionImpuesto detalleRetencion in detallesRetencion)
                                     {
                                         _XmlWriter.WriteStartElement("detalleRetencionImpuesto");
                                         WriteDetalleXml("retencionImpuestoId", retenciones[0].RetencionImpuestoId.ToString());

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ixmezo.Entorno;
 
 namespace Ixmezo.Negocio.Compras
 {
@@ -72,6 +73,145 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 return anulados ? Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ConsultarComprobantesPorTerceroPorEstadoDocumentoPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta, (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO) : Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, puntoEmisionId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The debit note of the establishment by its series and number, to be annulled: one at
+        /// most, and not annulled already.
+        /// </summary>
+        public List<Ixmezo.Entidades.NotaDebitoCompra> ConsultarPorNumeroParaAnular(string serie, int numero)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.NotaDebitoCompra> notas = ConsultarPorNumeroUnico(serie, numero);
+                if (notas.Count == 1 && notas[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
+                    throw new NegocioException(" El documento se encuentra anulado.");
+                return notas;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The debit note of the establishment by its series and number, to be restored: one at
+        /// most, and annulled.
+        /// </summary>
+        public List<Ixmezo.Entidades.NotaDebitoCompra> ConsultarPorNumeroParaRestaurar(string serie, int numero)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.NotaDebitoCompra> notas = ConsultarPorNumeroUnico(serie, numero);
+                if (notas.Count == 1 && notas[0].EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
+                    throw new NegocioException(" El documento no se encuentra anulado.");
+                return notas;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private List<Ixmezo.Entidades.NotaDebitoCompra> ConsultarPorNumeroUnico(string serie, int numero)
+        {
+            List<Ixmezo.Entidades.NotaDebitoCompra> notas = Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+            if (notas.Count > 1)
+                throw new NegocioException("Existen " + notas.Count + " registros con los datos ingresados.");
+            return notas;
+        }
+
+        /// <summary>
+        /// The payable and journal voucher a debit note left, as the warning the annul and restore
+        /// windows show; null when it left none.
+        /// </summary>
+        public string ConsultarDocumentosRelacionados(int notaDebitoCompraId)
+        {
+            try
+            {
+                List<string> documentos = new List<string>();
+                List<Ixmezo.Entidades.CuentaPorPagar> cuentas = Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaDebitoCompraId);
+                if (cuentas.Count > 0)
+                    documentos.Add("Cuentas Por Pagar (Nota de Débito) [ Número: " + cuentas[0].Serie + "-" + cuentas[0].Numero + "] ");
+                List<Ixmezo.Entidades.LibroDiario> diarios = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId);
+                if (diarios.Count > 0)
+                    documentos.Add("Comprobantes de Diario [ Número: " + diarios[0].Serie + "-" + diarios[0].Numero + "] ");
+                if (documentos.Count == 0)
+                    return null;
+                return "Este documento tiene movimientos relacionados: " + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, documentos);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Annuls a debit note with its payable and journal vouchers, in one transaction.
+        /// </summary>
+        public void Anular(int notaDebitoCompraId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Entidades.NotaDebitoCompra nota = Consultar(notaDebitoCompraId)[0];
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_ANULAR, Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_ANULAR);
+                Sistema.AuditoriaDocumentos.Get().ValidarEstado(nota.DocumentoId, notaDebitoCompraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+                foreach (Ixmezo.Entidades.CuentaPorPagar cuenta in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaDebitoCompraId))
+                    CuentasPorPagar.CuentasPorPagar.Get().Anular(cuenta.CuentaPorPagarId, motivo, true);
+                foreach (Ixmezo.Entidades.LibroDiario diario in Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId))
+                    Contabilidad.LibroDiario.Get().Anular(diario.LibroDiarioId, motivo, true);
+                Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ModificarEstado(notaDebitoCompraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+                Sistema.AuditoriaDocumentos.Get().Anulado(nota.DocumentoId, notaDebitoCompraId, motivo);
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Brings an annulled debit note back with its payable and journal vouchers.
+        /// </summary>
+        public void Restaurar(int notaDebitoCompraId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Entidades.NotaDebitoCompra nota = Consultar(notaDebitoCompraId)[0];
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_RESTAURAR, Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_RESTAURAR);
+                Sistema.AuditoriaDocumentos.Get().ValidarEstado(nota.DocumentoId, notaDebitoCompraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+                foreach (Ixmezo.Entidades.CuentaPorPagar cuenta in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaDebitoCompraId))
+                    CuentasPorPagar.CuentasPorPagar.Get().Restaurar(cuenta.CuentaPorPagarId, motivo);
+                foreach (Ixmezo.Entidades.LibroDiario diario in Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId))
+                    Contabilidad.LibroDiario.Get().Restaurar(diario.LibroDiarioId, motivo);
+                Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ModificarEstado(notaDebitoCompraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+                Sistema.AuditoriaDocumentos.Get().Restaurado(nota.DocumentoId, notaDebitoCompraId, motivo);
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Posts a debit note with its process: its journal voucher is written again when it has
+        /// one, otherwise added.
+        /// </summary>
+        public void Contabilizar(int notaDebitoCompraId)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.LibroDiario> diarios = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(notaDebitoCompraId);
+                if (diarios.Count > 0)
+                    Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, notaDebitoCompraId, diarios[0].LibroDiarioId);
+                else
+                    Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, notaDebitoCompraId);
             }
             catch (Exception ex)
             {

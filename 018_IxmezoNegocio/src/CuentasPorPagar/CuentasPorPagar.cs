@@ -218,6 +218,23 @@ namespace Ixmezo.Negocio.CuentasPorPagar
         }
 
         /// <summary>
+        /// The stored payments and balance of a payable worked out again from what has been paid on
+        /// it, its last payment kept.
+        /// </summary>
+        public void CorregirSaldo(int cuentaPorPagarId)
+        {
+            try
+            {
+                Ixmezo.Entidades.CuentaPorPagar cuenta = CuentasPorPagarDAL.Get().Consultar(cuentaPorPagarId)[0];
+                ActualizarPagos(cuentaPorPagarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The payments, balance and last payment of a payable from what has been paid on it.
         /// </summary>
         private void ActualizarPagos(int cuentaPorPagarId, DateTime fecha, decimal monto)

@@ -22,6 +22,15 @@ namespace Ixmezo.Negocio.Sistema
         public const int Liquidacion_Compra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
         public const int RetencionImpuesto = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION;
 
+        /// <summary>
+        /// The purchase documents the annul and restore windows offer: those of the purchases
+        /// table (invoice, the sales note as FacturaCompraServicio, settlement) and the notes.
+        /// </summary>
+        public const int FacturaCompraServicio = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+        public const int LiquidacionCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
+        public const int NotaCreditoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
+        public const int NotaDebitoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
+
         private Documentos()
         {
         }
@@ -53,6 +62,14 @@ namespace Ixmezo.Negocio.Sistema
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The documents of a module, by code.
+        /// </summary>
+        public List<Ixmezo.Entidades.Documento> ConsultarOrdenCodigo(int moduloId)
+        {
+            return ConsultarPorModulo(moduloId);
         }
 
         public List<Ixmezo.Entidades.Documento> ConsultarPorModulo(int ModuloId)

@@ -1997,6 +1997,94 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        /// <summary>
+        /// Posts a purchase of cost or expense with the process of its kind: its journal voucher is
+        /// written again when it has one, otherwise added.
+        /// </summary>
+        public void ContabilizarCostoGasto(int compraId)
+        {
+            try
+            {
+                List<LibroDiario> asientos = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId);
+                if (asientos.Count > 0)
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.PROCESOS.COMPRAS_GASTO, compraId, asientos[0].LibroDiarioId);
+                else
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_GASTO, compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarConcepto(int compraId, string concepto)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarConcepto(compraId, concepto);
+                AuditoriaDocumentos.Get().Editado(Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0].DocumentoId, compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The withholding vouchers of a purchase take the supplier's document it holds: its
+        /// authorisation, series and number.
+        /// </summary>
+        public void CorregirNumeroReferencia(int compraId)
+        {
+            try
+            {
+                Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
+                foreach (RetencionImpuesto retencion in Retenciones(compraId))
+                    Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarNumeroReferencia(retencion.RetencionImpuestoId, compra.AutorizacionReferencia, compra.SerieReferencia, Convert.ToInt32(compra.NumeroReferencia));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<OrdenProduccion> ConsultarOrdenProduccion(int compraId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Compras.CompraPorOrdenProduccion.Get().ConsultarPorCompra(compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A line of a purchase counted in another unit: its quantity and unit cost change, and so do
+        /// those of its line in the stock movement of the purchase, for the same total.
+        /// </summary>
+        public void ModificarCantidadCosto(int compraId, int detalleCompraId, decimal cantidad, decimal costoUnitario)
+        {
+            try
+            {
+                Ixmezo.Clases.DetalleCompra detalle = Ixmezo.Datos.Compras.DetalleCompra.Get().ConsultarId(detalleCompraId)[0];
+                Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarCantidadCosto(detalleCompraId, cantidad, costoUnitario);
+                foreach (Ixmezo.Entidades.Inventario inventario in Ixmezo.Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(compraId))
+                {
+                    Ixmezo.Entidades.DetalleInventario linea = Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventario.InventarioId)
+                        .Find(d => d.ProductoId == detalle.ProductoId && d.Cantidad == detalle.Cantidad);
+                    if (linea != null)
+                        Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Modificar(linea.DetalleInventarioId, cantidad, costoUnitario, linea.Total);
+                }
+                AuditoriaDocumentos.Get().Editado(Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0].DocumentoId, compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         private void ContabilizacionDiariaInventario(int compraId)
         {
             Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
