@@ -342,5 +342,32 @@ namespace Ixmezo.Tests
             Assert.Equal(0m, CuentasPorCobrar.Get().Consultar(credito.CuentaPorCobrarId).Single().Saldo);
             Assert.Equal(0m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
         }
+
+        /// <summary>
+        /// A debit note raises a sale by a taxed amount with its VAT: the customer owes its total, its
+        /// account lines are kept, and annulled it owes nothing more; a note names its sale.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDeDebitoCargaAlClienteYSeAnula()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
+            var nota = new NotaDebitoVenta(6, 0);
+            nota.BuscarTercero(Cliente.ToString(), 0);
+            Assert.Contains("venta", Assert.Throws<NegocioException>(() => NotasDebitoVenta.Get().Guardar(nota)).Message);
+            Assert.True(nota.BuscarPorVenta(6, venta.Serie, venta.Numero));
+            nota.PuntoEmisionId = 1;
+            nota.Concepto = "Intereses";
+            nota.AsignarGravados(10);
+            nota.DetalleLibroDiario.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { CuentaContableId = 503, Concepto = "Intereses", Haber = 11.50m, Seleccionado = true });
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+
+            int notaId = NotasDebitoVenta.Get().Guardar(nota);
+
+            Assert.Equal(11.50m, NotasDebitoVenta.Get().Consultar(notaId).Single().Total);
+            Assert.Equal(balance + 11.50m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+            Assert.Equal(11.50m, new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single().Haber);
+            NotasDebitoVenta.Get().Anular(notaId, "Error");
+            Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
     }
 }

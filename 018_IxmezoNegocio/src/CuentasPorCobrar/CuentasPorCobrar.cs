@@ -221,6 +221,57 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         /// An annulled receivable no longer counts: when liberarPagos is set, the credits applied
         /// to it or from it are given back first.
         /// </summary>
+        /// <summary>
+        /// The debit of a debit note: its total is owed by the customer, payable by the due date of
+        /// the sale it raises.
+        /// </summary>
+        public void AgregarNotaDebito(Ventas.NotaDebitoVenta notaDebitoVenta)
+        {
+            try
+            {
+                Entidades.CuentaPorCobrar debito = Nueva(notaDebitoVenta.PuntoEmisionId, (int)Constantes.PROCESOS.VENTAS_NOTA_DEBITO, (int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO,
+                    notaDebitoVenta.TerceroId, notaDebitoVenta.Serie, notaDebitoVenta.Numero, notaDebitoVenta.FechaEmision, notaDebitoVenta.Venta.FechaVencimiento,
+                    notaDebitoVenta.Concepto, notaDebitoVenta.Referencia, notaDebitoVenta.Total);
+                debito.CuentaPorCobrarId = Datos.CuentasPorCobrar.Get().Agregar(debito);
+                Entidades.CuentaPorCobrar_NotaDebitoVenta relacion = new Entidades.CuentaPorCobrar_NotaDebitoVenta();
+                relacion.CuentaPorCobrarId = debito.CuentaPorCobrarId;
+                relacion.NotaDebitoVentaId = notaDebitoVenta.NotaDebitoVentaId;
+                Datos.CuentaPorCobrarPorNotaDebitoVenta.Get().Agregar(relacion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// An edited debit note brings its debit to its new total; what was paid of it stays paid.
+        /// </summary>
+        public void ModificarNotaDebito(Ventas.NotaDebitoVenta notaDebitoVenta)
+        {
+            try
+            {
+                List<Entidades.CuentaPorCobrar> debitos = Datos.CuentaPorCobrarPorNotaDebitoVenta.Get().ConsultarPorNotaDebito(notaDebitoVenta.NotaDebitoVentaId);
+                if (debitos.Count <= 0)
+                {
+                    AgregarNotaDebito(notaDebitoVenta);
+                    return;
+                }
+                Entidades.CuentaPorCobrar debito = debitos[0];
+                debito.FechaEmision = notaDebitoVenta.FechaEmision;
+                debito.Concepto = notaDebitoVenta.Concepto;
+                debito.Saldo = notaDebitoVenta.Total - debito.PagosAcumulados;
+                debito.Monto = notaDebitoVenta.Total;
+                debito.Total = notaDebitoVenta.Total;
+                debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
+                Datos.CuentasPorCobrar.Get().Modificar(debito);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public void Anular(int cuentaPorCobrarId, string motivo, bool liberarPagos)
         {
             try

@@ -48,6 +48,14 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// The documents of a module.
+        /// </summary>
+        public List<Ixmezo.Entidades.Documento> ConsultarOrdenCodigo(int moduloId)
+        {
+            return ConsultarPorModulo(moduloId);
+        }
+
         public List<Ixmezo.Entidades.Documento> ConsultarPorModulo(int ModuloId)
         {
             try
