@@ -2,7 +2,7 @@
 -- the sales documents (Constantes.PROCESOS), not posted to the journal until the company gives them
 -- their accounts (CuentaContable_Proceso), and the sales parameters of
 -- establishment 1 (VAT rate, discounts per line as percentages, decimals of prices and
--- costs), the payment method types of the tax authority.
+-- costs), the payment method types of the tax authority, and the menu options of the sales screens.
 INSERT IGNORE INTO `FormaPago` (`FormaPagoId`, `Codigo`, `Nombre`, `Dias`) VALUES
   (1, '01', 'CONTADO', 0), (2, '02', 'CREDITO 30 DIAS', 30);
 INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`, `DocumentoId`, `Codigo`, `Nombre`, `Contabilizar`, `Visible`, `Notas`) VALUES
@@ -18,3 +18,9 @@ UPDATE `Parametro` SET `Porcentaje_Impuesto_Producto` = 15, `Calcular_Descuento_
 INSERT IGNORE INTO `TipoMetodoPago` (`TipoMetodoPagoId`, `Codigo`, `Nombre`) VALUES
   (1, '01', 'SIN UTILIZACION DEL SISTEMA FINANCIERO'), (2, '16', 'TARJETA DE DEBITO'),
   (3, '19', 'TARJETA DE CREDITO'), (4, '20', 'OTROS CON UTILIZACION DEL SISTEMA FINANCIERO');
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (12000, 2, 'ventas_documentos', 'DOCUMENTOS', 'DOCUMENTOS', 2, 1, 1, '', '', 0, '', '', 'S'),
+  (12020, 2, 'ventas_restaurar_factura', 'Restaurar Factura', 'Restaurar Factura', 12000, 2, 20, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
+  (12021, 2, 'ventas_restaurar_nota_venta', 'Restaurar Nota de Venta', 'Restaurar Nota de Venta', 12000, 2, 21, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
+  (12030, 2, 'ventas_turnos', 'Turnos de Venta', 'Turnos de Venta', 12000, 2, 30, 'Ixmezo.Winforms.Ventas.frmConsultaTurnosVenta', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (12040, 2, 'ventas_importar', 'Importar Ventas', 'Importar Ventas', 12000, 2, 40, 'Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

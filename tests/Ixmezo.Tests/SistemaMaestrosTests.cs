@@ -63,12 +63,12 @@ namespace Ixmezo.Tests
             Variables.BaseDatos = "db000";
         }
 
-        static T Control<T>(object formulario, string nombre)
+        internal static T Control<T>(object formulario, string nombre)
         {
             return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
         }
 
-        static void Pulsar(Form formulario, string boton)
+        internal static void Pulsar(Form formulario, string boton)
         {
             formulario.Show();
             Control<Button>(formulario, boton).PerformClick();
@@ -77,7 +77,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Runs an action of a screen, answering each message box it shows with the given button.
         /// </summary>
-        static void Responder(DialogResult respuesta, Action accion)
+        internal static void Responder(DialogResult respuesta, Action accion)
         {
             using (var reloj = new Timer { Interval = 50 })
             {

@@ -9,6 +9,8 @@ using Ixmezo.Negocio.CuentasPorCobrar;
 using MySql.Data.MySqlClient;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 using Xunit;
+using Control = System.Windows.Forms.Control;
+using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace Ixmezo.Tests
 {
@@ -32,6 +34,7 @@ namespace Ixmezo.Tests
                     INSERT IGNORE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje) VALUES (1, '0', 'IVA 0%', 0), (2, '4', 'IVA 15%', 15);
                     INSERT IGNORE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
                     INSERT IGNORE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
+                    INSERT INTO ConceptoRetencionImpuestoRenta (Codigo, Nombre, Porcentaje) VALUES ('312', 'TRANSFERENCIA DE BIENES', 1.75);
                     INSERT INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
                         VALUES (500, 2, 1, 'C500', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (501, 2, 1, 'V501', '1710034065', 'VENDEDOR DE PRUEBA', 'N', 'S', 'S');
                     INSERT INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (500, 1, 1, 501, 'C');
@@ -368,6 +371,81 @@ namespace Ixmezo.Tests
             Assert.Equal(11.50m, new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single().Haber);
             NotasDebitoVenta.Get().Anular(notaId, "Error");
             Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        static void Escribir(object pantalla, string control, string texto)
+        {
+            SistemaMaestrosTests.Control<Control>(pantalla, control).Text = texto;
+        }
+
+        /// <summary>
+        /// The restore screen finds an annulled invoice by its number and restores it with the reason
+        /// typed.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeRestauracionRestauraUnaVentaAnulada()
+        {
+            int ventaId = VentaGuardada(2, Servicio, 1);
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single();
+            Ixmezo.Negocio.Ventas.Ventas.Get().Anular(6, ventaId, "Error");
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmRestauracionVenta(6))
+            {
+                Escribir(pantalla, "txtSerie", venta.Serie);
+                Escribir(pantalla, "txtNumero", venta.Numero.ToString());
+                Escribir(pantalla, "txtMotivo", "Anulada por error");
+                SistemaMaestrosTests.Responder(DialogResult.Yes, () =>
+                {
+                    SistemaMaestrosTests.Pulsar(pantalla, "btnBuscar");
+                    SistemaMaestrosTests.Pulsar(pantalla, "btnRestaurar");
+                });
+            }
+            Assert.Equal(4, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().EstadoDocumentoId);
+        }
+
+        /// <summary>
+        /// The import screen stores each selected invoice of another system with its own number, owed
+        /// by the customer of its identification; a row not selected is left out.
+        /// </summary>
+        [Fact]
+        public void LaImportacionGuardaLasVentasSeleccionadasConSuCuentaPorCobrar()
+        {
+            var datos = new System.Data.DataSet();
+            System.Data.DataTable tabla = datos.Tables.Add("venta");
+            foreach (string columna in new[] { "FechaEmision", "Serie", "Numero", "Identificacion", "Nombre", "total", "Seleccionado" }) tabla.Columns.Add(columna);
+            tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "700", "0912345675", "CLIENTE", "40.00", "1");
+            tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "701", "0912345675", "CLIENTE", "5.00", "0");
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+            SistemaMaestrosTests.Responder(DialogResult.OK, () =>
+            {
+                using (var pantalla = new Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion())
+                {
+                    pantalla._DataSet = datos;
+                    SistemaMaestrosTests.Pulsar(pantalla, "btnGuardar");
+                }
+            });
+            Assert.Equal(40.00m, Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 700).Single().Total);
+            Assert.Empty(Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 701));
+            Assert.Equal(balance + 40.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
+        /// The cashier opens the shift of the point of sale, numbered after its last one; a point
+        /// with a shift open cannot open another.
+        /// </summary>
+        [Fact]
+        public void UnTurnoDeVentaSeAbreUnaVezPorPuntoDeVenta()
+        {
+            Ejecutar("INSERT INTO PuntoVenta (PuntoVentaId, Nombre) VALUES (500, 'CAJA 1'); INSERT INTO TurnoVenta (PuntoVentaId, Numero, Estado) VALUES (500, 7, 'CERRADO');");
+            Variables.PuntoVenta = new Ixmezo.Entidades.PuntoVenta { PuntoVentaId = 500, Nombre = "CAJA 1" };
+            SistemaMaestrosTests.Responder(DialogResult.OK, () =>
+            {
+                for (int vez = 0; vez < 2; vez++)
+                    using (var pantalla = new frmAperturaTurnoVenta()) SistemaMaestrosTests.Pulsar(pantalla, "btnAbrir");
+            });
+            Assert.True(Variables.TurnoVentaAbierto);
+            Assert.Equal(8, Variables.TurnoVenta.Numero);
+            Assert.Equal(1L, Convert.ToInt64(Leer("SELECT COUNT(*) FROM TurnoVenta WHERE PuntoVentaId = 500 AND Estado = 'ABIERTO'")));
+            Variables.TurnoVentaAbierto = false;
         }
     }
 }

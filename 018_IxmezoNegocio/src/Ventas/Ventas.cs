@@ -83,6 +83,18 @@ namespace Ixmezo.Negocio.Ventas
             }
         }
 
+        public List<Clases.DetalleVenta> ConsultarDetalle(int ventaId)
+        {
+            try
+            {
+                return Datos.DetalleVenta.Get().Consultar(ventaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Clases.DetalleMetodoPagoVenta> ConsultarDetalleMetodoPago(int ventaId)
         {
             try
@@ -178,6 +190,59 @@ namespace Ixmezo.Negocio.Ventas
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Brings in the invoices of another system, one a selected row of the table venta
+        /// (FechaEmision, Serie, Numero, Identificacion, total): each becomes an invoice of the
+        /// customer with that identification, at the user's emission point, with its own series
+        /// and number and without lines, that leaves its total owed. A number already used, or a
+        /// customer not found, stops the import and nothing is kept.
+        /// </summary>
+        public void ImportarVentasMigracion(System.Data.DataSet datos)
+        {
+            EnTransaccion(Constantes.TRANSACCIONES.VENTAS_FACTURA_AGREGAR, Constantes.PERMISOS.VENTAS_FACTURA_AGREGAR, () =>
+            {
+                foreach (System.Data.DataRow fila in datos.Tables["venta"].Rows)
+                {
+                    if (Convert.ToInt32(fila["Seleccionado"]) != 1)
+                    {
+                        continue;
+                    }
+                    Venta venta = new Venta((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, false, false);
+                    venta.Serie = fila["Serie"].ToString();
+                    venta.Numero = Convert.ToInt32(fila["Numero"]);
+                    string identificacion = fila["Identificacion"].ToString();
+                    if (venta.BuscarTercero((identificacion.Length > 10 ? identificacion.Substring(0, 10) : identificacion) + "%", 2) == null)
+                    {
+                        throw new NegocioException("No existe el cliente " + identificacion + " de la venta " + venta.Serie + "-" + venta.Numero + ".");
+                    }
+                    if (ConsultarPorNumero(venta.DocumentoId, venta.Serie, venta.Numero).Count > 0)
+                    {
+                        throw new NegocioException("La venta " + venta.Serie + "-" + venta.Numero + " ya existe.");
+                    }
+                    venta.PuntoEmisionId = Variables.Usuario.PuntoEmisionId;
+                    venta.Autorizacion = "";
+                    venta.ClaveAcceso = "";
+                    venta.FechaEmision = Convert.ToDateTime(fila["FechaEmision"]);
+                    venta.FechaVencimiento = venta.FechaEmision;
+                    venta.Fecha = Sistema.DateTime.Get().FechaHora();
+                    venta.FechaElaboracion = venta.Fecha;
+                    venta.NoGravados = Convert.ToDecimal(fila["total"]);
+                    venta.SubtotalNoGravados = venta.NoGravados;
+                    venta.Subtotales = venta.NoGravados;
+                    venta.Subtotal = venta.NoGravados;
+                    venta.Total = venta.NoGravados;
+                    venta.Saldo = venta.Total;
+                    venta.Concepto = "Venta a " + venta.Tercero.Nombre;
+                    venta.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                    venta.UsuarioId = Variables.Usuario.UsuarioId;
+                    venta.VentaId = Datos.Ventas.Get().Agregar(venta);
+                    Sistema.AuditoriaDocumentos.Get().Ingresado(venta.DocumentoId, venta.VentaId);
+                    CuentasPorCobrar.CuentasPorCobrar.Get().AgregarVenta(venta);
+                }
+                return true;
+            });
         }
 
         /// <summary>

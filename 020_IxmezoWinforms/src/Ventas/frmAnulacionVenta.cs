@@ -7,7 +7,7 @@ using Ixmezo.Winforms.Ventas;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.CuentasPorCobrar;
-//using Ixmezo.Winforms.CuentasPorCobrar;
+using Ixmezo.Winforms.CuentasPorCobrar;
 
 namespace Ixmezo.Winforms.Ventas
 {

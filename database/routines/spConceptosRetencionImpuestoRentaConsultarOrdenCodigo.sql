@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spConceptosRetencionImpuestoRentaConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM ConceptoRetencionImpuestoRenta ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spUsuariosConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Usuario ORDER BY Codigo;
+END
