@@ -447,5 +447,20 @@ namespace Ixmezo.Tests
             Assert.Equal(1L, Convert.ToInt64(Leer("SELECT COUNT(*) FROM TurnoVenta WHERE PuntoVentaId = 500 AND Estado = 'ABIERTO'")));
             Variables.TurnoVentaAbierto = false;
         }
+
+        /// <summary>
+        /// The sales consult lists the invoices of a customer of this year, and only that customer's.
+        /// </summary>
+        [Fact]
+        public void LaConsultaListaLasFacturasDelCliente()
+        {
+            int ventaId = VentaGuardada(2, Servicio, 1);
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmConsultaComprobantesVentas(Cliente, 6))
+            {
+                var filas = (List<Ixmezo.Clases.ComprobantesVenta>)pantalla.grdDetalle.DataSource;
+                Assert.Contains(filas, f => f.VentaId == ventaId);
+                Assert.Equal(Convert.ToInt32(Leer("SELECT COUNT(*) FROM Venta WHERE DocumentoId = 6 AND TerceroId = " + Cliente)), filas.Count);
+            }
+        }
     }
 }

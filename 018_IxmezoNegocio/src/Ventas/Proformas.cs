@@ -1113,5 +1113,20 @@ namespace Ixmezo.Negocio.Ventas
         }
 
 
+
+        /// <summary>
+        /// The proformas made to a customer between two dates, at any emission point.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesProforma> ConsultarComprobantesPorTercero(int terceroId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, (int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, 0, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -153,6 +153,21 @@ namespace Ixmezo.Negocio.Ventas
             }
         }
 
+        /// <summary>
+        /// The documents of a kind a customer was sold between two dates, at any emission point.
+        /// </summary>
+        public List<Clases.ComprobantesVenta> ConsultarComprobantesPorTercero(int terceroId, int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Datos.Ventas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, 0, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Clases.ComprobantesVenta> ConsultarComprobantesPorFecha(int documentoId, int puntoEmisionId, System.DateTime fechaDesde, System.DateTime fechaHasta, bool anulado)
         {
             try

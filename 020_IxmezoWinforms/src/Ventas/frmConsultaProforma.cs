@@ -13,6 +13,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio.Ventas;
+using Proforma = Ixmezo.Entidades.Proforma;
 
 
 
