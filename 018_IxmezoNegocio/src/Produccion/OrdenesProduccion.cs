@@ -40,5 +40,20 @@ namespace Ixmezo.Negocio.Produccion
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The orders of the establishment issued between two dates, with their product and lot.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ConsultarComprobantesPorFecha(System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorFecha(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -12,6 +12,10 @@ using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Winforms.Controles;
+using Venta = Ixmezo.Negocio.Ventas.Venta;
+using NotaCreditoVenta = Ixmezo.Negocio.Ventas.NotaCreditoVenta;
+using NotaDebitoVenta = Ixmezo.Negocio.Ventas.NotaDebitoVenta;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 
 namespace Ixmezo.Winforms.Contabilidad

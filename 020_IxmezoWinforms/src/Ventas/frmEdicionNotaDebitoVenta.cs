@@ -9,7 +9,6 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Mensajes;
 using WinFormsUI.Docking;
-using Ixmezo.Negocio.Algoritmia;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Sistema;
 
@@ -17,6 +16,10 @@ using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Negocio.Contabilidad;
 using DateTime = Ixmezo.Negocio.Sistema.DateTime;
 using NotaDebitoVenta = Ixmezo.Negocio.Ventas.NotaDebitoVenta;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Productos = Ixmezo.Clases.Productos;
+using Tercero = Ixmezo.Entidades.Tercero;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
 
 
 

@@ -19,7 +19,6 @@ using Ixmezo.Negocio.Ventas;
 //using Ixmezo.Winforms.Remisiones;
 using Ixmezo.Reportes;
 using Ixmezo.Configuracion;
-//using Ixmezo.Winforms.Caja;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.CuentasPorCobrar;
 using Modo = Ixmezo.Negocio.Sistema.Modo;

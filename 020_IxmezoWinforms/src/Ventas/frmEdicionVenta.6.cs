@@ -12,7 +12,7 @@ using Ixmezo.Negocio.Ventas;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
-//using Ixmezo.Winforms.Inventario;
+using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.ImprimirDocumento;
 
