@@ -698,6 +698,7 @@ namespace Ixmezo.Negocio.Ventas
 
         public void AsignarLoteDetalle(int indice, int loteId, string lote)
         {
+            _Detalle[indice].OrdenProduccionId = loteId;
             _Detalle[indice].Lote = lote;
         }
 
