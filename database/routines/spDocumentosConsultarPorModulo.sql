@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spDocumentosConsultarPorModulo`(IN _ModuloId INT)
 BEGIN
-    SELECT * FROM Documento WHERE ModuloId = _ModuloId ORDER BY Codigo;
+    SELECT *, 0 AS Seleccionado FROM Documento WHERE ModuloId = _ModuloId ORDER BY Codigo;
 END
