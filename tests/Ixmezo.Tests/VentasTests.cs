@@ -462,5 +462,33 @@ namespace Ixmezo.Tests
                 Assert.Equal(Convert.ToInt32(Leer("SELECT COUNT(*) FROM Venta WHERE DocumentoId = 6 AND TerceroId = " + Cliente)), filas.Count);
             }
         }
+
+        /// <summary>
+        /// A proforma prices its lines as a sale does and is stored with its total, taking nothing
+        /// out of stock and leaving nothing owed.
+        /// </summary>
+        [Fact]
+        public void UnaProformaGuardaSuTotalSinMoverStockNiCuentas()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            var proforma = new Proforma(0);
+            Assert.NotNull(proforma.BuscarTercero(Cliente.ToString(), 0));
+            proforma.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
+            proforma.PuntoEmisionId = 1;
+            proforma.BodegaId = 1;
+            proforma.ListaVentaId = 1;
+            proforma.VendedorId = Vendedor;
+            proforma.Concepto = "Cotización";
+            proforma.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
+            proforma.AsignarCantidad(0, hoy, 1, 1, 2);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+
+            int proformaId = Proformas.Get().Guardar(proforma);
+
+            Assert.Equal(23.00m, Proformas.Get().Consultar(proformaId).Single().Total);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
+            Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
     }
 }

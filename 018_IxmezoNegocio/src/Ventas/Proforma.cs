@@ -33,6 +33,9 @@ namespace Ixmezo.Negocio.Ventas
                 this.PorcentajeIVA = _Venta.PorcentajeIVA;
                 this.FechaEmision = _Venta.FechaEmision;
                 this.FechaVencimiento = _Venta.FechaVencimiento;
+                this.Concepto = "";
+                this.Referencia = "";
+                this.Notas = "";
                 this.LimpiarDetalle();
                 if (proformaId > 0)
                 {
