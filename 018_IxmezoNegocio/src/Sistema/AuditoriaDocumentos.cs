@@ -103,6 +103,21 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
+        /// The states a document went through, in the order they were written.
+        /// </summary>
+        public List<Ixmezo.Clases.AuditoriaDocumento> ConsultarPorComprobante(int documentoId, int comprobanteId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Checks that a document may take the state it is about to receive, from the last state its
         /// audit rows hold: an annulled document is only restored, any other only annulled or edited.
         /// </summary>
