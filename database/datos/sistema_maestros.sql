@@ -1,6 +1,17 @@
 -- Seed rows of the master data of Sistema (products, services, units, price lists, third parties):
 -- the catalogues their screens read and nothing in the program creates.
 INSERT INTO `ListaVenta` (`ListaVentaId`, `Codigo`, `Nombre`, `Orden`) VALUES (1, '001', 'PRECIO DE VENTA AL PUBLICO', 1);
+-- The taxes a product carries: the VAT rates and the income tax withholding concept the product screens
+-- propose (15); other modules may seed the same rows.
+INSERT IGNORE INTO `ImpuestoValorAgregado` (`ImpuestoValorAgregadoId`, `Codigo`, `Nombre`, `Porcentaje`) VALUES (1, '0', 'IVA 0%', 0), (2, '4', 'IVA 15%', 15);
+INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
+  VALUES (15, '312', 'TRANSFERENCIA DE BIENES MUEBLES DE NATURALEZA CORPORAL', 'Porcentaje', 100, 1.75, 'Renta');
+UPDATE `Parametro` SET `Concepto_Retencion_Impuesto_Renta_FacturaId` = 15, `Concepto_Retencion_Impuesto_Renta_LiquidacionId` = 15,
+  `Tipo_Descuento_Producto` = 'Cantidad', `Unidad_Medida_Predeterminada` = 'UNIDAD' WHERE `EstablecimientoId` = 1;
+-- The supplier types and tax supports of the tax regime of a supplier; other modules may seed the same rows.
+INSERT IGNORE INTO `TipoProveedor` (`TipoProveedorId`, `Codigo`, `Nombre`) VALUES (1, '01', 'PERSONA NATURAL'), (2, '02', 'SOCIEDAD');
+INSERT IGNORE INTO `SustentoTributario` (`SustentoTributarioId`, `Codigo`, `Nombre`) VALUES
+  (1, '01', 'CREDITO TRIBUTARIO PARA DECLARACION DE IVA'), (2, '02', 'COSTO O GASTO PARA DECLARACION DE IMPUESTO A LA RENTA');
 INSERT INTO `GrupoTercero` (`GrupoTerceroId`, `Codigo`, `Nombre`, `Cliente`, `Proveedor`, `Activo`) VALUES (1, '001', 'GRUPO GENERAL', 'S', 'S', 'S');
 INSERT INTO `UnidadMedida` (`UnidadMedidaId`, `UnidadMedidaBasicaId`, `Codigo`, `Nombre`, `Basica`, `Factor`) VALUES (1, 0, 'UND', 'UNIDAD', 'S', 1);
 
@@ -9,4 +20,8 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (8001, 4, 'maestros', 'MAESTROS', 'MAESTROS', 4, 1, 80, '', '', 0, '', '', 'S'),
   (8010, 4, 'maestros_unidades_medida', 'Unidades de Medida', 'Unidades de Medida', 8001, 2, 1, 'Ixmezo.Winforms.Sistema.frmMaestroUnidadMedida', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (8011, 4, 'maestros_terceros_grupos', 'Terceros por Grupo', 'Terceros por Grupo', 8001, 2, 2, 'Ixmezo.Winforms.Sistema.frmEdicionTercerosPorGruposTerceros', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (8012, 4, 'maestros_productos_mantenimiento', 'Mantenimiento de Productos', 'Mantenimiento de Productos', 8001, 2, 3, 'Ixmezo.Winforms.Sistema.frmMantenimientoProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (8012, 4, 'maestros_productos_mantenimiento', 'Mantenimiento de Productos', 'Mantenimiento de Productos', 8001, 2, 3, 'Ixmezo.Winforms.Sistema.frmMantenimientoProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (8013, 4, 'maestros_productos_migracion', 'Migración de Productos', 'Migración de Productos', 8001, 2, 4, 'Ixmezo.Winforms.Sistema.frmMigracionProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (8014, 4, 'maestros_productos_ingreso_masivo', 'Ingreso Masivo de Productos', 'Ingreso Masivo de Productos', 8001, 2, 5, 'Ixmezo.Winforms.Sistema.frmIngresoMasivoProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (8016, 4, 'maestros_servicios', 'Servicios', 'Servicios', 8001, 2, 7, 'Ixmezo.Winforms.Sistema.frmMaestroServicio', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (8017, 4, 'maestros_cupos_grupo', 'Cupos de Compra por Grupo', 'Cupos de Compra por Grupo', 8001, 2, 8, 'Ixmezo.Winforms.Sistema.frmEdicionCuposCompraProveedorPorGrupoTercero', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

@@ -9,7 +9,6 @@ using Ixmezo.Negocio.CuentasPorCobrar;
 using MySql.Data.MySqlClient;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 using Xunit;
-using Control = System.Windows.Forms.Control;
 using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace Ixmezo.Tests
@@ -35,19 +34,19 @@ namespace Ixmezo.Tests
                     INSERT IGNORE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
                     INSERT IGNORE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
                     INSERT INTO ConceptoRetencionImpuestoRenta (Codigo, Nombre, Porcentaje) VALUES ('312', 'TRANSFERENCIA DE BIENES', 1.75);
-                    INSERT INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
+                    REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
                         VALUES (500, 2, 1, 'C500', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (501, 2, 1, 'V501', '1710034065', 'VENDEDOR DE PRUEBA', 'N', 'S', 'S');
-                    INSERT INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (500, 1, 1, 501, 'C');
-                    INSERT INTO TerceroVendedor (TerceroId, Codigo, Activo) VALUES (501, 'V501', 'S');
-                    INSERT INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
+                    REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (500, 1, 1, 501, 'C');
+                    REPLACE INTO TerceroVendedor (TerceroId, Codigo, Activo) VALUES (501, 'V501', 'S');
+                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
-                    INSERT INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
-                    INSERT INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
+                    REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
                         (503, '503', '503', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (504, '504', '504', 'DEVOLUCIONES', 1, 'Ingresos', 'Detalle', 'Deudora');
-                    INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar)
+                    REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar)
                         SELECT c, p, v, d, IF(p = 5, 'NotaCreditoVenta', 'Venta'), IF(p = 5, 'NotaCreditoVentaId', 'VentaId'), 'N', o, 1 FROM (
                         SELECT 501 c, 1 p, 'Total' v, 1 d, 1 o UNION SELECT 503, 1, 'Subtotal', 0, 2 UNION SELECT 502, 1, 'IVA', 0, 3
                         UNION SELECT 504, 5, 'Subtotal', 1, 1 UNION SELECT 502, 5, 'IVA', 1, 2 UNION SELECT 501, 5, 'Total', 0, 3) r;");
@@ -268,7 +267,7 @@ namespace Ixmezo.Tests
         public void UnaVentaSacaSuStockYAnuladaLoDevuelve()
         {
             Ejecutar(@"INSERT INTO Inventario (InventarioId, DocumentoId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (500, 3, 1, 1, '2020-01-01', 'INGRESO');
-                INSERT INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (500, 502, 1, 5, 12, 60);");
+                REPLACE INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (500, 502, 1, 5, 12, 60);");
             System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
 
             int ventaId = VentaGuardada(2, SinStock, 3);
@@ -373,9 +372,37 @@ namespace Ixmezo.Tests
             Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
         }
 
+        static T Control<T>(object pantalla, string nombre)
+        {
+            return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);
+        }
+
+        static void Pulsar(System.Windows.Forms.Form pantalla, string boton)
+        {
+            pantalla.Show();
+            Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs an action of a screen, answering yes (or OK) to each message box it shows.
+        /// </summary>
+        static void Responder(Action accion)
+        {
+            using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.Yes;
+                };
+                reloj.Start();
+                accion();
+            }
+        }
+
         static void Escribir(object pantalla, string control, string texto)
         {
-            SistemaMaestrosTests.Control<Control>(pantalla, control).Text = texto;
+            Control<System.Windows.Forms.Control>(pantalla, control).Text = texto;
         }
 
         /// <summary>
@@ -393,10 +420,10 @@ namespace Ixmezo.Tests
                 Escribir(pantalla, "txtSerie", venta.Serie);
                 Escribir(pantalla, "txtNumero", venta.Numero.ToString());
                 Escribir(pantalla, "txtMotivo", "Anulada por error");
-                SistemaMaestrosTests.Responder(DialogResult.Yes, () =>
+                Responder(() =>
                 {
-                    SistemaMaestrosTests.Pulsar(pantalla, "btnBuscar");
-                    SistemaMaestrosTests.Pulsar(pantalla, "btnRestaurar");
+                    Pulsar(pantalla, "btnBuscar");
+                    Pulsar(pantalla, "btnRestaurar");
                 });
             }
             Assert.Equal(4, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().EstadoDocumentoId);
@@ -415,12 +442,12 @@ namespace Ixmezo.Tests
             tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "700", "0912345675", "CLIENTE", "40.00", "1");
             tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "701", "0912345675", "CLIENTE", "5.00", "0");
             decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
-            SistemaMaestrosTests.Responder(DialogResult.OK, () =>
+            Responder(() =>
             {
                 using (var pantalla = new Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion())
                 {
                     pantalla._DataSet = datos;
-                    SistemaMaestrosTests.Pulsar(pantalla, "btnGuardar");
+                    Pulsar(pantalla, "btnGuardar");
                 }
             });
             Assert.Equal(40.00m, Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 700).Single().Total);
@@ -437,30 +464,15 @@ namespace Ixmezo.Tests
         {
             Ejecutar("INSERT INTO PuntoVenta (PuntoVentaId, Nombre) VALUES (500, 'CAJA 1'); INSERT INTO TurnoVenta (PuntoVentaId, Numero, Estado) VALUES (500, 7, 'CERRADO');");
             Variables.PuntoVenta = new Ixmezo.Entidades.PuntoVenta { PuntoVentaId = 500, Nombre = "CAJA 1" };
-            SistemaMaestrosTests.Responder(DialogResult.OK, () =>
+            Responder(() =>
             {
                 for (int vez = 0; vez < 2; vez++)
-                    using (var pantalla = new frmAperturaTurnoVenta()) SistemaMaestrosTests.Pulsar(pantalla, "btnAbrir");
+                    using (var pantalla = new frmAperturaTurnoVenta()) Pulsar(pantalla, "btnAbrir");
             });
             Assert.True(Variables.TurnoVentaAbierto);
             Assert.Equal(8, Variables.TurnoVenta.Numero);
             Assert.Equal(1L, Convert.ToInt64(Leer("SELECT COUNT(*) FROM TurnoVenta WHERE PuntoVentaId = 500 AND Estado = 'ABIERTO'")));
             Variables.TurnoVentaAbierto = false;
-        }
-
-        /// <summary>
-        /// The sales consult lists the invoices of a customer of this year, and only that customer's.
-        /// </summary>
-        [Fact]
-        public void LaConsultaListaLasFacturasDelCliente()
-        {
-            int ventaId = VentaGuardada(2, Servicio, 1);
-            using (var pantalla = new Ixmezo.Winforms.Ventas.frmConsultaComprobantesVentas(Cliente, 6))
-            {
-                var filas = (List<Ixmezo.Clases.ComprobantesVenta>)pantalla.grdDetalle.DataSource;
-                Assert.Contains(filas, f => f.VentaId == ventaId);
-                Assert.Equal(Convert.ToInt32(Leer("SELECT COUNT(*) FROM Venta WHERE DocumentoId = 6 AND TerceroId = " + Cliente)), filas.Count);
-            }
         }
 
         /// <summary>

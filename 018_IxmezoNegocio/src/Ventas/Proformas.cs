@@ -1112,16 +1112,14 @@ namespace Ixmezo.Negocio.Ventas
             }
         }
 
-
-
         /// <summary>
-        /// The proformas made to a customer between two dates, at any emission point.
+        /// A customer's proformas issued between two dates, at every emission point.
         /// </summary>
-        public List<Ixmezo.Clases.ComprobantesProforma> ConsultarComprobantesPorTercero(int terceroId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        public List<Ixmezo.Clases.ComprobantesProforma> ConsultarComprobantesPorTerceroPorFecha(int terceroId, DateTime fechaDesde, DateTime fechaHasta)
         {
             try
             {
-                return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, (int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, 0, fechaDesde, fechaHasta);
+                return Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, 0, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {

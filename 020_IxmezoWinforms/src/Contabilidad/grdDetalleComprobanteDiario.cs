@@ -16,6 +16,9 @@ using Venta = Ixmezo.Negocio.Ventas.Venta;
 using NotaCreditoVenta = Ixmezo.Negocio.Ventas.NotaCreditoVenta;
 using NotaDebitoVenta = Ixmezo.Negocio.Ventas.NotaDebitoVenta;
 using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using Compra = Ixmezo.Negocio.Compras.Compra;
+using NotaCreditoCompra = Ixmezo.Negocio.Compras.NotaCreditoCompra;
+using NotaDebitoCompra = Ixmezo.Negocio.Compras.NotaDebitoCompra;
 
 
 namespace Ixmezo.Winforms.Contabilidad
