@@ -65,7 +65,7 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
-        /// The documents of a module, by code.
+        /// The documents of a module.
         /// </summary>
         public List<Ixmezo.Entidades.Documento> ConsultarOrdenCodigo(int moduloId)
         {
