@@ -39,6 +39,34 @@ namespace Ixmezo.Datos.Async.CuentasPorCobrar
             }
         }
 
+        public List<PagoCuentaPorCobrar> Consultar(int _PagoCuentaPorCobrarId)
+        {
+            try
+            {
+                Servicios<PagoCuentaPorCobrar> servicios = new Servicios<PagoCuentaPorCobrar>();
+                MySqlParameter PagoCuentaPorCobrarId = new MySqlParameter("_PagoCuentaPorCobrarId", _PagoCuentaPorCobrarId);
+                return servicios.Select("spPagosCuentasPorCobrarConsultar", PagoCuentaPorCobrarId);
+            }
+            catch (Exception e)
+            {
+                throw new BaseDatosException(e.Message);
+            }
+        }
+
+        public void Eliminar(int _PagoCuentaPorCobrarId)
+        {
+            try
+            {
+                Servicios<PagoCuentaPorCobrar> servicios = new Servicios<PagoCuentaPorCobrar>();
+                MySqlParameter PagoCuentaPorCobrarId = new MySqlParameter("_PagoCuentaPorCobrarId", _PagoCuentaPorCobrarId);
+                servicios.Execute("spPagosCuentasPorCobrarEliminar", PagoCuentaPorCobrarId);
+            }
+            catch (Exception e)
+            {
+                throw new BaseDatosException(e.Message);
+            }
+        }
+
         /// <summary>
         /// Lists the payment rows where the given receivable is the credit side; ConsultarPorDebito
         /// is the mirror query for the debit side.

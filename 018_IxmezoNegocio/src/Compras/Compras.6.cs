@@ -440,7 +440,7 @@ namespace Ixmezo.Negocio.Compras
 
                 }
                 
-                CuentaPorPagar cuentaPorPagar = new CuentaPorPagar();
+                Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar = new Ixmezo.Entidades.CuentaPorPagar();
                 bool generarCuentaPorPagar = false;
                 // In INDIVIDUAL posting mode a payable is always created. In other modes it is
                 // created only for credit terms (Dias > 0) or a positive value from

@@ -51,6 +51,103 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
             }
         }
 
+        /// <summary>
+        /// The receivables issued in the range, of one customer when terceroId is given; with
+        /// anulados, the annulled ones instead.
+        /// </summary>
+        public List<Clases.ComprobantesCuentaPorCobrar> ConsultarComprobantesPorTerceroPorFecha(FiltroSaldo filtroSaldo, int terceroId, System.DateTime fechaDesde, System.DateTime fechaHasta, bool anulados)
+        {
+            try
+            {
+                int opcion = anulados ? 2 : (int)filtroSaldo;
+                return terceroId > 0
+                    ? Datos.CuentasPorCobrar.Get().ConsultarComprobantesPorTerceroPorFecha(opcion, Variables.Establecimiento.EstablecimientoId, terceroId, fechaDesde, fechaHasta)
+                    : Datos.CuentasPorCobrar.Get().ConsultarComprobantesPorFecha(opcion, Variables.Establecimiento.EstablecimientoId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The open invoices and debits of the establishment whose credit term is up to the days
+        /// given, with the days they have run and are past due.
+        /// </summary>
+        public List<Clases.ComprobantesCuentaPorCobrar> ConsultarDebitosCuentasPorCobrarPorVencimiento(int diasCredito)
+        {
+            try
+            {
+                return Datos.CuentasPorCobrar.Get().ConsultarVencimientosDebitosCuentasPorCobrar(Variables.Establecimiento.EstablecimientoId, diasCredito, 0);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The open invoices and debits of the customer, that a credit note may pay.
+        /// </summary>
+        public List<Clases.DetalleDebitosCuentaPorCobrar> ConsultarFacturasDebitosPorCancelar(int terceroId)
+        {
+            try
+            {
+                return Datos.CuentasPorCobrar.Get().ConsultarFacturasDebitosPorTercero(1, Variables.Establecimiento.EstablecimientoId, terceroId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A credit note of the customer pays one of its invoices or debits: by what is left of
+        /// the note, up to the balance of the debit.
+        /// </summary>
+        public void RelacionarNotaCredito(int cuentaPorCobrarCreditoId, int cuentaPorCobrarDebitoId)
+        {
+            try
+            {
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
+                Entidades.CuentaPorCobrar credito = Consultar(cuentaPorCobrarCreditoId)[0];
+                Entidades.CuentaPorCobrar debito = Consultar(cuentaPorCobrarDebitoId)[0];
+                decimal monto = Math.Min(credito.Saldo, debito.Saldo);
+                if (monto <= 0.00M)
+                {
+                    throw new NegocioException("La nota de crédito o la factura no tienen saldo.");
+                }
+                Aplicar(credito, debito, monto);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Writes again the payments and balance of a receivable from the payments stored for it:
+        /// those it receives when it is a debit, those it makes when it is a credit.
+        /// </summary>
+        public void CorregirSaldo(int cuentaPorCobrarId)
+        {
+            try
+            {
+                Entidades.CuentaPorCobrar cuenta = Consultar(cuentaPorCobrarId)[0];
+                bool credito = Datos.PagosCuentasPorCobrar.Get().ConsultarPorCredito(cuentaPorCobrarId).Count > 0
+                    || cuenta.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_CREDITO || cuenta.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_PAGO
+                    || cuenta.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_ANTICIPO;
+                decimal pagos = credito ? Datos.CuentasPorCobrar.Get().ConsultarPagosAcumuladosPorCredito(cuentaPorCobrarId) : Datos.CuentasPorCobrar.Get().ConsultarPagosAcumuladosPorDebito(cuentaPorCobrarId);
+                int numeroPagos = credito ? Datos.CuentasPorCobrar.Get().ConsultarNumeroPagosPorCredito(cuentaPorCobrarId) : Datos.CuentasPorCobrar.Get().ConsultarNumeroPagosPorDebito(cuentaPorCobrarId);
+                Datos.CuentasPorCobrar.Get().ModificarPagos(cuentaPorCobrarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, pagos, cuenta.Total - pagos, cuenta.Total, numeroPagos);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         #region Ventas
 
         /// <summary>
@@ -61,7 +158,8 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                Entidades.CuentaPorCobrar debito = Nueva(venta.PuntoEmisionId, Ventas.Ventas.ProcesoId(venta.DocumentoId), venta.DocumentoId, venta.TerceroId, venta.Serie, venta.Numero,
+                int documentoId = venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA ? (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_VENTA : (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_FACTURA;
+                Entidades.CuentaPorCobrar debito = Nueva(venta.PuntoEmisionId, Ventas.Ventas.ProcesoId(venta.DocumentoId), documentoId, venta.TerceroId, venta.Serie, venta.Numero,
                     venta.FechaEmision, venta.FechaVencimiento, venta.Concepto, venta.Referencia, venta.Total);
                 CargarPagosVenta(debito, venta);
                 debito.CuentaPorCobrarId = Datos.CuentasPorCobrar.Get().Agregar(debito);
@@ -153,7 +251,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                Entidades.CuentaPorCobrar credito = Nueva(notaCreditoVenta.PuntoEmisionId, 5, notaCreditoVenta.DocumentoId, notaCreditoVenta.TerceroId, notaCreditoVenta.Serie,
+                Entidades.CuentaPorCobrar credito = Nueva(notaCreditoVenta.PuntoEmisionId, 5, (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_CREDITO, notaCreditoVenta.TerceroId, notaCreditoVenta.Serie,
                     notaCreditoVenta.Numero, notaCreditoVenta.FechaEmision, notaCreditoVenta.FechaVencimiento, notaCreditoVenta.Notas, "Venta " + notaCreditoVenta.SerieVenta + "-" + notaCreditoVenta.NumeroVenta, notaCreditoVenta.Total);
                 credito.CuentaPorCobrarId = Datos.CuentasPorCobrar.Get().Agregar(credito);
                 Entidades.CuentaPorCobrar_NotaCreditoVenta relacion = new Entidades.CuentaPorCobrar_NotaCreditoVenta();
@@ -252,6 +350,27 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         #endregion
 
         #region Pagos entre creditos y debitos
+
+        /// <summary>
+        /// The reference of a receivable lists the documents that pay it; after a payment is
+        /// removed it is written again from the ones that remain.
+        /// </summary>
+        public void ModificarReferencia(int cuentaPorCobrarId)
+        {
+            try
+            {
+                List<string> referencias = new List<string>();
+                foreach (Clases.PagosCuentaPorCobrar pago in PagosCuentasPorCobrar.Get().ConsultarPorDebito(cuentaPorCobrarId))
+                {
+                    referencias.Add(pago.SerieNumero);
+                }
+                Datos.CuentasPorCobrar.Get().ModificarReferencia(cuentaPorCobrarId, string.Join("; ", referencias));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
 
         private static Entidades.CuentaPorCobrar Nueva(int puntoEmisionId, int procesoId, int documentoId, int terceroId, string serie, int numero,
             System.DateTime fechaEmision, System.DateTime fechaVencimiento, string concepto, string referencia, decimal total)

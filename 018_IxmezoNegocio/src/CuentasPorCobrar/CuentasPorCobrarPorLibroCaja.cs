@@ -1,15 +1,5 @@
 using System;
-using Ixmezo.Datos.APXChequeCliente;
-using Ixmezo.Datos.Securidad;
 using Ixmezo.Entidades;
-using Ixmezo.Clases.Contratos.ResponseCollection;
-using Ixmezo.Datos.PreferenciasDeUsuario;
-using Ixmezo.Datos.TipoIdentificacion;
-using Ixmezo.Entorno.Clases;
-using Ixmezo.Entorno.Clases.Servicios.APXInformer;
-using Ixmezo.Entorno.Clases.Servicios.APXTransaccion;
-using Ixmezo.Datos.ExistenciaPorLote;
-using TransactionUtils = Ixmezo.Datos.TransactionUtils;
 
 
 namespace Ixmezo.Negocio.CuentasPorCobrar

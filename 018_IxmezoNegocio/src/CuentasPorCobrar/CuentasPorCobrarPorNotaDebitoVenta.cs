@@ -19,7 +19,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         /// Any data-layer exception is rethrown as NegocioException carrying only its message, so
         /// the original stack trace is lost.
         /// </summary>
-        public List<CuentaPorCobrar> ConsultarPorNotaDebito(int notaDebitoId)
+        public List<Ixmezo.Entidades.CuentaPorCobrar> ConsultarPorNotaDebito(int notaDebitoId)
         {
             try
             {

@@ -19,7 +19,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         /// <summary>
         /// Returns the receivables created for one sale, as the data layer supplies them.
         /// </summary>
-        public List<CuentaPorCobrar> ConsultarPorVenta(int ventaId)
+        public List<Ixmezo.Entidades.CuentaPorCobrar> ConsultarPorVenta(int ventaId)
         {
             try
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
-using Ixmezo.Definiciones;
 
 namespace Ixmezo.Negocio.CuentasPorCobrar
 {
@@ -26,7 +25,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                return Datos.CuentasPorCobrar.DetalleMetodoPagoCuentaPorCobrar.Get().Consultar(cuentaPorCobrarId);
+                return Datos.Async.CuentasPorCobrar.DetalleMetodoPagoCuentaPorCobrar.Get().Consultar(cuentaPorCobrarId);
             }
             catch (Exception ex)
             {

@@ -20,7 +20,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                return Datos.CuentasPorCobrar.PagosCuentasPorCobrar.Get().ConsultarPorCredito(CuentaPorCobrarId);
+                return Datos.Async.CuentasPorCobrar.PagosCuentasPorCobrar.Get().ConsultarPorCredito(CuentaPorCobrarId);
             }
             catch (Exception ex)
             {
@@ -38,9 +38,9 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
             {
                 List<Clases.PagosCuentaPorCobrar> consultaPagos = new List<PagosCuentaPorCobrar>();
 
-                List<Clases.DetallePagosCuentaPorCobrar> detalleLibroCaja = Datos.CuentasPorCobrar.PagosCuentasPorCobrar.Get().ConsultarPorDebito(CuentaPorCobrarId);
+                List<Clases.DetallePagosCuentaPorCobrar> detalleLibroCaja = Datos.Async.CuentasPorCobrar.PagosCuentasPorCobrar.Get().ConsultarPorDebito(CuentaPorCobrarId);
 
-                List<Clases.DetallePagosLibroCajaCuentaPorCobrar> detalleLibroCajaCuenta = Datos.Contabilidad.PagosLibroCajaCuentasPorCobrar.Get().ConsultarPorCuentasPorCobrar(CuentaPorCobrarId);
+                List<Clases.DetallePagosLibroCajaCuentaPorCobrar> detalleLibroCajaCuenta = Datos.Async.Contabilidad.PagosLibroCajaCuentasPorCobrar.Get().ConsultarPorCuentasPorCobrar(CuentaPorCobrarId);
 
                 foreach (Clases.DetallePagosCuentaPorCobrar row in detalleLibroCaja)
                 {
@@ -104,29 +104,30 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
             {
                 // The payment rows are read before deletion because the affected debt ids are
                 // needed afterwards.
-                List<PagoCuentaPorCobrar> consultarPago = Datos.CuentasPorCobrar.PagosCuentasPorCobrar.Get().Consultar(pagoCuentasPorCobrarId);
+                List<PagoCuentaPorCobrar> consultarPago = Datos.Async.CuentasPorCobrar.PagosCuentasPorCobrar.Get().Consultar(pagoCuentasPorCobrarId);
 
                 
                 // Deletion must come before the recalculation so the recomputed totals no longer
                 // include this payment.
-                Datos.CuentasPorCobrar.PagosCuentasPorCobrar.Get().Eliminar(pagoCuentasPorCobrarId);
+                Datos.Async.CuentasPorCobrar.PagosCuentasPorCobrar.Get().Eliminar(pagoCuentasPorCobrarId);
 
                 foreach (Ixmezo.Entidades.PagoCuentaPorCobrar cobrar in consultarPago)
                 {
                     // Assumes the debt exists; an empty result throws and becomes a
                     // NegocioException.
-                    CuentaPorCobrar OConsultaCredito = (Datos.CuentasPorCobrar.CuentasPorCobrar.Get().Consultar(cobrar.CuentaPorCobrarDebitoId))[0];
+                    Ixmezo.Entidades.CuentaPorCobrar OConsultaCredito = (Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().Consultar(cobrar.CuentaPorCobrarDebitoId))[0];
 
-                    OConsultaCredito.PagosAcumulados = Datos.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarPagosAcumuladosPorDebito(OConsultaCredito.CuentaPorCobrarId);
-                    // Balance is amount plus accumulated payments, so payments are stored as
-                    // negative values; e.g. 500 + (-200) = 300.
-                    OConsultaCredito.Saldo = OConsultaCredito.Monto + OConsultaCredito.PagosAcumulados;
-                    OConsultaCredito.NumeroPagos = Datos.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarNumeroPagosPorDebito(OConsultaCredito.CuentaPorCobrarId);
+                    OConsultaCredito.PagosAcumulados = Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarPagosAcumuladosPorDebito(OConsultaCredito.CuentaPorCobrarId);
+                    // The balance is the amount less what has been paid; e.g. 500 - 200 = 300.
+                    OConsultaCredito.Saldo = OConsultaCredito.Monto - OConsultaCredito.PagosAcumulados;
+                    OConsultaCredito.NumeroPagos = Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarNumeroPagosPorDebito(OConsultaCredito.CuentaPorCobrarId);
 
 
                     // Last payment date and amount are written back unchanged from the loaded
                     // record.
-                    Datos.CuentasPorCobrar.CuentasPorCobrar.Get().ModificarPagos(OConsultaCredito.CuentaPorCobrarId, OConsultaCredito.FechaUltimoPago, OConsultaCredito.MontoUltimoPago, OConsultaCredito.PagosAcumulados, OConsultaCredito.Saldo, OConsultaCredito.Total, OConsultaCredito.NumeroPagos);
+                    Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ModificarPagos(OConsultaCredito.CuentaPorCobrarId, OConsultaCredito.FechaUltimoPago, OConsultaCredito.MontoUltimoPago, OConsultaCredito.PagosAcumulados, OConsultaCredito.Saldo, OConsultaCredito.Total, OConsultaCredito.NumeroPagos);
+                    // The credit that paid it has that amount back.
+                    CuentasPorCobrar.Get().CorregirSaldo(cobrar.CuentaPorCobrarCreditoId);
                  
                 }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using Ixmezo.Entorno;
 using CuentasPorPagarDAL = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar;
 
@@ -57,6 +58,173 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             try
             {
                 CuentasPorPagarDAL.Get().ModificarPagos(cuentaPorPagarId, fechaUltimoPago, montoUltimoPago, pagosAcumulados, saldo, total, numeroPagos);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The open invoices of the supplier in the establishment, that a credit note or a
+        /// withholding may pay.
+        /// </summary>
+        public List<Ixmezo.Clases.DetalleDebitosCuentaPorPagar> ConsultarFacturasPorCancelar(int terceroId)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarFacturasPorTercero(1, Variables.Establecimiento.EstablecimientoId, terceroId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public DataSet ConsultarEstadoCuentaPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarEstadoCuentaPorFecha(Variables.Establecimiento.EstablecimientoId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public DataSet ConsultarEstadoCuentaPorFecha(int terceroId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarEstadoCuentaPorFecha(Variables.Establecimiento.EstablecimientoId, terceroId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public DataSet ConsultarEstadoCuentaPorProveedorPorFecha(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarEstadoCuentaPorProveedorPorFecha(Variables.Establecimiento.EstablecimientoId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.BalanceCuentasPorPagar> ConsultarBalancePorFecha(DateTime fecha)
+        {
+            try
+            {
+                return CuentasPorPagarDAL.Get().ConsultarBalancePorFecha(Variables.Establecimiento.EstablecimientoId, fecha);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The payables issued in the range, of one supplier when terceroId is given; opcion 0
+        /// lists them all, 1 only those with a balance.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesCuentaPorPagar> ConsultarComprobantesPorFecha(int opcion, int terceroId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                return terceroId > 0
+                    ? CuentasPorPagarDAL.Get().ConsultarComprobantesPorTerceroPorFecha(opcion, Variables.Establecimiento.EstablecimientoId, terceroId, fechaDesde, fechaHasta)
+                    : CuentasPorPagarDAL.Get().ConsultarComprobantesPorFecha(opcion, Variables.Establecimiento.EstablecimientoId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A credit note of the supplier pays one of its invoices: by what is left of the note, up
+        /// to the balance of the invoice.
+        /// </summary>
+        public void RelacionarNotaCredito(int cuentaPorPagarCreditoId, int cuentaPorPagarDebitoId)
+        {
+            try
+            {
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
+                Ixmezo.Entidades.CuentaPorPagar credito = CuentasPorPagarDAL.Get().Consultar(cuentaPorPagarCreditoId)[0];
+                Ixmezo.Entidades.CuentaPorPagar debito = CuentasPorPagarDAL.Get().Consultar(cuentaPorPagarDebitoId)[0];
+                decimal monto = Math.Min(credito.Saldo, debito.Saldo);
+                if (monto <= 0.00M)
+                {
+                    throw new NegocioException("La nota de crédito o la factura no tienen saldo.");
+                }
+                Ixmezo.Entidades.PagoCuentaPorPagar pago = new Ixmezo.Entidades.PagoCuentaPorPagar();
+                pago.CuentaPorPagarCreditoId = credito.CuentaPorPagarId;
+                pago.CuentaPorPagarDebitoId = debito.CuentaPorPagarId;
+                pago.Monto = monto;
+                Ixmezo.Datos.Async.CuentasPorPagar.PagosCuentasPorPagar.Get().Agregar(pago);
+                ActualizarPagos(debito.CuentaPorPagarId, credito.FechaEmision, monto);
+                decimal aplicado = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorCredito(credito.CuentaPorPagarId);
+                CuentasPorPagarDAL.Get().ModificarPagos(credito.CuentaPorPagarId, credito.FechaEmision, monto, aplicado, credito.Total - aplicado, credito.Total, CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorCredito(credito.CuentaPorPagarId));
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A withholding voucher pays a payable by its total, once: a voucher that already pays a
+        /// payable is refused. Returns the id of the payment.
+        /// </summary>
+        public int RelacionarRetencionImpuesto(int retencionImpuestoId, int cuentaPorPagarId)
+        {
+            try
+            {
+                if (Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorRetencionImpuesto(retencionImpuestoId).Count > 0)
+                {
+                    throw new NegocioException("La retención ya se encuentra relacionada con una cuenta por pagar.");
+                }
+                Ixmezo.Entidades.RetencionImpuesto retencion = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId)[0];
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
+                Ixmezo.Entidades.PagoRetencionImpuestoCuentaPorPagar pago = new Ixmezo.Entidades.PagoRetencionImpuestoCuentaPorPagar();
+                pago.CuentaPorPagarId = cuentaPorPagarId;
+                pago.RetencionImpuestoId = retencionImpuestoId;
+                pago.Monto = retencion.Total;
+                int pagoId = Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().Agregar(pago);
+                ActualizarPagos(cuentaPorPagarId, retencion.FechaEmision, retencion.Total);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                return pagoId;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Writes again the payments and balance of a payable from the payments stored for it: those
+        /// it receives when it is a debit, those it makes when it is a credit.
+        /// </summary>
+        public void CorregirSaldo(int cuentaPorPagarId)
+        {
+            try
+            {
+                Ixmezo.Entidades.CuentaPorPagar cuenta = CuentasPorPagarDAL.Get().Consultar(cuentaPorPagarId)[0];
+                if (cuenta.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_PAGO || cuenta.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_CREDITO)
+                {
+                    decimal aplicado = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorCredito(cuentaPorPagarId);
+                    CuentasPorPagarDAL.Get().ModificarPagos(cuentaPorPagarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, aplicado, cuenta.Total - aplicado, cuenta.Total, CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorCredito(cuentaPorPagarId));
+                    return;
+                }
+                decimal pagos = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(cuentaPorPagarId);
+                CuentasPorPagarDAL.Get().ModificarPagos(cuentaPorPagarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, pagos, cuenta.Total - pagos, cuenta.Total, CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(cuentaPorPagarId));
             }
             catch (Exception ex)
             {

@@ -9,8 +9,6 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
     using Ixmezo.Winforms.Controles;
     using Ixmezo.Winforms.Formularios;
     using Ixmezo.Winforms.Sistema;
-    using Ixmezo.Negocio.Administracion;
-    using Ixmezo.Negocio.Personas;
     using Ixmezo.Negocio.CuentasPorCobrar;
 
     public partial class frmConsultaDocumentoCuentaPorCobrar : Modal

@@ -177,8 +177,13 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 // "00/00/0000", so day and month order depends on the machine's regional settings.
                 DataSet dsDetalle = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().ConsultarEstadoCuentaPorFecha(Convert.ToDateTime(txtFechaDesde.Text), Convert.ToDateTime(txtFechaHasta.Text));
 
-                // The status text and the return value come from _CuentasPorPagar. They do not
-                // come from the rows in dsDetalle.
+                // The status text, the totals and the annulment read _CuentasPorPagar: one entry
+                // per row of dsDetalle, in its order.
+                _CuentasPorPagar = new List<ComprobantesCuentaPorPagar>();
+                foreach (DataRow fila in dsDetalle.Tables[0].Rows)
+                {
+                    _CuentasPorPagar.Add(new ComprobantesCuentaPorPagar { CuentaPorPagarId = Convert.ToInt32(fila["CuentaPorPagarId"]), Monto = Convert.ToDecimal(fila["Monto"]), Saldo = Convert.ToDecimal(fila["Saldo"]) });
+                }
                 iRegCount = _CuentasPorPagar.Count;
                 txtstatus.Text = " " + iRegCount.ToString() + " registro(s) encontrados.";
 

@@ -5,12 +5,9 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.Winforms.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.CuentasPorCobrar;
-using Ixmezo.Negocio.Reportes.Venta.ReportesVenta;
 using Ixmezo.Reportes;
-using Ixmezo.Entidades.Datos;
 using Ixmezo.Winforms.Controles;
 
 namespace Ixmezo.Winforms.CuentasPorPagar

@@ -7,7 +7,6 @@ using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.CuentasPorPagar;
-using Ixmezo.Negocio.Utilitarios;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
