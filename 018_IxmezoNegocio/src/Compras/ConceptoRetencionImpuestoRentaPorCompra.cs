@@ -44,5 +44,23 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The income tax concept a purchase not subject to withholding is declared under, for its
+        /// whole subtotal: it takes the place of the one it had.
+        /// </summary>
+        public void Asignar(int compraId, int conceptoRetencionImpuestoRentaId)
+        {
+            try
+            {
+                Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
+                Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().EliminarPorCompra(compraId);
+                Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().Agregar(new Entidades.ConceptoRetencionImpuestoRenta_Compra { CompraId = compraId, ConceptoRetencionImpuestoRentaId = conceptoRetencionImpuestoRentaId, Monto = compra.Subtotal });
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

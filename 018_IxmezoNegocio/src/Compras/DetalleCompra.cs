@@ -28,5 +28,36 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public List<Ixmezo.Clases.DetalleCompra> ConsultarId(int detalleCompraId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Compras.DetalleCompra.Get().ConsultarId(detalleCompraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The lot data of a saved line: its lot, the supplier's lot and the dates it was made and
+        /// expires.
+        /// </summary>
+        public void ModificarDatosAdicionales(int detalleCompraId, string lote, string loteCompra, DateTime fechaElaboracion, DateTime fechaCaducidad)
+        {
+            try
+            {
+                Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarLote(detalleCompraId, lote);
+                Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarLoteCompra(detalleCompraId, loteCompra);
+                Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarFechaElaboracion(detalleCompraId, fechaElaboracion);
+                Ixmezo.Datos.Compras.DetalleCompra.Get().ModificarFechaCaducidad(detalleCompraId, fechaCaducidad);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

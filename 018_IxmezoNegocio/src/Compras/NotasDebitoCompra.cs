@@ -218,5 +218,21 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The state of a note, written to the document audit with its reason.
+        /// </summary>
+        public void ModificarEstado(int notaDebitoCompraId, int estadoDocumentoId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ModificarEstado(notaDebitoCompraId, estadoDocumentoId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().Consultar(notaDebitoCompraId)[0].DocumentoId, notaDebitoCompraId, estadoDocumentoId, motivo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -842,5 +842,30 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(Mensaje + " " + ex.Message);
             }
         }
+
+        /// <summary>
+        /// An income tax line of a voucher withheld under another concept: its percentage and value
+        /// follow the concept, and the voucher's totals its lines.
+        /// </summary>
+        public void ModificarConceptoRetencionImpuestoRenta(int detalleRetencionImpuestoRentaId, int conceptoRetencionImpuestoRentaId)
+        {
+            try
+            {
+                Ixmezo.Clases.DetalleRetencionImpuestoRenta detalle = Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().ConsultarId(detalleRetencionImpuestoRentaId)[0];
+                Ixmezo.Entidades.ConceptoRetencionImpuestoRenta concepto = Ixmezo.Negocio.Sistema.ConceptosRetencionImpuestoRenta.Get().Consultar(conceptoRetencionImpuestoRentaId)[0];
+                Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().Modificar(detalleRetencionImpuestoRentaId, conceptoRetencionImpuestoRentaId);
+                Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().ModificarPorcentaje(detalleRetencionImpuestoRentaId, concepto.Porcentaje, Math.Round(detalle.Monto * concepto.Porcentaje / 100, 2));
+                Ixmezo.Entidades.RetencionImpuesto retencion = Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(detalle.RetencionImpuestoId)[0];
+                retencion.TotalRetencionImpuestoRenta = 0;
+                foreach (Ixmezo.Clases.DetalleRetencionImpuestoRenta linea in Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().Consultar(detalle.RetencionImpuestoId))
+                    retencion.TotalRetencionImpuestoRenta += linea.Valor;
+                retencion.Total = retencion.TotalRetencionIVA + retencion.TotalRetencionImpuestoRenta;
+                Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().Modificar(retencion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

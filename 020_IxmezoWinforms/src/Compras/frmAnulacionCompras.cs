@@ -71,7 +71,7 @@ namespace Ixmezo.Winforms.Compras
                 // Invoice, service invoice and purchase settlement all live in the Compras table.
                 // The real type is taken from the stored row, not from documentoId, so a service
                 // invoice opens with its own type selected.
-                if (documentoId == Entidades.Documentos.FacturaCompra || documentoId == Entidades.Documentos.FacturaCompraServicio || documentoId == Entidades.Documentos.LiquidacionCompra)
+                if (documentoId == Negocio.Sistema.Documentos.FacturaCompra || documentoId == Negocio.Sistema.Documentos.FacturaCompraServicio || documentoId == Negocio.Sistema.Documentos.LiquidacionCompra)
                 {
                     // Looked up by voucher id to get its series and number. An empty result leaves
                     // the form empty and editable, with no message.
@@ -93,9 +93,9 @@ namespace Ixmezo.Winforms.Compras
                 }
                 // These are separate ifs, not else-ifs. Only one can match because the document
                 // ids differ.
-                if (documentoId == Entidades.Documentos.NotaCreditoCompra)
+                if (documentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                 {
-                    List<NotaCreditoCompra> consulta = NotasCreditoCompra.Get().Consultar(comprobanteId);
+                    List<Entidades.NotaCreditoCompra> consulta = NotasCreditoCompra.Get().Consultar(comprobanteId);
                     if (consulta.Count > 0)
                     {
                         cmbDocumentos.SelectedValue = documentoId;
@@ -107,9 +107,9 @@ namespace Ixmezo.Winforms.Compras
                         btnBuscar.Enabled = false;
                     }
                 }
-                if (documentoId == Entidades.Documentos.NotaDebitoCompra)
+                if (documentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                 {
-                    List<NotaDebitoCompra> consulta = NotasDebitoCompra.Get().Consultar(comprobanteId);
+                    List<Entidades.NotaDebitoCompra> consulta = NotasDebitoCompra.Get().Consultar(comprobanteId);
                     if (consulta.Count > 0)
                     {
                         cmbDocumentos.SelectedValue = documentoId;
@@ -142,11 +142,11 @@ namespace Ixmezo.Winforms.Compras
                 // Read but not used. The combo gets the fixed list built below.
                 List<Entidades.Documento> lstDocumentosDisponibles = Negocio.Sistema.Documentos.Get().ConsultarOrdenCodigo((int)EDocumentoCategoria.Compra);
                 List<Entidades.Documento> lstDocumentosPermitidos = new List<Documento>();
-                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Entidades.Documentos.FacturaCompra)[0]);
-                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Entidades.Documentos.FacturaCompraServicio)[0]);
-                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Entidades.Documentos.LiquidacionCompra)[0]);
-                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Entidades.Documentos.NotaCreditoCompra)[0]);
-                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Entidades.Documentos.NotaDebitoCompra)[0]);
+                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Negocio.Sistema.Documentos.FacturaCompra)[0]);
+                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Negocio.Sistema.Documentos.FacturaCompraServicio)[0]);
+                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Negocio.Sistema.Documentos.LiquidacionCompra)[0]);
+                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Negocio.Sistema.Documentos.NotaCreditoCompra)[0]);
+                lstDocumentosPermitidos.Add(Negocio.Sistema.Documentos.Get().Consultar(Negocio.Sistema.Documentos.NotaDebitoCompra)[0]);
                 cmbDocumentos.DataSource = lstDocumentosPermitidos;
                 cmbDocumentos.DisplayMember = "Nombre";
                 cmbDocumentos.ValueMember = "DocumentoId";
@@ -165,7 +165,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (documentoId == Entidades.Documentos.FacturaCompra || documentoId == Entidades.Documentos.FacturaCompraServicio || documentoId == Entidades.Documentos.LiquidacionCompra)
+                if (documentoId == Negocio.Sistema.Documentos.FacturaCompra || documentoId == Negocio.Sistema.Documentos.FacturaCompraServicio || documentoId == Negocio.Sistema.Documentos.LiquidacionCompra)
                 {
                     List<Entidades.CuentaPorPagar> cuentaPorPagar = CuentasPorPagarPorCompra.Get().ConsultarPorCompra(comprobanteId);
                     if (cuentaPorPagar.Count > 0)
@@ -177,7 +177,7 @@ namespace Ixmezo.Winforms.Compras
                         btnVerCuntasPorPagar.Visible = false;
                     }
                 }
-                if (documentoId == Entidades.Documentos.NotaCreditoCompra)
+                if (documentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                 {
                     List<Entidades.CuentaPorPagar> cuentaPorPagar = CuentasPorPagarPorNotaCreditoCompra.Get().ConsultarPorNotaCredito(comprobanteId);
 
@@ -191,7 +191,7 @@ namespace Ixmezo.Winforms.Compras
                     }
 
                 }
-                if (documentoId == Entidades.Documentos.NotaDebitoCompra)
+                if (documentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                 {
                     List<Entidades.CuentaPorPagar> cuentaPorPagar = CuentasPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(comprobanteId);
                     if (cuentaPorPagar.Count > 0)
@@ -218,7 +218,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (documentoId == Entidades.Documentos.FacturaCompra || documentoId == Entidades.Documentos.FacturaCompraServicio || documentoId == Entidades.Documentos.LiquidacionCompra)
+                if (documentoId == Negocio.Sistema.Documentos.FacturaCompra || documentoId == Negocio.Sistema.Documentos.FacturaCompraServicio || documentoId == Negocio.Sistema.Documentos.LiquidacionCompra)
                 {
                     List<Entidades.CuentaPorPagar> cuentaPorPagar = CuentasPorPagarPorCompra.Get().ConsultarPorCompra(comprobanteId);
                     if (cuentaPorPagar.Count > 0)
@@ -227,7 +227,7 @@ namespace Ixmezo.Winforms.Compras
                         frmConsultaDocumento.ShowDialog();
                     }
                 }
-                if (documentoId == Entidades.Documentos.NotaCreditoCompra)
+                if (documentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                 {
                     List<Entidades.CuentaPorPagar> cuentaPorPagar = CuentasPorPagarPorNotaCreditoCompra.Get().ConsultarPorNotaCredito(comprobanteId);
 
@@ -238,7 +238,7 @@ namespace Ixmezo.Winforms.Compras
                     }
 
                 }
-                if (documentoId == Entidades.Documentos.NotaDebitoCompra)
+                if (documentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                 {
                     List<Entidades.CuentaPorPagar> cuentaPorPagar = CuentasPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(comprobanteId);
                     if (cuentaPorPagar.Count > 0)
@@ -265,7 +265,7 @@ namespace Ixmezo.Winforms.Compras
             Boolean docEncontrado = false;
             switch (DocumentoId)
             {
-                case Entidades.Documentos.FacturaCompra:
+                case Negocio.Sistema.Documentos.FacturaCompra:
                     // The three Compras-backed types share one query but pass DocumentoId. That
                     // way an invoice number cannot match a settlement with the same series and
                     // number.
@@ -282,7 +282,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case Entidades.Documentos.FacturaCompraServicio:
+                case Negocio.Sistema.Documentos.FacturaCompraServicio:
                     List<Entidades.Compra> compraServicio = Negocio.Compras.Compras.Get().ConsultarPorNumeroParaAnular(DocumentoId, serie, numero);
                     if (compraServicio.Count > 0)
                     {
@@ -296,7 +296,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case Entidades.Documentos.LiquidacionCompra:
+                case Negocio.Sistema.Documentos.LiquidacionCompra:
                     List<Entidades.Compra> liquidacionCompra = Negocio.Compras.Compras.Get().ConsultarPorNumeroParaAnular(DocumentoId, serie, numero);
                     if (liquidacionCompra.Count > 0)
                     {
@@ -310,7 +310,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case Entidades.Documentos.NotaCreditoCompra:
+                case Negocio.Sistema.Documentos.NotaCreditoCompra:
                     // Credit and debit notes are looked up by series and number only, since each
                     // has its own table.
                     List<Entidades.NotaCreditoCompra> notaCreditoCompra = NotasCreditoCompra.Get().ConsultarPorNumeroParaAnular(serie, numero);
@@ -325,7 +325,7 @@ namespace Ixmezo.Winforms.Compras
                         docEncontrado = false;
                     }
                     break;
-                case Entidades.Documentos.NotaDebitoCompra:
+                case Negocio.Sistema.Documentos.NotaDebitoCompra:
                     List<Entidades.NotaDebitoCompra> notaDebitoCompra = NotasDebitoCompra.Get().ConsultarPorNumeroParaAnular(serie, numero);
                     if (notaDebitoCompra.Count > 0)
                     {
@@ -359,21 +359,21 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (DocumentoId == Entidades.Documentos.FacturaCompra
-                    || DocumentoId == Entidades.Documentos.FacturaCompraServicio
-                    || DocumentoId == Entidades.Documentos.LiquidacionCompra)
+                if (DocumentoId == Negocio.Sistema.Documentos.FacturaCompra
+                    || DocumentoId == Negocio.Sistema.Documentos.FacturaCompraServicio
+                    || DocumentoId == Negocio.Sistema.Documentos.LiquidacionCompra)
                 {
                     frmConsultaCompra frmConsultaCompra = new frmConsultaCompra(ComprobanteId);
                     frmConsultaCompra.ShowDialog();
                 }
 
-                if (DocumentoId == Entidades.Documentos.NotaCreditoCompra)
+                if (DocumentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                 {
                     frmConsultaNotaCreditoCompra frmConsultaNotaCreditoCompra = new frmConsultaNotaCreditoCompra(ComprobanteId);
                     frmConsultaNotaCreditoCompra.ShowDialog();
                 }
 
-                if (DocumentoId == Entidades.Documentos.NotaDebitoCompra)
+                if (DocumentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                 {
                     frmConsultaNotaDebitoCompra frmConsultaNotaDebitoCompra = new frmConsultaNotaDebitoCompra(ComprobanteId);
                     frmConsultaNotaDebitoCompra.ShowDialog();
@@ -416,9 +416,9 @@ namespace Ixmezo.Winforms.Compras
                 string opcion = null;
                 if (BuscarDocumento(serie, numero).Equals(true))
                 {
-                    if (DocumentoId == Entidades.Documentos.FacturaCompra
-                        || DocumentoId == Entidades.Documentos.FacturaCompraServicio
-                        || DocumentoId == Entidades.Documentos.LiquidacionCompra)
+                    if (DocumentoId == Negocio.Sistema.Documentos.FacturaCompra
+                        || DocumentoId == Negocio.Sistema.Documentos.FacturaCompraServicio
+                        || DocumentoId == Negocio.Sistema.Documentos.LiquidacionCompra)
                     {
                         string mensaje = Negocio.Compras.Compras.Get().ConsultarDocumentosRelacionados(ComprobanteId);
                         if (!string.IsNullOrEmpty(mensaje))
@@ -453,7 +453,7 @@ namespace Ixmezo.Winforms.Compras
                         // voucher just found.
                         ConfigurarCuentasPorPagar(DocumentoId, ComprobanteId);
                     }
-                    if (DocumentoId == Entidades.Documentos.NotaCreditoCompra)
+                    if (DocumentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                     {
                         string mensaje = NotasCreditoCompra.Get().ConsultarDocumentosRelacionados(ComprobanteId);
                         if (!string.IsNullOrEmpty(mensaje))
@@ -480,7 +480,7 @@ namespace Ixmezo.Winforms.Compras
                         }
                         ConfigurarCuentasPorPagar(DocumentoId, ComprobanteId);
                     }
-                    if (DocumentoId == Entidades.Documentos.NotaDebitoCompra)
+                    if (DocumentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                     {
                         string mensaje = NotasDebitoCompra.Get().ConsultarDocumentosRelacionados(ComprobanteId);
                         if (!string.IsNullOrEmpty(mensaje))
@@ -541,19 +541,19 @@ namespace Ixmezo.Winforms.Compras
                     txtMotivo.Focus();
                     return;
                 }
-                if (DocumentoId == Entidades.Documentos.FacturaCompra
-                    || DocumentoId == Entidades.Documentos.FacturaCompraServicio
-                    || DocumentoId == Entidades.Documentos.LiquidacionCompra)
+                if (DocumentoId == Negocio.Sistema.Documentos.FacturaCompra
+                    || DocumentoId == Negocio.Sistema.Documentos.FacturaCompraServicio
+                    || DocumentoId == Negocio.Sistema.Documentos.LiquidacionCompra)
                 {
                     // The typed reason is passed straight to the business layer, which performs
                     // the void.
                     Negocio.Compras.Compras.Get().Anular(ComprobanteId, txtMotivo.Text);
                 }
-                if (DocumentoId == Entidades.Documentos.NotaCreditoCompra)
+                if (DocumentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                 {
                     NotasCreditoCompra.Get().Anular(ComprobanteId, txtMotivo.Text);
                 }
-                if (DocumentoId == Entidades.Documentos.NotaDebitoCompra)
+                if (DocumentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                 {
                     NotasDebitoCompra.Get().Anular(ComprobanteId, txtMotivo.Text);
                 }

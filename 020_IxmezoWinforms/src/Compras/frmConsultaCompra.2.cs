@@ -8,6 +8,8 @@ using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio.Inventario.Winforms;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -11,6 +11,8 @@ using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Contabilidad;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 
 namespace Ixmezo.Winforms.Compras
 {

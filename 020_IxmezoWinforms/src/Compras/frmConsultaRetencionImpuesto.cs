@@ -12,11 +12,13 @@ using System.Globalization;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
 using System.ComponentModel;
-using Pandora.Sistema;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.Compras;
 using Ixmezo.Winforms.CuentasPorPagar;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Compra = Ixmezo.Entidades.Compra;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Compras
 {

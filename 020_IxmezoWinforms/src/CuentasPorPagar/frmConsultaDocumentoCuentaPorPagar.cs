@@ -13,6 +13,9 @@ using Ixmezo.Winforms.Compras;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Reportes;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
+using Tercero = Ixmezo.Entidades.Tercero;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 
 
 namespace Ixmezo.Winforms.CuentasPorPagar

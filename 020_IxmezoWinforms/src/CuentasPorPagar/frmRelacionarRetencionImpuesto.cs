@@ -10,6 +10,8 @@ using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
+using Tercero = Ixmezo.Entidades.Tercero;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 
 
 namespace Ixmezo.Winforms.CuentasPorPagar

@@ -10,6 +10,7 @@ using Ixmezo.Entidades;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
 using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
 using SiNo = Ixmezo.Negocio.Winforms.SiNo;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
 
 namespace Ixmezo.Winforms.Sistema
 {

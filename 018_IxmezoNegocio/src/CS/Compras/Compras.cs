@@ -2061,8 +2061,8 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
-        /// A line of a purchase counted in another unit: its quantity and unit cost change, and so do
-        /// those of its line in the stock movement of the purchase, for the same total.
+        /// The quantity and unit cost a line of a purchase entered stock with (counted in another unit,
+        /// or corrected): they change on the line and on its line in the stock movement of the purchase.
         /// </summary>
         public void ModificarCantidadCosto(int compraId, int detalleCompraId, decimal cantidad, decimal costoUnitario)
         {
@@ -2075,7 +2075,7 @@ namespace Ixmezo.Negocio.Compras
                     Ixmezo.Entidades.DetalleInventario linea = Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Consultar(inventario.InventarioId)
                         .Find(d => d.ProductoId == detalle.ProductoId && d.Cantidad == detalle.Cantidad);
                     if (linea != null)
-                        Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Modificar(linea.DetalleInventarioId, cantidad, costoUnitario, linea.Total);
+                        Ixmezo.Datos.Async.Inventario.DetalleInventario.Get().Modificar(linea.DetalleInventarioId, cantidad, costoUnitario, cantidad * costoUnitario);
                 }
                 AuditoriaDocumentos.Get().Editado(Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0].DocumentoId, compraId);
             }

@@ -1054,6 +1054,21 @@ namespace Ixmezo.Negocio.Compras
         }
 
         #endregion
-        
+
+        /// <summary>
+        /// The state of a note, written to the document audit with its reason.
+        /// </summary>
+        public void ModificarEstado(int notaCreditoCompraId, int estadoDocumentoId, string motivo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.NotasCreditoCompra.Get().ModificarEstado(notaCreditoCompraId, estadoDocumentoId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(Ixmezo.Datos.Async.Compras.NotasCreditoCompra.Get().Consultar(notaCreditoCompraId)[0].DocumentoId, notaCreditoCompraId, estadoDocumentoId, motivo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -1,0 +1,59 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Ixmezo.Winforms.Sistema;
+
+namespace Ixmezo.Winforms.Compras
+{
+    /// <summary>
+    /// The layout of the purchase dialogs that no designer file held: one row per field, its label
+    /// on the left and its control beside it, then Aceptar (the form's AcceptButton) and Cancelar;
+    /// or a read-only grid of rows and Cerrar.
+    /// </summary>
+    internal static class Dialogo
+    {
+        internal static void Disponer(Form formulario, string titulo, EventHandler aceptar, params object[] filas)
+        {
+            formulario.SuspendLayout();
+            int fila = 0;
+            for (int i = 0; i < filas.Length; i += 2, fila++)
+                formulario.Fila((string)filas[i], (Control)filas[i + 1], fila);
+            Controles.Button btnAceptar = new Controles.Button { Name = "btnAceptar", Text = "&Aceptar", Location = new Point(214, 12 + fila * 28), Size = new Size(80, 25) };
+            btnAceptar.Click += aceptar;
+            Controles.Button btnCancelar = new Controles.Button { Name = "btnCancelar", Text = "&Cancelar", Location = new Point(300, 12 + fila * 28), Size = new Size(80, 25) };
+            btnCancelar.Click += (o, e) => formulario.Close();
+            formulario.Controls.Add(btnAceptar);
+            formulario.Controls.Add(btnCancelar);
+            formulario.AcceptButton = btnAceptar;
+            formulario.CancelButton = btnCancelar;
+            formulario.ClientSize = new Size(392, 46 + fila * 28);
+            formulario.FormBorderStyle = FormBorderStyle.FixedDialog;
+            formulario.StartPosition = FormStartPosition.CenterParent;
+            formulario.Text = titulo;
+            formulario.ResumeLayout(false);
+        }
+
+        internal static Controles.DataGridView Lista(Form formulario, string titulo, params string[] columnas)
+        {
+            formulario.SuspendLayout();
+            Controles.DataGridView grdDetalle = new Controles.DataGridView { Name = "grdDetalle", AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false, Location = new Point(8, 8), Size = new Size(620, 240) };
+            for (int i = 0; i < columnas.Length; i += 2)
+                grdDetalle.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = columnas[i], HeaderText = columnas[i + 1], Width = 120 });
+            Controles.Button btnCerrar = new Controles.Button { Name = "btnCerrar", Text = "&Cerrar", Location = new Point(548, 256), Size = new Size(80, 25) };
+            btnCerrar.Click += (o, e) => formulario.Close();
+            formulario.Controls.Add(grdDetalle);
+            formulario.Controls.Add(btnCerrar);
+            formulario.CancelButton = btnCerrar;
+            formulario.ClientSize = new Size(636, 289);
+            formulario.StartPosition = FormStartPosition.CenterParent;
+            formulario.Text = titulo;
+            formulario.ResumeLayout(false);
+            return grdDetalle;
+        }
+
+        internal static void Error(Exception ex)
+        {
+            MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}
