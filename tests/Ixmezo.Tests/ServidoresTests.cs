@@ -30,9 +30,16 @@ namespace Ixmezo.Tests
                 Variables.VersionAplicacion = new Version(7, 0, 0, 0);
                 Variables.BaseDatos = "db001";
 
-                Mensaje.EnviarError("Fallo de prueba " + Guid.NewGuid());
+                // A report of an earlier test may still hold the one worker (its send is skipped then):
+                // send again until one arrives.
+                bool recibido = false;
+                for (int intento = 0; intento < 6 && !recibido; intento++)
+                {
+                    Mensaje.EnviarError("Fallo de prueba " + Guid.NewGuid());
+                    recibido = servidor.Esperar();
+                }
 
-                Assert.True(servidor.Esperar());
+                Assert.True(recibido);
                 Assert.Equal("/api/registros", servidor.Ruta);
                 JObject registro = JObject.Parse(servidor.Cuerpo);
                 Assert.Equal("Error", (string)registro["Tipo"]);
