@@ -7,6 +7,7 @@ using Ixmezo.Clases;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio;
+using Ixmezo.Negocio.Sistema;
 
 namespace Ixmezo.Winforms
 {

@@ -83,9 +83,10 @@ namespace Ixmezo.Negocio.Contabilidad
 
         /// <summary>
         /// Prepares the payment of one payable: its supplier, its balance as the amount, the
-        /// payable selected among the debts and its account as the line settled.
+        /// payable selected among the debts and its account as the line settled. Returns the voucher
+        /// itself, as the payable's window hands it to the disbursement window.
         /// </summary>
-        public void GenerarDesdeCuentaPorPagar(int cuentaPorPagarId)
+        public ComprobanteEgreso GenerarDesdeCuentaPorPagar(int cuentaPorPagarId)
         {
             try
             {
@@ -105,6 +106,7 @@ namespace Ixmezo.Negocio.Contabilidad
                 }
                 AsignarMontoEfectivo(cuentas[0].Saldo);
                 CalcularPagosDebitos();
+                return this;
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }

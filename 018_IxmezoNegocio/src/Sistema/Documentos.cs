@@ -31,6 +31,47 @@ namespace Ixmezo.Negocio.Sistema
         public const int NotaCreditoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
         public const int NotaDebitoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
 
+        /// <summary>
+        /// The documents the window of a stored document tells apart (Winforms.Comprobantes), each the
+        /// document its view shows: the purchases table holds invoices, sales notes and settlements,
+        /// the sales table invoices and sales notes, each payable or receivable kind its own row.
+        /// </summary>
+        public const int Compra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA;
+        public const int ServicioCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+        public const int ConsignacionCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
+        public const int Retenciones = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION;
+        public const int Ventas = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA;
+        public const int Consignacion = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
+        public const int NotaCreditoVenta = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO;
+        public const int NotaDebitoVenta = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO;
+        public const int Proforma = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA;
+        public const int Pedidos = (int)Entorno.Constantes.DOCUMENTOS.PEDIDOS_PEDIDO;
+        public const int Remision = (int)Entorno.Constantes.DOCUMENTOS.REMISIONES_GUIA;
+        public const int OrdenProduccion = (int)Entorno.Constantes.DOCUMENTOS.PRODUCCION_ORDEN;
+        public const int OtrosIngresos = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS;
+        public const int OtrosEgresos = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS;
+        public const int Pesos = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA;
+        public const int TransformacionProducto = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO;
+        public const int CuentasPorPagarCompra = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_PAGAR_FACTURA;
+        public const int CuentasPorPagarMercadería = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_VENTA;
+        public const int CuentasPorPagarInterno = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_PAGAR_LIQUIDACION;
+        public const int CuentasPorPagarNota = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_CREDITO;
+        public const int CuentasPorPagarAnticipo = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_PAGAR_PAGO;
+        public const int CuentasPorCobrarVenta = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_COBRAR_FACTURA;
+        public const int CuentasPorCobrarMercadería = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_VENTA;
+        public const int CuentasPorCobrarInterno = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_COBRAR_PAGO;
+        public const int CuentasPorCobrarNotaOtros = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_CREDITO;
+        public const int CuentasPorCobrarFactoring = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_DEBITO;
+        public const int CuentasPorCobrarAnticipo = (int)Entorno.Constantes.DOCUMENTOS.CUENTAS_COBRAR_ANTICIPO;
+        public const int DocumentoCaja = (int)Entorno.Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO;
+        public const int MovimientoCaja = (int)Entorno.Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_EGRESO;
+        public const int ComprobanteDiario = (int)Entorno.Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO;
+        public const int DebitoBancario = (int)Entorno.Constantes.DOCUMENTOS.LIBRO_BANCO_CHEQUE;
+        public const int DebitoBancarioACtaProveedor = (int)Entorno.Constantes.DOCUMENTOS.LIBRO_BANCO_DEPOSITO;
+        public const int RetiroBancoConfianza = (int)Entorno.Constantes.DOCUMENTOS.LIBRO_BANCO_RETIRO;
+        public const int NotaDebitoBancario = (int)Entorno.Constantes.DOCUMENTOS.LIBRO_BANCO_NOTA_DEBITO;
+        public const int NotaCreditoBancario = (int)Entorno.Constantes.DOCUMENTOS.LIBRO_BANCO_NOTA_CREDITO;
+
         private Documentos()
         {
         }

@@ -10,14 +10,19 @@ namespace Ixmezo.Winforms.Compras
     /// </summary>
     public class frmAnulacionComprobanteRetencion : Modal
     {
-        private readonly int RetencionImpuestoId;
+        protected readonly int RetencionImpuestoId;
         private Controles.TextBox txtComprobante = new Controles.TextBox { ReadOnly = true };
         private Controles.TextBox txtMotivo = new Controles.TextBox();
 
         public frmAnulacionComprobanteRetencion(int retencionImpuestoId)
+            : this(retencionImpuestoId, "Anular comprobante de retención")
+        {
+        }
+
+        protected frmAnulacionComprobanteRetencion(int retencionImpuestoId, string titulo)
         {
             RetencionImpuestoId = retencionImpuestoId;
-            Dialogo.Disponer(this, "Anular comprobante de retención", btnAceptar_Click, "Comprobante:", txtComprobante, "Motivo:", txtMotivo);
+            Dialogo.Disponer(this, titulo, btnAceptar_Click, "Comprobante:", txtComprobante, "Motivo:", txtMotivo);
             try
             {
                 Entidades.RetencionImpuesto retencion = Negocio.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuestoId)[0];
@@ -29,6 +34,11 @@ namespace Ixmezo.Winforms.Compras
             }
         }
 
+        protected virtual void Aplicar(string motivo)
+        {
+            Negocio.Compras.RetencionesImpuesto.Get().Anular(RetencionImpuestoId, motivo);
+        }
+
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             try
@@ -38,7 +48,7 @@ namespace Ixmezo.Winforms.Compras
                     MessageBox.Show("Ingrese el motivo.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                Negocio.Compras.RetencionesImpuesto.Get().Anular(RetencionImpuestoId, txtMotivo.Text);
+                Aplicar(txtMotivo.Text);
                 OkReturn = true;
                 Close();
             }
