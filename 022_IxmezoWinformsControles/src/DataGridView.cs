@@ -123,8 +123,9 @@ namespace Ixmezo.Winforms.Controles
 
         private void MySelectionChanged(object sender, EventArgs e)
         {
-            // A single-row grid never updates the saved position.
-            if ((this.SelectIndex == true) && (this.Rows.Count > 1))
+            // A single-row grid never updates the saved position. Mono raises this event with no
+            // current row while it clears a binding.
+            if ((this.SelectIndex == true) && (this.Rows.Count > 1) && (this.CurrentRow != null))
             {
                 this.CurRow = this.CurrentRow.Index;
                 try

@@ -29,3 +29,17 @@ INSERT IGNORE INTO `MetodoPago` (`MetodoPagoId`, `CuentaContableId`, `Codigo`, `
   (9, 0, '009', '20', 'GIRO', '', 'giro', 'S', 'N', 'S', 'S', 9),
   (10, 0, '010', '01', 'CRUCE DE CUENTAS', '', 'cruce_cuentas', 'S', 'S', 'S', 'N', 10),
   (11, 0, '011', '17', 'DINERO ELECTRONICO', '', 'dinero_electronico', 'S', 'N', 'S', 'S', 11);
+
+-- The notes and coins a cash closing counts.
+INSERT IGNORE INTO `ValorFisico` (`ValorFisicoId`, `Codigo`, `Nombre`, `Monto`, `Denominacion`) VALUES
+  (1, '01', 'BILLETE 100', 100, 100), (2, '02', 'BILLETE 50', 50, 50), (3, '03', 'BILLETE 20', 20, 20), (4, '04', 'BILLETE 10', 10, 10),
+  (5, '05', 'BILLETE 5', 5, 5), (6, '06', 'BILLETE 1', 1, 1), (7, '07', 'MONEDA 1', 1, 1), (8, '08', 'MONEDA 0.50', 0.50, 0.50),
+  (9, '09', 'MONEDA 0.25', 0.25, 0.25), (10, '10', 'MONEDA 0.10', 0.10, 0.10), (11, '11', 'MONEDA 0.05', 0.05, 0.05), (12, '12', 'MONEDA 0.01', 0.01, 0.01);
+
+-- The menu options of the accounting, cash and bank screens: a group under each module and its options.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (14300, 3, 'libro_caja_cierres', 'CIERRES DE CAJA', 'CIERRES DE CAJA', 3, 1, 2, '', '', 0, '', '', 'S'),
+  (14301, 3, 'libro_caja_cierres_consultar', 'Consultar cierres de caja', 'Consultar cierres de caja', 14300, 2, 1, 'Ixmezo.Winforms.Caja.frmConsultaComprobantesCierreCaja', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (14800, 8, 'libro_banco_movimientos', 'MOVIMIENTOS BANCARIOS', 'MOVIMIENTOS BANCARIOS', 8, 1, 1, '', '', 0, '', '', 'S'),
+  (14801, 8, 'libro_banco_deposito', 'Depósito', 'Depósito', 14800, 2, 1, 'Ixmezo.Winforms.Banco.frmEdicionDeposito', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),
+  (14802, 8, 'libro_banco_retiro', 'Retiro', 'Retiro', 14800, 2, 2, 'Ixmezo.Winforms.Banco.frmEdicionRetiro', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S');

@@ -17,7 +17,7 @@ namespace Ixmezo.Tests
     /// Accounting, cash and bank through the business layer (018) as the seeded user, on databases of
     /// their own with a small chart of accounts, a supplier, a bank account and a payable.
     /// </summary>
-    public class ContabilidadTests : IClassFixture<ContabilidadTests.Bases>, IDisposable
+    public partial class ContabilidadTests : IClassFixture<ContabilidadTests.Bases>, IDisposable
     {
         const string Sistema = "t_m14_root";
         const string Empresa = "t_m14_db";
@@ -48,6 +48,7 @@ INSERT INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, Cod
   (21, 2, '201', '201', 'PROVEEDORES', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N'), (31, 3, '301', '301', 'CAPITAL', 2, 'Patrimonio', 'Detalle', 'Acreedora', 'N', 'N'),
   (41, 4, '401', '401', 'VENTAS', 2, 'Ingresos', 'Detalle', 'Acreedora', 'N', 'N'), (51, 5, '501', '501', 'COSTO DE VENTAS', 2, 'Costos', 'Detalle', 'Deudora', 'N', 'N');
 UPDATE MetodoPago SET CuentaContableId = IF(MetodoPagoId = 1, 11, 12);
+UPDATE Usuario SET TerceroId = 1;
 INSERT INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor, Cliente) VALUES (1, '001', '0990000000001', 'PROVEEDOR DE PRUEBA', 'S', 'S');
 INSERT INTO Banco (BancoId, Codigo, Nombre) VALUES (1, '001', 'BANCO DE PRUEBA');
 INSERT INTO CuentaCorriente (CuentaCorrienteId, CuentaContableId, BancoId, Codigo, Numero, Nombre, Estado) VALUES (1, 12, 1, '001', '1234567890', 'CUENTA CORRIENTE', 'A');
@@ -58,6 +59,8 @@ INSERT INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId,
 
         public ContabilidadTests(Bases bases)
         {
+            // The culture the program starts in: its date boxes hold dd/mm/yyyy.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
             Variables.ServidorBaseDatos = "localhost";
             Variables.PuertoServidorBaseDatos = 3306;
             Variables.BaseDatosSistema = Sistema;

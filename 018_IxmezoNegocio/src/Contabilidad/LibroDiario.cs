@@ -394,7 +394,7 @@ namespace Ixmezo.Negocio.Contabilidad
                     MayorizarAsiento(libroDiarioId, -1);
                 }
                 Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ModificarEstado(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
-                Auditar(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, motivo);
+                Auditar((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, motivo);
                 baseDatos.ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
@@ -418,7 +418,7 @@ namespace Ixmezo.Negocio.Contabilidad
                     throw new NegocioException("El comprobante no está anulado.");
                 }
                 Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ModificarEstado(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
-                Auditar(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, motivo);
+                Auditar((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, motivo);
                 baseDatos.ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
@@ -431,12 +431,16 @@ namespace Ixmezo.Negocio.Contabilidad
         /// <summary>
         /// The state change of a voucher, with its reason, in the documents' audit.
         /// </summary>
-        private void Auditar(int libroDiarioId, int estadoDocumentoId, string motivo)
+        /// <summary>
+        /// The audit row of a document's new state, written in the transaction of the data layer
+        /// (016) that these books use.
+        /// </summary>
+        internal static void Auditar(int documentoId, int comprobanteId, int estadoDocumentoId, string motivo)
         {
             Ixmezo.Entidades.AuditoriaDocumento auditoria = new Ixmezo.Entidades.AuditoriaDocumento();
             auditoria.PuntoEmisionId = PuntoEmision(0);
-            auditoria.DocumentoId = (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO;
-            auditoria.ComprobanteId = libroDiarioId;
+            auditoria.DocumentoId = documentoId;
+            auditoria.ComprobanteId = comprobanteId;
             auditoria.EstadoDocumentoId = estadoDocumentoId;
             auditoria.SesionId = Variables.Sesion.SesionId;
             auditoria.Motivo = motivo ?? "";

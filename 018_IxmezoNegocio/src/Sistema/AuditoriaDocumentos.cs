@@ -62,6 +62,21 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// The states one document went through, oldest first.
+        /// </summary>
+        public List<Ixmezo.Clases.AuditoriaDocumento> ConsultarPorComprobante(int documentoId, int comprobanteId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public void Ingresado(int documentoId, int comprobanteId)
         {
             Ingresado(documentoId, comprobanteId, "");

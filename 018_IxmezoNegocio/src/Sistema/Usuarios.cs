@@ -83,12 +83,16 @@ namespace Ixmezo.Negocio.Sistema
                 }
                 Variables.Usuario = usuarios[0];
                 Variables.Perfil = Ixmezo.Datos.Async.Sistema.Perfiles.Get().Consultar(Variables.Usuario.PerfilId)[0];
+                // The user's own third party, whom the documents a user signs (withdrawals, sales) name.
+                Variables.Tercero = Ixmezo.Datos.Async.Sistema.Terceros.Get().Consultar(Variables.Usuario.TerceroId).FirstOrDefault() ?? new Ixmezo.Entidades.Tercero();
                 Variables.Empresa = Ixmezo.Datos.Async.Sistema.Empresas.Get().Consultar(empresaId)[0];
                 Variables.Establecimiento = Ixmezo.Datos.Async.Sistema.Establecimientos.Get().Consultar(establecimientoId)[0];
                 Parametros.Get().Consultar();
 
                 Variables.TipoAgenteRetencion = Ixmezo.Datos.Async.Sistema.TiposAgenteRetencion.Get().Consultar(Variables.Empresa.TipoAgenteRetencionId)[0];
                 int ejercicio = DateTime.Get().Fecha().Year;
+                // The range the consultation screens open with: the session's day.
+                Variables.FechaDesde = Variables.FechaHasta = DateTime.Get().Fecha().Date;
                 List<Ixmezo.Entidades.EjercicioContable> ejercicios = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(ejercicio);
                 if (ejercicios.Count > 0)
                 {

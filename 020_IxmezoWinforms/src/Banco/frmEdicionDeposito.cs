@@ -11,6 +11,8 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
 using COMCUENTAS = Ixmezo.Negocio.Sistema.CuentasCorriente;
 using Ixmezo.Negocio.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
 
 namespace Ixmezo.Winforms.Banco
 {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentasCorrienteConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM CuentaCorriente ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPerfilesConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Perfil ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spUsuariosConsultarOrdenNombrePorPerfil`(IN _PerfilId INT)
+BEGIN
+    SELECT * FROM Usuario WHERE PerfilId = _PerfilId ORDER BY Nombre;
+END

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ixmezo.Entorno;
+using Ixmezo.Negocio;
+using Ixmezo.Negocio.Caja;
+using Ixmezo.Negocio.Contabilidad;
+using Ixmezo.Winforms.Caja;
+using Xunit;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+
+namespace Ixmezo.Tests
+{
+    /// <summary>
+    /// The screens of cash and bank, opened as the program opens them, on the databases of
+    /// ContabilidadTests.
+    /// </summary>
+    public partial class ContabilidadTests
+    {
+        static T Campo<T>(object formulario, string nombre)
+        {
+            Type tipo = formulario.GetType();
+            while (tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+        }
+
+        /// <summary>
+        /// Runs an action of a screen; each message box it raises meanwhile is answered No (or
+        /// closed) and its text returned.
+        /// </summary>
+        static List<string> Mensajes(Action accion)
+        {
+            var mensajes = new List<string>();
+            var reloj = new System.Windows.Forms.Timer { Interval = 100 };
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
+                    ventana.DialogResult = DialogResult.No;
+                }
+            };
+            reloj.Start();
+            try
+            {
+                accion();
+            }
+            finally
+            {
+                reloj.Stop();
+            }
+            return mensajes;
+        }
+
+        static List<string> Pulsar(Form formulario, string boton)
+        {
+            return Mensajes(() => { formulario.Show(); Campo<Button>(formulario, boton).PerformClick(); });
+        }
+
+        /// <summary>
+        /// Closes everything the user did so far, so that a closing opened next sees only what a
+        /// test adds after it (a closing's period is counted to the second).
+        /// </summary>
+        static void CerrarCajaAnterior()
+        {
+            Thread.Sleep(1100);
+            var cierre = new Ixmezo.Entidades.CierreCaja { Notas = "", FechaEmision = System.DateTime.Today,
+                FechaDesde = CierresCaja.Get().ConsultarFechaDesde(Variables.Usuario.UsuarioId), FechaHasta = System.DateTime.Now };
+            CierresCaja.Get().Agregar(cierre, new List<Ixmezo.Clases.DetalleCierreCaja>(), new List<Ixmezo.Clases.DetalleValoresFisicosCierreCaja>());
+            Thread.Sleep(1100);
+        }
+
+        static int IngresoEnEfectivo(decimal monto)
+        {
+            var ingreso = new ComprobanteIngreso(true);
+            ingreso.AsignarTercero(1);
+            ingreso.AsignarConcepto("COBRO");
+            ingreso.AgregarDetalleEfectivo(Caja, System.DateTime.Today, monto, "COBRO", "");
+            ingreso.AgregarTipoCancelacion("EF", "COBRO");
+            ingreso.AsignarCuentaContableCancelacion(0, Cuenta(Ventas), "COBRO", "");
+            ingreso.AsignarMontoCancelacion(0, monto);
+            return LibroCaja.Get().AgregarIngreso(false, ingreso);
+        }
+
+        /// <summary>
+        /// Closing the register from the toolbar: the cash it should hold is the cash received less
+        /// the cash deposited; the count of notes and coins is kept, the shortage recorded, and the
+        /// period is closed to documents of the user.
+        /// </summary>
+        [Fact]
+        public void ElCierreDeCajaCuentaElEfectivoYGuardaElFaltante()
+        {
+            CerrarCajaAnterior();
+            IngresoEnEfectivo(150.00M);
+            Ixmezo.Negocio.Banco.LibroBanco.Get().AgregarDeposito(new Ixmezo.Entidades.LibroBanco
+            { CuentaCorrienteId = 1, FechaEmision = System.DateTime.Today, Concepto = "DEPOSITO DE CAJA", Monto = 40.00M, MontoEfectivo = 40.00M });
+
+            frmCierreCaja cierre = null;
+            Assert.Empty(Mensajes(() => cierre = new frmCierreCaja()));
+            using (cierre)
+            {
+                var valores = Campo<List<Ixmezo.Clases.DetalleValoresFisicosCierreCaja>>(cierre, "_Valores");
+                valores.Single(v => v.Nombre == "BILLETE 100").Cantidad = 1;
+                valores.Single(v => v.Nombre == "BILLETE 5").Cantidad = 1;
+                Assert.Contains("registrado", Pulsar(cierre, "btnCerrarCaja").Single());
+                int cierreCajaId = (int)cierre.ValReturn;
+
+                Ixmezo.Entidades.CierreCaja guardado = CierresCaja.Get().Consultar(cierreCajaId).Single();
+                Assert.Equal(new[] { 110.00M, 105.00M, 5.00M, 0.00M }, new[] { guardado.MontoEfectivo, guardado.MontoValoresFisicos, guardado.Faltante, guardado.Sobrante });
+                Assert.Equal(2L, Convert.ToInt64(Valor("SELECT COUNT(*) FROM DetalleValorFisicoCierreCaja WHERE CierreCajaId = " + cierreCajaId)));
+                Assert.Contains(CierresCaja.Get().ConsultarDetalle(cierreCajaId), l => l.Tipo == "COMPROBANTES INGRESO" && l.Monto == 150.00M);
+                Assert.Throws<NegocioException>(() => CierresCaja.Get().ValidarCierre(guardado.FechaHasta.AddSeconds(-1)));
+            }
+        }
+
+        /// <summary>
+        /// A count above the cash the register should hold is a surplus, not a shortage.
+        /// </summary>
+        [Fact]
+        public void UnConteoMayorAlEfectivoEsUnSobrante()
+        {
+            CerrarCajaAnterior();
+            IngresoEnEfectivo(20.00M);
+            List<Ixmezo.Clases.DetalleCierreCaja> resumen = CierresCaja.Get().ConsultarResumen(Variables.Usuario.PerfilId, Variables.Usuario.UsuarioId,
+                CierresCaja.Get().ConsultarFechaDesde(Variables.Usuario.UsuarioId), System.DateTime.Now);
+            List<Ixmezo.Clases.DetalleValoresFisicosCierreCaja> valores = CierresCaja.Get().ConsultarValoresFisicos(0);
+            valores.Single(v => v.Nombre == "BILLETE 20").Cantidad = 1;
+            valores.Single(v => v.Nombre == "MONEDA 0.25").Cantidad = 2;
+
+            int cierreCajaId = CierresCaja.Get().Agregar(new Ixmezo.Entidades.CierreCaja { Notas = "", FechaEmision = System.DateTime.Today,
+                FechaDesde = CierresCaja.Get().ConsultarFechaDesde(Variables.Usuario.UsuarioId), FechaHasta = System.DateTime.Now }, resumen, valores);
+
+            Ixmezo.Entidades.CierreCaja cierre = CierresCaja.Get().Consultar(cierreCajaId).Single();
+            Assert.Equal(new[] { 20.00M, 20.50M, 0.00M, 0.50M }, new[] { cierre.MontoEfectivo, cierre.MontoValoresFisicos, cierre.Faltante, cierre.Sobrante });
+        }
+
+        /// <summary>
+        /// The list of closings shows the day's closing, opens it, and voids it, which frees its
+        /// period again.
+        /// </summary>
+        [Fact]
+        public void LaConsultaDeCierresMuestraYAnulaUnCierre()
+        {
+            CerrarCajaAnterior();
+            int cierreCajaId = CierresCaja.Get().ConsultarComprobantesPorUsuarioPorFecha(Variables.Usuario.UsuarioId, System.DateTime.Today, System.DateTime.Today, false).Last().CierreCajaId;
+            Ixmezo.Entidades.CierreCaja cierre = CierresCaja.Get().Consultar(cierreCajaId).Single();
+
+            frmConsultaComprobantesCierreCaja consulta = null;
+            Assert.Empty(Mensajes(() => { consulta = new frmConsultaComprobantesCierreCaja(); consulta.Show(); }));
+            using (consulta)
+            {
+                Assert.Contains(consulta.Detalle, c => c.CierreCajaId == cierreCajaId);
+                frmConsultaCierreCaja vista = null;
+                Assert.Empty(Mensajes(() => vista = new frmConsultaCierreCaja(cierreCajaId, consulta)));
+                using (vista)
+                {
+                    Assert.Contains("No. " + cierre.Numero, Campo<Label>(vista, "lblPeriodo").Text);
+                }
+                Campo<DataGridView>(consulta, "grdDetalle").CurrentCell = Campo<DataGridView>(consulta, "grdDetalle").Rows[consulta.Detalle.FindIndex(c => c.CierreCajaId == cierreCajaId)].Cells[1];
+                Assert.Contains("Anulado", Mensajes(() => Campo<ToolStripMenuItem>(consulta, "tsiAnular").PerformClick()).Single());
+            }
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, CierresCaja.Get().Consultar(cierreCajaId).Single().EstadoDocumentoId);
+            CierresCaja.Get().ValidarCierre(cierre.FechaHasta);
+        }
+
+        /// <summary>
+        /// A deposit from its menu option: the cash and cheques add up to its amount, which enters
+        /// the bank book of the chosen account.
+        /// </summary>
+        [Fact]
+        public void ElDepositoDelMenuEntraAlLibroBanco()
+        {
+            string formulario = Convert.ToString(Valor("SELECT Formulario FROM Menu WHERE MenuId = 14801"));
+            Form deposito = null;
+            Assert.Empty(Mensajes(() => deposito = (Form)Activator.CreateInstance(typeof(frmCierreCaja).Assembly.GetType(formulario), Modo.Agregar, 0)));
+            using (deposito)
+            {
+                Campo<Control>(deposito, "txtConcepto").Text = "DEPOSITO DESDE PANTALLA";
+                Campo<Control>(deposito, "txtMontoEfectivo").Text = "70.00";
+                Campo<Control>(deposito, "txtMontoCheques").Text = "30.00";
+                Assert.Contains("otro depósito", Pulsar(deposito, "btnGuardar").Single());
+            }
+            Assert.Equal(100.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroBanco WHERE Concepto = 'DEPOSITO DESDE PANTALLA' AND DocumentoId = 40 AND CuentaCorrienteId = 1")));
+        }
+
+        /// <summary>
+        /// A withdrawal from its menu option, signed by the user's own third party, leaves the bank
+        /// book of the account.
+        /// </summary>
+        [Fact]
+        public void ElRetiroDelMenuSaleDelLibroBanco()
+        {
+            string formulario = Convert.ToString(Valor("SELECT Formulario FROM Menu WHERE MenuId = 14802"));
+            Form retiro = null;
+            Assert.Empty(Mensajes(() => retiro = (Form)Activator.CreateInstance(typeof(frmCierreCaja).Assembly.GetType(formulario), Modo.Agregar, 0)));
+            using (retiro)
+            {
+                Campo<Control>(retiro, "txtConcepto").Text = "RETIRO DESDE PANTALLA";
+                Campo<Control>(retiro, "txtNumeroDocumento").Text = "R-77";
+                Campo<Control>(retiro, "txtMonto").Text = "25.00";
+                Campo<Control>(retiro, "txtReferencia").Text = "CAJA CHICA";
+                Assert.Contains("satisfactoriamente", Pulsar(retiro, "btnGuardar").Single());
+            }
+            Assert.Equal(new object[] { 0.00M, 25.00M, 1 }, new object[] {
+                Convert.ToDecimal(Valor("SELECT Debe FROM LibroBanco WHERE NumeroDocumento = 'R-77'")),
+                Convert.ToDecimal(Valor("SELECT Haber FROM LibroBanco WHERE NumeroDocumento = 'R-77'")),
+                Convert.ToInt32(Valor("SELECT TerceroId FROM LibroBanco WHERE NumeroDocumento = 'R-77'")) });
+        }
+    }
+}
