@@ -1109,6 +1109,7 @@ CREATE TABLE IF NOT EXISTS `DetalleCampoReporte` (
   `Visible` CHAR(1) NOT NULL DEFAULT 'N',
   `TipoDato` VARCHAR(250) NOT NULL DEFAULT '',
   `Decimales` INT NOT NULL DEFAULT 0,
+  `Seleccionado` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleCampoReporteId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleChequeLibroCaja` (
@@ -1173,6 +1174,8 @@ CREATE TABLE IF NOT EXISTS `DetalleCompra_DetalleOtrosEgresos` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleCompra_TransformacionProducto` (
   `DetalleCompra_TransformacionProductoId` INT NOT NULL AUTO_INCREMENT,
+  `DetalleCompraId` INT NOT NULL DEFAULT 0,
+  `TransformacionProductoId` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleCompra_TransformacionProductoId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleCostoIndirectoOrdenProduccion` (
@@ -1737,6 +1740,7 @@ CREATE TABLE IF NOT EXISTS `DetalleSeccionReporte` (
   `CampoAgrupamientoId` INT NOT NULL DEFAULT 0,
   `Total` VARCHAR(250) NOT NULL DEFAULT '',
   `Orden` INT NOT NULL DEFAULT 0,
+  `Seleccionado` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleSeccionReporteId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleSerieProductoCompra` (

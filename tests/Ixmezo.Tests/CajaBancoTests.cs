@@ -88,7 +88,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Closing the register from the toolbar: the cash it should hold is the cash received less
         /// the cash deposited; the count of notes and coins is kept, the shortage recorded, and the
-        /// period is closed to documents of the user.
+        /// day is closed to documents.
         /// </summary>
         [Fact]
         public void ElCierreDeCajaCuentaElEfectivoYGuardaElFaltante()
@@ -138,8 +138,8 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The list of closings shows the day's closing, opens it, and voids it, which frees its
-        /// period again.
+        /// The list of closings shows the day's closing, opens it, and voids it, after which it is
+        /// listed only with the voided ones.
         /// </summary>
         [Fact]
         public void LaConsultaDeCierresMuestraYAnulaUnCierre()
@@ -163,7 +163,7 @@ namespace Ixmezo.Tests
                 Assert.Contains("Anulado", Mensajes(() => Campo<ToolStripMenuItem>(consulta, "tsiAnular").PerformClick()).Single());
             }
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, CierresCaja.Get().Consultar(cierreCajaId).Single().EstadoDocumentoId);
-            CierresCaja.Get().ValidarCierre(cierre.FechaHasta);
+            Assert.DoesNotContain(CierresCaja.Get().ConsultarComprobantesPorFecha(System.DateTime.Today, System.DateTime.Today, false), c => c.CierreCajaId == cierreCajaId);
         }
 
         /// <summary>

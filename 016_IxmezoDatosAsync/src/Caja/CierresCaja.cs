@@ -32,6 +32,20 @@ namespace Ixmezo.Datos.Async.Caja
             }
         }
 
+        public List<CierreCaja> ConsultarPorFecha(DateTime _Fecha)
+        {
+            try
+            {
+                Servicios<CierreCaja> servicios = new Servicios<CierreCaja>();
+                MySqlParameter pFecha = new MySqlParameter("_Fecha", _Fecha);
+                return servicios.Select("spCierresCajaConsultarPorFecha", pFecha);
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Clases.CierreCaja> ConsultarComprobantesPorFecha(DateTime _FechaDesde, DateTime _FechaHasta, bool _Anulados)
         {
             try
@@ -66,21 +80,6 @@ namespace Ixmezo.Datos.Async.Caja
             try
             {
                 return new Servicios<CierreCaja>().Select("spCierresCajaConsultarUltimo", new MySqlParameter("_UsuarioId", _UsuarioId));
-            }
-            catch (Exception ex)
-            {
-                throw new BaseDatosException(ex.Message);
-            }
-        }
-
-        /// <summary>
-        /// The user's closings that stand and whose period holds the date.
-        /// </summary>
-        public List<CierreCaja> ConsultarPorUsuarioPorFecha(int _UsuarioId, DateTime _Fecha)
-        {
-            try
-            {
-                return new Servicios<CierreCaja>().Select("spCierresCajaConsultarPorUsuarioPorFecha", new MySqlParameter("_UsuarioId", _UsuarioId), new MySqlParameter("_Fecha", _Fecha));
             }
             catch (Exception ex)
             {

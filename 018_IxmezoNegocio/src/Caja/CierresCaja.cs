@@ -74,23 +74,20 @@ namespace Ixmezo.Negocio.Caja
         }
 
         /// <summary>
-        /// A document of the current user dated in a period that a closing covers cannot be
-        /// written.
+        /// A document dated in a cash closing already made cannot be added nor changed.
         /// </summary>
         public void ValidarCierre(System.DateTime fecha)
         {
-            List<Ixmezo.Entidades.CierreCaja> cierres;
             try
             {
-                cierres = Ixmezo.Datos.Async.Caja.CierresCaja.Get().ConsultarPorUsuarioPorFecha(Variables.Usuario.UsuarioId, fecha);
+                if (Ixmezo.Datos.Async.Caja.CierresCaja.Get().ConsultarPorFecha(fecha).Count > 0)
+                {
+                    throw new NegocioException("La caja del " + fecha.ToShortDateString() + " se encuentra cerrada.");
+                }
             }
             catch (Exception ex)
             {
                 throw new NegocioException(ex.Message);
-            }
-            if (cierres.Count > 0)
-            {
-                throw new NegocioException("La caja ya fue cerrada para la fecha " + fecha.ToShortDateString() + " (cierre No. " + cierres[0].Numero + ").");
             }
         }
 
