@@ -38,6 +38,11 @@ INSERT IGNORE INTO `ValorFisico` (`ValorFisicoId`, `Codigo`, `Nombre`, `Monto`, 
 
 -- The menu options of the accounting, cash and bank screens: a group under each module and its options.
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (14900, 9, 'contabilidad_estados', 'ESTADOS Y SALDOS', 'ESTADOS Y SALDOS', 9, 1, 2, '', '', 0, '', '', 'S'),
+  (14901, 9, 'contabilidad_balance_acumulado', 'Balance general acumulado', 'Balance general acumulado', 14900, 2, 1, 'Ixmezo.Winforms.Contabilidad.frmConsultaBalanceGeneralAcumulado', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (14902, 9, 'contabilidad_resultados_acumulado', 'Estado de resultados acumulado', 'Estado de resultados acumulado', 14900, 2, 2, 'Ixmezo.Winforms.Contabilidad.frmConsultaEstadoResultadosAcumulado', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (14903, 9, 'contabilidad_movimientos_rango', 'Movimientos de cuentas por rango de códigos', 'Movimientos de cuentas por rango de códigos', 14900, 2, 3, 'Ixmezo.Winforms.Contabilidad.frmReporteMovimientosCuentaPorRangoCodigoLista6', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (14904, 9, 'contabilidad_saldos_iniciales', 'Saldos iniciales de cuentas contables', 'Saldos iniciales de cuentas contables', 14900, 2, 4, 'Ixmezo.Winforms.Contabilidad.frmSaldosInicialesCuentasContables', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (14300, 3, 'libro_caja_cierres', 'CIERRES DE CAJA', 'CIERRES DE CAJA', 3, 1, 2, '', '', 0, '', '', 'S'),
   (14301, 3, 'libro_caja_cierres_consultar', 'Consultar cierres de caja', 'Consultar cierres de caja', 14300, 2, 1, 'Ixmezo.Winforms.Caja.frmConsultaComprobantesCierreCaja', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (14800, 8, 'libro_banco_movimientos', 'MOVIMIENTOS BANCARIOS', 'MOVIMIENTOS BANCARIOS', 8, 1, 1, '', '', 0, '', '', 'S'),

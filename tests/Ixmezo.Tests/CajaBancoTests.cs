@@ -28,10 +28,10 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen; each message box it raises meanwhile is answered No (or
-        /// closed) and its text returned.
+        /// Runs an action of a screen; each message box it raises meanwhile gets the answer given
+        /// and its text is returned.
         /// </summary>
-        static List<string> Mensajes(Action accion)
+        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.Yes)
         {
             var mensajes = new List<string>();
             var reloj = new System.Windows.Forms.Timer { Interval = 100 };
@@ -40,7 +40,7 @@ namespace Ixmezo.Tests
                 foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.GetType().Name == "MessageBoxForm").ToList())
                 {
                     mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
-                    ventana.DialogResult = DialogResult.No;
+                    ventana.DialogResult = respuesta;
                 }
             };
             reloj.Start();
@@ -55,9 +55,20 @@ namespace Ixmezo.Tests
             return mensajes;
         }
 
-        static List<string> Pulsar(Form formulario, string boton)
+        static List<string> Pulsar(Form formulario, string boton, DialogResult respuesta = DialogResult.Yes)
         {
-            return Mensajes(() => { formulario.Show(); Campo<Button>(formulario, boton).PerformClick(); });
+            return Mensajes(() => { formulario.Show(); Campo<Button>(formulario, boton).PerformClick(); }, respuesta);
+        }
+
+        /// <summary>
+        /// The screen a menu option opens, built as the main menu builds it.
+        /// </summary>
+        static Form Opcion(int menuId, params object[] argumentos)
+        {
+            string formulario = Convert.ToString(Valor("SELECT Formulario FROM Menu WHERE MenuId = " + menuId));
+            Form pantalla = null;
+            Assert.Empty(Mensajes(() => pantalla = (Form)Activator.CreateInstance(typeof(frmCierreCaja).Assembly.GetType(formulario), argumentos)));
+            return pantalla;
         }
 
         /// <summary>
@@ -173,15 +184,12 @@ namespace Ixmezo.Tests
         [Fact]
         public void ElDepositoDelMenuEntraAlLibroBanco()
         {
-            string formulario = Convert.ToString(Valor("SELECT Formulario FROM Menu WHERE MenuId = 14801"));
-            Form deposito = null;
-            Assert.Empty(Mensajes(() => deposito = (Form)Activator.CreateInstance(typeof(frmCierreCaja).Assembly.GetType(formulario), Modo.Agregar, 0)));
-            using (deposito)
+            using (Form deposito = Opcion(14801, Modo.Agregar, 0))
             {
                 Campo<Control>(deposito, "txtConcepto").Text = "DEPOSITO DESDE PANTALLA";
                 Campo<Control>(deposito, "txtMontoEfectivo").Text = "70.00";
                 Campo<Control>(deposito, "txtMontoCheques").Text = "30.00";
-                Assert.Contains("otro depósito", Pulsar(deposito, "btnGuardar").Single());
+                Assert.Contains("otro depósito", Pulsar(deposito, "btnGuardar", DialogResult.No).Single());
             }
             Assert.Equal(100.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroBanco WHERE Concepto = 'DEPOSITO DESDE PANTALLA' AND DocumentoId = 40 AND CuentaCorrienteId = 1")));
         }
@@ -193,10 +201,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void ElRetiroDelMenuSaleDelLibroBanco()
         {
-            string formulario = Convert.ToString(Valor("SELECT Formulario FROM Menu WHERE MenuId = 14802"));
-            Form retiro = null;
-            Assert.Empty(Mensajes(() => retiro = (Form)Activator.CreateInstance(typeof(frmCierreCaja).Assembly.GetType(formulario), Modo.Agregar, 0)));
-            using (retiro)
+            using (Form retiro = Opcion(14802, Modo.Agregar, 0))
             {
                 Campo<Control>(retiro, "txtConcepto").Text = "RETIRO DESDE PANTALLA";
                 Campo<Control>(retiro, "txtNumeroDocumento").Text = "R-77";

@@ -246,5 +246,62 @@ INSERT INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId,
             Assert.Equal(new[] { Proveedores, Bancos }, asiento.Select(d => d.CuentaContableId));
             Assert.Equal(asiento.Sum(d => d.Debe), asiento.Sum(d => d.Haber));
         }
+
+        /// <summary>
+        /// The accumulated balance sheet and income statement from their menu options show, for the
+        /// year, the balances that the vouchers leave.
+        /// </summary>
+        [Fact]
+        public void ElBalanceYElEstadoDeResultadosAcumuladosMuestranLosSaldos()
+        {
+            LibroDiario.Get().Agregar(Comprobante(Caja, 70.00M, Ventas, 70.00M));
+            int ejercicio = System.DateTime.Today.Year;
+            foreach (var caso in new[] { Tuple.Create(14901, "101", LibroDiario.Get().ConsultarBalanceGeneralAcumulado(ejercicio)),
+                Tuple.Create(14902, "401", LibroDiario.Get().ConsultarEstadoResultadosAcumulado(ejercicio)) })
+            {
+                using (System.Windows.Forms.Form pantalla = Opcion(caso.Item1))
+                {
+                    Assert.Empty(Pulsar(pantalla, "btnGenerar"));
+                    decimal mostrado = Campo<List<Ixmezo.Clases.BalanceGeneral>>(pantalla, "_BalanceGeneral").Single(b => b.CodigoCuentaContable == caso.Item2).Balance;
+                    Assert.True(mostrado >= 70.00M);
+                    Assert.Equal(caso.Item3.Single(b => b.CodigoCuentaContable == caso.Item2).Balance, mostrado);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The movements of an account by code range read the lines of the account in the range.
+        /// </summary>
+        [Fact]
+        public void LosMovimientosDeUnaCuentaSalenDeSusLineas()
+        {
+            LibroDiario.Get().Agregar(Comprobante(CostoVentas, 33.00M, Caja, 33.00M));
+            using (var movimientos = (Ixmezo.Winforms.Contabilidad.frmReporteMovimientosCuentaPorRangoCodigoLista6)Opcion(14903))
+            {
+                System.Data.DataTable lineas = movimientos.EjecutarConsulta(CostoVentas, System.DateTime.Today, System.DateTime.Today).Tables[0];
+                Assert.Contains(lineas.Rows.Cast<System.Data.DataRow>(), r => Convert.ToDecimal(r["Debe"]) == 33.00M && (string)r["CodigoCuentaContable"] == "501");
+            }
+        }
+
+        /// <summary>
+        /// The opening balances of the year list the balance-sheet accounts; balances entered and
+        /// saved (a bank account against the capital) are kept, and enter the accumulated balance
+        /// sheet.
+        /// </summary>
+        [Fact]
+        public void ElSaldoInicialDeUnaCuentaSeGuardaYEntraAlBalance()
+        {
+            decimal antes = LibroDiario.Get().ConsultarBalanceGeneralAcumulado(System.DateTime.Today.Year).Single(b => b.CodigoCuentaContable == "102").BalanceEnero;
+            using (System.Windows.Forms.Form saldos = Opcion(14904))
+            {
+                Assert.Empty(Pulsar(saldos, "btnGenerar"));
+                var lista = Campo<List<Ixmezo.Clases.SaldoInicialCuentaContable>>(saldos, "_SaldoInicialCuentasContables");
+                Assert.DoesNotContain(lista, s => s.TipoCuentaContable == "Ingresos");
+                lista.Single(s => s.CodigoCuentaContable == "102").SaldoInicial += 250.00M;
+                lista.Single(s => s.CodigoCuentaContable == "301").SaldoInicial += 250.00M;
+                Assert.Contains("actualizados", string.Join("|", Pulsar(saldos, "btnGuardar")));
+            }
+            Assert.Equal(antes + 250.00M, LibroDiario.Get().ConsultarBalanceGeneralAcumulado(System.DateTime.Today.Year).Single(b => b.CodigoCuentaContable == "102").BalanceEnero);
+        }
     }
 }

@@ -354,6 +354,52 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         /// <summary>
+        /// Posts the checked vouchers of a list, all or none.
+        /// </summary>
+        public void Mayorizar(List<Ixmezo.Clases.ComprobantesLibroDiario> comprobantes)
+        {
+            Ixmezo.Datos.Async.BaseDatos baseDatos = Ixmezo.Datos.Async.BaseDatos.Get();
+            try
+            {
+                bool transaccion = baseDatos.IniciarTransaccion(Constantes.TRANSACCIONES.CONTABILIDAD_COMPROBANTES_MAYORIZAR, Constantes.PERMISOS.CONTABILIDAD_COMPROBANTES_MAYORIZAR);
+                foreach (Ixmezo.Clases.ComprobantesLibroDiario comprobante in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Mayorizar(comprobante.LibroDiarioId);
+                }
+                baseDatos.ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                baseDatos.CancelarTransaccion();
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Takes the checked vouchers of a list out of the balances, all or none; the reason goes
+        /// to each voucher's audit trail.
+        /// </summary>
+        public void NoMayorizar(List<Ixmezo.Clases.ComprobantesLibroDiario> comprobantes, string motivo)
+        {
+            Ixmezo.Datos.Async.BaseDatos baseDatos = Ixmezo.Datos.Async.BaseDatos.Get();
+            try
+            {
+                bool transaccion = baseDatos.IniciarTransaccion(Constantes.TRANSACCIONES.CONTABILIDAD_COMPROBANTES_MAYORIZAR, Constantes.PERMISOS.CONTABILIDAD_COMPROBANTES_MAYORIZAR);
+                foreach (Ixmezo.Clases.ComprobantesLibroDiario comprobante in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    DesMayorizar(comprobante.LibroDiarioId);
+                    Auditar((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, comprobante.LibroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.EDITADO, motivo);
+                }
+                baseDatos.ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                baseDatos.CancelarTransaccion();
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// signo 1 posts the lines, -1 takes them out; the state follows.
         /// </summary>
         private void MayorizarAsiento(int libroDiarioId, int signo)
@@ -721,6 +767,33 @@ namespace Ixmezo.Negocio.Contabilidad
                     return Ixmezo.Datos.Contabilidad.LibroDiario.Get().ConsultarComprobantesPorEstadoDocumentoPorFechaPorTipo(tipoComprobanteDiarioId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
                 }
                 return Ixmezo.Datos.Contabilidad.LibroDiario.Get().ConsultarComprobantesPorFechaPorTipo(tipoComprobanteDiarioId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Vouchers of a type (0: every type) issued in the range and not posted, to post them.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesLibroDiario> ConsultarComprobantesNoMayorizadosPorFecha(int tipoComprobanteDiarioId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ConsultarComprobantesNoMayorizadosPorTipoPorFecha(tipoComprobanteDiarioId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.ComprobantesLibroDiario> ConsultarComprobantesMayorizadosPorFecha(int tipoComprobanteDiarioId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ConsultarComprobantesMayorizadosPorTipoPorFecha(tipoComprobanteDiarioId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {

@@ -275,5 +275,20 @@ namespace Ixmezo.Negocio.Sistema
             if (Ixmezo.Datos.Sistema.CuentasContables.Get().Consultar(cuentaContable.Codigo).Exists(c => c.Codigo == cuentaContable.Codigo && c.CuentaContableId != cuentaContable.CuentaContableId))
                 throw new NegocioException("Ya existe una cuenta contable con el código " + cuentaContable.Codigo + ".");
         }
+
+        /// <summary>
+        /// The accounts whose full code is exactly the one given.
+        /// </summary>
+        public List<Ixmezo.Entidades.CuentaContable> ConsultarCodigoCuentaContable(string codigoCuentaContable)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.CuentasContables.Get().ConsultarPorCodigoCuentaContable(codigoCuentaContable);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

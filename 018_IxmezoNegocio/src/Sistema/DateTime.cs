@@ -19,7 +19,7 @@ namespace Ixmezo.Negocio.Sistema
         INSERCION = Agregar, Inserccion = Agregar,
         Editar = Modificar, EDITAR = Modificar, Editando = Modificar, Edit = Modificar, Edicion = Modificar, EDICION = Modificar,
         MODIFICAR = Modificar, Modificacion = Modificar, Actualizar = Modificar, Update = Modificar,
-        Consulta = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar,
+        Consulta = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar, Lectura = Consultar,
 
         // Modes of their own.
         Ninguno = 0,

@@ -37,5 +37,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public List<Ixmezo.Entidades.EjercicioContable> ConsultarOrdenEjercicioAscendente()
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarOrdenEjercicioAscendente();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

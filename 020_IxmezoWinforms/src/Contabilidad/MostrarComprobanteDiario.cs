@@ -1,9 +1,9 @@
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Reportes.Contabilidad.ComprobanteDiario;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

@@ -12,12 +12,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Banco;
-using Ixmezo.Winforms.Compras;
-using Ixmezo.Winforms.CuentasPorCobrar;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Sistema;
-using Ixmezo.Winforms.Ventas;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

@@ -11,7 +11,6 @@ using Ixmezo.Entorno;
 using Ixmezo.Reportes;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
-using Pandora.Configuracion;
 
 using Microsoft.Reporting.WinForms;
 
@@ -50,6 +49,37 @@ namespace Ixmezo.Winforms.Contabilidad
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Writes the columns the grid shows, under the headers ProcesarNombreColumna gives, to
+        /// EstadoResultadosAcumulado.xlsx in the chosen folder.
+        /// </summary>
+        private void GenerarXLS(string carpeta)
+        {
+            try
+            {
+                using (ClosedXML.Excel.XLWorkbook libro = new ClosedXML.Excel.XLWorkbook())
+                {
+                    ClosedXML.Excel.IXLWorksheet hoja = libro.Worksheets.Add("Estado de Resultados");
+                    int columna = 0;
+                    foreach (DataGridViewColumn grc in grdDetalle.Columns)
+                    {
+                        if (!grc.Visible) continue;
+                        columna++;
+                        hoja.Cell(1, columna).Value = ProcesarNombreColumna(grc.DataPropertyName);
+                        foreach (DataGridViewRow fila in grdDetalle.Rows)
+                        {
+                            hoja.Cell(fila.Index + 2, columna).Value = fila.Cells[grc.Index].Value;
+                        }
+                    }
+                    libro.SaveAs(System.IO.Path.Combine(carpeta, "EstadoResultadosAcumulado.xlsx"));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -1,8 +1,7 @@
 using Ixmezo.Entidades;
-using Ixmezo.Entorno.Constantes;
+using static Ixmezo.Entorno.Constantes;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Reportes.Contabilidad.ComprobanteDiario;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

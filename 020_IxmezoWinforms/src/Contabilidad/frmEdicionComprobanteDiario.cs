@@ -7,23 +7,16 @@ using Ixmezo.Winforms.Controles;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms;
-using Ixmezo.Anexos;
-using ExtendedControls;
 using Ixmezo.Mensajes;
-using Ixmezo.Diagnostico;
 using System.Threading;
-using Ixmezo.Actualizacion;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.General;
-using Ixmezo.Winforms.Formularios.Lite;
-using ServiceTools;
-using ServiceTools.Winforms;
 using System.Xml.Serialization;
-using Ixmezo.Winforms.Ventas;
 
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 namespace Ixmezo.Winforms.Contabilidad
 {
     public partial class frmEdicionComprobanteDiario : Edicion

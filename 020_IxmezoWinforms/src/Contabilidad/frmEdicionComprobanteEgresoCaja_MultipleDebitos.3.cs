@@ -9,7 +9,6 @@ using Ixmezo.Negocio;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Utilitarios;
-using Pandora.Configuracion;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Contabilidad;

@@ -10,8 +10,6 @@ using Ixmezo.Winforms.Sistema;
 using Ixmezo.Negocio;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Winforms.Contabilidad.Documentos;
-using Ixmezo.Winforms.Inventarios;
 using Ixmezo.Entorno;
 
 namespace Ixmezo.Winforms.Contabilidad

@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.Dorlano.Administracion;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.PlanCuenta;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

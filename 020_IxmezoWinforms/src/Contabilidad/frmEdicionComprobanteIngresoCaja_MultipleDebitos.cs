@@ -5,24 +5,19 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Enumerados;
 using Ixmezo.Negocio;
-using SpreadsheetLight;
 using Ixmezo.Reportes;
 using Microsoft.Reporting.WinForms;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Negocio.Winforms.Inventario;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
-using Pandora.Formularios;
 using Ixmezo.Winforms.Sistema;
-using Ixmezo.Winforms.Filtros;
-using Pandora.Iconos;
 using Ixmezo.Clases;
-using Ixmezo.Negocio.Clases;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Utilitarios;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using ConceptoRetencionImpuestoRenta = Ixmezo.Entidades.ConceptoRetencionImpuestoRenta;
 #endregion
 
 namespace Ixmezo.Winforms.Contabilidad
@@ -40,7 +35,7 @@ namespace Ixmezo.Winforms.Contabilidad
         private ComprobanteIngreso _Ingreso = new ComprobanteIngreso(true);
         private List<ConceptoRetencionImpuestoRenta> _ConceptosRetencionImpuestoRenta = new List<ConceptoRetencionImpuestoRenta>();
         private List<ConceptoRetencionIVA> _PorcentajesRetencionIVA = new List<ConceptoRetencionIVA>();
-        private List<Banco> _Bancos = new List<Banco>();
+        private List<Ixmezo.Entidades.Banco> _Bancos = new List<Ixmezo.Entidades.Banco>();
         private List<CuentaCorriente> _CuentasCorrientes = new List<CuentaCorriente>();
         private List<CuentaCorriente> _CuentasCorrientesDepositos = new List<CuentaCorriente>();
         private List<TarjetaCredito> _TarjetasCredito = new List<TarjetaCredito>();

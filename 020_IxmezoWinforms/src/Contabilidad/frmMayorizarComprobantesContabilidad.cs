@@ -10,6 +10,8 @@ using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 using WinFormsUI.Docking;
+using LibroDiario = Ixmezo.Negocio.Contabilidad.LibroDiario;
+using DateTime = System.DateTime;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

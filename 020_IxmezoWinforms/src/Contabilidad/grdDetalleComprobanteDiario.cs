@@ -14,6 +14,9 @@ using Ixmezo.Negocio.Ventas;
 using Ixmezo.Winforms.Controles;
 
 
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using Venta = Ixmezo.Negocio.Ventas.Venta;
+using NotaCreditoVenta = Ixmezo.Negocio.Ventas.NotaCreditoVenta;
 namespace Ixmezo.Winforms.Contabilidad
 {
     public class grdDetalleComprobanteDiario : UserControl

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEjerciciosContableConsultarOrdenEjercicioDescendente`()
+BEGIN
+    SELECT * FROM EjercicioContable ORDER BY Ejercicio DESC;
+END
