@@ -214,5 +214,37 @@ namespace Ixmezo.Tests
                 Convert.ToDecimal(Valor("SELECT Haber FROM LibroBanco WHERE NumeroDocumento = 'R-77'")),
                 Convert.ToInt32(Valor("SELECT TerceroId FROM LibroBanco WHERE NumeroDocumento = 'R-77'")) });
         }
+
+        /// <summary>
+        /// The views of a cash voucher, a bank entry and a deposit show the document recorded.
+        /// </summary>
+        [Fact]
+        public void LasVistasDeCajaYBancoMuestranElDocumento()
+        {
+            int libroCajaId = IngresoEnEfectivo(45.00M);
+            Ixmezo.Entidades.LibroCaja caja = LibroCaja.Get().Consultar(libroCajaId).Single();
+            int depositoId = Ixmezo.Negocio.Banco.LibroBanco.Get().AgregarDeposito(new Ixmezo.Entidades.LibroBanco
+            { CuentaCorrienteId = 1, FechaEmision = System.DateTime.Today, Concepto = "DEPOSITO A VER", Monto = 12.00M, MontoEfectivo = 12.00M });
+            int retiroId = Ixmezo.Negocio.Banco.LibroBanco.Get().AgregarRetiro(new Ixmezo.Entidades.LibroBanco
+            { CuentaCorrienteId = 1, FechaEmision = System.DateTime.Today, Concepto = "RETIRO A VER", NumeroDocumento = "R-9", Monto = 8.00M });
+
+            Form vista = null;
+            Assert.Empty(Mensajes(() => vista = new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(libroCajaId)));
+            using (vista)
+            {
+                Assert.Contains("No. " + caja.Serie + "-" + caja.Numero, Campo<Label>(vista, "lblDocumento").Text);
+                Assert.Equal(2, Campo<DataGridView>(vista, "grdDetalle").Rows.Count);
+            }
+            Assert.Empty(Mensajes(() => vista = new Ixmezo.Winforms.Banco.frmConsultaRetiro(retiroId)));
+            using (vista)
+            {
+                Assert.Contains("Haber: 8.00", Campo<Label>(vista, "lblDetalle").Text.Replace(",", "."));
+            }
+            Assert.Empty(Mensajes(() => vista = new Ixmezo.Winforms.Banco.frmConsultaDeposito(depositoId)));
+            using (vista)
+            {
+                Assert.Equal("DEPOSITO A VER", Campo<Control>(vista, "txtConcepto").Text);
+            }
+        }
     }
 }

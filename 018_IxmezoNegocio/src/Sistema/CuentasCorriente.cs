@@ -25,5 +25,17 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+
+        public List<Ixmezo.Entidades.CuentaCorriente> Consultar(int cuentaCorrienteId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.CuentasCorriente.Get().Consultar(cuentaCorrienteId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
