@@ -12,8 +12,16 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Banco;
+using Ixmezo.Winforms.Compras;
+using Ixmezo.Winforms.CuentasPorCobrar;
 using Ixmezo.Winforms.Formularios;
+using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Sistema;
+using Ixmezo.Winforms.Ventas;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using LibroBanco = Ixmezo.Entidades.LibroBanco;
+using OtrosIngresos = Ixmezo.Entidades.OtrosIngresos;
+using OtrosEgresos = Ixmezo.Entidades.OtrosEgresos;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

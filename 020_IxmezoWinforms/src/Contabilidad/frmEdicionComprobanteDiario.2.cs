@@ -7,11 +7,16 @@ using Ixmezo.Clases;
 using Ixmezo.Configuracion;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Contabilidad;
+using Ixmezo.Winforms.CuentasPorCobrar;
 using Ixmezo.Winforms.Banco;
 using Ixmezo.Negocio.Compras;
+using Ixmezo.Winforms.Compras;
 using Ixmezo.Negocio.Ventas;
+using Ixmezo.Winforms.Ventas;
+using Ixmezo.Winforms.Inventario;
 using Ixmezo.Reportes;
 using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

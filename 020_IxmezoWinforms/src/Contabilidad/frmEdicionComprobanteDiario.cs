@@ -14,9 +14,12 @@ using Ixmezo.Clases;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using System.Xml.Serialization;
+using Ixmezo.Winforms.Ventas;
 
 using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using DateTime = System.DateTime;
+using NumeracionTipoComprobanteDiario = Ixmezo.Entidades.NumeracionTipoComprobanteDiario;
 namespace Ixmezo.Winforms.Contabilidad
 {
     public partial class frmEdicionComprobanteDiario : Edicion
@@ -653,5 +656,580 @@ namespace Ixmezo.Winforms.Contabilidad
             }
         }
         #endregion
+
+        private void InitializeComponent()
+        {
+            this.menuStrip = new Ixmezo.Winforms.Controles.MenuStrip();
+            this.archivoToolStripMenuItem = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
+            this.mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
+            this.label34 = new Ixmezo.Winforms.Controles.Label();
+            this.cboPuntosEmision = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label11 = new Ixmezo.Winforms.Controles.Label();
+            this.cboTipoComprobante = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label5 = new Ixmezo.Winforms.Controles.Label();
+            this.txtEjercicioContable = new Ixmezo.Winforms.Controles.NumericBox();
+            this.lblSerie = new Ixmezo.Winforms.Controles.Label();
+            this.txtSerie = new Ixmezo.Winforms.Controles.MaskedTextBox();
+            this.lblNumero = new Ixmezo.Winforms.Controles.Label();
+            this.txtNumero = new Ixmezo.Winforms.Controles.NumericBox();
+            this.chkNumeracionManual = new Ixmezo.Winforms.Controles.CheckBox();
+            this.label1 = new Ixmezo.Winforms.Controles.Label();
+            this.txtFechaEmision = new Ixmezo.Winforms.Controles.DateBox();
+            this.btnfecha = new Ixmezo.Winforms.Controles.Button();
+            this.label10 = new Ixmezo.Winforms.Controles.Label();
+            this.cboProcesos = new Ixmezo.Winforms.Controles.ComboBox();
+            this.chkProceso = new Ixmezo.Winforms.Controles.CheckBox();
+            this.chkCentroCosto = new Ixmezo.Winforms.Controles.CheckBox();
+            this.cboCentrosCostos = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label3 = new Ixmezo.Winforms.Controles.Label();
+            this.txtConcepto = new Ixmezo.Winforms.Controles.TextBox();
+            this.label4 = new Ixmezo.Winforms.Controles.Label();
+            this.txtReferencia = new Ixmezo.Winforms.Controles.TextBox();
+            this.grpDocumentoRelacionado = new Ixmezo.Winforms.Controles.GroupBox();
+            this.cboDocumentos = new Ixmezo.Winforms.Controles.ComboBox();
+            this.txtSerieDocumento = new Ixmezo.Winforms.Controles.MaskedTextBox();
+            this.txtNumeroDocumento = new Ixmezo.Winforms.Controles.NumericBox();
+            this.btnVerDocumento = new Ixmezo.Winforms.Controles.Button();
+            this.grdDetalle = new Ixmezo.Winforms.Controles.DataGridView();
+            this.grcCodigo = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcNombre = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcConcepto = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcNumeroDocumento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcAuxiliar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcDebe = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcHaber = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.pnlCuentas = new Ixmezo.Winforms.Controles.Panel();
+            this.grdCuentas = new Ixmezo.Winforms.Controles.DataGridViewEdicion();
+            this.dataGridViewTextBoxColumn1 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.dtcBalance_cta = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label6 = new Ixmezo.Winforms.Controles.Label();
+            this.txtNotas = new Ixmezo.Winforms.Controles.TextBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label2 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotalDebe = new Ixmezo.Winforms.Controles.TextBox();
+            this.label7 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotalHaber = new Ixmezo.Winforms.Controles.TextBox();
+            this.label8 = new Ixmezo.Winforms.Controles.Label();
+            this.txtDiferencia = new Ixmezo.Winforms.Controles.TextBox();
+            this.btnGuardar = new Ixmezo.Winforms.Controles.Button();
+            this.label9 = new Ixmezo.Winforms.Controles.Label();
+            this.lblstatusgrid = new Ixmezo.Winforms.Controles.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdCuentas)).BeginInit();
+            this.grpDocumentoRelacionado.SuspendLayout();
+            this.pnlCuentas.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip
+            // 
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Size = new System.Drawing.Size(900, 24);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.archivoToolStripMenuItem});
+            // 
+            // archivoToolStripMenuItem
+            // 
+            this.archivoToolStripMenuItem.Text = "&Archivo";
+            this.archivoToolStripMenuItem.Name = "archivoToolStripMenuItem";
+            this.archivoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.mnuGuardar});
+            // 
+            // mnuGuardar
+            // 
+            this.mnuGuardar.ShortcutKeys = System.Windows.Forms.Keys.F12;
+            this.mnuGuardar.Text = "&Guardar";
+            this.mnuGuardar.Name = "mnuGuardar";
+            this.mnuGuardar.Click += new System.EventHandler(this.mnuGuardar_Click);
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(8, 33);
+            this.label34.Text = "Punto de emisión:";
+            this.label34.Name = "label34";
+            // 
+            // cboPuntosEmision
+            // 
+            this.cboPuntosEmision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPuntosEmision.Location = new System.Drawing.Point(110, 30);
+            this.cboPuntosEmision.Size = new System.Drawing.Size(160, 21);
+            this.cboPuntosEmision.TabIndex = 0;
+            this.cboPuntosEmision.Name = "cboPuntosEmision";
+            this.cboPuntosEmision.SelectedIndexChanged += new System.EventHandler(this.cboPuntosEmision_SelectedIndexChanged);
+            this.cboPuntosEmision.SelectedValueChanged += new System.EventHandler(this.cboPuntosEmision_SelectedValueChanged);
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(280, 33);
+            this.label11.Text = "Tipo:";
+            this.label11.Name = "label11";
+            // 
+            // cboTipoComprobante
+            // 
+            this.cboTipoComprobante.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTipoComprobante.Location = new System.Drawing.Point(318, 30);
+            this.cboTipoComprobante.Size = new System.Drawing.Size(170, 21);
+            this.cboTipoComprobante.TabIndex = 1;
+            this.cboTipoComprobante.Name = "cboTipoComprobante";
+            this.cboTipoComprobante.SelectedIndexChanged += new System.EventHandler(this.cboTipoComprobante_SelectedIndexChanged);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(498, 33);
+            this.label5.Text = "Ejercicio:";
+            this.label5.Name = "label5";
+            // 
+            // txtEjercicioContable
+            // 
+            this.txtEjercicioContable.Enabled = false;
+            this.txtEjercicioContable.Location = new System.Drawing.Point(556, 30);
+            this.txtEjercicioContable.Size = new System.Drawing.Size(50, 20);
+            this.txtEjercicioContable.TabIndex = 2;
+            this.txtEjercicioContable.Name = "txtEjercicioContable";
+            // 
+            // lblSerie
+            // 
+            this.lblSerie.AutoSize = true;
+            this.lblSerie.Location = new System.Drawing.Point(614, 33);
+            this.lblSerie.Text = "Serie:";
+            this.lblSerie.Name = "lblSerie";
+            // 
+            // txtSerie
+            // 
+            this.txtSerie.Enabled = false;
+            this.txtSerie.Location = new System.Drawing.Point(652, 30);
+            this.txtSerie.Mask = "000000";
+            this.txtSerie.Size = new System.Drawing.Size(60, 20);
+            this.txtSerie.TabIndex = 3;
+            this.txtSerie.Name = "txtSerie";
+            // 
+            // lblNumero
+            // 
+            this.lblNumero.AutoSize = true;
+            this.lblNumero.Location = new System.Drawing.Point(718, 33);
+            this.lblNumero.Text = "Número:";
+            this.lblNumero.Name = "lblNumero";
+            // 
+            // txtNumero
+            // 
+            this.txtNumero.Enabled = false;
+            this.txtNumero.Location = new System.Drawing.Point(770, 30);
+            this.txtNumero.Size = new System.Drawing.Size(70, 20);
+            this.txtNumero.TabIndex = 4;
+            this.txtNumero.Name = "txtNumero";
+            this.txtNumero.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNumero_KeyDown);
+            // 
+            // chkNumeracionManual
+            // 
+            this.chkNumeracionManual.AutoSize = true;
+            this.chkNumeracionManual.Location = new System.Drawing.Point(846, 32);
+            this.chkNumeracionManual.Text = "Manual";
+            this.chkNumeracionManual.TabIndex = 5;
+            this.chkNumeracionManual.Name = "chkNumeracionManual";
+            this.chkNumeracionManual.CheckedChanged += new System.EventHandler(this.chkNumeracionManual_CheckedChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(8, 60);
+            this.label1.Text = "Fecha:";
+            this.label1.Name = "label1";
+            // 
+            // txtFechaEmision
+            // 
+            this.txtFechaEmision.Location = new System.Drawing.Point(110, 57);
+            this.txtFechaEmision.Size = new System.Drawing.Size(80, 20);
+            this.txtFechaEmision.TabIndex = 6;
+            this.txtFechaEmision.Name = "txtFechaEmision";
+            // 
+            // btnfecha
+            // 
+            this.btnfecha.Location = new System.Drawing.Point(192, 56);
+            this.btnfecha.Size = new System.Drawing.Size(24, 22);
+            this.btnfecha.Text = "...";
+            this.btnfecha.TabIndex = 7;
+            this.btnfecha.Name = "btnfecha";
+            this.btnfecha.Click += new System.EventHandler(this.btnFecha_Click);
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(280, 60);
+            this.label10.Text = "Proceso:";
+            this.label10.Name = "label10";
+            // 
+            // cboProcesos
+            // 
+            this.cboProcesos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboProcesos.Enabled = false;
+            this.cboProcesos.Location = new System.Drawing.Point(340, 57);
+            this.cboProcesos.Size = new System.Drawing.Size(220, 21);
+            this.cboProcesos.TabIndex = 8;
+            this.cboProcesos.Name = "cboProcesos";
+            // 
+            // chkProceso
+            // 
+            this.chkProceso.AutoSize = true;
+            this.chkProceso.Location = new System.Drawing.Point(566, 59);
+            this.chkProceso.Text = "Cambiar";
+            this.chkProceso.TabIndex = 9;
+            this.chkProceso.Name = "chkProceso";
+            this.chkProceso.CheckedChanged += new System.EventHandler(this.chkProceso_CheckedChanged);
+            // 
+            // chkCentroCosto
+            // 
+            this.chkCentroCosto.AutoSize = true;
+            this.chkCentroCosto.Location = new System.Drawing.Point(640, 59);
+            this.chkCentroCosto.Text = "Centro de costo";
+            this.chkCentroCosto.TabIndex = 10;
+            this.chkCentroCosto.Name = "chkCentroCosto";
+            this.chkCentroCosto.CheckedChanged += new System.EventHandler(this.chkCentroCosto_CheckedChanged);
+            // 
+            // cboCentrosCostos
+            // 
+            this.cboCentrosCostos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboCentrosCostos.Location = new System.Drawing.Point(750, 57);
+            this.cboCentrosCostos.Size = new System.Drawing.Size(140, 21);
+            this.cboCentrosCostos.TabIndex = 11;
+            this.cboCentrosCostos.Name = "cboCentrosCostos";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(8, 87);
+            this.label3.Text = "Concepto:";
+            this.label3.Name = "label3";
+            // 
+            // txtConcepto
+            // 
+            this.txtConcepto.Location = new System.Drawing.Point(110, 84);
+            this.txtConcepto.Size = new System.Drawing.Size(450, 20);
+            this.txtConcepto.TabIndex = 12;
+            this.txtConcepto.Name = "txtConcepto";
+            this.txtConcepto.TextChanged += new System.EventHandler(this.txtConcepto_TextChanged);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(570, 87);
+            this.label4.Text = "Referencia:";
+            this.label4.Name = "label4";
+            // 
+            // txtReferencia
+            // 
+            this.txtReferencia.Location = new System.Drawing.Point(640, 84);
+            this.txtReferencia.Size = new System.Drawing.Size(250, 20);
+            this.txtReferencia.TabIndex = 13;
+            this.txtReferencia.Name = "txtReferencia";
+            this.txtReferencia.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtReferencia_KeyDown);
+            this.txtReferencia.TextChanged += new System.EventHandler(this.txtReferencia_TextChanged);
+            // 
+            // grpDocumentoRelacionado
+            // 
+            this.grpDocumentoRelacionado.Location = new System.Drawing.Point(8, 108);
+            this.grpDocumentoRelacionado.Size = new System.Drawing.Size(882, 46);
+            this.grpDocumentoRelacionado.Text = "Documento relacionado";
+            this.grpDocumentoRelacionado.Name = "grpDocumentoRelacionado";
+            this.grpDocumentoRelacionado.Controls.Add(this.cboDocumentos);
+            this.grpDocumentoRelacionado.Controls.Add(this.txtSerieDocumento);
+            this.grpDocumentoRelacionado.Controls.Add(this.txtNumeroDocumento);
+            this.grpDocumentoRelacionado.Controls.Add(this.btnVerDocumento);
+            // 
+            // cboDocumentos
+            // 
+            this.cboDocumentos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboDocumentos.Location = new System.Drawing.Point(8, 17);
+            this.cboDocumentos.Size = new System.Drawing.Size(300, 21);
+            this.cboDocumentos.TabIndex = 14;
+            this.cboDocumentos.Name = "cboDocumentos";
+            // 
+            // txtSerieDocumento
+            // 
+            this.txtSerieDocumento.Location = new System.Drawing.Point(316, 17);
+            this.txtSerieDocumento.Mask = "000000";
+            this.txtSerieDocumento.Size = new System.Drawing.Size(60, 20);
+            this.txtSerieDocumento.TabIndex = 15;
+            this.txtSerieDocumento.Name = "txtSerieDocumento";
+            // 
+            // txtNumeroDocumento
+            // 
+            this.txtNumeroDocumento.Location = new System.Drawing.Point(382, 17);
+            this.txtNumeroDocumento.Size = new System.Drawing.Size(80, 20);
+            this.txtNumeroDocumento.TabIndex = 16;
+            this.txtNumeroDocumento.Name = "txtNumeroDocumento";
+            this.txtNumeroDocumento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNumeroDocumento_KeyDown);
+            // 
+            // btnVerDocumento
+            // 
+            this.btnVerDocumento.Location = new System.Drawing.Point(468, 15);
+            this.btnVerDocumento.Size = new System.Drawing.Size(80, 24);
+            this.btnVerDocumento.Text = "&Ver";
+            this.btnVerDocumento.TabIndex = 17;
+            this.btnVerDocumento.Name = "btnVerDocumento";
+            this.btnVerDocumento.Click += new System.EventHandler(this.btnVerDocumento_Click);
+            // 
+            // grdDetalle
+            // 
+            this.grdDetalle.AllowUserToAddRows = false;
+            this.grdDetalle.Location = new System.Drawing.Point(8, 160);
+            this.grdDetalle.ReadOnly = false;
+            this.grdDetalle.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.grdDetalle.Size = new System.Drawing.Size(882, 300);
+            this.grdDetalle.TabIndex = 18;
+            this.grdDetalle.Name = "grdDetalle";
+            this.grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.grcCodigo, this.grcNombre, this.grcConcepto, this.grcNumeroDocumento, this.grcAuxiliar, this.grcReferencia, this.grcDebe, this.grcHaber});
+            this.grdDetalle.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grdDetalle_CellValidating);
+            this.grdDetalle.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdDetalle_EditingControlShowing);
+            this.grdDetalle.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.grdDetalle_CellBeginEdit);
+            this.grdDetalle.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellEndEdit);
+            this.grdDetalle.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellDoubleClick);
+            this.grdDetalle.Enter += new System.EventHandler(this.grdDetalle_Enter);
+            this.grdDetalle.Leave += new System.EventHandler(this.grdDetalle_Leave);
+            this.grdDetalle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grdDetalle_MouseUp);
+            this.grdDetalle.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GrdDetalleMouseClick);
+            this.grdDetalle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDetalle_KeyDown);
+            // 
+            // grcCodigo
+            // 
+            this.grcCodigo.DataPropertyName = "CodigoCuentaContable";
+            this.grcCodigo.HeaderText = "Código";
+            this.grcCodigo.Name = "grcCodigo";
+            // 
+            // grcNombre
+            // 
+            this.grcNombre.DataPropertyName = "NombreCuentaContable";
+            this.grcNombre.HeaderText = "Cuenta";
+            this.grcNombre.Name = "grcNombre";
+            // 
+            // grcConcepto
+            // 
+            this.grcConcepto.DataPropertyName = "Concepto";
+            this.grcConcepto.HeaderText = "Concepto";
+            this.grcConcepto.Name = "grcConcepto";
+            // 
+            // grcNumeroDocumento
+            // 
+            this.grcNumeroDocumento.DataPropertyName = "NumeroDocumento";
+            this.grcNumeroDocumento.HeaderText = "Documento";
+            this.grcNumeroDocumento.Name = "grcNumeroDocumento";
+            // 
+            // grcAuxiliar
+            // 
+            this.grcAuxiliar.DataPropertyName = "Auxiliar";
+            this.grcAuxiliar.HeaderText = "Auxiliar";
+            this.grcAuxiliar.ReadOnly = true;
+            this.grcAuxiliar.Name = "grcAuxiliar";
+            // 
+            // grcReferencia
+            // 
+            this.grcReferencia.DataPropertyName = "Referencia";
+            this.grcReferencia.HeaderText = "Referencia";
+            this.grcReferencia.Name = "grcReferencia";
+            // 
+            // grcDebe
+            // 
+            this.grcDebe.DataPropertyName = "Debe";
+            this.grcDebe.HeaderText = "Debe";
+            this.grcDebe.DefaultCellStyle.Format = "N2";
+            this.grcDebe.Name = "grcDebe";
+            // 
+            // grcHaber
+            // 
+            this.grcHaber.DataPropertyName = "Haber";
+            this.grcHaber.HeaderText = "Haber";
+            this.grcHaber.DefaultCellStyle.Format = "N2";
+            this.grcHaber.Name = "grcHaber";
+            // 
+            // pnlCuentas
+            // 
+            this.pnlCuentas.Location = new System.Drawing.Point(110, 200);
+            this.pnlCuentas.Size = new System.Drawing.Size(520, 180);
+            this.pnlCuentas.Visible = false;
+            this.pnlCuentas.Name = "pnlCuentas";
+            this.pnlCuentas.Controls.Add(this.grdCuentas);
+            // 
+            // grdCuentas
+            // 
+            this.grdCuentas.AllowUserToAddRows = false;
+            this.grdCuentas.AutoGenerateColumns = false;
+            this.grdCuentas.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grdCuentas.ReadOnly = true;
+            this.grdCuentas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdCuentas.TabIndex = 19;
+            this.grdCuentas.Name = "grdCuentas";
+            this.grdCuentas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn3, this.dtcBalance_cta});
+            this.grdCuentas.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grdCuentas_MouseDoubleClick);
+            this.grdCuentas.Leave += new System.EventHandler(this.grdCuentas_Leave);
+            this.grdCuentas.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdCuentas_KeyDown);
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "CodigoCuentaContable";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Código";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            // 
+            // dataGridViewTextBoxColumn3
+            // 
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "Nombre";
+            this.dataGridViewTextBoxColumn3.HeaderText = "Cuenta";
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            // 
+            // dtcBalance_cta
+            // 
+            this.dtcBalance_cta.DataPropertyName = "Balance";
+            this.dtcBalance_cta.DefaultCellStyle.Format = "N2";
+            this.dtcBalance_cta.HeaderText = "Saldo";
+            this.dtcBalance_cta.Name = "dtcBalance_cta";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(8, 470);
+            this.label6.Text = "Notas:";
+            this.label6.Name = "label6";
+            // 
+            // txtNotas
+            // 
+            this.txtNotas.Location = new System.Drawing.Point(60, 467);
+            this.txtNotas.Multiline = true;
+            this.txtNotas.Size = new System.Drawing.Size(300, 46);
+            this.txtNotas.TabIndex = 20;
+            this.txtNotas.Name = "txtNotas";
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(370, 464);
+            this.panel1.Size = new System.Drawing.Size(520, 54);
+            this.panel1.Name = "panel1";
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.txtTotalDebe);
+            this.panel1.Controls.Add(this.label7);
+            this.panel1.Controls.Add(this.txtTotalHaber);
+            this.panel1.Controls.Add(this.label8);
+            this.panel1.Controls.Add(this.txtDiferencia);
+            this.panel1.Controls.Add(this.btnGuardar);
+            this.panel1.Controls.Add(this.label9);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(0, 6);
+            this.label2.Text = "Total debe:";
+            this.label2.Name = "label2";
+            // 
+            // txtTotalDebe
+            // 
+            this.txtTotalDebe.Location = new System.Drawing.Point(70, 3);
+            this.txtTotalDebe.ReadOnly = true;
+            this.txtTotalDebe.Size = new System.Drawing.Size(90, 20);
+            this.txtTotalDebe.TabStop = false;
+            this.txtTotalDebe.Name = "txtTotalDebe";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(166, 6);
+            this.label7.Text = "Total haber:";
+            this.label7.Name = "label7";
+            // 
+            // txtTotalHaber
+            // 
+            this.txtTotalHaber.Location = new System.Drawing.Point(240, 3);
+            this.txtTotalHaber.ReadOnly = true;
+            this.txtTotalHaber.Size = new System.Drawing.Size(90, 20);
+            this.txtTotalHaber.TabStop = false;
+            this.txtTotalHaber.Name = "txtTotalHaber";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(336, 6);
+            this.label8.Text = "Diferencia:";
+            this.label8.Name = "label8";
+            // 
+            // txtDiferencia
+            // 
+            this.txtDiferencia.Location = new System.Drawing.Point(404, 3);
+            this.txtDiferencia.ReadOnly = true;
+            this.txtDiferencia.Size = new System.Drawing.Size(90, 20);
+            this.txtDiferencia.TabStop = false;
+            this.txtDiferencia.Name = "txtDiferencia";
+            // 
+            // btnGuardar
+            // 
+            this.btnGuardar.Location = new System.Drawing.Point(414, 28);
+            this.btnGuardar.Size = new System.Drawing.Size(80, 24);
+            this.btnGuardar.Text = "&Guardar";
+            this.btnGuardar.Visible = false;
+            this.btnGuardar.TabIndex = 21;
+            this.btnGuardar.Name = "btnGuardar";
+            this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(0, 32);
+            this.label9.Text = "";
+            this.label9.Name = "label9";
+            // 
+            // lblstatusgrid
+            // 
+            this.lblstatusgrid.AutoSize = true;
+            this.lblstatusgrid.Location = new System.Drawing.Point(8, 520);
+            this.lblstatusgrid.Name = "lblstatusgrid";
+            // 
+            // frmEdicionComprobanteDiario
+            // 
+            this.ClientSize = new System.Drawing.Size(900, 540);
+            this.MainMenuStrip = this.menuStrip;
+            this.Text = "Comprobante de diario";
+            this.Controls.Add(this.menuStrip);
+            this.Controls.Add(this.label34);
+            this.Controls.Add(this.cboPuntosEmision);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.cboTipoComprobante);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.txtEjercicioContable);
+            this.Controls.Add(this.lblSerie);
+            this.Controls.Add(this.txtSerie);
+            this.Controls.Add(this.lblNumero);
+            this.Controls.Add(this.txtNumero);
+            this.Controls.Add(this.chkNumeracionManual);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txtFechaEmision);
+            this.Controls.Add(this.btnfecha);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.cboProcesos);
+            this.Controls.Add(this.chkProceso);
+            this.Controls.Add(this.chkCentroCosto);
+            this.Controls.Add(this.cboCentrosCostos);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtConcepto);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txtReferencia);
+            this.Controls.Add(this.grpDocumentoRelacionado);
+            this.Controls.Add(this.grdDetalle);
+            this.Controls.Add(this.pnlCuentas);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.txtNotas);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.lblstatusgrid);
+            this.Name = "frmEdicionComprobanteDiario";
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdCuentas)).EndInit();
+            this.grpDocumentoRelacionado.ResumeLayout(false);
+            this.grpDocumentoRelacionado.PerformLayout();
+            this.pnlCuentas.ResumeLayout(false);
+            this.pnlCuentas.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
     }
 }
