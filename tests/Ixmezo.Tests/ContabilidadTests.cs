@@ -303,5 +303,19 @@ INSERT INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId,
             }
             Assert.Equal(antes + 250.00M, LibroDiario.Get().ConsultarBalanceGeneralAcumulado(System.DateTime.Today.Year).Single(b => b.CodigoCuentaContable == "102").BalanceEnero);
         }
+
+        /// <summary>
+        /// The cost-of-sales check reads the accounts under the cost group a row per day, the
+        /// balance run up to each day.
+        /// </summary>
+        [Fact]
+        public void ElCostoDeVentasContableAcumulaLosDebitosDelGrupo()
+        {
+            decimal antes = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().ContabilidadCostoVentaCuentasContables(5, System.DateTime.Today).Select(c => c.Saldo).LastOrDefault();
+            LibroDiario.Get().Agregar(Comprobante(CostoVentas, 40.00M, Caja, 40.00M));
+            List<Ixmezo.Clases.CostoVentaInventarioCuentasContables> dias = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().ContabilidadCostoVentaCuentasContables(5, System.DateTime.Today);
+            Assert.Equal(antes + 40.00M, dias.Last().Saldo);
+            Assert.Equal(dias.Sum(c => c.Debe - c.Haber), dias.Last().Saldo);
+        }
     }
 }
