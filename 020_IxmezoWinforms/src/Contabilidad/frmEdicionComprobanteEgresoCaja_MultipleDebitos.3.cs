@@ -14,6 +14,8 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Clases;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

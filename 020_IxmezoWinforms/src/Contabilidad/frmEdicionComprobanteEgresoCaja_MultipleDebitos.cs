@@ -722,5 +722,758 @@ namespace Ixmezo.Winforms.Contabilidad
         Ixmezo.Winforms.Controles.Label label34;
         Ixmezo.Winforms.Controles.ComboBox cboPuntosEmision;
         System.Windows.Forms.ToolStripMenuItem modificarToolStripMenuItem;
+
+        private void InitializeComponent()
+        {
+            this.menuStrip = new Ixmezo.Winforms.Controles.MenuStrip();
+            this.menuItemFile = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
+            this.mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
+            this.mnuAgregarTercero = new System.Windows.Forms.ToolStripMenuItem();
+            this.pictureBox1 = new Ixmezo.Winforms.Controles.PictureBox();
+            this.label34 = new Ixmezo.Winforms.Controles.Label();
+            this.cboPuntosEmision = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label10 = new Ixmezo.Winforms.Controles.Label();
+            this.txtEjercicioContable = new Ixmezo.Winforms.Controles.NumericBox();
+            this.label1 = new Ixmezo.Winforms.Controles.Label();
+            this.txtSerie = new Ixmezo.Winforms.Controles.MaskedTextBox();
+            this.lblNumero = new Ixmezo.Winforms.Controles.Label();
+            this.txtNumero = new Ixmezo.Winforms.Controles.NumericBox();
+            this.chkNumeracionManual = new Ixmezo.Winforms.Controles.CheckBox();
+            this.label3 = new Ixmezo.Winforms.Controles.Label();
+            this.txtFechaEmision = new Ixmezo.Winforms.Controles.DateBox();
+            this.btnFecha = new Ixmezo.Winforms.Controles.Button();
+            this.label6 = new Ixmezo.Winforms.Controles.Label();
+            this.txtIdentificacion = new Ixmezo.Winforms.Controles.TextBox();
+            this.label8 = new Ixmezo.Winforms.Controles.Label();
+            this.txtNombre = new Ixmezo.Winforms.Controles.TextBox();
+            this.btnTercero = new Ixmezo.Winforms.Controles.Button();
+            this.btnModificarTercero = new Ixmezo.Winforms.Controles.Button();
+            this.label5 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTelefonos = new Ixmezo.Winforms.Controles.TextBox();
+            this.chkAnticipo = new Ixmezo.Winforms.Controles.CheckBox();
+            this.chkPagarDebitos = new Ixmezo.Winforms.Controles.CheckBox();
+            this.chkCentroCosto = new Ixmezo.Winforms.Controles.CheckBox();
+            this.cboCentrosCostos = new Ixmezo.Winforms.Controles.ComboBox();
+            this.label35 = new Ixmezo.Winforms.Controles.Label();
+            this.txtConcepto = new Ixmezo.Winforms.Controles.TextBox();
+            this.label9 = new Ixmezo.Winforms.Controles.Label();
+            this.txtReferencia = new Ixmezo.Winforms.Controles.TextBox();
+            this.label12 = new Ixmezo.Winforms.Controles.Label();
+            this.txtMonto = new Ixmezo.Winforms.Controles.TextBox();
+            this.tabControlCuentas = new Ixmezo.Winforms.Controles.TabControl();
+            this.tabDetalleCuentas = new Ixmezo.Winforms.Controles.TabPage();
+            this.grdDetallePago = new Ixmezo.Winforms.Controles.DataGridView();
+            this.grcTipoPago = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcFechaEmisionPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcFechaVencimientoPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcCuentaCorrientePago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcNumeroDocumentoPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcCuentaContablePago = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcConcepto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcMontoPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcCocneptoPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcSerieNumeroCruce = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnAgregarPago = new Ixmezo.Winforms.Controles.Button();
+            this.grdDetalleCancelacion = new grdDetalleComprobanteDiario();
+            this.btnAgregarCancelacion = new Ixmezo.Winforms.Controles.Button();
+            this.tabFacturasDebitos = new Ixmezo.Winforms.Controles.TabPage();
+            this.grdDetalleDebitos = new Ixmezo.Winforms.Controles.DataGridViewEdicion();
+            this.grcNombreDocumento = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcNumero = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcFechaEmision = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcConceptoFacturaDebito = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcReferencia = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.grcFechaVencimiento = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcMonto = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcSaldo = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcDiasVencimiento = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcValorInteresMora = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcTotal = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcPago = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            this.grcSeleccionado = new Ixmezo.Winforms.Controles.DataGridViewCheckBoxColumn();
+            this.btnMarcarTodos = new Ixmezo.Winforms.Controles.Button();
+            this.btnDesMarcarTodos = new Ixmezo.Winforms.Controles.Button();
+            this.label13 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotalDebitos = new Ixmezo.Winforms.Controles.TextBox();
+            this.label4 = new Ixmezo.Winforms.Controles.Label();
+            this.txtTotalDebitosSeleccionados = new Ixmezo.Winforms.Controles.TextBox();
+            this.label31 = new Ixmezo.Winforms.Controles.Label();
+            this.txtSaldoDebitos = new Ixmezo.Winforms.Controles.TextBox();
+            this.label36 = new Ixmezo.Winforms.Controles.Label();
+            this.txtNotas = new Ixmezo.Winforms.Controles.TextBox();
+            this.label2 = new Ixmezo.Winforms.Controles.Label();
+            this.label7 = new Ixmezo.Winforms.Controles.Label();
+            this.mnuPago = new Ixmezo.Winforms.Controles.ContextMenuStrip();
+            this.mnuAgregarPago = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAgregarCuentaPago = new System.Windows.Forms.ToolStripMenuItem();
+            this.modificarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEliminarPago = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetallePago)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalleDebitos)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // menuStrip
+            // 
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Size = new System.Drawing.Size(900, 24);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.menuItemFile});
+            // 
+            // menuItemFile
+            // 
+            this.menuItemFile.Text = "&Archivo";
+            this.menuItemFile.Name = "menuItemFile";
+            this.menuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.mnuGuardar, this.mnuAgregarTercero});
+            // 
+            // mnuGuardar
+            // 
+            this.mnuGuardar.ShortcutKeys = System.Windows.Forms.Keys.F12;
+            this.mnuGuardar.Text = "&Guardar";
+            this.mnuGuardar.Name = "mnuGuardar";
+            this.mnuGuardar.Click += new System.EventHandler(this.tsiGuardar_Click);
+            // 
+            // mnuAgregarTercero
+            // 
+            this.mnuAgregarTercero.Text = "Agregar &tercero";
+            this.mnuAgregarTercero.Name = "mnuAgregarTercero";
+            this.mnuAgregarTercero.Click += new System.EventHandler(this.tsiAgregarCliente_Click);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(860, 28);
+            this.pictureBox1.Size = new System.Drawing.Size(32, 32);
+            this.pictureBox1.Name = "pictureBox1";
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(8, 33);
+            this.label34.Text = "Punto de emisión:";
+            this.label34.Name = "label34";
+            // 
+            // cboPuntosEmision
+            // 
+            this.cboPuntosEmision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboPuntosEmision.Location = new System.Drawing.Point(110, 30);
+            this.cboPuntosEmision.Size = new System.Drawing.Size(160, 21);
+            this.cboPuntosEmision.TabIndex = 0;
+            this.cboPuntosEmision.Name = "cboPuntosEmision";
+            this.cboPuntosEmision.SelectedIndexChanged += new System.EventHandler(this.cboPuntosEmision_SelectedIndexChanged);
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(280, 33);
+            this.label10.Text = "Ejercicio:";
+            this.label10.Name = "label10";
+            // 
+            // txtEjercicioContable
+            // 
+            this.txtEjercicioContable.Location = new System.Drawing.Point(340, 30);
+            this.txtEjercicioContable.Size = new System.Drawing.Size(50, 20);
+            this.txtEjercicioContable.Enabled = false;
+            this.txtEjercicioContable.Name = "txtEjercicioContable";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(400, 33);
+            this.label1.Text = "Serie:";
+            this.label1.Name = "label1";
+            // 
+            // txtSerie
+            // 
+            this.txtSerie.Location = new System.Drawing.Point(440, 30);
+            this.txtSerie.Size = new System.Drawing.Size(60, 20);
+            this.txtSerie.Enabled = false;
+            this.txtSerie.Mask = "000000";
+            this.txtSerie.Name = "txtSerie";
+            // 
+            // lblNumero
+            // 
+            this.lblNumero.AutoSize = true;
+            this.lblNumero.Location = new System.Drawing.Point(508, 33);
+            this.lblNumero.Text = "Número:";
+            this.lblNumero.Name = "lblNumero";
+            // 
+            // txtNumero
+            // 
+            this.txtNumero.Location = new System.Drawing.Point(560, 30);
+            this.txtNumero.Size = new System.Drawing.Size(70, 20);
+            this.txtNumero.Enabled = false;
+            this.txtNumero.Name = "txtNumero";
+            this.txtNumero.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNumero_KeyDown);
+            // 
+            // chkNumeracionManual
+            // 
+            this.chkNumeracionManual.AutoSize = true;
+            this.chkNumeracionManual.Location = new System.Drawing.Point(636, 32);
+            this.chkNumeracionManual.Text = "Manual";
+            this.chkNumeracionManual.Name = "chkNumeracionManual";
+            this.chkNumeracionManual.CheckedChanged += new System.EventHandler(this.chkNumeracionManual_CheckedChanged);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(700, 33);
+            this.label3.Text = "Fecha:";
+            this.label3.Name = "label3";
+            // 
+            // txtFechaEmision
+            // 
+            this.txtFechaEmision.Location = new System.Drawing.Point(744, 30);
+            this.txtFechaEmision.Size = new System.Drawing.Size(80, 20);
+            this.txtFechaEmision.Name = "txtFechaEmision";
+            this.txtFechaEmision.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtFechaEmisionKeyDown);
+            // 
+            // btnFecha
+            // 
+            this.btnFecha.Location = new System.Drawing.Point(826, 29);
+            this.btnFecha.Size = new System.Drawing.Size(24, 24);
+            this.btnFecha.Text = "...";
+            this.btnFecha.Name = "btnFecha";
+            this.btnFecha.Click += new System.EventHandler(this.btnFecha_Click);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(8, 60);
+            this.label6.Text = "Identificación:";
+            this.label6.Name = "label6";
+            // 
+            // txtIdentificacion
+            // 
+            this.txtIdentificacion.Location = new System.Drawing.Point(110, 57);
+            this.txtIdentificacion.Size = new System.Drawing.Size(120, 20);
+            this.txtIdentificacion.Name = "txtIdentificacion";
+            this.txtIdentificacion.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRegistroTributario_KeyDown);
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(240, 60);
+            this.label8.Text = "Nombre:";
+            this.label8.Name = "label8";
+            // 
+            // txtNombre
+            // 
+            this.txtNombre.Location = new System.Drawing.Point(296, 57);
+            this.txtNombre.Size = new System.Drawing.Size(300, 20);
+            this.txtNombre.Name = "txtNombre";
+            this.txtNombre.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtNombre_KeyDown);
+            // 
+            // btnTercero
+            // 
+            this.btnTercero.Location = new System.Drawing.Point(598, 56);
+            this.btnTercero.Size = new System.Drawing.Size(24, 24);
+            this.btnTercero.Text = "...";
+            this.btnTercero.Name = "btnTercero";
+            this.btnTercero.Click += new System.EventHandler(this.btnTercero_Click);
+            // 
+            // btnModificarTercero
+            // 
+            this.btnModificarTercero.Location = new System.Drawing.Point(624, 56);
+            this.btnModificarTercero.Size = new System.Drawing.Size(70, 24);
+            this.btnModificarTercero.Text = "Modificar";
+            this.btnModificarTercero.Name = "btnModificarTercero";
+            this.btnModificarTercero.Click += new System.EventHandler(this.btnModificarTercero_Click);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(700, 60);
+            this.label5.Text = "Teléfonos:";
+            this.label5.Name = "label5";
+            // 
+            // txtTelefonos
+            // 
+            this.txtTelefonos.Location = new System.Drawing.Point(760, 57);
+            this.txtTelefonos.Size = new System.Drawing.Size(130, 20);
+            this.txtTelefonos.ReadOnly = true;
+            this.txtTelefonos.Name = "txtTelefonos";
+            // 
+            // chkAnticipo
+            // 
+            this.chkAnticipo.AutoSize = true;
+            this.chkAnticipo.Location = new System.Drawing.Point(530, 86);
+            this.chkAnticipo.Text = "Anticipo";
+            this.chkAnticipo.Name = "chkAnticipo";
+            // 
+            // chkPagarDebitos
+            // 
+            this.chkPagarDebitos.AutoSize = true;
+            this.chkPagarDebitos.Location = new System.Drawing.Point(610, 86);
+            this.chkPagarDebitos.Text = "Pagar débitos";
+            this.chkPagarDebitos.Name = "chkPagarDebitos";
+            // 
+            // chkCentroCosto
+            // 
+            this.chkCentroCosto.AutoSize = true;
+            this.chkCentroCosto.Location = new System.Drawing.Point(710, 86);
+            this.chkCentroCosto.Text = "Centro de costo";
+            this.chkCentroCosto.Name = "chkCentroCosto";
+            this.chkCentroCosto.CheckedChanged += new System.EventHandler(this.chkCentroCosto_CheckedChanged);
+            // 
+            // cboCentrosCostos
+            // 
+            this.cboCentrosCostos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboCentrosCostos.Location = new System.Drawing.Point(710, 104);
+            this.cboCentrosCostos.Size = new System.Drawing.Size(180, 21);
+            this.cboCentrosCostos.TabIndex = 0;
+            this.cboCentrosCostos.Name = "cboCentrosCostos";
+            // 
+            // label35
+            // 
+            this.label35.AutoSize = true;
+            this.label35.Location = new System.Drawing.Point(8, 87);
+            this.label35.Text = "Concepto:";
+            this.label35.Name = "label35";
+            // 
+            // txtConcepto
+            // 
+            this.txtConcepto.Location = new System.Drawing.Point(110, 84);
+            this.txtConcepto.Size = new System.Drawing.Size(410, 20);
+            this.txtConcepto.Name = "txtConcepto";
+            this.txtConcepto.TextChanged += new System.EventHandler(this.txtConcepto_TextChanged);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(8, 114);
+            this.label9.Text = "Referencia:";
+            this.label9.Name = "label9";
+            // 
+            // txtReferencia
+            // 
+            this.txtReferencia.Location = new System.Drawing.Point(110, 111);
+            this.txtReferencia.Size = new System.Drawing.Size(410, 20);
+            this.txtReferencia.Name = "txtReferencia";
+            this.txtReferencia.TextChanged += new System.EventHandler(this.txtReferencia_TextChanged);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(530, 114);
+            this.label12.Text = "Monto:";
+            this.label12.Name = "label12";
+            // 
+            // txtMonto
+            // 
+            this.txtMonto.Location = new System.Drawing.Point(580, 111);
+            this.txtMonto.Size = new System.Drawing.Size(100, 20);
+            this.txtMonto.ReadOnly = true;
+            this.txtMonto.Name = "txtMonto";
+            // 
+            // tabControlCuentas
+            // 
+            this.tabControlCuentas.Location = new System.Drawing.Point(8, 136);
+            this.tabControlCuentas.Size = new System.Drawing.Size(882, 330);
+            this.tabControlCuentas.SelectedIndex = 0;
+            this.tabControlCuentas.Name = "tabControlCuentas";
+            this.tabControlCuentas.Controls.Add(this.tabDetalleCuentas);
+            this.tabControlCuentas.Controls.Add(this.tabFacturasDebitos);
+            // 
+            // tabDetalleCuentas
+            // 
+            this.tabDetalleCuentas.Text = "Pagos y cuentas";
+            this.tabDetalleCuentas.Name = "tabDetalleCuentas";
+            this.tabDetalleCuentas.Controls.Add(this.grdDetallePago);
+            this.tabDetalleCuentas.Controls.Add(this.btnAgregarPago);
+            this.tabDetalleCuentas.Controls.Add(this.grdDetalleCancelacion);
+            this.tabDetalleCuentas.Controls.Add(this.btnAgregarCancelacion);
+            // 
+            // grdDetallePago
+            // 
+            this.grdDetallePago.ContextMenuStrip = this.mnuPago;
+            this.grdDetallePago.Location = new System.Drawing.Point(0, 0);
+            this.grdDetallePago.ReadOnly = false;
+            this.grdDetallePago.Size = new System.Drawing.Size(874, 140);
+            this.grdDetallePago.TabIndex = 0;
+            this.grdDetallePago.Name = "grdDetallePago";
+            this.grdDetallePago.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.grcTipoPago, this.grcFechaEmisionPago, this.grcFechaVencimientoPago, this.grcCuentaCorrientePago, this.grcNumeroDocumentoPago, this.grcCuentaContablePago, this.grcConcepto, this.grcMontoPago, this.grcCocneptoPago, this.grcSerieNumeroCruce});
+            this.grdDetallePago.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grdDetallePago_CellValidating);
+            this.grdDetallePago.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdDetallePago_EditingControlShowing);
+            this.grdDetallePago.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.grdDetallePago_CellBeginEdit);
+            this.grdDetallePago.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetallePago_CellEndEdit);
+            this.grdDetallePago.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.grdDetallePago_CellContextMenuStripNeeded);
+            this.grdDetallePago.Enter += new System.EventHandler(this.grdDetallePago_Enter);
+            this.grdDetallePago.Leave += new System.EventHandler(this.grdDetallePago_Leave);
+            this.grdDetallePago.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grdDetallePago_MouseUp);
+            this.grdDetallePago.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GrdDetalleMouseClick);
+            this.grdDetallePago.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDetallePago_KeyDown);
+            this.grdDetallePago.SelectionChanged += new System.EventHandler(this.grdDetalle_SelectionChanged);
+            // 
+            // grcTipoPago
+            // 
+            this.grcTipoPago.DataPropertyName = "NombreMetodoPago";
+            this.grcTipoPago.HeaderText = "Método de pago";
+            this.grcTipoPago.ReadOnly = true;
+            this.grcTipoPago.Name = "grcTipoPago";
+            // 
+            // grcFechaEmisionPago
+            // 
+            this.grcFechaEmisionPago.DataPropertyName = "FechaEmision";
+            this.grcFechaEmisionPago.HeaderText = "Fecha";
+            this.grcFechaEmisionPago.Name = "grcFechaEmisionPago";
+            // 
+            // grcFechaVencimientoPago
+            // 
+            this.grcFechaVencimientoPago.DataPropertyName = "FechaVencimiento";
+            this.grcFechaVencimientoPago.HeaderText = "Vencimiento";
+            this.grcFechaVencimientoPago.Name = "grcFechaVencimientoPago";
+            // 
+            // grcCuentaCorrientePago
+            // 
+            this.grcCuentaCorrientePago.DataPropertyName = "NumeroCuentaCorriente";
+            this.grcCuentaCorrientePago.HeaderText = "Cuenta corriente";
+            this.grcCuentaCorrientePago.ReadOnly = true;
+            this.grcCuentaCorrientePago.Name = "grcCuentaCorrientePago";
+            // 
+            // grcNumeroDocumentoPago
+            // 
+            this.grcNumeroDocumentoPago.DataPropertyName = "NumeroDocumento";
+            this.grcNumeroDocumentoPago.HeaderText = "Documento";
+            this.grcNumeroDocumentoPago.Name = "grcNumeroDocumentoPago";
+            // 
+            // grcCuentaContablePago
+            // 
+            this.grcCuentaContablePago.DataPropertyName = "CodigoCuentaContable";
+            this.grcCuentaContablePago.HeaderText = "Cuenta";
+            this.grcCuentaContablePago.Name = "grcCuentaContablePago";
+            // 
+            // grcConcepto
+            // 
+            this.grcConcepto.DataPropertyName = "NombreCuentaContable";
+            this.grcConcepto.HeaderText = "Nombre de la cuenta";
+            this.grcConcepto.ReadOnly = true;
+            this.grcConcepto.Name = "grcConcepto";
+            // 
+            // grcMontoPago
+            // 
+            this.grcMontoPago.DataPropertyName = "Monto";
+            this.grcMontoPago.HeaderText = "Monto";
+            this.grcMontoPago.DefaultCellStyle.Format = "N2";
+            this.grcMontoPago.Name = "grcMontoPago";
+            // 
+            // grcCocneptoPago
+            // 
+            this.grcCocneptoPago.DataPropertyName = "Concepto";
+            this.grcCocneptoPago.HeaderText = "Concepto";
+            this.grcCocneptoPago.Name = "grcCocneptoPago";
+            // 
+            // grcSerieNumeroCruce
+            // 
+            this.grcSerieNumeroCruce.DataPropertyName = "SerieNumeroCruce";
+            this.grcSerieNumeroCruce.HeaderText = "Cruce";
+            this.grcSerieNumeroCruce.ReadOnly = true;
+            this.grcSerieNumeroCruce.Name = "grcSerieNumeroCruce";
+            // 
+            // btnAgregarPago
+            // 
+            this.btnAgregarPago.Location = new System.Drawing.Point(0, 142);
+            this.btnAgregarPago.Size = new System.Drawing.Size(100, 24);
+            this.btnAgregarPago.Text = "&Agregar pago";
+            this.btnAgregarPago.Name = "btnAgregarPago";
+            this.btnAgregarPago.Click += new System.EventHandler(this.btnAgregarPago_Click);
+            // 
+            // grdDetalleCancelacion
+            // 
+            this.grdDetalleCancelacion.Location = new System.Drawing.Point(0, 168);
+            this.grdDetalleCancelacion.Size = new System.Drawing.Size(874, 130);
+            this.grdDetalleCancelacion.TabIndex = 1;
+            this.grdDetalleCancelacion.Name = "grdDetalleCancelacion";
+            // 
+            // btnAgregarCancelacion
+            // 
+            this.btnAgregarCancelacion.Location = new System.Drawing.Point(0, 300);
+            this.btnAgregarCancelacion.Size = new System.Drawing.Size(100, 24);
+            this.btnAgregarCancelacion.Text = "Agregar &cuenta";
+            this.btnAgregarCancelacion.Name = "btnAgregarCancelacion";
+            this.btnAgregarCancelacion.Click += new System.EventHandler(this.btnAgregarCancelacion_Click);
+            // 
+            // tabFacturasDebitos
+            // 
+            this.tabFacturasDebitos.Text = "Débitos";
+            this.tabFacturasDebitos.Name = "tabFacturasDebitos";
+            this.tabFacturasDebitos.Controls.Add(this.grdDetalleDebitos);
+            this.tabFacturasDebitos.Controls.Add(this.btnMarcarTodos);
+            this.tabFacturasDebitos.Controls.Add(this.btnDesMarcarTodos);
+            this.tabFacturasDebitos.Controls.Add(this.label13);
+            this.tabFacturasDebitos.Controls.Add(this.txtTotalDebitos);
+            this.tabFacturasDebitos.Controls.Add(this.label4);
+            this.tabFacturasDebitos.Controls.Add(this.txtTotalDebitosSeleccionados);
+            this.tabFacturasDebitos.Controls.Add(this.label31);
+            this.tabFacturasDebitos.Controls.Add(this.txtSaldoDebitos);
+            // 
+            // grdDetalleDebitos
+            // 
+            this.grdDetalleDebitos.AllowUserToAddRows = false;
+            this.grdDetalleDebitos.AutoGenerateColumns = false;
+            this.grdDetalleDebitos.Location = new System.Drawing.Point(0, 0);
+            this.grdDetalleDebitos.Size = new System.Drawing.Size(870, 270);
+            this.grdDetalleDebitos.TabIndex = 0;
+            this.grdDetalleDebitos.Name = "grdDetalleDebitos";
+            this.grdDetalleDebitos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.grcNombreDocumento, this.grcNumero, this.grcFechaEmision, this.grcConceptoFacturaDebito, this.grcReferencia, this.grcFechaVencimiento, this.grcMonto, this.grcSaldo, this.grcDiasVencimiento, this.grcValorInteresMora, this.grcTotal, this.grcPago, this.grcSeleccionado});
+            this.grdDetalleDebitos.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grdDetalleFacturasDebitos_CellValidating);
+            this.grdDetalleDebitos.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdFacturasDebitos_CellContentClick);
+            this.grdDetalleDebitos.SelectionChanged += new System.EventHandler(this.grdFacturasDebitos_SelectionChanged);
+            // 
+            // grcNombreDocumento
+            // 
+            this.grcNombreDocumento.DataPropertyName = "NombreDocumento";
+            this.grcNombreDocumento.HeaderText = "Documento";
+            this.grcNombreDocumento.ReadOnly = true;
+            this.grcNombreDocumento.Name = "grcNombreDocumento";
+            // 
+            // grcNumero
+            // 
+            this.grcNumero.DataPropertyName = "SerieNumero";
+            this.grcNumero.HeaderText = "Número";
+            this.grcNumero.ReadOnly = true;
+            this.grcNumero.Name = "grcNumero";
+            // 
+            // grcFechaEmision
+            // 
+            this.grcFechaEmision.DataPropertyName = "FechaEmision";
+            this.grcFechaEmision.HeaderText = "Fecha";
+            this.grcFechaEmision.ReadOnly = true;
+            this.grcFechaEmision.Name = "grcFechaEmision";
+            // 
+            // grcConceptoFacturaDebito
+            // 
+            this.grcConceptoFacturaDebito.DataPropertyName = "Concepto";
+            this.grcConceptoFacturaDebito.HeaderText = "Concepto";
+            this.grcConceptoFacturaDebito.ReadOnly = true;
+            this.grcConceptoFacturaDebito.Name = "grcConceptoFacturaDebito";
+            // 
+            // grcReferencia
+            // 
+            this.grcReferencia.DataPropertyName = "Referencia";
+            this.grcReferencia.HeaderText = "Referencia";
+            this.grcReferencia.ReadOnly = true;
+            this.grcReferencia.Name = "grcReferencia";
+            // 
+            // grcFechaVencimiento
+            // 
+            this.grcFechaVencimiento.DataPropertyName = "FechaVencimiento";
+            this.grcFechaVencimiento.HeaderText = "Vencimiento";
+            this.grcFechaVencimiento.ReadOnly = true;
+            this.grcFechaVencimiento.Name = "grcFechaVencimiento";
+            // 
+            // grcMonto
+            // 
+            this.grcMonto.DataPropertyName = "Monto";
+            this.grcMonto.HeaderText = "Monto";
+            this.grcMonto.DefaultCellStyle.Format = "N2";
+            this.grcMonto.ReadOnly = true;
+            this.grcMonto.Name = "grcMonto";
+            // 
+            // grcSaldo
+            // 
+            this.grcSaldo.DataPropertyName = "Saldo";
+            this.grcSaldo.HeaderText = "Saldo";
+            this.grcSaldo.DefaultCellStyle.Format = "N2";
+            this.grcSaldo.ReadOnly = true;
+            this.grcSaldo.Name = "grcSaldo";
+            // 
+            // grcDiasVencimiento
+            // 
+            this.grcDiasVencimiento.DataPropertyName = "DiasVencimiento";
+            this.grcDiasVencimiento.HeaderText = "Días";
+            this.grcDiasVencimiento.ReadOnly = true;
+            this.grcDiasVencimiento.Name = "grcDiasVencimiento";
+            // 
+            // grcValorInteresMora
+            // 
+            this.grcValorInteresMora.DataPropertyName = "ValorInteresMora";
+            this.grcValorInteresMora.HeaderText = "Interés de mora";
+            this.grcValorInteresMora.DefaultCellStyle.Format = "N2";
+            this.grcValorInteresMora.ReadOnly = true;
+            this.grcValorInteresMora.Name = "grcValorInteresMora";
+            // 
+            // grcTotal
+            // 
+            this.grcTotal.DataPropertyName = "Total";
+            this.grcTotal.HeaderText = "Total";
+            this.grcTotal.DefaultCellStyle.Format = "N2";
+            this.grcTotal.ReadOnly = true;
+            this.grcTotal.Name = "grcTotal";
+            // 
+            // grcPago
+            // 
+            this.grcPago.DataPropertyName = "Pago";
+            this.grcPago.HeaderText = "Pago";
+            this.grcPago.DefaultCellStyle.Format = "N2";
+            this.grcPago.Name = "grcPago";
+            // 
+            // grcSeleccionado
+            // 
+            this.grcSeleccionado.DataPropertyName = "Seleccionado";
+            this.grcSeleccionado.HeaderText = "Pagar";
+            this.grcSeleccionado.Name = "grcSeleccionado";
+            // 
+            // btnMarcarTodos
+            // 
+            this.btnMarcarTodos.Location = new System.Drawing.Point(0, 274);
+            this.btnMarcarTodos.Size = new System.Drawing.Size(100, 24);
+            this.btnMarcarTodos.Text = "Marcar todos";
+            this.btnMarcarTodos.Name = "btnMarcarTodos";
+            this.btnMarcarTodos.Click += new System.EventHandler(this.btnMarcarTodos_Click_1);
+            // 
+            // btnDesMarcarTodos
+            // 
+            this.btnDesMarcarTodos.Location = new System.Drawing.Point(104, 274);
+            this.btnDesMarcarTodos.Size = new System.Drawing.Size(100, 24);
+            this.btnDesMarcarTodos.Text = "Desmarcar todos";
+            this.btnDesMarcarTodos.Name = "btnDesMarcarTodos";
+            this.btnDesMarcarTodos.Click += new System.EventHandler(this.btnDesMarcarTodos_Click_1);
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(300, 279);
+            this.label13.Text = "Total:";
+            this.label13.Name = "label13";
+            // 
+            // txtTotalDebitos
+            // 
+            this.txtTotalDebitos.Location = new System.Drawing.Point(340, 276);
+            this.txtTotalDebitos.Size = new System.Drawing.Size(90, 20);
+            this.txtTotalDebitos.ReadOnly = true;
+            this.txtTotalDebitos.Name = "txtTotalDebitos";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(436, 279);
+            this.label4.Text = "Seleccionado:";
+            this.label4.Name = "label4";
+            // 
+            // txtTotalDebitosSeleccionados
+            // 
+            this.txtTotalDebitosSeleccionados.Location = new System.Drawing.Point(516, 276);
+            this.txtTotalDebitosSeleccionados.Size = new System.Drawing.Size(90, 20);
+            this.txtTotalDebitosSeleccionados.ReadOnly = true;
+            this.txtTotalDebitosSeleccionados.Name = "txtTotalDebitosSeleccionados";
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Location = new System.Drawing.Point(612, 279);
+            this.label31.Text = "Saldo:";
+            this.label31.Name = "label31";
+            // 
+            // txtSaldoDebitos
+            // 
+            this.txtSaldoDebitos.Location = new System.Drawing.Point(652, 276);
+            this.txtSaldoDebitos.Size = new System.Drawing.Size(90, 20);
+            this.txtSaldoDebitos.ReadOnly = true;
+            this.txtSaldoDebitos.Name = "txtSaldoDebitos";
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(8, 475);
+            this.label36.Text = "Notas:";
+            this.label36.Name = "label36";
+            // 
+            // txtNotas
+            // 
+            this.txtNotas.Location = new System.Drawing.Point(60, 472);
+            this.txtNotas.Size = new System.Drawing.Size(520, 40);
+            this.txtNotas.Multiline = true;
+            this.txtNotas.Name = "txtNotas";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(0, 0);
+            this.label2.Text = "";
+            this.label2.Name = "label2";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(0, 0);
+            this.label7.Text = "";
+            this.label7.Name = "label7";
+            // 
+            // mnuPago
+            // 
+            this.mnuPago.Name = "mnuPago";
+            this.mnuPago.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.mnuAgregarPago, this.mnuAgregarCuentaPago, this.modificarToolStripMenuItem, this.mnuEliminarPago});
+            // 
+            // mnuAgregarPago
+            // 
+            this.mnuAgregarPago.Text = "Agregar";
+            this.mnuAgregarPago.Name = "mnuAgregarPago";
+            this.mnuAgregarPago.Click += new System.EventHandler(this.mnuAgregarPago_Click_1);
+            // 
+            // mnuAgregarCuentaPago
+            // 
+            this.mnuAgregarCuentaPago.Text = "Agregar cuenta";
+            this.mnuAgregarCuentaPago.Name = "mnuAgregarCuentaPago";
+            this.mnuAgregarCuentaPago.Click += new System.EventHandler(this.mnuAgregarCuentaPago_Click);
+            // 
+            // modificarToolStripMenuItem
+            // 
+            this.modificarToolStripMenuItem.Text = "Modificar";
+            this.modificarToolStripMenuItem.Name = "modificarToolStripMenuItem";
+            this.modificarToolStripMenuItem.Click += new System.EventHandler(this.modificarToolStripMenuItem_Click);
+            // 
+            // mnuEliminarPago
+            // 
+            this.mnuEliminarPago.Text = "Eliminar";
+            this.mnuEliminarPago.Name = "mnuEliminarPago";
+            this.mnuEliminarPago.Click += new System.EventHandler(this.mnuEliminarPago_Click);
+            // 
+            // frmEdicionComprobanteEgresoCaja_MultipleDebitos
+            // 
+            this.ClientSize = new System.Drawing.Size(900, 520);
+            this.MainMenuStrip = this.menuStrip;
+            this.Text = "Comprobante de egreso";
+            this.Controls.Add(this.menuStrip);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.label34);
+            this.Controls.Add(this.cboPuntosEmision);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.txtEjercicioContable);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txtSerie);
+            this.Controls.Add(this.lblNumero);
+            this.Controls.Add(this.txtNumero);
+            this.Controls.Add(this.chkNumeracionManual);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtFechaEmision);
+            this.Controls.Add(this.btnFecha);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.txtIdentificacion);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.txtNombre);
+            this.Controls.Add(this.btnTercero);
+            this.Controls.Add(this.btnModificarTercero);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.txtTelefonos);
+            this.Controls.Add(this.chkAnticipo);
+            this.Controls.Add(this.chkPagarDebitos);
+            this.Controls.Add(this.chkCentroCosto);
+            this.Controls.Add(this.cboCentrosCostos);
+            this.Controls.Add(this.label35);
+            this.Controls.Add(this.txtConcepto);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txtReferencia);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.txtMonto);
+            this.Controls.Add(this.tabControlCuentas);
+            this.Controls.Add(this.label36);
+            this.Controls.Add(this.txtNotas);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label7);
+            this.Name = "frmEdicionComprobanteEgresoCaja_MultipleDebitos";
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetallePago)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdDetalleDebitos)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
     }
 }

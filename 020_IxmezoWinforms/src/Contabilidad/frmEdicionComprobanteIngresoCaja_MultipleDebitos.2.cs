@@ -12,6 +12,9 @@ namespace Ixmezo.Winforms.Contabilidad
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
+    using Tercero = Ixmezo.Entidades.Tercero;
+    using CuentaContable = Ixmezo.Entidades.CuentaContable;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
 
     public partial class frmEdicionComprobanteIngresoCaja_MultipleDebitos : Edicion
     {

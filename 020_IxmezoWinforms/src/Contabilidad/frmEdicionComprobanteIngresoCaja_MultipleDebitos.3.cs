@@ -11,6 +11,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Contabilidad
 {
