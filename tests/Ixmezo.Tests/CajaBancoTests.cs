@@ -246,5 +246,29 @@ namespace Ixmezo.Tests
                 Assert.Equal("DEPOSITO A VER", Campo<Control>(vista, "txtConcepto").Text);
             }
         }
+
+        /// <summary>
+        /// A receipt is refused without a third party, or when its settled accounts do not add up to
+        /// its payments; a receipt by deposit enters the bank book as a deposit of its account.
+        /// </summary>
+        [Fact]
+        public void UnIngresoPorDepositoEntraAlBancoYElDescuadradoSeRechaza()
+        {
+            var ingreso = new ComprobanteIngreso(true);
+            ingreso.AsignarConcepto("COBRO POR DEPOSITO");
+            ingreso.AgregarDetalleDeposito(Bancos, 1, System.DateTime.Today, "D-55", 0.00M, 0.00M, 0.00M, 60.00M, "COBRO");
+            ingreso.AgregarTipoCancelacion("EF", "COBRO");
+            ingreso.AsignarCuentaContableCancelacion(0, Cuenta(Ventas), "COBRO", "");
+            ingreso.AsignarMontoCancelacion(0, 50.00M);
+            Assert.Throws<NegocioException>(() => LibroCaja.Get().AgregarIngreso(false, ingreso));
+            ingreso.AsignarTercero(1);
+            Assert.Contains("cuentas canceladas", Assert.Throws<NegocioException>(() => LibroCaja.Get().AgregarIngreso(false, ingreso)).Message);
+
+            ingreso.AsignarMontoCancelacion(0, 60.00M);
+            int libroCajaId = LibroCaja.Get().AgregarIngreso(false, ingreso);
+            Ixmezo.Clases.DetalleLibroCaja deposito = DetalleLibroCaja.Get().Consultar(libroCajaId).Single(d => d.MetodoPagoId == 3);
+            Ixmezo.Entidades.LibroBanco banco = Ixmezo.Negocio.Banco.LibroBancoPorDetalleLibroCaja.Get().ConsultarPorLibroCaja(deposito.DetalleLibroCajaId).Single();
+            Assert.Equal(new object[] { (int)Constantes.DOCUMENTOS.LIBRO_BANCO_DEPOSITO, 60.00M, 0.00M, 1 }, new object[] { banco.DocumentoId, banco.Debe, banco.Haber, banco.CuentaCorrienteId });
+        }
     }
 }

@@ -317,5 +317,48 @@ INSERT INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId,
             Assert.Equal(antes + 40.00M, dias.Last().Saldo);
             Assert.Equal(dias.Sum(c => c.Debe - c.Haber), dias.Last().Saldo);
         }
+
+        /// <summary>
+        /// Voiding a posted voucher takes its lines out of the balances and counts the reason in its
+        /// audit trail; restored, it stands again as entered, not posted.
+        /// </summary>
+        [Fact]
+        public void AnularUnComprobanteMayorizadoDevuelveLosSaldos()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 25.00M, Capital, 25.00M));
+            decimal caja = Cuenta(Caja).Balance;
+            LibroDiario.Get().Mayorizar(libroDiarioId);
+
+            LibroDiario.Get().Anular(libroDiarioId, "ERROR DE DIGITACION", true);
+            Assert.Equal(caja, Cuenta(Caja).Balance);
+            Assert.Equal("ERROR DE DIGITACION", Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(36, libroDiarioId).Last().Motivo);
+            Assert.Throws<NegocioException>(() => LibroDiario.Get().Anular(libroDiarioId, "OTRA VEZ", true));
+
+            LibroDiario.Get().Restaurar(libroDiarioId, "SE RESTAURA");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, LibroDiario.Get().Consultar(libroDiarioId).Single().EstadoDocumentoId);
+            Assert.Equal(caja, Cuenta(Caja).Balance);
+        }
+
+        /// <summary>
+        /// Posting a list posts only the checked vouchers; taking them back keeps the reason.
+        /// </summary>
+        [Fact]
+        public void MayorizarUnaListaTomaSoloLosMarcados()
+        {
+            int marcado = LibroDiario.Get().Agregar(Comprobante(Caja, 11.00M, Capital, 11.00M));
+            int libre = LibroDiario.Get().Agregar(Comprobante(Caja, 13.00M, Capital, 13.00M));
+            var lista = LibroDiario.Get().ConsultarComprobantesNoMayorizadosPorFecha(0, System.DateTime.Today, System.DateTime.Today);
+            lista.ForEach(c => c.Seleccionado = c.LibroDiarioId == marcado);
+
+            LibroDiario.Get().Mayorizar(lista);
+            Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.MAYORIZADO, (int)Constantes.ESTADO_DOCUMENTO.INGRESADO },
+                new[] { LibroDiario.Get().Consultar(marcado).Single().EstadoDocumentoId, LibroDiario.Get().Consultar(libre).Single().EstadoDocumentoId });
+
+            var mayorizados = LibroDiario.Get().ConsultarComprobantesMayorizadosPorFecha(0, System.DateTime.Today, System.DateTime.Today);
+            mayorizados.ForEach(c => c.Seleccionado = c.LibroDiarioId == marcado);
+            LibroDiario.Get().NoMayorizar(mayorizados, "REVISION");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.INGRESADO, LibroDiario.Get().Consultar(marcado).Single().EstadoDocumentoId);
+            Assert.Equal("REVISION", Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(36, marcado).Last().Motivo);
+        }
     }
 }

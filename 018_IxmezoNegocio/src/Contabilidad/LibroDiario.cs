@@ -475,9 +475,6 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         /// <summary>
-        /// The state change of a voucher, with its reason, in the documents' audit.
-        /// </summary>
-        /// <summary>
         /// The audit row of a document's new state, written in the transaction of the data layer
         /// (016) that these books use.
         /// </summary>
