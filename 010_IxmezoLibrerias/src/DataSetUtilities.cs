@@ -8,13 +8,13 @@ namespace Ixmezo.Utilitarios
     /// <summary>
     /// Turns a list of rows into the DataSet a report reads.
     /// </summary>
-    public class DataSetUtilities
+    public static class DataSetUtilities
     {
         /// <summary>
         /// One table named after T, with a column for each public property of T (the type under
         /// a Nullable) and a row for each item; null values become DBNull.
         /// </summary>
-        public static DataSet ToDataSet<T>(List<T> lista)
+        public static DataSet ToDataSet<T>(this List<T> lista)
         {
             DataTable tabla = new DataTable(typeof(T).Name);
             PropertyInfo[] propiedades = typeof(T).GetProperties();

@@ -16,5 +16,45 @@ namespace Ixmezo.Winforms.Formularios
 		/// caller reads it.
 		/// </summary>
 		public object ValReturn { get; set; }
+
+		/// <summary>
+		/// Exports the rows of the form's grids, as they are shown, to the workbook "form name.xls"
+		/// in the folder given: one sheet a grid, in the XML format Excel opens.
+		/// </summary>
+		public void GenerarXLS(string carpeta)
+		{
+			System.Text.StringBuilder xml = new System.Text.StringBuilder("<?xml version=\"1.0\"?><Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">");
+			foreach (System.Windows.Forms.DataGridView grid in Grillas(this))
+			{
+				xml.Append("<Worksheet ss:Name=\"" + System.Security.SecurityElement.Escape(grid.Name) + "\"><Table><Row>");
+				foreach (System.Windows.Forms.DataGridViewColumn columna in grid.Columns)
+					if (columna.Visible) xml.Append("<Cell><Data ss:Type=\"String\">" + System.Security.SecurityElement.Escape(columna.HeaderText) + "</Data></Cell>");
+				xml.Append("</Row>");
+				foreach (System.Windows.Forms.DataGridViewRow fila in grid.Rows)
+				{
+					xml.Append("<Row>");
+					foreach (System.Windows.Forms.DataGridViewColumn columna in grid.Columns)
+					{
+						if (!columna.Visible) continue;
+						object valor = fila.Cells[columna.Index].Value;
+						bool numero = valor is decimal || valor is int || valor is double;
+						xml.Append("<Cell><Data ss:Type=\"" + (numero ? "Number" : "String") + "\">" + System.Security.SecurityElement.Escape(numero ? System.Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture) : System.Convert.ToString(valor)) + "</Data></Cell>");
+					}
+					xml.Append("</Row>");
+				}
+				xml.Append("</Table></Worksheet>");
+			}
+			xml.Append("</Workbook>");
+			System.IO.File.WriteAllText(System.IO.Path.Combine(carpeta, Name + ".xls"), xml.ToString());
+		}
+
+		private static System.Collections.Generic.IEnumerable<System.Windows.Forms.DataGridView> Grillas(System.Windows.Forms.Control control)
+		{
+			foreach (System.Windows.Forms.Control hijo in control.Controls)
+			{
+				if (hijo is System.Windows.Forms.DataGridView) yield return (System.Windows.Forms.DataGridView)hijo;
+				foreach (System.Windows.Forms.DataGridView grid in Grillas(hijo)) yield return grid;
+			}
+		}
 	}
 }

@@ -250,37 +250,6 @@ namespace Ixmezo.Winforms.Contabilidad
           }
           
           /// <summary>
-          /// Writes the columns the grid shows, under the headers ProcesarNombreColumna gives, to
-          /// BalanceGeneralAcumulado.xlsx in the chosen folder.
-          /// </summary>
-          private void GenerarXLS(string carpeta)
-          {
-              try
-              {
-                  using (ClosedXML.Excel.XLWorkbook libro = new ClosedXML.Excel.XLWorkbook())
-                  {
-                      ClosedXML.Excel.IXLWorksheet hoja = libro.Worksheets.Add("Balance General");
-                      int columna = 0;
-                      foreach (DataGridViewColumn grc in grdDetalle.Columns)
-                      {
-                          if (!grc.Visible) continue;
-                          columna++;
-                          hoja.Cell(1, columna).Value = ProcesarNombreColumna(grc.DataPropertyName);
-                          foreach (DataGridViewRow fila in grdDetalle.Rows)
-                          {
-                              hoja.Cell(fila.Index + 2, columna).Value = fila.Cells[grc.Index].Value;
-                          }
-                      }
-                      libro.SaveAs(System.IO.Path.Combine(carpeta, "BalanceGeneralAcumulado.xlsx"));
-                  }
-              }
-              catch (Exception ex)
-              {
-                  MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-              }
-          }
-
-          /// <summary>
           /// Releases a COM object and then forces a garbage collection. Setting obj to null only
           /// clears the local copy of the parameter, not the caller's reference.
           /// </summary>

@@ -53,37 +53,6 @@ namespace Ixmezo.Winforms.Contabilidad
         }
 
         /// <summary>
-        /// Writes the columns the grid shows, under the headers ProcesarNombreColumna gives, to
-        /// EstadoResultadosAcumulado.xlsx in the chosen folder.
-        /// </summary>
-        private void GenerarXLS(string carpeta)
-        {
-            try
-            {
-                using (ClosedXML.Excel.XLWorkbook libro = new ClosedXML.Excel.XLWorkbook())
-                {
-                    ClosedXML.Excel.IXLWorksheet hoja = libro.Worksheets.Add("Estado de Resultados");
-                    int columna = 0;
-                    foreach (DataGridViewColumn grc in grdDetalle.Columns)
-                    {
-                        if (!grc.Visible) continue;
-                        columna++;
-                        hoja.Cell(1, columna).Value = ProcesarNombreColumna(grc.DataPropertyName);
-                        foreach (DataGridViewRow fila in grdDetalle.Rows)
-                        {
-                            hoja.Cell(fila.Index + 2, columna).Value = fila.Cells[grc.Index].Value;
-                        }
-                    }
-                    libro.SaveAs(System.IO.Path.Combine(carpeta, "EstadoResultadosAcumulado.xlsx"));
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        /// <summary>
         /// Returns true when any entry of columnas matches columna, ignoring case. An empty list
         /// gives false. The loop keeps scanning after a match, so duplicates change nothing.
         /// </summary>
