@@ -26,6 +26,18 @@ namespace Ixmezo.Negocio.Inventario
             }
         }
 
+        public List<Ixmezo.Entidades.DetallePesoBascula> ConsultarDetalle(int _PesoBasculaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Inventario.DetallePesoBascula.Get().Consultar(_PesoBasculaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Clases.ComprobantesPesoBascula> ConsultarComprobantesPorFecha(System.DateTime _FechaDesde, System.DateTime _FechaHasta)
         {
             try
@@ -145,7 +157,7 @@ namespace Ixmezo.Negocio.Inventario
                     Sistema.AuditoriaDocumentos.Get().Editado((int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, pesoBascula.PesoBasculaId);
                 }
                 Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ModificarBascula(pesoBascula.PesoBasculaId, pesoBascula.BasculaId);
-                Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ModificarTransportista(pesoBascula.PesoBasculaId, pesoBascula.IdentificacionTransportista, pesoBascula.NombreTransportista);
+                Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ModificarTransportista(pesoBascula.PesoBasculaId, pesoBascula.Transportista.Identificacion ?? "", pesoBascula.Transportista.Nombre ?? "");
 
                 Ixmezo.Datos.Async.Inventario.DetallePesoBascula.Get().Eliminar(pesoBascula.PesoBasculaId);
                 foreach (Entidades.DetallePesoBascula peso in pesoBascula.DetallePesoBascula)

@@ -12,6 +12,23 @@ namespace Ixmezo.Winforms.Contabilidad
     {
         #region [ Constructores ]
         /// <summary>
+        /// Every payment method, for the payment dialogs of sales and purchases, which name no
+        /// document.
+        /// </summary>
+        public frmConsultaMetodosPago()
+        {
+            try
+            {
+                InitializeComponent();
+                _MetodosPago = MetodosPago.Get().ConsultarOrdenCodigo();
+                grdDetalle.DataSource = _MetodosPago;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        /// <summary>
         /// Opens the dialog without setting AnulacionCheque, so it keeps its default of false. Any
         /// error while loading is shown in a message box rather than thrown to the caller.
         /// </summary>
@@ -74,6 +91,14 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// The methods that pay a purchase: those of a disbursement voucher.
+        /// </summary>
+        public void ConsultarDetalleCompraInventario()
+        {
+            ConsultarDetalle(DOCUMENTOS.COMPROBANTE_EGRESO);
         }
 
         void Aceptar()
