@@ -11,5 +11,10 @@ namespace Ixmezo.Winforms
             : base("Pago en efectivo", "efectivo", fecha, false, false)
         {
         }
+
+        public frmEdicionPagoEfectivo(Ixmezo.Clases.DetalleLibroCaja detalle)
+            : base("Pago en efectivo", "efectivo", detalle, false, false)
+        {
+        }
     }
 }

@@ -53,6 +53,17 @@ namespace Ixmezo.Winforms
             }
         }
 
+        /// <summary>
+        /// A payment already taken, to change it: its date, account, document number and amount.
+        /// </summary>
+        protected frmEdicionPagoMetodo(string titulo, string tipoMetodoPago, Ixmezo.Clases.DetalleLibroCaja detalle, bool numeroDocumento, bool tarjetaCredito)
+            : this(titulo, tipoMetodoPago, detalle.FechaEmision, numeroDocumento, tarjetaCredito)
+        {
+            cboCuentasContables.SelectedValue = detalle.CuentaContableId;
+            txtNumeroDocumento.Text = detalle.NumeroDocumento;
+            txtMonto.Text = detalle.Monto.ToString();
+        }
+
         private void InitializeComponent(string titulo, bool numeroDocumento, bool tarjetaCredito)
         {
             cboCuentasContables = new Ixmezo.Winforms.Controles.ComboBox();

@@ -8,6 +8,8 @@ using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
+using DetalleLibroCaja = Ixmezo.Clases.DetalleLibroCaja;
+using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
 
 namespace Ixmezo.Winforms
 {

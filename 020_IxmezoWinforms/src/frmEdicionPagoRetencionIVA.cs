@@ -11,5 +11,10 @@ namespace Ixmezo.Winforms
             : base("Retención de IVA", "retencion_iva", fecha, true, false)
         {
         }
+
+        public frmEdicionPagoRetencionIVA(Ixmezo.Clases.DetalleLibroCaja detalle)
+            : base("Retención de IVA", "retencion_iva", detalle, true, false)
+        {
+        }
     }
 }

@@ -11,5 +11,10 @@ namespace Ixmezo.Winforms
             : base("Retención en la fuente", "retencion_renta", fecha, true, false)
         {
         }
+
+        public frmEdicionPagoRetencionRenta(Ixmezo.Clases.DetalleLibroCaja detalle)
+            : base("Retención en la fuente", "retencion_renta", detalle, true, false)
+        {
+        }
     }
 }

@@ -22,6 +22,11 @@ using LibroCaja = Ixmezo.Entidades.LibroCaja;
 using LibroBanco = Ixmezo.Entidades.LibroBanco;
 using OtrosIngresos = Ixmezo.Entidades.OtrosIngresos;
 using OtrosEgresos = Ixmezo.Entidades.OtrosEgresos;
+using Compra = Ixmezo.Entidades.Compra;
+using Venta = Ixmezo.Entidades.Venta;
+using NotaCreditoCompra = Ixmezo.Entidades.NotaCreditoCompra;
+using NotaDebitoCompra = Ixmezo.Entidades.NotaDebitoCompra;
+using NotaCreditoVenta = Ixmezo.Entidades.NotaCreditoVenta;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

@@ -17,6 +17,11 @@ using Ixmezo.Winforms.Inventario;
 using Ixmezo.Reportes;
 using LibroCaja = Ixmezo.Entidades.LibroCaja;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Compra = Ixmezo.Entidades.Compra;
+using Venta = Ixmezo.Entidades.Venta;
+using NotaCreditoCompra = Ixmezo.Entidades.NotaCreditoCompra;
+using NotaDebitoCompra = Ixmezo.Entidades.NotaDebitoCompra;
+using NotaCreditoVenta = Ixmezo.Entidades.NotaCreditoVenta;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

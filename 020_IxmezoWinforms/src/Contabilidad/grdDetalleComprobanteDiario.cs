@@ -17,6 +17,9 @@ using Ixmezo.Winforms.Controles;
 using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using Venta = Ixmezo.Negocio.Ventas.Venta;
 using NotaCreditoVenta = Ixmezo.Negocio.Ventas.NotaCreditoVenta;
+using Compra = Ixmezo.Negocio.Compras.Compra;
+using NotaCreditoCompra = Ixmezo.Negocio.Compras.NotaCreditoCompra;
+using NotaDebitoCompra = Ixmezo.Negocio.Compras.NotaDebitoCompra;
 namespace Ixmezo.Winforms.Contabilidad
 {
     public class grdDetalleComprobanteDiario : UserControl
