@@ -135,6 +135,19 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
 
+        public void ModificarSerie(int _NumeracionTipoComprobanteDiarioId, string _Serie)
+        {
+            try
+            {
+                new Servicios<Ixmezo.Entidades.NumeracionTipoComprobanteDiario>().Update("spNumeracionTipoComprobanteDiarioModificarSerie",
+                    new MySqlParameter("_NumeracionTipoComprobanteDiarioId", _NumeracionTipoComprobanteDiarioId), new MySqlParameter("_Serie", _Serie));
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
         /// <summary>
         /// ConsultarNumeracion and ConsultarNumeracionSinActualizar take the same three keys. By
         /// their names, the first may advance the stored number while the second only reads it, so

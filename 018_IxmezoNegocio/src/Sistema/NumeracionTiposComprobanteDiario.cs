@@ -31,7 +31,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                List<Ixmezo.Entidades.NumeracionTipoComprobanteDiario> numero = Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(ejercicioContable, tipoComprobanteDiarioId, puntoEmisionId);
+                List<Ixmezo.Entidades.NumeracionTipoComprobanteDiario> numero = Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(ejercicioContable, tipoComprobanteDiarioId, puntoEmisionId);
                 // A missing counter is an error here; CorregirNumeraciones is the routine that
                 // creates counters.
                 if (numero.Count <= 0)
@@ -55,7 +55,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                List<Ixmezo.Entidades.NumeracionTipoComprobanteDiario> numero = Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracion(ejercicioContable, tipoComprobanteDiarioId, puntoEmisionId);
+                List<Ixmezo.Entidades.NumeracionTipoComprobanteDiario> numero = Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracion(ejercicioContable, tipoComprobanteDiarioId, puntoEmisionId);
                 if (numero.Count <= 0)
                 {
                     throw new NegocioException("No existe registro de numeración de tipo de comprobante de diario para este documento y punto de emisión [" + ejercicioContable + "][" + tipoComprobanteDiarioId + "][" + puntoEmisionId + "].");
@@ -76,7 +76,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Consultar(ejercicioContable, puntoEmisionId);
+                return Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Consultar(ejercicioContable, puntoEmisionId);
             }
             catch (Exception e)
             {
@@ -92,17 +92,17 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                bool comenzoTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                bool comenzoTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
 
                 foreach (Ixmezo.Clases.NumeracionTipoComprobanteDiario ntp in numeracionTipoComprobateDiario)
                 {
                     if (ntp.Seleccionado)
                     {
-                        Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Modificar(ntp);
+                        Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Modificar(ntp);
                     }
                 }
 
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)
             {
@@ -118,29 +118,29 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                bool comenzoTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                bool comenzoTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
              
-                List<Ixmezo.Entidades.EjercicioContable> ejerciciosContables = Ixmezo.Datos.Sistema.EjerciciosContables.Get().ConsultarOrdenEjercicioAscendente();
+                List<Ixmezo.Entidades.EjercicioContable> ejerciciosContables = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarOrdenEjercicioAscendente();
 
                 // Por cada ejercicio
                 foreach (Ixmezo.Entidades.EjercicioContable ej in ejerciciosContables)
                 {
                     // Establishments are loaded again for each year; they come from the company
                     // held in the environment variables.
-                    List<Ixmezo.Entidades.Establecimiento> establecimientos = Ixmezo.Datos.Sistema.Establecimientos.Get().ConsultarOrdenCodigo(Ixmezo.Entorno.Variables.Empresa.EmpresaId);
+                    List<Ixmezo.Entidades.Establecimiento> establecimientos = Ixmezo.Datos.Async.Sistema.Establecimientos.Get().ConsultarOrdenCodigo(Ixmezo.Entorno.Variables.Empresa.EmpresaId);
 
                     // Busco los establecimientos
                     foreach (Ixmezo.Entidades.Establecimiento es in establecimientos)
                     {
-                        List<Ixmezo.Entidades.PuntoEmision> puntoEmision = Ixmezo.Datos.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(es.EstablecimientoId);
+                        List<Ixmezo.Entidades.PuntoEmision> puntoEmision = Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(es.EstablecimientoId);
                         // Busco los puntos de emision
                         foreach (Ixmezo.Entidades.PuntoEmision peE in puntoEmision)
                         {
-                            List<Ixmezo.Entidades.TipoComprobanteDiario> tiposComprobanteDiario = Ixmezo.Datos.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenCodigo();
+                            List<Ixmezo.Entidades.TipoComprobanteDiario> tiposComprobanteDiario = Ixmezo.Datos.Async.Sistema.TiposComprobanteDiario.Get().ConsultarOrdenCodigo();
                             // Busco los tipos de comprobant
                             foreach (Ixmezo.Entidades.TipoComprobanteDiario tCD in tiposComprobanteDiario)
                             {
-                                List<Ixmezo.Entidades.NumeracionTipoComprobanteDiario> numeracionTipoComprobateDiario = Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(ej.Ejercicio, tCD.TipoComprobanteDiarioId, peE.PuntoEmisionId);
+                                List<Ixmezo.Entidades.NumeracionTipoComprobanteDiario> numeracionTipoComprobateDiario = Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(ej.Ejercicio, tCD.TipoComprobanteDiarioId, peE.PuntoEmisionId);
                                 // Verifico si existe cada número y lo creo
                                 if (numeracionTipoComprobateDiario.Count <= 0)
                                 {
@@ -156,7 +156,7 @@ namespace Ixmezo.Negocio.Sistema
                                     // "001002". Longer values are not cut.
                                     num.Serie = es.Numero.PadLeft(3, '0') + peE.Numero.PadLeft(3, '0');
 
-                                    Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(ej.Ejercicio, num);
+                                    Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(ej.Ejercicio, num);
                                 }
                                 else
                                 {
@@ -164,7 +164,7 @@ namespace Ixmezo.Negocio.Sistema
                                     string serie = es.Numero.PadLeft(3, '0') + peE.Numero.PadLeft(3, '0');
                                     // Only the first matching counter gets the series; the number
                                     // itself is left unchanged.
-                                    Ixmezo.Datos.Sistema.NumeracionTiposComprobanteDiario.Get().ModificarSerie(numeracionTipoComprobateDiario[0].NumeracionTipoComprobanteDiarioId, serie);
+                                    Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ModificarSerie(numeracionTipoComprobateDiario[0].NumeracionTipoComprobanteDiarioId, serie);
                                 }
                             }
                         }
@@ -172,7 +172,7 @@ namespace Ixmezo.Negocio.Sistema
                 }
                 
 
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)
             {
