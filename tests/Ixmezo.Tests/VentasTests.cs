@@ -9,6 +9,7 @@ using Ixmezo.Negocio.CuentasPorCobrar;
 using MySql.Data.MySqlClient;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 using Xunit;
+using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace Ixmezo.Tests
 {
@@ -32,6 +33,7 @@ namespace Ixmezo.Tests
                     INSERT IGNORE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje) VALUES (1, '0', 'IVA 0%', 0), (2, '4', 'IVA 15%', 15);
                     INSERT IGNORE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
                     INSERT IGNORE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
+                    INSERT INTO ConceptoRetencionImpuestoRenta (Codigo, Nombre, Porcentaje) VALUES ('312', 'TRANSFERENCIA DE BIENES', 1.75);
                     REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
                         VALUES (500, 2, 1, 'C500', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (501, 2, 1, 'V501', '1710034065', 'VENDEDOR DE PRUEBA', 'N', 'S', 'S');
                     REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (500, 1, 1, 501, 'C');
@@ -341,6 +343,164 @@ namespace Ixmezo.Tests
             Assert.Empty(Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarDetalleMetodoPago(ventaId));
             Assert.Equal(0m, CuentasPorCobrar.Get().Consultar(credito.CuentaPorCobrarId).Single().Saldo);
             Assert.Equal(0m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
+        }
+
+        /// <summary>
+        /// A debit note raises a sale by a taxed amount with its VAT: the customer owes its total, its
+        /// account lines are kept, and annulled it owes nothing more; a note names its sale.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDeDebitoCargaAlClienteYSeAnula()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
+            var nota = new NotaDebitoVenta(6, 0);
+            nota.BuscarTercero(Cliente.ToString(), 0);
+            Assert.Contains("venta", Assert.Throws<NegocioException>(() => NotasDebitoVenta.Get().Guardar(nota)).Message);
+            Assert.True(nota.BuscarPorVenta(6, venta.Serie, venta.Numero));
+            nota.PuntoEmisionId = 1;
+            nota.Concepto = "Intereses";
+            nota.AsignarGravados(10);
+            nota.DetalleLibroDiario.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { CuentaContableId = 503, Concepto = "Intereses", Haber = 11.50m, Seleccionado = true });
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+
+            int notaId = NotasDebitoVenta.Get().Guardar(nota);
+
+            Assert.Equal(11.50m, NotasDebitoVenta.Get().Consultar(notaId).Single().Total);
+            Assert.Equal(balance + 11.50m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+            Assert.Equal(11.50m, new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single().Haber);
+            NotasDebitoVenta.Get().Anular(notaId, "Error");
+            Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        static T Control<T>(object pantalla, string nombre)
+        {
+            return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);
+        }
+
+        static void Pulsar(System.Windows.Forms.Form pantalla, string boton)
+        {
+            pantalla.Show();
+            Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs an action of a screen, answering yes (or OK) to each message box it shows.
+        /// </summary>
+        static void Responder(Action accion)
+        {
+            using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.Yes;
+                };
+                reloj.Start();
+                accion();
+            }
+        }
+
+        static void Escribir(object pantalla, string control, string texto)
+        {
+            Control<System.Windows.Forms.Control>(pantalla, control).Text = texto;
+        }
+
+        /// <summary>
+        /// The restore screen finds an annulled invoice by its number and restores it with the reason
+        /// typed.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeRestauracionRestauraUnaVentaAnulada()
+        {
+            int ventaId = VentaGuardada(2, Servicio, 1);
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single();
+            Ixmezo.Negocio.Ventas.Ventas.Get().Anular(6, ventaId, "Error");
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmRestauracionVenta(6))
+            {
+                Escribir(pantalla, "txtSerie", venta.Serie);
+                Escribir(pantalla, "txtNumero", venta.Numero.ToString());
+                Escribir(pantalla, "txtMotivo", "Anulada por error");
+                Responder(() =>
+                {
+                    Pulsar(pantalla, "btnBuscar");
+                    Pulsar(pantalla, "btnRestaurar");
+                });
+            }
+            Assert.Equal(4, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().EstadoDocumentoId);
+        }
+
+        /// <summary>
+        /// The import screen stores each selected invoice of another system with its own number, owed
+        /// by the customer of its identification; a row not selected is left out.
+        /// </summary>
+        [Fact]
+        public void LaImportacionGuardaLasVentasSeleccionadasConSuCuentaPorCobrar()
+        {
+            var datos = new System.Data.DataSet();
+            System.Data.DataTable tabla = datos.Tables.Add("venta");
+            foreach (string columna in new[] { "FechaEmision", "Serie", "Numero", "Identificacion", "Nombre", "total", "Seleccionado" }) tabla.Columns.Add(columna);
+            tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "700", "0912345675", "CLIENTE", "40.00", "1");
+            tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "701", "0912345675", "CLIENTE", "5.00", "0");
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+            Responder(() =>
+            {
+                using (var pantalla = new Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion())
+                {
+                    pantalla._DataSet = datos;
+                    Pulsar(pantalla, "btnGuardar");
+                }
+            });
+            Assert.Equal(40.00m, Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 700).Single().Total);
+            Assert.Empty(Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 701));
+            Assert.Equal(balance + 40.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
+        /// The cashier opens the shift of the point of sale, numbered after its last one; a point
+        /// with a shift open cannot open another.
+        /// </summary>
+        [Fact]
+        public void UnTurnoDeVentaSeAbreUnaVezPorPuntoDeVenta()
+        {
+            Ejecutar("INSERT INTO PuntoVenta (PuntoVentaId, Nombre) VALUES (500, 'CAJA 1'); INSERT INTO TurnoVenta (PuntoVentaId, Numero, Estado) VALUES (500, 7, 'CERRADO');");
+            Variables.PuntoVenta = new Ixmezo.Entidades.PuntoVenta { PuntoVentaId = 500, Nombre = "CAJA 1" };
+            Responder(() =>
+            {
+                for (int vez = 0; vez < 2; vez++)
+                    using (var pantalla = new frmAperturaTurnoVenta()) Pulsar(pantalla, "btnAbrir");
+            });
+            Assert.True(Variables.TurnoVentaAbierto);
+            Assert.Equal(8, Variables.TurnoVenta.Numero);
+            Assert.Equal(1L, Convert.ToInt64(Leer("SELECT COUNT(*) FROM TurnoVenta WHERE PuntoVentaId = 500 AND Estado = 'ABIERTO'")));
+            Variables.TurnoVentaAbierto = false;
+        }
+
+        /// <summary>
+        /// A proforma prices its lines as a sale does and is stored with its total, taking nothing
+        /// out of stock and leaving nothing owed.
+        /// </summary>
+        [Fact]
+        public void UnaProformaGuardaSuTotalSinMoverStockNiCuentas()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            var proforma = new Proforma(0);
+            Assert.NotNull(proforma.BuscarTercero(Cliente.ToString(), 0));
+            proforma.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
+            proforma.PuntoEmisionId = 1;
+            proforma.BodegaId = 1;
+            proforma.ListaVentaId = 1;
+            proforma.VendedorId = Vendedor;
+            proforma.Concepto = "Cotización";
+            proforma.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
+            proforma.AsignarCantidad(0, hoy, 1, 1, 2);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+
+            int proformaId = Proformas.Get().Guardar(proforma);
+
+            Assert.Equal(23.00m, Proformas.Get().Consultar(proformaId).Single().Total);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
+            Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
         }
     }
 }

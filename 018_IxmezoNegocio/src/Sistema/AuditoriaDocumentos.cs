@@ -62,21 +62,6 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
-        /// <summary>
-        /// The states one document went through, oldest first.
-        /// </summary>
-        public List<Ixmezo.Clases.AuditoriaDocumento> ConsultarPorComprobante(int documentoId, int comprobanteId)
-        {
-            try
-            {
-                return Ixmezo.Datos.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
-            }
-            catch (Exception ex)
-            {
-                throw new NegocioException(ex.Message);
-            }
-        }
-
         public void Ingresado(int documentoId, int comprobanteId)
         {
             Ingresado(documentoId, comprobanteId, "");
@@ -115,6 +100,21 @@ namespace Ixmezo.Negocio.Sistema
         public void CambiarEstado(int documentoId, int comprobanteId, int estadoDocumentoId, string motivo)
         {
             Agregar(documentoId, comprobanteId, estadoDocumentoId, motivo);
+        }
+
+        /// <summary>
+        /// The states a document went through, in the order they were written.
+        /// </summary>
+        public List<Ixmezo.Clases.AuditoriaDocumento> ConsultarPorComprobante(int documentoId, int comprobanteId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(documentoId, comprobanteId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
         }
 
         /// <summary>

@@ -12,14 +12,15 @@ using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Winforms.Controles;
-
-
-using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using Venta = Ixmezo.Negocio.Ventas.Venta;
 using NotaCreditoVenta = Ixmezo.Negocio.Ventas.NotaCreditoVenta;
+using NotaDebitoVenta = Ixmezo.Negocio.Ventas.NotaDebitoVenta;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 using Compra = Ixmezo.Negocio.Compras.Compra;
 using NotaCreditoCompra = Ixmezo.Negocio.Compras.NotaCreditoCompra;
 using NotaDebitoCompra = Ixmezo.Negocio.Compras.NotaDebitoCompra;
+
+
 namespace Ixmezo.Winforms.Contabilidad
 {
     public class grdDetalleComprobanteDiario : UserControl
