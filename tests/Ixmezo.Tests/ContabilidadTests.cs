@@ -320,6 +320,23 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// The balance the diagnosis reads of an account adds its lines up to the date, leaving out a
+        /// voided voucher; the balance of an account in one voucher is its debit less its credit.
+        /// </summary>
+        [Fact]
+        public void ElSaldoDelDiagnosticoSumaLasLineasNoAnuladas()
+        {
+            var analisis = Ixmezo.Negocio.Sistema.AnalisisDatos.Get();
+            decimal antes = analisis.ContabilidadBalance(Bancos, System.DateTime.Today), ayer = analisis.ContabilidadBalance(Bancos, System.DateTime.Today.AddDays(-1));
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Bancos, 70.00M, Capital, 70.00M));
+            LibroDiario.Get().Anular(LibroDiario.Get().Agregar(Comprobante(Bancos, 500.00M, Capital, 500.00M)), "PRUEBA", true);
+
+            Assert.Equal(antes + 70.00M, analisis.ContabilidadBalance(Bancos, System.DateTime.Today));
+            Assert.Equal(ayer, analisis.ContabilidadBalance(Bancos, System.DateTime.Today.AddDays(-1)));
+            Assert.Equal(-70.00M, analisis.ContabilidadBalance(libroDiarioId, Capital));
+        }
+
+        /// <summary>
         /// Voiding a posted voucher takes its lines out of the balances and counts the reason in its
         /// audit trail; restored, it stands again as entered, not posted.
         /// </summary>
