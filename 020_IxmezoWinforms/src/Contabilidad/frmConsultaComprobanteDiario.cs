@@ -27,6 +27,7 @@ using Venta = Ixmezo.Entidades.Venta;
 using NotaCreditoCompra = Ixmezo.Entidades.NotaCreditoCompra;
 using NotaDebitoCompra = Ixmezo.Entidades.NotaDebitoCompra;
 using NotaCreditoVenta = Ixmezo.Entidades.NotaCreditoVenta;
+using NotaDebitoVenta = Ixmezo.Entidades.NotaDebitoVenta;
 
 namespace Ixmezo.Winforms.Contabilidad
 {
