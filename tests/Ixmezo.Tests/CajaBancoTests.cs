@@ -248,6 +248,30 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Paying a payable from its view: the disbursement made from it settles the supplier's
+        /// account for the balance and, saved, pays the payable.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDeUnaCuentaPorPagarLaPagaYAsientaElProveedor()
+        {
+            Ejecutar(@"REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (1, 1, 21);
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero,
+  Monto, Saldo, Total, Concepto, Referencia) VALUES (2, 15, 31, 1, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 8, 75, 75, 75, 'FACTURA A PAGAR', '001001-8');");
+            var egreso = new ComprobanteEgreso(false);
+            var pantalla = new Ixmezo.Winforms.Contabilidad.frmEdicionComprobanteEgresoCaja(Modo.Nuevo, egreso.GenerarDesdeCuentaPorPagar(2), true);
+            pantalla.ActivarBotonGuardar();
+            pantalla.DesactivarOtroModulos();
+            pantalla.ActivarPagarDebitos();
+            Assert.Contains("guardado", string.Join("|", Pulsar(pantalla, "btnGuardar", DialogResult.OK)));
+
+            Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT Saldo FROM CuentaPorPagar WHERE CuentaPorPagarId = 2")));
+            int libroDiarioId = Convert.ToInt32(Valor("SELECT LibroDiarioId FROM LibroDiario_LibroCaja WHERE LibroCajaId = " + egreso.LibroCajaId));
+            List<Ixmezo.Clases.DetalleLibroDiario> asiento = DetalleLibroDiario.Get().Consultar(libroDiarioId);
+            Assert.Equal(new[] { Proveedores, Caja }, asiento.Select(d => d.CuentaContableId));
+            Assert.Equal(new[] { 75.00M, 75.00M }, new[] { asiento[0].Debe, asiento[1].Haber });
+        }
+
+        /// <summary>
         /// A receipt is refused without a third party, or when its settled accounts do not add up to
         /// its payments; a receipt by deposit enters the bank book as a deposit of its account.
         /// </summary>

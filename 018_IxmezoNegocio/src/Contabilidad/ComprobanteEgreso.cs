@@ -83,9 +83,9 @@ namespace Ixmezo.Negocio.Contabilidad
 
         /// <summary>
         /// Prepares the payment of one payable: its supplier, its balance as the amount, the
-        /// payable selected among the debts and its account as the line settled.
+        /// payable selected among the debts and the supplier's account as the line settled.
         /// </summary>
-        public void GenerarDesdeCuentaPorPagar(int cuentaPorPagarId)
+        public ComprobanteEgreso GenerarDesdeCuentaPorPagar(int cuentaPorPagarId)
         {
             try
             {
@@ -105,6 +105,14 @@ namespace Ixmezo.Negocio.Contabilidad
                 }
                 AsignarMontoEfectivo(cuentas[0].Saldo);
                 CalcularPagosDebitos();
+                AsignarTipoCancelacion("CXP", Concepto);
+                List<Ixmezo.Entidades.TerceroProveedor> proveedor = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(TerceroId);
+                if (proveedor.Count > 0 && proveedor[0].CuentaContableId > 0)
+                {
+                    AsignarCuentaContableCancelacion(0, Ixmezo.Datos.Async.Sistema.CuentasContables.Get().Consultar(proveedor[0].CuentaContableId)[0], null, Referencia);
+                }
+                AsignarMontoCancelacion(0, cuentas[0].Saldo);
+                return this;
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
