@@ -354,6 +354,52 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         /// <summary>
+        /// Posts the checked vouchers of a list, all or none.
+        /// </summary>
+        public void Mayorizar(List<Ixmezo.Clases.ComprobantesLibroDiario> comprobantes)
+        {
+            Ixmezo.Datos.Async.BaseDatos baseDatos = Ixmezo.Datos.Async.BaseDatos.Get();
+            try
+            {
+                bool transaccion = baseDatos.IniciarTransaccion(Constantes.TRANSACCIONES.CONTABILIDAD_COMPROBANTES_MAYORIZAR, Constantes.PERMISOS.CONTABILIDAD_COMPROBANTES_MAYORIZAR);
+                foreach (Ixmezo.Clases.ComprobantesLibroDiario comprobante in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Mayorizar(comprobante.LibroDiarioId);
+                }
+                baseDatos.ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                baseDatos.CancelarTransaccion();
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Takes the checked vouchers of a list out of the balances, all or none; the reason goes
+        /// to each voucher's audit trail.
+        /// </summary>
+        public void NoMayorizar(List<Ixmezo.Clases.ComprobantesLibroDiario> comprobantes, string motivo)
+        {
+            Ixmezo.Datos.Async.BaseDatos baseDatos = Ixmezo.Datos.Async.BaseDatos.Get();
+            try
+            {
+                bool transaccion = baseDatos.IniciarTransaccion(Constantes.TRANSACCIONES.CONTABILIDAD_COMPROBANTES_MAYORIZAR, Constantes.PERMISOS.CONTABILIDAD_COMPROBANTES_MAYORIZAR);
+                foreach (Ixmezo.Clases.ComprobantesLibroDiario comprobante in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    DesMayorizar(comprobante.LibroDiarioId);
+                    Auditar((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, comprobante.LibroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.EDITADO, motivo);
+                }
+                baseDatos.ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                baseDatos.CancelarTransaccion();
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// signo 1 posts the lines, -1 takes them out; the state follows.
         /// </summary>
         private void MayorizarAsiento(int libroDiarioId, int signo)
@@ -394,7 +440,7 @@ namespace Ixmezo.Negocio.Contabilidad
                     MayorizarAsiento(libroDiarioId, -1);
                 }
                 Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ModificarEstado(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
-                Auditar(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, motivo);
+                Auditar((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO, motivo);
                 baseDatos.ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
@@ -418,7 +464,7 @@ namespace Ixmezo.Negocio.Contabilidad
                     throw new NegocioException("El comprobante no está anulado.");
                 }
                 Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ModificarEstado(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
-                Auditar(libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, motivo);
+                Auditar((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, libroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, motivo);
                 baseDatos.ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
@@ -429,14 +475,15 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         /// <summary>
-        /// The state change of a voucher, with its reason, in the documents' audit.
+        /// The audit row of a document's new state, written in the transaction of the data layer
+        /// (016) that these books use.
         /// </summary>
-        private void Auditar(int libroDiarioId, int estadoDocumentoId, string motivo)
+        internal static void Auditar(int documentoId, int comprobanteId, int estadoDocumentoId, string motivo)
         {
             Ixmezo.Entidades.AuditoriaDocumento auditoria = new Ixmezo.Entidades.AuditoriaDocumento();
             auditoria.PuntoEmisionId = PuntoEmision(0);
-            auditoria.DocumentoId = (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO;
-            auditoria.ComprobanteId = libroDiarioId;
+            auditoria.DocumentoId = documentoId;
+            auditoria.ComprobanteId = comprobanteId;
             auditoria.EstadoDocumentoId = estadoDocumentoId;
             auditoria.SesionId = Variables.Sesion.SesionId;
             auditoria.Motivo = motivo ?? "";
@@ -717,6 +764,33 @@ namespace Ixmezo.Negocio.Contabilidad
                     return Ixmezo.Datos.Contabilidad.LibroDiario.Get().ConsultarComprobantesPorEstadoDocumentoPorFechaPorTipo(tipoComprobanteDiarioId, fechaDesde, fechaHasta, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
                 }
                 return Ixmezo.Datos.Contabilidad.LibroDiario.Get().ConsultarComprobantesPorFechaPorTipo(tipoComprobanteDiarioId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Vouchers of a type (0: every type) issued in the range and not posted, to post them.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesLibroDiario> ConsultarComprobantesNoMayorizadosPorFecha(int tipoComprobanteDiarioId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ConsultarComprobantesNoMayorizadosPorTipoPorFecha(tipoComprobanteDiarioId, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public List<Ixmezo.Clases.ComprobantesLibroDiario> ConsultarComprobantesMayorizadosPorFecha(int tipoComprobanteDiarioId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ConsultarComprobantesMayorizadosPorTipoPorFecha(tipoComprobanteDiarioId, fechaDesde, fechaHasta);
             }
             catch (Exception ex)
             {

@@ -18,6 +18,16 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.Ventas;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using LibroBanco = Ixmezo.Entidades.LibroBanco;
+using OtrosIngresos = Ixmezo.Entidades.OtrosIngresos;
+using OtrosEgresos = Ixmezo.Entidades.OtrosEgresos;
+using Compra = Ixmezo.Entidades.Compra;
+using Venta = Ixmezo.Entidades.Venta;
+using NotaCreditoCompra = Ixmezo.Entidades.NotaCreditoCompra;
+using NotaDebitoCompra = Ixmezo.Entidades.NotaDebitoCompra;
+using NotaCreditoVenta = Ixmezo.Entidades.NotaCreditoVenta;
+using NotaDebitoVenta = Ixmezo.Entidades.NotaDebitoVenta;
 
 namespace Ixmezo.Winforms.Contabilidad
 {
