@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCuentasPorPagarConsultarComprobantesPorFecha`(IN _Opcion INT, IN _EstablecimientoId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME)
+BEGIN
+    CALL spCuentasPorPagarConsultarComprobantesPorTerceroPorFecha(_Opcion, _EstablecimientoId, 0, _FechaDesde, _FechaHasta);
+END
