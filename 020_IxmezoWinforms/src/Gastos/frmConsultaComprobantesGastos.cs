@@ -245,10 +245,10 @@ namespace Ixmezo.Winforms.Gastos
 
                 // The row index maps straight into _Gastos. This holds because every column is
                 // NotSortable, so grid order always equals list order.
-                frmConsultaGasto _frmConsultaGasto = new frmConsultaGasto(_Gastos[grdDetalle.CurrentRow.Index].GastoId, this);
+                frmConsultaGasto _frmConsultaGasto = new frmConsultaGasto(_Gastos[grdDetalle.CurrentRow.Index].GastoId);
 
                 // The detail form is modal and gets this form as its owner.
-                _frmConsultaGasto.ShowDialog();
+                _frmConsultaGasto.ShowDialog(this);
 
             }
             catch (Exception ex)

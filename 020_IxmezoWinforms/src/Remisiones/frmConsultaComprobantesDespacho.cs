@@ -314,7 +314,7 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
 
-                DateTime dtFecha = Convert.ToDateTime(System.DateTime.Now);
+                System.DateTime dtFecha = Convert.ToDateTime(System.DateTime.Now);
                 // Builds the first day of the current month in day/month/year order to fit the
                 // 00/00/0000 mask. For example, month 3 gives "01/03/" followed by the year.
                 string sFechaInicio = "01" + "/" + dtFecha.Month.ToString().PadLeft(2, '0') + "/" + dtFecha.Year.ToString();

@@ -246,8 +246,8 @@ namespace Ixmezo.Winforms.Remisiones
                 // The grid row index is used directly as a list index. This relies on the grid
                 // being bound to _Remisiones in list order, since the user cannot add rows and the
                 // columns shown here are not sortable.
-                Formularios.Remisiones.frmConsultaRemision frmCopmrobantesRemisiones = new Ixmezo.Winforms.Formularios.Remisiones.frmConsultaRemision(_Remisiones[grdDetalle.CurrentRow.Index].RemisionId, this);
-                frmCopmrobantesRemisiones.ShowDialog();
+                frmConsultaRemision frmCopmrobantesRemisiones = new frmConsultaRemision(_Remisiones[grdDetalle.CurrentRow.Index].RemisionId);
+                frmCopmrobantesRemisiones.ShowDialog(this);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,11 @@
+CREATE PROCEDURE `spDespachosConsultarComprobantesPorEstadoPorFecha`(IN _PuntoEmisionId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME, IN _EstadoDocumentoId INT)
+BEGIN
+    SELECT s.DespachoId, s.EstadoDocumentoId, s.FechaEmision AS Fecha, s.FechaEmision, s.FechaEntrega, s.FechaSalida, CONCAT(s.Serie, '-', s.Numero) AS SerieNumero,
+        s.Serie, s.Numero, IFNULL(e.Nombre, '') AS NombreEstadoDocumento, IFNULL(t.Identificacion, '') AS IdentificacionTercero, IFNULL(t.Nombre, '') AS NombreTercero,
+        s.Placa, 0 AS NumeroSacos, (SELECT IFNULL(SUM(v.Total), 0) FROM DetalleDespacho d INNER JOIN Venta v ON v.VentaId = d.ComprobanteId WHERE d.DespachoId = s.DespachoId) AS Total, 0 AS Seleccionado
+    FROM Despacho s
+    LEFT JOIN EstadoDocumento e ON e.EstadoDocumentoId = s.EstadoDocumentoId
+    LEFT JOIN Tercero t ON t.TerceroId = s.TerceroId
+    WHERE s.PuntoEmisionId = _PuntoEmisionId AND DATE(s.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND (_EstadoDocumentoId = 0 OR s.EstadoDocumentoId = _EstadoDocumentoId)
+    ORDER BY s.FechaEmision, s.Numero;
+END

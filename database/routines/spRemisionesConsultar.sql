@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spRemisionesConsultar`(IN _RemisionId INT)
+BEGIN
+    SELECT * FROM Remision WHERE RemisionId = _RemisionId;
+END
