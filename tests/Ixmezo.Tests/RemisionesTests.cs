@@ -10,9 +10,10 @@ using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 namespace Ixmezo.Tests
 {
     /// <summary>
-    /// Delivery guides, dispatches and expense vouchers through their screens, on databases of their
-    /// own: a sale, the guide that carries it, the dispatch that takes it and an expense voucher of the
-    /// seeded user stand ready, all issued today at emission point 1.
+    /// Customer orders, delivery guides, dispatches and expense vouchers, on databases of their own: a
+    /// customer with its seller and a priced service, a sale, the guide that carries it, the dispatch
+    /// that takes it and an expense voucher of the seeded user stand ready, all issued today at
+    /// emission point 1.
     /// </summary>
     public class RemisionesTests : IClassFixture<RemisionesTests.Bases>, IDisposable
     {
@@ -27,9 +28,21 @@ namespace Ixmezo.Tests
                 Ejecutar(@"
                     UPDATE PuntoEmision SET ComprobantesElectronicos = 'S' WHERE PuntoEmisionId = 1;
                     REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Transportista, Activo)
-                        VALUES (600, 2, 1, 'C600', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (601, 2, 1, 'T601', '1710034065', 'TRANSPORTISTA', 'N', 'S', 'S');
+                        VALUES (600, 2, 1, 'C600', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (601, 2, 1, 'T601', '1710034065', 'TRANSPORTISTA', 'N', 'S', 'S'),
+                               (602, 2, 1, 'V602', '1790012345', 'VENDEDOR', 'N', 'N', 'S');
+                    REPLACE INTO TerceroVendedor (TerceroId, Codigo, Activo) VALUES (602, 'V602', 'S');
+                    REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (600, 1, 2, 602, 'C');
+                    REPLACE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje) VALUES (1, '0', 'IVA 0%', 0);
+                    REPLACE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
                     REPLACE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
-                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Activo) VALUES (600, 1, 'P600', 'PRODUCTO REMITIDO', 'S');
+                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo)
+                        VALUES (600, 1, 1, 'P600', 'PRODUCTO REMITIDO', 'FISICO', 'S', 'N', 'U', 'S'), (601, 1, 1, 'P601', 'SERVICIO', 'SERVICIO', 'S', 'N', 'U', 'S');
+                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 601, 1, 12.50);
+                    REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                        (601, '601', '601', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (602, '602', '602', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
+                        (603, '603', '603', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora');
+                    INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
+                        (601, 1, 'Total', 1, 'Venta', 'VentaId', 'N', 1, 1), (603, 1, 'Subtotal', 0, 'Venta', 'VentaId', 'N', 2, 1), (602, 1, 'IVA', 0, 'Venta', 'VentaId', 'N', 3, 1);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
@@ -101,6 +114,15 @@ namespace Ixmezo.Tests
                 foreach (string boton in botones) Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
             }
             return mensajes;
+        }
+
+        static object Leer(string sql)
+        {
+            using (var conexion = new MySqlConnection("Server=localhost;Port=3306;Database=" + Empresa + ";Uid=admin;Pwd=admin;AllowUserVariables=true"))
+            {
+                conexion.Open();
+                return new MySqlCommand(sql, conexion).ExecuteScalar();
+            }
         }
 
         static int Estado(int remisionId)
@@ -186,6 +208,46 @@ namespace Ixmezo.Tests
                 Pulsar(pantalla, () => Control<System.Windows.Forms.CheckBox>(pantalla, "chkAnulados").Checked = true, "btnGenerar");
                 Assert.Empty(pantalla._Gastos);
             }
+        }
+
+        /// <summary>
+        /// An order of two services is stored with its number and total; the sale made from it takes
+        /// its customer, seller, warehouse and lines, and keeps the order it came from.
+        /// </summary>
+        [Fact]
+        public void UnPedidoSeConvierteEnVenta()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            var pedido = new Ixmezo.Negocio.Pedidos.Pedido(0);
+            Assert.NotNull(pedido.BuscarTercero("600", 0));
+            pedido.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
+            pedido.PuntoEmisionId = 1;
+            pedido.BodegaId = 1;
+            pedido.ListaVentaId = 1;
+            pedido.Concepto = "Pedido de CLIENTE DE PRUEBA";
+            var servicio = new Ixmezo.Clases.Productos();
+            Ixmezo.Entidades.Producto fila = Productos.Get().Consultar(601).Single();
+            foreach (var propiedad in typeof(Ixmezo.Entidades.Producto).GetProperties().Where(p => p.CanWrite && !p.GetGetMethod().IsVirtual))
+                propiedad.SetValue(servicio, propiedad.GetValue(fila, null), null);
+            servicio.Precio = 12.50m;
+            pedido.AsignarProducto(0, hoy, 1, 1, servicio);
+            pedido.AsignarCantidad(0, hoy, 1, 1, 2);
+            int pedidoId = Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
+            Ixmezo.Entidades.Pedido guardado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(pedidoId).Single();
+            Assert.Equal(25.00m, guardado.Total);
+            Assert.Equal(602, guardado.VendedorId);
+
+            var venta = new Ixmezo.Negocio.Ventas.Venta((int)Constantes.DOCUMENTOS.VENTAS_FACTURA);
+            venta.GenerarDesdePedido(pedidoId);
+            venta.AsignarModo(Ixmezo.Negocio.Sistema.Modo.Agregar);
+            venta.ActivarCalculoSaldo();
+            venta.CalcularMontoEfectivo();
+            venta.DesactivarCalculoSaldo();
+            int ventaId = Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(venta, pedidoId);
+            Ixmezo.Entidades.Venta factura = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single();
+            Assert.Equal(new object[] { 600, 602, 1, 25.00m }, new object[] { factura.TerceroId, factura.VendedorId, factura.PuntoEmisionId, factura.Total });
+            Assert.Equal(2.00m, Ixmezo.Negocio.Ventas.DetalleVenta.Get().Consultar(ventaId).Single().Cantidad);
+            Assert.Equal((long)pedidoId, Convert.ToInt64(Leer("SELECT PedidoId FROM Venta_Pedido WHERE VentaId = " + ventaId)));
         }
     }
 }

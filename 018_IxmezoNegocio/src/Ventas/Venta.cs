@@ -1268,8 +1268,10 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     throw new NegocioException("Pedido no existe...");
                 }
-                GenerarDesde(pedidos[0].TerceroId, pedidos[0].ListaVentaId, pedidos[0].FormaPagoId, this.BodegaId, pedidos[0].PorcentajeDescuento,
+                GenerarDesde(pedidos[0].TerceroId, pedidos[0].ListaVentaId, pedidos[0].FormaPagoId, pedidos[0].BodegaId, pedidos[0].PorcentajeDescuento,
                     Ixmezo.Datos.Async.Pedidos.DetallePedido.Get().Consultar(pedidoId).ConvertAll(d => (object)d));
+                this.PuntoEmisionId = pedidos[0].PuntoEmisionId;
+                this.VendedorId = pedidos[0].VendedorId;
             }
             catch (Exception ex)
             {
