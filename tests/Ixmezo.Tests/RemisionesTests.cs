@@ -36,13 +36,16 @@ namespace Ixmezo.Tests
                     REPLACE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
                     REPLACE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
                     REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo)
-                        VALUES (600, 1, 1, 'P600', 'PRODUCTO REMITIDO', 'FISICO', 'S', 'N', 'U', 'S'), (601, 1, 1, 'P601', 'SERVICIO', 'SERVICIO', 'S', 'N', 'U', 'S');
+                        VALUES (600, 1, 1, 'P600', 'PRODUCTO REMITIDO', 'FISICO', 'S', 'N', 'U', 'S'), (601, 1, 1, 'P601', 'SERVICIO', 'SERVICIO', 'S', 'N', 'U', 'S'),
+                               (602, 1, 1, 'G602', 'MOVILIZACION', 'SERVICIO', 'S', 'N', 'U', 'S');
                     REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 601, 1, 12.50);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (601, '601', '601', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (602, '602', '602', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
-                        (603, '603', '603', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora');
+                        (603, '603', '603', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (611, '611', '611', 'GASTOS DE MOVILIZACION', 1, 'Gastos', 'Detalle', 'Deudora'),
+                        (612, '612', '612', 'IVA EN COMPRAS', 1, 'Activo', 'Detalle', 'Deudora'), (613, '613', '613', 'CAJA', 1, 'Activo', 'Detalle', 'Deudora');
                     INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
-                        (601, 1, 'Total', 1, 'Venta', 'VentaId', 'N', 1, 1), (603, 1, 'Subtotal', 0, 'Venta', 'VentaId', 'N', 2, 1), (602, 1, 'IVA', 0, 'Venta', 'VentaId', 'N', 3, 1);
+                        (601, 1, 'Total', 1, 'Venta', 'VentaId', 'N', 1, 1), (603, 1, 'Subtotal', 0, 'Venta', 'VentaId', 'N', 2, 1), (602, 1, 'IVA', 0, 'Venta', 'VentaId', 'N', 3, 1),
+                        (611, 55, 'Subtotal', 1, 'Gasto', 'GastoId', 'N', 1, 1), (612, 55, 'IVA', 1, 'Gasto', 'GastoId', 'N', 2, 1), (613, 55, 'Total', 0, 'Gasto', 'GastoId', 'N', 3, 1);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
@@ -123,6 +126,17 @@ namespace Ixmezo.Tests
                 conexion.Open();
                 return new MySqlCommand(sql, conexion).ExecuteScalar();
             }
+        }
+
+        static Ixmezo.Clases.Productos Producto(int productoId, decimal precio)
+        {
+            var producto = new Ixmezo.Clases.Productos();
+            Ixmezo.Entidades.Producto fila = Productos.Get().Consultar(productoId).Single();
+            foreach (var propiedad in typeof(Ixmezo.Entidades.Producto).GetProperties().Where(p => p.CanWrite && !p.GetGetMethod().IsVirtual))
+                propiedad.SetValue(producto, propiedad.GetValue(fila, null), null);
+            producto.Precio = precio;
+            producto.CostoUltimaCompra = precio;
+            return producto;
         }
 
         static int Estado(int remisionId)
@@ -225,12 +239,7 @@ namespace Ixmezo.Tests
             pedido.BodegaId = 1;
             pedido.ListaVentaId = 1;
             pedido.Concepto = "Pedido de CLIENTE DE PRUEBA";
-            var servicio = new Ixmezo.Clases.Productos();
-            Ixmezo.Entidades.Producto fila = Productos.Get().Consultar(601).Single();
-            foreach (var propiedad in typeof(Ixmezo.Entidades.Producto).GetProperties().Where(p => p.CanWrite && !p.GetGetMethod().IsVirtual))
-                propiedad.SetValue(servicio, propiedad.GetValue(fila, null), null);
-            servicio.Precio = 12.50m;
-            pedido.AsignarProducto(0, hoy, 1, 1, servicio);
+            pedido.AsignarProducto(0, hoy, 1, 1, Producto(601, 12.50m));
             pedido.AsignarCantidad(0, hoy, 1, 1, 2);
             int pedidoId = Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
             Ixmezo.Entidades.Pedido guardado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(pedidoId).Single();
@@ -248,6 +257,38 @@ namespace Ixmezo.Tests
             Assert.Equal(new object[] { 600, 602, 1, 25.00m }, new object[] { factura.TerceroId, factura.VendedorId, factura.PuntoEmisionId, factura.Total });
             Assert.Equal(2.00m, Ixmezo.Negocio.Ventas.DetalleVenta.Get().Consultar(ventaId).Single().Cantidad);
             Assert.Equal((long)pedidoId, Convert.ToInt64(Leer("SELECT PedidoId FROM Venta_Pedido WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// An expense voucher of three units at 10 with VAT at 15 % is numbered and stored with its
+        /// lines; while its process is not posted it leaves no journal entry, once posted its
+        /// entry debits the expense and the VAT and credits the total.
+        /// </summary>
+        [Fact]
+        public void UnGastoContabilizaSusCuentas()
+        {
+            Func<int> gastoGuardado = () =>
+            {
+                var gasto = new Ixmezo.Negocio.Gastos.Gasto(0);
+                Assert.NotNull(gasto.BuscarTercero("600", 0));
+                gasto.AsignarPuntoEmision(1);
+                gasto.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), Producto(602, 10.00m));
+                gasto.AsignarCantidad(0, 3);
+                gasto.AsignarPorcentajeIVA(15);
+                gasto.Concepto = "Movilización";
+                return Ixmezo.Negocio.Gastos.Gastos.Get().Guardar(Ixmezo.Negocio.Sistema.Modo.Agregar, gasto);
+            };
+            Func<string, decimal> asiento = campo => Convert.ToDecimal(Leer("SELECT IFNULL(SUM(" + campo + "), 0) FROM DetalleLibroDiario d INNER JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.ProcesoId = 55"));
+
+            int sinAsiento = gastoGuardado();
+            Assert.Equal(0m, asiento("d.Debe"));
+            Ejecutar("UPDATE Proceso SET Contabilizar = 'S' WHERE ProcesoId = 55;");
+            int gastoId = gastoGuardado();
+
+            Ixmezo.Entidades.Gasto guardado = Ixmezo.Negocio.Gastos.Gastos.Get().Consultar(gastoId).Single();
+            Assert.Equal(new object[] { 30.00m, 4.50m, 34.50m, 1 }, new object[] { guardado.Subtotal, guardado.IVA, guardado.Total, guardado.Numero - Ixmezo.Negocio.Gastos.Gastos.Get().Consultar(sinAsiento).Single().Numero });
+            Assert.Equal(30.00m, Ixmezo.Negocio.Gastos.Gastos.Get().ConsultarDetalle(gastoId).Single().Total);
+            Assert.Equal(new[] { 34.50m, 34.50m, 30.00m }, new[] { asiento("d.Debe"), asiento("d.Haber"), asiento("IF(d.CuentaContableId = 611, d.Debe, 0)") });
         }
     }
 }

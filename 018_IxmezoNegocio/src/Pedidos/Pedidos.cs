@@ -75,7 +75,7 @@ namespace Ixmezo.Negocio.Pedidos
                     throw new NegocioException("Ingrese un producto en el detalle.");
                 }
                 Sistema.Validaciones.Fecha.Get().Validar(pedido.FechaEmision);
-                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(
+                bool iniciado = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(
                     agregar ? Ixmezo.Entorno.Constantes.TRANSACCIONES.PEDIDOS_PEDIDO_AGREGAR : Ixmezo.Entorno.Constantes.TRANSACCIONES.PEDIDOS_PEDIDO_MODIFICAR,
                     agregar ? Ixmezo.Entorno.Constantes.PERMISOS.PEDIDOS_PEDIDO_AGREGAR : Ixmezo.Entorno.Constantes.PERMISOS.PEDIDOS_PEDIDO_MODIFICAR);
                 try
@@ -114,11 +114,11 @@ namespace Ixmezo.Negocio.Pedidos
                             Ixmezo.Datos.Async.Pedidos.DetalleSerieProductoPedido.Get().Agregar(seriePedido);
                         }
                     }
-                    Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
+                    Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciado);
                 }
                 catch
                 {
-                    Ixmezo.Datos.BaseDatos.Get().CancelarTransaccion();
+                    Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                     throw;
                 }
                 return pedido.PedidoId;

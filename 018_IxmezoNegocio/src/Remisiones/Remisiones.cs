@@ -113,7 +113,7 @@ namespace Ixmezo.Negocio.Remisiones
         {
             try
             {
-                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.REMISIONES_GUIAS_APROBAR, Ixmezo.Entorno.Constantes.PERMISOS.REMISIONES_COMPROBANTES_APROBAR);
+                bool iniciado = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.REMISIONES_GUIAS_APROBAR, Ixmezo.Entorno.Constantes.PERMISOS.REMISIONES_COMPROBANTES_APROBAR);
                 try
                 {
                     foreach (Ixmezo.Clases.ComprobantesRemisiones c in comprobantes.FindAll(c => c.Seleccionado))
@@ -121,11 +121,11 @@ namespace Ixmezo.Negocio.Remisiones
                         Ixmezo.Datos.Async.Remisiones.Remisiones.Get().ModificarEstado(c.RemisionId, (int)estado);
                         Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.REMISIONES_GUIA, c.RemisionId, (int)estado, motivo);
                     }
-                    Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
+                    Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciado);
                 }
                 catch
                 {
-                    Ixmezo.Datos.BaseDatos.Get().CancelarTransaccion();
+                    Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                     throw;
                 }
             }
