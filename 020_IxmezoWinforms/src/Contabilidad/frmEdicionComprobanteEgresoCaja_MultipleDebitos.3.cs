@@ -9,12 +9,13 @@ using Ixmezo.Negocio;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Utilitarios;
-using Pandora.Configuracion;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Clases;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Contabilidad
 {
