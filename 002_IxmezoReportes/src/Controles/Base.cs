@@ -15,6 +15,27 @@ namespace Ixmezo.Reportes.Controles {
         public string Nombre { get; set; }
 
         /// <summary>
+        /// Devuelve o establece el tipo del valor del control (String, Entero, Decimal, Fecha).
+        /// </summary>
+        public string Tipo { get; set; }
+
+        /// <summary>
+        /// Devuelve o establece la clase de control de una pregunta (Texto, Bool, Lista, Fecha).
+        /// </summary>
+        public string Control { get; set; }
+
+        /// <summary>
+        /// Indica si el usuario cambió el valor desde que se asignó.
+        /// </summary>
+        public bool Editado { get; set; }
+
+        /// <summary>
+        /// Este método le asigna el valor guardado al control.
+        /// </summary>
+        /// <param name="valor"></param>
+        public virtual void AsignarValor(string valor) { }
+
+        /// <summary>
         /// Este método devuelve el texto seleccionado para el reporte.
         /// </summary>
         /// <returns></returns>

@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                int valor = Datos.Farming.Encuestas.Get().CodigoSugerido();
+                int valor = Datos.Async.Farming.Encuestas.Get().CodigoSugerido();
                 
                 return valor.ToString().PadLeft(3, '0');
             }
@@ -39,7 +39,7 @@ namespace Ixmezo.Negocio.Farming
             }
         }
 
-        public List<Cuestionario> Consultar(int tablaId)
+        public List<Ixmezo.Entidades.Farming.Cuestionario> Consultar(int tablaId)
         {
             try
             {
@@ -51,7 +51,7 @@ namespace Ixmezo.Negocio.Farming
             }
         }
 
-        public List<Cuestionario> ConsultarOrdenCodigo()
+        public List<Ixmezo.Entidades.Farming.Cuestionario> ConsultarOrdenCodigo()
         {
             try
             {
@@ -82,7 +82,7 @@ namespace Ixmezo.Negocio.Farming
         /// <summary>
         /// Inserts the questionnaire inside a transaction and returns its new id.
         /// </summary>
-        public int Agregar(ClaseCuestionario ficha)
+        public int Agregar(Ixmezo.Entidades.Farming.Cuestionario ficha)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace Ixmezo.Negocio.Farming
         /// The whole object is handed to the data layer, so every field on it is persisted as
         /// given.
         /// </summary>
-        public void Modificar(ClaseCuestionario ficha)
+        public void Modificar(Ixmezo.Entidades.Farming.Cuestionario ficha)
         {
             try
             {

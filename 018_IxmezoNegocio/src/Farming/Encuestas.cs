@@ -156,10 +156,10 @@ namespace Ixmezo.Negocio.Farming
                 // Creates only the fixed columns. Question columns are added later by Modificar.
                 sql = "CREATE TABLE `" + "fp" + encuesta.Tabla + "` ( " +
                     "`" + tabla_Id + "` INTEGER UNSIGNED NOT NULL AUTO_INCREMENT, " +
-                    "`EncuentaId` INTEGER NOT NULL DEFAULT 0, " +
+                    "`EncuestaId` INTEGER NOT NULL DEFAULT 0, " +
                     "`TerceroId` INTEGER NOT NULL DEFAULT 0, " +
                     "`Fecha` datetime NOT NULL DEFAULT '2000-01-01 00:00:00', " +
-                    "`Encuestado` CHAR(1) DEFAULT 'N', " +
+                    "`Estado` VARCHAR(25) NOT NULL DEFAULT 'PENDIENTE', " +
                    " PRIMARY KEY(`" + tabla_Id + "`)) ENGINE = InnoDB; ";
                 Ixmezo.Datos.BaseDatos.Get().Execute(sql);
 

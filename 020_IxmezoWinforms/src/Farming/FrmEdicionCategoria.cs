@@ -8,6 +8,7 @@ using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Properties;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Farming
 {

@@ -74,7 +74,7 @@ namespace Ixmezo.Winforms.Farming
                 cboEncuestas.Text);
                 // Controles holds only answer controls, never category labels, so every item here
                 // maps to a data column.
-                foreach (Ixmezo.Farming.Controles.Base control in Controles)
+                foreach (Ixmezo.Reportes.Controles.Base control in Controles)
                 {
                     if (control.Editado)
                     {
@@ -168,13 +168,13 @@ namespace Ixmezo.Winforms.Farming
                         {               
                             // The control types are created by name from the assembly at the
                             // application path.
-                            Assembly dll = Assembly.LoadFile(Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, "Pandora.Winforms.dll"));                            
+                            Assembly dll = Assembly.LoadFile(Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, "IxmezoWinforms.dll"));                            
                             Type formType = null;
                             object[] objetos = new object[] { };
 
-                            formType = dll.GetType("Pandora.Farming.Controles.Etiqueta");
+                            formType = dll.GetType("Ixmezo.Farming.Controles.Etiqueta");
                             object objectType = Activator.CreateInstance(formType, objetos);
-                            Ixmezo.Farming.Controles.Base frmFormNuevo = (Ixmezo.Farming.Controles.Base)objectType;                            
+                            Ixmezo.Reportes.Controles.Base frmFormNuevo = (Ixmezo.Reportes.Controles.Base)objectType;                            
                             // Tag false marks a heading. Headings are not added to Controles, so
                             // Guardar never reads them.
                             frmFormNuevo.Tag = false;
@@ -201,32 +201,32 @@ namespace Ixmezo.Winforms.Farming
 
                     if (pregunta.Genero.ToUpper().Equals("PREGUNTA"))
                     {                        
-                        Assembly dll = Assembly.LoadFile(Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, "Pandora.Winforms.dll"));
+                        Assembly dll = Assembly.LoadFile(Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, "IxmezoWinforms.dll"));
                         Type formType = null;
                         object[] objetos = new object[] { };
 
                         if (pregunta.Control.ToUpper().Equals("TEXTO"))
                         {
-                            if (pregunta.Tipo.ToUpper().Equals("STRING")) formType = dll.GetType("Pandora.Farming.Controles.Texto");
-                            if (pregunta.Tipo.ToUpper().Equals("ENTERO")) formType = dll.GetType("Pandora.Farming.Controles.Entero");
-                            if (pregunta.Tipo.ToUpper().Equals("DECIMAL")) formType = dll.GetType("Pandora.Farming.Controles.Decimal");
+                            if (pregunta.Tipo.ToUpper().Equals("STRING")) formType = dll.GetType("Ixmezo.Farming.Controles.Texto");
+                            if (pregunta.Tipo.ToUpper().Equals("ENTERO")) formType = dll.GetType("Ixmezo.Farming.Controles.Entero");
+                            if (pregunta.Tipo.ToUpper().Equals("DECIMAL")) formType = dll.GetType("Ixmezo.Farming.Controles.Decimal");
                         }
 
                         if (pregunta.Control.ToUpper().Equals("BOOL"))
                         {
-                            formType = dll.GetType("Pandora.Farming.Controles.Bool");
+                            formType = dll.GetType("Ixmezo.Farming.Controles.Bool");
                         }
 
                         if (pregunta.Control.ToUpper().Equals("LISTA"))
                         {
-                            formType = dll.GetType("Pandora.Farming.Controles.Opcion");
+                            formType = dll.GetType("Ixmezo.Farming.Controles.Opcion");
                             objetos = new object[] { pregunta.Parametros }; 
                         }
 
                         // If Control or Tipo matches none of the names above, formType stays null
                         // and the catch below reports the question.
                         object objectType = Activator.CreateInstance(formType, objetos);
-                        Ixmezo.Farming.Controles.Base frmFormNuevo = (Ixmezo.Farming.Controles.Base)objectType;                        
+                        Ixmezo.Reportes.Controles.Base frmFormNuevo = (Ixmezo.Reportes.Controles.Base)objectType;                        
                         frmFormNuevo.Control = frmFormNuevo.Control;                         
                         // The question code is the control's name and also the column read here
                         // and written in Guardar.

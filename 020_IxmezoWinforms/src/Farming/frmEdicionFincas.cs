@@ -14,6 +14,7 @@ using Button = Ixmezo.Winforms.Controles.Button;
 using Label = Ixmezo.Winforms.Controles.Label;
 using PictureBox = Ixmezo.Winforms.Controles.PictureBox;
 using ToolStripMenuItem = Ixmezo.Winforms.Controles.ToolStripMenuItem;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 #endregion
 

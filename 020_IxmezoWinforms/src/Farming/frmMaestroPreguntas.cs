@@ -9,10 +9,11 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 
-using Ixmezo.Diagnostico;
 using Ixmezo.Negocio.Farming;
 using Ixmezo.Entidades.Farming;
 using Ixmezo.Winforms.Formularios;
+using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Farming
 {

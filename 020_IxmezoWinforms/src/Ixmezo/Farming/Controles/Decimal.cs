@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Base = Ixmezo.Reportes.Controles.Base;
 
 namespace Ixmezo.Farming.Controles
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using DateTime = Ixmezo.Negocio.Sistema.DateTime;
+using Base = Ixmezo.Reportes.Controles.Base;
 
 namespace Ixmezo.Farming.Controles
 {

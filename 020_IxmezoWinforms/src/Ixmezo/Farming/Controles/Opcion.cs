@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Ixmezo.Negocio.Sistema;
+using Base = Ixmezo.Reportes.Controles.Base;
 
 namespace Ixmezo.Farming.Controles
 {
