@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ExtendedControls;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Nomina;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
-using Ixmezo.Winforms.Comun;
 using Ixmezo.Negocio.Winforms;
 
 namespace Ixmezo.Winforms.Nomina

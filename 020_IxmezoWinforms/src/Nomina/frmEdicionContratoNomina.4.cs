@@ -2,14 +2,8 @@
 
 using System;
 using System.Windows.Forms;
-using ExtendedControls;
-using Ixmezo.Clases.ControlesUsuario;
-using Pandora.Controlador;
 using Ixmezo.Entorno;
-using Pandora.Enumeradores;
-using Ixmezo.Winforms.Comun;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Control.Clases;
 using Ixmezo.Winforms.Formularios;
 using TextBox = Ixmezo.Winforms.Controles.TextBox;
 

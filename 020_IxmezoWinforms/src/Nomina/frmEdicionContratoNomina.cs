@@ -1,18 +1,8 @@
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Comunes;
-using Ixmezo.Winforms.ListasDeValores;
-using Ixmezo.Clases.ListasDeValores.Entidades_De_Negocio;
-using Ixmezo.Clases.ListasDeValores;
-using Ixmezo.Negocio.Presentacion;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.AccesoADatos;
-using Ixmezo.Winforms.Mensajes;
 using Ixmezo.Winforms.Formularios;
 
-using Ixmezo.Winforms.Formularios.ClasesAuxiliares;
-using Ixmezo.Clases.Ayuda;
 using Ixmezo.Entidades;
-using Pandora.Configuracion;
 using Ixmezo.Utilitarios;
 
 

@@ -10,8 +10,6 @@ using Ixmezo.Utilitarios;
 using System.Collections.Generic;
 using SpreadsheetLight;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Entidades.Views.Nomina;
-using Ixmezo.Entidades.Views;
 
 namespace Ixmezo.Winforms.Nomina
 {

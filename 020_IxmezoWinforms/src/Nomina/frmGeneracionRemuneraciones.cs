@@ -18,6 +18,8 @@ namespace Ixmezo.Winforms.Nomina
     using Ixmezo.Utilitarios;
     using Ixmezo.Entorno;
     using Ixmezo.Negocio.Sistema;
+    using ContratoNomina = Ixmezo.Clases.ContratoNomina;
+    using RolPagoNomina = Ixmezo.Clases.RolPagoNomina;
 
     #endregion
 

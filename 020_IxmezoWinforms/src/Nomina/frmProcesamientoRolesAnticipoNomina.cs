@@ -10,6 +10,7 @@ using Ixmezo.Clases;
 using Ixmezo.Negocio.Nomina;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Winforms;
+using ContratoNomina = Ixmezo.Clases.ContratoNomina;
 
 namespace Ixmezo.Winforms.Nomina
 {

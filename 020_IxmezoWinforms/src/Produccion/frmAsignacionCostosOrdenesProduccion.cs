@@ -8,9 +8,7 @@ using System.Drawing;
 
 using Ixmezo;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Sistema.DataBase;
 using Ixmezo.Entorno;
-using Ixmezo.Winforms.Alertas;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Inventario;
 using Ixmezo.Reportes;

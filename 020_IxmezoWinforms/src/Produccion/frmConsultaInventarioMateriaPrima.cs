@@ -8,11 +8,9 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Inventarios;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Impresion;
 using Ixmezo.Negocio.Produccion;
 
 namespace Ixmezo.Winforms.Produccion

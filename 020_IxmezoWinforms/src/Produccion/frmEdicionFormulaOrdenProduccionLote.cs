@@ -7,7 +7,6 @@ using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Utilitarios;
 using Ixmezo.Negocio.Produccion;
 
 namespace Ixmezo.Winforms.Produccion
