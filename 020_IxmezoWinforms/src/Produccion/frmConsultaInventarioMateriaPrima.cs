@@ -12,6 +12,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Produccion;
+using DetalleCostoIndirectoOrdenProduccion = Ixmezo.Clases.DetalleCostoIndirectoOrdenProduccion;
+using DetalleManoObraDirectaOrdenProduccion = Ixmezo.Clases.DetalleManoObraDirectaOrdenProduccion;
 
 namespace Ixmezo.Winforms.Produccion
 {

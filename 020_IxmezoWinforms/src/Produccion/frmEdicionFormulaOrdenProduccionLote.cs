@@ -8,6 +8,8 @@ using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Negocio.Produccion;
+using DetalleCostoIndirectoOrdenProduccion = Ixmezo.Clases.DetalleCostoIndirectoOrdenProduccion;
+using DetalleManoObraDirectaOrdenProduccion = Ixmezo.Clases.DetalleManoObraDirectaOrdenProduccion;
 
 namespace Ixmezo.Winforms.Produccion
 {

@@ -3,6 +3,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Produccion;
 using Ixmezo.Negocio.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Properties;
 using System;

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFormulasOrdenesProduccionConsultar`(IN _FormulaOrdenProduccionId INT)
+BEGIN
+    SELECT f.FormulaOrdenProduccionId, f.TipoFormulaOrdenProduccionId, f.UnidadMedidaBasicaId, f.UnidadMedidaId, f.ProductoId, f.Codigo, f.Nombre, f.Activo, f.NombreExtendido, f.FechaCreacion, f.FechaRevision, f.Cantidad, f.Factor, f.Total FROM FormulaOrdenProduccion f WHERE f.FormulaOrdenProduccionId = _FormulaOrdenProduccionId;
+END

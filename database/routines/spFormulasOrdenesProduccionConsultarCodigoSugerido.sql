@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFormulasOrdenesProduccionConsultarCodigoSugerido`()
+BEGIN
+    SELECT COUNT(*) + 1 FROM FormulaOrdenProduccion;
+END

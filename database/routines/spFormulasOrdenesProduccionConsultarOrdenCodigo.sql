@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spFormulasOrdenesProduccionConsultarOrdenCodigo`()
+BEGIN
+    SELECT f.FormulaOrdenProduccionId, f.TipoFormulaOrdenProduccionId, f.UnidadMedidaBasicaId, f.UnidadMedidaId, f.ProductoId, f.Codigo, f.Nombre, f.Activo, f.NombreExtendido, f.FechaCreacion, f.FechaRevision, f.Cantidad, f.Factor, f.Total FROM FormulaOrdenProduccion f ORDER BY f.Codigo;
+END
