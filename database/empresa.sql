@@ -652,7 +652,29 @@ CREATE TABLE IF NOT EXISTS `ContabilizacionVenta` (
   PRIMARY KEY (`ContabilizacionVentaId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `ContratoNomina` (
+  `ContratoNominaId` INT NOT NULL AUTO_INCREMENT,
   `PuntoEmisionId` INT NOT NULL DEFAULT 0,
+  `Fecha` DATETIME NULL,
+  `FechaEmision` DATETIME NULL,
+  `Serie` VARCHAR(250) NOT NULL DEFAULT '',
+  `Numero` INT NOT NULL DEFAULT 0,
+  `SerieNumero` VARCHAR(250) NOT NULL DEFAULT '',
+  `TerceroId` INT NOT NULL DEFAULT 0,
+  `TipoContratoNominaId` INT NOT NULL DEFAULT 0,
+  `HorarioNominaId` INT NOT NULL DEFAULT 0,
+  `DepartamentoNominaId` INT NOT NULL DEFAULT 0,
+  `CargoNominaId` INT NOT NULL DEFAULT 0,
+  `Anticipo` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `FechaDesde` DATETIME NULL,
+  `FechaHasta` DATETIME NULL,
+  `Sueldo` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `Salario` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `TipoSalario` VARCHAR(250) NOT NULL DEFAULT '',
+  `Bono` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `Comision` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `TipoComision` VARCHAR(250) NOT NULL DEFAULT '',
+  `NumeroArchivoAsistencia` INT NOT NULL DEFAULT 0,
+  `TiempoLunch` INT NOT NULL DEFAULT 0,
   `CostoHora` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `IncrementoHoraSuplementaria` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `IncrementoHoraExtraordinaria` DECIMAL(18,8) NOT NULL DEFAULT 0,
@@ -687,7 +709,8 @@ CREATE TABLE IF NOT EXISTS `ContratoNomina` (
   `Cuenta_Contable_Nomina_Pasivo_Fondos_Reserva` INT NOT NULL DEFAULT 0,
   `Cuenta_Contable_Nomina_Pasivo_Vacaciones` INT NOT NULL DEFAULT 0,
   `Cuenta_Contable_Nomina_Aporte_Patronal` INT NOT NULL DEFAULT 0,
-  `Notas` TEXT NULL
+  `Notas` TEXT NULL,
+  PRIMARY KEY (`ContratoNominaId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `CostoBodega` (
   `CostoBodegaId` INT NOT NULL AUTO_INCREMENT,

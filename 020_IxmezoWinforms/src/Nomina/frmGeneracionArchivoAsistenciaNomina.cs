@@ -10,6 +10,7 @@ using Ixmezo.Utilitarios;
 using System.Collections.Generic;
 using SpreadsheetLight;
 using Ixmezo.Negocio.Sistema;
+using DateTime = System.DateTime;
 
 namespace Ixmezo.Winforms.Nomina
 {
@@ -626,7 +627,9 @@ namespace Ixmezo.Winforms.Nomina
                 } //fin de contratos
                 slDocument1.SaveAs(@"c:\temp\archivo_asistencia_procesado.xlsx");
 
-                System.Diagnostics.Process.Start("explorer.exe", @"c:\temp\");
+                // Outside Windows there is no Explorer to show the folder: the file stays there.
+                try { System.Diagnostics.Process.Start("explorer.exe", @"c:\temp\"); }
+                catch (System.ComponentModel.Win32Exception) { }
             }
             catch (Exception err)
             {
