@@ -22,6 +22,15 @@ namespace Ixmezo.Negocio.Sistema
         public const int Liquidacion_Compra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
         public const int RetencionImpuesto = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION;
 
+        /// <summary>
+        /// The purchase documents the annul and restore windows offer: those of the purchases
+        /// table (invoice, the sales note as FacturaCompraServicio, settlement) and the notes.
+        /// </summary>
+        public const int FacturaCompraServicio = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+        public const int LiquidacionCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
+        public const int NotaCreditoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
+        public const int NotaDebitoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
+
         private Documentos()
         {
         }

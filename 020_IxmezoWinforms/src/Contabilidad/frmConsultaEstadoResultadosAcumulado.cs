@@ -11,7 +11,6 @@ using Ixmezo.Entorno;
 using Ixmezo.Reportes;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
-using Pandora.Configuracion;
 
 using Microsoft.Reporting.WinForms;
 
