@@ -7,8 +7,9 @@ using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Utilitarios;
 using Ixmezo.Negocio.Produccion;
+using DetalleCostoIndirectoOrdenProduccion = Ixmezo.Clases.DetalleCostoIndirectoOrdenProduccion;
+using DetalleManoObraDirectaOrdenProduccion = Ixmezo.Clases.DetalleManoObraDirectaOrdenProduccion;
 
 namespace Ixmezo.Winforms.Produccion
 {
