@@ -3,16 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixmezo.Comandos.Formularios;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Pandora.Helper;
 using Ixmezo.Negocio.Sistema;
-using Pandora.Procesos;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Visualizadores;
 using System.Runtime.InteropServices;
+using DateTime = System.DateTime;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 
 namespace Ixmezo
 {
@@ -310,7 +308,7 @@ namespace Ixmezo
                 {
                     Usuarios.Get().IniciarSesionRemota(_Empresas[IndiceEmpresa].BaseDatos, EmpresaId, CodigoEstablecimiento, EstablecimientoId, RecordarEmpresa, chkDarkMode.Checked);
 
-                    Main_Remoto main2 = new Main_Remoto();
+                    MainForm main2 = new MainForm();
                     // This form is TopMost, so it is hidden before the new window is shown to keep
                     // it from covering that window. It is hidden rather than closed because
                     // closing it exits the application.
@@ -378,7 +376,7 @@ namespace Ixmezo
                 // Admin sessions always use branch code "001" and never remember the company.
                 Usuarios.Get().IniciarSesion(_Empresas[cboEmpresas.SelectedIndex].BaseDatos, EmpresaId, "001", EstablecimientoId, false, chkInicioRapido.Checked, chkDarkMode.Checked);
 
-                Main_Admin main = new Main_Admin();
+                Main_Consolidado main = new Main_Consolidado();
                 Hide();
                 main.Show();
                 Hide();

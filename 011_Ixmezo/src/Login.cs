@@ -5,11 +5,13 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
+using Ixmezo.Configuracion;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
+using DateTime = System.DateTime;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 
 #endregion
 
@@ -400,14 +402,14 @@ namespace Ixmezo
 
         private void btnAyuda_Click(object sender, EventArgs e)
         {
-            ciq_help frm = new ciq_help(1);
+            Winforms.frmAyuda frm = new Winforms.frmAyuda();
 
             frm.ShowDialog();
         }
 
         private void btnAyuda_Click_1(object sender, EventArgs e)
         {
-            ciq_help frm = new ciq_help(1);
+            Winforms.frmAyuda frm = new Winforms.frmAyuda();
 
             frm.ShowDialog();
         }

@@ -18,6 +18,8 @@ using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Pedidos;
 using Ixmezo.Winforms.Contabilidad;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ToolStripSeparator = System.Windows.Forms.ToolStripSeparator;
+using Bascula = Ixmezo.Entidades.Bascula;
 
 namespace Ixmezo
 {

@@ -23,7 +23,10 @@ using Ixmezo.Reportes;
 using Ixmezo.Actualizacion;
 using Ixmezo.Winforms.Formularios;
 using System.Collections.Generic;
-using Ixmezo.Comandos;
+using Bascula = Ixmezo.Entidades.Bascula;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Permisos = Ixmezo.Negocio.Sistema.Permisos;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 
 namespace Ixmezo
 {
@@ -1620,7 +1623,7 @@ namespace Ixmezo
 
         private void mnuDashboard_Click(object sender, EventArgs e)
         {
-            frmDashboard frm = new frmDashboard(dockPanel);
+            frmDashboard frm = new frmDashboard();
             frm.Show(dockPanel);
         }
 

@@ -19,7 +19,6 @@ using Ixmezo.Winforms;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 
 using Microsoft.Win32;
 
@@ -132,7 +131,18 @@ namespace Ixmezo
 
                 // _Perfil is null from here on, so any later use of it in this class would throw.
                 _Perfil = null;
-                Application.Run(new MainForm());
+
+                // The connection Login saved at the last sign-in (Torrono.xml) is read back, so
+                // Login proposes it and saves it again.
+                Configuracion.Xml conexion = new Configuracion.Xml("Torrono.xml");
+                Variables.ServidorBaseDatos = conexion.GetValue("Conexion", "ServidorBaseDatos", Variables.ServidorBaseDatos);
+                Variables.PuertoServidorBaseDatos = Convert.ToUInt32(conexion.GetValue("Conexion", "PuertoServidorBaseDatos", Variables.PuertoServidorBaseDatos.ToString()));
+                Variables.Login = conexion.GetValue("Conexion", "Usuario", Variables.Login);
+                Variables.BaseDatos = conexion.GetValue("Conexion", "BaseDatos", Variables.BaseDatos);
+                Variables.BaseDatosSistema = conexion.GetValue("Conexion", "BaseDatosSistema", Variables.BaseDatosSistema);
+                Variables.PrefijoBaseDatos = conexion.GetValue("Conexion", "PrefijoBaseDatos", Variables.PrefijoBaseDatos);
+
+                Application.Run(new Login());
             }
             catch (Exception ex)
             {

@@ -71,7 +71,7 @@ namespace Ixmezo.Tests
         /// window left open by its answer, or that no answer takes, is closed; the failure is thrown
         /// when the action returns.
         /// </summary>
-        static List<string> Responder(Action accion, params Delegate[] respuestas)
+        internal static List<string> Responder(Action accion, params Delegate[] respuestas)
         {
             var mensajes = new List<string>();
             var abiertas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
