@@ -83,8 +83,7 @@ namespace Ixmezo.Negocio.Contabilidad
 
         /// <summary>
         /// Prepares the payment of one payable: its supplier, its balance as the amount, the
-        /// payable selected among the debts and its account as the line settled. Returns the voucher
-        /// itself, as the payable's window hands it to the disbursement window.
+        /// payable selected among the debts and the supplier's account as the line settled.
         /// </summary>
         public ComprobanteEgreso GenerarDesdeCuentaPorPagar(int cuentaPorPagarId)
         {
@@ -106,6 +105,13 @@ namespace Ixmezo.Negocio.Contabilidad
                 }
                 AsignarMontoEfectivo(cuentas[0].Saldo);
                 CalcularPagosDebitos();
+                AsignarTipoCancelacion("CXP", Concepto);
+                List<Ixmezo.Entidades.TerceroProveedor> proveedor = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(TerceroId);
+                if (proveedor.Count > 0 && proveedor[0].CuentaContableId > 0)
+                {
+                    AsignarCuentaContableCancelacion(0, Ixmezo.Datos.Async.Sistema.CuentasContables.Get().Consultar(proveedor[0].CuentaContableId)[0], null, Referencia);
+                }
+                AsignarMontoCancelacion(0, cuentas[0].Saldo);
                 return this;
             }
             catch (Exception ex) { throw new NegocioException(ex.Message); }

@@ -20,7 +20,7 @@ namespace Ixmezo.Negocio.Sistema
         Editar = Modificar, EDITAR = Modificar, Editando = Modificar, Edit = Modificar, Edicion = Modificar, EDICION = Modificar,
         MODIFICAR = Modificar, Modificacion = Modificar, Actualizar = Modificar, Update = Modificar,
         Inicio = Agregar,
-        Consulta = Consultar, Leer = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar,
+        Consulta = Consultar, Leer = Consultar, Buscar = Consultar, Busqueda = Consultar, Seleccionar = Consultar, Visualizacion = Consultar, Lectura = Consultar,
 
         // Modes of their own.
         Ninguno = 0,
