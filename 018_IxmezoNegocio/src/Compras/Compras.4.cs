@@ -19,21 +19,6 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
-        /// <summary>
-        /// The purchases a product transformation took its inputs from, as the report reads them.
-        /// </summary>
-        public System.Data.DataSet ReporteComprasPorTransformacioneProducto(int transformacionProductoId)
-        {
-            try
-            {
-                return Datos.Compras.Compras.Get().ReporteComprasPorTransformacioneProducto(transformacionProductoId);
-            }
-            catch (Exception ex)
-            {
-                throw new NegocioException(ex.Message);
-            }
-        }
-
         public System.Data.DataSet ObtenerRetencionComprasSyvevan(string serieReferencia, string numeroReferencia)
         {
             try

@@ -388,5 +388,20 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex);
             }
         }
+
+        /// <summary>
+        /// The purchases a product transformation took its inputs from, as the report reads them.
+        /// </summary>
+        public System.Data.DataSet ReporteComprasPorTransformacioneProducto(int transformacionProductoId)
+        {
+            try
+            {
+                return Datos.Compras.Compras.Get().ReporteComprasPorTransformacioneProducto(transformacionProductoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
