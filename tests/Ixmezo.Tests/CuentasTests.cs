@@ -10,6 +10,7 @@ using Ixmezo.Negocio.Sistema;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 using MySql.Data.MySqlClient;
 using Xunit;
+using CuentasPorCobrar = Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar;
 using CuentasPorPagar = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar;
 
 namespace Ixmezo.Tests
@@ -22,7 +23,8 @@ namespace Ixmezo.Tests
     {
         const string Sistema = "t_m15_root";
         const string Empresa = "t_m15_db";
-        const int Proveedor = 1500, Factura = 1501, NotaCredito = 1502, Anulable = 1503, Retencion = 1501;
+        const int Proveedor = 1500, Factura = 1501, NotaCredito = 1502, Anulable = 1503, Retencion = 1501, Dialogo = 1504;
+        const int Cliente = 1510, FacturaCredito = 1511, FacturaContado = 1512, NotaCreditoCliente = 1513, FacturaAnulable = 1514;
 
         public class Bases
         {
@@ -35,7 +37,15 @@ namespace Ixmezo.Tests
                     REPLACE INTO CuentaPorPagar (CuentaPorPagarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
                         (1501, 1, 15, 1500, 1, '001001', 1501, '2024-03-01', '2024-03-31', 'FACTURA', 100, 100, 100),
                         (1502, 1, 28, 1500, 1, '001001', 1502, '2024-03-05', '2024-03-05', 'NOTA DE CREDITO', 30, 30, 30),
-                        (1503, 1, 15, 1500, 1, '001001', 1503, '2024-03-10', '2024-03-10', 'FACTURA A ANULAR', 40, 40, 40);
+                        (1503, 1, 15, 1500, 1, '001001', 1503, '2024-03-10', '2024-03-10', 'FACTURA A ANULAR', 40, 40, 40),
+                        (1504, 1, 15, 1500, 1, '001001', 1504, '2024-04-01', '2024-04-01', 'FACTURA DEL DIALOGO', 8, 8, 8);
+                    REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo)
+                        VALUES (1510, 2, 1, 'C1510', '0915100001', 'CLIENTE DE CUENTAS', 'N', 'S', 'S');
+                    REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
+                        (1511, 1, 16, 1510, 1, '001001', 1511, '2024-03-01', '2024-03-31', 'FACTURA A 30 DIAS', 50, 50, 50),
+                        (1512, 1, 16, 1510, 1, '001001', 1512, '2024-03-01', '2024-03-01', 'FACTURA DE CONTADO', 20, 20, 20),
+                        (1513, 1, 33, 1510, 1, '001001', 1513, '2024-03-02', '2024-03-02', 'NOTA DE CREDITO', 5, 5, 5),
+                        (1514, 1, 16, 1510, 1, '001001', 1514, '2024-03-03', '2024-03-18', 'FACTURA A ANULAR', 10, 10, 10);
                     REPLACE INTO RetencionImpuesto (RetencionImpuestoId, DocumentoId, TerceroId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision, Total)
                         VALUES (1501, 48, 1500, 1, 1, '001001', 1501, '2024-03-02', 12);");
             }
@@ -101,6 +111,11 @@ namespace Ixmezo.Tests
                 reloj.Start();
                 accion();
             }
+        }
+
+        static Ixmezo.Entidades.CuentaPorCobrar Cobrar(int id)
+        {
+            return CuentasPorCobrar.Get().Consultar(id).Single();
         }
 
         static Ixmezo.Entidades.CuentaPorPagar Pagar(int id)
@@ -178,6 +193,60 @@ namespace Ixmezo.Tests
             Assert.Equal(saldo - 12m, Pagar(Factura).Saldo);
             Assert.Throws<NegocioException>(() => CuentasPorPagar.Get().RelacionarRetencionImpuesto(Retencion, Factura));
             Assert.Equal(saldo - 12m, Pagar(Factura).Saldo);
+        }
+
+        /// <summary>
+        /// A credit note of the customer pays its invoice: both balances go down by the note; the
+        /// payment removed gives each its balance back.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDeCreditoPagaLaFacturaDelClienteYElPagoEliminadoDevuelveLosSaldos()
+        {
+            CuentasPorCobrar.Get().RelacionarNotaCredito(NotaCreditoCliente, FacturaCredito);
+            Assert.Equal(45m, Cobrar(FacturaCredito).Saldo);
+            Assert.Equal(0m, Cobrar(NotaCreditoCliente).Saldo);
+
+            Ixmezo.Negocio.CuentasPorCobrar.PagosCuentasPorCobrar.Get().EliminarPago(Ixmezo.Negocio.CuentasPorCobrar.PagosCuentasPorCobrar.Get().ConsultarPorDebito(FacturaCredito).Single().Id);
+            Assert.Equal(50m, Cobrar(FacturaCredito).Saldo);
+            Assert.Equal(5m, Cobrar(NotaCreditoCliente).Saldo);
+        }
+
+        /// <summary>
+        /// The due dates list takes the open debits whose credit term is up to the days asked:
+        /// the cash invoice alone at 0 days, both invoices at 30; credits never.
+        /// </summary>
+        [Fact]
+        public void LosVencimientosTomanLasFacturasPorSuPlazo()
+        {
+            Func<int, int[]> debitos = dias => CuentasPorCobrar.Get().ConsultarDebitosCuentasPorCobrarPorVencimiento(dias)
+                .Select(c => c.CuentaPorCobrarId).Where(id => id > 1510 && id < 1514).OrderBy(id => id).ToArray();
+            Assert.Equal(new[] { FacturaContado }, debitos(0));
+            Assert.Equal(new[] { FacturaCredito, FacturaContado }, debitos(30));
+        }
+
+        /// <summary>
+        /// The annulment dialog of a receivable annuls it with the reason typed, and the restoring
+        /// dialog brings it back; the payables' dialogs do the same to a payable.
+        /// </summary>
+        [Fact]
+        public void LosDialogosAnulanYRestauranLasCuentas()
+        {
+            Action<Ixmezo.Winforms.Formularios.Modal> aceptar = dialogo =>
+            {
+                dialogo.Show();
+                dialogo.Controls.Find("txtMotivo", false)[0].Text = "Error de digitación";
+                ((Button)dialogo.Controls.Find("btnAceptar", false)[0]).PerformClick();
+                Assert.True(dialogo.OkReturn);
+            };
+            aceptar(new Ixmezo.Winforms.CuentasPorCobrar.frmAnulacionCuentaPorCobrar(16, FacturaAnulable));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, Cobrar(FacturaAnulable).EstadoDocumentoId);
+            aceptar(new Ixmezo.Winforms.CuentasPorCobrar.frmRestauracionCuentaPorCobrar(16, FacturaAnulable));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, Cobrar(FacturaAnulable).EstadoDocumentoId);
+
+            aceptar(new Ixmezo.Winforms.CuentasPorPagar.frmAnulacionCuentaPorPagar(15, Dialogo));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, Pagar(Dialogo).EstadoDocumentoId);
+            aceptar(new Ixmezo.Winforms.CuentasPorPagar.frmRestauracionCuentaPorPagar(15, Dialogo));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, Pagar(Dialogo).EstadoDocumentoId);
         }
     }
 }

@@ -122,6 +122,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -316,10 +317,6 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         #region Estados
 
         /// <summary>
-        /// An annulled receivable no longer counts: when liberarPagos is set, the credits applied
-        /// to it or from it are given back first.
-        /// </summary>
-        /// <summary>
         /// The debit of a debit note: its total is owed by the customer, payable by the due date of
         /// the sale it raises.
         /// </summary>
@@ -370,6 +367,10 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
             }
         }
 
+        /// <summary>
+        /// An annulled receivable no longer counts: when liberarPagos is set, the credits applied
+        /// to it or from it are given back first.
+        /// </summary>
         public void Anular(int cuentaPorCobrarId, string motivo, bool liberarPagos)
         {
             try

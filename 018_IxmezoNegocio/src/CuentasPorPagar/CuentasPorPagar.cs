@@ -175,6 +175,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -204,6 +205,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }

@@ -13,6 +13,130 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
 
     public partial class frmConsultaDocumentoCuentaPorCobrar : Modal
     {
+        private Ixmezo.Entidades.CuentaPorCobrar _CuentaPorCobrar = new Ixmezo.Entidades.CuentaPorCobrar();
+        private System.Collections.Generic.List<PagosCuentaPorCobrar> _PagosCuentasPorCobrar = new System.Collections.Generic.List<PagosCuentaPorCobrar>();
+        private System.Collections.Generic.List<DetallePagosCuentaPorCobrar> _DetallePagosCuentaPorCobrar = new System.Collections.Generic.List<DetallePagosCuentaPorCobrar>();
+        private frmVencimientoDebitosCuentasPorCobrar _frmComprobantes;
+        private int LibroDiarioId;
+
+        /// <summary>
+        /// Shows one receivable: its header, the payments it received and the debits it paid.
+        /// </summary>
+        public frmConsultaDocumentoCuentaPorCobrar(int cuentaPorCobrarId)
+        {
+            try
+            {
+                InitializeComponent();
+                MostrarDatos(cuentaPorCobrarId);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Loads the receivable: the title carries its document, number, state and id, an annulled
+        /// one is painted LightCoral and offers to be restored instead of annulled.
+        /// </summary>
+        private void MostrarDatos(int cuentaPorCobrarId)
+        {
+            try
+            {
+                _CuentaPorCobrar = CuentasPorCobrar.Get().Consultar(cuentaPorCobrarId)[0];
+                Documento documento = Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(_CuentaPorCobrar.DocumentoId)[0];
+                EstadoDocumento estado = Ixmezo.Negocio.Sistema.EstadosDocumento.Get().Consultar(_CuentaPorCobrar.EstadoDocumentoId)[0];
+                Ixmezo.Entidades.Tercero tercero = Ixmezo.Negocio.Sistema.Terceros.Get().Consultar(_CuentaPorCobrar.TerceroId)[0];
+                bool anulado = _CuentaPorCobrar.EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO;
+                Text = documento.Nombre + " No. " + _CuentaPorCobrar.Serie + "-" + _CuentaPorCobrar.Numero + " [" + estado.Nombre.ToUpper() + "][" + _CuentaPorCobrar.CuentaPorCobrarId + "]";
+                BackColor = anulado ? System.Drawing.Color.LightCoral : System.Drawing.SystemColors.Control;
+                txtSerieNumero.Text = _CuentaPorCobrar.Serie + "-" + _CuentaPorCobrar.Numero;
+                txtFechaEmision.Text = _CuentaPorCobrar.FechaEmision.ToShortDateString();
+                txtFechaVencimiento.Text = _CuentaPorCobrar.FechaVencimiento.ToShortDateString();
+                txtIdentificacion.Text = tercero.Identificacion;
+                txtNombreTercero.Text = tercero.Nombre;
+                txtConcepto.Text = _CuentaPorCobrar.Concepto;
+                txtReferencia.Text = _CuentaPorCobrar.Referencia;
+                txtMonto.Text = _CuentaPorCobrar.Monto.ToString("0.00");
+                txtPagosAcumulados.Text = _CuentaPorCobrar.PagosAcumulados.ToString("0.00");
+                txtSaldo.Text = _CuentaPorCobrar.Saldo.ToString("0.00");
+
+                grdDetallePagos.Tag = false;
+                _PagosCuentasPorCobrar = PagosCuentasPorCobrar.Get().ConsultarPorDebito(cuentaPorCobrarId);
+                grdDetallePagos.DataSource = _PagosCuentasPorCobrar;
+                grdDetallePagos.Tag = true;
+                _DetallePagosCuentaPorCobrar = PagosCuentasPorCobrar.Get().ConsultarPorCredito(cuentaPorCobrarId);
+                grdDetalleFacturasDebitos.DataSource = _DetallePagosCuentaPorCobrar;
+
+                mnuAnular.Visible = !anulado;
+                mnuRestaurar.Visible = anulado;
+                mnuVenta.Visible = CuentasPorCobrarPorVenta.Get().ConsultarPorCuentaPorCobrar(cuentaPorCobrarId).Count > 0;
+                System.Collections.Generic.List<LibroDiario> comprobanteDiario = Ixmezo.Negocio.Contabilidad.LibroDiarioPorCuentaPorCobrar.Get().ConsultarPorCuentaPorCobrar(cuentaPorCobrarId);
+                mnuComprobanteDiario.Visible = comprobanteDiario.Count > 0;
+                if (comprobanteDiario.Count > 0)
+                {
+                    LibroDiarioId = comprobanteDiario[0].LibroDiarioId;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Opens the sale the receivable comes from.
+        /// </summary>
+        private void Venta()
+        {
+            try
+            {
+                System.Collections.Generic.List<Ixmezo.Entidades.Venta> ventas = CuentasPorCobrarPorVenta.Get().ConsultarPorCuentaPorCobrar(_CuentaPorCobrar.CuentaPorCobrarId);
+                if (ventas.Count > 0)
+                {
+                    new Ixmezo.Winforms.Ventas.frmConsultaVentas(ventas[0].VentaId).ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Imprimir()
+        {
+            try
+            {
+                new Ixmezo.Reportes.frmImpresionComprobante(_CuentaPorCobrar.DocumentoId, _CuentaPorCobrar.CuentaPorCobrarId).ShowDialog();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Existe un error en la impresión del documento.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Removes the chosen payment of a credit (its row carries the credit's id) after the user
+        /// confirms, and reloads the document with its new balance.
+        /// </summary>
+        private void EliminarPago()
+        {
+            try
+            {
+                PagosCuentaPorCobrar pago = _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index];
+                if (pago.CuentaPorCobrarId <= 0 || MessageBox.Show("¿Desea eliminar este pago?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                {
+                    return;
+                }
+                PagosCuentasPorCobrar.Get().EliminarPago(pago.Id);
+                MostrarDatos(_CuentaPorCobrar.CuentaPorCobrarId);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         /// <summary>
         /// Enables the up and down buttons from the position in the result list. With Count 5,
         /// index 0 disables up and index 4 disables down; with a single row both are disabled. Only
