@@ -248,5 +248,41 @@ namespace Ixmezo.Tests
             aceptar(new Ixmezo.Winforms.CuentasPorPagar.frmRestauracionCuentaPorPagar(15, Dialogo));
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, Pagar(Dialogo).EstadoDocumentoId);
         }
+
+        /// <summary>
+        /// The issued payables of the range list the supplier's invoice and credit note with their
+        /// state; the balance at a date owes the invoice alone; the statement of the supplier typed
+        /// shows its invoice with the balance after it.
+        /// </summary>
+        [Fact]
+        public void LasConsultasPorFechaMuestranLoEmitidoElBalanceYElEstadoDeCuenta()
+        {
+            using (Form pantalla = Abrir(15003))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-05");
+                Control<Button>(pantalla, "btnGenerar").PerformClick();
+                var emitidos = Control<System.Collections.Generic.List<Ixmezo.Clases.ComprobantesCuentaPorPagar>>(pantalla, "_CuentasPorPagar").Where(c => c.CuentaPorPagarId == Factura || c.CuentaPorPagarId == NotaCredito).ToList();
+                Assert.Equal(new[] { 100m, 30m }, emitidos.Select(c => c.Monto));
+                Assert.All(emitidos, c => Assert.NotEmpty(c.NombreEstadoDocumento));
+            }
+            using (Form pantalla = Abrir(15004))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-01");
+                Control<Button>(pantalla, "btnGenerar").PerformClick();
+                var balance = (System.Collections.Generic.List<Ixmezo.Clases.BalanceCuentasPorPagar>)Control<DataGridView>(pantalla, "grdDetalle").DataSource;
+                Assert.Equal(100m, balance.Single(b => b.TerceroId == Proveedor).TerceroProveedorBalance);
+            }
+            using (Form pantalla = Abrir(15005))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-01");
+                pantalla.Controls.OfType<Ixmezo.Winforms.Controles.TextBox>().Last().Text = "0991500001001";
+                Control<Button>(pantalla, "btnGenerar").PerformClick();
+                DataRow fila = ((DataTable)Control<DataGridView>(pantalla, "grdDetalle").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(100m, Convert.ToDecimal(fila["SaldoActual"]));
+            }
+        }
     }
 }
