@@ -1,62 +1,34 @@
 using System;
-using System.Windows.Forms;
-using Ixmezo.Entorno;
-using Ixmezo.Winforms.Compras;
-using Ixmezo.Winforms.Formularios;
+using Ixmezo.Winforms.CuentasPorCobrar;
 
 namespace Ixmezo.Winforms.CuentasPorPagar
 {
     /// <summary>
-    /// Annuls a payable with the reason given, written to the document's audit.
+    /// Annuls a payable with the reason the user gives, written to the document's audit trail: the
+    /// receivables' dialog over a payable.
     /// </summary>
-    public class frmAnulacionCuentaPorPagar : Modal
+    public class frmAnulacionCuentaPorPagar : frmAnulacionCuentaPorCobrar
     {
-        protected readonly int CuentaPorPagarId;
-        private Controles.TextBox txtDocumento = new Controles.TextBox { ReadOnly = true };
-        private Controles.TextBox txtMotivo = new Controles.TextBox();
-
         public frmAnulacionCuentaPorPagar(int documentoId, int cuentaPorPagarId)
-            : this(documentoId, cuentaPorPagarId, "Anular cuenta por pagar")
+            : base("Anular", Documento(documentoId, cuentaPorPagarId), motivo => Negocio.CuentasPorPagar.CuentasPorPagar.Get().Anular(cuentaPorPagarId, motivo, true))
         {
         }
 
-        protected frmAnulacionCuentaPorPagar(int documentoId, int cuentaPorPagarId, string titulo)
+        internal static string Documento(int documentoId, int cuentaPorPagarId)
         {
-            CuentaPorPagarId = cuentaPorPagarId;
-            Dialogo.Disponer(this, titulo, btnAceptar_Click, "Documento:", txtDocumento, "Motivo:", txtMotivo);
-            try
-            {
-                Entidades.CuentaPorPagar cuenta = Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuentaPorPagarId)[0];
-                txtDocumento.Text = Negocio.Sistema.Documentos.Get().Consultar(documentoId)[0].Nombre + " " + cuenta.Serie + "-" + cuenta.Numero;
-            }
-            catch (Exception ex)
-            {
-                Dialogo.Error(ex);
-            }
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuentaPorPagarId)[0];
+            return Descripcion(documentoId, cuenta.Serie, cuenta.Numero, cuenta.Total);
         }
+    }
 
-        protected virtual void Aplicar(string motivo)
+    /// <summary>
+    /// Brings an annulled payable back with the reason the user gives.
+    /// </summary>
+    public class frmRestauracionCuentaPorPagar : frmAnulacionCuentaPorCobrar
+    {
+        public frmRestauracionCuentaPorPagar(int documentoId, int cuentaPorPagarId)
+            : base("Restaurar", frmAnulacionCuentaPorPagar.Documento(documentoId, cuentaPorPagarId), motivo => Negocio.CuentasPorPagar.CuentasPorPagar.Get().Restaurar(cuentaPorPagarId, motivo))
         {
-            Negocio.CuentasPorPagar.CuentasPorPagar.Get().Anular(CuentaPorPagarId, motivo, true);
-        }
-
-        private void btnAceptar_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (string.IsNullOrEmpty(txtMotivo.Text))
-                {
-                    MessageBox.Show("Ingrese el motivo.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
-                }
-                Aplicar(txtMotivo.Text);
-                OkReturn = true;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                Dialogo.Error(ex);
-            }
         }
     }
 }
