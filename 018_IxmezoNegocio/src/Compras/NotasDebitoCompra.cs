@@ -118,6 +118,21 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        /// <summary>
+        /// The debit notes of the establishment with a series and number.
+        /// </summary>
+        public List<Ixmezo.Entidades.NotaDebitoCompra> ConsultarPorNumero(string serie, int numero)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         private List<Ixmezo.Entidades.NotaDebitoCompra> ConsultarPorNumeroUnico(string serie, int numero)
         {
             List<Ixmezo.Entidades.NotaDebitoCompra> notas = Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);

@@ -14,6 +14,7 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio.Ventas;
 using Proforma = Ixmezo.Entidades.Proforma;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 
 
