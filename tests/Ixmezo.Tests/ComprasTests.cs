@@ -53,6 +53,7 @@ UPDATE MetodoPago SET CuentaContableId = 12;
 REPLACE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje, FechaDesde, FechaHasta) VALUES
   (1, '0', 'IVA 0%', 0, '2000-01-01', '2099-12-31'), (2, '4', 'IVA 15%', 15, '2000-01-01', '2099-12-31');
 REPLACE INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
+REPLACE INTO TipoCompra (TipoCompraId, Codigo, Nombre) VALUES (1, '01', 'COMPRA LOCAL');
 REPLACE INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
 REPLACE INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
   (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
@@ -158,6 +159,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             compra.AsignarPuntoEmision(Variables.PuntoEmision);
             compra.AsignarTercero(terceroId);
             compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(formaPagoId).Single());
+            compra.TipoCompraId = 1;
             compra.AsignarBodega(1);
             compra.AsignarCompraElectronica(false);
             compra.AsignarSerieReferencia("001001");
@@ -438,6 +440,43 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
             Assert.Equal(new[] { Especial, Especial, Especial, Proveedor }, new[] { Compras.Get().Consultar(compraId).Single().TerceroId, cuenta.TerceroId,
                 RetencionesImpuesto.Get().Consultar(retencionId).Single().TerceroId, Compras.Get().Consultar(otraId).Single().TerceroId });
+        }
+
+        /// <summary>
+        /// A saved invoice is read back in its view; the annul screen annuls it, so that the view shows
+        /// it annulled, and the restore screen brings it back.
+        /// </summary>
+        [Fact]
+        public void UnaCompraSeVeEnSuVistaSeAnulaYSeRestauraDesdeSusPantallas()
+        {
+            Compra compra = Factura(Proveedor, Credito, "2101", (Gravado, 2, 4.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(compraId).Single();
+            Func<int> estado = () => Compras.Get().Consultar(compraId).Single().EstadoDocumentoId;
+            Ixmezo.Winforms.Compras.frmConsultaCompra vista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaCompra(compraId)));
+            using (vista)
+            {
+                Assert.Contains(guardada.Serie + "-" + guardada.Numero, vista.Text);
+                Assert.Equal(guardada.Total, Control<Ixmezo.Winforms.Controles.NumericBox>(vista, "txtTotal").Monto);
+                Assert.Equal("1 registro(s) consultados", Control<System.Windows.Forms.Control>(vista, "txtInfo").Text);
+            }
+
+            Ixmezo.Winforms.Compras.frmAnulacionCompras anulacion = null;
+            SistemaSeguridadTests.Responder(() => anulacion = new Ixmezo.Winforms.Compras.frmAnulacionCompras(guardada.DocumentoId, compraId));
+            Control<System.Windows.Forms.Control>(anulacion, "txtMotivo").Text = "PRUEBA";
+            Pulsar(anulacion, "btnAnular");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, estado());
+            Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaCompra(compraId)));
+            using (vista)
+                Assert.Equal(System.Drawing.Color.LightCoral, vista.BackColor);
+
+            Ixmezo.Winforms.Compras.frmRestauracionCompras restauracion = null;
+            SistemaSeguridadTests.Responder(() => restauracion = new Ixmezo.Winforms.Compras.frmRestauracionCompras(guardada.DocumentoId, compraId));
+            Control<System.Windows.Forms.Control>(restauracion, "txtMotivo").Text = "PRUEBA";
+            Pulsar(restauracion, "btnRestaurar");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado());
         }
     }
 }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spProvinciasConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Provincia ORDER BY Nombre;
+END

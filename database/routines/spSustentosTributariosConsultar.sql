@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spSustentosTributariosConsultar`(IN _SustentoTributarioId INT)
+BEGIN
+    SELECT * FROM SustentoTributario WHERE SustentoTributarioId = _SustentoTributarioId;
+END

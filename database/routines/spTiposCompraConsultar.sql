@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposCompraConsultar`(IN _TipoCompraId INT)
+BEGIN
+    SELECT * FROM TipoCompra WHERE TipoCompraId = _TipoCompraId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spUsuariosConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Usuario ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spZonasVentaConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM ZonaVenta ORDER BY Codigo;
+END
