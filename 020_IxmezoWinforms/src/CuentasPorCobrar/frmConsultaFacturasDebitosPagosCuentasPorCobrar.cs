@@ -342,10 +342,10 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
         {
             try
             {
-                DateTime fechaq = Convert.ToDateTime(DateTime.Now);
+                System.DateTime fechaq = Convert.ToDateTime(System.DateTime.Now);
                 string fecha = "01/01/" + fechaq.Year.ToString();
                 this.txtFechaHasta.Text = Convert.ToString(fecha);
-                this.txtFechaHasta.Text = Convert.ToString(DateTime.Now);
+                this.txtFechaHasta.Text = Convert.ToString(System.DateTime.Now);
                 this.grpFechas.Visible = true;
                 
                 // The query runs immediately with whatever text the date boxes hold after the

@@ -9,6 +9,7 @@ using Ixmezo.Entidades;
 using Ixmezo.Negocio.CuentasPorCobrar;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Controles;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.CuentasPorPagar
 {

@@ -10,6 +10,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Compras;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.CuentasPorPagar
 {
