@@ -324,7 +324,7 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             try
             {
-                Entidades.CuentaPorCobrar debito = Nueva(notaDebitoVenta.PuntoEmisionId, (int)Constantes.PROCESOS.VENTAS_NOTA_DEBITO, (int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO,
+                Entidades.CuentaPorCobrar debito = Nueva(notaDebitoVenta.PuntoEmisionId, (int)Constantes.PROCESOS.VENTAS_NOTA_DEBITO, (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_DEBITO,
                     notaDebitoVenta.TerceroId, notaDebitoVenta.Serie, notaDebitoVenta.Numero, notaDebitoVenta.FechaEmision, notaDebitoVenta.Venta.FechaVencimiento,
                     notaDebitoVenta.Concepto, notaDebitoVenta.Referencia, notaDebitoVenta.Total);
                 debito.CuentaPorCobrarId = Datos.CuentasPorCobrar.Get().Agregar(debito);

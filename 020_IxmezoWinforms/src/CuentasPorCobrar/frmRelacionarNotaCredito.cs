@@ -33,7 +33,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 // The first argument fixes which document type is searched; only a true result
                 // updates the totals and shows the view button, so a miss leaves the screen
                 // unchanged without a message.
-                if (_NotaCredito.Buscar(28, serie, numero))
+                if (_NotaCredito.Buscar(33, serie, numero))
                 {
                     MostrarTotales();
                     btnVerDocumento.Visible = true;
