@@ -38,7 +38,10 @@ namespace Ixmezo.Tests
                         (1501, 1, 15, 1500, 1, '001001', 1501, '2024-03-01', '2024-03-31', 'FACTURA', 100, 100, 100),
                         (1502, 1, 28, 1500, 1, '001001', 1502, '2024-03-05', '2024-03-05', 'NOTA DE CREDITO', 30, 30, 30),
                         (1503, 1, 15, 1500, 1, '001001', 1503, '2024-03-10', '2024-03-10', 'FACTURA A ANULAR', 40, 40, 40),
-                        (1504, 1, 15, 1500, 1, '001001', 1504, '2024-04-01', '2024-04-01', 'FACTURA DEL DIALOGO', 8, 8, 8);
+                        (1504, 1, 15, 1500, 1, '001001', 1504, '2024-04-01', '2024-04-01', 'FACTURA DEL DIALOGO', 8, 8, 8),
+                        (1505, 1, 15, 1500, 1, '001001', 1505, '2024-03-04', '2024-03-04', 'FACTURA PAGADA EN PARTE', 60, 45, 60),
+                        (1506, 1, 26, 1500, 1, '001001', 1506, '2024-03-04', '2024-03-04', 'PAGO', 15, 0, 15);
+                    REPLACE INTO PagoCuentaPorPagar (PagoCuentaPorPagarId, CuentaPorPagarCreditoId, CuentaPorPagarDebitoId, Monto) VALUES (1501, 1506, 1505, 15);
                     REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo)
                         VALUES (1510, 2, 1, 'C1510', '0915100001', 'CLIENTE DE CUENTAS', 'N', 'S', 'S');
                     REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
@@ -161,7 +164,8 @@ namespace Ixmezo.Tests
                 Responder(() => Control<Button>(pantalla, "btnGenerar").PerformClick());
                 DataGridView grilla = Control<DataGridView>(pantalla, "grdDetalle");
                 var filas = ((DataTable)((BindingSource)grilla.DataSource).DataSource).Rows.Cast<DataRow>().Where(f => Convert.ToInt32(f["TerceroId"]) == Proveedor).ToList();
-                DataRow factura = filas.Single(f => Convert.ToInt32(f["DocumentoId"]) == 15), nota = filas.Single(f => Convert.ToInt32(f["DocumentoId"]) == 28);
+                DataRow factura = filas.Single(f => Convert.ToInt32(f["ComprobanteId"]) == Factura && Convert.ToInt32(f["DocumentoId"]) == 15),
+                    nota = filas.Single(f => Convert.ToInt32(f["ComprobanteId"]) == NotaCredito && Convert.ToInt32(f["DocumentoId"]) == 28);
                 Assert.Equal(100m, Convert.ToDecimal(factura["SaldoActual"]));
                 Assert.Equal(Convert.ToDecimal(filas[filas.IndexOf(nota) - 1]["SaldoActual"]) - 30m, Convert.ToDecimal(nota["SaldoActual"]));
             }
@@ -252,7 +256,8 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The issued payables of the range list the supplier's invoice and credit note with their
         /// state; the balance at a date owes the invoice alone; the statement of the supplier typed
-        /// shows its invoice with the balance after it.
+        /// shows its invoice with the balance after it, and its documents list an invoice with the
+        /// payment under it.
         /// </summary>
         [Fact]
         public void LasConsultasPorFechaMuestranLoEmitidoElBalanceYElEstadoDeCuenta()
@@ -282,6 +287,17 @@ namespace Ixmezo.Tests
                 Control<Button>(pantalla, "btnGenerar").PerformClick();
                 DataRow fila = ((DataTable)Control<DataGridView>(pantalla, "grdDetalle").DataSource).Rows.Cast<DataRow>().Single();
                 Assert.Equal(100m, Convert.ToDecimal(fila["SaldoActual"]));
+            }
+            using (Form pantalla = Abrir(15006))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-05");
+                pantalla.Controls.OfType<Ixmezo.Winforms.Controles.TextBox>().Last().Text = "0991500001001";
+                Control<Button>(pantalla, "btnGenerar").PerformClick();
+                var filas = (System.Collections.Generic.List<Ixmezo.Clases.FacturasDebitosPagosCuentaPorPagar>)Control<DataGridView>(pantalla, "grdDetalle").DataSource;
+                int pagada = filas.FindIndex(f => f.CuentaPorPagarId == 1505 && f.NombreDocumento != null);
+                Assert.Equal(1506, filas[pagada + 1].CuentaPorPagarId);
+                Assert.Equal(15m, filas[pagada + 1].Monto);
             }
         }
     }

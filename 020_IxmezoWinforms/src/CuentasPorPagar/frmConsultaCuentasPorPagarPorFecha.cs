@@ -139,7 +139,12 @@ namespace Ixmezo.Winforms.CuentasPorPagar
         private Ixmezo.Winforms.Controles.TextBox txtIdentificacion;
 
         public frmEstadoCuentaCuentasPorPagarPorTercero()
-            : base("Estado de Cuenta por Proveedor")
+            : this("Estado de Cuenta por Proveedor")
+        {
+        }
+
+        protected frmEstadoCuentaCuentasPorPagarPorTercero(string titulo)
+            : base(titulo)
         {
             Ixmezo.Winforms.Controles.Label lblIdentificacion = new Ixmezo.Winforms.Controles.Label();
             lblIdentificacion.AutoSize = true;
@@ -152,14 +157,50 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             Controls.Add(txtIdentificacion);
         }
 
-        protected override object Consultar(System.DateTime fechaDesde, System.DateTime fechaHasta)
+        /// <summary>The id of the supplier whose identification is typed.</summary>
+        protected int Proveedor()
         {
             List<Ixmezo.Entidades.Tercero> proveedor = Negocio.Sistema.Terceros.Get().ConsultarPorIdentificacion(txtIdentificacion.Text);
             if (proveedor.Count <= 0)
             {
                 throw new Exception("Ingrese la identificación de un proveedor.");
             }
-            return Negocio.CuentasPorPagar.CuentasPorPagar.Get().ConsultarEstadoCuentaPorFecha(proveedor[0].TerceroId, fechaDesde, fechaHasta).Tables[0];
+            return proveedor[0].TerceroId;
+        }
+
+        protected override object Consultar(System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            return Negocio.CuentasPorPagar.CuentasPorPagar.Get().ConsultarEstadoCuentaPorFecha(Proveedor(), fechaDesde, fechaHasta).Tables[0];
+        }
+    }
+
+    /// <summary>
+    /// The documents of the supplier typed issued in the range, each followed by the payments
+    /// (credits, cash vouchers, withholdings) that it received.
+    /// </summary>
+    public class frmConsultaFacturasDebitosPagosCuentasPorPagar : frmEstadoCuentaCuentasPorPagarPorTercero
+    {
+        public frmConsultaFacturasDebitosPagosCuentasPorPagar()
+            : base("Facturas, Débitos y Pagos")
+        {
+        }
+
+        protected override object Consultar(System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            List<FacturasDebitosPagosCuentaPorPagar> filas = new List<FacturasDebitosPagosCuentaPorPagar>();
+            foreach (ComprobantesCuentaPorPagar documento in Negocio.CuentasPorPagar.CuentasPorPagar.Get().ConsultarComprobantesPorFecha(0, Proveedor(), fechaDesde, fechaHasta))
+            {
+                filas.Add(new FacturasDebitosPagosCuentaPorPagar { CuentaPorPagarId = documento.CuentaPorPagarId, NombreDocumento = documento.NombreDocumento,
+                    TerceroIdentificacion = documento.IdentificacionTercero, TerceroNombre = documento.NombreTercero, FechaEmision = documento.FechaEmision,
+                    SerieNumero = documento.SerieNumero, Concepto = documento.Concepto, Referencia = documento.Referencia, Monto = documento.Monto, Saldo = documento.Saldo });
+                foreach (PagosCuentaPorPagar pago in Negocio.CuentasPorPagar.PagosCuentasPorPagar.Get().ConsultarPorDebito(documento.CuentaPorPagarId))
+                {
+                    filas.Add(new FacturasDebitosPagosCuentaPorPagar { CuentaPorPagarId = pago.CuentaPorPagarId, LibroCajaId = pago.LibroCajaId, RetencionImpuestoId = pago.RetencionImpuestoId,
+                        DocumentoId = pago.DocumentoId, NombreDocumentoPago = pago.NombreDocumento, TerceroIdentificacion = pago.IdentificacionTercero, TerceroNombre = pago.NombreTercero,
+                        FechaEmision = pago.FechaEmision, SerieNumero = pago.SerieNumero, Concepto = pago.Referencia, Referencia = pago.Referencia, Monto = pago.Monto });
+                }
+            }
+            return filas;
         }
     }
 }
