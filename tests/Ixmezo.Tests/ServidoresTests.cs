@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Reflection;
 using System.Xml;
 using Ixmezo.Actualizacion;
 using Ixmezo.Apis;
@@ -30,16 +32,12 @@ namespace Ixmezo.Tests
                 Variables.VersionAplicacion = new Version(7, 0, 0, 0);
                 Variables.BaseDatos = "db001";
 
-                // A report of an earlier test may still hold the one worker (its send is skipped then):
-                // send again until one arrives.
-                bool recibido = false;
-                for (int intento = 0; intento < 6 && !recibido; intento++)
-                {
-                    Mensaje.EnviarError("Fallo de prueba " + Guid.NewGuid());
-                    recibido = servidor.Esperar();
-                }
+                // The one worker is freed by a completion posted to the thread that started it; an earlier
+                // test's thread pumps no messages, so the test starts with a fresh worker.
+                typeof(Mensaje).GetField("bkgWorker", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new BackgroundWorker());
+                Mensaje.EnviarError("Fallo de prueba " + Guid.NewGuid());
 
-                Assert.True(recibido);
+                Assert.True(servidor.Esperar());
                 Assert.Equal("/api/registros", servidor.Ruta);
                 JObject registro = JObject.Parse(servidor.Cuerpo);
                 Assert.Equal("Error", (string)registro["Tipo"]);
