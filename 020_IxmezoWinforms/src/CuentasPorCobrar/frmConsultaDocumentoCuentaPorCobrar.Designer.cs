@@ -106,6 +106,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
         private Ixmezo.Winforms.Controles.DataGridView Grilla(int y, System.Windows.Forms.ContextMenuStrip menu)
         {
             Ixmezo.Winforms.Controles.DataGridView grilla = new Ixmezo.Winforms.Controles.DataGridView();
+            grilla.AutoGenerateColumns = true;
             grilla.AllowUserToAddRows = false;
             grilla.AllowUserToDeleteRows = false;
             grilla.ReadOnly = true;
