@@ -278,6 +278,7 @@ namespace Ixmezo.Tests
                 Control<Button>(pantalla, "btnGenerar").PerformClick();
                 var balance = (System.Collections.Generic.List<Ixmezo.Clases.BalanceCuentasPorPagar>)Control<DataGridView>(pantalla, "grdDetalle").DataSource;
                 Assert.Equal(100m, balance.Single(b => b.TerceroId == Proveedor).TerceroProveedorBalance);
+                Assert.Equal(balance.Count, Control<DataGridView>(pantalla, "grdDetalle").Rows.Count);
             }
             using (Form pantalla = Abrir(15005))
             {
