@@ -301,5 +301,19 @@ namespace Ixmezo.Tests
                 Assert.Equal(15m, filas[pagada + 1].Monto);
             }
         }
+
+        /// <summary>
+        /// Correcting a balance writes it again from the payments stored: what a debit received,
+        /// what a credit applied.
+        /// </summary>
+        [Fact]
+        public void CorregirElSaldoLoReescribeDesdeLosPagosGuardados()
+        {
+            Ejecutar("UPDATE CuentaPorPagar SET Saldo = 1, PagosAcumulados = 0 WHERE CuentaPorPagarId IN (1505, 1506)");
+            CuentasPorPagar.Get().CorregirSaldo(1505);
+            CuentasPorPagar.Get().CorregirSaldo(1506);
+            Assert.Equal(new[] { 45m, 15m }, new[] { Pagar(1505).Saldo, Pagar(1505).PagosAcumulados });
+            Assert.Equal(new[] { 0m, 15m }, new[] { Pagar(1506).Saldo, Pagar(1506).PagosAcumulados });
+        }
     }
 }
