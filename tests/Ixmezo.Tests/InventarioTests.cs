@@ -95,19 +95,20 @@ namespace Ixmezo.Tests
         /// <summary>
         /// An other-receipt as frmEdicionOtrosIngresos fills and saves it.
         /// </summary>
-        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false)
+        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false, System.DateTime? fecha = null)
         {
+            System.DateTime emision = fecha ?? Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
             var ingreso = new OtroIngreso(default(Modo));
             ingreso.AsignarModo(Modo.Agregar);
             ingreso.AsignarTercero(1);
-            ingreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, Producto(productoId));
+            ingreso.AsignarProducto(0, emision, bodegaId, Producto(productoId));
             ingreso.AsignarCantidad(0, cantidad);
             ingreso.AsignarCostoUnitario(0, costo);
             ingreso.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
             ingreso.AsignarMotivoMovimientoInventario(1);
             ingreso.AsignarBodega(bodegaId);
             ingreso.AsignarBodegaOrigen(bodegaId);
-            ingreso.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            ingreso.AsignarFechaEmision(emision);
             ingreso.AsignarConcepto("AJUSTE");
             ingreso.AsignarNotas("");
             ingreso.AsignarContabilizar(contabilizar);
@@ -297,6 +298,37 @@ namespace Ixmezo.Tests
             Assert.Equal(94M, peso.TotalQuintales);
             Assert.True(peso.ErrorHumedad);
             Assert.False(peso.ErrorImpurezas);
+        }
+
+        /// <summary>
+        /// The cost-of-sales window sums what the documents of a day carry into stock and what the
+        /// kardex holds for them: a receipt of the day adds its total to both, and the two agree.
+        /// </summary>
+        [Fact]
+        public void ElResumenDelCostoDeVentaSumaLosIngresosDelDiaEnDocumentosYKardex()
+        {
+            // The window's worker reports back on the window's thread, as under Application.Run.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaCostoVentaDetallado())
+            {
+                formulario.Show();
+                // The worker reads the dates in its thread's culture: the first of January reads alike in any.
+                System.DateTime dia = new System.DateTime(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().Year, 1, 1);
+                Campo<Control>(formulario, "txtFechaDesde").Text = dia.ToString("dd/MM/yyyy");
+                Campo<Control>(formulario, "txtFechaHasta").Text = dia.ToString("dd/MM/yyyy");
+                Func<string, decimal> resumen = nombre => Convert.ToDecimal(Campo<Control>(formulario, nombre).Text);
+                Action resumir = () =>
+                {
+                    Campo<Button>(formulario, "btnResumen").PerformClick();
+                    while (!Campo<Button>(formulario, "btnResumen").Enabled) Application.DoEvents();
+                };
+                resumir();
+                decimal antes = resumen("txtInventarioOtrosIngresos");
+                Ingresar(1, 7, 4, 3.00M, false, dia);
+                resumir();
+                Assert.Equal(antes + 12.00M, resumen("txtInventarioOtrosIngresos"));
+                Assert.Equal(0M, resumen("__txtInventarioKardexOtrosIngresos"));
+            }
         }
 
         static T Campo<T>(object formulario, string nombre)
