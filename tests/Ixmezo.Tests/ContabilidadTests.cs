@@ -17,7 +17,7 @@ namespace Ixmezo.Tests
     /// Accounting, cash and bank through the business layer (018) as the seeded user, on databases of
     /// their own with a small chart of accounts, a supplier, a bank account and a payable.
     /// </summary>
-    public class ContabilidadTests : IClassFixture<ContabilidadTests.Bases>, IDisposable
+    public partial class ContabilidadTests : IClassFixture<ContabilidadTests.Bases>, IDisposable
     {
         const string Sistema = "t_m14_root";
         const string Empresa = "t_m14_db";
@@ -49,6 +49,7 @@ REPLACE INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, Co
   (21, 2, '201', '201', 'PROVEEDORES', 2, 'Pasivo', 'Detalle', 'Acreedora', 'N', 'N'), (31, 3, '301', '301', 'CAPITAL', 2, 'Patrimonio', 'Detalle', 'Acreedora', 'N', 'N'),
   (41, 4, '401', '401', 'VENTAS', 2, 'Ingresos', 'Detalle', 'Acreedora', 'N', 'N'), (51, 5, '501', '501', 'COSTO DE VENTAS', 2, 'Costos', 'Detalle', 'Deudora', 'N', 'N');
 UPDATE MetodoPago SET CuentaContableId = IF(MetodoPagoId = 1, 11, 12);
+UPDATE Usuario SET TerceroId = 1;
 REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor, Cliente) VALUES (1, '001', '0990000000001', 'PROVEEDOR DE PRUEBA', 'S', 'S');
 REPLACE INTO Banco (BancoId, Codigo, Nombre) VALUES (1, '001', 'BANCO DE PRUEBA');
 REPLACE INTO CuentaCorriente (CuentaCorrienteId, CuentaContableId, BancoId, Codigo, Numero, Nombre, Estado) VALUES (1, 12, 1, '001', '1234567890', 'CUENTA CORRIENTE', 'A');
@@ -59,6 +60,8 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
 
         public ContabilidadTests(Bases bases)
         {
+            // The culture the program starts in: its date boxes hold dd/mm/yyyy.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
             Variables.ServidorBaseDatos = "localhost";
             Variables.PuertoServidorBaseDatos = 3306;
             Variables.BaseDatosSistema = Sistema;
@@ -243,6 +246,137 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             List<Ixmezo.Clases.DetalleLibroDiario> asiento = DetalleLibroDiario.Get().Consultar(libroDiarioId);
             Assert.Equal(new[] { Proveedores, Bancos }, asiento.Select(d => d.CuentaContableId));
             Assert.Equal(asiento.Sum(d => d.Debe), asiento.Sum(d => d.Haber));
+        }
+
+        /// <summary>
+        /// The accumulated balance sheet and income statement from their menu options show, for the
+        /// year, the balances that the vouchers leave.
+        /// </summary>
+        [Fact]
+        public void ElBalanceYElEstadoDeResultadosAcumuladosMuestranLosSaldos()
+        {
+            LibroDiario.Get().Agregar(Comprobante(Caja, 70.00M, Ventas, 70.00M));
+            int ejercicio = System.DateTime.Today.Year;
+            foreach (var caso in new[] { Tuple.Create(14901, "101", LibroDiario.Get().ConsultarBalanceGeneralAcumulado(ejercicio)),
+                Tuple.Create(14902, "401", LibroDiario.Get().ConsultarEstadoResultadosAcumulado(ejercicio)) })
+            {
+                using (System.Windows.Forms.Form pantalla = Opcion(caso.Item1))
+                {
+                    Assert.Empty(Pulsar(pantalla, "btnGenerar"));
+                    decimal mostrado = Campo<List<Ixmezo.Clases.BalanceGeneral>>(pantalla, "_BalanceGeneral").Single(b => b.CodigoCuentaContable == caso.Item2).Balance;
+                    Assert.True(mostrado >= 70.00M);
+                    Assert.Equal(caso.Item3.Single(b => b.CodigoCuentaContable == caso.Item2).Balance, mostrado);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The movements of an account by code range read the lines of the account in the range.
+        /// </summary>
+        [Fact]
+        public void LosMovimientosDeUnaCuentaSalenDeSusLineas()
+        {
+            LibroDiario.Get().Agregar(Comprobante(CostoVentas, 33.00M, Caja, 33.00M));
+            using (var movimientos = (Ixmezo.Winforms.Contabilidad.frmReporteMovimientosCuentaPorRangoCodigoLista6)Opcion(14903))
+            {
+                System.Data.DataTable lineas = movimientos.EjecutarConsulta(CostoVentas, System.DateTime.Today, System.DateTime.Today).Tables[0];
+                Assert.Contains(lineas.Rows.Cast<System.Data.DataRow>(), r => Convert.ToDecimal(r["Debe"]) == 33.00M && (string)r["CodigoCuentaContable"] == "501");
+            }
+        }
+
+        /// <summary>
+        /// The opening balances of the year list the balance-sheet accounts; balances entered and
+        /// saved (a bank account against the capital) are kept, and enter the accumulated balance
+        /// sheet.
+        /// </summary>
+        [Fact]
+        public void ElSaldoInicialDeUnaCuentaSeGuardaYEntraAlBalance()
+        {
+            decimal antes = LibroDiario.Get().ConsultarBalanceGeneralAcumulado(System.DateTime.Today.Year).Single(b => b.CodigoCuentaContable == "102").BalanceEnero;
+            using (System.Windows.Forms.Form saldos = Opcion(14904))
+            {
+                Assert.Empty(Pulsar(saldos, "btnGenerar"));
+                var lista = Campo<List<Ixmezo.Clases.SaldoInicialCuentaContable>>(saldos, "_SaldoInicialCuentasContables");
+                Assert.DoesNotContain(lista, s => s.TipoCuentaContable == "Ingresos");
+                lista.Single(s => s.CodigoCuentaContable == "102").SaldoInicial += 250.00M;
+                lista.Single(s => s.CodigoCuentaContable == "301").SaldoInicial += 250.00M;
+                Assert.Contains("actualizados", string.Join("|", Pulsar(saldos, "btnGuardar")));
+            }
+            Assert.Equal(antes + 250.00M, LibroDiario.Get().ConsultarBalanceGeneralAcumulado(System.DateTime.Today.Year).Single(b => b.CodigoCuentaContable == "102").BalanceEnero);
+        }
+
+        /// <summary>
+        /// The cost-of-sales check reads the accounts under the cost group a row per day, the
+        /// balance run up to each day.
+        /// </summary>
+        [Fact]
+        public void ElCostoDeVentasContableAcumulaLosDebitosDelGrupo()
+        {
+            decimal antes = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().ContabilidadCostoVentaCuentasContables(5, System.DateTime.Today).Select(c => c.Saldo).LastOrDefault();
+            LibroDiario.Get().Agregar(Comprobante(CostoVentas, 40.00M, Caja, 40.00M));
+            List<Ixmezo.Clases.CostoVentaInventarioCuentasContables> dias = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().ContabilidadCostoVentaCuentasContables(5, System.DateTime.Today);
+            Assert.Equal(antes + 40.00M, dias.Last().Saldo);
+            Assert.Equal(dias.Sum(c => c.Debe - c.Haber), dias.Last().Saldo);
+        }
+
+        /// <summary>
+        /// The balance the diagnosis reads of an account adds its lines up to the date, leaving out a
+        /// voided voucher; the balance of an account in one voucher is its debit less its credit.
+        /// </summary>
+        [Fact]
+        public void ElSaldoDelDiagnosticoSumaLasLineasNoAnuladas()
+        {
+            var analisis = Ixmezo.Negocio.Sistema.AnalisisDatos.Get();
+            decimal antes = analisis.ContabilidadBalance(Bancos, System.DateTime.Today), ayer = analisis.ContabilidadBalance(Bancos, System.DateTime.Today.AddDays(-1));
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Bancos, 70.00M, Capital, 70.00M));
+            LibroDiario.Get().Anular(LibroDiario.Get().Agregar(Comprobante(Bancos, 500.00M, Capital, 500.00M)), "PRUEBA", true);
+
+            Assert.Equal(antes + 70.00M, analisis.ContabilidadBalance(Bancos, System.DateTime.Today));
+            Assert.Equal(ayer, analisis.ContabilidadBalance(Bancos, System.DateTime.Today.AddDays(-1)));
+            Assert.Equal(-70.00M, analisis.ContabilidadBalance(libroDiarioId, Capital));
+        }
+
+        /// <summary>
+        /// Voiding a posted voucher takes its lines out of the balances and counts the reason in its
+        /// audit trail; restored, it stands again as entered, not posted.
+        /// </summary>
+        [Fact]
+        public void AnularUnComprobanteMayorizadoDevuelveLosSaldos()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 25.00M, Capital, 25.00M));
+            decimal caja = Cuenta(Caja).Balance;
+            LibroDiario.Get().Mayorizar(libroDiarioId);
+
+            LibroDiario.Get().Anular(libroDiarioId, "ERROR DE DIGITACION", true);
+            Assert.Equal(caja, Cuenta(Caja).Balance);
+            Assert.Equal("ERROR DE DIGITACION", Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(36, libroDiarioId).Last().Motivo);
+            Assert.Throws<NegocioException>(() => LibroDiario.Get().Anular(libroDiarioId, "OTRA VEZ", true));
+
+            LibroDiario.Get().Restaurar(libroDiarioId, "SE RESTAURA");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, LibroDiario.Get().Consultar(libroDiarioId).Single().EstadoDocumentoId);
+            Assert.Equal(caja, Cuenta(Caja).Balance);
+        }
+
+        /// <summary>
+        /// Posting a list posts only the checked vouchers; taking them back keeps the reason.
+        /// </summary>
+        [Fact]
+        public void MayorizarUnaListaTomaSoloLosMarcados()
+        {
+            int marcado = LibroDiario.Get().Agregar(Comprobante(Caja, 11.00M, Capital, 11.00M));
+            int libre = LibroDiario.Get().Agregar(Comprobante(Caja, 13.00M, Capital, 13.00M));
+            var lista = LibroDiario.Get().ConsultarComprobantesNoMayorizadosPorFecha(0, System.DateTime.Today, System.DateTime.Today);
+            lista.ForEach(c => c.Seleccionado = c.LibroDiarioId == marcado);
+
+            LibroDiario.Get().Mayorizar(lista);
+            Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.MAYORIZADO, (int)Constantes.ESTADO_DOCUMENTO.INGRESADO },
+                new[] { LibroDiario.Get().Consultar(marcado).Single().EstadoDocumentoId, LibroDiario.Get().Consultar(libre).Single().EstadoDocumentoId });
+
+            var mayorizados = LibroDiario.Get().ConsultarComprobantesMayorizadosPorFecha(0, System.DateTime.Today, System.DateTime.Today);
+            mayorizados.ForEach(c => c.Seleccionado = c.LibroDiarioId == marcado);
+            LibroDiario.Get().NoMayorizar(mayorizados, "REVISION");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.INGRESADO, LibroDiario.Get().Consultar(marcado).Single().EstadoDocumentoId);
+            Assert.Equal("REVISION", Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(36, marcado).Last().Motivo);
         }
     }
 }
