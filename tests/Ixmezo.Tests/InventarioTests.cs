@@ -46,7 +46,8 @@ namespace Ixmezo.Tests
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
-                    "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
+                    "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
+                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -237,6 +238,47 @@ namespace Ixmezo.Tests
             Assert.Equal(6M, Stock(1, 4));
             Assert.Equal(2M, Stock(1, 5));
             Assert.Equal(10.00M, Costo(1, 5));
+        }
+
+        /// <summary>
+        /// A transformation by purchase lines takes in the lines of the purchases issued at a point
+        /// between two dates, leaves out those ticked to be left out, and keeps the rest with it.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionPorComprasGuardaLasLineasDeCompraQueToma()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            int punto = Variables.PuntoEmision.PuntoEmisionId;
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Gasto) VALUES " +
+                "(9001, " + punto + ", 1, 1, 1, CURDATE(), CURDATE(), '001001', 9001, 'N'), (9002, " + punto + ", 1, 1, 1, CURDATE(), CURDATE(), '001001', 9002, 'N');" +
+                "REPLACE INTO DetalleCompra (DetalleCompraId, CompraId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total, Genero) VALUES " +
+                "(9001, 9001, 4, 1, 10, 5, 50, 'FISICO'), (9002, 9002, 4, 1, 2, 5, 10, 'FISICO');");
+            Ingresar(1, 8, 5, 2.00M);
+            var transformacion = new TransformacionProducto();
+            transformacion.AsignarModo(Modo.Agregar);
+            transformacion.AsignarTercero(1);
+            transformacion.AsignarPuntoEmision(punto);
+            transformacion.AsignarMotiovMovimientoInventario(1);
+            transformacion.AsignarBodegaOrigen(1);
+            transformacion.AsignarBodegaDestino(1);
+            transformacion.AsignarFechaEmision(hoy);
+            transformacion.AsignarConcepto("PILADO");
+            transformacion.AsignarNotas("");
+            transformacion.AsignarContabilizar(false);
+            transformacion.AsignarProductoEgreso(0, hoy, 1, Producto(8));
+            transformacion.AsignarCantidadEgreso(0, hoy, 1, 1);
+            transformacion.AsignarProductoIngreso(9);
+            transformacion.AsignarCantidadIngreso(1);
+            transformacion.AgregarCompra(punto, 1, hoy, hoy);
+            Assert.Equal(new[] { 9001, 9002 }, transformacion.DetalleCompras.Select(c => c.DetalleCompraId).OrderBy(i => i));
+            transformacion.DetalleCompras.Single(c => c.DetalleCompraId == 9001).Seleccionado = false;
+            transformacion.EliminarCompras(transformacion.DetalleCompras);
+            transformacion.Procesar();
+            int[] ids = TransformacionesProductos.Get().Agregar(transformacion, true);
+
+            var guardada = new TransformacionProducto();
+            Assert.True(guardada.Buscar(ids[0]));
+            Assert.Equal(50M, guardada.DetalleCompras.Single(c => c.DetalleCompraId == 9001).Total);
         }
 
         static Ixmezo.Entidades.Bascula Bascula()

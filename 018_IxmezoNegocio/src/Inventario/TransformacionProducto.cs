@@ -33,6 +33,13 @@ namespace Ixmezo.Negocio.Inventario
         private bool _MultiplesProductosIngresos = false;
         private bool _ValidarTotalDetalleIngreso = false;
 
+        private List<DetalleCompraPorTransformacionProducto> _DetalleCompras = new List<DetalleCompraPorTransformacionProducto>();
+        /// <summary>
+        /// The purchase lines the transformation takes in; a new list each time, so a grid bound
+        /// to it again shows what was added or removed.
+        /// </summary>
+        public List<DetalleCompraPorTransformacionProducto> DetalleCompras { get { return new List<DetalleCompraPorTransformacionProducto>(_DetalleCompras); } }
+
         public TransformacionProducto()
         {
             try
@@ -249,6 +256,57 @@ namespace Ixmezo.Negocio.Inventario
             catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
 
+        /// <summary>
+        /// Takes in the lines of the purchases of one kind and series numbered within a range, at
+        /// any emission point of the establishment.
+        /// </summary>
+        public void AgregarCompra(int documentoId, string serie, int numeroDesde, int numeroHasta)
+        {
+            try
+            {
+                foreach (Entidades.PuntoEmision punto in Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Entorno.Variables.Establecimiento.EstablecimientoId))
+                    AgregarCompras(Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorNumero(punto.PuntoEmisionId, documentoId, numeroDesde, numeroHasta, "")
+                        .Where(c => c.Serie == serie), documentoId);
+            }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        /// <summary>
+        /// Takes in the lines of the purchases of one kind issued at an emission point between two dates.
+        /// </summary>
+        public void AgregarCompra(int puntoEmisionId, int documentoId, System.DateTime fechaDesde, System.DateTime fechaHasta)
+        {
+            try
+            {
+                AgregarCompras(Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, documentoId, fechaDesde, fechaHasta, ""), documentoId);
+            }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        private void AgregarCompras(IEnumerable<ComprobantesCompra> compras, int documentoId)
+        {
+            foreach (ComprobantesCompra compra in compras)
+                foreach (Clases.DetalleCompra d in Ixmezo.Datos.Compras.DetalleCompra.Get().Consultar(compra.CompraId))
+                    if (!_DetalleCompras.Any(l => l.DetalleCompraId == d.DetalleCompraId))
+                        _DetalleCompras.Add(new DetalleCompraPorTransformacionProducto
+                        {
+                            DetalleCompraId = d.DetalleCompraId, CompraId = compra.CompraId, DocumentoId = documentoId, FechaEmision = compra.FechaEmision,
+                            SerieNumero = compra.SerieNumero, SerieNumeroReferencia = compra.SerieNumeroReferencia, ProductoId = d.ProductoId,
+                            IdentificacionTercero = compra.IdentificacionTercero, NombreTercero = compra.NombreTercero, NombreDocumento = compra.NombreDocumento,
+                            CodigoProducto = d.CodigoProducto, NombreProducto = d.NombreProducto, Cantidad = d.Cantidad, CostoUnitario = d.CostoUnitario,
+                            Total = d.Total, Seleccionado = true
+                        });
+        }
+
+        /// <summary>
+        /// Leaves out the ticked purchase lines of the list.
+        /// </summary>
+        public void EliminarCompras(List<DetalleCompraPorTransformacionProducto> compras)
+        {
+            foreach (DetalleCompraPorTransformacionProducto compra in compras.Where(c => c.Seleccionado))
+                _DetalleCompras.Remove(compra);
+        }
+
         public void Limpiar()
         {
             TransformacionProductoId = 0;
@@ -260,6 +318,7 @@ namespace Ixmezo.Negocio.Inventario
             _ProductoIngreso = new Entidades.Producto();
             _OtroEgreso.Limpiar();
             _OtroIngreso.Limpiar();
+            _DetalleCompras.Clear();
             if (_MultiplesProductosIngresos) _OtroIngreso.Detalle.Clear();
         }
 
@@ -310,6 +369,7 @@ namespace Ixmezo.Negocio.Inventario
 
             if (!_OtroEgreso.Buscar(OtrosEgresosId) || !_OtroIngreso.Buscar(OtrosIngresosId, false))
                 return false;
+            _DetalleCompras = Ixmezo.Datos.Compras.DetalleCompraPorTransformacionProducto.Get().ConsultarPorTransformacionProducto(TransformacionProductoId);
 
             List<DetalleOtrosIngresosEdicion> ingresos = _OtroIngreso.Detalle.Where(d => d.Seleccionado).ToList();
             if (ingresos.Count > 0)

@@ -28,7 +28,15 @@ namespace Ixmezo.Negocio.Inventario
     
         public int[] Agregar(TransformacionProducto transformacion)
         {
-            return Guardar(transformacion, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_AGREGAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_AGREGAR);
+            return Agregar(transformacion, false);
+        }
+
+        /// <summary>
+        /// With compras, the transformation also keeps the purchase lines it takes in.
+        /// </summary>
+        public int[] Agregar(TransformacionProducto transformacion, bool compras)
+        {
+            return Guardar(transformacion, compras, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_AGREGAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_AGREGAR);
         }
 
         /// <summary>
@@ -47,15 +55,21 @@ namespace Ixmezo.Negocio.Inventario
 
         public int[] Modificar(TransformacionProducto transformacion)
         {
-            return Guardar(transformacion, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_MODIFICAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_MODIFICAR);
+            return Modificar(transformacion, false);
+        }
+
+        public int[] Modificar(TransformacionProducto transformacion, bool compras)
+        {
+            return Guardar(transformacion, compras, Entorno.Constantes.TRANSACCIONES.INVENTARIO_TRANSFORMACION_MODIFICAR, Entorno.Constantes.PERMISOS.INVENTARIO_TRANSFORMACION_MODIFICAR);
         }
 
         /// <summary>
         /// Saves a transformation as one transaction: the issue of the products consumed, the
-        /// receipt of the products made, and the transformation that joins them. Returns the ids
+        /// receipt of the products made, the transformation that joins them and, with compras, the
+        /// purchase lines it takes in. Returns the ids
         /// of the transformation, the issue and the receipt.
         /// </summary>
-        private int[] Guardar(TransformacionProducto transformacion, Entorno.Constantes.TRANSACCIONES codigoTransaccion, Entorno.Constantes.PERMISOS permiso)
+        private int[] Guardar(TransformacionProducto transformacion, bool compras, Entorno.Constantes.TRANSACCIONES codigoTransaccion, Entorno.Constantes.PERMISOS permiso)
         {
             try
             {
@@ -87,6 +101,14 @@ namespace Ixmezo.Negocio.Inventario
                 {
                     Ixmezo.Datos.Async.Inventario.TransformacionesProductos.Get().Modificar(transformacion);
                     Sistema.AuditoriaDocumentos.Get().Editado((int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, transformacion.TransformacionProductoId);
+                }
+
+                if (compras)
+                {
+                    foreach (Ixmezo.Clases.DetalleCompraPorTransformacionProducto guardada in Ixmezo.Datos.Compras.DetalleCompraPorTransformacionProducto.Get().ConsultarPorTransformacionProducto(transformacion.TransformacionProductoId))
+                        Ixmezo.Datos.Compras.DetalleCompraPorTransformacionProducto.Get().Eliminar(guardada.DetalleCompra_TransformacionProductoId);
+                    foreach (Ixmezo.Clases.DetalleCompraPorTransformacionProducto compra in transformacion.DetalleCompras)
+                        Ixmezo.Datos.Compras.DetalleCompraPorTransformacionProducto.Get().Agregar(compra.DetalleCompraId, transformacion.TransformacionProductoId);
                 }
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);

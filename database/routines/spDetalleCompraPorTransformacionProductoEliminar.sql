@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleCompraPorTransformacionProductoEliminar`(IN _DetalleCompra_TransformacionProductoId INT)
+BEGIN
+    DELETE FROM DetalleCompra_TransformacionProducto WHERE DetalleCompra_TransformacionProductoId = _DetalleCompra_TransformacionProductoId;
+END
