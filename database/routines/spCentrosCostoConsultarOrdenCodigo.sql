@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCentrosCostoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM CentroCosto ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spProcesosConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Proceso ORDER BY Nombre;
+END

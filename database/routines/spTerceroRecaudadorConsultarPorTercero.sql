@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTerceroRecaudadorConsultarPorTercero`(IN _TerceroId INT)
+BEGIN
+    SELECT * FROM TerceroRecaudador WHERE TerceroId = _TerceroId;
+END

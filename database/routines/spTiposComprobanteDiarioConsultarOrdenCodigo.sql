@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposComprobanteDiarioConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoComprobanteDiario ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposComprobanteDiarioConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM TipoComprobanteDiario ORDER BY Nombre;
+END
