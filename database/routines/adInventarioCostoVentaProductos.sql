@@ -1,8 +1,16 @@
 CREATE PROCEDURE `adInventarioCostoVentaProductos`(IN _Fecha DATETIME)
 BEGIN
-    -- The cost of sales of each product in the kardex, from the start of the year to the date, returns taken out.
-    SELECT p.Codigo AS ProductoCodigo, p.Nombre AS ProductoNombre, SUM(IF(i.DocumentoId = 7, -1, 1) * d.Total) AS TotalCostoVenta
-    FROM DetalleInventario d INNER JOIN Inventario i ON i.InventarioId = d.InventarioId INNER JOIN Producto p ON p.ProductoId = d.ProductoId
-    WHERE i.DocumentoId IN (5, 6, 7) AND i.EstadoDocumentoId <> 3 AND YEAR(i.FechaEmision) = YEAR(_Fecha) AND DATE(i.FechaEmision) <= DATE(_Fecha)
-    GROUP BY p.ProductoId, p.Codigo, p.Nombre ORDER BY p.Codigo;
+    -- The cost of sales of each product in the year of a date up to it, as the kardex holds it: the
+    -- exits of the sales less what their credit notes brought back.
+    SELECT p.Codigo AS ProductoCodigo, p.Nombre AS ProductoNombre, SUM(k.Total) AS TotalCostoVenta
+    FROM (SELECT d.ProductoId, d.Total FROM Inventario i INNER JOIN Inventario_Venta l ON l.InventarioId = i.InventarioId
+              INNER JOIN DetalleInventario d ON d.InventarioId = i.InventarioId
+          WHERE i.EstadoDocumentoId <> 3 AND DATE(i.FechaEmision) BETWEEN MAKEDATE(YEAR(_Fecha), 1) AND DATE(_Fecha)
+          UNION ALL
+          SELECT d.ProductoId, -d.Total FROM Inventario i INNER JOIN Inventario_NotaCreditoVenta l ON l.InventarioId = i.InventarioId
+              INNER JOIN DetalleInventario d ON d.InventarioId = i.InventarioId
+          WHERE i.EstadoDocumentoId <> 3 AND DATE(i.FechaEmision) BETWEEN MAKEDATE(YEAR(_Fecha), 1) AND DATE(_Fecha)) k
+    INNER JOIN Producto p ON p.ProductoId = k.ProductoId
+    GROUP BY p.ProductoId
+    ORDER BY p.Codigo;
 END

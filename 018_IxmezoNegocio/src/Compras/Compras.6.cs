@@ -149,7 +149,7 @@ namespace Ixmezo.Negocio.Compras
                     // are skipped entirely, so they add nothing to the quota count.
                     if (detalleCompra.Seleccionado && detalleCompra.Cantidad > 0)
                     {
-                        DetalleCompra detalle = new DetalleCompra();
+                        Ixmezo.Entidades.DetalleCompra detalle = new Ixmezo.Entidades.DetalleCompra();
 
                         detalle.CompraId = compra.CompraId;
                         detalle.ProductoId = detalleCompra.ProductoId;
@@ -440,7 +440,7 @@ namespace Ixmezo.Negocio.Compras
 
                 }
                 
-                CuentaPorPagar cuentaPorPagar = new CuentaPorPagar();
+                Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar = new Ixmezo.Entidades.CuentaPorPagar();
                 bool generarCuentaPorPagar = false;
                 // In INDIVIDUAL posting mode a payable is always created. In other modes it is
                 // created only for credit terms (Dias > 0) or a positive value from

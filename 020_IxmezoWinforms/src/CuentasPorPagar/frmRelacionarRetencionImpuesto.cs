@@ -7,10 +7,11 @@ using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.CuentasPorPagar;
-using Ixmezo.Negocio.Utilitarios;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
+using Tercero = Ixmezo.Entidades.Tercero;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 
 
 namespace Ixmezo.Winforms.CuentasPorPagar
