@@ -306,8 +306,8 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
-        /// The cost-of-sales check reads the accounts under the cost group a row per day, the
-        /// balance run up to each day.
+        /// The cost-of-sales check reads the debits, credits and balance of the accounts under the
+        /// cost group in the year up to the date.
         /// </summary>
         [Fact]
         public void ElCostoDeVentasContableAcumulaLosDebitosDelGrupo()
