@@ -28,6 +28,7 @@ using NotaCreditoCompra = Ixmezo.Entidades.NotaCreditoCompra;
 using NotaDebitoCompra = Ixmezo.Entidades.NotaDebitoCompra;
 using NotaCreditoVenta = Ixmezo.Entidades.NotaCreditoVenta;
 using NotaDebitoVenta = Ixmezo.Entidades.NotaDebitoVenta;
+using CuentaPorCobrar = Ixmezo.Entidades.CuentaPorCobrar;
 
 namespace Ixmezo.Winforms.Contabilidad
 {

@@ -13,6 +13,7 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
 using Tercero = Ixmezo.Entidades.Tercero;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
 namespace Ixmezo.Winforms.Contabilidad
 {
