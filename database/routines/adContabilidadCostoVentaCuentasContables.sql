@@ -1,13 +1,13 @@
 CREATE PROCEDURE `adContabilidadCostoVentaCuentasContables`(IN _CuentaContableId INT, IN _Fecha DATETIME)
 BEGIN
-    -- The cost-of-sales account group in the year of a date up to it: the debits, credits and
-    -- balance of the journal lines of the group account and of the accounts whose code starts with
-    -- its own; voided journal entries (state 3) do not count.
-    SELECT IFNULL(SUM(d.Debe), 0) AS Debe, IFNULL(SUM(d.Haber), 0) AS Haber, IFNULL(SUM(d.Debe - d.Haber), 0) AS Saldo
-    FROM CuentaContable g
-    INNER JOIN CuentaContable c ON c.Codigo LIKE CONCAT(g.Codigo, '%')
-    INNER JOIN DetalleLibroDiario d ON d.CuentaContableId = c.CuentaContableId
-    INNER JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId
-    WHERE g.CuentaContableId = _CuentaContableId AND l.EstadoDocumentoId <> 3
-      AND DATE(l.FechaEmision) BETWEEN MAKEDATE(YEAR(_Fecha), 1) AND DATE(_Fecha);
+    -- The movements of the accounts under a group account, a row per day from the start of the year to the
+    -- date, with the balance run up to each day.
+    SELECT x.Debe, x.Haber, SUM(x.Debe - x.Haber) OVER (ORDER BY x.Dia) AS Saldo
+    FROM (SELECT DATE(l.FechaEmision) AS Dia, SUM(d.Debe) AS Debe, SUM(d.Haber) AS Haber
+        FROM DetalleLibroDiario d INNER JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId
+        INNER JOIN CuentaContable c ON c.CuentaContableId = d.CuentaContableId
+        INNER JOIN CuentaContable g ON g.CuentaContableId = _CuentaContableId
+        WHERE c.Codigo LIKE CONCAT(g.Codigo, '%') AND l.EstadoDocumentoId <> 3 AND YEAR(l.FechaEmision) = YEAR(_Fecha) AND DATE(l.FechaEmision) <= DATE(_Fecha)
+        GROUP BY DATE(l.FechaEmision)) x
+    ORDER BY x.Dia;
 END
