@@ -69,6 +69,7 @@ namespace Ixmezo
 		private ToolStripButton mnuCambiarPassword;
 		private ToolStripSeparator toolStripSeparator5;
 		private ToolStripButton mnuCerrarTurno;
+		private ToolStripButton mnuCerrarCaja;
 		private ToolStripButton mnuAbrirTurno;
 		private System.Windows.Forms.ToolStrip toolBarCaja;
         private System.ComponentModel.IContainer components = null;
@@ -1686,6 +1687,7 @@ namespace Ixmezo
 			this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
 			this.mnuAbrirTurno = new System.Windows.Forms.ToolStripButton();
 			this.mnuCerrarTurno = new System.Windows.Forms.ToolStripButton();
+			this.mnuCerrarCaja = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 			this.mnuCambiarPassword = new System.Windows.Forms.ToolStripButton();
 			this.dockPanel = new WinFormsUI.Docking.DockPanel();
@@ -2031,6 +2033,7 @@ namespace Ixmezo
 																						 this.toolStripSeparator10,
 																						 this.mnuAbrirTurno,
 																						 this.mnuCerrarTurno,
+																						 this.mnuCerrarCaja,
 																						 this.toolStripSeparator5,
 																						 this.mnuCambiarPassword});
 			this.toolBarCaja.Location = new System.Drawing.Point(0, 63);
@@ -2106,6 +2109,13 @@ namespace Ixmezo
 			this.mnuCerrarTurno.Text = "Cerrar Turno";
 			this.mnuCerrarTurno.ToolTipText = "Cerrar Turno";
 			this.mnuCerrarTurno.Click += new System.EventHandler(this.ToolCerrarTurnoClick);
+			// 
+			// mnuCerrarCaja
+			// 
+			this.mnuCerrarCaja.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.mnuCerrarCaja.Name = "mnuCerrarCaja";
+			this.mnuCerrarCaja.Text = "Cerrar Caja";
+			this.mnuCerrarCaja.Click += new System.EventHandler(this.mnuCerrarCaja_Click);
 			// 
 			// toolStripSeparator5
 			// 
