@@ -48,6 +48,8 @@ namespace Ixmezo.Tests
                         (611, 55, 'Subtotal', 1, 'Gasto', 'GastoId', 'N', 1, 1), (612, 55, 'IVA', 1, 'Gasto', 'GastoId', 'N', 2, 1), (613, 55, 'Total', 0, 'Gasto', 'GastoId', 'N', 3, 1);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
                     REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (600, 600, 600, 1, 4);
@@ -289,6 +291,32 @@ namespace Ixmezo.Tests
             Assert.Equal(new object[] { 30.00m, 4.50m, 34.50m, 1 }, new object[] { guardado.Subtotal, guardado.IVA, guardado.Total, guardado.Numero - Ixmezo.Negocio.Gastos.Gastos.Get().Consultar(sinAsiento).Single().Numero });
             Assert.Equal(30.00m, Ixmezo.Negocio.Gastos.Gastos.Get().ConsultarDetalle(gastoId).Single().Total);
             Assert.Equal(new[] { 34.50m, 34.50m, 30.00m }, new[] { asiento("d.Debe"), asiento("d.Haber"), asiento("IF(d.CuentaContableId = 611, d.Debe, 0)") });
+        }
+
+        /// <summary>
+        /// A guide for the sale carries its line for what the sale's earlier guide left (5 sold, 4
+        /// carried), never more; saved, it is linked to the sale and the sale has nothing left to carry.
+        /// </summary>
+        [Fact]
+        public void UnaGuiaLlevaLasLineasDeLaVenta()
+        {
+            var remision = new Ixmezo.Negocio.Remisiones.Remision(Ixmezo.Negocio.Sistema.Modo.Agregar, 10);
+            Assert.True(remision.BuscarVenta(6, "001001", 600));
+            Ixmezo.Clases.DetalleRemision linea = remision.Detalle.Single();
+            Assert.Equal(new object[] { 600, 5m, 4m, 1m }, new object[] { linea.ProductoId, linea.CantidadVendidas, linea.CantidadRemitidas, linea.Cantidad });
+            Assert.Equal(600, remision.Remisiones.Single().RemisionId);
+            Assert.Throws<Ixmezo.Negocio.NegocioException>(() => remision.AsignarCantidad(0, 2));
+
+            remision.PuntoEmisionId = 1;
+            remision.MotivoMovimientoInventarioId = 70;
+            remision.TransportistaId = 601;
+            int remisionId = Ixmezo.Negocio.Remisiones.Remisiones.Get().AgregarPorVenta(remision);
+
+            Assert.Equal(1m, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(remisionId).Single().Cantidad);
+            var otra = new Ixmezo.Negocio.Remisiones.Remision(Ixmezo.Negocio.Sistema.Modo.Agregar, 10);
+            Assert.True(otra.BuscarVenta(6, 600));
+            Assert.Equal(0m, otra.Detalle.Single().CantidadDisponible);
+            Assert.Equal(2, otra.Remisiones.Count);
         }
     }
 }

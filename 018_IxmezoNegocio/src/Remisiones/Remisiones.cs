@@ -148,5 +148,112 @@ namespace Ixmezo.Negocio.Remisiones
                 throw new NegocioException(ex.Message);
             }
         }
+            /// <summary>
+        /// A guide of products, or one carrying a sale, stored in one transaction: a new one with the
+        /// next number of its emission point (or the one typed), the sale it carries linked; its
+        /// lines written anew. Its seal and container are written after.
+        /// </summary>
+        public int Agregar(Remision remision)
+        {
+            return Guardar(remision, true, false);
+        }
+
+        public int AgregarPorVenta(Remision remision)
+        {
+            return Guardar(remision, true, true);
+        }
+
+        public void Modificar(Remision remision)
+        {
+            Guardar(remision, false, false);
+        }
+
+        public void ModificarPorVenta(Remision remision)
+        {
+            Guardar(remision, false, true);
+        }
+
+        private int Guardar(Remision remision, bool agregar, bool porVenta)
+        {
+            try
+            {
+                if (remision.PuntoEmisionId <= 0 || remision.MotivoMovimientoInventarioId <= 0)
+                {
+                    throw new NegocioException("Seleccione el punto de emisión y el motivo.");
+                }
+                if (porVenta && remision.Venta.VentaId <= 0)
+                {
+                    throw new NegocioException("Seleccione la venta.");
+                }
+                if (!remision.Detalle.Exists(d => d.Seleccionado && d.Cantidad > 0))
+                {
+                    throw new NegocioException("Ingrese un producto en el detalle.");
+                }
+                Ixmezo.Datos.Async.BaseDatos datos = Ixmezo.Datos.Async.BaseDatos.Get();
+                bool iniciado = datos.IniciarTransaccion(
+                    agregar ? Ixmezo.Entorno.Constantes.TRANSACCIONES.REMISIONES_GUIA_AGREGAR : Ixmezo.Entorno.Constantes.TRANSACCIONES.REMISIONES_GUIA_MODIFICAR,
+                    agregar ? Ixmezo.Entorno.Constantes.PERMISOS.REMISIONES_GUIA_AGREGAR : Ixmezo.Entorno.Constantes.PERMISOS.REMISIONES_GUIA_MODIFICAR);
+                try
+                {
+                    if (agregar && !remision.NumeracionManual)
+                    {
+                        Ixmezo.Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion(remision.DocumentoId, remision.PuntoEmisionId);
+                        remision.Serie = numeracion.Serie;
+                        remision.Numero = numeracion.Numero;
+                        remision.Autorizacion = numeracion.Autorizacion;
+                    }
+                    if (ConsultarPorNumero(remision.Serie, remision.Numero).Exists(r => r.RemisionId != remision.RemisionId))
+                    {
+                        throw new NegocioException("El numero de la guía de remisión que intenta guardar ya existe. " + remision.Numero.ToString());
+                    }
+                    if (agregar)
+                    {
+                        remision.EstadoDocumentoId = (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                        remision.RemisionId = Ixmezo.Datos.Async.Remisiones.Remisiones.Get().Agregar(remision);
+                        Sistema.AuditoriaDocumentos.Get().Ingresado(remision.DocumentoId, remision.RemisionId);
+                        if (porVenta)
+                        {
+                            Ixmezo.Entidades.Remision_Venta remisionVenta = new Ixmezo.Entidades.Remision_Venta();
+                            remisionVenta.RemisionId = remision.RemisionId;
+                            remisionVenta.VentaId = remision.Venta.VentaId;
+                            Ixmezo.Datos.Async.Remisiones.RemisionPorVenta.Get().Agregar(remisionVenta);
+                        }
+                    }
+                    else
+                    {
+                        remision.EstadoDocumentoId = (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO;
+                        Ixmezo.Datos.Async.Remisiones.Remisiones.Get().Modificar(remision);
+                        Sistema.AuditoriaDocumentos.Get().Editado(remision.DocumentoId, remision.RemisionId);
+                    }
+                    Ixmezo.Datos.Async.Remisiones.DetalleRemision.Get().Eliminar(remision.RemisionId);
+                    foreach (Ixmezo.Clases.DetalleRemision linea in remision.Detalle.FindAll(d => d.Seleccionado && d.Cantidad > 0))
+                    {
+                        Ixmezo.Entidades.DetalleRemision detalle = new Ixmezo.Entidades.DetalleRemision();
+                        Ventas.Venta.Copiar(linea, detalle);
+                        detalle.RemisionId = remision.RemisionId;
+                        Ixmezo.Datos.Async.Remisiones.DetalleRemision.Get().Agregar(detalle);
+                    }
+                    datos.ConfirmarTransaccion(iniciado);
+                }
+                catch
+                {
+                    datos.CancelarTransaccion();
+                    throw;
+                }
+                if (!string.IsNullOrEmpty(remision.Sello))
+                {
+                    Ixmezo.Datos.Remisiones.Remisiones.Get().ModificarSello(remision.RemisionId, remision.Sello);
+                }
+                if (!string.IsNullOrEmpty(remision.Contenedor))
+                {
+                    Ixmezo.Datos.Remisiones.Remisiones.Get().ModificarContenedor(remision.RemisionId, remision.Contenedor);
+                }
+                return remision.RemisionId;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
