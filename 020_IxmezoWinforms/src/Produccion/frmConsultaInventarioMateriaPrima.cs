@@ -8,12 +8,12 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Inventarios;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Impresion;
 using Ixmezo.Negocio.Produccion;
+using DetalleCostoIndirectoOrdenProduccion = Ixmezo.Clases.DetalleCostoIndirectoOrdenProduccion;
+using DetalleManoObraDirectaOrdenProduccion = Ixmezo.Clases.DetalleManoObraDirectaOrdenProduccion;
 
 namespace Ixmezo.Winforms.Produccion
 {
