@@ -14,6 +14,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.Controles;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Pedidos
 {

@@ -14,6 +14,8 @@ using Ixmezo.Reportes;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Sistema;
 using System.Drawing;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Pedidos
 {

@@ -9,7 +9,6 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Clases;
 
 using System.Net.Mail;
-using Pandora.Configuracion;
 
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
@@ -20,6 +19,7 @@ using Ixmezo.Negocio.Sistema.Validaciones;
 
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Pedidos
 {
@@ -219,7 +219,7 @@ namespace Ixmezo.Winforms.Pedidos
             {
                 if (_Pedido.Buscar(documentoId, serie, numero))
                 {
-                    ConfigurarCampos(Modo.Consultar);
+                    ConfigurarCampos(2);
                 }
             }
             catch (Exception ex)
