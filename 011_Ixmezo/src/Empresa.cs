@@ -156,6 +156,8 @@ namespace Ixmezo
         {
             // Capture must be released first so the system move loop can take the mouse.
             // WM_SYSCOMMAND with 0xF012 then lets the borderless window be dragged.
+            // Under Mono there is no user32 to hand the drag to: the form stays where it is.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             ReleaseCapture();
             SendMessage(Handle, WM_SYSCommand, MOUSE_MOVE, 0);
         }

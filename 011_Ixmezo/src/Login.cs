@@ -326,6 +326,8 @@ namespace Ixmezo
         /// </summary>
         private void moverForm()
         {
+            // Under Mono there is no user32 to hand the drag to: the form stays where it is.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             ReleaseCapture();
             SendMessage(Handle, WM_SYSCommand, MOUSE_MOVE, 0);
         }

@@ -1,8 +1,11 @@
 using System;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ixmezo.Entorno;
+using WinFormsUI.Docking;
 using Xunit;
 
 namespace Ixmezo.Tests
@@ -74,8 +77,7 @@ namespace Ixmezo.Tests
 
         static TreeView Menu(MainForm main)
         {
-            var menu = (Form)typeof(MainForm).GetField("m_menuPrincipal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-            return Control<TreeView>(menu, "trvMain");
+            return Control<TreeView>((Form)Campo(main, "m_menuPrincipal"), "trvMain");
         }
 
         /// <summary>
@@ -113,6 +115,37 @@ namespace Ixmezo.Tests
             typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(opcion.TreeView, new object[] { new TreeNodeMouseClickEventArgs(opcion, MouseButtons.Left, 2, 0, 0) });
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().FullName == "Ixmezo.Winforms.Sistema.frmMaestroEstablecimiento");
+        }
+
+        static object Campo(MainForm main, string nombre)
+        {
+            return typeof(MainForm).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        /// <summary>
+        /// The panels shown when the main window closes are kept beside the executable and laid out
+        /// again by the next main window.
+        /// </summary>
+        [Fact]
+        public void ElDisenoDeLaVentanaPrincipalSeGuardaYSeRestaura()
+        {
+            MainForm main = Entrar();
+            ((ToolStripItem)Campo(main, "menuItemMainMenu")).PerformClick();
+            ((ToolStripItem)Campo(main, "menuItemOutputWindow")).PerformClick();
+            string diseno = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "WinFormsUI.config");
+            try
+            {
+                // What closing the window runs (its FormClosed would end the test run).
+                MethodInfo cerrando = typeof(MainForm).GetMethod("MainForm_Closing", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(new[] { "¿Desea cerrar la sesión de " + main.Text + "?" },
+                    SistemaSeguridadTests.Responder(() => cerrando.Invoke(main, new object[] { main, new CancelEventArgs() })));
+                var siguiente = new MainForm();
+                siguiente.Show();
+                Assert.Equal(siguiente.dockPanel, ((DockContent)Campo(siguiente, "m_menuPrincipal")).DockPanel);
+                Assert.Equal(DockState.DockBottom, ((DockContent)Campo(siguiente, "m_outputWindow")).DockState);
+                Assert.Null(((DockContent)Campo(siguiente, "m_commandWindow")).DockPanel);
+            }
+            finally { File.Delete(diseno); }
         }
     }
 }
