@@ -44,6 +44,7 @@ namespace Ixmezo.Tests
                 ventana.Dispose();
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
+            Variables.Admin = false;
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
@@ -63,13 +64,20 @@ namespace Ixmezo.Tests
             return login;
         }
 
-        static MainForm Entrar()
+        /// <summary>Empresa, opened by Login for the seeded user.</summary>
+        static Form ElegirEmpresa()
         {
             Form login = Login("admin");
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(login, "btnAceptar").PerformClick()));
             Form empresa = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "Empresa" && f.Visible);
             Assert.False(login.Visible);
             Assert.Equal("EMPRESA DE PRUEBA", Control<ComboBox>(empresa, "cboEmpresas").Text);
+            return empresa;
+        }
+
+        static MainForm Entrar()
+        {
+            Form empresa = ElegirEmpresa();
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));
             Assert.False(empresa.Visible);
             return Application.OpenForms.OfType<MainForm>().Single(f => f.Visible);
@@ -115,6 +123,19 @@ namespace Ixmezo.Tests
             typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(opcion.TreeView, new object[] { new TreeNodeMouseClickEventArgs(opcion, MouseButtons.Left, 2, 0, 0) });
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().FullName == "Ixmezo.Winforms.Sistema.frmMaestroEstablecimiento");
+        }
+
+        /// <summary>The admin login on this machine may take the admin mode, which opens the consolidated main window.</summary>
+        [Fact]
+        public void ElModoAdminAbreLaVentanaConsolidada()
+        {
+            Form empresa = ElegirEmpresa();
+            RadioButton modoAdmin = Control<RadioButton>(empresa, "rbtModoAdmin");
+            Assert.True(modoAdmin.Visible);
+            modoAdmin.Checked = true;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));
+            Assert.Single(Application.OpenForms.OfType<Main_Consolidado>(), f => f.Visible);
+            Assert.True(Variables.Admin);
         }
 
         static object Campo(MainForm main, string nombre)
