@@ -25,7 +25,9 @@ for db in "$SISTEMA" "$EMPRESA"; do
     mysql -uroot -e "DROP DATABASE IF EXISTS \`$db\`; CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
 done
 mysql -uroot "$SISTEMA" < sistema.sql
-rutinas routines/sistema/*.sql | mysql -uroot "$SISTEMA"
+# The administrator's report runner reads its catalogue from the system database with the routines of a company's.
+rutinas routines/sistema/*.sql routines/spModulosConsultar.sql routines/spReportesConsultar.sql routines/spReportesConsultarOrdenNombre.sql \
+    routines/spTiposParametrosProcedimientoReportePorReporteConsultar.sql | mysql -uroot "$SISTEMA"
 mysql -uroot "$EMPRESA" < empresa.sql
 mysql -uroot "$EMPRESA" < datos.sql
 # Seed rows of each module (menu groups and options, catalogues): one file per module.

@@ -172,7 +172,10 @@ INSERT INTO `DetalleFormatoDocumento` (`FormatoDocumentoId`, `Tipo`, `CampoId`, 
   WHERE f.`DocumentoId` = 36 AND f.`MetodoGeneracion` = 'PROGRAMACION';
 INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Activo`)
   SELECT m.`ModuloId`, CONCAT(m.`Codigo`, '_reportes'), 'REPORTES', 'REPORTES', m.`MenuId`, 1, 99, 'S' FROM `Menu` m
-  WHERE m.`Nivel` = 0 AND m.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`);
+  WHERE m.`Nivel` = 0 AND (m.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`) OR m.`ModuloId` = 4);
 INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `Parametros`, `Activo`)
   SELECT g.`ModuloId`, CONCAT(g.`Codigo`, '_visor'), 'REPORTES', 'REPORTES', g.`MenuId`, 2, 1, 'Ixmezo.Reportes.frmVisorReportes', 'IxmezoReportes.dll', 1, CONCAT('INT32:', g.`ModuloId`), 'S' FROM `Menu` g
-  WHERE g.`Nivel` = 1 AND g.`Codigo` LIKE '%\_reportes';
+  WHERE g.`Nivel` = 1 AND g.`Codigo` LIKE '%\_reportes' AND g.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`);
+INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `Parametros`, `Activo`)
+  SELECT g.`ModuloId`, 'panel_control_visor_admin', 'REPORTES DEL SISTEMA', 'REPORTES DEL SISTEMA', g.`MenuId`, 2, 2, 'Ixmezo.Reportes.frmVisorReportesAdmin', 'IxmezoReportes.dll', 1, 'INT32:4', 'S' FROM `Menu` g
+  WHERE g.`Codigo` = 'panel_control_reportes';

@@ -21,31 +21,31 @@ BEGIN
         Numero INT, SerieNumero VARCHAR(250), FechaEmision DATETIME, TerceroId INT, Concepto TEXT, Referencia VARCHAR(250),
         Subtotal DECIMAL(18,8), IVA DECIMAL(18,8), Total DECIMAL(18,8));
     CREATE TEMPORARY TABLE tmpComprobanteDetalle (Orden INT, Codigo VARCHAR(250), Nombre VARCHAR(250), Descripcion TEXT,
-        Cantidad DECIMAL(18,8), PrecioUnitario DECIMAL(18,8), Debe DECIMAL(18,8), Haber DECIMAL(18,8), Monto DECIMAL(18,8));
+        Cantidad DECIMAL(18,8), PrecioUnitario DECIMAL(18,8), Debe DECIMAL(18,8), Haber DECIMAL(18,8), Monto DECIMAL(18,8), Recetario VARCHAR(250));
     CASE _Tabla
     WHEN 'Venta' THEN
         INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, VentaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM Venta WHERE VentaId = _ComprobanteId;
-        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleVentaId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleVentaId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total, p.Recetario
             FROM DetalleVenta d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.VentaId = _ComprobanteId;
     WHEN 'Compra' THEN
         INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, CompraId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, NumeroReferencia, Subtotal, IVA, Total FROM Compra WHERE CompraId = _ComprobanteId;
-        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleCompraId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleCompraId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total, 'N'
             FROM DetalleCompra d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.CompraId = _ComprobanteId;
     WHEN 'OtrosIngresos' THEN
         INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, OtrosIngresosId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, '', Total, 0, Total FROM OtrosIngresos WHERE OtrosIngresosId = _ComprobanteId;
-        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleOtrosIngresosId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleOtrosIngresosId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total, 'N'
             FROM DetalleOtrosIngresos d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.OtrosIngresosId = _ComprobanteId;
     WHEN 'OtrosEgresos' THEN
         INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, OtrosEgresosId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, '', Total, 0, Total FROM OtrosEgresos WHERE OtrosEgresosId = _ComprobanteId;
-        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleOtrosEgresosId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleOtrosEgresosId, p.Codigo, p.Nombre, '', d.Cantidad, d.CostoUnitario, 0, 0, d.Total, 'N'
             FROM DetalleOtrosEgresos d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.OtrosEgresosId = _ComprobanteId;
     WHEN 'LibroDiario' THEN
         INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, LibroDiarioId, '', Serie, NumeroTipoComprobante, '', FechaEmision, 0, Concepto, Referencia, Debe, 0, Haber FROM LibroDiario WHERE LibroDiarioId = _ComprobanteId;
-        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleLibroDiarioId, c.Codigo, c.Nombre, d.Concepto, 0, 0, d.Debe, d.Haber, d.Debe - d.Haber
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleLibroDiarioId, c.Codigo, c.Nombre, d.Concepto, 0, 0, d.Debe, d.Haber, d.Debe - d.Haber, 'N'
             FROM DetalleLibroDiario d INNER JOIN CuentaContable c ON c.CuentaContableId = d.CuentaContableId WHERE d.LibroDiarioId = _ComprobanteId;
     WHEN 'LibroCaja' THEN
         INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, LibroCajaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM LibroCaja WHERE LibroCajaId = _ComprobanteId;
-        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleLibroCajaId, d.NumeroDocumento, IFNULL(m.Nombre, d.Tipo), d.Concepto, 0, 0, 0, 0, d.Monto
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleLibroCajaId, d.NumeroDocumento, IFNULL(m.Nombre, d.Tipo), d.Concepto, 0, 0, 0, 0, d.Monto, 'N'
             FROM DetalleLibroCaja d LEFT JOIN MetodoPago m ON m.MetodoPagoId = d.MetodoPagoId WHERE d.LibroCajaId = _ComprobanteId;
     WHEN 'LibroBanco' THEN
         INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, LibroBancoId, '', Serie, Numero, NumeroDocumento, FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM LibroBanco WHERE LibroBancoId = _ComprobanteId;

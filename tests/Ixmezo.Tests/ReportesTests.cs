@@ -302,5 +302,26 @@ namespace Ixmezo.Tests
             Assert.Equal(new[] { 100m, 0m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["Debe"])));
             Assert.All(filas.Rows.Cast<DataRow>(), f => Assert.Equal("001001-5", f["SerieNumero"]));
         }
+
+        /// <summary>
+        /// The administrator's option of PANEL CONTROL opens the runner over the system database,
+        /// whose report lists the company databases.
+        /// </summary>
+        [Fact]
+        public void ElAdministradorCorreLosReportesDeLaBaseDelSistema()
+        {
+            Ixmezo.Clases.OpcionMenu opcion = Menus.Get().ConsultarOpcion(
+                Menus.Get().ConsultarOpcionesActivas(Menus.Get().ConsultarGruposOpcionesActivas(4).Single(g => g.Nombre == "REPORTES").MenuId).Single().MenuId);
+            Type tipo = Assembly.LoadFile(Path.Combine(Variables.PathAplicacion, opcion.NombreArchivo)).GetType(opcion.Formulario);
+            using (Form visor = (Form)Activator.CreateInstance(tipo, Convert.ToInt32(opcion.Parametros.Split(':')[1])))
+            {
+                visor.Show();
+                Assert.Equal("(R) PANEL CONTROL", visor.Text);
+                ((ComboBox)visor.Controls.Find("cboReportes", true)[0]).SelectedIndex = 0;
+                ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+                DataTable filas = (DataTable)((ReportViewer)visor.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
+                Assert.Contains("db000", filas.Rows.Cast<DataRow>().Select(f => f["Nombre"]));
+            }
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace Ixmezo.Tests
     /// The jobs of Sistema, security and tools, on a system and a company database of their own made
     /// by database/create.sh, in a session of the seeded user started through 018.
     /// </summary>
-    public class SistemaSeguridadTests : IClassFixture<SistemaSeguridadTests.Bases>
+    public class SistemaSeguridadTests : IClassFixture<SistemaSeguridadTests.Bases>, IDisposable
     {
         const string Sistema = "t_m10_root";
         const string Empresa = "t_m10_db";
@@ -50,6 +50,11 @@ namespace Ixmezo.Tests
             Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
             Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
