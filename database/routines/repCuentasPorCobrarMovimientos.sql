@@ -1,15 +1,15 @@
 CREATE PROCEDURE `repCuentasPorCobrarMovimientos`(IN _EstablecimientoId INT)
 BEGIN
     -- The movements of the establishment's receivables (not voided, state 3): the debits
-    -- (documents 16, 34, 32) add, the credits (documents 31, 33, 58) and the payments of LibroCaja subtract.
+    -- (documents 16, 34, 32, 5, 6, 55) add, the credits (documents 31, 33, 58, 7) and the payments of LibroCaja subtract.
     -- They are left in tmpMovimientoCuenta for the report that calls this.
     DROP TEMPORARY TABLE IF EXISTS tmpMovimientoCuenta;
     CREATE TEMPORARY TABLE tmpMovimientoCuenta AS
         SELECT c.TerceroId, c.CuentaPorCobrarId AS CuentaPorCobrarId, c.CuentaPorCobrarId AS ComprobanteId, c.DocumentoId, c.FechaEmision, c.FechaVencimiento, c.Serie, c.Numero,
             c.Concepto, c.Referencia, c.FechaUltimoPago, c.MontoUltimoPago, c.Total, c.PagosAcumulados, c.Saldo,
-            CASE WHEN c.DocumentoId IN (16, 34, 32) THEN c.Monto ELSE -c.Monto END AS Monto
+            CASE WHEN c.DocumentoId IN (16, 34, 32, 5, 6, 55) THEN c.Monto ELSE -c.Monto END AS Monto
         FROM CuentaPorCobrar c INNER JOIN PuntoEmision pe ON pe.PuntoEmisionId = c.PuntoEmisionId
-        WHERE pe.EstablecimientoId = _EstablecimientoId AND c.EstadoDocumentoId <> 3 AND c.DocumentoId IN (16, 34, 32, 31, 33, 58)
+        WHERE pe.EstablecimientoId = _EstablecimientoId AND c.EstadoDocumentoId <> 3 AND c.DocumentoId IN (16, 34, 32, 5, 6, 55, 31, 33, 58, 7)
         UNION ALL
         SELECT c.TerceroId, c.CuentaPorCobrarId, x.LibroCajaId, x.DocumentoId, x.FechaEmision, NULL, x.Serie, x.Numero, x.Concepto, x.Referencia,
             NULL, 0, p.Monto, 0, 0, -p.Monto

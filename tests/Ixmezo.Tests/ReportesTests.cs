@@ -26,12 +26,12 @@ namespace Ixmezo.Tests
             public Bases()
             {
                 NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
-                // Two clients: invoices, a payment, a voided invoice, a credit note after the report's date.
+                // Two clients: a sale's and a receivable's invoices, a payment, a voided invoice, a credit note after the report's date.
                 DatosAsyncTests.Mysql("USE " + Empresa + @";
                     INSERT INTO Tercero (TerceroId, Identificacion, Nombre, Cliente) VALUES (50, '0990000001', 'CLIENTE UNO', 'S'), (51, '0990000002', 'CLIENTE DOS', 'S');
                     INSERT INTO TerceroCliente (TerceroId, MaximoCredito) VALUES (50, 500);
                     INSERT INTO CuentaPorCobrar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, Monto, Saldo, Total) VALUES
-                        (1, 16, 50, 1, '001001', 1, '2024-01-10', 100, 70, 100), (1, 16, 50, 1, '001001', 2, '2024-02-10', 50, 50, 50),
+                        (1, 6, 50, 1, '001001', 1, '2024-01-10', 100, 70, 100), (1, 16, 50, 1, '001001', 2, '2024-02-10', 50, 50, 50),
                         (1, 31, 50, 1, '001001', 1, '2024-02-15', 30, 0, 30), (1, 16, 50, 3, '001001', 3, '2024-02-16', 999, 999, 999),
                         (1, 34, 51, 1, '001001', 1, '2024-03-01', 80, 80, 80), (1, 33, 51, 1, '001001', 1, '2025-01-05', 80, 0, 80);
                     INSERT INTO Tercero (TerceroId, Identificacion, Nombre, Proveedor) VALUES (60, '0990000003', 'PROVEEDOR', 'S');
