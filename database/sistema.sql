@@ -13,6 +13,20 @@ CREATE TABLE IF NOT EXISTS `Version` (
   `Nombre` VARCHAR(250) NOT NULL DEFAULT '',
   PRIMARY KEY (`VersionId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- The tax registry of taxpayers, loaded from the tax authority's published list, where the
+-- third-party screens look a RUC up.
+CREATE TABLE IF NOT EXISTS `CatastroTributario` (
+  `CatastroTributarioId` INT NOT NULL AUTO_INCREMENT,
+  `Ruc` VARCHAR(13) NOT NULL DEFAULT '',
+  `RazonSocial` VARCHAR(250) NOT NULL DEFAULT '',
+  `NombreComercial` VARCHAR(250) NOT NULL DEFAULT '',
+  `EstadoContribuyente` VARCHAR(250) NOT NULL DEFAULT '',
+  `ClaseContribuyente` VARCHAR(250) NOT NULL DEFAULT '',
+  `ObligadoContabilidad` VARCHAR(250) NOT NULL DEFAULT '',
+  `ActividadEconomica` VARCHAR(250) NOT NULL DEFAULT '',
+  PRIMARY KEY (`CatastroTributarioId`),
+  KEY `CatastroTributario_Ruc` (`Ruc`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- The report catalogue of the administrator's report runner (frmVisorReportesAdmin), which works on
 -- this database: the same tables as a company's.

@@ -15,6 +15,13 @@ namespace Ixmezo.Negocio.Sistema
             InventarioFisico = (int)Entorno.Constantes.DOCUMENTOS.INVENTARIO_INVENTARIO_FISICO
         }
 
+        /// <summary>
+        /// The purchase documents the payment window of a purchase tells apart.
+        /// </summary>
+        public const int FacturaCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA;
+        public const int Liquidacion_Compra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
+        public const int RetencionImpuesto = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION;
+
         private Documentos()
         {
         }
@@ -46,6 +53,14 @@ namespace Ixmezo.Negocio.Sistema
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The documents of a module.
+        /// </summary>
+        public List<Ixmezo.Entidades.Documento> ConsultarOrdenCodigo(int moduloId)
+        {
+            return ConsultarPorModulo(moduloId);
         }
 
         public List<Ixmezo.Entidades.Documento> ConsultarPorModulo(int ModuloId)

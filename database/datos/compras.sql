@@ -1,0 +1,19 @@
+-- Seed rows of the purchases module: the kinds of tax voucher a supplier's document or a
+-- withholding voucher is filed under (the ids of Negocio.Sistema.TiposDocumentosElectronicos).
+INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) VALUES
+  (1, '01', 'FACTURA'),
+  (3, '03', 'LIQUIDACION DE COMPRA'),
+  (4, '04', 'NOTA DE CREDITO'),
+  (5, '05', 'NOTA DE DEBITO'),
+  (7, '07', 'COMPROBANTE DE RETENCION');
+-- The accounting processes of the purchase documents, left unposted until the company gives them
+-- their accounts (CuentaContable_Proceso).
+INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`, `DocumentoId`, `Codigo`, `Nombre`, `Contabilizar`, `Visible`, `Notas`) VALUES
+  (59, 13, 1, 1, 'compras_inventario', 'COMPRA DE INVENTARIO', 'N', 'S', ''),
+  (58, 13, 1, 1, 'compras_gasto', 'COMPRA DE COSTO O GASTO', 'N', 'S', ''),
+  (15, 13, 1, 4, 'compras_nota_credito', 'NOTA DE CREDITO EN COMPRAS', 'N', 'S', ''),
+  (52, 13, 1, 65, 'compras_nota_debito', 'NOTA DE DEBITO EN COMPRAS', 'N', 'S', '');
+-- Menu: group 11000 under COMPRAS (module 13) with the purchase windows the menu opens.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11000, 13, 'compras_procesos', 'PROCESOS DE COMPRAS', 'PROCESOS DE COMPRAS', 13, 1, 10, '', '', 0, '', '', 'S'),
+  (11001, 13, 'compras_contabilizacion', 'Contabilizar Compras', 'Contabilizar Compras', 11000, 2, 1, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasContabilizacion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
