@@ -66,7 +66,8 @@ namespace Ixmezo.Tests
                     REPLACE INTO OtrosIngresos_OrdenProduccion (OtrosIngresosId, OrdenProduccionId) VALUES (1, 1);
                     REPLACE INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
-                    REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);");
+                    REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);
+                    REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden) VALUES (1, 25, 2502, 'S', 1);");
             }
         }
 
@@ -122,11 +123,10 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// A report built from its stored fields asks for the fields to show; the field left
-        /// unchecked is not a column of what the report engine lays out.
+        /// Runs the receivables report built from its stored fields, with elegir answering the
+        /// dialog that asks for the fields, and gives the viewer it was laid out in.
         /// </summary>
-        [Fact]
-        public void UnReporteDeCamposMuestraLosCamposQueQuedanMarcados()
+        static void CorrerReporteDeCampos(Action<Form> elegir, Action<ReportViewer> leer)
         {
             using (Form visor = new Ixmezo.Reportes.frmVisorReportes(6))
             {
@@ -134,27 +134,107 @@ namespace Ixmezo.Tests
                 ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
                 reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Origen == "PROGRAMACION");
                 visor.Controls.Find("txtFecha", true)[0].Text = new System.DateTime(2024, 12, 31).ToShortDateString();
-                int campos = 0;
                 Timer reloj = new Timer { Interval = 100 };
                 reloj.Tick += (o, e) =>
                 {
-                    Form elegir = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmCamposReporte);
-                    if (elegir == null) return;
+                    Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmCamposReporte);
+                    if (dialogo == null) return;
                     reloj.Stop();
-                    CheckedListBox lista = (CheckedListBox)elegir.Controls.Find("lstCampos", true)[0];
-                    campos = lista.Items.Count;
-                    lista.SetItemChecked(0, false);
-                    ((Button)elegir.Controls.Find("btnAceptar", true)[0]).PerformClick();
+                    elegir(dialogo);
+                    ((Button)dialogo.Controls.Find("btnAceptar", true)[0]).PerformClick();
                 };
                 reloj.Start();
                 ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+                leer((ReportViewer)visor.Controls.Find("reportViewer", true)[0]);
+            }
+        }
 
-                ReportViewer pantalla = (ReportViewer)visor.Controls.Find("reportViewer", true)[0];
+        /// <summary>
+        /// A report built from its stored fields asks for the fields to show; the field left
+        /// unchecked is not a column of what the report engine lays out.
+        /// </summary>
+        [Fact]
+        public void UnReporteDeCamposMuestraLosCamposQueQuedanMarcados()
+        {
+            int campos = 0;
+            CorrerReporteDeCampos(elegir =>
+            {
+                CheckedListBox lista = (CheckedListBox)elegir.Controls.Find("lstCampos", true)[0];
+                campos = lista.Items.Count;
+                lista.SetItemChecked(0, false);
+            }, pantalla =>
+            {
                 DataGridView cuadricula = pantalla.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
-                Assert.Equal(8, campos);
                 Assert.Equal(7, cuadricula.Columns.Count);
                 Assert.Equal("Cliente", cuadricula.Columns[0].HeaderText);
                 Assert.Equal(2, cuadricula.Rows.Count);
+            });
+            Assert.Equal(8, campos);
+        }
+
+        /// <summary>
+        /// Grouped by its stored section, the report of fields is laid out with a group on that
+        /// field whose footer sums the field marked as a total, as the table's footer does; the
+        /// other footer cells stay blank.
+        /// </summary>
+        [Fact]
+        public void ElReporteDeCamposAgrupadoSumaLosTotalesDeCadaGrupo()
+        {
+            string definicion = null;
+            CorrerReporteDeCampos(elegir => ((CheckBox)elegir.Controls.Find("chkAgrupar", true)[0]).Checked = true,
+                pantalla => definicion = (string)typeof(LocalReport).GetField("_definicion", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pantalla.LocalReport));
+            System.Xml.Linq.XNamespace rdl = Ixmezo.ReportViewerEngine.Report.RdlNamespace;
+            System.Xml.Linq.XElement tabla = System.Xml.Linq.XDocument.Parse(definicion).Descendants(rdl + "Table").Single();
+            Assert.Equal(8, tabla.Element(rdl + "TableColumns").Elements().Count());
+            System.Xml.Linq.XElement grupo = tabla.Descendants(rdl + "TableGroup").Single();
+            Assert.Equal("=Fields!TerceroNombre.value", grupo.Descendants(rdl + "GroupExpression").Single().Value);
+            string[] totales = Enumerable.Repeat("", 7).Concat(new[] { "=Sum(Fields!TerceroClienteBalance.Value)" }).ToArray();
+            Assert.Equal(totales, grupo.Element(rdl + "Footer").Descendants(rdl + "Value").Select(v => v.Value));
+            Assert.Equal(totales, tabla.Element(rdl + "Footer").Descendants(rdl + "Value").Select(v => v.Value));
+        }
+
+        /// <summary>
+        /// The rows of a report, once generated, are exported to the workbook the user names, a
+        /// row per client under the titles of the columns.
+        /// </summary>
+        [Fact]
+        public void ElReporteSeExportaAlLibroQueSeNombra()
+        {
+            string libro = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (Form visor = new Ixmezo.Reportes.frmVisorReportes(6))
+            {
+                visor.Show();
+                ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Nombre == "Balance de clientes");
+                visor.Controls.Find("txtFecha", true)[0].Text = new System.DateTime(2024, 12, 31).ToShortDateString();
+                ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+                Timer reloj = new Timer { Interval = 100 };
+                reloj.Tick += (o, e) =>
+                {
+                    Form exportar = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmExportarReporte);
+                    if (exportar == null) return;
+                    reloj.Stop();
+                    exportar.Controls.Find("txtArchivo", true)[0].Text = libro;
+                    ((Button)exportar.Controls.Find("btnExportar", true)[0]).PerformClick();
+                };
+                reloj.Start();
+                ((Button)visor.Controls.Find("bntExportar", true)[0]).PerformClick();
+            }
+            try
+            {
+                using (ClosedXML.Excel.XLWorkbook hojas = new ClosedXML.Excel.XLWorkbook(libro))
+                {
+                    ClosedXML.Excel.IXLWorksheet hoja = hojas.Worksheet(1);
+                    int nombre = hoja.Row(1).CellsUsed().Single(c => c.GetString() == "TerceroNombre").Address.ColumnNumber;
+                    int saldo = hoja.Row(1).CellsUsed().Single(c => c.GetString() == "TerceroClienteBalance").Address.ColumnNumber;
+                    Assert.Equal(new[] { "CLIENTE DOS", "CLIENTE UNO" }, new[] { hoja.Cell(2, nombre).GetString(), hoja.Cell(3, nombre).GetString() });
+                    Assert.Equal(new[] { 80m, 110m }, new[] { hoja.Cell(2, saldo).GetValue<decimal>(), hoja.Cell(3, saldo).GetValue<decimal>() });
+                    Assert.True(hoja.Cell(4, nombre).IsEmpty());
+                }
+            }
+            finally
+            {
+                File.Delete(libro);
             }
         }
 
