@@ -917,9 +917,7 @@ namespace Ixmezo.Reportes
                         x = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["X"].ToString()));
                         y = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()));
 
-                        // This test also passes for the last format row, so the lookahead at i + 1
-                        // reads past the table when the group reaches the end of the format.
-                        if (i < _Formato.Tables[0].Rows.Count)
+                        if (i < _Formato.Tables[0].Rows.Count - 1)
                         {
                             x1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i + 1]["X"].ToString()));
                             y1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i + 1]["Y"].ToString()));
@@ -928,6 +926,7 @@ namespace Ixmezo.Reportes
                         {
                             x1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["X"].ToString()));
                             y1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()));
+                            Enter = true;
                         }
 
                         if (y1 > y)
@@ -1061,7 +1060,7 @@ namespace Ixmezo.Reportes
                     x = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["X"].ToString()));
                     y = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()));
 
-                    if (i < _Formato.Tables[0].Rows.Count)
+                    if (i < _Formato.Tables[0].Rows.Count - 1)
                     {
                         x1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i + 1]["X"].ToString()));
                         y1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i + 1]["Y"].ToString()));
@@ -1070,6 +1069,7 @@ namespace Ixmezo.Reportes
                     {
                         x1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["X"].ToString()));
                         y1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()));
+                        Enter = true;
                     }
 
                     if (y1 > y)

@@ -67,6 +67,12 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
                     REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);
+                    REPLACE INTO FormatoDocumento (FormatoDocumentoId, DocumentoId, Matricial, Nombre, Predeterminado, Copias, FilasMatricial, FilasDetalle, NombreArchivo, VistaPrevia, LimitarFilasDetalle, MetodoGeneracion, Continuo)
+                        VALUES (900, 36, 'S', 'Formato continuo', 'N', 1, 40, 10, '', 'N', 'N', 'PROGRAMACION', 0);
+                    DELETE FROM DetalleFormatoDocumento WHERE FormatoDocumentoId = 900;
+                    INSERT INTO DetalleFormatoDocumento (FormatoDocumentoId, Tipo, CampoId, VariableEntornoId, Etiqueta, X, Y, TipoDato, Longitud, Decimales, Alineacion, Ubicacion, Caracter, Visible)
+                        SELECT 900, d.Tipo, d.CampoId, d.VariableEntornoId, d.Etiqueta, d.X, d.Y, d.TipoDato, d.Longitud, d.Decimales, d.Alineacion, d.Ubicacion, d.Caracter, d.Visible
+                        FROM DetalleFormatoDocumento d INNER JOIN FormatoDocumento f ON f.FormatoDocumentoId = d.FormatoDocumentoId WHERE f.DocumentoId = 36 AND f.Nombre = 'Formato 1';
                     REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden) VALUES (1, 25, 2502, 'S', 1);");
             }
         }
@@ -311,41 +317,83 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Prints the journal voucher on the dot-matrix printer in the format named, and gives the
+        /// lines that reach the printer.
+        /// </summary>
+        static string[] ImprimirDiarioEnMatricial(string formato)
+        {
+            string impresora = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prn");
+            Environment.SetEnvironmentVariable("IXMEZO_IMPRESORA_RAW", impresora);
+            Variables.PathImpresiones = Path.GetTempPath();
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // A message the printing shows is taken down and closed, so that none is left waiting.
+            string mensaje = null;
+            Timer reloj = new Timer { Interval = 100 };
+            reloj.Tick += (o, e) =>
+            {
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (caja == null) return;
+                mensaje = (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+                caja.Close();
+            };
+            try
+            {
+                reloj.Start();
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
+                {
+                    ventana.Show();
+                    Assert.Equal("Comprobante/Diario Tipo: COMPROBANTE DE DIARIO No: 001-001001-5", ventana.Controls.Find("lblDocumento", true)[0].Text);
+                    ((CheckBox)ventana.Controls.Find("chkMatricial", true)[0]).Checked = true;
+                    ComboBox formatos = (ComboBox)ventana.Controls.Find("cboFormatosDocumentos", true)[0];
+                    formatos.SelectedIndex = formatos.FindStringExact(formato);
+                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
+                }
+                Assert.Null(mensaje);
+                return File.ReadAllLines(impresora);
+            }
+            finally
+            {
+                reloj.Stop();
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+                File.Delete(impresora);
+            }
+        }
+
+        /// <summary>
         /// Printing a journal voucher on the dot-matrix printer sends it as text laid out by its
         /// format, the header and then a line per account, and records the print.
         /// </summary>
         [Fact]
         public void ElComprobanteDiarioSaleALaMatricialConSuFormato()
         {
-            string impresora = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prn");
-            Environment.SetEnvironmentVariable("IXMEZO_IMPRESORA_RAW", impresora);
-            Variables.PathImpresiones = Path.GetTempPath();
-            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            try
-            {
-                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
-                {
-                    ventana.Show();
-                    Assert.Equal("Comprobante/Diario Tipo: COMPROBANTE DE DIARIO No: 001-001001-5", ventana.Controls.Find("lblDocumento", true)[0].Text);
-                    ((CheckBox)ventana.Controls.Find("chkMatricial", true)[0]).Checked = true;
-                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
-                }
-                string[] lineas = File.ReadAllLines(impresora);
-                Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
-                Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
-                string caja = lineas.Single(l => l.Trim().StartsWith("1.1"));
-                Assert.Contains("CAJA", caja);
-                Assert.Contains("100", caja);
-                Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
-                File.Delete(impresora);
-            }
+            string impresiones = "SELECT COUNT(*) FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2 AND Estado = 0";
+            int antes;
             using (var conexion = BaseDatosTests.Abrir(Empresa))
-                Assert.Equal(1, Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand("SELECT COUNT(*) FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2 AND Estado = 0", conexion).ExecuteScalar()));
+                antes = Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand(impresiones, conexion).ExecuteScalar());
+            string[] lineas = ImprimirDiarioEnMatricial("Formato 1");
+            Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
+            Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
+            string caja = lineas.Single(l => l.Trim().StartsWith("1.1"));
+            Assert.Contains("CAJA", caja);
+            Assert.Contains("100", caja);
+            Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal(antes + 1, Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand(impresiones, conexion).ExecuteScalar()));
+        }
+
+        /// <summary>
+        /// A format that does not limit the rows of the detail prints the voucher as one
+        /// continuous text: the same header and a line per account.
+        /// </summary>
+        [Fact]
+        public void ElFormatoContinuoImprimeTodoElComprobante()
+        {
+            string[] lineas = ImprimirDiarioEnMatricial("Formato continuo");
+            Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
+            Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
+            Assert.Contains(lineas, l => l.Trim().StartsWith("1.1 ") && l.Contains("CAJA") && l.Contains("100"));
+            Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
         }
 
         /// <summary>
