@@ -73,6 +73,10 @@ namespace Ixmezo.Tests
                     INSERT INTO DetalleFormatoDocumento (FormatoDocumentoId, Tipo, CampoId, VariableEntornoId, Etiqueta, X, Y, TipoDato, Longitud, Decimales, Alineacion, Ubicacion, Caracter, Visible)
                         SELECT 900, d.Tipo, d.CampoId, d.VariableEntornoId, d.Etiqueta, d.X, d.Y, d.TipoDato, d.Longitud, d.Decimales, d.Alineacion, d.Ubicacion, d.Caracter, d.Visible
                         FROM DetalleFormatoDocumento d INNER JOIN FormatoDocumento f ON f.FormatoDocumentoId = d.FormatoDocumentoId WHERE f.DocumentoId = 36 AND f.Nombre = 'Formato 1';
+                    REPLACE INTO TipoFormulaOrdenProduccion (TipoFormulaOrdenProduccionId, Codigo, Nombre) VALUES (1, '01', 'BALANCEADO');
+                    REPLACE INTO FormulaOrdenProduccion (FormulaOrdenProduccionId, TipoFormulaOrdenProduccionId, UnidadMedidaBasicaId, UnidadMedidaId, Codigo, Nombre, Activo, FechaCreacion, Cantidad)
+                        VALUES (1, 1, 1, 1, 'F01', 'BALANCEADO', 'S', '2024-04-01', 60);
+                    REPLACE INTO DetalleFormulaOrdenProduccion (DetalleFormulaOrdenProduccionId, FormulaOrdenProduccionId, ProductoId, Cantidad, Porcentaje) VALUES (1, 1, 1, 60, 100);
                     REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden) VALUES (1, 25, 2502, 'S', 1);");
             }
         }
@@ -404,6 +408,27 @@ namespace Ixmezo.Tests
         public void ElComprobanteDiarioSeVeConSuDisenoAntesDeImprimirse()
         {
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DataTable filas;
+            try
+            {
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
+                    filas = Vista(ventana, "btnImprimir");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            }
+            Assert.Equal(new[] { "1.1", "4.1" }, filas.Rows.Cast<DataRow>().Select(f => f["Codigo"]));
+            Assert.Equal(new[] { 100m, 0m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["Debe"])));
+            Assert.All(filas.Rows.Cast<DataRow>(), f => Assert.Equal("001001-5", f["SerieNumero"]));
+        }
+
+        /// <summary>
+        /// Shows the window, presses its button and gives the rows of the preview that opens.
+        /// </summary>
+        static DataTable Vista(Form ventana, string boton)
+        {
             DataTable filas = null;
             Timer reloj = new Timer { Interval = 100 };
             reloj.Tick += (o, e) =>
@@ -414,23 +439,23 @@ namespace Ixmezo.Tests
                 filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
                 vista.Close();
             };
-            try
-            {
-                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
-                {
-                    ventana.Show();
-                    reloj.Start();
-                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
-                }
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
-            }
-            Assert.Equal(new[] { "1.1", "4.1" }, filas.Rows.Cast<DataRow>().Select(f => f["Codigo"]));
-            Assert.Equal(new[] { 100m, 0m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["Debe"])));
-            Assert.All(filas.Rows.Cast<DataRow>(), f => Assert.Equal("001001-5", f["SerieNumero"]));
+            ventana.Show();
+            reloj.Start();
+            ((Button)ventana.Controls.Find(boton, true)[0]).PerformClick();
+            return filas;
+        }
+
+        /// <summary>
+        /// A saved production formula prints with its layout, a row per line of the formula.
+        /// </summary>
+        [Fact]
+        public void LaFormulaDeProduccionSeImprimeConSusLineas()
+        {
+            DataTable filas;
+            using (var edicion = new Ixmezo.Winforms.Produccion.frmEdicionFormulasOrdenesProduccion(Ixmezo.Negocio.Sistema.Modo.Modificar, 1))
+                filas = Vista(edicion, "btnImprimir");
+            Assert.Equal(new[] { "ARROZ" }, filas.Rows.Cast<DataRow>().Select(f => f["NombreProducto"]));
+            Assert.Equal(60m, Convert.ToDecimal(filas.Rows[0]["Cantidad"]));
         }
 
         /// <summary>
