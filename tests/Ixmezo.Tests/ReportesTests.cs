@@ -67,8 +67,8 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
                     REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);
-                    REPLACE INTO FormatoDocumento (FormatoDocumentoId, DocumentoId, Matricial, Nombre, Predeterminado, Copias, FilasMatricial, FilasDetalle, NombreArchivo, VistaPrevia, LimitarFilasDetalle, MetodoGeneracion, Continuo)
-                        VALUES (900, 36, 'S', 'Formato continuo', 'N', 1, 40, 10, '', 'N', 'N', 'PROGRAMACION', 0);
+                    REPLACE INTO FormatoDocumento (FormatoDocumentoId, DocumentoId, Matricial, Nombre, Predeterminado, Copias, FilasMatricial, FilasDetalle, NombreArchivo, VistaPrevia, LimitarFilasDetalle, MetodoGeneracion, Continuo,
+                        ComandosESCPOSInicioImpresion, ComandosESCPOSFinImpresion) VALUES (900, 36, 'S', 'Formato continuo', 'N', 1, 40, 10, '', 'N', 'N', 'PROGRAMACION', 0, 'INT:27;STRING:@', 'INT:12');
                     DELETE FROM DetalleFormatoDocumento WHERE FormatoDocumentoId = 900;
                     INSERT INTO DetalleFormatoDocumento (FormatoDocumentoId, Tipo, CampoId, VariableEntornoId, Etiqueta, X, Y, TipoDato, Longitud, Decimales, Alineacion, Ubicacion, Caracter, Visible)
                         SELECT 900, d.Tipo, d.CampoId, d.VariableEntornoId, d.Etiqueta, d.X, d.Y, d.TipoDato, d.Longitud, d.Decimales, d.Alineacion, d.Ubicacion, d.Caracter, d.Visible
@@ -322,9 +322,9 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Prints the journal voucher on the dot-matrix printer in the format named, and gives the
-        /// lines that reach the printer.
+        /// text that reaches the printer.
         /// </summary>
-        static string[] ImprimirDiarioEnMatricial(string formato)
+        static string ImprimirDiarioEnMatricial(string formato)
         {
             string impresora = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prn");
             Environment.SetEnvironmentVariable("IXMEZO_IMPRESORA_RAW", impresora);
@@ -353,7 +353,7 @@ namespace Ixmezo.Tests
                     ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
                 }
                 Assert.Null(mensaje);
-                return File.ReadAllLines(impresora);
+                return File.ReadAllText(impresora, System.Text.Encoding.GetEncoding("ISO-8859-1"));
             }
             finally
             {
@@ -375,7 +375,7 @@ namespace Ixmezo.Tests
             int antes;
             using (var conexion = BaseDatosTests.Abrir(Empresa))
                 antes = Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand(impresiones, conexion).ExecuteScalar());
-            string[] lineas = ImprimirDiarioEnMatricial("Formato 1");
+            string[] lineas = ImprimirDiarioEnMatricial("Formato 1").Split('\n');
             Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
             Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
             string caja = lineas.Single(l => l.Trim().StartsWith("1.1"));
@@ -388,12 +388,16 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A format that does not limit the rows of the detail prints the voucher as one
-        /// continuous text: the same header and a line per account.
+        /// continuous text, the same header and a line per account, between the printer commands
+        /// of its start and its end.
         /// </summary>
         [Fact]
         public void ElFormatoContinuoImprimeTodoElComprobante()
         {
-            string[] lineas = ImprimirDiarioEnMatricial("Formato continuo");
+            string texto = ImprimirDiarioEnMatricial("Formato continuo");
+            Assert.StartsWith("\u001b@", texto);
+            Assert.EndsWith("\f", texto);
+            string[] lineas = texto.Substring(2).Split('\n');
             Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
             Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
             Assert.Contains(lineas, l => l.Trim().StartsWith("1.1 ") && l.Contains("CAJA") && l.Contains("100"));
