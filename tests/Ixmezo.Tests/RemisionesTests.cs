@@ -49,7 +49,9 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
-                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50);
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10);
+                    REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
+                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
                     REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (600, 600, 600, 1, 4);
@@ -96,14 +98,11 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Shows the screen, sets its controls and presses its buttons in turn, closing each message
-        /// box it shows; the messages come back.
+        /// Runs an action of a screen, closing each message box it shows; the messages come back.
         /// </summary>
-        static List<string> Pulsar(System.Windows.Forms.Form pantalla, Action preparar, params string[] botones)
+        static List<string> Responder(Action accion)
         {
             var mensajes = new List<string>();
-            pantalla.Show();
-            preparar();
             using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 reloj.Tick += (o, e) =>
@@ -116,9 +115,22 @@ namespace Ixmezo.Tests
                         }
                 };
                 reloj.Start();
-                foreach (string boton in botones) Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+                accion();
             }
             return mensajes;
+        }
+
+        /// <summary>
+        /// Shows the screen, sets its controls and presses its buttons in turn.
+        /// </summary>
+        static List<string> Pulsar(System.Windows.Forms.Form pantalla, Action preparar, params string[] botones)
+        {
+            return Responder(() =>
+            {
+                pantalla.Show();
+                preparar();
+                foreach (string boton in botones) Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+            });
         }
 
         static object Leer(string sql)
@@ -317,6 +329,40 @@ namespace Ixmezo.Tests
             Assert.True(otra.BuscarVenta(6, 600));
             Assert.Equal(0m, otra.Detalle.Single().CantidadDisponible);
             Assert.Equal(2, otra.Remisiones.Count);
+        }
+
+        /// <summary>
+        /// The sales not yet dispatched are offered; the one chosen goes in the dispatch, which, asked
+        /// to, makes its guide carried by the dispatch's carrier, and the sale is no longer offered.
+        /// </summary>
+        [Fact]
+        public void UnDespachoLlevaSusVentasConSusGuias()
+        {
+            List<Ixmezo.Clases.ComprobantesVenta> ventas;
+            Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho dialogo = null;
+            Assert.Empty(Responder(() => dialogo = new Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho()));
+            using (var pantalla = dialogo)
+            {
+                Pulsar(pantalla, () =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.ClearSelection();
+                    grilla.Rows[((List<Ixmezo.Clases.ComprobantesVenta>)grilla.DataSource).FindIndex(v => v.VentaId == 601)].Selected = true;
+                }, "btnAceptar");
+                ventas = (List<Ixmezo.Clases.ComprobantesVenta>)pantalla.ValReturn;
+            }
+            var despacho = new Ixmezo.Negocio.Remisiones.Despacho(Ixmezo.Negocio.Sistema.Modo.Agregar);
+            despacho.AgregarDetalle(ventas.FindAll(v => v.Seleccionado).ConvertAll(v => new Ixmezo.Clases.DetalleDespacho { VentaId = v.VentaId }));
+            despacho.PuntoEmisionId = 1;
+            despacho.AsignarTercero(601);
+            despacho.Placa = "GBA-1234";
+            despacho.AsignarGenerarGuias(true);
+            int despachoId = Ixmezo.Negocio.Remisiones.Despachos.Get().Agregar(despacho);
+
+            Assert.Equal(601, Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarDetalle(despachoId).Single().VentaId);
+            Ixmezo.Entidades.Remision guia = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(601).Single();
+            Assert.Equal(new object[] { 601, "GBA-1234", 2m }, new object[] { guia.TransportistaId, guia.PlacaTransportista, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guia.RemisionId).Single().Cantidad });
+            Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoDespachadosPorFecha(6, System.DateTime.Today.AddDays(-1), System.DateTime.Today.AddDays(1)), v => v.VentaId == 601);
         }
     }
 }

@@ -14,6 +14,21 @@ namespace Ixmezo.Negocio.Produccion
             return Singleton<OrdenesProduccion>.Instancia;
         }
 
+        /// <summary>
+        /// The lots of a product's production orders with what they still hold to dispatch.
+        /// </summary>
+        public List<Ixmezo.Clases.DetalleRemisionPorOrdenProduccion> ConsultarProductosDisponibleDespacho(int productoId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ConsultarProductosDisponibleDespacho(productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Entidades.OrdenProduccion> Consultar(int _OrdenProduccionId)
         {
             try

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Reportes;
@@ -11,6 +10,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Remisiones;
 using DateTime = Ixmezo.Negocio.Sistema.DateTime;
+using Tercero = Ixmezo.Entidades.Tercero;
+using DetalleDespacho = Ixmezo.Clases.DetalleDespacho;
 
 namespace Ixmezo.Winforms.Remisiones
 {

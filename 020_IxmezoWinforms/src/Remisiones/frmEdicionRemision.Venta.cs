@@ -8,6 +8,8 @@ namespace Ixmezo.Winforms.Remisiones
     using Ixmezo.Negocio.Sistema;
     using Ixmezo.Winforms.Formularios;
     using Ixmezo.Entorno;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
+    using Tercero = Ixmezo.Entidades.Tercero;
     using System;
     using System.Windows.Forms;
 
@@ -54,7 +56,7 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                _Remision = new Negocio.Remisiones.Remision(modo, TipoComprobante.Remision);
+                _Remision = new Negocio.Remisiones.Remision(modo, (int)TipoDocumento.GuiaRemision);
                 InitializeComponent();
 
                 ConsultarMotivosMovimientoInventario();
@@ -112,7 +114,7 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                _Remision = new Negocio.Remisiones.Remision(modo, TipoComprobante.Remision);
+                _Remision = new Negocio.Remisiones.Remision(modo, (int)TipoDocumento.GuiaRemision);
                 InitializeComponent();
 
                 ConsultarMotivosMovimientoInventario();
@@ -225,7 +227,7 @@ namespace Ixmezo.Winforms.Remisiones
             {
                 // The number is only read for display here. The value saved is the one in
                 // txtNumero when Guardar runs.
-                NumeracionDocumento num = Documentos.Get().ObtenerNumeracionSinActualizar((int)Clases.TipoComprobante.Remision, puntoEmisionId);
+                NumeracionDocumento num = Documentos.Get().ObtenerNumeracionSinActualizar((int)TipoDocumento.GuiaRemision, puntoEmisionId);
                 _Remision.Autorizacion = num.Autorizacion;
                 _Remision.Serie = num.Serie;
                 _Remision.Numero = num.Numero;
@@ -280,7 +282,7 @@ namespace Ixmezo.Winforms.Remisiones
                 System.Collections.Generic.List<Documento> lista = new System.Collections.Generic.List<Documento>();
                 // Only the first document of the Venta type is offered. If there are none,
                 // indexing [0] throws and the combo keeps its designer items.
-                lista.Add(Documentos.Get().Consultar((int)Clases.TipoComprobante.Venta)[0]);
+                lista.Add(Documentos.Get().Consultar((int)TipoDocumento.Venta)[0]);
                 cboDocumento.DataSource = lista;
                 cboDocumento.DisplayMember = "Nombre";
                 cboDocumento.ValueMember = "DocumentoId";
@@ -719,7 +721,7 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
                 // The report form is modal. Save continues only after it is closed.
-                Reportes.frmImpresionComprobante frm = new Reportes.frmImpresionComprobante((int)TipoComprobante.Remision, remisionId);
+                Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante((int)TipoDocumento.GuiaRemision, remisionId);
                 frm.ShowDialog();
             }
             catch (Exception)

@@ -10,6 +10,9 @@ using System.Collections.Generic;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Ventas;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+using TerceroTransportista = Ixmezo.Entidades.TerceroTransportista;
 
 
 namespace Ixmezo.Winforms.Remisiones
@@ -31,7 +34,7 @@ namespace Ixmezo.Winforms.Remisiones
             {
                 // The guide object is built before InitializeComponent. Designer-raised events
                 // such as the point combo's selection change may already use it.
-                _Remision = new Negocio.Remisiones.Remision(modo, (int)Clases.TipoDocumento.GuiaRemision, true);
+                _Remision = new Negocio.Remisiones.Remision(modo, (int)Entidades.TipoDocumento.GuiaRemision, true);
                 InitializeComponent();
                 // The quantity column shows as many decimals as the export-sale parameter sets.
                 // With 3 decimals the format is "N3", so 1234.5 shows as 1,234.500.
@@ -178,7 +181,7 @@ namespace Ixmezo.Winforms.Remisiones
             {
                 // The next number is read without being reserved, so opening or leaving the form
                 // uses up no number. The number saved comes from txtNumero at save time.
-                NumeracionDocumento numer = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Clases.TipoDocumento.GuiaRemision, (int)puntoEmisionId);
+                NumeracionDocumento numer = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Entidades.TipoDocumento.GuiaRemision, (int)puntoEmisionId);
 
                 _Remision.Autorizacion = numer.Autorizacion;
                 _Remision.Serie = numer.Serie;
@@ -650,7 +653,7 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                frmImpresionComprobante frm = new frmImpresionComprobante((int)Clases.TipoDocumento.GuiaRemision, remisionId);
+                frmImpresionComprobante frm = new frmImpresionComprobante((int)Entidades.TipoDocumento.GuiaRemision, remisionId);
                 frm.ShowDialog();
             }
             catch (Exception)

@@ -1,0 +1,9 @@
+CREATE PROCEDURE `spOrdenesProduccionConsultarProductosDisponibleDespacho`(IN _ProductoId INT)
+BEGIN
+    SELECT o.OrdenProduccionId, 0 AS RemisionId, 0 AS VentaId, 0 AS DespachoId, 0 AS DetalleRemisionId, 0 AS Cantidad, o.FechaEmision AS OrdenProduccionFechaEmision,
+        NULL AS RemisionFechaEmision, NULL AS VentaFechaEmision, NULL AS DespachoFechaEmision, '' AS RemisionSerieNumero, '' AS VentaSerieNumero, '' AS DespachoSerieNumero, o.Lote AS OrdenProduccionLote, o.Cantidad AS OrdenProduccionCantidad,
+        o.CantidadProducidas AS OrdenProduccionCantidadProducidas, o.CantidadProducidas AS OrdenProduccionCantidadDisponible, 0 AS OrdenProduccionCantidadDespacho
+    FROM OrdenProduccion o
+    WHERE o.ProductoId = _ProductoId AND o.EstadoDocumentoId <> 3 AND o.CantidadProducidas > 0
+    ORDER BY o.FechaEmision;
+END
