@@ -1,20 +1,53 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ClosedXML.Excel;
 using Ixmezo.Winforms.Nomina;
 using Xunit;
-using TextBox = System.Windows.Forms.TextBox;
 
 namespace Ixmezo.Tests
 {
     /// <summary>
-    /// Payroll: the attendance file of the contracts, through its screen as the menu opens it.
+    /// Payroll: the pay rolls of the month and the attendance file of the contracts, through their
+    /// screens as the menu opens them.
     /// </summary>
     public class NominaTests : PruebasPantallas, IClassFixture<PruebasPantallas.Bases>
     {
         public NominaTests(Bases bases)
         {
             Escalar("REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Activo) VALUES (1801, 2, '1801', '0911111111', 'EMPLEADO UNO', 'S');" +
-                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, NumeroArchivoAsistencia, Sueldo, Activo) VALUES (1801, 1801, 7, 600, 'S');");
+                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, NumeroArchivoAsistencia, Sueldo, Activo) VALUES (1801, 1801, 7, 600, 'S');" +
+                "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Activo) VALUES " +
+                "(1802, 2, '1802', '0922222222', 'EMPLEADA DOS', 'S'), (1803, 2, '1803', '0933333333', 'EMPLEADO TRES', 'S');" +
+                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Comision, Bono, PorcentajeAporteIESS, DecimoTercerSueldo, TipoFondoReserva, PorcentajeFondoReserva, Activo) VALUES " +
+                "(1802, 1802, 600, 50, 20, 9.45, 0, 'IESS', 8.33, 'S'), (1803, 1803, 500, 0, 0, 9.45, 12, 'Empleado', 8.33, 'S');" +
+                "REPLACE INTO RolAnticipoNomina (RolAnticipoNominaId, ContratoNominaId, Monto, Anio, Mes) VALUES (1802, 1802, 100, YEAR(CURDATE()), MONTH(CURDATE()));");
+        }
+
+        /// <summary>
+        /// The month's pay roll of each contract marked adds its earnings (salary, commission,
+        /// bonus, the thirteenth salary or the reserve fund where the contract pays them monthly)
+        /// and takes off its deductions (the personal social security share, the month's advance).
+        /// </summary>
+        [Fact]
+        public void ElRolDePagosSumaIngresosYRestaEgresosPorContrato()
+        {
+            using (var pantalla = Abrir(() => new frmGeneracionRemuneraciones()))
+            {
+                pantalla.Show();
+                Atender(() => Pulsar(pantalla, "btnAsignarContratos"), dialogo =>
+                {
+                    var grilla = Control<DataGridView>(dialogo, "grdDetalle");
+                    foreach (DataGridViewRow fila in grilla.Rows)
+                        if (new[] { 1802, 1803 }.Contains(((Clases.ContratoNomina)fila.DataBoundItem).ContratoNominaId)) fila.Cells["Seleccionado"].Value = true;
+                    Pulsar(dialogo, "btnAceptar");
+                });
+                Assert.Equal(new[] { "Proceso realizado satisfactoriamente." }, Mensajes);
+            }
+            Assert.Equal("1802:724.17-161.43=562.74|1803:541.65-47.25=494.40", Escalar(
+                "SELECT GROUP_CONCAT(ContratoNominaId, ':', ROUND(TotalIngresos, 2), '-', ROUND(TotalEgresos, 2), '=', ROUND(Total, 2) ORDER BY ContratoNominaId SEPARATOR '|') " +
+                "FROM RolPagoNomina WHERE ContratoNominaId IN (1802, 1803)"));
         }
 
         /// <summary>

@@ -176,6 +176,7 @@ namespace Ixmezo.Entorno
             EGRESO_CAJA = CONTABILIDAD_COMPROBANTE_EGRESO,
             OtrosEgresos = INVENTARIO_OTROS_EGRESOS,
             OrdenProduccion = PRODUCCION_ORDEN,
+            RolesPagoNomina = ROL_PAGO_NOMINA,
             Creditos = VENTAS_FACTURA,
             APERTURA = LIBRO_CAJA_TURNO,
 

@@ -28,5 +28,17 @@ namespace Ixmezo.Negocio.Nomina
             }
         }
 
+
+        public List<Ixmezo.Clases.ContratoNomina> ConsultarActivos()
+        {
+            try
+            {
+                return Ixmezo.Datos.Nomina.ContratosNomina.Get().ConsultarActivos();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace Ixmezo.Winforms.Nomina
     using Ixmezo.Negocio.Sistema;
     using ContratoNomina = Ixmezo.Clases.ContratoNomina;
     using RolPagoNomina = Ixmezo.Clases.RolPagoNomina;
+    using ComprobantesPrintOut = Ixmezo.Entorno.Constantes.DOCUMENTOS;
 
     #endregion
 
