@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Ixmezo.Entorno;
+using Ixmezo.Negocio.Sistema;
+using MySql.Data.MySqlClient;
+using Xunit;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+
+namespace Ixmezo.Tests
+{
+    /// <summary>
+    /// Customer orders, delivery guides, dispatches and expense vouchers, on databases of their own: a
+    /// customer with its seller and a priced service, a sale, the guide that carries it, the dispatch
+    /// that takes it and an expense voucher of the seeded user stand ready, all issued today at
+    /// emission point 1.
+    /// </summary>
+    public class RemisionesTests : IClassFixture<RemisionesTests.Bases>, IDisposable
+    {
+        const string Sistema = "t_m16_root";
+        const string Empresa = "t_m16_db";
+
+        public class Bases
+        {
+            public Bases()
+            {
+                NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
+                Ejecutar(@"
+                    UPDATE PuntoEmision SET ComprobantesElectronicos = 'S' WHERE PuntoEmisionId = 1;
+                    REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Transportista, Activo)
+                        VALUES (600, 2, 1, 'C600', '0912345675', 'CLIENTE DE PRUEBA', 'S', 'N', 'S'), (601, 2, 1, 'T601', '1710034065', 'TRANSPORTISTA', 'N', 'S', 'S'),
+                               (602, 2, 1, 'V602', '1790012345', 'VENDEDOR', 'N', 'N', 'S');
+                    REPLACE INTO TerceroVendedor (TerceroId, Codigo, Activo) VALUES (602, 'V602', 'S');
+                    REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (600, 1, 2, 602, 'C');
+                    REPLACE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Porcentaje) VALUES (1, '0', 'IVA 0%', 0);
+                    REPLACE INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (1, 'PVP', 'PRECIO DE VENTA AL PUBLICO', 1);
+                    REPLACE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
+                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo)
+                        VALUES (600, 1, 1, 'P600', 'PRODUCTO REMITIDO', 'FISICO', 'S', 'N', 'U', 'S'), (601, 1, 1, 'P601', 'SERVICIO', 'SERVICIO', 'S', 'N', 'U', 'S'),
+                               (602, 1, 1, 'G602', 'MOVILIZACION', 'SERVICIO', 'S', 'N', 'U', 'S');
+                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 601, 1, 12.50);
+                    REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
+                        (601, '601', '601', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (602, '602', '602', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
+                        (603, '603', '603', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (611, '611', '611', 'GASTOS DE MOVILIZACION', 1, 'Gastos', 'Detalle', 'Deudora'),
+                        (612, '612', '612', 'IVA EN COMPRAS', 1, 'Activo', 'Detalle', 'Deudora'), (613, '613', '613', 'CAJA', 1, 'Activo', 'Detalle', 'Deudora');
+                    INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
+                        (601, 1, 'Total', 1, 'Venta', 'VentaId', 'N', 1, 1), (603, 1, 'Subtotal', 0, 'Venta', 'VentaId', 'N', 2, 1), (602, 1, 'IVA', 0, 'Venta', 'VentaId', 'N', 3, 1),
+                        (611, 55, 'Subtotal', 1, 'Gasto', 'GastoId', 'N', 1, 1), (612, 55, 'IVA', 1, 'Gasto', 'GastoId', 'N', 2, 1), (613, 55, 'Total', 0, 'Gasto', 'GastoId', 'N', 3, 1);
+                    REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
+                        VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
+                    REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
+                        VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
+                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (600, 600, 600, 1, 4);
+                    REPLACE INTO Remision_Venta (Remision_VentaId, RemisionId, VentaId) VALUES (600, 600, 600);
+                    REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa)
+                        VALUES (600, 1, 1, 601, CURDATE(), '001001', 600, 'GBA-1234');
+                    REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (600, 600, 6, 600);
+                    REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, UsuarioId, Fecha, FechaEmision, Serie, Numero, Subtotal, Total)
+                        VALUES (600, 1, 600, 1, 1, NOW(), CURDATE(), '001001', 600, 20, 20);");
+            }
+        }
+
+        static void Ejecutar(string sql)
+        {
+            using (var conexion = new MySqlConnection("Server=localhost;Port=3306;Database=" + Empresa + ";Uid=admin;Pwd=admin;AllowUserVariables=true"))
+            {
+                conexion.Open();
+                new MySqlCommand(sql, conexion).ExecuteNonQuery();
+            }
+        }
+
+        public RemisionesTests(Bases bases)
+        {
+            Variables.ServidorBaseDatos = "localhost";
+            Variables.PuertoServidorBaseDatos = 3306;
+            Variables.BaseDatosSistema = Sistema;
+            Variables.BaseDatos = Empresa;
+            Usuarios.Get().Conectar("admin", "admin");
+            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+            Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
+            Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, true, false, true);
+            Variables.FechaDesde = Variables.FechaHasta = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
+        }
+
+        static T Control<T>(object pantalla, string nombre)
+        {
+            return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);
+        }
+
+        /// <summary>
+        /// Shows the screen, sets its controls and presses its buttons in turn, closing each message
+        /// box it shows; the messages come back.
+        /// </summary>
+        static List<string> Pulsar(System.Windows.Forms.Form pantalla, Action preparar, params string[] botones)
+        {
+            var mensajes = new List<string>();
+            pantalla.Show();
+            preparar();
+            using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                reloj.Tick += (o, e) =>
+                {
+                    foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                        if (abierto.GetType().Name == "MessageBoxForm")
+                        {
+                            mensajes.Add((string)abierto.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(abierto));
+                            abierto.DialogResult = System.Windows.Forms.DialogResult.OK;
+                        }
+                };
+                reloj.Start();
+                foreach (string boton in botones) Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+            }
+            return mensajes;
+        }
+
+        static object Leer(string sql)
+        {
+            using (var conexion = new MySqlConnection("Server=localhost;Port=3306;Database=" + Empresa + ";Uid=admin;Pwd=admin;AllowUserVariables=true"))
+            {
+                conexion.Open();
+                return new MySqlCommand(sql, conexion).ExecuteScalar();
+            }
+        }
+
+        static Ixmezo.Clases.Productos Producto(int productoId, decimal precio)
+        {
+            var producto = new Ixmezo.Clases.Productos();
+            Ixmezo.Entidades.Producto fila = Productos.Get().Consultar(productoId).Single();
+            foreach (var propiedad in typeof(Ixmezo.Entidades.Producto).GetProperties().Where(p => p.CanWrite && !p.GetGetMethod().IsVirtual))
+                propiedad.SetValue(producto, propiedad.GetValue(fila, null), null);
+            producto.Precio = precio;
+            producto.CostoUltimaCompra = precio;
+            return producto;
+        }
+
+        static int Estado(int remisionId)
+        {
+            return Ixmezo.Negocio.Remisiones.Remisiones.Get().Consultar(remisionId).Single().EstadoDocumentoId;
+        }
+
+        /// <summary>
+        /// The guides issued list finds the guide by its number, and its view shows the line it carries.
+        /// </summary>
+        [Fact]
+        public void LasGuiasEmitidasSeConsultanPorNumero()
+        {
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmConsultaComprobantesRemisiones())
+            {
+                Pulsar(pantalla, () =>
+                {
+                    Control<System.Windows.Forms.RadioButton>(pantalla, "rbtNumeros").Checked = true;
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroDesde").Text = "600";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroHasta").Text = "600";
+                }, "btnGenerar");
+                Ixmezo.Clases.ComprobantesRemisiones guia = pantalla._Remisiones.Single();
+                Assert.Equal("001001-600", guia.SerieNumero);
+                Assert.Equal("TRANSPORTISTA", guia.NombreTransportista);
+            }
+            using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultaRemision(600))
+                Assert.Equal(4m, ((List<Ixmezo.Clases.DetalleRemision>)Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle").DataSource).Single().Cantidad);
+        }
+
+        /// <summary>
+        /// A guide not approved is approved when ticked and saved; listed among the approved ones, it
+        /// is taken back only with a reason, which the document's audit keeps.
+        /// </summary>
+        [Fact]
+        public void UnaGuiaSeApruebaYSeDevuelveConMotivo()
+        {
+            Ejecutar("UPDATE Remision SET EstadoDocumentoId = 1 WHERE RemisionId = 600;");
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmConsultaAprobacionComprobantesRemisiones())
+            {
+                Pulsar(pantalla, () => { }, "btnGenerar", "btnMarcarTodos", "btnGuardar");
+                Assert.Equal(14, Estado(600));
+
+                List<string> mensajes = Pulsar(pantalla, () => Control<System.Windows.Forms.ComboBox>(pantalla, "cboAprobados").SelectedIndex = 1, "btnGenerar", "btnMarcarTodos", "btnGuardar");
+                Assert.Contains("Ingrese un motivo.", mensajes);
+                Assert.Equal(14, Estado(600));
+
+                Pulsar(pantalla, () => Control<System.Windows.Forms.Control>(pantalla, "txtMotivo").Text = "Placa errada", "btnGuardar");
+                Assert.Equal(1, Estado(600));
+            }
+            Assert.Contains(AuditoriaDocumentos.Get().ConsultarPorComprobante(10, 600), a => a.Motivo.EndsWith("Placa errada"));
+        }
+
+        /// <summary>
+        /// The dispatches issued list finds the dispatch by its number with the total of the sales it
+        /// carries.
+        /// </summary>
+        [Fact]
+        public void LosDespachosEmitidosLlevanElTotalDeSusVentas()
+        {
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmConsultaComprobantesDespacho())
+            {
+                Pulsar(pantalla, () =>
+                {
+                    Control<System.Windows.Forms.RadioButton>(pantalla, "rbtNumeros").Checked = true;
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroDesde").Text = "600";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroHasta").Text = "600";
+                }, "btnGenerar");
+                Assert.Equal(33.50m, pantalla._Despachos.Single().Total);
+            }
+        }
+
+        /// <summary>
+        /// The expense vouchers of the user issued today are listed; asked for the annulled ones only,
+        /// the list is empty.
+        /// </summary>
+        [Fact]
+        public void LosGastosEmitidosSeConsultanPorUsuario()
+        {
+            using (var pantalla = new Ixmezo.Winforms.Gastos.frmConsultaComprobantesGastos())
+            {
+                Pulsar(pantalla, () => Control<System.Windows.Forms.ComboBox>(pantalla, "cboUsuarios").SelectedValue = 1, "btnGenerar");
+                Assert.Equal(20m, pantalla._Gastos.Single(g => g.GastoId == 600).Total);
+                Pulsar(pantalla, () => Control<System.Windows.Forms.CheckBox>(pantalla, "chkAnulados").Checked = true, "btnGenerar");
+                Assert.Empty(pantalla._Gastos);
+            }
+        }
+
+        /// <summary>
+        /// An order of two services is stored with its number and total; the sale made from it takes
+        /// its customer, seller, warehouse and lines, and keeps the order it came from.
+        /// </summary>
+        [Fact]
+        public void UnPedidoSeConvierteEnVenta()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            var pedido = new Ixmezo.Negocio.Pedidos.Pedido(0);
+            Assert.NotNull(pedido.BuscarTercero("600", 0));
+            pedido.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
+            pedido.PuntoEmisionId = 1;
+            pedido.BodegaId = 1;
+            pedido.ListaVentaId = 1;
+            pedido.Concepto = "Pedido de CLIENTE DE PRUEBA";
+            pedido.AsignarProducto(0, hoy, 1, 1, Producto(601, 12.50m));
+            pedido.AsignarCantidad(0, hoy, 1, 1, 2);
+            int pedidoId = Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
+            Ixmezo.Entidades.Pedido guardado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(pedidoId).Single();
+            Assert.Equal(25.00m, guardado.Total);
+            Assert.Equal(602, guardado.VendedorId);
+
+            var venta = new Ixmezo.Negocio.Ventas.Venta((int)Constantes.DOCUMENTOS.VENTAS_FACTURA);
+            venta.GenerarDesdePedido(pedidoId);
+            venta.AsignarModo(Ixmezo.Negocio.Sistema.Modo.Agregar);
+            venta.ActivarCalculoSaldo();
+            venta.CalcularMontoEfectivo();
+            venta.DesactivarCalculoSaldo();
+            int ventaId = Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(venta, pedidoId);
+            Ixmezo.Entidades.Venta factura = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single();
+            Assert.Equal(new object[] { 600, 602, 1, 25.00m }, new object[] { factura.TerceroId, factura.VendedorId, factura.PuntoEmisionId, factura.Total });
+            Assert.Equal(2.00m, Ixmezo.Negocio.Ventas.DetalleVenta.Get().Consultar(ventaId).Single().Cantidad);
+            Assert.Equal((long)pedidoId, Convert.ToInt64(Leer("SELECT PedidoId FROM Venta_Pedido WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// An expense voucher of three units at 10 with VAT at 15 % is numbered and stored with its
+        /// lines; while its process is not posted it leaves no journal entry, once posted its
+        /// entry debits the expense and the VAT and credits the total.
+        /// </summary>
+        [Fact]
+        public void UnGastoContabilizaSusCuentas()
+        {
+            Func<int> gastoGuardado = () =>
+            {
+                var gasto = new Ixmezo.Negocio.Gastos.Gasto(0);
+                Assert.NotNull(gasto.BuscarTercero("600", 0));
+                gasto.AsignarPuntoEmision(1);
+                gasto.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), Producto(602, 10.00m));
+                gasto.AsignarCantidad(0, 3);
+                gasto.AsignarPorcentajeIVA(15);
+                gasto.Concepto = "Movilización";
+                return Ixmezo.Negocio.Gastos.Gastos.Get().Guardar(Ixmezo.Negocio.Sistema.Modo.Agregar, gasto);
+            };
+            Func<string, decimal> asiento = campo => Convert.ToDecimal(Leer("SELECT IFNULL(SUM(" + campo + "), 0) FROM DetalleLibroDiario d INNER JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.ProcesoId = 55"));
+
+            int sinAsiento = gastoGuardado();
+            Assert.Equal(0m, asiento("d.Debe"));
+            Ejecutar("UPDATE Proceso SET Contabilizar = 'S' WHERE ProcesoId = 55;");
+            int gastoId = gastoGuardado();
+
+            Ixmezo.Entidades.Gasto guardado = Ixmezo.Negocio.Gastos.Gastos.Get().Consultar(gastoId).Single();
+            Assert.Equal(new object[] { 30.00m, 4.50m, 34.50m, 1 }, new object[] { guardado.Subtotal, guardado.IVA, guardado.Total, guardado.Numero - Ixmezo.Negocio.Gastos.Gastos.Get().Consultar(sinAsiento).Single().Numero });
+            Assert.Equal(30.00m, Ixmezo.Negocio.Gastos.Gastos.Get().ConsultarDetalle(gastoId).Single().Total);
+            Assert.Equal(new[] { 34.50m, 34.50m, 30.00m }, new[] { asiento("d.Debe"), asiento("d.Haber"), asiento("IF(d.CuentaContableId = 611, d.Debe, 0)") });
+        }
+    }
+}
