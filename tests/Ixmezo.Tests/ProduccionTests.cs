@@ -15,7 +15,9 @@ namespace Ixmezo.Tests
         {
             Escalar("REPLACE INTO TipoFormulaOrdenProduccion (TipoFormulaOrdenProduccionId, Codigo, Nombre) VALUES (1, '01', 'BALANCEADO');" +
                 "REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, Activo) VALUES " +
-                "(1701, 1, 1, 'MP01', 'MAIZ', 'FISICO', 'S'), (1702, 1, 1, 'MP02', 'SOYA', 'FISICO', 'S');");
+                "(1701, 1, 1, 'MP01', 'MAIZ', 'FISICO', 'S'), (1702, 1, 1, 'MP02', 'SOYA', 'FISICO', 'S');" +
+                "REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
+                "(1701, 1, 1, 1701, CURDATE(), '001-001', 1701, 'L1701', 500), (1702, 1, 3, 1701, CURDATE(), '001-001', 1702, 'L1702', 80);");
         }
 
         /// <summary>
@@ -43,6 +45,44 @@ namespace Ixmezo.Tests
             }
             Assert.Equal("1701:60.00000000|1702:40.00000000", Escalar("SELECT GROUP_CONCAT(d.ProductoId, ':', d.Cantidad ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleFormulaOrdenProduccion d " +
                 "INNER JOIN FormulaOrdenProduccion f ON f.FormulaOrdenProduccionId = d.FormulaOrdenProduccionId WHERE f.Codigo = 'F01'"));
+        }
+
+        /// <summary>
+        /// The orders issued between two dates are listed for their raw material, the voided one
+        /// left out.
+        /// </summary>
+        [Fact]
+        public void LaMateriaPrimaListaLasOrdenesDelPeriodo()
+        {
+            using (var pantalla = Abrir(() => new frmConsultaInventarioMateriaPrima()))
+            {
+                pantalla.txtFechaDesde.Text = System.DateTime.Today.ToShortDateString();
+                pantalla.txtFechaHasta.Text = System.DateTime.Today.ToShortDateString();
+                Atender(() => Pulsar(pantalla, "btnGenerar"));
+                Assert.Empty(Mensajes);
+                var lotes = pantalla.grdDetalle.Rows.Cast<DataGridViewRow>().Select(r => ((ComprobantesOrdenesProduccion)r.DataBoundItem).Lote).ToList();
+                Assert.Contains("L1701", lotes);
+                Assert.DoesNotContain("L1702", lotes);
+            }
+        }
+
+        /// <summary>
+        /// The cocoa orders' voucher list takes the voided orders in when asked to.
+        /// </summary>
+        [Fact]
+        public void LasOrdenesDeCacaoIncluyenLasAnuladasSiSePide()
+        {
+            using (var pantalla = Abrir(() => new frmConsultaComprobantesProduccionCacao()))
+            {
+                pantalla.txtFechaDesde.Text = System.DateTime.Today.ToShortDateString();
+                pantalla.txtFechaHasta.Text = System.DateTime.Today.ToShortDateString();
+                Control<CheckBox>(pantalla, "chkAnulados").Checked = true;
+                Atender(() => Pulsar(pantalla, "btnGenerar"));
+                Assert.Empty(Mensajes);
+                var lotes = pantalla.grdDetalle.Rows.Cast<DataGridViewRow>().Select(r => ((ComprobantesOrdenesProduccion)r.DataBoundItem).Lote).ToList();
+                Assert.Contains("L1701", lotes);
+                Assert.Contains("L1702", lotes);
+            }
         }
     }
 }

@@ -195,6 +195,24 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
 
+        /// <summary>
+        /// The active flag (S or N) of one production-order type.
+        /// </summary>
+        public void Modificar(int _TipoOrdenProduccionId, string _Activo)
+        {
+            try
+            {
+                var oServicios = new Servicios<TipoOrdenProduccion>();
+                oServicios.Update("spTiposOrdenProduccionModificarActivo",
+                        new MySqlParameter("_TipoOrdenProduccionId", _TipoOrdenProduccionId),
+                        new MySqlParameter("_Activo", _Activo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         public void Eliminar(int TipoOrdenProduccionId)
         {
             try

@@ -96,5 +96,34 @@ namespace Ixmezo.Negocio.Produccion
                 throw new NegocioException(ex.Message);
             }
         }
+        /// <summary>
+        /// The orders of the establishment issued between two dates, the voided ones only when
+        /// anulados is set.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ConsultarComprobantesPorFecha(System.DateTime fechaDesde, System.DateTime fechaHasta, bool anulados)
+        {
+            return Vigentes(ConsultarComprobantesPorFecha(fechaDesde, fechaHasta), anulados);
+        }
+
+        /// <summary>
+        /// The orders of one type issued between two dates, the voided ones only when anulados is
+        /// set.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ConsultarComprobantesPorTipoPorFecha(int tipoOrdenProduccionId, System.DateTime fechaDesde, System.DateTime fechaHasta, bool anulados)
+        {
+            try
+            {
+                return Vigentes(Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorTipoPorFecha(Ixmezo.Entorno.Variables.Establecimiento.EstablecimientoId, tipoOrdenProduccionId, fechaDesde, fechaHasta), anulados);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private static List<Ixmezo.Clases.ComprobantesOrdenesProduccion> Vigentes(List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ordenes, bool anulados)
+        {
+            return anulados ? ordenes : ordenes.FindAll(o => o.EstadoDocumentoId != (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO);
+        }
     }
 }

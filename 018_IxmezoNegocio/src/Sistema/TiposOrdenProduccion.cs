@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int num = Datos.Sistema.TiposOrdenProduccion.Get().CodigoSugerido();
+                int num = Datos.Async.Sistema.TiposOrdenProduccion.Get().CodigoSugerido();
                 // Pads the data layer's number to at least three digits: 7 becomes "007" and 42
                 // becomes "042", while 1234 stays "1234".
                 string numeracion = num.ToString().PadLeft(3, '0');
@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 List<Entidades.TipoOrdenProduccion> activosInactivos = new List<Entidades.TipoOrdenProduccion>();
-                List<Entidades.TipoOrdenProduccion> lista = Datos.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenCodigo();
+                List<Entidades.TipoOrdenProduccion> lista = Datos.Async.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenCodigo();
                 foreach (Entidades.TipoOrdenProduccion tipoOrden in lista)
                 {
                     if (tipoOrden.Activo.ToUpper().Equals(activo.ToUpper()))
@@ -72,7 +72,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 List<Entidades.TipoOrdenProduccion> listaTodos = new List<Entidades.TipoOrdenProduccion>();
                 List<Entidades.TipoOrdenProduccion> listaProductos = new List<Entidades.TipoOrdenProduccion>();
-                listaTodos = Datos.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenCodigo();
+                listaTodos = Datos.Async.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenCodigo();
                 foreach (Entidades.TipoOrdenProduccion tipoOrden in listaTodos)
                 {
                     // Product kind is compared without regard to case, but Activo must be exactly
@@ -96,7 +96,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 List<Entidades.TipoOrdenProduccion> listaTodos = new List<Entidades.TipoOrdenProduccion>();
                 List<Entidades.TipoOrdenProduccion> listaProductos = new List<Entidades.TipoOrdenProduccion>();
-                listaTodos = Datos.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenCodigo();
+                listaTodos = Datos.Async.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenCodigo();
                 foreach (Entidades.TipoOrdenProduccion tipoOrden in listaTodos)
                 {
                     if (tipoOrden.TipoProducto.ToUpper().Equals("BIOLOGICO") && tipoOrden.Activo.ToString().Equals("S"))
@@ -133,7 +133,7 @@ namespace Ixmezo.Negocio.Sistema
                 List<Entidades.TipoOrdenProduccion> listaTodos = new List<Entidades.TipoOrdenProduccion>();
                 List<Entidades.TipoOrdenProduccion> listaProductos = new List<Entidades.TipoOrdenProduccion>();
 
-                listaTodos = Datos.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenNombre();
+                listaTodos = Datos.Async.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenNombre();
                 foreach (Entidades.TipoOrdenProduccion tipoOrden in listaTodos)
                 {
                     if (tipoOrden.TipoProducto.ToUpper().Equals("TERMINADO") && tipoOrden.Activo.ToString().Equals("S"))
@@ -159,7 +159,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 List<Entidades.TipoOrdenProduccion> listaTodos =new List<Entidades.TipoOrdenProduccion>();
                 List<Entidades.TipoOrdenProduccion> listaProductos =new List<Entidades.TipoOrdenProduccion>();
-                listaTodos = Datos.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenNombre();
+                listaTodos = Datos.Async.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenNombre();
                 foreach (Entidades.TipoOrdenProduccion tipoOrden in listaTodos)
                 {
                     if (tipoOrden.TipoProducto.ToUpper().Equals("BIOLOGICO") && tipoOrden.Activo.ToString().Equals("S"))
@@ -190,7 +190,7 @@ namespace Ixmezo.Negocio.Sistema
         public List<Entidades.TipoOrdenProduccion> ConsultarOrdenNombre(String activo)
         {
             List<Entidades.TipoOrdenProduccion> activosInactivos = new List<Entidades.TipoOrdenProduccion>();
-            List<Entidades.TipoOrdenProduccion> lista = Datos.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenNombre();
+            List<Entidades.TipoOrdenProduccion> lista = Datos.Async.Sistema.TiposOrdenProduccion.Get().ConsultarOrdenNombre();
             
             foreach (Entidades.TipoOrdenProduccion tipoOrden in lista)
             {
@@ -206,7 +206,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposOrdenProduccion.Get().Consultar(codigo);
+                return Datos.Async.Sistema.TiposOrdenProduccion.Get().Consultar(codigo);
             }
             catch (Exception ex)
             {
@@ -218,7 +218,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Datos.Sistema.TiposOrdenProduccion.Get().Consultar(TiposOrdenProduccion);
+                return Datos.Async.Sistema.TiposOrdenProduccion.Get().Consultar(TiposOrdenProduccion);
             }
             catch (Exception ex)
             {
@@ -252,11 +252,11 @@ namespace Ixmezo.Negocio.Sistema
 
                 tipoOrdenProduccion.Notas = notas;
 
-                int tipoOrden = Datos.Sistema.TiposOrdenProduccion.Get().Agregar(tipoOrdenProduccion);
+                int tipoOrden = Datos.Async.Sistema.TiposOrdenProduccion.Get().Agregar(tipoOrdenProduccion);
 
                 // Writes the active flag again, using the id that Agregar returned, as a separate
                 // step in the same transaction.
-                Datos.Sistema.TiposOrdenProduccion.Get().Modificar(tipoOrden, activo);
+                Datos.Async.Sistema.TiposOrdenProduccion.Get().Modificar(tipoOrden, activo);
 
                 BaseDatos.Get().ConfirmarTransaccion(inicioTransaccion);
               
@@ -300,11 +300,11 @@ namespace Ixmezo.Negocio.Sistema
                 
                 tipoOrdenProduccion.Notas = notas;
 
-                Datos.Sistema.TiposOrdenProduccion.Get().Modificar(tipoOrdenProduccion);
+                Datos.Async.Sistema.TiposOrdenProduccion.Get().Modificar(tipoOrdenProduccion);
 
                 // The active flag goes through its own update after the full-record update, both
                 // before the confirm.
-                Datos.Sistema.TiposOrdenProduccion.Get().Modificar(tipoOrdenProduccionId, activo);
+                Datos.Async.Sistema.TiposOrdenProduccion.Get().Modificar(tipoOrdenProduccionId, activo);
 
                 BaseDatos.Get().ConfirmarTransaccion(inicioTransaccion);
             }
@@ -322,7 +322,7 @@ namespace Ixmezo.Negocio.Sistema
                 // and a permission, so deleting is tied to the activate/deactivate permission.
                 bool inicioTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.CATALOGO_ORDEN, Constantes.PERMISOS.ACTIVAR_DESACTIVAR);
                
-                Datos.Sistema.TiposOrdenProduccion.Get().Eliminar(TiposOrdenProduccion);
+                Datos.Async.Sistema.TiposOrdenProduccion.Get().Eliminar(TiposOrdenProduccion);
                 BaseDatos.Get().ConfirmarTransaccion(inicioTransaccion);
             }
             catch (Exception ex)
@@ -339,7 +339,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                Entidades.TipoOrdenProduccion tipoOrdenProduccion = Datos.Sistema.TiposOrdenProduccion.Get().Consultar(tipoOrdenProduccionId)[0];
+                Entidades.TipoOrdenProduccion tipoOrdenProduccion = Datos.Async.Sistema.TiposOrdenProduccion.Get().Consultar(tipoOrdenProduccionId)[0];
                 // checked makes int.MaxValue throw OverflowException, which becomes a
                 // NegocioException, instead of wrapping to a negative number.
                 tipoOrdenProduccion.Numero = checked(tipoOrdenProduccion.Numero + 1);
