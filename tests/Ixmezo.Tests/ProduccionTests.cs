@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Ixmezo.Clases;
+using Ixmezo.Entorno;
 using Ixmezo.Winforms.Produccion;
 using Xunit;
 
@@ -17,7 +18,8 @@ namespace Ixmezo.Tests
                 "REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, Activo) VALUES " +
                 "(1701, 1, 1, 'MP01', 'MAIZ', 'FISICO', 'S'), (1702, 1, 1, 'MP02', 'SOYA', 'FISICO', 'S');" +
                 "REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
-                "(1701, 1, 1, 1701, CURDATE(), '001-001', 1701, 'L1701', 500), (1702, 1, 3, 1701, CURDATE(), '001-001', 1702, 'L1702', 80);");
+                "(1701, 1, 1, 1701, CURDATE(), '001-001', 1701, 'L1701', 500), (1702, 1, 3, 1701, CURDATE(), '001-001', 1702, 'L1702', 80);" +
+                "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR UNO', 'S', 'S');");
         }
 
         /// <summary>
@@ -83,6 +85,45 @@ namespace Ixmezo.Tests
                 Assert.Contains("L1701", lotes);
                 Assert.Contains("L1702", lotes);
             }
+        }
+
+        /// <summary>
+        /// A formula given to an order with inventory processed takes its lines out of the order's
+        /// warehouse, by as many batches as the order's quantity holds, and values what the order
+        /// produces at the cost of what it consumed.
+        /// </summary>
+        [Fact]
+        public void LaOrdenConsumeSuFormulaYValoraLoProducido()
+        {
+            Escalar("REPLACE INTO FormulaOrdenProduccion (FormulaOrdenProduccionId, TipoFormulaOrdenProduccionId, UnidadMedidaBasicaId, UnidadMedidaId, ProductoId, Codigo, Nombre, Activo, Cantidad) VALUES " +
+                "(1790, 1, 1, 1, 1703, 'F90', 'BALANCEADO DE PRUEBA', 'S', 100);" +
+                "DELETE FROM DetalleFormulaOrdenProduccion WHERE FormulaOrdenProduccionId = 1790;" +
+                "INSERT INTO DetalleFormulaOrdenProduccion (FormulaOrdenProduccionId, ProductoId, Cantidad, Porcentaje) VALUES (1790, 1703, 60, 60), (1790, 1704, 40, 40);" +
+                "REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, UnidadesBulto, Activo) VALUES " +
+                "(1703, 1, 1, 'MP03', 'TRIGO', 'Fisico', 'N', 'N', 1, 'S'), (1704, 1, 1, 'MP04', 'AFRECHO', 'Fisico', 'N', 'N', 1, 'S'), (1705, 1, 1, 'PT01', 'BALANCEADO', 'Fisico', 'N', 'N', 1, 'S');" +
+                "REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad, CantidadProducidas) VALUES " +
+                "(1703, 1, 1, 1, 1705, 1, CURDATE(), '001-001', 1703, 'L1703', 200, 200);" +
+                "UPDATE Parametro SET Motivo_Movimiento_Inventario_Producto_Proceso = 1;");
+            Variables.Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            InventarioTests.Ingresar(1, 1703, 150, 2);
+            InventarioTests.Ingresar(1, 1704, 100, 3);
+
+            using (var pantalla = Abrir(() => new frmEdicionFormulaOrdenProduccionLote()))
+            {
+                pantalla.txtFechaDesde.Text = System.DateTime.Today.ToShortDateString();
+                pantalla.txtFechaHasta.Text = System.DateTime.Today.ToShortDateString();
+                Atender(() => Pulsar(pantalla, "btnGenerar"));
+                foreach (DataGridViewRow fila in pantalla.grdDetalle.Rows)
+                    ((ComprobantesOrdenesProduccion)fila.DataBoundItem).Seleccionado = ((ComprobantesOrdenesProduccion)fila.DataBoundItem).OrdenProduccionId == 1703;
+                Control<ComboBox>(pantalla, "cboFormulas").SelectedValue = 1790;
+                Control<CheckBox>(pantalla, "chkProcesarInventario").Checked = true;
+                Atender(() => Pulsar(pantalla, "btnCambiarFormula"));
+                Assert.Equal(new[] { "Operación realiada satisfactoriamente." }, Mensajes);
+            }
+
+            Assert.Equal("1703:120.00|1704:80.00", Escalar("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleOtrosEgresos d " +
+                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId WHERE x.OrdenProduccionId = 1703"));
+            Assert.Equal("480.00|2.40", Escalar("SELECT CONCAT(ROUND(TotalMaterialesDirectos, 2), '|', ROUND(CostoUnitario, 2)) FROM OrdenProduccion WHERE OrdenProduccionId = 1703"));
         }
     }
 }

@@ -125,5 +125,62 @@ namespace Ixmezo.Negocio.Produccion
         {
             return anulados ? ordenes : ordenes.FindAll(o => o.EstadoDocumentoId != (int)Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO);
         }
+        /// <summary>
+        /// Ties the formula to each selected order. When inventory is processed automatically, the
+        /// order's earlier issues of raw material are annulled and the formula's lines, by as many
+        /// batches as the order's quantity holds, leave the order's warehouse in a new issue tied to
+        /// the order, which values what it produces.
+        /// </summary>
+        public void ModificarFormula(List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ordenes, Ixmezo.Entidades.FormulaOrdenProduccion formula)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.ComprobantesOrdenesProduccion comprobante in ordenes.FindAll(o => o.Seleccionado))
+                {
+                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(comprobante.OrdenProduccionId);
+                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(formula.FormulaOrdenProduccionId, comprobante.OrdenProduccionId);
+                    if (Entorno.Variables.ProcesarInventarioAutomaticamente)
+                        ConsumirFormula(new OrdenProduccion(comprobante.OrdenProduccionId), formula);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private static void ConsumirFormula(OrdenProduccion orden, Ixmezo.Entidades.FormulaOrdenProduccion formula)
+        {
+            foreach (Ixmezo.Entidades.OtrosEgresos anterior in Ixmezo.Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(orden.OrdenProduccionId))
+                if (anterior.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
+                    Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Anular(anterior.OtrosEgresosId, "Cambio de fórmula de la orden de producción " + orden.Serie + "-" + orden.Numero);
+
+            decimal batches = formula.Cantidad > 0 ? orden.Cantidad / formula.Cantidad : 1;
+            var egreso = new Ixmezo.Negocio.Inventario.OtroEgreso(Sistema.Modo.Agregar);
+            egreso.AsignarPuntoEmision(orden.PuntoEmisionId);
+            egreso.AsignarTercero(orden.TerceroId);
+            egreso.AsignarBodega(orden.BodegaId);
+            egreso.AsignarBodegaDestino(orden.BodegaId);
+            egreso.AsignarFechaEmision(orden.FechaEmision);
+            egreso.AsignarMotivoMovimientoInventario(Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso);
+            egreso.AsignarConcepto("MATERIA PRIMA DE LA ORDEN DE PRODUCCION " + orden.Serie + "-" + orden.Numero);
+            egreso.AsignarNotas(formula.Nombre);
+            egreso.AsignarExisteOrdenProduccion(true);
+            egreso.AsignarOrdenProduccion(orden.OrdenProduccionId);
+            int indice = 0;
+            foreach (Ixmezo.Clases.DetalleFormulaOrdenProduccion linea in Ixmezo.Datos.Produccion.DetalleFormulaOrdenProduccion.Get().Consultar(formula.FormulaOrdenProduccionId))
+            {
+                Ixmezo.Entidades.Producto p = Ixmezo.Datos.Sistema.Productos.Get().Consultar(linea.ProductoId)[0];
+                egreso.AsignarProducto(indice, orden.FechaEmision, orden.BodegaId, new Ixmezo.Clases.Productos { ProductoId = p.ProductoId, Codigo = p.Codigo, Nombre = p.Nombre,
+                    Genero = p.Genero, UnidadMedidaId = p.UnidadMedidaId, GestionarSeries = p.GestionarSeries, GestionarStockGlobal = p.GestionarStockGlobal,
+                    CostoPredeterminado = p.CostoPredeterminado, UnidadesBulto = p.UnidadesBulto });
+                egreso.AsignarCantidad(indice, orden.FechaEmision, orden.BodegaId, Math.Round(linea.Cantidad * batches, 8, MidpointRounding.AwayFromZero));
+                indice++;
+            }
+            egreso.Procesar();
+            List<string> errores = egreso.Verificar();
+            if (errores.Count > 0) throw new NegocioException(string.Join(Environment.NewLine, errores));
+            Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Guardar(egreso);
+        }
     }
 }

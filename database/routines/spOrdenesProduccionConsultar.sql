@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spOrdenesProduccionConsultar`(IN _OrdenProduccionId INT)
+BEGIN
+    SELECT * FROM OrdenProduccion WHERE OrdenProduccionId = _OrdenProduccionId;
+END
