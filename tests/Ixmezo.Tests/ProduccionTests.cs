@@ -125,5 +125,29 @@ namespace Ixmezo.Tests
                 "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId WHERE x.OrdenProduccionId = 1703"));
             Assert.Equal("480.00|2.40", Escalar("SELECT CONCAT(ROUND(TotalMaterialesDirectos, 2), '|', ROUND(CostoUnitario, 2)) FROM OrdenProduccion WHERE OrdenProduccionId = 1703"));
         }
+
+        /// <summary>
+        /// A week of the feeding table added to a breed through its dialog is listed for that breed.
+        /// </summary>
+        [Fact]
+        public void LaTablaDeAlimentacionAgregaUnaSemanaALaRaza()
+        {
+            Escalar("REPLACE INTO Raza (RazaId, Codigo, Nombre) VALUES (1701, 'R1', 'POLLO DE ENGORDE');" +
+                "DELETE FROM TablaAlimentacionActivoBiologico WHERE RazaId = 1701;");
+            using (var maestro = Abrir(() => new frmMaestroTablaAlimentacionActivoBiologico()))
+            {
+                maestro.Show();
+                Control<ComboBox>(maestro, "cboRazas").SelectedValue = 1701;
+                Atender(() => Pulsar(maestro, "btnNuevo"), dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtSemana").Text = "3";
+                    Control<TextBox>(dialogo, "txtCantidad").Text = "0.25";
+                    Pulsar(dialogo, "btnGuardar");
+                });
+                Assert.Empty(Mensajes);
+                var filas = Control<DataGridView>(maestro, "grdDetalle").Rows.Cast<DataGridViewRow>().Select(r => (Entidades.TablaAlimentacionActivoBiologico)r.DataBoundItem).ToList();
+                Assert.Equal("3:0.25", string.Join("|", filas.Select(f => f.Semana + ":" + f.Cantidad.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))));
+            }
+        }
     }
 }

@@ -72,6 +72,66 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
 
+        public List<Raza> Consultar(string _Codigo)
+        {
+            try
+            {
+                return new Servicios<Raza>().Select("spRazasConsultarPorCodigo", new MySqlParameter("_Codigo", _Codigo));
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
+        public int CodigoSugerido()
+        {
+            try
+            {
+                return BaseDatos.Get().ExecuteScalarInteger("spRazasConsultarCodigoSugerido");
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
+        public int Agregar(Raza _Raza)
+        {
+            try
+            {
+                return new Servicios<Raza>().Insert("spRazasAgregar", _Raza, new MySqlParameter("_Codigo", _Raza.Codigo), new MySqlParameter("_Nombre", _Raza.Nombre));
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
+        public void Modificar(Raza _Raza)
+        {
+            try
+            {
+                new Servicios<Raza>().Update("spRazasModificar", _Raza, new MySqlParameter("_RazaId", _Raza.RazaId), new MySqlParameter("_Codigo", _Raza.Codigo), new MySqlParameter("_Nombre", _Raza.Nombre));
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
+        public void Eliminar(int _RazaId)
+        {
+            try
+            {
+                new Servicios<Raza>().Execute("spRazasEliminar", new MySqlParameter("_RazaId", _RazaId));
+            }
+            catch (Exception exception)
+            {
+                throw new BaseDatosException(exception.Message);
+            }
+        }
+
         #endregion
 
     }

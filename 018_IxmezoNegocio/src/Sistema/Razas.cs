@@ -25,7 +25,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int codigo = Ixmezo.Datos.Sistema.Razas.Get().CodigoSugerido();
+                int codigo = Ixmezo.Datos.Async.Sistema.Razas.Get().CodigoSugerido();
                 // Pads to at least two digits: 7 becomes "07", while 123 stays "123".
                 return codigo.ToString().PadLeft(2, '0');
             }
@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Razas.Get().ConsultarOrdenCodigo();
+                return Ixmezo.Datos.Async.Sistema.Razas.Get().ConsultarOrdenCodigo();
             }
             catch (Exception e)
             {
@@ -53,7 +53,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Razas.Get().ConsultarOrdenNombre();
+                return Ixmezo.Datos.Async.Sistema.Razas.Get().ConsultarOrdenNombre();
             }
             catch (Exception e)
             {
@@ -66,7 +66,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Razas.Get().Consultar(codigo);
+                return Ixmezo.Datos.Async.Sistema.Razas.Get().Consultar(codigo);
             }
             catch (Exception e)
             {
@@ -79,7 +79,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                return Ixmezo.Datos.Sistema.Razas.Get().Consultar(RazaId);
+                return Ixmezo.Datos.Async.Sistema.Razas.Get().Consultar(RazaId);
             }
             catch (Exception e)
             {
@@ -107,7 +107,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 gruposGasto.Codigo = codigo;
                 gruposGasto.Nombre = nombre;
-                int RazaId = Ixmezo.Datos.Sistema.Razas.Get().Agregar(gruposGasto);
+                int RazaId = Ixmezo.Datos.Async.Sistema.Razas.Get().Agregar(gruposGasto);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
 
                 return RazaId;
@@ -149,7 +149,7 @@ namespace Ixmezo.Negocio.Sistema
                 // The loaded record is changed and written back, keeping any fields not set here.
                 consulta2[0].Codigo = codigo;
                 consulta2[0].Nombre = nombre;
-                Ixmezo.Datos.Sistema.Razas.Get().Modificar(consulta2[0]);
+                Ixmezo.Datos.Async.Sistema.Razas.Get().Modificar(consulta2[0]);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)
@@ -163,7 +163,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {                
                 bool comenzoTransaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
-                Ixmezo.Datos.Sistema.Razas.Get().Eliminar(RazaId);
+                Ixmezo.Datos.Async.Sistema.Razas.Get().Eliminar(RazaId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTablaAlimentacionActivoBiologicoEliminar`(IN _TablaAlimentacionActivoBiologicoId INT)
+BEGIN
+    DELETE FROM TablaAlimentacionActivoBiologico WHERE TablaAlimentacionActivoBiologicoId = _TablaAlimentacionActivoBiologicoId;
+END
