@@ -3,7 +3,8 @@ BEGIN
     -- Fills tmpComprobanteCabecera (one row: the header of the document to print) and
     -- tmpComprobanteDetalle (its lines) for the document families that print: sales, purchases,
     -- other entries and exits, journal vouchers, cash receipts and disbursements, bank entries,
-    -- receivables and payables. A document of another kind gets empty tables.
+    -- receivables and payables, expenses, orders, delivery guides, dispatches and cash closings.
+    -- A document of another kind gets empty tables.
     DECLARE _Tabla VARCHAR(30) DEFAULT CASE
         WHEN _DocumentoId IN (5, 6) THEN 'Venta'
         WHEN _DocumentoId IN (1, 9, 59, 74, 75, 76) THEN 'Compra'
@@ -14,6 +15,11 @@ BEGIN
         WHEN _DocumentoId IN (13, 37, 38, 39, 40) THEN 'LibroBanco'
         WHEN _DocumentoId IN (16, 31, 32, 33, 34, 58) THEN 'CuentaPorCobrar'
         WHEN _DocumentoId IN (15, 26, 27, 28, 30, 60) THEN 'CuentaPorPagar'
+        WHEN _DocumentoId = 57 THEN 'Gasto'
+        WHEN _DocumentoId = 12 THEN 'Pedido'
+        WHEN _DocumentoId = 10 THEN 'Remision'
+        WHEN _DocumentoId = 73 THEN 'Despacho'
+        WHEN _DocumentoId = 47 THEN 'CierreCaja'
         ELSE '' END;
     DROP TEMPORARY TABLE IF EXISTS tmpComprobanteCabecera;
     DROP TEMPORARY TABLE IF EXISTS tmpComprobanteDetalle;
@@ -53,6 +59,24 @@ BEGIN
         INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, CuentaPorCobrarId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM CuentaPorCobrar WHERE CuentaPorCobrarId = _ComprobanteId;
     WHEN 'CuentaPorPagar' THEN
         INSERT INTO tmpComprobanteCabecera SELECT DocumentoId, CuentaPorPagarId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Monto, 0, Monto FROM CuentaPorPagar WHERE CuentaPorPagarId = _ComprobanteId;
+    WHEN 'Gasto' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, GastoId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, '', Subtotal, IVA, Total FROM Gasto WHERE GastoId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleGastoId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total, 'N'
+            FROM DetalleGasto d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.GastoId = _ComprobanteId;
+    WHEN 'Pedido' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, PedidoId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM Pedido WHERE PedidoId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetallePedidoId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total, 'N'
+            FROM DetallePedido d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.PedidoId = _ComprobanteId;
+    WHEN 'Remision' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, RemisionId, '', Serie, Numero, '', FechaEmision, TerceroId, Notas, Referencia, 0, 0, 0 FROM Remision WHERE RemisionId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleRemisionId, p.Codigo, p.Nombre, '', d.Cantidad, 0, 0, 0, 0, 'N'
+            FROM DetalleRemision d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.RemisionId = _ComprobanteId;
+    WHEN 'Despacho' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, DespachoId, '', Serie, Numero, '', FechaEmision, TerceroId, Notas, Placa, 0, 0, 0 FROM Despacho WHERE DespachoId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetallDespachoId, d.ComprobanteId, IFNULL(o.Nombre, ''), '', 0, 0, 0, 0, 0, 'N'
+            FROM DetalleDespacho d LEFT JOIN Documento o ON o.DocumentoId = d.DocumentoId WHERE d.DespachoId = _ComprobanteId;
+    WHEN 'CierreCaja' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, CierreCajaId, '', '', Numero, '', FechaEmision, 0, Notas, '', MontoEfectivo, 0, MontoEfectivo + MontoValoresFisicos FROM CierreCaja WHERE CierreCajaId = _ComprobanteId;
     ELSE BEGIN END;
     END CASE;
     UPDATE tmpComprobanteCabecera c LEFT JOIN Documento d ON d.DocumentoId = c.DocumentoId

@@ -77,6 +77,8 @@ namespace Ixmezo.Tests
                     REPLACE INTO FormulaOrdenProduccion (FormulaOrdenProduccionId, TipoFormulaOrdenProduccionId, UnidadMedidaBasicaId, UnidadMedidaId, Codigo, Nombre, Activo, FechaCreacion, Cantidad)
                         VALUES (1, 1, 1, 1, 'F01', 'BALANCEADO', 'S', '2024-04-01', 60);
                     REPLACE INTO DetalleFormulaOrdenProduccion (DetalleFormulaOrdenProduccionId, FormulaOrdenProduccionId, ProductoId, Cantidad, Porcentaje) VALUES (1, 1, 1, 60, 100);
+                    REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Subtotal, Total) VALUES (1, 1, 60, 1, '2024-05-02', '001001', 7, 12, 12);
+                    REPLACE INTO DetalleGasto (DetalleGastoId, GastoId, ProductoId, Cantidad, PrecioUnitario, Total) VALUES (1, 1, 1, 2, 6, 12);
                     REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden) VALUES (1, 25, 2502, 'S', 1);");
             }
         }
@@ -429,24 +431,75 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Shows the window, presses its button and gives the rows of the preview that opens.
+        /// Shows the window, presses the button named and gives the rows of the preview that opens; a
+        /// printing dialog opened on the way prints, and is closed once the preview is read (or
+        /// after five seconds without one).
         /// </summary>
         static DataTable Vista(Form ventana, string boton)
         {
             DataTable filas = null;
+            bool impreso = false;
+            string mensaje = null;
+            int espera = 0;
             Timer reloj = new Timer { Interval = 100 };
             reloj.Tick += (o, e) =>
             {
                 Form vista = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmVisorReporte);
-                if (vista == null) return;
-                reloj.Stop();
-                filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
-                vista.Close();
+                Form impresion = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmImpresionComprobante && f != ventana);
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (caja != null)
+                {
+                    // A message ends the printing: it is taken down, and the dialogs are closed.
+                    mensaje = (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+                    caja.Close();
+                    if (impresion != null) impresion.Close();
+                }
+                else if (vista != null)
+                {
+                    filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
+                    vista.Close();
+                }
+                else if (impresion != null && !impreso)
+                {
+                    impreso = true;
+                    impresion.BeginInvoke((Action)(() => ((Button)impresion.Controls.Find("btnImprimir", true)[0]).PerformClick()));
+                }
+                else if (impresion != null && (filas != null || ++espera > 50))
+                    impresion.Close();
+                else if (filas != null)
+                    reloj.Stop();
             };
             ventana.Show();
             reloj.Start();
-            ((Button)ventana.Controls.Find(boton, true)[0]).PerformClick();
+            // The button by its name, or by its text where the window names none.
+            ((Button)(ventana.Controls.Find(boton, true).FirstOrDefault() ?? ventana.Controls.OfType<Button>().Single(b => b.Text == boton))).PerformClick();
+            reloj.Stop();
+            Assert.Null(mensaje);
             return filas;
+        }
+
+        /// <summary>
+        /// The view of an expense prints it with the format of its document: the preview holds a
+        /// row per line of the expense, under its number and supplier.
+        /// </summary>
+        [Fact]
+        public void ElGastoSeImprimeDesdeSuConsulta()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DataTable filas;
+            try
+            {
+                using (var consulta = new Ixmezo.Winforms.Gastos.frmConsultaGasto(1))
+                    filas = Vista(consulta, "Imprimir");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            }
+            DataRow linea = filas.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "001001-7", "PROVEEDOR", "ARROZ" }, new[] { linea["SerieNumero"], linea["NombreTercero"], linea["Nombre"] });
+            Assert.Equal(12m, Convert.ToDecimal(linea["Monto"]));
         }
 
         /// <summary>
