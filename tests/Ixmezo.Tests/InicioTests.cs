@@ -1,8 +1,11 @@
 using System;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ixmezo.Entorno;
+using WinFormsUI.Docking;
 using Xunit;
 
 namespace Ixmezo.Tests
@@ -41,6 +44,7 @@ namespace Ixmezo.Tests
                 ventana.Dispose();
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
+            Variables.Admin = false;
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
@@ -60,13 +64,20 @@ namespace Ixmezo.Tests
             return login;
         }
 
-        static MainForm Entrar()
+        /// <summary>Empresa, opened by Login for the seeded user.</summary>
+        static Form ElegirEmpresa()
         {
             Form login = Login("admin");
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(login, "btnAceptar").PerformClick()));
             Form empresa = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "Empresa" && f.Visible);
             Assert.False(login.Visible);
             Assert.Equal("EMPRESA DE PRUEBA", Control<ComboBox>(empresa, "cboEmpresas").Text);
+            return empresa;
+        }
+
+        static MainForm Entrar()
+        {
+            Form empresa = ElegirEmpresa();
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));
             Assert.False(empresa.Visible);
             return Application.OpenForms.OfType<MainForm>().Single(f => f.Visible);
@@ -74,8 +85,7 @@ namespace Ixmezo.Tests
 
         static TreeView Menu(MainForm main)
         {
-            var menu = (Form)typeof(MainForm).GetField("m_menuPrincipal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-            return Control<TreeView>(menu, "trvMain");
+            return Control<TreeView>((Form)Campo(main, "m_menuPrincipal"), "trvMain");
         }
 
         /// <summary>
@@ -113,6 +123,50 @@ namespace Ixmezo.Tests
             typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(opcion.TreeView, new object[] { new TreeNodeMouseClickEventArgs(opcion, MouseButtons.Left, 2, 0, 0) });
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().FullName == "Ixmezo.Winforms.Sistema.frmMaestroEstablecimiento");
+        }
+
+        /// <summary>The admin login on this machine may take the admin mode, which opens the consolidated main window.</summary>
+        [Fact]
+        public void ElModoAdminAbreLaVentanaConsolidada()
+        {
+            Form empresa = ElegirEmpresa();
+            RadioButton modoAdmin = Control<RadioButton>(empresa, "rbtModoAdmin");
+            Assert.True(modoAdmin.Visible);
+            modoAdmin.Checked = true;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));
+            Assert.Single(Application.OpenForms.OfType<Main_Consolidado>(), f => f.Visible);
+            Assert.True(Variables.Admin);
+        }
+
+        static object Campo(MainForm main, string nombre)
+        {
+            return typeof(MainForm).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        /// <summary>
+        /// The panels shown when the main window closes are kept beside the executable and laid out
+        /// again by the next main window.
+        /// </summary>
+        [Fact]
+        public void ElDisenoDeLaVentanaPrincipalSeGuardaYSeRestaura()
+        {
+            MainForm main = Entrar();
+            ((ToolStripItem)Campo(main, "menuItemMainMenu")).PerformClick();
+            ((ToolStripItem)Campo(main, "menuItemOutputWindow")).PerformClick();
+            string diseno = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "WinFormsUI.config");
+            try
+            {
+                // What closing the window runs (its FormClosed would end the test run).
+                MethodInfo cerrando = typeof(MainForm).GetMethod("MainForm_Closing", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(new[] { "¿Desea cerrar la sesión de " + main.Text + "?" },
+                    SistemaSeguridadTests.Responder(() => cerrando.Invoke(main, new object[] { main, new CancelEventArgs() })));
+                var siguiente = new MainForm();
+                siguiente.Show();
+                Assert.Equal(siguiente.dockPanel, ((DockContent)Campo(siguiente, "m_menuPrincipal")).DockPanel);
+                Assert.Equal(DockState.DockBottom, ((DockContent)Campo(siguiente, "m_outputWindow")).DockState);
+                Assert.Null(((DockContent)Campo(siguiente, "m_commandWindow")).DockPanel);
+            }
+            finally { File.Delete(diseno); }
         }
     }
 }
