@@ -3,7 +3,8 @@ BEGIN
     -- Fills tmpComprobanteCabecera (one row: the header of the document to print) and
     -- tmpComprobanteDetalle (its lines) for the document families that print: sales, purchases,
     -- other entries and exits, journal vouchers, cash receipts and disbursements, bank entries,
-    -- receivables and payables, expenses, orders, delivery guides, dispatches and cash closings.
+    -- receivables and payables, expenses, orders, delivery guides, dispatches, cash closings,
+    -- credit and debit notes of sales and purchases, proformas and withholding vouchers.
     -- A document of another kind gets empty tables.
     DECLARE _Tabla VARCHAR(30) DEFAULT CASE
         WHEN _DocumentoId IN (5, 6) THEN 'Venta'
@@ -20,6 +21,12 @@ BEGIN
         WHEN _DocumentoId = 10 THEN 'Remision'
         WHEN _DocumentoId = 73 THEN 'Despacho'
         WHEN _DocumentoId = 47 THEN 'CierreCaja'
+        WHEN _DocumentoId = 7 THEN 'NotaCreditoVenta'
+        WHEN _DocumentoId = 55 THEN 'NotaDebitoVenta'
+        WHEN _DocumentoId = 4 THEN 'NotaCreditoCompra'
+        WHEN _DocumentoId = 65 THEN 'NotaDebitoCompra'
+        WHEN _DocumentoId = 14 THEN 'Proforma'
+        WHEN _DocumentoId = 48 THEN 'RetencionImpuesto'
         ELSE '' END;
     DROP TEMPORARY TABLE IF EXISTS tmpComprobanteCabecera;
     DROP TEMPORARY TABLE IF EXISTS tmpComprobanteDetalle;
@@ -77,6 +84,29 @@ BEGIN
             FROM DetalleDespacho d LEFT JOIN Documento o ON o.DocumentoId = d.DocumentoId WHERE d.DespachoId = _ComprobanteId;
     WHEN 'CierreCaja' THEN
         INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, CierreCajaId, '', '', Numero, '', FechaEmision, 0, Notas, '', MontoEfectivo, 0, MontoEfectivo + MontoValoresFisicos FROM CierreCaja WHERE CierreCajaId = _ComprobanteId;
+    WHEN 'NotaCreditoVenta' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, NotaCreditoVentaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM NotaCreditoVenta WHERE NotaCreditoVentaId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleNotaCreditoVentaId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total, 'N'
+            FROM DetalleNotaCreditoVenta d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.NotaCreditoVentaId = _ComprobanteId;
+    WHEN 'NotaDebitoVenta' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, NotaDebitoVentaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM NotaDebitoVenta WHERE NotaDebitoVentaId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleNotaDebitoVentaId, IFNULL(c.Codigo, ''), IFNULL(c.Nombre, ''), d.Concepto, 0, 0, 0, 0, d.Monto, 'N'
+            FROM DetalleNotaDebitoVenta d LEFT JOIN CuentaContable c ON c.CuentaContableId = d.CuentaContableId WHERE d.NotaDebitoVentaId = _ComprobanteId;
+    WHEN 'NotaCreditoCompra' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, NotaCreditoCompraId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM NotaCreditoCompra WHERE NotaCreditoCompraId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleNotaCreditoCompraId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total, 'N'
+            FROM DetalleNotaCreditoCompra d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.NotaCreditoCompraId = _ComprobanteId;
+    WHEN 'NotaDebitoCompra' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, NotaDebitoCompraId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM NotaDebitoCompra WHERE NotaDebitoCompraId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleNotaDebitoCompraId, IFNULL(c.Codigo, ''), IFNULL(c.Nombre, ''), d.Concepto, 0, 0, 0, 0, d.Monto, 'N'
+            FROM DetalleNotaDebitoCompra d LEFT JOIN CuentaContable c ON c.CuentaContableId = d.CuentaContableId WHERE d.NotaDebitoCompraId = _ComprobanteId;
+    WHEN 'Proforma' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, ProformaId, '', Serie, Numero, '', FechaEmision, TerceroId, Concepto, Referencia, Subtotal, IVA, Total FROM Proforma WHERE ProformaId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT d.DetalleProformaId, p.Codigo, p.Nombre, '', d.Cantidad, d.PrecioUnitario, 0, 0, d.Total, 'N'
+            FROM DetalleProforma d INNER JOIN Producto p ON p.ProductoId = d.ProductoId WHERE d.ProformaId = _ComprobanteId;
+    WHEN 'RetencionImpuesto' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, RetencionImpuestoId, '', Serie, Numero, '', FechaEmision, TerceroId, Notas, CONCAT(SerieReferencia, '-', NumeroReferencia),
+            TotalRetencionImpuestoRenta, TotalRetencionIVA, Total FROM RetencionImpuesto WHERE RetencionImpuestoId = _ComprobanteId;
     ELSE BEGIN END;
     END CASE;
     UPDATE tmpComprobanteCabecera c LEFT JOIN Documento d ON d.DocumentoId = c.DocumentoId

@@ -74,9 +74,7 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 
-                // The 55 here and in Auditoria is passed alongside the note id; the journal, void
-                // and restore calls pass 65 instead.
-                Reportes.frmImpresionComprobante frmImprimir = new Ixmezo.Reportes.frmImpresionComprobante(55, this._NotaDebito.NotaDebitoCompraId);
+                Reportes.frmImpresionComprobante frmImprimir = new Ixmezo.Reportes.frmImpresionComprobante(65, this._NotaDebito.NotaDebitoCompraId);
                 frmImprimir.ShowDialog();
             }
             catch (Exception)
@@ -87,7 +85,7 @@ namespace Ixmezo.Winforms.Compras
 
         private void Auditoria()
         {
-            Sistema.frmConsultaAuditoriaDocumento frmAuditoria= new Ixmezo.Winforms.Sistema.frmConsultaAuditoriaDocumento(55,this._NotaDebito.NotaDebitoCompraId);
+            Sistema.frmConsultaAuditoriaDocumento frmAuditoria= new Ixmezo.Winforms.Sistema.frmConsultaAuditoriaDocumento(65,this._NotaDebito.NotaDebitoCompraId);
             frmAuditoria.ShowDialog();
         }
 
