@@ -158,6 +158,7 @@ INSERT INTO `FormatoDocumento` (`DocumentoId`, `Matricial`, `Nombre`, `Predeterm
   (4, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
   (65, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Caja\\repComprobanteCaja.rdlc', 'S', 'N', 'ARCHIVO', 0),
   (48, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (67, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Inventario\\repComprobanteInventario.rdlc', 'S', 'N', 'ARCHIVO', 0),
   (36, 'S', 'Formato 1', 'S', 1, 40, 10, '', 'N', 'S', 'PROGRAMACION', 0);
 INSERT INTO `VariableEntonno` (`VariableEntornoId`, `Nombre`, `Alias`) VALUES
   (1, 'EMPRESA.NOMBRE', 'Empresa');

@@ -4,7 +4,7 @@ BEGIN
     -- tmpComprobanteDetalle (its lines) for the document families that print: sales, purchases,
     -- other entries and exits, journal vouchers, cash receipts and disbursements, bank entries,
     -- receivables and payables, expenses, orders, delivery guides, dispatches, cash closings,
-    -- credit and debit notes of sales and purchases, proformas and withholding vouchers.
+    -- credit and debit notes of sales and purchases, proformas, withholding vouchers and weighings.
     -- A document of another kind gets empty tables.
     DECLARE _Tabla VARCHAR(30) DEFAULT CASE
         WHEN _DocumentoId IN (5, 6) THEN 'Venta'
@@ -27,6 +27,7 @@ BEGIN
         WHEN _DocumentoId = 65 THEN 'NotaDebitoCompra'
         WHEN _DocumentoId = 14 THEN 'Proforma'
         WHEN _DocumentoId = 48 THEN 'RetencionImpuesto'
+        WHEN _DocumentoId = 67 THEN 'PesoBascula'
         ELSE '' END;
     DROP TEMPORARY TABLE IF EXISTS tmpComprobanteCabecera;
     DROP TEMPORARY TABLE IF EXISTS tmpComprobanteDetalle;
@@ -107,6 +108,10 @@ BEGIN
     WHEN 'RetencionImpuesto' THEN
         INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, RetencionImpuestoId, '', Serie, Numero, '', FechaEmision, TerceroId, Notas, CONCAT(SerieReferencia, '-', NumeroReferencia),
             TotalRetencionImpuestoRenta, TotalRetencionIVA, Total FROM RetencionImpuesto WHERE RetencionImpuestoId = _ComprobanteId;
+    WHEN 'PesoBascula' THEN
+        INSERT INTO tmpComprobanteCabecera SELECT _DocumentoId, PesoBasculaId, '', Serie, Numero, '', FechaEmision, TerceroId, Notas, Placa, PesoNeto, 0, Total FROM PesoBascula WHERE PesoBasculaId = _ComprobanteId;
+        INSERT INTO tmpComprobanteDetalle SELECT b.PesoBasculaId, p.Codigo, p.Nombre, '', b.PesoNeto, b.PrecioUnitario, 0, 0, b.Total, 'N'
+            FROM PesoBascula b INNER JOIN Producto p ON p.ProductoId = b.ProductoId WHERE b.PesoBasculaId = _ComprobanteId;
     ELSE BEGIN END;
     END CASE;
     UPDATE tmpComprobanteCabecera c LEFT JOIN Documento d ON d.DocumentoId = c.DocumentoId
