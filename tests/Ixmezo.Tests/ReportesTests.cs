@@ -79,6 +79,9 @@ namespace Ixmezo.Tests
                     REPLACE INTO DetalleFormulaOrdenProduccion (DetalleFormulaOrdenProduccionId, FormulaOrdenProduccionId, ProductoId, Cantidad, Porcentaje) VALUES (1, 1, 1, 60, 100);
                     REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Subtotal, Total) VALUES (1, 1, 60, 1, '2024-05-02', '001001', 7, 12, 12);
                     REPLACE INTO DetalleGasto (DetalleGastoId, GastoId, ProductoId, Cantidad, PrecioUnitario, Total) VALUES (1, 1, 1, 2, 6, 12);
+                    REPLACE INTO Producto (ProductoId, ClaseProductoId, Codigo, Nombre, Recetario) VALUES (2, 1, 'P2', 'JARABE', 'S');
+                    REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total) VALUES (5, 1, 6, 50, 1, '2024-05-03', '001001', 9, 40);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad, PrecioUnitario, Total) VALUES (5, 5, 1, 1, 10, 10), (6, 5, 2, 3, 10, 30);
                     REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden) VALUES (1, 25, 2502, 'S', 1);");
             }
         }
@@ -500,6 +503,31 @@ namespace Ixmezo.Tests
             DataRow linea = filas.Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "001001-7", "PROVEEDOR", "ARROZ" }, new[] { linea["SerieNumero"], linea["NombreTercero"], linea["Nombre"] });
             Assert.Equal(12m, Convert.ToDecimal(linea["Monto"]));
+        }
+
+        /// <summary>
+        /// Where prescriptions are kept, a printed sale is followed by the preview of each line
+        /// whose product needs a prescription, alone.
+        /// </summary>
+        [Fact]
+        public void LaVentaConRecetarioMuestraLaLineaQueLoRequiere()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DataTable filas;
+            Variables.Parametros.Gestionar_Recetarios_Productos = "S";
+            try
+            {
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(6, 5))
+                    filas = Vista(ventana, "btnImprimir");
+            }
+            finally
+            {
+                Variables.Parametros.Gestionar_Recetarios_Productos = "N";
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            }
+            DataRow linea = filas.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "JARABE", 3m }, new[] { linea["Nombre"], Convert.ToDecimal(linea["Cantidad"]) });
         }
 
         /// <summary>
