@@ -373,6 +373,123 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// Shows a screen and runs an action on it, answering its message boxes and closing the
+        /// windows it opens (the printing of the document saved).
+        /// </summary>
+        static System.Collections.Generic.List<string> Operar(Form pantalla, Action accion)
+        {
+            pantalla.Show();
+            return SistemaSeguridadTests.Responder(accion, (Action<Form>)(v => { }));
+        }
+
+        static void Llamar(object pantalla, string metodo, params object[] argumentos)
+        {
+            pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, argumentos);
+        }
+
+        /// <summary>
+        /// Types the supplier's identification and presses Enter, as the document screens look it up.
+        /// </summary>
+        static void Tercero(Form pantalla)
+        {
+            Control identificacion = Campo<Control>(pantalla, "txtIdentificacion");
+            identificacion.Text = "0912345678";
+            Llamar(pantalla, "txtIdentificacion_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>
+        /// The other-receipt screen (Ctrl+I) saves the lines typed into the warehouse chosen.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeLaPantallaEntraAlStock()
+        {
+            decimal antes = Stock(2, 8);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboMotivosMovimientoInventario").SelectedValue = 1;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 3M);
+                    Llamar(pantalla, "AsignarCostoUnitario", 2M);
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.Equal(antes + 3, Stock(2, 8));
+        }
+
+        /// <summary>
+        /// The other-issue screen (Ctrl+E) takes the lines typed out of the warehouse chosen.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDeLaPantallaSaleDelStock()
+        {
+            Ingresar(2, 8, 5, 1.00M);
+            decimal antes = Stock(2, 8);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.Equal(antes - 2, Stock(2, 8));
+        }
+
+        /// <summary>
+        /// The transfer screen moves the lines typed from the origin warehouse to the destination.
+        /// </summary>
+        [Fact]
+        public void LaTransferenciaDeLaPantallaPasaElStockDeBodega()
+        {
+            Ingresar(1, 8, 5, 1.00M);
+            decimal origen = Stock(1, 8), destino = Stock(2, 8);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransferencia(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cmbBodegasOrigen").SelectedValue = 1;
+                    Campo<ComboBox>(pantalla, "cmbBodegasDestino").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cmbNovedades").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
+                });
+            Assert.Equal(new[] { origen - 2, destino + 2 }, new[] { Stock(1, 8), Stock(2, 8) });
+        }
+
+        /// <summary>
+        /// The list of inventory documents finds a receipt of the day, its view shows it, and the
+        /// restore dialog, given a reason, brings it back once annulled.
+        /// </summary>
+        [Fact]
+        public void LaListaMuestraElIngresoYLaRestauracionLoDevuelve()
+        {
+            int ingreso = Ingresar(2, 9, 2, 4.00M);
+            using (var lista = new Ixmezo.Winforms.Inventario.frmConsultaComprobantesInventario())
+                Operar(lista, () =>
+                {
+                    Campo<ComboBox>(lista, "cboComprobantes").SelectedValue = (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS;
+                    Campo<ComboBox>(lista, "cboBodegas").SelectedValue = 2;
+                    Campo<Button>(lista, "btnGenerar").PerformClick();
+                    Assert.Contains(ingreso, Campo<System.Collections.Generic.List<Ixmezo.Clases.ComprobantesOtrosIngresos>>(lista, "_OtrosIngresos").Select(c => c.OtrosIngresosId));
+                });
+            using (var vista = new Ixmezo.Winforms.Inventario.frmConsultaOtrosIngresos(ingreso))
+                Assert.Equal(8.00M, Convert.ToDecimal(Campo<Control>(vista, "txtTotal").Text));
+
+            OtrosIngresos.Get().Anular(ingreso, "ERROR");
+            using (var restauracion = new Ixmezo.Winforms.Inventario.frmRestauracionInventario((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso))
+                Operar(restauracion, () =>
+                {
+                    Campo<Control>(restauracion, "txtMotivo").Text = "DOCUMENTO VALIDO";
+                    Campo<Button>(restauracion, "btnRestaurar").PerformClick();
+                });
+            Assert.NotEqual((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
+        }
+
         static T Campo<T>(object formulario, string nombre)
         {
             return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
