@@ -385,7 +385,9 @@ namespace Ixmezo.Tests
 
         static void Llamar(object pantalla, string metodo, params object[] argumentos)
         {
-            pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, argumentos);
+            Type tipo = pantalla.GetType();
+            while (tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic) == null) tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, argumentos);
         }
 
         /// <summary>
@@ -490,9 +492,40 @@ namespace Ixmezo.Tests
             Assert.NotEqual((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
         }
 
+        /// <summary>
+        /// The weighing-in screen of the toolbar saves a ticket with the gross weight read for the
+        /// supplier, product and plate typed; its net weight waits for the weighing out.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeEntradaDeLaPantallaGuardaElTicket()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar))
+            {
+                var mensajes = Operar(pantalla, () =>
+                {
+                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
+                    identificacion.Text = "0912345678";
+                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+                    pantalla.BuscarProducto("3", 0);
+                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-4321";
+                    Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+                using (var conexion = BaseDatosTests.Abrir(Empresa))
+                    Assert.Equal("15000 0", new MySqlCommand("SELECT CONCAT(ROUND(PesoBruto), ' ', ROUND(PesoNeto)) FROM PesoBascula WHERE Placa = 'GBA-4321'", conexion).ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// A field of a screen, declared by its class or a class it derives from.
+        /// </summary>
         static T Campo<T>(object formulario, string nombre)
         {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+            Type tipo = formulario.GetType();
+            while (tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
         }
 
         /// <summary>
