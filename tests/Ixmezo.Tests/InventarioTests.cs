@@ -464,6 +464,30 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The transformation screen issues what is consumed from the origin warehouse and
+        /// receives the product made, carrying its cost, in the destination.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionDeLaPantallaElaboraElProducto()
+        {
+            Ingresar(2, 8, 4, 3.00M);
+            decimal consumido = Stock(2, 8), elaborado = Stock(2, 9);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacion(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    pantalla.BuscarProductoIngreso("9", 0);
+                    Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.Equal(new[] { consumido - 2, elaborado + 1 }, new[] { Stock(2, 8), Stock(2, 9) });
+        }
+
+        /// <summary>
         /// The list of inventory documents finds a receipt of the day, its view shows it, and the
         /// restore dialog, given a reason, brings it back once annulled.
         /// </summary>
