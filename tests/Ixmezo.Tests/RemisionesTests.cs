@@ -98,7 +98,8 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen, closing each message box it shows; the messages come back.
+        /// Runs an action of a screen, closing each message box and dialog it shows (printing); the
+        /// messages come back.
         /// </summary>
         static List<string> Responder(Action accion)
         {
@@ -112,6 +113,10 @@ namespace Ixmezo.Tests
                         {
                             mensajes.Add((string)abierto.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(abierto));
                             abierto.DialogResult = System.Windows.Forms.DialogResult.OK;
+                        }
+                        else if (abierto.Modal)
+                        {
+                            abierto.Close();
                         }
                 };
                 reloj.Start();
@@ -151,6 +156,15 @@ namespace Ixmezo.Tests
             producto.Precio = precio;
             producto.CostoUltimaCompra = precio;
             return producto;
+        }
+
+        /// <summary>
+        /// Calls a method of a screen the way its events do.
+        /// </summary>
+        static void Invocar(object pantalla, string metodo, params object[] argumentos)
+        {
+            pantalla.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Single(m => m.Name == metodo && m.GetParameters().Length == argumentos.Length && m.GetParameters()[0].ParameterType.IsInstanceOfType(argumentos[0])).Invoke(pantalla, argumentos);
         }
 
         static int Estado(int remisionId)
@@ -363,6 +377,57 @@ namespace Ixmezo.Tests
             Ixmezo.Entidades.Remision guia = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(601).Single();
             Assert.Equal(new object[] { 601, "GBA-1234", 2m }, new object[] { guia.TransportistaId, guia.PlacaTransportista, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guia.RemisionId).Single().Cantidad });
             Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoDespachadosPorFecha(6, System.DateTime.Today.AddDays(-1), System.DateTime.Today.AddDays(1)), v => v.VentaId == 601);
+        }
+
+        /// <summary>
+        /// The order screen takes the customer (its seller with it), a service and its quantity, and
+        /// saves the order with its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDePedidoGuardaElPedido()
+        {
+            Ixmezo.Winforms.Pedidos.frmEdicionPedido pantalla = null;
+            List<string> mensajes = Responder(() =>
+                {
+                    pantalla = new Ixmezo.Winforms.Pedidos.frmEdicionPedido(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                    pantalla.Show();
+                    Invocar(pantalla, "BuscarTercero", "600", 0);
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.CurrentCell = grilla.Rows[0].Cells["grcCodigo"];
+                    Invocar(pantalla, "AsignarProducto", Producto(601, 12.50m));
+                    Invocar(pantalla, "AsignarCantidad", 3m);
+                    Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "Pedido por pantalla";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
+                    pantalla.Dispose();
+                });
+            Assert.True(Leer("SELECT Total FROM Pedido WHERE Concepto = 'Pedido por pantalla'") != null, string.Join("|", mensajes));
+            Assert.Equal(new object[] { 37.50m, 602L }, new object[] { Convert.ToDecimal(Leer("SELECT Total FROM Pedido WHERE Concepto = 'Pedido por pantalla'")),
+                Convert.ToInt64(Leer("SELECT VendedorId FROM Pedido WHERE Concepto = 'Pedido por pantalla'")) });
+        }
+
+        /// <summary>
+        /// The expense screen takes the supplier, an expense product and its quantity at the VAT rate
+        /// typed, and saves the voucher with its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGastoGuardaElComprobante()
+        {
+            List<string> mensajes = Responder(() =>
+                {
+                    var pantalla = new Ixmezo.Winforms.Gastos.frmEdicionGasto(Ixmezo.Negocio.Sistema.Modo.Carga);
+                    pantalla.Show();
+                    Invocar(pantalla, "BuscarTercero", "600", 0);
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.CurrentCell = grilla.Rows[0].Cells[0];
+                    Invocar(pantalla, "AsignarProducto", Producto(602, 8.00m));
+                    Invocar(pantalla, "AsignarCantidad", 2m);
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPorcentajeIVA").Text = "15";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "Gasto por pantalla";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
+                    pantalla.Dispose();
+                });
+            Assert.True(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto por pantalla'") != null, string.Join("|", mensajes));
+            Assert.Equal(18.40m, Convert.ToDecimal(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto por pantalla'")));
         }
     }
 }

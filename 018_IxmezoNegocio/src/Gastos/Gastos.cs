@@ -67,8 +67,8 @@ namespace Ixmezo.Negocio.Gastos
         }
 
         /// <summary>
-        /// Stores the voucher in one transaction: a new one takes the next number of its emission
-        /// point and, when the expense process is to be posted, its journal entry; an edited one
+        /// Stores the voucher in one transaction: a new one (with no id yet, whatever the screen's
+        /// mode) takes the next number of its emission point and, when the expense process is to be posted, its journal entry; an edited one
         /// its header and lines anew.
         /// </summary>
         public int Guardar(Sistema.Modo modo, Gasto gasto)
@@ -87,7 +87,7 @@ namespace Ixmezo.Negocio.Gastos
                 {
                     throw new NegocioException("Ingrese un producto en el detalle.");
                 }
-                bool agregar = modo == Sistema.Modo.Agregar;
+                bool agregar = gasto.GastoId <= 0;
                 bool iniciado = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 try
                 {

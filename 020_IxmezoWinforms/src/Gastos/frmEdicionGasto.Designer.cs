@@ -889,7 +889,7 @@ namespace Ixmezo.Winforms.Gastos
             {
                 cboTiposGastos.DataSource = Ixmezo.Negocio.Sistema.TiposGasto.Get().ConsultarOrdenCodigo();
                 cboTiposGastos.DisplayMember = "Nombre";
-                cboTiposGastos.ValueMember = "GrupoGastoId";
+                cboTiposGastos.ValueMember = "TipoGastoId";
             }
             catch (Exception ex)
             {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposGastoConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoGasto ORDER BY Codigo;
+END
