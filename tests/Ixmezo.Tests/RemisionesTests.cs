@@ -49,9 +49,10 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
-                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10);
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
-                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10);
+                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15);
+                    INSERT INTO Bodega_Venta (BodegaId, VentaId) VALUES (1, 602);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
                     REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (600, 600, 600, 1, 4);
@@ -73,6 +74,8 @@ namespace Ixmezo.Tests
             }
         }
 
+        readonly System.Globalization.CultureInfo _Cultura = System.Threading.Thread.CurrentThread.CurrentCulture, _CulturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+
         public RemisionesTests(Bases bases)
         {
             Variables.ServidorBaseDatos = "localhost";
@@ -88,6 +91,9 @@ namespace Ixmezo.Tests
 
         public void Dispose()
         {
+            // The guides' list sets the culture of the thread for its date masks.
+            System.Threading.Thread.CurrentThread.CurrentCulture = _Cultura;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = _CulturaUI;
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
         }
@@ -428,6 +434,30 @@ namespace Ixmezo.Tests
                 });
             Assert.True(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto por pantalla'") != null, string.Join("|", mensajes));
             Assert.Equal(18.40m, Convert.ToDecimal(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto por pantalla'")));
+        }
+
+        /// <summary>
+        /// The guide screen for a sale finds the sale by its number, takes its line and, with the
+        /// trip and the carrier typed, saves the guide linked to the sale.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGuiaDeVentaGuardaLaGuia()
+        {
+            List<string> mensajes = Responder(() =>
+            {
+                var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemisionVenta(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                pantalla.Show();
+                Invocar(pantalla, "BuscarVenta", "001001", 602);
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboNovedades").SelectedValue = 70;
+                foreach (string campo in new[] { "txtPuntoPartida", "txtPuntoLlegada", "txtIdentificacionDestinatario", "txtNombreDestinatario", "txtDireccionDestinatario",
+                    "txtIdentificacionTransportista", "txtNombreTransportista", "txtDireccionTransportista", "txtPlacaTransportista" })
+                    Control<System.Windows.Forms.Control>(pantalla, campo).Text = "GUAYAQUIL";
+                Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                pantalla.Dispose();
+            });
+            List<Ixmezo.Entidades.Remision> guias = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(602);
+            Assert.True(guias.Count == 1, string.Join("|", mensajes));
+            Assert.Equal(3m, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guias[0].RemisionId).Single().Cantidad);
         }
     }
 }
