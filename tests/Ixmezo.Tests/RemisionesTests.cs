@@ -49,9 +49,9 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
-                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15);
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15), (603, 603, 600, 1, 1, 1, 5, 5, 5, 5);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
-                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15);
+                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15), (603, 6, 1, 600, 1, CURDATE(), '001001', 603, 5);
                     INSERT INTO Bodega_Venta (BodegaId, VentaId) VALUES (1, 602);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
@@ -458,6 +458,27 @@ namespace Ixmezo.Tests
             List<Ixmezo.Entidades.Remision> guias = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(602);
             Assert.True(guias.Count == 1, string.Join("|", mensajes));
             Assert.Equal(3m, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guias[0].RemisionId).Single().Cantidad);
+        }
+
+        /// <summary>
+        /// The dispatch screen takes the carrier by its id, a sale and the plate, and saves the
+        /// dispatch with the sale it carries.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeDespachoGuardaElDespacho()
+        {
+            List<string> mensajes = Responder(() =>
+            {
+                var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                pantalla.Show();
+                Invocar(pantalla, "BuscarTercero", "601", 0);
+                Control<Ixmezo.Negocio.Remisiones.Despacho>(pantalla, "_Despacho").AgregarDetalle(new List<Ixmezo.Clases.DetalleDespacho> { new Ixmezo.Clases.DetalleDespacho { VentaId = 603 } });
+                Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = "GBB-5678";
+                Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                pantalla.Dispose();
+            });
+            Assert.True(Leer("SELECT DespachoId FROM Despacho WHERE Placa = 'GBB-5678'") != null, string.Join("|", mensajes));
+            Assert.Equal(603L, Convert.ToInt64(Leer("SELECT d.ComprobanteId FROM DetalleDespacho d INNER JOIN Despacho s ON s.DespachoId = d.DespachoId WHERE s.Placa = 'GBB-5678'")));
         }
     }
 }
