@@ -16,12 +16,13 @@ using Ixmezo.Entorno;
 
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
-//using Ixmezo.Winforms.Remisiones;
+using Ixmezo.Winforms.Remisiones;
 using Ixmezo.Reportes;
 using Ixmezo.Configuracion;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.CuentasPorCobrar;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentaPorCobrar = Ixmezo.Entidades.CuentaPorCobrar;
 
 #endregion
 
