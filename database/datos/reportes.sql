@@ -147,6 +147,18 @@ INSERT INTO `FormatoDocumento` (`DocumentoId`, `Matricial`, `Nombre`, `Predeterm
   (28, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
   (30, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
   (60, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (57, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (12, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Ventas\\repComprobanteVenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (10, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Inventario\\repComprobanteInventario.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (73, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Inventario\\repComprobanteInventario.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (47, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Caja\\repComprobanteCaja.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (7, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Ventas\\repComprobanteVenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (55, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Caja\\repComprobanteCaja.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (14, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Ventas\\repComprobanteVenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (4, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Compras\\repComprobanteCompra.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (65, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Caja\\repComprobanteCaja.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (48, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Cuentas\\repComprobanteCuenta.rdlc', 'S', 'N', 'ARCHIVO', 0),
+  (67, 'N', 'Formato 1', 'S', 1, 0, 0, 'Comprobantes\\Inventario\\repComprobanteInventario.rdlc', 'S', 'N', 'ARCHIVO', 0),
   (36, 'S', 'Formato 1', 'S', 1, 40, 10, '', 'N', 'S', 'PROGRAMACION', 0);
 INSERT INTO `VariableEntonno` (`VariableEntornoId`, `Nombre`, `Alias`) VALUES
   (1, 'EMPRESA.NOMBRE', 'Empresa');
@@ -172,7 +184,10 @@ INSERT INTO `DetalleFormatoDocumento` (`FormatoDocumentoId`, `Tipo`, `CampoId`, 
   WHERE f.`DocumentoId` = 36 AND f.`MetodoGeneracion` = 'PROGRAMACION';
 INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Activo`)
   SELECT m.`ModuloId`, CONCAT(m.`Codigo`, '_reportes'), 'REPORTES', 'REPORTES', m.`MenuId`, 1, 99, 'S' FROM `Menu` m
-  WHERE m.`Nivel` = 0 AND m.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`);
+  WHERE m.`Nivel` = 0 AND (m.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`) OR m.`ModuloId` = 4);
 INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `Parametros`, `Activo`)
   SELECT g.`ModuloId`, CONCAT(g.`Codigo`, '_visor'), 'REPORTES', 'REPORTES', g.`MenuId`, 2, 1, 'Ixmezo.Reportes.frmVisorReportes', 'IxmezoReportes.dll', 1, CONCAT('INT32:', g.`ModuloId`), 'S' FROM `Menu` g
-  WHERE g.`Nivel` = 1 AND g.`Codigo` LIKE '%\_reportes';
+  WHERE g.`Nivel` = 1 AND g.`Codigo` LIKE '%\_reportes' AND g.`ModuloId` IN (SELECT `ModuloId` FROM `Reporte`);
+INSERT INTO `Menu` (`ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `Parametros`, `Activo`)
+  SELECT g.`ModuloId`, 'panel_control_visor_admin', 'REPORTES DEL SISTEMA', 'REPORTES DEL SISTEMA', g.`MenuId`, 2, 2, 'Ixmezo.Reportes.frmVisorReportesAdmin', 'IxmezoReportes.dll', 1, 'INT32:4', 'S' FROM `Menu` g
+  WHERE g.`Codigo` = 'panel_control_reportes';

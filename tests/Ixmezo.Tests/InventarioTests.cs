@@ -46,7 +46,8 @@ namespace Ixmezo.Tests
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
-                    "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
+                    "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
+                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -95,19 +96,20 @@ namespace Ixmezo.Tests
         /// <summary>
         /// An other-receipt as frmEdicionOtrosIngresos fills and saves it.
         /// </summary>
-        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false)
+        internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false, System.DateTime? fecha = null)
         {
+            System.DateTime emision = fecha ?? Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
             var ingreso = new OtroIngreso(default(Modo));
             ingreso.AsignarModo(Modo.Agregar);
             ingreso.AsignarTercero(1);
-            ingreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, Producto(productoId));
+            ingreso.AsignarProducto(0, emision, bodegaId, Producto(productoId));
             ingreso.AsignarCantidad(0, cantidad);
             ingreso.AsignarCostoUnitario(0, costo);
             ingreso.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
             ingreso.AsignarMotivoMovimientoInventario(1);
             ingreso.AsignarBodega(bodegaId);
             ingreso.AsignarBodegaOrigen(bodegaId);
-            ingreso.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
+            ingreso.AsignarFechaEmision(emision);
             ingreso.AsignarConcepto("AJUSTE");
             ingreso.AsignarNotas("");
             ingreso.AsignarContabilizar(contabilizar);
@@ -238,6 +240,47 @@ namespace Ixmezo.Tests
             Assert.Equal(10.00M, Costo(1, 5));
         }
 
+        /// <summary>
+        /// A transformation by purchase lines takes in the lines of the purchases issued at a point
+        /// between two dates, leaves out those ticked to be left out, and keeps the rest with it.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionPorComprasGuardaLasLineasDeCompraQueToma()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            int punto = Variables.PuntoEmision.PuntoEmisionId;
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Gasto) VALUES " +
+                "(9001, " + punto + ", 1, 1, 1, CURDATE(), CURDATE(), '001001', 9001, 'N'), (9002, " + punto + ", 1, 1, 1, CURDATE(), CURDATE(), '001001', 9002, 'N');" +
+                "REPLACE INTO DetalleCompra (DetalleCompraId, CompraId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total, Genero) VALUES " +
+                "(9001, 9001, 4, 1, 10, 5, 50, 'FISICO'), (9002, 9002, 4, 1, 2, 5, 10, 'FISICO');");
+            Ingresar(1, 8, 5, 2.00M);
+            var transformacion = new TransformacionProducto();
+            transformacion.AsignarModo(Modo.Agregar);
+            transformacion.AsignarTercero(1);
+            transformacion.AsignarPuntoEmision(punto);
+            transformacion.AsignarMotiovMovimientoInventario(1);
+            transformacion.AsignarBodegaOrigen(1);
+            transformacion.AsignarBodegaDestino(1);
+            transformacion.AsignarFechaEmision(hoy);
+            transformacion.AsignarConcepto("PILADO");
+            transformacion.AsignarNotas("");
+            transformacion.AsignarContabilizar(false);
+            transformacion.AsignarProductoEgreso(0, hoy, 1, Producto(8));
+            transformacion.AsignarCantidadEgreso(0, hoy, 1, 1);
+            transformacion.AsignarProductoIngreso(9);
+            transformacion.AsignarCantidadIngreso(1);
+            transformacion.AgregarCompra(punto, 1, hoy, hoy);
+            Assert.Equal(new[] { 9001, 9002 }, transformacion.DetalleCompras.Select(c => c.DetalleCompraId).OrderBy(i => i));
+            transformacion.DetalleCompras.Single(c => c.DetalleCompraId == 9001).Seleccionado = false;
+            transformacion.EliminarCompras(transformacion.DetalleCompras);
+            transformacion.Procesar();
+            int[] ids = TransformacionesProductos.Get().Agregar(transformacion, true);
+
+            var guardada = new TransformacionProducto();
+            Assert.True(guardada.Buscar(ids[0]));
+            Assert.Equal(50M, guardada.DetalleCompras.Single(c => c.DetalleCompraId == 9001).Total);
+        }
+
         static Ixmezo.Entidades.Bascula Bascula()
         {
             return Ixmezo.Datos.Async.Sistema.Basculas.Get().Consultar(1)[0];
@@ -299,9 +342,214 @@ namespace Ixmezo.Tests
             Assert.False(peso.ErrorImpurezas);
         }
 
+        /// <summary>
+        /// The cost-of-sales window sums what the documents of a day carry into stock and what the
+        /// kardex holds for them: a receipt of the day adds its total to both, and the two agree.
+        /// </summary>
+        [Fact]
+        public void ElResumenDelCostoDeVentaSumaLosIngresosDelDiaEnDocumentosYKardex()
+        {
+            // The window's worker reports back on the window's thread, as under Application.Run.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaCostoVentaDetallado())
+            {
+                formulario.Show();
+                // The worker reads the dates in its thread's culture: the first of January reads alike in any.
+                System.DateTime dia = new System.DateTime(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().Year, 1, 1);
+                Campo<Control>(formulario, "txtFechaDesde").Text = dia.ToString("dd/MM/yyyy");
+                Campo<Control>(formulario, "txtFechaHasta").Text = dia.ToString("dd/MM/yyyy");
+                Func<string, decimal> resumen = nombre => Convert.ToDecimal(Campo<Control>(formulario, nombre).Text);
+                Action resumir = () =>
+                {
+                    Campo<Button>(formulario, "btnResumen").PerformClick();
+                    while (!Campo<Button>(formulario, "btnResumen").Enabled) Application.DoEvents();
+                };
+                resumir();
+                decimal antes = resumen("txtInventarioOtrosIngresos");
+                Ingresar(1, 7, 4, 3.00M, false, dia);
+                resumir();
+                Assert.Equal(antes + 12.00M, resumen("txtInventarioOtrosIngresos"));
+                Assert.Equal(0M, resumen("__txtInventarioKardexOtrosIngresos"));
+            }
+        }
+
+        /// <summary>
+        /// Shows a screen and runs an action on it, answering its message boxes and closing the
+        /// windows it opens (the printing of the document saved).
+        /// </summary>
+        static System.Collections.Generic.List<string> Operar(Form pantalla, Action accion)
+        {
+            pantalla.Show();
+            return SistemaSeguridadTests.Responder(accion, (Action<Form>)(v => { }));
+        }
+
+        static void Llamar(object pantalla, string metodo, params object[] argumentos)
+        {
+            Type tipo = pantalla.GetType();
+            while (tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic) == null) tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, argumentos);
+        }
+
+        /// <summary>
+        /// Types the supplier's identification and presses Enter, as the document screens look it up.
+        /// </summary>
+        static void Tercero(Form pantalla)
+        {
+            Control identificacion = Campo<Control>(pantalla, "txtIdentificacion");
+            identificacion.Text = "0912345678";
+            Llamar(pantalla, "txtIdentificacion_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>
+        /// The other-receipt screen (Ctrl+I) saves the lines typed into the warehouse chosen.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeLaPantallaEntraAlStock()
+        {
+            decimal antes = Stock(2, 8);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboMotivosMovimientoInventario").SelectedValue = 1;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 3M);
+                    Llamar(pantalla, "AsignarCostoUnitario", 2M);
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.Equal(antes + 3, Stock(2, 8));
+        }
+
+        /// <summary>
+        /// The other-issue screen (Ctrl+E) takes the lines typed out of the warehouse chosen.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDeLaPantallaSaleDelStock()
+        {
+            Ingresar(2, 8, 5, 1.00M);
+            decimal antes = Stock(2, 8);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.Equal(antes - 2, Stock(2, 8));
+        }
+
+        /// <summary>
+        /// The transfer screen moves the lines typed from the origin warehouse to the destination.
+        /// </summary>
+        [Fact]
+        public void LaTransferenciaDeLaPantallaPasaElStockDeBodega()
+        {
+            Ingresar(1, 8, 5, 1.00M);
+            decimal origen = Stock(1, 8), destino = Stock(2, 8);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransferencia(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cmbBodegasOrigen").SelectedValue = 1;
+                    Campo<ComboBox>(pantalla, "cmbBodegasDestino").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cmbNovedades").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
+                });
+            Assert.Equal(new[] { origen - 2, destino + 2 }, new[] { Stock(1, 8), Stock(2, 8) });
+        }
+
+        /// <summary>
+        /// The transformation screen issues what is consumed from the origin warehouse and
+        /// receives the product made, carrying its cost, in the destination.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionDeLaPantallaElaboraElProducto()
+        {
+            Ingresar(2, 8, 4, 3.00M);
+            decimal consumido = Stock(2, 8), elaborado = Stock(2, 9);
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacion(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    pantalla.BuscarProductoIngreso("9", 0);
+                    Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.Equal(new[] { consumido - 2, elaborado + 1 }, new[] { Stock(2, 8), Stock(2, 9) });
+        }
+
+        /// <summary>
+        /// The list of inventory documents finds a receipt of the day, its view shows it, and the
+        /// restore dialog, given a reason, brings it back once annulled.
+        /// </summary>
+        [Fact]
+        public void LaListaMuestraElIngresoYLaRestauracionLoDevuelve()
+        {
+            int ingreso = Ingresar(2, 9, 2, 4.00M);
+            using (var lista = new Ixmezo.Winforms.Inventario.frmConsultaComprobantesInventario())
+                Operar(lista, () =>
+                {
+                    Campo<ComboBox>(lista, "cboComprobantes").SelectedValue = (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS;
+                    Campo<ComboBox>(lista, "cboBodegas").SelectedValue = 2;
+                    Campo<Button>(lista, "btnGenerar").PerformClick();
+                    Assert.Contains(ingreso, Campo<System.Collections.Generic.List<Ixmezo.Clases.ComprobantesOtrosIngresos>>(lista, "_OtrosIngresos").Select(c => c.OtrosIngresosId));
+                });
+            using (var vista = new Ixmezo.Winforms.Inventario.frmConsultaOtrosIngresos(ingreso))
+                Assert.Equal(8.00M, Convert.ToDecimal(Campo<Control>(vista, "txtTotal").Text));
+
+            OtrosIngresos.Get().Anular(ingreso, "ERROR");
+            using (var restauracion = new Ixmezo.Winforms.Inventario.frmRestauracionInventario((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso))
+                Operar(restauracion, () =>
+                {
+                    Campo<Control>(restauracion, "txtMotivo").Text = "DOCUMENTO VALIDO";
+                    Campo<Button>(restauracion, "btnRestaurar").PerformClick();
+                });
+            Assert.NotEqual((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
+        }
+
+        /// <summary>
+        /// The weighing-in screen of the toolbar saves a ticket with the gross weight read for the
+        /// supplier, product and plate typed; its net weight waits for the weighing out.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeEntradaDeLaPantallaGuardaElTicket()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar))
+            {
+                var mensajes = Operar(pantalla, () =>
+                {
+                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
+                    identificacion.Text = "0912345678";
+                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+                    pantalla.BuscarProducto("3", 0);
+                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-4321";
+                    Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+                using (var conexion = BaseDatosTests.Abrir(Empresa))
+                    Assert.Equal("15000 0", new MySqlCommand("SELECT CONCAT(ROUND(PesoBruto), ' ', ROUND(PesoNeto)) FROM PesoBascula WHERE Placa = 'GBA-4321'", conexion).ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// A field of a screen, declared by its class or a class it derives from.
+        /// </summary>
         static T Campo<T>(object formulario, string nombre)
         {
-            return (T)formulario.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
+            Type tipo = formulario.GetType();
+            while (tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(formulario);
         }
 
         /// <summary>

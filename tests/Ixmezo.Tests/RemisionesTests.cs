@@ -48,6 +48,11 @@ namespace Ixmezo.Tests
                         (611, 55, 'Subtotal', 1, 'Gasto', 'GastoId', 'N', 1, 1), (612, 55, 'IVA', 1, 'Gasto', 'GastoId', 'N', 2, 1), (613, 55, 'Total', 0, 'Gasto', 'GastoId', 'N', 3, 1);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15), (603, 603, 600, 1, 1, 1, 5, 5, 5, 5);
+                    REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
+                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15), (603, 6, 1, 600, 1, CURDATE(), '001001', 603, 5);
+                    INSERT INTO Bodega_Venta (BodegaId, VentaId) VALUES (1, 602);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
                     REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (600, 600, 600, 1, 4);
@@ -69,6 +74,8 @@ namespace Ixmezo.Tests
             }
         }
 
+        readonly System.Globalization.CultureInfo _Cultura = System.Threading.Thread.CurrentThread.CurrentCulture, _CulturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+
         public RemisionesTests(Bases bases)
         {
             Variables.ServidorBaseDatos = "localhost";
@@ -84,6 +91,9 @@ namespace Ixmezo.Tests
 
         public void Dispose()
         {
+            // The guides' list sets the culture of the thread for its date masks.
+            System.Threading.Thread.CurrentThread.CurrentCulture = _Cultura;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = _CulturaUI;
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
         }
@@ -94,14 +104,12 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Shows the screen, sets its controls and presses its buttons in turn, closing each message
-        /// box it shows; the messages come back.
+        /// Runs an action of a screen, closing each message box and dialog it shows (printing); the
+        /// messages come back.
         /// </summary>
-        static List<string> Pulsar(System.Windows.Forms.Form pantalla, Action preparar, params string[] botones)
+        static List<string> Responder(Action accion)
         {
             var mensajes = new List<string>();
-            pantalla.Show();
-            preparar();
             using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 reloj.Tick += (o, e) =>
@@ -112,11 +120,28 @@ namespace Ixmezo.Tests
                             mensajes.Add((string)abierto.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(abierto));
                             abierto.DialogResult = System.Windows.Forms.DialogResult.OK;
                         }
+                        else if (abierto.Modal)
+                        {
+                            abierto.Close();
+                        }
                 };
                 reloj.Start();
-                foreach (string boton in botones) Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+                accion();
             }
             return mensajes;
+        }
+
+        /// <summary>
+        /// Shows the screen, sets its controls and presses its buttons in turn.
+        /// </summary>
+        static List<string> Pulsar(System.Windows.Forms.Form pantalla, Action preparar, params string[] botones)
+        {
+            return Responder(() =>
+            {
+                pantalla.Show();
+                preparar();
+                foreach (string boton in botones) Control<System.Windows.Forms.Button>(pantalla, boton).PerformClick();
+            });
         }
 
         static object Leer(string sql)
@@ -137,6 +162,15 @@ namespace Ixmezo.Tests
             producto.Precio = precio;
             producto.CostoUltimaCompra = precio;
             return producto;
+        }
+
+        /// <summary>
+        /// Calls a method of a screen the way its events do.
+        /// </summary>
+        static void Invocar(object pantalla, string metodo, params object[] argumentos)
+        {
+            pantalla.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Single(m => m.Name == metodo && m.GetParameters().Length == argumentos.Length && m.GetParameters()[0].ParameterType.IsInstanceOfType(argumentos[0])).Invoke(pantalla, argumentos);
         }
 
         static int Estado(int remisionId)
@@ -289,6 +323,162 @@ namespace Ixmezo.Tests
             Assert.Equal(new object[] { 30.00m, 4.50m, 34.50m, 1 }, new object[] { guardado.Subtotal, guardado.IVA, guardado.Total, guardado.Numero - Ixmezo.Negocio.Gastos.Gastos.Get().Consultar(sinAsiento).Single().Numero });
             Assert.Equal(30.00m, Ixmezo.Negocio.Gastos.Gastos.Get().ConsultarDetalle(gastoId).Single().Total);
             Assert.Equal(new[] { 34.50m, 34.50m, 30.00m }, new[] { asiento("d.Debe"), asiento("d.Haber"), asiento("IF(d.CuentaContableId = 611, d.Debe, 0)") });
+        }
+
+        /// <summary>
+        /// A guide for the sale carries its line for what the sale's earlier guide left (5 sold, 4
+        /// carried), never more; saved, it is linked to the sale and the sale has nothing left to carry.
+        /// </summary>
+        [Fact]
+        public void UnaGuiaLlevaLasLineasDeLaVenta()
+        {
+            var remision = new Ixmezo.Negocio.Remisiones.Remision(Ixmezo.Negocio.Sistema.Modo.Agregar, 10);
+            Assert.True(remision.BuscarVenta(6, "001001", 600));
+            Ixmezo.Clases.DetalleRemision linea = remision.Detalle.Single();
+            Assert.Equal(new object[] { 600, 5m, 4m, 1m }, new object[] { linea.ProductoId, linea.CantidadVendidas, linea.CantidadRemitidas, linea.Cantidad });
+            Assert.Equal(600, remision.Remisiones.Single().RemisionId);
+            Assert.Throws<Ixmezo.Negocio.NegocioException>(() => remision.AsignarCantidad(0, 2));
+
+            remision.PuntoEmisionId = 1;
+            remision.MotivoMovimientoInventarioId = 70;
+            remision.TransportistaId = 601;
+            int remisionId = Ixmezo.Negocio.Remisiones.Remisiones.Get().AgregarPorVenta(remision);
+
+            Assert.Equal(1m, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(remisionId).Single().Cantidad);
+            var otra = new Ixmezo.Negocio.Remisiones.Remision(Ixmezo.Negocio.Sistema.Modo.Agregar, 10);
+            Assert.True(otra.BuscarVenta(6, 600));
+            Assert.Equal(0m, otra.Detalle.Single().CantidadDisponible);
+            Assert.Equal(2, otra.Remisiones.Count);
+        }
+
+        /// <summary>
+        /// The sales not yet dispatched are offered; the one chosen goes in the dispatch, which, asked
+        /// to, makes its guide carried by the dispatch's carrier, and the sale is no longer offered.
+        /// </summary>
+        [Fact]
+        public void UnDespachoLlevaSusVentasConSusGuias()
+        {
+            List<Ixmezo.Clases.ComprobantesVenta> ventas;
+            Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho dialogo = null;
+            Assert.Empty(Responder(() => dialogo = new Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho()));
+            using (var pantalla = dialogo)
+            {
+                Pulsar(pantalla, () =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.ClearSelection();
+                    grilla.Rows[((List<Ixmezo.Clases.ComprobantesVenta>)grilla.DataSource).FindIndex(v => v.VentaId == 601)].Selected = true;
+                }, "btnAceptar");
+                ventas = (List<Ixmezo.Clases.ComprobantesVenta>)pantalla.ValReturn;
+            }
+            var despacho = new Ixmezo.Negocio.Remisiones.Despacho(Ixmezo.Negocio.Sistema.Modo.Agregar);
+            despacho.AgregarDetalle(ventas.FindAll(v => v.Seleccionado).ConvertAll(v => new Ixmezo.Clases.DetalleDespacho { VentaId = v.VentaId }));
+            despacho.PuntoEmisionId = 1;
+            despacho.AsignarTercero(601);
+            despacho.Placa = "GBA-1234";
+            despacho.AsignarGenerarGuias(true);
+            int despachoId = Ixmezo.Negocio.Remisiones.Despachos.Get().Agregar(despacho);
+
+            Assert.Equal(601, Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarDetalle(despachoId).Single().VentaId);
+            Ixmezo.Entidades.Remision guia = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(601).Single();
+            Assert.Equal(new object[] { 601, "GBA-1234", 2m }, new object[] { guia.TransportistaId, guia.PlacaTransportista, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guia.RemisionId).Single().Cantidad });
+            Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoDespachadosPorFecha(6, System.DateTime.Today.AddDays(-1), System.DateTime.Today.AddDays(1)), v => v.VentaId == 601);
+        }
+
+        /// <summary>
+        /// The order screen takes the customer (its seller with it), a service and its quantity, and
+        /// saves the order with its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDePedidoGuardaElPedido()
+        {
+            Ixmezo.Winforms.Pedidos.frmEdicionPedido pantalla = null;
+            List<string> mensajes = Responder(() =>
+                {
+                    pantalla = new Ixmezo.Winforms.Pedidos.frmEdicionPedido(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                    pantalla.Show();
+                    Invocar(pantalla, "BuscarTercero", "600", 0);
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.CurrentCell = grilla.Rows[0].Cells["grcCodigo"];
+                    Invocar(pantalla, "AsignarProducto", Producto(601, 12.50m));
+                    Invocar(pantalla, "AsignarCantidad", 3m);
+                    Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "Pedido por pantalla";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
+                    pantalla.Dispose();
+                });
+            Assert.True(Leer("SELECT Total FROM Pedido WHERE Concepto = 'Pedido por pantalla'") != null, string.Join("|", mensajes));
+            Assert.Equal(new object[] { 37.50m, 602L }, new object[] { Convert.ToDecimal(Leer("SELECT Total FROM Pedido WHERE Concepto = 'Pedido por pantalla'")),
+                Convert.ToInt64(Leer("SELECT VendedorId FROM Pedido WHERE Concepto = 'Pedido por pantalla'")) });
+        }
+
+        /// <summary>
+        /// The expense screen takes the supplier, an expense product and its quantity at the VAT rate
+        /// typed, and saves the voucher with its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGastoGuardaElComprobante()
+        {
+            List<string> mensajes = Responder(() =>
+                {
+                    var pantalla = new Ixmezo.Winforms.Gastos.frmEdicionGasto(Ixmezo.Negocio.Sistema.Modo.Carga);
+                    pantalla.Show();
+                    Invocar(pantalla, "BuscarTercero", "600", 0);
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.CurrentCell = grilla.Rows[0].Cells[0];
+                    Invocar(pantalla, "AsignarProducto", Producto(602, 8.00m));
+                    Invocar(pantalla, "AsignarCantidad", 2m);
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPorcentajeIVA").Text = "15";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "Gasto por pantalla";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
+                    pantalla.Dispose();
+                });
+            Assert.True(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto por pantalla'") != null, string.Join("|", mensajes));
+            Assert.Equal(18.40m, Convert.ToDecimal(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto por pantalla'")));
+        }
+
+        /// <summary>
+        /// The guide screen for a sale finds the sale by its number, takes its line and, with the
+        /// trip and the carrier typed, saves the guide linked to the sale.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGuiaDeVentaGuardaLaGuia()
+        {
+            List<string> mensajes = Responder(() =>
+            {
+                var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemisionVenta(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                pantalla.Show();
+                Invocar(pantalla, "BuscarVenta", "001001", 602);
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboNovedades").SelectedValue = 70;
+                foreach (string campo in new[] { "txtPuntoPartida", "txtPuntoLlegada", "txtIdentificacionDestinatario", "txtNombreDestinatario", "txtDireccionDestinatario",
+                    "txtIdentificacionTransportista", "txtNombreTransportista", "txtDireccionTransportista", "txtPlacaTransportista" })
+                    Control<System.Windows.Forms.Control>(pantalla, campo).Text = "GUAYAQUIL";
+                Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                pantalla.Dispose();
+            });
+            List<Ixmezo.Entidades.Remision> guias = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(602);
+            Assert.True(guias.Count == 1, string.Join("|", mensajes));
+            Assert.Equal(3m, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guias[0].RemisionId).Single().Cantidad);
+        }
+
+        /// <summary>
+        /// The dispatch screen takes the carrier by its id, a sale and the plate, and saves the
+        /// dispatch with the sale it carries.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeDespachoGuardaElDespacho()
+        {
+            List<string> mensajes = Responder(() =>
+            {
+                var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                pantalla.Show();
+                Invocar(pantalla, "BuscarTercero", "601", 0);
+                Control<Ixmezo.Negocio.Remisiones.Despacho>(pantalla, "_Despacho").AgregarDetalle(new List<Ixmezo.Clases.DetalleDespacho> { new Ixmezo.Clases.DetalleDespacho { VentaId = 603 } });
+                Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = "GBB-5678";
+                Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                pantalla.Dispose();
+            });
+            Assert.True(Leer("SELECT DespachoId FROM Despacho WHERE Placa = 'GBB-5678'") != null, string.Join("|", mensajes));
+            Assert.Equal(603L, Convert.ToInt64(Leer("SELECT d.ComprobanteId FROM DetalleDespacho d INNER JOIN Despacho s ON s.DespachoId = d.DespachoId WHERE s.Placa = 'GBB-5678'")));
         }
     }
 }

@@ -26,12 +26,12 @@ namespace Ixmezo.Tests
             public Bases()
             {
                 NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
-                // Two clients: invoices, a payment, a voided invoice, a credit note after the report's date.
+                // Two clients: a sale's and a receivable's invoices, a payment, a voided invoice, a credit note after the report's date.
                 DatosAsyncTests.Mysql("USE " + Empresa + @";
                     REPLACE INTO Tercero (TerceroId, Identificacion, Nombre, Cliente) VALUES (50, '0990000001', 'CLIENTE UNO', 'S'), (51, '0990000002', 'CLIENTE DOS', 'S');
                     REPLACE INTO TerceroCliente (TerceroId, MaximoCredito) VALUES (50, 500);
                     REPLACE INTO CuentaPorCobrar (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, Monto, Saldo, Total) VALUES
-                        (1, 16, 50, 1, '001001', 1, '2024-01-10', 100, 70, 100), (1, 16, 50, 1, '001001', 2, '2024-02-10', 50, 50, 50),
+                        (1, 6, 50, 1, '001001', 1, '2024-01-10', 100, 70, 100), (1, 16, 50, 1, '001001', 2, '2024-02-10', 50, 50, 50),
                         (1, 31, 50, 1, '001001', 1, '2024-02-15', 30, 0, 30), (1, 16, 50, 3, '001001', 3, '2024-02-16', 999, 999, 999),
                         (1, 34, 51, 1, '001001', 1, '2024-03-01', 80, 80, 80), (1, 33, 51, 1, '001001', 1, '2025-01-05', 80, 0, 80);
                     REPLACE INTO Tercero (TerceroId, Identificacion, Nombre, Proveedor) VALUES (60, '0990000003', 'PROVEEDOR', 'S');
@@ -66,7 +66,23 @@ namespace Ixmezo.Tests
                     REPLACE INTO OtrosIngresos_OrdenProduccion (OtrosIngresosId, OrdenProduccionId) VALUES (1, 1);
                     REPLACE INTO Venta (VentaId, EstadoDocumentoId) VALUES (1, 1), (2, 3);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad) VALUES (1, 1, 1, 8), (2, 2, 1, 5);
-                    REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);");
+                    REPLACE INTO DetalleVenta_OrdenProduccion (DetalleVentaId, OrdenProduccionId) VALUES (1, 1), (2, 1);
+                    REPLACE INTO FormatoDocumento (FormatoDocumentoId, DocumentoId, Matricial, Nombre, Predeterminado, Copias, FilasMatricial, FilasDetalle, NombreArchivo, VistaPrevia, LimitarFilasDetalle, MetodoGeneracion, Continuo,
+                        ComandosESCPOSInicioImpresion, ComandosESCPOSFinImpresion) VALUES (900, 36, 'S', 'Formato continuo', 'N', 1, 40, 10, '', 'N', 'N', 'PROGRAMACION', 0, 'INT:27;STRING:@', 'INT:12');
+                    DELETE FROM DetalleFormatoDocumento WHERE FormatoDocumentoId = 900;
+                    INSERT INTO DetalleFormatoDocumento (FormatoDocumentoId, Tipo, CampoId, VariableEntornoId, Etiqueta, X, Y, TipoDato, Longitud, Decimales, Alineacion, Ubicacion, Caracter, Visible)
+                        SELECT 900, d.Tipo, d.CampoId, d.VariableEntornoId, d.Etiqueta, d.X, d.Y, d.TipoDato, d.Longitud, d.Decimales, d.Alineacion, d.Ubicacion, d.Caracter, d.Visible
+                        FROM DetalleFormatoDocumento d INNER JOIN FormatoDocumento f ON f.FormatoDocumentoId = d.FormatoDocumentoId WHERE f.DocumentoId = 36 AND f.Nombre = 'Formato 1';
+                    REPLACE INTO TipoFormulaOrdenProduccion (TipoFormulaOrdenProduccionId, Codigo, Nombre) VALUES (1, '01', 'BALANCEADO');
+                    REPLACE INTO FormulaOrdenProduccion (FormulaOrdenProduccionId, TipoFormulaOrdenProduccionId, UnidadMedidaBasicaId, UnidadMedidaId, Codigo, Nombre, Activo, FechaCreacion, Cantidad)
+                        VALUES (1, 1, 1, 1, 'F01', 'BALANCEADO', 'S', '2024-04-01', 60);
+                    REPLACE INTO DetalleFormulaOrdenProduccion (DetalleFormulaOrdenProduccionId, FormulaOrdenProduccionId, ProductoId, Cantidad, Porcentaje) VALUES (1, 1, 1, 60, 100);
+                    REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Subtotal, Total) VALUES (1, 1, 60, 1, '2024-05-02', '001001', 7, 12, 12);
+                    REPLACE INTO DetalleGasto (DetalleGastoId, GastoId, ProductoId, Cantidad, PrecioUnitario, Total) VALUES (1, 1, 1, 2, 6, 12);
+                    REPLACE INTO Producto (ProductoId, ClaseProductoId, Codigo, Nombre, Recetario) VALUES (2, 1, 'P2', 'JARABE', 'S');
+                    REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total) VALUES (5, 1, 6, 50, 1, '2024-05-03', '001001', 9, 40);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, Cantidad, PrecioUnitario, Total) VALUES (5, 5, 1, 1, 10, 10), (6, 5, 2, 3, 10, 30);
+                    REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden) VALUES (1, 25, 2502, 'S', 1);");
             }
         }
 
@@ -122,11 +138,10 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// A report built from its stored fields asks for the fields to show; the field left
-        /// unchecked is not a column of what the report engine lays out.
+        /// Runs the receivables report built from its stored fields, with elegir answering the
+        /// dialog that asks for the fields, and gives the viewer it was laid out in.
         /// </summary>
-        [Fact]
-        public void UnReporteDeCamposMuestraLosCamposQueQuedanMarcados()
+        static void CorrerReporteDeCampos(Action<Form> elegir, Action<ReportViewer> leer)
         {
             using (Form visor = new Ixmezo.Reportes.frmVisorReportes(6))
             {
@@ -134,27 +149,107 @@ namespace Ixmezo.Tests
                 ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
                 reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Origen == "PROGRAMACION");
                 visor.Controls.Find("txtFecha", true)[0].Text = new System.DateTime(2024, 12, 31).ToShortDateString();
-                int campos = 0;
                 Timer reloj = new Timer { Interval = 100 };
                 reloj.Tick += (o, e) =>
                 {
-                    Form elegir = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmCamposReporte);
-                    if (elegir == null) return;
+                    Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmCamposReporte);
+                    if (dialogo == null) return;
                     reloj.Stop();
-                    CheckedListBox lista = (CheckedListBox)elegir.Controls.Find("lstCampos", true)[0];
-                    campos = lista.Items.Count;
-                    lista.SetItemChecked(0, false);
-                    ((Button)elegir.Controls.Find("btnAceptar", true)[0]).PerformClick();
+                    elegir(dialogo);
+                    ((Button)dialogo.Controls.Find("btnAceptar", true)[0]).PerformClick();
                 };
                 reloj.Start();
                 ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+                leer((ReportViewer)visor.Controls.Find("reportViewer", true)[0]);
+            }
+        }
 
-                ReportViewer pantalla = (ReportViewer)visor.Controls.Find("reportViewer", true)[0];
+        /// <summary>
+        /// A report built from its stored fields asks for the fields to show; the field left
+        /// unchecked is not a column of what the report engine lays out.
+        /// </summary>
+        [Fact]
+        public void UnReporteDeCamposMuestraLosCamposQueQuedanMarcados()
+        {
+            int campos = 0;
+            CorrerReporteDeCampos(elegir =>
+            {
+                CheckedListBox lista = (CheckedListBox)elegir.Controls.Find("lstCampos", true)[0];
+                campos = lista.Items.Count;
+                lista.SetItemChecked(0, false);
+            }, pantalla =>
+            {
                 DataGridView cuadricula = pantalla.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
-                Assert.Equal(8, campos);
                 Assert.Equal(7, cuadricula.Columns.Count);
                 Assert.Equal("Cliente", cuadricula.Columns[0].HeaderText);
                 Assert.Equal(2, cuadricula.Rows.Count);
+            });
+            Assert.Equal(8, campos);
+        }
+
+        /// <summary>
+        /// Grouped by its stored section, the report of fields is laid out with a group on that
+        /// field whose footer sums the field marked as a total, as the table's footer does; the
+        /// other footer cells stay blank.
+        /// </summary>
+        [Fact]
+        public void ElReporteDeCamposAgrupadoSumaLosTotalesDeCadaGrupo()
+        {
+            string definicion = null;
+            CorrerReporteDeCampos(elegir => ((CheckBox)elegir.Controls.Find("chkAgrupar", true)[0]).Checked = true,
+                pantalla => definicion = (string)typeof(LocalReport).GetField("_definicion", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pantalla.LocalReport));
+            System.Xml.Linq.XNamespace rdl = Ixmezo.ReportViewerEngine.Report.RdlNamespace;
+            System.Xml.Linq.XElement tabla = System.Xml.Linq.XDocument.Parse(definicion).Descendants(rdl + "Table").Single();
+            Assert.Equal(8, tabla.Element(rdl + "TableColumns").Elements().Count());
+            System.Xml.Linq.XElement grupo = tabla.Descendants(rdl + "TableGroup").Single();
+            Assert.Equal("=Fields!TerceroNombre.value", grupo.Descendants(rdl + "GroupExpression").Single().Value);
+            string[] totales = Enumerable.Repeat("", 7).Concat(new[] { "=Sum(Fields!TerceroClienteBalance.Value)" }).ToArray();
+            Assert.Equal(totales, grupo.Element(rdl + "Footer").Descendants(rdl + "Value").Select(v => v.Value));
+            Assert.Equal(totales, tabla.Element(rdl + "Footer").Descendants(rdl + "Value").Select(v => v.Value));
+        }
+
+        /// <summary>
+        /// The rows of a report, once generated, are exported to the workbook the user names, a
+        /// row per client under the titles of the columns.
+        /// </summary>
+        [Fact]
+        public void ElReporteSeExportaAlLibroQueSeNombra()
+        {
+            string libro = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (Form visor = new Ixmezo.Reportes.frmVisorReportes(6))
+            {
+                visor.Show();
+                ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Nombre == "Balance de clientes");
+                visor.Controls.Find("txtFecha", true)[0].Text = new System.DateTime(2024, 12, 31).ToShortDateString();
+                ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+                Timer reloj = new Timer { Interval = 100 };
+                reloj.Tick += (o, e) =>
+                {
+                    Form exportar = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmExportarReporte);
+                    if (exportar == null) return;
+                    reloj.Stop();
+                    exportar.Controls.Find("txtArchivo", true)[0].Text = libro;
+                    ((Button)exportar.Controls.Find("btnExportar", true)[0]).PerformClick();
+                };
+                reloj.Start();
+                ((Button)visor.Controls.Find("bntExportar", true)[0]).PerformClick();
+            }
+            try
+            {
+                using (ClosedXML.Excel.XLWorkbook hojas = new ClosedXML.Excel.XLWorkbook(libro))
+                {
+                    ClosedXML.Excel.IXLWorksheet hoja = hojas.Worksheet(1);
+                    int nombre = hoja.Row(1).CellsUsed().Single(c => c.GetString() == "TerceroNombre").Address.ColumnNumber;
+                    int saldo = hoja.Row(1).CellsUsed().Single(c => c.GetString() == "TerceroClienteBalance").Address.ColumnNumber;
+                    Assert.Equal(new[] { "CLIENTE DOS", "CLIENTE UNO" }, new[] { hoja.Cell(2, nombre).GetString(), hoja.Cell(3, nombre).GetString() });
+                    Assert.Equal(new[] { 80m, 110m }, new[] { hoja.Cell(2, saldo).GetValue<decimal>(), hoja.Cell(3, saldo).GetValue<decimal>() });
+                    Assert.True(hoja.Cell(4, nombre).IsEmpty());
+                }
+            }
+            finally
+            {
+                File.Delete(libro);
             }
         }
 
@@ -231,41 +326,87 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Prints the journal voucher on the dot-matrix printer in the format named, and gives the
+        /// text that reaches the printer.
+        /// </summary>
+        static string ImprimirDiarioEnMatricial(string formato)
+        {
+            string impresora = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prn");
+            Environment.SetEnvironmentVariable("IXMEZO_IMPRESORA_RAW", impresora);
+            Variables.PathImpresiones = Path.GetTempPath();
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // A message the printing shows is taken down and closed, so that none is left waiting.
+            string mensaje = null;
+            Timer reloj = new Timer { Interval = 100 };
+            reloj.Tick += (o, e) =>
+            {
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (caja == null) return;
+                mensaje = (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+                caja.Close();
+            };
+            try
+            {
+                reloj.Start();
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
+                {
+                    ventana.Show();
+                    Assert.Equal("Comprobante/Diario Tipo: COMPROBANTE DE DIARIO No: 001-001001-5", ventana.Controls.Find("lblDocumento", true)[0].Text);
+                    ((CheckBox)ventana.Controls.Find("chkMatricial", true)[0]).Checked = true;
+                    ComboBox formatos = (ComboBox)ventana.Controls.Find("cboFormatosDocumentos", true)[0];
+                    formatos.SelectedIndex = formatos.FindStringExact(formato);
+                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
+                }
+                Assert.Null(mensaje);
+                return File.ReadAllText(impresora, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            }
+            finally
+            {
+                reloj.Stop();
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+                File.Delete(impresora);
+            }
+        }
+
+        /// <summary>
         /// Printing a journal voucher on the dot-matrix printer sends it as text laid out by its
         /// format, the header and then a line per account, and records the print.
         /// </summary>
         [Fact]
         public void ElComprobanteDiarioSaleALaMatricialConSuFormato()
         {
-            string impresora = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prn");
-            Environment.SetEnvironmentVariable("IXMEZO_IMPRESORA_RAW", impresora);
-            Variables.PathImpresiones = Path.GetTempPath();
-            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            try
-            {
-                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
-                {
-                    ventana.Show();
-                    Assert.Equal("Comprobante/Diario Tipo: COMPROBANTE DE DIARIO No: 001-001001-5", ventana.Controls.Find("lblDocumento", true)[0].Text);
-                    ((CheckBox)ventana.Controls.Find("chkMatricial", true)[0]).Checked = true;
-                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
-                }
-                string[] lineas = File.ReadAllLines(impresora);
-                Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
-                Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
-                string caja = lineas.Single(l => l.Trim().StartsWith("1.1"));
-                Assert.Contains("CAJA", caja);
-                Assert.Contains("100", caja);
-                Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
-                File.Delete(impresora);
-            }
+            string impresiones = "SELECT COUNT(*) FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2 AND Estado = 0";
+            int antes;
             using (var conexion = BaseDatosTests.Abrir(Empresa))
-                Assert.Equal(1, Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand("SELECT COUNT(*) FROM ComprobanteImpresion WHERE DocumentoId = 36 AND ComprobanteId = 2 AND Estado = 0", conexion).ExecuteScalar()));
+                antes = Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand(impresiones, conexion).ExecuteScalar());
+            string[] lineas = ImprimirDiarioEnMatricial("Formato 1").Split('\n');
+            Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
+            Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
+            string caja = lineas.Single(l => l.Trim().StartsWith("1.1"));
+            Assert.Contains("CAJA", caja);
+            Assert.Contains("100", caja);
+            Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal(antes + 1, Convert.ToInt32(new MySql.Data.MySqlClient.MySqlCommand(impresiones, conexion).ExecuteScalar()));
+        }
+
+        /// <summary>
+        /// A format that does not limit the rows of the detail prints the voucher as one
+        /// continuous text, the same header and a line per account, between the printer commands
+        /// of its start and its end.
+        /// </summary>
+        [Fact]
+        public void ElFormatoContinuoImprimeTodoElComprobante()
+        {
+            string texto = ImprimirDiarioEnMatricial("Formato continuo");
+            Assert.StartsWith("\u001b@", texto);
+            Assert.EndsWith("\f", texto);
+            string[] lineas = texto.Substring(2).Split('\n');
+            Assert.Equal("EMPRESA DE PRUEBA", lineas.First(l => l.Trim().Length > 0).Trim());
+            Assert.Contains(lineas, l => l.Contains("COMPROBANTE DIARIO") && l.Contains("001001-5"));
+            Assert.Contains(lineas, l => l.Trim().StartsWith("1.1 ") && l.Contains("CAJA") && l.Contains("100"));
+            Assert.Contains(lineas, l => l.Trim().StartsWith("4.1 ") && l.Contains("VENTAS"));
         }
 
         /// <summary>
@@ -276,24 +417,11 @@ namespace Ixmezo.Tests
         public void ElComprobanteDiarioSeVeConSuDisenoAntesDeImprimirse()
         {
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            DataTable filas = null;
-            Timer reloj = new Timer { Interval = 100 };
-            reloj.Tick += (o, e) =>
-            {
-                Form vista = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmVisorReporte);
-                if (vista == null) return;
-                reloj.Stop();
-                filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
-                vista.Close();
-            };
+            DataTable filas;
             try
             {
                 using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
-                {
-                    ventana.Show();
-                    reloj.Start();
-                    ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick();
-                }
+                    filas = Vista(ventana, "btnImprimir");
             }
             finally
             {
@@ -303,6 +431,137 @@ namespace Ixmezo.Tests
             Assert.Equal(new[] { "1.1", "4.1" }, filas.Rows.Cast<DataRow>().Select(f => f["Codigo"]));
             Assert.Equal(new[] { 100m, 0m }, filas.Rows.Cast<DataRow>().Select(f => Convert.ToDecimal(f["Debe"])));
             Assert.All(filas.Rows.Cast<DataRow>(), f => Assert.Equal("001001-5", f["SerieNumero"]));
+        }
+
+        /// <summary>
+        /// Shows the window, presses the button named and gives the rows of the preview that opens; a
+        /// printing dialog opened on the way prints, and is closed once the preview is read (or
+        /// after five seconds without one).
+        /// </summary>
+        static DataTable Vista(Form ventana, string boton)
+        {
+            DataTable filas = null;
+            bool impreso = false;
+            string mensaje = null;
+            int espera = 0;
+            Timer reloj = new Timer { Interval = 100 };
+            reloj.Tick += (o, e) =>
+            {
+                Form vista = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmVisorReporte);
+                Form impresion = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Ixmezo.Reportes.frmImpresionComprobante && f != ventana);
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (caja != null)
+                {
+                    // A message ends the printing: it is taken down, and the dialogs are closed.
+                    mensaje = (string)caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+                    caja.Close();
+                    if (impresion != null) impresion.Close();
+                }
+                else if (vista != null)
+                {
+                    filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
+                    vista.Close();
+                }
+                else if (impresion != null && !impreso)
+                {
+                    impreso = true;
+                    impresion.BeginInvoke((Action)(() => ((Button)impresion.Controls.Find("btnImprimir", true)[0]).PerformClick()));
+                }
+                else if (impresion != null && (filas != null || ++espera > 50))
+                    impresion.Close();
+                else if (filas != null)
+                    reloj.Stop();
+            };
+            ventana.Show();
+            reloj.Start();
+            // The button by its name, or by its text where the window names none.
+            ((Button)(ventana.Controls.Find(boton, true).FirstOrDefault() ?? ventana.Controls.OfType<Button>().Single(b => b.Text == boton))).PerformClick();
+            reloj.Stop();
+            Assert.Null(mensaje);
+            return filas;
+        }
+
+        /// <summary>
+        /// The view of an expense prints it with the format of its document: the preview holds a
+        /// row per line of the expense, under its number and supplier.
+        /// </summary>
+        [Fact]
+        public void ElGastoSeImprimeDesdeSuConsulta()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DataTable filas;
+            try
+            {
+                using (var consulta = new Ixmezo.Winforms.Gastos.frmConsultaGasto(1))
+                    filas = Vista(consulta, "Imprimir");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            }
+            DataRow linea = filas.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "001001-7", "PROVEEDOR", "ARROZ" }, new[] { linea["SerieNumero"], linea["NombreTercero"], linea["Nombre"] });
+            Assert.Equal(12m, Convert.ToDecimal(linea["Monto"]));
+        }
+
+        /// <summary>
+        /// Where prescriptions are kept, a printed sale is followed by the preview of each line
+        /// whose product needs a prescription, alone.
+        /// </summary>
+        [Fact]
+        public void LaVentaConRecetarioMuestraLaLineaQueLoRequiere()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            DataTable filas;
+            Variables.Parametros.Gestionar_Recetarios_Productos = "S";
+            try
+            {
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(6, 5))
+                    filas = Vista(ventana, "btnImprimir");
+            }
+            finally
+            {
+                Variables.Parametros.Gestionar_Recetarios_Productos = "N";
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            }
+            DataRow linea = filas.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "JARABE", 3m }, new[] { linea["Nombre"], Convert.ToDecimal(linea["Cantidad"]) });
+        }
+
+        /// <summary>
+        /// A saved production formula prints with its layout, a row per line of the formula.
+        /// </summary>
+        [Fact]
+        public void LaFormulaDeProduccionSeImprimeConSusLineas()
+        {
+            DataTable filas;
+            using (var edicion = new Ixmezo.Winforms.Produccion.frmEdicionFormulasOrdenesProduccion(Ixmezo.Negocio.Sistema.Modo.Modificar, 1))
+                filas = Vista(edicion, "btnImprimir");
+            Assert.Equal(new[] { "ARROZ" }, filas.Rows.Cast<DataRow>().Select(f => f["NombreProducto"]));
+            Assert.Equal(60m, Convert.ToDecimal(filas.Rows[0]["Cantidad"]));
+        }
+
+        /// <summary>
+        /// The administrator's option of PANEL CONTROL opens the runner over the system database,
+        /// whose report lists the company databases.
+        /// </summary>
+        [Fact]
+        public void ElAdministradorCorreLosReportesDeLaBaseDelSistema()
+        {
+            Ixmezo.Clases.OpcionMenu opcion = Menus.Get().ConsultarOpcion(
+                Menus.Get().ConsultarOpcionesActivas(Menus.Get().ConsultarGruposOpcionesActivas(4).Single(g => g.Nombre == "REPORTES").MenuId).Single().MenuId);
+            Type tipo = Assembly.LoadFile(Path.Combine(Variables.PathAplicacion, opcion.NombreArchivo)).GetType(opcion.Formulario);
+            using (Form visor = (Form)Activator.CreateInstance(tipo, Convert.ToInt32(opcion.Parametros.Split(':')[1])))
+            {
+                visor.Show();
+                Assert.Equal("(R) PANEL CONTROL", visor.Text);
+                ((ComboBox)visor.Controls.Find("cboReportes", true)[0]).SelectedIndex = 0;
+                ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick();
+                DataTable filas = (DataTable)((ReportViewer)visor.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
+                Assert.Contains("db000", filas.Rows.Cast<DataRow>().Select(f => f["Nombre"]));
+            }
         }
     }
 }
