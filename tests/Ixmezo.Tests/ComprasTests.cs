@@ -54,6 +54,8 @@ REPLACE INTO ImpuestoValorAgregado (ImpuestoValorAgregadoId, Codigo, Nombre, Por
   (1, '0', 'IVA 0%', 0, '2000-01-01', '2099-12-31'), (2, '4', 'IVA 15%', 15, '2000-01-01', '2099-12-31');
 REPLACE INTO SustentoTributario (SustentoTributarioId, Codigo, Nombre) VALUES (1, '01', 'CREDITO TRIBUTARIO');
 REPLACE INTO TipoCompra (TipoCompraId, Codigo, Nombre) VALUES (1, '01', 'COMPRA LOCAL');
+REPLACE INTO Provincia (ProvinciaId, Codigo, Nombre) VALUES (1, '09', 'GUAYAS');
+REPLACE INTO ZonaVenta (ZonaVentaId, Codigo, Nombre) VALUES (1, '01', 'ZONA DE PRUEBA');
 REPLACE INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
 REPLACE INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
   (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
@@ -64,6 +66,8 @@ REPLACE INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteR
 REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
   (1, 1, 2, '001', '0991000003001', 'PROVEEDOR DE PRUEBA', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S'),
   (2, 1, 2, '002', '0991000004001', 'CONTRIBUYENTE ESPECIAL', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Vendedor, Activo) VALUES (3, 1, 1, '003', '0900000003', 'VENDEDOR DE PRUEBA', 'S', 'S');
+REPLACE INTO TerceroVendedor (TerceroVendedorId, TerceroId, Codigo, Activo) VALUES (1, 3, '001', 'S');
 REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId) VALUES (1, 1, 2, 21, 1, 1), (2, 2, 2, 21, 1, 2);
 REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, CuentaContableId,
   ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
@@ -477,6 +481,38 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Control<System.Windows.Forms.Control>(restauracion, "txtMotivo").Text = "PRUEBA";
             Pulsar(restauracion, "btnRestaurar");
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado());
+        }
+                /// <summary>
+        /// A supplier added in the third-party form as the purchase screen opens it, then renamed in the
+        /// same form opened on it, is stored as a supplier with its purchase data and its new name.
+        /// </summary>
+        [Fact]
+        public void UnProveedorSeAgregaYSeModificaEnElFormularioDeTerceros()
+        {
+            Ixmezo.Winforms.Sistema.frmEdicionTercero alta = null, cambio = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => alta = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Modo.Nuevo, 0, Ixmezo.Clases.TipoTercero.Proveedor)));
+            Control<CheckBox>(alta, "chkValidarRUC").Checked = false;
+            foreach (var (campo, texto) in new[] { ("txtCodigo", "T11"), ("txtIdentificacion", "0991000011001"), ("txtNombre", "PROVEEDOR DEL FORMULARIO"),
+                ("txtDireccion", "AV. PRINCIPAL"), ("txtCiudad", "GUAYAQUIL"), ("txtTelefonos", "042000000"), ("txtEmail", "proveedor@prueba.ec"),
+                ("txtSerieFacturaProveedor", "001001"), ("txtAutorizacionFacturaProveedor", "1234567890"),
+                ("txtMaximoCreditoProveedor", "0"), ("txtPorcentajeInteresMoraProveedor", "0"), ("txtCupoMaximoCompra", "0") })
+                Control<System.Windows.Forms.Control>(alta, campo).Text = texto;
+            Control<ComboBox>(alta, "cmbFormasPagoProveedor").SelectedValue = Credito;
+            Control<ComboBox>(alta, "cmbSustentosTributarios").SelectedValue = 1;
+            Control<ComboBox>(alta, "cmbTipoProveedor").SelectedValue = 1;
+            Control<ComboBox>(alta, "cboProvincias").SelectedValue = 1;
+            alta.Show();
+            List<string> avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(alta, "btnGuardar").PerformClick());
+            int terceroId = Convert.ToInt32(Valor("SELECT COALESCE(MAX(TerceroId), 0) FROM Tercero WHERE Identificacion = '0991000011001'"));
+            Assert.True(terceroId > 0, string.Join(" | ", avisos));
+            Assert.Equal("S|2|1", Valor("SELECT CONCAT(t.Proveedor, '|', p.FormaPagoId, '|', p.TipoProveedorId) FROM Tercero t JOIN TerceroProveedor p ON p.TerceroId = t.TerceroId WHERE t.TerceroId = " + terceroId));
+
+            Assert.Empty(SistemaSeguridadTests.Responder(() => cambio = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Modo.Modificar, terceroId)));
+            Control<CheckBox>(cambio, "chkValidarRUC").Checked = false;
+            Control<System.Windows.Forms.Control>(cambio, "txtNombre").Text = "PROVEEDOR RENOMBRADO";
+            cambio.Show();
+            avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(cambio, "btnGuardar").PerformClick());
+            Assert.True("PROVEEDOR RENOMBRADO".Equals(Valor("SELECT Nombre FROM Tercero WHERE TerceroId = " + terceroId)), string.Join(" | ", avisos));
         }
     }
 }
