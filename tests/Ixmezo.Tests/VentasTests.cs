@@ -406,6 +406,40 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The sale screen (toolbar "Factura") saves the invoice of the customer it finds, with the
+        /// line typed, once its payment dialog is accepted; the printout offered after it is closed.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaGuardaLaFacturaDelCliente()
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                pantalla.BuscarTercero(Cliente.ToString(), 0);
+                var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
+                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 3m });
+                Escribir(pantalla, "txtCodigoVendedor", "V" + Vendedor);
+                using (var reloj = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    reloj.Tick += (o, e) =>
+                    {
+                        foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                            if (abierto is Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta) Control<System.Windows.Forms.Button>(abierto, "btnaceptar").PerformClick();
+                            else if (abierto is Ixmezo.Reportes.frmImpresionComprobante) abierto.Close();
+                    };
+                    reloj.Start();
+                    Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick());
+                }
+            }
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta"))).Single();
+            Assert.True(venta.VentaId > ultima);
+            Assert.Equal(Cliente, venta.TerceroId);
+            Assert.Equal(15.00m, venta.Total);
+        }
+
+        /// <summary>
         /// The restore screen finds an annulled invoice by its number and restores it with the reason
         /// typed.
         /// </summary>
