@@ -422,23 +422,25 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The other-issue screen (Ctrl+E) takes the lines typed out of the warehouse chosen.
+        /// Both other-issue screens, the toolbar's (Ctrl+E) and the menu's, take the lines typed out
+        /// of the warehouse chosen.
         /// </summary>
         [Fact]
         public void ElEgresoDeLaPantallaSaleDelStock()
         {
             Ingresar(2, 8, 5, 1.00M);
             decimal antes = Stock(2, 8);
-            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar))
-                Operar(pantalla, () =>
-                {
-                    Tercero(pantalla);
-                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
-                    Llamar(pantalla, "AsignarProducto", Producto(8));
-                    Llamar(pantalla, "AsignarCantidad", 2M);
-                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                });
-            Assert.Equal(antes - 2, Stock(2, 8));
+            foreach (Form pantalla in new Form[] { new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar), new Ixmezo.Winforms.CS.Inventario.frmEdicionOtrosEgresos(Modo.Agregar) })
+                using (pantalla)
+                    Operar(pantalla, () =>
+                    {
+                        Tercero(pantalla);
+                        Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                        Llamar(pantalla, "AsignarProducto", Producto(8));
+                        Llamar(pantalla, "AsignarCantidad", 2M);
+                        Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                    });
+            Assert.Equal(antes - 4, Stock(2, 8));
         }
 
         /// <summary>

@@ -47,6 +47,7 @@ namespace Ixmezo.Winforms.CS.Inventario
                 if (!Valid) { return; }
 
                 InitializeComponent();
+                _OtroEgreso.AsignarModo(modo);
 
                 _Parametros = Parametros.Get().Consultar();
 
