@@ -466,6 +466,34 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The weighing-out screen loads a ticket by its number and, with the tare read, leaves
+        /// its net weight.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeSalidaDeLaPantallaDejaElPesoNeto()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            var entrada = new PesoBascula(Bascula(), Modo.Agregar);
+            entrada.AsignarTercero(1);
+            entrada.AsignarProducto(3);
+            entrada.Placa = "GBA-5678";
+            entrada.AsignarPesoBruto(9000);
+            int id = PesosBascula.Get().Guardar(entrada);
+            Ixmezo.Entidades.PesoBascula ticket = PesosBascula.Get().Consultar(id)[0];
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Modificar))
+                Operar(pantalla, () =>
+                {
+                    Campo<Control>(pantalla, "txtSerie").Text = ticket.Serie;
+                    Control numero = Campo<Control>(pantalla, "txtNumero");
+                    numero.Text = ticket.Numero.ToString();
+                    Llamar(pantalla, "txtNumero_KeyDown", numero, new KeyEventArgs(Keys.Return));
+                    Campo<Control>(pantalla, "txtTara").Text = "2500";
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+            Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
+        }
+
+        /// <summary>
         /// The transformation screen issues what is consumed from the origin warehouse and
         /// receives the product made, carrying its cost, in the destination.
         /// </summary>
