@@ -467,7 +467,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The weighing-out screen loads a ticket by its number and, with the tare read, leaves
-        /// its net weight.
+        /// its net weight; the list of the weighbridge's tickets shows it.
         /// </summary>
         [Fact]
         public void ElPesoDeSalidaDeLaPantallaDejaElPesoNeto()
@@ -491,6 +491,13 @@ namespace Ixmezo.Tests
                     Campo<Button>(pantalla, "btnGuardar").PerformClick();
                 });
             Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
+
+            // The list of the weighbridge's tickets of the day shows it.
+            using (var lista = new Ixmezo.Winforms.Inventario.frmConsultaComprobantesBascula())
+            {
+                Operar(lista, () => Campo<Button>(lista, "btnGenerar").PerformClick());
+                Assert.Contains(id, lista._PesosBascula.Select(p => p.PesoBasculaId));
+            }
         }
 
         /// <summary>
