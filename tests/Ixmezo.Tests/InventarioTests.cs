@@ -281,6 +281,26 @@ namespace Ixmezo.Tests
             Assert.Equal(50M, guardada.DetalleCompras.Single(c => c.DetalleCompraId == 9001).Total);
         }
 
+        /// <summary>
+        /// Runs on the test's thread what a screen's background worker hands back to it.
+        /// </summary>
+        class Bucle : System.Threading.SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> pendientes = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback accion, object estado)
+            {
+                pendientes.Enqueue(() => accion(estado));
+            }
+
+            public void Atender()
+            {
+                Action accion;
+                while (pendientes.TryDequeue(out accion)) accion();
+                Application.DoEvents();
+            }
+        }
+
         static Ixmezo.Entidades.Bascula Bascula()
         {
             return Ixmezo.Datos.Async.Sistema.Basculas.Get().Consultar(1)[0];
@@ -349,8 +369,12 @@ namespace Ixmezo.Tests
         [Fact]
         public void ElResumenDelCostoDeVentaSumaLosIngresosDelDiaEnDocumentosYKardex()
         {
-            // The window's worker reports back on the window's thread, as under Application.Run.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // The window's worker reports back on the window's thread, as a message loop would have it.
+            var bucle = new Bucle();
+            System.Threading.SynchronizationContext previo = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(bucle);
+            try
+            {
             using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaCostoVentaDetallado())
             {
                 formulario.Show();
@@ -362,7 +386,8 @@ namespace Ixmezo.Tests
                 Action resumir = () =>
                 {
                     Campo<Button>(formulario, "btnResumen").PerformClick();
-                    while (!Campo<Button>(formulario, "btnResumen").Enabled) Application.DoEvents();
+                    System.DateTime fin = System.DateTime.Now.AddMinutes(1);
+                    while (!Campo<Button>(formulario, "btnResumen").Enabled && System.DateTime.Now < fin) bucle.Atender();
                 };
                 resumir();
                 decimal antes = resumen("txtInventarioOtrosIngresos");
@@ -370,6 +395,11 @@ namespace Ixmezo.Tests
                 resumir();
                 Assert.Equal(antes + 12.00M, resumen("txtInventarioOtrosIngresos"));
                 Assert.Equal(0M, resumen("__txtInventarioKardexOtrosIngresos"));
+            }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previo);
             }
         }
 
