@@ -47,4 +47,11 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (14301, 3, 'libro_caja_cierres_consultar', 'Consultar cierres de caja', 'Consultar cierres de caja', 14300, 2, 1, 'Ixmezo.Winforms.Caja.frmConsultaComprobantesCierreCaja', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (14800, 8, 'libro_banco_movimientos', 'MOVIMIENTOS BANCARIOS', 'MOVIMIENTOS BANCARIOS', 8, 1, 1, '', '', 0, '', '', 'S'),
   (14801, 8, 'libro_banco_deposito', 'Depósito', 'Depósito', 14800, 2, 1, 'Ixmezo.Winforms.Banco.frmEdicionDeposito', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),
-  (14802, 8, 'libro_banco_retiro', 'Retiro', 'Retiro', 14800, 2, 2, 'Ixmezo.Winforms.Banco.frmEdicionRetiro', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S');
+  (14802, 8, 'libro_banco_retiro', 'Retiro', 'Retiro', 14800, 2, 2, 'Ixmezo.Winforms.Banco.frmEdicionRetiro', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;INT32:0', 'S'),
+  (14910, 9, 'contabilidad_comprobantes', 'COMPROBANTES', 'COMPROBANTES', 9, 1, 1, '', '', 0, '', '', 'S'),
+  (14911, 9, 'contabilidad_comprobante_diario', 'Comprobante de diario', 'Comprobante de diario', 14910, 2, 1, 'Ixmezo.Winforms.Contabilidad.frmEdicionComprobanteDiario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (14912, 9, 'contabilidad_comprobantes_emitidos', 'Comprobantes emitidos', 'Comprobantes emitidos', 14910, 2, 2, 'Ixmezo.Winforms.Contabilidad.frmConsultaComprobantesContabilidad', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (14913, 9, 'contabilidad_mayorizar', 'Mayorizar comprobantes', 'Mayorizar comprobantes', 14910, 2, 3, 'Ixmezo.Winforms.Contabilidad.frmMayorizarComprobantesContabilidad', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (14200, 3, 'libro_caja_comprobantes', 'COMPROBANTES DE CAJA', 'COMPROBANTES DE CAJA', 3, 1, 1, '', '', 0, '', '', 'S'),
+  (14201, 3, 'libro_caja_ingreso', 'Comprobante de ingreso', 'Comprobante de ingreso', 14200, 2, 1, 'Ixmezo.Winforms.Contabilidad.frmEdicionComprobanteIngresoCaja_MultipleDebitos', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;BOOL:true', 'S'),
+  (14202, 3, 'libro_caja_egreso', 'Comprobante de egreso', 'Comprobante de egreso', 14200, 2, 2, 'Ixmezo.Winforms.Contabilidad.frmEdicionComprobanteEgresoCaja_MultipleDebitos', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR;BOOL:true', 'S');

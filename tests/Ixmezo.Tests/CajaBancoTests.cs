@@ -272,6 +272,70 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// A journal voucher entered from its menu option is stored with its lines once its debits
+        /// and credits are equal; its printout opens after it.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioDelMenuSeGuardaCuadrado()
+        {
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                ComprobanteDiario comprobante = Campo<ComprobanteDiario>(diario, "_ComprobanteDiario");
+                comprobante.AsignarCuenta(0, Cuenta(Caja), "DIARIO DEL MENU", "");
+                comprobante.AsignarMonto(0, 21.00M, 0.00M);
+                comprobante.AsignarCuenta(1, Cuenta(Capital), "DIARIO DEL MENU", "");
+                comprobante.AsignarMonto(1, 0.00M, 21.00M);
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO DEL MENU";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-MENU-21";
+                diario.GetType().GetMethod("CalcularTotales", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diario, null);
+                var impresion = new System.Windows.Forms.Timer { Interval = 100 };
+                impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
+                impresion.Start();
+                List<string> mensajes = Mensajes(() => { diario.Show(); Campo<ToolStripMenuItem>(diario, "mnuGuardar").PerformClick(); });
+                Assert.Equal("¿Desea guardar este comprobante?", mensajes.First());
+                impresion.Stop();
+            }
+            Assert.Equal(21.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroDiario WHERE Referencia = 'REF-MENU-21'")));
+        }
+
+        /// <summary>
+        /// The issued vouchers from their menu option list a voucher of the day, and its view shows
+        /// its lines.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesEmitidosListanElComprobanteYSuVistaMuestraSusLineas()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 33.00M, Capital, 33.00M));
+            using (Form lista = Opcion(14912))
+            {
+                Assert.Empty(Pulsar(lista, "btnGenerar"));
+                Assert.Contains(Campo<List<Ixmezo.Clases.ComprobantesLibroDiario>>(lista, "_LibroDiario"), c => c.LibroDiarioId == libroDiarioId);
+            }
+            Form vista = null;
+            Assert.Empty(Mensajes(() => vista = new Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario(libroDiarioId)));
+            using (vista)
+            {
+                Assert.Equal(2, Campo<DataGridView>(vista, "grdDetalle").Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Posting from its menu option posts the vouchers ticked in the list of those not posted.
+        /// </summary>
+        [Fact]
+        public void MayorizarDesdeElMenuMayorizaElComprobanteMarcado()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 17.00M, Capital, 17.00M));
+            using (Form mayorizar = Opcion(14913))
+            {
+                Assert.Empty(Pulsar(mayorizar, "btnGenerar"));
+                Campo<List<Ixmezo.Clases.ComprobantesLibroDiario>>(mayorizar, "_LibroDiario").ForEach(c => c.Seleccionado = c.LibroDiarioId == libroDiarioId);
+                Assert.Contains("satisfactoriamente", string.Join("|", Pulsar(mayorizar, "btnGuardar")));
+            }
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.MAYORIZADO, LibroDiario.Get().Consultar(libroDiarioId).Single().EstadoDocumentoId);
+        }
+
+        /// <summary>
         /// A receipt is refused without a third party, or when its settled accounts do not add up to
         /// its payments; a receipt by deposit enters the bank book as a deposit of its account.
         /// </summary>

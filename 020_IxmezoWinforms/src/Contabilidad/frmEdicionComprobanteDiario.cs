@@ -786,6 +786,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // txtEjercicioContable
             // 
             this.txtEjercicioContable.Enabled = false;
+            this.txtEjercicioContable.NumericScaleOnFocus = 0;
+            this.txtEjercicioContable.NumericScaleOnLostFocus = 0;
             this.txtEjercicioContable.Location = new System.Drawing.Point(556, 30);
             this.txtEjercicioContable.Size = new System.Drawing.Size(50, 20);
             this.txtEjercicioContable.TabIndex = 2;
@@ -817,6 +819,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // txtNumero
             // 
             this.txtNumero.Enabled = false;
+            this.txtNumero.NumericScaleOnFocus = 0;
+            this.txtNumero.NumericScaleOnLostFocus = 0;
             this.txtNumero.Location = new System.Drawing.Point(770, 30);
             this.txtNumero.Size = new System.Drawing.Size(70, 20);
             this.txtNumero.TabIndex = 4;
@@ -957,6 +961,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // 
             // txtNumeroDocumento
             // 
+            this.txtNumeroDocumento.NumericScaleOnFocus = 0;
+            this.txtNumeroDocumento.NumericScaleOnLostFocus = 0;
             this.txtNumeroDocumento.Location = new System.Drawing.Point(382, 17);
             this.txtNumeroDocumento.Size = new System.Drawing.Size(80, 20);
             this.txtNumeroDocumento.TabIndex = 16;

@@ -53,7 +53,9 @@ namespace Ixmezo.Winforms.Contabilidad
 
         private void cboPuntosEmision_SelectedValueChanged(object sender, EventArgs e)
         {
-
+            // The numbering of the chosen voucher type at the chosen emission point.
+            if (true.Equals(cboPuntosEmision.Tag) && true.Equals(cboTipoComprobante.Tag))
+                this.ConsultarNumeracion(Convert.ToInt32(cboTipoComprobante.SelectedValue), Convert.ToInt32(cboPuntosEmision.SelectedValue));
         }
 
         private void chkNumeracionManual_CheckedChanged(object sender, EventArgs e)
