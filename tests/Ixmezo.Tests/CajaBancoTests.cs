@@ -299,6 +299,59 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// A cash receipt entered from its menu option is stored with its payment and the account it
+        /// settles; its printout opens after it.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeCajaDelMenuSeGuarda()
+        {
+            using (Form ingreso = Opcion(14201, Modo.Agregar, true))
+            {
+                ComprobanteIngreso comprobante = Campo<ComprobanteIngreso>(ingreso, "_Ingreso");
+                comprobante.AsignarTercero(1);
+                comprobante.Recaudador = new Ixmezo.Entidades.TerceroRecaudador { TerceroRecaudadorId = 1, TerceroId = 1, Codigo = "R01" };
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 64.00M, "COBRO DEL MENU", "");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").ComprobanteDiario;
+                cancelacion.AsignarCuenta(0, Cuenta(Ventas), "COBRO DEL MENU", "");
+                cancelacion.AsignarMonto(0, 0.00M, 64.00M);
+                cancelacion.Detalle[0].Seleccionado = true;
+                Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DEL MENU";
+                var impresion = new System.Windows.Forms.Timer { Interval = 100 };
+                impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
+                impresion.Start();
+                Assert.Empty(Mensajes(() => { ingreso.Show(); Campo<ToolStripMenuItem>(ingreso, "tsiGuardar").PerformClick(); }));
+                impresion.Stop();
+            }
+            Assert.Equal(64.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'COBRO DEL MENU'")));
+        }
+
+        /// <summary>
+        /// A cash disbursement entered from its menu option is stored with its payment and the
+        /// account it settles.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDeCajaDelMenuSeGuarda()
+        {
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
+                comprobante.AsignarTercero(1);
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 46.00M, "PAGO DEL MENU", "");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                cancelacion.AsignarCuenta(0, Cuenta(CostoVentas), "PAGO DEL MENU", "");
+                cancelacion.AsignarMonto(0, 46.00M, 0.00M);
+                cancelacion.Detalle[0].Seleccionado = true;
+                Campo<Control>(egreso, "txtConcepto").Text = "PAGO DEL MENU";
+                var impresion = new System.Windows.Forms.Timer { Interval = 100 };
+                impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
+                impresion.Start();
+                Assert.Empty(Mensajes(() => { egreso.Show(); Campo<ToolStripMenuItem>(egreso, "mnuGuardar").PerformClick(); }));
+                impresion.Stop();
+            }
+            Assert.Equal(46.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'PAGO DEL MENU'")));
+        }
+
+        /// <summary>
         /// The issued vouchers from their menu option list a voucher of the day, and its view shows
         /// its lines.
         /// </summary>

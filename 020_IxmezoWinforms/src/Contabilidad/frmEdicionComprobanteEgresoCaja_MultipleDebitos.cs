@@ -869,6 +869,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // 
             // txtEjercicioContable
             // 
+            this.txtEjercicioContable.NumericScaleOnFocus = 0;
+            this.txtEjercicioContable.NumericScaleOnLostFocus = 0;
             this.txtEjercicioContable.Location = new System.Drawing.Point(340, 30);
             this.txtEjercicioContable.Size = new System.Drawing.Size(50, 20);
             this.txtEjercicioContable.Enabled = false;
@@ -898,6 +900,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // 
             // txtNumero
             // 
+            this.txtNumero.NumericScaleOnFocus = 0;
+            this.txtNumero.NumericScaleOnLostFocus = 0;
             this.txtNumero.Location = new System.Drawing.Point(560, 30);
             this.txtNumero.Size = new System.Drawing.Size(70, 20);
             this.txtNumero.Enabled = false;

@@ -707,6 +707,7 @@ namespace Ixmezo.Winforms.Contabilidad
             this.tabControlDetalle = new Ixmezo.Winforms.Controles.TabControl();
             this.tabDetalleCuentas = new Ixmezo.Winforms.Controles.TabPage();
             this.grdDetallePago = new Ixmezo.Winforms.Controles.DataGridView();
+            this.grdDetalleCancelacion = new grdDetalleComprobanteDiario();
             this.grcTipoPago = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
             this.grcFechaEmisionPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grcFechaVencimientoPago = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -814,6 +815,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // 
             // txtEjercicioContable
             // 
+            this.txtEjercicioContable.NumericScaleOnFocus = 0;
+            this.txtEjercicioContable.NumericScaleOnLostFocus = 0;
             this.txtEjercicioContable.Location = new System.Drawing.Point(340, 30);
             this.txtEjercicioContable.Size = new System.Drawing.Size(50, 20);
             this.txtEjercicioContable.Enabled = false;
@@ -843,6 +846,8 @@ namespace Ixmezo.Winforms.Contabilidad
             // 
             // txtNumero
             // 
+            this.txtNumero.NumericScaleOnFocus = 0;
+            this.txtNumero.NumericScaleOnLostFocus = 0;
             this.txtNumero.Location = new System.Drawing.Point(560, 30);
             this.txtNumero.Size = new System.Drawing.Size(70, 20);
             this.txtNumero.Enabled = false;
@@ -1052,6 +1057,14 @@ namespace Ixmezo.Winforms.Contabilidad
             this.tabDetalleCuentas.Text = "Pagos";
             this.tabDetalleCuentas.Name = "tabDetalleCuentas";
             this.tabDetalleCuentas.Controls.Add(this.grdDetallePago);
+            this.tabDetalleCuentas.Controls.Add(this.grdDetalleCancelacion);
+            // 
+            // grdDetalleCancelacion
+            // 
+            this.grdDetalleCancelacion.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.grdDetalleCancelacion.Height = 130;
+            this.grdDetalleCancelacion.TabIndex = 1;
+            this.grdDetalleCancelacion.Name = "grdDetalleCancelacion";
             // 
             // grdDetallePago
             // 
