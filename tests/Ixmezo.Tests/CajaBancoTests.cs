@@ -61,6 +61,25 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Saves a voucher screen from its menu item; the printout that opens after the save is
+        /// closed, and the message boxes raised are returned.
+        /// </summary>
+        static List<string> Guardar(Form formulario, string opcion)
+        {
+            var impresion = new System.Windows.Forms.Timer { Interval = 100 };
+            impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
+            impresion.Start();
+            try
+            {
+                return Mensajes(() => { formulario.Show(); Campo<ToolStripMenuItem>(formulario, opcion).PerformClick(); });
+            }
+            finally
+            {
+                impresion.Stop();
+            }
+        }
+
+        /// <summary>
         /// The screen a menu option opens, built as the main menu builds it.
         /// </summary>
         static Form Opcion(int menuId, params object[] argumentos)
@@ -288,12 +307,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Campo<Control>(diario, "txtConcepto").Text = "DIARIO DEL MENU";
                 Campo<Control>(diario, "txtReferencia").Text = "REF-MENU-21";
                 diario.GetType().GetMethod("CalcularTotales", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diario, null);
-                var impresion = new System.Windows.Forms.Timer { Interval = 100 };
-                impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
-                impresion.Start();
-                List<string> mensajes = Mensajes(() => { diario.Show(); Campo<ToolStripMenuItem>(diario, "mnuGuardar").PerformClick(); });
-                Assert.Equal("¿Desea guardar este comprobante?", mensajes.First());
-                impresion.Stop();
+                Assert.Equal("¿Desea guardar este comprobante?", Guardar(diario, "mnuGuardar").First());
             }
             Assert.Equal(21.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroDiario WHERE Referencia = 'REF-MENU-21'")));
         }
@@ -316,11 +330,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 cancelacion.AsignarMonto(0, 0.00M, 64.00M);
                 cancelacion.Detalle[0].Seleccionado = true;
                 Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DEL MENU";
-                var impresion = new System.Windows.Forms.Timer { Interval = 100 };
-                impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
-                impresion.Start();
-                Assert.Empty(Mensajes(() => { ingreso.Show(); Campo<ToolStripMenuItem>(ingreso, "tsiGuardar").PerformClick(); }));
-                impresion.Stop();
+                Assert.Empty(Guardar(ingreso, "tsiGuardar"));
             }
             Assert.Equal(64.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'COBRO DEL MENU'")));
         }
@@ -342,11 +352,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 cancelacion.AsignarMonto(0, 46.00M, 0.00M);
                 cancelacion.Detalle[0].Seleccionado = true;
                 Campo<Control>(egreso, "txtConcepto").Text = "PAGO DEL MENU";
-                var impresion = new System.Windows.Forms.Timer { Interval = 100 };
-                impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
-                impresion.Start();
-                Assert.Empty(Mensajes(() => { egreso.Show(); Campo<ToolStripMenuItem>(egreso, "mnuGuardar").PerformClick(); }));
-                impresion.Stop();
+                Assert.Empty(Guardar(egreso, "mnuGuardar"));
             }
             Assert.Equal(46.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'PAGO DEL MENU'")));
         }
