@@ -41,6 +41,9 @@ namespace Ixmezo.Tests
                         (1504, 1, 15, 1500, 1, '001001', 1504, '2024-04-01', '2024-04-01', 'FACTURA DEL DIALOGO', 8, 8, 8),
                         (1505, 1, 15, 1500, 1, '001001', 1505, '2024-03-04', '2024-03-04', 'FACTURA PAGADA EN PARTE', 60, 45, 60),
                         (1506, 1, 26, 1500, 1, '001001', 1506, '2024-03-04', '2024-03-04', 'PAGO', 15, 0, 15);
+                    REPLACE INTO CuentaPorPagar (CuentaPorPagarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
+                        (1507, 1, 28, 1500, 1, '001001', 1507, '2024-03-06', '2024-03-06', 'NOTA DE CREDITO DE LA PANTALLA', 9, 9, 9),
+                        (1508, 1, 15, 1500, 1, '001001', 1508, '2024-03-06', '2024-03-06', 'FACTURA DE LA PANTALLA', 50, 50, 50);
                     REPLACE INTO PagoCuentaPorPagar (PagoCuentaPorPagarId, CuentaPorPagarCreditoId, CuentaPorPagarDebitoId, Monto) VALUES (1501, 1506, 1505, 15);
                     REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo)
                         VALUES (1510, 2, 1, 'C1510', '0915100001', 'CLIENTE DE CUENTAS', 'N', 'S', 'S');
@@ -48,7 +51,9 @@ namespace Ixmezo.Tests
                         (1511, 1, 16, 1510, 1, '001001', 1511, '2024-03-01', '2024-03-31', 'FACTURA A 30 DIAS', 50, 50, 50),
                         (1512, 1, 16, 1510, 1, '001001', 1512, '2024-03-01', '2024-03-01', 'FACTURA DE CONTADO', 20, 20, 20),
                         (1513, 1, 33, 1510, 1, '001001', 1513, '2024-03-02', '2024-03-02', 'NOTA DE CREDITO', 5, 5, 5),
-                        (1514, 1, 16, 1510, 1, '001001', 1514, '2024-03-03', '2024-03-18', 'FACTURA A ANULAR', 10, 10, 10);
+                        (1514, 1, 16, 1510, 1, '001001', 1514, '2024-03-03', '2024-03-18', 'FACTURA A ANULAR', 10, 10, 10),
+                        (1515, 1, 33, 1510, 1, '001001', 1515, '2024-03-06', '2024-03-06', 'NOTA DE CREDITO DE LA PANTALLA', 7, 7, 7),
+                        (1516, 1, 16, 1510, 1, '001001', 1516, '2024-03-06', '2024-04-05', 'FACTURA DE LA PANTALLA', 30, 30, 30);
                     REPLACE INTO RetencionImpuesto (RetencionImpuestoId, DocumentoId, TerceroId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision, Total)
                         VALUES (1501, 48, 1500, 1, 1, '001001', 1501, '2024-03-02', 12);");
             }
@@ -201,7 +206,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A credit note of the customer pays its invoice: both balances go down by the note; the
-        /// payment removed gives each its balance back.
+        /// invoice's view shows the payment, and removing it there gives each its balance back.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoPagaLaFacturaDelClienteYElPagoEliminadoDevuelveLosSaldos()
@@ -210,8 +215,15 @@ namespace Ixmezo.Tests
             Assert.Equal(45m, Cobrar(FacturaCredito).Saldo);
             Assert.Equal(0m, Cobrar(NotaCreditoCliente).Saldo);
 
-            Ixmezo.Negocio.CuentasPorCobrar.PagosCuentasPorCobrar.Get().EliminarPago(Ixmezo.Negocio.CuentasPorCobrar.PagosCuentasPorCobrar.Get().ConsultarPorDebito(FacturaCredito).Single().Id);
-            Assert.Equal(50m, Cobrar(FacturaCredito).Saldo);
+            using (var vista = new Ixmezo.Winforms.CuentasPorCobrar.frmConsultaDocumentoCuentaPorCobrar(FacturaCredito))
+            {
+                vista.Show();
+                Assert.Equal("45.00", Control<Control>(vista, "txtSaldo").Text);
+                DataGridView pagos = Control<DataGridView>(vista, "grdDetallePagos");
+                pagos.CurrentCell = pagos.Rows.Cast<DataGridViewRow>().Single().Cells[1];
+                Responder(() => Control<ToolStripMenuItem>(vista, "mnuEliminarPago").PerformClick());
+                Assert.Equal("50.00", Control<Control>(vista, "txtSaldo").Text);
+            }
             Assert.Equal(5m, Cobrar(NotaCreditoCliente).Saldo);
         }
 
@@ -314,6 +326,62 @@ namespace Ixmezo.Tests
             CuentasPorPagar.Get().CorregirSaldo(1506);
             Assert.Equal(new[] { 45m, 15m }, new[] { Pagar(1505).Saldo, Pagar(1505).PagosAcumulados });
             Assert.Equal(new[] { 0m, 15m }, new[] { Pagar(1506).Saldo, Pagar(1506).PagosAcumulados });
+        }
+
+        /// <summary>
+        /// The relating windows find the third party by its identification and the credit note by
+        /// its series and number, and apply the note to the invoice chosen: receivables, then
+        /// payables.
+        /// </summary>
+        [Fact]
+        public void LasPantallasDeRelacionAplicanLaNotaDeCreditoALaFacturaElegida()
+        {
+            Action<int, string, int, int> relacionar = (menuId, identificacion, nota, factura) =>
+            {
+                using (Form pantalla = Abrir(menuId))
+                {
+                    pantalla.Show();
+                    pantalla.GetType().GetMethod("BuscarTercero").Invoke(pantalla, new object[] { identificacion, 2 });
+                    Control<Control>(pantalla, "txtNumero").Text = nota.ToString();
+                    Responder(() => pantalla.GetType().GetMethod("txtNumero_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { null, new KeyEventArgs(Keys.Return) }));
+                    DataGridView debitos = Control<DataGridView>(pantalla, "grdDetalleDebitos");
+                    System.Collections.IList lista = (System.Collections.IList)((BindingSource)debitos.DataSource).DataSource;
+                    int fila = lista.Cast<object>().ToList().FindIndex(d => (int)d.GetType().GetProperty(menuId == 15103 ? "CuentaPorCobrarId" : "CuentaPorPagarId").GetValue(d) == factura);
+                    debitos.CurrentCell = debitos.Rows[fila].Cells[1];
+                    Responder(() => Control<Button>(pantalla, "btnGuardar").PerformClick());
+                }
+            };
+            relacionar(15103, "0915100001", 1515, 1516);
+            Assert.Equal(23m, Cobrar(1516).Saldo);
+            Assert.Equal(0m, Cobrar(1515).Saldo);
+            relacionar(15007, "0991500001001", 1507, 1508);
+            Assert.Equal(41m, Pagar(1508).Saldo);
+            Assert.Equal(0m, Pagar(1507).Saldo);
+        }
+
+        /// <summary>
+        /// The due dates window lists the open invoices of the customers, not their credits; the
+        /// customers' documents window lists each invoice of the range.
+        /// </summary>
+        [Fact]
+        public void LosVencimientosYLosComprobantesDeClientesListanSusFacturas()
+        {
+            using (Form pantalla = Abrir(15101))
+            {
+                pantalla.Show();
+                Responder(() => Control<Button>(pantalla, "btngenerar").PerformClick());
+                var debitos = Control<System.Collections.Generic.List<Ixmezo.Clases.ComprobantesCuentaPorCobrar>>(pantalla, "_CuentasPorCobrar");
+                Assert.Contains(debitos, c => c.CuentaPorCobrarId == FacturaContado);
+                Assert.DoesNotContain(debitos, c => c.CuentaPorCobrarId == NotaCreditoCliente);
+            }
+            using (Form pantalla = Abrir(15102))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-01");
+                Responder(() => Control<Button>(pantalla, "btnGenerar").PerformClick());
+                var comprobantes = Control<System.Collections.Generic.List<Ixmezo.Clases.FacturasDebitosPagosCuentaPorCobrar>>(pantalla, "_CuentasPorCobrar");
+                Assert.Equal(20m, comprobantes.Single(c => c.CuentaPorCobrarId == FacturaContado && c.NombreDocumento != null).Monto);
+            }
         }
     }
 }
