@@ -55,6 +55,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
             this.txtSaldo = Campo("Saldo:", 470, 122, 90);
             this.grdDetallePagos = Grilla(155, this.mnuPagos);
             this.grdDetallePagos.Tag = false;
+            this.Shown += (s, e) => this.grdDetallePagos.Tag = true;
             this.grdDetallePagos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetallePagos_CellDoubleClick);
             this.grdDetallePagos.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.grdDetallePagos_CellContextMenuStripNeeded);
             this.grdDetallePagos.SelectionChanged += new System.EventHandler(this.grdDetallePagos_SelectionChanged);

@@ -64,7 +64,8 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 grdDetallePagos.Tag = false;
                 _PagosCuentasPorCobrar = PagosCuentasPorCobrar.Get().ConsultarPorDebito(cuentaPorCobrarId);
                 grdDetallePagos.DataSource = _PagosCuentasPorCobrar;
-                grdDetallePagos.Tag = true;
+                // Until the window is shown its grids bind again as they are made, with no current row.
+                grdDetallePagos.Tag = Visible;
                 _DetallePagosCuentaPorCobrar = PagosCuentasPorCobrar.Get().ConsultarPorCredito(cuentaPorCobrarId);
                 grdDetalleFacturasDebitos.DataSource = _DetallePagosCuentaPorCobrar;
 
