@@ -8,6 +8,8 @@ using Ixmezo.Negocio.Remisiones;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using DataGridViewTextBoxColumn = System.Windows.Forms.DataGridViewTextBoxColumn;
 
 namespace Ixmezo.Winforms.Remisiones
 {
@@ -703,7 +705,7 @@ namespace Ixmezo.Winforms.Remisiones
                     }
                     else
                     {
-                        Ixmezo.Negocio.Winforms.frmConsultaVehiculos objConsulta = new Ixmezo.Negocio.Winforms.frmConsultaVehiculos(1, this.txtVehículo.Text);
+                        frmConsultaVehiculos objConsulta = new frmConsultaVehiculos(1, this.txtVehículo.Text);
                         objConsulta.ShowDialog();
 
                         if (objConsulta.OkReturn)
@@ -725,7 +727,7 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                Ixmezo.Negocio.Winforms.frmConsultaVehiculos objConsulta = new Ixmezo.Negocio.Winforms.frmConsultaVehiculos(1, this.txtVehículo.Text);
+                frmConsultaVehiculos objConsulta = new frmConsultaVehiculos(1, this.txtVehículo.Text);
                 objConsulta.ShowDialog();
 
                 if (objConsulta.OkReturn)
