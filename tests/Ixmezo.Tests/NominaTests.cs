@@ -86,5 +86,28 @@ namespace Ixmezo.Tests
                 Assert.Equal("FALTA", hoja.Cell(3, 6).GetString());
             }
         }
+
+        /// <summary>
+        /// The disbursement voucher found by its series and number pays the advance roll the
+        /// amount typed.
+        /// </summary>
+        [Fact]
+        public void ElEgresoPagaElRolDeAnticipo()
+        {
+            Escalar("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, FechaEmision, Serie, Numero, Monto) VALUES (1801, 1, 35, 1, CURDATE(), '001001', 1801, 150);" +
+                "REPLACE INTO RolAnticipoNomina (RolAnticipoNominaId, ContratoNominaId, Monto, Anio, Mes) VALUES (1803, 1801, 100, YEAR(CURDATE()), MONTH(CURDATE()));" +
+                "DELETE FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1803;");
+            using (var pantalla = Abrir(() => new frmAgregarEgresoRolAnticipoNomina(1803)))
+            {
+                pantalla.Show();
+                pantalla.txtNumeroCE.Text = "1801";
+                Atender(() => Pulsar(pantalla, "btnBuscaProveedor"));
+                Assert.Equal("150", pantalla.txtMontoCE.Text.Split('.', ',')[0]);
+                pantalla.txtMontoAnticipo.Text = "100";
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Empty(Mensajes);
+            }
+            Assert.Equal("1801:EGRESO:100.00", Escalar("SELECT CONCAT(LibroCajaId, ':', Tipo, ':', ROUND(Monto, 2)) FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1803"));
+        }
     }
 }

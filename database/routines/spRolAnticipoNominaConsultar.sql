@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spRolAnticipoNominaConsultar`(IN _RolAnticipoNominaId INT)
+BEGIN
+    SELECT * FROM RolAnticipoNomina WHERE RolAnticipoNominaId = _RolAnticipoNominaId;
+END
