@@ -16,7 +16,7 @@ namespace Ixmezo.Tests
     {
         public NominaTests(Bases bases)
         {
-            Escalar("REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Activo) VALUES (1801, 2, '1801', '0911111111', 'EMPLEADO UNO', 'S');" +
+            Escalar("REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Empleado, Activo) VALUES (1801, 2, '1801', '0911111111', 'EMPLEADO UNO', 'S', 'S');" +
                 "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, NumeroArchivoAsistencia, Sueldo, Activo) VALUES (1801, 1801, 7, 600, 'S');" +
                 "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Activo) VALUES " +
                 "(1802, 2, '1802', '0922222222', 'EMPLEADA DOS', 'S'), (1803, 2, '1803', '0933333333', 'EMPLEADO TRES', 'S');" +
@@ -108,6 +108,25 @@ namespace Ixmezo.Tests
                 Assert.Empty(Mensajes);
             }
             Assert.Equal("1801:EGRESO:100.00", Escalar("SELECT CONCAT(LibroCajaId, ':', Tipo, ':', ROUND(Monto, 2)) FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1803"));
+        }
+
+        /// <summary>
+        /// A contract typed for an employee is saved with its salary and attendance number.
+        /// </summary>
+        [Fact]
+        public void ElContratoSeGuardaParaElEmpleado()
+        {
+            Escalar("DELETE FROM ContratoNomina WHERE NumeroArchivoAsistencia = 9;");
+            using (var pantalla = Abrir(() => new frmEdicionContratoNomina(Ixmezo.Negocio.Sistema.Modo.Agregar, 0)))
+            {
+                pantalla.Show();
+                Control<ComboBox>(pantalla, "cboEmpleados").SelectedValue = 1801;
+                pantalla.txtSueldo.Text = "750";
+                pantalla.txtNumeroArchivoAsistencia.Text = "9";
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Empty(Mensajes);
+            }
+            Assert.Equal("1801:750.00:S", Escalar("SELECT CONCAT(TerceroId, ':', ROUND(Sueldo, 2), ':', Activo) FROM ContratoNomina WHERE NumeroArchivoAsistencia = 9"));
         }
     }
 }

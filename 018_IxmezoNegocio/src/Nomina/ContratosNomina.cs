@@ -40,5 +40,46 @@ namespace Ixmezo.Negocio.Nomina
                 throw new NegocioException(ex.Message);
             }
         }
+        public List<Ixmezo.Entidades.ContratoNomina> Consultar(int contratoNominaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Nomina.ContratosNomina.Get().Consultar(contratoNominaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A new contract; the kinds of salary and commission the contract screen does not ask
+        /// for go empty, as the data layer writes no missing text.
+        /// </summary>
+        public int Agregar(Ixmezo.Entidades.ContratoNomina contratoNomina)
+        {
+            try
+            {
+                contratoNomina.TipoSalario = contratoNomina.TipoSalario ?? string.Empty;
+                contratoNomina.TipoComision = contratoNomina.TipoComision ?? string.Empty;
+                return Ixmezo.Datos.Nomina.ContratosNomina.Get().Agregar(contratoNomina);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Modificar(Ixmezo.Entidades.ContratoNomina contratoNomina)
+        {
+            try
+            {
+                Ixmezo.Datos.Nomina.ContratosNomina.Get().Modificar(contratoNomina);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

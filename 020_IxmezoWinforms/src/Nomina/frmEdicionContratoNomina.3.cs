@@ -12,6 +12,7 @@ namespace Ixmezo.Winforms.Nomina
     using Ixmezo.Winforms.Sistema;
     using Ixmezo.Negocio.Sistema;
     using Ixmezo.Winforms.Formularios;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
 
     #endregion Using Directives
 
