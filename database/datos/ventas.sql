@@ -20,6 +20,10 @@ INSERT IGNORE INTO `TipoMetodoPago` (`TipoMetodoPagoId`, `Codigo`, `Nombre`) VAL
   (3, '19', 'TARJETA DE CREDITO'), (4, '20', 'OTROS CON UTILIZACION DEL SISTEMA FINANCIERO');
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (12000, 2, 'ventas_documentos', 'DOCUMENTOS', 'DOCUMENTOS', 2, 1, 1, '', '', 0, '', '', 'S'),
+  (12010, 2, 'ventas_anular_factura', 'Anular Factura', 'Anular Factura', 12000, 2, 10, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
+  (12011, 2, 'ventas_anular_nota_venta', 'Anular Nota de Venta', 'Anular Nota de Venta', 12000, 2, 11, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
+  (12012, 2, 'ventas_anular_nota_debito', 'Anular Nota de Débito', 'Anular Nota de Débito', 12000, 2, 12, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:55', 'S'),
+  (12015, 2, 'ventas_nota_debito', 'Nota de Débito', 'Nota de Débito', 12000, 2, 15, 'Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12020, 2, 'ventas_restaurar_factura', 'Restaurar Factura', 'Restaurar Factura', 12000, 2, 20, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
   (12021, 2, 'ventas_restaurar_nota_venta', 'Restaurar Nota de Venta', 'Restaurar Nota de Venta', 12000, 2, 21, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
   (12030, 2, 'ventas_turnos', 'Turnos de Venta', 'Turnos de Venta', 12000, 2, 30, 'Ixmezo.Winforms.Ventas.frmConsultaTurnosVenta', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),

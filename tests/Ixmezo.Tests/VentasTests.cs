@@ -440,6 +440,29 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The annul screen (menu "Anular Factura") finds an invoice by its number and annuls it with
+        /// the reason typed.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeAnulacionAnulaUnaVenta()
+        {
+            int ventaId = VentaGuardada(2, Servicio, 1);
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single();
+            using (var pantalla = (System.Windows.Forms.Form)Activator.CreateInstance(Type.GetType(Menus.Get().ConsultarOpcion(12010).Formulario + ", IxmezoWinforms"), 6))
+            {
+                Escribir(pantalla, "txtSerie", venta.Serie);
+                Escribir(pantalla, "txtNumero", venta.Numero.ToString());
+                Responder(() =>
+                {
+                    Pulsar(pantalla, "btnBuscar");
+                    Escribir(pantalla, "txtMotivo", "Error de digitación");
+                    Pulsar(pantalla, "btnAnular");
+                });
+            }
+            Assert.Equal(3, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().EstadoDocumentoId);
+        }
+
+        /// <summary>
         /// The restore screen finds an annulled invoice by its number and restores it with the reason
         /// typed.
         /// </summary>
