@@ -61,6 +61,25 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Saves a voucher screen from its menu item; the printout that opens after the save is
+        /// closed, and the message boxes raised are returned.
+        /// </summary>
+        static List<string> Guardar(Form formulario, string opcion)
+        {
+            var impresion = new System.Windows.Forms.Timer { Interval = 100 };
+            impresion.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.Name == "frmImpresionComprobante").ToList().ForEach(v => v.Close());
+            impresion.Start();
+            try
+            {
+                return Mensajes(() => { formulario.Show(); Campo<ToolStripMenuItem>(formulario, opcion).PerformClick(); });
+            }
+            finally
+            {
+                impresion.Stop();
+            }
+        }
+
+        /// <summary>
         /// The screen a menu option opens, built as the main menu builds it.
         /// </summary>
         static Form Opcion(int menuId, params object[] argumentos)
@@ -269,6 +288,110 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             List<Ixmezo.Clases.DetalleLibroDiario> asiento = DetalleLibroDiario.Get().Consultar(libroDiarioId);
             Assert.Equal(new[] { Proveedores, Caja }, asiento.Select(d => d.CuentaContableId));
             Assert.Equal(new[] { 75.00M, 75.00M }, new[] { asiento[0].Debe, asiento[1].Haber });
+        }
+
+        /// <summary>
+        /// A journal voucher entered from its menu option is stored with its lines once its debits
+        /// and credits are equal; its printout opens after it.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioDelMenuSeGuardaCuadrado()
+        {
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                ComprobanteDiario comprobante = Campo<ComprobanteDiario>(diario, "_ComprobanteDiario");
+                comprobante.AsignarCuenta(0, Cuenta(Caja), "DIARIO DEL MENU", "");
+                comprobante.AsignarMonto(0, 21.00M, 0.00M);
+                comprobante.AsignarCuenta(1, Cuenta(Capital), "DIARIO DEL MENU", "");
+                comprobante.AsignarMonto(1, 0.00M, 21.00M);
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO DEL MENU";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-MENU-21";
+                diario.GetType().GetMethod("CalcularTotales", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diario, null);
+                Assert.Equal("¿Desea guardar este comprobante?", Guardar(diario, "mnuGuardar").First());
+            }
+            Assert.Equal(21.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroDiario WHERE Referencia = 'REF-MENU-21'")));
+        }
+
+        /// <summary>
+        /// A cash receipt entered from its menu option is stored with its payment and the account it
+        /// settles; its printout opens after it.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeCajaDelMenuSeGuarda()
+        {
+            using (Form ingreso = Opcion(14201, Modo.Agregar, true))
+            {
+                ComprobanteIngreso comprobante = Campo<ComprobanteIngreso>(ingreso, "_Ingreso");
+                comprobante.AsignarTercero(1);
+                comprobante.Recaudador = new Ixmezo.Entidades.TerceroRecaudador { TerceroRecaudadorId = 1, TerceroId = 1, Codigo = "R01" };
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 64.00M, "COBRO DEL MENU", "");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").ComprobanteDiario;
+                cancelacion.AsignarCuenta(0, Cuenta(Ventas), "COBRO DEL MENU", "");
+                cancelacion.AsignarMonto(0, 0.00M, 64.00M);
+                cancelacion.Detalle[0].Seleccionado = true;
+                Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DEL MENU";
+                Assert.Empty(Guardar(ingreso, "tsiGuardar"));
+            }
+            Assert.Equal(64.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'COBRO DEL MENU'")));
+        }
+
+        /// <summary>
+        /// A cash disbursement entered from its menu option is stored with its payment and the
+        /// account it settles.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDeCajaDelMenuSeGuarda()
+        {
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
+                comprobante.AsignarTercero(1);
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 46.00M, "PAGO DEL MENU", "");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                cancelacion.AsignarCuenta(0, Cuenta(CostoVentas), "PAGO DEL MENU", "");
+                cancelacion.AsignarMonto(0, 46.00M, 0.00M);
+                cancelacion.Detalle[0].Seleccionado = true;
+                Campo<Control>(egreso, "txtConcepto").Text = "PAGO DEL MENU";
+                Assert.Empty(Guardar(egreso, "mnuGuardar"));
+            }
+            Assert.Equal(46.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'PAGO DEL MENU'")));
+        }
+
+        /// <summary>
+        /// The issued vouchers from their menu option list a voucher of the day, and its view shows
+        /// its lines.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesEmitidosListanElComprobanteYSuVistaMuestraSusLineas()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 33.00M, Capital, 33.00M));
+            using (Form lista = Opcion(14912))
+            {
+                Assert.Empty(Pulsar(lista, "btnGenerar"));
+                Assert.Contains(Campo<List<Ixmezo.Clases.ComprobantesLibroDiario>>(lista, "_LibroDiario"), c => c.LibroDiarioId == libroDiarioId);
+            }
+            Form vista = null;
+            Assert.Empty(Mensajes(() => vista = new Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario(libroDiarioId)));
+            using (vista)
+            {
+                Assert.Equal(2, Campo<DataGridView>(vista, "grdDetalle").Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Posting from its menu option posts the vouchers ticked in the list of those not posted.
+        /// </summary>
+        [Fact]
+        public void MayorizarDesdeElMenuMayorizaElComprobanteMarcado()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 17.00M, Capital, 17.00M));
+            using (Form mayorizar = Opcion(14913))
+            {
+                Assert.Empty(Pulsar(mayorizar, "btnGenerar"));
+                Campo<List<Ixmezo.Clases.ComprobantesLibroDiario>>(mayorizar, "_LibroDiario").ForEach(c => c.Seleccionado = c.LibroDiarioId == libroDiarioId);
+                Assert.Contains("satisfactoriamente", string.Join("|", Pulsar(mayorizar, "btnGuardar")));
+            }
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.MAYORIZADO, LibroDiario.Get().Consultar(libroDiarioId).Single().EstadoDocumentoId);
         }
 
         /// <summary>

@@ -281,6 +281,26 @@ namespace Ixmezo.Tests
             Assert.Equal(50M, guardada.DetalleCompras.Single(c => c.DetalleCompraId == 9001).Total);
         }
 
+        /// <summary>
+        /// Runs on the test's thread what a screen's background worker hands back to it.
+        /// </summary>
+        class Bucle : System.Threading.SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> pendientes = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback accion, object estado)
+            {
+                pendientes.Enqueue(() => accion(estado));
+            }
+
+            public void Atender()
+            {
+                Action accion;
+                while (pendientes.TryDequeue(out accion)) accion();
+                Application.DoEvents();
+            }
+        }
+
         static Ixmezo.Entidades.Bascula Bascula()
         {
             return Ixmezo.Datos.Async.Sistema.Basculas.Get().Consultar(1)[0];
@@ -349,8 +369,12 @@ namespace Ixmezo.Tests
         [Fact]
         public void ElResumenDelCostoDeVentaSumaLosIngresosDelDiaEnDocumentosYKardex()
         {
-            // The window's worker reports back on the window's thread, as under Application.Run.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // The window's worker reports back on the window's thread, as a message loop would have it.
+            var bucle = new Bucle();
+            System.Threading.SynchronizationContext previo = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(bucle);
+            try
+            {
             using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaCostoVentaDetallado())
             {
                 formulario.Show();
@@ -362,7 +386,8 @@ namespace Ixmezo.Tests
                 Action resumir = () =>
                 {
                     Campo<Button>(formulario, "btnResumen").PerformClick();
-                    while (!Campo<Button>(formulario, "btnResumen").Enabled) Application.DoEvents();
+                    System.DateTime fin = System.DateTime.Now.AddMinutes(1);
+                    while (!Campo<Button>(formulario, "btnResumen").Enabled && System.DateTime.Now < fin) bucle.Atender();
                 };
                 resumir();
                 decimal antes = resumen("txtInventarioOtrosIngresos");
@@ -370,6 +395,11 @@ namespace Ixmezo.Tests
                 resumir();
                 Assert.Equal(antes + 12.00M, resumen("txtInventarioOtrosIngresos"));
                 Assert.Equal(0M, resumen("__txtInventarioKardexOtrosIngresos"));
+            }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previo);
             }
         }
 
@@ -422,23 +452,25 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The other-issue screen (Ctrl+E) takes the lines typed out of the warehouse chosen.
+        /// Both other-issue screens, the toolbar's (Ctrl+E) and the menu's, take the lines typed out
+        /// of the warehouse chosen.
         /// </summary>
         [Fact]
         public void ElEgresoDeLaPantallaSaleDelStock()
         {
             Ingresar(2, 8, 5, 1.00M);
             decimal antes = Stock(2, 8);
-            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar))
-                Operar(pantalla, () =>
-                {
-                    Tercero(pantalla);
-                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
-                    Llamar(pantalla, "AsignarProducto", Producto(8));
-                    Llamar(pantalla, "AsignarCantidad", 2M);
-                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                });
-            Assert.Equal(antes - 2, Stock(2, 8));
+            foreach (Form pantalla in new Form[] { new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar), new Ixmezo.Winforms.CS.Inventario.frmEdicionOtrosEgresos(Modo.Agregar) })
+                using (pantalla)
+                    Operar(pantalla, () =>
+                    {
+                        Tercero(pantalla);
+                        Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                        Llamar(pantalla, "AsignarProducto", Producto(8));
+                        Llamar(pantalla, "AsignarCantidad", 2M);
+                        Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                    });
+            Assert.Equal(antes - 4, Stock(2, 8));
         }
 
         /// <summary>
@@ -461,6 +493,41 @@ namespace Ixmezo.Tests
                     Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
                 });
             Assert.Equal(new[] { origen - 2, destino + 2 }, new[] { Stock(1, 8), Stock(2, 8) });
+        }
+
+        /// <summary>
+        /// The weighing-out screen loads a ticket by its number and, with the tare read, leaves
+        /// its net weight; the list of the weighbridge's tickets shows it.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeSalidaDeLaPantallaDejaElPesoNeto()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            var entrada = new PesoBascula(Bascula(), Modo.Agregar);
+            entrada.AsignarTercero(1);
+            entrada.AsignarProducto(3);
+            entrada.Placa = "GBA-5678";
+            entrada.AsignarPesoBruto(9000);
+            int id = PesosBascula.Get().Guardar(entrada);
+            Ixmezo.Entidades.PesoBascula ticket = PesosBascula.Get().Consultar(id)[0];
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Modificar))
+                Operar(pantalla, () =>
+                {
+                    Campo<Control>(pantalla, "txtSerie").Text = ticket.Serie;
+                    Control numero = Campo<Control>(pantalla, "txtNumero");
+                    numero.Text = ticket.Numero.ToString();
+                    Llamar(pantalla, "txtNumero_KeyDown", numero, new KeyEventArgs(Keys.Return));
+                    Campo<Control>(pantalla, "txtTara").Text = "2500";
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+            Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
+
+            // The list of the weighbridge's tickets of the day shows it.
+            using (var lista = new Ixmezo.Winforms.Inventario.frmConsultaComprobantesBascula())
+            {
+                Operar(lista, () => Campo<Button>(lista, "btnGenerar").PerformClick());
+                Assert.Contains(id, lista._PesosBascula.Select(p => p.PesoBasculaId));
+            }
         }
 
         /// <summary>
