@@ -480,7 +480,8 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                     grdDetalleFacturasDebitos.DataSource = _DetallePagosCuentasPorPagar;
                     grdDetalleFacturasDebitos.Refresh();
                 }
-                grdDetallePagos.Tag = true;
+                // Until the window is shown its grids bind again as they are made, with no current row.
+                grdDetallePagos.Tag = Visible;
             }
             catch (Exception Ex)
             {
@@ -2482,6 +2483,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             this.Controls.Add(this.btnCerrar);
             this.Icon = global::Ixmezo.Winforms.Properties.Resources.iconoCp;
             this.Name = "frmConsultaDocumentoCuentaPorPagar";
+            this.Shown += (s, e) => this.grdDetallePagos.Tag = true;
             this.Text = "Ver Documento";
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
