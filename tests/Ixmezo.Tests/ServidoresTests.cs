@@ -30,14 +30,17 @@ namespace Ixmezo.Tests
             {
                 Apuntar("UrlRegistros", servidor);
                 Variables.VersionAplicacion = new Version(7, 0, 0, 0);
+                string baseDatos = Variables.BaseDatos;
                 Variables.BaseDatos = "db001";
 
                 // The one worker is freed by a completion posted to the thread that started it; an earlier
                 // test's thread pumps no messages, so the test starts with a fresh worker.
                 typeof(Mensaje).GetField("bkgWorker", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new BackgroundWorker());
                 Mensaje.EnviarError("Fallo de prueba " + Guid.NewGuid());
+                bool recibido = servidor.Esperar();
+                Variables.BaseDatos = baseDatos;
 
-                Assert.True(servidor.Esperar());
+                Assert.True(recibido);
                 Assert.Equal("/api/registros", servidor.Ruta);
                 JObject registro = JObject.Parse(servidor.Cuerpo);
                 Assert.Equal("Error", (string)registro["Tipo"]);
