@@ -663,5 +663,24 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Mensajes);
             Assert.Equal("2024-03-12,5,S,2024-03-10", Escalar("SELECT CONCAT(DATE(i.FechaEmision), ',', i.Indice, ',', i.FechaEmisionModificada, ',', DATE(c.FechaEmision)) FROM Inventario i JOIN Compra c ON c.CompraId = 9904 WHERE i.InventarioId = 9904"));
         }
+
+        /// <summary>
+        /// The administrator's numbering lists the documents of the module chosen at the emission
+        /// point; the next number typed for one of them is saved.
+        /// </summary>
+        [Fact]
+        public void NumeracionDeDocumentosDelAdministradorSeGuarda()
+        {
+            using (var numeracion = Abrir(() => new frmEdicionNumeracionDocumento_Admin()))
+            {
+                Control<ComboBox>(numeracion, "cboPuntoEmision").SelectedValue = 1;
+                Control<ComboBox>(numeracion, "cboModulo").SelectedValue = 13;
+                DataGridView grilla = Control<DataGridView>(numeracion, "dgvNumeraciones");
+                grilla.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Clases.NumeracionDocumentos)f.DataBoundItem).DocumentoId == 76).Cells["colNumero"].Value = 4321;
+                Atender(() => Pulsar(numeracion, "btnGuardar"));
+                Assert.Equal("Numeraciones guardadas", Mensajes.LastOrDefault());
+                Assert.Equal(4321, Convert.ToInt32(Escalar("SELECT Numero FROM NumeracionDocumento WHERE DocumentoId = 76 AND PuntoEmisionId = 1")));
+            }
+        }
     }
 }

@@ -136,6 +136,19 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
 
+        public void ModificarSerie(int _NumeracionDocumentoId, string _Serie)
+        {
+            try
+            {
+                new Servicios<NumeracionDocumento>().Update("spNumeracionDocumentoModificarSerie",
+                    new MySqlParameter("_NumeracionDocumentoId", _NumeracionDocumentoId), new MySqlParameter("_Serie", _Serie));
+            }
+            catch (System.Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         /// <summary>
         /// <para>Descripcion:metodo que permite modificar la numeracion de documentos</para>
         /// </summary>

@@ -7,7 +7,7 @@ using Ixmezo.Clases;
 
 namespace Ixmezo.Negocio.Sistema
 {
-    using Datos = Ixmezo.Datos.Sistema;
+    using Datos = Ixmezo.Datos.Async.Sistema;
 
     public class NumeracionDocumentos
     {
@@ -153,10 +153,10 @@ namespace Ixmezo.Negocio.Sistema
                                     nuevaNumeracionDocumento.Numero = 0;
                                     // Expiry and creation dates are both set to the current date
                                     // read from the data layer.
-                                    nuevaNumeracionDocumento.FechaCaducidad = Ixmezo.Datos.Conexiones.DATEMANAGER.DateTime.Get().Fecha();
-                                    nuevaNumeracionDocumento.FechaElaboracion = Ixmezo.Datos.Conexiones.DATEMANAGER.DateTime.Get().Fecha();
+                                    nuevaNumeracionDocumento.FechaCaducidad = Datos.DateTime.Get().Fecha();
+                                    nuevaNumeracionDocumento.FechaElaboracion = Datos.DateTime.Get().Fecha();
 
-                                    Ixmezo.Datos.Sistema.NumeracionDocumentos.Get().Agregar(nuevaNumeracionDocumento);
+                                    Datos.NumeracionDocumentos.Get().Agregar(nuevaNumeracionDocumento);
                                 }
                                 else
                                 {
