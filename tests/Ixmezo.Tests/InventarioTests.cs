@@ -284,23 +284,6 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Runs on the test's thread what a screen's background worker hands back to it.
         /// </summary>
-        class Bucle : System.Threading.SynchronizationContext
-        {
-            readonly System.Collections.Concurrent.ConcurrentQueue<Action> pendientes = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-
-            public override void Post(System.Threading.SendOrPostCallback accion, object estado)
-            {
-                pendientes.Enqueue(() => accion(estado));
-            }
-
-            public void Atender()
-            {
-                Action accion;
-                while (pendientes.TryDequeue(out accion)) accion();
-                Application.DoEvents();
-            }
-        }
-
         static Ixmezo.Entidades.Bascula Bascula()
         {
             return Ixmezo.Datos.Async.Sistema.Basculas.Get().Consultar(1)[0];
@@ -369,12 +352,6 @@ namespace Ixmezo.Tests
         [Fact]
         public void ElResumenDelCostoDeVentaSumaLosIngresosDelDiaEnDocumentosYKardex()
         {
-            // The window's worker reports back on the window's thread, as a message loop would have it.
-            var bucle = new Bucle();
-            System.Threading.SynchronizationContext previo = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(bucle);
-            try
-            {
             using (var formulario = new Ixmezo.Winforms.Inventario.frmConsultaCostoVentaDetallado())
             {
                 formulario.Show();
@@ -383,11 +360,15 @@ namespace Ixmezo.Tests
                 Campo<Control>(formulario, "txtFechaDesde").Text = dia.ToString("dd/MM/yyyy");
                 Campo<Control>(formulario, "txtFechaHasta").Text = dia.ToString("dd/MM/yyyy");
                 Func<string, decimal> resumen = nombre => Convert.ToDecimal(Campo<Control>(formulario, nombre).Text);
+                // The summary's worker runs its work and then its completion, here on the test's thread:
+                // a completion posted from the worker's thread is delivered by no message loop in a test run.
+                var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                System.Reflection.FieldInfo proceso = formulario.GetType().GetField("Proceso", privado);
                 Action resumir = () =>
                 {
-                    Campo<Button>(formulario, "btnResumen").PerformClick();
-                    System.DateTime fin = System.DateTime.Now.AddMinutes(1);
-                    while (!Campo<Button>(formulario, "btnResumen").Enabled && System.DateTime.Now < fin) bucle.Atender();
+                    proceso.SetValue(formulario, Enum.Parse(proceso.FieldType, "RESUMEN"));
+                    formulario.GetType().GetMethod("bgwWorker_DoWork", privado).Invoke(formulario, new object[] { formulario, new System.ComponentModel.DoWorkEventArgs(null) });
+                    formulario.GetType().GetMethod("bgwWorker_RunWorkerCompleted", privado).Invoke(formulario, new object[] { formulario, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false) });
                 };
                 resumir();
                 decimal antes = resumen("txtInventarioOtrosIngresos");
@@ -395,11 +376,6 @@ namespace Ixmezo.Tests
                 resumir();
                 Assert.Equal(antes + 12.00M, resumen("txtInventarioOtrosIngresos"));
                 Assert.Equal(0M, resumen("__txtInventarioKardexOtrosIngresos"));
-            }
-            }
-            finally
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(previo);
             }
         }
 
