@@ -19,6 +19,7 @@ using LibroDiario = Ixmezo.Entidades.LibroDiario;
 using LibroCaja = Ixmezo.Entidades.LibroCaja;
 using LibroBanco = Ixmezo.Entidades.LibroBanco;
 using Productos = Ixmezo.Clases.Productos;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 
 namespace Ixmezo.Winforms.Compras
 {
