@@ -38,12 +38,12 @@ namespace Ixmezo.Winforms.Sistema
                 // Each combo box gets its own queried list. Binding one list to all three would
                 // share a currency manager, so choosing a register in one combo would move the
                 // other two.
-                List<Caja> items = Cajas.Get().ConsultarOrdenCodigo();
-                List<Caja> items1 = Cajas.Get().ConsultarOrdenCodigo();
-                List<Caja> items2 = Cajas.Get().ConsultarOrdenCodigo();
+                List<Ixmezo.Entidades.Caja> items = Cajas.Get().ConsultarOrdenCodigo();
+                List<Ixmezo.Entidades.Caja> items1 = Cajas.Get().ConsultarOrdenCodigo();
+                List<Ixmezo.Entidades.Caja> items2 = Cajas.Get().ConsultarOrdenCodigo();
                 // A blank entry with CajaId 0 is appended last, so each combo can show no default
                 // register and yield 0 as its value.
-                Caja item = new Caja();
+                Ixmezo.Entidades.Caja item = new Ixmezo.Entidades.Caja();
                 item.CajaId = 0;
                 item.Codigo = "";
                 item.Nombre = "";

@@ -2,21 +2,12 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Ixmezo.Clases.Reportes.Sistema;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Pandora.Funciones;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Controles.Consultas;
-using Ixmezo.Winforms.Controles.Formularios;
-using Ixmezo.Winforms.Controles.Sistema;
-using View.Atajos;
-using Ixmezo.Winforms.Administracion;
-using ExtendedControls;
 using Ixmezo.Mensajes;
-using FuncionesCorreo = Pandora.Funciones.Correo;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -10,6 +10,10 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
+using CuentasContables = Ixmezo.Negocio.Winforms.CuentasContables;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 #endregion
 

@@ -9,6 +9,7 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Utilitarios;
 using Ixmezo.Clases;
 using Ixmezo.Winforms.Formularios;
+using CuentaContable = Ixmezo.Entidades.CuentaContable;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using Ixmezo.Clases;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio;
-using Pandora.Configuracion;
-using Ixmezo.Anexos;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Entidades;
-using Ixmezo.Diagnostico.Resultado;
-using Ixmezo.Diagnostico.Clases;
 
 namespace Ixmezo.Winforms.Sistema
 {

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Drawing;
 using Ixmezo.Winforms.Controles;
-using ExtendedControls;
 using System.Collections.Generic;
 
 #endregion Using Directives

@@ -564,5 +564,90 @@ namespace Ixmezo.Winforms.Sistema
         private Ixmezo.Winforms.Controles.NumericBox txtMonto_Maximo_Efectivo_Factura_Compra;
         private Ixmezo.Winforms.Controles.Label label241;
         private Ixmezo.Winforms.Controles.ComboBox cboValidar_Monto_Maximo_Diario_Efectivo_Factura_Compra;
+
+        /// <summary>
+        /// The purchases page with its sub-pages, and the options that no other piece lays out, one
+        /// under another on the page "Otros", each under its name; the yes/no options get their two
+        /// entries, the default cost its "P" and "U" ones.
+        /// </summary>
+        private void InitializeComponentPart3()
+        {
+            tabPage6.Text = "Compras";
+            tabControl1.Controls.Add(tabPage6);
+            tabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            tabPage6.Controls.Add(tabControl3);
+            tabControl3.Controls.Add(tabPage12);
+            tabControl3.Controls.Add(tabPage13);
+            tabControl3.Controls.Add(tabPage15);
+            foreach (System.Windows.Forms.ComboBox combo in new System.Windows.Forms.ComboBox[] {
+                cboCalcular_Cupo_Maximo_Compra_Proveedor_Por_Grupo_Tercero, cboCalcular_Cupo_Mensual_Maximo_Compra_Proveedor, cboGestionar_Peso_Bascula,
+                cboGestionar_Pesos_Bascula_Otras_Empresas, cboGestionar_Productos_Por_Establecimientos, cboPermitir_Tercero_Suspendido_Liquidacion_Compra,
+                cboValidar_Liquidaciones_Rimpe, cmbAplicar_impuesto_producto, cmbCalcular_precio_venta_automaticamente,
+                cmbFacturar_sin_stock })
+            {
+                combo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+                combo.Items.AddRange(new object[] { "SI", "NO" });
+            }
+            cmbCosto_predeterminado_productos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbCosto_predeterminado_productos.Items.AddRange(new object[] { "PROMEDIO", "ULTIMO" });
+            tabPage10.Text = "Otros";
+            System.Windows.Forms.FlowLayoutPanel otros = new System.Windows.Forms.FlowLayoutPanel();
+            otros.AutoScroll = true;
+            otros.Dock = System.Windows.Forms.DockStyle.Fill;
+            otros.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            otros.WrapContents = false;
+            tabPage10.Controls.Add(otros);
+            Opcion(otros, cboAsignar_Numero_Liquidacion_Compra_Automaticamente, "cboAsignar_Numero_Liquidacion_Compra_Automaticamente", "Asignar Numero Liquidacion Compra Automaticamente");
+            Opcion(otros, cboAsignar_PuntoEmision_Usuario_Compra, "cboAsignar_PuntoEmision_Usuario_Compra", "Asignar PuntoEmision Usuario Compra");
+            Opcion(otros, cboCalcular_Cupo_Maximo_Compra_Proveedor_Por_Grupo_Tercero, "cboCalcular_Cupo_Maximo_Compra_Proveedor_Por_Grupo_Tercero", "Calcular Cupo Maximo Compra Proveedor Por Grupo Tercero");
+            Opcion(otros, cboCalcular_Cupo_Mensual_Maximo_Compra_Proveedor, "cboCalcular_Cupo_Mensual_Maximo_Compra_Proveedor", "Calcular Cupo Mensual Maximo Compra Proveedor");
+            Opcion(otros, cboConcepto_Retencion_Impuesto_Renta_FacturaId, "cboConcepto_Retencion_Impuesto_Renta_FacturaId", "Concepto Retencion Impuesto Renta FacturaId");
+            Opcion(otros, cboConcepto_Retencion_Impuesto_Renta_LiquidacionId, "cboConcepto_Retencion_Impuesto_Renta_LiquidacionId", "Concepto Retencion Impuesto Renta LiquidacionId");
+            Opcion(otros, cboContabilizar_Compra_Retencion_Unico_Asiento, "cboContabilizar_Compra_Retencion_Unico_Asiento", "Contabilizar Compra Retencion Unico Asiento");
+            Opcion(otros, cboEmitir_Comprobante_Retencion_Nota_Venta, "cboEmitir_Comprobante_Retencion_Nota_Venta", "Emitir Comprobante Retencion Nota Venta");
+            Opcion(otros, cboGestionar_Actualizar_Datos_Proveedores, "cboGestionar_Actualizar_Datos_Proveedores", "Gestionar Actualizar Datos Proveedores");
+            Opcion(otros, cboGestionar_Certificaciones_Compras, "cboGestionar_Certificaciones_Compras", "Gestionar Certificaciones Compras");
+            Opcion(otros, cboGestionar_Certificaciones_Proveedores, "cboGestionar_Certificaciones_Proveedores", "Gestionar Certificaciones Proveedores");
+            Opcion(otros, cboGestionar_Fincas_Proveedores, "cboGestionar_Fincas_Proveedores", "Gestionar Fincas Proveedores");
+            Opcion(otros, cboGestionar_Peso_Bascula, "cboGestionar_Peso_Bascula", "Gestionar Peso Bascula");
+            Opcion(otros, cboGestionar_Pesos_Bascula_Otras_Empresas, "cboGestionar_Pesos_Bascula_Otras_Empresas", "Gestionar Pesos Bascula Otras Empresas");
+            Opcion(otros, cboGestionar_Productos_Por_Establecimientos, "cboGestionar_Productos_Por_Establecimientos", "Gestionar Productos Por Establecimientos");
+            Opcion(otros, cboImprimir_Documento_Compra_Inventario, "cboImprimir_Documento_Compra_Inventario", "Imprimir Documento Compra Inventario");
+            Opcion(otros, cboModo_Contabilizacion_Lote_Compras, "cboModo_Contabilizacion_Lote_Compras", "Modo Contabilizacion Lote Compras");
+            Opcion(otros, cboModo_Control_Stock, "cboModo_Control_Stock", "Modo Control Stock");
+            Opcion(otros, cboModo_contabilizacion_compras, "cboModo_contabilizacion_compras", "Modo contabilizacion compras");
+            Opcion(otros, cboModo_redondeo_peso_neto_calculo_total, "cboModo_redondeo_peso_neto_calculo_total", "Modo redondeo peso neto calculo total");
+            Opcion(otros, cboPermitir_Duplicados_Detalle_Compra, "cboPermitir_Duplicados_Detalle_Compra", "Permitir Duplicados Detalle Compra");
+            Opcion(otros, cboPermitir_Tercero_Suspendido_Liquidacion_Compra, "cboPermitir_Tercero_Suspendido_Liquidacion_Compra", "Permitir Tercero Suspendido Liquidacion Compra");
+            Opcion(otros, cboTipo_Costo_Transformacion_Productos, "cboTipo_Costo_Transformacion_Productos", "Tipo Costo Transformacion Productos");
+            Opcion(otros, cboValidar_Fecha_Compra_Fecha_Actual, "cboValidar_Fecha_Compra_Fecha_Actual", "Validar Fecha Compra Fecha Actual");
+            Opcion(otros, cboValidar_Liquidaciones_Rimpe, "cboValidar_Liquidaciones_Rimpe", "Validar Liquidaciones Rimpe");
+            Opcion(otros, cboValidar_Proveedor_Liquidacion_Compra, "cboValidar_Proveedor_Liquidacion_Compra", "Validar Proveedor Liquidacion Compra");
+            Opcion(otros, cmbAplicar_impuesto_producto, "cmbAplicar_impuesto_producto", "Aplicar impuesto producto");
+            Opcion(otros, cmbCalcular_cupo_maximo_compra_proveedor, "cmbCalcular_cupo_maximo_compra_proveedor", "Calcular cupo maximo compra proveedor");
+            Opcion(otros, cmbCalcular_descuento_por_producto_compra, "cmbCalcular_descuento_por_producto_compra", "Calcular descuento por producto compra");
+            Opcion(otros, cmbCalcular_impuesto_por_producto_compra, "cmbCalcular_impuesto_por_producto_compra", "Calcular impuesto por producto compra");
+            Opcion(otros, cmbCalcular_precio_venta_automaticamente, "cmbCalcular_precio_venta_automaticamente", "Calcular precio venta automaticamente");
+            Opcion(otros, cmbCosto_predeterminado_productos, "cmbCosto_predeterminado_productos", "Costo predeterminado productos");
+            Opcion(otros, cmbFacturar_sin_stock, "cmbFacturar_sin_stock", "Facturar sin stock");
+            Opcion(otros, cmbImpuesto_incluido_precio_compra, "cmbImpuesto_incluido_precio_compra", "Impuesto incluido precio compra");
+            Opcion(otros, cmbTipo_descuento_producto, "cmbTipo_descuento_producto", "Tipo descuento producto");
+            Opcion(otros, txtAlias_bulto, "txtAlias_bulto", "Alias bulto");
+            Opcion(otros, txtCodigo_bodega_predeterminada, "txtCodigo_bodega_predeterminada", "Codigo bodega predeterminada");
+            Opcion(otros, txtMinimo_descuentos, "txtMinimo_descuentos", "Minimo descuentos");
+            Opcion(otros, txtNumero_Digitos_Codigo_Producto, "txtNumero_Digitos_Codigo_Producto", "Numero Digitos Codigo Producto");
+            Opcion(otros, txtNumero_decimales_costos, "txtNumero_decimales_costos", "Numero decimales costos");
+            Opcion(otros, txtNumero_decimales_redondeo_peso_neto_calculo_total, "txtNumero_decimales_redondeo_peso_neto_calculo_total", "Numero decimales redondeo peso neto calculo total");
+            Opcion(otros, txtPorcentaje_impuesto_producto, "txtPorcentaje_impuesto_producto", "Porcentaje impuesto producto");
+            Opcion(otros, txtUnidad_medida_predeterminada, "txtUnidad_medida_predeterminada", "Unidad medida predeterminada");
+        }
+
+        private static void Opcion(System.Windows.Forms.Control pagina, System.Windows.Forms.Control control, string nombre, string titulo)
+        {
+            control.Name = nombre;
+            control.Width = 250;
+            pagina.Controls.Add(new System.Windows.Forms.Label { AutoSize = true, Text = titulo });
+            pagina.Controls.Add(control);
+        }
     }
 }

@@ -7,9 +7,7 @@ using Ixmezo.Entidades;
 using Ixmezo.Negocio;
 using Ixmezo.Reportes;
 using Ixmezo.Utilitarios;
-using Ixmezo.Winforms.Busqueda;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Procesos;
 
 
 namespace Ixmezo.Winforms.Sistema
