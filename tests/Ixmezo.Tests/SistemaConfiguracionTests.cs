@@ -682,5 +682,21 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
                 Assert.Equal(4321, Convert.ToInt32(Escalar("SELECT Numero FROM NumeracionDocumento WHERE DocumentoId = 76 AND PuntoEmisionId = 1")));
             }
         }
+
+        /// <summary>
+        /// A parameter changed on the system parameters screen and saved is what the session's
+        /// parameters read afterwards.
+        /// </summary>
+        [Fact]
+        public void ParametroGuardadoSeLeeEnLosParametrosDeLaSesion()
+        {
+            using (var parametros = Abrir(() => new frmMaestroParametro()))
+            {
+                Control<TextBox>(parametros, "txtEmail_Predeterminados_Terceros").Text = "t_m09@ejemplo.ec";
+                Atender(() => Pulsar(parametros, "btnModificar"));
+                Assert.Equal(new[] { "Registros actualizados satisfactoriamente." }, Mensajes);
+                Assert.Equal("t_m09@ejemplo.ec", Variables.Parametros.Email_Predeterminado_Terceros);
+            }
+        }
     }
 }

@@ -568,7 +568,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// The purchases page with its sub-pages, and the options that no other piece lays out, one
         /// under another on the page "Otros", each under its name; the yes/no options get their two
-        /// entries, the default cost its "P" and "U" ones.
+        /// entries, the default cost its "P" and "U" ones, the whole numbers no decimals.
         /// </summary>
         private void InitializeComponentPart3()
         {
@@ -590,6 +590,12 @@ namespace Ixmezo.Winforms.Sistema
             }
             cmbCosto_predeterminado_productos.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbCosto_predeterminado_productos.Items.AddRange(new object[] { "PROMEDIO", "ULTIMO" });
+            foreach (Ixmezo.Winforms.Controles.NumericBox entero in new Ixmezo.Winforms.Controles.NumericBox[] {
+                txtMinimo_descuentos, txtNumero_Digitos_Codigo_Producto, txtNumero_decimales_costos, txtNumero_decimales_redondeo_peso_neto_calculo_total })
+            {
+                entero.NumericScaleOnFocus = 0;
+                entero.NumericScaleOnLostFocus = 0;
+            }
             tabPage10.Text = "Otros";
             System.Windows.Forms.FlowLayoutPanel otros = new System.Windows.Forms.FlowLayoutPanel();
             otros.AutoScroll = true;
