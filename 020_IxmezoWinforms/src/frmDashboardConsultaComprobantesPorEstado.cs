@@ -11,6 +11,7 @@ using SpreadsheetLight;
 using Ixmezo.Winforms.Compras;
 using Ixmezo.Winforms.Ventas;
 using Ixmezo.Winforms.Remisiones;
+using DetalleDocumentoDashboard = Ixmezo.Clases.DetalleDocumentoDashboard;
 
 namespace Ixmezo.Winforms
 {

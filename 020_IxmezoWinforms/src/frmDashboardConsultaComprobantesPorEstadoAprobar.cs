@@ -8,6 +8,7 @@ using Ixmezo.Winforms.Ventas;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Winforms.Remisiones;
+using DetalleDocumentoDashboard = Ixmezo.Clases.DetalleDocumentoDashboard;
 
 namespace Ixmezo.Winforms
 {
@@ -282,7 +283,7 @@ namespace Ixmezo.Winforms
                             items.Add(obj);
                         }
                     }
-                    Ixmezo.Negocio.Compras.Compras.Get().Aprobar(items);
+                    Ixmezo.Negocio.Compras.Compras.Get().Aprobar(_PuntoEmisionId, items);
                     OkReturn = true;
                 }
 

@@ -467,5 +467,35 @@ namespace Ixmezo.Tests
             Responder(() => elegido = Ixmezo.Negocio.Winforms.Calendario.Get().Show(new System.DateTime(2024, 1, 1)), (Ixmezo.Negocio.Winforms.frmCalendario calendario) => calendario.Close());
             Assert.Equal(new System.DateTime(2024, 1, 1), elegido);
         }
+
+        /// <summary>
+        /// The dashboard counts the documents of the fiscal year by document and state, and a state
+        /// opens the list of its documents.
+        /// </summary>
+        [Fact]
+        public void ElTableroCuentaLosDocumentosPorEstadoYAbreSuLista()
+        {
+            // The dashboard lists the emission points with electronic documents.
+            Sql("REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, ComprobantesElectronicos) VALUES (910001, 1, 1, '910', '910', 'PUNTO ELECTRONICO', 'S')");
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910001, 1, 6, 1, 14, CURDATE(), '001-001', 910001)");
+            using (var tablero = new frmDashboard())
+            {
+                tablero.Show();
+                DataGridView documentos = Control<DataGridView>(tablero, "grdDetalle");
+                var espera = Stopwatch.StartNew();
+                while (documentos.Rows.Count == 0 && espera.ElapsedMilliseconds < 10000) Application.DoEvents();
+                DataGridViewRow factura = documentos.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is Ixmezo.Clases.DetalleDocumentoDashboard d && d.DocumentoId == 6);
+                documentos.CurrentCell = factura.Cells[0];
+                DataGridView estados = Control<DataGridView>(tablero, "grdEstadosComprobantes");
+                DataGridViewRow aprobados = estados.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is Ixmezo.Clases.DetalleDocumentoDashboard d && d.EstadoDocumentoId == 14);
+                Assert.True(((Ixmezo.Clases.DetalleDocumentoDashboard)aprobados.DataBoundItem).Cantidad >= 1);
+                estados.CurrentCell = aprobados.Cells[0];
+                List<string> serieNumeros = null;
+                Responder(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(estados, new object[] { new DataGridViewCellEventArgs(0, aprobados.Index) }),
+                    (Ixmezo.Winforms.frmDashboardConsultaComprobantesPorEstado lista) =>
+                        serieNumeros = Control<DataGridView>(lista, "grdDetalle").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["grcSerieNumero"].Value)).ToList());
+                Assert.Contains("001-001-910001", serieNumeros);
+            }
+        }
     }
 }

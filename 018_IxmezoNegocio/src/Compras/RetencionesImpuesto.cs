@@ -113,6 +113,22 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The ticked vouchers take the state given, with its reason.
+        /// </summary>
+        public void ModificarEstado(List<Ixmezo.Clases.ComprobantesRetencionesImpuesto> comprobantes, int estadoDocumentoId, string motivo)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.ComprobantesRetencionesImpuesto c in comprobantes.FindAll(c => c.Seleccionado))
+                    ModificarEstado(c.RetencionImpuestoId, estadoDocumentoId, motivo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The state of a voucher; with auditar the change is written to the document audit with its
         /// reason.
         /// </summary>

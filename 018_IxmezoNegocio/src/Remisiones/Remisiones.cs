@@ -109,6 +109,11 @@ namespace Ixmezo.Negocio.Remisiones
             ModificarEstado(comprobantes, Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO, "[No Aprobación/Documento] " + motivo);
         }
 
+        public void ModificarEstado(List<Ixmezo.Clases.ComprobantesRemisiones> comprobantes, int estadoDocumentoId, string motivo)
+        {
+            ModificarEstado(comprobantes, (Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO)estadoDocumentoId, motivo);
+        }
+
         private void ModificarEstado(List<Ixmezo.Clases.ComprobantesRemisiones> comprobantes, Ixmezo.Entorno.Constantes.ESTADO_DOCUMENTO estado, string motivo)
         {
             try

@@ -96,6 +96,30 @@ namespace Ixmezo.Negocio.Ventas
             }
         }
 
+        /// <summary>
+        /// The ticked notes take the state given, each change audited with its reason, in one transaction.
+        /// </summary>
+        public void ModificarEstado(List<Ixmezo.Clases.ComprobantesNotaDebitoVenta> comprobantes, int estadoDocumentoId, string motivo)
+        {
+            EnTransaccion(Constantes.TRANSACCIONES.VENTAS_NOTAS_DEBITO_APROBAR, Constantes.PERMISOS.VENTAS_COMPROBANTES_APROBAR, () =>
+            {
+                foreach (Ixmezo.Clases.ComprobantesNotaDebitoVenta c in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Datos.NotasDebitoVenta.Get().ModificarEstado(c.NotaDebitoVentaId, estadoDocumentoId);
+                    Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO, c.NotaDebitoVentaId, estadoDocumentoId, motivo);
+                }
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// The ticked notes are approved.
+        /// </summary>
+        public void Aprobar(List<Ixmezo.Clases.ComprobantesNotaDebitoVenta> comprobantes)
+        {
+            ModificarEstado(comprobantes, (int)Constantes.ESTADO_DOCUMENTO.APROBADO, "Aprobado.");
+        }
+
         private static T EnTransaccion<T>(Constantes.TRANSACCIONES transaccion, Constantes.PERMISOS permiso, Func<T> operacion)
         {
             Ixmezo.Datos.Async.BaseDatos datos = Ixmezo.Datos.Async.BaseDatos.Get();

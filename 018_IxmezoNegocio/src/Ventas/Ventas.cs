@@ -353,6 +353,30 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         /// <summary>
+        /// The ticked sales take the state given, each change audited with its reason, in one transaction.
+        /// </summary>
+        public void ModificarEstado(List<Ixmezo.Clases.ComprobantesVenta> comprobantes, int estadoDocumentoId, string motivo)
+        {
+            EnTransaccion(Constantes.TRANSACCIONES.VENTAS_FACTURAS_APROBAR, Constantes.PERMISOS.VENTAS_COMPROBANTES_APROBAR, () =>
+            {
+                foreach (Ixmezo.Clases.ComprobantesVenta c in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Datos.Ventas.Get().ModificarEstado(c.VentaId, estadoDocumentoId);
+                    Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, c.VentaId, estadoDocumentoId, motivo);
+                }
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// The ticked sales are approved.
+        /// </summary>
+        public void Aprobar(List<Ixmezo.Clases.ComprobantesVenta> comprobantes)
+        {
+            ModificarEstado(comprobantes, (int)Constantes.ESTADO_DOCUMENTO.APROBADO, "Aprobado.");
+        }
+
+        /// <summary>
         /// Runs a write of the sales as one unit, in the transaction of the code and permission given
         /// (which checks the permission and audits the transaction) on the connection of the data
         /// classes the sales write through; a failure undoes it.

@@ -558,6 +558,15 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The ticked purchases take the state given, with its reason.
+        /// </summary>
+        public void ModificarEstado(List<ComprobantesCompra> comprobantes, int estadoDocumentoId, string motivo)
+        {
+            foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                ModificarEstado(c.CompraId, estadoDocumentoId, motivo);
+        }
+
+        /// <summary>
         /// The ticked purchases are denied, with the reason given.
         /// </summary>
         public void NoAprobar(List<ComprobantesCompra> comprobantes, string motivo)
