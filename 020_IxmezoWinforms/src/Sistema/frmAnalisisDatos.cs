@@ -22,6 +22,9 @@ using DetalleNotaCreditoCompra = Ixmezo.Clases.DetalleNotaCreditoCompra;
 using DetalleVenta = Ixmezo.Clases.DetalleVenta;
 using DetalleNotaCreditoVenta = Ixmezo.Clases.DetalleNotaCreditoVenta;
 using DateTime = System.DateTime;
+using OtrosIngresos = Ixmezo.Negocio.Inventario.OtrosIngresos;
+using OtrosEgresos = Ixmezo.Negocio.Inventario.OtrosEgresos;
+using Inventario = Ixmezo.Entidades.Inventario;
 
 namespace Ixmezo.Winforms.Sistema
 {
@@ -56,7 +59,7 @@ namespace Ixmezo.Winforms.Sistema
                 {
                     // Only the first inventory header is ever examined. If a document has more
                     // than one, the others are ignored.
-                    List<Inventario> inventarioCabecera = InventariosPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobante.OtrosIngresosId);
+                    List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventariosPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(comprobante.OtrosIngresosId);
                     if (inventarioCabecera.Count > 0)
                     {
                         List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -172,7 +175,7 @@ namespace Ixmezo.Winforms.Sistema
                 // with only the first inventory header used.
                 foreach (ComprobantesOtrosEgresos comprobante in otrosEgresos)
                 {
-                    List<Inventario> inventarioCabecera = InventariosPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobante.OtrosEgresosId);
+                    List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventariosPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(comprobante.OtrosEgresosId);
                     if (inventarioCabecera.Count > 0)
                     {
                         List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -281,7 +284,7 @@ namespace Ixmezo.Winforms.Sistema
                     {
                         // Purchases, settlements and purchase notes all look up their inventory
                         // through InventariosPorCompra by CompraId.
-                        List<Inventario> inventarioCabecera = InventariosPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                        List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventariosPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                         if (inventarioCabecera.Count > 0)
                         {
                             List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -392,7 +395,7 @@ namespace Ixmezo.Winforms.Sistema
                     // Settlements apply the same INVENTARIO destination filter as invoices.
                     if (compra.Destino.ToUpper().Equals("INVENTARIO"))
                     {
-                        List<Inventario> inventarioCabecera = InventariosPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                        List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventariosPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                         if (inventarioCabecera.Count > 0)
                         {
                             List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -494,7 +497,7 @@ namespace Ixmezo.Winforms.Sistema
                     // Only notes destined to INVENTARIO are checked.
                     if (compra.Destino.ToUpper().Equals("INVENTARIO"))
                     {
-                        List<Inventario> inventarioCabecera = InventariosPorCompra.Get().ConsultarPorCompra(compra.CompraId);
+                        List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventariosPorCompra.Get().ConsultarPorCompra(compra.CompraId);
                         if (inventarioCabecera.Count > 0)
                         {
                             List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -594,7 +597,7 @@ namespace Ixmezo.Winforms.Sistema
                 List<ComprobantesNotaCreditoCompra> notasCreditosCompra = Ixmezo.Negocio.Compras.NotasCreditoCompra.Get().ConsultarComprobantesPorFecha(4, var.PuntoEmisionId, fechaDesde, fechaHasta, false);
                 foreach (ComprobantesNotaCreditoCompra comprobante in notasCreditosCompra)
                 {
-                    List<Inventario> inventarioCabecera = InventariosPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(comprobante.NotaCreditoCompraId);
+                    List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventariosPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(comprobante.NotaCreditoCompraId);
                     if (inventarioCabecera.Count > 0)
                     {
                         List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -698,7 +701,7 @@ namespace Ixmezo.Winforms.Sistema
                 List<ComprobantesVenta> ventas = Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarComprobantesPorFecha(6, var.PuntoEmisionId, fechaDesde, fechaHasta, false);
                 foreach (ComprobantesVenta comprobante in ventas)
                 {
-                    List<Inventario> inventarioCabecera = InventarioPorVenta.Get().ConsultarPorVenta(comprobante.VentaId);
+                    List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventarioPorVenta.Get().ConsultarPorVenta(comprobante.VentaId);
                     if (inventarioCabecera.Count > 0)
                     {
                         List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
@@ -800,7 +803,7 @@ namespace Ixmezo.Winforms.Sistema
                 List<ComprobantesNotaCreditoVenta> notasCreditoVenta = NotasCreditoVenta.Get().ConsultarComprobantesPorFecha(7, var.PuntoEmisionId, fechaDesde, fechaHasta, false);
                 foreach (ComprobantesNotaCreditoVenta comprobante in notasCreditoVenta)
                 {
-                    List<Inventario> inventarioCabecera = InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(comprobante.NotaCreditoVentaId);
+                    List<Ixmezo.Entidades.Inventario> inventarioCabecera = InventarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(comprobante.NotaCreditoVentaId);
                     if (inventarioCabecera.Count > 0)
                     {
                         List<DetalleInventario> inventarioDetalle = Ixmezo.Negocio.Inventario.DetalleInventario.Get().Consultar(inventarioCabecera[0].InventarioId);
