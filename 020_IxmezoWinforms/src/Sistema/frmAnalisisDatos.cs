@@ -902,6 +902,177 @@ namespace Ixmezo.Winforms.Sistema
         }
 
 
-    }
 
+        public frmAnalisisDatos()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Returns "[&gt;]" when the inventory date is later than the document date, otherwise "[&lt;]".
+        /// </summary>
+        private string df(DateTime fechaDocumento, DateTime fechaInventario)
+        {
+            return fechaInventario > fechaDocumento ? "[>]" : "[<]";
+        }
+
+        private void AgregarError(string mensaje)
+        {
+            if (chkErrores.Checked)
+                txtLog.AppendText(mensaje + Environment.NewLine);
+        }
+
+        private void AgregarAdvertencia(string mensaje)
+        {
+            if (chkAdvertencias.Checked)
+                txtLog.AppendText(mensaje + Environment.NewLine);
+        }
+
+        private void frmDiagnostico_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                txtFecha.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
+                txtFechaAnalisisCuentas.Text = txtFecha.Text;
+                cboEjerciciosContables.DataSource = EjerciciosContables.Get().ConsultarOrdenEjercicioAscendente();
+                cboEjerciciosContables.DisplayMember = "Descripcion";
+                cboEjerciciosContables.ValueMember = "EjercicioContableId";
+                cboEjerciciosContables_SelectedIndexChanged(cboEjerciciosContables, EventArgs.Empty);
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void cboEjerciciosContables_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            EjercicioContable ejercicio = cboEjerciciosContables.SelectedItem as EjercicioContable;
+            if (ejercicio == null) return;
+            cboPeriodosContables.DataSource = PeriodosContables.Get().ConsultarPorEjercicio(ejercicio.EjercicioContableId);
+            cboPeriodosContables.DisplayMember = "Descripcion";
+            cboPeriodosContables.ValueMember = "PeriodoContableId";
+        }
+
+        /// <summary>
+        /// First and last day of the chosen period: its month is the last two digits of Periodo,
+        /// its year the chosen fiscal year.
+        /// </summary>
+        private DateTime PeriodoDesde()
+        {
+            return new DateTime(((EjercicioContable)cboEjerciciosContables.SelectedItem).Ejercicio, ((PeriodoContable)cboPeriodosContables.SelectedItem).Periodo % 100, 1);
+        }
+
+        private void btnCalendario_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                txtFecha.Text = Ixmezo.Negocio.Winforms.Calendario.Get().Show(txtFecha.Text).ToShortDateString();
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                txtFechaAnalisisCuentas.Text = Ixmezo.Negocio.Winforms.Calendario.Get().Show(txtFechaAnalisisCuentas.Text).ToShortDateString();
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnEjecutarDiagnostico_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                PeriodoContable periodo = (PeriodoContable)cboPeriodosContables.SelectedItem;
+                DateTime fechaDesde = PeriodoDesde();
+                txtLog.AppendText(periodo.Descripcion + " [" + fechaDesde.ToShortDateString() + "] - [" + fechaDesde.AddMonths(1).AddDays(-1).ToShortDateString() + "]" + Environment.NewLine);
+                if (chkInventario.Checked)
+                    DiferenciasDocumentosIventario(fechaDesde, fechaDesde.AddMonths(1).AddDays(-1));
+                string mensaje;
+                if (Ixmezo.Diagnostico.PeriodosContables.Get().Validar(periodo.PeriodoContableId, out mensaje))
+                    txtLog.AppendText("Sin diferencias." + Environment.NewLine);
+                else
+                    txtLog.AppendText(mensaje);
+            }
+            catch (Exception x)
+            {
+                txtLog.AppendText(x.Message + Environment.NewLine);
+            }
+        }
+
+        /// <summary>
+        /// Totals of the inventory for the chosen period against its kardex, and the cost of sales
+        /// at the chosen date, from the same queries as the cost of sales window.
+        /// </summary>
+        private void btnResumen_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                AnalisisDatos analisis = AnalisisDatos.Get();
+                DateTime desde = PeriodoDesde();
+                DateTime hasta = desde.AddMonths(1).AddDays(-1);
+                decimal saldoInicial = 0;
+                foreach (Bodega bodega in Bodegas.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId))
+                    saldoInicial += SaldoBodegas.Get().ConsultarTotalInicial(((EjercicioContable)cboEjerciciosContables.SelectedItem).EjercicioContableId, bodega.BodegaId);
+                int[] documentos = { 1, 9, 59, 4, 2, 3, 6, 7 };
+                NumericBox[] modulo = { txtInventarioComprasFacturas, txtInventarioComprasLiquidaciones, txtInventarioComprasNotasVenta, txtInventarioNotasCreditoCompra, txtInventarioOtrosIngresos, txtInventarioOtrosEgresos, txtInventarioCostoVenta, txtInventarioNotasCreditoVenta };
+                NumericBox[] kardex = { __txtInventarioKardexComprasFacturas, __txtInventarioKardexComprasLiquidaciones, __txtInventarioKardexComprasNotasVenta, __txtInventarioKardexNotasCreditoCompra, __txtInventarioKardexOtrosIngresos, __txtInventarioKardexOtrosEgresos, __txtInventarioKardexCostoVenta, __txtInventarioKardexNotasCreditoVenta };
+                decimal compras = 0, comprasKardex = 0;
+                for (int i = 0; i < documentos.Length; i++)
+                {
+                    decimal valorModulo = analisis.InventarioCostoModuloPorDocumento(documentos[i], desde, hasta);
+                    decimal valorKardex = analisis.InventarioCostoKardexPorDocumento(documentos[i], desde, hasta);
+                    modulo[i].Text = valorModulo.ToString();
+                    kardex[i].Text = (valorModulo - valorKardex).ToString();
+                    if (i < 3) { compras += valorModulo; comprasKardex += valorKardex; }
+                }
+                decimal balance = analisis.InventarioSaldoFinal(desde);
+                txtInventarioSaldoInicial.Text = saldoInicial.ToString();
+                __txtInventarioKardexSaldoInicial.Text = saldoInicial.ToString();
+                txtInventarioCompras.Text = compras.ToString();
+                __txtInventarioKardexCompras.Text = (compras - comprasKardex).ToString();
+                txtInventarioBalance.Text = balance.ToString();
+                __txtInventarioKardexBalance.Text = balance.ToString();
+
+                DateTime fecha = Convert.ToDateTime(txtFecha.Text);
+                List<CostoVentaInventarioProductos> inventario = analisis.InventarioCostoVentaProductos(fecha);
+                List<CostoVentaInventarioProductos> ventas = analisis.VentasCostoVentaProductos(fecha);
+                List<CostoVentaInventarioCuentasContables> cuentas = analisis.ContabilidadCostoVentaCuentasContables(Variables.Parametros.Cuenta_Contable_Grupo_Costo_Ventas, fecha);
+                grdInventarioCostoVentaProductos.DataSource = inventario;
+                grdVentasCostoVentaProductos.DataSource = ventas;
+                grdVentasCostoVentaCuentas.DataSource = cuentas;
+                txtTotalInventarioCostoVentaProductos.Text = inventario.Sum(c => c.TotalCostoVenta).ToString();
+                txtTotalVentasCostoVentaProductos.Text = ventas.Sum(v => v.TotalCostoVenta).ToString();
+                txtTotalVentasCostoVentaCuentasContables.Text = cuentas.Count > 0 ? cuentas[cuentas.Count - 1].Saldo.ToString() : "0";
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// The balance of the account ticked (the inventory) at the chosen date.
+        /// </summary>
+        private void btnAnalizarCuenta_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (rbtInventario.Checked)
+                    LogAnalisisCuenta.AppendText(rbtInventario.Text + " [" + txtFechaAnalisisCuentas.Text + "]: " + AnalisisDatos.Get().InventarioSaldoFinal(Convert.ToDateTime(txtFechaAnalisisCuentas.Text)) + Environment.NewLine);
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
 }
