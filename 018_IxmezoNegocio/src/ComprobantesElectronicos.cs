@@ -639,6 +639,28 @@ namespace Ixmezo.Negocio
         }
 
         /// <summary>
+        /// Writes the received vouchers of the import to a workbook in the issuer's xls folder,
+        /// named by the period of the last voucher read.
+        /// </summary>
+        private void GenerarXLS(List<ComprobantesElectronicosRecibidos> comprobantes)
+        {
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.Worksheets.Add("Comprobantes");
+                string[] columnas = { "Documento", "Serie/Número", "Fecha Emisión", "Identificación", "Nombre", "Clave de Acceso", "Gravados", "No Gravados", "IVA", "Retención", "Total" };
+                for (int c = 0; c < columnas.Length; c++) hoja.Cell(1, c + 1).Value = columnas[c];
+                int fila = 2;
+                foreach (var comprobante in comprobantes)
+                {
+                    object[] valores = { comprobante.NombreDocumento, comprobante.SerieNumero, comprobante.FechaEmision, comprobante.IdentificacionTercero, comprobante.NombreTercero, comprobante.ClaveAcceso, comprobante.Gravados, comprobante.NoGravados, comprobante.IVA, comprobante.RetencionTotal, comprobante.Total };
+                    for (int c = 0; c < valores.Length; c++) hoja.Cell(fila, c + 1).Value = valores[c];
+                    fila++;
+                }
+                libro.SaveAs(Path.Combine(Variables.PathXLS ?? Variables.PathDocumentos, "Comprobantes_Recibidos_" + Variables.Periodo + ".xlsx"));
+            }
+        }
+
+        /// <summary>
         /// 04/01/2017
         /// Método para liberar el objeto de memoria
         /// </summary>

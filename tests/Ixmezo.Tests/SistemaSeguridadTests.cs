@@ -467,5 +467,100 @@ namespace Ixmezo.Tests
             Responder(() => elegido = Ixmezo.Negocio.Winforms.Calendario.Get().Show(new System.DateTime(2024, 1, 1)), (Ixmezo.Negocio.Winforms.frmCalendario calendario) => calendario.Close());
             Assert.Equal(new System.DateTime(2024, 1, 1), elegido);
         }
+
+        /// <summary>
+        /// The run dialog opens the screen whose type name is typed, from the library named, in the
+        /// main window's dock panel.
+        /// </summary>
+        [Fact]
+        public void ElDialogoEjecutarAbreLaPantallaEscritaEnElPanel()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var principal = new Form())
+            {
+                var panel = new WinFormsUI.Docking.DockPanel();
+                principal.Controls.Add(panel);
+                int abiertas = 0;
+                Responder(() => new Ejecutar(panel).ShowDialog(), (Ejecutar ejecutar) =>
+                {
+                    Control<TextBox>(ejecutar, "txtFormulario").Text = "Ixmezo.Winforms.Sistema.frmMaestroMenu";
+                    Control<Button>(ejecutar, "btnAceptar").PerformClick();
+                    abiertas = panel.Documents.OfType<frmMaestroMenu>().Count();
+                }, (frmMaestroMenu maestro) => { });
+                Assert.Equal(1, abiertas);
+            }
+        }
+
+        /// <summary>
+        /// About shows the product's name and the versions the session read.
+        /// </summary>
+        [Fact]
+        public void AcercaDeMuestraElProductoYSusVersiones()
+        {
+            using (var about = new About())
+            {
+                about.Show();
+                Assert.Equal(Variables.TituloAplicacion, Control<TextBox>(about, "txtProducto").Text);
+                Assert.Equal(Variables.VersionBaseDatos.ToString(), Control<TextBox>(about, "txtVersionBaseDatos").Text);
+            }
+        }
+
+        /// <summary>
+        /// The issued electronic documents list, for the dates given, the documents of the
+        /// establishment that carry an access key, and leaves out those that carry none.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesElectronicosEmitidosListanLosDocumentosConClave()
+        {
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, ClaveAcceso, Total) VALUES " +
+                "(91001, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 77, 't_m10_clave', 12.5), (91002, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 78, '', 3)");
+            using (var consulta = new Ixmezo.Winforms.frmConsultaComprobantesElectronicos())
+            {
+                consulta.Show();
+                foreach (TextBox fecha in consulta.Controls.OfType<TextBox>())
+                    fecha.Text = new System.DateTime(2031, 5, 20).ToShortDateString();
+                consulta.Controls.OfType<Button>().Single(b => b.Text == "&Generar").PerformClick();
+                var emitido = consulta._ComprobantesElectronicos.Single();
+                Assert.Equal(new object[] { "t_m10_clave", "001001-000000077", 12.5M }, new object[] { emitido.ClaveAcceso, emitido.SerieNumero, emitido.Total });
+            }
+        }
+
+        /// <summary>
+        /// The received documents screen reads the authority's report, fetches each voucher's
+        /// authorised XML from the service the setting names and lists the invoice with its sums.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesRecibidosSeCarganDelReporteConSusMontos()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "t_m10_recibidos_" + Guid.NewGuid());
+            string clave = "2005203101" + "0999999999001" + "2" + "001001" + "000000123" + "12345678" + "1" + "0";
+            string factura = "<factura><infoFactura><totalConImpuestos><totalImpuesto><codigo>2</codigo><codigoPorcentaje>2</codigoPorcentaje>" +
+                             "<baseImponible>100</baseImponible><valor>12</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>";
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            Directory.CreateDirectory(carpeta);
+            try
+            {
+                string reporte = Path.Combine(carpeta, "recibidos.txt");
+                File.WriteAllLines(reporte, new[] { "COMPROBANTES RECIBIDOS", "COMPROBANTE\tSERIE", "Factura\t001-001-000000123\t0999999999001\tPROVEEDOR S.A.\t20/05/2031\t20/05/2031 10:00:00\t\t\t" + clave + "\t" + clave });
+                Variables.PathDocumentos = carpeta;
+                using (ServidorLocal servidor = new ServidorLocal(r => "<soap:Envelope xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'><soap:Body><RespuestaAutorizacionComprobante><autorizaciones><autorizacion>" +
+                    "<estado>AUTORIZADO</estado><comprobante><![CDATA[" + factura + "]]></comprobante></autorizacion></autorizaciones></RespuestaAutorizacionComprobante></soap:Body></soap:Envelope>"))
+                using (var recibidos = new Ixmezo.Winforms.Compras.frmConsultaComprobantesElectronicosRecibidos())
+                {
+                    new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlAutorizacionSRI", servidor.Url);
+                    recibidos.Show();
+                    Control<TextBox>(recibidos, "txtArchivo").Text = reporte;
+                    Assert.Empty(Responder(() => Control<Button>(recibidos, "btnCargar").PerformClick()));
+                    Assert.Contains(clave, servidor.Cuerpo);
+                    var recibido = recibidos._ComprobantesElectronicosRecibidos.Single();
+                    Assert.Equal(new object[] { 1, "001-001-000000123", 100M, 12M, 112M }, new object[] { recibido.DocumentoId, recibido.SerieNumero, recibido.Gravados, recibido.IVA, recibido.Total });
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                Directory.Delete(carpeta, true);
+            }
+        }
     }
 }

@@ -135,5 +135,24 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
         // ___________________________________________________
+        /// <summary>
+        /// The electronic documents the establishment issued (sales, credit and debit notes,
+        /// withholdings, remission guides with an access key) between two issue dates.
+        /// </summary>
+        public System.Collections.Generic.List<Ixmezo.Clases.ComprobantesElectronicos> ConsultarElectronicosPorFecha(Int32 _EstablecimientoId, System.DateTime _FechaDesde, System.DateTime _FechaHasta)
+        {
+            try
+            {
+                return new Servicios<Ixmezo.Clases.ComprobantesElectronicos>().Select("spComprobantesElectronicosConsultarPorFecha",
+                    new MySqlParameter("_EstablecimientoId", _EstablecimientoId),
+                    new MySqlParameter("_FechaDesde", _FechaDesde),
+                    new MySqlParameter("_FechaHasta", _FechaHasta));
+            }
+            catch (Exception Error)
+            {
+                throw new Ixmezo.Datos.Async.BaseDatosException(Error.Message);
+            }
+        }
+        // ___________________________________________________
 	}
 }

@@ -26,6 +26,18 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public List<Ixmezo.Clases.ComprobantesElectronicos> ConsultarElectronicosPorFecha(int _EstablecimientoId, System.DateTime _FechaDesde, System.DateTime _FechaHasta)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.Comprobantes.Get().ConsultarElectronicosPorFecha(_EstablecimientoId, _FechaDesde, _FechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public System.Data.DataSet ConsultarCabecera(int _DocumentoId, int _ComprobanteId, int _Formato, int _InicioLimite, int _FinLimite)
         {
             try
