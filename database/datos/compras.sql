@@ -6,6 +6,8 @@ INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) V
   (4, '04', 'NOTA DE CREDITO'),
   (5, '05', 'NOTA DE DEBITO'),
   (7, '07', 'COMPROBANTE DE RETENCION');
+-- The purchase type a new purchase is filed under (the entry screens require one).
+INSERT IGNORE INTO `TipoCompra` (`TipoCompraId`, `Codigo`, `Nombre`) VALUES (1, '01', 'COMPRA LOCAL');
 -- The accounting processes of the purchase documents, left unposted until the company gives them
 -- their accounts (CuentaContable_Proceso).
 INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`, `DocumentoId`, `Codigo`, `Nombre`, `Contabilizar`, `Visible`, `Notas`) VALUES
