@@ -317,6 +317,17 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
+        /// The list of purchases (frmConsultaComprobantesCompras, any point of issue) finds a purchase by its number.
+        /// </summary>
+        [Fact]
+        public void LaListaDeComprasBuscaPorNumeroEnTodosLosPuntos()
+        {
+            int compraId = Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "7101", (Exento, 1, 1.00M)));
+            int numero = Compras.Get().Consultar(compraId).Single().Numero;
+            Assert.Contains(Compras.Get().ConsultarComprobantesPorNumero((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, numero, numero, false, ""), c => c.CompraId == compraId);
+        }
+
+        /// <summary>
         /// The posting window lists the purchases of the dates that have no journal voucher and posts
         /// them: each gets its voucher, balanced by the rules of an inventory purchase, and leaves the list.
         /// </summary>

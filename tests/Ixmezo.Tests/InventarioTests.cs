@@ -610,6 +610,37 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The toolbar's weighing-in screen of a scale of several weights adds each weight read to
+        /// the ticket and saves their sum as its net weight.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeVariosPesosNetosGuardaSuSuma()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesPesosNetos(Modo.Agregar))
+            {
+                var mensajes = Operar(pantalla, () =>
+                {
+                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
+                    identificacion.Text = "0912345678";
+                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+                    pantalla.BuscarProducto("3", 0);
+                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-2222";
+                    Campo<CheckBox>(pantalla, "chkActivaPesoCargado").Checked = true;
+                    foreach (string peso in new[] { "1200", "1300" })
+                    {
+                        Campo<Control>(pantalla, "txtPesoBruto").Text = peso;
+                        Campo<System.Windows.Forms.Button>(pantalla, "btnLeerPesoBruto").PerformClick();
+                    }
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+            }
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal("2500 2", new MySqlCommand("SELECT CONCAT(ROUND(p.PesoNeto), ' ', COUNT(d.DetallePesoBasculaId)) FROM PesoBascula p INNER JOIN DetallePesoBascula d ON d.PesoBasculaId = p.PesoBasculaId WHERE p.Placa = 'GBA-2222' GROUP BY p.PesoBasculaId", conexion).ExecuteScalar());
+        }
+
+        /// <summary>
         /// A field of a screen, declared by its class or a class it derives from.
         /// </summary>
         static T Campo<T>(object formulario, string nombre)

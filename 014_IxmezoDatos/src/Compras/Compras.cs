@@ -1796,8 +1796,8 @@ namespace Ixmezo.Datos.Compras
         /// <returns>Listado de Compras</returns>
         public List<ComprobantesCompra> ConsultarComprobantesPorNumero(int _DocumentoId, int _NumeroDesde, int _NumeroHasta, string _Referencia)
         {
-            // Any-point variant: the same result shape as the point-specific query, calling a
-            // procedure that takes no point-of-issue filter.
+            // Any-point variant: the same result shape as the point-specific query, with no
+            // point of issue (NULL: any).
             try
             {
                 // Invocacion del procedimiento almacenado

@@ -302,7 +302,7 @@ namespace Ixmezo.Negocio.Inventario
 
         public string ObtenerHoraEntrada()
         {
-            return FechaEntrada.Year > 1900 ? FechaEntrada.ToString("HH:mm:ss") : "";
+            return FechaEntrada.ToString("HH:mm:ss");
         }
 
         public string ObtenerFechaSalida()
@@ -312,7 +312,7 @@ namespace Ixmezo.Negocio.Inventario
 
         public string ObtenerHoraSalida()
         {
-            return FechaSalida.Year > 1900 ? FechaSalida.ToString("HH:mm:ss") : "";
+            return FechaSalida.ToString("HH:mm:ss");
         }
 
         public virtual void Limpiar()
