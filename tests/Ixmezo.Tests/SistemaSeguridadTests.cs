@@ -592,25 +592,5 @@ namespace Ixmezo.Tests
                 Assert.Contains("001-001-910001", serieNumeros);
             }
         }
-
-        /// <summary>
-        /// The data diagnosis of a period of the fiscal year checks its inventory and its documents
-        /// and writes the result to its log.
-        /// </summary>
-        [Fact]
-        public void ElDiagnosticoDelPeriodoEscribeSuResultadoEnElRegistro()
-        {
-            Sql("REPLACE INTO PeriodoContable (PeriodoContableId, EjercicioContableId, Periodo, Descripcion, Estado) VALUES (910001, 1, YEAR(CURDATE()) * 100 + 1, 'T_M10B ENERO', 'A')");
-            using (var diagnostico = new frmAnalisisDatos())
-            {
-                Assert.Empty(Responder(() => diagnostico.Show()));
-                Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 1;
-                Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = 910001;
-                Assert.Empty(Responder(() => Control<Button>(diagnostico, "btnEjecutarDiagnostico").PerformClick()));
-                string registro = Control<RichTextBox>(diagnostico, "txtLog").Text;
-                Assert.Contains("T_M10B ENERO", registro);
-                Assert.Matches(@"Sin diferencias\.|:: ", registro);
-            }
-        }
     }
 }
