@@ -573,12 +573,20 @@ namespace Ixmezo.Tests
             // The dashboard lists the emission points with electronic documents.
             Sql("REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, ComprobantesElectronicos) VALUES (910001, 1, 1, '910', '910', 'PUNTO ELECTRONICO', 'S')");
             Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910001, 1, 6, 1, 14, CURDATE(), '001-001', 910001)");
+            // The dashboard's worker reports back through the thread's context: a queue this test drains,
+            // not the form context that would post to the thread which made the first window of the run.
+            var bucle = new Bucle();
+            System.Threading.SynchronizationContext previo = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(bucle);
+            try
+            {
             using (var tablero = new frmDashboard())
             {
                 tablero.Show();
                 DataGridView documentos = Control<DataGridView>(tablero, "grdDetalle");
                 var espera = Stopwatch.StartNew();
-                while (documentos.Rows.Count == 0 && espera.ElapsedMilliseconds < 10000) Application.DoEvents();
+                while (documentos.Rows.Count == 0 && espera.ElapsedMilliseconds < 60000) bucle.Atender();
                 DataGridViewRow factura = documentos.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is Ixmezo.Clases.DetalleDocumentoDashboard d && d.DocumentoId == 6);
                 documentos.CurrentCell = factura.Cells[0];
                 DataGridView estados = Control<DataGridView>(tablero, "grdEstadosComprobantes");
@@ -590,6 +598,30 @@ namespace Ixmezo.Tests
                     (Ixmezo.Winforms.frmDashboardConsultaComprobantesPorEstado lista) =>
                         serieNumeros = Control<DataGridView>(lista, "grdDetalle").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["grcSerieNumero"].Value)).ToList());
                 Assert.Contains("001-001-910001", serieNumeros);
+            }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previo);
+            }
+        }
+
+        /// <summary>A thread's context whose posted work runs when the test drains it.</summary>
+        internal class Bucle : System.Threading.SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> pendientes = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback accion, object estado)
+            {
+                pendientes.Enqueue(() => accion(estado));
+            }
+
+            public void Atender()
+            {
+                Action accion;
+                while (pendientes.TryDequeue(out accion)) accion();
+                Application.DoEvents();
             }
         }
     }
