@@ -1155,7 +1155,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     throw new NegocioException("[COMPRA] El tercero no está asignado como proveedor. [" + _Tercero[0].Identificacion + "]");
                 }
-                this._TerceroProveedor = _TerceroProveedor[0];
+                this._TerceroProveedor = TerceroProveedor = _TerceroProveedor[0];
                 if (_TerceroProveedor.Count > 0)
                 {
                     // Supplier defaults for tax support and the reference document are copied only

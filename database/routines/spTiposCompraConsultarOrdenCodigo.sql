@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposCompraConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoCompra ORDER BY Codigo;
+END
