@@ -469,6 +469,101 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The run dialog opens the screen whose type name is typed, from the library named, in the
+        /// main window's dock panel.
+        /// </summary>
+        [Fact]
+        public void ElDialogoEjecutarAbreLaPantallaEscritaEnElPanel()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var principal = new Form())
+            {
+                var panel = new WinFormsUI.Docking.DockPanel();
+                principal.Controls.Add(panel);
+                int abiertas = 0;
+                Responder(() => new Ejecutar(panel).ShowDialog(), (Ejecutar ejecutar) =>
+                {
+                    Control<TextBox>(ejecutar, "txtFormulario").Text = "Ixmezo.Winforms.Sistema.frmMaestroMenu";
+                    Control<Button>(ejecutar, "btnAceptar").PerformClick();
+                    abiertas = panel.Documents.OfType<frmMaestroMenu>().Count();
+                }, (frmMaestroMenu maestro) => { });
+                Assert.Equal(1, abiertas);
+            }
+        }
+
+        /// <summary>
+        /// About shows the product's name and the versions the session read.
+        /// </summary>
+        [Fact]
+        public void AcercaDeMuestraElProductoYSusVersiones()
+        {
+            using (var about = new About())
+            {
+                about.Show();
+                Assert.Equal(Variables.TituloAplicacion, Control<TextBox>(about, "txtProducto").Text);
+                Assert.Equal(Variables.VersionBaseDatos.ToString(), Control<TextBox>(about, "txtVersionBaseDatos").Text);
+            }
+        }
+
+        /// <summary>
+        /// The issued electronic documents list, for the dates given, the documents of the
+        /// establishment that carry an access key, and leaves out those that carry none.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesElectronicosEmitidosListanLosDocumentosConClave()
+        {
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, ClaveAcceso, Total) VALUES " +
+                "(91001, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 77, 't_m10_clave', 12.5), (91002, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 78, '', 3)");
+            using (var consulta = new Ixmezo.Winforms.frmConsultaComprobantesElectronicos())
+            {
+                consulta.Show();
+                foreach (TextBox fecha in consulta.Controls.OfType<TextBox>())
+                    fecha.Text = new System.DateTime(2031, 5, 20).ToShortDateString();
+                consulta.Controls.OfType<Button>().Single(b => b.Text == "&Generar").PerformClick();
+                var emitido = consulta._ComprobantesElectronicos.Single();
+                Assert.Equal(new object[] { "t_m10_clave", "001001-000000077", 12.5M }, new object[] { emitido.ClaveAcceso, emitido.SerieNumero, emitido.Total });
+            }
+        }
+
+        /// <summary>
+        /// The received documents screen reads the authority's report, fetches each voucher's
+        /// authorised XML from the service the setting names and lists the invoice with its sums.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesRecibidosSeCarganDelReporteConSusMontos()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "t_m10_recibidos_" + Guid.NewGuid());
+            string clave = "2005203101" + "0999999999001" + "2" + "001001" + "000000123" + "12345678" + "1" + "0";
+            string factura = "<factura><infoFactura><totalConImpuestos><totalImpuesto><codigo>2</codigo><codigoPorcentaje>2</codigoPorcentaje>" +
+                             "<baseImponible>100</baseImponible><valor>12</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>";
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            Directory.CreateDirectory(carpeta);
+            try
+            {
+                string reporte = Path.Combine(carpeta, "recibidos.txt");
+                File.WriteAllLines(reporte, new[] { "COMPROBANTES RECIBIDOS", "COMPROBANTE\tSERIE", "Factura\t001-001-000000123\t0999999999001\tPROVEEDOR S.A.\t20/05/2031\t20/05/2031 10:00:00\t\t\t" + clave + "\t" + clave });
+                Variables.PathDocumentos = carpeta;
+                using (ServidorLocal servidor = new ServidorLocal(r => "<soap:Envelope xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'><soap:Body><RespuestaAutorizacionComprobante><autorizaciones><autorizacion>" +
+                    "<estado>AUTORIZADO</estado><comprobante><![CDATA[" + factura + "]]></comprobante></autorizacion></autorizaciones></RespuestaAutorizacionComprobante></soap:Body></soap:Envelope>"))
+                using (var recibidos = new Ixmezo.Winforms.Compras.frmConsultaComprobantesElectronicosRecibidos())
+                {
+                    new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlAutorizacionSRI", servidor.Url);
+                    recibidos.Show();
+                    Control<TextBox>(recibidos, "txtArchivo").Text = reporte;
+                    Assert.Empty(Responder(() => Control<Button>(recibidos, "btnCargar").PerformClick()));
+                    Assert.Contains(clave, servidor.Cuerpo);
+                    var recibido = recibidos._ComprobantesElectronicosRecibidos.Single();
+                    Assert.Equal(new object[] { 1, "001-001-000000123", 100M, 12M, 112M }, new object[] { recibido.DocumentoId, recibido.SerieNumero, recibido.Gravados, recibido.IVA, recibido.Total });
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                Directory.Delete(carpeta, true);
+            }
+        }
+
+        /// <summary>
         /// The dashboard counts the documents of the fiscal year by document and state, and a state
         /// opens the list of its documents.
         /// </summary>
@@ -478,12 +573,20 @@ namespace Ixmezo.Tests
             // The dashboard lists the emission points with electronic documents.
             Sql("REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, ComprobantesElectronicos) VALUES (910001, 1, 1, '910', '910', 'PUNTO ELECTRONICO', 'S')");
             Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910001, 1, 6, 1, 14, CURDATE(), '001-001', 910001)");
+            // The dashboard's worker reports back through the thread's context: a queue this test drains,
+            // not the form context that would post to the thread which made the first window of the run.
+            var bucle = new Bucle();
+            System.Threading.SynchronizationContext previo = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(bucle);
+            try
+            {
             using (var tablero = new frmDashboard())
             {
                 tablero.Show();
                 DataGridView documentos = Control<DataGridView>(tablero, "grdDetalle");
                 var espera = Stopwatch.StartNew();
-                while (documentos.Rows.Count == 0 && espera.ElapsedMilliseconds < 10000) Application.DoEvents();
+                while (documentos.Rows.Count == 0 && espera.ElapsedMilliseconds < 60000) bucle.Atender();
                 DataGridViewRow factura = documentos.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is Ixmezo.Clases.DetalleDocumentoDashboard d && d.DocumentoId == 6);
                 documentos.CurrentCell = factura.Cells[0];
                 DataGridView estados = Control<DataGridView>(tablero, "grdEstadosComprobantes");
@@ -495,6 +598,50 @@ namespace Ixmezo.Tests
                     (Ixmezo.Winforms.frmDashboardConsultaComprobantesPorEstado lista) =>
                         serieNumeros = Control<DataGridView>(lista, "grdDetalle").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["grcSerieNumero"].Value)).ToList());
                 Assert.Contains("001-001-910001", serieNumeros);
+            }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previo);
+            }
+        }
+
+        /// <summary>A thread's context whose posted work runs when the test drains it.</summary>
+        internal class Bucle : System.Threading.SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> pendientes = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback accion, object estado)
+            {
+                pendientes.Enqueue(() => accion(estado));
+            }
+
+            public void Atender()
+            {
+                Action accion;
+                while (pendientes.TryDequeue(out accion)) accion();
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// The data diagnosis of a period of the fiscal year checks its inventory and its documents
+        /// and writes the result to its log.
+        /// </summary>
+        [Fact]
+        public void ElDiagnosticoDelPeriodoEscribeSuResultadoEnElRegistro()
+        {
+            Sql("REPLACE INTO PeriodoContable (PeriodoContableId, EjercicioContableId, Periodo, Descripcion, Estado) VALUES (910001, 1, YEAR(CURDATE()) * 100 + 1, 'T_M10B ENERO', 'A')");
+            using (var diagnostico = new frmAnalisisDatos())
+            {
+                Assert.Empty(Responder(() => diagnostico.Show()));
+                Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 1;
+                Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = 910001;
+                Assert.Empty(Responder(() => Control<Button>(diagnostico, "btnEjecutarDiagnostico").PerformClick()));
+                string registro = Control<RichTextBox>(diagnostico, "txtLog").Text;
+                Assert.Contains("T_M10B ENERO", registro);
+                Assert.Matches(@"Sin diferencias\.|:: ", registro);
             }
         }
     }
