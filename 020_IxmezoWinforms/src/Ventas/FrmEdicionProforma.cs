@@ -9,6 +9,8 @@ using System.Linq;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {

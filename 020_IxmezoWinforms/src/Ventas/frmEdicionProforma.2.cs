@@ -12,6 +12,8 @@ using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Negocio;
 using Ixmezo.Reportes;
 using PuntosEmision = Ixmezo.Negocio.Sistema.PuntosEmision;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {

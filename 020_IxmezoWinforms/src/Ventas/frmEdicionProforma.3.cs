@@ -3,6 +3,8 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Controles;
 using System;
 using System.Windows.Forms;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {
