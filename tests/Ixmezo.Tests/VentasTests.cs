@@ -440,6 +440,44 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The proforma screen (toolbar Nuevo, "Ingresar Proforma") saves the quote of the customer
+        /// it finds, with the line typed and its seller, once its question is answered; the printout
+        /// offered after it is closed.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeProformaGuardaLaCotizacionDelCliente()
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(ProformaId), 0) FROM Proforma"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionProforma(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Responder(() =>
+                {
+                    pantalla.Show();
+                    pantalla.BuscarTercero(Cliente.ToString(), 0);
+                    pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { "V" + Vendedor, 1, false });
+                    pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
+                    pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 3m });
+                });
+                Escribir(pantalla, "txtConcepto", "Cotización");
+                using (var reloj = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    reloj.Tick += (o, e) =>
+                    {
+                        foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                            if (abierto is Ixmezo.Reportes.frmImpresionComprobante) abierto.Close();
+                    };
+                    reloj.Start();
+                    Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick());
+                }
+            }
+            Ixmezo.Entidades.Proforma proforma = Proformas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(ProformaId) FROM Proforma"))).Single();
+            Assert.True(proforma.ProformaId > ultima);
+            Assert.Equal(Cliente, proforma.TerceroId);
+            Assert.Equal(15.00m, proforma.Total);
+        }
+
+        /// <summary>
         /// The annul screen (menu "Anular Factura") finds an invoice by its number and annuls it with
         /// the reason typed.
         /// </summary>
