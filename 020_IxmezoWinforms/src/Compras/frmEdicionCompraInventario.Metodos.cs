@@ -493,6 +493,8 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
                 //Si viene desde la factura, aqui validar el check del ck factura
+                // The payment form is set before the withholding, whose balance reads it.
+                _Compra.AsignarFormaPago(_FormasPago[cboFormasPago.SelectedIndex]);
                 if (_Compra.DocumentoId == 59)
                 {
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
@@ -511,7 +513,6 @@ namespace Ixmezo.Winforms.Compras
                 // These indexes assume a point of emission and a payment method are selected; an
                 // index of -1 would throw and end up in the catch.
                 _Compra.AsignarPuntoEmision(_PuntosEmision[cboPuntosEmision.SelectedIndex]);
-                _Compra.AsignarFormaPago(_FormasPago[cboFormasPago.SelectedIndex]);
                 _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
                 _Compra.AsignarNumero(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
                 _Compra.AsignarNumeracionManual(chkNumeracionManual.Checked);
