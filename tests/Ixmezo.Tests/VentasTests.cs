@@ -421,17 +421,9 @@ namespace Ixmezo.Tests
                 pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
                 pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 3m });
                 Escribir(pantalla, "txtCodigoVendedor", "V" + Vendedor);
-                using (var reloj = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    reloj.Tick += (o, e) =>
-                    {
-                        foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
-                            if (abierto is Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta) Control<System.Windows.Forms.Button>(abierto, "btnaceptar").PerformClick();
-                            else if (abierto is Ixmezo.Reportes.frmImpresionComprobante) abierto.Close();
-                    };
-                    reloj.Start();
-                    Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick());
-                }
+                SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta"))).Single();
             Assert.True(venta.VentaId > ultima);
