@@ -386,6 +386,41 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
 
         /// <summary>
+        /// The statement of changes in equity, opened from the fiscal years list, keeps the formula
+        /// typed in a line's cell.
+        /// </summary>
+        [Fact]
+        public void EstadoDeCambiosEnElPatrimonioGuardaLaFormulaEscrita()
+        {
+            using (var ejercicios = Abrir(() => new frmMaestroEjerciciosContables()))
+            {
+                Atender(() => Pulsar(ejercicios, "btnECP"), dialogo =>
+                {
+                    try
+                    {
+                        DataGridView lineas = Control<DataGridView>(dialogo, "grdDetalle");
+                        DataGridViewRow fila = lineas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.Ecp)f.DataBoundItem).EcpId == 1);
+                        lineas.CurrentCell = fila.Cells["Formula"];
+                        lineas.BeginEdit(true);
+                        lineas.EditingControl.Text = "[301,98]+[301,97]";
+                        lineas.EndEdit();
+                    }
+                    catch (Exception ex)
+                    {
+                        Mensajes.Add(ex.ToString());
+                    }
+                    finally
+                    {
+                        dialogo.BeginInvoke((Action)dialogo.Close);
+                    }
+                });
+            }
+
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal("[301,98]+[301,97]", Escalar("SELECT Formula FROM Ecp WHERE EcpId = 1"));
+        }
+
+        /// <summary>
         /// "Nueva" on the bank accounts list opens the account form with the next code; the saved
         /// account, with its bank and detail account, shows in the list.
         /// </summary>
