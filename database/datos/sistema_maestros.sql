@@ -23,5 +23,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (8012, 4, 'maestros_productos_mantenimiento', 'Mantenimiento de Productos', 'Mantenimiento de Productos', 8001, 2, 3, 'Ixmezo.Winforms.Sistema.frmMantenimientoProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (8013, 4, 'maestros_productos_migracion', 'Migración de Productos', 'Migración de Productos', 8001, 2, 4, 'Ixmezo.Winforms.Sistema.frmMigracionProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (8014, 4, 'maestros_productos_ingreso_masivo', 'Ingreso Masivo de Productos', 'Ingreso Masivo de Productos', 8001, 2, 5, 'Ixmezo.Winforms.Sistema.frmIngresoMasivoProductos', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (8015, 4, 'maestros_precios_compra', 'Precios por Compra', 'Precios por Compra', 8001, 2, 6, 'Ixmezo.Winforms.Sistema.frmEdicionPreciosProductosCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (8016, 4, 'maestros_servicios', 'Servicios', 'Servicios', 8001, 2, 7, 'Ixmezo.Winforms.Sistema.frmMaestroServicio', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (8017, 4, 'maestros_cupos_grupo', 'Cupos de Compra por Grupo', 'Cupos de Compra por Grupo', 8001, 2, 8, 'Ixmezo.Winforms.Sistema.frmEdicionCuposCompraProveedorPorGrupoTercero', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (8017, 4, 'maestros_cupos_grupo', 'Cupos de Compra por Grupo', 'Cupos de Compra por Grupo', 8001, 2, 8, 'Ixmezo.Winforms.Sistema.frmEdicionCuposCompraProveedorPorGrupoTercero', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (8018, 4, 'maestros_cupos_clasificado', 'Cupos de Clasificado por Proveedor', 'Cupos de Clasificado por Proveedor', 8001, 2, 9, 'Ixmezo.Winforms.Sistema.frmConsultaCuposClasificadoProveedor', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

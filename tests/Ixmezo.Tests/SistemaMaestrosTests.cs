@@ -490,6 +490,39 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The classified-product quotas of a supplier of the group that an order type names: each lot of the
+        /// year shows the optimal quantity its purchases from the supplier delivered, and the quantity classified
+        /// and the quota still available, maximum less classified, are listed and saved.
+        /// </summary>
+        [Fact]
+        public void ElCupoClasificadoDeUnProveedorSeRestaDeSuMaximo()
+        {
+            int tipoId = Ejecutar("INSERT INTO TipoOrdenProduccion (Codigo, Nombre, TipoProducto, Activo) VALUES ('CLA', 'CACAO CLASIFICADO', 'Terminado', 'S')");
+            int grupoId = Ejecutar("INSERT INTO GrupoTercero (Codigo, Nombre, Proveedor, Activo) VALUES ('CLA', 'GRUPO CLASIFICADO', 'S', 'S')");
+            Ejecutar("INSERT INTO GrupoTercero_TipoOrdenProduccion (GrupoTerceroId, TipoOrdenProduccionId) VALUES (" + grupoId + ", " + tipoId + ")");
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('CLA', '0990000001001', 'AGRICOLA CLASIFICADO', 'S', 'S')");
+            int proveedorId = Ejecutar("INSERT INTO TerceroProveedor (TerceroId) VALUES (" + terceroId + ")");
+            Ejecutar("INSERT INTO Tercero_GrupoTercero (TerceroId, GrupoTerceroId) VALUES (" + terceroId + ", " + grupoId + ")");
+            int cupoId = Ejecutar("INSERT INTO Cupo_TipoOrdenProduccion_TerceroProveedor (EjercicioContableId, TipoOrdenProduccionId, TerceroProveedorId, CupoMaximoClasificado) VALUES (1, " + tipoId + ", " + proveedorId + ", 100)");
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-CLA-1', 'CACAO SECO', 1, 'S', 'Fisico')");
+            int ordenId = Ejecutar("INSERT INTO OrdenProduccion (TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, FechaEmision, Lote) VALUES (" + tipoId + ", 1, 1, " + productoId + ", NOW(), 'L-01')");
+            int compraId = Ejecutar("INSERT INTO Compra (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (1, 1, " + terceroId + ", 1, NOW(), '001-001', 9876)");
+            Ejecutar("INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (" + compraId + ", " + ordenId + ")");
+            Ejecutar("INSERT INTO DetalleCompra (CompraId, ProductoId, Cantidad, CantidadOptima) VALUES (" + compraId + ", " + productoId + ", 40, 30)");
+
+            Form cupos = AbrirDesdeMenu("frmConsultaCuposClasificadoProveedor");
+            Control<ComboBox>(cupos, "cboTiposOrdenProduccion").SelectedValue = tipoId;
+            Assert.Equal(grupoId, Control<ComboBox>(cupos, "cboGrupoTerceros").SelectedValue);
+            var mensajes = Responder(() => Pulsar(cupos, "btnConsultar"));
+
+            var filas = Control<System.Data.DataSet>(cupos, "_Cupos").Tables[0].Rows;
+            Assert.True(filas.Count == 2, string.Join(" / ", mensajes));
+            Assert.Equal("AGRICOLA CLASIFICADO 30 30 70", filas[0]["NombreTercero"] + " " + Convert.ToDecimal(filas[0]["CupoClasificado" + ordenId]).ToString("0")
+                + " " + Convert.ToDecimal(filas[0]["CupoClasificado"]).ToString("0") + " " + Convert.ToDecimal(filas[0]["CupoDisponible"]).ToString("0"));
+            Assert.Equal("30 70", Leer("SELECT CONCAT(ROUND(CupoClasificado), ' ', ROUND(CupoDisponible)) FROM Cupo_TipoOrdenProduccion_TerceroProveedor WHERE Cupo_TipoOrdenProduccion_TerceroProveedorId = " + cupoId));
+        }
+
+        /// <summary>
         /// Two third parties unified in their dialog: the one kept takes over what named the other, and the
         /// other is gone.
         /// </summary>
@@ -626,6 +659,37 @@ namespace Ixmezo.Tests
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(9.99m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
             Assert.Equal(0m, Convert.ToDecimal(Leer("SELECT COALESCE(SUM(Precio), 0) FROM PrecioProducto WHERE ListaVentaId <> 1 AND ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// A purchase found by its number on the purchase price screen lists its products; a price typed for a
+        /// list is saved in the purchase's warehouse with its margin over the purchase's unit cost.
+        /// </summary>
+        [Fact]
+        public void ElPrecioDeUnProductoDeLaCompraSeGuardaConSuUtilidad()
+        {
+            int proveedorId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('P-PCO', '0990000002001', 'PROVEEDOR PRECIOS', 'S', 'S')");
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-PCO-1', 'CAFE COMPRADO', 1, 'S', 'Fisico')");
+            int compraId = Ejecutar("INSERT INTO Compra (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (1, 1, " + proveedorId + ", 1, NOW(), '001-001', 4321)");
+            Ejecutar("INSERT INTO DetalleCompra (CompraId, ProductoId, Cantidad, CostoUnitario, PrecioUnitario) VALUES (" + compraId + ", " + productoId + ", 2, 4, 4)");
+            int inventarioId = Ejecutar("INSERT INTO Inventario (BodegaId) VALUES (1)");
+            Ejecutar("INSERT INTO Inventario_Compra (InventarioId, CompraId) VALUES (" + inventarioId + ", " + compraId + ")");
+
+            Form precios = AbrirDesdeMenu("frmEdicionPreciosProductosCompra");
+            Control<TextBox>(precios, "txtSerie").Text = "001-001";
+            Control<TextBox>(precios, "txtNumero").Text = "4321";
+            var mensajes = Responder(() => precios.GetType().GetMethod("txtNumero_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(precios, new object[] { null, new KeyEventArgs(Keys.Enter) }));
+            Assert.Equal("PROVEEDOR PRECIOS", Control<Label>(precios, "txtNombreProveedor").Text);
+            var grilla = Control<DataGridView>(precios, "grdDetalle");
+            grilla.CurrentCell = grilla.Rows[0].Cells["precio1"];
+            grilla.BeginEdit(true);
+            grilla.EditingControl.Text = "5";
+            mensajes.AddRange(Responder(() => grilla.EndEdit()));
+            mensajes.AddRange(Responder(() => Pulsar(precios, "btnGuardar")));
+
+            Assert.True(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId) != null, string.Join(" / ", mensajes));
+            Assert.Equal("5.00 25.00", Leer("SELECT CONCAT(ROUND(Precio, 2), ' ', ROUND(PorcentajeUtilidad, 2)) FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId));
         }
 
         /// <summary>

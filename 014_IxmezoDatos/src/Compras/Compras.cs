@@ -516,6 +516,25 @@ namespace Ixmezo.Datos.Compras
         }
 
         /// <summary>
+        /// The optimal quantity each supplier delivered to a production order in purchases of the year:
+        /// one row a supplier, with its TerceroId and CantidadOptima.
+        /// </summary>
+        public DataSet ConsultarCantidadOptimaPorOrdenProduccion(int _Ejercicio, int _OrdenProduccionId)
+        {
+            try
+            {
+                MySqlParameter _ejercicioParametro = new MySqlParameter("_Ejercicio", _Ejercicio);
+                MySqlParameter _ordenProduccionIdParametro = new MySqlParameter("_OrdenProduccionId", _OrdenProduccionId);
+
+                return BaseDatos.Get().ExecuteQueryDataSet("spComprasConsultarCantidadOptimaPorOrdenProduccion", _ejercicioParametro, _ordenProduccionIdParametro);
+            }
+            catch (Exception _e)
+            {
+                throw new BaseDatosException(_e.Message);
+            }
+        }
+
+        /// <summary>
         /// The Servicios instance is created but never used; the result comes back as an untyped
         /// DataSet straight from BaseDatos.
         /// </summary>
