@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entidades;
+using Ixmezo.Winforms.Funciones;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Controles;
+using ExtendedControls;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ixmezo.Clases;
+using Pandora.Configuracion;
 using Ixmezo.Negocio;
 using Ixmezo.Winforms.Controles;
 
