@@ -607,6 +607,49 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// The data diagnosis of a period of the fiscal year, over a purchase with no lines and no
+        /// inventory, two daily purchase vouchers of its day and a cash voucher with no journal
+        /// voucher, reports each of them in its log.
+        /// </summary>
+        [Fact]
+        public void ElDiagnosticoDelPeriodoReportaLasDiferenciasDeSusDocumentos()
+        {
+            Sql("REPLACE INTO EjercicioContable (EjercicioContableId, Ejercicio, Descripcion, Estado) VALUES (910001, 2035, 'T_M10 2035', 'A')");
+            // 007 reads the period as yyyyMM.
+            Sql("REPLACE INTO PeriodoContable (PeriodoContableId, EjercicioContableId, Periodo, Descripcion, Estado) VALUES (910001, 910001, 203503, 'T_M10 MARZO', 'A')");
+            Sql("REPLACE INTO Tercero (TerceroId, Identificacion, Nombre) VALUES (910001, '0999999999001', 'T_M10 PROVEEDOR')");
+            Sql("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (910001, 1, 1, 910001, 1, '2035-03-10', '2035-03-10', '001-001', 910001, 100)");
+            Sql("REPLACE INTO LibroDiario (LibroDiarioId, ProcesoId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Monto) VALUES (910001, 59, 1, 1, '2035-03-10', 100), (910002, 59, 1, 1, '2035-03-10', 100)");
+            Sql("REPLACE INTO LibroDiario_Compra (LibroDiario_CompraId, LibroDiarioId, CompraId) VALUES (910001, 910001, 910001), (910002, 910002, 910001)");
+            Sql("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Monto) VALUES (910001, 1, 45, 1, '2035-03-11', '2035-03-11', '001-001', 910001, 50)");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // The culture Program.Main sets: 007 reads its dates day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                using (var diagnostico = new frmAnalisisDatos())
+                {
+                    Assert.Empty(Responder(() => diagnostico.Show()));
+                    Control<TabControl>(diagnostico, "tabControl1").SelectedTab = Control<TabPage>(diagnostico, "tabAnalisisDocumentos");
+                    Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 910001;
+                    Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = 910001;
+                    Assert.Empty(Responder(() => Control<Button>(diagnostico, "btnEjecutarDiagnostico").PerformClick()));
+                    string registro = Control<RichTextBox>(diagnostico, "txtLog").Text;
+                    Assert.Matches(@"T_M10 MARZO \[0?1/03/2035\] - \[31/03/2035\]", registro);
+                    Assert.Contains("[001-001-910001] NO TIENE DOCUMENTO E INVENTARIO.", registro);
+                    Assert.Contains(":: COMPRAS ::", registro);
+                    Assert.Contains("[COMPRAS FACTURA 001-001-910001] Existen diferencias entre la suma del detalle [0", registro);
+                    Assert.Contains("[COMPRA] Existen [2] comprobantes de diario de compras", registro);
+                    Assert.Contains("[LIBRO CAJA ARQUEO 001-001-910001] No tiene comprobante de diario relacionado.", registro);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
         /// <summary>A thread's context whose posted work runs when the test drains it.</summary>
         internal class Bucle : System.Threading.SynchronizationContext
         {
