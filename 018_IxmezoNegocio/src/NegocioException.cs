@@ -5,6 +5,7 @@ using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Sistema;
 using System;
 using System.Diagnostics;
+using BaseDatos = Ixmezo.Datos.BaseDatos;
 
 namespace Ixmezo.Negocio
 {

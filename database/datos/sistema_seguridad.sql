@@ -14,6 +14,7 @@ FROM (
   UNION ALL SELECT 10014, 'auditoria_transacciones', 'Auditoría de transacciones', 10000, 5, 'Ixmezo.Winforms.Sistema.frmConsultaAuditoriaTransaccion', 1, '', 'sistema_auditoria_transacciones_consultar'
   UNION ALL SELECT 10020, 'catalogo_reportes', 'Catálogo de reportes', 10001, 1, 'Ixmezo.Winforms.Sistema.frmMaestroReportes', 1, '', 'sistema_reportes_gestionar'
   UNION ALL SELECT 10021, 'reportes_programacion', 'Programación de reportes', 10001, 2, 'Ixmezo.Winforms.Sistema.frmMaestroReportesProgramacion', 1, '', 'sistema_reportes_gestionar'
+  UNION ALL SELECT 10022, 'herramientas_base_datos', 'Herramientas de base de datos', 10001, 3, 'Ixmezo.Winforms.Sistema.frmHerramientasBaseDatos', 1, '', 'sistema_base_datos_gestionar'
 ) o LEFT JOIN `Permiso` p ON p.Codigo = o.Permiso;
 
 -- The permissions of each module, by the prefix of their code (those of sistema go to PANEL CONTROL),

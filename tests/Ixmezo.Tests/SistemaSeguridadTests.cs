@@ -650,6 +650,35 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// The database tools correct the costs of the chosen year: an inventory document gets
+        /// again the total of its lines.
+        /// </summary>
+        [Fact]
+        public void LasHerramientasCorrigenElCostoDelInventarioDelEjercicio()
+        {
+            Sql("REPLACE INTO Inventario (InventarioId, FechaEmision, Total) VALUES (910001, CURDATE(), 999)");
+            Sql("REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, Total) VALUES (910001, 910001, 40)");
+            using (var herramientas = new frmHerramientasBaseDatos())
+            {
+                Assert.Empty(Responder(() => herramientas.Show()));
+                Control<CheckBox>(herramientas, "chkCorregirCosto").Checked = true;
+                Assert.Empty(Responder(() => Control<Button>(herramientas, "btnCorregirBaseDatos").PerformClick()));
+                decimal total = 999;
+                var espera = Stopwatch.StartNew();
+                while (total != 40 && espera.ElapsedMilliseconds < 30000)
+                {
+                    Application.DoEvents();
+                    using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))
+                    {
+                        conexion.Open();
+                        total = Convert.ToDecimal(new MySql.Data.MySqlClient.MySqlCommand("SELECT Total FROM Inventario WHERE InventarioId = 910001", conexion).ExecuteScalar());
+                    }
+                }
+                Assert.Equal(40M, total);
+            }
+        }
+
         /// <summary>A thread's context whose posted work runs when the test drains it.</summary>
         internal class Bucle : System.Threading.SynchronizationContext
         {

@@ -14,6 +14,7 @@ using Ixmezo.Negocio.CuentasPorPagar;
 using LibroDiario = Ixmezo.Negocio.Contabilidad.LibroDiario;
 using LibroCaja = Ixmezo.Negocio.Contabilidad.LibroCaja;
 using DateTime = System.DateTime;
+using BaseDatos = Ixmezo.Datos.BaseDatos;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class Compras

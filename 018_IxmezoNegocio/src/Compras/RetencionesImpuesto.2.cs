@@ -8,6 +8,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Negocio.Sistema;
+using BaseDatos = Ixmezo.Datos.BaseDatos;
 
 namespace Ixmezo.Negocio.Compras
 {

@@ -27,6 +27,7 @@ using DocumentosDAL = Ixmezo.Datos.Async.Sistema.Documentos;
 using Tercero = Ixmezo.Entidades.Tercero;
 using Terceros = Ixmezo.Negocio.Sistema.Terceros;
 using AuditoriaDocumentos = Ixmezo.Negocio.Sistema.AuditoriaDocumentos;
+using BaseDatos = Ixmezo.Datos.BaseDatos;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class RetencionesImpuesto

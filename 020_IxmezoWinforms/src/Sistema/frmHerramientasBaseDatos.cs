@@ -359,4 +359,15 @@ namespace Ixmezo.Winforms.Sistema
         }
         #endregion
     }
+
+    /// <summary>
+    /// The task the worker of frmHerramientasBaseDatos runs, set by the button pressed.
+    /// </summary>
+    enum ACTION
+    {
+        ELIMINAR_DATOS_MOVIMIENTOS,
+        CORREGIR,
+        CORREGIR_REGISTROS_SALDOS_INICIALES,
+        CORREGIR_STOCK_SALDOS_INICIALES
+    }
 }

@@ -11,6 +11,7 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using DateTime = System.DateTime;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
+using BaseDatos = Ixmezo.Datos.BaseDatos;
 
 namespace Ixmezo.Negocio.Inventario
 {
