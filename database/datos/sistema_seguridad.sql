@@ -12,9 +12,12 @@ FROM (
   UNION ALL SELECT 10012, 'perfiles_modulo', 'Perfiles por módulo', 10000, 3, 'Ixmezo.Winforms.Sistema.frmEdicionPerfilesPorModulo', 1, '', 'sistema_perfiles_usuarios_gestionar'
   UNION ALL SELECT 10013, 'permisos_perfil', 'Permisos por módulo por perfil', 10000, 4, 'Ixmezo.Winforms.Sistema.frmEdicionPermisosPorModuloPorPerfil', 1, '', 'sistema_permisos_perfiles_gestionar'
   UNION ALL SELECT 10014, 'auditoria_transacciones', 'Auditoría de transacciones', 10000, 5, 'Ixmezo.Winforms.Sistema.frmConsultaAuditoriaTransaccion', 1, '', 'sistema_auditoria_transacciones_consultar'
+  UNION ALL SELECT 10015, 'auditoria_documentos', 'Auditoría de documentos', 10000, 6, 'Ixmezo.Winforms.Sistema.frmConsultaAuditoriaDocumentos', 1, '', 'sistema_auditoria_documentos_consultar'
   UNION ALL SELECT 10020, 'catalogo_reportes', 'Catálogo de reportes', 10001, 1, 'Ixmezo.Winforms.Sistema.frmMaestroReportes', 1, '', 'sistema_reportes_gestionar'
   UNION ALL SELECT 10021, 'reportes_programacion', 'Programación de reportes', 10001, 2, 'Ixmezo.Winforms.Sistema.frmMaestroReportesProgramacion', 1, '', 'sistema_reportes_gestionar'
   UNION ALL SELECT 10022, 'herramientas_base_datos', 'Herramientas de base de datos', 10001, 3, 'Ixmezo.Winforms.Sistema.frmHerramientasBaseDatos', 1, '', 'sistema_base_datos_gestionar'
+  UNION ALL SELECT 10023, 'numeracion_documentos', 'Numeración de documentos', 10001, 4, 'Ixmezo.Winforms.Sistema.frmEdicionNumeroDocuentoDocumentos', 0, '', 'sistema_numeracion_documentos_gestionar'
+  UNION ALL SELECT 10024, 'fecha_emision_documentos', 'Fecha de emisión de documentos', 10001, 5, 'Ixmezo.Winforms.Sistema.frmEdicionFechaEmisionDocuento', 0, '', 'sistema_fecha_documentos_gestionar'
 ) o LEFT JOIN `Permiso` p ON p.Codigo = o.Permiso;
 
 -- The permissions of each module, by the prefix of their code (those of sistema go to PANEL CONTROL),

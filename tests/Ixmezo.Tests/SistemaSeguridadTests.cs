@@ -669,13 +669,80 @@ namespace Ixmezo.Tests
                 while (total != 40 && espera.ElapsedMilliseconds < 30000)
                 {
                     Application.DoEvents();
-                    using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))
-                    {
-                        conexion.Open();
-                        total = Convert.ToDecimal(new MySql.Data.MySqlClient.MySqlCommand("SELECT Total FROM Inventario WHERE InventarioId = 910001", conexion).ExecuteScalar());
-                    }
+                    total = Convert.ToDecimal(Valor("SELECT Total FROM Inventario WHERE InventarioId = 910001"));
                 }
                 Assert.Equal(40M, total);
+            }
+        }
+
+        /// <summary>
+        /// The audit of documents lists, for the dates and state chosen, who wrote which document.
+        /// </summary>
+        [Fact]
+        public void LaAuditoriaDeDocumentosListaLosDocumentosDelDia()
+        {
+            Sql("REPLACE INTO AuditoriaDocumento (AuditoriaDocumentoId, EstadoDocumentoId, PuntoEmisionId, DocumentoId, ComprobanteId, SesionId, Fecha, Motivo) VALUES (910001, 1, 1, 6, 910001, 0, NOW(), 'T_M10 AUDITORIA')");
+            using (var auditoria = new frmConsultaAuditoriaDocumentos())
+            {
+                Assert.Empty(Responder(() => auditoria.Show()));
+                Assert.Empty(Responder(() => Control<Button>(auditoria, "btnGenerar").PerformClick()));
+                var filas = Control<DataGridView>(auditoria, "grdDetalle").Rows.Cast<DataGridViewRow>().Select(r => (Ixmezo.Clases.AuditoriaDocumento)r.DataBoundItem);
+                Ixmezo.Clases.AuditoriaDocumento fila = filas.Single(a => a.Motivo == "T_M10 AUDITORIA");
+                Assert.Equal(new object[] { "VENTAS FACTURA", "910001", "INGRESADO" }, new object[] { fila.NombreDocumento, fila.NumeroDocumento, fila.NombreEstadoDocumento });
+            }
+        }
+
+        /// <summary>
+        /// The numbering of documents finds a sale by its series and number and gives it another number.
+        /// </summary>
+        [Fact]
+        public void LaNumeracionDeDocumentosCambiaElNumeroDeUnaVenta()
+        {
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910002, 1, 6, 1, 1, CURDATE(), '001001', 910002)");
+            using (var numeracion = new frmEdicionNumeroDocuentoDocumentos())
+            {
+                Assert.Empty(Responder(() => numeracion.Show()));
+                Control<ComboBox>(numeracion, "cboDocumentos").SelectedValue = 6;
+                Control<Control>(numeracion, "txtSerieActual").Text = "001001";
+                Control<Control>(numeracion, "txtNumeroActual").Text = "910002";
+                Assert.Empty(Responder(() => Control<Button>(numeracion, "btnBuscar").PerformClick()));
+                Control<Control>(numeracion, "txtNumeroNuevo").Text = "910012";
+                Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Responder(() => Control<Button>(numeracion, "btnGuardar").PerformClick()));
+            }
+            Assert.Equal(910012, Convert.ToInt32(Valor("SELECT Numero FROM Venta WHERE VentaId = 910002")));
+        }
+
+        /// <summary>
+        /// The emission date of a document opened from its id changes to the date typed.
+        /// </summary>
+        [Fact]
+        public void LaFechaDeEmisionDeUnaVentaCambiaALaEscrita()
+        {
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910004, 1, 6, 1, 1, '2031-01-15', '001001', 910004)");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                using (var fecha = new frmEdicionFechaEmisionDocuento(6, 910004))
+                {
+                    Assert.Empty(Responder(() => fecha.Show()));
+                    Control<Control>(fecha, "txtFechaEmision").Text = "20/01/2031";
+                    Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Responder(() => Control<Button>(fecha, "btnGuardar").PerformClick()));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+            Assert.Equal(new System.DateTime(2031, 1, 20), Convert.ToDateTime(Valor("SELECT FechaEmision FROM Venta WHERE VentaId = 910004")));
+        }
+
+        static object Valor(string consulta)
+        {
+            using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))
+            {
+                conexion.Open();
+                return new MySql.Data.MySqlClient.MySqlCommand(consulta, conexion).ExecuteScalar();
             }
         }
 

@@ -9,21 +9,28 @@ using Ixmezo.Entidades;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Cuentas;
-using Ixmezo.Interface.Compras;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Winforms.Sistema;
-using Ixmezo.Winforms.Productos;
 
 using Ixmezo.Diagnostico;
+using AuditoriaDocumento = Ixmezo.Clases.AuditoriaDocumento;
+using Usuario = Ixmezo.Entidades.Usuario;
 
 namespace Ixmezo.Winforms.Sistema
 {
     public class frmConsultaAuditoriaDocumentos : Maestro
     {
+        /// <summary>
+        /// The states the audit of documents filters by; a document is confirmed once it is entered.
+        /// </summary>
+        enum EstadoDocumentoId
+        {
+            Confirmado = Constantes.ESTADO_DOCUMENTO.INGRESADO
+        }
+
         private int iRegCount = 0;
         public List<AuditoriaDocumento> _AuditoriaDocumento;
         private BindingSource _BindingSource = new BindingSource();

@@ -5,6 +5,10 @@ using Ixmezo.Negocio.Ventas;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Compra = Ixmezo.Entidades.Compra;
+using Venta = Ixmezo.Entidades.Venta;
+using NotaCreditoVenta = Ixmezo.Entidades.NotaCreditoVenta;
+using NotaDebitoVenta = Ixmezo.Entidades.NotaDebitoVenta;
 
 namespace Ixmezo.Winforms.Sistema
 {
