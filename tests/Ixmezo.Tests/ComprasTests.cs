@@ -58,7 +58,7 @@ REPLACE INTO Provincia (ProvinciaId, Codigo, Nombre) VALUES (1, '09', 'GUAYAS');
 REPLACE INTO ZonaVenta (ZonaVentaId, Codigo, Nombre) VALUES (1, '01', 'ZONA DE PRUEBA');
 REPLACE INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
 REPLACE INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
-  (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
+  (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA'), (2, 22, '332', 'NO SUJETO A RETENCION', 'PORCENTAJE', 100, 0, 0, 'RENTA');
 REPLACE INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codigo, Nombre, Porcentaje, Genero, TipoImpuesto) VALUES
   (1, 22, '721', 'RETENCION 30% BIENES', 30, 'Bienes', 'IVA'), (2, 22, '723', 'RETENCION 70% SERVICIOS', 70, 'Servicios', 'IVA');
 REPLACE INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId)
@@ -455,6 +455,48 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
             Assert.Equal(new[] { Especial, Especial, Especial, Proveedor }, new[] { Compras.Get().Consultar(compraId).Single().TerceroId, cuenta.TerceroId,
                 RetencionesImpuesto.Get().Consultar(retencionId).Single().TerceroId, Compras.Get().Consultar(otraId).Single().TerceroId });
+        }
+
+        /// <summary>
+        /// An invoice typed in the entry screen (toolbar "Nuevo"): supplier, one line of 10 taxed units
+        /// at 5.00, and the supplier's document accepted in the payment dialog, is saved with its total
+        /// and the goods enter the warehouse.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraGuardaLaFacturaConSuTotalYSuIngresoDeStock()
+        {
+            decimal stock = Stock(Gravado);
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventario pantalla = null;
+            List<string> mensajes;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                var privado = BindingFlags.Instance | BindingFlags.NonPublic;
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valores);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
+                    llamar("AsignarCantidad", new object[] { 10m });
+                    llamar("AsignarPrecioUnitario", new object[] { 5.00m });
+                }));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra pago) =>
+                    {
+                        Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
+                        Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = "3101";
+                        Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
+                        Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
+                    },
+                    (Form impresion) => { });
+            }
+            Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
+            Assert.Equal(Proveedor, compra.TerceroId);
+            Assert.Equal(57.50M, compra.Total);
+            Assert.Equal(stock + 10, Stock(Gravado));
         }
 
         /// <summary>

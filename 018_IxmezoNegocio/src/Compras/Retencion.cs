@@ -35,6 +35,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 RetencionImpuestoId = 0;
+                FechaEmision = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
                 Numero = 0;
                 Serie = "";
                 Autorizacion = "";
