@@ -359,33 +359,32 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
-        /// A purchase order asks the supplier for goods at their prices: it is numbered and saved
-        /// with its lines and totals, and moves no stock.
+        /// A purchase order typed in its screen (menu "Orden de Compra"): supplier and one line of 3
+        /// taxed units at 4.00 is numbered and saved with its line and totals, and moves no stock.
         /// </summary>
         [Fact]
-        public void UnaOrdenDeCompraSeGuardaSinMoverElStock()
+        public void LaPantallaDeOrdenDeCompraLaGuardaSinMoverElStock()
         {
             decimal antes = Stock(Gravado);
-            var orden = new OrdenCompra();
-            orden.AsignarModo(Modo.Agregar);
-            bool enPadron = false;
-            int terceroId = 0;
-            Assert.NotNull(orden.BuscarTercero("0991000003001", 2, ref enPadron, ref terceroId));
-            orden.AsignarPuntoEmision(Variables.PuntoEmision);
-            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Credito).Single());
-            orden.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
-            orden.AsignarConcepto("ORDEN DE PRUEBA");
-            Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, "P001", 1).Single();
-            orden.AsignarProducto(0, orden.FechaEmision, producto);
-            orden.AsignarCantidad(0, 3);
-            orden.AsignarPrecioUnitario(0, 4.00M);
-            orden.Procesar();
-
-            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
-
-            Assert.Equal(new[] { 12.00M, 1.80M, 13.80M }, new[] { Decimal("SELECT Subtotal FROM OrdenCompra WHERE OrdenCompraId = " + ordenId),
-                Decimal("SELECT Impuesto FROM OrdenCompra WHERE OrdenCompraId = " + ordenId), Decimal("SELECT Total FROM OrdenCompra WHERE OrdenCompraId = " + ordenId) });
-            Assert.Equal(3.00M, Decimal("SELECT SUM(Cantidad) FROM DetalleOrdenCompra WHERE OrdenCompraId = " + ordenId));
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(OrdenCompraId), 0) FROM OrdenCompra"));
+            Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            List<string> mensajes;
+            using (pantalla)
+            {
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, valores);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
+                    llamar("AsignarCantidad", new object[] { 3m });
+                    llamar("AsignarPrecioUnitario", new object[] { 4.00m });
+                }));
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+            }
+            int ordenId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(OrdenCompraId), 0) FROM OrdenCompra"));
+            Assert.True(ordenId > ultima, string.Join(" | ", mensajes));
+            Assert.Equal("12.00|1.80|13.80|3.00", Valor("SELECT CONCAT(FORMAT(o.Subtotal, 2), '|', FORMAT(o.Impuesto, 2), '|', FORMAT(o.Total, 2), '|', FORMAT(SUM(d.Cantidad), 2)) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId));
             Assert.Equal(antes, Stock(Gravado));
         }
     

@@ -187,4 +187,15 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
     }
+
+    /// <summary>
+    /// The supplier types whose documents the purchase windows flag (ids of TipoProveedor: 96, 97
+    /// and 99, the types the purchase windows compare by number).
+    /// </summary>
+    public enum TipoProveedor
+    {
+        ProveedorExternoContribuyenteRimpe = 96,
+        LiquidacionCompraBienesYPrestacionDeServicios = 97,
+        Gasto = 99
+    }
 }

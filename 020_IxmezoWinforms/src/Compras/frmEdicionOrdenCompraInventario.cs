@@ -274,7 +274,7 @@ namespace Ixmezo.Winforms.Compras
                 // opened.
                 if (Convert.ToInt32(_OrdenCompra.TerceroId) > 0)
                 {
-                    Ixmezo.Winforms.Sistema.frmEdicionTercero edicionTercero = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Negocio.Sistema.Modo.Modificar, _OrdenCompra.TerceroId);
+                    Ixmezo.Winforms.Sistema.frmEdicionTercero edicionTercero = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Negocio.Sistema.Modo.Modificar, Convert.ToInt32(_OrdenCompra.TerceroId));
                     edicionTercero.ShowDialog();
                     if (edicionTercero.OkReturn)
                     {
@@ -878,7 +878,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         // Only cheque payment lines print a bank voucher, and a failure on one
                         // cheque does not stop the rest.
-                        if (_DetalleLibroCaja.MetodoPagoId == (int)Ixmezo.Negocio.Sistema.MetodoPago.Cheque)
+                        if (_DetalleLibroCaja.MetodoPagoId == 2)
                         {
                             try
                             {
@@ -1760,7 +1760,7 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 Formularios.Base frmEdicionRegimen;
-                frmEdicionRegimen = new Ixmezo.Winforms.Sistema.frmEdicionRegimenTercero(_OrdenCompra.TerceroId);
+                frmEdicionRegimen = new Ixmezo.Winforms.Sistema.frmEdicionRegimenTercero(Convert.ToInt32(_OrdenCompra.TerceroId));
                 frmEdicionRegimen.ShowDialog();
                 if (frmEdicionRegimen.OkReturn)
                 {
