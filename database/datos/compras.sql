@@ -19,4 +19,5 @@ INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (11000, 13, 'compras_procesos', 'PROCESOS DE COMPRAS', 'PROCESOS DE COMPRAS', 13, 1, 10, '', '', 0, '', '', 'S'),
   (11001, 13, 'compras_contabilizacion', 'Contabilizar Compras', 'Contabilizar Compras', 11000, 2, 1, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasContabilizacion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (11002, 13, 'compras_orden_compra', 'Orden de Compra', 'Orden de Compra', 11000, 2, 2, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S');
+  (11002, 13, 'compras_orden_compra', 'Orden de Compra', 'Orden de Compra', 11000, 2, 2, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (11003, 13, 'compras_edicion_comprobantes', 'Modificar Compras', 'Modificar Compras', 11000, 2, 3, 'Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

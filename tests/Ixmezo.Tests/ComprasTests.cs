@@ -434,21 +434,28 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
-        /// Correcting the supplier of ticked purchases moves each one, with its payable and its
-        /// withholding voucher, to the supplier chosen; the purchases not ticked keep theirs.
+        /// The purchase corrections screen (menu "Modificar Compras") lists the invoices of the
+        /// dates; the supplier chosen replaces the supplier of the ticked ones, with their payable
+        /// and withholding voucher; the purchases not ticked keep theirs.
         /// </summary>
         [Fact]
-        public void CambiarElProveedorDeComprasMueveSuCuentaPorPagarYSuRetencion()
+        public void LaPantallaDeCorreccionCambiaElProveedorDeLasComprasMarcadas()
         {
             Compra compra = Factura(Proveedor, Credito, "9001", (Exento, 2, 3.00M));
             compra.AsignarMontoEfectivo(0.00M);
             int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
             int otraId = Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9002", (Exento, 1, 3.00M)));
-            System.DateTime fecha = compra.FechaEmision;
-            var lista = Compras.Get().ConsultarComprobantesPorPuntoPorFecha(compra.PuntoEmisionId, compra.DocumentoId, fecha, fecha, false, "");
-            lista.ForEach(c => c.Seleccionado = c.CompraId == compraId);
 
-            Compras.Get().ModificarTercero(lista, Especial);
+            Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+                pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Especial.ToString(), 0 });
+                Assert.Equal(new[] { "Operación realizada satisfactoriamente." }, SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnCambiarProveedor").PerformClick()));
+            }
 
             Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
             int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
