@@ -20,4 +20,6 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11000, 13, 'compras_procesos', 'PROCESOS DE COMPRAS', 'PROCESOS DE COMPRAS', 13, 1, 10, '', '', 0, '', '', 'S'),
   (11001, 13, 'compras_contabilizacion', 'Contabilizar Compras', 'Contabilizar Compras', 11000, 2, 1, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasContabilizacion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11002, 13, 'compras_orden_compra', 'Orden de Compra', 'Orden de Compra', 11000, 2, 2, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
-  (11003, 13, 'compras_edicion_comprobantes', 'Modificar Compras', 'Modificar Compras', 11000, 2, 3, 'Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (11003, 13, 'compras_edicion_comprobantes', 'Modificar Compras', 'Modificar Compras', 11000, 2, 3, 'Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11004, 13, 'compras_numero_referencia', 'Modificar Números de Referencia', 'Modificar Números de Referencia', 11000, 2, 4, 'Ixmezo.Winforms.Compras.frmEdicionNumeroReferenciaCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11005, 13, 'compras_tercero_comprobantes', 'Cambiar Proveedor y Claves de Acceso', 'Cambiar Proveedor y Claves de Acceso', 11000, 2, 5, 'Ixmezo.Winforms.Compras.frmEdicionTerceroComprobantesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

@@ -464,6 +464,54 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The reference numbers screen (menu "Modificar Números de Referencia") lists the invoices
+        /// of the dates and stores the supplier's number typed in the ticked row.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNumerosDeReferenciaCorrigeElNumeroDelProveedor()
+        {
+            Compra compra = Factura(Proveedor, Contado, "9501", (Exento, 1, 1.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Winforms.Compras.frmEdicionNumeroReferenciaCompras pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNumeroReferenciaCompras(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                Ixmezo.Clases.ComprobantesCompra fila = pantalla._Compras.Single(c => c.CompraId == compraId);
+                fila.NumeroReferencia = "9502";
+                fila.Seleccionado = true;
+                SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+            }
+            Assert.Equal("9502", Compras.Get().Consultar(compraId).Single().NumeroReferencia);
+        }
+
+        /// <summary>
+        /// The supplier and access keys screen (menu "Cambiar Proveedor y Claves de Acceso") gives a
+        /// ticked purchase settlement the access key of its date, its document code and its number.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeClavesDaLaClaveDeAccesoAUnaLiquidacion()
+        {
+            Compra compra = Factura(Proveedor, Contado, "9601", (Exento, 1, 1.00M));
+            compra.DocumentoId = (int)Constantes.DOCUMENTOS.LIQUIDACION_COMPRA;
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Winforms.Compras.frmEdicionTerceroComprobantesCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionTerceroComprobantesCompra(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Control<ComboBox>(pantalla, "cboComprobantes").SelectedValue = compra.DocumentoId;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+                SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerarClavesAcceso").PerformClick());
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(compraId).Single();
+            Assert.Equal(compra.FechaEmision.ToString("ddMMyyyy") + "03" + Variables.Empresa.Identificacion, guardada.ClaveAcceso.Substring(0, 23));
+            Assert.Equal(guardada.Numero.ToString("D9"), guardada.ClaveAcceso.Substring(30, 9));
+        }
+
+        /// <summary>
         /// An invoice typed in the entry screen (toolbar "Nuevo"): supplier, one line of 10 taxed units
         /// at 5.00, and the supplier's document accepted in the payment dialog, is saved with its total
         /// and the goods enter the warehouse.

@@ -51,6 +51,7 @@ namespace Ixmezo.Winforms.Compras
             this.btnMarcarTodos = new Ixmezo.Winforms.Controles.Button();
             this.btnDesmarcarTodos = new Ixmezo.Winforms.Controles.Button();
             this.btnGuardar = new Ixmezo.Winforms.Controles.Button();
+            this.btnGenerarClavesAcceso = new Ixmezo.Winforms.Controles.Button();
             this.txtstatus = new Ixmezo.Winforms.Controles.Label();
             this.grpfechas = new Ixmezo.Winforms.Controles.GroupBox();
             this.label3 = new Ixmezo.Winforms.Controles.Label();
@@ -329,6 +330,16 @@ namespace Ixmezo.Winforms.Compras
             this.btnGuardar.UseVisualStyleBackColor = true;
             this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
             // 
+            // btnGenerarClavesAcceso
+            // 
+            this.btnGenerarClavesAcceso.Location = new System.Drawing.Point(328, 28);
+            this.btnGenerarClavesAcceso.Name = "btnGenerarClavesAcceso";
+            this.btnGenerarClavesAcceso.Size = new System.Drawing.Size(136, 25);
+            this.btnGenerarClavesAcceso.TabIndex = 153;
+            this.btnGenerarClavesAcceso.Text = "Generar Claves Acceso";
+            this.btnGenerarClavesAcceso.UseVisualStyleBackColor = true;
+            this.btnGenerarClavesAcceso.Click += new System.EventHandler(this.btnGenerarClavesAcceso_Click);
+            // 
             // txtstatus
             // 
             this.txtstatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
@@ -586,6 +597,7 @@ namespace Ixmezo.Winforms.Compras
             this.Controls.Add(this.btnMarcarTodos);
             this.Controls.Add(this.btnDesmarcarTodos);
             this.Controls.Add(this.btnGuardar);
+            this.Controls.Add(this.btnGenerarClavesAcceso);
             this.Controls.Add(this.txtstatus);
             this.Controls.Add(this.grpfechas);
             this.Controls.Add(this.btnGenerar);
@@ -626,6 +638,7 @@ namespace Ixmezo.Winforms.Compras
         private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
         private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
         private Ixmezo.Winforms.Controles.Button btnGuardar;
+        private Ixmezo.Winforms.Controles.Button btnGenerarClavesAcceso;
         private Ixmezo.Winforms.Controles.Button btnMarcarTodos;
         private Ixmezo.Winforms.Controles.Button btnDesmarcarTodos;
         public Ixmezo.Winforms.Controles.DataGridView grdDetalle;

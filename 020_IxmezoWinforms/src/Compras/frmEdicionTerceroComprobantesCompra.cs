@@ -9,6 +9,7 @@ using Ixmezo.Clases;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Mensajes;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 
 namespace Ixmezo.Winforms.Compras

@@ -549,6 +549,42 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The ticked purchases of the document take the supplier's document (authorization,
+        /// series and number) typed in their rows.
+        /// </summary>
+        public void ModificarNumeroReferencia(int documentoId, List<ComprobantesCompra> comprobantes)
+        {
+            try
+            {
+                foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Ixmezo.Datos.Compras.Compras.Get().ModificarNumeroReferencia(c.CompraId, c.AutorizacionReferencia, c.SerieReferencia, Convert.ToInt32(c.NumeroReferencia));
+                    Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(documentoId, c.CompraId);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Each ticked purchase settlement gets the access key of its series, number and date.
+        /// </summary>
+        public void GenerarClaveAcceso(List<ComprobantesCompra> comprobantes)
+        {
+            try
+            {
+                foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                    Ixmezo.Datos.Compras.Compras.Get().ModificarClaveAcceso(c.CompraId, Ixmezo.Negocio.Sistema.Comprobantes.Get().GenerarClaveAcceso("03", c.Serie, c.Numero, c.FechaEmision));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The ticked purchases of the emission point are approved.
         /// </summary>
         public void Aprobar(int puntoEmisionId, List<ComprobantesCompra> comprobantes)
