@@ -390,27 +390,44 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
-        /// A withholding voucher waits among those to approve until it is approved, and then stands
-        /// among the approved ones.
+        /// The approval screen of electronic vouchers (menu "Aprobar Comprobantes de Retención")
+        /// lists a withholding voucher among those to approve until it is ticked and approved, and
+        /// then among the approved ones.
         /// </summary>
         [Fact]
-        public void UnComprobanteDeRetencionAprobadoPasaALosAprobados()
+        public void LaPantallaDeAprobacionApruebaElComprobanteDeRetencion()
         {
             Compra compra = Factura(Proveedor, Contado, "8001", (Gravado, 1, 10.00M));
             int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
             int retencionId = RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId).Single().RetencionImpuestoId;
-            System.DateTime fecha = compra.FechaEmision;
-            Func<bool, bool> lista = aprobados => (aprobados
-                ? RetencionesImpuesto.Get().ConsultarComprobantesAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)
-                : RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)).Any(r => r.RetencionImpuestoId == retencionId);
-            Assert.Equal(new[] { true, false }, new[] { lista(false), lista(true) });
-
-            var pendientes = RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha);
-            pendientes.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
-            RetencionesImpuesto.Get().Aprobar(pendientes);
-
-            Assert.Equal(new[] { false, true }, new[] { lista(false), lista(true) });
-            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+            Ejecutar("UPDATE PuntoEmision SET ComprobantesElectronicos = 'S' WHERE PuntoEmisionId = 1");
+            try
+            {
+                Func<int, bool> listada = aprobados =>
+                {
+                    var pantalla = new Ixmezo.Winforms.Compras.frmConsultaAprobacionComprobantesRetencionesImpuesto();
+                    using (pantalla)
+                    {
+                        pantalla.Show();
+                        pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                        Control<ComboBox>(pantalla, "cboAprobados").SelectedIndex = aprobados;
+                        SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick());
+                        bool esta = pantalla._RetencionesImpuestos.Any(r => r.RetencionImpuestoId == retencionId);
+                        if (aprobados == 0 && esta)
+                        {
+                            pantalla._RetencionesImpuestos.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
+                            SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+                        }
+                        return esta;
+                    }
+                };
+                Assert.Equal(new[] { true, false, true }, new[] { listada(0), listada(0), listada(1) });
+                Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+            }
+            finally
+            {
+                Ejecutar("UPDATE PuntoEmision SET ComprobantesElectronicos = 'N' WHERE PuntoEmisionId = 1");
+            }
         }
     
 
