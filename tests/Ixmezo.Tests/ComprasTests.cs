@@ -58,7 +58,7 @@ REPLACE INTO Provincia (ProvinciaId, Codigo, Nombre) VALUES (1, '09', 'GUAYAS');
 REPLACE INTO ZonaVenta (ZonaVentaId, Codigo, Nombre) VALUES (1, '01', 'ZONA DE PRUEBA');
 REPLACE INTO TipoProveedor (TipoProveedorId, Codigo, Nombre) VALUES (1, '01', 'SOCIEDAD'), (2, '02', 'CONTRIBUYENTE ESPECIAL');
 REPLACE INTO ConceptoRetencionImpuestoRenta (ConceptoRetencionImpuestoRentaId, CuentaContableId, Codigo, Nombre, TipoCalculo, PorcentajeBase, Porcentaje, Valor, TipoImpuesto) VALUES
-  (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA');
+  (1, 22, '312', 'TRANSFERENCIA DE BIENES', 'PORCENTAJE', 100, 1.75, 0, 'RENTA'), (2, 22, '332', 'NO SUJETO A RETENCION', 'PORCENTAJE', 100, 0, 0, 'RENTA');
 REPLACE INTO ConceptoRetencionIVA (ConceptoRetencionIVAId, CuentaContableId, Codigo, Nombre, Porcentaje, Genero, TipoImpuesto) VALUES
   (1, 22, '721', 'RETENCION 30% BIENES', 30, 'Bienes', 'IVA'), (2, 22, '723', 'RETENCION 70% SERVICIOS', 70, 'Servicios', 'IVA');
 REPLACE INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId)
@@ -359,59 +359,75 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
-        /// A purchase order asks the supplier for goods at their prices: it is numbered and saved
-        /// with its lines and totals, and moves no stock.
+        /// A purchase order typed in its screen (menu "Orden de Compra"): supplier and one line of 3
+        /// taxed units at 4.00 is numbered and saved with its line and totals, and moves no stock.
         /// </summary>
         [Fact]
-        public void UnaOrdenDeCompraSeGuardaSinMoverElStock()
+        public void LaPantallaDeOrdenDeCompraLaGuardaSinMoverElStock()
         {
             decimal antes = Stock(Gravado);
-            var orden = new OrdenCompra();
-            orden.AsignarModo(Modo.Agregar);
-            bool enPadron = false;
-            int terceroId = 0;
-            Assert.NotNull(orden.BuscarTercero("0991000003001", 2, ref enPadron, ref terceroId));
-            orden.AsignarPuntoEmision(Variables.PuntoEmision);
-            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Credito).Single());
-            orden.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
-            orden.AsignarConcepto("ORDEN DE PRUEBA");
-            Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, "P001", 1).Single();
-            orden.AsignarProducto(0, orden.FechaEmision, producto);
-            orden.AsignarCantidad(0, 3);
-            orden.AsignarPrecioUnitario(0, 4.00M);
-            orden.Procesar();
-
-            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
-
-            Assert.Equal(new[] { 12.00M, 1.80M, 13.80M }, new[] { Decimal("SELECT Subtotal FROM OrdenCompra WHERE OrdenCompraId = " + ordenId),
-                Decimal("SELECT Impuesto FROM OrdenCompra WHERE OrdenCompraId = " + ordenId), Decimal("SELECT Total FROM OrdenCompra WHERE OrdenCompraId = " + ordenId) });
-            Assert.Equal(3.00M, Decimal("SELECT SUM(Cantidad) FROM DetalleOrdenCompra WHERE OrdenCompraId = " + ordenId));
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(OrdenCompraId), 0) FROM OrdenCompra"));
+            Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            List<string> mensajes;
+            using (pantalla)
+            {
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, valores);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
+                    llamar("AsignarCantidad", new object[] { 3m });
+                    llamar("AsignarPrecioUnitario", new object[] { 4.00m });
+                }));
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+            }
+            int ordenId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(OrdenCompraId), 0) FROM OrdenCompra"));
+            Assert.True(ordenId > ultima, string.Join(" | ", mensajes));
+            Assert.Equal("12.00|1.80|13.80|3.00", Valor("SELECT CONCAT(FORMAT(o.Subtotal, 2), '|', FORMAT(o.Impuesto, 2), '|', FORMAT(o.Total, 2), '|', FORMAT(SUM(d.Cantidad), 2)) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId));
             Assert.Equal(antes, Stock(Gravado));
         }
     
 
         /// <summary>
-        /// A withholding voucher waits among those to approve until it is approved, and then stands
-        /// among the approved ones.
+        /// The approval screen of electronic vouchers (menu "Aprobar Comprobantes de Retención")
+        /// lists a withholding voucher among those to approve until it is ticked and approved, and
+        /// then among the approved ones.
         /// </summary>
         [Fact]
-        public void UnComprobanteDeRetencionAprobadoPasaALosAprobados()
+        public void LaPantallaDeAprobacionApruebaElComprobanteDeRetencion()
         {
             Compra compra = Factura(Proveedor, Contado, "8001", (Gravado, 1, 10.00M));
             int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
             int retencionId = RetencionImpuestoPorCompra.Get().ConsultarPorCompra(compraId).Single().RetencionImpuestoId;
-            System.DateTime fecha = compra.FechaEmision;
-            Func<bool, bool> lista = aprobados => (aprobados
-                ? RetencionesImpuesto.Get().ConsultarComprobantesAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)
-                : RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha)).Any(r => r.RetencionImpuestoId == retencionId);
-            Assert.Equal(new[] { true, false }, new[] { lista(false), lista(true) });
-
-            var pendientes = RetencionesImpuesto.Get().ConsultarComprobantesNoAprobadosPorFecha(compra.PuntoEmisionId, fecha, fecha);
-            pendientes.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
-            RetencionesImpuesto.Get().Aprobar(pendientes);
-
-            Assert.Equal(new[] { false, true }, new[] { lista(false), lista(true) });
-            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+            Ejecutar("UPDATE PuntoEmision SET ComprobantesElectronicos = 'S' WHERE PuntoEmisionId = 1");
+            try
+            {
+                Func<int, bool> listada = aprobados =>
+                {
+                    var pantalla = new Ixmezo.Winforms.Compras.frmConsultaAprobacionComprobantesRetencionesImpuesto();
+                    using (pantalla)
+                    {
+                        pantalla.Show();
+                        pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                        Control<ComboBox>(pantalla, "cboAprobados").SelectedIndex = aprobados;
+                        SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick());
+                        bool esta = pantalla._RetencionesImpuestos.Any(r => r.RetencionImpuestoId == retencionId);
+                        if (aprobados == 0 && esta)
+                        {
+                            pantalla._RetencionesImpuestos.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
+                            SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+                        }
+                        return esta;
+                    }
+                };
+                Assert.Equal(new[] { true, false, true }, new[] { listada(0), listada(0), listada(1) });
+                Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.APROBADO, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+            }
+            finally
+            {
+                Ejecutar("UPDATE PuntoEmision SET ComprobantesElectronicos = 'N' WHERE PuntoEmisionId = 1");
+            }
         }
     
 
@@ -435,26 +451,123 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
-        /// Correcting the supplier of ticked purchases moves each one, with its payable and its
-        /// withholding voucher, to the supplier chosen; the purchases not ticked keep theirs.
+        /// The purchase corrections screen (menu "Modificar Compras") lists the invoices of the
+        /// dates; the supplier chosen replaces the supplier of the ticked ones, with their payable
+        /// and withholding voucher; the purchases not ticked keep theirs.
         /// </summary>
         [Fact]
-        public void CambiarElProveedorDeComprasMueveSuCuentaPorPagarYSuRetencion()
+        public void LaPantallaDeCorreccionCambiaElProveedorDeLasComprasMarcadas()
         {
             Compra compra = Factura(Proveedor, Credito, "9001", (Exento, 2, 3.00M));
             compra.AsignarMontoEfectivo(0.00M);
             int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
             int otraId = Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9002", (Exento, 1, 3.00M)));
-            System.DateTime fecha = compra.FechaEmision;
-            var lista = Compras.Get().ConsultarComprobantesPorPuntoPorFecha(compra.PuntoEmisionId, compra.DocumentoId, fecha, fecha, false, "");
-            lista.ForEach(c => c.Seleccionado = c.CompraId == compraId);
 
-            Compras.Get().ModificarTercero(lista, Especial);
+            Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionComprobantesCompras(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+                pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Especial.ToString(), 0 });
+                Assert.Equal(new[] { "Operación realizada satisfactoriamente." }, SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnCambiarProveedor").PerformClick()));
+            }
 
             Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single();
             int retencionId = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuenta.CuentaPorPagarId).Single().RetencionImpuestoId;
             Assert.Equal(new[] { Especial, Especial, Especial, Proveedor }, new[] { Compras.Get().Consultar(compraId).Single().TerceroId, cuenta.TerceroId,
                 RetencionesImpuesto.Get().Consultar(retencionId).Single().TerceroId, Compras.Get().Consultar(otraId).Single().TerceroId });
+        }
+
+        /// <summary>
+        /// The reference numbers screen (menu "Modificar Números de Referencia") lists the invoices
+        /// of the dates and stores the supplier's number typed in the ticked row.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNumerosDeReferenciaCorrigeElNumeroDelProveedor()
+        {
+            Compra compra = Factura(Proveedor, Contado, "9501", (Exento, 1, 1.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Winforms.Compras.frmEdicionNumeroReferenciaCompras pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNumeroReferenciaCompras(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                Ixmezo.Clases.ComprobantesCompra fila = pantalla._Compras.Single(c => c.CompraId == compraId);
+                fila.NumeroReferencia = "9502";
+                fila.Seleccionado = true;
+                SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+            }
+            Assert.Equal("9502", Compras.Get().Consultar(compraId).Single().NumeroReferencia);
+        }
+
+        /// <summary>
+        /// The supplier and access keys screen (menu "Cambiar Proveedor y Claves de Acceso") gives a
+        /// ticked purchase settlement the access key of its date, its document code and its number.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeClavesDaLaClaveDeAccesoAUnaLiquidacion()
+        {
+            Compra compra = Factura(Proveedor, Contado, "9601", (Exento, 1, 1.00M));
+            compra.DocumentoId = (int)Constantes.DOCUMENTOS.LIQUIDACION_COMPRA;
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Winforms.Compras.frmEdicionTerceroComprobantesCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionTerceroComprobantesCompra(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Control<ComboBox>(pantalla, "cboComprobantes").SelectedValue = compra.DocumentoId;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+                SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerarClavesAcceso").PerformClick());
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(compraId).Single();
+            Assert.Equal(compra.FechaEmision.ToString("ddMMyyyy") + "03" + Variables.Empresa.Identificacion, guardada.ClaveAcceso.Substring(0, 23));
+            Assert.Equal(guardada.Numero.ToString("D9"), guardada.ClaveAcceso.Substring(30, 9));
+        }
+
+        /// <summary>
+        /// An invoice typed in the entry screen (toolbar "Nuevo"): supplier, one line of 10 taxed units
+        /// at 5.00, and the supplier's document accepted in the payment dialog, is saved with its total
+        /// and the goods enter the warehouse.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraGuardaLaFacturaConSuTotalYSuIngresoDeStock()
+        {
+            decimal stock = Stock(Gravado);
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventario pantalla = null;
+            List<string> mensajes;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                var privado = BindingFlags.Instance | BindingFlags.NonPublic;
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valores);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
+                    llamar("AsignarCantidad", new object[] { 10m });
+                    llamar("AsignarPrecioUnitario", new object[] { 5.00m });
+                }));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra pago) =>
+                    {
+                        Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
+                        Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = "3101";
+                        Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
+                        Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
+                    },
+                    (Form impresion) => { });
+            }
+            Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
+            Assert.Equal(Proveedor, compra.TerceroId);
+            Assert.Equal(57.50M, compra.Total);
+            Assert.Equal(stock + 10, Stock(Gravado));
         }
 
         /// <summary>
