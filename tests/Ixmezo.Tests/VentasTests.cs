@@ -372,6 +372,32 @@ namespace Ixmezo.Tests
             Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
         }
 
+        /// <summary>
+        /// The credit note screen (menu "Nota de Crédito") finds the sale by its number, returns one
+        /// of its three units into stock once both questions are answered, and the sale owes that
+        /// much less.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDevuelveParteDeLaVenta()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            using (var pantalla = new Ixmezo.Winforms.CS.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 1m });
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
+            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
+        }
+
         static T Control<T>(object pantalla, string nombre)
         {
             return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);

@@ -17,7 +17,7 @@ namespace Ixmezo.Winforms.CS.Ventas
         decimal MaximoCredito = 0.00M;
         int FormatoDocumentoId = 0;
 
-        Ixmezo.CS.Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Ixmezo.CS.Negocio.Ventas.NotaCreditoVenta(7, 0);
+        Ixmezo.Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta(7, 0);
         List<Clases.Productos> _Productos = new List<Clases.Productos>();
         List<FormaPago> _FormasPago;
         List<PuntoEmision> _PuntosEmision;
@@ -39,7 +39,7 @@ namespace Ixmezo.Winforms.CS.Ventas
             try
             {
                 int documentoId = 7;
-                _NotaCreditoVenta = new Ixmezo.CS.Negocio.Ventas.NotaCreditoVenta(documentoId, 0);
+                _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta(documentoId, 0);
                 _NotaCreditoVenta.DocumentoId = documentoId;
                 _NotaCreditoVenta.Modo = modo;
                 InitializeComponent();
@@ -1440,7 +1440,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                     // Controls whether saving also takes the returned goods back into stock.
                     _NotaCreditoVenta.RecibirProductos = this.chkRecibirProductos.Checked;
 
-                    Ixmezo.CS.Negocio.Ventas.NotasCreditoVenta.Get().Guardar(_NotaCreditoVenta);
+                    Ixmezo.Negocio.Ventas.NotasCreditoVenta.Get().Guardar(_NotaCreditoVenta);
                     OkReturn = true;
  
                     // The id is read after Guardar, which is expected to fill NotaCreditoVentaId
