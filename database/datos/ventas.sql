@@ -28,4 +28,5 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12020, 2, 'ventas_restaurar_factura', 'Restaurar Factura', 'Restaurar Factura', 12000, 2, 20, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
   (12021, 2, 'ventas_restaurar_nota_venta', 'Restaurar Nota de Venta', 'Restaurar Nota de Venta', 12000, 2, 21, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
   (12030, 2, 'ventas_turnos', 'Turnos de Venta', 'Turnos de Venta', 12000, 2, 30, 'Ixmezo.Winforms.Ventas.frmConsultaTurnosVenta', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (12040, 2, 'ventas_importar', 'Importar Ventas', 'Importar Ventas', 12000, 2, 40, 'Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (12040, 2, 'ventas_importar', 'Importar Ventas', 'Importar Ventas', 12000, 2, 40, 'Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (12050, 2, 'ventas_factura_reembolso', 'Factura de Reembolso', 'Factura de Reembolso', 12000, 2, 50, 'Ixmezo.Winforms.Ventas.frmEdicionVentaReembolso', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');

@@ -398,6 +398,30 @@ namespace Ixmezo.Tests
             Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
         }
 
+        /// <summary>
+        /// The refund invoice screen (menu "Factura de Reembolso") saves a sale of the taxed amount
+        /// typed, with its VAT, marked as a refund.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeReembolsoGuardaLaFacturaDelMontoIngresado()
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVentaReembolso(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                pantalla.BuscarTercero(Cliente.ToString(), 0);
+                pantalla.GetType().GetMethod("BuscarVendedor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboFormasPago").SelectedValue = 2;
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboTiposMetodoPago").SelectedValue = 1;
+                Escribir(pantalla, "txtGravados", "10");
+                Escribir(pantalla, "txtSerieReembolso", "001001");
+                Escribir(pantalla, "txtNumeroReembolso", "77");
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE Reembolso = 'S' AND VentaId > " + ultima)));
+        }
+
         static T Control<T>(object pantalla, string nombre)
         {
             return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);

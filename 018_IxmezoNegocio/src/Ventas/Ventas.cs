@@ -261,16 +261,23 @@ namespace Ixmezo.Negocio.Ventas
             });
         }
 
+        /// <summary>
+        /// A refund invoice: a sale saved as any other, then marked as a refund.
+        /// </summary>
         public int AgregarReembolso(Venta venta)
         {
             venta.Reembolso = "S";
-            return Agregar(venta);
+            int ventaId = Agregar(venta);
+            Datos.Ventas.Get().ModificarReembolso(ventaId, venta.Reembolso);
+            return ventaId;
         }
 
-        public void ModificarReembolso(Venta venta)
+        public int ModificarReembolso(Venta venta)
         {
             venta.Reembolso = "S";
-            Modificar(venta);
+            int ventaId = Modificar(venta);
+            Datos.Ventas.Get().ModificarReembolso(ventaId, venta.Reembolso);
+            return ventaId;
         }
 
         /// <summary>
@@ -344,6 +351,12 @@ namespace Ixmezo.Negocio.Ventas
             if (venta.PorcentajeDescuento > Variables.Parametros.Porcentaje_Maximo_Descuento_Factura_Venta)
             {
                 throw new NegocioException("Porcentaje de descuento de factura mayor al permitido de : " + Variables.Parametros.Porcentaje_Maximo_Descuento_Factura_Venta);
+            }
+            if (venta.FormaPago == null || venta.FormaPago.FormaPagoId != venta.FormaPagoId)
+            {
+                // A screen that picks the payment form by its id alone (the refund invoice) is checked against that form.
+                List<Entidades.FormaPago> formasPago = Sistema.FormasPago.Get().Consultar(venta.FormaPagoId);
+                if (formasPago.Count > 0) venta.AsignarFormaPago(formasPago[0]);
             }
             venta.CalcularSaldo();
             if (!venta.CalculoSaldo)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Facturacion;
 
 namespace Ixmezo.Winforms.Ventas
 {

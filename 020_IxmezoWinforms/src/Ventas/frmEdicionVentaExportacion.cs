@@ -4,23 +4,17 @@ using System.Collections.Generic;
 
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
-using Pandora.Configuracion;
 using Ixmezo.Utilitarios;
 using Ixmezo.Actualizacion;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Sistema;
-using Ixmezo.Winforms.Cuentas;
-using Ixmezo.Winforms.Inventarios;
-using Ixmezo.Winforms.Reportes;
 using Ixmezo.Mensajes;
 
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Documentos.Transacciones;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.General;
 using Ixmezo.Negocio.Winforms;
 
 namespace Ixmezo.Winforms.Ventas

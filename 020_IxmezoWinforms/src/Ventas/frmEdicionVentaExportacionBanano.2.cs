@@ -13,7 +13,6 @@ namespace Ixmezo.Winforms.Ventas
 	using Ixmezo.Winforms.Controles;
 	using Ixmezo.Winforms.Formularios;
 	using Ixmezo.Winforms.Sistema;
-	using Ixmezo.Winforms.Utilitarios;
 
 	/// <summary>
 	/// Formulario para editar las Ventas de Exportación del Banano.

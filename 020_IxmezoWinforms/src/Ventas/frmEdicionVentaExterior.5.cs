@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Ixmezo.Negocio.Application;
 using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using WinFormsUI.Docking;
@@ -17,11 +16,8 @@ using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Inventario;
 using Ixmezo.Winforms.Inventario;
 using Ixmezo.Winforms.Sistema;
-using Ixmezo.Negocio.Sri;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Clases.Sri;
-using Ixmezo.Negocio.Facturacion;
 using Ixmezo.Winforms.Ventas;
 
 

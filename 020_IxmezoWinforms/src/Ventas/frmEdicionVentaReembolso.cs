@@ -14,6 +14,8 @@ using Ixmezo.Entorno;
 using System.Xml.Serialization;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Mensajes;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {

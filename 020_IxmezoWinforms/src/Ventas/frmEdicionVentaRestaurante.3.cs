@@ -11,20 +11,11 @@ namespace Ixmezo.Winforms.Ventas
     using Ixmezo.Negocio.Winforms;
     using System.Collections.Generic;
     using Reportes = Ixmezo.Negocio.Reportes.Reportes;
-    using Ixmezo.Winforms.Reportes;
     using Ixmezo.Negocio.Ventas;
-    using Ixmezo.Negocio.Logistica;
     using Ixmezo.Clases;
     using Ixmezo.Negocio.Sistema.Validaciones;
     using Correos = Ixmezo.Anexos.Correos.Correo;
-    using App;
-    using Ixmezo.Anexos.Correos.Smtp;
-    using Ixmezo.Diagnostico.Logs;
-    using Pandora.Configuracion;
-    using Ixmezo.Winforms.Ventas.Restaurante;
     using Ixmezo.Entorno;
-    using Ixmezo.Winforms.Ventas.Cotizaciones;
-    using Ixmezo.Winforms.Ventas.Puntos;
     using Ixmezo.Winforms.Compras;
     using Helpers = Ixmezo.Winforms.Reportes.Helpers;
 

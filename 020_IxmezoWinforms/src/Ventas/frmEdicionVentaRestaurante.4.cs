@@ -5,11 +5,9 @@ namespace Ixmezo.Winforms.Ventas
     using Ixmezo.Entorno;
     using Ixmezo.Negocio.Contabilidad;
     using Ixmezo.Negocio.CuentasPorCobrar;
-    using Ixmezo.Negocio.Productos;
     using Ixmezo.Negocio.Remisiones;
     using Ixmezo.Negocio.Sistema;
     using Ixmezo.Negocio.Ventas;
-    using Ixmezo.Negocio.Vouchers;
     using Ixmezo.Negocio.Winforms;
     using Ixmezo.Reportes;
     using Ixmezo.Winforms;
@@ -25,7 +23,6 @@ namespace Ixmezo.Winforms.Ventas
     using System.Linq;
     using System.Windows.Forms;
     using System.Xml;
-    using TPLBarCodePrinter;
 
     public partial class frmEdicionVentaRestaurante : Edicion
     {

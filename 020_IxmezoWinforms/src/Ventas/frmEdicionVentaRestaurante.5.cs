@@ -12,7 +12,6 @@ namespace Ixmezo.Winforms.Ventas
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ServiceTools;
     using Ixmezo.Winforms.Sistema;
 
 

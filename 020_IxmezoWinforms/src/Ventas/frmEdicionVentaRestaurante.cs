@@ -5,22 +5,15 @@ using System.Windows.Forms;
 using System.Threading;
 
 
-using Ixmezo.Negocio.Transaccion;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.Winforms.Auxiliar;
-using Ixmezo.Negocio.Winforms.Utilitarios.Ventanas;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Winforms.Utilitarios;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Utilitarios.Ventanas;
-using Pandora.Numeracion;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
-using Ixmezo.Clases.DTO.Ventas;
 using Ixmezo.Entidades;
 
 

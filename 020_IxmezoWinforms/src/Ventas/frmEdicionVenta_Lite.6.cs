@@ -8,17 +8,11 @@ using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Integracion;
-using Ixmezo.Negocio.Tercero;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Productos;
-using Ixmezo.Winforms.ReportesUsuario;
 using Ixmezo.Winforms.Controles;
-using Pandora.Main;
-using Ixmezo.Winforms.TipoLiquidacionCompra;
 using Ixmezo.Winforms.Inventario;
 namespace Ixmezo.Winforms.Ventas
 {

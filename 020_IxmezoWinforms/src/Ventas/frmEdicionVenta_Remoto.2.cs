@@ -6,8 +6,6 @@ using Ixmezo.Winforms.Controles;
 
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Funciones;
-using Ixmezo.Negocio.Sanitarios;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Sistema.Validaciones;
@@ -21,15 +19,10 @@ using Label = Ixmezo.Winforms.Controles.Label;
 using TextBox = Ixmezo.Winforms.Controles.TextBox;
 using ComboBox = Ixmezo.Winforms.Controles.ComboBox;
 using Venta = Ixmezo.Negocio.Ventas.Venta;
-using Ixmezo.Entidades.Representaciones;
 using Ixmezo.Anexos;
-using Ixmezo.Negocio.Funciones.VentaExportacion;
-using Ixmezo.Negocio.Sistema.ComprasPublicas;
 using Producto_ = Ixmezo.Clases.Productos;
 using ProductoInventarioDatos = Ixmezo.Entidades.ProductoInventarioDatos;
 using Ixmezo.Mensajes;
-using Ixmezo.Winforms.Ventas.Dialogos;
-using Ixmezo.Winforms.Impresiones;
 
 namespace Ixmezo.Winforms.Ventas
 {

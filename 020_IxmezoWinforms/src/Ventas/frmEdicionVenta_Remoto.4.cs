@@ -7,7 +7,6 @@ using System.Drawing;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
-using Ixmezo.Negocio.Sistema.SRI;
 
 namespace Ixmezo.Winforms.Ventas
 {

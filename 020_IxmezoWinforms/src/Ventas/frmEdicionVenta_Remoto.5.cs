@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.Excepciones;
 using Ixmezo.Negocio.Inventario;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Vendedores;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
@@ -17,12 +15,7 @@ using Ixmezo.Winforms.Sistema;
 using Ixmezo.Negocio.CuentasPorCobrar;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Reportes;
-using Pandora.Configuracion;
-using TPLBarCodePrinter;
-using Ixmezo.Actualizacion.Cliente;
 using Ixmezo.Mensajes;
-using Ixmezo.Negocio.Series;
-using Ixmezo.Negocio.Impresion;
 
 
 namespace Ixmezo.Winforms.Ventas

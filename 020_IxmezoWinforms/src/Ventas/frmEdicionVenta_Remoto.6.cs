@@ -5,14 +5,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Inventario;
-using Ixmezo.Negocio.FacturacionElectronica;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Ventas;
-using Ixmezo.Clases.Extensiones;
-using Ixmezo.Negocio.Listas;
-using Ixmezo.Winforms.Entorno;
-using Ixmezo.Clases.Utilitarios;
-using Ixmezo.Winforms.ComandosBascula;
 
 namespace Ixmezo.Winforms.Ventas
 {

@@ -10,16 +10,12 @@ using System.Threading;
 using System.Globalization;
 using Microsoft.Reporting.WinForms;
 using Ixmezo.Entidades;
-using Ixmezo.Entidades.Ventas;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Negocio;
 using Ixmezo.Mensajes;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
-using Ixmezo.Reportes.Entidades.Ventas;
-using Ixmezo.Winforms.Utilitarios;
-using WMPLib;
 using System.Net.Security;
 using System.Net.Sockets;
 
