@@ -399,6 +399,27 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
+        /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoPorValoresRebajaLaVenta()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVenta(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarDocumento", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                Escribir(pantalla, "txtGravados", "10");
+                Escribir(pantalla, "txtConcepto", "Descuento concedido");
+                Assert.Equal(new[] { "¿Desea guardar esta nota de crédito?" }, SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE n.DocumentoId = 7 AND v.VentaId = " + venta.VentaId)));
+            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
+        }
+
+        /// <summary>
         /// The refund invoice screen (menu "Factura de Reembolso") saves a sale of the taxed amount
         /// typed, with its VAT, marked as a refund.
         /// </summary>

@@ -57,6 +57,13 @@ namespace Ixmezo.Negocio.Ventas
         public int NumeroVenta = 0;
         public bool RecibirProductos = false;
         public bool PagarDebito = false;
+        // A note of amounts alone (no lines of products) sets Inventario to false; its journal lines are its detail.
+        public bool Inventario = true;
+        public bool AgregarDocumentoCuentaPorCobrar = false;
+        public bool ExisteVenta { get; private set; }
+        public Entidades.Venta Venta = new Entidades.Venta();
+        public Entidades.Compra Compra = new Entidades.Compra();
+        public List<Clases.DetalleLibroDiarioEdicion> DetalleLibroDiario = new List<Clases.DetalleLibroDiarioEdicion>();
         
 
         public NotaCreditoVenta(int documentoId, int ventaId)
@@ -70,7 +77,7 @@ namespace Ixmezo.Negocio.Ventas
                     Variables.BodegaPreciosProductos = bodegas[0];
                 }
                 ProcesoId = 5;
-                this.FechaVencimiento = Sistema.DateTime.Get().Fecha();
+                this.FechaEmision = this.FechaVencimiento = Sistema.DateTime.Get().Fecha();
                 this.PorcentajeIVA = Variables.Parametros.Porcentaje_Impuesto_Producto;
                 this.ConsultarDetalle();
             }
@@ -1010,6 +1017,68 @@ namespace Ixmezo.Negocio.Ventas
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// Finds the document the note credits: a sale (invoice 6 or sales note 5) or, for any other
+        /// type, a purchase; the note takes its customer and number.
+        /// </summary>
+        public bool BuscarDocumento(int documentoId, string serie, int numero)
+        {
+            try
+            {
+                Entidades.Tercero tercero;
+                if (documentoId == 6 || documentoId == 5)
+                {
+                    List<Entidades.Venta> ventas = DatosVentas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
+                    this.ExisteVenta = ventas.Count > 0;
+                    if (!this.ExisteVenta) return false;
+                    this.Venta = ventas[0];
+                    this.TerceroId = this.Venta.TerceroId;
+                    this.VendedorId = this.Venta.VendedorId;
+                    tercero = this.Venta.Tercero = Sistema.Terceros.Get().Consultar(this.TerceroId).FirstOrDefault();
+                }
+                else
+                {
+                    List<Entidades.Compra> compras = Ixmezo.Datos.Async.Compras.Compras.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, documentoId, serie, numero);
+                    this.ExisteVenta = compras.Count > 0;
+                    if (!this.ExisteVenta) return false;
+                    this.Compra = compras[0];
+                    this.TerceroId = this.Compra.TerceroId;
+                    tercero = this.Compra.Tercero = Sistema.Terceros.Get().Consultar(this.TerceroId).FirstOrDefault();
+                }
+                this.Tercero = tercero;
+                this.SerieVenta = serie;
+                this.NumeroVenta = numero;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The amounts of a note without products: VAT on the taxed amount at the note's rate.
+        /// </summary>
+        private void Totalizar()
+        {
+            this.SubtotalGravados = this.Gravados;
+            this.SubtotalNoGravados = this.NoGravados;
+            this.SubtotalExcentos = this.Excentos;
+            this.SubtotalNoObjeto = this.NoObjeto;
+            this.Subtotales = this.Gravados + this.NoGravados + this.Excentos + this.NoObjeto;
+            this.Subtotal = this.Subtotales;
+            this.IVA = Math.Round(this.Gravados * this.PorcentajeIVA / 100.0M, 2, MidpointRounding.AwayFromZero);
+            this.Total = this.Subtotal + this.IVA;
+        }
+
+        public void AsignarGravados(decimal monto) { this.Gravados = monto; Totalizar(); }
+
+        public void AsignarNoGravados(decimal monto) { this.NoGravados = monto; Totalizar(); }
+
+        public void AsignarExcentos(decimal monto) { this.Excentos = monto; Totalizar(); }
+
+        public void AsignarNoObjeto(decimal monto) { this.NoObjeto = monto; Totalizar(); }
 
         public void ActivarCalculoSaldo()
         {

@@ -611,7 +611,7 @@ namespace Ixmezo.Negocio.Ventas
                         }
                     }
                 }
-                if (siDetalle == 0)
+                if (siDetalle == 0 && notaCreditoVenta.Inventario)
                 {
                     throw new NegocioException("Ingrese un producto en el detalle.");
                 }
@@ -771,7 +771,7 @@ namespace Ixmezo.Negocio.Ventas
                 #region COMPROBANTE DE DIARIO
                 // The journal entry is posted last, once the note, its details, inventory and
                 // receivables exist. 5 is passed unchanged to ProcesarAgregar.
-                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(5, notaCreditoVenta.NotaCreditoVentaId);
+                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(5, notaCreditoVenta.NotaCreditoVentaId, LineasLibroDiario(notaCreditoVenta));
                 #endregion
 
 
@@ -784,6 +784,22 @@ namespace Ixmezo.Negocio.Ventas
                 throw new NegocioException(ex.Message);
             }
         }
+        /// <summary>
+        /// The account lines typed on a note without products, added to its journal entry.
+        /// </summary>
+        private static List<Clases.DetalleLibroDiario> LineasLibroDiario(NotaCreditoVenta nota)
+        {
+            List<Clases.DetalleLibroDiario> lineas = new List<Clases.DetalleLibroDiario>();
+            foreach (Clases.DetalleLibroDiarioEdicion linea in nota.Inventario ? new List<Clases.DetalleLibroDiarioEdicion>() : nota.DetalleLibroDiario)
+            {
+                if (linea.Seleccionado && linea.CuentaContableId > 0)
+                {
+                    lineas.Add(new Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = nota.TerceroId, Concepto = linea.Concepto ?? "", Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
+                }
+            }
+            return lineas;
+        }
+
         /// <summary>
         /// Edits a note that must be in a state ValidarEstado accepts for PENDIENTE. Details are
         /// replaced, inventory is added, modified or removed to match, the receivables link is
