@@ -30,19 +30,8 @@ namespace Ixmezo.Tests
         {
             public Bases()
             {
-                string raiz = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-                var inicio = new ProcessStartInfo("bash", "database/create.sh " + Sistema + " " + Empresa)
-                { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
-                using (Process proceso = Process.Start(inicio))
-                {
-                    proceso.StandardOutput.ReadToEnd();
-                    string error = proceso.StandardError.ReadToEnd();
-                    proceso.WaitForExit();
-                    Assert.True(proceso.ExitCode == 0, error);
-                }
-                Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" +
-                    "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');" +
+                Crear(Sistema, Empresa);
+                Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" + Tercero1 +
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
@@ -52,9 +41,29 @@ namespace Ixmezo.Tests
             }
         }
 
-        internal static void Ejecutar(string sql)
+        const string Tercero1 = "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');";
+
+        /// <summary>
+        /// Creates a system database and a company database with database/create.sh.
+        /// </summary>
+        static void Crear(string sistema, string empresa)
         {
-            using (var conexion = BaseDatosTests.Abrir(Empresa))
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            var inicio = new ProcessStartInfo("bash", "database/create.sh " + sistema + " " + empresa)
+            { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
+            using (Process proceso = Process.Start(inicio))
+            {
+                proceso.StandardOutput.ReadToEnd();
+                string error = proceso.StandardError.ReadToEnd();
+                proceso.WaitForExit();
+                Assert.True(proceso.ExitCode == 0, error);
+            }
+        }
+
+        internal static void Ejecutar(string sql, string baseDatos = Empresa)
+        {
+            using (var conexion = BaseDatosTests.Abrir(baseDatos))
                 new MySqlCommand(sql, conexion).ExecuteNonQuery();
         }
 
@@ -65,7 +74,7 @@ namespace Ixmezo.Tests
             Variables.BaseDatosSistema = Sistema;
             Variables.BaseDatos = Empresa;
             Usuarios.Get().Conectar("admin", "admin");
-            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single(e => e.BaseDatos == Empresa);
             Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
         }
@@ -469,6 +478,56 @@ namespace Ixmezo.Tests
                     Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
                 });
             Assert.Equal(new[] { origen - 2, destino + 2 }, new[] { Stock(1, 8), Stock(2, 8) });
+        }
+
+        /// <summary>
+        /// The transfer screen between companies takes the lines typed out of this company's
+        /// warehouse and puts them, at their cost, into the warehouse of the company chosen, in
+        /// that company's database.
+        /// </summary>
+        [Fact]
+        public void LaTransferenciaEntreEmpresasPasaElStockALaOtraBase()
+        {
+            const string otra = Empresa + "_b";
+            Crear(Sistema + "_b", otra);
+            Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" + Tercero1 +
+                "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES (8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S');", otra);
+            Ejecutar("REPLACE INTO BaseDato (BaseDatoId, Nombre, Activa, Bloqueada) VALUES (2, '" + otra + "', 'S', 'N');", Sistema);
+            try
+            {
+                Ingresar(1, 8, 6, 2.50M);
+                decimal origen = Stock(1, 8);
+                using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransferenciaEmpresas(Modo.Agregar))
+                {
+                    pantalla.Show();
+                    var mensajes = SistemaSeguridadTests.Responder(() =>
+                    {
+                        Tercero(pantalla);
+                        Campo<ComboBox>(pantalla, "cmbBodegasOrigen").SelectedValue = 1;
+                        Campo<Button>(pantalla, "btnBuscarEmpresa").PerformClick();
+                        Campo<ComboBox>(pantalla, "cmbBodegasDestino").SelectedValue = 2;
+                        Campo<ComboBox>(pantalla, "cmbNovedades").SelectedValue = 2;
+                        pantalla.txtConcepto.Text = "REPOSICION";
+                        Llamar(pantalla, "AsignarProducto", Producto(8));
+                        Llamar(pantalla, "AsignarCantidad", 2M);
+                        Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
+                    }, (Ixmezo.Winforms.Inventario.frmConsultarEmpresas empresas) =>
+                    {
+                        DataGridView filas = Campo<DataGridView>(empresas, "grdEmpresas");
+                        filas.CurrentCell = filas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.Empresa)f.DataBoundItem).BaseDatos == otra).Cells[0];
+                        Campo<Button>(empresas, "btnAceptar").PerformClick();
+                    }, (Action<Form>)(v => { }));
+                    Assert.Equal(otra, pantalla._Empresa.BaseDatos);
+                    Assert.Equal(origen - 2, Stock(1, 8));
+                }
+                Variables.BaseDatos = otra;
+                Assert.Equal(new[] { 2M, 2.50M }, new[] { Stock(2, 8), Costo(2, 8) });
+            }
+            finally
+            {
+                Variables.BaseDatos = Empresa;
+                Ejecutar("DELETE FROM BaseDato WHERE BaseDatoId = 2;", Sistema);
+            }
         }
 
         /// <summary>
