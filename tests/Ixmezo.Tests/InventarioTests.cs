@@ -30,7 +30,7 @@ namespace Ixmezo.Tests
         {
             public Bases()
             {
-                Crear(Sistema, Empresa);
+                NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
                 Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" + Tercero1 +
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
@@ -42,24 +42,6 @@ namespace Ixmezo.Tests
         }
 
         const string Tercero1 = "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');";
-
-        /// <summary>
-        /// Creates a system database and a company database with database/create.sh.
-        /// </summary>
-        static void Crear(string sistema, string empresa)
-        {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            var inicio = new ProcessStartInfo("bash", "database/create.sh " + sistema + " " + empresa)
-            { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
-            using (Process proceso = Process.Start(inicio))
-            {
-                proceso.StandardOutput.ReadToEnd();
-                string error = proceso.StandardError.ReadToEnd();
-                proceso.WaitForExit();
-                Assert.True(proceso.ExitCode == 0, error);
-            }
-        }
 
         internal static void Ejecutar(string sql, string baseDatos = Empresa)
         {
@@ -489,7 +471,7 @@ namespace Ixmezo.Tests
         public void LaTransferenciaEntreEmpresasPasaElStockALaOtraBase()
         {
             const string otra = Empresa + "_b";
-            Crear(Sistema + "_b", otra);
+            NegocioSistemaTests.Bases.Crear(Sistema + "_b", otra);
             Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" + Tercero1 +
                 "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES (8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S');", otra);
             Ejecutar("REPLACE INTO BaseDato (BaseDatoId, Nombre, Activa, Bloqueada) VALUES (2, '" + otra + "', 'S', 'N');", Sistema);
