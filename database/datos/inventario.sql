@@ -22,7 +22,8 @@ INSERT INTO `Bascula` (`BasculaId`, `TipoBasculaId`, `Codigo`, `Nombre`, `Puerto
   `HandShaking`, `TipoPeso`, `MultiplesPesos`, `PosicionInicialPeso`, `PosicionFinalPeso`)
   VALUES (1, 1, '001', 'BASCULA PRINCIPAL', 'COM1', 9600, 'None', 8, 1, 0, 0, 'N', 0, 5);
 
--- Menu of INVENTARIO (module 1): documents, queries and the weighbridge screens it opens.
+-- Menu of INVENTARIO (module 1): documents, queries and the weighbridge screens it opens (the screen for other
+-- companies completes an entry ticket: opened with its mode alone it checks the factor of the ticket it loads).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (13000, 1, 'inventario_documentos', 'DOCUMENTOS', 'DOCUMENTOS', 1, 1, 10, '', '', 0, '', '', 'S'),
   (13001, 1, 'inventario_otros_ingresos', 'Otros Ingresos', 'Otros Ingresos', 13000, 2, 1, 'Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
@@ -39,6 +40,6 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (13200, 1, 'inventario_bascula', 'BASCULA', 'BASCULA', 1, 1, 30, '', '', 0, '', '', 'S'),
   (13201, 1, 'inventario_bascula_comprobantes', 'Comprobantes de Báscula', 'Comprobantes de Báscula', 13200, 2, 1, 'Ixmezo.Winforms.Inventario.frmConsultaComprobantesBascula', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (13202, 1, 'inventario_bascula_multiples_empresas', 'Peso para varias Empresas', 'Peso para varias Empresas', 13200, 2, 2, 'Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesEmpresas', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR', 'S'),
-  (13203, 1, 'inventario_bascula_otras_empresas', 'Peso para otras Empresas', 'Peso para otras Empresas', 13200, 2, 3, 'Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas_Plus', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR', 'S'),
+  (13203, 1, 'inventario_bascula_otras_empresas', 'Peso de Salida para otras Empresas', 'Peso de Salida para otras Empresas', 13200, 2, 3, 'Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas_Plus', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:MODIFICAR', 'S'),
   (13204, 1, 'inventario_bascula_calificacion', 'Calificación de Peso', 'Calificación de Peso', 13200, 2, 4, 'Ixmezo.Winforms.Inventario.frmEdicionCalificacionPesoBascula_OtrasEmpresas_Plus', 'IxmezoWinforms.dll', 0, 'FRM', 'MODO:AGREGAR', 'S'),
   (13205, 1, 'inventario_bascula_busqueda', 'Búsqueda de Pesos', 'Búsqueda de Pesos', 13200, 2, 5, 'Ixmezo.Winforms.frmBusquedaPesosBascula', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

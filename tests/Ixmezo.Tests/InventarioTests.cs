@@ -383,8 +383,9 @@ namespace Ixmezo.Tests
         static void Llamar(object pantalla, string metodo, params object[] argumentos)
         {
             Type tipo = pantalla.GetType();
-            while (tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic) == null) tipo = tipo.BaseType;
-            tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, argumentos);
+            var miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+            while (tipo.GetMethod(metodo, miembros) == null) tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, miembros).Invoke(pantalla, argumentos);
         }
 
         /// <summary>
@@ -478,7 +479,7 @@ namespace Ixmezo.Tests
             try
             {
                 Ingresar(1, 8, 6, 2.50M);
-                decimal origen = Stock(1, 8);
+                decimal origen = Stock(1, 8), costo = Math.Round(Costo(1, 8), 2);
                 using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransferenciaEmpresas(Modo.Agregar))
                 {
                     pantalla.Show();
@@ -503,7 +504,7 @@ namespace Ixmezo.Tests
                     Assert.Equal(origen - 2, Stock(1, 8));
                 }
                 Variables.BaseDatos = otra;
-                Assert.Equal(new[] { 2M, 2.50M }, new[] { Stock(2, 8), Costo(2, 8) });
+                Assert.Equal(new[] { 2M, costo }, new[] { Stock(2, 8), Costo(2, 8) });
             }
             finally
             {
@@ -601,29 +602,42 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The weighing-in screen of the toolbar saves a ticket with the gross weight read for the
-        /// supplier, product and plate typed; its net weight waits for the weighing out.
+        /// Types the supplier's identification (Enter), the product and the plate of a ticket, as
+        /// the weighing screens take them.
+        /// </summary>
+        static void Ticket(Form pantalla, string placa)
+        {
+            Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
+            identificacion.Text = "0912345678";
+            Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+            Llamar(pantalla, "BuscarProducto", "3", 0);
+            Campo<Control>(pantalla, "txtPlaca").Text = placa;
+        }
+
+        /// <summary>
+        /// The weighing-in screens, the toolbar's and the menu's for several companies, save a
+        /// ticket with the gross weight read for the supplier, product and plate typed; its net
+        /// weight waits for the weighing out.
         /// </summary>
         [Fact]
         public void ElPesoDeEntradaDeLaPantallaGuardaElTicket()
         {
             Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
-            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar))
-            {
-                var mensajes = Operar(pantalla, () =>
+            foreach (Ixmezo.Winforms.Formularios.Modal pantalla in new Ixmezo.Winforms.Formularios.Modal[] { new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar),
+                new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesEmpresas(Modo.Agregar) })
+                using (pantalla)
                 {
-                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
-                    identificacion.Text = "0912345678";
-                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
-                    pantalla.BuscarProducto("3", 0);
-                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-4321";
-                    Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
-                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
-                });
-                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
-                using (var conexion = BaseDatosTests.Abrir(Empresa))
-                    Assert.Equal("15000 0", new MySqlCommand("SELECT CONCAT(ROUND(PesoBruto), ' ', ROUND(PesoNeto)) FROM PesoBascula WHERE Placa = 'GBA-4321'", conexion).ExecuteScalar());
-            }
+                    string placa = "GBA-" + pantalla.GetType().Name.Length;
+                    var mensajes = Operar(pantalla, () =>
+                    {
+                        Ticket(pantalla, placa);
+                        Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
+                        Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                    });
+                    Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+                    using (var conexion = BaseDatosTests.Abrir(Empresa))
+                        Assert.Equal("15000 0 1 3", new MySqlCommand("SELECT CONCAT(ROUND(PesoBruto), ' ', ROUND(PesoNeto), ' ', TerceroId, ' ', ProductoId) FROM PesoBascula WHERE Placa = '" + placa + "'", conexion).ExecuteScalar());
+                }
         }
 
         /// <summary>
@@ -638,11 +652,7 @@ namespace Ixmezo.Tests
             {
                 var mensajes = Operar(pantalla, () =>
                 {
-                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
-                    identificacion.Text = "0912345678";
-                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
-                    pantalla.BuscarProducto("3", 0);
-                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-2222";
+                    Ticket(pantalla, "GBA-2222");
                     Campo<CheckBox>(pantalla, "chkActivaPesoCargado").Checked = true;
                     foreach (string peso in new[] { "1200", "1300" })
                     {
@@ -655,6 +665,68 @@ namespace Ixmezo.Tests
             }
             using (var conexion = BaseDatosTests.Abrir(Empresa))
                 Assert.Equal("2500 2", new MySqlCommand("SELECT CONCAT(ROUND(p.PesoNeto), ' ', COUNT(d.DetallePesoBasculaId)) FROM PesoBascula p INNER JOIN DetallePesoBascula d ON d.PesoBasculaId = p.PesoBasculaId WHERE p.Placa = 'GBA-2222' GROUP BY p.PesoBasculaId", conexion).ExecuteScalar());
+        }
+
+        /// <summary>
+        /// Both weighing-out screens of other companies, the toolbar's and the menu's, load the
+        /// entry ticket chosen in the list of entries and, with the tare read, leave its net weight.
+        /// </summary>
+        [Fact]
+        public void LosPesosDeSalidaDeOtrasEmpresasCompletanElTicketElegido()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (Func<Form> abrir in new Func<Form>[] { () => new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas(Modo.Modificar),
+                () => new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas_Plus(Modo.Modificar) })
+            {
+                var entrada = new PesoBascula(Bascula(), 59, Modo.Agregar);
+                entrada.AsignarTercero(1);
+                entrada.AsignarProducto(3);
+                entrada.Placa = "GBA-9000";
+                entrada.AsignarFactorConversion(2.2M);
+                entrada.AsignarPesoBruto(9000);
+                int id = PesosBascula.Get().Guardar(entrada);
+                Form pantalla = null;
+                SistemaSeguridadTests.Responder(() => pantalla = abrir(), (Ixmezo.Winforms.frmConsultaPesosEntrada lista) =>
+                {
+                    DataGridView filas = Campo<DataGridView>(lista, "grdDetalle");
+                    filas.CurrentCell = filas.Rows[lista._PesosBascula.FindIndex(p => p.PesoBasculaId == id)].Cells["grcNumero"];
+                    Campo<Button>(lista, "btnAceptar").PerformClick();
+                });
+                using (pantalla)
+                {
+                    var mensajes = Operar(pantalla, () =>
+                    {
+                        Campo<Control>(pantalla, "txtTara").Text = "2500";
+                        Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                    });
+                    Assert.True(((Ixmezo.Winforms.Formularios.Modal)pantalla).OkReturn, string.Join(" | ", mensajes));
+                }
+                Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
+            }
+        }
+
+        /// <summary>
+        /// The grading screen (menu) saves the humidity, impurities and price of the load of the
+        /// plate typed as a grading ticket.
+        /// </summary>
+        [Fact]
+        public void LaCalificacionGuardaHumedadImpurezasYPrecio()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionCalificacionPesoBascula_OtrasEmpresas_Plus(Modo.Agregar))
+            {
+                var mensajes = Operar(pantalla, () =>
+                {
+                    Ticket(pantalla, "GBA-4444");
+                    Campo<Control>(pantalla, "txtPorcentajeHumedad").Text = "13";
+                    Campo<Control>(pantalla, "txtPorcentajeImpurezas").Text = "2";
+                    Campo<Control>(pantalla, "txtPrecioUnitario").Text = "31";
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+            }
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal("CALIFICACION 13 2 31", new MySqlCommand("SELECT CONCAT(TipoMovimiento, ' ', ROUND(PorcentajeHumedad), ' ', ROUND(PorcentajeImpurezas), ' ', ROUND(PrecioUnitario)) FROM PesoBascula WHERE Placa = 'GBA-4444'", conexion).ExecuteScalar());
         }
 
         /// <summary>

@@ -126,8 +126,6 @@ namespace Ixmezo.Negocio.Inventario
 
                 if (!agregar && pesoBascula.PesoBasculaId <= 0)
                     throw new NegocioException("Seleccione un documento.");
-                if (pesoBascula.PesoBruto <= 0 && pesoBascula.Tara <= 0)
-                    throw new NegocioException("Ingrese el peso.");
                 if (pesoBascula.TerceroId <= 0)
                     throw new NegocioException("Seleccione un tercero.");
                 if (pesoBascula.ProductoId <= 0)
