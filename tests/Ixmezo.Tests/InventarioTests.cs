@@ -36,7 +36,7 @@ namespace Ixmezo.Tests
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
-                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
+                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (10, 1, 'P10', 'CELULAR', 'Fisico', 'S', 'N', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -85,7 +85,8 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// An other-receipt as frmEdicionOtrosIngresos fills and saves it.
+        /// An other-receipt as frmEdicionOtrosIngresos fills and saves it; a quantity of 0 keeps
+        /// the one the line took with its product (one a serial).
         /// </summary>
         internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false, System.DateTime? fecha = null)
         {
@@ -94,7 +95,7 @@ namespace Ixmezo.Tests
             ingreso.AsignarModo(Modo.Agregar);
             ingreso.AsignarTercero(1);
             ingreso.AsignarProducto(0, emision, bodegaId, Producto(productoId));
-            ingreso.AsignarCantidad(0, cantidad);
+            if (cantidad > 0) ingreso.AsignarCantidad(0, cantidad);
             ingreso.AsignarCostoUnitario(0, costo);
             ingreso.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
             ingreso.AsignarMotivoMovimientoInventario(1);
@@ -166,6 +167,34 @@ namespace Ixmezo.Tests
             egreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(2));
             Assert.Throws<NegocioException>(() => egreso.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Stock(1, 2) + 1));
             Assert.Contains(egreso.Verificar(), e => e.Contains("stock"));
+        }
+
+        /// <summary>
+        /// A receipt of a product managed by serials takes one unit per serial typed in the series
+        /// entry, and each serial's movements list the receipt.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeSeriesEntraUnaUnidadPorSerieYMuestraSuMovimiento()
+        {
+            decimal antes = Stock(1, 10);
+            int ingreso = 0;
+            SistemaSeguridadTests.Responder(() => ingreso = Ingresar(1, 10, 0, 80.00M), (Ixmezo.Negocio.Inventario.Winforms.frmEdicionIngresoSeriesProducto series) =>
+            {
+                // The rows typed go into the list behind the grid, unbound here so that Mono's grid
+                // does not move its cell while they are added.
+                Campo<DataGridView>(series, "grdDetalle").DataSource = null;
+                var lista = Campo<System.ComponentModel.BindingList<Ixmezo.Clases.DetalleSeriesProductos>>(series, "_Series");
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = "IMEI-" + antes + "-A" });
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = "IMEI-" + antes + "-B" });
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = " " });
+                series.Controls.OfType<Button>().Single().PerformClick();
+            });
+            Assert.Equal(antes + 2, Stock(1, 10));
+            int serie;
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                serie = Convert.ToInt32(new MySqlCommand("SELECT SerieProductoId FROM SerieProducto WHERE Serie = 'IMEI-" + antes + "-B'", conexion).ExecuteScalar());
+            using (var movimientos = new Ixmezo.Winforms.Inventario.frmConsultaMovimientosSerieProducto(serie))
+                Assert.Equal(ingreso, Campo<System.Collections.Generic.List<Ixmezo.Clases.MovimientoSerieProducto>>(movimientos, "_Detalle").Single().ComprobanteId);
         }
 
         /// <summary>

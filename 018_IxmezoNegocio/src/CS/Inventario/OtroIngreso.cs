@@ -219,7 +219,7 @@ namespace Ixmezo.Negocio.Inventario
                     }
                 }
 
-                AsignarCantidad(indice, 1);
+                AsignarCantidad(indice, Convert.ToDecimal(_Detalle[indice].Cantidad));
 
                 CalcularTotalDetalle(indice);
 
