@@ -36,7 +36,8 @@ namespace Ixmezo.Tests
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
-                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (10, 1, 'P10', 'CELULAR', 'Fisico', 'S', 'N', 'P', 1, 'S');" +
+                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (10, 1, 'P10', 'CELULAR', 'Fisico', 'S', 'N', 'P', 1, 'S'), " +
+                    "(11, 1, 'P11', 'AVENA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (12, 1, 'P12', 'CEBADA', 'Fisico', 'N', 'S', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -157,16 +158,32 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// An issue above the stock of the warehouse is refused, both when the quantity is typed
-        /// and when the document is saved.
+        /// and when the document is saved. The stock is the one up to the issue's date, a receipt
+        /// dated after it left out; a product whose stock is global counts every warehouse's.
         /// </summary>
         [Fact]
         public void NoSeEgresaMasQueElStock()
         {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), ayer = hoy.AddDays(-1);
             Ingresar(1, 2, 3, 1.00M);
             var egreso = new OtroEgreso(0);
-            egreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(2));
-            Assert.Throws<NegocioException>(() => egreso.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Stock(1, 2) + 1));
+            egreso.AsignarProducto(0, hoy, 1, Producto(2));
+            Assert.Throws<NegocioException>(() => egreso.AsignarCantidad(0, hoy, 1, Stock(1, 2) + 1));
             Assert.Contains(egreso.Verificar(), e => e.Contains("stock"));
+
+            Ingresar(1, 11, 5, 1.00M, false, hoy.AddDays(-2));
+            Ingresar(1, 11, 5, 1.00M);
+            var anterior = new OtroEgreso(0);
+            anterior.AsignarProducto(0, ayer, 1, Producto(11));
+            Assert.Throws<NegocioException>(() => anterior.AsignarCantidad(0, ayer, 1, 6));
+            anterior.AsignarCantidad(0, ayer, 1, 5);
+
+            Ingresar(1, 12, 3, 1.00M);
+            Ingresar(2, 12, 4, 1.00M);
+            var global = new OtroEgreso(0);
+            global.AsignarProducto(0, hoy, 1, Producto(12));
+            global.AsignarCantidad(0, hoy, 1, 7);
+            Assert.Throws<NegocioException>(() => global.AsignarCantidad(0, hoy, 1, 8));
         }
 
         /// <summary>
@@ -824,22 +841,30 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The annulment dialog, given a reason, annuls the receipt and takes its units out of stock.
+        /// The annulment dialog, given a reason, annuls an issue, putting its units back in stock,
+        /// and a receipt, taking its units out.
         /// </summary>
         [Fact]
-        public void LaAnulacionDelDialogoAnulaElIngreso()
+        public void LaAnulacionDelDialogoAnulaElIngresoYElEgreso()
         {
-            int ingreso = Ingresar(2, 6, 5, 1.00M);
-            decimal antes = Stock(2, 6);
-            using (var formulario = new Ixmezo.Winforms.Inventario.frmAnulacionInventario((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso))
+            Action<Constantes.DOCUMENTOS, int> anular = (documento, comprobanteId) =>
             {
-                formulario.Show();
-                Campo<Control>(formulario, "txtMotivo").Text = "DUPLICADO";
-                Aceptando(() => Campo<Button>(formulario, "btnAnular").PerformClick());
-                Assert.True(formulario.OkReturn);
-            }
+                using (var formulario = new Ixmezo.Winforms.Inventario.frmAnulacionInventario((int)documento, comprobanteId))
+                {
+                    formulario.Show();
+                    Campo<Control>(formulario, "txtMotivo").Text = "DUPLICADO";
+                    Aceptando(() => Campo<Button>(formulario, "btnAnular").PerformClick());
+                    Assert.True(formulario.OkReturn);
+                }
+            };
+            int ingreso = Ingresar(2, 6, 5, 1.00M);
+            int egreso = OtrosEgresos.Get().Guardar(Egreso(2, 6, 2));
+            decimal antes = Stock(2, 6);
+            anular(Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS, egreso);
+            Assert.Equal(antes + 2, Stock(2, 6));
+            anular(Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso);
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
-            Assert.Equal(antes - 5, Stock(2, 6));
+            Assert.Equal(antes - 3, Stock(2, 6));
         }
 
         /// <summary>
