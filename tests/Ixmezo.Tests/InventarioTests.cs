@@ -661,16 +661,16 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The weighing-in screens, the toolbar's and the menu's for several companies, save a
-        /// ticket with the gross weight read for the supplier, product and plate typed; its net
-        /// weight waits for the weighing out.
+        /// The weighing-in screens, the toolbar's (one weight, rice) and the menu's for several
+        /// companies, save a ticket with the gross weight read for the supplier, product and plate
+        /// typed; its net weight waits for the weighing out.
         /// </summary>
         [Fact]
         public void ElPesoDeEntradaDeLaPantallaGuardaElTicket()
         {
             Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
             foreach (Ixmezo.Winforms.Formularios.Modal pantalla in new Ixmezo.Winforms.Formularios.Modal[] { new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar),
-                new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesEmpresas(Modo.Agregar) })
+                new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesEmpresas(Modo.Agregar), new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_Arroz(Modo.Agregar) })
                 using (pantalla)
                 {
                     string placa = "GBA-" + pantalla.GetType().Name.Length;
