@@ -127,6 +127,61 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A production order typed on its screen, its formula chosen by batches in its dialogs,
+        /// is saved with the next number and lot of its type and issues the formula's lines by
+        /// those batches from the raw-material warehouse, valuing its direct materials.
+        /// </summary>
+        [Fact]
+        public void LaOrdenDeProduccionSeGuardaYConsumeSuFormulaPorBatches()
+        {
+            Escalar("REPLACE INTO TipoOrdenProduccion (TipoOrdenProduccionId, Codigo, Nombre, TipoProducto, Activo, Numero) VALUES (1701, 'OPT', 'TERMINADO DE PRUEBA', 'TERMINADO', 'S', 41);" +
+                "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Cliente, Activo) VALUES (1706, 2, '1706', '0917060000', 'CLIENTE DE ORDEN', 'S', 'S');" +
+                "REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, UnidadesBulto, Activo) VALUES " +
+                "(1706, 1, 1, 'MP06', 'CEBADA', 'Fisico', 'N', 'N', 1, 'S'), (1707, 1, 1, 'MP07', 'MELAZA', 'Fisico', 'N', 'N', 1, 'S'), (1708, 1, 1, 'PT08', 'ALIMENTO', 'Fisico', 'N', 'N', 1, 'S');" +
+                "REPLACE INTO FormulaOrdenProduccion (FormulaOrdenProduccionId, TipoFormulaOrdenProduccionId, UnidadMedidaBasicaId, UnidadMedidaId, ProductoId, Codigo, Nombre, Activo, Cantidad, Factor) VALUES " +
+                "(1791, 1, 1, 1, 1708, 'F91', 'ALIMENTO POR BATCH', 'S', 100, 2);" +
+                "DELETE FROM DetalleFormulaOrdenProduccion WHERE FormulaOrdenProduccionId = 1791;" +
+                "INSERT INTO DetalleFormulaOrdenProduccion (FormulaOrdenProduccionId, ProductoId, Cantidad, Porcentaje) VALUES (1791, 1706, 60, 60), (1791, 1707, 40, 40);" +
+                "UPDATE Parametro SET Motivo_Movimiento_Inventario_Producto_Proceso = 1;");
+            Variables.Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            InventarioTests.Ingresar(1, 1706, 200, 2);
+            InventarioTests.Ingresar(1, 1707, 200, 3);
+
+            using (var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Agregar)))
+            {
+                Control<ComboBox>(pantalla, "cboTiposOrdenProduccion").SelectedValue = 1701;
+                Control<ComboBox>(pantalla, "cboBodegas").SelectedValue = 1;
+                var identificacion = Control<TextBox>(pantalla, "txtIdentificacion");
+                identificacion.Text = "0917060000";
+                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(identificacion, new object[] { new KeyEventArgs(Keys.Return) }));
+                pantalla.BuscarProducto("1708", 0);
+                Atender(() => Pulsar(pantalla, "btnBuscarFormula"), dialogo =>
+                {
+                    if (dialogo is frmConsultaFormulasOrdenesProduccion)
+                    {
+                        var grilla = Control<DataGridView>(dialogo, "grdDetalle");
+                        grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(r => ((Entidades.FormulaOrdenProduccion)r.DataBoundItem).FormulaOrdenProduccionId == 1791).Cells[0];
+                        Pulsar(dialogo, "btnAceptar");
+                    }
+                    else
+                    {
+                        Control<TextBox>(dialogo, "txtBatches").Text = "3";
+                        Pulsar(dialogo, "btnAceptar");
+                    }
+                });
+                Assert.Empty(Mensajes);
+                Assert.Equal("150.00", Control<TextBox>(pantalla, "txtCantidad").Text);
+                Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
+            }
+
+            Assert.Equal("OPT-00042|150.00|1706", Escalar("SELECT CONCAT(Lote, '|', ROUND(Cantidad, 2), '|', TerceroId) FROM OrdenProduccion WHERE ProductoId = 1708"));
+            Assert.Equal("1706:90.00|1707:60.00", Escalar("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleOtrosEgresos d " +
+                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.ProductoId = 1708"));
+            Assert.Equal("360.00|42", Escalar("SELECT CONCAT(ROUND(o.TotalMaterialesDirectos, 2), '|', t.Numero) FROM OrdenProduccion o INNER JOIN TipoOrdenProduccion t ON t.TipoOrdenProduccionId = o.TipoOrdenProduccionId WHERE o.ProductoId = 1708"));
+        }
+
+        /// <summary>
         /// A week of the feeding table added to a breed through its dialog is listed for that breed.
         /// </summary>
         [Fact]

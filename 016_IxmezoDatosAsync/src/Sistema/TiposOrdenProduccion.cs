@@ -102,8 +102,7 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// As with the formula types, the update goes to the same procedure name as the numbering
-        /// query.
+        /// Stores the last number given to a lot of this production-order type.
         /// </summary>
         public void ModificarNumeracion(int _TipoOrdenProduccionId, int _Numero)
         {
@@ -114,7 +113,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 var paramoTipoFormuloOrdenProduccionId = new MySqlParameter("_TipoOrdenProduccionId", _TipoOrdenProduccionId);
                 var paramoNumero = new MySqlParameter("_Numero", _Numero);
 
-                oServicios.Update("spTiposOrdenProduccionConsultarNumeracion",
+                oServicios.Update("spTiposOrdenProduccionModificarNumeracion",
                         paramoTipoFormuloOrdenProduccionId,
                         paramoNumero);
             }

@@ -11,6 +11,87 @@ namespace Ixmezo.Negocio.Produccion
     {
         public OrdenProduccion()
         {
+            Limpiar();
+        }
+
+        public Sistema.Modo Modo { get; set; }
+        /// <summary>
+        /// The formula the order consumes (Formula set when one is chosen), and the issue of its
+        /// raw material: the batches' warehouse, reason and date.
+        /// </summary>
+        public bool Formula { get; set; }
+        public Entidades.FormulaOrdenProduccion FormulaOrdenProduccion { get; set; }
+        public bool FormulaRequerida { get; set; }
+        public int BodegaMateriaPrimaId { get; set; }
+        public int MotivoMovimientoInventarioMateriaPrimaId { get; set; }
+        public System.DateTime FechaMateriaPrima { get; set; }
+        public bool ModificarEgresosMateriaPrima { get; private set; }
+        /// <summary>
+        /// The lot is typed by the user; otherwise it is taken from the order type's numbering.
+        /// </summary>
+        public bool NumeracionManualLote { get; set; }
+
+        public void AsignarPuntoEmision(int puntoEmisionId)
+        {
+            PuntoEmisionId = puntoEmisionId;
+        }
+
+        public void AsignarModificarEgresosMateriaPrima(bool modificar)
+        {
+            ModificarEgresosMateriaPrima = modificar;
+        }
+
+        /// <summary>
+        /// A blank order in the same mode, ready for the next document.
+        /// </summary>
+        public void Limpiar()
+        {
+            foreach (var propiedad in typeof(Entidades.OrdenProduccion).GetProperties())
+                if (propiedad.CanWrite && !propiedad.GetGetMethod().IsVirtual)
+                    propiedad.SetValue(this, propiedad.PropertyType == typeof(string) ? "" : Activator.CreateInstance(propiedad.PropertyType));
+            Formula = false;
+            FormulaOrdenProduccion = new Entidades.FormulaOrdenProduccion();
+            BodegaMateriaPrimaId = 0;
+            MotivoMovimientoInventarioMateriaPrimaId = 0;
+            FechaMateriaPrima = default(System.DateTime);
+            ModificarEgresosMateriaPrima = true;
+            Tercero = new Entidades.Tercero();
+            Producto = new Entidades.Producto();
+        }
+
+        /// <summary>
+        /// Loads the order of this establishment with that series and number, with its client,
+        /// product and formula.
+        /// </summary>
+        public void Buscar(string serie, int numero)
+        {
+            try
+            {
+                Entidades.OrdenProduccion orden = Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, serie, numero).FirstOrDefault();
+                Limpiar();
+                if (orden == null)
+                    return;
+                Copiar(orden);
+                Tercero = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(TerceroId).FirstOrDefault() ?? new Entidades.Tercero();
+                Producto = Ixmezo.Datos.Sistema.Productos.Get().Consultar(ProductoId).FirstOrDefault() ?? new Entidades.Producto();
+                Entidades.FormulaOrdenProduccion formula = Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(OrdenProduccionId).FirstOrDefault();
+                Formula = formula != null;
+                FormulaOrdenProduccion = formula ?? new Entidades.FormulaOrdenProduccion();
+                FechaMateriaPrima = FechaEmision;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private void Copiar(Entidades.OrdenProduccion orden)
+        {
+            foreach (var propiedad in typeof(Entidades.OrdenProduccion).GetProperties())
+            {
+                if (propiedad.CanWrite && !propiedad.GetGetMethod().IsVirtual)
+                    propiedad.SetValue(this, propiedad.GetValue(orden));
+            }
         }
 
         public OrdenProduccion(int ordenProduccionId)
@@ -21,11 +102,7 @@ namespace Ixmezo.Negocio.Produccion
                 if (orden == null)
                     throw new NegocioException("Orden de producción no existe.");
 
-                foreach (var propiedad in typeof(Entidades.OrdenProduccion).GetProperties())
-                {
-                    if (propiedad.CanWrite && !propiedad.GetGetMethod().IsVirtual)
-                        propiedad.SetValue(this, propiedad.GetValue(orden));
-                }
+                Copiar(orden);
             }
             catch (Exception ex)
             {

@@ -155,7 +155,11 @@ namespace Ixmezo.Negocio.Produccion
                     Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(comprobante.OrdenProduccionId);
                     Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(formula.FormulaOrdenProduccionId, comprobante.OrdenProduccionId);
                     if (Entorno.Variables.ProcesarInventarioAutomaticamente)
-                        ConsumirFormula(new OrdenProduccion(comprobante.OrdenProduccionId), formula);
+                    {
+                        OrdenProduccion orden = new OrdenProduccion(comprobante.OrdenProduccionId);
+                        ConsumirFormula(orden, formula, formula.Cantidad > 0 ? orden.Cantidad / formula.Cantidad : 1, orden.BodegaId,
+                            Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso, orden.FechaEmision);
+                    }
                 }
             }
             catch (Exception ex)
@@ -164,20 +168,79 @@ namespace Ixmezo.Negocio.Produccion
             }
         }
 
-        private static void ConsumirFormula(OrdenProduccion orden, Ixmezo.Entidades.FormulaOrdenProduccion formula)
+        /// <summary>
+        /// Saves the order typed on its screen: a new one takes the next number of its emission
+        /// point and, unless typed, the next lot of its type; its formula is tied to it and, with
+        /// inventory processed and its raw material to be modified, the formula's lines by the
+        /// batches chosen leave the raw-material warehouse in an issue tied to the order.
+        /// </summary>
+        public int Guardar(Sistema.Modo modo, OrdenProduccion orden)
+        {
+            try
+            {
+                List<string> errores = orden.Verificar();
+                if (orden.FormulaRequerida && orden.ModificarEgresosMateriaPrima && !orden.Formula) errores.Add("Seleccione la fórmula de la orden.");
+                if (errores.Count > 0) throw new NegocioException(string.Join(Environment.NewLine, errores));
+                if (modo == Sistema.Modo.Agregar)
+                {
+                    Ixmezo.Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion((int)Entorno.Constantes.DOCUMENTOS.PRODUCCION_ORDEN, orden.PuntoEmisionId);
+                    orden.Serie = numeracion.Serie;
+                    orden.Numero = numeracion.Numero;
+                    if (!orden.NumeracionManualLote)
+                    {
+                        Ixmezo.Entidades.TipoOrdenProduccion tipo = Sistema.TiposOrdenProduccion.Get().ConsultarNumeracionSinActualizar(orden.TipoOrdenProduccionId);
+                        orden.Lote = tipo.Codigo + "-" + tipo.Numero.ToString().PadLeft(5, '0');
+                        Ixmezo.Datos.Async.Sistema.TiposOrdenProduccion.Get().ModificarNumeracion(tipo.TipoOrdenProduccionId, tipo.Numero);
+                    }
+                    orden.Fecha = System.DateTime.Now;
+                    orden.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                    orden.OrdenProduccionId = Ixmezo.Datos.Produccion.OrdenesProduccion.Get().Agregar(orden);
+                    Sistema.AuditoriaDocumentos.Get().Ingresado((int)Entorno.Constantes.DOCUMENTOS.PRODUCCION_ORDEN, orden.OrdenProduccionId);
+                }
+                else
+                {
+                    Ixmezo.Datos.Produccion.OrdenesProduccion.Get().Modificar(orden);
+                    if (orden.NumeracionManualLote)
+                        Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarNumeracionLote(orden.OrdenProduccionId, orden.Lote);
+                    Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarEstado(orden.OrdenProduccionId, (int)Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO);
+                    Sistema.AuditoriaDocumentos.Get().Editado((int)Entorno.Constantes.DOCUMENTOS.PRODUCCION_ORDEN, orden.OrdenProduccionId);
+                }
+                if (orden.Formula && orden.ModificarEgresosMateriaPrima)
+                {
+                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(orden.OrdenProduccionId);
+                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(orden.FormulaOrdenProduccion.FormulaOrdenProduccionId, orden.OrdenProduccionId);
+                    if (Entorno.Variables.ProcesarInventarioAutomaticamente)
+                        ConsumirFormula(orden, orden.FormulaOrdenProduccion,
+                            orden.FormulaOrdenProduccion.Factor > 0 ? orden.BatchesFormula / orden.FormulaOrdenProduccion.Factor : orden.BatchesFormula,
+                            orden.BodegaMateriaPrimaId > 0 ? orden.BodegaMateriaPrimaId : orden.BodegaId,
+                            orden.MotivoMovimientoInventarioMateriaPrimaId > 0 ? orden.MotivoMovimientoInventarioMateriaPrimaId : Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso,
+                            orden.FechaMateriaPrima == default(System.DateTime) ? orden.FechaEmision : orden.FechaMateriaPrima);
+                }
+                return orden.OrdenProduccionId;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Annuls the order's earlier issues of raw material and issues the formula's lines, times
+        /// the batches given, from the warehouse given, tied to the order, which values its output.
+        /// </summary>
+        private static void ConsumirFormula(OrdenProduccion orden, Ixmezo.Entidades.FormulaOrdenProduccion formula, decimal batches, int bodegaId, int motivoMovimientoInventarioId, System.DateTime fecha)
         {
             foreach (Ixmezo.Entidades.OtrosEgresos anterior in Ixmezo.Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(orden.OrdenProduccionId))
                 if (anterior.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                     Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Anular(anterior.OtrosEgresosId, "Cambio de fórmula de la orden de producción " + orden.Serie + "-" + orden.Numero);
 
-            decimal batches = formula.Cantidad > 0 ? orden.Cantidad / formula.Cantidad : 1;
             var egreso = new Ixmezo.Negocio.Inventario.OtroEgreso(Sistema.Modo.Agregar);
             egreso.AsignarPuntoEmision(orden.PuntoEmisionId);
             egreso.AsignarTercero(orden.TerceroId);
-            egreso.AsignarBodega(orden.BodegaId);
+            egreso.AsignarBodega(bodegaId);
             egreso.AsignarBodegaDestino(orden.BodegaId);
-            egreso.AsignarFechaEmision(orden.FechaEmision);
-            egreso.AsignarMotivoMovimientoInventario(Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso);
+            egreso.AsignarFechaEmision(fecha);
+            egreso.AsignarMotivoMovimientoInventario(motivoMovimientoInventarioId);
             egreso.AsignarConcepto("MATERIA PRIMA DE LA ORDEN DE PRODUCCION " + orden.Serie + "-" + orden.Numero);
             egreso.AsignarNotas(formula.Nombre);
             egreso.AsignarExisteOrdenProduccion(true);
@@ -186,10 +249,10 @@ namespace Ixmezo.Negocio.Produccion
             foreach (Ixmezo.Clases.DetalleFormulaOrdenProduccion linea in Ixmezo.Datos.Produccion.DetalleFormulaOrdenProduccion.Get().Consultar(formula.FormulaOrdenProduccionId))
             {
                 Ixmezo.Entidades.Producto p = Ixmezo.Datos.Sistema.Productos.Get().Consultar(linea.ProductoId)[0];
-                egreso.AsignarProducto(indice, orden.FechaEmision, orden.BodegaId, new Ixmezo.Clases.Productos { ProductoId = p.ProductoId, Codigo = p.Codigo, Nombre = p.Nombre,
+                egreso.AsignarProducto(indice, fecha, bodegaId, new Ixmezo.Clases.Productos { ProductoId = p.ProductoId, Codigo = p.Codigo, Nombre = p.Nombre,
                     Genero = p.Genero, UnidadMedidaId = p.UnidadMedidaId, GestionarSeries = p.GestionarSeries, GestionarStockGlobal = p.GestionarStockGlobal,
                     CostoPredeterminado = p.CostoPredeterminado, UnidadesBulto = p.UnidadesBulto });
-                egreso.AsignarCantidad(indice, orden.FechaEmision, orden.BodegaId, Math.Round(linea.Cantidad * batches, 8, MidpointRounding.AwayFromZero));
+                egreso.AsignarCantidad(indice, fecha, bodegaId, Math.Round(linea.Cantidad * batches, 8, MidpointRounding.AwayFromZero));
                 indice++;
             }
             egreso.Procesar();

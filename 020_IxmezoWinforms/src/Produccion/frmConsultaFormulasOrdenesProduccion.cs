@@ -79,7 +79,7 @@ namespace Ixmezo.Winforms.Produccion
                 // Tag works as a "loaded" flag: binding the DataSource raises SelectedIndexChanged
                 // before ValueMember is set, and the handler skips the query while Tag is false.
                 cboActiva.Tag = false;
-                cboActiva.DataSource = SiNo.Get().Consultar();
+                cboActiva.DataSource = Ixmezo.Negocio.Winforms.SiNo.Get().Consultar();
                 cboActiva.DisplayMember = "nombre";
                 cboActiva.ValueMember = "SiNoId";
                 cboActiva.Tag = true;
