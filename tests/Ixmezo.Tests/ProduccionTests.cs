@@ -182,6 +182,84 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The indirect costs of a journal voucher found on the screen are shared among the marked
+        /// orders by their formula quantity times batches, and each order's total takes its share.
+        /// </summary>
+        [Fact]
+        public void LosCostosIndirectosSeDistribuyenEntreLasOrdenesMarcadas()
+        {
+            Ordenes();
+            Escalar("REPLACE INTO LibroDiario (LibroDiarioId, TipoComprobanteDiarioId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Serie, Numero, NumeroTipoComprobante, Monto) VALUES " +
+                "(1701, 1, 1, 1, CURDATE(), '001001', 1701, 1701, 300);" +
+                "DELETE FROM DetalleLibroDiario WHERE LibroDiarioId = 1701;" +
+                "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe) VALUES (1701, 1, 300), (1701, 1, 0);" +
+                "UPDATE DetalleLibroDiario SET Haber = 300 WHERE LibroDiarioId = 1701 AND Debe = 0;");
+            using (var pantalla = Abrir(() => new frmAsignacionCostosOrdenesProduccion()))
+            {
+                Control<ComboBox>(pantalla, "cboTipoComprobante").SelectedValue = 1;
+                Control<Control>(pantalla, "txtEjercicio").Text = System.DateTime.Today.Year.ToString();
+                Control<Control>(pantalla, "txtSerie").Text = "001001";
+                Control<Control>(pantalla, "txtNumero").Text = "1701";
+                Atender(() => Pulsar(pantalla, "btnBuscarComprobanteDiario"), comprobante => comprobante.Close());
+                Generar(pantalla);
+                Atender(() => Pulsar(pantalla, "bntDistribuir"));
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Equal(new[] { "Operación realiada satisfactoriamente." }, Mensajes);
+            }
+            Assert.Equal("1710:200.00:200.00|1711:100.00:100.00", Escalar("SELECT GROUP_CONCAT(OrdenProduccionId, ':', ROUND(TotalCostosIndirectos, 2), ':', ROUND(Total, 2) ORDER BY OrdenProduccionId SEPARATOR '|') " +
+                "FROM OrdenProduccion WHERE OrdenProduccionId IN (1710, 1711)"));
+        }
+
+        /// <summary>
+        /// A settled order enters what it produced into its warehouse at its unit cost, in a receipt
+        /// tied to it, and is marked settled.
+        /// </summary>
+        [Fact]
+        public void LaOrdenLiquidadaIngresaLoProducidoASuCostoUnitario()
+        {
+            Ordenes();
+            Escalar("DELETE FROM DetalleCostoIndirectoOrdenProduccion WHERE OrdenProduccionId = 1711;" +
+                "INSERT INTO DetalleCostoIndirectoOrdenProduccion (OrdenProduccionId, LibroDiarioId, Monto) VALUES (1711, 1702, 150);");
+            using (var pantalla = Abrir(() => new frmAsignacionCostosOrdenesProduccion()))
+            {
+                Generar(pantalla);
+                var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[pantalla._OrdenesProduccion.FindIndex(o => o.OrdenProduccionId == 1711)].Cells[2];
+                Control<Control>(pantalla, "txtCantidadProducidas").Text = "60";
+                Atender(() => Pulsar(pantalla, "btnLiquidar"), impresion => impresion.Close());
+            }
+            Assert.Equal("60.00|2.50|19", Escalar("SELECT CONCAT(ROUND(d.Cantidad, 2), '|', ROUND(d.CostoUnitario, 2), '|', o.EstadoDocumentoId) FROM DetalleOtrosIngresos d " +
+                "INNER JOIN OtrosIngresos_OrdenProduccion x ON x.OtrosIngresosId = d.OtrosIngresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.OrdenProduccionId = 1711"));
+        }
+
+        /// <summary>
+        /// Two orders of a type of their own issued today, one of two batches and one of one, of 50
+        /// each; dates are typed as the program's culture writes them.
+        /// </summary>
+        static void Ordenes()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            Escalar("REPLACE INTO TipoOrdenProduccion (TipoOrdenProduccionId, Codigo, Nombre, TipoProducto, Activo, Numero) VALUES (1702, 'OPC', 'COSTOS DE PRUEBA', 'TERMINADO', 'S', 0);" +
+                "REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, UnidadesBulto, Activo) VALUES " +
+                "(1710, 1, 1, 'PT10', 'CONCENTRADO', 'Fisico', 'N', 'N', 1, 'S');" +
+                "REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad, CantidadFormula, BatchesFormula) VALUES " +
+                "(1710, 1702, 1, 1, 1, 1710, 1, CURDATE(), '001-001', 1710, 'L1710', 100, 50, 2), (1711, 1702, 1, 1, 1, 1710, 1, CURDATE(), '001-001', 1711, 'L1711', 50, 50, 1);" +
+                "DELETE FROM DetalleCostoIndirectoOrdenProduccion WHERE OrdenProduccionId IN (1710, 1711);" +
+                "UPDATE Parametro SET Motivo_Movimiento_Inventario_Producto_Proceso = 1;");
+            Variables.Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+        }
+
+        static void Generar(frmAsignacionCostosOrdenesProduccion pantalla)
+        {
+            Control<Control>(pantalla, "txtFechaDesde").Text = System.DateTime.Today.ToShortDateString();
+            Control<Control>(pantalla, "txtFechaHasta").Text = System.DateTime.Today.ToShortDateString();
+            Control<ComboBox>(pantalla, "cboTiposOrdenesProduccion").SelectedValue = 1702;
+            Atender(() => Pulsar(pantalla, "btnGenerar"));
+            foreach (ComprobantesOrdenesProduccion orden in pantalla._OrdenesProduccion)
+                orden.Seleccionado = orden.OrdenProduccionId == 1710 || orden.OrdenProduccionId == 1711;
+        }
+
+        /// <summary>
         /// A week of the feeding table added to a breed through its dialog is listed for that breed.
         /// </summary>
         [Fact]

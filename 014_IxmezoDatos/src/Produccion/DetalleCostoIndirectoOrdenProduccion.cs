@@ -37,8 +37,7 @@ namespace Ixmezo.Datos.Produccion
         }
 
         /// <summary>
-        /// Despite its name, the argument is sent as "_OrdenProduccionId", so this filters by
-        /// order, just as ConsultarPorOrden does, but through a different procedure.
+        /// Returns the share of indirect costs with that id.
         /// </summary>
         public System.Collections.Generic.List<Clases.DetalleCostoIndirectoOrdenProduccion> Consultar(int _DetalleManoObraDirectaOrdenProduccion)
         {

@@ -83,8 +83,7 @@ namespace Ixmezo.Datos.Async.Produccion
         }
 
         /// <summary>
-        /// Despite the parameter name, the value is sent as _OrdenProduccionId, so it filters by
-        /// order.
+        /// Returns the share of direct labour with that id.
         /// </summary>
         public List<Ixmezo.Clases.DetalleManoObraDirectaOrdenProduccion> Consultar(int _DetalleManoObraDirectaOrdenProduccion)
         {

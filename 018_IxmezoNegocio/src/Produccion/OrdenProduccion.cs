@@ -112,18 +112,83 @@ namespace Ixmezo.Negocio.Produccion
 
         /// <summary>
         /// The direct materials are the issues linked to the order that are not annulled; with the
-        /// labour and indirect costs it holds they make its total, shared by the units produced.
+        /// shares of direct labour and indirect costs given to it they make its total, shared by the
+        /// units produced.
         /// </summary>
         public void ProcesarCostos()
         {
             try
             {
+                TotalManoObraDirecta = Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().ConsultarPorOrden(OrdenProduccionId).Sum(d => d.Monto);
+                TotalCostosIndirectos = Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().ConsultarPorOrden(OrdenProduccionId).Sum(d => d.Monto);
                 TotalMaterialesDirectos = Ixmezo.Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(OrdenProduccionId)
                     .Where(e => e.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO).Sum(e => e.Total);
                 Total = TotalMaterialesDirectos + TotalManoObraDirecta + TotalCostosIndirectos;
                 CostoUnitario = CantidadProducidas > 0 ? Math.Round(Total / CantidadProducidas, 8, MidpointRounding.AwayFromZero) : 0;
                 Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarCostos(OrdenProduccionId, TotalMaterialesDirectos, TotalManoObraDirecta, TotalCostosIndirectos,
                     Cantidad, CantidadProducidas, CostoUnitario, Total);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Closes the order on that date.
+        /// </summary>
+        public void Cerrar(System.DateTime fechaCierre)
+        {
+            try
+            {
+                FechaCierre = fechaCierre;
+                Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarFechaCierre(OrdenProduccionId, fechaCierre);
+                Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarEstado(OrdenProduccionId, (int)Entorno.Constantes.ESTADO_DOCUMENTO.CERRADO);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Settles the order: the quantity produced is valued at its unit cost and enters the
+        /// order's warehouse on that date in a receipt tied to the order, which replaces the
+        /// receipts of an earlier settlement.
+        /// </summary>
+        public void LiquidarOrden(System.DateTime fechaLiquidacion, decimal cantidadProducidas)
+        {
+            try
+            {
+                CantidadProducidas = cantidadProducidas;
+                FechaLiquidacion = fechaLiquidacion;
+                ProcesarCostos();
+                foreach (Entidades.OtrosIngresos anterior in Ixmezo.Datos.Async.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(OrdenProduccionId))
+                    if (anterior.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
+                        Inventario.OtrosIngresos.Get().Anular(anterior.OtrosIngresosId, "Liquidación de la orden de producción " + Serie + "-" + Numero);
+
+                Entidades.Producto p = Ixmezo.Datos.Sistema.Productos.Get().Consultar(ProductoId)[0];
+                var ingreso = new Inventario.OtroIngreso(Sistema.Modo.Agregar);
+                ingreso.AsignarPuntoEmision(PuntoEmisionId);
+                ingreso.AsignarTercero(TerceroId);
+                ingreso.AsignarProducto(0, fechaLiquidacion, BodegaId, new Ixmezo.Clases.Productos { ProductoId = p.ProductoId, Codigo = p.Codigo, Nombre = p.Nombre,
+                    Genero = p.Genero, UnidadMedidaId = p.UnidadMedidaId, GestionarSeries = p.GestionarSeries, GestionarStockGlobal = p.GestionarStockGlobal,
+                    CostoPredeterminado = p.CostoPredeterminado, UnidadesBulto = p.UnidadesBulto });
+                ingreso.AsignarCantidad(0, cantidadProducidas);
+                ingreso.AsignarCostoUnitario(0, CostoUnitario);
+                ingreso.AsignarMotivoMovimientoInventario(Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso);
+                ingreso.AsignarBodega(BodegaId);
+                ingreso.AsignarBodegaOrigen(BodegaId);
+                ingreso.AsignarFechaEmision(fechaLiquidacion);
+                ingreso.AsignarConcepto("PRODUCCION DE LA ORDEN DE PRODUCCION " + Serie + "-" + Numero);
+                ingreso.AsignarNotas(Lote);
+                ingreso.AsignarExisteOrdenProduccion(true);
+                ingreso.AsignarOrdenProduccion(OrdenProduccionId);
+                ingreso.Procesar();
+                Inventario.OtrosIngresos.Get().Guardar(ingreso);
+
+                Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarFechaLiquidacion(OrdenProduccionId, fechaLiquidacion);
+                Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarEstado(OrdenProduccionId, (int)Entorno.Constantes.ESTADO_DOCUMENTO.LIQUIDADO);
             }
             catch (Exception ex)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Ixmezo.Negocio.Produccion
 {
@@ -192,6 +193,8 @@ namespace Ixmezo.Negocio.Produccion
                         orden.Lote = tipo.Codigo + "-" + tipo.Numero.ToString().PadLeft(5, '0');
                         Ixmezo.Datos.Async.Sistema.TiposOrdenProduccion.Get().ModificarNumeracion(tipo.TipoOrdenProduccionId, tipo.Numero);
                     }
+                    if (orden.Formula)
+                        orden.CantidadFormula = orden.FormulaOrdenProduccion.Factor > 0 ? Math.Round(orden.FormulaOrdenProduccion.Cantidad / orden.FormulaOrdenProduccion.Factor, 2, MidpointRounding.AwayFromZero) : orden.FormulaOrdenProduccion.Cantidad;
                     orden.Fecha = System.DateTime.Now;
                     orden.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
                     orden.OrdenProduccionId = Ixmezo.Datos.Produccion.OrdenesProduccion.Get().Agregar(orden);
@@ -222,6 +225,130 @@ namespace Ixmezo.Negocio.Produccion
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Shares a journal voucher's direct labour among the marked orders by the cost each was
+        /// given; unless existe, the voucher's earlier shares are replaced. Each order's costs are
+        /// worked out again.
+        /// </summary>
+        public void AgregarManoObraDirecta(List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ordenes, int libroDiarioId, System.DateTime fecha, bool existe)
+        {
+            try
+            {
+                List<int> afectadas = new List<int>();
+                if (!existe)
+                {
+                    afectadas.AddRange(Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().ConsultarPorLibroDiario(libroDiarioId).Select(d => d.OrdenProduccionId));
+                    Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().EliminarPorLibroDiario(libroDiarioId);
+                }
+                foreach (Ixmezo.Clases.ComprobantesOrdenesProduccion orden in ordenes.FindAll(o => o.Seleccionado && o.Costo > 0))
+                {
+                    Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().Agregar(new Ixmezo.Entidades.DetalleManoObraDirectaOrdenProduccion
+                        { OrdenProduccionId = orden.OrdenProduccionId, LibroDiarioId = libroDiarioId, FechaEmision = fecha, Monto = Math.Round(orden.Costo, 2, MidpointRounding.AwayFromZero) });
+                    afectadas.Add(orden.OrdenProduccionId);
+                }
+                afectadas.Distinct().ToList().ForEach(ProcesarCostos);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Shares a journal voucher's indirect costs among the marked orders by the cost each was
+        /// given; unless existe, the voucher's earlier shares are replaced. Each order's costs are
+        /// worked out again.
+        /// </summary>
+        public void AgregarCostoIndirecto(List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ordenes, int libroDiarioId, System.DateTime fecha, bool existe)
+        {
+            try
+            {
+                List<int> afectadas = new List<int>();
+                if (!existe)
+                {
+                    afectadas.AddRange(Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().ConsultarPorLibroDiario(libroDiarioId).Select(d => d.OrdenProduccionId));
+                    Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().EliminarPorLibroDiario(libroDiarioId);
+                }
+                foreach (Ixmezo.Clases.ComprobantesOrdenesProduccion orden in ordenes.FindAll(o => o.Seleccionado && o.Costo > 0))
+                {
+                    Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().Agregar(new Ixmezo.Clases.DetalleCostoIndirectoOrdenProduccion
+                        { OrdenProduccionId = orden.OrdenProduccionId, LibroDiarioId = libroDiarioId, FechaEmision = fecha, Monto = Math.Round(orden.Costo, 2, MidpointRounding.AwayFromZero) });
+                    afectadas.Add(orden.OrdenProduccionId);
+                }
+                afectadas.Distinct().ToList().ForEach(ProcesarCostos);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Removes the share of direct labour and the other shares of its journal voucher, and
+        /// works out the costs of the orders they went to.
+        /// </summary>
+        public void EliminarManoObraDirecta(int detalleManoObraDirectaOrdenProduccionId)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.DetalleManoObraDirectaOrdenProduccion detalle in Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().Consultar(detalleManoObraDirectaOrdenProduccionId))
+                {
+                    List<int> afectadas = Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().ConsultarPorLibroDiario(detalle.LibroDiarioId).Select(d => d.OrdenProduccionId).Distinct().ToList();
+                    Ixmezo.Datos.Async.Produccion.DetalleManoObraDirectaOrdenProduccion.Get().EliminarPorLibroDiario(detalle.LibroDiarioId);
+                    afectadas.ForEach(ProcesarCostos);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Removes the share of indirect costs and the other shares of its journal voucher, and
+        /// works out the costs of the orders they went to.
+        /// </summary>
+        public void EliminarCostoIndirecto(int detalleCostoIndirectoOrdenProduccionId)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.DetalleCostoIndirectoOrdenProduccion detalle in Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().Consultar(detalleCostoIndirectoOrdenProduccionId))
+                {
+                    List<int> afectadas = Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().ConsultarPorLibroDiario(detalle.LibroDiarioId).Select(d => d.OrdenProduccionId).Distinct().ToList();
+                    Ixmezo.Datos.Produccion.DetalleCostoIndirectoOrdenProduccion.Get().EliminarPorLibroDiario(detalle.LibroDiarioId);
+                    afectadas.ForEach(ProcesarCostos);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Stores the quantity each listed order produced and works out its unit cost again.
+        /// </summary>
+        public void ModificarCantidadesProducidas(List<Ixmezo.Clases.ComprobantesOrdenesProduccion> ordenes)
+        {
+            try
+            {
+                foreach (Ixmezo.Clases.ComprobantesOrdenesProduccion orden in ordenes)
+                {
+                    Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarCantidadProducidas(orden.OrdenProduccionId, orden.CantidadProducidas);
+                    ProcesarCostos(orden.OrdenProduccionId);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private static void ProcesarCostos(int ordenProduccionId)
+        {
+            new OrdenProduccion(ordenProduccionId).ProcesarCostos();
         }
 
         /// <summary>

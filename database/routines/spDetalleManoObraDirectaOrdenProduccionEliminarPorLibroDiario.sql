@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleManoObraDirectaOrdenProduccionEliminarPorLibroDiario`(IN _LibroDiarioId INT)
+BEGIN
+    DELETE FROM DetalleManoObraDirectaOrdenProduccion WHERE LibroDiarioId = _LibroDiarioId;
+END
