@@ -111,6 +111,52 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The amount a disbursement voucher pays of an advance roll, changed in its dialog, is
+        /// stored for the roll.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDelRolDeAnticipoCambiaSuMonto()
+        {
+            Escalar("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, FechaEmision, Serie, Numero, Monto) VALUES (1802, 1, 35, 1, CURDATE(), '001001', 1802, 150);" +
+                "REPLACE INTO RolAnticipoNomina (RolAnticipoNominaId, ContratoNominaId, Monto, Anio, Mes) VALUES (1804, 1801, 100, YEAR(CURDATE()), MONTH(CURDATE()));" +
+                "DELETE FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1804;" +
+                "INSERT INTO LibroCaja_RolAnticipoNomina (LibroCajaId, RolAnticipoNominaId, Tipo, Monto) VALUES (1802, 1804, 'EGRESO', 100);");
+            using (var pantalla = Abrir(() => new frmEdicionEgresoRolAnticipoNomina(1804, 1802, 100)))
+            {
+                pantalla.txtMontoAnticipo.Text = "70";
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Empty(Mensajes);
+            }
+            Assert.Equal("1802:70.00", Escalar("SELECT GROUP_CONCAT(LibroCajaId, ':', ROUND(Monto, 2)) FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1804"));
+        }
+
+        /// <summary>
+        /// Processing the fortnight advances pays each marked contract its advance in a cash
+        /// disbursement from the account chosen, and makes the month's advance roll it pays.
+        /// </summary>
+        [Fact]
+        public void ElAnticipoDeQuincenaSePagaConUnEgresoPorContrato()
+        {
+            Escalar("REPLACE INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES " +
+                "(18101, 1, '1101', '1101', 'CAJA NOMINA', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (18102, 1, '1102', '1102', 'ANTICIPOS DE SUELDOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N');" +
+                "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Empleado, Activo) VALUES (1804, 2, '1804', '0944444444', 'EMPLEADA CUATRO', 'S', 'S');" +
+                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Anticipo, Cuenta_Contable_Nomina_Anticipo_Sueldo, Activo) VALUES (1804, 1804, 600, 120, 18102, 'S');" +
+                "DELETE FROM RolAnticipoNomina WHERE ContratoNominaId = 1804;");
+            var contratos = new System.Collections.Generic.List<Ixmezo.Clases.ContratoNomina>
+            {
+                new Ixmezo.Clases.ContratoNomina { ContratoNominaId = 1804, TerceroId = 1804, TerceroNombre = "EMPLEADA CUATRO", Anticipo = 120, Cuenta_Contable_Nomina_Anticipo_Sueldo = 18102, Seleccionado = true }
+            };
+            using (var pantalla = Abrir(() => new frmProcesamientoRolesAnticipoNomina(contratos, System.DateTime.Today.Year, System.DateTime.Today.Month)))
+            {
+                Control<ComboBox>(pantalla, "cboCuentasContables").SelectedValue = 18101;
+                Atender(() => Pulsar(pantalla, "btnProcesar"));
+                Assert.Empty(Mensajes);
+            }
+            Assert.Equal("120.00|120.00|120.00", Escalar("SELECT CONCAT(ROUND(r.Monto, 2), '|', ROUND(x.Monto, 2), '|', ROUND(l.Monto, 2)) FROM RolAnticipoNomina r " +
+                "INNER JOIN LibroCaja_RolAnticipoNomina x ON x.RolAnticipoNominaId = r.RolAnticipoNominaId INNER JOIN LibroCaja l ON l.LibroCajaId = x.LibroCajaId WHERE r.ContratoNominaId = 1804"));
+        }
+
+        /// <summary>
         /// A contract typed for an employee is saved with its salary and attendance number.
         /// </summary>
         [Fact]

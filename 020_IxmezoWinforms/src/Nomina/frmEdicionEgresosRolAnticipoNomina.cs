@@ -8,8 +8,8 @@ using Ixmezo.Winforms.Formularios;
 namespace Ixmezo.Winforms.Nomina
 {
     /// <summary>
-    /// Los roles de anticipo del contrato de un rol de pagos en su mes, con el comprobante de
-    /// egreso (libro de caja) con que se pagó cada uno.
+    /// Los roles de anticipo del contrato de un rol de pagos en su mes; con doble clic se
+    /// modifica el monto que paga cada comprobante de egreso (libro de caja) de un rol.
     /// </summary>
     public class frmEdicionEgresosRolAnticipoNomina : Modal
     {
@@ -33,6 +33,24 @@ namespace Ixmezo.Winforms.Nomina
             }
         }
 
+        /// <summary>
+        /// Opens the disbursement that pays the chosen advance roll, to change the amount it pays.
+        /// </summary>
+        private void ModificarEgreso()
+        {
+            try
+            {
+                if (grdDetalle.CurrentRow == null) return;
+                Ixmezo.Entidades.RolAnticipoNomina rol = (Ixmezo.Entidades.RolAnticipoNomina)grdDetalle.CurrentRow.DataBoundItem;
+                foreach (Ixmezo.Entidades.LibroCaja_RolAnticipoNomina egreso in RolesAnticipoNomina.Get().ConsultarEgresos(rol.RolAnticipoNominaId))
+                    new frmEdicionEgresoRolAnticipoNomina(rol.RolAnticipoNominaId, egreso.LibroCajaId, egreso.Monto).ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         private void InitializeComponent()
         {
             SuspendLayout();
@@ -44,6 +62,7 @@ namespace Ixmezo.Winforms.Nomina
             btnCerrar = new Controles.Button { Text = "&Cerrar", Location = new Point(492, 262), Size = new Size(80, 26), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[] { grdDetalle, btnCerrar });
             btnCerrar.Click += (s, e) => Close();
+            grdDetalle.CellDoubleClick += (s, e) => ModificarEgreso();
 
             ClientSize = new Size(584, 300);
             CancelButton = btnCerrar;

@@ -127,7 +127,7 @@ namespace Ixmezo.Winforms.Nomina
         {
             try
             {
-                cboCuentasContables.DataSource = CuentasContables.Get().ConsultarOrdenNombrePorGenero(GeneroCuentaContable.Activo);
+                cboCuentasContables.DataSource = Ixmezo.Negocio.Sistema.CuentasContables.Get().ConsultarOrdenNombrePorGenero(GeneroCuentaContable.Activo);
                 cboCuentasContables.DisplayMember = "Nombre";
                 cboCuentasContables.ValueMember = "CuentaContableId";
                 cboCuentasContables.Tag = true;
