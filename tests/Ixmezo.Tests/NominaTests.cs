@@ -20,14 +20,15 @@ namespace Ixmezo.Tests
                 "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, NumeroArchivoAsistencia, Sueldo, Activo) VALUES (1801, 1801, 7, 600, 'S');" +
                 "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Activo) VALUES " +
                 "(1802, 2, '1802', '0922222222', 'EMPLEADA DOS', 'S'), (1803, 2, '1803', '0933333333', 'EMPLEADO TRES', 'S');" +
-                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Comision, Bono, PorcentajeAporteIESS, DecimoTercerSueldo, TipoFondoReserva, PorcentajeFondoReserva, Activo) VALUES " +
-                "(1802, 1802, 600, 50, 20, 9.45, 0, 'IESS', 8.33, 'S'), (1803, 1803, 500, 0, 0, 9.45, 12, 'Empleado', 8.33, 'S');" +
+                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Salario, Comision, Bono, PorcentajeAporteIESS, DecimoTercerSueldo, DecimoCuartoSueldo, TipoFondoReserva, PorcentajeFondoReserva, Activo) VALUES " +
+                "(1802, 1802, 600, 460, 50, 20, 9.45, 0, 0, 'IESS', 8.33, 'S'), (1803, 1803, 500, 460, 0, 0, 9.45, 12, 3, 'Empleado', 8.33, 'S');" +
                 "REPLACE INTO RolAnticipoNomina (RolAnticipoNominaId, ContratoNominaId, Monto, Anio, Mes) VALUES (1802, 1802, 100, YEAR(CURDATE()), MONTH(CURDATE()));");
         }
 
         /// <summary>
         /// The month's pay roll of each contract marked adds its earnings (salary, commission,
-        /// bonus, the thirteenth salary or the reserve fund where the contract pays them monthly)
+        /// bonus, the thirteenth and fourteenth salaries or the reserve fund where the contract pays
+        /// them monthly, else provisioned)
         /// and takes off its deductions (the personal social security share, the month's advance).
         /// </summary>
         [Fact]
@@ -45,8 +46,8 @@ namespace Ixmezo.Tests
                 });
                 Assert.Equal(new[] { "Proceso realizado satisfactoriamente." }, Mensajes);
             }
-            Assert.Equal("1802:724.17-161.43=562.74|1803:541.65-47.25=494.40", Escalar(
-                "SELECT GROUP_CONCAT(ContratoNominaId, ':', ROUND(TotalIngresos, 2), '-', ROUND(TotalEgresos, 2), '=', ROUND(Total, 2) ORDER BY ContratoNominaId SEPARATOR '|') " +
+            Assert.Equal("1802:762.50-161.43=601.07/0.00|1803:541.65-47.25=494.40/38.33", Escalar(
+                "SELECT GROUP_CONCAT(ContratoNominaId, ':', ROUND(TotalIngresos, 2), '-', ROUND(TotalEgresos, 2), '=', ROUND(Total, 2), '/', ROUND(DecimoCuartoSueldoProvision, 2) ORDER BY ContratoNominaId SEPARATOR '|') " +
                 "FROM RolPagoNomina WHERE ContratoNominaId IN (1802, 1803)"));
         }
 

@@ -107,8 +107,8 @@ namespace Ixmezo.Negocio.Nomina
 
         /// <summary>
         /// Earnings: the salary of the days worked, the overtime at the contract's hourly costs,
-        /// commission and bonus, and the thirteenth salary and reserve fund where the contract pays
-        /// them monthly (else they are provisioned); deductions: the personal social security
+        /// commission and bonus, and the thirteenth and fourteenth salaries and reserve fund where
+        /// the contract pays them monthly (else they are provisioned); deductions: the personal social security
         /// share and the month's advances, with what was typed. The total is their difference.
         /// </summary>
         private static void Calcular(Ixmezo.Entidades.RolPagoNomina rol, Ixmezo.Entidades.ContratoNomina contrato, int ejercicio, int mes)
@@ -135,6 +135,10 @@ namespace Ixmezo.Negocio.Nomina
             // Index 0 of the contract's choice is "Mensual": paid with each roll.
             rol.DecimoTercerSueldo = contrato.DecimoTercerSueldo == 0 ? decimoTercero : 0;
             rol.DecimoTercerSueldoProvision = contrato.DecimoTercerSueldo == 0 ? 0 : decimoTercero;
+            // The fourteenth salary is a twelfth of the contract's basic wage for the days worked.
+            decimal decimoCuarto = Redondear(contrato.Salario * rol.DiasTrabajados / 30 / 12);
+            rol.DecimoCuartoSueldo = contrato.DecimoCuartoSueldo == 0 ? decimoCuarto : 0;
+            rol.DecimoCuartoSueldoProvision = contrato.DecimoCuartoSueldo == 0 ? 0 : decimoCuarto;
             rol.FondoReserva = "EMPLEADO".Equals(contrato.TipoFondoReserva, StringComparison.OrdinalIgnoreCase) ? fondoReserva : 0;
             rol.FondoReservaProvision = rol.FondoReserva == 0 ? fondoReserva : 0;
             rol.Vacaciones = "S".Equals(contrato.Vacaciones) ? Redondear(rol.TotalIngresosGravados / 24) : 0;
