@@ -722,5 +722,22 @@ namespace Ixmezo.Datos.Async.Banco
                 throw new BaseDatosException(e.Message);
             }
         }
+    
+
+        public void AgregarRetiros(string codigoCuentaCorriente, string fecha, string monto)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spLibroBancoAgregarRetiros",
+                    new MySqlParameter("_CodigoCuentaCorriente", codigoCuentaCorriente),
+                    new MySqlParameter("_Fecha", fecha),
+                    new MySqlParameter("_Monto", monto));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

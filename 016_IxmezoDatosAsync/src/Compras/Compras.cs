@@ -1399,5 +1399,503 @@ namespace Ixmezo.Datos.Async.Compras
             }
         }
         #endregion
+    
+
+        public void AsignarCuentaContableCajaPredeterminada(int ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasAsignarCuentaContableCajaPredeterminada",
+                    new MySqlParameter("_Ejercicio", ejercicio));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void AsignarCuentaContableCajaPredeterminadaPorPeriodo(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasAsignarCuentaContableCajaPredeterminadaPorPeriodo",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void AsignarNumeroLoteLocal(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasAsignarNumeroLoteLocal",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void AsignarSujetasNoSujetasRetencion(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasAsignarSujetasNoSujetasRetencion",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirSujetasNoSujetasRetencion(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirSujetasNoSujetasRetencion",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CambiarBodega(string serie, int numero, string codigoBodega)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCambiarBodega",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_CodigoBodega", codigoBodega));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CambiarFormaPago(int numero, string serie, decimal total, int formaPagoId, int ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCambiarFormaPago",
+                    new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Total", total),
+                    new MySqlParameter("_FormaPagoId", formaPagoId),
+                    new MySqlParameter("_Ejercicio", ejercicio));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CambiarInventarioAGasto(string serie, int numero)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCambiarInventarioAGasto",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CambiarGastoAInventario(string serie, int numero)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCambiarGastoAInventario",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CambiarProducto(int numero, string serie, int ejercicio, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCambiarProducto",
+                    new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Ejercicio", ejercicio),
+                    new MySqlParameter("_CodigoProducto", codigoProducto),
+                    new MySqlParameter("_CodigoProductoNuevo", codigoProductoNuevo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirAnulacionCuentasPorPagar(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirAnulacionCuentasPorPagar",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirCuentasPorPagar(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirCuentasPorPagar",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirParametrosMacronutrientes(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirParametrosMacronutrientes",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirRepetidas()
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirRepetidas");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirRetencionesFacturaNoSujetaRetencion(string serie, int numero, string codigoConcepto, int ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirRetencionesFacturaNoSujetaRetencion",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_CodigoConcepto", codigoConcepto),
+                    new MySqlParameter("_Ejercicio", ejercicio));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirRetencionesNoRelacionadas(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirRetencionesNoRelacionadas",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirRetencionesNotasVentaPorPeriodo(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasCorregirRetencionesNotasVentaPorPeriodo",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ExcluidasTransformacionesCambiarProducto(int periodoDesde, int periodoHasta, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasExcluidasTransformacionesCambiarProducto",
+                    new MySqlParameter("_PeriodoDesde", periodoDesde),
+                    new MySqlParameter("_PeriodoHasta", periodoHasta),
+                    new MySqlParameter("_CodigoProducto", codigoProducto),
+                    new MySqlParameter("_CodigoProductoNuevo", codigoProductoNuevo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void IncluidasTransformacionesModificarFechaInventario(int periodoDesde, int periodoHasta)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasIncluidasTransformacionesModificarFechaInventario",
+                    new MySqlParameter("_PeriodoDesde", periodoDesde),
+                    new MySqlParameter("_PeriodoHasta", periodoHasta));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraComprasPorLote(int periodoDesde, int periodoHasta)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarDetalleCompraComprasPorLote",
+                    new MySqlParameter("_PeriodoDesde", periodoDesde),
+                    new MySqlParameter("_PeriodoHasta", periodoHasta));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraComprasSyvevan(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarDetalleCompraComprasSyvevan",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraComprasSyvevanBkp(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarDetalleCompraComprasSyvevanBkp",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraPorcentajesDescuentoComprasSyvevan(string serie)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarDetalleCompraPorcentajesDescuento",
+                    new MySqlParameter("_Serie", serie));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarCEComprasSyvevan(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarCEComprasSyvevan",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarOPComprasSyvevan(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarOPComprasSyvevan",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarPrecionUnitarioCompraZalrario(int compraId)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarPrecioUnitario",
+                    new MySqlParameter("_CompraId", compraId));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarRecargoComprasMars()
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarRecargoComprasMars");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ModificarRecargoPromiseComprasSyvevan(int periodo, decimal recargo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarRecargo",
+                    new MySqlParameter("_Periodo", periodo),
+                    new MySqlParameter("_Recargo", recargo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ProcesarLotesOrdenProduccion()
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasProcesarLotesOrdenProduccion");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ProcesarLotesOrdenProduccion(string lote, int compraId)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasProcesarLotesOrdenProduccionPorCompra",
+                    new MySqlParameter("_Lote", lote),
+                    new MySqlParameter("_CompraId", compraId));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void VerificarPuntosEmisionErrores()
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasVerificarPuntosEmisionErrores");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ProcesarExtemporaneas(int compraId, DateTime fechaContabilizacion)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasProcesarExtemporaneas",
+                    new MySqlParameter("_CompraId", compraId),
+                    new MySqlParameter("_FechaContabilizacion", fechaContabilizacion));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+    
+
+        public System.Data.DataSet Exportar(int periodoDesde, int periodoHasta, string tipoComprobante)
+        {
+            try
+            {
+                return BaseDatos.Get().ExecuteQueryDataSet("spComprasExportar", "compras", "compra", new MySqlParameter("_PeriodoDesde", periodoDesde),
+                    new MySqlParameter("_PeriodoHasta", periodoHasta), new MySqlParameter("_TipoComprobante", tipoComprobante));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void Importar(string tercero, int porCodigo, string serieReferencia, string numeroReferencia, string autorizacionReferencia, DateTime fechaEmision, decimal subtotal, decimal iva, decimal total)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasImportar", new MySqlParameter("_Tercero", tercero), new MySqlParameter("_PorCodigo", porCodigo),
+                    new MySqlParameter("_SerieReferencia", serieReferencia), new MySqlParameter("_NumeroReferencia", numeroReferencia),
+                    new MySqlParameter("_AutorizacionReferencia", autorizacionReferencia), new MySqlParameter("_FechaEmision", fechaEmision),
+                    new MySqlParameter("_Subtotal", subtotal), new MySqlParameter("_IVA", iva), new MySqlParameter("_Total", total));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

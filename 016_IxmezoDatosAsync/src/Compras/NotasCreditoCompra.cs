@@ -606,5 +606,21 @@ namespace Ixmezo.Datos.Async.Compras
         }
 
         #endregion
+    
+
+        public void CambiarInventarioGasto(string serie, int numero)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spNotasCreditoCompraCambiarInventarioGasto",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

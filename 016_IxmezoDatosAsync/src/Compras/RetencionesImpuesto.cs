@@ -866,5 +866,38 @@ namespace Ixmezo.Datos.Async.Compras
                 throw new BaseDatosException(ex.Message);
             }
         }
+    
+
+        public void ModificarTercero(string serie, int numero, string identificacion)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spRetencionesImpuestoModificarTerceroPorNumero",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_Identificacion", identificacion));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void UnificarConceptosRetencion(string codigoConcepto, int ejercicio, string codigoConceptoNuevo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spRetencionesImpuestoUnificarConceptosRetencion",
+                    new MySqlParameter("_CodigoConcepto", codigoConcepto),
+                    new MySqlParameter("_Ejercicio", ejercicio),
+                    new MySqlParameter("_CodigoConceptoNuevo", codigoConceptoNuevo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -622,5 +622,34 @@ namespace Ixmezo.Datos.Async.Contabilidad
                 throw new BaseDatosException(ex.Message);
             }
         }
+    
+
+        public System.Data.DataSet Exportar()
+        {
+            try
+            {
+                return BaseDatos.Get().ExecuteQueryDataSet("spLibroDiarioExportar", "comprobantesDiario", "comprobanteDiario");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void Importar(string serie, int numero, DateTime fechaEmision, string concepto, string referencia, string codigoCuentaContable, string conceptoDetalle, decimal debe, decimal haber)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spLibroDiarioImportar", new MySqlParameter("_Serie", serie), new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_FechaEmision", fechaEmision), new MySqlParameter("_Concepto", concepto), new MySqlParameter("_Referencia", referencia),
+                    new MySqlParameter("_CodigoCuentaContable", codigoCuentaContable), new MySqlParameter("_ConceptoDetalle", conceptoDetalle),
+                    new MySqlParameter("_Debe", debe), new MySqlParameter("_Haber", haber));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -753,5 +753,20 @@ namespace Ixmezo.Datos.Async.CuentasPorCobrar
     }
 
     #endregion
-  }
+  
+
+        public void CorregirReferencia(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spCuentasPorCobrarCorregirReferencia",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+    }
 }

@@ -736,5 +736,20 @@ namespace Ixmezo.Datos.Async.CuentasPorPagar
             }
         }
         #endregion
+    
+
+        public void CorregirReferencia(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spCuentasPorPagarCorregirReferencia",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

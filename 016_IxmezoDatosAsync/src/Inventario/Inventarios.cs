@@ -330,5 +330,169 @@ namespace Ixmezo.Datos.Async.Inventario
                 throw new BaseDatosException(exception.Message);
             }
         }
+    
+
+        public void AgregarInventario(int ventaId, string codigoBodega, string codigoProducto, int cantidad)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosAgregarInventario",
+                    new MySqlParameter("_VentaId", ventaId),
+                    new MySqlParameter("_CodigoBodega", codigoBodega),
+                    new MySqlParameter("_CodigoProducto", codigoProducto),
+                    new MySqlParameter("_Cantidad", cantidad));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirCostoVenta(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirCostoVenta",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirIngresosEgresosCostoCero(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirIngresosEgresosCostoCero",
+                    new MySqlParameter("_FechaDesde", fechaDesde),
+                    new MySqlParameter("_FechaHasta", fechaHasta));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirPorEjercicio(int ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirPorEjercicio",
+                    new MySqlParameter("_Ejercicio", ejercicio));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirPorPeriodo(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirPorPeriodo",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirPorPeriodo(int periodoDesde, int periodoHasta)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirPorPeriodos",
+                    new MySqlParameter("_PeriodoDesde", periodoDesde),
+                    new MySqlParameter("_PeriodoHasta", periodoHasta));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirProductosOtroIngreso(string codigoProducto, int otrosIngresosId)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirProductosOtroIngreso",
+                    new MySqlParameter("_CodigoProducto", codigoProducto),
+                    new MySqlParameter("_OtrosIngresosId", otrosIngresosId));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirProductosPorEjercicio(int ejercicio, int productoId)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosCorregirProductosPorEjercicio",
+                    new MySqlParameter("_Ejercicio", ejercicio),
+                    new MySqlParameter("_ProductoId", productoId));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void EliminarProductosPorEjercicio(int ejercicio, int productoId)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosEliminarProductosPorEjercicio",
+                    new MySqlParameter("_Ejercicio", ejercicio),
+                    new MySqlParameter("_ProductoId", productoId));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void EliminarDetalleEgresos(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosEliminarDetalleEgresos",
+                    new MySqlParameter("_FechaDesde", fechaDesde),
+                    new MySqlParameter("_FechaHasta", fechaHasta));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void VerificarPorEjercicio(int ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spInventariosVerificarPorEjercicio",
+                    new MySqlParameter("_Ejercicio", ejercicio));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -181,5 +181,20 @@ namespace Ixmezo.Datos.Async.Inventario
                 throw new BaseDatosException(Ex.Message);
             }
         }
+    
+
+        public void ProcesarDetallesCompra(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spTransformacionesProductosProcesarDetallesCompra",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -443,5 +443,47 @@ namespace Ixmezo.Datos.Async.Produccion
             }
             catch (Exception ex) { throw (new BaseDatosException(ex.Message)); }
         }
+    
+
+        public void CorregirActividades(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spOrdenesProduccionCorregirActividades",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirFormulacionPorEjercicio(int ejercicio)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spOrdenesProduccionCorregirFormulacionPorEjercicio",
+                    new MySqlParameter("_Ejercicio", ejercicio));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirOtrosIgresosPorOrdenProduccion()
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spOrdenesProduccionCorregirOtrosIngresos");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

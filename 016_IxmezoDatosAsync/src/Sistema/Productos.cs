@@ -1,3 +1,4 @@
+using MySql.Data.MySqlClient;
 namespace Ixmezo.Datos.Async.Sistema
 {
     /// <summary>
@@ -1998,5 +1999,35 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         #endregion
+    
+
+        public void Kardex(int productoId)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spProductosGenerarKardex",
+                    new MySqlParameter("_ProductoId", productoId));
+            }
+            catch (System.Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void Kardex(string codigoDesde, string codigoHasta)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spProductosGenerarKardexPorCodigos",
+                    new MySqlParameter("_CodigoDesde", codigoDesde),
+                    new MySqlParameter("_CodigoHasta", codigoHasta));
+            }
+            catch (System.Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

@@ -1417,5 +1417,19 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         #endregion
+    
+
+        public void VerificarIdentificacion()
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spTercerosVerificarIdentificacion");
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

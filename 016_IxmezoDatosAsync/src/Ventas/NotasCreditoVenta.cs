@@ -677,5 +677,21 @@ namespace Ixmezo.Datos.Async.Ventas
                 throw new BaseDatosException(ex.Message);
             }
         }
+    
+
+        public void CambiarInventarioGasto(string serie, int numero)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spNotasCreditoVentaCambiarInventarioGasto",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
     }
 }

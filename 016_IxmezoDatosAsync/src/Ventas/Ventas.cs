@@ -1,3 +1,4 @@
+using MySql.Data.MySqlClient;
 namespace Ixmezo.Datos.Async.Ventas
 {
     using Ixmezo.Clases;
@@ -911,6 +912,110 @@ namespace Ixmezo.Datos.Async.Ventas
             catch (Exception exception)
             {
                 throw new BaseDatosException(exception.Message);
+            }
+        }
+    
+
+        public void AsignarCuentaContableCajaPredeterminada(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasAsignarCuentaContableCajaPredeterminada",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CambiarProducto(string serie, int numero, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasCambiarProducto",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero),
+                    new MySqlParameter("_CodigoProducto", codigoProducto),
+                    new MySqlParameter("_CodigoProductoNuevo", codigoProductoNuevo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirBodega(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasCorregirBodega",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirContabilizacion(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasCorregirContabilizacion",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void CorregirCuentasPorCobrar(int periodo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasCorregirCuentasPorCobrar",
+                    new MySqlParameter("_Periodo", periodo));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void DetalleInventarioCorregir(string serie, int numero)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasDetalleInventarioCorregir",
+                    new MySqlParameter("_Serie", serie),
+                    new MySqlParameter("_Numero", numero));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
+        public void ProcesarExtemporaneas(int ventaId, DateTime fechaEmision)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spVentasProcesarExtemporaneas",
+                    new MySqlParameter("_VentaId", ventaId),
+                    new MySqlParameter("_FechaEmision", fechaEmision));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
             }
         }
     }

@@ -176,5 +176,18 @@ namespace Ixmezo.Negocio.Banco
                 Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar(procesoId, libroBancoId);
             }
         }
+    
+
+        public void AgregarRetiros(string codigoCuentaCorriente, string fecha, string monto)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Banco.LibroBanco.Get().AgregarRetiros(codigoCuentaCorriente, fecha, monto);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

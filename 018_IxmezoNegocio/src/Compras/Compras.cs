@@ -403,5 +403,474 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void AsignarCuentaContableCajaPredeterminada(int ejercicio)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().AsignarCuentaContableCajaPredeterminada(ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void AsignarCuentaContableCajaPredeterminadaPorPeriodo(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().AsignarCuentaContableCajaPredeterminadaPorPeriodo(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void AsignarNumeroLoteLocal(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().AsignarNumeroLoteLocal(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void AsignarSujetasNoSujetasRetencion(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().AsignarSujetasNoSujetasRetencion(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirSujetasNoSujetasRetencion(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirSujetasNoSujetasRetencion(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarBodega(string serie, int numero, string codigoBodega)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CambiarBodega(serie, numero, codigoBodega);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarFormaPago(int numero, string serie, decimal total, int formaPagoId, int ejercicio)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CambiarFormaPago(numero, serie, total, formaPagoId, ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarInventarioAGasto(string serie, int numero)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CambiarInventarioAGasto(serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarGastoAInventario(string serie, int numero)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CambiarGastoAInventario(serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarProducto(int numero, string serie, int ejercicio, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CambiarProducto(numero, serie, ejercicio, codigoProducto, codigoProductoNuevo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirAnulacionCuentasPorPagar(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirAnulacionCuentasPorPagar(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirCuentasPorPagar(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirCuentasPorPagar(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirParametrosMacronutrientes(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirParametrosMacronutrientes(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirRepetidas()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirRepetidas();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirRetencionesFacturaNoSujetaRetencion(string serie, int numero, string codigoConcepto, int ejercicio)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirRetencionesFacturaNoSujetaRetencion(serie, numero, codigoConcepto, ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirRetencionesNoRelacionadas(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirRetencionesNoRelacionadas(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirRetencionesNotasVentaPorPeriodo(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().CorregirRetencionesNotasVentaPorPeriodo(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ExcluidasTransformacionesCambiarProducto(int periodoDesde, int periodoHasta, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ExcluidasTransformacionesCambiarProducto(periodoDesde, periodoHasta, codigoProducto, codigoProductoNuevo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void IncluidasTransformacionesModificarFechaInventario(int periodoDesde, int periodoHasta)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().IncluidasTransformacionesModificarFechaInventario(periodoDesde, periodoHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraComprasPorLote(int periodoDesde, int periodoHasta)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarDetalleCompraComprasPorLote(periodoDesde, periodoHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraComprasSyvevan(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarDetalleCompraComprasSyvevan(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraComprasSyvevanBkp(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarDetalleCompraComprasSyvevanBkp(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarDetalleCompraPorcentajesDescuentoComprasSyvevan(string serie)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarDetalleCompraPorcentajesDescuentoComprasSyvevan(serie);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarCEComprasSyvevan(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarCEComprasSyvevan(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarOPComprasSyvevan(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarOPComprasSyvevan(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarPrecionUnitarioCompraZalrario(int compraId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarPrecionUnitarioCompraZalrario(compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarRecargoComprasMars()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarRecargoComprasMars();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarRecargoPromiseComprasSyvevan(int periodo, decimal recargo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarRecargoPromiseComprasSyvevan(periodo, recargo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ProcesarLotesOrdenProduccion()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ProcesarLotesOrdenProduccion();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ProcesarLotesOrdenProduccion(string lote, int compraId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().ProcesarLotesOrdenProduccion(lote, compraId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void VerificarPuntosEmisionErrores()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().VerificarPuntosEmisionErrores();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    
+
+        /// <summary>
+        /// Writes the purchases of the periods, or only those of one kind of voucher, to a file
+        /// beside the program that ImportarComprasCodigo and ImportarComprasCedula read back.
+        /// </summary>
+        private void ExportarCompras(int periodoDesde, int periodoHasta, string tipoComprobante, string archivo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.Compras.Get().Exportar(periodoDesde, periodoHasta, tipoComprobante).WriteXml(System.IO.Path.Combine(Variables.PathAplicacion, archivo));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ExportarComprasQuavolia()
+        {
+            ExportarCompras(0, 999999, "", "ComprasQuavolia.xml");
+        }
+
+        public void ExportarComprasRallaria(int periodo)
+        {
+            ExportarCompras(periodo, periodo, "", "ComprasRallaria_" + periodo + ".xml");
+        }
+
+        public void ExportarComprasRallariaBkp(int periodo)
+        {
+            ExportarCompras(periodo, periodo, "", "ComprasRallariaBkp_" + periodo + ".xml");
+        }
+
+        public void ExportarLiquidacionesComprasComercioJusto()
+        {
+            ExportarCompras(0, 999999, "03", "LiquidacionesComprasComercioJusto.xml");
+        }
+
+        /// <summary>
+        /// Adds the purchases of a file written by ExportarCompras, each to the supplier of its code
+        /// or its identification; a purchase already entered for the supplier is skipped.
+        /// </summary>
+        private void ImportarComprasArchivo(string ruta, bool porCodigo)
+        {
+            try
+            {
+                System.Data.DataSet datos = new System.Data.DataSet();
+                datos.ReadXml(ruta);
+                foreach (System.Data.DataRow fila in datos.Tables["compra"].Rows)
+                    Ixmezo.Datos.Async.Compras.Compras.Get().Importar(fila[porCodigo ? "CodigoTercero" : "Identificacion"].ToString(), porCodigo ? 1 : 0, fila["SerieReferencia"].ToString(), fila["NumeroReferencia"].ToString(),
+                        fila["AutorizacionReferencia"].ToString(), Convert.ToDateTime(fila["FechaEmision"]), Convert.ToDecimal(fila["Subtotal"]), Convert.ToDecimal(fila["IVA"]), Convert.ToDecimal(fila["Total"]));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ImportarComprasCodigo(string archivo)
+        {
+            ImportarComprasArchivo(System.IO.Path.Combine(Variables.PathAplicacion, archivo), true);
+        }
+
+        public void ImportarComprasCedula(string archivo)
+        {
+            ImportarComprasArchivo(System.IO.Path.Combine(Variables.PathAplicacion, archivo), false);
+        }
+
+        public void ImportarComprasRoot()
+        {
+            ImportarComprasArchivo(System.IO.Path.Combine(Variables.PathAplicacion, "compras_root.xml"), true);
+        }
+
+        public void ImportarComprasSyvevan(int periodoContable)
+        {
+            ImportarComprasArchivo("C:\\ComprasSyvevan\\" + periodoContable.ToString() + ".xml", false);
+        }
+
+        /// <summary>
+        /// Moves the accounting date of the late purchases a file beside the program lists
+        /// (CompraId, FechaContabilizacion).
+        /// </summary>
+        public void ProcesarExtemporaneas(string archivo)
+        {
+            try
+            {
+                System.Data.DataSet datos = new System.Data.DataSet();
+                datos.ReadXml(System.IO.Path.Combine(Variables.PathAplicacion, archivo));
+                foreach (System.Data.DataRow fila in datos.Tables["compra"].Rows)
+                    Ixmezo.Datos.Async.Compras.Compras.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["CompraId"]), Convert.ToDateTime(fila["FechaContabilizacion"]));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -883,5 +883,30 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void ModificarTercero(string serie, int numero, string identificacion)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarTercero(serie, numero, identificacion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void UnificarConceptosRetencion(string codigoConcepto, int ejercicio, string codigoConceptoNuevo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().UnificarConceptosRetencion(codigoConcepto, ejercicio, codigoConceptoNuevo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -588,5 +588,102 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         #endregion
+    
+
+        public void ContabilizarEgresos(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().ContabilizarEgresos(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ContabilizarIngresos(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().ContabilizarIngresos(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirDetalleLibroDiarioCruce(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().CorregirDetalleLibroDiarioCruce(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirGirosLibroBancoIngreso(int numero, string serie, int cuentaCorrienteId, string numeroDocumento)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().CorregirGirosLibroBancoIngreso(numero, serie, cuentaCorrienteId, numeroDocumento);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirReferencia(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().CorregirReferencia(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirSeries(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().CorregirSeries(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirTerceroIngresos(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().CorregirTerceroIngresos(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void GenerarComprobantesEgresosSyvevan(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroCaja.Get().GenerarComprobantesEgresosSyvevan(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

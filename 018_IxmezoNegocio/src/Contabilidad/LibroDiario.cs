@@ -830,5 +830,40 @@ namespace Ixmezo.Negocio.Contabilidad
         }
 
         #endregion
+    
+
+        /// <summary>
+        /// Writes the journal vouchers and their lines to DiariosComercioJusto.xml beside the program.
+        /// </summary>
+        public void ExportarDiariosComercioJusto()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Exportar().WriteXml(System.IO.Path.Combine(Variables.PathAplicacion, "DiariosComercioJusto.xml"));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Adds the voucher lines of a file written by ExportarDiariosComercioJusto, each voucher once.
+        /// </summary>
+        public void ImportarDiariosComercioJusto(string archivo)
+        {
+            try
+            {
+                System.Data.DataSet datos = new System.Data.DataSet();
+                datos.ReadXml(System.IO.Path.Combine(Variables.PathAplicacion, archivo));
+                foreach (System.Data.DataRow fila in datos.Tables["comprobanteDiario"].Rows)
+                    Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Importar(fila["Serie"].ToString(), Convert.ToInt32(fila["Numero"]), Convert.ToDateTime(fila["FechaEmision"]), fila["Concepto"].ToString(),
+                        fila["Referencia"].ToString(), fila["CodigoCuentaContable"].ToString(), fila["ConceptoDetalle"].ToString(), Convert.ToDecimal(fila["Debe"]), Convert.ToDecimal(fila["Haber"]));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -495,5 +495,18 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         }
 
         #endregion
+    
+
+        public void CorregirReferencia(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().CorregirReferencia(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -459,5 +459,18 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             cuentaPorPagar.Total = compra.Total;
             cuentaPorPagar.Saldo = compra.Total;
         }
+    
+
+        public void CorregirReferencia(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().CorregirReferencia(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

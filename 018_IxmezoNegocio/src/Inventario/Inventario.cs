@@ -462,5 +462,138 @@ namespace Ixmezo.Negocio.Inventario
                     Datos.Async.Inventario.SeriesProductos.Get().ModificarStock(serie.SerieProductoId, enStock ? 1 : 0);
             }
         }
+    
+
+        public void AgregarInventario(int ventaId, string codigoBodega, string codigoProducto, int cantidad)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().AgregarInventario(ventaId, codigoBodega, codigoProducto, cantidad);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirCostoVenta(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirCostoVenta(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirIngresosEgresosCostoCero(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirIngresosEgresosCostoCero(fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirPorEjercicio(int ejercicio)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirPorEjercicio(ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirPorPeriodo(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirPorPeriodo(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirPorPeriodo(int periodoDesde, int periodoHasta)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirPorPeriodo(periodoDesde, periodoHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirProductosOtroIngreso(string codigoProducto, int otrosIngresosId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirProductosOtroIngreso(codigoProducto, otrosIngresosId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirProductosPorEjercicio(int ejercicio, int productoId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().CorregirProductosPorEjercicio(ejercicio, productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void EliminarProductosPorEjercicio(int ejercicio, int productoId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().EliminarProductosPorEjercicio(ejercicio, productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void EliminarDetalleEgresos(DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().EliminarDetalleEgresos(fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void VerificarPorEjercicio(int ejercicio)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.Inventarios.Get().VerificarPorEjercicio(ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -119,5 +119,18 @@ namespace Ixmezo.Negocio.Inventario
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void ProcesarDetallesCompra(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Inventario.TransformacionesProductos.Get().ProcesarDetallesCompra(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -197,5 +197,67 @@ namespace Ixmezo.Negocio.Produccion
             if (errores.Count > 0) throw new NegocioException(string.Join(Environment.NewLine, errores));
             Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Guardar(egreso);
         }
+    
+
+        public void CorregirActividades(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().CorregirActividades(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirFormulacionPorEjercicio(int ejercicio)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().CorregirFormulacionPorEjercicio(ejercicio);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirOtrosIgresosPorOrdenProduccion()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().CorregirOtrosIgresosPorOrdenProduccion();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    
+
+        public void ModificarTipoOrdenProduccion(int ordenProduccionId, string tipoOrdenProduccionId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ModificarTipoOrdenProduccion(ordenProduccionId, Convert.ToInt32(tipoOrdenProduccionId));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void ModificarLiquidar(int ordenProduccionId, string liquidar)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Produccion.OrdenesProduccion.Get().ModificarLiquidar(ordenProduccionId, liquidar);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -99,5 +99,71 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        /// <summary>
+        /// The rows of a table of a file beside the program.
+        /// </summary>
+        private static System.Data.DataRowCollection Leer(string archivo, string tabla)
+        {
+            System.Data.DataSet datos = new System.Data.DataSet();
+            datos.ReadXml(System.IO.Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, archivo));
+            return datos.Tables[tabla].Rows;
+        }
+
+        /// <summary>
+        /// Adds the farms of Fincas.xml (Codigo, Nombre, Notas) whose code is not entered yet.
+        /// </summary>
+        public void Importar()
+        {
+            try
+            {
+                foreach (System.Data.DataRow fila in Leer("Fincas.xml", "finca"))
+                    if (Ixmezo.Datos.Async.Sistema.Fincas.Get().ConsultarPorCodigo(fila["Codigo"].ToString()).Count == 0)
+                        Ixmezo.Datos.Async.Sistema.Fincas.Get().Agregar(new Ixmezo.Entidades.Finca { Codigo = fila["Codigo"].ToString(), Nombre = fila["Nombre"].ToString(), Notas = fila["Notas"].ToString() });
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Adds the supplier groups of GruposTerceros.xml (Codigo, Nombre) whose code is not entered yet.
+        /// </summary>
+        public void ImportarGrupos()
+        {
+            try
+            {
+                foreach (System.Data.DataRow fila in Leer("GruposTerceros.xml", "grupoTercero"))
+                    if (Ixmezo.Datos.Async.Sistema.GruposTercero.Get().ConsultarPorCodigo(fila["Codigo"].ToString()).Count == 0)
+                        Ixmezo.Datos.Async.Sistema.GruposTercero.Get().Agregar(new Ixmezo.Entidades.GrupoTercero { Codigo = fila["Codigo"].ToString(), Nombre = fila["Nombre"].ToString(), Cliente = "N", Proveedor = "S", Activo = "S", RecargoCompra = "N" });
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Ties each supplier of Encuestas.xml (Identificacion, CodigoEncuesta) to its survey.
+        /// </summary>
+        public void ImportarEncuesta()
+        {
+            try
+            {
+                foreach (System.Data.DataRow fila in Leer("Encuestas.xml", "terceroEncuesta"))
+                {
+                    var terceros = Ixmezo.Datos.Async.Sistema.Terceros.Get().ConsultarPorIdentificacion(fila["Identificacion"].ToString());
+                    var encuestas = Ixmezo.Datos.Async.Farming.Encuestas.Get().ConsultarPorCodigo(fila["CodigoEncuesta"].ToString());
+                    if (terceros.Count > 0 && encuestas.Count > 0)
+                        Ixmezo.Datos.Async.Farming.TerceroPorEncuesta.Get().Agregar(new Ixmezo.Entidades.Farming.Tercero_Encuesta { TerceroId = terceros[0].TerceroId, EncuestaId = encuestas[0].EncuestaId });
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -226,5 +226,24 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        /// <summary>
+        /// Writes the menu of every module to the program's folder.
+        /// </summary>
+        public void Exportar()
+        {
+            foreach (Ixmezo.Clases.Menu modulo in ConsultarModulos())
+                Exportar(modulo.MenuId, Ixmezo.Entorno.Variables.PathAplicacion);
+        }
+
+        /// <summary>
+        /// Adds to each module the menu file of the program's folder written for it by Exportar.
+        /// </summary>
+        public void Importar()
+        {
+            foreach (string archivo in System.IO.Directory.GetFiles(Ixmezo.Entorno.Variables.PathAplicacion, "Menu_*.xml"))
+                Importar(Convert.ToInt32(System.IO.Path.GetFileNameWithoutExtension(archivo).Substring(5)), archivo);
+        }
     }
 }

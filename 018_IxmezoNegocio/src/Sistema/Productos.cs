@@ -831,5 +831,30 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void Kardex(int productoId)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Productos.Get().Kardex(productoId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void Kardex(string codigoDesde, string codigoHasta)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Productos.Get().Kardex(codigoDesde, codigoHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -646,5 +646,18 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void VerificarIdentificacion()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Sistema.Terceros.Get().VerificarIdentificacion();
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -705,5 +705,97 @@ namespace Ixmezo.Negocio.Ventas
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void AsignarCuentaContableCajaPredeterminada(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().AsignarCuentaContableCajaPredeterminada(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarProducto(string serie, int numero, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CambiarProducto(serie, numero, codigoProducto, codigoProductoNuevo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirBodega(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CorregirBodega(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirContabilizacion(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CorregirContabilizacion(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirCuentasPorCobrar(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CorregirCuentasPorCobrar(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void DetalleInventarioCorregir(string serie, int numero)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().DetalleInventarioCorregir(serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    
+
+        /// <summary>
+        /// Moves the issue date of the late sales a file beside the program lists (VentaId, FechaEmision).
+        /// </summary>
+        public void ProcesarExtemporaneas(string archivo)
+        {
+            try
+            {
+                System.Data.DataSet datos = new System.Data.DataSet();
+                datos.ReadXml(System.IO.Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, archivo));
+                foreach (System.Data.DataRow fila in datos.Tables["venta"].Rows)
+                    Ixmezo.Datos.Async.Ventas.Ventas.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["VentaId"]), Convert.ToDateTime(fila["FechaEmision"]));
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -1070,5 +1070,18 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void CambiarInventarioGasto(string serie, int numero)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Compras.NotasCreditoCompra.Get().CambiarInventarioGasto(serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

@@ -1269,5 +1269,18 @@ namespace Ixmezo.Negocio.Ventas
                 throw new NegocioException(ex.Message);
             }
         }
+    
+
+        public void CambiarInventarioGasto(string serie, int numero)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.NotasCreditoVenta.Get().CambiarInventarioGasto(serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

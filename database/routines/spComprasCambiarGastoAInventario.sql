@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spComprasCambiarGastoAInventario`(IN _Serie VARCHAR(100), IN _Numero INT)
+BEGIN
+    UPDATE Compra c SET c.Gasto = 'N' WHERE c.Serie = _Serie AND c.Numero = _Numero;
+END

@@ -1,0 +1,5 @@
+CREATE PROCEDURE `spInventariosCorregirPorPeriodos`(IN _PeriodoDesde INT, IN _PeriodoHasta INT)
+BEGIN
+    UPDATE Inventario i SET i.Total = (SELECT COALESCE(SUM(di.Total), 0) FROM DetalleInventario di WHERE di.InventarioId = i.InventarioId)
+    WHERE DATE_FORMAT(i.FechaEmision, '%Y%m') BETWEEN _PeriodoDesde AND _PeriodoHasta;
+END

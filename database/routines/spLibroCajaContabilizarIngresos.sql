@@ -1,0 +1,6 @@
+CREATE PROCEDURE `spLibroCajaContabilizarIngresos`(IN _Periodo INT)
+BEGIN
+    UPDATE LibroDiario d JOIN LibroDiario_LibroCaja x ON x.LibroDiarioId = d.LibroDiarioId JOIN LibroCaja l ON l.LibroCajaId = x.LibroCajaId
+    SET d.Debe = l.Monto, d.Haber = l.Monto, d.Monto = l.Monto, d.FechaEmision = l.FechaEmision
+    WHERE DATE_FORMAT(l.FechaEmision, '%Y%m') = _Periodo AND l.DocumentoId IN (SELECT DocumentoId FROM Documento WHERE Codigo LIKE 'CI%');
+END

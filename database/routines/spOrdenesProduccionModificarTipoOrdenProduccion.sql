@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spOrdenesProduccionModificarTipoOrdenProduccion`(IN _OrdenProduccionId INT, IN _TipoOrdenProduccionId INT)
+BEGIN
+    UPDATE OrdenProduccion SET TipoOrdenProduccionId = _TipoOrdenProduccionId WHERE OrdenProduccionId = _OrdenProduccionId;
+END
