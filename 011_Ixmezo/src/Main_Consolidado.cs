@@ -23,6 +23,7 @@ using Ixmezo.Reportes;
 using Ixmezo.Actualizacion;
 using Ixmezo.Winforms.Formularios;
 using System.Collections.Generic;
+using Ixmezo.Comandos;
 using Bascula = Ixmezo.Entidades.Bascula;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Permisos = Ixmezo.Negocio.Sistema.Permisos;

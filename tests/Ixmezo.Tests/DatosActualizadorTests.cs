@@ -57,9 +57,9 @@ namespace Ixmezo.Tests
                         + " GRANT SET USER ON *.* TO '" + Login + "'@'" + host + "';");
 
                 Environment.CurrentDirectory = temporal;
-                new Comandos(BaseDatosTests.Servidor, BaseDatosTests.Puerto, Sistema, Login, Login);
+                new Ixmezo.Datos.Actualizador.Comandos(BaseDatosTests.Servidor, BaseDatosTests.Puerto, Sistema, Login, Login);
 
-                Assert.Equal(typeof(Comandos).Assembly.GetName().Version.ToString(), Valor(Sistema, "SELECT Version FROM Version"));
+                Assert.Equal(typeof(Ixmezo.Datos.Actualizador.Comandos).Assembly.GetName().Version.ToString(), Valor(Sistema, "SELECT Version FROM Version"));
                 Assert.Contains("ORDER BY Ejercicio", (string)Valor(Compania,
                     "SELECT ROUTINE_DEFINITION FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() AND ROUTINE_NAME = 'spEjerciciosContableConsultarOrdenEjercicio'"));
                 Assert.Equal(2L, Valor(Compania,
