@@ -18,7 +18,7 @@ namespace Ixmezo.Tests
         const string Login = "t_db_act";
 
         /// <summary>Runs SQL as MariaDB's root through the unix socket, as database/create.sh does.</summary>
-        static void Root(string sql, string db = "")
+        internal static void Root(string sql, string db = "")
         {
             var info = new ProcessStartInfo("mysql", "-uroot " + db) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardError = true };
             using (var proceso = Process.Start(info))

@@ -826,7 +826,7 @@ namespace Ixmezo.Negocio.Compras
                 datos.ReadXml(ruta);
                 foreach (System.Data.DataRow fila in datos.Tables["compra"].Rows)
                     Ixmezo.Datos.Async.Compras.Compras.Get().Importar(fila[porCodigo ? "CodigoTercero" : "Identificacion"].ToString(), porCodigo ? 1 : 0, fila["SerieReferencia"].ToString(), fila["NumeroReferencia"].ToString(),
-                        fila["AutorizacionReferencia"].ToString(), Convert.ToDateTime(fila["FechaEmision"]), Convert.ToDecimal(fila["Subtotal"]), Convert.ToDecimal(fila["IVA"]), Convert.ToDecimal(fila["Total"]));
+                        fila["AutorizacionReferencia"].ToString(), Convert.ToDateTime(fila["FechaEmision"], System.Globalization.CultureInfo.InvariantCulture), Convert.ToDecimal(fila["Subtotal"], System.Globalization.CultureInfo.InvariantCulture), Convert.ToDecimal(fila["IVA"], System.Globalization.CultureInfo.InvariantCulture), Convert.ToDecimal(fila["Total"], System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception ex)
             {
@@ -865,7 +865,7 @@ namespace Ixmezo.Negocio.Compras
                 System.Data.DataSet datos = new System.Data.DataSet();
                 datos.ReadXml(System.IO.Path.Combine(Variables.PathAplicacion, archivo));
                 foreach (System.Data.DataRow fila in datos.Tables["compra"].Rows)
-                    Ixmezo.Datos.Async.Compras.Compras.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["CompraId"]), Convert.ToDateTime(fila["FechaContabilizacion"]));
+                    Ixmezo.Datos.Async.Compras.Compras.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["CompraId"]), Convert.ToDateTime(fila["FechaContabilizacion"], System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception ex)
             {

@@ -857,8 +857,8 @@ namespace Ixmezo.Negocio.Contabilidad
                 System.Data.DataSet datos = new System.Data.DataSet();
                 datos.ReadXml(System.IO.Path.Combine(Variables.PathAplicacion, archivo));
                 foreach (System.Data.DataRow fila in datos.Tables["comprobanteDiario"].Rows)
-                    Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Importar(fila["Serie"].ToString(), Convert.ToInt32(fila["Numero"]), Convert.ToDateTime(fila["FechaEmision"]), fila["Concepto"].ToString(),
-                        fila["Referencia"].ToString(), fila["CodigoCuentaContable"].ToString(), fila["ConceptoDetalle"].ToString(), Convert.ToDecimal(fila["Debe"]), Convert.ToDecimal(fila["Haber"]));
+                    Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Importar(fila["Serie"].ToString(), Convert.ToInt32(fila["Numero"]), Convert.ToDateTime(fila["FechaEmision"], System.Globalization.CultureInfo.InvariantCulture), fila["Concepto"].ToString(),
+                        fila["Referencia"].ToString(), fila["CodigoCuentaContable"].ToString(), fila["ConceptoDetalle"].ToString(), Convert.ToDecimal(fila["Debe"], System.Globalization.CultureInfo.InvariantCulture), Convert.ToDecimal(fila["Haber"], System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception ex)
             {

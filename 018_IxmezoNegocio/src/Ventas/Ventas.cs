@@ -790,7 +790,7 @@ namespace Ixmezo.Negocio.Ventas
                 System.Data.DataSet datos = new System.Data.DataSet();
                 datos.ReadXml(System.IO.Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, archivo));
                 foreach (System.Data.DataRow fila in datos.Tables["venta"].Rows)
-                    Ixmezo.Datos.Async.Ventas.Ventas.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["VentaId"]), Convert.ToDateTime(fila["FechaEmision"]));
+                    Ixmezo.Datos.Async.Ventas.Ventas.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["VentaId"]), Convert.ToDateTime(fila["FechaEmision"], System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception ex)
             {
