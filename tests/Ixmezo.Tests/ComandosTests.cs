@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Ixmezo.Entorno;
 using Xunit;
 using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
@@ -82,6 +84,26 @@ namespace Ixmezo.Tests
             Assert.Equal(Hecho, ventana.Ejecutar("compras --codigo --importar ComprasRallaria_202307.xml"));
             Assert.Equal(Hecho, ventana.Ejecutar("compras --codigo --importar ComprasRallaria_202307.xml"));
             Assert.Equal("1:230.00000000", Valor("SELECT CONCAT(COUNT(*), ':', MAX(Total)) FROM Compra WHERE TerceroId = 1902 AND NumeroReferencia = '000001905'"));
+        }
+
+        /// <summary>
+        /// The menu of every module goes to its file beside the program and comes back from it as
+        /// new entries; the farms of a file beside the program are added once.
+        /// </summary>
+        [Fact]
+        public void LosMenusYLasFincasVuelvenDeSusArchivos()
+        {
+            int menus = Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Menu"));
+            Assert.Equal("Comando ejecutado satisfactorimente.", ventana.Ejecutar("menu --exportar"));
+            int exportados = Directory.GetFiles(Variables.PathAplicacion, "Menu_*.xml").Sum(f => Regex.Matches(File.ReadAllText(f), "<Menu>").Count);
+            Assert.True(exportados > 0);
+            Assert.Equal("Comando ejecutado satisfactorimente.", ventana.Ejecutar("menu --importar"));
+            Assert.Equal(menus + exportados, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM Menu")));
+
+            File.WriteAllText(Path.Combine(Variables.PathAplicacion, "Fincas.xml"), "<fincas><finca><Codigo>F1901</Codigo><Nombre>LA ESPERANZA</Nombre><Notas /></finca></fincas>");
+            Assert.Equal("Inventario corregido satisfactoriamente.", ventana.Ejecutar("fincas --importar"));
+            Assert.Equal("Inventario corregido satisfactoriamente.", ventana.Ejecutar("fincas --importar"));
+            Assert.Equal("1", Valor("SELECT COUNT(*) FROM Finca WHERE Codigo = 'F1901' AND Nombre = 'LA ESPERANZA'"));
         }
 
         /// <summary>
