@@ -313,6 +313,35 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// A stored journal voucher opened for editing, as the list of issued vouchers opens it,
+        /// keeps its number and takes the new concept and amounts of its lines.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioModificadoGuardaSusNuevosMontos()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 40.00M, Capital, 40.00M));
+            object numero = Valor("SELECT NumeroTipoComprobante FROM LibroDiario WHERE LibroDiarioId = " + libroDiarioId);
+
+            Form diario = null;
+            Assert.Empty(Mensajes(() => diario = new Ixmezo.Winforms.Contabilidad.frmEdicionComprobanteDiario(libroDiarioId)));
+            using (diario)
+            {
+                ComprobanteDiario comprobante = Campo<ComprobanteDiario>(diario, "_ComprobanteDiario");
+                Assert.Equal(libroDiarioId, comprobante.LibroDiarioId);
+                comprobante.AsignarMonto(0, 45.00M, 0.00M);
+                comprobante.AsignarMonto(1, 0.00M, 45.00M);
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO MODIFICADO";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-MODIFICADO";
+                diario.GetType().GetMethod("CalcularTotales", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diario, null);
+                Assert.Equal("¿Desea guardar este comprobante?", Guardar(diario, "mnuGuardar").First());
+            }
+
+            Assert.Equal(new object[] { 45.00M, "DIARIO MODIFICADO", numero },
+                new[] { Valor("SELECT Debe FROM LibroDiario WHERE LibroDiarioId = " + libroDiarioId), Valor("SELECT Concepto FROM LibroDiario WHERE LibroDiarioId = " + libroDiarioId), Valor("SELECT NumeroTipoComprobante FROM LibroDiario WHERE LibroDiarioId = " + libroDiarioId) });
+            Assert.Equal(new[] { 45.00M, 0.00M }, DetalleLibroDiario.Get().Consultar(libroDiarioId).Select(d => d.Debe));
+        }
+
+        /// <summary>
         /// A cash receipt entered from its menu option is stored with its payment and the account it
         /// settles; its printout opens after it.
         /// </summary>

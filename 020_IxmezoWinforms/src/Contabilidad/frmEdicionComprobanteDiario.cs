@@ -220,8 +220,8 @@ namespace Ixmezo.Winforms.Contabilidad
                 ConsultarTiposComprobanteDiario();
                 ConsultarPuntosEmision();
                 ConsultarDocumentos();
-                ConfigurarCampos(0);
                 MostrarDatos(libroDiarioId);
+                ConfigurarCampos(0);
                 ConsultarProcesos();
                 ConfigurarCentrosCosto();
                 List<Proceso> coleccionLocal = Ixmezo.Negocio.Sistema.Procesos.Get().Consultar(18);
