@@ -12,7 +12,18 @@ UPDATE `Parametro` SET `Concepto_Retencion_Impuesto_Renta_FacturaId` = 15, `Conc
 INSERT IGNORE INTO `TipoProveedor` (`TipoProveedorId`, `Codigo`, `Nombre`) VALUES (1, '01', 'PERSONA NATURAL'), (2, '02', 'SOCIEDAD');
 INSERT IGNORE INTO `SustentoTributario` (`SustentoTributarioId`, `Codigo`, `Nombre`) VALUES
   (1, '01', 'CREDITO TRIBUTARIO PARA DECLARACION DE IVA'), (2, '02', 'COSTO O GASTO PARA DECLARACION DE IMPUESTO A LA RENTA');
+-- The VAT withholding concepts a supplier type is given for the company's withholding agent type; other modules may seed the same rows.
+INSERT IGNORE INTO `ConceptoRetencionIVA` (`ConceptoRetencionIVAId`, `Codigo`, `Nombre`, `Porcentaje`, `Genero`, `TipoImpuesto`) VALUES
+  (1, '1', 'RETENCION IVA 30% BIENES', 30, 'Fisico', 'IVA'), (2, '2', 'RETENCION IVA 70% SERVICIOS', 70, 'Servicio', 'IVA');
 INSERT INTO `GrupoTercero` (`GrupoTerceroId`, `Codigo`, `Nombre`, `Cliente`, `Proveedor`, `Activo`) VALUES (1, '001', 'GRUPO GENERAL', 'S', 'S', 'S');
+-- The province, canton and delivery area a customer's delivery address is chosen from; other modules may seed the same rows.
+INSERT IGNORE INTO `Provincia` (`ProvinciaId`, `Codigo`, `Nombre`) VALUES (1, '09', 'GUAYAS');
+INSERT IGNORE INTO `Canton` (`CantonId`, `ProvinciaId`, `Codigo`, `Nombre`) VALUES (1, 1, '0901', 'GUAYAQUIL');
+INSERT IGNORE INTO `AreaDistribucionEntrega` (`AreaDistribucionEntregaId`, `CantonId`, `Codigo`, `Nombre`) VALUES (1, 1, '001', 'CENTRO');
+-- The sales zone and the seller a customer is given in the third-party screen, which opens with the first of each.
+INSERT IGNORE INTO `ZonaVenta` (`ZonaVentaId`, `Codigo`, `Nombre`) VALUES (1, '001', 'ZONA GENERAL');
+INSERT IGNORE INTO `Tercero` (`TerceroId`, `Codigo`, `Identificacion`, `Nombre`, `Vendedor`, `Activo`) VALUES (9000, 'V001', '9999999999', 'VENDEDOR GENERAL', 'S', 'S');
+INSERT IGNORE INTO `TerceroVendedor` (`TerceroVendedorId`, `TerceroId`, `Codigo`, `Activo`) VALUES (1, 9000, '001', 'S');
 INSERT INTO `UnidadMedida` (`UnidadMedidaId`, `UnidadMedidaBasicaId`, `Codigo`, `Nombre`, `Basica`, `Factor`) VALUES (1, 0, 'UND', 'UNIDAD', 'S', 1);
 
 -- Menu: group 8001 MAESTROS under PANEL CONTROL (module 4) and the master-data screens it opens.

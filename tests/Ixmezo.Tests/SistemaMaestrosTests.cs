@@ -557,6 +557,35 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A delivery address added in its dialog from a customer's form, its area chosen by province and
+        /// canton, is saved with the customer.
+        /// </summary>
+        [Fact]
+        public void UnDatoDeEntregaAgregadoSeGuardaConElCliente()
+        {
+            int terceroId = AgregarCliente("C-ENTREGA", "0915678908", "CLIENTE ENTREGA");
+            Ejecutar("REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES (9101, '10102', '10102', 'CLIENTES', 2, 'Activo', 'Detalle', 'Deudora');" +
+                "UPDATE Parametro SET Cuenta_Contable_Cuenta_Cobrar_Predeterminada = 9101");
+            Ixmezo.Winforms.Sistema.frmEdicionTercero tercero = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => tercero = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Modificar, terceroId)));
+            Control<CheckBox>(tercero, "chkValidarRUC").Checked = false;
+            Control<ComboBox>(tercero, "cmbVendedores").SelectedIndex = 0;
+            tercero.Show();
+            Button agregar = Control<Button>(tercero, "btnAgregarDatoEntrega");
+            Control<TabControl>(tercero, "tabDatos").SelectedTab = (TabPage)agregar.Parent.Parent;
+            var mensajes = SistemaSeguridadTests.Responder(() => agregar.PerformClick(),
+                (Ixmezo.Winforms.Sistema.frmEdicionDatoEntregaTerceroCliente dialogo) =>
+                {
+                    Control<TextBox>(dialogo, "txtReferencia").Text = "JUNTO AL PARQUE";
+                    Control<Button>(dialogo, "btnAceptar").PerformClick();
+                });
+            mensajes.AddRange(Responder(() => Pulsar(tercero, "btnGuardar")));
+
+            Assert.True("1 CENTRO JUNTO AL PARQUE".Equals(Leer("SELECT CONCAT(d.AreaDistribucionEntregaId, ' ', d.Direccion, ' ', d.Referencia) FROM DatoEntregaTerceroCliente d " +
+                "INNER JOIN TerceroCliente c ON c.TerceroClienteId = d.TerceroClienteId WHERE c.TerceroId = " + terceroId)), string.Join(" / ", mensajes));
+        }
+
+        /// <summary>
         /// A customer edited as a supplier keeps its one customer row, gains the supplier role and saves its new name.
         /// </summary>
         [Fact]
@@ -634,6 +663,31 @@ namespace Ixmezo.Tests
 
             Assert.True(regimen.OkReturn, string.Join(" / ", mensajes));
             Assert.Equal("2 2", Leer("SELECT CONCAT(TipoProveedorId, ' ', SustentoTributarioId) FROM TerceroProveedor WHERE TerceroProveedorId = " + proveedorId));
+        }
+
+        /// <summary>
+        /// The VAT withholding concepts ticked in their dialog, opened from a supplier's tax regime, are kept for
+        /// the company's withholding agent type and the supplier type chosen, in place of those it had.
+        /// </summary>
+        [Fact]
+        public void LosConceptosDeRetencionDelTipoDeProveedorSeGuardan()
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo, ClaseContribuyente) VALUES ('P-RIVA', '0993345678001', 'SOCIEDAD RETENCION', 'S', 'S', 'OTROS')");
+            Ejecutar("INSERT INTO TerceroProveedor (TerceroId, TipoProveedorId, SustentoTributarioId) VALUES (" + terceroId + ", 2, 1)");
+            Ejecutar("INSERT INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId) VALUES (" + Variables.Empresa.TipoAgenteRetencionId + ", 2, 2)");
+
+            var regimen = new Ixmezo.Winforms.Sistema.frmEdicionRegimenTercero(terceroId);
+            regimen.Show();
+            var mensajes = SistemaSeguridadTests.Responder(() => Control<Button>(regimen, "btnModificarTercero").PerformClick(),
+                (Ixmezo.Winforms.Sistema.frmEdicionPorcentajesRetencionPorTipoAgentePorTipoProveedor dialogo) =>
+                {
+                    var conceptos = Control<CheckedListBox>(dialogo, "lstConceptos");
+                    for (int i = 0; i < conceptos.Items.Count; i++) conceptos.SetItemChecked(i, conceptos.Items[i].ToString().StartsWith("1 - "));
+                    Control<Button>(dialogo, "btnGuardar").PerformClick();
+                });
+
+            Assert.True("1".Equals(Convert.ToString(Leer("SELECT GROUP_CONCAT(ConceptoRetencionIVAId) FROM ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor WHERE TipoProveedorId = 2 AND TipoAgenteRetencionId = "
+                + Variables.Empresa.TipoAgenteRetencionId))), string.Join(" / ", mensajes));
         }
 
         /// <summary>

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spAreasDistribucionEntregaConsultarOrdenNombre`(IN _CiudadId INT)
+BEGIN
+    SELECT * FROM AreaDistribucionEntrega WHERE CantonId = _CiudadId ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spConceptosRetencionIVAConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM ConceptoRetencionIVA ORDER BY Codigo;
+END
