@@ -529,6 +529,30 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The group assignment screen (menu "Asignar Grupo de Terceros") lists the invoices of the
+        /// dates that belong to no group; the ticked one joins the group chosen and leaves the list.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGruposAsignaElGrupoALaCompraMarcada()
+        {
+            Ejecutar("REPLACE INTO GrupoTercero (GrupoTerceroId, Codigo, Nombre, Cliente, Proveedor, Activo) VALUES (1, '01', 'GRUPO DE PRUEBA', 'N', 'S', 'S')");
+            Compra compra = Factura(Proveedor, Contado, "9701", (Exento, 1, 1.00M));
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Ixmezo.Winforms.Compras.frmAsignacionGrupoTerceroComprobantesCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmAsignacionGrupoTerceroComprobantesCompra(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.ForEach(c => c.Seleccionado = c.CompraId == compraId);
+                Control<ComboBox>(pantalla, "cboGruposTerceros").SelectedValue = 1;
+                SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+                Assert.DoesNotContain(pantalla._Compras, c => c.CompraId == compraId);
+            }
+            Assert.Equal(1, Convert.ToInt32(Valor("SELECT GrupoTerceroId FROM Compra_GrupoTercero WHERE CompraId = " + compraId)));
+        }
+
+        /// <summary>
         /// An invoice typed in the entry screen (toolbar "Nuevo"): supplier, one line of 10 taxed units
         /// at 5.00, and the supplier's document accepted in the payment dialog, is saved with its total
         /// and the goods enter the warehouse.

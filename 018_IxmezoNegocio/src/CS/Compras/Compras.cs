@@ -569,6 +569,26 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The ticked purchases leave the group of third parties they had and join the one given
+        /// (none with 0).
+        /// </summary>
+        public void AsignarGrupoTercero(List<ComprobantesCompra> comprobantes, int grupoTerceroId)
+        {
+            try
+            {
+                foreach (ComprobantesCompra c in comprobantes.FindAll(c => c.Seleccionado))
+                {
+                    Ixmezo.Datos.Compras.CompraPorGrupoTercero.Get().EliminarPorCompra(c.CompraId);
+                    if (grupoTerceroId > 0) Ixmezo.Datos.Compras.CompraPorGrupoTercero.Get().Agregar(c.CompraId, grupoTerceroId);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Each ticked purchase settlement gets the access key of its series, number and date.
         /// </summary>
         public void GenerarClaveAcceso(List<ComprobantesCompra> comprobantes)
