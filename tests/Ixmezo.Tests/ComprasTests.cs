@@ -553,6 +553,31 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The state screen of withholding vouchers (menu "Estado de Comprobantes de Retención")
+        /// lists the vouchers of a state and moves the ticked one to the new state chosen.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeEstadosCambiaElEstadoDelComprobanteDeRetencion()
+        {
+            Compra compra = Factura(Proveedor, Contado, "8101", (Gravado, 1, 10.00M));
+            int retencionId = RetencionImpuestoPorCompra.Get().ConsultarPorCompra(Compras.Get().Guardar(Modo.Agregar, compra)).Single().RetencionImpuestoId;
+            Ejecutar("UPDATE RetencionImpuesto SET EstadoDocumentoId = " + (int)Constantes.ESTADO_DOCUMENTO.APROBADO + " WHERE RetencionImpuestoId = " + retencionId);
+            Ixmezo.Winforms.Compras.frmEdicionEstadoDocumentosComprobantesRetencion pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionEstadoDocumentosComprobantesRetencion(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                pantalla.txtFechaDesde.Text = pantalla.txtFechaHasta.Text = compra.FechaEmision.ToShortDateString();
+                Control<ComboBox>(pantalla, "cboEstadosDocumentos").SelectedValue = (int)Constantes.ESTADO_DOCUMENTO.APROBADO;
+                Control<ComboBox>(pantalla, "cboNuevoEstadoDocumento").SelectedValue = (int)Ixmezo.Entidades.EstadoDocumento.EstadosDocumentos.Pendiente;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._RetencionesImpuestos.ForEach(r => r.Seleccionado = r.RetencionImpuestoId == retencionId);
+                Control<System.Windows.Forms.Control>(pantalla, "txtMotivo").Text = "PRUEBA";
+                SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+            }
+            Assert.Equal((int)Ixmezo.Entidades.EstadoDocumento.EstadosDocumentos.Pendiente, RetencionesImpuesto.Get().Consultar(retencionId).Single().EstadoDocumentoId);
+        }
+
+        /// <summary>
         /// An invoice typed in the entry screen (toolbar "Nuevo"): supplier, one line of 10 taxed units
         /// at 5.00, and the supplier's document accepted in the payment dialog, is saved with its total
         /// and the goods enter the warehouse.

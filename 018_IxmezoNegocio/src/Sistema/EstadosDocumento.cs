@@ -53,6 +53,11 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public List<Ixmezo.Entidades.EstadoDocumento> Consultar(Ixmezo.Entidades.EstadoDocumento.EstadosDocumentos estadoDocumento)
+        {
+            return Consultar((int)estadoDocumento);
+        }
+
         /// <summary>
         /// Método que consulta en la base de datos las EstadosDocumento ordenados por el nombre.
         /// </summary>
