@@ -37,7 +37,7 @@ namespace Ixmezo.Tests
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (10, 1, 'P10', 'CELULAR', 'Fisico', 'S', 'N', 'P', 1, 'S'), " +
-                    "(11, 1, 'P11', 'AVENA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (12, 1, 'P12', 'CEBADA', 'Fisico', 'N', 'S', 'P', 1, 'S');" +
+                    "(11, 1, 'P11', 'AVENA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (12, 1, 'P12', 'CEBADA', 'Fisico', 'N', 'S', 'P', 1, 'S'), (13, 1, 'P13', 'SOYA', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -275,6 +275,33 @@ namespace Ixmezo.Tests
             Assert.Equal(6M, Stock(1, 4));
             Assert.Equal(2M, Stock(1, 5));
             Assert.Equal(10.00M, Costo(1, 5));
+        }
+
+        /// <summary>
+        /// A transformation into several products shares the cost consumed among them by
+        /// quantity, the last one taking the cents the rounding leaves; where the totals typed are
+        /// to be checked, totals that do not add up to the cost consumed are refused.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionEnVariosProductosRepartePorCantidad()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            Ingresar(1, 13, 1, 10.00M);
+            var transformacion = new TransformacionProducto();
+            transformacion.AsignarModo(Modo.Agregar);
+            transformacion.AsignarMultiplesPoductosIngresos(true);
+            transformacion.AsignarBodegaOrigen(1);
+            transformacion.AsignarBodegaDestino(1);
+            transformacion.AsignarProductoEgreso(0, hoy, 1, Producto(13));
+            transformacion.AsignarCantidadEgreso(0, hoy, 1, 1);
+            transformacion.AsignarProductoIngreso(5, hoy, 1, 1);
+            transformacion.AsignarProductoIngreso(9, hoy, 1, 2);
+            transformacion.Procesar();
+            Assert.Equal(new[] { 3.33M, 6.67M }, transformacion.OtroIngreso.Detalle.Where(d => d.Seleccionado).Select(d => d.Total.Value));
+
+            transformacion.AsignarValidarTotalDetalleIngreso(true);
+            transformacion.OtroIngreso.Detalle.First(d => d.Seleccionado).Total = 3.00M;
+            Assert.Throws<NegocioException>(() => transformacion.Procesar());
         }
 
         /// <summary>
