@@ -20,14 +20,15 @@ namespace Ixmezo.Tests
                 "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, NumeroArchivoAsistencia, Sueldo, Activo) VALUES (1801, 1801, 7, 600, 'S');" +
                 "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Activo) VALUES " +
                 "(1802, 2, '1802', '0922222222', 'EMPLEADA DOS', 'S'), (1803, 2, '1803', '0933333333', 'EMPLEADO TRES', 'S');" +
-                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Comision, Bono, PorcentajeAporteIESS, DecimoTercerSueldo, TipoFondoReserva, PorcentajeFondoReserva, Activo) VALUES " +
-                "(1802, 1802, 600, 50, 20, 9.45, 0, 'IESS', 8.33, 'S'), (1803, 1803, 500, 0, 0, 9.45, 12, 'Empleado', 8.33, 'S');" +
+                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Salario, Comision, Bono, PorcentajeAporteIESS, DecimoTercerSueldo, DecimoCuartoSueldo, TipoFondoReserva, PorcentajeFondoReserva, Activo) VALUES " +
+                "(1802, 1802, 600, 460, 50, 20, 9.45, 0, 0, 'IESS', 8.33, 'S'), (1803, 1803, 500, 460, 0, 0, 9.45, 12, 3, 'Empleado', 8.33, 'S');" +
                 "REPLACE INTO RolAnticipoNomina (RolAnticipoNominaId, ContratoNominaId, Monto, Anio, Mes) VALUES (1802, 1802, 100, YEAR(CURDATE()), MONTH(CURDATE()));");
         }
 
         /// <summary>
         /// The month's pay roll of each contract marked adds its earnings (salary, commission,
-        /// bonus, the thirteenth salary or the reserve fund where the contract pays them monthly)
+        /// bonus, the thirteenth and fourteenth salaries or the reserve fund where the contract pays
+        /// them monthly, else provisioned)
         /// and takes off its deductions (the personal social security share, the month's advance).
         /// </summary>
         [Fact]
@@ -45,8 +46,8 @@ namespace Ixmezo.Tests
                 });
                 Assert.Equal(new[] { "Proceso realizado satisfactoriamente." }, Mensajes);
             }
-            Assert.Equal("1802:724.17-161.43=562.74|1803:541.65-47.25=494.40", Escalar(
-                "SELECT GROUP_CONCAT(ContratoNominaId, ':', ROUND(TotalIngresos, 2), '-', ROUND(TotalEgresos, 2), '=', ROUND(Total, 2) ORDER BY ContratoNominaId SEPARATOR '|') " +
+            Assert.Equal("1802:762.50-161.43=601.07/0.00|1803:541.65-47.25=494.40/38.33", Escalar(
+                "SELECT GROUP_CONCAT(ContratoNominaId, ':', ROUND(TotalIngresos, 2), '-', ROUND(TotalEgresos, 2), '=', ROUND(Total, 2), '/', ROUND(DecimoCuartoSueldoProvision, 2) ORDER BY ContratoNominaId SEPARATOR '|') " +
                 "FROM RolPagoNomina WHERE ContratoNominaId IN (1802, 1803)"));
         }
 
@@ -108,6 +109,52 @@ namespace Ixmezo.Tests
                 Assert.Empty(Mensajes);
             }
             Assert.Equal("1801:EGRESO:100.00", Escalar("SELECT CONCAT(LibroCajaId, ':', Tipo, ':', ROUND(Monto, 2)) FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1803"));
+        }
+
+        /// <summary>
+        /// The amount a disbursement voucher pays of an advance roll, changed in its dialog, is
+        /// stored for the roll.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDelRolDeAnticipoCambiaSuMonto()
+        {
+            Escalar("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, FechaEmision, Serie, Numero, Monto) VALUES (1802, 1, 35, 1, CURDATE(), '001001', 1802, 150);" +
+                "REPLACE INTO RolAnticipoNomina (RolAnticipoNominaId, ContratoNominaId, Monto, Anio, Mes) VALUES (1804, 1801, 100, YEAR(CURDATE()), MONTH(CURDATE()));" +
+                "DELETE FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1804;" +
+                "INSERT INTO LibroCaja_RolAnticipoNomina (LibroCajaId, RolAnticipoNominaId, Tipo, Monto) VALUES (1802, 1804, 'EGRESO', 100);");
+            using (var pantalla = Abrir(() => new frmEdicionEgresoRolAnticipoNomina(1804, 1802, 100)))
+            {
+                pantalla.txtMontoAnticipo.Text = "70";
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Empty(Mensajes);
+            }
+            Assert.Equal("1802:70.00", Escalar("SELECT GROUP_CONCAT(LibroCajaId, ':', ROUND(Monto, 2)) FROM LibroCaja_RolAnticipoNomina WHERE RolAnticipoNominaId = 1804"));
+        }
+
+        /// <summary>
+        /// Processing the fortnight advances pays each marked contract its advance in a cash
+        /// disbursement from the account chosen, and makes the month's advance roll it pays.
+        /// </summary>
+        [Fact]
+        public void ElAnticipoDeQuincenaSePagaConUnEgresoPorContrato()
+        {
+            Escalar("REPLACE INTO CuentaContable (CuentaContableId, CuentaContablePadreId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza, Tercero, CentroCosto) VALUES " +
+                "(18101, 1, '1101', '1101', 'CAJA NOMINA', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'), (18102, 1, '1102', '1102', 'ANTICIPOS DE SUELDOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N');" +
+                "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Empleado, Activo) VALUES (1804, 2, '1804', '0944444444', 'EMPLEADA CUATRO', 'S', 'S');" +
+                "REPLACE INTO ContratoNomina (ContratoNominaId, TerceroId, Sueldo, Anticipo, Cuenta_Contable_Nomina_Anticipo_Sueldo, Activo) VALUES (1804, 1804, 600, 120, 18102, 'S');" +
+                "DELETE FROM RolAnticipoNomina WHERE ContratoNominaId = 1804;");
+            var contratos = new System.Collections.Generic.List<Ixmezo.Clases.ContratoNomina>
+            {
+                new Ixmezo.Clases.ContratoNomina { ContratoNominaId = 1804, TerceroId = 1804, TerceroNombre = "EMPLEADA CUATRO", Anticipo = 120, Cuenta_Contable_Nomina_Anticipo_Sueldo = 18102, Seleccionado = true }
+            };
+            using (var pantalla = Abrir(() => new frmProcesamientoRolesAnticipoNomina(contratos, System.DateTime.Today.Year, System.DateTime.Today.Month)))
+            {
+                Control<ComboBox>(pantalla, "cboCuentasContables").SelectedValue = 18101;
+                Atender(() => Pulsar(pantalla, "btnProcesar"));
+                Assert.Empty(Mensajes);
+            }
+            Assert.Equal("120.00|120.00|120.00", Escalar("SELECT CONCAT(ROUND(r.Monto, 2), '|', ROUND(x.Monto, 2), '|', ROUND(l.Monto, 2)) FROM RolAnticipoNomina r " +
+                "INNER JOIN LibroCaja_RolAnticipoNomina x ON x.RolAnticipoNominaId = r.RolAnticipoNominaId INNER JOIN LibroCaja l ON l.LibroCajaId = x.LibroCajaId WHERE r.ContratoNominaId = 1804"));
         }
 
         /// <summary>

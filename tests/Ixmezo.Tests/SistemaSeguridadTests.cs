@@ -607,6 +607,145 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// The data diagnosis of a period of the fiscal year, over a purchase with no lines and no
+        /// inventory, two daily purchase vouchers of its day and a cash voucher with no journal
+        /// voucher, reports each of them in its log.
+        /// </summary>
+        [Fact]
+        public void ElDiagnosticoDelPeriodoReportaLasDiferenciasDeSusDocumentos()
+        {
+            Sql("REPLACE INTO EjercicioContable (EjercicioContableId, Ejercicio, Descripcion, Estado) VALUES (910001, 2035, 'T_M10 2035', 'A')");
+            // 007 reads the period as yyyyMM.
+            Sql("REPLACE INTO PeriodoContable (PeriodoContableId, EjercicioContableId, Periodo, Descripcion, Estado) VALUES (910001, 910001, 203503, 'T_M10 MARZO', 'A')");
+            Sql("REPLACE INTO Tercero (TerceroId, Identificacion, Nombre) VALUES (910001, '0999999999001', 'T_M10 PROVEEDOR')");
+            Sql("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (910001, 1, 1, 910001, 1, '2035-03-10', '2035-03-10', '001-001', 910001, 100)");
+            Sql("REPLACE INTO LibroDiario (LibroDiarioId, ProcesoId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Monto) VALUES (910001, 59, 1, 1, '2035-03-10', 100), (910002, 59, 1, 1, '2035-03-10', 100)");
+            Sql("REPLACE INTO LibroDiario_Compra (LibroDiario_CompraId, LibroDiarioId, CompraId) VALUES (910001, 910001, 910001), (910002, 910002, 910001)");
+            Sql("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Monto) VALUES (910001, 1, 45, 1, '2035-03-11', '2035-03-11', '001-001', 910001, 50)");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // The culture Program.Main sets: 007 reads its dates day first.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                using (var diagnostico = new frmAnalisisDatos())
+                {
+                    Assert.Empty(Responder(() => diagnostico.Show()));
+                    Control<TabControl>(diagnostico, "tabControl1").SelectedTab = Control<TabPage>(diagnostico, "tabAnalisisDocumentos");
+                    Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 910001;
+                    Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = 910001;
+                    Assert.Empty(Responder(() => Control<Button>(diagnostico, "btnEjecutarDiagnostico").PerformClick()));
+                    string registro = Control<RichTextBox>(diagnostico, "txtLog").Text;
+                    Assert.Matches(@"T_M10 MARZO \[0?1/03/2035\] - \[31/03/2035\]", registro);
+                    Assert.Contains("[001-001-910001] NO TIENE DOCUMENTO E INVENTARIO.", registro);
+                    Assert.Contains(":: COMPRAS ::", registro);
+                    Assert.Contains("[COMPRAS FACTURA 001-001-910001] Existen diferencias entre la suma del detalle [0", registro);
+                    Assert.Contains("[COMPRA] Existen [2] comprobantes de diario de compras", registro);
+                    Assert.Contains("[LIBRO CAJA ARQUEO 001-001-910001] No tiene comprobante de diario relacionado.", registro);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>
+        /// The database tools correct the costs of the chosen year: an inventory document gets
+        /// again the total of its lines.
+        /// </summary>
+        [Fact]
+        public void LasHerramientasCorrigenElCostoDelInventarioDelEjercicio()
+        {
+            Sql("REPLACE INTO Inventario (InventarioId, FechaEmision, Total) VALUES (910001, CURDATE(), 999)");
+            Sql("REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, Total) VALUES (910001, 910001, 40)");
+            using (var herramientas = new frmHerramientasBaseDatos())
+            {
+                Assert.Empty(Responder(() => herramientas.Show()));
+                Control<CheckBox>(herramientas, "chkCorregirCosto").Checked = true;
+                Assert.Empty(Responder(() => Control<Button>(herramientas, "btnCorregirBaseDatos").PerformClick()));
+                decimal total = 999;
+                var espera = Stopwatch.StartNew();
+                while (total != 40 && espera.ElapsedMilliseconds < 30000)
+                {
+                    Application.DoEvents();
+                    total = Convert.ToDecimal(Valor("SELECT Total FROM Inventario WHERE InventarioId = 910001"));
+                }
+                Assert.Equal(40M, total);
+            }
+        }
+
+        /// <summary>
+        /// The audit of documents lists, for the dates and state chosen, who wrote which document.
+        /// </summary>
+        [Fact]
+        public void LaAuditoriaDeDocumentosListaLosDocumentosDelDia()
+        {
+            Sql("REPLACE INTO AuditoriaDocumento (AuditoriaDocumentoId, EstadoDocumentoId, PuntoEmisionId, DocumentoId, ComprobanteId, SesionId, Fecha, Motivo) VALUES (910001, 1, 1, 6, 910001, 0, NOW(), 'T_M10 AUDITORIA')");
+            using (var auditoria = new frmConsultaAuditoriaDocumentos())
+            {
+                Assert.Empty(Responder(() => auditoria.Show()));
+                Assert.Empty(Responder(() => Control<Button>(auditoria, "btnGenerar").PerformClick()));
+                var filas = Control<DataGridView>(auditoria, "grdDetalle").Rows.Cast<DataGridViewRow>().Select(r => (Ixmezo.Clases.AuditoriaDocumento)r.DataBoundItem);
+                Ixmezo.Clases.AuditoriaDocumento fila = filas.Single(a => a.Motivo == "T_M10 AUDITORIA");
+                Assert.Equal(new object[] { "VENTAS FACTURA", "910001", "INGRESADO" }, new object[] { fila.NombreDocumento, fila.NumeroDocumento, fila.NombreEstadoDocumento });
+            }
+        }
+
+        /// <summary>
+        /// The numbering of documents finds a sale by its series and number and gives it another number.
+        /// </summary>
+        [Fact]
+        public void LaNumeracionDeDocumentosCambiaElNumeroDeUnaVenta()
+        {
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910002, 1, 6, 1, 1, CURDATE(), '001001', 910002)");
+            using (var numeracion = new frmEdicionNumeroDocuentoDocumentos())
+            {
+                Assert.Empty(Responder(() => numeracion.Show()));
+                Control<ComboBox>(numeracion, "cboDocumentos").SelectedValue = 6;
+                Control<Control>(numeracion, "txtSerieActual").Text = "001001";
+                Control<Control>(numeracion, "txtNumeroActual").Text = "910002";
+                Assert.Empty(Responder(() => Control<Button>(numeracion, "btnBuscar").PerformClick()));
+                Control<Control>(numeracion, "txtNumeroNuevo").Text = "910012";
+                Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Responder(() => Control<Button>(numeracion, "btnGuardar").PerformClick()));
+            }
+            Assert.Equal(910012, Convert.ToInt32(Valor("SELECT Numero FROM Venta WHERE VentaId = 910002")));
+        }
+
+        /// <summary>
+        /// The emission date of a document opened from its id changes to the date typed.
+        /// </summary>
+        [Fact]
+        public void LaFechaDeEmisionDeUnaVentaCambiaALaEscrita()
+        {
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910004, 1, 6, 1, 1, '2031-01-15', '001001', 910004)");
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                using (var fecha = new frmEdicionFechaEmisionDocuento(6, 910004))
+                {
+                    Assert.Empty(Responder(() => fecha.Show()));
+                    Control<Control>(fecha, "txtFechaEmision").Text = "20/01/2031";
+                    Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Responder(() => Control<Button>(fecha, "btnGuardar").PerformClick()));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+            Assert.Equal(new System.DateTime(2031, 1, 20), Convert.ToDateTime(Valor("SELECT FechaEmision FROM Venta WHERE VentaId = 910004")));
+        }
+
+        static object Valor(string consulta)
+        {
+            using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))
+            {
+                conexion.Open();
+                return new MySql.Data.MySqlClient.MySqlCommand(consulta, conexion).ExecuteScalar();
+            }
+        }
+
         /// <summary>A thread's context whose posted work runs when the test drains it.</summary>
         internal class Bucle : System.Threading.SynchronizationContext
         {
