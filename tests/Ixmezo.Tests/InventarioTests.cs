@@ -741,6 +741,41 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Where the weighbridge weighs for other companies, the toolbar's weighing-in opens the list
+        /// of tickets, whose purchase button weighs in for the company of the session: the ticket
+        /// is saved for the purchase process with its gross weight.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeEntradaParaOtrasEmpresasGuardaElTicketDeLaCompra()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas = "S";
+            try
+            {
+                using (var lista = new Ixmezo.Winforms.Inventario.frmConsultaComprobantesBascula())
+                {
+                    lista.Show();
+                    Form pesado = null;
+                    SistemaSeguridadTests.Responder(() => Campo<Button>(lista, "btnCompra").PerformClick(), (Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas pantalla) =>
+                    {
+                        pesado = pantalla;
+                        Ticket(pantalla, "GBA-5959");
+                        Campo<Control>(pantalla, "txtPesoBruto").Text = "11000";
+                        Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                    }, (Action<Form>)(v => { }));
+                    // Disposed here, as the screens the other tests open: the list leaves it to its finalizer.
+                    pesado.Dispose();
+                }
+                using (var conexion = BaseDatosTests.Abrir(Empresa))
+                    Assert.Equal("59 11000", new MySqlCommand("SELECT CONCAT(ProcesoId, ' ', ROUND(PesoBruto)) FROM PesoBascula WHERE Placa = 'GBA-5959'", conexion).ExecuteScalar());
+            }
+            finally
+            {
+                Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas = "N";
+            }
+        }
+
+        /// <summary>
         /// Both weighing-out screens of other companies, the toolbar's and the menu's, load the
         /// entry ticket chosen in the list of entries and, with the tare read, leave its net weight.
         /// </summary>
