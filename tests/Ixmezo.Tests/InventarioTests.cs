@@ -346,7 +346,7 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs on the test's thread what a screen's background worker hands back to it.
+        /// The seeded weighbridge scale.
         /// </summary>
         static Ixmezo.Entidades.Bascula Bascula()
         {
