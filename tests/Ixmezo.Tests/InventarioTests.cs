@@ -646,6 +646,36 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The screen of a transformation into several products issues what is consumed and
+        /// receives each product added with its quantity.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionEnVariosProductosDeLaPantallaLosRecibe()
+        {
+            Ingresar(2, 13, 4, 2.00M);
+            decimal consumido = Stock(2, 13), primero = Stock(2, 5), segundo = Stock(2, 9);
+            var mensajes = new System.Collections.Generic.List<string>();
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacionMultiplesProductosIngreso(Modo.Agregar))
+                mensajes = Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(13));
+                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    foreach (string producto in new[] { "5", "9" })
+                    {
+                        pantalla.BuscarProductoIngreso(producto, 0);
+                        Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
+                        Llamar(pantalla, "btnAgregarProductoIngreso_Click", pantalla, EventArgs.Empty);
+                    }
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.True(consumido - 2 == Stock(2, 13), string.Join(" | ", mensajes));
+            Assert.Equal(new[] { consumido - 2, primero + 1, segundo + 1 }, new[] { Stock(2, 13), Stock(2, 5), Stock(2, 9) });
+        }
+
+        /// <summary>
         /// The list of inventory documents finds a receipt of the day, its view shows it, and the
         /// restore dialog, given a reason, brings it back once annulled.
         /// </summary>
