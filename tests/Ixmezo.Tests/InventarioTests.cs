@@ -676,6 +676,41 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The screen of a transformation by purchase lines takes in the lines of the purchases of
+        /// the days chosen at the emission point chosen and keeps them with the transformation it
+        /// saves.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionPorComprasDeLaPantallaGuardaSusLineasDeCompra()
+        {
+            int punto = Variables.PuntoEmision.PuntoEmisionId;
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Gasto) VALUES " +
+                "(9003, " + punto + ", 1, 1, 1, CURDATE() - INTERVAL 1 DAY, CURDATE() - INTERVAL 1 DAY, '001001', 9003, 'N');" +
+                "REPLACE INTO DetalleCompra (DetalleCompraId, CompraId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total, Genero) VALUES (9003, 9003, 4, 1, 3, 5, 15, 'FISICO');");
+            Ingresar(2, 8, 2, 2.00M);
+            string ayer = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().AddDays(-1).ToShortDateString();
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacionPorDetalleCompra(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
+                    Llamar(pantalla, "AsignarProducto", Producto(8));
+                    Llamar(pantalla, "AsignarCantidad", 1M);
+                    pantalla.BuscarProductoIngreso("9", 0);
+                    Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
+                    Campo<ComboBox>(pantalla, "cboPuntosEmisionCompra").SelectedValue = punto;
+                    Campo<ComboBox>(pantalla, "cboDocumentosCompras").SelectedValue = 1;
+                    Campo<Control>(pantalla, "txtFechaDesdeCompra").Text = ayer;
+                    Campo<Control>(pantalla, "txtFechaHastaCompra").Text = ayer;
+                    Llamar(pantalla, "btnAgregarCompraPorFecha_Click", pantalla, EventArgs.Empty);
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal(1L, new MySqlCommand("SELECT COUNT(*) FROM DetalleCompra_TransformacionProducto WHERE DetalleCompraId = 9003", conexion).ExecuteScalar());
+        }
+
+        /// <summary>
         /// The list of inventory documents finds a receipt of the day, its view shows it, and the
         /// restore dialog, given a reason, brings it back once annulled.
         /// </summary>
