@@ -472,6 +472,19 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Fills a transformation screen with the supplier, the second warehouse as origin and
+        /// destination, and the product consumed with its quantity.
+        /// </summary>
+        static void Consumir(Form pantalla, int productoId, decimal cantidad)
+        {
+            Tercero(pantalla);
+            Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+            Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
+            Llamar(pantalla, "AsignarProducto", Producto(productoId));
+            Llamar(pantalla, "AsignarCantidad", cantidad);
+        }
+
+        /// <summary>
         /// The other-receipt screen (Ctrl+I) saves the lines typed into the warehouse chosen.
         /// </summary>
         [Fact]
@@ -633,11 +646,7 @@ namespace Ixmezo.Tests
             using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacion(Modo.Agregar))
                 Operar(pantalla, () =>
                 {
-                    Tercero(pantalla);
-                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
-                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
-                    Llamar(pantalla, "AsignarProducto", Producto(8));
-                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Consumir(pantalla, 8, 2M);
                     pantalla.BuscarProductoIngreso("9", 0);
                     Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
                     Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
@@ -658,11 +667,7 @@ namespace Ixmezo.Tests
             using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacionMultiplesProductosIngreso(Modo.Agregar))
                 mensajes = Operar(pantalla, () =>
                 {
-                    Tercero(pantalla);
-                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
-                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
-                    Llamar(pantalla, "AsignarProducto", Producto(13));
-                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Consumir(pantalla, 13, 2M);
                     foreach (string producto in new[] { "5", "9" })
                     {
                         pantalla.BuscarProductoIngreso(producto, 0);
@@ -692,11 +697,7 @@ namespace Ixmezo.Tests
             using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacionPorDetalleCompra(Modo.Agregar))
                 Operar(pantalla, () =>
                 {
-                    Tercero(pantalla);
-                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
-                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
-                    Llamar(pantalla, "AsignarProducto", Producto(8));
-                    Llamar(pantalla, "AsignarCantidad", 1M);
+                    Consumir(pantalla, 8, 1M);
                     pantalla.BuscarProductoIngreso("9", 0);
                     Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
                     Campo<ComboBox>(pantalla, "cboPuntosEmisionCompra").SelectedValue = punto;
