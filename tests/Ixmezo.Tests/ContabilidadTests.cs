@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Contabilidad;
@@ -217,8 +218,8 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
 
         /// <summary>
         /// A disbursement paid with a cheque that settles a supplier's invoice: the cash voucher and
-        /// its lines, the cheque in the bank book, the payable's new balance and a balanced journal
-        /// entry debiting the payable account and crediting the bank.
+        /// its lines, the cheque in the bank book (and in its view), the payable's new balance and a
+        /// balanced journal entry debiting the payable account and crediting the bank.
         /// </summary>
         [Fact]
         public void UnEgresoConChequePagaLaCuentaPorPagar()
@@ -242,6 +243,10 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             Ixmezo.Entidades.LibroBanco banco = Ixmezo.Negocio.Banco.LibroBancoPorDetalleLibroCaja.Get().ConsultarPorLibroCaja(cheque.DetalleLibroCajaId).Single();
             Assert.Equal(new object[] { (int)Constantes.DOCUMENTOS.LIBRO_BANCO_CHEQUE, 0.00M, 120.00M, "000123" },
                 new object[] { banco.DocumentoId, banco.Debe, banco.Haber, banco.NumeroDocumento });
+            Form vista = null;
+            Assert.Empty(Mensajes(() => vista = new Ixmezo.Winforms.Banco.frmConsultaCheque(banco.LibroBancoId)));
+            using (vista)
+                Assert.Contains("Documento: 000123", Campo<Control>(vista, "lblDetalle").Text);
             int libroDiarioId = Convert.ToInt32(Valor("SELECT LibroDiarioId FROM LibroDiario_LibroCaja WHERE LibroCajaId = " + libroCajaId));
             List<Ixmezo.Clases.DetalleLibroDiario> asiento = DetalleLibroDiario.Get().Consultar(libroDiarioId);
             Assert.Equal(new[] { Proveedores, Bancos }, asiento.Select(d => d.CuentaContableId));
