@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Ixmezo.Clases;
@@ -134,6 +135,60 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaOrdenDeProduccionSeGuardaYConsumeSuFormulaPorBatches()
         {
+            Formula();
+            using (var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Agregar)))
+            {
+                Control<ComboBox>(pantalla, "cboTiposOrdenProduccion").SelectedValue = 1701;
+                Control<ComboBox>(pantalla, "cboBodegas").SelectedValue = 1;
+                var identificacion = Control<TextBox>(pantalla, "txtIdentificacion");
+                identificacion.Text = "0917060000";
+                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(identificacion, new object[] { new KeyEventArgs(Keys.Return) }));
+                pantalla.BuscarProducto("1708", 0);
+                ElegirFormula(pantalla, "3");
+                Assert.Equal("150.00", Control<TextBox>(pantalla, "txtCantidad").Text);
+                Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
+            }
+
+            Assert.Equal("OPT-00042|150.00|1706", Escalar("SELECT CONCAT(Lote, '|', ROUND(Cantidad, 2), '|', TerceroId) FROM OrdenProduccion WHERE ProductoId = 1708"));
+            Assert.Equal("1706:90.00|1707:60.00", Escalar("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleOtrosEgresos d " +
+                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.ProductoId = 1708"));
+            Assert.Equal("360.00|42", Escalar("SELECT CONCAT(ROUND(o.TotalMaterialesDirectos, 2), '|', t.Numero) FROM OrdenProduccion o INNER JOIN TipoOrdenProduccion t ON t.TipoOrdenProduccionId = o.TipoOrdenProduccionId WHERE o.ProductoId = 1708"));
+        }
+
+        /// <summary>
+        /// An order loaded by its series and number and saved with its formula is marked edited
+        /// and issues the formula by the batches chosen.
+        /// </summary>
+        [Fact]
+        public void LaOrdenBuscadaPorNumeroSeModificaYConsumeSusBatches()
+        {
+            Formula();
+            Escalar("REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, UnidadesBulto, Activo) VALUES " +
+                "(1713, 1, 1, 'PT13', 'ALIMENTO DE LOTE', 'Fisico', 'N', 'N', 1, 'S');" +
+                "REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
+                "(1712, 1701, 1, 1, 1706, 1713, 1, CURDATE(), '001001', 1712, 'L1712', 100);");
+            using (var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Modificar)))
+            {
+                Control<Control>(pantalla, "txtSerie").Text = "001001";
+                var numero = Control<Control>(pantalla, "txtNumero");
+                numero.Text = "1712";
+                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Return) }));
+                Assert.Equal(new[] { "Orden de producción cargada satisfactoriamente." }, Mensajes);
+                ElegirFormula(pantalla, "2");
+                Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
+            }
+            Assert.Equal("1706:60.00|1707:40.00|2", Escalar("SELECT CONCAT(GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|'), '|', MAX(o.EstadoDocumentoId)) FROM DetalleOtrosEgresos d " +
+                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.OrdenProduccionId = 1712"));
+        }
+
+        /// <summary>
+        /// A type of order, a client, two raw materials in stock and the formula 1791 that takes
+        /// 60 and 40 of them for 100 of product 1708 in two batches.
+        /// </summary>
+        static void Formula()
+        {
             Escalar("REPLACE INTO TipoOrdenProduccion (TipoOrdenProduccionId, Codigo, Nombre, TipoProducto, Activo, Numero) VALUES (1701, 'OPT', 'TERMINADO DE PRUEBA', 'TERMINADO', 'S', 41);" +
                 "REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Cliente, Activo) VALUES (1706, 2, '1706', '0917060000', 'CLIENTE DE ORDEN', 'S', 'S');" +
                 "REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, UnidadesBulto, Activo) VALUES " +
@@ -146,39 +201,28 @@ namespace Ixmezo.Tests
             Variables.Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
             InventarioTests.Ingresar(1, 1706, 200, 2);
             InventarioTests.Ingresar(1, 1707, 200, 3);
+        }
 
-            using (var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Agregar)))
+        /// <summary>
+        /// Chooses the formula 1791 on the order's screen and the batches of it in their dialogs.
+        /// </summary>
+        static void ElegirFormula(frmEdicionOrdenProduccion pantalla, string batches)
+        {
+            Atender(() => Pulsar(pantalla, "btnBuscarFormula"), dialogo =>
             {
-                Control<ComboBox>(pantalla, "cboTiposOrdenProduccion").SelectedValue = 1701;
-                Control<ComboBox>(pantalla, "cboBodegas").SelectedValue = 1;
-                var identificacion = Control<TextBox>(pantalla, "txtIdentificacion");
-                identificacion.Text = "0917060000";
-                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(identificacion, new object[] { new KeyEventArgs(Keys.Return) }));
-                pantalla.BuscarProducto("1708", 0);
-                Atender(() => Pulsar(pantalla, "btnBuscarFormula"), dialogo =>
+                if (dialogo is frmConsultaFormulasOrdenesProduccion)
                 {
-                    if (dialogo is frmConsultaFormulasOrdenesProduccion)
-                    {
-                        var grilla = Control<DataGridView>(dialogo, "grdDetalle");
-                        grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(r => ((Entidades.FormulaOrdenProduccion)r.DataBoundItem).FormulaOrdenProduccionId == 1791).Cells[0];
-                        Pulsar(dialogo, "btnAceptar");
-                    }
-                    else
-                    {
-                        Control<TextBox>(dialogo, "txtBatches").Text = "3";
-                        Pulsar(dialogo, "btnAceptar");
-                    }
-                });
-                Assert.Empty(Mensajes);
-                Assert.Equal("150.00", Control<TextBox>(pantalla, "txtCantidad").Text);
-                Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
-                Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
-            }
-
-            Assert.Equal("OPT-00042|150.00|1706", Escalar("SELECT CONCAT(Lote, '|', ROUND(Cantidad, 2), '|', TerceroId) FROM OrdenProduccion WHERE ProductoId = 1708"));
-            Assert.Equal("1706:90.00|1707:60.00", Escalar("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleOtrosEgresos d " +
-                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.ProductoId = 1708"));
-            Assert.Equal("360.00|42", Escalar("SELECT CONCAT(ROUND(o.TotalMaterialesDirectos, 2), '|', t.Numero) FROM OrdenProduccion o INNER JOIN TipoOrdenProduccion t ON t.TipoOrdenProduccionId = o.TipoOrdenProduccionId WHERE o.ProductoId = 1708"));
+                    var grilla = Control<DataGridView>(dialogo, "grdDetalle");
+                    grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(r => ((Entidades.FormulaOrdenProduccion)r.DataBoundItem).FormulaOrdenProduccionId == 1791).Cells[0];
+                    Pulsar(dialogo, "btnAceptar");
+                }
+                else
+                {
+                    Control<TextBox>(dialogo, "txtBatches").Text = batches;
+                    Pulsar(dialogo, "btnAceptar");
+                }
+            });
+            Assert.Empty(Mensajes);
         }
 
         /// <summary>
