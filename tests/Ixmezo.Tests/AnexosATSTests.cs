@@ -10,54 +10,44 @@ using Xunit;
 namespace Ixmezo.Tests
 {
     /// <summary>
-    /// The ATS export over its own database (t_d16_ats): the four ATS routines give the rows of one
-    /// month, as the annex reads them by column name.
+    /// The ATS export over a company database of its own made by database/create.sh (t_ats_db), with
+    /// the shipped ATS routines reading the documents the fixture writes: in March two invoices (100.00
+    /// taxed, 10.00 untaxed) and a credit note of 30.00, in February an invoice of 20.00, in May an
+    /// invoice of 50.00 and a purchase of 40.00 taxed with 6.00 of VAT.
     /// </summary>
-    public class AnexosATSTests
+    public class AnexosATSTests : IClassFixture<AnexosATSTests.Documentos>, IDisposable
     {
-        static AnexosATSTests()
+        const string Empresa = "t_ats_db";
+
+        public class Documentos
         {
-            DatosAsyncTests.Mysql(@"DROP DATABASE IF EXISTS t_d16_ats; CREATE DATABASE t_d16_ats;
-                GRANT ALL ON t_d16_ats.* TO 't_d16_usuario'@'localhost';
-                GRANT ALL ON t_d16_ats.* TO 't_d16_usuario'@'127.0.0.1';
-                USE t_d16_ats;
-                CREATE TABLE Documento (Orden INT, Ano INT, Mes INT, tpIdCliente VARCHAR(2), idCliente VARCHAR(13), parteRel VARCHAR(2),
-                    tipoCliente VARCHAR(2), denoCli VARCHAR(50), tipoComprobante VARCHAR(3), tipoEmision CHAR(1), numeroComprobantes INT,
-                    baseNoGraIva DECIMAL(18,2), baseImponible DECIMAL(18,2), baseImpGrav DECIMAL(18,2), montoIva DECIMAL(18,2),
-                    montoIce DECIMAL(18,2), valorRetIva DECIMAL(18,2), valorRetRenta DECIMAL(18,2), NotaCredito CHAR(1));
-                INSERT INTO Documento VALUES (1, 2024, 3, '04', '0990000001001', 'NO', NULL, NULL, '18', 'F', 2, 0, 10, 100, 15, 0, 0, 0, 'N'),
-                    (1, 2024, 3, '04', '0990000001001', 'NO', NULL, NULL, '04', 'F', 1, 0, 0, 30, 4.5, 0, 0, 0, 'S'),
-                    (1, 2024, 2, '04', '0990000001001', 'NO', NULL, NULL, '18', 'F', 1, 0, 0, 20, 3, 0, 0, 0, 'N'),
-                    (1, 2024, 5, '04', '0990000001001', 'NO', NULL, NULL, '18', 'F', 1, 0, 0, 50, 7.5, 0, 0, 0, 'N');
-                CREATE TABLE Compra (CompraId INT, Ano INT, Mes INT, codSustento VARCHAR(2), tpIdProv VARCHAR(2), idProv VARCHAR(13),
-                    tipoComprobante VARCHAR(3), parteRel VARCHAR(2), fechaRegistro VARCHAR(10), establecimiento VARCHAR(3),
-                    puntoEmision VARCHAR(3), secuencial VARCHAR(9), fechaEmision VARCHAR(10), autorizacion VARCHAR(49), Reembolso CHAR(1),
-                    SujetaRetencion CHAR(1), baseNoGraIva DECIMAL(18,2), baseImponible DECIMAL(18,2), baseImpGrav DECIMAL(18,2),
-                    baseImpExe DECIMAL(18,2), montoIce DECIMAL(18,2), montoIva DECIMAL(18,2), valRetBien10 DECIMAL(18,2),
-                    valRetServ20 DECIMAL(18,2), valorRetBienes DECIMAL(18,2), valRetServ50 DECIMAL(18,2), valorRetServicios DECIMAL(18,2),
-                    valRetServ100 DECIMAL(18,2), totbasesImpReemb DECIMAL(18,2));
-                INSERT INTO Compra VALUES (7, 2024, 5, '01', '01', '0990000003001', '01', 'NO', '10/05/2024', '001', '001', '000000012',
-                    '10/05/2024', '1', 'N', 'N', 0, 0, 40, 0, 0, 6, 0, 0, 0, 0, 0, 0, 0);
-                CREATE PROCEDURE spComprasConsultarATS(_Orden INT, _Ano INT, _Mes INT) SELECT * FROM Compra WHERE _Orden = 1 AND Ano = _Ano AND Mes = _Mes;
-                CREATE PROCEDURE spComprasConsultarATSPorRangoMeses(_Orden INT, _Ano INT, _MesInicio INT, _MesFin INT)
-                    SELECT * FROM Compra WHERE _Orden = 1 AND Ano = _Ano AND Mes BETWEEN _MesInicio AND _MesFin;
-                CREATE PROCEDURE spComprasConsultarMetodosPagoATS(_CompraId INT) SELECT '20' AS CodigoATS;
-                CREATE PROCEDURE spComprasConsultarConceptoRetencionImpuestoRentaNoSujetasATS(_CompraId INT) SELECT '' AS Codigo, 0 AS Monto FROM DUAL WHERE FALSE;
-                " + Rutinas("spNotasCreditoCompra", "FALSE")
-                + Rutinas("spVentas", "NotaCredito = 'N'") + Rutinas("spNotasCreditoVenta", "NotaCredito = 'S'"));
+            public Documentos()
+            {
+                NegocioSistemaTests.Bases.Crear("t_ats_root", Empresa);
+                DatosAsyncTests.Mysql("USE " + Empresa + @";
+                    REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Identificacion, Nombre, Cliente, Proveedor) VALUES
+                        (9101, 1, 2, '0990000001001', 'CLIENTE ATS', 'S', 'N'), (9102, 1, 2, '0990000003001', 'PROVEEDOR ATS', 'N', 'S');
+                    REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero,
+                        SubtotalGravados, SubtotalNoGravados, IVA, Total) VALUES
+                        (9101, 1, 6, 9101, 1, '2024-03-05', '2024-03-05', '001001', 9101, 100, 0, 15, 115),
+                        (9102, 1, 6, 9101, 1, '2024-03-06', '2024-03-06', '001001', 9102, 0, 10, 0, 10),
+                        (9103, 1, 6, 9101, 1, '2024-02-10', '2024-02-10', '001001', 9103, 20, 0, 3, 23),
+                        (9104, 1, 6, 9101, 1, '2024-05-10', '2024-05-10', '001001', 9104, 50, 0, 7.5, 57.5);
+                    REPLACE INTO NotaCreditoVenta (NotaCreditoVentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision,
+                        Serie, Numero, SubtotalGravados, IVA, Total) VALUES (9101, 1, 7, 9101, 1, '2024-03-20', '2024-03-20', '001001', 9101, 30, 4.5, 34.5);
+                    REPLACE INTO Compra (CompraId, TipoComprobanteId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, SustentoTributarioId,
+                        SujetaRetencion, Fecha, FechaEmision, SerieReferencia, NumeroReferencia, AutorizacionReferencia, SubtotalGravados, IVA, Total)
+                        VALUES (9101, 1, 1, 1, 9102, 1, 1, 'N', '2024-05-10', '2024-05-10', '001001', '12', '1', 40, 6, 46);");
+            }
         }
 
-        /// <summary>
-        /// The monthly and the range routine of one document kind, both reading the sample rows.
-        /// </summary>
-        static string Rutinas(string nombre, string filtro)
+        public AnexosATSTests(Documentos documentos)
         {
-            string columnas = "SELECT tpIdCliente, idCliente, parteRel, tipoCliente, denoCli, tipoComprobante, tipoEmision, numeroComprobantes, " +
-                "baseNoGraIva, baseImponible, baseImpGrav, montoIva, montoIce, valorRetIva, valorRetRenta FROM Documento WHERE " + filtro;
-            return "CREATE PROCEDURE " + nombre + "ConsultarATS(_Orden INT, _Ano INT, _Mes INT) " + columnas +
-                " AND Orden = _Orden AND Ano = _Ano AND Mes = _Mes; CREATE PROCEDURE " + nombre +
-                "ConsultarATSPorRangoMeses(_Orden INT, _Ano INT, _MesInicio INT, _MesFin INT) " + columnas +
-                " AND Orden = _Orden AND Ano = _Ano AND Mes BETWEEN _MesInicio AND _MesFin;";
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatos = "db000";
         }
 
         /// <summary>
@@ -66,7 +56,11 @@ namespace Ixmezo.Tests
         static string Sesion(string prefijo)
         {
             string directorio = Path.Combine(Path.GetTempPath(), prefijo + Guid.NewGuid());
-            DatosAsyncTests.Sesion("t_d16_ats");
+            Variables.ServidorBaseDatos = "localhost";
+            Variables.PuertoServidorBaseDatos = 3306;
+            Variables.BaseDatos = Empresa;
+            Variables.Login = "admin";
+            Variables.Password = "admin";
             Variables.Parametros.Directorio_XML_ATS = directorio;
             Variables.Parametros.Aplicar_Formato_Anexo_XML = "N";
             Variables.Empresa.Identificacion = "0990000002001";
