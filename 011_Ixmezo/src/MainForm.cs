@@ -1301,7 +1301,7 @@ namespace Ixmezo
                 // checks it so it does not call RunWorkerAsync while the worker is still busy,
                 // which throws InvalidOperationException.
                 Busy = true;
-                if (Dominio.Conectar("http://www.torrono.example"))
+                if (Dominio.Conectar(Ixmezo.Actualizacion.Actualizacion.UpdateURL))
                 {
                     Ixmezo.Actualizacion.Actualizacion actualizacion = new Ixmezo.Actualizacion.Actualizacion();
                     if (actualizacion.ConsultarNuevaVersion(Variables.Empresa.Identificacion, "pandora_erp", Variables.VersionAplicacion, "Torrono", "Torrono.exe"))

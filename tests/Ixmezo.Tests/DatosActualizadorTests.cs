@@ -13,9 +13,9 @@ namespace Ixmezo.Tests
     /// </summary>
     public class DatosActualizadorTests
     {
-        const string Sistema = "t_db_act_sis";
+        internal const string Sistema = "t_db_act_sis";
         const string Compania = "t_db_act_emp";
-        const string Login = "t_db_act";
+        internal const string Login = "t_db_act";
 
         /// <summary>Runs SQL as MariaDB's root through the unix socket, as database/create.sh does.</summary>
         static void Root(string sql, string db = "")
@@ -31,7 +31,7 @@ namespace Ixmezo.Tests
             }
         }
 
-        static object Valor(string db, string sql)
+        internal static object Valor(string db, string sql)
         {
             using (var conexion = new MySqlConnection("Server=localhost;Port=3306;Database=" + db + ";User Id=" + Login + ";Password=" + Login))
             {
@@ -40,22 +40,34 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// The system database, whose BaseDato lists the company database, both reached by the login.
+        /// </summary>
+        internal static void Crear()
+        {
+            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "database");
+            Root("DROP DATABASE IF EXISTS " + Sistema + "; CREATE DATABASE " + Sistema + "; DROP DATABASE IF EXISTS " + Compania + "; CREATE DATABASE " + Compania + ";");
+            Root(File.ReadAllText(Path.Combine(database, "sistema.sql")) + "UPDATE BaseDato SET Nombre = '" + Compania + "'; UPDATE Version SET Version = '';", Sistema);
+            Root(File.ReadAllText(Path.Combine(database, "empresa.sql")), Compania);
+            foreach (string host in new[] { "localhost", "127.0.0.1" })
+                Root("CREATE USER IF NOT EXISTS '" + Login + "'@'" + host + "' IDENTIFIED BY '" + Login + "'; GRANT ALL PRIVILEGES ON `t\\_db\\_act\\_%`.* TO '" + Login + "'@'" + host + "';"
+                    + " GRANT SET USER ON *.* TO '" + Login + "'@'" + host + "';");
+        }
+
+        internal static void Borrar()
+        {
+            Root("DROP DATABASE IF EXISTS " + Sistema + "; DROP DATABASE IF EXISTS " + Compania + "; DROP USER IF EXISTS '" + Login + "'@'localhost', '" + Login + "'@'127.0.0.1';");
+        }
+
         [Fact]
         public void ComandosActualizaCadaBaseDeLaListaYLaVersion()
         {
-            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "database");
             string directorio = Environment.CurrentDirectory;
             string temporal = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(temporal);
             try
             {
-                Root("DROP DATABASE IF EXISTS " + Sistema + "; CREATE DATABASE " + Sistema + "; DROP DATABASE IF EXISTS " + Compania + "; CREATE DATABASE " + Compania + ";");
-                Root(File.ReadAllText(Path.Combine(database, "sistema.sql")) + "UPDATE BaseDato SET Nombre = '" + Compania + "'; UPDATE Version SET Version = '';", Sistema);
-                Root(File.ReadAllText(Path.Combine(database, "empresa.sql")), Compania);
-                foreach (string host in new[] { "localhost", "127.0.0.1" })
-                    Root("CREATE USER IF NOT EXISTS '" + Login + "'@'" + host + "' IDENTIFIED BY '" + Login + "'; GRANT ALL PRIVILEGES ON `t\\_db\\_act\\_%`.* TO '" + Login + "'@'" + host + "';"
-                        + " GRANT SET USER ON *.* TO '" + Login + "'@'" + host + "';");
-
+                Crear();
                 Environment.CurrentDirectory = temporal;
                 new Comandos(BaseDatosTests.Servidor, BaseDatosTests.Puerto, Sistema, Login, Login);
 
@@ -70,7 +82,7 @@ namespace Ixmezo.Tests
             {
                 Environment.CurrentDirectory = directorio;
                 Directory.Delete(temporal, true);
-                Root("DROP DATABASE IF EXISTS " + Sistema + "; DROP DATABASE IF EXISTS " + Compania + "; DROP USER IF EXISTS '" + Login + "'@'localhost', '" + Login + "'@'127.0.0.1';");
+                Borrar();
             }
         }
     }

@@ -25,14 +25,20 @@ namespace Ixmezo.Tests
         public ServidorLocal(Func<HttpListenerRequest, string> respuesta)
         {
             _Respuesta = respuesta;
+            Url = "http://127.0.0.1:" + PuertoLibre();
+            _Listener.Prefixes.Add(Url + "/");
+            _Listener.Start();
+            Task.Run(Atender);
+        }
+
+        /// <summary>A port of this machine that nothing listens on.</summary>
+        internal static int PuertoLibre()
+        {
             TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
             libre.Start();
             int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
             libre.Stop();
-            Url = "http://127.0.0.1:" + puerto;
-            _Listener.Prefixes.Add(Url + "/");
-            _Listener.Start();
-            Task.Run(Atender);
+            return puerto;
         }
 
         private async Task Atender()

@@ -1,6 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using Ixmezo.Actualizacion;
 using Ixmezo.Apis;
@@ -65,6 +69,59 @@ namespace Ixmezo.Tests
 
                 Assert.False(new Ixmezo.Actualizacion.Actualizacion().ConsultarNuevaVersion("1790012345001", "erp", new Version(1, 2, 0, 0), "Ixmezo", "Ixmezo.exe"));
                 Assert.False(new Ixmezo.Actualizacion.Actualizacion().ConsultarNuevaVersion("1790012345001", "erp", new Version(2, 0, 0, 0), "Ixmezo", "Ixmezo.exe"));
+            }
+        }
+
+        /// <summary>
+        /// The check finds the version the update source (the stand-in of stubs/) offers and writes the
+        /// updater's settings; the updater downloads the package, unpacks it beside the program, brings
+        /// the company databases of the saved connection to this version and records the new version.
+        /// </summary>
+        [Fact]
+        public void UnaActualizacionEncontradaSeDescargaYSeAplica()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string fuente = Path.Combine(Path.GetTempPath(), "t_upd_" + Guid.NewGuid());
+            Directory.CreateDirectory(fuente);
+            File.WriteAllText(Path.Combine(fuente, "version.txt"), "9.0.0.0");
+            File.WriteAllText(Path.Combine(fuente, "ejecutable.txt"), "");
+            using (ZipArchive zip = ZipFile.Open(Path.Combine(fuente, "Ixmezo-9.0.0.0.zip"), ZipArchiveMode.Create))
+            using (StreamWriter escritor = new StreamWriter(zip.CreateEntry("actualizado/LEEME.txt").Open()))
+                escritor.Write("9.0.0.0");
+            string torrono = File.ReadAllText(Path.Combine(bin, "Torrono.xml"));
+            string version = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "Version", "");
+            DatosActualizadorTests.Crear();
+            try
+            {
+                using (ServidorActualizacion.ServidorActualizacion servidor = new ServidorActualizacion.ServidorActualizacion(fuente, ServidorLocal.PuertoLibre()))
+                {
+                    new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
+                    new Configuracion.Xml("Torrono.xml").SetValue("Conexion", "BaseDatosSistema", DatosActualizadorTests.Sistema);
+                    Assert.True(new Ixmezo.Actualizacion.Actualizacion().BuscarNuevaVersion("1790012345001", "erp", new Version(1, 0, 0, 0), "Ixmezo", "Ixmezo.exe"));
+
+                    // The check writes the settings beside the running program, here the test runner.
+                    File.Copy(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Pandora.Actualizador.exe.config"), Path.Combine(bin, "Pandora.Actualizador.exe.config"), true);
+                    var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Pandora.Actualizador.exe") + "\" " + DatosActualizadorTests.Login + " " + DatosActualizadorTests.Login)
+                    { WorkingDirectory = fuente, UseShellExecute = false, RedirectStandardError = true };
+                    using (Process actualizador = Process.Start(inicio))
+                    {
+                        string error = actualizador.StandardError.ReadToEnd();
+                        actualizador.WaitForExit();
+                        Assert.True(actualizador.ExitCode == 0, error);
+                    }
+                }
+
+                Assert.Equal("9.0.0.0", File.ReadAllText(Path.Combine(bin, "actualizado", "LEEME.txt")));
+                Assert.Equal("9.0.0.0", new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "Version", ""));
+                Assert.Equal(typeof(Ixmezo.Datos.Actualizador.Comandos).Assembly.GetName().Version.ToString(), DatosActualizadorTests.Valor(DatosActualizadorTests.Sistema, "SELECT Version FROM Version"));
+            }
+            finally
+            {
+                File.WriteAllText(Path.Combine(bin, "Torrono.xml"), torrono);
+                new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "Version", version);
+                Directory.Delete(Path.Combine(bin, "actualizado"), true);
+                Directory.Delete(fuente, true);
+                DatosActualizadorTests.Borrar();
             }
         }
 
