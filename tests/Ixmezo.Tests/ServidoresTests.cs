@@ -100,7 +100,8 @@ namespace Ixmezo.Tests
                     Assert.True(new Ixmezo.Actualizacion.Actualizacion().BuscarNuevaVersion("1790012345001", "erp", new Version(1, 0, 0, 0), "Ixmezo", "Ixmezo.exe"));
 
                     // The check writes the settings beside the running program, here the test runner.
-                    File.Copy(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Pandora.Actualizador.exe.config"), Path.Combine(bin, "Pandora.Actualizador.exe.config"), true);
+                    File.Delete(Path.Combine(bin, "Pandora.Actualizador.exe.config"));
+                    File.Move(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Pandora.Actualizador.exe.config"), Path.Combine(bin, "Pandora.Actualizador.exe.config"));
                     var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Pandora.Actualizador.exe") + "\" " + DatosActualizadorTests.Login + " " + DatosActualizadorTests.Login)
                     { WorkingDirectory = fuente, UseShellExecute = false, RedirectStandardError = true };
                     using (Process actualizador = Process.Start(inicio))
@@ -119,7 +120,8 @@ namespace Ixmezo.Tests
             {
                 File.WriteAllText(Path.Combine(bin, "Torrono.xml"), torrono);
                 new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "Version", version);
-                Directory.Delete(Path.Combine(bin, "actualizado"), true);
+                if (Directory.Exists(Path.Combine(bin, "actualizado"))) Directory.Delete(Path.Combine(bin, "actualizado"), true);
+                File.Delete(Path.Combine(bin, "Pandora.Actualizador.exe.config"));
                 Directory.Delete(fuente, true);
                 DatosActualizadorTests.Borrar();
             }
