@@ -34,6 +34,12 @@ namespace Ixmezo.Tests
         readonly Timer reloj = new Timer { Interval = 50 };
         static readonly List<string> Mensajes = new List<string>();
 
+        /// <summary>
+        /// The windows open before the test: those the test opens are disposed after it while the message boxes
+        /// are still answered, since a screen disposed with a row selected may show one.
+        /// </summary>
+        readonly HashSet<Form> previas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+
         public class Bases
         {
             public Bases()
@@ -76,6 +82,8 @@ namespace Ixmezo.Tests
 
         public void Dispose()
         {
+            foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => !previas.Contains(f)).ToList())
+                abierta.Dispose();
             reloj.Dispose();
             Usuarios.Get().CerrarSesion();
             Variables.BaseDatosSistema = "root";

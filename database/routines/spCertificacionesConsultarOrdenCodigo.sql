@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCertificacionesConsultarOrdenCodigo`()
+BEGIN
+    SELECT CertificacionId, Codigo, Nombre, IFNULL(Notas, '') AS Notas FROM Certificacion ORDER BY Codigo;
+END
