@@ -30,31 +30,23 @@ namespace Ixmezo.Tests
         {
             public Bases()
             {
-                string raiz = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(raiz, "database", "create.sh"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-                var inicio = new ProcessStartInfo("bash", "database/create.sh " + Sistema + " " + Empresa)
-                { WorkingDirectory = raiz, RedirectStandardError = true, RedirectStandardOutput = true, UseShellExecute = false };
-                using (Process proceso = Process.Start(inicio))
-                {
-                    proceso.StandardOutput.ReadToEnd();
-                    string error = proceso.StandardError.ReadToEnd();
-                    proceso.WaitForExit();
-                    Assert.True(proceso.ExitCode == 0, error);
-                }
-                Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" +
-                    "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');" +
+                NegocioSistemaTests.Bases.Crear(Sistema, Empresa);
+                Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" + Tercero1 +
                     "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES " +
                     "(1, 1, 'P1', 'MAIZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), (2, 1, 'P2', 'BALANCEADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (3, 1, 'P3', 'ARROZ', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
-                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
+                    "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (10, 1, 'P10', 'CELULAR', 'Fisico', 'S', 'N', 'P', 1, 'S'), " +
+                    "(11, 1, 'P11', 'AVENA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (12, 1, 'P12', 'CEBADA', 'Fisico', 'N', 'S', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
 
-        internal static void Ejecutar(string sql)
+        const string Tercero1 = "INSERT INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S');";
+
+        internal static void Ejecutar(string sql, string baseDatos = Empresa)
         {
-            using (var conexion = BaseDatosTests.Abrir(Empresa))
+            using (var conexion = BaseDatosTests.Abrir(baseDatos))
                 new MySqlCommand(sql, conexion).ExecuteNonQuery();
         }
 
@@ -65,7 +57,7 @@ namespace Ixmezo.Tests
             Variables.BaseDatosSistema = Sistema;
             Variables.BaseDatos = Empresa;
             Usuarios.Get().Conectar("admin", "admin");
-            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single(e => e.BaseDatos == Empresa);
             Ixmezo.Entidades.Establecimiento establecimiento = empresa.Establecimientos.Single();
             Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, establecimiento.Numero, establecimiento.EstablecimientoId, false, false, false);
         }
@@ -94,7 +86,8 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// An other-receipt as frmEdicionOtrosIngresos fills and saves it.
+        /// An other-receipt as frmEdicionOtrosIngresos fills and saves it; a quantity of 0 keeps
+        /// the one the line took with its product (one a serial).
         /// </summary>
         internal static int Ingresar(int bodegaId, int productoId, decimal cantidad, decimal costo, bool contabilizar = false, System.DateTime? fecha = null)
         {
@@ -103,7 +96,7 @@ namespace Ixmezo.Tests
             ingreso.AsignarModo(Modo.Agregar);
             ingreso.AsignarTercero(1);
             ingreso.AsignarProducto(0, emision, bodegaId, Producto(productoId));
-            ingreso.AsignarCantidad(0, cantidad);
+            if (cantidad > 0) ingreso.AsignarCantidad(0, cantidad);
             ingreso.AsignarCostoUnitario(0, costo);
             ingreso.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
             ingreso.AsignarMotivoMovimientoInventario(1);
@@ -165,16 +158,60 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// An issue above the stock of the warehouse is refused, both when the quantity is typed
-        /// and when the document is saved.
+        /// and when the document is saved. The stock is the one up to the issue's date, a receipt
+        /// dated after it left out; a product whose stock is global counts every warehouse's.
         /// </summary>
         [Fact]
         public void NoSeEgresaMasQueElStock()
         {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), ayer = hoy.AddDays(-1);
             Ingresar(1, 2, 3, 1.00M);
             var egreso = new OtroEgreso(0);
-            egreso.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(2));
-            Assert.Throws<NegocioException>(() => egreso.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Stock(1, 2) + 1));
+            egreso.AsignarProducto(0, hoy, 1, Producto(2));
+            Assert.Throws<NegocioException>(() => egreso.AsignarCantidad(0, hoy, 1, Stock(1, 2) + 1));
             Assert.Contains(egreso.Verificar(), e => e.Contains("stock"));
+
+            Ingresar(1, 11, 5, 1.00M, false, hoy.AddDays(-2));
+            Ingresar(1, 11, 5, 1.00M);
+            var anterior = new OtroEgreso(0);
+            anterior.AsignarProducto(0, ayer, 1, Producto(11));
+            Assert.Throws<NegocioException>(() => anterior.AsignarCantidad(0, ayer, 1, 6));
+            anterior.AsignarCantidad(0, ayer, 1, 5);
+
+            Ingresar(1, 12, 3, 1.00M);
+            Ingresar(2, 12, 4, 1.00M);
+            var global = new OtroEgreso(0);
+            global.AsignarProducto(0, hoy, 1, Producto(12));
+            global.AsignarCantidad(0, hoy, 1, 7);
+            Assert.Throws<NegocioException>(() => global.AsignarCantidad(0, hoy, 1, 8));
+        }
+
+        /// <summary>
+        /// A receipt of a product managed by serials takes one unit per serial typed in the series
+        /// entry, and each serial's movements list the receipt.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeSeriesEntraUnaUnidadPorSerieYMuestraSuMovimiento()
+        {
+            decimal antes = Stock(1, 10);
+            int ingreso = 0;
+            SistemaSeguridadTests.Responder(() => ingreso = Ingresar(1, 10, 0, 80.00M), (Ixmezo.Negocio.Inventario.Winforms.frmEdicionIngresoSeriesProducto series) =>
+            {
+                // The rows typed go into the list behind the grid, unbound here so that Mono's grid
+                // does not move its cell while they are added.
+                Campo<DataGridView>(series, "grdDetalle").DataSource = null;
+                var lista = Campo<System.ComponentModel.BindingList<Ixmezo.Clases.DetalleSeriesProductos>>(series, "_Series");
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = "IMEI-" + antes + "-A" });
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = "IMEI-" + antes + "-B" });
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = " " });
+                series.Controls.OfType<Button>().Single().PerformClick();
+            });
+            Assert.Equal(antes + 2, Stock(1, 10));
+            int serie;
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                serie = Convert.ToInt32(new MySqlCommand("SELECT SerieProductoId FROM SerieProducto WHERE Serie = 'IMEI-" + antes + "-B'", conexion).ExecuteScalar());
+            using (var movimientos = new Ixmezo.Winforms.Inventario.frmConsultaMovimientosSerieProducto(serie))
+                Assert.Equal(ingreso, Campo<System.Collections.Generic.List<Ixmezo.Clases.MovimientoSerieProducto>>(movimientos, "_Detalle").Single().ComprobanteId);
         }
 
         /// <summary>
@@ -392,8 +429,9 @@ namespace Ixmezo.Tests
         static void Llamar(object pantalla, string metodo, params object[] argumentos)
         {
             Type tipo = pantalla.GetType();
-            while (tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic) == null) tipo = tipo.BaseType;
-            tipo.GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, argumentos);
+            var miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+            while (tipo.GetMethod(metodo, miembros) == null) tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, miembros).Invoke(pantalla, argumentos);
         }
 
         /// <summary>
@@ -469,6 +507,56 @@ namespace Ixmezo.Tests
                     Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
                 });
             Assert.Equal(new[] { origen - 2, destino + 2 }, new[] { Stock(1, 8), Stock(2, 8) });
+        }
+
+        /// <summary>
+        /// The transfer screen between companies takes the lines typed out of this company's
+        /// warehouse and puts them, at their cost, into the warehouse of the company chosen, in
+        /// that company's database.
+        /// </summary>
+        [Fact]
+        public void LaTransferenciaEntreEmpresasPasaElStockALaOtraBase()
+        {
+            const string otra = Empresa + "_b";
+            NegocioSistemaTests.Bases.Crear(Sistema + "_b", otra);
+            Ejecutar("INSERT INTO Bodega (BodegaId, EstablecimientoId, Codigo, Nombre) VALUES (2, 1, '002', 'BODEGA SECUNDARIA');" + Tercero1 +
+                "INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) VALUES (8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S');", otra);
+            Ejecutar("REPLACE INTO BaseDato (BaseDatoId, Nombre, Activa, Bloqueada) VALUES (2, '" + otra + "', 'S', 'N');", Sistema);
+            try
+            {
+                Ingresar(1, 8, 6, 2.50M);
+                decimal origen = Stock(1, 8), costo = Math.Round(Costo(1, 8), 2);
+                using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransferenciaEmpresas(Modo.Agregar))
+                {
+                    pantalla.Show();
+                    var mensajes = SistemaSeguridadTests.Responder(() =>
+                    {
+                        Tercero(pantalla);
+                        Campo<ComboBox>(pantalla, "cmbBodegasOrigen").SelectedValue = 1;
+                        Campo<Button>(pantalla, "btnBuscarEmpresa").PerformClick();
+                        Campo<ComboBox>(pantalla, "cmbBodegasDestino").SelectedValue = 2;
+                        Campo<ComboBox>(pantalla, "cmbNovedades").SelectedValue = 2;
+                        pantalla.txtConcepto.Text = "REPOSICION";
+                        Llamar(pantalla, "AsignarProducto", Producto(8));
+                        Llamar(pantalla, "AsignarCantidad", 2M);
+                        Campo<ToolStripMenuItem>(pantalla, "guardarToolStripMenuItem").PerformClick();
+                    }, (Ixmezo.Winforms.Inventario.frmConsultarEmpresas empresas) =>
+                    {
+                        DataGridView filas = Campo<DataGridView>(empresas, "grdEmpresas");
+                        filas.CurrentCell = filas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.Empresa)f.DataBoundItem).BaseDatos == otra).Cells[0];
+                        Campo<Button>(empresas, "btnAceptar").PerformClick();
+                    }, (Action<Form>)(v => { }));
+                    Assert.Equal(otra, pantalla._Empresa.BaseDatos);
+                    Assert.Equal(origen - 2, Stock(1, 8));
+                }
+                Variables.BaseDatos = otra;
+                Assert.Equal(new[] { 2M, costo }, new[] { Stock(2, 8), Costo(2, 8) });
+            }
+            finally
+            {
+                Variables.BaseDatos = Empresa;
+                Ejecutar("DELETE FROM BaseDato WHERE BaseDatoId = 2;", Sistema);
+            }
         }
 
         /// <summary>
@@ -560,29 +648,42 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The weighing-in screen of the toolbar saves a ticket with the gross weight read for the
-        /// supplier, product and plate typed; its net weight waits for the weighing out.
+        /// Types the supplier's identification (Enter), the product and the plate of a ticket, as
+        /// the weighing screens take them.
+        /// </summary>
+        static void Ticket(Form pantalla, string placa)
+        {
+            Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
+            identificacion.Text = "0912345678";
+            Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+            Llamar(pantalla, "BuscarProducto", "3", 0);
+            Campo<Control>(pantalla, "txtPlaca").Text = placa;
+        }
+
+        /// <summary>
+        /// The weighing-in screens, the toolbar's (one weight, rice) and the menu's for several
+        /// companies, save a ticket with the gross weight read for the supplier, product and plate
+        /// typed; its net weight waits for the weighing out.
         /// </summary>
         [Fact]
         public void ElPesoDeEntradaDeLaPantallaGuardaElTicket()
         {
             Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
-            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar))
-            {
-                var mensajes = Operar(pantalla, () =>
+            foreach (Ixmezo.Winforms.Formularios.Modal pantalla in new Ixmezo.Winforms.Formularios.Modal[] { new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Agregar),
+                new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_MultiplesEmpresas(Modo.Agregar), new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_Arroz(Modo.Agregar) })
+                using (pantalla)
                 {
-                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
-                    identificacion.Text = "0912345678";
-                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
-                    pantalla.BuscarProducto("3", 0);
-                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-4321";
-                    Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
-                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
-                });
-                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
-                using (var conexion = BaseDatosTests.Abrir(Empresa))
-                    Assert.Equal("15000 0", new MySqlCommand("SELECT CONCAT(ROUND(PesoBruto), ' ', ROUND(PesoNeto)) FROM PesoBascula WHERE Placa = 'GBA-4321'", conexion).ExecuteScalar());
-            }
+                    string placa = "GBA-" + pantalla.GetType().Name.Length;
+                    var mensajes = Operar(pantalla, () =>
+                    {
+                        Ticket(pantalla, placa);
+                        Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
+                        Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                    });
+                    Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+                    using (var conexion = BaseDatosTests.Abrir(Empresa))
+                        Assert.Equal("15000 0 1 3", new MySqlCommand("SELECT CONCAT(ROUND(PesoBruto), ' ', ROUND(PesoNeto), ' ', TerceroId, ' ', ProductoId) FROM PesoBascula WHERE Placa = '" + placa + "'", conexion).ExecuteScalar());
+                }
         }
 
         /// <summary>
@@ -597,11 +698,7 @@ namespace Ixmezo.Tests
             {
                 var mensajes = Operar(pantalla, () =>
                 {
-                    Control identificacion = Campo<Control>(pantalla, "txtIdentificacionTercero");
-                    identificacion.Text = "0912345678";
-                    Llamar(pantalla, "txtIdentificacionTercero_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
-                    pantalla.BuscarProducto("3", 0);
-                    Campo<Control>(pantalla, "txtPlaca").Text = "GBA-2222";
+                    Ticket(pantalla, "GBA-2222");
                     Campo<CheckBox>(pantalla, "chkActivaPesoCargado").Checked = true;
                     foreach (string peso in new[] { "1200", "1300" })
                     {
@@ -614,6 +711,68 @@ namespace Ixmezo.Tests
             }
             using (var conexion = BaseDatosTests.Abrir(Empresa))
                 Assert.Equal("2500 2", new MySqlCommand("SELECT CONCAT(ROUND(p.PesoNeto), ' ', COUNT(d.DetallePesoBasculaId)) FROM PesoBascula p INNER JOIN DetallePesoBascula d ON d.PesoBasculaId = p.PesoBasculaId WHERE p.Placa = 'GBA-2222' GROUP BY p.PesoBasculaId", conexion).ExecuteScalar());
+        }
+
+        /// <summary>
+        /// Both weighing-out screens of other companies, the toolbar's and the menu's, load the
+        /// entry ticket chosen in the list of entries and, with the tare read, leave its net weight.
+        /// </summary>
+        [Fact]
+        public void LosPesosDeSalidaDeOtrasEmpresasCompletanElTicketElegido()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (Func<Form> abrir in new Func<Form>[] { () => new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas(Modo.Modificar),
+                () => new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas_Plus(Modo.Modificar) })
+            {
+                var entrada = new PesoBascula(Bascula(), 59, Modo.Agregar);
+                entrada.AsignarTercero(1);
+                entrada.AsignarProducto(3);
+                entrada.Placa = "GBA-9000";
+                entrada.AsignarFactorConversion(2.2M);
+                entrada.AsignarPesoBruto(9000);
+                int id = PesosBascula.Get().Guardar(entrada);
+                Form pantalla = null;
+                SistemaSeguridadTests.Responder(() => pantalla = abrir(), (Ixmezo.Winforms.frmConsultaPesosEntrada lista) =>
+                {
+                    DataGridView filas = Campo<DataGridView>(lista, "grdDetalle");
+                    filas.CurrentCell = filas.Rows[lista._PesosBascula.FindIndex(p => p.PesoBasculaId == id)].Cells["grcNumero"];
+                    Campo<Button>(lista, "btnAceptar").PerformClick();
+                });
+                using (pantalla)
+                {
+                    var mensajes = Operar(pantalla, () =>
+                    {
+                        Campo<Control>(pantalla, "txtTara").Text = "2500";
+                        Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                    });
+                    Assert.True(((Ixmezo.Winforms.Formularios.Modal)pantalla).OkReturn, string.Join(" | ", mensajes));
+                }
+                Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
+            }
+        }
+
+        /// <summary>
+        /// The grading screen (menu) saves the humidity, impurities and price of the load of the
+        /// plate typed as a grading ticket.
+        /// </summary>
+        [Fact]
+        public void LaCalificacionGuardaHumedadImpurezasYPrecio()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionCalificacionPesoBascula_OtrasEmpresas_Plus(Modo.Agregar))
+            {
+                var mensajes = Operar(pantalla, () =>
+                {
+                    Ticket(pantalla, "GBA-4444");
+                    Campo<Control>(pantalla, "txtPorcentajeHumedad").Text = "13";
+                    Campo<Control>(pantalla, "txtPorcentajeImpurezas").Text = "2";
+                    Campo<Control>(pantalla, "txtPrecioUnitario").Text = "31";
+                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                });
+                Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
+            }
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal("CALIFICACION 13 2 31", new MySqlCommand("SELECT CONCAT(TipoMovimiento, ' ', ROUND(PorcentajeHumedad), ' ', ROUND(PorcentajeImpurezas), ' ', ROUND(PrecioUnitario)) FROM PesoBascula WHERE Placa = 'GBA-4444'", conexion).ExecuteScalar());
         }
 
         /// <summary>
@@ -682,22 +841,30 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The annulment dialog, given a reason, annuls the receipt and takes its units out of stock.
+        /// The annulment dialog, given a reason, annuls an issue, putting its units back in stock,
+        /// and a receipt, taking its units out.
         /// </summary>
         [Fact]
-        public void LaAnulacionDelDialogoAnulaElIngreso()
+        public void LaAnulacionDelDialogoAnulaElIngresoYElEgreso()
         {
-            int ingreso = Ingresar(2, 6, 5, 1.00M);
-            decimal antes = Stock(2, 6);
-            using (var formulario = new Ixmezo.Winforms.Inventario.frmAnulacionInventario((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso))
+            Action<Constantes.DOCUMENTOS, int> anular = (documento, comprobanteId) =>
             {
-                formulario.Show();
-                Campo<Control>(formulario, "txtMotivo").Text = "DUPLICADO";
-                Aceptando(() => Campo<Button>(formulario, "btnAnular").PerformClick());
-                Assert.True(formulario.OkReturn);
-            }
+                using (var formulario = new Ixmezo.Winforms.Inventario.frmAnulacionInventario((int)documento, comprobanteId))
+                {
+                    formulario.Show();
+                    Campo<Control>(formulario, "txtMotivo").Text = "DUPLICADO";
+                    Aceptando(() => Campo<Button>(formulario, "btnAnular").PerformClick());
+                    Assert.True(formulario.OkReturn);
+                }
+            };
+            int ingreso = Ingresar(2, 6, 5, 1.00M);
+            int egreso = OtrosEgresos.Get().Guardar(Egreso(2, 6, 2));
+            decimal antes = Stock(2, 6);
+            anular(Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS, egreso);
+            Assert.Equal(antes + 2, Stock(2, 6));
+            anular(Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso);
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
-            Assert.Equal(antes - 5, Stock(2, 6));
+            Assert.Equal(antes - 3, Stock(2, 6));
         }
 
         /// <summary>

@@ -372,6 +372,77 @@ namespace Ixmezo.Tests
             Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
         }
 
+        /// <summary>
+        /// The credit note screen (menu "Nota de Crédito") finds the sale by its number, returns one
+        /// of its three units into stock once both questions are answered, and the sale owes that
+        /// much less.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDevuelveParteDeLaVenta()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            using (var pantalla = new Ixmezo.Winforms.CS.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 1m });
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
+            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
+        }
+
+        /// <summary>
+        /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
+        /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoPorValoresRebajaLaVenta()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVenta(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarDocumento", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                Escribir(pantalla, "txtGravados", "10");
+                Escribir(pantalla, "txtConcepto", "Descuento concedido");
+                Assert.Equal(new[] { "¿Desea guardar esta nota de crédito?" }, SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE n.DocumentoId = 7 AND v.VentaId = " + venta.VentaId)));
+            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
+        }
+
+        /// <summary>
+        /// The refund invoice screen (menu "Factura de Reembolso") saves a sale of the taxed amount
+        /// typed, with its VAT, marked as a refund.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeReembolsoGuardaLaFacturaDelMontoIngresado()
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVentaReembolso(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                pantalla.BuscarTercero(Cliente.ToString(), 0);
+                pantalla.GetType().GetMethod("BuscarVendedor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboFormasPago").SelectedValue = 2;
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboTiposMetodoPago").SelectedValue = 1;
+                Escribir(pantalla, "txtGravados", "10");
+                Escribir(pantalla, "txtSerieReembolso", "001001");
+                Escribir(pantalla, "txtNumeroReembolso", "77");
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE Reembolso = 'S' AND VentaId > " + ultima)));
+        }
+
         static T Control<T>(object pantalla, string nombre)
         {
             return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);
