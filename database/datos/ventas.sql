@@ -2,7 +2,7 @@
 -- the sales documents (Constantes.PROCESOS), not posted to the journal until the company gives them
 -- their accounts (CuentaContable_Proceso), and the sales parameters of
 -- establishment 1 (VAT rate, discounts per line as percentages, decimals of prices and
--- costs), the payment method types of the tax authority, and the menu options of the sales screens.
+-- costs), the payment method types of the tax authority, a type of income from abroad, and the menu options of the sales screens.
 INSERT IGNORE INTO `FormaPago` (`FormaPagoId`, `Codigo`, `Nombre`, `Dias`) VALUES
   (1, '01', 'CONTADO', 0), (2, '02', 'CREDITO 30 DIAS', 30);
 INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`, `DocumentoId`, `Codigo`, `Nombre`, `Contabilizar`, `Visible`, `Notas`) VALUES
@@ -18,6 +18,7 @@ UPDATE `Parametro` SET `Porcentaje_Impuesto_Producto` = 15, `Calcular_Descuento_
 INSERT IGNORE INTO `TipoMetodoPago` (`TipoMetodoPagoId`, `Codigo`, `Nombre`) VALUES
   (1, '01', 'SIN UTILIZACION DEL SISTEMA FINANCIERO'), (2, '16', 'TARJETA DE DEBITO'),
   (3, '19', 'TARJETA DE CREDITO'), (4, '20', 'OTROS CON UTILIZACION DEL SISTEMA FINANCIERO');
+INSERT IGNORE INTO `TipoIngresoExterior` (`TipoIngresoExteriorId`, `Codigo`, `Nombre`) VALUES (1, '01', 'INGRESO DEL EXTERIOR');
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (12000, 2, 'ventas_documentos', 'DOCUMENTOS', 'DOCUMENTOS', 2, 1, 1, '', '', 0, '', '', 'S'),
   (12010, 2, 'ventas_anular_factura', 'Anular Factura', 'Anular Factura', 12000, 2, 10, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
@@ -30,4 +31,5 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12021, 2, 'ventas_restaurar_nota_venta', 'Restaurar Nota de Venta', 'Restaurar Nota de Venta', 12000, 2, 21, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
   (12030, 2, 'ventas_turnos', 'Turnos de Venta', 'Turnos de Venta', 12000, 2, 30, 'Ixmezo.Winforms.Ventas.frmConsultaTurnosVenta', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (12040, 2, 'ventas_importar', 'Importar Ventas', 'Importar Ventas', 12000, 2, 40, 'Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (12050, 2, 'ventas_factura_reembolso', 'Factura de Reembolso', 'Factura de Reembolso', 12000, 2, 50, 'Ixmezo.Winforms.Ventas.frmEdicionVentaReembolso', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');
+  (12050, 2, 'ventas_factura_reembolso', 'Factura de Reembolso', 'Factura de Reembolso', 12000, 2, 50, 'Ixmezo.Winforms.Ventas.frmEdicionVentaReembolso', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
+  (12051, 2, 'ventas_factura_exterior', 'Factura al Exterior', 'Factura al Exterior', 12000, 2, 51, 'Ixmezo.Winforms.Ventas.frmEdicionVentaExterior', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');

@@ -420,6 +420,36 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The sale to a customer abroad (menu "Factura al Exterior") saves the invoice of the
+        /// customer it finds, with the line typed and its seller, once its payment is accepted, and
+        /// keeps the country it goes to.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaAlExteriorGuardaLaFactura()
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionVentaExterior pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVentaExterior(6, Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            using (pantalla)
+            {
+                Responder(() => pantalla.Show());
+                Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.BuscarTercero(Cliente.ToString(), 0);
+                    pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
+                    pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
+                    pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
+                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
+            Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
+            Assert.Equal(1, Convert.ToInt32(Leer("SELECT PaisDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
         /// The refund invoice screen (menu "Factura de Reembolso") saves a sale of the taxed amount
         /// typed, with its VAT, marked as a refund.
         /// </summary>

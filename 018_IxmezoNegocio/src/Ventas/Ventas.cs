@@ -600,6 +600,11 @@ namespace Ixmezo.Negocio.Ventas
             {
                 Datos.DatosExportacionVenta.Get().Eliminar(venta.VentaId);
                 venta.DatoExportacionVenta.VentaId = venta.VentaId;
+                // The data layer sends text as text: what a screen leaves unfilled (a sale abroad fills only its combos) goes empty.
+                foreach (System.Reflection.PropertyInfo texto in typeof(Entidades.DatoExportacionVenta).GetProperties())
+                {
+                    if (texto.PropertyType == typeof(string) && texto.CanWrite && texto.GetValue(venta.DatoExportacionVenta, null) == null) texto.SetValue(venta.DatoExportacionVenta, "", null);
+                }
                 Datos.DatosExportacionVenta.Get().Agregar(venta.DatoExportacionVenta);
                 Entidades.DatoExportacionVenta dato = venta.DatoExportacionVenta;
                 Datos.DatosExportacionVenta.Get().ModificarDatosBanano(venta.VentaId, dato.FechaEmbarque < venta.FechaEmision ? venta.FechaEmision : dato.FechaEmbarque,

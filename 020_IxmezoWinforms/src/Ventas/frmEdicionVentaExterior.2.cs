@@ -13,6 +13,12 @@ using Ixmezo.Winforms.Formularios;
 
 #endregion
 
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
+using TerceroVendedor = Ixmezo.Negocio.Sistema.TerceroVendedor;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVentaExterior : Edicion

@@ -18,6 +18,12 @@ using Ixmezo.Entidades;
 
 
 
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVentaExterior : Edicion

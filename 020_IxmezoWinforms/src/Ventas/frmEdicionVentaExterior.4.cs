@@ -13,6 +13,11 @@ using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
 
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVentaExterior : Edicion

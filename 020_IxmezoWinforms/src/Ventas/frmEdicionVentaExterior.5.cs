@@ -13,6 +13,12 @@ using Ixmezo.Reportes;
 using Ixmezo.Winforms.Remisiones;
 using Ixmezo.Winforms.Sistema;
 
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
+using Xml = Ixmezo.Configuracion.Xml;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVentaExterior : Ixmezo.Winforms.Formularios.Edicion

@@ -5,6 +5,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixmezo.Winforms.Formularios;
 
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
+using frmEdicionDatosAdicionalesDetalleVenta = Ixmezo.Winforms.Sistema.frmEdicionDatosAdicionalesDetalleVenta;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVentaExterior : Edicion

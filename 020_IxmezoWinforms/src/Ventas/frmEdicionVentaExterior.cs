@@ -26,6 +26,11 @@ using DataGridViewTextBoxColumn = Ixmezo.Winforms.Controles.DataGridViewTextBoxC
 using CheckBox = Ixmezo.Winforms.Controles.CheckBox;
 using PictureBox = Ixmezo.Winforms.Controles.PictureBox;
 
+using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
+
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVentaExterior : Edicion

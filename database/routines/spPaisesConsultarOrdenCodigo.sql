@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPaisesConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Pais ORDER BY Codigo;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposIngresoExteriorConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoIngresoExterior ORDER BY Codigo;
+END
