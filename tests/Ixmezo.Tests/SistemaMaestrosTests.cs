@@ -490,6 +490,39 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The classified-product quotas of a supplier of the group that an order type names: each lot of the
+        /// year shows the optimal quantity its purchases from the supplier delivered, and the quantity classified
+        /// and the quota still available, maximum less classified, are listed and saved.
+        /// </summary>
+        [Fact]
+        public void ElCupoClasificadoDeUnProveedorSeRestaDeSuMaximo()
+        {
+            int tipoId = Ejecutar("INSERT INTO TipoOrdenProduccion (Codigo, Nombre, TipoProducto, Activo) VALUES ('CLA', 'CACAO CLASIFICADO', 'Terminado', 'S')");
+            int grupoId = Ejecutar("INSERT INTO GrupoTercero (Codigo, Nombre, Proveedor, Activo) VALUES ('CLA', 'GRUPO CLASIFICADO', 'S', 'S')");
+            Ejecutar("INSERT INTO GrupoTercero_TipoOrdenProduccion (GrupoTerceroId, TipoOrdenProduccionId) VALUES (" + grupoId + ", " + tipoId + ")");
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('CLA', '0990000001001', 'AGRICOLA CLASIFICADO', 'S', 'S')");
+            int proveedorId = Ejecutar("INSERT INTO TerceroProveedor (TerceroId) VALUES (" + terceroId + ")");
+            Ejecutar("INSERT INTO Tercero_GrupoTercero (TerceroId, GrupoTerceroId) VALUES (" + terceroId + ", " + grupoId + ")");
+            int cupoId = Ejecutar("INSERT INTO Cupo_TipoOrdenProduccion_TerceroProveedor (EjercicioContableId, TipoOrdenProduccionId, TerceroProveedorId, CupoMaximoClasificado) VALUES (1, " + tipoId + ", " + proveedorId + ", 100)");
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-CLA-1', 'CACAO SECO', 1, 'S', 'Fisico')");
+            int ordenId = Ejecutar("INSERT INTO OrdenProduccion (TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, FechaEmision, Lote) VALUES (" + tipoId + ", 1, 1, " + productoId + ", NOW(), 'L-01')");
+            int compraId = Ejecutar("INSERT INTO Compra (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (1, 1, " + terceroId + ", 1, NOW(), '001-001', 9876)");
+            Ejecutar("INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (" + compraId + ", " + ordenId + ")");
+            Ejecutar("INSERT INTO DetalleCompra (CompraId, ProductoId, Cantidad, CantidadOptima) VALUES (" + compraId + ", " + productoId + ", 40, 30)");
+
+            Form cupos = AbrirDesdeMenu("frmConsultaCuposClasificadoProveedor");
+            Control<ComboBox>(cupos, "cboTiposOrdenProduccion").SelectedValue = tipoId;
+            Assert.Equal(grupoId, Control<ComboBox>(cupos, "cboGrupoTerceros").SelectedValue);
+            var mensajes = Responder(() => Pulsar(cupos, "btnConsultar"));
+
+            var filas = Control<System.Data.DataSet>(cupos, "_Cupos").Tables[0].Rows;
+            Assert.True(filas.Count == 2, string.Join(" / ", mensajes));
+            Assert.Equal("AGRICOLA CLASIFICADO 30 30 70", filas[0]["NombreTercero"] + " " + Convert.ToDecimal(filas[0]["CupoClasificado" + ordenId]).ToString("0")
+                + " " + Convert.ToDecimal(filas[0]["CupoClasificado"]).ToString("0") + " " + Convert.ToDecimal(filas[0]["CupoDisponible"]).ToString("0"));
+            Assert.Equal("30 70", Leer("SELECT CONCAT(ROUND(CupoClasificado), ' ', ROUND(CupoDisponible)) FROM Cupo_TipoOrdenProduccion_TerceroProveedor WHERE Cupo_TipoOrdenProduccion_TerceroProveedorId = " + cupoId));
+        }
+
+        /// <summary>
         /// Two third parties unified in their dialog: the one kept takes over what named the other, and the
         /// other is gone.
         /// </summary>
@@ -521,6 +554,35 @@ namespace Ixmezo.Tests
             var repetido = Assert.Throws<NegocioException>(() => AgregarCliente("C-REGLA", "0923456784", "CODIGO REPETIDO"));
             Assert.Contains("C-REGLA", repetido.Message);
             Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Tercero WHERE Nombre IN ('CEDULA ERRADA', 'CODIGO REPETIDO')"));
+        }
+
+        /// <summary>
+        /// A delivery address added in its dialog from a customer's form, its area chosen by province and
+        /// canton, is saved with the customer.
+        /// </summary>
+        [Fact]
+        public void UnDatoDeEntregaAgregadoSeGuardaConElCliente()
+        {
+            int terceroId = AgregarCliente("C-ENTREGA", "0915678908", "CLIENTE ENTREGA");
+            Ejecutar("REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES (9101, '10102', '10102', 'CLIENTES', 2, 'Activo', 'Detalle', 'Deudora');" +
+                "UPDATE Parametro SET Cuenta_Contable_Cuenta_Cobrar_Predeterminada = 9101");
+            Ixmezo.Winforms.Sistema.frmEdicionTercero tercero = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => tercero = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Modificar, terceroId)));
+            Control<CheckBox>(tercero, "chkValidarRUC").Checked = false;
+            Control<ComboBox>(tercero, "cmbVendedores").SelectedIndex = 0;
+            tercero.Show();
+            Button agregar = Control<Button>(tercero, "btnAgregarDatoEntrega");
+            Control<TabControl>(tercero, "tabDatos").SelectedTab = (TabPage)agregar.Parent.Parent;
+            var mensajes = SistemaSeguridadTests.Responder(() => agregar.PerformClick(),
+                (Ixmezo.Winforms.Sistema.frmEdicionDatoEntregaTerceroCliente dialogo) =>
+                {
+                    Control<TextBox>(dialogo, "txtReferencia").Text = "JUNTO AL PARQUE";
+                    Control<Button>(dialogo, "btnAceptar").PerformClick();
+                });
+            mensajes.AddRange(Responder(() => Pulsar(tercero, "btnGuardar")));
+
+            Assert.True("1 CENTRO JUNTO AL PARQUE".Equals(Leer("SELECT CONCAT(d.AreaDistribucionEntregaId, ' ', d.Direccion, ' ', d.Referencia) FROM DatoEntregaTerceroCliente d " +
+                "INNER JOIN TerceroCliente c ON c.TerceroClienteId = d.TerceroClienteId WHERE c.TerceroId = " + terceroId)), string.Join(" / ", mensajes));
         }
 
         /// <summary>
@@ -604,6 +666,31 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The VAT withholding concepts ticked in their dialog, opened from a supplier's tax regime, are kept for
+        /// the company's withholding agent type and the supplier type chosen, in place of those it had.
+        /// </summary>
+        [Fact]
+        public void LosConceptosDeRetencionDelTipoDeProveedorSeGuardan()
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo, ClaseContribuyente) VALUES ('P-RIVA', '0993345678001', 'SOCIEDAD RETENCION', 'S', 'S', 'OTROS')");
+            Ejecutar("INSERT INTO TerceroProveedor (TerceroId, TipoProveedorId, SustentoTributarioId) VALUES (" + terceroId + ", 2, 1)");
+            Ejecutar("INSERT INTO ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor (TipoAgenteRetencionId, TipoProveedorId, ConceptoRetencionIVAId) VALUES (" + Variables.Empresa.TipoAgenteRetencionId + ", 2, 2)");
+
+            var regimen = new Ixmezo.Winforms.Sistema.frmEdicionRegimenTercero(terceroId);
+            regimen.Show();
+            var mensajes = SistemaSeguridadTests.Responder(() => Control<Button>(regimen, "btnModificarTercero").PerformClick(),
+                (Ixmezo.Winforms.Sistema.frmEdicionPorcentajesRetencionPorTipoAgentePorTipoProveedor dialogo) =>
+                {
+                    var conceptos = Control<CheckedListBox>(dialogo, "lstConceptos");
+                    for (int i = 0; i < conceptos.Items.Count; i++) conceptos.SetItemChecked(i, conceptos.Items[i].ToString().StartsWith("1 - "));
+                    Control<Button>(dialogo, "btnGuardar").PerformClick();
+                });
+
+            Assert.True("1".Equals(Convert.ToString(Leer("SELECT GROUP_CONCAT(ConceptoRetencionIVAId) FROM ConceptoRetencionIVA_TipoAgenteRetencion_TipoProveedor WHERE TipoProveedorId = 2 AND TipoAgenteRetencionId = "
+                + Variables.Empresa.TipoAgenteRetencionId))), string.Join(" / ", mensajes));
+        }
+
+        /// <summary>
         /// A product chosen in the product screen and modified saves its new name and the price typed for a
         /// sale list in a warehouse, leaving its other prices as they were.
         /// </summary>
@@ -626,6 +713,37 @@ namespace Ixmezo.Tests
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(9.99m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
             Assert.Equal(0m, Convert.ToDecimal(Leer("SELECT COALESCE(SUM(Precio), 0) FROM PrecioProducto WHERE ListaVentaId <> 1 AND ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// A purchase found by its number on the purchase price screen lists its products; a price typed for a
+        /// list is saved in the purchase's warehouse with its margin over the purchase's unit cost.
+        /// </summary>
+        [Fact]
+        public void ElPrecioDeUnProductoDeLaCompraSeGuardaConSuUtilidad()
+        {
+            int proveedorId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('P-PCO', '0990000002001', 'PROVEEDOR PRECIOS', 'S', 'S')");
+            int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-PCO-1', 'CAFE COMPRADO', 1, 'S', 'Fisico')");
+            int compraId = Ejecutar("INSERT INTO Compra (PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (1, 1, " + proveedorId + ", 1, NOW(), '001-001', 4321)");
+            Ejecutar("INSERT INTO DetalleCompra (CompraId, ProductoId, Cantidad, CostoUnitario, PrecioUnitario) VALUES (" + compraId + ", " + productoId + ", 2, 4, 4)");
+            int inventarioId = Ejecutar("INSERT INTO Inventario (BodegaId) VALUES (1)");
+            Ejecutar("INSERT INTO Inventario_Compra (InventarioId, CompraId) VALUES (" + inventarioId + ", " + compraId + ")");
+
+            Form precios = AbrirDesdeMenu("frmEdicionPreciosProductosCompra");
+            Control<TextBox>(precios, "txtSerie").Text = "001-001";
+            Control<TextBox>(precios, "txtNumero").Text = "4321";
+            var mensajes = Responder(() => precios.GetType().GetMethod("txtNumero_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(precios, new object[] { null, new KeyEventArgs(Keys.Enter) }));
+            Assert.Equal("PROVEEDOR PRECIOS", Control<Label>(precios, "txtNombreProveedor").Text);
+            var grilla = Control<DataGridView>(precios, "grdDetalle");
+            grilla.CurrentCell = grilla.Rows[0].Cells["precio1"];
+            grilla.BeginEdit(true);
+            grilla.EditingControl.Text = "5";
+            mensajes.AddRange(Responder(() => grilla.EndEdit()));
+            mensajes.AddRange(Responder(() => Pulsar(precios, "btnGuardar")));
+
+            Assert.True(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId) != null, string.Join(" / ", mensajes));
+            Assert.Equal("5.00 25.00", Leer("SELECT CONCAT(ROUND(Precio, 2), ' ', ROUND(PorcentajeUtilidad, 2)) FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId));
         }
 
         /// <summary>
