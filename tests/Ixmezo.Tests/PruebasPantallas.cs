@@ -28,6 +28,12 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// The culture of the run, which the screens may change (some set es-PE) and which is
+        /// given back when the test ends.
+        /// </summary>
+        readonly System.Globalization.CultureInfo _Cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+
         protected PruebasPantallas()
         {
             Variables.ServidorBaseDatos = "localhost";
@@ -41,6 +47,7 @@ namespace Ixmezo.Tests
 
         public void Dispose()
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = _Cultura;
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
         }
