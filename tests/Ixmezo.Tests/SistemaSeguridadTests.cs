@@ -651,27 +651,33 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The database tools correct the costs of the chosen year: an inventory document gets
-        /// again the total of its lines.
+        /// The database tools correct the chosen period: an inventory document gets again the total
+        /// of its lines and a payable the balance its payments leave; wiping the movements is left to root.
         /// </summary>
         [Fact]
-        public void LasHerramientasCorrigenElCostoDelInventarioDelEjercicio()
+        public void LasHerramientasCorrigenElCostoYLosSaldosDelPeriodo()
         {
             Sql("REPLACE INTO Inventario (InventarioId, FechaEmision, Total) VALUES (910001, CURDATE(), 999)");
             Sql("REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, Total) VALUES (910001, 910001, 40)");
+            Sql("REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, FechaEmision, Total, Saldo) VALUES (910001, 1, CURDATE(), 100, 100)");
+            Sql("REPLACE INTO PagoLibroCajaCuentaPorPagar (PagoLibroCajaCuentaPorPagarId, CuentaPorPagarId, Monto) VALUES (910001, 910001, 30)");
             using (var herramientas = new frmHerramientasBaseDatos())
             {
                 Assert.Empty(Responder(() => herramientas.Show()));
+                Assert.False(Control<Button>(herramientas, "btnBorrarBaseDatos").Enabled);
                 Control<CheckBox>(herramientas, "chkCorregirCosto").Checked = true;
+                Control<CheckBox>(herramientas, "chkCorregirDocumentos").Checked = true;
+                Control<CheckBox>(herramientas, "chkCuentasPorPagarSaldos").Checked = true;
                 Assert.Empty(Responder(() => Control<Button>(herramientas, "btnCorregirBaseDatos").PerformClick()));
-                decimal total = 999;
+                decimal saldo = 100;
                 var espera = Stopwatch.StartNew();
-                while (total != 40 && espera.ElapsedMilliseconds < 30000)
+                while (saldo != 70 && espera.ElapsedMilliseconds < 30000)
                 {
                     Application.DoEvents();
-                    total = Convert.ToDecimal(Valor("SELECT Total FROM Inventario WHERE InventarioId = 910001"));
+                    saldo = Convert.ToDecimal(Valor("SELECT Saldo FROM CuentaPorPagar WHERE CuentaPorPagarId = 910001"));
                 }
-                Assert.Equal(40M, total);
+                Assert.Equal(70M, saldo);
+                Assert.Equal(40M, Convert.ToDecimal(Valor("SELECT Total FROM Inventario WHERE InventarioId = 910001")));
             }
         }
 
