@@ -261,16 +261,23 @@ namespace Ixmezo.Negocio.Ventas
             });
         }
 
+        /// <summary>
+        /// A refund invoice: a sale saved as any other, then marked as a refund.
+        /// </summary>
         public int AgregarReembolso(Venta venta)
         {
             venta.Reembolso = "S";
-            return Agregar(venta);
+            int ventaId = Agregar(venta);
+            Datos.Ventas.Get().ModificarReembolso(ventaId, venta.Reembolso);
+            return ventaId;
         }
 
-        public void ModificarReembolso(Venta venta)
+        public int ModificarReembolso(Venta venta)
         {
             venta.Reembolso = "S";
-            Modificar(venta);
+            int ventaId = Modificar(venta);
+            Datos.Ventas.Get().ModificarReembolso(ventaId, venta.Reembolso);
+            return ventaId;
         }
 
         /// <summary>
@@ -344,6 +351,12 @@ namespace Ixmezo.Negocio.Ventas
             if (venta.PorcentajeDescuento > Variables.Parametros.Porcentaje_Maximo_Descuento_Factura_Venta)
             {
                 throw new NegocioException("Porcentaje de descuento de factura mayor al permitido de : " + Variables.Parametros.Porcentaje_Maximo_Descuento_Factura_Venta);
+            }
+            if (venta.FormaPago == null || venta.FormaPago.FormaPagoId != venta.FormaPagoId)
+            {
+                // A screen that picks the payment form by its id alone (the refund invoice) is checked against that form.
+                List<Entidades.FormaPago> formasPago = Sistema.FormasPago.Get().Consultar(venta.FormaPagoId);
+                if (formasPago.Count > 0) venta.AsignarFormaPago(formasPago[0]);
             }
             venta.CalcularSaldo();
             if (!venta.CalculoSaldo)
@@ -699,6 +712,98 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
                 return Datos.Ventas.Get().ConsultarComprobantesPorTerceroPorFecha(terceroId, documentoId, 0, fechaDesde, fechaHasta);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    
+
+        public void AsignarCuentaContableCajaPredeterminada(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().AsignarCuentaContableCajaPredeterminada(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CambiarProducto(string serie, int numero, string codigoProducto, string codigoProductoNuevo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CambiarProducto(serie, numero, codigoProducto, codigoProductoNuevo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirBodega(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CorregirBodega(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirContabilizacion(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CorregirContabilizacion(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void CorregirCuentasPorCobrar(int periodo)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().CorregirCuentasPorCobrar(periodo);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        public void DetalleInventarioCorregir(string serie, int numero)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.Ventas.Get().DetalleInventarioCorregir(serie, numero);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+    
+
+        /// <summary>
+        /// Moves the issue date of the late sales a file beside the program lists (VentaId, FechaEmision).
+        /// </summary>
+        public void ProcesarExtemporaneas(string archivo)
+        {
+            try
+            {
+                System.Data.DataSet datos = new System.Data.DataSet();
+                datos.ReadXml(System.IO.Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion, archivo));
+                foreach (System.Data.DataRow fila in datos.Tables["venta"].Rows)
+                    Ixmezo.Datos.Async.Ventas.Ventas.Get().ProcesarExtemporaneas(Convert.ToInt32(fila["VentaId"]), Convert.ToDateTime(fila["FechaEmision"], System.Globalization.CultureInfo.InvariantCulture));
             }
             catch (Exception ex)
             {
