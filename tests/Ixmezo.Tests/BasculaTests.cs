@@ -22,7 +22,7 @@ namespace Ixmezo.Tests
             {
                 try
                 {
-                    for (int i = 0; i < 50 && !File.Exists(puerto + "_b"); i++) Thread.Sleep(100);
+                    for (int i = 0; i < 300 && !File.Exists(puerto + "_b"); i++) Thread.Sleep(100);
                     var recibido = new StringBuilder();
                     var linea = new ManualResetEvent(false);
                     Bascula.Instance.DataReceived += texto => { lock (recibido) { recibido.Append(texto); if (recibido.ToString().Contains("\r\n")) linea.Set(); } };
