@@ -30,6 +30,42 @@ namespace Ixmezo.Negocio.Compras
             Limpiar();
         }
 
+        /// <summary>
+        /// An empty voucher of no document yet, as a screen starts it.
+        /// </summary>
+        public Retencion() : this(0)
+        {
+        }
+
+        /// <summary>
+        /// Loads the stored voucher of the series and number in the establishment with its income tax
+        /// lines; false when there is none.
+        /// </summary>
+        public bool Buscar(string serie, int numero)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.RetencionImpuesto> retenciones = RetencionesImpuesto.Get().ConsultarPorNumero(serie, numero);
+                if (retenciones.Count <= 0)
+                {
+                    return false;
+                }
+                foreach (System.Reflection.PropertyInfo propiedad in typeof(Ixmezo.Entidades.RetencionImpuesto).GetProperties())
+                {
+                    if (propiedad.CanWrite)
+                    {
+                        propiedad.SetValue(this, propiedad.GetValue(retenciones[0]));
+                    }
+                }
+                _DetalleRetencionRenta = Ixmezo.Datos.Compras.DetalleRetencionImpuestoRenta.Get().Consultar(RetencionImpuestoId);
+                return true;
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
         public void Limpiar()
         {
             try

@@ -39,5 +39,42 @@ namespace Ixmezo.Negocio.CuentasPorPagar
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The withholding voucher of the purchase that left the payable, worked out as the purchase
+        /// entry does: the income tax lines by the concepts of its products, the VAT withheld by the
+        /// supplier's type, and the purchase as its reference.
+        /// </summary>
+        public void ProcesarRetencion(int cuentaPorPagarId)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.Compra> compras = CuentasPorPagarPorCompra.Get().ConsultarPorCuentasPorPagar(cuentaPorPagarId);
+                if (compras.Count <= 0)
+                {
+                    throw new NegocioException("Compra no existe...!");
+                }
+                Ixmezo.Negocio.Compras.Compra compra = new Ixmezo.Negocio.Compras.Compra(compras[0].DocumentoId, compras[0].CompraId);
+                compra.TerceroId = compras[0].TerceroId;
+                compra.PuntoEmisionId = compras[0].PuntoEmisionId;
+                compra.IVABienes = compras[0].IVABienes;
+                compra.IVAServicios = compras[0].IVAServicios;
+                compra.ConsultarDetalle(compras[0].CompraId);
+                compra.CalcularDetalleRetencion();
+                compra.CalcularRetencion();
+                Retencion = compra.Retencion;
+                Retencion.PuntoEmisionId = compras[0].PuntoEmisionId;
+                Retencion.FechaEmision = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+                Retencion.SerieReferencia = compras[0].SerieReferencia;
+                Retencion.NumeroReferencia = compras[0].NumeroReferencia;
+                Retencion.AutorizacionReferencia = compras[0].AutorizacionReferencia;
+                Retencion.FechaEmisionReferencia = compras[0].FechaEmision;
+                Retencion.FechaCaducidadReferencia = compras[0].FechaCaducidadReferencia;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }
