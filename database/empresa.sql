@@ -1769,7 +1769,15 @@ CREATE TABLE IF NOT EXISTS `DetalleRemision` (
   `NumeroBultos` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `UnidadesBulto` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `UnidadesAdicionalesBulto` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DetalleVentaId` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleRemisionId`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `DetalleRemisionPorOrdenProduccion` (
+  `DetalleRemisionPorOrdenProduccionId` INT NOT NULL AUTO_INCREMENT,
+  `DetalleRemisionId` INT NOT NULL DEFAULT 0,
+  `OrdenProduccionId` INT NOT NULL DEFAULT 0,
+  `Cantidad` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  PRIMARY KEY (`DetalleRemisionPorOrdenProduccionId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleReporte` (
   `DetalleReporteId` INT NOT NULL AUTO_INCREMENT,

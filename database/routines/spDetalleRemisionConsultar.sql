@@ -1,6 +1,6 @@
 CREATE PROCEDURE `spDetalleRemisionConsultar`(IN _RemisionId INT)
 BEGIN
-    SELECT d.RemisionId, d.DetalleRemisionId, 0 AS DetalleVentaId, d.ProductoId, p.Codigo AS CodigoProducto, p.Nombre AS NombreProducto, d.UnidadMedidaId,
+    SELECT d.RemisionId, d.DetalleRemisionId, d.DetalleVentaId, d.ProductoId, p.Codigo AS CodigoProducto, p.Nombre AS NombreProducto, d.UnidadMedidaId,
         IFNULL(u.Nombre, '') AS NombreUnidadMedida, p.PermitirFraccionBulto, p.PermitirFraccionUnidad, d.Cantidad, 0 AS CantidadVendidas, d.Cantidad AS CantidadRemitidas,
         0 AS CantidadDisponible, d.NumeroBultos, d.UnidadesBulto, d.UnidadesAdicionalesBulto, 1 AS Seleccionado
     FROM DetalleRemision d

@@ -12,7 +12,7 @@ namespace Ixmezo.Tests
     /// <summary>
     /// Customer orders, delivery guides, dispatches and expense vouchers, on databases of their own: a
     /// customer with its seller and a priced service, a sale, the guide that carries it, the dispatch
-    /// that takes it and an expense voucher of the seeded user stand ready, all issued today at
+    /// that takes it, a production lot of the sold product and an expense voucher of the seeded user stand ready, all issued today at
     /// emission point 1.
     /// </summary>
     public class RemisionesTests : IClassFixture<RemisionesTests.Bases>, IDisposable
@@ -49,13 +49,14 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
-                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15), (603, 603, 600, 1, 1, 1, 5, 5, 5, 5);
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15), (603, 603, 600, 1, 1, 1, 5, 5, 5, 5), (604, 604, 600, 1, 1, 2, 5, 10, 10, 10);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
-                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15), (603, 6, 1, 600, 1, CURDATE(), '001001', 603, 5);
+                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15), (603, 6, 1, 600, 1, CURDATE(), '001001', 603, 5), (604, 6, 1, 600, 1, CURDATE(), '001001', 604, 10);
                     INSERT INTO Bodega_Venta (BodegaId, VentaId) VALUES (1, 602);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
-                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (600, 600, 600, 1, 4);
+                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad, DetalleVentaId) VALUES (600, 600, 600, 1, 4, 600);
+                    REPLACE INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Lote, Cantidad, CantidadProducidas) VALUES (600, 600, 1, CURDATE(), 'L600', 10, 10);
                     REPLACE INTO Remision_Venta (Remision_VentaId, RemisionId, VentaId) VALUES (600, 600, 600);
                     REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa)
                         VALUES (600, 1, 1, 601, CURDATE(), '001001', 600, 'GBA-1234');
@@ -479,6 +480,50 @@ namespace Ixmezo.Tests
             });
             Assert.True(Leer("SELECT DespachoId FROM Despacho WHERE Placa = 'GBB-5678'") != null, string.Join("|", mensajes));
             Assert.Equal(603L, Convert.ToInt64(Leer("SELECT d.ComprobanteId FROM DetalleDespacho d INNER JOIN Despacho s ON s.DespachoId = d.DespachoId WHERE s.Placa = 'GBB-5678'")));
+        }
+
+        /// <summary>
+        /// The lots of a dispatched sale, opened from the dispatch's view: the quantity typed for a
+        /// lot is stored on the guide line that carries the sale line.
+        /// </summary>
+        [Fact]
+        public void LosLotesDeUnaVentaDespachadaSeGuardanEnSuGuia()
+        {
+            Ixmezo.Clases.DetalleDespacho venta = Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarDetalle(600).Single();
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmModificarVentaDespacho(venta))
+            {
+                Pulsar(pantalla, () =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalleProductosDisponible");
+                    grilla.Rows[venta.DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.FindIndex(l => l.OrdenProduccionId == 600)].Cells["grcOrdenProduccionCantidadDespacho"].Value = 3m;
+                }, "btnGuardar");
+            }
+            Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleRemisionPorOrdenProduccion WHERE DetalleRemisionId = 600 AND OrdenProduccionId = 600")));
+        }
+
+        /// <summary>
+        /// The lots typed for a sale of a dispatch go with the guide the dispatch makes for it, and the
+        /// sale's view shows them under its line.
+        /// </summary>
+        [Fact]
+        public void UnDespachoGuardaLosLotesDeSusVentas()
+        {
+            var linea = new Ixmezo.Clases.DetalleDespacho { VentaId = 604, ComprobanteId = 604 };
+            using (new Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho(linea))
+                linea.DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.Single(l => l.OrdenProduccionId == 600).OrdenProduccionCantidadDespacho = 2;
+            var despacho = new Ixmezo.Negocio.Remisiones.Despacho(Ixmezo.Negocio.Sistema.Modo.Agregar);
+            despacho.AgregarDetalle(new List<Ixmezo.Clases.DetalleDespacho> { linea });
+            despacho.PuntoEmisionId = 1;
+            despacho.AsignarTercero(601);
+            despacho.Placa = "GBC-9012";
+            despacho.AsignarGenerarGuias(true);
+            Ixmezo.Negocio.Remisiones.Despachos.Get().Agregar(despacho);
+
+            using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultarVentaDespacho(604))
+            {
+                Ixmezo.Clases.DetalleRemisionPorOrdenProduccion lote = Control<Ixmezo.Clases.DetalleDespacho>(vista, "_DetalleDespacho").DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.Single();
+                Assert.Equal(new object[] { "L600", 2m }, new object[] { lote.OrdenProduccionLote, lote.Cantidad });
+            }
         }
     }
 }

@@ -103,7 +103,7 @@ namespace Ixmezo.Negocio.Remisiones
         /// <summary>
         /// Stores the dispatch in one transaction: a new one with the next number of its emission
         /// point, its sales written anew. Asked to, each sale then gets its delivery guide, carried by
-        /// the dispatch's carrier and plate between its dates.
+        /// the dispatch's carrier and plate between its dates, with the production lots typed for its lines.
         /// </summary>
         public int Agregar(Despacho despacho)
         {
@@ -199,6 +199,7 @@ namespace Ixmezo.Negocio.Remisiones
                 remision.FechaInicioTraslado = despacho.FechaSalida;
                 remision.FechaFinTraslado = despacho.FechaEntrega;
                 Remisiones.Get().AgregarPorVenta(remision);
+                DetalleRemisionPorOrdenProduccion.Get().Modificar(linea.DetalleVentaDespacho);
             }
         }
     }

@@ -156,7 +156,7 @@ namespace Ixmezo.Negocio.Remisiones
             /// <summary>
         /// A guide of products, or one carrying a sale, stored in one transaction: a new one with the
         /// next number of its emission point (or the one typed), the sale it carries linked; its
-        /// lines written anew. Its seal and container are written after.
+        /// lines written anew. Its lines' sale lines, its seal and container are written after.
         /// </summary>
         public int Agregar(Remision remision)
         {
@@ -236,7 +236,7 @@ namespace Ixmezo.Negocio.Remisiones
                         Ixmezo.Entidades.DetalleRemision detalle = new Ixmezo.Entidades.DetalleRemision();
                         Ventas.Venta.Copiar(linea, detalle);
                         detalle.RemisionId = remision.RemisionId;
-                        Ixmezo.Datos.Async.Remisiones.DetalleRemision.Get().Agregar(detalle);
+                        linea.DetalleRemisionId = Ixmezo.Datos.Async.Remisiones.DetalleRemision.Get().Agregar(detalle);
                     }
                     datos.ConfirmarTransaccion(iniciado);
                 }
@@ -244,6 +244,10 @@ namespace Ixmezo.Negocio.Remisiones
                 {
                     datos.CancelarTransaccion();
                     throw;
+                }
+                foreach (Ixmezo.Clases.DetalleRemision linea in remision.Detalle.FindAll(d => d.Seleccionado && d.Cantidad > 0 && d.DetalleVentaId > 0))
+                {
+                    Ixmezo.Datos.Remisiones.DetalleRemision.Get().ModificarDetalleVenta(linea.DetalleRemisionId, linea.DetalleVentaId);
                 }
                 if (!string.IsNullOrEmpty(remision.Sello))
                 {

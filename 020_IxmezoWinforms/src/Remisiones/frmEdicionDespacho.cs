@@ -12,6 +12,7 @@ using Ixmezo.Negocio.Remisiones;
 using DateTime = Ixmezo.Negocio.Sistema.DateTime;
 using Tercero = Ixmezo.Entidades.Tercero;
 using DetalleDespacho = Ixmezo.Clases.DetalleDespacho;
+using DetalleRemisionPorOrdenProduccion = Ixmezo.Clases.DetalleRemisionPorOrdenProduccion;
 
 namespace Ixmezo.Winforms.Remisiones
 {

@@ -5,6 +5,9 @@ using Ixmezo.Clases;
 using System.Collections.Generic;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
+using DetalleDespacho = Ixmezo.Clases.DetalleDespacho;
+using DetalleVenta = Ixmezo.Clases.DetalleVenta;
+using DetalleRemision = Ixmezo.Clases.DetalleRemision;
 
 namespace Ixmezo.Winforms.Remisiones
 {
@@ -627,7 +630,7 @@ namespace Ixmezo.Winforms.Remisiones
             this.btnGuardar.Text = "Guardar";
             this.btnGuardar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnGuardar.UseVisualStyleBackColor = true;
-            this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            this.btnGuardar.Click += new System.EventHandler(this.Guardar);
             // 
             // frmModificarVentaDespacho
             // 

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleRemisionModificarDetalleVenta`(IN _DetalleRemisionId INT, IN _DetalleVentaId INT)
+BEGIN
+    UPDATE DetalleRemision SET DetalleVentaId = _DetalleVentaId WHERE DetalleRemisionId = _DetalleRemisionId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleRemisionPorOrdenProduccionEliminarPorDetalleRemision`(IN _DetalleRemisionId INT)
+BEGIN
+    DELETE FROM DetalleRemisionPorOrdenProduccion WHERE DetalleRemisionId = _DetalleRemisionId;
+END
