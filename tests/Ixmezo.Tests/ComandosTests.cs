@@ -40,8 +40,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A command of each length changes what its message says: a session setting, a module, a
-        /// purchase's kind, the product of its line, the supplier of a withholding; an unknown word
-        /// is said to be unknown.
+        /// purchase's kind, the product of its line, the supplier of a withholding; a parameter that
+        /// is no number changes nothing and its error is listed; an unknown word is said to be unknown.
         /// </summary>
         [Fact]
         public void CadaComandoCambiaLoQueDice()
@@ -53,6 +53,8 @@ namespace Ixmezo.Tests
             Assert.Equal(Hecho, ventana.Ejecutar("modulo --desactivar 2"));
             Assert.Equal("N", Valor("SELECT Activo FROM Modulo WHERE ModuloId = 2"));
             Assert.Equal(Hecho, ventana.Ejecutar("modulo --activar 2"));
+            Assert.Equal("S", Valor("SELECT Activo FROM Modulo WHERE ModuloId = 2"));
+            Assert.NotEqual(Hecho, ventana.Ejecutar("modulo --desactivar dos"));
             Assert.Equal("S", Valor("SELECT Activo FROM Modulo WHERE ModuloId = 2"));
 
             Assert.Equal(Hecho, ventana.Ejecutar("compras --gasto --cambiar 001001 1901"));
