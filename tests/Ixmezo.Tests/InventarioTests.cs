@@ -37,7 +37,7 @@ namespace Ixmezo.Tests
                     "(4, 1, 'P4', 'ARROZ EN CASCARA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (5, 1, 'P5', 'ARROZ PILADO', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(6, 1, 'P6', 'SAL', 'Fisico', 'N', 'N', 'P', 1, 'S'), (7, 1, 'P7', 'AZUCAR', 'Fisico', 'N', 'N', 'P', 1, 'S'), " +
                     "(8, 1, 'P8', 'TRIGO', 'Fisico', 'N', 'N', 'P', 1, 'S'), (9, 1, 'P9', 'HARINA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (10, 1, 'P10', 'CELULAR', 'Fisico', 'S', 'N', 'P', 1, 'S'), " +
-                    "(11, 1, 'P11', 'AVENA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (12, 1, 'P12', 'CEBADA', 'Fisico', 'N', 'S', 'P', 1, 'S');" +
+                    "(11, 1, 'P11', 'AVENA', 'Fisico', 'N', 'N', 'P', 1, 'S'), (12, 1, 'P12', 'CEBADA', 'Fisico', 'N', 'S', 'P', 1, 'S'), (13, 1, 'P13', 'SOYA', 'Fisico', 'N', 'N', 'P', 1, 'S');" +
                     "INSERT INTO ValorToleranciaArroz (ValorToleranciaArrozId, Codigo, Nombre, Humedad, Impurezas, LibrasBulto) VALUES (1, '001', 'PILADORA', 14, 2, 200);");
             }
         }
@@ -278,6 +278,33 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A transformation into several products shares the cost consumed among them by
+        /// quantity, the last one taking the cents the rounding leaves; where the totals typed are
+        /// to be checked, totals that do not add up to the cost consumed are refused.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionEnVariosProductosRepartePorCantidad()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            Ingresar(1, 13, 1, 10.00M);
+            var transformacion = new TransformacionProducto();
+            transformacion.AsignarModo(Modo.Agregar);
+            transformacion.AsignarMultiplesPoductosIngresos(true);
+            transformacion.AsignarBodegaOrigen(1);
+            transformacion.AsignarBodegaDestino(1);
+            transformacion.AsignarProductoEgreso(0, hoy, 1, Producto(13));
+            transformacion.AsignarCantidadEgreso(0, hoy, 1, 1);
+            transformacion.AsignarProductoIngreso(5, hoy, 1, 1);
+            transformacion.AsignarProductoIngreso(9, hoy, 1, 2);
+            transformacion.Procesar();
+            Assert.Equal(new[] { 3.33M, 6.67M }, transformacion.OtroIngreso.Detalle.Where(d => d.Seleccionado).Select(d => d.Total.Value));
+
+            transformacion.AsignarValidarTotalDetalleIngreso(true);
+            transformacion.OtroIngreso.Detalle.First(d => d.Seleccionado).Total = 3.00M;
+            Assert.Throws<NegocioException>(() => transformacion.Procesar());
+        }
+
+        /// <summary>
         /// A transformation by purchase lines takes in the lines of the purchases issued at a point
         /// between two dates, leaves out those ticked to be left out, and keeps the rest with it.
         /// </summary>
@@ -319,7 +346,7 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs on the test's thread what a screen's background worker hands back to it.
+        /// The seeded weighbridge scale.
         /// </summary>
         static Ixmezo.Entidades.Bascula Bascula()
         {
@@ -442,6 +469,19 @@ namespace Ixmezo.Tests
             Control identificacion = Campo<Control>(pantalla, "txtIdentificacion");
             identificacion.Text = "0912345678";
             Llamar(pantalla, "txtIdentificacion_KeyDown", identificacion, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>
+        /// Fills a transformation screen with the supplier, the second warehouse as origin and
+        /// destination, and the product consumed with its quantity.
+        /// </summary>
+        static void Consumir(Form pantalla, int productoId, decimal cantidad)
+        {
+            Tercero(pantalla);
+            Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+            Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
+            Llamar(pantalla, "AsignarProducto", Producto(productoId));
+            Llamar(pantalla, "AsignarCantidad", cantidad);
         }
 
         /// <summary>
@@ -606,16 +646,69 @@ namespace Ixmezo.Tests
             using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacion(Modo.Agregar))
                 Operar(pantalla, () =>
                 {
-                    Tercero(pantalla);
-                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
-                    Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
-                    Llamar(pantalla, "AsignarProducto", Producto(8));
-                    Llamar(pantalla, "AsignarCantidad", 2M);
+                    Consumir(pantalla, 8, 2M);
                     pantalla.BuscarProductoIngreso("9", 0);
                     Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
                     Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 });
             Assert.Equal(new[] { consumido - 2, elaborado + 1 }, new[] { Stock(2, 8), Stock(2, 9) });
+        }
+
+        /// <summary>
+        /// The screen of a transformation into several products issues what is consumed and
+        /// receives each product added with its quantity.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionEnVariosProductosDeLaPantallaLosRecibe()
+        {
+            Ingresar(2, 13, 4, 2.00M);
+            decimal consumido = Stock(2, 13), primero = Stock(2, 5), segundo = Stock(2, 9);
+            var mensajes = new System.Collections.Generic.List<string>();
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacionMultiplesProductosIngreso(Modo.Agregar))
+                mensajes = Operar(pantalla, () =>
+                {
+                    Consumir(pantalla, 13, 2M);
+                    foreach (string producto in new[] { "5", "9" })
+                    {
+                        pantalla.BuscarProductoIngreso(producto, 0);
+                        Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
+                        Llamar(pantalla, "btnAgregarProductoIngreso_Click", pantalla, EventArgs.Empty);
+                    }
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.True(consumido - 2 == Stock(2, 13), string.Join(" | ", mensajes));
+            Assert.Equal(new[] { consumido - 2, primero + 1, segundo + 1 }, new[] { Stock(2, 13), Stock(2, 5), Stock(2, 9) });
+        }
+
+        /// <summary>
+        /// The screen of a transformation by purchase lines takes in the lines of the purchases of
+        /// the days chosen at the emission point chosen and keeps them with the transformation it
+        /// saves.
+        /// </summary>
+        [Fact]
+        public void LaTransformacionPorComprasDeLaPantallaGuardaSusLineasDeCompra()
+        {
+            int punto = Variables.PuntoEmision.PuntoEmisionId;
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Gasto) VALUES " +
+                "(9003, " + punto + ", 1, 1, 1, CURDATE() - INTERVAL 1 DAY, CURDATE() - INTERVAL 1 DAY, '001001', 9003, 'N');" +
+                "REPLACE INTO DetalleCompra (DetalleCompraId, CompraId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total, Genero) VALUES (9003, 9003, 4, 1, 3, 5, 15, 'FISICO');");
+            Ingresar(2, 8, 2, 2.00M);
+            string ayer = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().AddDays(-1).ToShortDateString();
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionTransformacionPorDetalleCompra(Modo.Agregar))
+                Operar(pantalla, () =>
+                {
+                    Consumir(pantalla, 8, 1M);
+                    pantalla.BuscarProductoIngreso("9", 0);
+                    Campo<Control>(pantalla, "txtCantidadIngreso").Text = "1";
+                    Campo<ComboBox>(pantalla, "cboPuntosEmisionCompra").SelectedValue = punto;
+                    Campo<ComboBox>(pantalla, "cboDocumentosCompras").SelectedValue = 1;
+                    Campo<Control>(pantalla, "txtFechaDesdeCompra").Text = ayer;
+                    Campo<Control>(pantalla, "txtFechaHastaCompra").Text = ayer;
+                    Llamar(pantalla, "btnAgregarCompraPorFecha_Click", pantalla, EventArgs.Empty);
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal(1L, new MySqlCommand("SELECT COUNT(*) FROM DetalleCompra_TransformacionProducto WHERE DetalleCompraId = 9003", conexion).ExecuteScalar());
         }
 
         /// <summary>
@@ -711,6 +804,41 @@ namespace Ixmezo.Tests
             }
             using (var conexion = BaseDatosTests.Abrir(Empresa))
                 Assert.Equal("2500 2", new MySqlCommand("SELECT CONCAT(ROUND(p.PesoNeto), ' ', COUNT(d.DetallePesoBasculaId)) FROM PesoBascula p INNER JOIN DetallePesoBascula d ON d.PesoBasculaId = p.PesoBasculaId WHERE p.Placa = 'GBA-2222' GROUP BY p.PesoBasculaId", conexion).ExecuteScalar());
+        }
+
+        /// <summary>
+        /// Where the weighbridge weighs for other companies, the toolbar's weighing-in opens the list
+        /// of tickets, whose purchase button weighs in for the company of the session: the ticket
+        /// is saved for the purchase process with its gross weight.
+        /// </summary>
+        [Fact]
+        public void ElPesoDeEntradaParaOtrasEmpresasGuardaElTicketDeLaCompra()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas = "S";
+            try
+            {
+                using (var lista = new Ixmezo.Winforms.Inventario.frmConsultaComprobantesBascula())
+                {
+                    lista.Show();
+                    Form pesado = null;
+                    SistemaSeguridadTests.Responder(() => Campo<Button>(lista, "btnCompra").PerformClick(), (Ixmezo.Winforms.Inventario.frmEdicionPesoBascula_OtrasEmpresas pantalla) =>
+                    {
+                        pesado = pantalla;
+                        Ticket(pantalla, "GBA-5959");
+                        Campo<Control>(pantalla, "txtPesoBruto").Text = "11000";
+                        Campo<Button>(pantalla, "btnGuardar").PerformClick();
+                    }, (Action<Form>)(v => { }));
+                    // Disposed here, as the screens the other tests open: the list leaves it to its finalizer.
+                    pesado.Dispose();
+                }
+                using (var conexion = BaseDatosTests.Abrir(Empresa))
+                    Assert.Equal("59 11000", new MySqlCommand("SELECT CONCAT(ProcesoId, ' ', ROUND(PesoBruto)) FROM PesoBascula WHERE Placa = 'GBA-5959'", conexion).ExecuteScalar());
+            }
+            finally
+            {
+                Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas = "N";
+            }
         }
 
         /// <summary>
