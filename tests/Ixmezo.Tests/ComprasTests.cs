@@ -321,6 +321,40 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
+        /// The credit note of cost or expense (menu "Nota de Crédito de Costo o Gasto") finds the
+        /// purchase it credits, takes the taxed amount typed with its VAT and the account lines typed
+        /// in its grid, posts them in a balanced entry and lowers the purchase's payable by its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeCostoRebajaLaCuentaPorPagar()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6101", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single();
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompra(Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "4";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DESCUENTO DEL PROVEEDOR";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "6102";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 4.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Caja, Debe = 0.00M, Haber = 4.00M });
+                Assert.Equal(new[] { "¿Desea guardar esta nota de crédito?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaCreditoCompraId) FROM NotaCreditoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Assert.Equal(4.60M, NotasCreditoCompra.Get().Consultar(notaId).Single().Total);
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_NotaCreditoCompra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.NotaCreditoCompraId = " + notaId;
+            Assert.Equal(new[] { 8.60M, 8.60M, 4.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento + " AND d.CuentaContableId = " + Caja) });
+            Assert.Equal(cuenta.Saldo - 4.60M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo);
+        }
+
+        /// <summary>
         /// The list of purchases (frmConsultaComprobantesCompras, any point of issue) finds a purchase by its number.
         /// </summary>
         [Fact]

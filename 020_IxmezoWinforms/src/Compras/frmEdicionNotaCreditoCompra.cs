@@ -14,12 +14,12 @@ using System.Data;
 using System.Windows.Forms;
 using SpreadsheetLight;
 using Ixmezo.Winforms.Contabilidad;
-using Ixmezo.Negocio.Procesos;
-using Ixmezo.Winforms.Procesos;
 using System.Diagnostics.Eventing.Reader;
 using System.Linq;
-using Ixmezo.Configuracion.XML;
 using Ixmezo.Entorno;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -106,7 +106,7 @@ namespace Ixmezo.Winforms.Compras
 				cboPuntosEmision_SelectionChange(this, null);
 				// This reads the id back from the combo instead of keeping the value 1 set above,
 				// so the note follows whatever the bound list actually selected.
-				_NotaCreditoCompra.DocumentoId = Convert.ToInt32(cboDocumentos.SelectedValue);
+				_NotaCreditoCompra.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
 			}
 			catch (Exception ex) {
 				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -811,7 +811,7 @@ namespace Ixmezo.Winforms.Compras
 				_NotaCreditoCompra.NumeroReferencia = txtNumeroReferencia.Text;
 				// The values are copied from the controls only after confirmation, so a cancelled
 				// save leaves the note object as it was loaded.
-				_NotaCreditoCompra.DocumentoId = Convert.ToInt32(cboDocumentos.SelectedValue);
+				_NotaCreditoCompra.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
 				_NotaCreditoCompra.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
 				_NotaCreditoCompra.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
 				_NotaCreditoCompra.Concepto = txtConcepto.Text;
@@ -1268,7 +1268,7 @@ namespace Ixmezo.Winforms.Compras
 		private void cboDocumentos_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (Convert.ToBoolean(cboDocumentos.Tag)) {
-				_NotaCreditoCompra.DocumentoId = Convert.ToInt32(cboDocumentos.SelectedValue);
+				_NotaCreditoCompra.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
 			}
 		}
 

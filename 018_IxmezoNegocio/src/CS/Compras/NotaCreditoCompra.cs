@@ -33,6 +33,12 @@ namespace Ixmezo.Negocio.Compras
         public int NumeroCompra = 0;
         public bool EgresarProductos = false;
         public bool PagarDebito = false;
+        // A note of cost or expense (no lines of products) sets Inventario to false; its journal lines are its detail.
+        public bool Inventario = true;
+        public bool AgregarDocumentoCuentaPorPagar = false;
+        public bool ExisteCompra { get; private set; }
+        public Ixmezo.Entidades.Compra Compra = new Ixmezo.Entidades.Compra();
+        public List<Ixmezo.Clases.DetalleLibroDiarioEdicion> DetalleLibroDiario = new List<Ixmezo.Clases.DetalleLibroDiarioEdicion>();
 
         public string TipoFormaPago { get; set; }
         public DateTime FechaVencimiento { get; set; }
@@ -925,16 +931,16 @@ namespace Ixmezo.Negocio.Compras
                 switch (orden)
                 {
                     case 0:
-                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
+                        _Tercero = Ixmezo.Negocio.Compras.Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarId(Convert.ToInt32(cadbus)));
                         break;
                     case 1:
-                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
+                        _Tercero = Ixmezo.Negocio.Compras.Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarCodigoLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 2:
-                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
+                        _Tercero = Ixmezo.Negocio.Compras.Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                     case 3:
-                        _Tercero = Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
+                        _Tercero = Ixmezo.Negocio.Compras.Compra.PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarNombreLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus + "%"));
                         break;
                 }
 
@@ -1004,6 +1010,12 @@ namespace Ixmezo.Negocio.Compras
                     MessageBox.Show("La Nota de Crédito No: " + serie + "-" + numero.ToString() + " tiene las siguientes Facturas/Compra relacionadas: " + System.Environment.NewLine + System.Environment.NewLine + TxtCompras, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }                
 
+                this.ExisteCompra = ComprasNotaCredito.Count > 0;
+                if (this.ExisteCompra)
+                {
+                    this.Compra = ComprasNotaCredito[0];
+                    this.Compra.Tercero = Ixmezo.Negocio.Sistema.Terceros.Get().Consultar(this.Compra.TerceroId)[0];
+                }
                 ConfigurarPropiedades(1, Datos[0]);
 
                 return true;
@@ -1053,6 +1065,9 @@ namespace Ixmezo.Negocio.Compras
                     MessageBox.Show("La Factura No: " + serie + "-" + numero.ToString() + " tiene las siguientes Notas de Créditos relacionadas: " + System.Environment.NewLine + System.Environment.NewLine + TxtNotasCredito, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
+                this.ExisteCompra = true;
+                this.Compra = Datos[0];
+                this.Compra.Tercero = Ixmezo.Negocio.Sistema.Terceros.Get().Consultar(this.Compra.TerceroId)[0];
                 ConfigurarPropiedadesCompras(1, Datos[0]);
                 return true;
             }
@@ -1061,6 +1076,29 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// The amounts of a note without products: VAT on the taxed amount at the note's rate.
+        /// </summary>
+        private void Totalizar()
+        {
+            this.SubtotalGravados = this.Gravados;
+            this.SubtotalNoGravados = this.NoGravados;
+            this.SubtotalExcentos = this.Excentos;
+            this.SubtotalNoObjeto = this.NoObjeto;
+            this.Subtotales = this.Gravados + this.NoGravados + this.Excentos + this.NoObjeto;
+            this.Subtotal = this.Subtotales;
+            this.IVA = Math.Round(this.Gravados * this.PorcentajeIVA / 100.0M, 2, MidpointRounding.AwayFromZero);
+            this.Total = this.Subtotal + this.IVA;
+        }
+
+        public void AsignarGravados(decimal monto) { this.Gravados = monto; Totalizar(); }
+
+        public void AsignarNoGravados(decimal monto) { this.NoGravados = monto; Totalizar(); }
+
+        public void AsignarExcentos(decimal monto) { this.Excentos = monto; Totalizar(); }
+
+        public void AsignarNoObjeto(decimal monto) { this.NoObjeto = monto; Totalizar(); }
 
         public void ActivarCalculoSaldo()
         {

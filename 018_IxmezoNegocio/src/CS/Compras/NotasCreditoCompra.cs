@@ -495,7 +495,7 @@ namespace Ixmezo.Negocio.Compras
                 // The row number in the messages counts only the selected rows validated so far.
                 // For example, the third selected row is reported as 3 even if unselected rows
                 // come before it.
-                foreach (DetalleNotaCreditoCompraEdicion item in notaCreditoCompra.Detalle)
+                foreach (DetalleNotaCreditoCompraEdicion item in notaCreditoCompra.Inventario ? notaCreditoCompra.Detalle : new List<DetalleNotaCreditoCompraEdicion>())
                 {
                     if (item.Seleccionado.Equals(true))
                     {
@@ -506,8 +506,8 @@ namespace Ixmezo.Negocio.Compras
                     }
                 }
 
-                // At least one selected row is required.
-                if (nRegistros == 0) { throw new NegocioException("Ingrese un producto en el detalle."); }
+                // At least one selected row is required of a note with inventory.
+                if (nRegistros == 0 && notaCreditoCompra.Inventario) { throw new NegocioException("Ingrese un producto en el detalle."); }
 
                 #endregion
 
@@ -557,7 +557,7 @@ namespace Ixmezo.Negocio.Compras
                 // Any detail already stored under this id is cleared, so the loop below writes the
                 // only set of rows.
                 Datos.Compras.DetalleNotaCreditoCompra.Get().Eliminar(notaCreditoCompra.NotaCreditoCompraId);
-                foreach (DetalleNotaCreditoCompraEdicion item in notaCreditoCompra.Detalle)
+                foreach (DetalleNotaCreditoCompraEdicion item in notaCreditoCompra.Inventario ? notaCreditoCompra.Detalle : new List<DetalleNotaCreditoCompraEdicion>())
                 {
                     // Only selected rows with quantity above zero are stored. The validation above
                     // already rejected selected rows with zero quantity.
@@ -643,7 +643,7 @@ namespace Ixmezo.Negocio.Compras
                 #endregion
 
                 //Libro Diario
-                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId);
+                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, LineasLibroDiario(notaCreditoCompra));
                 Datos.BaseDatos.Get().ConfirmarTransaccion(existeTran);
 
                 return notaCreditoCompra.NotaCreditoCompraId;
@@ -652,6 +652,22 @@ namespace Ixmezo.Negocio.Compras
             {
                 throw new NegocioException(e.Message);
             }
+        }
+
+        /// <summary>
+        /// The account lines typed on a note of cost or expense, added to its journal entry.
+        /// </summary>
+        private static List<Ixmezo.Clases.DetalleLibroDiario> LineasLibroDiario(NotaCreditoCompra nota)
+        {
+            List<Ixmezo.Clases.DetalleLibroDiario> lineas = new List<Ixmezo.Clases.DetalleLibroDiario>();
+            foreach (DetalleLibroDiarioEdicion linea in nota.Inventario ? new List<DetalleLibroDiarioEdicion>() : nota.DetalleLibroDiario)
+            {
+                if (linea.Seleccionado && linea.CuentaContableId > 0)
+                {
+                    lineas.Add(new Ixmezo.Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = nota.TerceroId, Concepto = linea.Concepto ?? "", Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
+                }
+            }
+            return lineas;
         }
 
         public int Modificar(NotaCreditoCompra notaCreditoCompra)
@@ -883,7 +899,7 @@ namespace Ixmezo.Negocio.Compras
                 List<Entidades.LibroDiario> libroDiario = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorNotaCreditoCompra(notaCreditoCompra.NotaCreditoCompraId);
                 if (libroDiario.Count > 0)
                 {
-                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, libroDiario[0].LibroDiarioId);
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, libroDiario[0].LibroDiarioId, LineasLibroDiario(notaCreditoCompra));
                 }
                 #endregion
 
