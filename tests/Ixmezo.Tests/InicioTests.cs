@@ -39,9 +39,13 @@ namespace Ixmezo.Tests
 
         public void Dispose()
         {
-            // Disposed, not closed: closing Empresa or MainForm ends the application.
-            foreach (Form ventana in Application.OpenForms.Cast<Form>().ToList())
-                ventana.Dispose();
+            // Disposed, not closed: closing Empresa or MainForm ends the application. A screen
+            // disposed may still show a message or open a window: they are closed.
+            SistemaSeguridadTests.Responder(() =>
+            {
+                foreach (Form ventana in Application.OpenForms.Cast<Form>().ToList())
+                    ventana.Dispose();
+            }, (Action<Form>)(ventana => { }));
             Variables.BaseDatosSistema = "root";
             Variables.BaseDatos = "db000";
             Variables.Admin = false;
