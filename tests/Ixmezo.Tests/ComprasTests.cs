@@ -156,7 +156,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         /// An invoice of the supplier as the purchase screen fills it: lines of a product, quantity and
         /// unit price, with the withholding the supplier's type applies.
         /// </summary>
-        static Compra Factura(int terceroId, int formaPagoId, string numeroReferencia, params (int productoId, decimal cantidad, decimal precio)[] lineas)
+        internal static Compra Factura(int terceroId, int formaPagoId, string numeroReferencia, params (int productoId, decimal cantidad, decimal precio)[] lineas)
         {
             var compra = new Compra((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, 0);
             compra.Modo = Modo.Agregar;

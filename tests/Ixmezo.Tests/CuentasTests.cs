@@ -384,4 +384,65 @@ namespace Ixmezo.Tests
             }
         }
     }
+
+    /// <summary>
+    /// The supplier withholding screen on the purchases' databases, where a supplier's credit invoice
+    /// leaves a payable with its withholding concepts.
+    /// </summary>
+    public class CuentasPorPagarRetencionTests : IClassFixture<ComprasTests.Bases>, IDisposable
+    {
+        public CuentasPorPagarRetencionTests(ComprasTests.Bases bases)
+        {
+            new ComprasTests(bases);
+        }
+
+        public void Dispose()
+        {
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
+        }
+
+        /// <summary>
+        /// A credit invoice of 10 taxed units at 5.00 whose voucher was annulled leaves a payable of
+        /// 57.50; the screen works the voucher out from it (30% of the 7.50 VAT and 1.75% of the 50.00
+        /// base) and issues it once: a second voucher for the same invoice is refused. Related to the
+        /// payable, the voucher lowers its balance.
+        /// </summary>
+        [Fact]
+        public void LaRetencionDeUnaCuentaPorPagarSeEmiteUnaSolaVez()
+        {
+            Ixmezo.Negocio.Compras.Compra compra = ComprasTests.Factura(1, 2, "1501", (1, 10, 5.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Ixmezo.Negocio.Compras.Compras.Get().Guardar(Ixmezo.Negocio.Sistema.Modo.Agregar, compra);
+            int cuentaPorPagarId = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().CuentaPorPagarId;
+            Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Anular(Ixmezo.Datos.Async.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentaPorPagarId).Single().RetencionImpuestoId, "PRUEBA");
+            string retenciones = "FROM RetencionImpuesto WHERE TerceroId = 1 AND NumeroReferencia = '1501' AND EstadoDocumentoId <> 3";
+
+            using (var pantalla = new Ixmezo.Winforms.CuentasPorPagar.frmEdicionRetencionImpuestoProveedor())
+            {
+                pantalla.Show();
+                for (int vez = 0; vez < 2; vez++)
+                {
+                    pantalla.BuscarTercero("1", 0);
+                    DataGridView grilla = Control<DataGridView>(pantalla, "grdDetalleDebitos");
+                    DataGridViewRow fila = grilla.Rows.Cast<DataGridViewRow>().Single(r => ((Ixmezo.Clases.DetalleDebitosCuentaPorPagar)r.DataBoundItem).CuentaPorPagarId == cuentaPorPagarId);
+                    grilla.CurrentCell = fila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    SistemaSeguridadTests.Responder(() => Control<Button>(pantalla, "btnGenerarRetencion").PerformClick());
+                    if (vez == 0)
+                        Assert.Equal(new[] { "2.25", "0.88", "3.13" }, new[] { "txtValorRetenidoImpuesto", "txtValorRetenidoRenta", "txtTotal" }.Select(t => Control<Control>(pantalla, t).Text));
+                    string mensaje = SistemaSeguridadTests.Responder(() => Control<Button>(pantalla, "btnGuardar").PerformClick()).Last();
+                    Assert.Equal(vez == 0, mensaje == "Documento enlazado satisfactoriamente.");
+                    Assert.Equal(1L, Convert.ToInt64(ComprasTests.Valor("SELECT COUNT(*) " + retenciones)));
+                }
+            }
+            Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuentaPorPagarId).Single().Saldo);
+            Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().RelacionarRetencionImpuesto(Convert.ToInt32(ComprasTests.Valor("SELECT RetencionImpuestoId " + retenciones)), cuentaPorPagarId);
+            Assert.Equal(54.37M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuentaPorPagarId).Single().Saldo);
+        }
+
+        static T Control<T>(object pantalla, string nombre)
+        {
+            return (T)pantalla.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(pantalla);
+        }
+    }
 }

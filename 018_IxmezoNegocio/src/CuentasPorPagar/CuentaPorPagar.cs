@@ -42,8 +42,8 @@ namespace Ixmezo.Negocio.CuentasPorPagar
 
         /// <summary>
         /// The withholding voucher of the purchase that left the payable, worked out as the purchase
-        /// entry does: the income tax lines by the concepts of its products, the VAT withheld by the
-        /// supplier's type, and the purchase as its reference.
+        /// entry does: the income tax lines by the invoice concepts of its products on their net
+        /// subtotals, the VAT withheld by the supplier's type, and the purchase as its reference.
         /// </summary>
         public void ProcesarRetencion(int cuentaPorPagarId)
         {
@@ -59,8 +59,14 @@ namespace Ixmezo.Negocio.CuentasPorPagar
                 compra.PuntoEmisionId = compras[0].PuntoEmisionId;
                 compra.IVABienes = compras[0].IVABienes;
                 compra.IVAServicios = compras[0].IVAServicios;
-                compra.ConsultarDetalle(compras[0].CompraId);
-                compra.CalcularDetalleRetencion();
+                compra.FormaPago = Ixmezo.Datos.Sistema.FormasPago.Get().Consultar(compras[0].FormaPagoId)[0];
+                List<Ixmezo.Clases.DetalleCompraEdicion> detalle = new List<Ixmezo.Clases.DetalleCompraEdicion>();
+                foreach (Ixmezo.Clases.DetalleCompra linea in Ixmezo.Datos.Compras.DetalleCompra.Get().Consultar(compras[0].CompraId))
+                {
+                    int conceptoId = Ixmezo.Datos.Sistema.Productos.Get().Consultar(linea.ProductoId)[0].ConceptoRetencionImpuestoRentaFacturaId;
+                    detalle.Add(new Ixmezo.Clases.DetalleCompraEdicion { Seleccionado = true, ProductoId = linea.ProductoId, ConceptoRetencionImpuestoRentaId = conceptoId, SubtotalNeto = linea.SubtotalNeto });
+                }
+                compra.Retencion.CalcularDetalleCompra(detalle);
                 compra.CalcularRetencion();
                 Retencion = compra.Retencion;
                 Retencion.PuntoEmisionId = compras[0].PuntoEmisionId;

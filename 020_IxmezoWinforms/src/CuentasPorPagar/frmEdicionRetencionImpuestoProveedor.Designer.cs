@@ -29,6 +29,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             this.txtFecha = new Ixmezo.Winforms.Controles.DateBox();
             this.label6 = new Ixmezo.Winforms.Controles.Label();
             this.btnGuardar = new Ixmezo.Winforms.Controles.Button();
+            this.btnGenerarRetencion = new Ixmezo.Winforms.Controles.Button();
             this.txtNombreProveedor = new Ixmezo.Winforms.Controles.TextBox();
             this.txtIdentificacion = new Ixmezo.Winforms.Controles.TextBox();
             this.btnfecha = new Ixmezo.Winforms.Controles.Button();
@@ -124,6 +125,17 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             this.btnGuardar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnGuardar.UseVisualStyleBackColor = true;
             this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            // 
+            // btnGenerarRetencion
+            // 
+            this.btnGenerarRetencion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnGenerarRetencion.Location = new System.Drawing.Point(585, 401);
+            this.btnGenerarRetencion.Name = "btnGenerarRetencion";
+            this.btnGenerarRetencion.Size = new System.Drawing.Size(80, 25);
+            this.btnGenerarRetencion.TabIndex = 5;
+            this.btnGenerarRetencion.Text = "G&enerar";
+            this.btnGenerarRetencion.UseVisualStyleBackColor = true;
+            this.btnGenerarRetencion.Click += new System.EventHandler(this.btnGenerarRetencion_Click);
             // 
             // txtNombreProveedor
             // 
@@ -549,6 +561,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             this.Controls.Add(this.txtNombreProveedor);
             this.Controls.Add(this.txtIdentificacion);
             this.Controls.Add(this.btnGuardar);
+            this.Controls.Add(this.btnGenerarRetencion);
             this.Controls.Add(this.btnfecha);
             this.Controls.Add(this.txtFecha);
             this.Controls.Add(this.label6);
@@ -571,6 +584,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
         private Ixmezo.Winforms.Controles.Label label8;
         private Ixmezo.Winforms.Controles.TextBox txtIdentificacion;
         private Ixmezo.Winforms.Controles.Button btnGuardar;
+        private Ixmezo.Winforms.Controles.Button btnGenerarRetencion;
         private Ixmezo.Winforms.Controles.TextBox txtNombreProveedor;
         private Ixmezo.Winforms.Controles.Label label6;
         public Ixmezo.Winforms.Controles.DateBox txtFecha;
