@@ -295,6 +295,30 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The delivery place typed in the order's delivery dialog, which starts from the customer's
+        /// address, is stored with the order and comes back when the order is loaded.
+        /// </summary>
+        [Fact]
+        public void UnPedidoGuardaSusDatosDeEntrega()
+        {
+            var pedido = new Ixmezo.Negocio.Pedidos.Pedido(0);
+            Assert.NotNull(pedido.BuscarTercero("600", 0));
+            pedido.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
+            pedido.PuntoEmisionId = 1;
+            pedido.BodegaId = 1;
+            pedido.ListaVentaId = 1;
+            pedido.AsignarProducto(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, 1, Producto(601, 12.50m));
+            pedido.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, 1, 1);
+            using (var dialogo = new Ixmezo.Winforms.Pedidos.frmEdicionDatosEntregaPedido(pedido.TerceroId, pedido.DatosEntregaPedido))
+            {
+                Pulsar(dialogo, () => Control<System.Windows.Forms.DataGridView>(dialogo, "grdDatos").Rows[0].Cells["Referencia"].Value = "Junto al parque", "btnAceptar");
+                pedido.DatosEntregaPedido = (List<Ixmezo.Clases.DatosEntregaPedido>)dialogo.ValReturn;
+            }
+            int pedidoId = Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
+            Assert.Equal("Junto al parque", new Ixmezo.Negocio.Pedidos.Pedido(pedidoId).DatosEntregaPedido.Single().Referencia);
+        }
+
+        /// <summary>
         /// An expense voucher of three units at 10 with VAT at 15 % is numbered and stored with its
         /// lines; while its process is not posted it leaves no journal entry, once posted its
         /// entry debits the expense and the VAT and credits the total.

@@ -237,6 +237,7 @@ namespace Ixmezo.Negocio.Pedidos
                 _Detalle[indice].DetalleSeriesProductos = Ixmezo.Datos.Async.Pedidos.DetalleSerieProductoPedido.Get().Consultar(linea.DetallePedidoId);
                 indice++;
             }
+            this.DatosEntregaPedido = Ixmezo.Datos.Async.Pedidos.DatosEntregaPedido.Get().Consultar(pedidoId);
             _Venta.AsignarPorcentajeDescuento(this.PorcentajeDescuento);
             _Venta.ICE = this.ICE;
             _Venta.Miscelaneos = this.Miscelaneos;

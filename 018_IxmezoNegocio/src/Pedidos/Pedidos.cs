@@ -54,8 +54,9 @@ namespace Ixmezo.Negocio.Pedidos
 
         /// <summary>
         /// Stores the order in one transaction: a new one takes the next number of its emission
-        /// point, an edited one its lines anew, each selected line with its serials. An order only
-        /// consulted is kept as it stands, so that a sale can be made from it.
+        /// point, an edited one its lines anew, each selected line with its serials, and its
+        /// delivery places. An order only consulted is kept as it stands, so that a sale can be made
+        /// from it.
         /// </summary>
         public int Guardar(Pedido pedido)
         {
@@ -113,6 +114,14 @@ namespace Ixmezo.Negocio.Pedidos
                             seriePedido.SerieProductoId = serie.SerieProductoId;
                             Ixmezo.Datos.Async.Pedidos.DetalleSerieProductoPedido.Get().Agregar(seriePedido);
                         }
+                    }
+                    Ixmezo.Datos.Async.Pedidos.DatosEntregaPedido.Get().Eliminar(pedido.PedidoId);
+                    foreach (Ixmezo.Clases.DatosEntregaPedido dato in pedido.DatosEntregaPedido)
+                    {
+                        Ixmezo.Entidades.DatoEntregaPedido datoEntrega = new Ixmezo.Entidades.DatoEntregaPedido();
+                        Ventas.Venta.Copiar(dato, datoEntrega);
+                        datoEntrega.PedidoId = pedido.PedidoId;
+                        Ixmezo.Datos.Async.Pedidos.DatosEntregaPedido.Get().Agregar(datoEntrega);
                     }
                     Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciado);
                 }
