@@ -110,7 +110,7 @@ namespace Ixmezo.Tests
             return OtrosIngresos.Get().Guardar(ingreso);
         }
 
-        static OtroEgreso Egreso(int bodegaId, int productoId, decimal cantidad)
+        static OtroEgreso Egreso(int bodegaId, int productoId, decimal cantidad, bool contabilizar = false)
         {
             var egreso = new OtroEgreso(0);
             egreso.AsignarModo(Modo.Agregar);
@@ -124,7 +124,7 @@ namespace Ixmezo.Tests
             egreso.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
             egreso.AsignarConcepto("CONSUMO");
             egreso.AsignarNotas("");
-            egreso.AsignarContabilizar(false);
+            egreso.AsignarContabilizar(contabilizar);
             egreso.Procesar();
             return egreso;
         }
@@ -993,6 +993,44 @@ namespace Ixmezo.Tests
             anular(Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, ingreso);
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosIngresos.Get().Consultar(ingreso)[0].EstadoDocumentoId);
             Assert.Equal(antes - 3, Stock(2, 6));
+        }
+
+        /// <summary>
+        /// Annulling a posted issue, as the annulment dialog calls it, voids its journal entry and
+        /// puts its units back in stock.
+        /// </summary>
+        [Fact]
+        public void LaAnulacionDeUnEgresoContabilizadoAnulaSuAsiento()
+        {
+            Ingresar(1, 9, 5, 2.00M);
+            int egreso = OtrosEgresos.Get().Guardar(Egreso(1, 9, 2, true));
+            int asiento = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(egreso).Single().LibroDiarioId;
+            decimal antes = Stock(1, 9);
+            OtrosEgresos.Get().Anular(egreso, "DUPLICADO");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, OtrosEgresos.Get().Consultar(egreso)[0].EstadoDocumentoId);
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Consultar(asiento)[0].EstadoDocumentoId);
+            Assert.Equal(antes + 2, Stock(1, 9));
+        }
+
+        /// <summary>
+        /// Restoring that issue brings its journal entry back, and a posted receipt's annulment and
+        /// restore carry its entry along the same way.
+        /// </summary>
+        [Fact]
+        public void LaRestauracionYElIngresoContabilizadoLlevanSuAsiento()
+        {
+            Func<int, int> estado = libroDiarioId => Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Consultar(libroDiarioId)[0].EstadoDocumentoId;
+            int ingreso = Ingresar(1, 9, 5, 2.00M, true);
+            int egreso = OtrosEgresos.Get().Guardar(Egreso(1, 9, 2, true));
+            int asientoEgreso = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosEgresos.Get().ConsultarPorOtrosEgresos(egreso).Single().LibroDiarioId;
+            int asientoIngreso = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(ingreso).Single().LibroDiarioId;
+            OtrosEgresos.Get().Anular(egreso, "DUPLICADO");
+            OtrosEgresos.Get().Restaurar(egreso, "DOCUMENTO VALIDO");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado(asientoEgreso));
+            OtrosIngresos.Get().Anular(ingreso, "DUPLICADO");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, estado(asientoIngreso));
+            OtrosIngresos.Get().Restaurar(ingreso, "DOCUMENTO VALIDO");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado(asientoIngreso));
         }
 
         /// <summary>

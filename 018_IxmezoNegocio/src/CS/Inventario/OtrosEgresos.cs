@@ -50,17 +50,18 @@ namespace Ixmezo.Negocio.Inventario
             try
             {
                 bool banderaTransaccion;
-                banderaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.MODIFICAR_MOVIMIENTO_INVENTARIO);
+                banderaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.MODIFICAR_MOVIMIENTO_INVENTARIO);
 
                 // The state row is written before the audit entry. Both are in the same
                 // transaction, so a failure in the audit also leaves the state unconfirmed.
                 Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().ModificarEstado(otrosEgresosId, estadoDocumentoId);
                 Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId, estadoDocumentoId, motivo);
 
-                BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -75,7 +76,7 @@ namespace Ixmezo.Negocio.Inventario
             try
             {
                 bool banderaTransaccion;
-                banderaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.ANULAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.ANULAR_MOVIMIENTO_INVENTARIO);
+                banderaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.ANULAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.ANULAR_MOVIMIENTO_INVENTARIO);
 
                 // Checks that the document may move to ANULADO before anything is changed. Moving
                 // this below ModificarEstado would void first and validate afterwards.
@@ -96,10 +97,11 @@ namespace Ixmezo.Negocio.Inventario
                 //ELIMINA EL INVENTARIO Y SUS DEBIDOS ENLACES
                 Ixmezo.Negocio.Inventario.Inventario.Get().Anular((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId);
 
-                BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -114,7 +116,7 @@ namespace Ixmezo.Negocio.Inventario
             try
             {
                 bool banderaTransaccion;
-                banderaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RESTAURAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.RESTAURAR_MOVIMIENTO_INVENTARIO);
+                banderaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RESTAURAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.RESTAURAR_MOVIMIENTO_INVENTARIO);
 
                 // Checks that the document may move to RESTAURADO before the stock check and the
                 // writes.
@@ -152,10 +154,11 @@ namespace Ixmezo.Negocio.Inventario
                 //RESTAURA EL INVENTARIO Y SUS DEBIDOS ENLACES
                 Ixmezo.Negocio.Inventario.Inventario.Get().Restaurar((int)Constantes.DOCUMENTOS.OTROS_EGRESOS, otrosEgresosId);
 
-                BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }

@@ -52,13 +52,14 @@ namespace Ixmezo.Negocio.Inventario
             {
                 // The flag returned here is the one ConfirmarTransaccion receives. When this runs
                 // inside Anular or Restaurar, a transaction is already open at this point.
-                bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.MODIFICAR_ESTADO);
+                bool iniciaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.MODIFICAR_ESTADO);
                 Datos.Async.Inventario.OtrosIngresos.Get().ModificarEstado(otrosIngresosId, estadoDocumentoId);
                 AuditoriaDocumentos.Get().CambiarEstado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, estadoDocumentoId, motivo);
-                BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
             }
             catch (Exception e)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }
@@ -72,7 +73,7 @@ namespace Ixmezo.Negocio.Inventario
         {
             try
             {
-                bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.ANULAR, Constantes.PERMISOS.ANULAR);
+                bool iniciaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.ANULAR, Constantes.PERMISOS.ANULAR);
                 // This check runs before any write, so a document in a state that can't be voided
                 // fails without changes.
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
@@ -88,10 +89,11 @@ namespace Ixmezo.Negocio.Inventario
                 // The stock movement is reversed last, after the document and its journal entry
                 // are already marked as voided.
                 Negocio.Inventario.Inventario.Get().Anular((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId);
-                BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
             }
             catch (Exception e)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }
@@ -105,7 +107,7 @@ namespace Ixmezo.Negocio.Inventario
         {
             try
             {
-                bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RESTAURAR, Constantes.PERMISOS.RESTAURAR);
+                bool iniciaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RESTAURAR, Constantes.PERMISOS.RESTAURAR);
                 // ValidarEstado rejects the restore before anything is written.
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId, (int)Constantes.ESTADOS_DOCUMENTOS.RESTAURADO);
 
@@ -118,10 +120,11 @@ namespace Ixmezo.Negocio.Inventario
                 }
                 Negocio.Inventario.Inventario.Get().Restaurar((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otrosIngresosId);
 
-                BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
             }
             catch (Exception e)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }
