@@ -355,6 +355,39 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The debit note of cost or expense (menu "Nota de Débito de Costo o Gasto") finds the
+        /// purchase it adds to, takes the taxed amount typed with its VAT and the account lines typed in
+        /// its grid, posts them in a balanced entry and owes the supplier its total in a new payable.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeDebitoDeCostoAgregaUnaCuentaPorPagar()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6201", (Gravado, 1, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra(Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { 1, guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "5";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "INTERESES DEL PROVEEDOR";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "6202";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 5.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Caja, Debe = 0.00M, Haber = 5.00M });
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaDebitoCompraId) FROM NotaDebitoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Assert.Equal(5.75M, NotasDebitoCompra.Get().Consultar(notaId).Single().Total);
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_NotaDebitoCompra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.NotaDebitoCompraId = " + notaId;
+            Assert.Equal(Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento));
+            Assert.Equal(5.00M, Decimal("SELECT SUM(d.Haber)" + asiento + " AND d.CuentaContableId = " + Caja));
+            Ixmezo.Entidades.CuentaPorPagar debito = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaId).Single();
+            Assert.Equal(new[] { 5.75M, (decimal)guardada.TerceroId }, new[] { debito.Saldo, debito.TerceroId });
+        }
+
+        /// <summary>
         /// The list of purchases (frmConsultaComprobantesCompras, any point of issue) finds a purchase by its number.
         /// </summary>
         [Fact]

@@ -29,6 +29,71 @@ namespace Ixmezo.Negocio.Compras
     
 
         /// <summary>
+        /// Stores a new note: numbered on its emission point unless numbered by hand, tied to its
+        /// purchase, with its account lines, its debit to the supplier, its withholding voucher when it
+        /// is to be saved (a payment of that debit) and its journal entry (the rules of the process and
+        /// the note's own lines).
+        /// </summary>
+        public int Guardar(NotaDebitoCompra nota)
+        {
+            Ixmezo.Datos.BaseDatos baseDatos = Ixmezo.Datos.BaseDatos.Get();
+            try
+            {
+                Sistema.Validaciones.Fecha.Get().Validar(nota.FechaEmision);
+                if (nota.TerceroId <= 0)
+                    throw new NegocioException("Seleccione un tercero.");
+                if (!nota.ExisteCompra)
+                    throw new NegocioException("Seleccione la compra a la que se emite la nota de débito.");
+                if (nota.Total <= 0)
+                    throw new NegocioException("No existe total del documento.");
+                bool transaccion = baseDatos.IniciarTransaccion(Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_AGREGAR, Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_COSTO_GASTO_AGREGAR);
+                int documentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
+                Ixmezo.Entidades.NumeracionDocumento numeracion = nota.NumeracionManual ? Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(documentoId, nota.PuntoEmisionId) : Sistema.Documentos.Get().ObtenerNumeracion(documentoId, nota.PuntoEmisionId);
+                nota.Serie = numeracion.Serie;
+                if (!nota.NumeracionManual)
+                {
+                    nota.Numero = numeracion.Numero;
+                    nota.Autorizacion = numeracion.Autorizacion;
+                }
+                nota.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                nota.Referencia = "Ninguna";
+                nota.Fecha = Sistema.DateTime.Get().FechaHora();
+                // The row keeps the note's own document; the screen keeps the kind of the purchase.
+                int documentoCompraId = nota.DocumentoId;
+                nota.DocumentoId = documentoId;
+                nota.NotaDebitoCompraId = Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().Agregar(nota);
+                nota.DocumentoId = documentoCompraId;
+                Sistema.AuditoriaDocumentos.Get().Ingresado(documentoId, nota.NotaDebitoCompraId);
+                Ixmezo.Datos.Async.Compras.NotasDebitoCompraPorCompra.Get().Agregar(new Ixmezo.Entidades.NotaDebitoCompra_Compra { NotaDebitoCompraId = nota.NotaDebitoCompraId, CompraId = nota.Compra.CompraId });
+
+                List<Ixmezo.Clases.DetalleLibroDiario> lineas = new List<Ixmezo.Clases.DetalleLibroDiario>();
+                foreach (Ixmezo.Clases.DetalleLibroDiarioEdicion linea in nota.DetalleLibroDiario)
+                {
+                    if (!linea.Seleccionado || linea.CuentaContableId <= 0)
+                        continue;
+                    Ixmezo.Entidades.DetalleNotaDebitoCompra detalle = new Ixmezo.Entidades.DetalleNotaDebitoCompra { NotaDebitoCompraId = nota.NotaDebitoCompraId, CuentaContableId = linea.CuentaContableId, Concepto = linea.Concepto ?? "", Monto = (linea.Debe ?? 0.00M) - (linea.Haber ?? 0.00M), Seleccionado = 1 };
+                    Ixmezo.Datos.Async.Compras.DetalleNotaDebitoCompra.Get().Agregar(detalle);
+                    lineas.Add(new Ixmezo.Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = nota.TerceroId, Concepto = detalle.Concepto, Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
+                }
+
+                Ixmezo.Entidades.CuentaPorPagar debito = CuentasPorPagar.CuentasPorPagar.Get().AgregarNotaDebito(nota);
+                if (nota.Retencion.Guardar && nota.Retencion.Total > 0)
+                {
+                    nota.Retencion.PuntoEmisionId = nota.PuntoEmisionId;
+                    RetencionesImpuesto.Get().Agregar(nota.Compra.CompraId, nota.Retencion, debito.CuentaPorPagarId, true);
+                }
+                Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, lineas);
+                baseDatos.ConfirmarTransaccion(transaccion);
+                return nota.NotaDebitoCompraId;
+            }
+            catch (Exception ex)
+            {
+                baseDatos.CancelarTransaccion();
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The debit notes of an emission point (and of a supplier), by number or issue date: the
         /// annulled ones when asked for, otherwise the others.
         /// </summary>

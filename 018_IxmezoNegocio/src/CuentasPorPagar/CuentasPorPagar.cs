@@ -309,6 +309,46 @@ namespace Ixmezo.Negocio.CuentasPorPagar
         }
 
         /// <summary>
+        /// The debit of a purchase debit note: the supplier is owed its total, due with the purchase
+        /// it adds to (on its own date when that one has passed).
+        /// </summary>
+        public Ixmezo.Entidades.CuentaPorPagar AgregarNotaDebito(Ixmezo.Negocio.Compras.NotaDebitoCompra notaDebitoCompra)
+        {
+            try
+            {
+                Ixmezo.Entidades.CuentaPorPagar debito = new Ixmezo.Entidades.CuentaPorPagar();
+                debito.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_DEBITO;
+                debito.ProcesoId = (int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO;
+                debito.TerceroId = notaDebitoCompra.TerceroId;
+                debito.PuntoEmisionId = notaDebitoCompra.PuntoEmisionId;
+                debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                debito.FechaEmision = notaDebitoCompra.FechaEmision;
+                debito.FechaVencimiento = notaDebitoCompra.Compra.FechaVencimiento < notaDebitoCompra.FechaEmision ? notaDebitoCompra.FechaEmision : notaDebitoCompra.Compra.FechaVencimiento;
+                debito.FechaUltimoPago = notaDebitoCompra.FechaEmision;
+                debito.Serie = notaDebitoCompra.Serie;
+                debito.Numero = notaDebitoCompra.Numero;
+                debito.Referencia = notaDebitoCompra.SerieReferencia + "-" + notaDebitoCompra.NumeroReferencia;
+                debito.Concepto = notaDebitoCompra.Concepto;
+                debito.Notas = notaDebitoCompra.Notas;
+                debito.Monto = notaDebitoCompra.Total;
+                debito.Total = notaDebitoCompra.Total;
+                debito.Saldo = notaDebitoCompra.Total;
+                debito.CuentaPorPagarId = CuentasPorPagarDAL.Get().Agregar(debito);
+
+                Ixmezo.Entidades.CuentaPorPagar_NotaDebitoCompra relacion = new Ixmezo.Entidades.CuentaPorPagar_NotaDebitoCompra();
+                relacion.CuentaPorPagarId = debito.CuentaPorPagarId;
+                relacion.NotaDebitoCompraId = notaDebitoCompra.NotaDebitoCompraId;
+                Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().Agregar(relacion);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado(debito.DocumentoId, debito.CuentaPorPagarId);
+                return debito;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// A modified credit note takes its credit back from the payable it paid and applies it anew.
         /// </summary>
         public void ModificarCredito(Ixmezo.Negocio.Compras.NotaCreditoCompra notaCreditoCompra)

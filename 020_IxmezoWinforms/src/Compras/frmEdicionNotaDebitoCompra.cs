@@ -12,6 +12,10 @@ using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Clases;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Productos = Ixmezo.Clases.Productos;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -53,7 +53,7 @@ namespace Ixmezo.Winforms.Compras
             }
         }
 
-        private static void Llenar<T>(Controles.ComboBox combo, List<T> lista, string valor)
+        internal static void Llenar<T>(Controles.ComboBox combo, List<T> lista, string valor)
         {
             combo.DisplayMember = "Nombre";
             combo.ValueMember = valor;
