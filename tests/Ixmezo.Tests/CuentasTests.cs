@@ -405,8 +405,8 @@ namespace Ixmezo.Tests
         /// <summary>
         /// A credit invoice of 10 taxed units at 5.00 whose voucher was annulled leaves a payable of
         /// 57.50; the screen works the voucher out from it (30% of the 7.50 VAT and 1.75% of the 50.00
-        /// base) and issues it once: a second voucher for the same invoice is refused. Related to the
-        /// payable, the voucher lowers its balance.
+        /// base) and issues it once: a second voucher for the same invoice is refused; its series and
+        /// number find it again. Related to the payable, the voucher lowers its balance.
         /// </summary>
         [Fact]
         public void LaRetencionDeUnaCuentaPorPagarSeEmiteUnaSolaVez()
@@ -434,6 +434,10 @@ namespace Ixmezo.Tests
                     Assert.Equal(vez == 0, mensaje == "Documento enlazado satisfactoriamente.");
                     Assert.Equal(1L, Convert.ToInt64(ComprasTests.Valor("SELECT COUNT(*) " + retenciones)));
                 }
+                Control<Control>(pantalla, "txtSerie").Text = Convert.ToString(ComprasTests.Valor("SELECT Serie " + retenciones));
+                Control<Control>(pantalla, "txtNumero").Text = Convert.ToString(ComprasTests.Valor("SELECT Numero " + retenciones));
+                SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("txtNumero_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { null, new KeyEventArgs(Keys.Enter) }));
+                Assert.Equal("3.13", Control<Control>(pantalla, "txtTotal").Text);
             }
             Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuentaPorPagarId).Single().Saldo);
             Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().RelacionarRetencionImpuesto(Convert.ToInt32(ComprasTests.Valor("SELECT RetencionImpuestoId " + retenciones)), cuentaPorPagarId);
