@@ -15,6 +15,8 @@ using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Sistema;
 
 using Tercero = Ixmezo.Entidades.Tercero;
+using BaseDatos = Ixmezo.Datos.BaseDatos;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
 namespace Ixmezo.Negocio.Compras
 {
     public partial class Compras
@@ -454,11 +456,11 @@ namespace Ixmezo.Negocio.Compras
                             // it is imported from the whole purchase.
                             if (procederEgreso)
                             {
-                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra.Retencion, cuentaPorPagar.CuentaPorPagarId, contabilizarRetencionIVA, true);
+                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
                             }
                             else
                             {
-                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra);
+                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra);
                             }
                         }
                     }
@@ -513,11 +515,11 @@ namespace Ixmezo.Negocio.Compras
                         {
                             if (procederEgreso)
                             {
-                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra.Retencion, cuentaPorPagar.CuentaPorPagarId, contabilizarRetencionIVA, true);
+                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
                             }
                             else
                             {
-                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra);
+                                retImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra);
                             }
                         }
                     }

@@ -434,11 +434,11 @@ namespace Ixmezo.Negocio.Compras
                             // in instead.
                             if (agregarCuenta)
                             {
-                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarComprasSyvevan(compra.Retencion, cuentaPorPagar.CuentaPorPagarId, contabilizarIndividual, true);
+                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
                             }
                             else
                             {
-                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarComprasSyvevan(compra);
+                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra);
                             }                            
                         }
                     }
@@ -518,15 +518,14 @@ namespace Ixmezo.Negocio.Compras
 
                         if (agregarRetencion)
                         {
-                            // This step has the same payable rule as the non-zero block, but it
-                            // goes through ImportarCompras instead of ImportarComprasSyvevan.
+                            // This step has the same payable rule as the non-zero block.
                             if (agregarCuenta)
                             {
-                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra.Retencion, cuentaPorPagar.CuentaPorPagarId, contabilizarIndividual, true);
+                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
                             }
                             else
                             {
-                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra);
+                                retencionImpuestoId = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra);
                             }
                         }
                     }
@@ -790,9 +789,8 @@ namespace Ixmezo.Negocio.Compras
                             Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().Agregar(objeto);
                         }
 
-                        // The voucher is tied to the first payable, is posted as a single entry
-                        // (false), and gets the same trailing true as in ImportarCompras.
-                        idRetencionImpuesto = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().ImportarCompras(compra.Retencion, cuentasPorPagar[0].CuentaPorPagarId, false, true);
+                        // The voucher is tied to the first payable and pays it.
+                        idRetencionImpuesto = Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentasPorPagar[0].CuentaPorPagarId, true);
                     }
                 }
 
