@@ -388,6 +388,47 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The same screen opened to modify (menu "Modificar Nota de Débito de Costo o Gasto") loads a
+        /// saved note by its number and writes it again with its new amount: its entry and its payable
+        /// follow, and the note keeps one payable.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeDebitoModificaSuCuentaPorPagar()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6301", (Gravado, 1, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            NotaDebitoCompra nota = new NotaDebitoCompra { DocumentoId = 1 };
+            nota.Limpiar();
+            nota.PuntoEmisionId = Variables.PuntoEmisionPrincipal.PuntoEmisionId;
+            Assert.True(nota.BuscarCompra(1, guardada.Serie, guardada.Numero));
+            nota.AsignarGravados(5.00M);
+            nota.Concepto = "INTERESES";
+            nota.AsignarAutorizacioReferencia("1234567890");
+            nota.AsignarSerieReferencia("001001");
+            nota.AsignarNumeroReferencia("6302");
+            nota.DetalleLibroDiario.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 5.00M, Haber = 0.00M });
+            nota.DetalleLibroDiario.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Caja, Debe = 0.00M, Haber = 5.00M });
+            int notaId = NotasDebitoCompra.Get().Guardar(nota);
+            Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra(Modo.Modificar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarNotaDebito", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { nota.Serie, nota.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Clear();
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 8.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Caja, Debe = 0.00M, Haber = 8.00M });
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            Assert.Equal(9.20M, NotasDebitoCompra.Get().Consultar(notaId).Single().Total);
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_NotaDebitoCompra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.NotaDebitoCompraId = " + notaId;
+            Assert.Equal(new[] { 8.00M, 8.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento) });
+            Assert.Equal(9.20M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaId).Single().Saldo);
+        }
+
+        /// <summary>
         /// The list of purchases (frmConsultaComprobantesCompras, any point of issue) finds a purchase by its number.
         /// </summary>
         [Fact]

@@ -29,10 +29,10 @@ namespace Ixmezo.Negocio.Compras
     
 
         /// <summary>
-        /// Stores a new note: numbered on its emission point unless numbered by hand, tied to its
-        /// purchase, with its account lines, its debit to the supplier, its withholding voucher when it
-        /// is to be saved (a payment of that debit) and its journal entry (the rules of the process and
-        /// the note's own lines).
+        /// Stores the note: a new one numbered on its emission point unless numbered by hand, tied to
+        /// its purchase, with its account lines, its debit to the supplier, its withholding voucher when
+        /// it is to be saved (a payment of that debit) and its journal entry (the rules of the process
+        /// and the note's own lines); an edited one writes them again.
         /// </summary>
         public int Guardar(NotaDebitoCompra nota)
         {
@@ -46,27 +46,40 @@ namespace Ixmezo.Negocio.Compras
                     throw new NegocioException("Seleccione la compra a la que se emite la nota de débito.");
                 if (nota.Total <= 0)
                     throw new NegocioException("No existe total del documento.");
-                bool transaccion = baseDatos.IniciarTransaccion(Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_AGREGAR, Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_COSTO_GASTO_AGREGAR);
+                bool agregar = nota.Modo == Sistema.Modo.Agregar;
+                bool transaccion = baseDatos.IniciarTransaccion(agregar ? Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_AGREGAR : Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_MODIFICAR,
+                    agregar ? Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_COSTO_GASTO_AGREGAR : Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_COSTO_GASTO_MODIFICAR);
                 int documentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
-                Ixmezo.Entidades.NumeracionDocumento numeracion = nota.NumeracionManual ? Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(documentoId, nota.PuntoEmisionId) : Sistema.Documentos.Get().ObtenerNumeracion(documentoId, nota.PuntoEmisionId);
-                nota.Serie = numeracion.Serie;
-                if (!nota.NumeracionManual)
+                if (agregar)
                 {
-                    nota.Numero = numeracion.Numero;
-                    nota.Autorizacion = numeracion.Autorizacion;
+                    Ixmezo.Entidades.NumeracionDocumento numeracion = nota.NumeracionManual ? Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(documentoId, nota.PuntoEmisionId) : Sistema.Documentos.Get().ObtenerNumeracion(documentoId, nota.PuntoEmisionId);
+                    nota.Serie = numeracion.Serie;
+                    if (!nota.NumeracionManual)
+                    {
+                        nota.Numero = numeracion.Numero;
+                        nota.Autorizacion = numeracion.Autorizacion;
+                    }
+                    nota.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+                    nota.Referencia = "Ninguna";
+                    // The row keeps the note's own document; the screen keeps the kind of the purchase.
+                    int documentoCompraId = nota.DocumentoId;
+                    nota.DocumentoId = documentoId;
+                    nota.NotaDebitoCompraId = Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().Agregar(nota);
+                    nota.DocumentoId = documentoCompraId;
+                    Sistema.AuditoriaDocumentos.Get().Ingresado(documentoId, nota.NotaDebitoCompraId);
                 }
-                nota.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
-                nota.Referencia = "Ninguna";
-                nota.Fecha = Sistema.DateTime.Get().FechaHora();
-                // The row keeps the note's own document; the screen keeps the kind of the purchase.
-                int documentoCompraId = nota.DocumentoId;
-                nota.DocumentoId = documentoId;
-                nota.NotaDebitoCompraId = Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().Agregar(nota);
-                nota.DocumentoId = documentoCompraId;
-                Sistema.AuditoriaDocumentos.Get().Ingresado(documentoId, nota.NotaDebitoCompraId);
+                else
+                {
+                    nota.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
+                    Sistema.AuditoriaDocumentos.Get().ValidarEstado(documentoId, nota.NotaDebitoCompraId, nota.EstadoDocumentoId);
+                    Ixmezo.Datos.Async.Compras.NotasDebitoCompra.Get().Modificar(nota);
+                    Sistema.AuditoriaDocumentos.Get().Editado(documentoId, nota.NotaDebitoCompraId);
+                }
+                Ixmezo.Datos.Async.Compras.NotasDebitoCompraPorCompra.Get().EliminarPorNotaDebitoCompra(nota.NotaDebitoCompraId);
                 Ixmezo.Datos.Async.Compras.NotasDebitoCompraPorCompra.Get().Agregar(new Ixmezo.Entidades.NotaDebitoCompra_Compra { NotaDebitoCompraId = nota.NotaDebitoCompraId, CompraId = nota.Compra.CompraId });
 
                 List<Ixmezo.Clases.DetalleLibroDiario> lineas = new List<Ixmezo.Clases.DetalleLibroDiario>();
+                Ixmezo.Datos.Async.Compras.DetalleNotaDebitoCompra.Get().Eliminar(nota.NotaDebitoCompraId);
                 foreach (Ixmezo.Clases.DetalleLibroDiarioEdicion linea in nota.DetalleLibroDiario)
                 {
                     if (!linea.Seleccionado || linea.CuentaContableId <= 0)
@@ -76,13 +89,17 @@ namespace Ixmezo.Negocio.Compras
                     lineas.Add(new Ixmezo.Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = nota.TerceroId, Concepto = detalle.Concepto, Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
                 }
 
-                Ixmezo.Entidades.CuentaPorPagar debito = CuentasPorPagar.CuentasPorPagar.Get().AgregarNotaDebito(nota);
-                if (nota.Retencion.Guardar && nota.Retencion.Total > 0)
+                Ixmezo.Entidades.CuentaPorPagar debito = agregar ? CuentasPorPagar.CuentasPorPagar.Get().AgregarNotaDebito(nota) : CuentasPorPagar.CuentasPorPagar.Get().ModificarNotaDebito(nota);
+                if (agregar && nota.Retencion.Guardar && nota.Retencion.Total > 0)
                 {
                     nota.Retencion.PuntoEmisionId = nota.PuntoEmisionId;
                     RetencionesImpuesto.Get().Agregar(nota.Compra.CompraId, nota.Retencion, debito.CuentaPorPagarId, true);
                 }
-                Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, lineas);
+                List<Ixmezo.Entidades.LibroDiario> asientos = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(nota.NotaDebitoCompraId);
+                if (asientos.Count > 0)
+                    Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, asientos[0].LibroDiarioId, lineas);
+                else
+                    Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, lineas);
                 baseDatos.ConfirmarTransaccion(transaccion);
                 return nota.NotaDebitoCompraId;
             }

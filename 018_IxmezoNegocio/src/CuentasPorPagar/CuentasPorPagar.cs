@@ -317,22 +317,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             try
             {
                 Ixmezo.Entidades.CuentaPorPagar debito = new Ixmezo.Entidades.CuentaPorPagar();
-                debito.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_DEBITO;
-                debito.ProcesoId = (int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO;
-                debito.TerceroId = notaDebitoCompra.TerceroId;
-                debito.PuntoEmisionId = notaDebitoCompra.PuntoEmisionId;
-                debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
-                debito.FechaEmision = notaDebitoCompra.FechaEmision;
-                debito.FechaVencimiento = notaDebitoCompra.Compra.FechaVencimiento < notaDebitoCompra.FechaEmision ? notaDebitoCompra.FechaEmision : notaDebitoCompra.Compra.FechaVencimiento;
-                debito.FechaUltimoPago = notaDebitoCompra.FechaEmision;
-                debito.Serie = notaDebitoCompra.Serie;
-                debito.Numero = notaDebitoCompra.Numero;
-                debito.Referencia = notaDebitoCompra.SerieReferencia + "-" + notaDebitoCompra.NumeroReferencia;
-                debito.Concepto = notaDebitoCompra.Concepto;
-                debito.Notas = notaDebitoCompra.Notas;
-                debito.Monto = notaDebitoCompra.Total;
-                debito.Total = notaDebitoCompra.Total;
-                debito.Saldo = notaDebitoCompra.Total;
+                AsignarNotaDebito(debito, notaDebitoCompra);
                 debito.CuentaPorPagarId = CuentasPorPagarDAL.Get().Agregar(debito);
 
                 Ixmezo.Entidades.CuentaPorPagar_NotaDebitoCompra relacion = new Ixmezo.Entidades.CuentaPorPagar_NotaDebitoCompra();
@@ -346,6 +331,54 @@ namespace Ixmezo.Negocio.CuentasPorPagar
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// An edited debit note brings its debit to its new total; what was paid of it stays paid.
+        /// </summary>
+        public Ixmezo.Entidades.CuentaPorPagar ModificarNotaDebito(Ixmezo.Negocio.Compras.NotaDebitoCompra notaDebitoCompra)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.CuentaPorPagar> debitos = Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorNotaDebitoCompra.Get().ConsultarPorNotaDebito(notaDebitoCompra.NotaDebitoCompraId);
+                if (debitos.Count <= 0)
+                {
+                    return AgregarNotaDebito(notaDebitoCompra);
+                }
+                Ixmezo.Entidades.CuentaPorPagar debito = debitos[0];
+                AsignarNotaDebito(debito, notaDebitoCompra);
+                debito.PagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(debito.CuentaPorPagarId);
+                debito.NumeroPagos = CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(debito.CuentaPorPagarId);
+                debito.Saldo = debito.Total - debito.PagosAcumulados;
+                debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
+                CuentasPorPagarDAL.Get().Modificar(debito);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(debito.DocumentoId, debito.CuentaPorPagarId);
+                return debito;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        private void AsignarNotaDebito(Ixmezo.Entidades.CuentaPorPagar debito, Ixmezo.Negocio.Compras.NotaDebitoCompra notaDebitoCompra)
+        {
+            debito.DocumentoId = (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_DEBITO;
+            debito.ProcesoId = (int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO;
+            debito.TerceroId = notaDebitoCompra.TerceroId;
+            debito.PuntoEmisionId = notaDebitoCompra.PuntoEmisionId;
+            debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
+            debito.FechaEmision = notaDebitoCompra.FechaEmision;
+            debito.FechaVencimiento = notaDebitoCompra.Compra.FechaVencimiento < notaDebitoCompra.FechaEmision ? notaDebitoCompra.FechaEmision : notaDebitoCompra.Compra.FechaVencimiento;
+            debito.FechaUltimoPago = notaDebitoCompra.FechaEmision;
+            debito.Serie = notaDebitoCompra.Serie;
+            debito.Numero = notaDebitoCompra.Numero;
+            debito.Referencia = notaDebitoCompra.SerieReferencia + "-" + notaDebitoCompra.NumeroReferencia;
+            debito.Concepto = notaDebitoCompra.Concepto;
+            debito.Notas = notaDebitoCompra.Notas;
+            debito.Monto = notaDebitoCompra.Total;
+            debito.Total = notaDebitoCompra.Total;
+            debito.Saldo = notaDebitoCompra.Total;
         }
 
         /// <summary>
