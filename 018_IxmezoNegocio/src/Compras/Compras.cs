@@ -854,6 +854,79 @@ namespace Ixmezo.Negocio.Compras
             ImportarComprasArchivo("C:\\ComprasSyvevan\\" + periodoContable.ToString() + ".xml", false);
         }
 
+        public List<Entidades.Compra> ConsultarPorNumeroReferencia(int terceroId, int documentoId, string serieReferencia, string numeroReferencia)
+        {
+            try
+            {
+                return Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia(terceroId, documentoId, serieReferencia, numeroReferencia);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Saves each ticked purchase of a file written by ExportarComprasInventario at this emission
+        /// point, to the supplier of its identification, with its lines by product code. A purchase
+        /// that fails is left out and its error listed; returns whether any failed.
+        /// </summary>
+        public bool ImportarComprasInventario(System.Data.DataSet compras, bool validarPremio)
+        {
+            string errores = "";
+            foreach (System.Data.DataRow fila in compras.Tables["compra"].Rows)
+            {
+                if (Convert.ToInt32(fila["Seleccionado"]) != 1) continue;
+                try
+                {
+                    ImportarComprasInventario(CompraImportada(fila));
+                }
+                catch (Exception ex)
+                {
+                    errores += fila["serieReferencia"] + "-" + fila["numeroReferencia"] + ": " + ex.Message + Environment.NewLine;
+                }
+            }
+            if (errores.Length > 0)
+                System.Windows.Forms.MessageBox.Show(errores, Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            return errores.Length > 0;
+        }
+
+        private Compra CompraImportada(System.Data.DataRow fila)
+        {
+            Compra compra = new Compra(Convert.ToInt32(fila["documentoId"]), 0);
+            compra.AsignarPuntoEmision(Variables.PuntoEmision);
+            compra.AsignarBodega(Variables.PuntoEmision.BodegaId);
+            if (compra.BuscarTercero(fila["identificacion"].ToString(), 2) == null)
+                throw new NegocioException("El proveedor " + fila["identificacion"] + " no está registrado.");
+            compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId)[0].FormaPagoId)[0]);
+            compra.AsignarFechaEmision(Convert.ToDateTime(fila["fechaEmision"]));
+            compra.AsignarSerieReferencia(fila["serieReferencia"].ToString());
+            compra.AsignarNumeroReferencia(fila["numeroReferencia"].ToString());
+            compra.AsignarAutorizacioReferencia(fila["autorizacionReferencia"].ToString());
+            compra.AsignarCompraElectronica(false);
+            compra.Concepto = fila["concepto"].ToString();
+            compra.Notas = "";
+            int indice = 0;
+            foreach (System.Data.DataRow detalles in fila.GetChildRows("compra_detallesCompra"))
+                foreach (System.Data.DataRow detalle in detalles.GetChildRows("detallesCompra_detalleCompra"))
+                {
+                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, detalle["codigo"].ToString(), compra.BodegaId);
+                    if (productos.Count == 0)
+                        throw new NegocioException("El producto " + detalle["codigo"] + " no está registrado.");
+                    compra.AsignarProducto(indice, compra.FechaEmision, productos[0]);
+                    compra.AsignarCantidad(indice, Convert.ToDecimal(detalle["cantidad"]));
+                    compra.AsignarPrecioUnitario(indice, Convert.ToDecimal(detalle["precioUnitario"]));
+                    indice++;
+                }
+            compra.AsignarGuardarRetencion(true);
+            compra.AsignarCompraSujetaRetencion(fila["SujetaRetencion"].ToString() == "S");
+            compra.AsignarRecibirProductos(true);
+            compra.Procesar();
+            if (compra.FormaPago.Dias > 0) compra.AsignarMontoEfectivo(0.00M);
+            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
+            return compra;
+        }
+
         /// <summary>
         /// Moves the accounting date of the late purchases a file beside the program lists
         /// (CompraId, FechaContabilizacion).

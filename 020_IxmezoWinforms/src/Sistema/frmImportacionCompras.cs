@@ -10,6 +10,10 @@ using Ixmezo.Winforms.Controles;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Compras;
+using DataGridViewTextBoxColumn = System.Windows.Forms.DataGridViewTextBoxColumn;
+using DataGridViewCheckBoxColumn = System.Windows.Forms.DataGridViewCheckBoxColumn;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
+using Compra = Ixmezo.Entidades.Compra;
 
 namespace Ixmezo.Winforms.Sistema
 {
