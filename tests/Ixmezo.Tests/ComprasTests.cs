@@ -723,6 +723,21 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// A file of purchases of the supplier as ExportarComprasInventario writes them: 10 taxed units
+        /// at 5 and 4 untaxed at 3 each.
+        /// </summary>
+        static string ArchivoCompras(params string[] numeros)
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "compras_importadas.xml");
+            File.WriteAllText(archivo, "<compras>" + string.Concat(numeros.Select(numero => "<compra><documentoId>1</documentoId><fechaEmision>" +
+                Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd") + "</fechaEmision><serie>001001</serie><serieReferencia>001001</serieReferencia><numeroReferencia>" + numero +
+                "</numeroReferencia><autorizacionReferencia>1234567890</autorizacionReferencia><concepto>COMPRA IMPORTADA</concepto><identificacion>0991000003001</identificacion>" +
+                "<SujetaRetencion>S</SujetaRetencion><detallesCompra><detalleCompra><codigo>P001</codigo><cantidad>10</cantidad><precioUnitario>5</precioUnitario></detalleCompra>" +
+                "<detalleCompra><codigo>P002</codigo><cantidad>4</cantidad><precioUnitario>3</precioUnitario></detalleCompra></detallesCompra></compra>")) + "</compras>");
+            return archivo;
+        }
+
+        /// <summary>
         /// The import screen the menu opens reads a file of purchases written as ExportarComprasInventario
         /// writes them and stores each one, by its supplier's identification and its products' codes,
         /// with its totals and its payable; a purchase already entered comes unticked and is not stored twice.
@@ -730,13 +745,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         [Fact]
         public void LaImportacionGuardaLasComprasDelArchivoConSusTotales()
         {
-            string archivo = Path.Combine(Path.GetTempPath(), "compras_importadas.xml");
-            string compra(string numero) => "<compra><documentoId>1</documentoId><fechaEmision>" + Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd") +
-                "</fechaEmision><serieReferencia>001001</serieReferencia><numeroReferencia>" + numero + "</numeroReferencia><autorizacionReferencia>1234567890</autorizacionReferencia>" +
-                "<concepto>COMPRA IMPORTADA</concepto><identificacion>0991000003001</identificacion><SujetaRetencion>S</SujetaRetencion><detallesCompra>" +
-                "<detalleCompra><codigo>P001</codigo><cantidad>10</cantidad><precioUnitario>5</precioUnitario></detalleCompra>" +
-                "<detalleCompra><codigo>P002</codigo><cantidad>4</cantidad><precioUnitario>3</precioUnitario></detalleCompra></detallesCompra></compra>";
-            File.WriteAllText(archivo, "<compras>" + compra("9101") + compra("9102") + "</compras>");
+            string archivo = ArchivoCompras("9101", "9102");
             Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9102", (Exento, 1, 1.00M)));
 
             List<string> avisos;
@@ -753,6 +762,30 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(new[] { 50.00M, 12.00M, 7.50M }, new[] { guardada.SubtotalGravados, guardada.SubtotalNoGravados, guardada.IVA });
             Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
             Assert.Single(Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9102"));
+        }
+
+        /// <summary>
+        /// The import of inventory purchases the menu opens stores the purchases of the file it read,
+        /// of every document, with their totals and the payable their credit supplier leaves.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeInventarioGuardaLasComprasConSuCuentaPorPagar()
+        {
+            System.Data.DataSet datos = new System.Data.DataSet();
+            datos.ReadXml(ArchivoCompras("9201"));
+            datos.Tables["compra"].Columns.Add("Seleccionado", typeof(int), "1");
+            List<string> avisos;
+            using (var pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11041).Formulario + ", IxmezoWinforms")))
+            {
+                pantalla.GetType().GetField("_DataSet").SetValue(pantalla, datos);
+                pantalla.Show();
+                avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+            }
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9201").SingleOrDefault();
+            Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
+            Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
         }
     }
 }

@@ -873,13 +873,31 @@ namespace Ixmezo.Negocio.Compras
         /// </summary>
         public bool ImportarComprasInventario(System.Data.DataSet compras, bool validarPremio)
         {
+            return ImportarComprasArchivo(compras, 0, compra => ImportarComprasInventario(compra));
+        }
+
+        /// <summary>
+        /// As ImportarComprasInventario, the purchases of one document (all with 0), each with its
+        /// payable and payment voucher, and with a production order its lot.
+        /// </summary>
+        public bool ImportarCompras(System.Data.DataSet compras, int ordenProduccionId, int documentoId, bool validarPremio)
+        {
+            return ImportarComprasArchivo(compras, documentoId, compra =>
+            {
+                if (ordenProduccionId > 0) compra.AsignarOrdenProduccion(ordenProduccionId);
+                return ImportarCompras(compra, false);
+            });
+        }
+
+        private bool ImportarComprasArchivo(System.Data.DataSet compras, int documentoId, Func<Compra, int> guardar)
+        {
             string errores = "";
             foreach (System.Data.DataRow fila in compras.Tables["compra"].Rows)
             {
-                if (Convert.ToInt32(fila["Seleccionado"]) != 1) continue;
+                if (Convert.ToInt32(fila["Seleccionado"]) != 1 || (documentoId > 0 && Convert.ToInt32(fila["documentoId"]) != documentoId)) continue;
                 try
                 {
-                    ImportarComprasInventario(CompraImportada(fila));
+                    guardar(CompraImportada(fila));
                 }
                 catch (Exception ex)
                 {
@@ -900,6 +918,7 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException("El proveedor " + fila["identificacion"] + " no está registrado.");
             compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId)[0].FormaPagoId)[0]);
             compra.AsignarFechaEmision(Convert.ToDateTime(fila["fechaEmision"]));
+            compra.Serie = fila["serie"].ToString();
             compra.AsignarSerieReferencia(fila["serieReferencia"].ToString());
             compra.AsignarNumeroReferencia(fila["numeroReferencia"].ToString());
             compra.AsignarAutorizacioReferencia(fila["autorizacionReferencia"].ToString());

@@ -159,13 +159,13 @@ namespace Ixmezo.Winforms.Sistema
                     else
                     {
                         Utilitarios.Log.Escribir("IMPORTACION SIN LOTES");
-                        resultado = Negocio.Compras.Compras.Get().ImportarComprasSinLote(_DataSet,
+                        resultado = Negocio.Compras.Compras.Get().ImportarCompras(_DataSet,
                             Convert.ToInt32(cmbDocumentos.SelectedValue), false);
                     }
                 }
                 else
                 {
-                    resultado = Negocio.Compras.Compras.Get().ImportarComprasInventarioMigracion(_DataSet,
+                    resultado = Negocio.Compras.Compras.Get().ImportarCompras(_DataSet,
                         Convert.ToInt32(cmbDocumentos.SelectedValue), false);
                 }
 
