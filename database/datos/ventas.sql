@@ -27,6 +27,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12015, 2, 'ventas_nota_debito', 'Nota de Débito', 'Nota de Débito', 12000, 2, 15, 'Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12016, 2, 'ventas_nota_credito', 'Nota de Crédito', 'Nota de Crédito', 12000, 2, 16, 'Ixmezo.Winforms.CS.Ventas.frmEdicionNotaCreditoVentaInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12017, 2, 'ventas_nota_credito_valores', 'Nota de Crédito por Valores', 'Nota de Crédito por Valores', 12000, 2, 17, 'Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (12018, 2, 'ventas_nota_credito_liquidacion', 'Nota de Crédito de Liquidación', 'Nota de Crédito de Liquidación', 12000, 2, 18, 'Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaLiquidacion', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12020, 2, 'ventas_restaurar_factura', 'Restaurar Factura', 'Restaurar Factura', 12000, 2, 20, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
   (12021, 2, 'ventas_restaurar_nota_venta', 'Restaurar Nota de Venta', 'Restaurar Nota de Venta', 12000, 2, 21, 'Ixmezo.Winforms.Ventas.frmRestauracionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
   (12030, 2, 'ventas_turnos', 'Turnos de Venta', 'Turnos de Venta', 12000, 2, 30, 'Ixmezo.Winforms.Ventas.frmConsultaTurnosVenta', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),

@@ -450,6 +450,37 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
+        /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
+        /// much less.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeLiquidacionRebajaLaNotaDeDebito()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
+            var debito = new NotaDebitoVenta(6, 0);
+            debito.BuscarTercero(Cliente.ToString(), 0);
+            debito.BuscarPorVenta(6, venta.Serie, venta.Numero);
+            debito.PuntoEmisionId = 1;
+            debito.Concepto = "Intereses";
+            debito.AsignarGravados(20);
+            debito.DetalleLibroDiario.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { CuentaContableId = 503, Concepto = "Intereses", Haber = 23.00m, Seleccionado = true });
+            Ixmezo.Entidades.NotaDebitoVenta nota = NotasDebitoVenta.Get().Consultar(NotasDebitoVenta.Get().Guardar(debito)).Single();
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarDocumento", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { nota.Serie, nota.Numero }));
+                Escribir(pantalla, "txtGravados", "10");
+                Escribir(pantalla, "txtConcepto", "Descuento concedido");
+                Assert.Equal(new[] { "¿Desea guardar esta nota de crédito?" }, SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Ixmezo.Entidades.CuentaPorCobrar cuenta = Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorNotaDebitoVenta.Get().ConsultarPorNotaDebito(nota.NotaDebitoVentaId).Single();
+            Assert.Equal(11.50m, cuenta.Saldo);
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN CuentaPorCobrar_NotaCreditoVenta c ON c.NotaCreditoVentaId = n.NotaCreditoVentaId JOIN PagoCuentaPorCobrar p ON p.CuentaPorCobrarCreditoId = c.CuentaPorCobrarId WHERE n.DocumentoId = 7 AND p.CuentaPorCobrarDebitoId = " + cuenta.CuentaPorCobrarId)));
+        }
+
+        /// <summary>
         /// The refund invoice screen (menu "Factura de Reembolso") saves a sale of the taxed amount
         /// typed, with its VAT, marked as a refund.
         /// </summary>

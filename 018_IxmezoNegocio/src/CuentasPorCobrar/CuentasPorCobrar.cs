@@ -299,11 +299,13 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
         {
             List<Entidades.Venta> ventas = Ixmezo.Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId,
                 (int)Constantes.DOCUMENTOS.VENTAS_FACTURA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
-            if (ventas.Count <= 0)
+            bool notaDebito = notaCreditoVenta.NotaDebitoVenta.NotaDebitoVentaId > 0;
+            if (ventas.Count <= 0 && !notaDebito)
             {
                 return;
             }
-            foreach (Entidades.CuentaPorCobrar debito in Datos.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId))
+            foreach (Entidades.CuentaPorCobrar debito in notaDebito ? Datos.CuentaPorCobrarPorNotaDebitoVenta.Get().ConsultarPorNotaDebito(notaCreditoVenta.NotaDebitoVenta.NotaDebitoVentaId)
+                : Datos.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventas[0].VentaId))
             {
                 if (debito.Saldo > 0 && debito.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {

@@ -7,6 +7,8 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {
@@ -31,7 +33,7 @@ namespace Ixmezo.Winforms.Ventas
         bool Cancel;
         int NumeroCopias;
 
-        Ixmezo.Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta((int)Ixmezo.Clases.Documentos.NotaCreditoVenta,0);        
+        Ixmezo.Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta((int)Ixmezo.Negocio.Sistema.Documentos.NotaCreditoVenta,0);        
         List<Ixmezo.Clases.Productos> _Productos = new List<Ixmezo.Clases.Productos>();
         List<Ixmezo.Entidades.FormaPago> _FormasPago;
         List<Ixmezo.Entidades.PuntoEmision> _PuntosEmision;
@@ -43,7 +45,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                int DocumentoId = (int)Ixmezo.Clases.Documentos.NotaCreditoVenta;
+                int DocumentoId = (int)Ixmezo.Negocio.Sistema.Documentos.NotaCreditoVenta;
 
                 _Modo = modo;
                 _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta(DocumentoId, 0);
@@ -108,7 +110,7 @@ namespace Ixmezo.Winforms.Ventas
                 // txtSerie and txtNumero are filled even when the handler returned early.
                 ConsultarNumeracion(Variables.PuntoEmision.PuntoEmisionId);
 
-                _NotaCreditoVenta.DocumentoId = (int)Ixmezo.Clases.Documentos.NotaDebitoVenta;
+                _NotaCreditoVenta.DocumentoId = (int)Ixmezo.Negocio.Sistema.Documentos.NotaDebitoVenta;
 
             }
             catch (Exception Ex)
@@ -131,7 +133,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 // The numbering is read without updating it. The counter is only advanced, if at
                 // all, by the save in the business layer.
-                _numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Clases.Documentos.NotaCreditoVenta, puntoEmisionId);
+                _numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Negocio.Sistema.Documentos.NotaCreditoVenta, puntoEmisionId);
                 txtSerie.Text = _numeracionDocumento.Serie;
 
                 if (_NotaCreditoVenta.Modo.Equals(Negocio.Sistema.Modo.Agregar))
@@ -170,13 +172,13 @@ namespace Ixmezo.Winforms.Ventas
 
         /// <summary>
         /// This looks up the linked document by series and number. The linked data read in
-        /// ConfigurarCampos(2) comes from _NotaCreditoVenta.Compra.
+        /// ConfigurarCampos(2) comes from _NotaCreditoVenta.NotaDebitoVenta.
         /// </summary>
         private void BuscarDocumento(string serie, int numero)
         {
             try
             {
-                if (_NotaCreditoVenta.BuscarDocumento((int)Ixmezo.Clases.Documentos.NotaDebitoVenta, serie, numero))
+                if (_NotaCreditoVenta.BuscarDocumento((int)Ixmezo.Negocio.Sistema.Documentos.NotaDebitoVenta, serie, numero))
                 {
                     ConfigurarCampos(2);
                 }
@@ -533,7 +535,7 @@ namespace Ixmezo.Winforms.Ventas
                         break;
                     case 1: _tercero = Negocio.Winforms.Terceros.Get().BuscarCodigoVendedorLike(cadbus);
                         break;
-                    case 2: _tercero = Negocio.Winforms.Terceros.Get().BuscarNombreLike((int)TipoTercero.VENDEDOR, cadbus);
+                    case 2: _tercero = Negocio.Winforms.Terceros.Get().BuscarNombreLike(TipoTercero.VENDEDOR, cadbus);
                         break;
                 }
 
@@ -604,15 +606,15 @@ namespace Ixmezo.Winforms.Ventas
                     // warning is shown and those fields keep their old values.
                     if (_NotaCreditoVenta.Modo == Modo.Agregar)
                     {
-                        txtFechaEmisionVenta.Text = _NotaCreditoVenta.Compra.FechaEmision.ToShortDateString();
-                        this.txtIdentificacion.Text = _NotaCreditoVenta.Compra.Tercero.Identificacion;
-                        this.txtNombreProveedor.Text = _NotaCreditoVenta.Compra.Tercero.Nombre;
+                        txtFechaEmisionVenta.Text = _NotaCreditoVenta.NotaDebitoVenta.FechaEmision.ToShortDateString();
+                        this.txtIdentificacion.Text = _NotaCreditoVenta.NotaDebitoVenta.Tercero.Identificacion;
+                        this.txtNombreProveedor.Text = _NotaCreditoVenta.NotaDebitoVenta.Tercero.Nombre;
                     }
                     else if (_NotaCreditoVenta.ExisteVenta)
                     {
-                        txtFechaEmisionVenta.Text = _NotaCreditoVenta.Compra.FechaEmision.ToShortDateString();
-                        txtIdentificacion.Text = _NotaCreditoVenta.Compra.Tercero.Identificacion;
-                        txtNombreProveedor.Text = _NotaCreditoVenta.Compra.Tercero.Nombre;
+                        txtFechaEmisionVenta.Text = _NotaCreditoVenta.NotaDebitoVenta.FechaEmision.ToShortDateString();
+                        txtIdentificacion.Text = _NotaCreditoVenta.NotaDebitoVenta.Tercero.Identificacion;
+                        txtNombreProveedor.Text = _NotaCreditoVenta.NotaDebitoVenta.Tercero.Nombre;
                     }
                     else
                     {
@@ -620,7 +622,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                     // A linked document dated before today lets the user keep that date. "No" is
                     // the default button, so pressing Enter picks today's date.
-                    if (_NotaCreditoVenta.Modo == Modo.Agregar && _NotaCreditoVenta.Compra.FechaEmision < Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
+                    if (_NotaCreditoVenta.Modo == Modo.Agregar && _NotaCreditoVenta.NotaDebitoVenta.FechaEmision < Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
                     {
                         // DialogResult is compared through its name, so "No" matches
                         // DialogResult.No.
@@ -631,7 +633,7 @@ namespace Ixmezo.Winforms.Ventas
                         }
                         else
                         {
-                            txtFechaEmision.Text = _NotaCreditoVenta.Compra.FechaEmision.ToShortDateString();
+                            txtFechaEmision.Text = _NotaCreditoVenta.NotaDebitoVenta.FechaEmision.ToShortDateString();
                         }
                     }
                     else
@@ -817,7 +819,7 @@ namespace Ixmezo.Winforms.Ventas
                 _NotaCreditoVenta.NumeracionManual = chkNumeracionManual.Checked;
                 _NotaCreditoVenta.Serie = txtSerie.Text;
                 _NotaCreditoVenta.Numero = Convert.ToInt32(txtNumero.Text);
-                _NotaCreditoVenta.DocumentoId = (int)Ixmezo.Clases.Documentos.NotaDebitoVenta;
+                _NotaCreditoVenta.DocumentoId = (int)Ixmezo.Negocio.Sistema.Documentos.NotaCreditoVenta;
 
                 _NotaCreditoVenta.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
 
@@ -875,7 +877,7 @@ namespace Ixmezo.Winforms.Ventas
                 List<LibroDiario> librosDiario = Ixmezo.Negocio.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(id);
                 if (librosDiario.Count > 0)
                 {
-                    Ixmezo.Reportes.frmImpresionComprobante _frmImpresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante((int)Ixmezo.Clases.Documentos.ComprobanteDiario, librosDiario[0].LibroDiarioId);
+                    Ixmezo.Reportes.frmImpresionComprobante _frmImpresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante((int)Ixmezo.Negocio.Sistema.Documentos.ComprobanteDiario, librosDiario[0].LibroDiarioId);
                     _frmImpresionComprobante.ShowDialog();
                 }
             }

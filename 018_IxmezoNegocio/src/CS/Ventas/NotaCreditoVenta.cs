@@ -63,6 +63,7 @@ namespace Ixmezo.Negocio.Ventas
         public bool ExisteVenta { get; private set; }
         public Entidades.Venta Venta = new Entidades.Venta();
         public Entidades.Compra Compra = new Entidades.Compra();
+        public Entidades.NotaDebitoVenta NotaDebitoVenta = new Entidades.NotaDebitoVenta();
         public List<Clases.DetalleLibroDiarioEdicion> DetalleLibroDiario = new List<Clases.DetalleLibroDiarioEdicion>();
         
 
@@ -185,6 +186,7 @@ namespace Ixmezo.Negocio.Ventas
                 this.NotaCreditoVentaId = 0;
                 this.TerceroId = 0;
                 this.Tercero = null;
+                this.NotaDebitoVenta = new Entidades.NotaDebitoVenta();
                 this.LimpiarDetalle();
                 this.CalcularTotal();
             }
@@ -1019,8 +1021,8 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         /// <summary>
-        /// Finds the document the note credits: a sale (invoice 6 or sales note 5) or, for any other
-        /// type, a purchase; the note takes its customer and number.
+        /// Finds the document the note credits: a sale (invoice 6 or sales note 5), a sales debit note
+        /// (55) or, for any other type, a purchase; the note takes its customer and number.
         /// </summary>
         public bool BuscarDocumento(int documentoId, string serie, int numero)
         {
@@ -1036,6 +1038,15 @@ namespace Ixmezo.Negocio.Ventas
                     this.TerceroId = this.Venta.TerceroId;
                     this.VendedorId = this.Venta.VendedorId;
                     tercero = this.Venta.Tercero = Sistema.Terceros.Get().Consultar(this.TerceroId).FirstOrDefault();
+                }
+                else if (documentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO)
+                {
+                    List<Entidades.NotaDebitoVenta> notasDebito = DatosVentas.NotasDebitoVenta.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, serie, numero);
+                    this.ExisteVenta = notasDebito.Count > 0;
+                    if (!this.ExisteVenta) return false;
+                    this.NotaDebitoVenta = notasDebito[0];
+                    this.TerceroId = this.NotaDebitoVenta.TerceroId;
+                    tercero = this.NotaDebitoVenta.Tercero = Sistema.Terceros.Get().Consultar(this.TerceroId).FirstOrDefault();
                 }
                 else
                 {

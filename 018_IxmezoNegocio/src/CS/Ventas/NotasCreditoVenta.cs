@@ -529,8 +529,17 @@ namespace Ixmezo.Negocio.Ventas
                 }
 
                 //CONSULTAR VENTA A APLICAR LA NOTA DE CREDITO
+                // A note that credits a sales debit note takes it in place of the sale.
+                bool notaDebito = notaCreditoVenta.NotaDebitoVenta.NotaDebitoVentaId > 0;
                 List<Entidades.Venta> ventas = Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, (int)Constantes.DOCUMENTOS.FACTURAS_VENTA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
-                if (ventas.Count <= 0)
+                if (notaDebito)
+                {
+                    if (!notaCreditoVenta.NotaDebitoVenta.TerceroId.Equals(notaCreditoVenta.TerceroId))
+                    {
+                        throw new NegocioException("Este cliente no tiene ninguna nota de débito registrada con este número.");
+                    }
+                }
+                else if (ventas.Count <= 0)
                 {
                     throw new NegocioException("Número de venta no existe.");
                 }
@@ -749,6 +758,12 @@ namespace Ixmezo.Negocio.Ventas
                 }
 
                 #region RELACIONAR NOTA CREDITO CON VENTA A CREDITO
+                if (notaDebito)
+                {
+                    Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().AgregarCredito(notaCreditoVenta);
+                }
+                else
+                {
                 Ixmezo.Entidades.NotaCreditoVenta_Venta notaCreditoPorVenta = new Ixmezo.Entidades.NotaCreditoVenta_Venta();
                 notaCreditoPorVenta.VentaId = ventas[0].VentaId;
                 notaCreditoPorVenta.NotaCreditoVentaId = notaCreditoVenta.NotaCreditoVentaId;
@@ -765,7 +780,7 @@ namespace Ixmezo.Negocio.Ventas
                     // ACTUALIZAR CUENTAS POR COBRAR
                     Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().AgregarCredito(notaCreditoVenta);
                 }
-                
+                }
                 #endregion
 
                 #region COMPROBANTE DE DIARIO
