@@ -76,6 +76,10 @@ namespace Ixmezo.Tests
 
         public void Dispose()
         {
+            // The product screens left open are disposed while the session and the answers last:
+            // disposed later, by another class's test, their grid queries a database no longer theirs.
+            foreach (Form abierto in Application.OpenForms.OfType<Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos>().ToList())
+                abierto.Dispose();
             reloj.Dispose();
             Usuarios.Get().CerrarSesion();
             Variables.BaseDatosSistema = "root";
