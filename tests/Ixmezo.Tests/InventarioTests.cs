@@ -1013,11 +1013,11 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Restoring that issue brings its journal entry back, and a posted receipt's annulment and
-        /// restore carry its entry along the same way.
+        /// Restoring that issue brings its journal entry back, a posted receipt's annulment and
+        /// restore carry its entry along the same way, and re-saving either unposted voids it.
         /// </summary>
         [Fact]
-        public void LaRestauracionYElIngresoContabilizadoLlevanSuAsiento()
+        public void LaRestauracionYLaModificacionLlevanElAsientoDelIngresoYDelEgreso()
         {
             Func<int, int> estado = libroDiarioId => Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Consultar(libroDiarioId)[0].EstadoDocumentoId;
             int ingreso = Ingresar(1, 9, 5, 2.00M, true);
@@ -1031,6 +1031,19 @@ namespace Ixmezo.Tests
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, estado(asientoIngreso));
             OtrosIngresos.Get().Restaurar(ingreso, "DOCUMENTO VALIDO");
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado(asientoIngreso));
+
+            var edicionEgreso = new OtroEgreso(Modo.Modificar);
+            edicionEgreso.Buscar(egreso);
+            edicionEgreso.AsignarContabilizar(false);
+            edicionEgreso.Procesar();
+            OtrosEgresos.Get().Guardar(edicionEgreso);
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, estado(asientoEgreso));
+            var edicionIngreso = new OtroIngreso(Modo.Modificar);
+            edicionIngreso.Buscar(ingreso, false);
+            edicionIngreso.AsignarContabilizar(false);
+            edicionIngreso.Procesar();
+            OtrosIngresos.Get().Guardar(edicionIngreso);
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, estado(asientoIngreso));
         }
 
         /// <summary>

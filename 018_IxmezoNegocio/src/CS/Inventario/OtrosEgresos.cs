@@ -635,7 +635,7 @@ namespace Ixmezo.Negocio.Inventario
                 }
 
                 bool banderaTransaccion;
-                banderaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.MODIFICAR_MOVIMIENTO_INVENTARIO);
+                banderaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR_MOVIMIENTO_INVENTARIO, Constantes.PERMISOS.MODIFICAR_MOVIMIENTO_INVENTARIO);
 
                 // The document must be allowed to move to EDITADO. A voided document is expected
                 // to stop here.
@@ -820,12 +820,13 @@ namespace Ixmezo.Negocio.Inventario
                     ordenProduccion = null;
                 }
 
-                BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(banderaTransaccion);
 
                 return egreso[0].OtrosEgresosId;
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }

@@ -530,7 +530,7 @@ namespace Ixmezo.Negocio.Inventario
                     }
                 }
 
-                bool iniciaTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.MODIFICAR);
+                bool iniciaTransaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.MODIFICAR, Constantes.PERMISOS.MODIFICAR);
 
                 #region Validaciones
 
@@ -720,11 +720,12 @@ namespace Ixmezo.Negocio.Inventario
                 }
                 AuditoriaDocumentos.Get().Editado((int)Constantes.DOCUMENTOS.OTROS_INGRESOS, otroIngreso.OtrosIngresosId);
 
-                BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
                 return listaOtrosIngresos[0].OtrosIngresosId;
             }
             catch (Exception e)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }
