@@ -321,6 +321,40 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
     
 
         /// <summary>
+        /// The credit note of cost or expense (menu "Nota de Crédito de Costo o Gasto") finds the
+        /// purchase it credits, takes the taxed amount typed with its VAT and the account lines typed
+        /// in its grid, posts them in a balanced entry and lowers the purchase's payable by its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeCostoRebajaLaCuentaPorPagar()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6101", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single();
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompra(Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "4";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DESCUENTO DEL PROVEEDOR";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "6102";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 4.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Caja, Debe = 0.00M, Haber = 4.00M });
+                Assert.Equal(new[] { "¿Desea guardar esta nota de crédito?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaCreditoCompraId) FROM NotaCreditoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Assert.Equal(4.60M, NotasCreditoCompra.Get().Consultar(notaId).Single().Total);
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_NotaCreditoCompra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.NotaCreditoCompraId = " + notaId;
+            Assert.Equal(new[] { 8.60M, 8.60M, 4.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento + " AND d.CuentaContableId = " + Caja) });
+            Assert.Equal(cuenta.Saldo - 4.60M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo);
+        }
+
+        /// <summary>
         /// The list of purchases (frmConsultaComprobantesCompras, any point of issue) finds a purchase by its number.
         /// </summary>
         [Fact]
@@ -686,6 +720,72 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             cambio.Show();
             avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(cambio, "btnGuardar").PerformClick());
             Assert.True("PROVEEDOR RENOMBRADO".Equals(Valor("SELECT Nombre FROM Tercero WHERE TerceroId = " + terceroId)), string.Join(" | ", avisos));
+        }
+
+        /// <summary>
+        /// A file of purchases of the supplier as ExportarComprasInventario writes them: 10 taxed units
+        /// at 5 and 4 untaxed at 3 each.
+        /// </summary>
+        static string ArchivoCompras(params string[] numeros)
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "compras_importadas.xml");
+            File.WriteAllText(archivo, "<compras>" + string.Concat(numeros.Select(numero => "<compra><documentoId>1</documentoId><fechaEmision>" +
+                Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd") + "</fechaEmision><serie>001001</serie><serieReferencia>001001</serieReferencia><numeroReferencia>" + numero +
+                "</numeroReferencia><autorizacionReferencia>1234567890</autorizacionReferencia><concepto>COMPRA IMPORTADA</concepto><identificacion>0991000003001</identificacion>" +
+                "<SujetaRetencion>S</SujetaRetencion><detallesCompra><detalleCompra><codigo>P001</codigo><cantidad>10</cantidad><precioUnitario>5</precioUnitario></detalleCompra>" +
+                "<detalleCompra><codigo>P002</codigo><cantidad>4</cantidad><precioUnitario>3</precioUnitario></detalleCompra></detallesCompra></compra>")) + "</compras>");
+            return archivo;
+        }
+
+        /// <summary>
+        /// The import screen the menu opens reads a file of purchases written as ExportarComprasInventario
+        /// writes them and stores each one, by its supplier's identification and its products' codes,
+        /// with its totals and its payable; a purchase already entered comes unticked and is not stored twice.
+        /// </summary>
+        [Fact]
+        public void LaImportacionGuardaLasComprasDelArchivoConSusTotales()
+        {
+            string archivo = ArchivoCompras("9101", "9102");
+            Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9102", (Exento, 1, 1.00M)));
+
+            List<string> avisos;
+            using (var pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11040).Formulario + ", IxmezoWinforms")))
+            {
+                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                pantalla.Show();
+                avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+            }
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9101").SingleOrDefault();
+            Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
+            Assert.Equal(new[] { 50.00M, 12.00M, 7.50M }, new[] { guardada.SubtotalGravados, guardada.SubtotalNoGravados, guardada.IVA });
+            Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+            Assert.Single(Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9102"));
+        }
+
+        /// <summary>
+        /// The import of inventory purchases the menu opens stores the purchases of the file it read,
+        /// of every document, with their totals and the payable their credit supplier leaves.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeInventarioGuardaLasComprasConSuCuentaPorPagar()
+        {
+            System.Data.DataSet datos = new System.Data.DataSet();
+            datos.ReadXml(ArchivoCompras("9201"));
+            datos.Tables["compra"].Columns.Add("Seleccionado", typeof(int), "1");
+            List<string> avisos;
+            using (var pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11041).Formulario + ", IxmezoWinforms")))
+            {
+                pantalla.GetType().GetField("_DataSet").SetValue(pantalla, datos);
+                pantalla.Show();
+                avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+            }
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9201").SingleOrDefault();
+            Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
+            Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
         }
     }
 }
