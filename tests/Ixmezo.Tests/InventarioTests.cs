@@ -1014,7 +1014,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Restoring that issue brings its journal entry back, a posted receipt's annulment and
-        /// restore carry its entry along the same way, and re-saving either unposted voids it.
+        /// restore carry its entry along the same way; re-saving the issue posted rewrites its
+        /// entry, and re-saving either unposted voids it.
         /// </summary>
         [Fact]
         public void LaRestauracionYLaModificacionLlevanElAsientoDelIngresoYDelEgreso()
@@ -1032,12 +1033,15 @@ namespace Ixmezo.Tests
             OtrosIngresos.Get().Restaurar(ingreso, "DOCUMENTO VALIDO");
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado(asientoIngreso));
 
-            var edicionEgreso = new OtroEgreso(Modo.Modificar);
-            edicionEgreso.Buscar(egreso);
-            edicionEgreso.AsignarContabilizar(false);
-            edicionEgreso.Procesar();
-            OtrosEgresos.Get().Guardar(edicionEgreso);
-            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, estado(asientoEgreso));
+            foreach (bool contabilizar in new[] { true, false })
+            {
+                var edicionEgreso = new OtroEgreso(Modo.Modificar);
+                edicionEgreso.Buscar(egreso);
+                edicionEgreso.AsignarContabilizar(contabilizar);
+                edicionEgreso.Procesar();
+                OtrosEgresos.Get().Guardar(edicionEgreso);
+                Assert.Equal((int)(contabilizar ? Constantes.ESTADO_DOCUMENTO.EDITADO : Constantes.ESTADO_DOCUMENTO.ANULADO), estado(asientoEgreso));
+            }
             var edicionIngreso = new OtroIngreso(Modo.Modificar);
             edicionIngreso.Buscar(ingreso, false);
             edicionIngreso.AsignarContabilizar(false);

@@ -182,6 +182,8 @@ namespace Ixmezo.Negocio.Contabilidad
                 MayorizarAsiento(comprobanteDiario.LibroDiarioId, -1);
             }
 
+            if (comprobanteDiario.Referencia == null) comprobanteDiario.Referencia = "";
+            if (comprobanteDiario.Notas == null) comprobanteDiario.Notas = "";
             Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Modificar(comprobanteDiario);
             Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().ModificarEstado(comprobanteDiario.LibroDiarioId, (int)Constantes.ESTADO_DOCUMENTO.EDITADO);
             foreach (Ixmezo.Clases.DetalleLibroDiario linea in Ixmezo.Datos.Async.Contabilidad.DetalleLibroDiario.Get().Consultar(comprobanteDiario.LibroDiarioId))
