@@ -240,6 +240,26 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(antes + 6, Stock(Gravado));
             Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO }, new[] { estado(), estadoCuenta() });
         }
+
+        /// <summary>
+        /// Annulling a posted purchase, as the annul dialog calls it, annuls its journal entry with it;
+        /// restoring the purchase brings the entry back.
+        /// </summary>
+        [Fact]
+        public void AnularUnaCompraContabilizadaAnulaYRestauraSuAsiento()
+        {
+            Compra compra = Factura(Proveedor, Credito, "2201", (Gravado, 3, 4.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            int compraId = Compras.Get().Guardar(Modo.Agregar, compra);
+            Compras.Get().ContabilizarIndividualInventario(new List<Ixmezo.Clases.ComprobantesCompraContabilizar> { new Ixmezo.Clases.ComprobantesCompraContabilizar { CompraId = compraId, Seleccionado = true } });
+            int asiento = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId).Single().LibroDiarioId;
+            Func<int> estado = () => Ixmezo.Datos.Async.Contabilidad.LibroDiario.Get().Consultar(asiento)[0].EstadoDocumentoId;
+
+            Compras.Get().Anular(compraId, "PRUEBA");
+            Assert.Equal(new[] { (int)Constantes.ESTADO_DOCUMENTO.ANULADO, (int)Constantes.ESTADO_DOCUMENTO.ANULADO }, new[] { Compras.Get().Consultar(compraId).Single().EstadoDocumentoId, estado() });
+            Compras.Get().Restaurar(compraId, "PRUEBA");
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.RESTAURADO, estado());
+        }
     
 
         /// <summary>

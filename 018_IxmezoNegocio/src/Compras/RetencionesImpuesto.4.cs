@@ -597,7 +597,7 @@ namespace Ixmezo.Negocio.Compras
             // payments, then the voucher state. All of it runs in one transaction.
             try
             {
-                bool transaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RETENCION_IMPUESTO_ANULAR, Constantes.PERMISOS.ANULAR_RETENCION);
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RETENCION_IMPUESTO_ANULAR, Constantes.PERMISOS.ANULAR_RETENCION);
 
                 // Fails if the current state does not allow voiding.
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.RETENCION_IMPUESTO, retencionImpuestoId, (int)Constantes.ESTADOS_DOCUMENTOS.ANULADO);
@@ -640,10 +640,11 @@ namespace Ixmezo.Negocio.Compras
 
                 // Commits only after the state change. A failure in any earlier step leaves the
                 // commit unreached.
-                BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception e)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }
@@ -658,7 +659,7 @@ namespace Ixmezo.Negocio.Compras
             // recreated here.
             try
             {
-                bool transaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RETENCION_IMPUESTO_RESTAURAR, Constantes.PERMISOS.RESTAURAR_RETENCION);
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RETENCION_IMPUESTO_RESTAURAR, Constantes.PERMISOS.RESTAURAR_RETENCION);
 
                 // The audit state check decides whether this voucher may go back to ELABORADO.
                 AuditoriaDocumentos.Get().ValidarEstado((int)Constantes.DOCUMENTOS.RETENCION_IMPUESTO, retencionImpuestoId, (int)Constantes.ESTADOS_DOCUMENTOS.ELABORADO);
@@ -667,10 +668,11 @@ namespace Ixmezo.Negocio.Compras
 
                 ModificarEstado(retencionImpuestoId, (int)Constantes.ESTADOS_DOCUMENTOS.ELABORADO, motivo);
 
-                BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception e)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }

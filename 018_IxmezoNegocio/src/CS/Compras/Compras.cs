@@ -755,7 +755,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
-                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(TransaccionEstado(compra.DocumentoId, true), PermisoEstado(compra.DocumentoId, true));
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(TransaccionEstado(compra.DocumentoId, true), PermisoEstado(compra.DocumentoId, true));
                 AuditoriaDocumentos.Get().ValidarEstado(compra.DocumentoId, compraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
 
                 Ixmezo.Negocio.Inventario.Inventario.Get().Anular(compra.DocumentoId, compraId);
@@ -771,12 +771,13 @@ namespace Ixmezo.Negocio.Compras
                 {
                     Ixmezo.Negocio.Contabilidad.LibroDiario.Get().Anular(libroDiario.LibroDiarioId, motivo, true);
                 }
-                Ixmezo.Datos.Compras.Compras.Get().ModificarEstado(compraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarEstado(compraId, (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
                 AuditoriaDocumentos.Get().Anulado(compra.DocumentoId, compraId, motivo);
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -790,7 +791,7 @@ namespace Ixmezo.Negocio.Compras
             try
             {
                 Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
-                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(TransaccionEstado(compra.DocumentoId, false), PermisoEstado(compra.DocumentoId, false));
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(TransaccionEstado(compra.DocumentoId, false), PermisoEstado(compra.DocumentoId, false));
                 AuditoriaDocumentos.Get().ValidarEstado(compra.DocumentoId, compraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
 
                 Ixmezo.Negocio.Inventario.Inventario.Get().Restaurar(compra.DocumentoId, compraId);
@@ -802,12 +803,13 @@ namespace Ixmezo.Negocio.Compras
                 {
                     Ixmezo.Negocio.Contabilidad.LibroDiario.Get().Restaurar(libroDiario.LibroDiarioId, motivo);
                 }
-                Ixmezo.Datos.Compras.Compras.Get().ModificarEstado(compraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
+                Ixmezo.Datos.Async.Compras.Compras.Get().ModificarEstado(compraId, (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO);
                 AuditoriaDocumentos.Get().Restaurado(compra.DocumentoId, compraId, motivo);
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
