@@ -309,7 +309,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
 
         /// <summary>
         /// A credit note of the supplier on a purchase takes its goods back out of the warehouse and
-        /// pays the purchase's payable with its credit, up to the balance the withholding left.
+        /// pays the purchase's payable with its credit, up to the balance the withholding left;
+        /// annulling the note, as the annul dialog calls it, brings the goods back.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoDevuelveLaMercaderiaYAbonaLaCuentaPorPagar()
@@ -337,6 +338,10 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(antes - 4, Stock(Gravado));
             Assert.Equal(new[] { 9.20M, 9.20M }, new[] { NotasCreditoCompra.Get().Consultar(notaId).Single().Total, guardada.Total });
             Assert.Equal(new[] { 8.70M, 0.00M }, new[] { cuenta.Saldo, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo });
+
+            NotasCreditoCompra.Get().Anular(notaId, "PRUEBA");
+            Assert.Equal(antes, Stock(Gravado));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, NotasCreditoCompra.Get().Consultar(notaId).Single().EstadoDocumentoId);
         }
     
 
