@@ -342,6 +342,10 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             NotasCreditoCompra.Get().Anular(notaId, "PRUEBA");
             Assert.Equal(antes, Stock(Gravado));
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, NotasCreditoCompra.Get().Consultar(notaId).Single().EstadoDocumentoId);
+
+            NotasCreditoCompra.Get().Restaurar(notaId, "PRUEBA");
+            Assert.Equal(antes - 4, Stock(Gravado));
+            Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.INGRESADO, NotasCreditoCompra.Get().Consultar(notaId).Single().EstadoDocumentoId);
         }
     
 
