@@ -269,11 +269,7 @@ namespace Ixmezo.Negocio.CuentasPorPagar
                 foreach (Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId))
                 {
                     AsignarCompra(cuentaPorPagar, compra);
-                    cuentaPorPagar.PagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(cuentaPorPagar.CuentaPorPagarId);
-                    cuentaPorPagar.NumeroPagos = CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(cuentaPorPagar.CuentaPorPagarId);
-                    cuentaPorPagar.Saldo = cuentaPorPagar.Total - cuentaPorPagar.PagosAcumulados;
-                    CuentasPorPagarDAL.Get().Modificar(cuentaPorPagar);
-                    Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(cuentaPorPagar.DocumentoId, cuentaPorPagar.CuentaPorPagarId);
+                    ModificarDebito(cuentaPorPagar);
                 }
             }
             catch (Exception ex)
@@ -347,18 +343,27 @@ namespace Ixmezo.Negocio.CuentasPorPagar
                 }
                 Ixmezo.Entidades.CuentaPorPagar debito = debitos[0];
                 AsignarNotaDebito(debito, notaDebitoCompra);
-                debito.PagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(debito.CuentaPorPagarId);
-                debito.NumeroPagos = CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(debito.CuentaPorPagarId);
-                debito.Saldo = debito.Total - debito.PagosAcumulados;
                 debito.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
-                CuentasPorPagarDAL.Get().Modificar(debito);
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(debito.DocumentoId, debito.CuentaPorPagarId);
+                ModificarDebito(debito);
                 return debito;
             }
             catch (Exception ex)
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Stores a debit with its new total: the payments already made stay and the balance is
+        /// what they leave.
+        /// </summary>
+        private void ModificarDebito(Ixmezo.Entidades.CuentaPorPagar debito)
+        {
+            debito.PagosAcumulados = CuentasPorPagarDAL.Get().ConsultarPagosAcumuladosPorDebito(debito.CuentaPorPagarId);
+            debito.NumeroPagos = CuentasPorPagarDAL.Get().ConsultarNumeroPagosPorDebito(debito.CuentaPorPagarId);
+            debito.Saldo = debito.Total - debito.PagosAcumulados;
+            CuentasPorPagarDAL.Get().Modificar(debito);
+            Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(debito.DocumentoId, debito.CuentaPorPagarId);
         }
 
         private void AsignarNotaDebito(Ixmezo.Entidades.CuentaPorPagar debito, Ixmezo.Negocio.Compras.NotaDebitoCompra notaDebitoCompra)
