@@ -14,6 +14,17 @@ namespace Ixmezo.Clases
         public Tercero()
         {
         }
+
+        /// <summary>
+        /// How a supplier is looked up: by its id, identification or name (the orders of
+        /// Negocio.Compras.Compra.BuscarTercero).
+        /// </summary>
+        public enum Buscar
+        {
+            Codigo = 0,
+            Identificacion = 2,
+            Nombre = 3
+        }
         public int TerceroId { get; set; }
         public int TipoIdentificacionId { get; set; }
         public int TipoPersonaId { get; set; }

@@ -639,6 +639,36 @@ namespace Ixmezo.Negocio
         }
 
         /// <summary>
+        /// The header of a received invoice, read from its authorised XML kept by the list of
+        /// received documents: its supplier (a third party of the company, by its RUC), date,
+        /// series, number, authorisation (the access key) and its bases as ConsultarMonto splits
+        /// them.
+        /// </summary>
+        public FacturaElectronicaRecibida CargarDatosFactura(string claveAcceso)
+        {
+            XmlDocument xml = ObtenerXML(claveAcceso);
+            XmlElement infoTributaria = (XmlElement)xml.GetElementsByTagName("infoTributaria")[0];
+            string ruc = infoTributaria["ruc"].InnerText;
+            List<Ixmezo.Entidades.Tercero> terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarPorIdentificacion(ruc);
+            if (terceros.Count <= 0) throw new Exception("Proveedor " + ruc + " no existe.");
+            ComprobantesElectronicosRecibidos montos = new ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = claveAcceso };
+            ConsultarMonto(montos);
+            return new FacturaElectronicaRecibida
+            {
+                TerceroId = terceros[0].TerceroId,
+                Identificacion = ruc,
+                Nombre = infoTributaria["razonSocial"].InnerText,
+                FechaEmision = DateTime.ParseExact(xml.GetElementsByTagName("fechaEmision")[0].InnerText, "dd/MM/yyyy", CultureInfo.InvariantCulture),
+                Serie = infoTributaria["estab"].InnerText + infoTributaria["ptoEmi"].InnerText,
+                Numero = Convert.ToInt32(infoTributaria["secuencial"].InnerText),
+                Autorizacion = claveAcceso,
+                ClaveAcceso = claveAcceso,
+                Gravados = montos.Gravados,
+                NoGravados = montos.NoGravados
+            };
+        }
+
+        /// <summary>
         /// Writes the received vouchers of the import to a workbook in the issuer's xls folder,
         /// named by the period of the last voucher read.
         /// </summary>

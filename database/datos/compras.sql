@@ -2,10 +2,13 @@
 -- withholding voucher is filed under (the ids of Negocio.Sistema.TiposDocumentosElectronicos).
 INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) VALUES
   (1, '01', 'FACTURA'),
+  (2, '02', 'NOTA O BOLETA DE VENTA'),
   (3, '03', 'LIQUIDACION DE COMPRA'),
   (4, '04', 'NOTA DE CREDITO'),
   (5, '05', 'NOTA DE DEBITO'),
-  (7, '07', 'COMPROBANTE DE RETENCION');
+  (7, '07', 'COMPROBANTE DE RETENCION'),
+  (15, '15', 'COMPROBANTE DE VENTA EMITIDO EN EL EXTERIOR'),
+  (41, '41', 'COMPROBANTE DE VENTA EMITIDO POR REEMBOLSO');
 -- The purchase type a new purchase is filed under (the entry screens require one).
 INSERT IGNORE INTO `TipoCompra` (`TipoCompraId`, `Codigo`, `Nombre`) VALUES (1, '01', 'COMPRA LOCAL');
 -- The accounting processes of the purchase documents, left unposted until the company gives them
@@ -29,5 +32,8 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11009, 13, 'compras_nota_credito', 'Nota de Crédito de Costo o Gasto', 'Nota de Crédito de Costo o Gasto', 11000, 2, 9, 'Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (11010, 13, 'compras_nota_debito', 'Nota de Débito de Costo o Gasto', 'Nota de Débito de Costo o Gasto', 11000, 2, 10, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (11011, 13, 'compras_nota_debito_modificar', 'Modificar Nota de Débito de Costo o Gasto', 'Modificar Nota de Débito de Costo o Gasto', 11000, 2, 11, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
+  (11012, 13, 'compras_factura_gasto', 'Factura de Costo o Gasto', 'Factura de Costo o Gasto', 11000, 2, 12, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11013, 13, 'compras_nota_venta_gasto', 'Nota de Venta de Costo o Gasto', 'Nota de Venta de Costo o Gasto', 11000, 2, 13, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S'),
+  (11014, 13, 'compras_liquidacion_gasto', 'Liquidación de Costo o Gasto', 'Liquidación de Costo o Gasto', 11000, 2, 14, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:9;MODO:AGREGAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

@@ -79,7 +79,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
   (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
-  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1);");
+  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1), (21, 58, 'Total', 0, 'Compra', 'CompraId', 'N', 1, 1);");
             }
         }
 
@@ -754,6 +754,37 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(Proveedor, compra.TerceroId);
             Assert.Equal(57.50M, compra.Total);
             Assert.Equal(stock + 10, Stock(Gravado));
+        }
+
+        /// <summary>
+        /// The purchase of cost or expense (menu "Factura de Costo o Gasto") takes the supplier, the
+        /// taxed amount typed with its VAT and the account lines typed in its grid: it is stored as an
+        /// expense with its total, a payable of that total and a journal entry of its lines, balanced
+        /// by the supplier's account the process gives.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraDeGastoGuardaSuAsientoYSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7101";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick()));
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7101'"))).Single();
+            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+            Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
         }
 
         /// <summary>

@@ -12,7 +12,10 @@ using Validacion = Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Contabilidad;
-using Ixmezo.Winforms.ConfigCajasBancos;
+using DateTime = System.DateTime;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ConceptoRetencionImpuestoRenta = Ixmezo.Entidades.ConceptoRetencionImpuestoRenta;
+using DetalleRetencionImpuestoRenta = Ixmezo.Clases.DetalleRetencionImpuestoRenta;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -559,7 +562,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // Assumes the cash box id exists. An empty result makes _Caja[0] throw, which the
                 // catch reports after the totals above are already updated.
-                List<Caja> _Caja = Cajas.Get().Consultar(cajaId);
+                List<Entidades.Caja> _Caja = Cajas.Get().Consultar(cajaId);
                 // The cash box's ledger account becomes payment account 0 of the voucher.
                 _Compra.Egreso.AsignarCuentaContablePago(0, _Caja[0].CuentaContableId);
 

@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ixmezo.Negocio.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Clases.Tercero;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Configuracion;
@@ -15,8 +17,6 @@ using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Negocio.Tesoreria;
-using Ixmezo.Negocio.Inventarios;
 
 
 

@@ -13,6 +13,8 @@ using Ixmezo.Clases;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Inventario;
 using Ixmezo.Utilitarios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ComprobantesElectronicos = Ixmezo.Negocio.ComprobantesElectronicos;
 
 #endregion
 
@@ -52,7 +54,7 @@ namespace Ixmezo.Winforms.Compras
         public Winforms.Controles.NumericBox txtExcentos;
         private Winforms.Controles.Label lblGravados;
         private Winforms.Controles.Label lblNoGravados;
-        private List<Caja> _Cajas = new List<Caja>();
+        private List<Entidades.Caja> _Cajas = new List<Entidades.Caja>();
         private List<PuntoEmision> _PuntosEmision = new List<PuntoEmision>();
         private Winforms.Controles.Label label8;
         private Winforms.Controles.Label label9;

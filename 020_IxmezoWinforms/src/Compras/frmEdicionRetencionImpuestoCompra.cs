@@ -6,7 +6,7 @@ using Ixmezo.Winforms.Formularios;
 namespace Ixmezo.Winforms.Compras
 {
     /// <summary>
-    /// The withholding voucher of a purchase debit note before it is saved: the VAT of goods withheld
+    /// The withholding voucher of a purchase debit note (or of a purchase of cost or expense) before it is saved: the VAT of goods withheld
     /// at the concept chosen and one income tax line on the base the note gives. What is accepted
     /// stays on the note's voucher and is saved with the note.
     /// </summary>
@@ -19,22 +19,49 @@ namespace Ixmezo.Winforms.Compras
         private Controles.NumericBox txtBaseRenta = new Controles.NumericBox();
         private Controles.ComboBox cboConceptoRenta = new Controles.ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
 
+        private Negocio.Compras.Compra _Compra;
+
         public frmEdicionRetencionImpuestoCompra(Negocio.Compras.NotaDebitoCompra notaDebitoCompra, Negocio.Sistema.Modo modo)
+        {
+            _NotaDebitoCompra = notaDebitoCompra;
+            Cargar();
+        }
+
+        /// <summary>
+        /// The withholding voucher of a purchase of cost or expense being entered.
+        /// </summary>
+        public frmEdicionRetencionImpuestoCompra(Negocio.Compras.Compra compra, Negocio.Sistema.Modo modo)
+        {
+            _Compra = compra;
+            Cargar();
+        }
+
+        private Negocio.Compras.Retencion Retencion
+        {
+            get { return _Compra != null ? _Compra.Retencion : _NotaDebitoCompra.Retencion; }
+        }
+
+        private int ConceptoRetencionImpuestoRentaId
+        {
+            get { return _Compra != null ? _Compra.ConceptoRetencionImpuestoRentaId : _NotaDebitoCompra.ConceptoRetencionImpuestoRentaId; }
+            set { if (_Compra != null) _Compra.ConceptoRetencionImpuestoRentaId = value; else _NotaDebitoCompra.ConceptoRetencionImpuestoRentaId = value; }
+        }
+
+        private void Cargar()
         {
             Dialogo.Disponer(this, "Comprobante de retención", btnAceptar_Click, "Retención:", txtNumero, "IVA bienes:", txtIVABienes,
                 "Retención bienes:", cboConceptoIVABienes, "Base renta:", txtBaseRenta, "Concepto renta:", cboConceptoRenta);
             try
             {
-                _NotaDebitoCompra = notaDebitoCompra;
-                _NotaDebitoCompra.CalcularRetencion();
-                txtNumero.Text = _NotaDebitoCompra.Retencion.Serie + "-" + _NotaDebitoCompra.Retencion.Numero;
-                txtIVABienes.Text = _NotaDebitoCompra.Retencion.IVABienes.ToString();
+                if (_Compra != null) _Compra.CalcularRetencion(); else _NotaDebitoCompra.CalcularRetencion();
+                txtNumero.Text = Retencion.Serie + "-" + Retencion.Numero;
+                txtIVABienes.Text = Retencion.IVABienes.ToString();
                 frmEdicionRetencionImpuesto.Llenar(cboConceptoIVABienes, Negocio.Sistema.ConceptosRetencionIVA.Get().ConsultarOrdenCodigo(), "ConceptoRetencionIVAId");
                 frmEdicionRetencionImpuesto.Llenar(cboConceptoRenta, Negocio.Sistema.ConceptosRetencionImpuestoRenta.Get().ConsultarOrdenCodigo(), "ConceptoRetencionImpuestoRentaId");
-                if (_NotaDebitoCompra.Retencion.ConceptoRetencionIVABienesId > 0)
-                    cboConceptoIVABienes.SelectedValue = _NotaDebitoCompra.Retencion.ConceptoRetencionIVABienesId;
-                if (_NotaDebitoCompra.ConceptoRetencionImpuestoRentaId > 0)
-                    cboConceptoRenta.SelectedValue = _NotaDebitoCompra.ConceptoRetencionImpuestoRentaId;
+                if (Retencion.ConceptoRetencionIVABienesId > 0)
+                    cboConceptoIVABienes.SelectedValue = Retencion.ConceptoRetencionIVABienesId;
+                if (ConceptoRetencionImpuestoRentaId > 0)
+                    cboConceptoRenta.SelectedValue = ConceptoRetencionImpuestoRentaId;
             }
             catch (Exception ex)
             {
@@ -55,16 +82,16 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 Entidades.ConceptoRetencionIVA bienes = (Entidades.ConceptoRetencionIVA)cboConceptoIVABienes.SelectedItem;
-                Negocio.Compras.Retencion retencion = _NotaDebitoCompra.Retencion;
+                Negocio.Compras.Retencion retencion = Retencion;
                 retencion.IVABienes = txtIVABienes.Monto;
                 retencion.ConceptoRetencionIVABienesId = bienes == null ? 0 : bienes.ConceptoRetencionIVAId;
                 retencion.PorcentajeRetencionIVABienes = bienes == null ? 0 : bienes.Porcentaje;
-                _NotaDebitoCompra.ConceptoRetencionImpuestoRentaId = Convert.ToInt32(cboConceptoRenta.SelectedValue);
+                ConceptoRetencionImpuestoRentaId = Convert.ToInt32(cboConceptoRenta.SelectedValue);
                 retencion.CalcularDetalleCompra(new List<Clases.DetalleCompraEdicion>
                 {
-                    new Clases.DetalleCompraEdicion { Seleccionado = true, ConceptoRetencionImpuestoRentaId = _NotaDebitoCompra.ConceptoRetencionImpuestoRentaId, SubtotalNeto = txtBaseRenta.Monto }
+                    new Clases.DetalleCompraEdicion { Seleccionado = true, ConceptoRetencionImpuestoRentaId = ConceptoRetencionImpuestoRentaId, SubtotalNeto = txtBaseRenta.Monto }
                 });
-                _NotaDebitoCompra.AsignarGuardarRetencion(true);
+                if (_Compra != null) _Compra.AsignarGuardarRetencion(true); else _NotaDebitoCompra.AsignarGuardarRetencion(true);
                 OkReturn = true;
                 Close();
             }

@@ -245,6 +245,14 @@ namespace Ixmezo.Negocio.Compras
                 if (documentoId == 1) ProcesoId = 59;
                 if (documentoId == 9) ProcesoId = 59;
                 if (documentoId == 59) ProcesoId = 59;
+                // The screens of purchases of cost or expense pass their process (58) in place of
+                // the purchase id: such a purchase has no products, its bases are typed.
+                if (compraId == (int)Constantes.PROCESOS.COMPRAS_GASTO)
+                {
+                    ProcesoId = compraId;
+                    Gasto = "S";
+                    Productos = false;
+                }
                 // The payment document is always 35, whatever the purchase document.
                 _Egreso.DocumentoId = 35;
                 
@@ -1240,6 +1248,8 @@ namespace Ixmezo.Negocio.Compras
                     throw new NegocioException("Seleccione una forma de pago.");
                 }
                 FormaPagoId = formaPagoId;
+                // The balance reads the days of the payment form, not its id.
+                FormaPago = Ixmezo.Datos.Sistema.FormasPago.Get().Consultar(formaPagoId)[0];
             }
             catch (Exception Ex)
             {
@@ -2150,6 +2160,23 @@ namespace Ixmezo.Negocio.Compras
             {
                 throw new NegocioException(Ex.Message);
             }
+        }
+
+        public void AsignarNoObjeto(decimal noObjeto)
+        {
+            NoObjeto = noObjeto;
+            CalcularSaldo();
+        }
+
+        public void AsignarExisteRetencion(bool existeRetencion)
+        {
+            ExisteRetencion = existeRetencion;
+        }
+
+        public void AsignarRetencion(Retencion retencion)
+        {
+            _Retencion = retencion;
+            TotalRetenciones = retencion.Total;
         }
 
         public void AsignarGravados(decimal gravados)

@@ -870,9 +870,9 @@ namespace Ixmezo.Negocio.Compras
                 switch (modo)
                 {
                     case Modo.Agregar:
-                        // Purchases flagged as expense ("S") write nothing and return 0.
                         if (compra.Gasto.ToUpper().Equals("S"))
                         {
+                            compraId = AgregarCompraGasto(compra);
                         }
                         else
                         {
@@ -894,6 +894,65 @@ namespace Ixmezo.Negocio.Compras
             }
             catch (System.Exception ex)
             {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Stores a purchase of cost or expense: numbered on its emission point, its payable, its
+        /// withholding voucher when it is to be saved (or its income tax concept when it is not
+        /// subject to withholding) in one transaction; then its journal entry (the rules of the
+        /// process and the purchase's own account lines).
+        /// </summary>
+        private int AgregarCompraGasto(Compra compra)
+        {
+            Ixmezo.Datos.BaseDatos baseDatos = Ixmezo.Datos.BaseDatos.Get();
+            try
+            {
+                ValidarMontoMaximo(compra);
+                ValidarTercero(compra);
+                if (compra.Total <= 0)
+                    throw new NegocioException("[COMPRA] No existe total del documento.");
+                Constantes.PERMISOS permiso = compra.DocumentoId == 9 ? Constantes.PERMISOS.COMPRAS_LIQUIDACION_COSTO_GASTO_AGREGAR
+                    : compra.DocumentoId == 59 ? Constantes.PERMISOS.COMPRAS_NOTA_VENTA_COSTO_GASTO_AGREGAR : Constantes.PERMISOS.COMPRAS_FACTURA_COSTO_GASTO_AGREGAR;
+                Constantes.TRANSACCIONES transaccionId = compra.DocumentoId == 9 ? Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_AGREGAR
+                    : compra.DocumentoId == 59 ? Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_AGREGAR : Constantes.TRANSACCIONES.COMPRAS_FACTURA_AGREGAR;
+                bool transaccion = baseDatos.IniciarTransaccion(transaccionId, permiso);
+                ValidarDocumentoReferencia(compra);
+                ConfigurarNumeracion(compra);
+                ConfigurarSujetaRetencion(compra);
+                ValidarNumeroReferencia(compra);
+                compra.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.ESTADO_PENDIENTE;
+                compra.FechaContabilizacion = compra.FechaEmision;
+                compra.CompraId = Ixmezo.Datos.Compras.Compras.Get().Agregar(compra);
+                Ixmezo.Datos.Compras.Compras.Get().ModificarTipoComprobante(compra.CompraId, compra.TipoComprobanteId);
+                AuditoriaDocumentos.Get().Ingresado(compra.DocumentoId, compra.CompraId);
+
+                Ixmezo.Entidades.CuentaPorPagar cuentaPorPagar = CuentasPorPagar.CuentasPorPagar.Get().AgregarCompra(compra);
+                if (compra.Retencion.Guardar && compra.Retencion.Total > 0)
+                {
+                    compra.Retencion.PuntoEmisionId = compra.PuntoEmisionId;
+                    RetencionesImpuesto.Get().Agregar(compra.CompraId, compra.Retencion, cuentaPorPagar.CuentaPorPagarId, true);
+                }
+                else if (!compra.CompraSujetaRetencion)
+                {
+                    Ixmezo.Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().Agregar(new ConceptoRetencionImpuestoRenta_Compra { ConceptoRetencionImpuestoRentaId = compra.ConceptoRetencionImpuestoRentaId, CompraId = compra.CompraId, Monto = compra.Subtotal });
+                }
+
+                List<Ixmezo.Clases.DetalleLibroDiario> lineas = new List<Ixmezo.Clases.DetalleLibroDiario>();
+                foreach (Ixmezo.Clases.DetalleLibroDiarioEdicion linea in compra.DetalleLibroDiario)
+                {
+                    if (linea.Seleccionado && linea.CuentaContableId > 0)
+                        lineas.Add(new Ixmezo.Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = compra.TerceroId, Concepto = linea.Concepto, NumeroDocumento = linea.NumeroDocumento, Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
+                }
+                baseDatos.ConfirmarTransaccion(transaccion);
+                // Posted once the purchase is stored: the journal keeps its own connection.
+                Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_GASTO, compra.CompraId, lineas);
+                return compra.CompraId;
+            }
+            catch (Exception ex)
+            {
+                baseDatos.CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
