@@ -683,7 +683,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The screen of a transformation by purchase lines takes in the lines of the purchases of
         /// the days chosen at the emission point chosen and keeps them with the transformation it
-        /// saves.
+        /// saves; its view shows the lines consumed and their total.
         /// </summary>
         [Fact]
         public void LaTransformacionPorComprasDeLaPantallaGuardaSusLineasDeCompra()
@@ -707,8 +707,27 @@ namespace Ixmezo.Tests
                     Llamar(pantalla, "btnAgregarCompraPorFecha_Click", pantalla, EventArgs.Empty);
                     Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 });
+            int transformacion;
+            decimal total;
             using (var conexion = BaseDatosTests.Abrir(Empresa))
+            {
                 Assert.Equal(1L, new MySqlCommand("SELECT COUNT(*) FROM DetalleCompra_TransformacionProducto WHERE DetalleCompraId = 9003", conexion).ExecuteScalar());
+                transformacion = Convert.ToInt32(new MySqlCommand("SELECT TransformacionProductoId FROM DetalleCompra_TransformacionProducto WHERE DetalleCompraId = 9003", conexion).ExecuteScalar());
+                total = Convert.ToDecimal(new MySqlCommand("SELECT e.Total FROM TransformacionProducto t JOIN OtrosEgresos e ON e.OtrosEgresosId = t.OtrosEgresosId WHERE t.TransformacionProductoId = " + transformacion, conexion).ExecuteScalar());
+            }
+            decimal cantidad = 0, mostrado = 0;
+            int compras = 0;
+            var avisos = SistemaSeguridadTests.Responder(() =>
+            {
+                using (var vista = new Ixmezo.Winforms.Inventario.frmConsultaTransformacionPorDetalleCompra(transformacion))
+                {
+                    vista.Show();
+                    cantidad = Campo<DataGridView>(vista, "grdDetalle").Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells["grcCantidad"].Value));
+                    compras = Campo<DataGridView>(vista, "grdDetalleCompras").Rows.Count;
+                    mostrado = Convert.ToDecimal(Campo<Control>(vista, "txtTotal").Text);
+                }
+            });
+            Assert.True(new[] { 1M, total }.SequenceEqual(new[] { cantidad, mostrado }) && compras == 1, cantidad + " " + mostrado + "/" + total + " " + compras + " " + string.Join(" | ", avisos));
         }
 
         /// <summary>

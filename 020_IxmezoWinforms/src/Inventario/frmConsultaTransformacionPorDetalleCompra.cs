@@ -654,6 +654,24 @@ namespace Ixmezo.Winforms.Inventario
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
+
+        private void MostrarTotal()
+        {
+            try
+            {
+                txtTotalCantidad.Text = _TransformacionProducto.CantidadEgreso.ToString();
+                txtTotal.Text = _TransformacionProducto.Total.ToString();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void ConsultarCompras()
+        {
+            grdDetalleCompras.DataSource = _TransformacionProducto.DetalleCompras;
+        }
     
         #endregion
     }
