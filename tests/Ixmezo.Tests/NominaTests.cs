@@ -52,6 +52,39 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Saving the month's pay rolls with "Contabilizar" ticked posts each one marked by the
+        /// pay-roll process: its earnings against what it deducts and what it pays.
+        /// </summary>
+        [Fact]
+        public void ElRolDePagosContabilizadoGeneraSuAsiento()
+        {
+            Escalar("DELETE FROM CuentaContable_Proceso WHERE ProcesoId = 67;" +
+                "INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES " +
+                "(13102, 67, 'TotalIngresos', 1, 'RolPagoNomina', 'RolPagoNominaId', 'N', 1, 1), (13101, 67, 'TotalEgresos', 0, 'RolPagoNomina', 'RolPagoNominaId', 'N', 2, 1), " +
+                "(13101, 67, 'Total', 0, 'RolPagoNomina', 'RolPagoNominaId', 'N', 3, 1);");
+            object antes = Escalar("SELECT COUNT(*) FROM LibroDiario WHERE ProcesoId = 67");
+            using (var pantalla = Abrir(() => new frmGeneracionRemuneraciones()))
+            {
+                pantalla.Show();
+                Atender(() => Pulsar(pantalla, "btnAsignarContratos"), dialogo =>
+                {
+                    foreach (DataGridViewRow fila in Control<DataGridView>(dialogo, "grdDetalle").Rows)
+                        if (((Clases.ContratoNomina)fila.DataBoundItem).ContratoNominaId == 1802) fila.Cells["Seleccionado"].Value = true;
+                    Pulsar(dialogo, "btnAceptar");
+                });
+                foreach (DataGridViewRow fila in Control<DataGridView>(pantalla, "grdDetalle").Rows)
+                    ((Clases.RolPagoNomina)fila.DataBoundItem).Seleccionado = ((Clases.RolPagoNomina)fila.DataBoundItem).ContratoNominaId == 1802;
+                Control<CheckBox>(pantalla, "chkContabilizar").Checked = true;
+                Mensajes.Clear();
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Equal(new[] { "Proceso realizado satisfactoriamente." }, Mensajes);
+            }
+            Assert.Equal(Convert.ToInt64(antes) + 1, Convert.ToInt64(Escalar("SELECT COUNT(*) FROM LibroDiario WHERE ProcesoId = 67")));
+            Assert.Equal(Escalar("SELECT CONCAT(ROUND(TotalIngresos, 2), '=', ROUND(TotalIngresos, 2)) FROM RolPagoNomina WHERE ContratoNominaId = 1802 ORDER BY RolPagoNominaId DESC LIMIT 1"),
+                Escalar("SELECT CONCAT(ROUND(Debe, 2), '=', ROUND(Haber, 2)) FROM LibroDiario WHERE ProcesoId = 67 ORDER BY LibroDiarioId DESC LIMIT 1"));
+        }
+
+        /// <summary>
         /// The clock's attendance report is turned into one row a day of the employee of each
         /// attendance number: the day worked with its times, the day missed as a fault.
         /// </summary>

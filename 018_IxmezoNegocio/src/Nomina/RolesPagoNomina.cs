@@ -65,7 +65,7 @@ namespace Ixmezo.Negocio.Nomina
 
         /// <summary>
         /// Works out again the selected pay rolls, with the times, days and other earnings and
-        /// deductions typed in them.
+        /// deductions typed in them; with contabilizar, each one is posted by the pay-roll process.
         /// </summary>
         public void ProcesarRemuneraciones(List<Ixmezo.Clases.RolPagoNomina> roles, int ejercicio, int mes, bool contabilizar)
         {
@@ -88,6 +88,7 @@ namespace Ixmezo.Negocio.Nomina
                     rol.OtrosEgresos = linea.OtrosEgresos;
                     Calcular(rol, Ixmezo.Datos.Nomina.ContratosNomina.Get().Consultar(rol.ContratoNominaId)[0], ejercicio, mes);
                     Ixmezo.Datos.Nomina.RolesPagoNomina.Get().Modificar(rol);
+                    if (contabilizar) Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.PROCESOS.NOMINA_ROL_PAGOS, rol.RolPagoNominaId);
                 }
             }
             catch (Exception ex)
