@@ -88,7 +88,6 @@ namespace Ixmezo.Winforms.Compras
         private void GenerarNumeroAutorizacionReferencia()
         {
             if (!_Compra.Modo.Equals(Modo.Agregar) || _Compra.DocumentoId != 1 || !chkElectronica.Checked) return;
-            _Compra.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
             _Compra.SerieReferencia = txtSerieReferencia.Text;
             _Compra.NumeroReferencia = txtNumeroReferencia.Text;
             _Compra.GenerarNumeroAutorizacionReferencia();
