@@ -909,9 +909,9 @@ namespace Ixmezo
                 if (formAutorizado)
                 {
                     // The additional-codes parameter takes precedence. The per-establishment
-                    // parameter is consulted only when that one is not "S". The screens of
-                    // additional codes and of the general master came without their code
-                    // (README), so every choice opens the product master by establishment.
+                    // parameter is consulted only when that one is not "S". The screen of
+                    // additional codes came without its code (README), so that choice opens
+                    // the product master by establishment.
                     if (Variables.Parametros.Gesionar_Codigos_Adicionales_Producto.ToUpper().Equals("S"))
                     {
                         frmMaestroProducto_Establecimientos f = new frmMaestroProducto_Establecimientos();
@@ -919,7 +919,7 @@ namespace Ixmezo
                     }
                     else if (!Variables.Parametros.Gestionar_Productos_Por_Establecimientos.ToUpper().Equals("S"))
                     {
-                        frmMaestroProducto_Establecimientos f = new frmMaestroProducto_Establecimientos();
+                        frmMaestroProducto f = new frmMaestroProducto();
                         f.Show(dockPanel);
                     }
                     else

@@ -1001,12 +1001,11 @@ namespace Ixmezo
 
                 if (permiso)
                 {
-                    // Parameter compared case-insensitively to "S". The general product master
-                    // came without its code (README), so either value opens the master by
-                    // establishment.
+                    // Parameter compared case-insensitively to "S". Any other value, including
+                    // "N", opens the general product master.
                     if (!Variables.Parametros.Gestionar_Productos_Por_Establecimientos.ToUpper().Equals("S"))
                     {
-                        frmMaestroProducto_Establecimientos dialog = new frmMaestroProducto_Establecimientos();
+                        frmMaestroProducto dialog = new frmMaestroProducto();
                         dialog.Show(dockPanel);
                     }
                     else

@@ -313,15 +313,24 @@ namespace Ixmezo.Tests
 
         static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId, out Form pantalla)
         {
+            return AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos(), linea, nombre, codigo, out claseId, out pantalla, null);
+        }
+
+        /// <summary>
+        /// The same on the product screen opened, with what the test fills before saving.
+        /// </summary>
+        static List<string> AgregarEnPantalla(Func<Form> abrir, string linea, string nombre, string codigo, out int claseId, out Form pantalla, Action<Form> antesDeGuardar)
+        {
             int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
             claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
-            pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos();
+            pantalla = abrir();
             pantalla.Show();
             var arbol = Control<TreeView>(pantalla, "tvwClasificacion");
             arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
             Control<ToolStripMenuItem>(pantalla, "tsiAgregarProducto").PerformClick();
             if (codigo != null) Control<TextBox>(pantalla, "txtCodigoProducto").Text = codigo;
             Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            antesDeGuardar?.Invoke(pantalla);
             Form abierta = pantalla;
             return Responder(() => Pulsar(abierta, "btnGuardar"));
         }
@@ -354,6 +363,43 @@ namespace Ixmezo.Tests
 
             Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-DUP"));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM Producto WHERE Codigo = 'P-DUP'"));
+        }
+
+        /// <summary>
+        /// The general product master saves a product added as a kit with the component chosen in its dialog.
+        /// </summary>
+        [Fact]
+        public void UnKitAgregadoEnElMaestroGeneralSeGuardaConSusComponentes()
+        {
+            int componenteId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-KIT-C', 'TORNILLO DEL KIT', 1, 'S', 'Fisico')");
+            int claseId;
+            Form pantalla;
+            var mensajes = AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto(), "KI", "JUEGO KIT", null, out claseId, out pantalla, maestro =>
+            {
+                var pestanas = Control<TabControl>(maestro, "tabProducto");
+                pestanas.SelectedTab = Control<TabPage>(maestro, "tabComponentesKit");
+                using (var dialogo = new Timer { Interval = 50 })
+                {
+                    dialogo.Tick += (o, e) =>
+                    {
+                        Form componente = Application.OpenForms.OfType<Ixmezo.Winforms.Sistema.frmEdicionComponenteKit>().FirstOrDefault();
+                        if (componente == null) return;
+                        dialogo.Stop();
+                        Control<TextBox>(componente, "txtCodigo").Text = "P-KIT-C";
+                        Control<TextBox>(componente, "txtCantidad").Text = "2";
+                        Control<Button>(componente, "btnAceptar").PerformClick();
+                    };
+                    dialogo.Start();
+                    Pulsar(maestro, "btnAgregarComponenteKit");
+                }
+                pestanas.SelectedTab = Control<TabPage>(maestro, "tabGeneral");
+                Control<ComboBox>(maestro, "cboKit").SelectedValue = "S";
+            });
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'JUEGO KIT' AND Kit = 'S' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(componenteId, Convert.ToInt32(Leer("SELECT ComponenteId FROM ProductoKit WHERE ProductoId = " + productoId)));
+            Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM ProductoKit WHERE ProductoId = " + productoId)));
         }
 
         /// <summary>

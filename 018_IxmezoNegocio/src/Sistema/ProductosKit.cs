@@ -46,5 +46,30 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        /// <summary>
+        /// Saves a product's kit in one transaction: its group, inventory type and kit flag, and its components,
+        /// which replace those it had, numbered in the order given.
+        /// </summary>
+        public void Guardar(int productoId, int grupoProductoId, string tipoInventario, string kit, List<Ixmezo.Clases.ProductoKit> componentes)
+        {
+            try
+            {
+                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.PRODUCTOS_MODIFICAR, Ixmezo.Entorno.Constantes.PERMISOS.PRODUCTOS_AGREGAR);
+                Ixmezo.Datos.Sistema.Productos.Get().ModificarTipos(productoId, grupoProductoId, tipoInventario, kit);
+                Ixmezo.Datos.Sistema.ProductosKit.Get().Eliminar(productoId);
+                int indice = 0;
+                foreach (Ixmezo.Clases.ProductoKit componente in componentes)
+                {
+                    componente.ProductoId = productoId;
+                    componente.Indice = indice++;
+                    Ixmezo.Datos.Sistema.ProductosKit.Get().Agregar(componente);
+                }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

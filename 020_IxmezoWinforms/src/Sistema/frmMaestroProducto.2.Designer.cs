@@ -9,7 +9,7 @@ using WinFormsUI.Docking;
 
 namespace Ixmezo.Winforms.Sistema
 {
-	public partial class frmMaestroProducto : Maestro
+	public partial class frmMaestroProducto : frmMaestroProducto_Establecimientos
 	{
 		private void InitializeComponentPart4()
 		{

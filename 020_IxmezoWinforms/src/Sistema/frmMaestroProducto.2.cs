@@ -8,7 +8,7 @@ using Ixmezo.Winforms.Formularios;
 
 namespace Ixmezo.Winforms.Sistema
 {
-    public partial class frmMaestroProducto : Maestro
+    public partial class frmMaestroProducto : frmMaestroProducto_Establecimientos
     {
 
         #region Codigo generado por el Diseñador de Windows Forms

@@ -3,7 +3,7 @@ namespace Ixmezo.Winforms.Sistema {
     using System.Windows.Forms;
     using Ixmezo.Winforms.Formularios;
 
-    public partial class frmMaestroProducto : Maestro {
+    public partial class frmMaestroProducto : frmMaestroProducto_Establecimientos {
         /// <summary>
         /// Last-purchase and average-cost panels share one spot; average-cost starts hidden.
         /// </summary>

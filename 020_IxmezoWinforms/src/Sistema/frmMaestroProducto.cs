@@ -5,17 +5,183 @@ using System.Windows.Forms;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entidades;
-using Ixmezo.Winforms.Funciones;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Controles;
-using ExtendedControls;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
+using System.Collections.Generic;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Producto = Ixmezo.Entidades.Producto;
+using ProductoKit = Ixmezo.Clases.ProductoKit;
+using Productos = Ixmezo.Negocio.Sistema.Productos;
+using SiNo = Ixmezo.Negocio.Winforms.SiNo;
+using GeneroProducto = Ixmezo.Negocio.Sistema.GeneroProducto;
 
 namespace Ixmezo.Winforms.Sistema
 {
-    public partial class frmMaestroProducto : Ixmezo.Winforms.Formularios.Maestro
+    public partial class frmMaestroProducto : frmMaestroProducto_Establecimientos
     {
+        private Parametro _Parametros = Variables.Parametros;
+        private List<ProductoKit> _ProductoKit = new List<ProductoKit>();
+        private BindingSource _BindingSourceProductoKit = new BindingSource();
+        /// <summary>
+        /// The group of the product shown, kept as it was read: this screen does not change it.
+        /// </summary>
+        private int GrupoProductoId = 0;
+
+        private Controles.Button btnAgregarComponenteKit;
+        private Controles.ComboBox cboGruposProductos;
+        private Controles.ComboBox cboKit;
+        private Controles.ComboBox cboTiposInventario;
+        private Controles.ComboBox cboToolsDocumentoConceptoRetencion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcBodega;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcCantidad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcCodigoKit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcNombreKit;
+        private Controles.DataGridView grdProductoKit;
+        private Controles.Label label57;
+        private Controles.Label label58;
+        private Controles.Label label59;
+        private Controles.RadioButton rbtOrdenarPorCodigo;
+        private Controles.RadioButton rbtOrdenarPorNombre;
+        private Controles.TabPage tabComponentesKit;
+        private Controles.TabPage tabProduccion;
+        private Controles.TextBox txtNormaInen;
+
+        /// <summary>
+        /// The general product master: the fields and handlers of the master by establishment over this layout,
+        /// with a product's kit (its flag, inventory type and components) besides.
+        /// </summary>
+        public frmMaestroProducto()
+        {
+            try
+            {
+                if (Valid)
+                {
+                    ConsultarKit();
+                    grdProductoKit.AutoGenerateColumns = false;
+                    _BindingSourceProductoKit.DataSource = _ProductoKit;
+                    grdProductoKit.DataSource = _BindingSourceProductoKit;
+                    btnGuardar.EnabledChanged += new EventHandler(btnGuardar_EnabledChanged);
+                }
+            }
+            catch (Exception e) { MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        }
+
+        /// <summary>
+        /// This layout has no tab of establishments: the controls the master by establishment fills stay out of sight.
+        /// </summary>
+        protected override void InicializarComponentes()
+        {
+            InitializeComponent();
+            cboEstablecimientos = new Controles.ComboBox();
+            grdEstablecimientos = new Controles.DataGridView();
+            btnAgregarEstablecimiento = new Controles.Button();
+            btnEliminarEstablecimiento = new Controles.Button();
+        }
+
+        private void frmMaestroProducto_Load(object sender, EventArgs e)
+        {
+            SettingActualizacionDescuento();
+        }
+
+        /// <summary>
+        /// The kit's fields are edited while the product is: a new product starts with no components.
+        /// </summary>
+        private void btnGuardar_EnabledChanged(object sender, EventArgs e)
+        {
+            cboKit.Enabled = btnGuardar.Enabled;
+            cboTiposInventario.Enabled = btnGuardar.Enabled;
+            btnAgregarComponenteKit.Enabled = btnGuardar.Enabled;
+            if (btnGuardar.Enabled && Modo == Modo.Inicio)
+            {
+                GrupoProductoId = 0;
+                cboKit.SelectedValue = "N";
+                cboTiposInventario.Text = "Producto_Terminado";
+                _ProductoKit.Clear();
+                _BindingSourceProductoKit.ResetBindings(false);
+            }
+        }
+
+        private new void grdProductos_SelectionChanged(object sender, EventArgs e)
+        {
+            base.grdProductos_SelectionChanged(sender, e);
+            if (SelectionChange && ProductoId > 0)
+                ConsultarProductoKit(ProductoId);
+        }
+
+        private void ConsultarProductoKit(int productoId)
+        {
+            try
+            {
+                foreach (Producto producto in Productos.Get().Consultar(productoId))
+                {
+                    GrupoProductoId = producto.GrupoProductoId;
+                    cboKit.SelectedValue = producto.Kit;
+                    cboTiposInventario.Text = producto.TipoInventario;
+                }
+                _ProductoKit.Clear();
+                _ProductoKit.AddRange(ProductosKit.Get().ConsultarOrdenCodigo(productoId));
+                _BindingSourceProductoKit.ResetBindings(false);
+            }
+            catch (Exception e) { MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        }
+
+        /// <summary>
+        /// The product is saved as the master by establishment saves it; once it is, its kit as it was on the
+        /// screen is saved under its code (saving reloads the class, which selects its first product).
+        /// </summary>
+        private new void btnGuardar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Modo modo = Modo;
+                string codigo = txtCodigoProducto.Text;
+                string kit = cboKit.SelectedValue.ToString();
+                string tipoInventario = cboTiposInventario.Text;
+                int grupoProductoId = GrupoProductoId;
+                List<ProductoKit> componentes = new List<ProductoKit>(_ProductoKit);
+                base.btnGuardar_Click(sender, e);
+                if (modo != Modo && Modo == Modo.Leer)
+                {
+                    ProductosKit.Get().Guardar(Productos.Get().ConsultarPorCodigoProducto(codigo)[0].ProductoId, grupoProductoId, tipoInventario, kit, componentes);
+                    ConsultarProductoKit(ProductoId);
+                }
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        }
+
+        private void btnAgregar_Click(object sender, EventArgs e)
+        {
+            AgregarComponenteKit();
+        }
+
+        private void pctImagen_Click(object sender, EventArgs e)
+        {
+            LnkVerImagenLink_Clicked(sender, null);
+        }
+
+        private void rbtOrdenarPorCodigo_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbtOrdenarPorCodigo.Checked)
+                OrdenarProductos((a, b) => string.Compare(a.Codigo, b.Codigo, StringComparison.CurrentCulture));
+        }
+
+        private void rbtOrdenarPorNombre_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rbtOrdenarPorNombre.Checked)
+                OrdenarProductos((a, b) => string.Compare(a.Nombre, b.Nombre, StringComparison.CurrentCulture));
+        }
+
+        private void OrdenarProductos(Comparison<Producto> orden)
+        {
+            _Productos.Sort(orden);
+            SelectionChange = false;
+            grdProductos.DataSource = null;
+            grdProductos.DataSource = _Productos;
+            SelectionChange = true;
+        }
+
         private void ConsultarStock(int productoId)
         {
             try

@@ -2,13 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Negocio;
 using Ixmezo.Winforms.Controles;
 
 namespace Ixmezo.Winforms.Sistema
 {
-    public partial class frmMaestroProducto : Ixmezo.Winforms.Formularios.Maestro
+    public partial class frmMaestroProducto : frmMaestroProducto_Establecimientos
     {
         /// <remarks>
         /// Required method for Designer support - do not modify

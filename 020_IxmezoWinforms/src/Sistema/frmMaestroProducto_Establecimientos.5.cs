@@ -498,19 +498,19 @@ namespace Ixmezo.Winforms.Sistema
                 return;
             }
         }
-        private void btnAgregarDescuento_Click(object sender, System.EventArgs e)
+        protected void btnAgregarDescuento_Click(object sender, System.EventArgs e)
         {
             AgregarDescuento();
         }
 
-        private void btnQuitarCuentaContableInventario_Click(object sender, EventArgs e)
+        protected void btnQuitarCuentaContableInventario_Click(object sender, EventArgs e)
         {
             this.CuentaContableId = 0;
             this.txtCodigoCuentaContable.Text = null;
             this.txtNombreCuentaContable.Text = null;
         }
 
-        private void mnuBuscarProducto_Click(object sender, EventArgs e)
+        protected void mnuBuscarProducto_Click(object sender, EventArgs e)
         {
             try
             {
@@ -530,11 +530,11 @@ namespace Ixmezo.Winforms.Sistema
                 return;
             }
         }
-        private void tvwClasificacion_AfterSelect(object sender, TreeViewEventArgs e)
+        protected void tvwClasificacion_AfterSelect(object sender, TreeViewEventArgs e)
         {
             SettingClasificacion();
         }
-        private void grdProductos_SelectionChanged(object sender, EventArgs e)
+        protected void grdProductos_SelectionChanged(object sender, EventArgs e)
         {
             try
             {
@@ -567,7 +567,7 @@ namespace Ixmezo.Winforms.Sistema
                 return;
             }
         }
-        private void cboUnidadesBasicas_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cboUnidadesBasicas_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboUnidadesBasicas.SelectedIndex >= 0)
             {
@@ -575,7 +575,7 @@ namespace Ixmezo.Winforms.Sistema
                 ConsultarUnidadesReportes();
             }
         }
-        private void cboBodegasStock_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cboBodegasStock_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this._StockBodegas.Count > 0)
             {
@@ -586,7 +586,7 @@ namespace Ixmezo.Winforms.Sistema
                 txtStockMaximo.Text = this._StockBodegas[this.cboBodegasStock.SelectedIndex].StockMaximo.ToString();
             }
         }
-        private void cboCostoBodegas_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cboCostoBodegas_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -619,7 +619,7 @@ namespace Ixmezo.Winforms.Sistema
                 return;
             }
         }
-        private void tvwClasificacion_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        protected void tvwClasificacion_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             try
             {
@@ -640,7 +640,7 @@ namespace Ixmezo.Winforms.Sistema
                 return;
             }
         }
-        private void tvwClasificacion_DragOver(object sender, DragEventArgs e)
+        protected void tvwClasificacion_DragOver(object sender, DragEventArgs e)
         {
             try
             {
@@ -675,7 +675,7 @@ namespace Ixmezo.Winforms.Sistema
         //====================================================================
         //--< GridView >-----------------------------------------------------
         //====================================================================
-        private void grdProductos_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
+        protected void grdProductos_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             try
             {
@@ -691,7 +691,7 @@ namespace Ixmezo.Winforms.Sistema
                 return;
             }
         }
-        private void grdProductos_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        protected void grdProductos_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
         {
             try
             {

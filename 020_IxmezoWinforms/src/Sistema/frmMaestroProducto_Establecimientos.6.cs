@@ -22,7 +22,7 @@ namespace Ixmezo.Winforms.Sistema
         #region Metodos Locales
 
         // Mover el producto de Clasificación       
-        private void tvwClasificacion_DragDrop(object sender, DragEventArgs e)
+        protected void tvwClasificacion_DragDrop(object sender, DragEventArgs e)
         {
             // Any failure in this handler, such as a drop outside any node, ends in the message
             // box below, so no partial refresh of the grid is attempted.
@@ -77,7 +77,7 @@ namespace Ixmezo.Winforms.Sistema
         #region Menu Contextual Arbol de Productos
 
         // Nueva Linea de Productos
-        private void tsiAgregarLinea_Click(object sender, EventArgs e)
+        protected void tsiAgregarLinea_Click(object sender, EventArgs e)
         {
             // A new line always goes in at the root of the tree, because lines are the top level
             // and classes hang beneath them.
@@ -112,7 +112,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }       
         // Modificar Clasificacion
-        private void tsiModificarClasificacion_Click(object sender, EventArgs e)
+        protected void tsiModificarClasificacion_Click(object sender, EventArgs e)
         {
             // The branch taken depends on LineaClase, "L" for a line node and "C" for a class
             // node.
@@ -187,7 +187,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
         // Nueva Clase de Productos
-        private void tsiAgregarClase_Click(object sender, EventArgs e)
+        protected void tsiAgregarClase_Click(object sender, EventArgs e)
         {
             // The new class is created under IdLinea, the line of the current selection.
             try
@@ -225,7 +225,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
         // Eliminar Clasificacion
-        private void tsiEliminarClasificacion_Click(object sender, EventArgs e)
+        protected void tsiEliminarClasificacion_Click(object sender, EventArgs e)
         {
             // Estado starts as "No", so any LineaClase other than "L" or "C" deletes nothing.
             try
@@ -275,7 +275,7 @@ namespace Ixmezo.Winforms.Sistema
         #region Metodos Grid de Productos
 
         // Agregar Producto
-        private void tsiAgregarProducto_Click(object sender, EventArgs e)
+        protected void tsiAgregarProducto_Click(object sender, EventArgs e)
         {
             // This calls the same routine as the quick-access "new" button.
             AgregarProducto();
@@ -287,7 +287,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// With no products loaded, the label falls back to "CANTIDAD" whatever the combo shows.
         /// </summary>
-        private void cboTipoDescuento_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cboTipoDescuento_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The label is set before refreshing the update fields, which are refreshed in every
             // case.
@@ -312,7 +312,7 @@ namespace Ixmezo.Winforms.Sistema
         /// The combo Tag is a bool flag; while it is false, selection changes (such as those made
         /// while filling the list) do not overwrite the units-per-bundle box.
         /// </summary>
-        private void cboUnidadesReportes_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cboUnidadesReportes_SelectedIndexChanged(object sender, EventArgs e)
         {
 
             // The cast assumes Tag has already been set to a bool; a null Tag would throw here.
@@ -330,7 +330,7 @@ namespace Ixmezo.Winforms.Sistema
         }
 
         #region Botones de Acceso Rapido
-        private void btnNuevo_Click(object sender, EventArgs e)
+        protected void btnNuevo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -342,7 +342,7 @@ namespace Ixmezo.Winforms.Sistema
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-        private void btnGuardar_Click(object sender, EventArgs e)
+        protected void btnGuardar_Click(object sender, EventArgs e)
         {
             try
             {
@@ -357,7 +357,7 @@ namespace Ixmezo.Winforms.Sistema
         /// Two field setups run in turn: option 2 switches the editable state and option 3 adds the
         /// further fields for editing.
         /// </summary>
-        private void btnModificar_Click(object sender, EventArgs e)
+        protected void btnModificar_Click(object sender, EventArgs e)
         {
             // Cambiar el modo
             this.Modo = Modo.Modificar;
@@ -380,7 +380,7 @@ namespace Ixmezo.Winforms.Sistema
         /// Prices and discounts are reloaded from storage, dropping any edits made to the grids
         /// during modification.
         /// </summary>
-        private void btnCancelar_Click(object sender, EventArgs e)
+        protected void btnCancelar_Click(object sender, EventArgs e)
         {
             try
             {
@@ -426,7 +426,7 @@ namespace Ixmezo.Winforms.Sistema
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-        private void tsiEliminarProducto_Click(object sender, EventArgs e)
+        protected void tsiEliminarProducto_Click(object sender, EventArgs e)
         {
             // Eliminar producto
             this.EliminarProducto();
@@ -435,7 +435,7 @@ namespace Ixmezo.Winforms.Sistema
 
         #region Eventos Especiales
         // Evento Validacion Textbox StockMinimo
-        private void txtStockMinimo_Validated(object sender, EventArgs e)
+        protected void txtStockMinimo_Validated(object sender, EventArgs e)
         {
             // The warehouse combo index must match the position in _StockBodegas;
             // Convert.ToDecimal throws on empty or non-numeric text.
@@ -443,7 +443,7 @@ namespace Ixmezo.Winforms.Sistema
         }
 
         // Evento Validacion Textbox StockMaximo
-        private void txtStockMaximo_Validated(object sender, EventArgs e)
+        protected void txtStockMaximo_Validated(object sender, EventArgs e)
         {
             // This follows the same index and parsing rule as the minimum stock handler.
             _StockBodegas[this.cboBodegasStock.SelectedIndex].StockMaximo = Convert.ToDecimal(txtStockMaximo.Text);
@@ -452,7 +452,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// Buscar producto con datos del proveedor 
         /// </summary>
-        private void tsiBuscarProducto_Click(object sender, EventArgs e)
+        protected void tsiBuscarProducto_Click(object sender, EventArgs e)
         {
             try
             {
@@ -478,7 +478,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// Enter triggers the supplier search; other keys only type into the box.
         /// </summary>
-        private void txtCodigodelProveedor_KeyDown(object sender, KeyEventArgs e)
+        protected void txtCodigodelProveedor_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
@@ -493,7 +493,7 @@ namespace Ixmezo.Winforms.Sistema
         /// Only columns 1 and 2 are rounded, and only in Modificar mode; other columns and modes
         /// validate as the grid does by default.
         /// </summary>
-        private void grdPrecios_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        protected void grdPrecios_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -546,7 +546,7 @@ namespace Ixmezo.Winforms.Sistema
         /// An empty DataError handler stops the grid from showing its default error dialog for bad
         /// cell values.
         /// </summary>
-        private void grdPrecios_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        protected void grdPrecios_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             try
             {
@@ -562,7 +562,7 @@ namespace Ixmezo.Winforms.Sistema
         /// The grid reuses its editing control between cells, so handlers attached to it stay
         /// attached until removed.
         /// </summary>
-        private void grdPrecios_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        protected void grdPrecios_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             try
             {
@@ -584,7 +584,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// EditgrdPrecios records that a price cell has entered edit mode.
         /// </summary>
-        private void grdPrecios_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        protected void grdPrecios_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             EditgrdPrecios = true;
         }
@@ -598,7 +598,7 @@ namespace Ixmezo.Winforms.Sistema
         /// Unlike the Modificar button, this only enables the product fields and does not refresh
         /// the price or discount update fields.
         /// </summary>
-        private void tsiModificarProducto_Click(object sender, EventArgs e)
+        protected void tsiModificarProducto_Click(object sender, EventArgs e)
         {
             // Cambiar el modo
             this.Modo = Modo.Modificar;
@@ -616,7 +616,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// This follows the same casing rule and reused-control handling as the price grid.
         /// </summary>
-        private void grdDescuentos_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        protected void grdDescuentos_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             try
             {
@@ -667,7 +667,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <summary>
         /// This handler is left empty so the grid's default data-error dialog is not shown.
         /// </summary>
-        private void grdDescuentos_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        protected void grdDescuentos_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             try
             {
@@ -677,7 +677,7 @@ namespace Ixmezo.Winforms.Sistema
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
-        private void tsiAgregarDescuento_Click(object sender, EventArgs e)
+        protected void tsiAgregarDescuento_Click(object sender, EventArgs e)
         {
             try
             {
@@ -698,7 +698,7 @@ namespace Ixmezo.Winforms.Sistema
             this.cboCostoBodegas.Enabled = true;
         }
 
-        private void LnkCambiarImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
+        protected void LnkCambiarImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.CargaImagen();
         }
@@ -707,7 +707,7 @@ namespace Ixmezo.Winforms.Sistema
         /// Clearing the flags and the path keeps a later save from keeping or re-uploading the
         /// removed image.
         /// </summary>
-        private void LnkQuitarImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
+        protected void LnkQuitarImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.pctImagen.Image = null;
 
@@ -718,12 +718,12 @@ namespace Ixmezo.Winforms.Sistema
             SettingImagen(4);
         }
 
-        private void LnkVerImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
+        protected void LnkVerImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             MostrarImagen();
         }
 
-        private void tsiGenerarCodigoBarras_Click(object sender, EventArgs e)
+        protected void tsiGenerarCodigoBarras_Click(object sender, EventArgs e)
         {
             try
             {
@@ -741,7 +741,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnBuscaCuentaContable_Click(object sender, EventArgs e)
+        protected void btnBuscaCuentaContable_Click(object sender, EventArgs e)
         {
             try
             {
@@ -765,7 +765,7 @@ namespace Ixmezo.Winforms.Sistema
         /// A change of costing type re-applies the default cost using the default-cost combo's
         /// index, not this combo's.
         /// </summary>
-        private void cboTipoCosteo_SelectionChangeCommitted(object sender, EventArgs e)
+        protected void cboTipoCosteo_SelectionChangeCommitted(object sender, EventArgs e)
         {
             try
             {
@@ -781,12 +781,12 @@ namespace Ixmezo.Winforms.Sistema
         /// The costs tab and the prices tab show the same last-purchase cost, kept in step through
         /// this mirror.
         /// </summary>
-        private void txtCostoUltimaCompra_TextChanged(object sender, EventArgs e)
+        protected void txtCostoUltimaCompra_TextChanged(object sender, EventArgs e)
         {
             this.txtCostoUltimaCompraPrecios.Text = this.txtCostoUltimaCompra.Text;
         }
 
-        private void txtCostoUltimaCompraPrecios_KeyDown(object sender, KeyEventArgs e)
+        protected void txtCostoUltimaCompraPrecios_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
@@ -806,7 +806,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void cboActualizarPrecioAutomaticamente_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cboActualizarPrecioAutomaticamente_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -823,7 +823,7 @@ namespace Ixmezo.Winforms.Sistema
         /// Each tool button applies one field to every product of the selected line or class; an
         /// empty LineaClase means nothing is selected, so the button does nothing.
         /// </summary>
-        private void btnUpdateToolsImpuesto_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsImpuesto_Click(object sender, EventArgs e)
         {
             try
             {
@@ -848,7 +848,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsFacturarSinStock_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsFacturarSinStock_Click(object sender, EventArgs e)
         {
             try
             {
@@ -869,7 +869,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsActualizarPrecioAutomaticamente_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsActualizarPrecioAutomaticamente_Click(object sender, EventArgs e)
         {
             try
             {
@@ -890,7 +890,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsCostoPredeterminado_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsCostoPredeterminado_Click(object sender, EventArgs e)
         {
             try
             {
@@ -923,7 +923,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsPermitirFraccionUnidad_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsPermitirFraccionUnidad_Click(object sender, EventArgs e)
         {
             try
             {
@@ -944,7 +944,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsUnidadesBulto_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsUnidadesBulto_Click(object sender, EventArgs e)
         {
             try
             {
@@ -967,7 +967,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsPermitirFraccionBulto_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsPermitirFraccionBulto_Click(object sender, EventArgs e)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace Ixmezo.Winforms.Sistema
     {
         #region Eventos
 
-        private void btnUpdateConceptoRetencion_Click(object sender, EventArgs e)
+        protected void btnUpdateConceptoRetencion_Click(object sender, EventArgs e)
         {
             try
             {
@@ -44,7 +44,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void txtCostoUltimaCompraPrecios_Validated(object sender, EventArgs e)
+        protected void txtCostoUltimaCompraPrecios_Validated(object sender, EventArgs e)
         {
             // The main cost box is synced first, so the price grid is rebuilt from the value just
             // entered.
@@ -52,7 +52,7 @@ namespace Ixmezo.Winforms.Sistema
             SettingGridPrecios();
         }
 
-        private void btnUpdateToolsActivo_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsActivo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -71,7 +71,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsSeries_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsSeries_Click(object sender, EventArgs e)
         {
             try
             {
@@ -89,7 +89,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsStockMinimo_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsStockMinimo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -132,7 +132,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnUpdateToolsStockMaximo_Click(object sender, EventArgs e)
+        protected void btnUpdateToolsStockMaximo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -169,7 +169,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void grdDescuentos_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        protected void grdDescuentos_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -209,7 +209,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void grdPrecios_SelectionChanged(object sender, EventArgs e)
+        protected void grdPrecios_SelectionChanged(object sender, EventArgs e)
         {
             // The combo's Tag must hold a bool. Discounts are reloaded only when it is true, so
             // selection changes before it is set to true don't query discounts.
@@ -219,11 +219,11 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void label26_Click(object sender, EventArgs e)
+        protected void label26_Click(object sender, EventArgs e)
         {
         }
 
-        private void btnBuscaCuentaContableIngresos_Click(object sender, EventArgs e)
+        protected void btnBuscaCuentaContableIngresos_Click(object sender, EventArgs e)
         {
             try
             {
@@ -240,7 +240,7 @@ namespace Ixmezo.Winforms.Sistema
             }
         }
 
-        private void btnQuitarCuentaContableIngresos_Click(object sender, EventArgs e)
+        protected void btnQuitarCuentaContableIngresos_Click(object sender, EventArgs e)
         {
             // An id of 0 stands for "no income account". The code and name boxes are cleared to
             // match.
@@ -249,7 +249,7 @@ namespace Ixmezo.Winforms.Sistema
             txtNombreCuentaContableIngresos.Text = null;
         }
 
-        private void btnBuscaCuentaContableEgresos_Click(object sender, EventArgs e)
+        protected void btnBuscaCuentaContableEgresos_Click(object sender, EventArgs e)
         {
             var consulta = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.Ingresos);
             consulta.ShowDialog();
@@ -257,7 +257,7 @@ namespace Ixmezo.Winforms.Sistema
                 BuscarCuentaContableEgresos(Convert.ToInt32(consulta.ValReturn));
         }
 
-        private void btnQuitarCuentaContableEgresos_Click(object sender, EventArgs e)
+        protected void btnQuitarCuentaContableEgresos_Click(object sender, EventArgs e)
         {
             // An id of 0 stands for "no expense account". Both text boxes are cleared with it.
             CuentaContableEgresosId = 0;

@@ -7,16 +7,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Clases.Busquedas;
-using Ixmezo.Reportes.Sistema;
 using Ixmezo.Clases;
 using Ixmezo.Mensajes;
-using Ixmezo.Negocio.Empresarial;
-using Pandora.Configuracion;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Clases.Utilitarios;
-using Ixmezo.Anexos.Sistema;
-using Ixmezo.Clases.Parametros;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Negocio.Winforms;
 

@@ -3,21 +3,8 @@
 using System;
 using System.Windows.Forms;
 
-using Ixmezo.Clases.CK.Almacenes;
-using Ixmezo.Entidades.CK.Almacenes;
-using Ixmezo.Winforms.CS.Controles.CtrlClases;
-using ExtendedControls;
-using Ixmezo.Clases.CK.Clases;
-using Ixmezo.Clases.CK.Productos;
-using Ixmezo.Entidades.CK.Productos;
-using Ixmezo.Clases.GC.Utilidades.Excepciones;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Winforms.CS.Controles.CtrlAplicaciones;
-using Ixmezo.Winforms.Resources;
-using Ixmezo.Clases.CK.Grupos;
-using Ixmezo.Configuracion.Sistema;
-using Ixmezo.Entidades.CK.Clases;
 
 
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio;
 using Ixmezo.Utilitarios;

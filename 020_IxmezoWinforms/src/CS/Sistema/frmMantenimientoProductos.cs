@@ -7,6 +7,7 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
 using Ixmezo.Reportes;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.CS.Sistema
 {
