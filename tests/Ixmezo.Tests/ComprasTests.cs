@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -728,32 +728,69 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             List<string> mensajes;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
-            {
-                var privado = BindingFlags.Instance | BindingFlags.NonPublic;
-                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valores);
-                Assert.Empty(SistemaSeguridadTests.Responder(() =>
-                {
-                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
-                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
-                    llamar("AsignarCantidad", new object[] { 10m });
-                    llamar("AsignarPrecioUnitario", new object[] { 5.00m });
-                }));
-                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
-                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra pago) =>
-                    {
-                        Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
-                        Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = "3101";
-                        Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
-                        Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
-                    },
-                    (Form impresion) => { });
-            }
+                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "3101", null, llamar => llamar("AsignarCantidad", new object[] { 10m }));
             Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
             Assert.Equal(Proveedor, compra.TerceroId);
             Assert.Equal(57.50M, compra.Total);
             Assert.Equal(stock + 10, Stock(Gravado));
+        }
+
+        /// <summary>
+        /// Enters on a purchase screen the supplier's invoice 001001-numero of 10 taxed units at
+        /// 5.00 and saves it through the payment window TPago the screen opens, with the cash amount
+        /// given (or the one the window works out); returns the messages shown on the way.
+        /// </summary>
+        static List<string> GuardarFacturaEnPantalla<TPago>(Form pantalla, string numero, string efectivo, Action<Action<string, object[]>> cantidad) where TPago : Form
+        {
+            var privado = BindingFlags.Instance | BindingFlags.NonPublic;
+            Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valores);
+            Assert.Empty(SistemaSeguridadTests.Responder(() =>
+            {
+                llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
+                cantidad(llamar);
+                llamar("AsignarPrecioUnitario", new object[] { 5.00m });
+            }));
+            Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
+            return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                (TPago pago) =>
+                {
+                    Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
+                    Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = numero;
+                    if (efectivo != null) Control<System.Windows.Forms.Control>(pago, "txtMontoEfectivo").Text = efectivo;
+                    Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
+                    Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
+                },
+                (Form impresion) => { });
+        }
+
+        /// <summary>
+        /// The non-deductible purchase screen, opened on an invoice as its menu row opens it, saves
+        /// through its payment window the supplier's invoice at the non-deductible emission point,
+        /// with the goods in stock and the payable of its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraNoDeducibleGuardaLaFacturaConSuStockYSuCuentaPorPagar()
+        {
+            decimal stock = Stock(Gravado);
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+            List<string> mensajes;
+            using (pantalla)
+            {
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboFormasPago").SelectedValue = Credito;
+                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
+                    llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
+            }
+            int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Assert.True(compraId > ultima, string.Join(" | ", mensajes));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
+            Assert.Equal(new object[] { Proveedor, "5101", 57.50M, Variables.Parametros.Punto_Emision_Compras_No_Deducibles },
+                new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total, compra.PuntoEmisionId });
+            Assert.Equal(stock + 10, Stock(Gravado));
+            Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -33,7 +34,7 @@ namespace Ixmezo.Winforms.Compras
                 // A non-null result means a registered supplier was found. Otherwise "existe" and
                 // "temporal" tell the next branch whether to open the third-party editor for that
                 // id.
-                if (_Compra.BuscarTerceroNoDeducible(cadbus, orden, ref existe, ref temporal) != null)
+                if (_Compra.BuscarTercero(cadbus, orden, out existe, out temporal) != null)
                 {
                     txtIdentificacion.Text = _Compra.Tercero.Identificacion;
                     txtNombreProveedor.Text = _Compra.Tercero.Nombre;
@@ -264,7 +265,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     // The emission date is validated first, so an invalid date stops the package
                     // split through the catch block below.
-                    Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
+                    Ixmezo.Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
                     if (_Compra.Detalle[grdDetalle.CurrentRow.Index].ProductoId > 0)
                     {
                         if (string.IsNullOrEmpty(_Compra.Detalle[grdDetalle.CurrentRow.Index].Cantidad.ToString()))

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
@@ -13,6 +12,11 @@ using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
+using Productos = Ixmezo.Clases.Productos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
+using DetalleLibroCaja = Ixmezo.Clases.DetalleLibroCaja;
+using Xml = Ixmezo.Configuracion.Xml;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -216,7 +220,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // The lot is assigned just before saving so that it reflects the final detail.
                 _Compra.AsignarLote();
-                _Compra.CompraId = Ixmezo.Negocio.Compras.Compras.Get().GuardarNoDeducible(_Compra.Modo, _Compra);
+                _Compra.CompraId = Ixmezo.Negocio.Compras.Compras.Get().Guardar(_Compra.Modo, _Compra);
                 Variables.ProcesarInventarioAutomaticamente = true;
                 // Printing runs after the purchase id comes back from the save; each print method
                 // catches its own errors, so a print failure does not undo the save.
@@ -682,6 +686,9 @@ namespace Ixmezo.Winforms.Compras
 
         private void cboFormasPago_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // The purchase works out its balance against the payment form chosen here, before it
+            // is saved (a supplier search recomputes it).
+            if (cboFormasPago.SelectedIndex >= 0) _Compra.AsignarFormaPago(_FormasPago[cboFormasPago.SelectedIndex]);
             // Tag acts as a flag that enables the automatic concept text, which overwrites
             // whatever concept was typed before.
             if ((bool) cboFormasPago.Tag)

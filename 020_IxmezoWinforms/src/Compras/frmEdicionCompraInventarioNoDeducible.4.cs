@@ -1,13 +1,11 @@
 namespace Ixmezo.Winforms.Compras
 {
     using Ixmezo.Clases;
-    using Pandora.Configuracion;
     using Ixmezo.Entidades;
     using Ixmezo.Entorno;
     using Ixmezo.Mensajes;
     using Ixmezo.Negocio.Compras;
     using Ixmezo.Negocio.Sistema;
-    using Ixmezo.Negocio.Utilitarios;
     using Ixmezo.Negocio.Winforms;
     using Ixmezo.Winforms.Sistema;
     using System;
@@ -15,6 +13,7 @@ namespace Ixmezo.Winforms.Compras
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
 
     public partial class frmEdicionCompraInventarioNoDeducible : Ixmezo.Winforms.Formularios.Edicion
     {
@@ -647,9 +646,9 @@ namespace Ixmezo.Winforms.Compras
                 if (this.odlgFile.ShowDialog() == DialogResult.OK)
                 {
                     this._Compra.ImportarXML(this.odlgFile.FileName);
-                    // After the import the fields are refreshed with TipoSalida.Reimpresion so
+                    // After the import the fields are refreshed with 1 (load from the purchase) so
                     // they show the imported data.
-                    ConfigurarCampos(TipoSalida.Reimpresion);
+                    ConfigurarCampos(1);
                 }
             }
             catch (Exception ex)
@@ -675,8 +674,8 @@ namespace Ixmezo.Winforms.Compras
 
                 if (this.odlgFile.ShowDialog() == DialogResult.OK)
                 {
-                    this._Compra.ImportarXMLAutorizado(this.odlgFile.FileName);
-                    ConfigurarCampos(TipoSalida.Reimpresion);
+                    this._Compra.ImportarXML(this.odlgFile.FileName);
+                    ConfigurarCampos(1);
                 }
             }
             catch (Exception ex)
@@ -776,7 +775,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                Formularios.Base frmRegimenTercero = new frmEdicionRegimenTercero(_Compra.TerceroId);
+                Ixmezo.Winforms.Formularios.Base frmRegimenTercero = new frmEdicionRegimenTercero(_Compra.TerceroId);
                 frmRegimenTercero.ShowDialog();
 
                 if (frmRegimenTercero.OkReturn)

@@ -5,7 +5,6 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Reportes.Formularios;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,19 +13,13 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Ixmezo.Negocio.Inventarios;
 using Ixmezo.Reportes;
 using Microsoft.Reporting.WinForms;
-using Ixmezo.Negocio.Anexos;
-using Ixmezo.Entidades.Anexos;
 using System.Collections;
 using Ixmezo.Actualizacion;
-using Ixmezo.Winforms.AnexosTransaccionales.Formularios;
-using Ixmezo.Actualizacion.Updates;
 using Ixmezo.Winforms.Sistema;
-using ServiceTools;
-using TPLBarCodePrinter;
 using Ixmezo.Negocio.Compras;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Compras
 {

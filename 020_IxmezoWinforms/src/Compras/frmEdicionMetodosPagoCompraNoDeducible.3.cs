@@ -4,25 +4,16 @@ using System.Windows.Forms;
 
 using Ixmezo.Entidades;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Sistema.Descuentos;
-using Ixmezo.Negocio.Comercial.Naturaleza;
-using Ixmezo.Negocio.Comercial;
-using Ixmezo.Negocio.Comercial.Configuracion;
-using Pandora.Conexiones;
 using Ixmezo.Utilitarios;
 using Ixmezo.Entorno;
-using Ixmezo.Clases.Impresion;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Sistema.Autorizaciones;
-using Ixmezo.Negocio.Comercial.Inventario;
-using Ixmezo.Negocio.Sistema.Usuarios;
-using Pandora.Concurrencia;
 
-using Ixmezo.Negocio.Comercial.Impresoras; 
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Entorno.Configuracion;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Negocio.Comercial.Puntos_Emisión;
+using Ixmezo.Winforms.Contabilidad;
+using Ixmezo.Winforms.Ventas;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentasContables = Ixmezo.Negocio.Sistema.CuentasContables;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -9,6 +9,9 @@ namespace Ixmezo.Winforms.Compras
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
+    using Ixmezo.Winforms.Contabilidad;
+    using ConceptoRetencionImpuestoRenta = Ixmezo.Entidades.ConceptoRetencionImpuestoRenta;
+    using DetalleRetencionImpuestoRenta = Ixmezo.Clases.DetalleRetencionImpuestoRenta;
 
     public partial class frmEdicionMetodosPagoCompraNoDeducible : Ixmezo.Winforms.Formularios.Modal
     {

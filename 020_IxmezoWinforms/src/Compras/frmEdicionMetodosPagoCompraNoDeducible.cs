@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Negocio.Utilitarios;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio;
@@ -397,8 +396,6 @@ namespace Ixmezo.Winforms.Compras
                 chkContabilizar.Checked = _Compra.Contabilizar;
                 txtConcepto.Text = _Compra.Concepto;
 
-                ConfigurarValidacionTercero();
-
                 ConsultarTiposComprobante();
                 ConfigurarTiposComprobantes();
 
@@ -446,9 +443,8 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Which voucher types are offered depends on the document. Purchase offers invoice,
-        /// settlement and contracting. Dock purchase offers maritime. Transport purchase offers the
-        /// remission guide. Any other document gives an empty list.
+        /// Which voucher types are offered depends on the document: a purchase invoice offers invoice
+        /// and settlement. Any other document gives an empty list.
         /// </summary>
         private void ConsultarTiposComprobante()
         {
@@ -460,19 +456,8 @@ namespace Ixmezo.Winforms.Compras
                 {
                     // The [0] index assumes each lookup returns at least one row. An empty result
                     // throws and is shown in the catch.
-                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)Ixmezo.Negocio.Sistema.TiposComprobante.Factura)[0]);
-                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)Ixmezo.Negocio.Sistema.TiposComprobante.Liquidacion)[0]);
-                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)Ixmezo.Negocio.Sistema.TiposComprobante.Contratacion)[0]);
-                }
-
-                if (_Compra.DocumentoId == (int)Documentos.CompraMuelle)
-                {
-                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)Ixmezo.Negocio.Sistema.TiposComprobante.Maritima)[0]);
-                }
-
-                if (_Compra.DocumentoId == (int)Documentos.CompraTransporte)
-                {
-                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)Ixmezo.Negocio.Sistema.TiposComprobante.Guia_Remision)[0]);
+                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)TiposDocumentosElectronicos.Factura_de_Compra)[0]);
+                    tiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido((int)TiposDocumentosElectronicos.Liquidación_de_Compra)[0]);
                 }
 
                 cboTiposComprobante.DataSource = tiposComprobante;
@@ -491,17 +476,9 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarTiposComprobantes()
         {
-            if (_Compra.DocumentoId == (int)Documentos.Compra) _Compra.AsignarTipoComprobante((int)Ixmezo.Negocio.Sistema.TiposComprobante.Factura);
-            if (_Compra.DocumentoId == (int)Documentos.CompraTransporte) _Compra.AsignarTipoComprobante((int)Ixmezo.Negocio.Sistema.TiposComprobante.Guia_Remision);
-            if (_Compra.DocumentoId == (int)Documentos.CompraMuelle) _Compra.AsignarTipoComprobante((int)Ixmezo.Negocio.Sistema.TiposComprobante.Maritima);
+            if (_Compra.DocumentoId == (int)Documentos.Compra) _Compra.AsignarTipoComprobante((int)TiposDocumentosElectronicos.Factura_de_Compra);
 
             cboTiposComprobante.SelectedValue = _Compra.TipoComprobanteId;
-        }
-
-        private void ConfigurarValidacionTercero()
-        {
-            if (_Compra.DocumentoId == (int)Documentos.CompraTransporte)
-                pnlValidacionTercero.Visible = true;
         }
 
         void ConfigurarCertificaciones()
@@ -570,8 +547,8 @@ namespace Ixmezo.Winforms.Compras
                 noSeleccion.OrdenProduccionId = 0;
                 noSeleccion.Lote = "";
 
-                List<ComprobantesOrdenesProduccion> ordenes = Ixmezo.Negocio.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorEstado((int)EstadosOrdenProduccion.Abierta);
-                List<ComprobantesOrdenesProduccion> ordenesProcesoCierre = Ixmezo.Negocio.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorEstado((int)EstadosOrdenProduccion.EnProcesoDeCierre);
+                List<ComprobantesOrdenesProduccion> ordenes = Ixmezo.Negocio.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorEstado((int)EstadosOrdenesProduccion.Pendiente);
+                List<ComprobantesOrdenesProduccion> ordenesProcesoCierre = Ixmezo.Negocio.Produccion.OrdenesProduccion.Get().ConsultarComprobantesPorEstado((int)EstadosOrdenesProduccion.En_Proceso);
 
                 foreach (ComprobantesOrdenesProduccion orden in ordenesProcesoCierre) ordenes.Add(orden);
 
@@ -714,7 +691,7 @@ namespace Ixmezo.Winforms.Compras
         {
             switch (metodoPagoId)
             {
-                case (int)MetodosPago.Efectivo:
+                case (int)Enumerados.MetodosPago.Efectivo:
                     frmEdicionPagoEfectivo pagoEfectivo = new frmEdicionPagoEfectivo(_Compra.FechaEmision);
                     pagoEfectivo.ShowDialog();
 
@@ -726,7 +703,7 @@ namespace Ixmezo.Winforms.Compras
                     ConfigurarDatosCompra();
                     break;
 
-                case (int)MetodosPago.ChequeEmitido:
+                case (int)Enumerados.MetodosPago.Cheque_Emitido:
                     frmEdicionPagoChequeEmitido pagoChequeEmitido = new frmEdicionPagoChequeEmitido(_Compra.FechaEmision, false);
                     pagoChequeEmitido.ShowDialog();
 
@@ -736,7 +713,7 @@ namespace Ixmezo.Winforms.Compras
                     ConfigurarDatosCompra();
                     break;
 
-                case (int)MetodosPago.NotaDebito:
+                case (int)Enumerados.MetodosPago.Nota_Debito_Bancaria:
                     frmEdicionPagoNotaDebito pagoNotaDebito = new frmEdicionPagoNotaDebito(_Compra.FechaEmision);
                     pagoNotaDebito.ShowDialog();
 

@@ -37,6 +37,11 @@ namespace Ixmezo.Negocio.Compras
         public Ixmezo.Negocio.Sistema.Modo Modo = Ixmezo.Negocio.Sistema.Modo.Agregar;
         public bool RecibirProductos = true;
         public int TipoProveedorId = 0;
+        /// <summary>
+        /// The base and VAT of a differentiated rate, shown beside the taxed amounts; no line of a purchase carries one.
+        /// </summary>
+        public decimal GravadosDiferenciado { get; set; }
+        public decimal IVADiferenciado { get; set; }
         private int PagarCon = 0;
         public bool EmitirCheque = false;
         private int CuentaCorrienteId = 0;
@@ -1093,6 +1098,41 @@ namespace Ixmezo.Negocio.Compras
                 }
                 CalcularMontoEfectivo();
                 CalcularSaldo();
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The percentage or the base of one income tax line, as the payment window of a
+        /// non-deductible purchase edits them: the line's value, the total withheld and the cash follow.
+        /// </summary>
+        public void AsignarPorcentajeRetencionImpuestoRenta(int indice, decimal porcentaje)
+        {
+            _Retencion.DetalleRetencionRenta[indice].Porcentaje = porcentaje;
+            CalcularLineaRetencionImpuestoRenta(indice);
+        }
+
+        public void AsignarMontoRetencionImpuestoRenta(int indice, decimal monto)
+        {
+            _Retencion.DetalleRetencionRenta[indice].Monto = monto;
+            CalcularLineaRetencionImpuestoRenta(indice);
+        }
+
+        private void CalcularLineaRetencionImpuestoRenta(int indice)
+        {
+            try
+            {
+                Ixmezo.Clases.DetalleRetencionImpuestoRenta linea = _Retencion.DetalleRetencionRenta[indice];
+                linea.Valor = Math.Round(linea.Monto * linea.Porcentaje / 100.00M, 2, MidpointRounding.AwayFromZero);
+                _Retencion.CalcularTotal();
+                if (_Retencion.Guardar)
+                {
+                    TotalRetenciones = _Retencion.Total;
+                }
+                CalcularMontoEfectivo();
             }
             catch (Exception Ex)
             {
