@@ -100,6 +100,9 @@ namespace Ixmezo.Clases
         public Nullable<decimal> SubtotalPrecioVenta { get; set; }
         public Nullable<decimal> SubtotalDescuentoPrecioVenta { get; set; }
         public DateTime FechaCaducidad { get; set; }
+        public decimal StockDisponible { get; set; }
+        public decimal StockDisponibleGlobal { get; set; }
+        public String PermitirModificarPrecioFacturaVenta { get; set; }
 
     }
 }
