@@ -130,6 +130,10 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     Variables.Bodega_Usuario = bodegas[0];
                 }
+                // The lists of the establishment the forms fill their combos from.
+                Variables.Bodegas = Ixmezo.Datos.Async.Sistema.Bodegas.Get().ConsultarOrdenCodigo(establecimientoId);
+                Variables.FormasPago = Ixmezo.Datos.Async.Sistema.FormasPago.Get().ConsultarOrdenCodigo();
+                Variables.ListasVenta = Ixmezo.Datos.Async.Sistema.ListasVenta.Get().ConsultarOrdenCodigo();
                 // The establishment's emission points: its first is the one documents are numbered
                 // on, the user's own is the one the document forms propose.
                 List<Ixmezo.Entidades.PuntoEmision> puntosEmision = Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(establecimientoId);
