@@ -450,6 +450,54 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Issues an invoice through a variant of the sale screen, opened as its menu row opens it:
+        /// the customer and seller it finds, two of the taxed product typed, its payment accepted and
+        /// its printout closed. The invoice stands with its total and its line, the stock went out
+        /// and the receivable holds the total; the new sale is returned.
+        /// </summary>
+        static int VentaPorPantalla(Func<Ixmezo.Winforms.Formularios.Edicion> abrir, params object[] vendedor)
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            Ixmezo.Winforms.Formularios.Edicion pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
+            using (pantalla)
+            {
+                Responder(() => pantalla.Show());
+                Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
+                {
+                    Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
+                    Invocar(pantalla, "BuscarVendedor", vendedor);
+                    Invocar(pantalla, "AsignarProducto", Producto(Gravado));
+                    Invocar(pantalla, "AsignarCantidad", 2m);
+                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
+            Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
+            Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + Gravado + " AND VentaId = " + ventaId)));
+            Assert.Equal(stock - 2, Productos.Get().StockDisponible(1, Gravado));
+            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Total);
+            return ventaId;
+        }
+
+        static void Invocar(object pantalla, string metodo, params object[] argumentos)
+        {
+            pantalla.GetType().GetMethod(metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public,
+                null, argumentos.Select(a => a.GetType()).ToArray(), null).Invoke(pantalla, argumentos);
+        }
+
+        /// <summary>
+        /// The light sale screen (menu "Factura Ligera") issues the invoice.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaLigeraGuardaLaFactura()
+        {
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
         /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
         /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
         /// much less.

@@ -159,6 +159,7 @@ namespace Ixmezo.Winforms.Ventas
             this.chkNumeracionManual.Name = "chkNumeracionManual";
             this.chkNumeracionManual.Location = new System.Drawing.Point(10, 435);
             this.Controls.Add(this.chkNumeracionManual);
+            this.chkProcesarInventario.Checked = true;
             this.chkProcesarInventario.Name = "chkProcesarInventario";
             this.chkProcesarInventario.Location = new System.Drawing.Point(10, 460);
             this.Controls.Add(this.chkProcesarInventario);

@@ -4,6 +4,7 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using System.Linq;
 using Ixmezo.Negocio.Sistema.Validaciones;
+using Ixmezo.Winforms.Sistema;
 
 namespace Ixmezo.Winforms.Ventas
 {

@@ -16,6 +16,8 @@ using static System.String;
 using System.Windows.Forms;
 using System.Linq;
 using System.Drawing;
+using Tercero = Ixmezo.Entidades.Tercero;
+using TerceroVendedor = Ixmezo.Entidades.TerceroVendedor;
 
 namespace Ixmezo.Winforms.Ventas
 {
@@ -257,7 +259,7 @@ namespace Ixmezo.Winforms.Ventas
                 // When no customer is found, the out values tell whether the search was by
                 // identification and which third-party id exists for it. The else branch uses them
                 // to complete that record as a customer.
-                var t = _Venta.BuscarTercero(cadbus, orden, out BuscarIdentificacion, out TerceroId);
+                var t = _Venta.BuscarTercero(cadbus, orden, ref BuscarIdentificacion, ref TerceroId);
 
                 if (t != null)
                 {
@@ -332,7 +334,7 @@ namespace Ixmezo.Winforms.Ventas
                     // in red. The balance is not compared with MaximoCredito here.
                     if (Ixmezo.Entorno.Variables.Parametros.Validar_Maximo_Credito_Clientes.ToUpper().Equals("S"))
                     {
-                        if (CuentasPorCobrar.Get()
+                        if (Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar.Get()
                                 .ConsultarBalancePorTercero(Variables.Establecimiento.EstablecimientoId, t.TerceroId) > 0)
                         {
                             txtIdentificacion.BackColor = Color.Red;

@@ -381,7 +381,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Winforms.Formularios.Base Frm = new Ixmezo.Reportes.frmImpresionComprobante(venta);
+                Ixmezo.Winforms.Formularios.Base Frm = new Ixmezo.Reportes.frmImpresionComprobante(venta.DocumentoId, venta.VentaId);
                 Frm.ShowDialog();
             }
             catch (Exception w)

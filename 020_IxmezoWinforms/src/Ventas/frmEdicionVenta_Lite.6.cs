@@ -14,6 +14,8 @@ using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Inventario;
+using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 namespace Ixmezo.Winforms.Ventas
 {
     public partial class frmEdicionVenta_Lite : Edicion

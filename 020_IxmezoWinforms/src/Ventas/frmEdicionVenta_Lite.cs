@@ -482,18 +482,18 @@ namespace Ixmezo.Winforms.Ventas
             grcPrecioUnitario.ReadOnly = true;
             grcPorcentajeDescuento.ReadOnly = true;
             grcPrecioVenta.ReadOnly = true;
-            cboListasVenta.Enabled = Variables.VENTAS_LISTA_VENTA_DOCUMENTO_MODIFICAR;
+            cboListasVenta.Enabled = Ixmezo.Negocio.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, Ixmezo.Entorno.Permisos.VENTAS_LISTA_VENTA_DOCUMENTO_MODIFICAR);
             // This assigns the permission flag directly to ReadOnly and overrides the read-only
             // value set above.
-            grcPrecioUnitario.ReadOnly = Variables.VENTAS_PRECIO_PRODUCTO_DOCUMENTO_MODIFICAR;
-            txtPorcentajeDescuento.ReadOnly = Variables.VENTAS_PORCENTAJE_DESCUENTO_DOCUMENTO_MODIFICAR;
+            grcPrecioUnitario.ReadOnly = Ixmezo.Negocio.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, Ixmezo.Entorno.Permisos.VENTAS_PRECIO_PRODUCTO_DOCUMENTO_MODIFICAR);
+            txtPorcentajeDescuento.ReadOnly = Ixmezo.Negocio.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, Ixmezo.Entorno.Permisos.VENTAS_PORCENTAJE_DESCUENTO_DOCUMENTO_MODIFICAR);
             // Only one editable column applies at a time. In "PORCENTAJE" mode only the discount
             // percentage can open, and in any other mode only the sale price can open. The other
             // column is always forced read-only.
             if (Variables.Parametros.Tipo_Calculo_Descuento_Producto.ToUpper().Equals("PORCENTAJE"))//Calcular por Porcentaje
             {
 
-                if (Variables.VENTAS_PORCENTAJE_DESCUENTO_PRODUCTO_DOCUMENTO_MODIFICAR)
+                if (Ixmezo.Negocio.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, Ixmezo.Entorno.Permisos.VENTAS_PORCENTAJE_DESCUENTO_PRODUCTO_DOCUMENTO_MODIFICAR))
                 {
                     grcPorcentajeDescuento.ReadOnly = false;
                     
@@ -504,7 +504,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             else
             {
-                bool temp = Variables.VENTAS_PRECIO_VENTA_PRODUCTO_DOCUMENTO_MODIFICAR;
+                bool temp = Ixmezo.Negocio.Sistema.Permisos.Get().ConsultarPorPerfilPorCodigo(Variables.Establecimiento.EstablecimientoId, Variables.Perfil.PerfilId, Ixmezo.Entorno.Permisos.VENTAS_PRECIO_VENTA_PRODUCTO_DOCUMENTO_MODIFICAR);
                 grcPorcentajeDescuento.ReadOnly = true;
 
                 if (temp)
