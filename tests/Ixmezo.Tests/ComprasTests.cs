@@ -79,7 +79,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
   (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
-  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1), (21, 58, 'Total', 0, 'Compra', 'CompraId', 'N', 1, 1);");
+  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1), (21, 58, 'Total', 0, 'Compra', 'CompraId', 'N', 1, 1);
+REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, Estado) VALUES (1, 1, 12, '01', 'CAJA GENERAL', 'ACTIVO');");
             }
         }
 
@@ -822,6 +823,43 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total, compra.PuntoEmisionId });
             Assert.Equal(stock + 10, Stock(Gravado));
             Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
+        }
+
+        /// <summary>
+        /// A received electronic invoice chosen in the list of received documents is registered as a
+        /// purchase of cost or expense: the purchase screen opens filled from its XML (supplier by its
+        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
+        {
+            string clave = "1512202601099100000300110010020000001231234567811";
+            Variables.PathXML = Path.Combine(Path.GetTempPath(), "m11c_xml");
+            Directory.CreateDirectory(Variables.PathXML);
+            Assert.NotNull(Ixmezo.Negocio.ComprobantesElectronicos.Get());
+            File.WriteAllText(Path.Combine(Variables.PathXML, clave + ".xml"), "<factura><infoTributaria><razonSocial>PROVEEDOR DE PRUEBA</razonSocial><ruc>0991000003001</ruc>"
+                + "<estab>001</estab><ptoEmi>002</ptoEmi><secuencial>000000123</secuencial></infoTributaria><infoFactura><fechaEmision>15/12/2026</fechaEmision><totalConImpuestos>"
+                + "<totalImpuesto><codigo>2</codigo><codigoPorcentaje>4</codigoPorcentaje><baseImponible>20.00</baseImponible><valor>3.00</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>");
+            using (var ventana = new Form())
+            using (var panel = new WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill })
+            using (var recibidos = new Ixmezo.Winforms.Compras.frmConsultaComprobantesElectronicosRecibidos())
+            {
+                ventana.Controls.Add(panel);
+                ventana.Show();
+                recibidos.Show(panel);
+                recibidos.grdComprobantes.DataSource = new List<Ixmezo.Clases.ComprobantesElectronicosRecibidos>
+                    { new Ixmezo.Clases.ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = clave, SerieNumero = "001-002-000000123", NombreTercero = "PROVEEDOR DE PRUEBA", FechaEmision = new DateTime(2026, 12, 15) } };
+                Control<ComboBox>(recibidos, "cboCuentaGasto").SelectedValue = Inventarios;
+                Control<ComboBox>(recibidos, "cboCuentaIVA").SelectedValue = IvaCompras;
+                Control<ComboBox>(recibidos, "cboCajas").SelectedValue = 1;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(recibidos, "btnRegistrar").PerformClick()));
+                var compra = (Ixmezo.Winforms.Compras.frmEdicionCompra)panel.ActiveDocument;
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(compra, "mnuGuardar").PerformClick()));
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE SerieReferencia = '001002' AND NumeroReferencia = '123'"))).Single();
+            Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
+            Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
         }
 
         /// <summary>
