@@ -909,12 +909,10 @@ namespace Ixmezo
                 if (formAutorizado)
                 {
                     // The additional-codes parameter takes precedence. The per-establishment
-                    // parameter is consulted only when that one is not "S". The screen of
-                    // additional codes came without its code (README), so that choice opens
-                    // the product master by establishment.
+                    // parameter is consulted only when that one is not "S".
                     if (Variables.Parametros.Gesionar_Codigos_Adicionales_Producto.ToUpper().Equals("S"))
                     {
-                        frmMaestroProducto_Establecimientos f = new frmMaestroProducto_Establecimientos();
+                        Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos f = new Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos();
                         f.Show(dockPanel);
                     }
                     else if (!Variables.Parametros.Gestionar_Productos_Por_Establecimientos.ToUpper().Equals("S"))

@@ -403,6 +403,53 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Adds a product on the master with additional codes: its line and class chosen, the name typed, one more
+        /// code typed in the row the + button adds. Returns the messages shown.
+        /// </summary>
+        static List<string> AgregarConCodigoAdicional(string linea, string nombre, string codigoAdicional)
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
+            Form pantalla = new Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos();
+            Pulsar(pantalla, "btnNuevo");
+            Control<ComboBox>(pantalla, "cboLineas").SelectedValue = lineaId;
+            Control<ComboBox>(pantalla, "cboClases").SelectedValue = claseId;
+            Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            Control<TabControl>(pantalla, "tabProducto").SelectedTab = Control<TabPage>(pantalla, "tabPage1");
+            Pulsar(pantalla, "btnAgregarCodigoProducto");
+            Control<List<CodigoProducto>>(pantalla, "_CodigosProducto")[1].Codigo = codigoAdicional;
+            return Responder(() => Pulsar(pantalla, "btnGuardar"));
+        }
+
+        /// <summary>
+        /// The master with additional codes saves a new product with its own code and the additional one typed.
+        /// </summary>
+        [Fact]
+        public void UnProductoSeGuardaConSuCodigoAdicional()
+        {
+            var mensajes = AgregarConCodigoAdicional("CA", "CAFE ADICIONAL", "7860000000011");
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'CAFE ADICIONAL'");
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(productoId, Leer("SELECT ProductoId FROM CodigoProducto WHERE Codigo = '7860000000011'"));
+            Assert.Equal(Leer("SELECT Codigo FROM Producto WHERE ProductoId = " + productoId), Leer("SELECT Codigo FROM CodigoProducto WHERE Codigo <> '7860000000011' AND ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// An additional code another product already has is refused, and the product is not kept.
+        /// </summary>
+        [Fact]
+        public void UnCodigoAdicionalDeOtroProductoNoSeGuarda()
+        {
+            AgregarConCodigoAdicional("CB", "TE ORIGINAL", "7860000000028");
+            var mensajes = AgregarConCodigoAdicional("CC", "TE COPIA", "7860000000028");
+
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un código de producto guardado con el código 7860000000028"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE Nombre = 'TE COPIA'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM CodigoProducto WHERE Codigo = '7860000000028'"));
+        }
+
+        /// <summary>
         /// The products of a class all marked on the migration screen are saved as to migrate.
         /// </summary>
         [Fact]

@@ -228,7 +228,7 @@ namespace Ixmezo.Negocio.CS.Sistema
 
                 int productoId = Datos.Sistema.Productos.Get().Agregar(producto);
 
-                Datos.Sistema.Productos.Get().Modificar(producto.ProductoId, producto.CostoBulto, producto.CostoBultoMasIVA, producto.PorcentajeUtilidadBulto, producto.UtilidadBulto,
+                Datos.Sistema.Productos.Get().Modificar(productoId, producto.CostoBulto, producto.CostoBultoMasIVA, producto.PorcentajeUtilidadBulto, producto.UtilidadBulto,
                     producto.PrecioBulto);
 
 
@@ -259,9 +259,9 @@ namespace Ixmezo.Negocio.CS.Sistema
                 foreach (CodigoProducto _CodigoProducto in _CodigosProducto)
                 {
                     System.Collections.Generic.List<CodigoProducto> lstCodigosProducto = Datos.CS.Sistema.CodigosProducto.Get().ConsultarPorCodigo(_CodigoProducto.Codigo);
-                    if (codigosProducto.Count > 0)
+                    if (lstCodigosProducto.Count > 0)
                     {
-                        throw new NegocioException("Ya existe un código de producto guardado con el código " + codigo + ".");
+                        throw new NegocioException("Ya existe un código de producto guardado con el código " + _CodigoProducto.Codigo + ".");
                     }
 
                     // Each code is tied to the new product id, and its generated id is kept so

@@ -11,6 +11,7 @@ using Ixmezo.Clases;
 using Ixmezo.Mensajes;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Ixmezo.Negocio.Winforms;
 
 namespace Ixmezo.Winforms.CS.Sistema

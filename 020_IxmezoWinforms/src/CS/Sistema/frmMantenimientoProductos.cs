@@ -546,5 +546,885 @@ namespace Ixmezo.Winforms.CS.Sistema
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
+    
+
+        #region "Consultas de catálogos"
+
+        /// <summary>
+        /// Binds a combo to the list read, shown by name; each combo binds a list of its own, so selecting in one
+        /// moves no other. An error is shown and leaves the combo empty.
+        /// </summary>
+        private void Enlazar(ComboBox combo, Func<object> consulta, string valueMember)
+        {
+            try
+            {
+                combo.DataSource = consulta();
+                combo.DisplayMember = "Nombre";
+                combo.ValueMember = valueMember;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void ConsultarSiNo(ComboBox combo) { Enlazar(combo, () => Ixmezo.Negocio.Winforms.SiNo.Get().Consultar(), "SiNoId"); }
+        private void ConsultarFacturarSinStock() { ConsultarSiNo(cboFacturarSinStock); }
+        private void ConsultarFacturarStockGlobal() { ConsultarSiNo(cboFacturarStockGlobal); }
+        private void ConsultarActivo() { ConsultarSiNo(cboActivo); }
+        private void ConsultarSeries() { ConsultarSiNo(cboSeries); }
+        private void ConsultarActualizarPrecioAutomaticamente() { ConsultarSiNo(cboActualizarPrecioAutomaticamente); }
+        private void ConsultarPermitirFraccionBulto() { ConsultarSiNo(cboPermitirFraccionBulto); }
+        private void ConsultarPermitirFraccionUnidad() { ConsultarSiNo(cboPermitirFraccionUnidad); }
+        private void ConsultarToolsImpuesto() { ConsultarSiNo(cboToolsImpuesto); }
+        private void ConsultarToolsActivo() { ConsultarSiNo(cboToolsActivo); }
+        private void ConsultarToolsFacturarSinStock() { ConsultarSiNo(cboToolsFacturarSinStock); }
+        private void ConsultarToolsActualizarPrecioAutomaticamente() { ConsultarSiNo(cboToolsActualizarPrecioAutomaticamente); }
+        private void ConsultarToolsPermitirFraccionBulto() { ConsultarSiNo(cboToolsPermitirFraccionBulto); }
+        private void ConsultarToolsPermitirFraccionUnidad() { ConsultarSiNo(cboToolsPermitirFraccionUnidad); }
+        private void ConsultarToolsSeries() { ConsultarSiNo(cboToolsSeries); }
+
+        private void ConsultarActualizarCostoUltimaCompra()
+        {
+            ConsultarSiNo(cboActualizarCostoUltimaCompra);
+            cboActualizarCostoUltimaCompra.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The classification of this screen is the line and class of the product: both combos.
+        /// </summary>
+        private void CargarLineas()
+        {
+            ConsultarLineas();
+        }
+
+        private void ConsultarTipoDescuento() { Enlazar(cboTipoDescuento, () => Ixmezo.Negocio.Winforms.TipoDescuento.Get().Consultar(), "TipoDescuentoId"); }
+        private void ConsultarGenero() { Enlazar(cboGenero, () => Ixmezo.Negocio.Sistema.GeneroProducto.Get().ConsultarFisicos(), "GeneroProductoId"); }
+        private void ConsultarMarcas() { Enlazar(cboMarcas, () => MarcasProductos.Get().ConsultarOrdenNombre(), "MarcaProductoId"); }
+        private void ConsultarImpuestos() { Enlazar(cboImpuestoValorAgregado, () => ImpuestoValorAgreagado.Get().ConsultarOrdenCodigo(), "ImpuestoValorAgregadoId"); }
+        private void ConsultarUnidadesBasicas() { Enlazar(cboUnidadesBasicas, () => UnidadesMedida.Get().ConsultarUnidadesBasicas(), "UnidadMedidaId"); }
+        private void ConsultarToolsBodegasStockMinimoMaximo() { Enlazar(cboToolsBodegaStockMinimoMaximo, () => Bodegas.Get().ConsultarOrdenCodigo(), "BodegaId"); }
+
+        /// <summary>
+        /// The withholding concepts of a combo, the one the parameters name selected.
+        /// </summary>
+        private void ConsultarConceptosRetencion(ComboBox combo, int conceptoRetencionImpuestoRentaId)
+        {
+            Enlazar(combo, () => ConceptosRetencionImpuestoRenta.Get().ConsultarOrdenNombre(), "ConceptoRetencionImpuestoRentaId");
+            combo.SelectedValue = conceptoRetencionImpuestoRentaId;
+        }
+
+        private void ConsultarConceptosRetencionFactura() { ConsultarConceptosRetencion(cboConceptoRetencionFactura, _Parametros.Concepto_Retencion_Impuesto_Renta_FacturaId); }
+        private void ConsultarConceptosRetencionLiquidacion() { ConsultarConceptosRetencion(cboConceptoRetencionLiquidacion, _Parametros.Concepto_Retencion_Impuesto_Renta_LiquidacionId); }
+        private void ConsultarToolsConceptosRetencion() { ConsultarConceptosRetencion(cboToolsConceptoRetencion, _Parametros.Concepto_Retencion_Impuesto_Renta_FacturaId); }
+
+        /// <summary>
+        /// The reporting units of the basic unit chosen.
+        /// </summary>
+        private void ConsultarUnidadesReportes()
+        {
+            if (cboUnidadesBasicas.SelectedValue == null) return;
+            Enlazar(cboUnidadesReportes, () => _UnidadesMedidaReporte = UnidadesMedida.Get().ConsultarPorUnidadBasica(Convert.ToInt32(cboUnidadesBasicas.SelectedValue)), "UnidadMedidaId");
+        }
+
+        /// <summary>
+        /// The classes of the line chosen.
+        /// </summary>
+        private void cboLineas_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!Convert.ToBoolean(cboLineas.Tag) || cboLineas.SelectedValue == null) return;
+                LineaId = Convert.ToInt32(cboLineas.SelectedValue);
+                cboClases.DataSource = ClasesProducto.Get().ConsultarPorLineaProducto(LineaId);
+                cboClases.DisplayMember = "Nombre";
+                cboClases.ValueMember = "ClaseProductoId";
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        #endregion
+
+        #region "Producto"
+
+        /// <summary>
+        /// The products of the class chosen.
+        /// </summary>
+        private void ConsultarProductos()
+        {
+            _Producto = ClaseId > 0 ? Productos.Get().ConsultarPorClaseProducto(ClaseId) : new List<Producto>();
+        }
+
+        /// <summary>
+        /// Shows the product with this id, with its stock, costs and prices, and its additional codes.
+        /// </summary>
+        private void BuscarProducto(int productoId)
+        {
+            try
+            {
+                List<Producto> productos = Productos.Get().Consultar(productoId);
+                if (productos.Count == 0)
+                {
+                    MessageBox.Show("Producto no existe.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                _Producto = productos;
+                IndexGrid = 0;
+                ProductoId = productoId;
+                Modo = Modo.Consultar;
+                SettingCampos(1, 0);
+                SettingCampos(2, 0);
+                SettingBotones(1);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Orden 0 empties the fields, 1 shows the product at index of _Producto, 2 locks the fields, 3 opens them
+        /// for editing.
+        /// </summary>
+        private void SettingCampos(int orden, int index)
+        {
+            switch (orden)
+            {
+                case 0:
+                    ProductoId = 0;
+                    txtCodigoProducto.Text = "";
+                    txtNombre.Text = "";
+                    txtDetalle.Text = "";
+                    txtCodigoProveedor.Text = "";
+                    txtNumeroRegistro.Text = "";
+                    txtUbicacion.Text = "";
+                    txtSeccion.Text = "";
+                    txtUnidadesCaja.Text = "1";
+                    txtCostoUltimaCompra.Text = "0";
+                    txtCostoCaja.Text = "0";
+                    txtPorcentajeUtilidadCaja.Text = "0";
+                    txtMontoRecargoCompra.Text = "0";
+                    txtMontoRecargoVenta.Text = "0";
+                    txtStockMinimo.Text = "0";
+                    txtStockMaximo.Text = "0";
+                    _StockBodegas = new List<Ixmezo.Clases.StockBodegas>();
+                    _CostosBodegas = new List<Clases.CostoBodegas>();
+                    _CodigosProducto = new List<CodigoProducto>();
+                    MostrarCodigosProducto();
+                    break;
+                case 1:
+                    MostrarProducto(_Producto[index]);
+                    break;
+                case 2:
+                case 3:
+                    bool editar = orden == 3;
+                    foreach (Control control in new Control[] { cboLineas, cboClases, cboMarcas, cboGenero, cboUso, cboUnidadesBasicas, cboUnidadesReportes,
+                        cboImpuestoValorAgregado, cboConceptoRetencionFactura, cboConceptoRetencionLiquidacion, cboFacturarSinStock, cboFacturarStockGlobal,
+                        cboActivo, cboSeries, cboActualizarPrecioAutomaticamente, cboActualizarCostoUltimaCompra, cboTipoDescuento, cboCostoPredeterminado,
+                        cboPermitirFraccionBulto, cboPermitirFraccionUnidad, cboTipoRecargoCompra, cboTipoRecargoVenta, txtDetalle, txtCodigoProveedor,
+                        txtNumeroRegistro, txtUbicacion, txtSeccion, txtUnidadesCaja, txtCostoCaja, txtPorcentajeUtilidadCaja, txtMontoRecargoCompra,
+                        txtMontoRecargoVenta, txtStockMinimo, txtStockMaximo, btnBuscaCuentaContable, btnQuitarCuentaContable, btnBuscaCuentaContableIngresos,
+                        btnQuitarCuentaContableIngresos, btnBuscaCuentaContableEgresos, btnQuitarCuentaContableEgresos, btnAgregarCodigoProducto,
+                        btnAgregarPrecioCodigoProducto, btnAgregarDescuento })
+                        control.Enabled = editar;
+                    mnuEliminarCodigoProdcuto.Enabled = editar;
+                    mnuEliminarPrecioCodigoProducto.Enabled = editar;
+                    grdPreciosCodigoProducto.ReadOnly = !editar;
+                    grdCodigosProductos.ReadOnly = !editar;
+                    grcCodigoAdicional.ReadOnly = !editar;
+                    grcNombreCodigoAdicional.ReadOnly = !editar;
+                    grdPrecios.ReadOnly = !editar;
+                    grdDescuentos.ReadOnly = !editar;
+                    btnNext.Enabled = !editar && ProductoId > 0;
+                    btnBefore.Enabled = !editar && ProductoId > 0;
+                    break;
+            }
+        }
+
+        private void MostrarProducto(Producto producto)
+        {
+            ProductoId = producto.ProductoId;
+            ClaseId = producto.ClaseProductoId;
+            foreach (ClaseProducto clase in ClasesProducto.Get().Consultar(producto.ClaseProductoId))
+            {
+                cboLineas.SelectedValue = clase.LineaProductoId;
+                cboLineas_SelectedIndexChanged(this, null);
+            }
+            cboClases.SelectedValue = producto.ClaseProductoId;
+            txtCodigoProducto.Text = producto.Codigo;
+            txtNombre.Text = producto.Nombre;
+            txtDetalle.Text = producto.Detalle;
+            txtCodigoProveedor.Text = producto.CodigoProveedor;
+            txtNumeroRegistro.Text = producto.NumeroRegistro;
+            txtUbicacion.Text = producto.Ubicacion;
+            txtSeccion.Text = producto.Seccion;
+            cboMarcas.SelectedValue = producto.MarcaProductoId;
+            cboGenero.SelectedValue = producto.Genero;
+            cboUso.Text = producto.Uso;
+            cboUnidadesBasicas.SelectedValue = producto.UnidadMedidaBasicaId;
+            ConsultarUnidadesReportes();
+            cboUnidadesReportes.SelectedValue = producto.UnidadMedidaId;
+            cboImpuestoValorAgregado.SelectedValue = producto.ImpuestoValorAgregadoId;
+            cboConceptoRetencionFactura.SelectedValue = producto.ConceptoRetencionImpuestoRentaFacturaId;
+            cboConceptoRetencionLiquidacion.SelectedValue = producto.ConceptoRetencionImpuestoRentaLiquidacionId;
+            cboFacturarSinStock.SelectedValue = producto.FacturarSinStock;
+            cboFacturarStockGlobal.SelectedValue = producto.GestionarStockGlobal;
+            cboActivo.SelectedValue = producto.Activo;
+            cboSeries.SelectedValue = producto.GestionarSeries;
+            cboActualizarPrecioAutomaticamente.SelectedValue = producto.ActualizarAutomaticamentePrecio;
+            cboActualizarCostoUltimaCompra.SelectedValue = producto.ActualizarCostoUltimaCompra;
+            cboTipoDescuento.SelectedValue = producto.TipoDescuento;
+            cboPermitirFraccionBulto.SelectedValue = producto.PermitirFraccionBulto;
+            cboPermitirFraccionUnidad.SelectedValue = producto.PermitirFraccionUnidad;
+            cboCostoPredeterminado.SelectedIndex = producto.CostoPredeterminado == "U" ? 1 : 0;
+            cboTipoRecargoCompra.Text = producto.TipoRecargoCompra;
+            cboTipoRecargoVenta.Text = producto.TipoRecargoVenta;
+            txtMontoRecargoCompra.Text = producto.MontoRecargoCompra.ToString();
+            txtMontoRecargoVenta.Text = producto.MontoRecargoVenta.ToString();
+            txtCostoUltimaCompra.Text = producto.CostoUltimaCompra.ToString();
+            txtCantidadUltimaCompra.Text = producto.CantidadUltimaCompra.ToString();
+            txtUnidadesCaja.Text = producto.UnidadesBulto.ToString();
+            txtCostoCaja.Text = producto.CostoBulto.ToString();
+            txtPorcentajeUtilidadCaja.Text = producto.PorcentajeUtilidadBulto.ToString();
+            CuentaContableId = MostrarCuentaContable(producto.CuentaContableId, txtCodigoCuentaContable, txtNombreCuentaContable);
+            CuentaContableIngresosId = MostrarCuentaContable(producto.CuentaContableIngresosId, txtCodigoCuentaContableIngresos, txtNombreCuentaContableIngresos);
+            CuentaContableEgresosId = MostrarCuentaContable(producto.CuentaContableEgresosId, txtCodigoCuentaContableEgresos, txtNombreCuentaContableEgresos);
+            _StockBodegas = Productos.Get().ConsultarStockBodegas(ProductoId);
+            cboBodegasStock.DataSource = _StockBodegas;
+            cboBodegasStock.DisplayMember = "Nombre";
+            cboBodegasStock.ValueMember = "BodegaId";
+            _CostosBodegas = Productos.Get().ConsultarCostosBodegas(ProductoId);
+            cboCostoBodegas.DataSource = _CostosBodegas;
+            cboCostoBodegas.DisplayMember = "Nombre";
+            cboCostoBodegas.ValueMember = "BodegaId";
+            ConsultarPrecios();
+            ConsultarDescuentos();
+            _CodigosProducto = Ixmezo.Negocio.CS.Sistema.CodigosProducto.Get().Consultar(ProductoId);
+            MostrarCodigosProducto();
+            txtCodigoProducto.Tag = false;
+            txtNombre.Tag = false;
+        }
+
+        /// <summary>
+        /// Shows an accounting account in its two boxes; returns its id, 0 where it does not exist.
+        /// </summary>
+        private int MostrarCuentaContable(int cuentaContableId, TextBox codigo, TextBox nombre)
+        {
+            codigo.Text = null;
+            nombre.Text = null;
+            foreach (CuentaContable cuenta in CuentasContables.Get().Consultar(cuentaContableId))
+            {
+                codigo.Text = cuenta.Codigo;
+                nombre.Text = cuenta.Nombre;
+                return cuenta.CuentaContableId;
+            }
+            return 0;
+        }
+
+        private void BuscarCuentaContable(TextBox codigo, TextBox nombre, ref int cuentaContableId)
+        {
+            try
+            {
+                Ixmezo.Negocio.Winforms.frmConsultaCuentasContable consulta = new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(0, null, GeneroCuentaContable.PlanContable);
+                consulta.ShowDialog();
+                if (consulta.OkReturn)
+                    cuentaContableId = MostrarCuentaContable(Convert.ToInt32(consulta.ValReturn), codigo, nombre);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void ConsultarPrecios()
+        {
+            if (_CostosBodegas.Count > 0 && cboCostoBodegas.SelectedIndex >= 0)
+            {
+                _BindingSourcePrecios.DataSource = _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos;
+                grdPrecios.DataSource = _BindingSourcePrecios;
+                _BindingSourcePrecios.ResetBindings(false);
+            }
+        }
+
+        private void ConsultarDescuentos()
+        {
+            if (_CostosBodegas.Count > 0 && cboCostoBodegas.SelectedIndex >= 0 && grdPrecios.CurrentRow != null)
+            {
+                _BindingSourceDescuentos.DataSource = _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos[grdPrecios.CurrentRow.Index].DescuentosPrecioProducto;
+                grdDescuentos.DataSource = _BindingSourceDescuentos;
+                _BindingSourceDescuentos.ResetBindings(false);
+            }
+        }
+
+        private void AgregarDescuento()
+        {
+            if (_CostosBodegas.Count > 0 && grdPrecios.CurrentRow != null)
+            {
+                _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos[grdPrecios.CurrentRow.Index].DescuentosPrecioProducto.Add(new DescuentoPrecioProducto());
+                _BindingSourceDescuentos.ResetBindings(false);
+            }
+        }
+
+        /// <summary>
+        /// Orden 0 disables the four buttons; 1 allows New and Modify; 2 Save and Cancel, while editing; 3 only New.
+        /// </summary>
+        private void SettingBotones(int orden)
+        {
+            btnNuevo.Enabled = orden == 1 || orden == 3;
+            btnModificar.Enabled = orden == 1;
+            btnGuardar.Enabled = orden == 2;
+            btnCancelar.Enabled = orden == 2;
+        }
+
+        /// <summary>
+        /// A new product: the fields emptied and opened, the suggested code, the default accounting account, and its
+        /// code as the first of its codes.
+        /// </summary>
+        private void AgregarProducto()
+        {
+            try
+            {
+                Modo = Modo.Nuevo;
+                SettingCampos(0, 0);
+                SettingCampos(3, 0);
+                SettingBotones(2);
+                txtCodigoProducto.Text = Productos.Get().CodigoSugeridoSinActualizar();
+                CuentaContableId = MostrarCuentaContable(_Parametros.Cuenta_Contable_Producto_Predeterminada, txtCodigoCuentaContable, txtNombreCuentaContable);
+                CuentaContableIngresosId = MostrarCuentaContable(_Parametros.Cuenta_Contable_Producto_Predeterminada, txtCodigoCuentaContableIngresos, txtNombreCuentaContableIngresos);
+                CuentaContableEgresosId = MostrarCuentaContable(_Parametros.Cuenta_Contable_Producto_Predeterminada, txtCodigoCuentaContableEgresos, txtNombreCuentaContableEgresos);
+                _CodigosProducto.Add(NuevoCodigoProducto(txtCodigoProducto.Text));
+                MostrarCodigosProducto();
+                txtNombre.Focus();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Saves the product shown, with its codes and their prices, through the business class of this master.
+        /// </summary>
+        private void Guardar()
+        {
+            try
+            {
+                if (!(Modo == Modo.Nuevo || Modo == Modo.Modificar)) return;
+                ClaseId = Convert.ToInt32(cboClases.SelectedValue);
+                MarcaId = cboMarcas.SelectedValue == null ? 0 : Convert.ToInt32(cboMarcas.SelectedValue);
+                UnidadMedidaBasicaId = Convert.ToInt32(cboUnidadesBasicas.SelectedValue);
+                UnidadMedidaId = Convert.ToInt32(cboUnidadesReportes.SelectedValue);
+                ConceptoRetencionImpuestoRentaFacturaId = Convert.ToInt32(cboConceptoRetencionFactura.SelectedValue);
+                ConceptoRetencionImpuestoRentaLiquidacionId = Convert.ToInt32(cboConceptoRetencionLiquidacion.SelectedValue);
+                string costoPredeterminado = cboCostoPredeterminado.SelectedIndex == 0 ? "P" : "U";
+                if (Modo == Modo.Nuevo)
+                {
+                    ProductoId = Ixmezo.Negocio.CS.Sistema.Productos.Get().Agregar(ClaseId, MarcaId, CuentaContableId, CuentaContableIngresosId, CuentaContableEgresosId,
+                        ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, UnidadMedidaBasicaId, UnidadMedidaId,
+                        Convert.ToInt32(cboImpuestoValorAgregado.SelectedValue), 0, txtCodigoProducto.Text, txtNombre.Text, cboGenero.SelectedValue.ToString(),
+                        cboUso.Text, txtDetalle.Text, txtNumeroRegistro.Text, txtCodigoProveedor.Text, txtUbicacion.Text, txtSeccion.Text,
+                        cboFacturarSinStock.SelectedValue.ToString(), cboFacturarStockGlobal.SelectedValue.ToString(), cboActivo.SelectedValue.ToString(),
+                        cboActualizarPrecioAutomaticamente.SelectedValue.ToString(), cboTipoDescuento.SelectedValue.ToString(), "Producto_Terminado", "N",
+                        Convert.ToDecimal(txtCostoUltimaCompra.Text), Convert.ToDecimal(txtUnidadesCaja.Text), cboPermitirFraccionBulto.SelectedValue.ToString(),
+                        cboPermitirFraccionUnidad.SelectedValue.ToString(), costoPredeterminado, cboSeries.SelectedValue.ToString(),
+                        Convert.ToDecimal(txtMontoRecargoCompra.Text), cboTipoRecargoCompra.Text, Convert.ToDecimal(txtMontoRecargoVenta.Text), cboTipoRecargoVenta.Text,
+                        cboActualizarCostoUltimaCompra.SelectedValue.ToString(), Convert.ToDecimal(txtCostoCaja.Text), Convert.ToDecimal(txtCostoCajaMasIVA.Text),
+                        Convert.ToDecimal(txtPorcentajeUtilidadCaja.Text), Convert.ToDecimal(txtUtilidadCaja.Text), Convert.ToDecimal(txtPrecioCaja.Text), _CodigosProducto);
+                }
+                else
+                {
+                    Ixmezo.Negocio.CS.Sistema.Productos.Get().Modificar(ProductoId, ClaseId, MarcaId, CuentaContableId, CuentaContableIngresosId, CuentaContableEgresosId,
+                        ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, UnidadMedidaBasicaId, UnidadMedidaId,
+                        Convert.ToInt32(cboImpuestoValorAgregado.SelectedValue), _Producto[IndexGrid].GrupoProductoId, txtCodigoProducto.Text, txtNombre.Text,
+                        cboGenero.SelectedValue.ToString(), cboUso.Text, txtDetalle.Text, txtNumeroRegistro.Text, txtCodigoProveedor.Text, txtUbicacion.Text, txtSeccion.Text,
+                        cboFacturarSinStock.SelectedValue.ToString(), cboFacturarStockGlobal.SelectedValue.ToString(), cboActivo.SelectedValue.ToString(),
+                        cboActualizarPrecioAutomaticamente.SelectedValue.ToString(), cboTipoDescuento.SelectedValue.ToString(), _Producto[IndexGrid].TipoInventario,
+                        _Producto[IndexGrid].Kit, Convert.ToDecimal(txtCostoUltimaCompra.Text), Convert.ToDecimal(txtUnidadesCaja.Text),
+                        cboPermitirFraccionBulto.SelectedValue.ToString(), cboPermitirFraccionUnidad.SelectedValue.ToString(), costoPredeterminado,
+                        cboSeries.SelectedValue.ToString(), Convert.ToDecimal(txtMontoRecargoCompra.Text), cboTipoRecargoCompra.Text,
+                        Convert.ToDecimal(txtMontoRecargoVenta.Text), cboTipoRecargoVenta.Text, cboActualizarCostoUltimaCompra.SelectedValue.ToString(),
+                        Convert.ToDecimal(txtCostoCaja.Text), Convert.ToDecimal(txtCostoCajaMasIVA.Text), Convert.ToDecimal(txtPorcentajeUtilidadCaja.Text),
+                        Convert.ToDecimal(txtUtilidadCaja.Text), Convert.ToDecimal(txtPrecioCaja.Text), _StockBodegas, _CostosBodegas, null, _CodigosProducto);
+                }
+                BuscarProducto(ProductoId);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void EliminarProducto()
+        {
+            try
+            {
+                if (!(ProductoId > 0)) return;
+                if (MessageBox.Show("¿Desea eliminar el producto " + txtNombre.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                Productos.Get().Eliminar(ProductoId);
+                SettingCampos(0, 0);
+                SettingCampos(2, 0);
+                SettingBotones(3);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        #endregion
+
+        #region "Códigos adicionales"
+
+        /// <summary>
+        /// A code of the product with the name typed, the units of its box and its unit price.
+        /// </summary>
+        private CodigoProducto NuevoCodigoProducto(string codigo)
+        {
+            return new CodigoProducto
+            {
+                Codigo = codigo,
+                Nombre = txtNombre.Text,
+                UnidadesCaja = string.IsNullOrEmpty(txtUnidadesCaja.Text) ? 1 : Convert.ToDecimal(txtUnidadesCaja.Text),
+                PrecioCodigoProducto = new List<PrecioCodigoProducto> { new PrecioCodigoProducto { Nombre = "UNIDAD", Unidades = 1, Cantidad = 1 } }
+            };
+        }
+
+        private void MostrarCodigosProducto()
+        {
+            _BindingSourceCodigosProducto.DataSource = _CodigosProducto;
+            grdCodigosProductos.DataSource = _BindingSourceCodigosProducto;
+            _BindingSourceCodigosProducto.ResetBindings(false);
+            grdCodigosProductos_SelectionChanged(this, null);
+        }
+
+        /// <summary>
+        /// A row for another code of the product, typed in the grid.
+        /// </summary>
+        private void btnAgregarCodigoProducto_Click(object sender, EventArgs e)
+        {
+            _CodigosProducto.Add(NuevoCodigoProducto(""));
+            MostrarCodigosProducto();
+            grdCodigosProductos.CurrentCell = grdCodigosProductos.Rows[_CodigosProducto.Count - 1].Cells[grcCodigoAdicional.Index];
+            grdCodigosProductos.BeginEdit(true);
+        }
+
+        private void btnAgregarPrecioCodigoProducto_Click(object sender, EventArgs e)
+        {
+            if (grdCodigosProductos.CurrentRow == null) return;
+            _CodigosProducto[grdCodigosProductos.CurrentRow.Index].PrecioCodigoProducto.Add(new PrecioCodigoProducto { Unidades = 1, Cantidad = 1 });
+            _BindingSourcePreciosCodigosProducto.ResetBindings(false);
+        }
+
+        private void grdCodigosProductos_SelectionChanged(object sender, EventArgs e)
+        {
+            if (grdCodigosProductos.CurrentRow == null || grdCodigosProductos.CurrentRow.Index >= _CodigosProducto.Count)
+            {
+                grdPreciosCodigoProducto.DataSource = null;
+                return;
+            }
+            _BindingSourcePreciosCodigosProducto.DataSource = _CodigosProducto[grdCodigosProductos.CurrentRow.Index].PrecioCodigoProducto;
+            grdPreciosCodigoProducto.DataSource = _BindingSourcePreciosCodigosProducto;
+            _BindingSourcePreciosCodigosProducto.ResetBindings(false);
+        }
+
+        private void grdCodigosProductos_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
+        {
+            if (e.RowIndex >= 0) grdCodigosProductos.CurrentCell = grdCodigosProductos.Rows[e.RowIndex].Cells[0];
+        }
+
+        private void mnuEliminarCodigoProdcuto_Click(object sender, EventArgs e)
+        {
+            if (grdCodigosProductos.CurrentRow == null) return;
+            _CodigosProducto.RemoveAt(grdCodigosProductos.CurrentRow.Index);
+            MostrarCodigosProducto();
+        }
+
+        private void mnuEliminarPrecioCodigoProducto_Click(object sender, EventArgs e)
+        {
+            if (grdCodigosProductos.CurrentRow == null || grdPreciosCodigoProducto.CurrentRow == null) return;
+            _CodigosProducto[grdCodigosProductos.CurrentRow.Index].PrecioCodigoProducto.RemoveAt(grdPreciosCodigoProducto.CurrentRow.Index);
+            _BindingSourcePreciosCodigosProducto.ResetBindings(false);
+        }
+
+        private void grdPreciosCodigoProducto_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            EditandoPreciosCodigoProducto = true;
+        }
+
+        private void grdPreciosCodigoProducto_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(ValidarPrecios);
+            if (grdPreciosCodigoProducto.CurrentCell.OwningColumn != grcNombrePrecioCodigoProducto)
+                e.Control.KeyPress += new KeyPressEventHandler(ValidarPrecios);
+        }
+
+        private void grdPreciosCodigoProducto_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            decimal numero;
+            if (EditandoPreciosCodigoProducto && grdPreciosCodigoProducto.Columns[e.ColumnIndex].ValueType == typeof(decimal)
+                && !decimal.TryParse(e.FormattedValue.ToString(), out numero))
+                e.Cancel = true;
+        }
+
+        /// <summary>
+        /// A price of a code: its utility and price from its cost and margin.
+        /// </summary>
+        private void grdPreciosCodigoProducto_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            EditandoPreciosCodigoProducto = false;
+            PrecioCodigoProducto precio = (PrecioCodigoProducto)grdPreciosCodigoProducto.Rows[e.RowIndex].DataBoundItem;
+            if (grdPreciosCodigoProducto.Columns[e.ColumnIndex] == grcCostoPrecioCodigoProducto || grdPreciosCodigoProducto.Columns[e.ColumnIndex] == grcPorcentajeUtilidadPrecioCodigoProducto)
+            {
+                precio.Utilidad = Math.Round(precio.Costo * precio.PorcentajeUtilidad / 100, _Parametros.Numero_Decimales_Precios, MidpointRounding.AwayFromZero);
+                precio.Precio = precio.Costo + precio.Utilidad;
+                grdPreciosCodigoProducto.Refresh();
+            }
+        }
+
+        #endregion
+
+        #region "Costos de la caja"
+
+        /// <summary>
+        /// The box: its cost with VAT, the utility of its margin and its price.
+        /// </summary>
+        private void CalcularCaja()
+        {
+            decimal costo, porcentaje, iva = 0;
+            decimal.TryParse(txtCostoCaja.Text, out costo);
+            decimal.TryParse(txtPorcentajeUtilidadCaja.Text, out porcentaje);
+            ImpuestoValorAgregado impuesto = cboImpuestoValorAgregado.SelectedItem as ImpuestoValorAgregado;
+            if (impuesto != null) iva = impuesto.Porcentaje;
+            decimal costoMasIva = Math.Round(costo * (1 + iva / 100), _Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero);
+            decimal utilidad = Math.Round(costoMasIva * porcentaje / 100, _Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero);
+            txtCostoCajaMasIVA.Text = costoMasIva.ToString();
+            txtUtilidadCaja.Text = utilidad.ToString();
+            txtPrecioCaja.Text = Math.Round(costoMasIva + utilidad, _Parametros.Numero_Decimales_Precios, MidpointRounding.AwayFromZero).ToString();
+        }
+
+        private void txtCostoCaja_TextChanged(object sender, EventArgs e) { CalcularCaja(); }
+        private void txtPorcentajeUtilidadCaja_TextChanged(object sender, EventArgs e) { CalcularCaja(); }
+        private void cboImpuestoValorAgregado_SelectedIndexChanged(object sender, EventArgs e) { CalcularCaja(); }
+
+        /// <summary>
+        /// The units of the box are those of the code being edited.
+        /// </summary>
+        private void txtUnidadesCaja_TextChanged(object sender, EventArgs e)
+        {
+            decimal unidades;
+            if (grdCodigosProductos.CurrentRow != null && grdCodigosProductos.CurrentRow.Index < _CodigosProducto.Count && decimal.TryParse(txtUnidadesCaja.Text, out unidades))
+                _CodigosProducto[grdCodigosProductos.CurrentRow.Index].UnidadesCaja = unidades;
+        }
+
+        #endregion
+
+        #region "Eventos"
+
+        private void btnNuevo_Click(object sender, EventArgs e) { AgregarProducto(); }
+        private void tsiAgregarProducto_Click(object sender, EventArgs e) { AgregarProducto(); }
+        private void btnGuardar_Click(object sender, EventArgs e) { Guardar(); }
+        private void tsiEliminarProducto_Click(object sender, EventArgs e) { EliminarProducto(); }
+        private void tsiBuscarProducto_Click(object sender, EventArgs e) { mnuBuscarProducto_Click(sender, e); }
+        private void tsiModificarProducto_Click(object sender, EventArgs e) { btnModificar_Click(sender, e); }
+        private void tsiAgregarDescuento_Click(object sender, EventArgs e) { AgregarDescuento(); }
+        private void btnNext_Click(object sender, EventArgs e) { BuscarSiguiente(ProductoId); }
+        private void btnBefore_Click(object sender, EventArgs e) { BuscarAnterior(ProductoId); }
+
+        private void btnModificar_Click(object sender, EventArgs e)
+        {
+            if (!(ProductoId > 0)) return;
+            Modo = Modo.Modificar;
+            SettingBotones(2);
+            SettingCampos(3, 0);
+            SettingActualizacionListaVenta();
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            Modo = Modo.Consultar;
+            if (ProductoId > 0)
+            {
+                BuscarProducto(ProductoId);
+                return;
+            }
+            SettingCampos(0, 0);
+            SettingCampos(2, 0);
+            SettingBotones(3);
+        }
+
+        /// <summary>
+        /// Searches a product by the code typed, or by the name typed, in the product look-up.
+        /// </summary>
+        private void BuscarProducto(int orden, string cadena)
+        {
+            try
+            {
+                if (Modo == Modo.Nuevo || Modo == Modo.Modificar) return;
+                Ixmezo.Negocio.Winforms.frmConsultaProducto consulta = new Ixmezo.Negocio.Winforms.frmConsultaProducto(orden, cadena);
+                consulta.ShowDialog();
+                if (consulta.OkReturn)
+                    BuscarProducto(Convert.ToInt32(consulta.ValReturn));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnBuscarProducto_Click(object sender, EventArgs e) { BuscarProducto(1, txtCodigoProducto.Text); }
+        private void btnBuscarProductoPorNombre_Click(object sender, EventArgs e) { BuscarProducto(2, txtNombre.Text); }
+
+        private void txtCodigoProducto_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return) BuscarProducto(1, txtCodigoProducto.Text);
+        }
+
+        private void txtNombre_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return) BuscarProducto(2, txtNombre.Text);
+        }
+
+        /// <summary>
+        /// While a new product is entered its first code follows the code typed.
+        /// </summary>
+        private void txtCodigoProducto_TextChanged(object sender, EventArgs e)
+        {
+            if (Modo == Modo.Nuevo && _CodigosProducto.Count > 0)
+            {
+                _CodigosProducto[0].Codigo = txtCodigoProducto.Text;
+                _BindingSourceCodigosProducto.ResetBindings(false);
+            }
+        }
+
+        private void txtNombre_TextChanged(object sender, EventArgs e)
+        {
+            if (Modo == Modo.Nuevo || Modo == Modo.Modificar)
+            {
+                foreach (CodigoProducto codigoProducto in _CodigosProducto)
+                    codigoProducto.Nombre = txtNombre.Text;
+                _BindingSourceCodigosProducto.ResetBindings(false);
+            }
+        }
+
+        private void tabProducto_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabProducto.SelectedTab == tabPage1) grdCodigosProductos_SelectionChanged(sender, e);
+        }
+
+        private void tsiEliminarClasificacion_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cboClases.SelectedValue == null) return;
+                if (MessageBox.Show("¿Desea eliminar la clase " + cboClases.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                ClasesProducto.Get().Eliminar(Convert.ToInt32(cboClases.SelectedValue));
+                cboLineas_SelectedIndexChanged(sender, e);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void tsiGenerarCodigoBarras_Click(object sender, EventArgs e)
+        {
+            if (ProductoId > 0) new Ixmezo.Winforms.Sistema.frmConsultaCodigoBarrasProducto(ProductoId).ShowDialog();
+        }
+
+        private void LnkVerImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new Ixmezo.Winforms.Sistema.frmConsultaImagenProducto(ProductoId, LoadImagen, pctImagen.ImageLocation, txtNombre.Text).Show();
+        }
+
+        private void btnBuscaCuentaContable_Click(object sender, EventArgs e) { BuscarCuentaContable(txtCodigoCuentaContable, txtNombreCuentaContable, ref CuentaContableId); }
+        private void btnBuscaCuentaContableIngresos_Click(object sender, EventArgs e) { BuscarCuentaContable(txtCodigoCuentaContableIngresos, txtNombreCuentaContableIngresos, ref CuentaContableIngresosId); }
+        private void btnBuscaCuentaContableEgresos_Click(object sender, EventArgs e) { BuscarCuentaContable(txtCodigoCuentaContableEgresos, txtNombreCuentaContableEgresos, ref CuentaContableEgresosId); }
+
+        private void btnQuitarCuentaContableIngresos_Click(object sender, EventArgs e)
+        {
+            CuentaContableIngresosId = MostrarCuentaContable(0, txtCodigoCuentaContableIngresos, txtNombreCuentaContableIngresos);
+        }
+
+        private void btnQuitarCuentaContableEgresos_Click(object sender, EventArgs e)
+        {
+            CuentaContableEgresosId = MostrarCuentaContable(0, txtCodigoCuentaContableEgresos, txtNombreCuentaContableEgresos);
+        }
+
+        private void cboActualizarPrecioAutomaticamente_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (Convert.ToBoolean(cboActualizarPrecioAutomaticamente.Tag)) SettingActualizacionListaVenta();
+        }
+
+        private void cboTipoCosteo_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SettingCostoPredeterminado(cboCostoPredeterminado.SelectedIndex);
+        }
+
+        private void cboTipoDescuento_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            lbltipodescuento.Text = ProductoId > 0 ? cboTipoDescuento.Text : "CANTIDAD";
+        }
+
+        private void cboUnidadesReportes_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboUnidadesReportes.SelectedValue != null) UnidadMedidaId = Convert.ToInt32(cboUnidadesReportes.SelectedValue);
+        }
+
+        private void txtCostoUltimaCompra_TextChanged(object sender, EventArgs e)
+        {
+            txtCostoUltimaCompraPrecios.Text = txtCostoUltimaCompra.Text;
+        }
+
+        private void txtCostoUltimaCompraPrecios_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return) txtCostoUltimaCompraPrecios_Validated(sender, e);
+        }
+
+        private void txtCostoUltimaCompraPrecios_Validated(object sender, EventArgs e)
+        {
+            txtCostoUltimaCompra.Text = txtCostoUltimaCompraPrecios.Text;
+            SettingGridPrecios();
+        }
+
+        private void txtStockMinimo_Validated(object sender, EventArgs e)
+        {
+            if (_StockBodegas.Count > 0) _StockBodegas[cboBodegasStock.SelectedIndex].StockMinimo = Convert.ToDecimal(txtStockMinimo.Text);
+        }
+
+        private void txtStockMaximo_Validated(object sender, EventArgs e)
+        {
+            if (_StockBodegas.Count > 0) _StockBodegas[cboBodegasStock.SelectedIndex].StockMaximo = Convert.ToDecimal(txtStockMaximo.Text);
+        }
+
+        private void txtCodigodelProveedor_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData != Keys.Return) return;
+            Ixmezo.Negocio.Winforms.frmConsultaTercero consulta = new Ixmezo.Negocio.Winforms.frmConsultaTercero(1, txtCodigodelProveedor.Text);
+            consulta.ShowDialog();
+            if (consulta.OkReturn)
+                foreach (Tercero tercero in Terceros.Get().Consultar(Convert.ToInt32(consulta.ValReturn)))
+                    txtNombreProveedor.Text = tercero.Nombre;
+        }
+
+        private void LnkCambiarImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (odlgImgFile.ShowDialog() != DialogResult.OK) return;
+            UbicacionImagen = odlgImgFile.FileName;
+            pctImagen.ImageLocation = UbicacionImagen;
+            HayImagen = true;
+            LoadImagen = true;
+        }
+
+        private void LnkQuitarImagenLink_Clicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            pctImagen.Image = null;
+            pctImagen.ImageLocation = null;
+            UbicacionImagen = null;
+            HayImagen = false;
+            LoadImagen = false;
+        }
+
+        private void label26_Click(object sender, EventArgs e)
+        {
+            cboUnidadesBasicas.Focus();
+        }
+
+        private void grdPrecios_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) { EditgrdPrecios = true; }
+        private void grdPrecios_SelectionChanged(object sender, EventArgs e) { ConsultarDescuentos(); }
+        private void grdPrecios_DataError(object sender, DataGridViewDataErrorEventArgs e) { e.Cancel = true; }
+        private void grdDescuentos_DataError(object sender, DataGridViewDataErrorEventArgs e) { e.Cancel = true; }
+
+        private void grdPrecios_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(ValidarPrecios);
+            e.Control.KeyPress += new KeyPressEventHandler(ValidarPrecios);
+        }
+
+        private void grdDescuentos_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(ValidarDescuentos);
+            e.Control.KeyPress += new KeyPressEventHandler(ValidarDescuentos);
+        }
+
+        private void grdPrecios_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            decimal numero;
+            if (Modo == Modo.Modificar && decimal.TryParse(e.FormattedValue.ToString(), out numero))
+                SettingValoresPrecios(e.RowIndex, e.ColumnIndex, numero);
+        }
+
+        private void grdDescuentos_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            decimal numero;
+            if (Modo == Modo.Modificar && decimal.TryParse(e.FormattedValue.ToString(), out numero))
+                SettingValoresDescuentos(e.RowIndex, e.ColumnIndex, numero);
+        }
+
+        #endregion
+
+        #region "Herramientas"
+
+        /// <summary>
+        /// Sets one column of every product of the line, or of its class where one is chosen.
+        /// </summary>
+        private void ActualizarProductos(string campo, object valor)
+        {
+            try
+            {
+                LineaId = Convert.ToInt32(cboLineas.SelectedValue);
+                ClaseId = cboClases.SelectedValue == null ? 0 : Convert.ToInt32(cboClases.SelectedValue);
+                Productos.Get().Modificar(LineaId, ClaseId, campo, valor);
+                if (ProductoId > 0) BuscarProducto(ProductoId);
+                MessageBox.Show("Registros actualizados satisfactoriamente.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnUpdateToolsImpuesto_Click(object sender, EventArgs e) { ActualizarProductos("IVA", cboToolsImpuesto.SelectedValue); }
+        private void btnUpdateToolsFacturarSinStock_Click(object sender, EventArgs e) { ActualizarProductos("FacturarSinStock", cboToolsFacturarSinStock.SelectedValue); }
+        private void btnUpdateToolsActualizarPrecioAutomaticamente_Click(object sender, EventArgs e) { ActualizarProductos("ActualizarAutomaticamentePrecio", cboToolsActualizarPrecioAutomaticamente.SelectedValue); }
+        private void btnUpdateToolsCostoPredeterminado_Click(object sender, EventArgs e) { ActualizarProductos("CostoPredeterminado", cboToolsCostoPredeterminado.SelectedIndex == 0 ? "P" : "U"); }
+        private void btnUpdateToolsPermitirFraccionUnidad_Click(object sender, EventArgs e) { ActualizarProductos("PermitirFraccionUnidad", cboToolsPermitirFraccionUnidad.SelectedValue); }
+        private void btnUpdateToolsPermitirFraccionBulto_Click(object sender, EventArgs e) { ActualizarProductos("PermitirFraccionBulto", cboToolsPermitirFraccionBulto.SelectedValue); }
+        private void btnUpdateToolsUnidadesCaja_Click(object sender, EventArgs e) { ActualizarProductos("UnidadesBulto", Convert.ToDecimal(txtToolsUnidadesCaja.Text)); }
+        private void btnUpdateConceptoRetencion_Click(object sender, EventArgs e) { ActualizarProductos("ConceptoRetencionImpuestoRentaId", cboToolsConceptoRetencion.SelectedValue); }
+        private void btnUpdateToolsActivo_Click(object sender, EventArgs e) { ActualizarProductos("Activo", cboToolsActivo.SelectedValue); }
+        private void btnUpdateToolsSeries_Click(object sender, EventArgs e) { ActualizarProductos("GestionarSeries", cboToolsSeries.SelectedValue); }
+
+        /// <summary>
+        /// Sets the minimum or maximum stock, in the warehouse chosen, of each product of the class chosen.
+        /// </summary>
+        private void ActualizarStock(bool minimo, decimal valor)
+        {
+            try
+            {
+                if (cboToolsBodegaStockMinimoMaximo.SelectedValue == null || cboClases.SelectedValue == null)
+                {
+                    MessageBox.Show("Seleccione una bodega y una clase.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                int bodegaId = Convert.ToInt32(cboToolsBodegaStockMinimoMaximo.SelectedValue);
+                foreach (Producto producto in Productos.Get().ConsultarPorClaseProducto(Convert.ToInt32(cboClases.SelectedValue)))
+                    foreach (Ixmezo.Clases.StockBodegas stock in Productos.Get().ConsultarStockBodegas(producto.ProductoId))
+                        if (stock.BodegaId == bodegaId)
+                            Ixmezo.Datos.Async.Inventario.StockBodegas.Get().ModificarMinimoMaximo(stock.StockBodegaId, minimo ? valor : stock.StockMinimo, minimo ? stock.StockMaximo : valor);
+                MessageBox.Show("Registros actualizados satisfactoriamente.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnUpdateToolsStockMinimo_Click(object sender, EventArgs e) { ActualizarStock(true, Convert.ToDecimal(txtToolsStockMinimo.Text)); }
+        private void btnUpdateToolsStockMaximo_Click(object sender, EventArgs e) { ActualizarStock(false, Convert.ToDecimal(txtToolsStockMaximo.Text)); }
+
+        #endregion
     }
 }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCodigosProductoConsultarPorCodigoProducto`(IN _CodigoProductoId INT)
+BEGIN
+    SELECT CodigoProductoId, ProductoId, Codigo, Nombre, UnidadesCaja FROM CodigoProducto WHERE CodigoProductoId = _CodigoProductoId;
+END
