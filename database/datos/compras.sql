@@ -31,9 +31,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11011, 13, 'compras_nota_debito_modificar', 'Modificar Nota de Débito de Costo o Gasto', 'Modificar Nota de Débito de Costo o Gasto', 11000, 2, 11, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
--- Non-deductible purchases: numbered at the company's one emission point, and their menu rows
--- (invoice and sales note with inventory, then of cost or expense).
+-- Non-deductible purchases: numbered at the company's one emission point, and their menu row.
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
-  (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
-  (11021, 13, 'compras_nota_venta_no_deducible', 'Nota de Venta No Deducible', 'Nota de Venta No Deducible', 11000, 2, 21, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S');
+  (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S');

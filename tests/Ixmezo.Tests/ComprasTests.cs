@@ -767,14 +767,13 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
 
         /// <summary>
         /// The non-deductible purchase screen, opened on an invoice as its menu row opens it, saves
-        /// through its payment window the supplier's invoice at the non-deductible emission point,
-        /// with the goods in stock and the payable of its total.
+        /// through its payment window the supplier's invoice on credit, with the goods in stock and
+        /// the payable of its total.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraNoDeducibleGuardaLaFacturaConSuStockYSuCuentaPorPagar()
         {
             decimal stock = Stock(Gravado);
-            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
             List<string> mensajes;
@@ -784,13 +783,42 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
                     llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
             }
-            int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
-            Assert.True(compraId > ultima, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { "¿Desea guardar este documento?" }, mensajes);
+            int compraId = Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
-            Assert.Equal(new object[] { Proveedor, "5101", 57.50M, Variables.Parametros.Punto_Emision_Compras_No_Deducibles },
-                new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total, compra.PuntoEmisionId });
+            Assert.Equal(new object[] { Proveedor, "5101", 57.50M }, new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total });
             Assert.Equal(stock + 10, Stock(Gravado));
             Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
+        }
+
+        /// <summary>
+        /// What makes a purchase non-deductible is where it is filed: the screen moves it from the
+        /// user's emission point to the one the company keeps for non-deductible purchases, whose
+        /// numbering the purchase takes.
+        /// </summary>
+        [Fact]
+        public void UnaCompraNoDeducibleSeNumeraEnElPuntoDeEmisionDeLasNoDeducibles()
+        {
+            Ejecutar(@"REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'NO DEDUCIBLES', '002', 'N');
+INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion)
+  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;");
+            int puntoEmision = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
+            Variables.Parametros.Punto_Emision_Compras_No_Deducibles = 2;
+            try
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                    GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5102", null,
+                        llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
+                Assert.Equal(new object[] { "5102", 2, "001002", 41 }, new object[] { compra.NumeroReferencia, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+            }
+            finally
+            {
+                Variables.Parametros.Punto_Emision_Compras_No_Deducibles = puntoEmision;
+                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;");
+            }
         }
 
         /// <summary>
