@@ -552,6 +552,46 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        /// <summary>
+        /// The dates and the tax support a purchase of cost or expense takes from its window, the
+        /// differentiated base and VAT it shows, and the tourism VAT regime it may be filed under.
+        /// </summary>
+        public void AsignarFechaContabilizacion(DateTime fechaContabilizacion)
+        {
+            FechaContabilizacion = fechaContabilizacion;
+        }
+
+        public void AsignarFechaCaducidadReferencia(DateTime fechaCaducidadReferencia)
+        {
+            FechaCaducidadReferencia = fechaCaducidadReferencia;
+            _Retencion.FechaCaducidadReferencia = fechaCaducidadReferencia;
+        }
+
+        public void AsignarFechaVencimiento(DateTime fechaVencimiento)
+        {
+            FechaVencimiento = fechaVencimiento;
+        }
+
+        public void AsignarSustentoTributario(int sustentoTributarioId)
+        {
+            SustentoTributarioId = sustentoTributarioId;
+        }
+
+        public void AsignarGravadosDiferenciado(decimal gravadosDiferenciado)
+        {
+            GravadosDiferenciado = gravadosDiferenciado;
+        }
+
+        public void AsignarIVADiferenciado(decimal ivaDiferenciado)
+        {
+            IVADiferenciado = ivaDiferenciado;
+        }
+
+        public void ConfigurarIVATurismo(bool turismo)
+        {
+            RegimenIVA = turismo ? "TURISMO" : "";
+        }
+
         public void AsignarNumeroReferencia(string numeroReferencia)
         {
             try
