@@ -8,7 +8,8 @@ INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) V
   (5, '05', 'NOTA DE DEBITO'),
   (7, '07', 'COMPROBANTE DE RETENCION'),
   (15, '15', 'COMPROBANTE DE VENTA EMITIDO EN EL EXTERIOR'),
-  (41, '41', 'COMPROBANTE DE VENTA EMITIDO POR REEMBOLSO');
+  (41, '41', 'COMPROBANTE DE VENTA EMITIDO POR REEMBOLSO'),
+  (42, '42', 'DOCUMENTO DE RETENCION PRESUNTIVA');
 -- The purchase type a new purchase is filed under (the entry screens require one).
 INSERT IGNORE INTO `TipoCompra` (`TipoCompraId`, `Codigo`, `Nombre`) VALUES (1, '01', 'COMPRA LOCAL');
 -- The accounting processes of the purchase documents, left unposted until the company gives them
@@ -35,6 +36,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11012, 13, 'compras_factura_gasto', 'Factura de Costo o Gasto', 'Factura de Costo o Gasto', 11000, 2, 12, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
   (11013, 13, 'compras_nota_venta_gasto', 'Nota de Venta de Costo o Gasto', 'Nota de Venta de Costo o Gasto', 11000, 2, 13, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S'),
   (11014, 13, 'compras_liquidacion_gasto', 'Liquidación de Costo o Gasto', 'Liquidación de Costo o Gasto', 11000, 2, 14, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:9;MODO:AGREGAR', 'S'),
+  (11015, 13, 'compras_presuntiva', 'Compra Presuntiva', 'Compra Presuntiva', 11000, 2, 15, 'Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
 -- Non-deductible purchases: numbered at the company's one emission point, and their menu row.

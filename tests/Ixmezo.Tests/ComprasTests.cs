@@ -891,6 +891,40 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
         }
 
         /// <summary>
+        /// The presumptive purchase (menu "Compra Presuntiva") has no supplier's document of its own
+        /// and always carries its withholding voucher: it is stored as an expense of the amount typed
+        /// with its VAT, with the account lines of its grid in its journal entry and a payable of its
+        /// total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPresuntivaGuardaSuAsientoYSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Especial.ToString(), 0 })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA PRESUNTIVA DE PRUEBA";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "999999";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7601";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "9999999999";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 8.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.20M, Haber = 0.00M });
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarRetencion").PerformClick(),
+                    (Ixmezo.Winforms.Compras.frmEdicionRetencionImpuestoPresuntiva retencion) => retencion.AcceptButton.PerformClick()));
+                Control<CheckBox>(pantalla, "chkValidarIdentificacion").Checked = false;
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE TerceroId = " + Especial + " AND SerieReferencia = '999999'"))).Single();
+            Assert.Equal(new object[] { "S", 9.20M }, new object[] { compra.Gasto, compra.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+            Assert.Equal(new[] { 9.20M, 9.20M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento) });
+            Assert.Equal(9.20M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Total);
+        }
+
+        /// <summary>
         /// A saved invoice is read back in its view; the annul screen annuls it, so that the view shows
         /// it annulled, and the restore screen brings it back.
         /// </summary>

@@ -27,6 +27,13 @@ namespace Ixmezo.Negocio.Sistema
         /// table (invoice, the sales note as FacturaCompraServicio, settlement) and the notes.
         /// </summary>
         public const int FacturaCompraServicio = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+
+        /// <summary>
+        /// The purchase documents the presumptive purchase screen tells apart.
+        /// </summary>
+        public const int CompraFactura = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA;
+        public const int CompraNotaVenta = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+        public const int CompraLiquidacion = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
         public const int LiquidacionCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
         public const int NotaCreditoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
         public const int NotaDebitoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;

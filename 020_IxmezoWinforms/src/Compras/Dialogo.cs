@@ -8,7 +8,7 @@ namespace Ixmezo.Winforms.Compras
     /// <summary>
     /// The layout of the purchase dialogs that no designer file held: one row per field, its label
     /// on the left and its control beside it, then Aceptar (the form's AcceptButton) and Cancelar;
-    /// or a read-only grid of rows and Cerrar.
+    /// or a read-only grid of rows and Cerrar; the fields of the purchase screens in columns.
     /// </summary>
     internal static class Dialogo
     {
@@ -49,6 +49,28 @@ namespace Ixmezo.Winforms.Compras
             formulario.Text = titulo;
             formulario.ResumeLayout(false);
             return grdDetalle;
+        }
+
+        /// <summary>
+        /// A field of the purchase screens no designer file held: its label and its control, in a
+        /// column of label and field pairs.
+        /// </summary>
+        internal static void Poner(this Control contenedor, string etiqueta, Control control, int columna, int fila)
+        {
+            contenedor.Controls.Add(new Controles.Label { Text = etiqueta, Location = new Point(8 + columna * 250, 32 + fila * 28), Size = new Size(110, 18) });
+            control.Location = new Point(120 + columna * 250, 30 + fila * 28);
+            control.Width = 125;
+            contenedor.Controls.Add(control);
+        }
+
+        /// <summary>
+        /// A check box or button of the purchase screens, alone in its row.
+        /// </summary>
+        internal static void Marcar(this Control contenedor, Control control, int columna, int fila)
+        {
+            control.Location = new Point(8 + columna * 250, 30 + fila * 28);
+            control.Width = 200;
+            contenedor.Controls.Add(control);
         }
 
         internal static void Error(Exception ex)

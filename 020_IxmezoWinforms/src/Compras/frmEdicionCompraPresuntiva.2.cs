@@ -12,7 +12,9 @@ using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Clases;
-using Ixmezo.Reportes.Crystal;
+using DateTime = System.DateTime;
+using Tercero = Ixmezo.Entidades.Tercero;
+using DetalleRetencionImpuestoRenta = Ixmezo.Clases.DetalleRetencionImpuestoRenta;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -1,14 +1,10 @@
 using Ixmezo.Clases;
-using Pandora.Configuracion.Auxiliares;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
-using Ixmezo.Negocio.Herramientas;
-using Ixmezo.Negocio.Java.Caches;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Utilitarios;
-using Ixmezo.Utilitarios.Negocio;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -212,7 +212,7 @@ namespace Ixmezo.Winforms.Compras
                 txtFechaLiquidacion.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
                 this.grdDetalle.Compra = this._Compra;
                 this.grdDetalle.ConfigurarControles(true, false);
-                FacturaElectronicaRecibida facturaElectronicaRecibida = Negocio.Sistema.ComprobantesElectronicos.Get().CargarDatosFactura(comprobantesElectronicosRecibidos.ClaveAcceso);
+                FacturaElectronicaRecibida facturaElectronicaRecibida = Negocio.ComprobantesElectronicos.Get().CargarDatosFactura(comprobantesElectronicosRecibidos.ClaveAcceso);
                 this.BuscarTercero(facturaElectronicaRecibida.TerceroId.ToString(), 0);
                 this.txtFechaEmision.Text = facturaElectronicaRecibida.FechaEmision.ToShortDateString();
                 this.txtSerieReferencia.Text = facturaElectronicaRecibida.Serie;

@@ -8,8 +8,10 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Negocio.Sistema;
 using DateTime = Ixmezo.Negocio.Sistema.DateTime;
-using Number = Ixmezo.Negocio.Sistema.Number;
-using Calculo = Ixmezo.Negocio.Calculo;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using LibroBanco = Ixmezo.Entidades.LibroBanco;
 using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Compras;
@@ -18,10 +20,7 @@ using Ixmezo.Negocio.Banco;
 using Ixmezo.Mensajes;
 using Ixmezo.Actualizacion;
 using Ixmezo.Winforms.Caja;
-using Ixmezo.Negocio.Actualizacion;
 using Ixmezo.Diagnostico;
-using Ixmezo.Mensajes.Desarrollador;
-using Ixmezo.Mensajes.Cliente;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -2242,6 +2242,36 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        public void AsignarTipoCompra(int tipoCompraId)
+        {
+            TipoCompraId = tipoCompraId;
+        }
+
+        /// <summary>
+        /// An electronic purchase builds its reference authorisation (GenerarNumeroAutorizacionReferencia).
+        /// </summary>
+        public bool GenerarAutorizacion
+        {
+            get { return CompraElectronica; }
+        }
+
+        /// <summary>
+        /// The journal entry of the purchase, when it has one.
+        /// </summary>
+        public Entidades.LibroDiario LibroDiario
+        {
+            get
+            {
+                List<Entidades.LibroDiario> diarios = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(CompraId);
+                return diarios.Count > 0 ? diarios[0] : null;
+            }
+        }
+
+        public bool ExisteLibroDiario
+        {
+            get { return LibroDiario != null; }
+        }
+
         public void AsignarNoObjeto(decimal noObjeto)
         {
             NoObjeto = noObjeto;

@@ -899,6 +899,14 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// A presumptive purchase is a purchase of cost or expense.
+        /// </summary>
+        public int GuardarPresuntiva(Modo modo, Compra compra)
+        {
+            return Guardar(modo, compra);
+        }
+
+        /// <summary>
         /// Stores a purchase of cost or expense: numbered on its emission point, its payable, its
         /// withholding voucher when it is to be saved (or its income tax concept when it is not
         /// subject to withholding) in one transaction; then its journal entry (the rules of the
