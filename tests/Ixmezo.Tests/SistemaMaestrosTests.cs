@@ -374,7 +374,7 @@ namespace Ixmezo.Tests
             int componenteId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-KIT-C', 'TORNILLO DEL KIT', 1, 'S', 'Fisico')");
             int claseId;
             Form pantalla;
-            var mensajes = AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto(), "KI", "JUEGO KIT", null, out claseId, out pantalla, maestro =>
+            var mensajes = AgregarEnPantalla(() => AbrirGestionProductos("N", "N"), "KI", "JUEGO KIT", null, out claseId, out pantalla, maestro =>
             {
                 var pestanas = Control<TabControl>(maestro, "tabProducto");
                 pestanas.SelectedTab = Control<TabPage>(maestro, "tabComponentesKit");
@@ -396,10 +396,27 @@ namespace Ixmezo.Tests
                 Control<ComboBox>(maestro, "cboKit").SelectedValue = "S";
             });
 
+            Assert.IsType<Ixmezo.Winforms.Sistema.frmMaestroProducto>(pantalla);
             object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'JUEGO KIT' AND Kit = 'S' AND ClaseProductoId = " + claseId);
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(componenteId, Convert.ToInt32(Leer("SELECT ComponenteId FROM ProductoKit WHERE ProductoId = " + productoId)));
             Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM ProductoKit WHERE ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// The product master the toolbar button "Gestión de productos" of the main window opens with these parameters:
+        /// additional codes managed, products kept per establishment.
+        /// </summary>
+        static Form AbrirGestionProductos(string codigosAdicionales, string porEstablecimientos)
+        {
+            Variables.Parametros.Gesionar_Codigos_Adicionales_Producto = codigosAdicionales;
+            Variables.Parametros.Gestionar_Productos_Por_Establecimientos = porEstablecimientos;
+            // As Program.Main sets it before Login: the version of a start without Pandora.xml.
+            Variables.VersionAplicacion = new Version("0.0.0.0");
+            var main = new MainForm();
+            main.Show();
+            typeof(MainForm).GetMethod("TsbProductosClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+            return main.dockPanel.Documents.OfType<Form>().Last();
         }
 
         /// <summary>
@@ -410,7 +427,8 @@ namespace Ixmezo.Tests
         {
             int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
             int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
-            Form pantalla = new Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos();
+            Form pantalla = AbrirGestionProductos("S", "N");
+            Assert.IsType<Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos>(pantalla);
             Pulsar(pantalla, "btnNuevo");
             Control<ComboBox>(pantalla, "cboLineas").SelectedValue = lineaId;
             Control<ComboBox>(pantalla, "cboClases").SelectedValue = claseId;
