@@ -14,14 +14,12 @@ using Ixmezo.Winforms.Formularios;
 using Producto = Ixmezo.Entidades.Producto;
 using DocumentoCatalogo = Ixmezo.Configuracion.Entidades.DocumentoCatalogo;
 using FormaPago = Ixmezo.Entidades.FormaPago;
-using ListaDetalle = Ixmezo.Configuracion.Entidades.ListaDetalle;
 using Label = Ixmezo.Winforms.Controles.Label;
 using TextBox = Ixmezo.Winforms.Controles.TextBox;
 using ComboBox = Ixmezo.Winforms.Controles.ComboBox;
 using Venta = Ixmezo.Negocio.Ventas.Venta;
 using Ixmezo.Anexos;
 using Producto_ = Ixmezo.Clases.Productos;
-using ProductoInventarioDatos = Ixmezo.Entidades.ProductoInventarioDatos;
 using Ixmezo.Mensajes;
 
 namespace Ixmezo.Winforms.Ventas

@@ -8,6 +8,7 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Sistema;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
 
 namespace Ixmezo.Winforms.Ventas
 {

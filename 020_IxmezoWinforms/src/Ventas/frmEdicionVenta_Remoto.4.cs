@@ -7,6 +7,8 @@ using System.Drawing;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Ventas
 {

@@ -16,6 +16,9 @@ using Ixmezo.Negocio.CuentasPorCobrar;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Reportes;
 using Ixmezo.Mensajes;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using CuentaPorCobrar = Ixmezo.Entidades.CuentaPorCobrar;
+using Xml = Ixmezo.Configuracion.Xml;
 
 
 namespace Ixmezo.Winforms.Ventas

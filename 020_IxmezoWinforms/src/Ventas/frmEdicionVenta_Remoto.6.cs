@@ -7,6 +7,9 @@ using Ixmezo.Entidades;
 using Ixmezo.Negocio.Inventario;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Ventas;
+using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using PesoBascula = Ixmezo.Entidades.PesoBascula;
 
 namespace Ixmezo.Winforms.Ventas
 {
@@ -277,7 +280,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 // The verification window receives this same sale object, with every header field
                 // assigned above.
-                Ixmezo.Winforms.Ventas.frmVerifcarDocumento ventana = new Winforms.Ventas.frmVerifcarDocumento(_Venta);
+                Ixmezo.Winforms.frmVerifcarDocumento ventana = new Winforms.frmVerifcarDocumento(_Venta);
                 ventana.ShowDialog();
             }
             catch (Exception ex)

@@ -18,6 +18,7 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Clases;
 using System.Net.Security;
 using System.Net.Sockets;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {
