@@ -507,6 +507,15 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The restaurant sale screen (menu "Factura de Restaurante") issues the invoice.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
+        {
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
         /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
         /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
         /// much less.

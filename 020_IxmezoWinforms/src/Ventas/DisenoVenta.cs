@@ -88,6 +88,8 @@ namespace Ixmezo.Winforms.Ventas
                 numero.NumericScaleOnLostFocus = 0;
             }
             if (control("chkProcesarInventario") is CheckBox procesarInventario) procesarInventario.Checked = true;
+            // The documents a screen with a document choice issues, by index.
+            if (control("CboDocumento") is ComboBox documento) documento.Items.AddRange(new object[] { "Nota de Venta", "Factura" });
         }
     }
 }

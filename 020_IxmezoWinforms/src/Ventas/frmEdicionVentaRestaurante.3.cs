@@ -10,14 +10,14 @@ namespace Ixmezo.Winforms.Ventas
     using Ixmezo.Entidades;
     using Ixmezo.Negocio.Winforms;
     using System.Collections.Generic;
-    using Reportes = Ixmezo.Negocio.Reportes.Reportes;
     using Ixmezo.Negocio.Ventas;
     using Ixmezo.Clases;
     using Ixmezo.Negocio.Sistema.Validaciones;
-    using Correos = Ixmezo.Anexos.Correos.Correo;
     using Ixmezo.Entorno;
     using Ixmezo.Winforms.Compras;
-    using Helpers = Ixmezo.Winforms.Reportes.Helpers;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
+    using Tercero = Ixmezo.Entidades.Tercero;
+    using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
     public partial class frmEdicionVentaRestaurante : Ixmezo.Winforms.Formularios.Edicion
     {
@@ -427,7 +427,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 bool mostrarmensaje = false;
                 int mostrarregistro = 0;
-                Tercero _Tercero = _Venta.BuscarTercero(cadbus, orden, out mostrarmensaje, out mostrarregistro);
+                Tercero _Tercero = _Venta.BuscarTercero(cadbus, orden, ref mostrarmensaje, ref mostrarregistro);
 
                 if (_Tercero != null)
                 {

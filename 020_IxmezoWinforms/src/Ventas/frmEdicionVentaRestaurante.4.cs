@@ -23,6 +23,9 @@ namespace Ixmezo.Winforms.Ventas
     using System.Linq;
     using System.Windows.Forms;
     using System.Xml;
+    using CuentaPorCobrar = Ixmezo.Entidades.CuentaPorCobrar;
+    using Remision = Ixmezo.Entidades.Remision;
+    using Tercero = Ixmezo.Entidades.Tercero;
 
     public partial class frmEdicionVentaRestaurante : Edicion
     {

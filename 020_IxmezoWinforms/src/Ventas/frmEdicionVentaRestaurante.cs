@@ -15,6 +15,8 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
+using Productos = Ixmezo.Clases.Productos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 
 namespace Ixmezo.Winforms.Ventas
