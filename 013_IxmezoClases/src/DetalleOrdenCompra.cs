@@ -3,7 +3,7 @@ using Ixmezo.Entidades;
 namespace Ixmezo.Clases
 {
     /// <summary>
-    /// One purchase order line; product code and name are always read from the attached Producto.
+    /// One purchase order line, with the code, name and unit of its product as the data layer reads them.
     /// </summary>
     public class DetalleOrdenCompra
     {
@@ -24,24 +24,17 @@ namespace Ixmezo.Clases
 
         public string CodigoProducto
         {
-            // The setter stores into a field the getter never reads, so assigning a code has no
-            // visible effect; set Producto instead.
-            get { return this._Producto.Codigo; }
+            get { return this._CodigoProducto; }
             set { this._CodigoProducto = value; }
         }
 
         public string NombreProducto
         {
-            // Same as CodigoProducto: reads come from Producto, writes are not returned.
-            get { return this._Producto.Nombre; }
+            get { return this._NombreProducto; }
             set { this._NombreProducto = value; }
         }
 
-        public string NombreUnidadMedida
-        {
-            // Always returns null.
-            get { return null; }
-        }
+        public string NombreUnidadMedida { get; set; }
 
         public decimal Cantidad { get; set; }
         public decimal CostoUnitario { get; set; }

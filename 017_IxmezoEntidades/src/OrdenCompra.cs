@@ -18,18 +18,10 @@ namespace Ixmezo.Entidades
         public int DocumentoId { get; set; }
         public int BodegaId { get; set; }
         public int FormaPagoId { get; set; }
-        /// <summary>
-        /// Nullable unlike the other keys, so an order can be stored with no third party; Tercero
-        /// is then null too.
-        /// </summary>
-        public Nullable<int> TerceroId { get; set; }
+        public int TerceroId { get; set; }
         public System.DateTime Fecha { get; set; }
         public System.DateTime Fechaemision { get; set; }
-        /// <summary>
-        /// Nullable so an order can exist before a number is assigned; code reading it must handle
-        /// null.
-        /// </summary>
-        public Nullable<long> Numero { get; set; }
+        public int Numero { get; set; }
         public string Anulado { get; set; }
         public string Concepto { get; set; }
         public decimal Total { get; set; }

@@ -31,3 +31,8 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11011, 13, 'compras_nota_debito_modificar', 'Modificar Nota de Débito de Costo o Gasto', 'Modificar Nota de Débito de Costo o Gasto', 11000, 2, 11, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+-- Purchase orders modified and listed, the inventory credit note, the unit-price correction and the
+-- purchase lists by production order and by transformation.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11060, 13, 'compras_orden_compra_modificar', 'Modificar Orden de Compra', 'Modificar Orden de Compra', 11000, 2, 60, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
+  (11061, 13, 'compras_ordenes_compra', 'Órdenes de Compra', 'Órdenes de Compra', 11000, 2, 61, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

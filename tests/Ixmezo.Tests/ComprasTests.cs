@@ -524,6 +524,57 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal("12.00|1.80|13.80|3.00", Valor("SELECT CONCAT(FORMAT(o.Subtotal, 2), '|', FORMAT(o.Impuesto, 2), '|', FORMAT(o.Total, 2), '|', FORMAT(SUM(d.Cantidad), 2)) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId));
             Assert.Equal(antes, Stock(Gravado));
         }
+
+        /// <summary>
+        /// A saved order of 3 taxed units at 4.00 is loaded by its number in the order's screen (menu
+        /// "Modificar Orden de Compra") with its line and totals, is listed among the orders of its
+        /// emission point (menu "Órdenes de Compra") and shows its line in its view.
+        /// </summary>
+        [Fact]
+        public void UnaOrdenGuardadaSeCargaConSusLineasYSeVeEnSuConsulta()
+        {
+            var orden = new OrdenCompra();
+            bool padron = false;
+            int terceroId = 0;
+            orden.BuscarTercero(Proveedor.ToString(), 0, ref padron, ref terceroId);
+            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Contado).Single());
+            orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single());
+            orden.AsignarCantidad(0, 3m);
+            orden.AsignarPrecioUnitario(0, 4.00m);
+            orden.Procesar();
+            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
+
+            Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario(Modo.Modificar)));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { 8, orden.Serie, orden.Numero })));
+                OrdenCompra cargada = Control<OrdenCompra>(pantalla, "_OrdenCompra");
+                Assert.Equal(ordenId, cargada.OrdenCompraId);
+                Assert.Equal("P001|3|4.00|13.80", cargada.Detalle[0].CodigoProducto + "|" + cargada.Detalle[0].Cantidad.GetValueOrDefault().ToString("0") + "|" + cargada.Detalle[0].PrecioUnitario.GetValueOrDefault().ToString("0.00") + "|" + cargada.Total.ToString("0.00"));
+            }
+
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra lista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra(); lista.Show(); }));
+            using (lista)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(lista, "cboPuntosEmision").SelectedValue = orden.PuntoEmisionId;
+                Control<Ixmezo.Winforms.Controles.DateBox>(lista, "txtFechaDesde").Text = orden.FechaEmision.ToShortDateString();
+                Control<Ixmezo.Winforms.Controles.DateBox>(lista, "txtFechaHasta").Text = orden.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(lista, "btnGenerar").PerformClick()));
+                var filas = lista.grdDetalle.Rows.Cast<DataGridViewRow>().Where(f => ((Ixmezo.Clases.ComprobantesOrdenesCompra)f.DataBoundItem).OrdenCompraId == ordenId).ToList();
+                Assert.Single(filas);
+                lista.grdDetalle.CurrentCell = filas[0].Cells[0];
+                Ixmezo.Winforms.Compras.frmConsultaOrdenCompra vista = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaOrdenCompra(ordenId, lista)));
+                using (vista)
+                {
+                    var detalle = Control<List<Ixmezo.Clases.DetalleOrdenCompra>>(vista, "_Detalle");
+                    Assert.Equal("P001|PRODUCTO GRAVADO|3", detalle.Single().CodigoProducto + "|" + detalle.Single().NombreProducto + "|" + detalle.Single().Cantidad.ToString("0"));
+                    Assert.False(string.IsNullOrEmpty(detalle.Single().NombreUnidadMedida));
+                }
+            }
+        }
     
 
         /// <summary>

@@ -122,9 +122,8 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
-        /// Loads the header of the order of a series and number for editing. Its saved lines are not
-        /// brought back: their row class (Clases.DetalleOrdenCompra) reads its product from an object
-        /// the data layer does not fill.
+        /// Loads the order of a series and number for editing, its saved lines priced again from their
+        /// products found by code.
         /// </summary>
         public bool Buscar(int documentoId, string serie, int numero)
         {
@@ -137,7 +136,9 @@ namespace Ixmezo.Negocio.Compras
                 }
                 Ixmezo.Entidades.OrdenCompra orden = ordenes[0];
                 _Compra.Limpiar();
-                _Compra.AsignarTercero(orden.TerceroId.GetValueOrDefault());
+                bool buscarEnPadron = false;
+                int terceroId = 0;
+                BuscarTercero(orden.TerceroId.ToString(), 0, ref buscarEnPadron, ref terceroId);
                 AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(orden.FormaPagoId)[0]);
                 AsignarPuntoEmision(orden.PuntoEmisionId);
                 AsignarFechaEmision(orden.FechaEmision);
@@ -149,7 +150,15 @@ namespace Ixmezo.Negocio.Compras
                 Autorizacion = orden.Autorizacion;
                 Concepto = orden.Concepto;
                 Notas = orden.Notas;
-                Totales();
+                List<Ixmezo.Clases.DetalleOrdenCompra> lineas = Ixmezo.Datos.Compras.DetalleOrdenCompra.Get().Consultar(orden.OrdenCompraId);
+                for (int i = 0; i < lineas.Count; i++)
+                {
+                    AsignarProducto(i, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(lineas[i].CodigoProducto, BodegaId)[0]);
+                    AsignarCantidad(i, lineas[i].Cantidad);
+                    AsignarPrecioUnitario(i, lineas[i].PrecioUnitario);
+                    AsignarSubtotalDescuento(i, lineas[i].SubtotalDescuento);
+                }
+                Procesar();
                 return true;
             }
             catch (Exception ex)

@@ -22,7 +22,7 @@ namespace Ixmezo.Negocio.Compras
         {
             try
             {
-                if (ordenCompra.TerceroId.GetValueOrDefault() <= 0) throw new NegocioException("Seleccione un proveedor.");
+                if (ordenCompra.TerceroId <= 0) throw new NegocioException("Seleccione un proveedor.");
                 if (ordenCompra.Detalle.FindAll(d => d.Seleccionado).Count == 0) throw new NegocioException("Ingrese un producto en el detalle.");
                 bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 if (modo == Ixmezo.Negocio.Sistema.Modo.Agregar)
@@ -60,6 +60,8 @@ namespace Ixmezo.Negocio.Compras
                     linea.CostoUnitario = d.CostoUnitario;
                     linea.PrecioUnitario = d.PrecioUnitario;
                     linea.PorcentajeIVA = d.PorcentajeIVA;
+                    linea.PrecioUnitario = d.PrecioUnitario;
+                    linea.PorcentajeIVA = d.PorcentajeIVA;
                     linea.IVAUnitario = d.IVAUnitario;
                     linea.PorcentajeDescuento = d.PorcentajeDescuento;
                     linea.DescuentoUnitario = d.DescuentoUnitario;
@@ -77,6 +79,18 @@ namespace Ixmezo.Negocio.Compras
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        public List<Ixmezo.Entidades.OrdenCompra> Consultar(int ordenCompraId)
+        {
+            try { return Ixmezo.Datos.Compras.OrdenesCompra.Get().Consultar(ordenCompraId); }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        public List<Ixmezo.Clases.ComprobantesOrdenesCompra> ConsultarComprobantesPorPuntoPorFecha(int puntoEmisionId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try { return Ixmezo.Datos.Compras.OrdenesCompra.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, fechaDesde, fechaHasta); }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
         }
     }
 }
