@@ -35,4 +35,5 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 -- purchase lists by production order and by transformation.
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (11060, 13, 'compras_orden_compra_modificar', 'Modificar Orden de Compra', 'Modificar Orden de Compra', 11000, 2, 60, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
-  (11061, 13, 'compras_ordenes_compra', 'Órdenes de Compra', 'Órdenes de Compra', 11000, 2, 61, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (11061, 13, 'compras_ordenes_compra', 'Órdenes de Compra', 'Órdenes de Compra', 11000, 2, 61, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11062, 13, 'compras_nota_credito_inventario', 'Nota de Crédito de Inventario', 'Nota de Crédito de Inventario', 11000, 2, 62, 'Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S');

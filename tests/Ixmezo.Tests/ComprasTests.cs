@@ -575,6 +575,39 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 }
             }
         }
+
+
+        /// <summary>
+        /// The credit note of inventory (menu "Nota de Crédito de Inventario") finds the purchase it
+        /// returns with its lines, takes its goods back out of the warehouse and lowers the
+        /// purchase's payable by its total, up to the balance the withholding left.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeInventarioDevuelveLaMercaderia()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6301", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single();
+            decimal antes = Stock(Gravado);
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DEVOLUCION";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "6302";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" },
+                    SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaCreditoCompraId) FROM NotaCreditoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Ixmezo.Entidades.NotaCreditoCompra nota = NotasCreditoCompra.Get().Consultar(notaId).Single();
+            Assert.Equal(new[] { 9.20M, (decimal)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO }, new[] { nota.Total, nota.DocumentoId });
+            Assert.Equal(antes - 4, Stock(Gravado));
+            Assert.Equal(0.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo);
+        }
     
 
         /// <summary>

@@ -4,43 +4,19 @@ namespace Ixmezo.Winforms.Compras
     using Ixmezo.Entidades;
     using Ixmezo.Entorno;
     using Ixmezo.Negocio.Compras;
-    using Ixmezo.Negocio.Financiera;
     using Ixmezo.Negocio.Inventario;
     using Ixmezo.Negocio.Sistema;
     using Ixmezo.Negocio.Sistema.Validaciones;
-    using Ixmezo.Reportes.Compras;
     using Ixmezo.Winforms.Controles;
     using Ixmezo.Winforms.Formularios;
     using Ixmezo.Winforms.Sistema;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
+    using Tercero = Ixmezo.Entidades.Tercero;
 
-    public class frmEdicionNotaCreditoCompraInventario : Ixmezo.Winforms.Formularios.Edicion
+    public partial class frmEdicionNotaCreditoCompraInventario : Ixmezo.Winforms.Formularios.Edicion
     {
-        private List<PuntoEmision> _PuntosEmision;
-        public Ixmezo.Winforms.Controles.DateBox txtFechaEmision;
-        private Ixmezo.Winforms.Controles.ComboBox cboPuntosEmision;
-        public Ixmezo.Winforms.Controles.TextBox txtNombreProveedor;
-        public Ixmezo.Winforms.Controles.ComboBox cboFormasPago;
-        public Ixmezo.Winforms.Controles.TextBox txtIdentificacion;
-        private Ixmezo.Winforms.Controles.Panel pnlproductos;
-        public Ixmezo.Winforms.Controles.DataGridViewEdicion grdDetalle;
-        private Ixmezo.Winforms.Controles.DataGridViewDetalle grdProductos;
-        public Ixmezo.Winforms.Controles.TextBox txtConcepto;
-        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcCodigo;
-        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcNombre;
-        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcCantidad;
-        private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcPrecioUnitario;
-        private int RowsScrolling;
-        private bool Editando = false;
-        private bool InputDescuento = false;
-        private bool Cancel = false;
-        private decimal MaximoCredito;
-
-        private Ixmezo.Negocio.Compras.NotaCreditoCompra _NotaCreditoCompra;
-        private List<Ixmezo.Clases.Productos> _Productos;
-        private BindingSource _BindingSource;
 
         /// <summary>
         /// Function keys act on the current detail row. F4 sets VAT, F5 edits serial numbers, F7

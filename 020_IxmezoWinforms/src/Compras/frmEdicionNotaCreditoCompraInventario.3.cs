@@ -190,7 +190,8 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (_NotaCreditoCompra.Detalle.Count > 0 && grdDetalle.Rows.Count > 0)
+                // Under Mono the grid rebuilds its rows without a current row while it is rebound.
+                if (_NotaCreditoCompra.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     if (_NotaCreditoCompra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                     {
@@ -374,7 +375,7 @@ namespace Ixmezo.Winforms.Compras
                 _NotaCreditoCompra.AutorizacionReferencia = txtAutorizacionReferencia.Text;
                 _NotaCreditoCompra.SerieReferencia = txtSerieReferencia.Text;
                 _NotaCreditoCompra.NumeroReferencia = txtNumeroReferencia.Text;
-                _NotaCreditoCompra.DocumentoId = Convert.ToInt32(cboDocumentos.SelectedValue);
+                _NotaCreditoCompra.DocumentoId = (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
 
                 // This overwrites the PuntoEmisionId set from _PuntosEmision above with the combo
                 // SelectedValue; both are expected to agree.
@@ -398,11 +399,11 @@ namespace Ixmezo.Winforms.Compras
 
                 // Saving happens before OkReturn is set, so a failed save leaves OkReturn
                 // unchanged and the form is not cleared.
-                Ixmezo.Negocio.Compras.NotasCreditoCompra.Get().GuardarInventario(_NotaCreditoCompra);
+                Ixmezo.Negocio.Compras.NotasCreditoCompra.Get().Guardar(_NotaCreditoCompra);
 
                 this.OkReturn = true;
 
-                // The id read here is the one held by the entity after GuardarInventario; printing
+                // The id read here is the one held by the entity after Guardar; printing
                 // uses it to find the journal entries just created.
                 Imprimir(_NotaCreditoCompra.NotaCreditoCompraId);
 

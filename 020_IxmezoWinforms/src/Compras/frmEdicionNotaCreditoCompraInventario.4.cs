@@ -8,6 +8,7 @@ using Ixmezo.Winforms.Sistema;
 
 namespace Ixmezo.Winforms.Compras
 {
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
     public partial class frmEdicionNotaCreditoCompraInventario : Edicion
     {
         protected override void Dispose(bool disposing)

@@ -27,6 +27,9 @@ namespace Ixmezo.Winforms.Compras
     using CheckBox = Ixmezo.Winforms.Controles.CheckBox;
     using GroupBox = Ixmezo.Winforms.Controles.GroupBox;
     using Productos = Ixmezo.Clases.Productos;
+    using Modo = Ixmezo.Negocio.Sistema.Modo;
+    using DataGridViewEdicion = Ixmezo.Winforms.Controles.DataGridViewEdicion;
+    using DataGridViewDetalle = Ixmezo.Winforms.Controles.DataGridViewDetalle;
 
     public partial class frmEdicionNotaCreditoCompraInventario : Edicion
     {
@@ -206,9 +209,9 @@ namespace Ixmezo.Winforms.Compras
                     // ensures the warehouse and numbering follow the selection.
                     this.cboPuntosEmision.SelectedValue = Variables.PuntoEmisionPrincipal.PuntoEmisionId;
                     this.cboPuntosEmision_SelectionChange(this, null);
-                    // DocumentoId is overwritten with the document type selected in the combo,
-                    // replacing the value 1 it was given earlier.
-                    this._NotaCreditoCompra.DocumentoId = Convert.ToInt32(this.cboDocumentos.SelectedValue);
+                    // The note is filed under the purchase credit note's document; the combo
+                    // holds the kind of the purchase it returns.
+                    this._NotaCreditoCompra.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
                 }
             }
             catch (Exception exception)
