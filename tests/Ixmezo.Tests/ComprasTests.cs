@@ -608,6 +608,41 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(antes - 4, Stock(Gravado));
             Assert.Equal(0.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo);
         }
+
+        /// <summary>
+        /// The unit-price correction (menu "Modificar Precio Unitario de Compras") lists the invoices
+        /// of an emission point and day; the ticked one takes the price typed on its lines, its totals
+        /// and the cost its goods entered stock with, and the one left unticked keeps its own.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDePrecioUnitarioCambiaLasComprasMarcadas()
+        {
+            Func<string, int> guardar = referencia =>
+            {
+                Compra compra = Factura(Proveedor, Credito, referencia, (Gravado, 4, 2.00M));
+                compra.AsignarMontoEfectivo(0.00M);
+                return Compras.Get().Guardar(Modo.Agregar, compra);
+            };
+            int marcada = guardar("6401"), otra = guardar("6402");
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(marcada).Single();
+            Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaDesde").Text = guardada.FechaEmision.ToShortDateString();
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaHasta").Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.Single(c => c.CompraId == marcada).Seleccionado = true;
+                Control<System.Windows.Forms.Control>(pantalla, "numericBox1").Text = "3.00";
+                Assert.Equal(new[] { "¿Desea cambiar el precio unitario de estos comprobantes?", "Operación realizada satisfactoriamente." },
+                    SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick()));
+            }
+            Assert.Equal(new[] { 3.00M, 12.00M, 13.80M, 9.20M }, new[] { Decimal("SELECT PrecioUnitario FROM DetalleCompra WHERE CompraId = " + marcada),
+                Compras.Get().Consultar(marcada).Single().Subtotal, Compras.Get().Consultar(marcada).Single().Total, Compras.Get().Consultar(otra).Single().Total });
+            Assert.Equal(3.00M, Decimal("SELECT d.CostoUnitario FROM DetalleInventario d JOIN Inventario_Compra i ON i.InventarioId = d.InventarioId WHERE i.CompraId = " + marcada));
+        }
     
 
         /// <summary>

@@ -1784,6 +1784,25 @@ namespace Ixmezo.Datos.Async.Compras
             }
         }
 
+        /// <summary>
+        /// The unit price of every line of a purchase, with the lines' amounts, the purchase's totals
+        /// and the cost its goods entered stock with.
+        /// </summary>
+        public void ModificarPrecioUnitario(int compraId, decimal precioUnitario)
+        {
+            try
+            {
+                Servicios<Ixmezo.Entidades.Documento> servicios = new Servicios<Ixmezo.Entidades.Documento>();
+                servicios.Update("spComprasModificarPrecioUnitarioDetalle",
+                    new MySqlParameter("_CompraId", compraId),
+                    new MySqlParameter("_PrecioUnitario", precioUnitario));
+            }
+            catch (Exception ex)
+            {
+                throw new BaseDatosException(ex.Message);
+            }
+        }
+
         public void ModificarRecargoComprasMars()
         {
             try

@@ -2152,6 +2152,27 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        /// <summary>
+        /// The ticked purchases of a list take one unit price on all their lines.
+        /// </summary>
+        public void ModificarPrecioUnitario(List<ComprobantesCompra> compras, decimal precioUnitario)
+        {
+            try
+            {
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                foreach (ComprobantesCompra compra in compras.FindAll(c => c.Seleccionado))
+                {
+                    Ixmezo.Datos.Async.Compras.Compras.Get().ModificarPrecioUnitario(compra.CompraId, precioUnitario);
+                    AuditoriaDocumentos.Get().Editado(Ixmezo.Datos.Compras.Compras.Get().Consultar(compra.CompraId)[0].DocumentoId, compra.CompraId);
+                }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         private void ContabilizacionDiariaInventario(int compraId)
         {
             Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
