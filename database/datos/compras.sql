@@ -41,3 +41,10 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S');
+-- Purchase orders modified and listed, the inventory credit note, the unit-price correction and the
+-- purchase lists by production order and by transformation.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11060, 13, 'compras_orden_compra_modificar', 'Modificar Orden de Compra', 'Modificar Orden de Compra', 11000, 2, 60, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
+  (11061, 13, 'compras_ordenes_compra', 'Órdenes de Compra', 'Órdenes de Compra', 11000, 2, 61, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11062, 13, 'compras_nota_credito_inventario', 'Nota de Crédito de Inventario', 'Nota de Crédito de Inventario', 11000, 2, 62, 'Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (11063, 13, 'compras_precio_unitario', 'Modificar Precio Unitario de Compras', 'Modificar Precio Unitario de Compras', 11000, 2, 63, 'Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');

@@ -525,6 +525,125 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Assert.Equal("12.00|1.80|13.80|3.00", Valor("SELECT CONCAT(FORMAT(o.Subtotal, 2), '|', FORMAT(o.Impuesto, 2), '|', FORMAT(o.Total, 2), '|', FORMAT(SUM(d.Cantidad), 2)) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId));
             Assert.Equal(antes, Stock(Gravado));
         }
+
+        /// <summary>
+        /// A saved order of 3 taxed units at 4.00 is loaded by its number in the order's screen (menu
+        /// "Modificar Orden de Compra") with its line and totals, is listed among the orders of its
+        /// emission point (menu "Órdenes de Compra") and shows its line in its view.
+        /// </summary>
+        [Fact]
+        public void UnaOrdenGuardadaSeCargaConSusLineasYSeVeEnSuConsulta()
+        {
+            var orden = new OrdenCompra();
+            bool padron = false;
+            int terceroId = 0;
+            orden.BuscarTercero(Proveedor.ToString(), 0, ref padron, ref terceroId);
+            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Contado).Single());
+            orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single());
+            orden.AsignarCantidad(0, 3m);
+            orden.AsignarPrecioUnitario(0, 4.00m);
+            orden.Procesar();
+            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
+
+            Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario(Modo.Modificar)));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { 8, orden.Serie, orden.Numero })));
+                OrdenCompra cargada = Control<OrdenCompra>(pantalla, "_OrdenCompra");
+                Assert.Equal(ordenId, cargada.OrdenCompraId);
+                Assert.Equal("P001|3|4.00|13.80", cargada.Detalle[0].CodigoProducto + "|" + cargada.Detalle[0].Cantidad.GetValueOrDefault().ToString("0") + "|" + cargada.Detalle[0].PrecioUnitario.GetValueOrDefault().ToString("0.00") + "|" + cargada.Total.ToString("0.00"));
+            }
+
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra lista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra(); lista.Show(); }));
+            using (lista)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(lista, "cboPuntosEmision").SelectedValue = orden.PuntoEmisionId;
+                Control<Ixmezo.Winforms.Controles.DateBox>(lista, "txtFechaDesde").Text = orden.FechaEmision.ToShortDateString();
+                Control<Ixmezo.Winforms.Controles.DateBox>(lista, "txtFechaHasta").Text = orden.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(lista, "btnGenerar").PerformClick()));
+                var filas = lista.grdDetalle.Rows.Cast<DataGridViewRow>().Where(f => ((Ixmezo.Clases.ComprobantesOrdenesCompra)f.DataBoundItem).OrdenCompraId == ordenId).ToList();
+                Assert.Single(filas);
+                lista.grdDetalle.CurrentCell = filas[0].Cells[0];
+                Ixmezo.Winforms.Compras.frmConsultaOrdenCompra vista = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaOrdenCompra(ordenId, lista)));
+                using (vista)
+                {
+                    var detalle = Control<List<Ixmezo.Clases.DetalleOrdenCompra>>(vista, "_Detalle");
+                    Assert.Equal("P001|PRODUCTO GRAVADO|3", detalle.Single().CodigoProducto + "|" + detalle.Single().NombreProducto + "|" + detalle.Single().Cantidad.ToString("0"));
+                    Assert.False(string.IsNullOrEmpty(detalle.Single().NombreUnidadMedida));
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// The credit note of inventory (menu "Nota de Crédito de Inventario") finds the purchase it
+        /// returns with its lines, takes its goods back out of the warehouse and lowers the
+        /// purchase's payable by its total, up to the balance the withholding left.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeInventarioDevuelveLaMercaderia()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6301", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single();
+            decimal antes = Stock(Gravado);
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DEVOLUCION";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "6302";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" },
+                    SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaCreditoCompraId) FROM NotaCreditoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Ixmezo.Entidades.NotaCreditoCompra nota = NotasCreditoCompra.Get().Consultar(notaId).Single();
+            Assert.Equal(new[] { 9.20M, (decimal)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO }, new[] { nota.Total, nota.DocumentoId });
+            Assert.Equal(antes - 4, Stock(Gravado));
+            Assert.Equal(0.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo);
+        }
+
+        /// <summary>
+        /// The unit-price correction (menu "Modificar Precio Unitario de Compras") lists the invoices
+        /// of an emission point and day; the ticked one takes the price typed on its lines, its totals
+        /// and the cost its goods entered stock with, and the one left unticked keeps its own.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDePrecioUnitarioCambiaLasComprasMarcadas()
+        {
+            Func<string, int> guardar = referencia =>
+            {
+                Compra compra = Factura(Proveedor, Credito, referencia, (Gravado, 4, 2.00M));
+                compra.AsignarMontoEfectivo(0.00M);
+                return Compras.Get().Guardar(Modo.Agregar, compra);
+            };
+            int marcada = guardar("6401"), otra = guardar("6402");
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(marcada).Single();
+            Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaDesde").Text = guardada.FechaEmision.ToShortDateString();
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaHasta").Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.Single(c => c.CompraId == marcada).Seleccionado = true;
+                Control<System.Windows.Forms.Control>(pantalla, "numericBox1").Text = "3.00";
+                Assert.Equal(new[] { "¿Desea cambiar el precio unitario de estos comprobantes?", "Operación realizada satisfactoriamente." },
+                    SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick()));
+            }
+            Assert.Equal(new[] { 3.00M, 12.00M, 13.80M, 9.20M }, new[] { Decimal("SELECT PrecioUnitario FROM DetalleCompra WHERE CompraId = " + marcada),
+                Compras.Get().Consultar(marcada).Single().Subtotal, Compras.Get().Consultar(marcada).Single().Total, Compras.Get().Consultar(otra).Single().Total });
+            Assert.Equal(3.00M, Decimal("SELECT d.CostoUnitario FROM DetalleInventario d JOIN Inventario_Compra i ON i.InventarioId = d.InventarioId WHERE i.CompraId = " + marcada));
+        }
     
 
         /// <summary>
