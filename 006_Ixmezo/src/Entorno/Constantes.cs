@@ -1711,6 +1711,22 @@ namespace Ixmezo.Entorno
             public const int ID = (int)PROCESOS.INVENTARIO_OTROS_EGRESOS;
         }
 
+        /// <summary>
+        /// The active state of a production order and the documents the purchase imports list,
+        /// under the names those screens use.
+        /// </summary>
+        public enum ESTADO_PRODUCCION
+        {
+            ACTIVA = ESTADO_DOCUMENTO.INGRESADO
+        }
+
+        public enum COMPROBANTES
+        {
+            COMPRA = DOCUMENTOS.COMPRAS_FACTURA,
+            ORDEN_PRODUCCION = DOCUMENTOS.PRODUCCION_ORDEN,
+            ASIENTOS_AUTOMATICOS = DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO
+        }
+
         public static class Documento
         {
             public const int Compra = (int)DOCUMENTOS.COMPRAS_FACTURA;
