@@ -30,4 +30,11 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11010, 13, 'compras_nota_debito', 'Nota de Débito de Costo o Gasto', 'Nota de Débito de Costo o Gasto', 11000, 2, 10, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (11011, 13, 'compras_nota_debito_modificar', 'Modificar Nota de Débito de Costo o Gasto', 'Modificar Nota de Débito de Costo o Gasto', 11000, 2, 11, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11042, 13, 'compras_importar_peso', 'Ingresar Compra por Peso', 'Ingresar Compra por Peso', 11000, 2, 42, 'Ixmezo.Winforms.Sistema.frmImportacionCompraBelsato', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11043, 13, 'compras_importar_liquidaciones', 'Importar Liquidaciones de Compra', 'Importar Liquidaciones de Compra', 11000, 2, 43, 'Ixmezo.Winforms.Sistema.frmImportacionComprasLiteLote', 'IxmezoWinforms.dll', 1, 'FRM', 'TIPOARCHIVO:XLS', 'S'),
+  (11044, 13, 'compras_importar_gasto_migracion', 'Importar Compras de Gasto', 'Importar Compras de Gasto', 11000, 2, 44, 'Ixmezo.Winforms.Sistema.frmImportacionComprasGastoMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11045, 13, 'compras_importar_gasto_hoja', 'Importar Compras de Gasto de una Hoja', 'Importar Compras de Gasto de una Hoja', 11000, 2, 45, 'Ixmezo.Winforms.Sistema.frmImportacionComprasGastoSolsaVan', 'IxmezoWinforms.dll', 1, 'FRM', 'TIPOARCHIVO:XLS', 'S');
+-- The income tax concept of the settlements of the weighed product (1%), as the weighing purchase screen withholds it.
+INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
+  VALUES (8, '312A', 'COMPRA DE BIENES DE ORIGEN AGRICOLA', 'Porcentaje', 100, 1, 'Renta');

@@ -890,5 +890,151 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
             Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
         }
+
+        /// <summary>
+        /// The day the imported purchases are dated, apart from the purchases of today that other tests post.
+        /// </summary>
+        static System.DateTime Ayer => Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().AddDays(-1);
+
+        /// <summary>
+        /// The weighing purchase screen the menu opens stores a settlement of the weighed product: 3 at 10
+        /// less 12.5% moisture is 26.25, with the differential of 1 a total of 27.25 owed to the supplier,
+        /// withheld 1% under the concept the screen gives.
+        /// </summary>
+        [Fact]
+        public void LaCompraPorPesoGuardaLaLiquidacionConSuHumedadYSuRetencion()
+        {
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11042).Formulario + ", IxmezoWinforms")));
+            using (pantalla)
+            {
+                pantalla.Show();
+                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                {
+                    Control<CheckBox>(pantalla, "chkNumeracionManual").Checked = true;
+                    foreach (var (campo, texto) in new[] { ("txtFechaEmision", Ayer.ToShortDateString()), ("txtCodigoProveedor", "001"), ("txtCodigoProducto", "P002"), ("txtNumeroReferencia", "9301"), ("txtToneladas", "0"),
+                        ("txtCantidad", "3"), ("txtPrecioUnitario", "10"), ("txtHumedad", "12.5"), ("txtDiferencial", "1") })
+                    {
+                        Control<System.Windows.Forms.Control>(pantalla, campo).Text = texto;
+                        pantalla.GetType().GetMethod(campo + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(pantalla, new object[] { pantalla, new KeyEventArgs(Keys.Return) });
+                    }
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                }));
+            }
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 9, "001002", "9301").SingleOrDefault();
+            Assert.True(guardada?.Total == 27.25M, string.Join(" | ", avisos));
+            Assert.Equal(new[] { 26.25M, 1.00M }, new[] { guardada.Subtotal, guardada.Miscelaneos });
+            Assert.Equal(0.26M, Decimal("SELECT ROUND(SUM(Valor), 2) FROM DetalleRetencionImpuestoRenta WHERE ConceptoRetencionImpuestoRentaId = 8"));
+            Assert.Equal(27.25M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The settlements import the menu opens on a spreadsheet reads its rows and stores each as a
+        /// settlement of the weighed product, numbered as the row gives, to the supplier of its code.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeLiquidacionesGuardaLasFilasDeLaHoja()
+        {
+            Ejecutar("UPDATE Parametro SET Producto_Peso_Bascula = 2");
+            string archivo = Path.Combine(Path.GetTempPath(), "t_m10_liquidaciones.xlsx");
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("compras");
+                object[] columnas = { "FechaEmision", "TerceroCodigo", "Cantidad", "PrecioUnitario", "Humedad", "Diferencial", "LiquidacionNumero", "Serie" };
+                object[] fila = { Ayer.ToShortDateString(), "001", 4, 5, 10, 0, 9401, "001001" };
+                for (int i = 0; i < columnas.Length; i++)
+                {
+                    hoja.Cell(1, i + 1).SetValue((string)columnas[i]);
+                    if (fila[i] is string texto) hoja.Cell(2, i + 1).SetValue(texto); else hoja.Cell(2, i + 1).Value = fila[i];
+                }
+                libro.SaveAs(archivo);
+            }
+            var opcion = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11043);
+            Assert.Equal("TIPOARCHIVO:XLS", opcion.Parametros);
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(opcion.Formulario + ", IxmezoWinforms"), Constantes.TIPO_ARCHIVO.XLS));
+            using (pantalla)
+            {
+                pantalla.Show();
+                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                }));
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 9, "001001", "9401").SingleOrDefault();
+            Assert.True(guardada?.Total == 18.00M, string.Join(" | ", avisos));
+            Assert.Equal("001001-9401", guardada.Serie + "-" + guardada.Numero);
+        }
+
+        /// <summary>
+        /// The import of purchases of cost or expense the menu opens reads a file as ExportarCompras writes
+        /// it and stores its purchase as an expense, its subtotal taxed at the VAT it carries, owed to the supplier.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeGastosGuardaLasComprasDelArchivoExportado()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xml");
+            File.WriteAllText(archivo, "<compras><compra><CodigoTercero>001</CodigoTercero><Identificacion>0991000003001</Identificacion><SerieReferencia>001003</SerieReferencia>" +
+                "<NumeroReferencia>9501</NumeroReferencia><AutorizacionReferencia>1234567890</AutorizacionReferencia><FechaEmision>" +
+                Ayer.ToString("yyyy-MM-dd") + "T00:00:00</FechaEmision><Subtotal>100</Subtotal><IVA>15</IVA><Total>115</Total></compra></compras>");
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11044).Formulario + ", IxmezoWinforms")));
+            pantalla.Show();
+            avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+            {
+                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+            }));
+            pantalla.Dispose();
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001003", "9501").SingleOrDefault();
+            Assert.True(guardada?.Total == 115.00M, string.Join(" | ", avisos));
+            Assert.Equal("S|100.00|15.00", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.IVA.ToString("0.00"));
+            Assert.Equal(115.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The import of purchases of cost or expense from a spreadsheet the menu opens stores each row as
+        /// an expense of its document, with its taxed and untaxed amounts, under the supplier's series.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeGastosDeUnaHojaGuardaSusMontos()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
+  (10, 1, 2, '010', '0991000010001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId, SerieComprobanteCompra, AutorizacionComprobanteCompra)
+  VALUES (10, 10, 2, 21, 1, 1, '001004', '1234567890');");
+            string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xlsx");
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("compras");
+                string[] columnas = { "Documento", "FechaEmision", "Identificacion", "Gravados", "NoGravados", "NumeroReferencia", "Concepto" };
+                object[] fila = { 1, Ayer.ToShortDateString(), "0991000010001", 50, 10, "9601", "GASTO IMPORTADO" };
+                for (int i = 0; i < columnas.Length; i++)
+                {
+                    hoja.Cell(1, i + 1).SetValue(columnas[i]);
+                    if (fila[i] is string texto) hoja.Cell(2, i + 1).SetValue(texto); else hoja.Cell(2, i + 1).Value = fila[i];
+                }
+                libro.SaveAs(archivo);
+            }
+            var opcion = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11045);
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(opcion.Formulario + ", IxmezoWinforms"), Constantes.TIPO_ARCHIVO.XLS));
+            pantalla.Show();
+            avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+            {
+                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+            }));
+            pantalla.Dispose();
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(10, 1, "001004", "9601").SingleOrDefault();
+            Assert.True(guardada?.Total == 67.50M, string.Join(" | ", avisos));
+            Assert.Equal("S|50.00|10.00|GASTO IMPORTADO", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.SubtotalNoGravados.ToString("0.00") + "|" + guardada.Concepto);
+        }
     }
 }

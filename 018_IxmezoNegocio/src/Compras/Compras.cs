@@ -947,6 +947,196 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// Stores one purchase of a product bought by weight as the weighing screen works it out:
+        /// the quantity at the unit price less its moisture percentage, the differential added to
+        /// its total, withheld under the income tax concept given, with its payable and payment.
+        /// The tons, subtotal, withholding and totals the screen shows are the ones these give.
+        /// </summary>
+        public int ImportarCompras(int documentoId, int terceroId, int sustentoTributarioId, int conceptoRetencionImpuestoRentaId, int productoId, System.DateTime fechaEmision,
+            string serieReferencia, int numeroReferencia, decimal cantidad, decimal toneladas, decimal precioUnitario, decimal humedad, decimal subtotal, decimal retencion,
+            decimal subtotalNeto, decimal diferencial, decimal total, bool numeracionManual)
+        {
+            try
+            {
+                return ImportarCompras(CompraPorPeso(documentoId, terceroId.ToString(), 0, sustentoTributarioId, conceptoRetencionImpuestoRentaId, productoId, 0, fechaEmision,
+                    serieReferencia, numeroReferencia.ToString(), cantidad, precioUnitario, humedad, diferencial, numeracionManual), false);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Stores each ticked row of a file of settlements of the weighed product (Parametros
+        /// Producto_Peso_Bascula), numbered with the row's series and settlement number, to the
+        /// supplier of its code or identification, and with a production order its lot; the rows
+        /// that fail are listed in the error.
+        /// </summary>
+        public void ImportarComprasLite(int ordenProduccionId, System.Data.DataSet compras, bool porCodigo)
+        {
+            string errores = "";
+            foreach (System.Data.DataRow fila in compras.Tables["compra"].Rows)
+            {
+                if (Convert.ToInt32(fila["Seleccionado"]) != 1) continue;
+                try
+                {
+                    ImportarCompras(CompraPorPeso((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, fila["TerceroCodigo"].ToString(), porCodigo ? 1 : 2, 0, 0,
+                        Variables.Parametros.Producto_Peso_Bascula, ordenProduccionId, Convert.ToDateTime(fila["FechaEmision"]), fila["Serie"].ToString(),
+                        fila["LiquidacionNumero"].ToString(), Convert.ToDecimal(fila["Cantidad"]), Convert.ToDecimal(fila["PrecioUnitario"]),
+                        Convert.ToDecimal(fila["Humedad"]), Convert.ToDecimal(fila["Diferencial"]), true), false);
+                }
+                catch (Exception ex)
+                {
+                    errores += fila["Serie"] + "-" + fila["LiquidacionNumero"] + ": " + ex.Message + Environment.NewLine;
+                }
+            }
+            if (errores.Length > 0)
+                throw new NegocioException(errores);
+        }
+
+        /// <summary>
+        /// As ImportarComprasLite without a lot, each supplier found by its code.
+        /// </summary>
+        public void ImportarComprasCodigo(System.Data.DataSet compras)
+        {
+            ImportarComprasLite(0, compras, true);
+        }
+
+        /// <summary>
+        /// Stores each ticked purchase of cost or expense of a file written by ExportarCompras, to the
+        /// supplier of its identification, its subtotal taxed when it carries VAT; the rows that fail
+        /// are listed in the error.
+        /// </summary>
+        public void ImportarComprasGastosMigracion(System.Data.DataSet compras)
+        {
+            ImportarComprasGastos(compras, fila =>
+            {
+                decimal subtotal = Convert.ToDecimal(fila["Subtotal"], System.Globalization.CultureInfo.InvariantCulture);
+                bool gravada = Convert.ToDecimal(fila["IVA"], System.Globalization.CultureInfo.InvariantCulture) > 0;
+                return ImportarCompraGasto((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, fila["Identificacion"].ToString(),
+                    Convert.ToDateTime(fila["FechaEmision"], System.Globalization.CultureInfo.InvariantCulture), fila["SerieReferencia"].ToString(), fila["NumeroReferencia"].ToString(),
+                    fila["AutorizacionReferencia"].ToString(), "", gravada ? subtotal : 0.00M, gravada ? 0.00M : subtotal);
+            });
+        }
+
+        /// <summary>
+        /// Stores each ticked purchase of cost or expense of a read file (Documento, FechaEmision,
+        /// Identificacion, Gravados, NoGravados, NumeroReferencia, Concepto), under the supplier's
+        /// series and authorization; the rows that fail are listed in the error.
+        /// </summary>
+        public void ImportarComprasGastosSolsaVan(System.Data.DataSet compras)
+        {
+            ImportarComprasGastos(compras, fila => ImportarCompraGasto(Convert.ToInt32(fila["Documento"]), fila["Identificacion"].ToString(), Convert.ToDateTime(fila["FechaEmision"]),
+                null, fila["NumeroReferencia"].ToString(), null, fila["Concepto"].ToString(), Convert.ToDecimal(fila["Gravados"]), Convert.ToDecimal(fila["NoGravados"])));
+        }
+
+        private void ImportarComprasGastos(System.Data.DataSet compras, Func<System.Data.DataRow, int> guardar)
+        {
+            string errores = "";
+            foreach (System.Data.DataRow fila in compras.Tables["compra"].Rows)
+            {
+                if (Convert.ToInt32(fila["Seleccionado"]) != 1) continue;
+                try
+                {
+                    guardar(fila);
+                }
+                catch (Exception ex)
+                {
+                    errores += fila["Identificacion"] + " " + fila["NumeroReferencia"] + ": " + ex.Message + Environment.NewLine;
+                }
+            }
+            if (errores.Length > 0)
+                throw new NegocioException(errores);
+        }
+
+        /// <summary>
+        /// One purchase of cost or expense: the supplier of the identification with its payment form,
+        /// its taxed and untaxed amounts (the VAT worked out on the taxed), stored with its payable
+        /// or, paid in cash, its payment voucher, numbered in the document's series. A reference
+        /// series or authorization not given is the supplier's.
+        /// </summary>
+        private int ImportarCompraGasto(int documentoId, string identificacion, System.DateTime fechaEmision, string serieReferencia, string numeroReferencia,
+            string autorizacionReferencia, string concepto, decimal gravados, decimal noGravados)
+        {
+            Compra compra = new Compra(documentoId, 0);
+            compra.Gasto = "S";
+            compra.Productos = false;
+            compra.ProcesoId = (int)Constantes.PROCESOS.COMPRAS_GASTO;
+            compra.AsignarPuntoEmision(Variables.PuntoEmision);
+            if (compra.BuscarTercero(identificacion, 2) == null)
+                throw new NegocioException("El proveedor " + identificacion + " no está registrado.");
+            compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId)[0].FormaPagoId)[0]);
+            compra.AsignarFechaEmision(fechaEmision);
+            compra.Serie = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(documentoId, compra.PuntoEmisionId)[0].Serie;
+            if (serieReferencia != null) compra.AsignarSerieReferencia(serieReferencia);
+            compra.AsignarNumeroReferencia(numeroReferencia);
+            if (autorizacionReferencia != null) compra.AsignarAutorizacioReferencia(autorizacionReferencia);
+            compra.AsignarCompraElectronica(false);
+            compra.Concepto = concepto;
+            compra.Notas = "";
+            compra.AsignarGravados(gravados);
+            compra.AsignarNoGravados(noGravados);
+            compra.CalcularEgreso = true;
+            compra.AsignarGuardarRetencion(true);
+            compra.AsignarCompraSujetaRetencion(false);
+            compra.Procesar();
+            if (compra.FormaPago.Dias > 0) compra.AsignarMontoEfectivo(0.00M);
+            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
+            return ImportarCompras(compra, false);
+        }
+
+        /// <summary>
+        /// The purchase of one weighed product: the supplier by id (0), code (1) or identification
+        /// (2) with its payment form; the moisture percentage is the line's discount and the
+        /// differential a miscellaneous amount; a tax support or income tax concept of 0 keeps the
+        /// supplier's and the product's. With manual numbering the series and number are the
+        /// purchase's own too; the document's numbering gives the series otherwise and the
+        /// authorization, which is also the reference's.
+        /// </summary>
+        private Compra CompraPorPeso(int documentoId, string tercero, int orden, int sustentoTributarioId, int conceptoRetencionImpuestoRentaId, int productoId,
+            int ordenProduccionId, System.DateTime fechaEmision, string serie, string numero, decimal cantidad, decimal precioUnitario, decimal humedad, decimal diferencial,
+            bool numeracionManual)
+        {
+            Compra compra = new Compra(documentoId, 0);
+            compra.AsignarPuntoEmision(Variables.PuntoEmision);
+            compra.AsignarBodega(Variables.PuntoEmision.BodegaId);
+            if (compra.BuscarTercero(tercero, orden) == null)
+                throw new NegocioException("El proveedor " + tercero + " no está registrado.");
+            if (sustentoTributarioId > 0) compra.SustentoTributarioId = sustentoTributarioId;
+            compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId)[0].FormaPagoId)[0]);
+            compra.AsignarFechaEmision(fechaEmision);
+            Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(documentoId, compra.PuntoEmisionId)[0];
+            compra.Serie = numeracion.Serie;
+            compra.Autorizacion = numeracion.Autorizacion;
+            compra.AsignarNumeracionManual(numeracionManual);
+            if (numeracionManual) compra.AsignarNumero(serie, Convert.ToInt32(numero));
+            compra.AsignarSerieReferencia(serie);
+            compra.AsignarNumeroReferencia(numero);
+            compra.AsignarAutorizacioReferencia(numeracion.Autorizacion);
+            compra.AsignarCompraElectronica(false);
+            compra.Concepto = "";
+            compra.Notas = "";
+            if (ordenProduccionId > 0) compra.AsignarOrdenProduccion(ordenProduccionId);
+            string codigo = Ixmezo.Datos.Sistema.Productos.Get().Consultar(productoId)[0].Codigo;
+            compra.AsignarProducto(0, compra.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, codigo, compra.BodegaId).Find(producto => producto.ProductoId == productoId));
+            compra.AsignarCantidad(0, cantidad);
+            compra.AsignarPrecioUnitario(0, precioUnitario);
+            compra.AsignarPorcentajeDescuento(0, humedad);
+            compra.AsignarMiscelaneos(diferencial);
+            compra.AsignarGuardarRetencion(true);
+            compra.AsignarCompraSujetaRetencion(true);
+            compra.AsignarRecibirProductos(true);
+            compra.Procesar();
+            if (conceptoRetencionImpuestoRentaId > 0)
+                for (int i = 0; i < compra.Retencion.DetalleRetencionRenta.Count; i++)
+                    compra.AsignarConceptoRetencionImpuestoRenta(i, conceptoRetencionImpuestoRentaId);
+            if (compra.FormaPago.Dias > 0) compra.AsignarMontoEfectivo(0.00M);
+            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
+            return compra;
+        }
+
+        /// <summary>
         /// Moves the accounting date of the late purchases a file beside the program lists
         /// (CompraId, FechaContabilizacion).
         /// </summary>

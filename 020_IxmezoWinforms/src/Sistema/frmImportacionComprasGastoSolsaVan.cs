@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Entorno.Constantes;
+using TIPO_ARCHIVO = Ixmezo.Entorno.Constantes.TIPO_ARCHIVO;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
@@ -124,7 +123,7 @@ namespace Ixmezo.Winforms.Sistema
                 #region Guardar Compras
                 // The whole DataSet is passed, including rows with Seleccionado = 0; which rows
                 // get recorded depends on how the purchasing module reads that column.
-                Compras.Get().ImportarComprasGastosSolsaVan(_DataSet);
+                Negocio.Compras.Compras.Get().ImportarComprasGastosSolsaVan(_DataSet);
                 #endregion
                 
                 if (_Estado == 0)
@@ -234,48 +233,13 @@ namespace Ixmezo.Winforms.Sistema
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
+        /// <summary>
+        /// The first sheet of the workbook as the table "compra", read as the settlements import
+        /// reads it.
+        /// </summary>
         public DataSet CargarXLS(string FileName)
         {
-            OleDbConnectionStringBuilder _Builder = new OleDbConnectionStringBuilder();
-            // Needs the ACE OLE DB provider installed, with the same bitness as the process, or
-            // Open throws.
-            _Builder.Provider = "Microsoft.ACE.OLEDB.12.0";
-            _Builder.DataSource = FileName;
-            // HDR=YES takes the first row as column names, which must match the grid's
-            // DataPropertyName values. IMEX=1 reads mixed-type columns as text, so numbers and
-            // dates may arrive as strings.
-            _Builder["Extended Properties"] = "Excel 12.0;HDR=YES;IMEX=1;";
-
-            using (OleDbConnection _Conn = new OleDbConnection(_Builder.ConnectionString))
-            {
-                _Conn.Open();
-                // cmd and the adapter are not in using blocks; the connection's using block closes
-                // the connection even when Fill throws.
-                OleDbCommand cmd = new OleDbCommand();
-                DataSet _ds = new DataSet();
-                DataTable dt = _Conn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, null);
-                String sheetName = string.Empty;
-                if (dt != null)
-                {
-                    // Excel exposes an autofilter range as a hidden table whose name contains
-                    // "FilterDatabase"; dropping it keeps that range from being picked as the
-                    // sheet. If no table remains, CopyToDataTable throws and the row lookup below
-                    // never runs.
-                    dt = dt.AsEnumerable().Where(dataRow => !dataRow["TABLE_NAME"].ToString().Contains("FilterDatabase")).CopyToDataTable();
-                    // Only the first remaining sheet is read; any other sheets in the workbook are
-                    // ignored.
-                    sheetName = dt.Rows[0]["TABLE_NAME"].ToString();
-                }
-
-                cmd.Connection = _Conn;
-                cmd.CommandType = CommandType.Text;
-                cmd.CommandText = "SELECT * FROM [" + sheetName + "]";
-                OleDbDataAdapter MyDataAdapter = new OleDbDataAdapter(cmd);
-                MyDataAdapter.Fill(_ds, "compra");
-
-                _Conn.Close();
-                return _ds;
-            }
+            return frmImportacionComprasLiteLote.CargarXLS(FileName);
         }
         #endregion
 

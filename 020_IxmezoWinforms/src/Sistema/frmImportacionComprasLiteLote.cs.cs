@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using System.Data.OleDb;
 using System.Linq;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Entorno.Constantes;
+using static Ixmezo.Entorno.Constantes;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Clases;
@@ -351,50 +350,28 @@ namespace Ixmezo.Winforms.Sistema
         }
 
         /// <summary>
-        /// Only the first usable sheet of the workbook is imported. The connection is closed by the
-        /// using block even if Fill throws.
+        /// Only the first sheet of the workbook is imported, its first row the column names
+        /// (FechaEmision, TerceroCodigo, Cantidad and so on), as the table "compra".
         /// </summary>
-        public DataSet CargarXLS(string FileName)
+        public static DataSet CargarXLS(string FileName)
         {
-            DataTable dt = null;
-            int cantidadLibros = 0;
-            string sheetName = String.Empty;
-
-            // HDR=YES makes the first sheet row the column names, so headers must match the grid's
-            // DataPropertyName values (FechaEmision, TerceroCodigo, Cantidad and so on). IMEX=1
-            // reads mixed-type columns as text.
-            string conString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + FileName +
-                               ";Extended Properties='Excel 12.0;HDR=YES;IMEX=1;';";
-            using (OleDbConnection con = new OleDbConnection(conString))
+            DataSet myDataSet = new DataSet();
+            DataTable dt = myDataSet.Tables.Add("compra");
+            using (System.IO.Stream libro = System.IO.File.OpenRead(FileName))
+            using (ExcelDataReader.IExcelDataReader hoja = ExcelDataReader.ExcelReaderFactory.CreateReader(libro))
             {
-                con.Open();
-                OleDbCommand myCommand = new OleDbCommand();
-                OleDbDataAdapter myData = new OleDbDataAdapter();
-                DataSet myDataSet = new DataSet();
-                DataTable worksheets = con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                if (worksheets != null)
+                hoja.Read();
+                for (int columna = 0; columna < hoja.FieldCount; columna++)
+                    dt.Columns.Add(Convert.ToString(hoja.GetValue(columna)));
+                while (hoja.Read())
                 {
-                    // Entries whose name contains "FilterDatabase" are dropped, so the first
-                    // remaining entry is taken as the sheet to read. If nothing remains,
-                    // CopyToDataTable throws and the load fails.
-                    var hojas = worksheets.AsEnumerable().Where(dataRow => !dataRow["TABLE_NAME"].ToString().Contains("FilterDatabase")).CopyToDataTable();
-                    worksheets = hojas;
-                    cantidadLibros = worksheets.Rows.Count;
-                    sheetName = worksheets.Rows[0]["TABLE_NAME"].ToString();
+                    DataRow fila = dt.NewRow();
+                    for (int columna = 0; columna < dt.Columns.Count; columna++)
+                        fila[columna] = hoja.GetValue(columna);
+                    dt.Rows.Add(fila);
                 }
-                myCommand.Connection = con;
-                myCommand.CommandType = CommandType.Text;
-                // The sheet name comes from the schema table and is wrapped in brackets, so names
-                // containing spaces or a trailing "$" still form a valid query.
-                myCommand.CommandText = "SELECT * FROM [" + sheetName + "]";
-                myData = new OleDbDataAdapter(myCommand);
-                // The table is named "compra" so that LoadData and the selection buttons find it
-                // by the same name as the XML path.
-                myData.Fill(myDataSet, "compra");
-                dt = myDataSet.Tables["compra"];
-                con.Close();
-                return myDataSet;
             }
+            return myDataSet;
         }
         #endregion
 
