@@ -313,15 +313,24 @@ namespace Ixmezo.Tests
 
         static List<string> AgregarEnPantalla(string linea, string nombre, string codigo, out int claseId, out Form pantalla)
         {
+            return AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos(), linea, nombre, codigo, out claseId, out pantalla, null);
+        }
+
+        /// <summary>
+        /// The same on the product screen opened, with what the test fills before saving.
+        /// </summary>
+        static List<string> AgregarEnPantalla(Func<Form> abrir, string linea, string nombre, string codigo, out int claseId, out Form pantalla, Action<Form> antesDeGuardar)
+        {
             int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
             claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
-            pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto_Establecimientos();
+            pantalla = abrir();
             pantalla.Show();
             var arbol = Control<TreeView>(pantalla, "tvwClasificacion");
             arbol.SelectedNode = arbol.Nodes["LineaProductoId_" + lineaId].Nodes["ClaseProductoId_" + claseId];
             Control<ToolStripMenuItem>(pantalla, "tsiAgregarProducto").PerformClick();
             if (codigo != null) Control<TextBox>(pantalla, "txtCodigoProducto").Text = codigo;
             Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            antesDeGuardar?.Invoke(pantalla);
             Form abierta = pantalla;
             return Responder(() => Pulsar(abierta, "btnGuardar"));
         }
@@ -354,6 +363,90 @@ namespace Ixmezo.Tests
 
             Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código P-DUP"));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM Producto WHERE Codigo = 'P-DUP'"));
+        }
+
+        /// <summary>
+        /// The general product master saves a product added as a kit with the component chosen in its dialog.
+        /// </summary>
+        [Fact]
+        public void UnKitAgregadoEnElMaestroGeneralSeGuardaConSusComponentes()
+        {
+            int componenteId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-KIT-C', 'TORNILLO DEL KIT', 1, 'S', 'Fisico')");
+            int claseId;
+            Form pantalla;
+            var mensajes = AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto(), "KI", "JUEGO KIT", null, out claseId, out pantalla, maestro =>
+            {
+                var pestanas = Control<TabControl>(maestro, "tabProducto");
+                pestanas.SelectedTab = Control<TabPage>(maestro, "tabComponentesKit");
+                using (var dialogo = new Timer { Interval = 50 })
+                {
+                    dialogo.Tick += (o, e) =>
+                    {
+                        Form componente = Application.OpenForms.OfType<Ixmezo.Winforms.Sistema.frmEdicionComponenteKit>().FirstOrDefault();
+                        if (componente == null) return;
+                        dialogo.Stop();
+                        Control<TextBox>(componente, "txtCodigo").Text = "P-KIT-C";
+                        Control<TextBox>(componente, "txtCantidad").Text = "2";
+                        Control<Button>(componente, "btnAceptar").PerformClick();
+                    };
+                    dialogo.Start();
+                    Pulsar(maestro, "btnAgregarComponenteKit");
+                }
+                pestanas.SelectedTab = Control<TabPage>(maestro, "tabGeneral");
+                Control<ComboBox>(maestro, "cboKit").SelectedValue = "S";
+            });
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'JUEGO KIT' AND Kit = 'S' AND ClaseProductoId = " + claseId);
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(componenteId, Convert.ToInt32(Leer("SELECT ComponenteId FROM ProductoKit WHERE ProductoId = " + productoId)));
+            Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM ProductoKit WHERE ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// Adds a product on the master with additional codes: its line and class chosen, the name typed, one more
+        /// code typed in the row the + button adds. Returns the messages shown.
+        /// </summary>
+        static List<string> AgregarConCodigoAdicional(string linea, string nombre, string codigoAdicional)
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
+            Form pantalla = new Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos();
+            Pulsar(pantalla, "btnNuevo");
+            Control<ComboBox>(pantalla, "cboLineas").SelectedValue = lineaId;
+            Control<ComboBox>(pantalla, "cboClases").SelectedValue = claseId;
+            Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            Control<TabControl>(pantalla, "tabProducto").SelectedTab = Control<TabPage>(pantalla, "tabPage1");
+            Pulsar(pantalla, "btnAgregarCodigoProducto");
+            Control<List<CodigoProducto>>(pantalla, "_CodigosProducto")[1].Codigo = codigoAdicional;
+            return Responder(() => Pulsar(pantalla, "btnGuardar"));
+        }
+
+        /// <summary>
+        /// The master with additional codes saves a new product with its own code and the additional one typed.
+        /// </summary>
+        [Fact]
+        public void UnProductoSeGuardaConSuCodigoAdicional()
+        {
+            var mensajes = AgregarConCodigoAdicional("CA", "CAFE ADICIONAL", "7860000000011");
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'CAFE ADICIONAL'");
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(productoId, Leer("SELECT ProductoId FROM CodigoProducto WHERE Codigo = '7860000000011'"));
+            Assert.Equal(Leer("SELECT Codigo FROM Producto WHERE ProductoId = " + productoId), Leer("SELECT Codigo FROM CodigoProducto WHERE Codigo <> '7860000000011' AND ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// An additional code another product already has is refused, and the product is not kept.
+        /// </summary>
+        [Fact]
+        public void UnCodigoAdicionalDeOtroProductoNoSeGuarda()
+        {
+            AgregarConCodigoAdicional("CB", "TE ORIGINAL", "7860000000028");
+            var mensajes = AgregarConCodigoAdicional("CC", "TE COPIA", "7860000000028");
+
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un código de producto guardado con el código 7860000000028"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE Nombre = 'TE COPIA'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM CodigoProducto WHERE Codigo = '7860000000028'"));
         }
 
         /// <summary>
