@@ -643,6 +643,70 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 Compras.Get().Consultar(marcada).Single().Subtotal, Compras.Get().Consultar(marcada).Single().Total, Compras.Get().Consultar(otra).Single().Total });
             Assert.Equal(3.00M, Decimal("SELECT d.CostoUnitario FROM DetalleInventario d JOIN Inventario_Compra i ON i.InventarioId = d.InventarioId WHERE i.CompraId = " + marcada));
         }
+
+        /// <summary>
+        /// The lot assignment (menu "Asignar Lote a Compras") gives a production order to the ticked
+        /// invoice of an emission point and day, which the list of purchases by lot (menu "Compras por
+        /// Lote") then shows under that order.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeAsignacionDeLoteLoDaALasComprasMarcadas()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6501", (Gravado, 2, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ejecutar("REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, BodegaId, Serie, Numero, Lote, Fecha, FechaEmision) VALUES (9101, "
+                + guardada.PuntoEmisionId + ", 1, 1, 1, '001001', 9101, 'LOTE-9101', NOW(), NOW())");
+            Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra asignacion = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { asignacion = new Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra(); asignacion.Show(); }));
+            using (asignacion)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(asignacion, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(asignacion, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(asignacion, "cboOrdenesProduccion").SelectedValue = 9101;
+                asignacion.txtFechaDesde.Text = asignacion.txtFechaHasta.Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(asignacion, "btnGenerar").PerformClick()));
+                asignacion._Compras.Single(c => c.CompraId == guardada.CompraId).Seleccionado = true;
+                Assert.Equal(new[] { "¿Desea asignar el lote a las compras seleccionadas?", "Operación realizada satisfactoriamente." },
+                    SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(asignacion, "btnGuardar").PerformClick()));
+            }
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion lista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion(); lista.Show(); }));
+            using (lista)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(lista, "cboOrdenesProduccion").SelectedValue = 9101;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(lista, "btnGenerar").PerformClick()));
+                Assert.Equal(new[] { guardada.CompraId }, Control<List<Ixmezo.Clases.ComprobantesCompra>>(lista, "_Compras").Select(c => c.CompraId));
+            }
+        }
+
+        /// <summary>
+        /// The list of purchases and transformations (menu "Compras y Transformaciones") shows the lines
+        /// of an invoice and the transformation of products a line is taken into, by its number.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeComprasYTransformacionesRelacionaUnaLinea()
+        {
+            Compra compra = Factura(Proveedor, Credito, "6601", (Gravado, 5, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ejecutar("REPLACE INTO TransformacionProducto (TransformacionProductoId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision) VALUES (9201, "
+                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW()); INSERT INTO DetalleCompra_TransformacionProducto (DetalleCompraId, TransformacionProductoId) SELECT DetalleCompraId, 9201 FROM DetalleCompra WHERE CompraId = " + guardada.CompraId);
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<System.Windows.Forms.RadioButton>(pantalla, "rbtFecha").Checked = true;
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaDesde").Text = Control<System.Windows.Forms.Control>(pantalla, "txtFechaHasta").Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                System.Windows.Forms.DataGridView compras = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                compras.CurrentCell = compras.Rows[pantalla._Compras.FindIndex(c => c.CompraId == guardada.CompraId)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Assert.Equal(5.00M, pantalla._DetalleCompra.Single().Cantidad);
+                Assert.Equal(9201, pantalla._DetalleTransformacion.Single().NumeroTransformacion);
+            }
+        }
     
 
         /// <summary>

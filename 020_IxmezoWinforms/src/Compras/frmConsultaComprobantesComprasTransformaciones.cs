@@ -12,6 +12,8 @@ using System.Linq;
 using WinFormsUI.Docking;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
+using DetalleCompra = Ixmezo.Clases.DetalleCompra;
+using DetalleCompra_TransformacionProducto = Ixmezo.Clases.DetalleCompra_TransformacionProducto;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -454,7 +456,8 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void grdDetalle_SelectionChanged(object sender, EventArgs e)
         {
-            if (this._Compras.Count > 0)
+            // Under Mono the grid rebuilds its rows without a current row while it is rebound.
+            if (this.grdDetalle.CurrentRow != null)
             {
                 this.ConsultarDetalle(this._Compras[this.grdDetalle.CurrentRow.Index].CompraId);
             }
@@ -520,7 +523,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void grdDetalleProducto_SelectionChanged(object sender, EventArgs e)
         {
-            if (this._DetalleCompra.Count > 0)
+            if (this.grdDetalleProducto.CurrentRow != null)
             {
                 this.ConsultarDetalleTransformacion(this._DetalleCompra[this.grdDetalleProducto.CurrentRow.Index].DetalleCompraId);
             }

@@ -2173,6 +2173,38 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        public List<ComprobantesCompra> ConsultarComprobantesPorOrdenProduccion(int ordenProduccionId)
+        {
+            try { return Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorOrdenProduccion(ordenProduccionId); }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        public List<ComprobantesCompra> ConsultarComprobantesPorOrdenProduccionExcluidas(int puntoEmisionId, int documentoId, int ordenProduccionId, DateTime fechaDesde, DateTime fechaHasta)
+        {
+            try { return Ixmezo.Datos.Compras.Compras.Get().ConsultarComprobantesPorOrdenProduccionExcluidas(puntoEmisionId, documentoId, ordenProduccionId, fechaDesde, fechaHasta); }
+            catch (Exception ex) { throw new NegocioException(ex.Message); }
+        }
+
+        /// <summary>
+        /// The ticked purchases of a list are assigned to a production order (lot).
+        /// </summary>
+        public void AsignarLote(List<ComprobantesCompra> compras, int ordenProduccionId)
+        {
+            try
+            {
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                foreach (ComprobantesCompra compra in compras.FindAll(c => c.Seleccionado))
+                {
+                    Ixmezo.Datos.Compras.CompraPorOrdenProduccion.Get().Agregar(compra.CompraId, ordenProduccionId);
+                }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         private void ContabilizacionDiariaInventario(int compraId)
         {
             Ixmezo.Entidades.Compra compra = Ixmezo.Datos.Compras.Compras.Get().Consultar(compraId)[0];
