@@ -79,7 +79,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
   (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
-  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1);");
+  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1), (21, 58, 'Total', 0, 'Compra', 'CompraId', 'N', 1, 1);
+REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, Estado) VALUES (1, 1, 12, '01', 'CAJA GENERAL', 'ACTIVO');");
             }
         }
 
@@ -920,6 +921,37 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The purchase of cost or expense (menu "Factura de Costo o Gasto") takes the supplier, the
+        /// taxed amount typed with its VAT and the account lines typed in its grid: it is stored as an
+        /// expense with its total, a payable of that total and a journal entry of its lines, balanced
+        /// by the supplier's account the process gives.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraDeGastoGuardaSuAsientoYSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7501";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick()));
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
+            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+            Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+        }
+
+        /// <summary>
         /// Enters on a purchase screen the supplier's invoice 001001-numero of 10 taxed units at
         /// 5.00 and saves it through the payment window TPago the screen opens, with the cash amount
         /// given (or the one the window works out); returns the messages shown on the way.
@@ -950,14 +982,13 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
 
         /// <summary>
         /// The non-deductible purchase screen, opened on an invoice as its menu row opens it, saves
-        /// through its payment window the supplier's invoice at the non-deductible emission point,
-        /// with the goods in stock and the payable of its total.
+        /// through its payment window the supplier's invoice on credit, with the goods in stock and
+        /// the payable of its total.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraNoDeducibleGuardaLaFacturaConSuStockYSuCuentaPorPagar()
         {
             decimal stock = Stock(Gravado);
-            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
             List<string> mensajes;
@@ -967,13 +998,79 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
                     llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
             }
-            int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
-            Assert.True(compraId > ultima, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { "¿Desea guardar este documento?" }, mensajes);
+            int compraId = Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
-            Assert.Equal(new object[] { Proveedor, "5101", 57.50M, Variables.Parametros.Punto_Emision_Compras_No_Deducibles },
-                new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total, compra.PuntoEmisionId });
+            Assert.Equal(new object[] { Proveedor, "5101", 57.50M }, new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total });
             Assert.Equal(stock + 10, Stock(Gravado));
             Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
+        }
+
+        /// <summary>
+        /// What makes a purchase non-deductible is where it is filed: the screen moves it from the
+        /// user's emission point to the one the company keeps for non-deductible purchases, whose
+        /// numbering the purchase takes.
+        /// </summary>
+        [Fact]
+        public void UnaCompraNoDeducibleSeNumeraEnElPuntoDeEmisionDeLasNoDeducibles()
+        {
+            Ejecutar(@"REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'NO DEDUCIBLES', '002', 'N');
+INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion)
+  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;");
+            int puntoEmision = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
+            Variables.Parametros.Punto_Emision_Compras_No_Deducibles = 2;
+            try
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                    GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5102", null,
+                        llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
+                Assert.Equal(new object[] { "5102", 2, "001002", 41 }, new object[] { compra.NumeroReferencia, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+            }
+            finally
+            {
+                Variables.Parametros.Punto_Emision_Compras_No_Deducibles = puntoEmision;
+                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;");
+            }
+        }
+
+        /// <summary>
+        /// A received electronic invoice chosen in the list of received documents is registered as a
+        /// purchase of cost or expense: the purchase screen opens filled from its XML (supplier by its
+        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
+        {
+            string clave = "1512202601099100000300110010020000001231234567811";
+            Variables.PathXML = Path.Combine(Path.GetTempPath(), "m11c_xml");
+            Directory.CreateDirectory(Variables.PathXML);
+            Assert.NotNull(Ixmezo.Negocio.ComprobantesElectronicos.Get());
+            File.WriteAllText(Path.Combine(Variables.PathXML, clave + ".xml"), "<factura><infoTributaria><razonSocial>PROVEEDOR DE PRUEBA</razonSocial><ruc>0991000003001</ruc>"
+                + "<estab>001</estab><ptoEmi>002</ptoEmi><secuencial>000000123</secuencial></infoTributaria><infoFactura><fechaEmision>15/12/2026</fechaEmision><totalConImpuestos>"
+                + "<totalImpuesto><codigo>2</codigo><codigoPorcentaje>4</codigoPorcentaje><baseImponible>20.00</baseImponible><valor>3.00</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>");
+            using (var ventana = new Form())
+            using (var panel = new WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill })
+            using (var recibidos = new Ixmezo.Winforms.Compras.frmConsultaComprobantesElectronicosRecibidos())
+            {
+                ventana.Controls.Add(panel);
+                ventana.Show();
+                recibidos.Show(panel);
+                recibidos.grdComprobantes.DataSource = new List<Ixmezo.Clases.ComprobantesElectronicosRecibidos>
+                    { new Ixmezo.Clases.ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = clave, SerieNumero = "001-002-000000123", NombreTercero = "PROVEEDOR DE PRUEBA", FechaEmision = new DateTime(2026, 12, 15) } };
+                Control<ComboBox>(recibidos, "cboCuentaGasto").SelectedValue = Inventarios;
+                Control<ComboBox>(recibidos, "cboCuentaIVA").SelectedValue = IvaCompras;
+                Control<ComboBox>(recibidos, "cboCajas").SelectedValue = 1;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(recibidos, "btnRegistrar").PerformClick()));
+                var compra = (Ixmezo.Winforms.Compras.frmEdicionCompra)panel.ActiveDocument;
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(compra, "mnuGuardar").PerformClick()));
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE SerieReferencia = '001002' AND NumeroReferencia = '123'"))).Single();
+            Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
+            Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
         }
 
         /// <summary>
