@@ -40,7 +40,9 @@ namespace Ixmezo.Negocio.Sistema
     public enum OrigenDescuentoDetalleCompra
     {
         Porcentaje = 1,
-        Subtotal=2
+        Subtotal=2,
+        Unitario = 3,
+        SobreValorDeVenta = 4
     };
 
     /// <summary>

@@ -14,6 +14,18 @@ namespace Ixmezo.Negocio.Sistema
             return Singleton<FincaPorTerceroProveedor>.Instancia;
         }
 
+        public List<Ixmezo.Entidades.TerceroProveedor> ConsultarPorFinca(int _FincaId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Async.Sistema.FincaPorTerceroProveedor.Get().ConsultarPorFinca(_FincaId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Clases.Finca> ConsultarPorTerceroProveedor(int _TerceroProveedorId)
         {
             try

@@ -635,6 +635,18 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
+        public void Modificar(int _TerceroId, string _Telefonos, string _Email)
+        {
+            try
+            {
+                Ixmezo.Datos.Sistema.Terceros.Get().Modificar(_TerceroId, _Telefonos, _Email);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public void ModificarNombre(int terceroId, string nombre)
         {
             try

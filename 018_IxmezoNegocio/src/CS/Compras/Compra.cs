@@ -254,6 +254,10 @@ namespace Ixmezo.Negocio.Compras
                 FechaCaducidadReferencia = fecha;
                 FechaContabilizacion = fecha;
                 PorcentajeIVA = Variables.Parametros.Porcentaje_Impuesto_Producto;
+                // Until the window assigns the payment form, the balance is worked out as cash, and
+                // the supplier's document is not electronic.
+                FormaPago = new Entidades.FormaPago();
+                AsignarCompraElectronica(false);
                 _Retencion = new Retencion(documentoId);
                 _Retencion.Notas = "";
                 _Retencion.Guardar = true;
