@@ -31,3 +31,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11011, 13, 'compras_nota_debito_modificar', 'Modificar Nota de Débito de Costo o Gasto', 'Modificar Nota de Débito de Costo o Gasto', 11000, 2, 11, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+-- Purchases by weight (weigh notes with tare and humidity/impurity/fermentation/other discounts):
+-- documento, modo, detail lines, then one switch a discount box (1 open, 0 locked).
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11060, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 60, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');

@@ -21,7 +21,7 @@ namespace Ixmezo.Tests
     /// a supplier, a taxed and an untaxed product, the VAT rate, two payment forms and the
     /// withholding concepts.
     /// </summary>
-    public class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
+    public partial class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
     {
         const string Sistema = "t_m11_root";
         const string Empresa = "t_m11_db";
@@ -740,13 +740,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 }));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
                 mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra pago) =>
-                    {
-                        Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
-                        Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = "3101";
-                        Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
-                        Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
-                    },
+                    Pago("3101"),
                     (Form impresion) => { });
             }
             Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Ixmezo.Entidades;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Entorno;
-using Pandora.Configuracion;
+using Ixmezo.Configuracion;
 using Ixmezo.Mensajes;
 
 namespace Ixmezo.Winforms.Compras
@@ -33,6 +33,7 @@ namespace Ixmezo.Winforms.Compras
                         // The farm is only stored when the farm form reports OkReturn. Otherwise
                         // FincaSeleccionada and Finca keep their previous values.
                         frmEdicionDatosFincaCompra y = new frmEdicionDatosFincaCompra(tercero.TerceroId);
+                        y.ShowDialog();
                         if (y.OkReturn)
                         {
                             _Compra.FincaSeleccionada = true;

@@ -12,6 +12,9 @@ using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Reportes;
+using Productos = Ixmezo.Clases.Productos;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -24,6 +24,14 @@ namespace Ixmezo.Winforms.Compras
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            DisposicionCompraPeso.Aplicar(this, components);
+            Name = "frmEdicionCompraInventarioPesoProducto";
+            Text = TabText = "Compra por peso";
+        }
         #endregion
         //**************************************************************************************************************
         //****************************************EVENTOS***************************************************************

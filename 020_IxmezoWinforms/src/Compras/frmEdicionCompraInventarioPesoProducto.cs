@@ -5,30 +5,17 @@ using Ixmezo.Winforms.Controles;
 using System.Windows.Forms;
 using System.Linq;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Negocio.Atributos;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.POS;
 using System.Collections.Generic;
-using Ixmezo.Negocio.Cobros;
-using Ixmezo.Negocio.Pagos;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Compras;
-using Ixmezo.Negocio.Operaciones;
 using Ixmezo.Negocio;
-using EditarDetalle = Ixmezo.Winforms.Compras.frmEditarDetallePendienteLiquidacion;
-using Ixmezo.Negocio.Reportes;
-using EditarSeriesProducto = Ixmezo.Winforms.Productos.frmEditarSeriesProducto;
-using VisualizarSeriesProducto = Ixmezo.Winforms.Productos.frmVisualizarSeriesProducto;
 using Ixmezo.Utilitarios;
-using Ixmezo.Entorno.Constantes;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Negocio.Entorno;
-using Ixmezo.Negocio.Exceptions;
-using Ixmezo.Winforms.Compras.LiquidacionPesoProducto;
-using UnidadMedidaPeso = Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida;
 using System.IO;
 using System.Globalization;
-using ImpuestoRenta = Ixmezo.Winforms.Sistema.frmEdicionImpuestoRenta;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Documento = Ixmezo.Entorno.Constantes.Documento;
 
 namespace Ixmezo.Winforms.Compras
 {
