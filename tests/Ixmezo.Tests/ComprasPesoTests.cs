@@ -16,14 +16,16 @@ namespace Ixmezo.Tests
     public partial class ComprasTests
     {
         /// <summary>
-        /// The payment window of a purchase as the supplier's document is typed in it and accepted.
+        /// The payment window of a purchase as the supplier's document 001001-numero is typed in it,
+        /// with the cash amount given (or the one the window works out), and accepted.
         /// </summary>
-        static Action<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra> Pago(string numeroReferencia)
+        static Action<TPago> Pago<TPago>(string numero, string efectivo) where TPago : Form
         {
             return pago =>
             {
                 Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
-                Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = numeroReferencia;
+                Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = numero;
+                if (efectivo != null) Control<System.Windows.Forms.Control>(pago, "txtMontoEfectivo").Text = efectivo;
                 Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
                 Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
             };
@@ -56,7 +58,7 @@ namespace Ixmezo.Tests
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarPeso").PerformClick()));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA POR PESO";
                 mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    Pago("7711"),
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7711", null),
                     (Form impresion) => { });
             }
             int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
