@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Ixmezo.Negocio;
 using Ixmezo.Negocio.Compras;
 using Xunit;
 using Modo = Ixmezo.Negocio.Sistema.Modo;
@@ -68,6 +69,85 @@ namespace Ixmezo.Tests
             Assert.Equal("930.00|0.50", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
             Assert.Equal(465.00M, Compras.Get().Consultar(compraId).Single().Total);
             Assert.Equal(stock + 930, Stock(Exento));
+        }
+
+        /// <summary>
+        /// A purchase of the untaxed product by weight at the price given, as the weight windows
+        /// start it (discounts per unit, weighed lines).
+        /// </summary>
+        static Compra CompraPorPeso(decimal precio)
+        {
+            var compra = new Compra(1, 1, Ixmezo.Negocio.Sistema.OrigenDescuentoDetalleCompra.Unitario);
+            compra.AsignarDetallePesoProducto(true);
+            compra.AsignarProducto(0, System.DateTime.Today, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single());
+            compra.AsignarPrecioUnitario(0, precio);
+            return compra;
+        }
+
+        static Ixmezo.Entidades.Parametro Redondeo(string modo, int decimales)
+        {
+            return new Ixmezo.Entidades.Parametro { Modo_Redondeo_Peso_Neto_Calculo_Total = modo, Numero_Decimales_Redondeo_Peso_Neto_Calculo_Total = decimales };
+        }
+
+        /// <summary>
+        /// The four discounts are taken on the weight after tare: 100 kg less 0.5 of tare and 1.5% in
+        /// all leaves 98.0075 kg, which the setting rounds (98.01) or else truncates (98.00); the line
+        /// buys the net weight at its price.
+        /// </summary>
+        [Fact]
+        public void ElPesoNetoDescuentaSobreLaTaraYSeRedondeaOSeTruncaSegunElParametro()
+        {
+            var netos = new List<decimal>();
+            foreach (Ixmezo.Entidades.Parametro parametros in new[] { Redondeo("REDONDEAR", 2), Redondeo("TRUNCAR", 2) })
+            {
+                Compra compra = CompraPorPeso(2.00M);
+                compra.AgregarDetallePeso(parametros, Exento, "NP-1", 100.00M, 0.50M, 0.50M, 0.50M, 0.25M, 0.25M);
+                Ixmezo.Entidades.DetallePesoCompra peso = compra.Detalle[0].DetallePesoCompra.Single();
+                Assert.Equal(new[] { 0.4975M, 0.4975M, 0.24875M, 0.24875M }, new[] { peso.CantidadImpuresas, peso.CantidadHumedad, peso.CantidadFermentacion, peso.CantidadVarios });
+                Assert.Equal(peso.CantidadNeta, compra.Detalle[0].Cantidad);
+                Assert.Equal(Math.Round(peso.CantidadNeta * 2.00M, 2), peso.Total);
+                netos.Add(peso.CantidadNeta);
+            }
+            Assert.Equal(new[] { 98.01M, 98.00M }, netos);
+        }
+
+        /// <summary>
+        /// Each weigh note adds its net weight to the line, and removing one leaves the line with the
+        /// weight of the others.
+        /// </summary>
+        [Fact]
+        public void LasNotasDePesoSumanSuPesoNetoALaLineaYQuitarUnaLoResta()
+        {
+            Compra compra = CompraPorPeso(1.00M);
+            compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), Exento, "NP-1", 500.00M, 20.00M, 0, 0, 0, 0);
+            compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), Exento, "NP-2", 300.00M, 0, 10.00M, 0, 0, 0);
+            Assert.Equal(750.00M, compra.Detalle[0].Cantidad);
+            compra.EliminarDetallePeso(0, 0);
+            Assert.Equal(270.00M, compra.Detalle[0].Cantidad);
+            Assert.Equal(270.00M, compra.Total);
+        }
+
+        /// <summary>
+        /// A weigh note with no number, no gross weight, no price or a negative discount is refused
+        /// with its message, and the line keeps no weighing.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDePesoIncompletaSeRechaza()
+        {
+            var casos = new (decimal precio, string referencia, decimal bruto, decimal humedad, string mensaje)[]
+            {
+                (1.00M, "", 100.00M, 0, "Ingrese el número de la nota de peso."),
+                (1.00M, "NP-1", 0, 0, "Ingrese el peso bruto."),
+                (0, "NP-1", 100.00M, 0, "Ingrese el precio de compra."),
+                (1.00M, "NP-1", 100.00M, -1.00M, "El porcentaje de humedad debe ser mayor a cero.")
+            };
+            foreach (var caso in casos)
+            {
+                Compra compra = CompraPorPeso(caso.precio);
+                NegocioException error = Assert.Throws<NegocioException>(() => compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), Exento, caso.referencia, caso.bruto, 0, 0, caso.humedad, 0, 0));
+                Assert.Equal(caso.mensaje, error.Message);
+                Assert.Empty(compra.Detalle[0].DetallePesoCompra);
+            }
         }
     }
 }
