@@ -6,29 +6,16 @@ using System.Windows.Forms;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.Inventarios;
 using Microsoft.Reporting.WinForms;
 using SpreadsheetLight;
-using WMPLib;
-using Ixmezo.Negocio.Maquina;
 using System.Media;
 using Ixmezo.Clases;
 using Ixmezo.Entorno;
-using Ixmezo.Reportes.Anexos;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Maquina;
-using Ixmezo.Winforms.Inventarios;
-using Ixmezo.Winforms.Anexos;
 using Ixmezo.Mensajes;
-using Pandora.Configuracion;
-using Ixmezo.Entidades.Exceptions;
-using Ixmezo.Entorno.Exceptions;
-using Ixmezo.Negocio.Operaciones.Gastos;
-using Ixmezo.Winforms.Operaciones;
-using Ixmezo.Reportes.Operaciones;
+using Ixmezo.Configuracion;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Reportes.Compras;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -12,7 +12,7 @@ using Ixmezo.Winforms.Sistema;
 using System.IO;
 using Ixmezo.Mensajes;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
+using Ixmezo.Configuracion;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -583,7 +583,7 @@ namespace Ixmezo.Winforms.Compras
 
         private void mnuAgregarPesoBascula_Click(object sender,EventArgs e)
         {
-            frmBusquedaPesoBascula search = new frmBusquedaPesoBascula();
+            frmBusquedaPesosBascula search = new frmBusquedaPesosBascula();
             search.ShowDialog();
 
             if (search.OkReturn == true)

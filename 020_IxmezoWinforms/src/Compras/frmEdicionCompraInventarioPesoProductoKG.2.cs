@@ -357,7 +357,7 @@ namespace Ixmezo.Winforms.Compras
 				int terceroId = 0;
 				// Existe and terceroId tell a missing third party apart from one that exists but
 				// is not yet set up as a supplier, which is handled further down.
-				Tercero tercero = _Compra.BuscarTercero(cadbus, orden, ref Existe, ref terceroId);
+				Tercero tercero = _Compra.BuscarTercero(cadbus, orden, out Existe, out terceroId);
 				if (tercero != null)
 				{
 					List<GrupoTercero> grupos = new List<GrupoTercero>();

@@ -8,12 +8,10 @@ using Ixmezo.Entorno;
 using Ixmezo.Clases;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Compras;
-using Ixmezo.Negocio.Inventarios;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Sistema;
 
-using PandoraUtilitariosClases;
 using Ixmezo.Winforms.Formularios;
 
 namespace Ixmezo.Winforms.Compras
@@ -525,7 +523,7 @@ namespace Ixmezo.Winforms.Compras
 
         private void mnuAgregarPesoBascula_Click(object sender, EventArgs e)
         {
-            var form = new frmBusquedaPesoBascula();
+            var form = new frmBusquedaPesosBascula();
             form.ShowDialog();
             if (form.OkReturn)
             {

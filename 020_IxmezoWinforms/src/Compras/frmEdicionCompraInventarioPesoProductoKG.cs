@@ -19,6 +19,8 @@ using MaskedTextBox = Ixmezo.Winforms.Controles.MaskedTextBox;
 using CheckBox = Ixmezo.Winforms.Controles.CheckBox;
 using ContextMenuStrip = Ixmezo.Winforms.Controles.ContextMenuStrip;
 using DataGridViewTextBoxColumn = Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn;
+using Productos = Ixmezo.Clases.Productos;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Compras
 {
