@@ -33,13 +33,13 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The purchase by weight (menu "Compra por Peso"): a weigh note of 1050 kg with 50 kg of tare,
-        /// 5% humidity and 2% impurities leaves 930 kg, bought at 0.50, which enter the warehouse.
+        /// Enters in the purchase-by-weight screen, as its menu row opens it, the supplier (its contact
+        /// data accepted, and the dialogs given answered) and a weigh note of the untaxed product at
+        /// 0.50: 1050 kg with 50 kg of tare, 5% humidity and 2% impurities; saves it with the supplier's
+        /// document 001001-numero and returns the new purchase.
         /// </summary>
-        [Fact]
-        public void LaPantallaDeCompraPorPesoGuardaElPesoNetoConSuCostoYSuStock()
+        static int GuardarCompraPorPeso(string numero, params Delegate[] dialogos)
         {
-            decimal stock = Stock(Exento);
             int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1); pantalla.Show(); }));
@@ -52,23 +52,57 @@ namespace Ixmezo.Tests
                     llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
                     llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
                     llamar("AsignarPrecioUnitario", new object[] { 0.50m });
-                }, (Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero contacto) => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()));
+                }, dialogos.Concat(new Delegate[] { (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()) }).ToArray()));
                 foreach (var (campo, texto) in new[] { ("txtReferencia", "NP-1"), ("txtCantidad", "1050"), ("txtTara", "50"), ("txtPorcentajeHumedad", "5"),
                     ("txtPorcentajeImpuresas", "2"), ("txtPorcentajeFermentacion", "0"), ("txtPorcentajeVarios", "0") })
                     Control<System.Windows.Forms.Control>(pantalla, campo).Text = texto;
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarPeso").PerformClick()));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA POR PESO";
                 mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7711", null),
-                    (Form impresion) => { });
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), (Form impresion) => { });
             }
             int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Assert.True(compraId > ultima, string.Join(" | ", mensajes));
+            return compraId;
+        }
+
+        /// <summary>
+        /// The purchase by weight (menu "Compra por Peso"): the weigh note leaves 930 kg, bought at
+        /// 0.50, which enter the warehouse.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPorPesoGuardaElPesoNetoConSuCostoYSuStock()
+        {
+            decimal stock = Stock(Exento);
+            int compraId = GuardarCompraPorPeso("7711");
             Assert.Equal("1050.00|50.00|930.00|465.00", Valor("SELECT CONCAT(ROUND(p.Cantidad, 2), '|', ROUND(p.Tara, 2), '|', ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
                 "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
             Assert.Equal("930.00|0.50", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
             Assert.Equal(465.00M, Compras.Get().Consultar(compraId).Single().Total);
             Assert.Equal(stock + 930, Stock(Exento));
+        }
+
+        /// <summary>
+        /// Where the suppliers' farms are managed, the screen asks for the farm among the supplier's
+        /// own, and the purchase keeps the farm chosen.
+        /// </summary>
+        [Fact]
+        public void LaCompraPorPesoGuardaLaFincaDelProveedorElegida()
+        {
+            Ejecutar("REPLACE INTO Finca (FincaId, Codigo, Nombre) VALUES (11, 'F11', 'FINCA DE PRUEBA'); " +
+                "REPLACE INTO Finca_TerceroProveedor (Finca_TerceroProveedorId, FincaId, TerceroProveedorId) VALUES (11, 11, 1); " +
+                "UPDATE Parametro SET Gestionar_Fincas_Proveedores = 'S'");
+            try
+            {
+                int compraId = GuardarCompraPorPeso("7712", (Action<Ixmezo.Winforms.Compras.frmEdicionDatosFincaCompra>)(finca =>
+                    Control<Ixmezo.Winforms.Controles.Button>(finca, "btnAceptar").PerformClick()));
+                Assert.Equal(11, Convert.ToInt32(Valor("SELECT FincaId FROM Compra_Finca WHERE CompraId = " + compraId)));
+            }
+            finally
+            {
+                Ejecutar("UPDATE Parametro SET Gestionar_Fincas_Proveedores = 'N'");
+                Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            }
         }
 
         /// <summary>
