@@ -58,3 +58,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11064, 13, 'compras_por_orden_produccion', 'Compras por Lote', 'Compras por Lote', 11000, 2, 64, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11065, 13, 'compras_transformaciones', 'Compras y Transformaciones', 'Compras y Transformaciones', 11000, 2, 65, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11066, 13, 'compras_asignacion_lote', 'Asignar Lote a Compras', 'Asignar Lote a Compras', 11000, 2, 66, 'Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+-- Purchases by weight (weigh notes with tare and humidity/impurity/fermentation/other discounts):
+-- documento, modo, detail lines, then one switch a discount box (1 open, 0 locked).
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11030, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 30, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');

@@ -21,7 +21,7 @@ namespace Ixmezo.Tests
     /// a supplier, a taxed and an untaxed product, the VAT rate, two payment forms and the
     /// withholding concepts.
     /// </summary>
-    public class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
+    public partial class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
     {
         const string Sistema = "t_m11_root";
         const string Empresa = "t_m11_db";
@@ -969,15 +969,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             }));
             Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
             return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                (TPago pago) =>
-                {
-                    Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
-                    Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = numero;
-                    if (efectivo != null) Control<System.Windows.Forms.Control>(pago, "txtMontoEfectivo").Text = efectivo;
-                    Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
-                    Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
-                },
-                (Form impresion) => { });
+                Pago<TPago>(numero, efectivo), (Form impresion) => { });
         }
 
         /// <summary>
