@@ -586,7 +586,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         [Fact]
         public void LaPantallaDeNotaDeCreditoDeInventarioDevuelveLaMercaderia()
         {
-            Compra compra = Factura(Proveedor, Credito, "6301", (Gravado, 4, 2.00M));
+            Compra compra = Factura(Proveedor, Credito, "11301", (Gravado, 4, 2.00M));
             compra.AsignarMontoEfectivo(0.00M);
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
             Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single();
@@ -598,7 +598,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { guardada.Serie, guardada.Numero })));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DEVOLUCION";
                 Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
-                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "6302";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "11302";
                 Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
                 Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" },
                     SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
@@ -624,7 +624,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 compra.AsignarMontoEfectivo(0.00M);
                 return Compras.Get().Guardar(Modo.Agregar, compra);
             };
-            int marcada = guardar("6401"), otra = guardar("6402");
+            int marcada = guardar("11401"), otra = guardar("11402");
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(marcada).Single();
             Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra(); pantalla.Show(); }));
@@ -653,7 +653,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         [Fact]
         public void LaPantallaDeAsignacionDeLoteLoDaALasComprasMarcadas()
         {
-            Compra compra = Factura(Proveedor, Credito, "6501", (Gravado, 2, 2.00M));
+            Compra compra = Factura(Proveedor, Credito, "11501", (Gravado, 2, 2.00M));
             compra.AsignarMontoEfectivo(0.00M);
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
             Ejecutar("REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, BodegaId, Serie, Numero, Lote, Fecha, FechaEmision) VALUES (9101, "
@@ -688,7 +688,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         [Fact]
         public void LaPantallaDeComprasYTransformacionesRelacionaUnaLinea()
         {
-            Compra compra = Factura(Proveedor, Credito, "6601", (Gravado, 5, 2.00M));
+            Compra compra = Factura(Proveedor, Credito, "11601", (Gravado, 5, 2.00M));
             compra.AsignarMontoEfectivo(0.00M);
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
             Ejecutar("REPLACE INTO TransformacionProducto (TransformacionProductoId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision) VALUES (9201, "
