@@ -36,7 +36,14 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11013, 13, 'compras_nota_venta_gasto', 'Nota de Venta de Costo o Gasto', 'Nota de Venta de Costo o Gasto', 11000, 2, 13, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S'),
   (11014, 13, 'compras_liquidacion_gasto', 'Liquidación de Costo o Gasto', 'Liquidación de Costo o Gasto', 11000, 2, 14, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:9;MODO:AGREGAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11042, 13, 'compras_importar_peso', 'Ingresar Compra por Peso', 'Ingresar Compra por Peso', 11000, 2, 42, 'Ixmezo.Winforms.Sistema.frmImportacionCompraBelsato', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11043, 13, 'compras_importar_liquidaciones', 'Importar Liquidaciones de Compra', 'Importar Liquidaciones de Compra', 11000, 2, 43, 'Ixmezo.Winforms.Sistema.frmImportacionComprasLiteLote', 'IxmezoWinforms.dll', 1, 'FRM', 'TIPOARCHIVO:XLS', 'S'),
+  (11044, 13, 'compras_importar_gasto_migracion', 'Importar Compras de Gasto', 'Importar Compras de Gasto', 11000, 2, 44, 'Ixmezo.Winforms.Sistema.frmImportacionComprasGastoMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11045, 13, 'compras_importar_gasto_hoja', 'Importar Compras de Gasto de una Hoja', 'Importar Compras de Gasto de una Hoja', 11000, 2, 45, 'Ixmezo.Winforms.Sistema.frmImportacionComprasGastoSolsaVan', 'IxmezoWinforms.dll', 1, 'FRM', 'TIPOARCHIVO:XLS', 'S');
+-- The income tax concept of the settlements of the weighed product (1%), as the weighing purchase screen withholds it.
+INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
+  VALUES (8, '312A', 'COMPRA DE BIENES DE ORIGEN AGRICOLA', 'Porcentaje', 100, 1, 'Renta');
 -- Non-deductible purchases: numbered at the company's one emission point, and their menu row.
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
@@ -51,3 +58,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11064, 13, 'compras_por_orden_produccion', 'Compras por Lote', 'Compras por Lote', 11000, 2, 64, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11065, 13, 'compras_transformaciones', 'Compras y Transformaciones', 'Compras y Transformaciones', 11000, 2, 65, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11066, 13, 'compras_asignacion_lote', 'Asignar Lote a Compras', 'Asignar Lote a Compras', 11000, 2, 66, 'Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+-- Purchases by weight (weigh notes with tare and humidity/impurity/fermentation/other discounts):
+-- documento, modo, detail lines, then one switch a discount box (1 open, 0 locked).
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11030, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 30, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
