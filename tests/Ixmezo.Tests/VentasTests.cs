@@ -399,6 +399,37 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The inventory credit note (menu "Nota de Crédito de Inventario") finds the sale by its
+        /// number, takes one of its three units back into stock, and the sale owes that much less.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeInventarioRecibeLosProductos()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            Responder(() =>
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 1m });
+            });
+            using (pantalla)
+            {
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" },
+                    SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
+            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
+        }
+
+        /// <summary>
         /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
         /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
         /// </summary>

@@ -8,6 +8,9 @@ using Ixmezo.Winforms.Sistema;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
+using Validaciones = Ixmezo.Negocio.Sistema.Validaciones;
 
 namespace Ixmezo.Winforms.Ventas
 {

@@ -8,14 +8,15 @@ using Ixmezo.Winforms.Formularios;
 
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
-using Pandora.Configuracion;
+using TipoDocumentoLocal = Ixmezo.Negocio.Sistema.Documentos;
+using TipoBusqueda = Ixmezo.Winforms.Ventas.TipoBusquedaTercero;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 using Ixmezo.Negocio;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
-using Ixmezo.Utilitarios.Comunes;
 
 #endregion
 
@@ -338,7 +339,7 @@ namespace Ixmezo.Winforms.Ventas
                 // see it on.
                 Variables.ValidarIdentificacion = chkValidarIdentificacion.Checked;
 
-                NotasCreditoVenta.Get().GuardarInventario(_NotaCreditoVenta);
+                NotasCreditoVenta.Get().Guardar(_NotaCreditoVenta);
 
                 Variables.ValidarIdentificacion = true;
                 OkReturn = true;
@@ -535,7 +536,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 if (e.KeyData.Equals(Keys.Enter))
                 {
-                    BuscarTercero(txtNombreCliente.Text, Convert.ToInt32(TipoBusqueda.Texto));
+                    BuscarTercero(txtNombreCliente.Text, Convert.ToInt32(TipoBusqueda.Nombre));
                 }
             }
             catch (Exception Excepcion)

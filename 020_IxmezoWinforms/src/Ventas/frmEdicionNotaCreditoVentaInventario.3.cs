@@ -5,6 +5,7 @@ using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Winforms.Formularios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {

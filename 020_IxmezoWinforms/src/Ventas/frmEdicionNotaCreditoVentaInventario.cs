@@ -4,16 +4,12 @@ namespace Ixmezo.Winforms.Ventas
     using Ixmezo.Entidades;
     using Ixmezo.Entorno;
     using Ixmezo.Negocio;
-    using Ixmezo.Negocio.Clases;
     using Ixmezo.Negocio.CuentasPorPagar;
-    using Ixmezo.Negocio.Inventarios;
     using Ixmezo.Negocio.Sistema;
     using Ixmezo.Negocio.Sistema.Validaciones;
     using Ixmezo.Negocio.Ventas;
     using Ixmezo.Negocio.Winforms;
     using Ixmezo.Winforms.Controles;
-    using Ixmezo.Winforms.Controles.Encabezado;
-    using Ixmezo.Winforms.Controles.Pie;
     using Ixmezo.Winforms.Formularios;
     using System;
     using System.Collections.Generic;
@@ -242,7 +238,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // The original sale is looked up as document type 6 whatever is chosen in the
                     // documents combo. The fields are set up again only when the sale is found.
-                    if (this._NotaCreditoVenta.BuscarVenta(6, serie, numero))
+                    if (this._NotaCreditoVenta.BuscarPorVenta(6, serie, numero))
                         this.ConfigurarCampos(2);
                 }
                 catch (Exception ex)
@@ -463,7 +459,7 @@ namespace Ixmezo.Winforms.Ventas
                 // The current row is cleared before the new product is assigned, so nothing from
                 // the previous product is left on that line. Clearing also refreshes the totals.
                 this.LimpiarDetalle();
-                this._NotaCreditoVenta.AsignarProducto(this.grdDetalle.CurrentRow.Index, Convert.ToDateTime(this.txtFechaEmision.Text), listaVentaId, producto);
+                this._NotaCreditoVenta.AsignarProducto(this.grdDetalle.CurrentRow.Index, Convert.ToDateTime(this.txtFechaEmision.Text), bodegaId, listaVentaId, producto);
                 // The bindings are reset once so the grid shows the new row values. After
                 // MostrarTotal they are reset again, so the grid also reflects any figures changed
                 // while the totals were recalculated.

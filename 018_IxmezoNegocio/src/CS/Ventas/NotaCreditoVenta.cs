@@ -806,6 +806,9 @@ namespace Ixmezo.Negocio.Ventas
                     this.Total = _Venta.Total;
                     this.SerieVenta = _Venta.Serie;
                     this.NumeroVenta = _Venta.Numero;
+                    this.Venta = _Venta;
+                    this.ExisteVenta = true;
+                    this.Tercero = this.Venta.Tercero = Sistema.Terceros.Get().Consultar(_Venta.TerceroId).FirstOrDefault();
                     ConsultarDetalleVenta(_Venta.VentaId);
                 }
             }
