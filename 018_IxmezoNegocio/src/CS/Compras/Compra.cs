@@ -37,6 +37,11 @@ namespace Ixmezo.Negocio.Compras
         public Ixmezo.Negocio.Sistema.Modo Modo = Ixmezo.Negocio.Sistema.Modo.Agregar;
         public bool RecibirProductos = true;
         public int TipoProveedorId = 0;
+        /// <summary>
+        /// The base and VAT of a differentiated rate, shown beside the taxed amounts; no line of a purchase carries one.
+        /// </summary>
+        public decimal GravadosDiferenciado { get; set; }
+        public decimal IVADiferenciado { get; set; }
         private int PagarCon = 0;
         public bool EmitirCheque = false;
         private int CuentaCorrienteId = 0;
@@ -245,6 +250,14 @@ namespace Ixmezo.Negocio.Compras
                 if (documentoId == 1) ProcesoId = 59;
                 if (documentoId == 9) ProcesoId = 59;
                 if (documentoId == 59) ProcesoId = 59;
+                // The screens of purchases of cost or expense pass their process (58) in place of
+                // the purchase id: such a purchase has no products, its bases are typed.
+                if (compraId == (int)Constantes.PROCESOS.COMPRAS_GASTO)
+                {
+                    ProcesoId = compraId;
+                    Gasto = "S";
+                    Productos = false;
+                }
                 // The payment document is always 35, whatever the purchase document.
                 _Egreso.DocumentoId = 35;
                 
@@ -254,6 +267,10 @@ namespace Ixmezo.Negocio.Compras
                 FechaCaducidadReferencia = fecha;
                 FechaContabilizacion = fecha;
                 PorcentajeIVA = Variables.Parametros.Porcentaje_Impuesto_Producto;
+                // Until the window assigns the payment form, the balance is worked out as cash, and
+                // the supplier's document is not electronic.
+                FormaPago = new Entidades.FormaPago();
+                AsignarCompraElectronica(false);
                 _Retencion = new Retencion(documentoId);
                 _Retencion.Notas = "";
                 _Retencion.Guardar = true;
@@ -545,6 +562,46 @@ namespace Ixmezo.Negocio.Compras
             {
                 throw new NegocioException(Ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The dates and the tax support a purchase of cost or expense takes from its window, the
+        /// differentiated base and VAT it shows, and the tourism VAT regime it may be filed under.
+        /// </summary>
+        public void AsignarFechaContabilizacion(DateTime fechaContabilizacion)
+        {
+            FechaContabilizacion = fechaContabilizacion;
+        }
+
+        public void AsignarFechaCaducidadReferencia(DateTime fechaCaducidadReferencia)
+        {
+            FechaCaducidadReferencia = fechaCaducidadReferencia;
+            _Retencion.FechaCaducidadReferencia = fechaCaducidadReferencia;
+        }
+
+        public void AsignarFechaVencimiento(DateTime fechaVencimiento)
+        {
+            FechaVencimiento = fechaVencimiento;
+        }
+
+        public void AsignarSustentoTributario(int sustentoTributarioId)
+        {
+            SustentoTributarioId = sustentoTributarioId;
+        }
+
+        public void AsignarGravadosDiferenciado(decimal gravadosDiferenciado)
+        {
+            GravadosDiferenciado = gravadosDiferenciado;
+        }
+
+        public void AsignarIVADiferenciado(decimal ivaDiferenciado)
+        {
+            IVADiferenciado = ivaDiferenciado;
+        }
+
+        public void ConfigurarIVATurismo(bool turismo)
+        {
+            RegimenIVA = turismo ? "TURISMO" : "";
         }
 
         public void AsignarNumeroReferencia(string numeroReferencia)
@@ -1101,6 +1158,41 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// The percentage or the base of one income tax line, as the payment window of a
+        /// non-deductible purchase edits them: the line's value, the total withheld and the cash follow.
+        /// </summary>
+        public void AsignarPorcentajeRetencionImpuestoRenta(int indice, decimal porcentaje)
+        {
+            _Retencion.DetalleRetencionRenta[indice].Porcentaje = porcentaje;
+            CalcularLineaRetencionImpuestoRenta(indice);
+        }
+
+        public void AsignarMontoRetencionImpuestoRenta(int indice, decimal monto)
+        {
+            _Retencion.DetalleRetencionRenta[indice].Monto = monto;
+            CalcularLineaRetencionImpuestoRenta(indice);
+        }
+
+        private void CalcularLineaRetencionImpuestoRenta(int indice)
+        {
+            try
+            {
+                Ixmezo.Clases.DetalleRetencionImpuestoRenta linea = _Retencion.DetalleRetencionRenta[indice];
+                linea.Valor = Math.Round(linea.Monto * linea.Porcentaje / 100.00M, 2, MidpointRounding.AwayFromZero);
+                _Retencion.CalcularTotal();
+                if (_Retencion.Guardar)
+                {
+                    TotalRetenciones = _Retencion.Total;
+                }
+                CalcularMontoEfectivo();
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Cash = Total − (the payment detail amount the payment object returns under 2 + previous
         /// payments + retentions). Total 100, 30 under 2, 20 previous, 10 retentions → cash 40.
         /// </summary>
@@ -1240,6 +1332,8 @@ namespace Ixmezo.Negocio.Compras
                     throw new NegocioException("Seleccione una forma de pago.");
                 }
                 FormaPagoId = formaPagoId;
+                // The balance reads the days of the payment form, not its id.
+                FormaPago = Ixmezo.Datos.Sistema.FormasPago.Get().Consultar(formaPagoId)[0];
             }
             catch (Exception Ex)
             {
@@ -2150,6 +2244,23 @@ namespace Ixmezo.Negocio.Compras
             {
                 throw new NegocioException(Ex.Message);
             }
+        }
+
+        public void AsignarNoObjeto(decimal noObjeto)
+        {
+            NoObjeto = noObjeto;
+            CalcularSaldo();
+        }
+
+        public void AsignarExisteRetencion(bool existeRetencion)
+        {
+            ExisteRetencion = existeRetencion;
+        }
+
+        public void AsignarRetencion(Retencion retencion)
+        {
+            _Retencion = retencion;
+            TotalRetenciones = retencion.Total;
         }
 
         public void AsignarGravados(decimal gravados)
