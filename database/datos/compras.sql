@@ -2,10 +2,13 @@
 -- withholding voucher is filed under (the ids of Negocio.Sistema.TiposDocumentosElectronicos).
 INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) VALUES
   (1, '01', 'FACTURA'),
+  (2, '02', 'NOTA O BOLETA DE VENTA'),
   (3, '03', 'LIQUIDACION DE COMPRA'),
   (4, '04', 'NOTA DE CREDITO'),
   (5, '05', 'NOTA DE DEBITO'),
-  (7, '07', 'COMPROBANTE DE RETENCION');
+  (7, '07', 'COMPROBANTE DE RETENCION'),
+  (15, '15', 'COMPROBANTE DE VENTA EMITIDO EN EL EXTERIOR'),
+  (41, '41', 'COMPROBANTE DE VENTA EMITIDO POR REEMBOLSO');
 -- The purchase type a new purchase is filed under (the entry screens require one).
 INSERT IGNORE INTO `TipoCompra` (`TipoCompraId`, `Codigo`, `Nombre`) VALUES (1, '01', 'COMPRA LOCAL');
 -- The accounting processes of the purchase documents, left unposted until the company gives them
@@ -29,13 +32,33 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11009, 13, 'compras_nota_credito', 'Nota de Crédito de Costo o Gasto', 'Nota de Crédito de Costo o Gasto', 11000, 2, 9, 'Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (11010, 13, 'compras_nota_debito', 'Nota de Débito de Costo o Gasto', 'Nota de Débito de Costo o Gasto', 11000, 2, 10, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (11011, 13, 'compras_nota_debito_modificar', 'Modificar Nota de Débito de Costo o Gasto', 'Modificar Nota de Débito de Costo o Gasto', 11000, 2, 11, 'Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
+  (11012, 13, 'compras_factura_gasto', 'Factura de Costo o Gasto', 'Factura de Costo o Gasto', 11000, 2, 12, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11013, 13, 'compras_nota_venta_gasto', 'Nota de Venta de Costo o Gasto', 'Nota de Venta de Costo o Gasto', 11000, 2, 13, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S'),
+  (11014, 13, 'compras_liquidacion_gasto', 'Liquidación de Costo o Gasto', 'Liquidación de Costo o Gasto', 11000, 2, 14, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:9;MODO:AGREGAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
-  (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
+  (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11042, 13, 'compras_importar_peso', 'Ingresar Compra por Peso', 'Ingresar Compra por Peso', 11000, 2, 42, 'Ixmezo.Winforms.Sistema.frmImportacionCompraBelsato', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11043, 13, 'compras_importar_liquidaciones', 'Importar Liquidaciones de Compra', 'Importar Liquidaciones de Compra', 11000, 2, 43, 'Ixmezo.Winforms.Sistema.frmImportacionComprasLiteLote', 'IxmezoWinforms.dll', 1, 'FRM', 'TIPOARCHIVO:XLS', 'S'),
+  (11044, 13, 'compras_importar_gasto_migracion', 'Importar Compras de Gasto', 'Importar Compras de Gasto', 11000, 2, 44, 'Ixmezo.Winforms.Sistema.frmImportacionComprasGastoMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11045, 13, 'compras_importar_gasto_hoja', 'Importar Compras de Gasto de una Hoja', 'Importar Compras de Gasto de una Hoja', 11000, 2, 45, 'Ixmezo.Winforms.Sistema.frmImportacionComprasGastoSolsaVan', 'IxmezoWinforms.dll', 1, 'FRM', 'TIPOARCHIVO:XLS', 'S');
+-- The income tax concept of the settlements of the weighed product (1%), as the weighing purchase screen withholds it.
+INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
+  VALUES (8, '312A', 'COMPRA DE BIENES DE ORIGEN AGRICOLA', 'Porcentaje', 100, 1, 'Renta');
 -- Non-deductible purchases: numbered at the company's one emission point, and their menu row.
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S');
+-- Purchase orders modified and listed, the inventory credit note, the unit-price correction and the
+-- purchase lists by production order and by transformation.
+INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
+  (11060, 13, 'compras_orden_compra_modificar', 'Modificar Orden de Compra', 'Modificar Orden de Compra', 11000, 2, 60, 'Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:MODIFICAR', 'S'),
+  (11061, 13, 'compras_ordenes_compra', 'Órdenes de Compra', 'Órdenes de Compra', 11000, 2, 61, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11062, 13, 'compras_nota_credito_inventario', 'Nota de Crédito de Inventario', 'Nota de Crédito de Inventario', 11000, 2, 62, 'Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
+  (11063, 13, 'compras_precio_unitario', 'Modificar Precio Unitario de Compras', 'Modificar Precio Unitario de Compras', 11000, 2, 63, 'Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11064, 13, 'compras_por_orden_produccion', 'Compras por Lote', 'Compras por Lote', 11000, 2, 64, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11065, 13, 'compras_transformaciones', 'Compras y Transformaciones', 'Compras y Transformaciones', 11000, 2, 65, 'Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
+  (11066, 13, 'compras_asignacion_lote', 'Asignar Lote a Compras', 'Asignar Lote a Compras', 11000, 2, 66, 'Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S');
 -- Purchases by weight (weigh notes with tare and humidity/impurity/fermentation/other discounts):
 -- documento, modo, detail lines, then one switch a discount box (1 open, 0 locked).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
-  (11060, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 60, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
+  (11030, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 30, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
