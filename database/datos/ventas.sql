@@ -24,6 +24,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12010, 2, 'ventas_anular_factura', 'Anular Factura', 'Anular Factura', 12000, 2, 10, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:6', 'S'),
   (12011, 2, 'ventas_anular_nota_venta', 'Anular Nota de Venta', 'Anular Nota de Venta', 12000, 2, 11, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:5', 'S'),
   (12012, 2, 'ventas_anular_nota_debito', 'Anular Nota de Débito', 'Anular Nota de Débito', 12000, 2, 12, 'Ixmezo.Winforms.Ventas.frmAnulacionVenta', 'IxmezoWinforms.dll', 0, 'FRM', 'INT32:55', 'S'),
+  (12014, 2, 'ventas_nota_debito_inventario', 'Nota de Débito de Inventario', 'Nota de Débito de Inventario', 12000, 2, 14, 'Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12015, 2, 'ventas_nota_debito', 'Nota de Débito', 'Nota de Débito', 12000, 2, 15, 'Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12016, 2, 'ventas_nota_credito', 'Nota de Crédito', 'Nota de Crédito', 12000, 2, 16, 'Ixmezo.Winforms.CS.Ventas.frmEdicionNotaCreditoVentaInventario', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (12017, 2, 'ventas_nota_credito_valores', 'Nota de Crédito por Valores', 'Nota de Crédito por Valores', 12000, 2, 17, 'Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),

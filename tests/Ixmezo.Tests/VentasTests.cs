@@ -430,6 +430,35 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The debit note of products (menu "Nota de Débito de Inventario") finds the sale it raises,
+        /// prices the line typed as a sale does, and the customer owes its total on the note.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeDebitoDeInventarioCargaLosProductosAlCliente()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            Responder(() =>
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
+                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
+            });
+            using (pantalla)
+            {
+                Escribir(pantalla, "txtConcepto", "Servicios adicionales");
+                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
+            Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
         /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
         /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
         /// </summary>

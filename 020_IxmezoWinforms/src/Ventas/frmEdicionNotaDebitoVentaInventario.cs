@@ -14,6 +14,7 @@ using Ixmezo.Winforms.Controles;
 using Ixmezo.Reportes;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {
@@ -1344,6 +1345,7 @@ namespace Ixmezo.Winforms.Ventas
                 _NotaDebitoVenta.NumeroVenta = Convert.ToInt32(this.txtNumeroVenta.Text);
 
                 Variables.ValidarIdentificacion = chkValidarIdentificacion.Checked;
+                NotasDebitoVenta.Get().Guardar(_NotaDebitoVenta);
                 Variables.ValidarIdentificacion = true;
 
                 this.OkReturn = true;
