@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ixmezo.Negocio;
+using Ixmezo.Negocio.Compras;
+using Xunit;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+
+namespace Ixmezo.Tests
+{
+    /// <summary>
+    /// Purchases by weight: weigh notes whose gross weight, less tare and the humidity, impurity,
+    /// fermentation and other discounts, makes the quantity bought.
+    /// </summary>
+    public partial class ComprasTests
+    {
+        /// <summary>
+        /// The payment window of a purchase as the supplier's document 001001-numero is typed in it,
+        /// with the cash amount given (or the one the window works out), and accepted.
+        /// </summary>
+        static Action<TPago> Pago<TPago>(string numero, string efectivo) where TPago : Form
+        {
+            return pago =>
+            {
+                Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = numero;
+                if (efectivo != null) Control<System.Windows.Forms.Control>(pago, "txtMontoEfectivo").Text = efectivo;
+                Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
+                Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// Enters in the purchase-by-weight screen, as its menu row opens it, the supplier (its contact
+        /// data accepted, and the dialogs given answered) and a weigh note of the untaxed product at
+        /// 0.50: 1050 kg with 50 kg of tare, 5% humidity and 2% impurities; saves it with the supplier's
+        /// document 001001-numero and returns the new purchase.
+        /// </summary>
+        static int GuardarCompraPorPeso(string numero, params Delegate[] dialogos)
+        {
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1); pantalla.Show(); }));
+            List<string> mensajes;
+            using (pantalla)
+            {
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, valores);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
+                    llamar("AsignarPrecioUnitario", new object[] { 0.50m });
+                }, dialogos.Concat(new Delegate[] { (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()) }).ToArray()));
+                foreach (var (campo, texto) in new[] { ("txtReferencia", "NP-1"), ("txtCantidad", "1050"), ("txtTara", "50"), ("txtPorcentajeHumedad", "5"),
+                    ("txtPorcentajeImpuresas", "2"), ("txtPorcentajeFermentacion", "0"), ("txtPorcentajeVarios", "0") })
+                    Control<System.Windows.Forms.Control>(pantalla, campo).Text = texto;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarPeso").PerformClick()));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA POR PESO";
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), (Form impresion) => { });
+            }
+            int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Assert.True(compraId > ultima, string.Join(" | ", mensajes));
+            return compraId;
+        }
+
+        /// <summary>
+        /// The purchase by weight (menu "Compra por Peso"): the weigh note leaves 930 kg, bought at
+        /// 0.50, which enter the warehouse.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPorPesoGuardaElPesoNetoConSuCostoYSuStock()
+        {
+            decimal stock = Stock(Exento);
+            int compraId = GuardarCompraPorPeso("7711");
+            Assert.Equal("1050.00|50.00|930.00|465.00", Valor("SELECT CONCAT(ROUND(p.Cantidad, 2), '|', ROUND(p.Tara, 2), '|', ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
+                "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
+            Assert.Equal("930.00|0.50", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
+            Assert.Equal(465.00M, Compras.Get().Consultar(compraId).Single().Total);
+            Assert.Equal(stock + 930, Stock(Exento));
+        }
+
+        /// <summary>
+        /// Where the suppliers' farms are managed, the screen asks for the farm among the supplier's
+        /// own, and the purchase keeps the farm chosen.
+        /// </summary>
+        [Fact]
+        public void LaCompraPorPesoGuardaLaFincaDelProveedorElegida()
+        {
+            Ejecutar("REPLACE INTO Finca (FincaId, Codigo, Nombre) VALUES (11, 'F11', 'FINCA DE PRUEBA'); " +
+                "REPLACE INTO Finca_TerceroProveedor (Finca_TerceroProveedorId, FincaId, TerceroProveedorId) VALUES (11, 11, 1); " +
+                "UPDATE Parametro SET Gestionar_Fincas_Proveedores = 'S'");
+            try
+            {
+                int compraId = GuardarCompraPorPeso("7712", (Action<Ixmezo.Winforms.Compras.frmEdicionDatosFincaCompra>)(finca =>
+                    Control<Ixmezo.Winforms.Controles.Button>(finca, "btnAceptar").PerformClick()));
+                Assert.Equal(11, Convert.ToInt32(Valor("SELECT FincaId FROM Compra_Finca WHERE CompraId = " + compraId)));
+            }
+            finally
+            {
+                Ejecutar("UPDATE Parametro SET Gestionar_Fincas_Proveedores = 'N'");
+                Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            }
+        }
+
+        /// <summary>
+        /// A purchase of the untaxed product by weight at the price given, as the weight windows
+        /// start it (discounts per unit, weighed lines).
+        /// </summary>
+        static Compra CompraPorPeso(decimal precio)
+        {
+            var compra = new Compra(1, 1, Ixmezo.Negocio.Sistema.OrigenDescuentoDetalleCompra.Unitario);
+            compra.AsignarDetallePesoProducto(true);
+            compra.AsignarProducto(0, System.DateTime.Today, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single());
+            compra.AsignarPrecioUnitario(0, precio);
+            return compra;
+        }
+
+        static Ixmezo.Entidades.Parametro Redondeo(string modo, int decimales)
+        {
+            return new Ixmezo.Entidades.Parametro { Modo_Redondeo_Peso_Neto_Calculo_Total = modo, Numero_Decimales_Redondeo_Peso_Neto_Calculo_Total = decimales };
+        }
+
+        /// <summary>
+        /// The four discounts are taken on the weight after tare: 100 kg less 0.5 of tare and 1.5% in
+        /// all leaves 98.0075 kg, which the setting rounds (98.01) or else truncates (98.00); the line
+        /// buys the net weight at its price.
+        /// </summary>
+        [Fact]
+        public void ElPesoNetoDescuentaSobreLaTaraYSeRedondeaOSeTruncaSegunElParametro()
+        {
+            var netos = new List<decimal>();
+            foreach (Ixmezo.Entidades.Parametro parametros in new[] { Redondeo("REDONDEAR", 2), Redondeo("TRUNCAR", 2) })
+            {
+                Compra compra = CompraPorPeso(2.00M);
+                compra.AgregarDetallePeso(parametros, Exento, "NP-1", 100.00M, 0.50M, 0.50M, 0.50M, 0.25M, 0.25M);
+                Ixmezo.Entidades.DetallePesoCompra peso = compra.Detalle[0].DetallePesoCompra.Single();
+                Assert.Equal(new[] { 0.4975M, 0.4975M, 0.24875M, 0.24875M }, new[] { peso.CantidadImpuresas, peso.CantidadHumedad, peso.CantidadFermentacion, peso.CantidadVarios });
+                Assert.Equal(peso.CantidadNeta, compra.Detalle[0].Cantidad);
+                Assert.Equal(Math.Round(peso.CantidadNeta * 2.00M, 2), peso.Total);
+                netos.Add(peso.CantidadNeta);
+            }
+            Assert.Equal(new[] { 98.01M, 98.00M }, netos);
+        }
+
+        /// <summary>
+        /// Each weigh note adds its net weight to the line, and removing one leaves the line with the
+        /// weight of the others.
+        /// </summary>
+        [Fact]
+        public void LasNotasDePesoSumanSuPesoNetoALaLineaYQuitarUnaLoResta()
+        {
+            Compra compra = CompraPorPeso(1.00M);
+            compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), Exento, "NP-1", 500.00M, 20.00M, 0, 0, 0, 0);
+            compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), Exento, "NP-2", 300.00M, 0, 10.00M, 0, 0, 0);
+            Assert.Equal(750.00M, compra.Detalle[0].Cantidad);
+            compra.EliminarDetallePeso(0, 0);
+            Assert.Equal(270.00M, compra.Detalle[0].Cantidad);
+            Assert.Equal(270.00M, compra.Total);
+        }
+
+        /// <summary>
+        /// A weigh note with no number, no gross weight, no price or a negative discount is refused
+        /// with its message, and the line keeps no weighing.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDePesoIncompletaSeRechaza()
+        {
+            var casos = new (decimal precio, string referencia, decimal bruto, decimal humedad, string mensaje)[]
+            {
+                (1.00M, "", 100.00M, 0, "Ingrese el número de la nota de peso."),
+                (1.00M, "NP-1", 0, 0, "Ingrese el peso bruto."),
+                (0, "NP-1", 100.00M, 0, "Ingrese el precio de compra."),
+                (1.00M, "NP-1", 100.00M, -1.00M, "El porcentaje de humedad debe ser mayor a cero.")
+            };
+            foreach (var caso in casos)
+            {
+                Compra compra = CompraPorPeso(caso.precio);
+                NegocioException error = Assert.Throws<NegocioException>(() => compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), Exento, caso.referencia, caso.bruto, 0, 0, caso.humedad, 0, 0));
+                Assert.Equal(caso.mensaje, error.Message);
+                Assert.Empty(compra.Detalle[0].DetallePesoCompra);
+            }
+        }
+    }
+}
