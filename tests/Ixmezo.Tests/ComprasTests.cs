@@ -1100,6 +1100,46 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
         }
 
         /// <summary>
+        /// The dispatch purchase (menu "Compra de Despachos") takes the carrier's unpaid dispatches
+        /// chosen in their list, with their amount: it is stored as an expense of that amount and pays
+        /// those dispatches, which are no longer offered as unpaid.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraDeDespachosPagaLosDespachosDelTransportista()
+        {
+            Ejecutar(@"REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa) VALUES (9101, 1, 1, 1, CURDATE(), '001001', 9101, 'GBA-1234');
+REPLACE INTO Venta (VentaId, Total) VALUES (9101, 40); REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (9101, 9101, 1, 9101);
+REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES (11, 58, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 2, 1);");
+            // The freight goes to its expense account by the process rule, as the screen has no account lines.
+            try
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraDespacho pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraDespacho(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                {
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarDespacho").PerformClick(),
+                        (Ixmezo.Winforms.Compras.frmConsultaDespachosNoPagadosPorTransportista despachos) =>
+                        {
+                            Control<List<Ixmezo.Clases.ComprobantesDespachos>>(despachos, "_Despachos").Single(d => d.DespachoId == 9101).Seleccionado = true;
+                            despachos.AcceptButton.PerformClick();
+                        }));
+                    Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7701";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                    Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+                }
+            }
+            finally
+            {
+                Ejecutar("DELETE FROM CuentaContable_Proceso WHERE ProcesoId = 58 AND CampoValor = 'Subtotal';");
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7701'"))).Single();
+            Assert.Equal(new object[] { "S", 40.00M, 9101 }, new object[] { compra.Gasto, compra.Total, Convert.ToInt32(Valor("SELECT DespachoId FROM Despacho_Compra WHERE CompraId = " + compra.CompraId)) });
+            Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
+        }
+
+        /// <summary>
         /// A saved invoice is read back in its view; the annul screen annuls it, so that the view shows
         /// it annulled, and the restore screen brings it back.
         /// </summary>

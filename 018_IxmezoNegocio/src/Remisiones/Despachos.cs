@@ -14,6 +14,21 @@ namespace Ixmezo.Negocio.Remisiones
             return Singleton<Despachos>.Instancia;
         }
 
+        /// <summary>
+        /// The dispatches of a carrier that no purchase pays yet.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesDespachos> ConsultarComprobantesNoPagadosPorTransportista(int terceroId)
+        {
+            try
+            {
+                return Ixmezo.Datos.Despachos.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(terceroId);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public List<Ixmezo.Entidades.Despacho> Consultar(int _DespachoId)
         {
             try

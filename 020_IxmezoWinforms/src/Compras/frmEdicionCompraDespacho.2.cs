@@ -9,12 +9,11 @@ using Ixmezo.Negocio;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Consultas.Ayudas.Proceso;
-using Ixmezo.Winforms.Consultas.Ayudas.Contabilidad;
-using Ixmezo.Winforms.Consultas;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Importacion;
-using Ixmezo.Winforms.Reportes;
+using DateTime = System.DateTime;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ConceptoRetencionImpuestoRenta = Ixmezo.Entidades.ConceptoRetencionImpuestoRenta;
+using DetalleRetencionImpuestoRenta = Ixmezo.Clases.DetalleRetencionImpuestoRenta;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -539,7 +538,7 @@ namespace Ixmezo.Winforms.Compras
                             
                 // The chosen cash box supplies the payment account on the first payment line; an
                 // unknown cajaId leaves the list empty and indexing it throws into the catch.
-                List<Caja> _Caja = Ixmezo.Negocio.Sistema.Cajas.Get().Consultar(cajaId);
+                List<Entidades.Caja> _Caja = Ixmezo.Negocio.Sistema.Cajas.Get().Consultar(cajaId);
                 _Compra.Egreso.AsignarCuentaContablePago(0, _Caja[0].CuentaContableId);
 
                 // Date, concept and reference are set again after the totals and cash box are

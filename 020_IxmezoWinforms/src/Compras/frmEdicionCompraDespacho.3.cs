@@ -6,15 +6,15 @@ using Ixmezo.Reportes;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Entidades;
-using Pandora.Configuracion;
 using Ixmezo.Clases;
 using Ixmezo.Negocio;
-using Ixmezo.Negocio.Inventarios;
 using System.Drawing;
 using Ixmezo.Winforms.Controles;
 
 
 using Ixmezo.Winforms.Formularios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 
 namespace Ixmezo.Winforms.Compras

@@ -6,18 +6,14 @@ using Ixmezo.Entidades;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Entorno;
-using Ixmezo.Winforms.ControlesUsuario;
 using Ixmezo.Negocio.Sistema.Validaciones;
-using Ixmezo.Negocio.Contabilidad.Validaciones;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Negocio.Cajeros.Validaciones;
-using Ixmezo.Negocio.Inventarios.Validaciones;
-using Ixmezo.Winforms.Clases;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Winforms.Remisiones;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Ventas;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -178,7 +174,7 @@ namespace Ixmezo.Winforms.Compras
                 if (e.KeyData.Equals(Keys.Return))
                 {
                     // Enter starts a search restricted to third parties of the supplier type.
-                    BuscarTercero(txtNombreProveedor.Text, (int)Ixmezo.Negocio.Sistema.TipoTercero.Proveedor);
+                    BuscarTercero(txtNombreProveedor.Text, (int)Ixmezo.Clases.TipoTercero.Proveedor);
                 }
             }
             catch (Exception Ex)

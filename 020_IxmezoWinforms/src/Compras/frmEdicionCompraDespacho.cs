@@ -2,20 +2,19 @@ using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Compras;
-using Ixmezo.Negocio.Maestros;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.Winforms.Utilitarios;
-using ServiceTools;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using DateTime = System.DateTime;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ComprobantesElectronicos = Ixmezo.Negocio.ComprobantesElectronicos;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -139,7 +138,7 @@ namespace Ixmezo.Winforms.Compras
         private Controles.Label label37;
         private System.Windows.Forms.CheckBox chkValidarIdentificacion;
 
-        private List<Caja> _Cajas = new List<Caja>();
+        private List<Entidades.Caja> _Cajas = new List<Entidades.Caja>();
 
         private List<PuntoEmision> _PuntosEmision = new List<PuntoEmision>();
 

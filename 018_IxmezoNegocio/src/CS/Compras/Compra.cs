@@ -2246,6 +2246,38 @@ namespace Ixmezo.Negocio.Compras
             }
         }
 
+        /// <summary>
+        /// The carrier's dispatches a dispatch purchase pays.
+        /// </summary>
+        public List<Ixmezo.Clases.ComprobantesDespachos> Despachos = new List<Ixmezo.Clases.ComprobantesDespachos>();
+        public bool RequiereCentroCosto = false;
+        public int CentroCostoId = 0;
+
+        /// <summary>
+        /// Adds the dispatches chosen that the purchase does not pay yet, each with its amount on the
+        /// untaxed base (the dispatch purchase's screen takes no amount of its own).
+        /// </summary>
+        public void AgregarDespacho(List<Ixmezo.Clases.ComprobantesDespachos> despachos)
+        {
+            foreach (Ixmezo.Clases.ComprobantesDespachos despacho in despachos)
+            {
+                if (Despachos.Exists(d => d.DespachoId == despacho.DespachoId))
+                    continue;
+                Despachos.Add(despacho);
+                AsignarNoGravados(NoGravados + despacho.Total);
+            }
+        }
+
+        public void AsignarRequiereCentroCosto(bool requiereCentroCosto)
+        {
+            RequiereCentroCosto = requiereCentroCosto;
+        }
+
+        public void AsignarCentroCosto(int centroCostoId)
+        {
+            CentroCostoId = centroCostoId;
+        }
+
         public void AsignarTipoCompra(int tipoCompraId)
         {
             TipoCompraId = tipoCompraId;

@@ -907,6 +907,19 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
+        /// A carrier's purchase of cost or expense that pays its dispatches: each dispatch is tied to
+        /// the purchase, so it is no longer offered as unpaid.
+        /// </summary>
+        public int GuardarCompraDespacho(Modo modo, Compra compra)
+        {
+            int compraId = Guardar(modo, compra);
+            Ixmezo.Datos.Remisiones.DespachoPorCompra.Get().EliminarPorCompra(compraId);
+            foreach (ComprobantesDespachos despacho in compra.Despachos)
+                Ixmezo.Datos.Remisiones.DespachoPorCompra.Get().Agregar(despacho.DespachoId, compraId);
+            return compraId;
+        }
+
+        /// <summary>
         /// Stores a purchase of cost or expense: numbered on its emission point, its payable, its
         /// withholding voucher when it is to be saved (or its income tax concept when it is not
         /// subject to withholding) in one transaction; then its journal entry (the rules of the
