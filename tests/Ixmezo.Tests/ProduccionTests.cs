@@ -326,5 +326,33 @@ namespace Ixmezo.Tests
                 Assert.Equal("3:0.25", string.Join("|", filas.Select(f => f.Semana + ":" + f.Cantidad.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))));
             }
         }
+
+        /// <summary>
+        /// The lot price of a cocoa purchase: a line of the lot's purchases taken at a higher price
+        /// keeps its amount on the dry quantity (100 kg at 2.00 are 80 kg at 2.50), on the purchase's
+        /// line and on the stock line it entered.
+        /// </summary>
+        [Fact]
+        public void ElPrecioDelLoteDeCacaoGuardaLaCantidadSecaDeLaCompra()
+        {
+            Escalar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, SerieReferencia, NumeroReferencia, Gasto, Subtotal, Total) VALUES " +
+                "(1791, 1, 1, 1, 1, CURDATE(), '001001', 1791, '001001', '1791', 'N', 200, 200);" +
+                "REPLACE INTO DetalleCompra (DetalleCompraId, CompraId, UnidadMedidaId, ProductoId, Cantidad, CostoUnitario, PrecioUnitario, Subtotal, SubtotalNeto, Total) VALUES (1791, 1791, 1, 1701, 100, 2, 2, 200, 200, 200);" +
+                "DELETE FROM Compra_OrdenProduccion WHERE CompraId = 1791; INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (1791, 1701);" +
+                "REPLACE INTO Inventario (InventarioId, DocumentoId, ComprobanteId, BodegaId, EstadoDocumentoId, FechaEmision, Total) VALUES (1791, 1, 1791, 1, 1, CURDATE(), 200);" +
+                "DELETE FROM Inventario_Compra WHERE CompraId = 1791; INSERT INTO Inventario_Compra (InventarioId, CompraId) VALUES (1791, 1791);" +
+                "REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (1791, 1791, 1701, 1, 100, 2, 200);");
+            using (var pantalla = Abrir(() => new frmModificarPrecioUnitarioCompraCacao(1701)))
+            {
+                pantalla.Show();
+                var compras = Control<DataGridView>(pantalla, "grdDetalleCompras");
+                Atender(() => compras.CurrentCell = compras.Rows[0].Cells[0]);
+                Atender(() => Control<TextBox>(pantalla, "txtCostoUnitario").Text = "2.50");
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Equal(new[] { "Registro guardado satisfactoriamente." }, Mensajes);
+            }
+            Assert.Equal("80.00:2.50:200.00|80.00:2.50|200.00", Escalar("SELECT CONCAT((SELECT CONCAT(ROUND(Cantidad, 2), ':', ROUND(PrecioUnitario, 2), ':', ROUND(Total, 2)) FROM DetalleCompra WHERE DetalleCompraId = 1791), '|', " +
+                "(SELECT CONCAT(ROUND(Cantidad, 2), ':', ROUND(CostoUnitario, 2)) FROM DetalleInventario WHERE DetalleInventarioId = 1791), '|', (SELECT ROUND(Total, 2) FROM Compra WHERE CompraId = 1791))"));
+        }
     }
 }

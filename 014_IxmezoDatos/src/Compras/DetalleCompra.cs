@@ -368,6 +368,25 @@ namespace Ixmezo.Datos.Compras
         }
 
         /// <summary>
+        /// A line of a purchase with its quantity, price, cost and amounts as given, the surcharge of its
+        /// weighings; the stock line it entered and the purchase's totals follow it.
+        /// </summary>
+        public void Modificar(int _CompraId, int _DetalleCompraId, decimal _Cantidad, decimal _PrecioUnitario, decimal _CostoUnitario, decimal _PorcentajeDescuento,
+            decimal _DescuentoUnitario, decimal _Subtotal, decimal _SubtotalDescuento, decimal _SubtotalNeto, decimal _Total, decimal _Recargo)
+        {
+            try
+            {
+                Servicios<Ixmezo.Clases.DetalleCompra> servicios = new Servicios<Ixmezo.Clases.DetalleCompra>();
+                servicios.Update("spDetalleCompraModificar", new MySqlParameter("_CompraId", _CompraId), new MySqlParameter("_DetalleCompraId", _DetalleCompraId),
+                    new MySqlParameter("_Cantidad", _Cantidad), new MySqlParameter("_PrecioUnitario", _PrecioUnitario), new MySqlParameter("_CostoUnitario", _CostoUnitario),
+                    new MySqlParameter("_PorcentajeDescuento", _PorcentajeDescuento), new MySqlParameter("_DescuentoUnitario", _DescuentoUnitario),
+                    new MySqlParameter("_Subtotal", _Subtotal), new MySqlParameter("_SubtotalDescuento", _SubtotalDescuento), new MySqlParameter("_SubtotalNeto", _SubtotalNeto),
+                    new MySqlParameter("_Total", _Total), new MySqlParameter("_Recargo", _Recargo));
+            }
+            catch (Exception Ex) { throw new BaseDatosException(Ex.Message); }
+        }
+
+        /// <summary>
         /// Modifica la cantidad óptima en un detalle de factura de compra
         /// </summary>
         public void ModificarCantidadOptima(int _DetalleCompraId, decimal _Cantidad)
