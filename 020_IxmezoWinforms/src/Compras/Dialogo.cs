@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Ixmezo.Winforms.Sistema;
 
@@ -71,6 +72,27 @@ namespace Ixmezo.Winforms.Compras
             control.Location = new Point(8 + columna * 250, 30 + fila * 28);
             control.Width = 200;
             contenedor.Controls.Add(control);
+        }
+
+        /// <summary>
+        /// Hooks each handler of a purchase screen to the event its name gives, as its designer
+        /// would have: the method campo_Evento(object, EventArgs) to the event Evento of the
+        /// control in the field campo.
+        /// </summary>
+        internal static void Conectar(Form formulario)
+        {
+            const BindingFlags miembros = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            foreach (MethodInfo metodo in formulario.GetType().GetMethods(miembros))
+            {
+                int separador = metodo.Name.LastIndexOf('_');
+                ParameterInfo[] parametros = metodo.GetParameters();
+                if (separador <= 0 || parametros.Length != 2 || parametros[0].ParameterType != typeof(object)) continue;
+                FieldInfo campo = formulario.GetType().GetField(metodo.Name.Substring(0, separador), miembros);
+                object control = campo == null ? null : campo.GetValue(formulario);
+                EventInfo evento = control == null ? null : control.GetType().GetEvent(metodo.Name.Substring(separador + 1));
+                if (evento != null && evento.EventHandlerType.GetMethod("Invoke").GetParameters()[1].ParameterType == parametros[1].ParameterType)
+                    evento.AddEventHandler(control, Delegate.CreateDelegate(evento.EventHandlerType, formulario, metodo));
+            }
         }
 
         internal static void Error(Exception ex)
