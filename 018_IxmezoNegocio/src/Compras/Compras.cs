@@ -970,29 +970,15 @@ namespace Ixmezo.Negocio.Compras
         /// <summary>
         /// Stores each ticked row of a file of settlements of the weighed product (Parametros
         /// Producto_Peso_Bascula), numbered with the row's series and settlement number, to the
-        /// supplier of its code or identification, and with a production order its lot; the rows
-        /// that fail are listed in the error.
+        /// supplier of its code or identification, and with a production order its lot.
         /// </summary>
         public void ImportarComprasLite(int ordenProduccionId, System.Data.DataSet compras, bool porCodigo)
         {
-            string errores = "";
-            foreach (System.Data.DataRow fila in compras.Tables["compra"].Rows)
-            {
-                if (Convert.ToInt32(fila["Seleccionado"]) != 1) continue;
-                try
-                {
-                    ImportarCompras(CompraPorPeso((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, fila["TerceroCodigo"].ToString(), porCodigo ? 1 : 2, 0, 0,
-                        Variables.Parametros.Producto_Peso_Bascula, ordenProduccionId, Convert.ToDateTime(fila["FechaEmision"]), fila["Serie"].ToString(),
-                        fila["LiquidacionNumero"].ToString(), Convert.ToDecimal(fila["Cantidad"]), Convert.ToDecimal(fila["PrecioUnitario"]),
-                        Convert.ToDecimal(fila["Humedad"]), Convert.ToDecimal(fila["Diferencial"]), true), false);
-                }
-                catch (Exception ex)
-                {
-                    errores += fila["Serie"] + "-" + fila["LiquidacionNumero"] + ": " + ex.Message + Environment.NewLine;
-                }
-            }
-            if (errores.Length > 0)
-                throw new NegocioException(errores);
+            ImportarFilas(compras, fila => fila["Serie"] + "-" + fila["LiquidacionNumero"], fila =>
+                ImportarCompras(CompraPorPeso((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, fila["TerceroCodigo"].ToString(), porCodigo ? 1 : 2, 0, 0,
+                    Variables.Parametros.Producto_Peso_Bascula, ordenProduccionId, Convert.ToDateTime(fila["FechaEmision"]), fila["Serie"].ToString(),
+                    fila["LiquidacionNumero"].ToString(), Convert.ToDecimal(fila["Cantidad"]), Convert.ToDecimal(fila["PrecioUnitario"]),
+                    Convert.ToDecimal(fila["Humedad"]), Convert.ToDecimal(fila["Diferencial"]), true), false));
         }
 
         /// <summary>
@@ -1005,12 +991,11 @@ namespace Ixmezo.Negocio.Compras
 
         /// <summary>
         /// Stores each ticked purchase of cost or expense of a file written by ExportarCompras, to the
-        /// supplier of its identification, its subtotal taxed when it carries VAT; the rows that fail
-        /// are listed in the error.
+        /// supplier of its identification, its subtotal taxed when it carries VAT.
         /// </summary>
         public void ImportarComprasGastosMigracion(System.Data.DataSet compras)
         {
-            ImportarComprasGastos(compras, fila =>
+            ImportarFilas(compras, ReferenciaGasto, fila =>
             {
                 decimal subtotal = Convert.ToDecimal(fila["Subtotal"], System.Globalization.CultureInfo.InvariantCulture);
                 bool gravada = Convert.ToDecimal(fila["IVA"], System.Globalization.CultureInfo.InvariantCulture) > 0;
@@ -1023,15 +1008,24 @@ namespace Ixmezo.Negocio.Compras
         /// <summary>
         /// Stores each ticked purchase of cost or expense of a read file (Documento, FechaEmision,
         /// Identificacion, Gravados, NoGravados, NumeroReferencia, Concepto), under the supplier's
-        /// series and authorization; the rows that fail are listed in the error.
+        /// series and authorization.
         /// </summary>
         public void ImportarComprasGastosSolsaVan(System.Data.DataSet compras)
         {
-            ImportarComprasGastos(compras, fila => ImportarCompraGasto(Convert.ToInt32(fila["Documento"]), fila["Identificacion"].ToString(), Convert.ToDateTime(fila["FechaEmision"]),
+            ImportarFilas(compras, ReferenciaGasto, fila => ImportarCompraGasto(Convert.ToInt32(fila["Documento"]), fila["Identificacion"].ToString(), Convert.ToDateTime(fila["FechaEmision"]),
                 null, fila["NumeroReferencia"].ToString(), null, fila["Concepto"].ToString(), Convert.ToDecimal(fila["Gravados"]), Convert.ToDecimal(fila["NoGravados"])));
         }
 
-        private void ImportarComprasGastos(System.Data.DataSet compras, Func<System.Data.DataRow, int> guardar)
+        private static string ReferenciaGasto(System.Data.DataRow fila)
+        {
+            return fila["Identificacion"] + " " + fila["NumeroReferencia"];
+        }
+
+        /// <summary>
+        /// Stores each ticked row of a read file; the rows that fail are listed, by their reference,
+        /// in the error.
+        /// </summary>
+        private void ImportarFilas(System.Data.DataSet compras, Func<System.Data.DataRow, string> referencia, Func<System.Data.DataRow, int> guardar)
         {
             string errores = "";
             foreach (System.Data.DataRow fila in compras.Tables["compra"].Rows)
@@ -1043,7 +1037,7 @@ namespace Ixmezo.Negocio.Compras
                 }
                 catch (Exception ex)
                 {
-                    errores += fila["Identificacion"] + " " + fila["NumeroReferencia"] + ": " + ex.Message + Environment.NewLine;
+                    errores += referencia(fila) + ": " + ex.Message + Environment.NewLine;
                 }
             }
             if (errores.Length > 0)
