@@ -1314,7 +1314,7 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
         public void LaImportacionDeGastosDeUnaHojaGuardaSusMontos()
         {
             Ejecutar(@"REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
-  (10, 1, 2, '010', '0991000010001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+  (10, 1, 2, '010', '0991000038001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
 REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId, SerieComprobanteCompra, AutorizacionComprobanteCompra)
   VALUES (10, 10, 2, 21, 1, 1, '001004', '1234567890');");
             string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xlsx");
@@ -1322,7 +1322,7 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
             {
                 var hoja = libro.AddWorksheet("compras");
                 string[] columnas = { "Documento", "FechaEmision", "Identificacion", "Gravados", "NoGravados", "NumeroReferencia", "Concepto" };
-                object[] fila = { 1, Ayer.ToShortDateString(), "0991000010001", 50, 10, "9601", "GASTO IMPORTADO" };
+                object[] fila = { 1, Ayer.ToShortDateString(), "0991000038001", 50, 10, "9601", "GASTO IMPORTADO" };
                 for (int i = 0; i < columnas.Length; i++)
                 {
                     hoja.Cell(1, i + 1).SetValue(columnas[i]);

@@ -1046,8 +1046,8 @@ namespace Ixmezo.Negocio.Compras
 
         /// <summary>
         /// One purchase of cost or expense: the supplier of the identification with its payment form,
-        /// its taxed and untaxed amounts (the VAT worked out on the taxed), stored with its payable
-        /// or, paid in cash, its payment voucher, numbered in the document's series. A reference
+        /// its taxed and untaxed amounts (the VAT worked out on the taxed), saved as the purchase
+        /// screen of cost or expense saves it, with its payable and no withholding. A reference
         /// series or authorization not given is the supplier's.
         /// </summary>
         private int ImportarCompraGasto(int documentoId, string identificacion, System.DateTime fechaEmision, string serieReferencia, string numeroReferencia,
@@ -1062,7 +1062,6 @@ namespace Ixmezo.Negocio.Compras
                 throw new NegocioException("El proveedor " + identificacion + " no está registrado.");
             compra.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId)[0].FormaPagoId)[0]);
             compra.AsignarFechaEmision(fechaEmision);
-            compra.Serie = Ixmezo.Datos.Async.Sistema.Documentos.Get().ConsultarNumeracionSinActualizar(documentoId, compra.PuntoEmisionId)[0].Serie;
             if (serieReferencia != null) compra.AsignarSerieReferencia(serieReferencia);
             compra.AsignarNumeroReferencia(numeroReferencia);
             if (autorizacionReferencia != null) compra.AsignarAutorizacioReferencia(autorizacionReferencia);
@@ -1071,13 +1070,10 @@ namespace Ixmezo.Negocio.Compras
             compra.Notas = "";
             compra.AsignarGravados(gravados);
             compra.AsignarNoGravados(noGravados);
-            compra.CalcularEgreso = true;
-            compra.AsignarGuardarRetencion(true);
+            compra.AsignarGuardarRetencion(false);
             compra.AsignarCompraSujetaRetencion(false);
             compra.Procesar();
-            if (compra.FormaPago.Dias > 0) compra.AsignarMontoEfectivo(0.00M);
-            compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
-            return ImportarCompras(compra, false);
+            return Guardar(Ixmezo.Negocio.Sistema.Modo.Agregar, compra);
         }
 
         /// <summary>
