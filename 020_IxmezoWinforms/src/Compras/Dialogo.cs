@@ -65,6 +65,91 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
+        /// The fields every purchase screen heads with, in one column: its emission point, number and
+        /// voucher type, the supplier, date, concept, notes and payment form.
+        /// </summary>
+        internal static void Encabezado(this Control f, int columna, out Controles.ComboBox cboPuntosEmision, out Controles.MaskedTextBox txtSerie, out Controles.NumericBox txtNumero,
+            out Controles.ComboBox cboTiposComprobante, out Controles.TextBox txtIdentificacion, out Controles.TextBox txtNombreProveedor, out Controles.DateBox txtFechaEmision,
+            out Controles.TextBox txtConcepto, out Controles.TextBox txtNotas, out Controles.ComboBox cboFormasPago)
+        {
+            f.Poner("Punto de emisión", cboPuntosEmision = Lista(false), columna, 0);
+            f.Poner("Serie", txtSerie = new Controles.MaskedTextBox(), columna, 1);
+            f.Poner("Número", txtNumero = Entero(), columna, 2);
+            f.Poner("Comprobante", cboTiposComprobante = Lista(null), columna, 3);
+            f.Poner("Identificación", txtIdentificacion = new Controles.TextBox(), columna, 4);
+            f.Poner("Proveedor", txtNombreProveedor = new Controles.TextBox(), columna, 5);
+            f.Poner("Fecha emisión", txtFechaEmision = new Controles.DateBox(), columna, 6);
+            f.Poner("Concepto", txtConcepto = new Controles.TextBox(), columna, 7);
+            f.Poner("Notas", txtNotas = new Controles.TextBox(), columna, 8);
+            f.Poner("Forma de pago", cboFormasPago = Lista(false), columna, 9);
+        }
+
+        /// <summary>
+        /// The purchase type, tax support and the supplier's own document, from row 0 of a column.
+        /// </summary>
+        internal static void Referencia(this Control f, int columna, out Controles.ComboBox cboTiposCompra, out Controles.ComboBox cboSustentoTributario,
+            out Controles.TextBox txtAutorizacionReferencia, out Controles.MaskedTextBox txtSerieReferencia, out Controles.NumericBox txtNumeroReferencia, out Controles.Label lblLongitudAutorizacion)
+        {
+            f.Poner("Tipo de compra", cboTiposCompra = Lista(null), columna, 0);
+            f.Poner("Sustento tributario", cboSustentoTributario = Lista(null), columna, 1);
+            f.Poner("Autorización", txtAutorizacionReferencia = new Controles.TextBox(), columna, 2);
+            f.Poner("Serie referencia", txtSerieReferencia = new Controles.MaskedTextBox(), columna, 3);
+            f.Poner("Número referencia", txtNumeroReferencia = Entero(), columna, 4);
+            f.Poner("Longitud", lblLongitudAutorizacion = new Controles.Label(), columna, 5);
+        }
+
+        /// <summary>
+        /// The bases typed, their discounts and net amounts, from row 0 of a column.
+        /// </summary>
+        internal static void Montos(this Control f, int columna, out Controles.NumericBox txtGravados, out Controles.NumericBox txtNoGravados, out Controles.NumericBox txtNoObjetos,
+            out Controles.NumericBox txtExcentos, out Controles.NumericBox txtDescuentoGravados, out Controles.NumericBox txtDescuentoExcentos, out Controles.NumericBox txtICE,
+            out Controles.NumericBox txtSubtotalGravados, out Controles.NumericBox txtSubtotalNogravados)
+        {
+            f.Poner("Gravados", txtGravados = Monto(), columna, 0);
+            f.Poner("No gravados", txtNoGravados = Monto(), columna, 1);
+            f.Poner("No objeto", txtNoObjetos = Monto(), columna, 2);
+            f.Poner("Exentos", txtExcentos = Monto(), columna, 3);
+            f.Poner("Descuento gravados", txtDescuentoGravados = Monto(), columna, 4);
+            f.Poner("Descuento exentos", txtDescuentoExcentos = Monto(), columna, 5);
+            f.Poner("ICE", txtICE = Monto(), columna, 6);
+            f.Poner("Subtotal gravados", txtSubtotalGravados = new Controles.NumericBox { ReadOnly = true }, columna, 7);
+            f.Poner("Subtotal no gravados", txtSubtotalNogravados = new Controles.NumericBox { ReadOnly = true }, columna, 8);
+        }
+
+        /// <summary>
+        /// The totals the purchase shows, from row 0 of a column.
+        /// </summary>
+        internal static void Totales(this Control f, int columna, out Controles.Label txtDescuento, out Controles.Label txtSubtotal, out Controles.Label txtIVA, out Controles.Label txtTotal,
+            out Controles.Label txtTotalRetenciones, out Controles.Label txtPago, out Controles.Label txtSaldo)
+        {
+            f.Poner("Descuento", txtDescuento = new Controles.Label(), columna, 0);
+            f.Poner("Subtotal", txtSubtotal = new Controles.Label(), columna, 1);
+            f.Poner("IVA", txtIVA = new Controles.Label { Text = "0.00" }, columna, 2);
+            f.Poner("Total", txtTotal = new Controles.Label(), columna, 3);
+            f.Poner("Retenciones", txtTotalRetenciones = new Controles.Label(), columna, 4);
+            f.Poner("Pago", txtPago = new Controles.Label(), columna, 5);
+            f.Poner("Saldo", txtSaldo = new Controles.Label(), columna, 6);
+        }
+
+        /// <summary>
+        /// A list to choose from; tag false marks the lists whose handler waits for their data.
+        /// </summary>
+        internal static Controles.ComboBox Lista(object tag)
+        {
+            return new Controles.ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Tag = tag };
+        }
+
+        internal static Controles.NumericBox Entero()
+        {
+            return new Controles.NumericBox { NumericScaleOnFocus = 0, NumericScaleOnLostFocus = 0, Text = "0" };
+        }
+
+        internal static Controles.NumericBox Monto()
+        {
+            return new Controles.NumericBox { Text = "0.00" };
+        }
+
+        /// <summary>
         /// A check box or button of the purchase screens, alone in its row.
         /// </summary>
         internal static void Marcar(this Control contenedor, Control control, int columna, int fila)
