@@ -44,10 +44,12 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 -- The income tax concept of the settlements of the weighed product (1%), as the weighing purchase screen withholds it.
 INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
   VALUES (8, '312A', 'COMPRA DE BIENES DE ORIGEN AGRICOLA', 'Porcentaje', 100, 1, 'Renta');
--- Non-deductible purchases: numbered at the company's one emission point, and their menu row.
+-- Non-deductible purchases: numbered at the company's one emission point, and their menu rows.
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
-  (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S');
+  (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11022, 13, 'compras_factura_gasto_no_deducible', 'Factura de Costo o Gasto No Deducible', 'Factura de Costo o Gasto No Deducible', 11000, 2, 22, 'Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11023, 13, 'compras_nota_venta_gasto_no_deducible', 'Nota de Venta de Costo o Gasto No Deducible', 'Nota de Venta de Costo o Gasto No Deducible', 11000, 2, 23, 'Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S');
 -- Purchase orders modified and listed, the inventory credit note, the unit-price correction and the
 -- purchase lists by production order and by transformation.
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES

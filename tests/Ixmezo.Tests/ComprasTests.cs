@@ -932,22 +932,47 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
-            {
-                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
-                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
-                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
-                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
-                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7501";
-                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
-                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
-                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
-                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
-                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick()));
-            }
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7501"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
             Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
             string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
             Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+        }
+
+        /// <summary>
+        /// Enters on a screen of purchases of cost or expense the supplier's invoice 001001-numero of
+        /// 10.00 taxed, with its account lines (the expense and its VAT), and saves it, closing what
+        /// it prints; returns the messages shown on the way.
+        /// </summary>
+        static List<string> GuardarGastoEnPantalla(Form pantalla, string numero)
+        {
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+            Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
+            Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
+            Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+            Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = numero;
+            Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+            List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
+            lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
+            lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
+            return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+        }
+
+        /// <summary>
+        /// The non-deductible purchase of cost or expense (menu "Factura de Costo o Gasto No
+        /// Deducible") saves the supplier's invoice as an expense with its total and its payable,
+        /// once it has offered the payment voucher.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGastoNoDeducibleGuardaLaFacturaComoGastoConSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+                Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7601"));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7601'"))).Single();
+            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
             Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
         }
 
@@ -999,16 +1024,17 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
-        /// What makes a purchase non-deductible is where it is filed: the screen moves it from the
-        /// user's emission point to the one the company keeps for non-deductible purchases, whose
-        /// numbering the purchase takes.
+        /// What makes a purchase non-deductible is where it is filed: the inventory and the expense
+        /// screens move it from the user's emission point to the one the company keeps for
+        /// non-deductible purchases, whose numbering the purchase takes.
         /// </summary>
         [Fact]
         public void UnaCompraNoDeducibleSeNumeraEnElPuntoDeEmisionDeLasNoDeducibles()
         {
             Ejecutar(@"REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'NO DEDUCIBLES', '002', 'N');
 INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion)
-  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;");
+  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;
+UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             int puntoEmision = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
             Variables.Parametros.Punto_Emision_Compras_No_Deducibles = 2;
             try
@@ -1020,11 +1046,18 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
                         llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
                 Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
                 Assert.Equal(new object[] { "5102", 2, "001002", 41 }, new object[] { compra.NumeroReferencia, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+
+                Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible gasto = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { gasto = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); gasto.Show(); }));
+                using (gasto)
+                    GuardarGastoEnPantalla(gasto, "7602");
+                compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7602'"))).Single();
+                Assert.Equal(new object[] { 2, "001002", 42 }, new object[] { compra.PuntoEmisionId, compra.Serie, compra.Numero });
             }
             finally
             {
                 Variables.Parametros.Punto_Emision_Compras_No_Deducibles = puntoEmision;
-                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;");
+                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2; UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = " + puntoEmision);
             }
         }
 

@@ -7,12 +7,12 @@ using Ixmezo.Entidades;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Clases;
-using Ixmezo.Clases.Compras;
-using Ixmezo.Winforms.Clases;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.AdministracionCliente;
-using Ixmezo.Negocio.Inventarios;
 using Ixmezo.Negocio.Sistema;
+using DateTime = System.DateTime;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ConceptoRetencionImpuestoRenta = Ixmezo.Entidades.ConceptoRetencionImpuestoRenta;
+using DetalleRetencionImpuestoRenta = Ixmezo.Clases.DetalleRetencionImpuestoRenta;
 namespace Ixmezo.Winforms.Compras
 {
     public partial class frmEdicionCompraNoDeducible : Maestro
@@ -282,7 +282,7 @@ namespace Ixmezo.Winforms.Compras
 
                 _Compra.AsignarCompraSujetaRetencion(chkCompraSujetaRetencion.Checked);
 
-                frmEdicionRetencionImpuestoCompraNoDeducible frm = new frmEdicionRetencionImpuestoCompraNoDeducible(_Compra, _Compra.Modo);
+                frmEdicionRetencionImpuestoCompra frm = new frmEdicionRetencionImpuestoCompra(_Compra, _Compra.Modo);
 
                 if (_Compra.CompraSujetaRetencion)//Retencion de todo
                 {
@@ -573,7 +573,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // Indexing [0] throws when the cash box is not found. The catch then runs after
                 // the totals above have already changed.
-                Caja caja = Cajas.Get().Consultar(cajaId)[0];
+                Ixmezo.Entidades.Caja caja = Cajas.Get().Consultar(cajaId)[0];
                 // The cash box's account goes on the first payment line (index 0).
                 _Compra.Egreso.AsignarCuentaContablePago(0, caja.CuentaContableId);
 

@@ -6,9 +6,7 @@ using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Banco;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Negocio.Contabilidad;
-using Ixmezo.Negocio.Correos;
 using Ixmezo.Negocio.CuentasPorPagar;
-using Ixmezo.Negocio.Facturacion;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Negocio.Winforms;
@@ -22,6 +20,12 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using WinFormsUI.Docking;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Compra = Ixmezo.Negocio.Compras.Compra;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using LibroBanco = Ixmezo.Entidades.LibroBanco;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -270,7 +274,7 @@ MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button
 Cancel = true;
 return;
 }
-((Compra)_Compra).CompraId = Ixmezo.Negocio.Compras.Compras.Get().GuardarNoDeducible(_Compra.Modo, _Compra);
+((Compra)_Compra).CompraId = Ixmezo.Negocio.Compras.Compras.Get().Guardar(_Compra.Modo, _Compra);
 // The vouchers are printed in this order: accounting, withholding, payment. Each print catches its
 // own errors, so a failed print does not reach the outer catch after the purchase is saved.
 ImprimirComprobanteDiario(((Compra)_Compra).CompraId);

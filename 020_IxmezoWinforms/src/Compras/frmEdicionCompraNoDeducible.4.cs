@@ -6,17 +6,13 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
-using Ixmezo.Reportes.Compras;
 using Ixmezo.Utilitarios;
-using Ixmezo.Winforms.Comun;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.RecursosHumanos;
-using Ixmezo.Winforms.Seleccion;
-using ActualizacionVersion = Ixmezo.Actualizacion.ActualizacionVersion;
 using Calendario = Ixmezo.Negocio.Winforms.Calendario;
 using Fecha = Ixmezo.Negocio.Sistema.Validaciones.Fecha;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Compras
 {

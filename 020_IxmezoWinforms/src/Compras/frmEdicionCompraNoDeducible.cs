@@ -1,7 +1,6 @@
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
-using Ixmezo.Negocio.Comprobantes;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Negocio.Inventario;
 using Ixmezo.Negocio.Sistema;
@@ -14,7 +13,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using Maestros = Ixmezo.Negocio.Sistema.Maestros;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using ComprobantesElectronicos = Ixmezo.Negocio.ComprobantesElectronicos;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -30,7 +30,7 @@ namespace Ixmezo.Winforms.Compras
         bool ComprobanteEgreso;
         bool FechaRetencion;
         bool CerrarVentana;
-        List<Caja> _Cajas = new List<Caja>();
+        List<Ixmezo.Entidades.Caja> _Cajas = new List<Ixmezo.Entidades.Caja>();
         List<PuntoEmision> _PuntosEmision = new List<PuntoEmision>();
         BindingSource _BindingSource = new BindingSource();
         /// <summary>
