@@ -1099,6 +1099,21 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         }
 
         /// <summary>
+        /// The income tax lines the payment window of a non-deductible purchase lets the user edit:
+        /// a new percentage or a new base recomputes the line's value, the total withheld and the
+        /// cash, which keeps paying the rest of a cash invoice.
+        /// </summary>
+        [Fact]
+        public void LaRetencionDeRentaSigueSuPorcentajeYSuBaseEditados()
+        {
+            Compra compra = Factura(Proveedor, Contado, "1201", (Gravado, 10, 5.00M));
+            compra.AsignarPorcentajeRetencionImpuestoRenta(0, 2.00M);
+            Assert.Equal(new[] { 1.00M, 3.25M, 0.00M }, new[] { compra.Retencion.DetalleRetencionRenta[0].Valor, compra.TotalRetenciones, compra.Saldo });
+            compra.AsignarMontoRetencionImpuestoRenta(0, 40.00M);
+            Assert.Equal(new[] { 0.80M, 3.05M, 0.00M }, new[] { compra.Retencion.DetalleRetencionRenta[0].Valor, compra.TotalRetenciones, compra.Saldo });
+        }
+
+        /// <summary>
         /// A saved invoice is read back in its view; the annul screen annuls it, so that the view shows
         /// it annulled, and the restore screen brings it back.
         /// </summary>
