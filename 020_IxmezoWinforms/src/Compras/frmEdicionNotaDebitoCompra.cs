@@ -1177,6 +1177,7 @@ namespace Ixmezo.Winforms.Compras
                 _NotaDebitoCompra.AsignarNumeroReferencia(txtNumeroReferencia.Text);
                 // The note's own emission date is used as the reference date of the retention.
                 _NotaDebitoCompra.Retencion.FechaEmisionReferencia = Convert.ToDateTime(txtFechaEmision.Text);
+                _NotaDebitoCompra.Retencion.FechaCaducidadReferencia = Convert.ToDateTime(txtFechaCaducidadReferencia.Text);
                 _NotaDebitoCompra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
                 _NotaDebitoCompra.AsignarNotaDebitoSujetaRetencion(true);
                 
@@ -1246,6 +1247,7 @@ namespace Ixmezo.Winforms.Compras
                         _NotaDebitoCompra.Retencion.SerieReferencia = _NotaDebitoCompra.SerieReferencia;
                         _NotaDebitoCompra.Retencion.NumeroReferencia = _NotaDebitoCompra.NumeroReferencia;
                         _NotaDebitoCompra.Retencion.FechaEmisionReferencia = Convert.ToDateTime(txtFechaEmision.Text);
+                        _NotaDebitoCompra.Retencion.FechaCaducidadReferencia = Convert.ToDateTime(txtFechaCaducidadReferencia.Text);
                         _NotaDebitoCompra.AsignarNotaDebitoSujetaRetencion(chkNotaDebitoSujetaRetencion.Checked);
                         // The retention is recalculated only if it is not already marked to be
                         // saved, so a retention the user has already set up is not overwritten.
