@@ -218,6 +218,16 @@ namespace Ixmezo.Winforms.Compras
                         this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CostoUnitario = new decimal?(0.00M);
                         formattedValue = "0.00";
                     }
+                    if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadbultos") && string.IsNullOrEmpty(formattedValue.ToString()) && this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                    {
+                        this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos = new decimal?(0.00m);
+                        formattedValue = "0.00";
+                    }
+                    if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcunidadesadicionalesbulto") && string.IsNullOrEmpty(formattedValue.ToString()) && this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                    {
+                        this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto = new decimal?(0.00m);
+                        formattedValue = "0.00";
+                    }
                     // Only cells changed while Editando is true go on to search or recalculate.
                     // Moving through a cell without typing leaves the row as it is.
                     if (this.Editando.Equals(false) || string.IsNullOrEmpty(formattedValue.ToString()))
@@ -252,6 +262,41 @@ namespace Ixmezo.Winforms.Compras
                         if (!flag)
                         {
                             orden = 0;
+                        }
+                    }
+                    if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadbultos") && !string.IsNullOrEmpty(formattedValue.ToString()))
+                    {
+                        orden = 3;
+                        this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos = new decimal?(Convert.ToDecimal(formattedValue.ToString()));
+                        bool flag2 = this.AsignarCantidadCajas(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos.Value);
+                        if (!flag2)
+                        {
+                            orden = 0;
+                        }
+                        else
+                        {
+                            this._BindingSource.ResetBindings(false);
+                            // ResetBindings can move the current cell, so the cursor is put
+                            // back on the box-quantity cell. Editando is turned on again so
+                            // the next commit is handled.
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index].Cells["grcCantidadBultos"];
+                            this.Editando = true;
+                        }
+                    }
+                    if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcunidadesadicionalesbulto") && !string.IsNullOrEmpty(formattedValue.ToString()))
+                    {
+                        orden = 3;
+                        this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto = new decimal?(Convert.ToDecimal(formattedValue.ToString()));
+                        bool flag3 = this.AsignarUnidadesAdicionalesCaja(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto.Value);
+                        if (!flag3)
+                        {
+                            orden = 0;
+                        }
+                        else
+                        {
+                            this._BindingSource.ResetBindings(false);
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index].Cells["grcUnidadesAdicionalesBulto"];
+                            this.Editando = true;
                         }
                     }
                     // These checks match columns by position, not by name. Reordering or inserting

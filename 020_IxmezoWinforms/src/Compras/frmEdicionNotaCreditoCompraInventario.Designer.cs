@@ -102,6 +102,8 @@ namespace Ixmezo.Winforms.Compras
             grcNombre = Columna("grcNombre", "NombreProducto", "Descripción", 180, false, null);
             grcUnidadMedida = Columna("grcUnidadMedida", "NombreUnidadMedida", "Unidad", 60, true, null);
             grcCantidad = Columna("grcCantidad", "Cantidad", "Cantidad", 60, false, "N2");
+            grcCantidadBultos = Columna("grcCantidadBultos", "CantidadBultos", "Bultos", 50, false, "N2");
+            grcUnidadesAdicionalesBulto = Columna("grcUnidadesAdicionalesBulto", "UnidadesAdicionalesBulto", "Unid. Adic.", 50, false, "N2");
             grcPrecioUnitario = Columna("grcPrecioUnitario", "PrecioUnitario", "Precio Unitario", 60, false, "N2");
             grcPorcentajeDescuento = Columna("grcPorcentajeDescuento", "PorcentajeDescuento", "% Desc.", 50, false, "N2");
             grcValorDescuentoPrecioVenta = Columna("grcValorDescuentoPrecioVenta", "DescuentoUnitario", "Descuento", 60, true, "N2");
@@ -115,7 +117,7 @@ namespace Ixmezo.Winforms.Compras
             grdDetalle.RowHeadersVisible = false;
             grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grdDetalle.EditMode = DataGridViewEditMode.EditOnKeystroke;
-            grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { grcCodigo, grcNombre, grcUnidadMedida, grcCantidad, grcPrecioUnitario, grcPorcentajeDescuento, grcValorDescuentoPrecioVenta, grcIVA, grcSubtotal, grcSubtotalDescuentoPrecioVenta, grcSubtotalIVA, grcTotal });
+            grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { grcCodigo, grcNombre, grcUnidadMedida, grcCantidad, grcCantidadBultos, grcUnidadesAdicionalesBulto, grcPrecioUnitario, grcPorcentajeDescuento, grcValorDescuentoPrecioVenta, grcIVA, grcSubtotal, grcSubtotalDescuentoPrecioVenta, grcSubtotalIVA, grcTotal });
             grdDetalle.Name = "grdDetalle";
             grdDetalle.Location = new System.Drawing.Point(0, 100);
             grdDetalle.Size = new System.Drawing.Size(1094, 345);
@@ -168,6 +170,9 @@ namespace Ixmezo.Winforms.Compras
             ResumeLayout(false);
             PerformLayout();
         }
+
+        private DataGridViewTextBoxColumn grcCantidadBultos;
+        private DataGridViewTextBoxColumn grcUnidadesAdicionalesBulto;
 
         /// <summary>
         /// Places a control of the window, with its caption above it when it has one.

@@ -533,6 +533,52 @@ namespace Ixmezo.Winforms.Compras
             return flag2;
         }
 
+        /// <summary>
+        /// 'Asigna la cantidad de bultos de un producto seleccionado desde el control grdDetalle y calcula los valores a cobrar.
+        /// </summary>
+        /// <param name="cantidadCajas"></param>
+        private bool AsignarCantidadCajas(decimal cantidadCajas)
+        {
+            try
+            {
+                bool Result = true;
+                // Unlike AsignarCantidad, this does not check the warehouse or the date; the
+                // entity handles the row directly.
+                Result = _NotaCreditoCompra.AsignarCantidadBultos(grdDetalle.CurrentRow.Index, cantidadCajas);
+                MostrarTotal();
+                return Result;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return true;
+
+        }
+
+        /// <summary>
+        /// 'Asigna las unidades adicionales por bulto de un producto seleccionado desde el control grdDetalle y calcula los valores a cobrar.
+        /// </summary>
+        /// <param name="unidadesAdicionalesCaja"></param>
+        private bool AsignarUnidadesAdicionalesCaja(decimal unidadesAdicionalesCaja)
+        {
+            try
+            {
+                bool Result = true;
+                // The extra units per package are added to the row's package count by the entity,
+                // and the totals are refreshed afterwards.
+                Result = _NotaCreditoCompra.AsignarUnidadesAdicionalesBulto(grdDetalle.CurrentRow.Index, unidadesAdicionalesCaja);
+                MostrarTotal();
+                return Result;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return true;
+
+        }
+
         private void AsignarPrecioUnitario(decimal precioUnitario)
         {
             try

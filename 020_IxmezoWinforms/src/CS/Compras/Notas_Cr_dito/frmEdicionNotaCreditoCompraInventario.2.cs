@@ -193,16 +193,6 @@ namespace Ixmezo.Winforms.CS.Compras.Notas_Crédito
 						this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CostoUnitario = new decimal?(0.00m);
 						obj = "0.00M";
 					}
-					if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadbultos") && string.IsNullOrEmpty(obj.ToString()) && this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
-					{
-						this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos = new decimal?(0.00m);
-						obj = "0.00";
-					}
-					if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcunidadesadicionalesbulto") && string.IsNullOrEmpty(obj.ToString()) && this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
-					{
-						this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto = new decimal?(0.00m);
-						obj = "0.00";
-					}
 					// Editando is true only while a cell is actually being typed into. Empty input
 					// skips all of this, so clearing the code or name cell does not start a
 					// search.
@@ -238,41 +228,6 @@ namespace Ixmezo.Winforms.CS.Compras.Notas_Crédito
 							if (!flag)
 							{
 								num = 0;
-							}
-						}
-						if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadbultos") && !string.IsNullOrEmpty(obj.ToString()))
-						{
-							num = 3;
-							this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos = new decimal?(Convert.ToDecimal(obj.ToString()));
-							bool flag2 = this.AsignarCantidadCajas(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos.Value);
-							if (!flag2)
-							{
-								num = 0;
-							}
-							else
-							{
-								this._BindingSource.ResetBindings(false);
-								// ResetBindings can move the current cell, so the cursor is put
-								// back on the box-quantity cell. Editando is turned on again so
-								// the next commit is handled.
-								this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index].Cells["grcCantidadBultos"];
-								this.Editando = true;
-							}
-						}
-						if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcunidadesadicionalesbulto") && !string.IsNullOrEmpty(obj.ToString()))
-						{
-							num = 3;
-							this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto = new decimal?(Convert.ToDecimal(obj.ToString()));
-							bool flag3 = this.AsignarUnidadesAdicionalesCaja(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto.Value);
-							if (!flag3)
-							{
-								num = 0;
-							}
-							else
-							{
-								this._BindingSource.ResetBindings(false);
-								this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index].Cells["grcUnidadesAdicionalesCaja"];
-								this.Editando = true;
 							}
 						}
 						// Column 19 is matched by position rather than by name. Any non-empty
