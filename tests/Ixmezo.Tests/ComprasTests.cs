@@ -528,8 +528,9 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// A saved order of 3 taxed units at 4.00 is loaded by its number in the order's screen (menu
-        /// "Modificar Orden de Compra") with its line and totals, is listed among the orders of its
-        /// emission point (menu "Órdenes de Compra") and shows its line in its view.
+        /// "Modificar Orden de Compra") with its line and totals and saved again as edited, is listed
+        /// among the orders of its emission point (menu "Órdenes de Compra") and shows its line in its
+        /// view.
         /// </summary>
         [Fact]
         public void UnaOrdenGuardadaSeCargaConSusLineasYSeVeEnSuConsulta()
@@ -539,6 +540,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             int terceroId = 0;
             orden.BuscarTercero(Proveedor.ToString(), 0, ref padron, ref terceroId);
             orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Contado).Single());
+            orden.AsignarConcepto("ORDEN DE PRUEBA");
             orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single());
             orden.AsignarCantidad(0, 3m);
             orden.AsignarPrecioUnitario(0, 4.00m);
@@ -553,6 +555,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 OrdenCompra cargada = Control<OrdenCompra>(pantalla, "_OrdenCompra");
                 Assert.Equal(ordenId, cargada.OrdenCompraId);
                 Assert.Equal("P001|3|4.00|13.80", cargada.Detalle[0].CodigoProducto + "|" + cargada.Detalle[0].Cantidad.GetValueOrDefault().ToString("0") + "|" + cargada.Detalle[0].PrecioUnitario.GetValueOrDefault().ToString("0.00") + "|" + cargada.Total.ToString("0.00"));
+                List<string> mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+                Assert.Equal("3.00|4.00|13.80|" + (int)Constantes.ESTADO_DOCUMENTO.EDITADO, Valor("SELECT CONCAT(FORMAT(SUM(d.Cantidad), 2), '|', FORMAT(MAX(d.PrecioUnitario), 2), '|', FORMAT(o.Total, 2), '|', o.EstadoDocumentoId) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId) + string.Join(" | ", mensajes));
             }
 
             Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra lista = null;
