@@ -651,8 +651,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The lot assignment (menu "Asignar Lote a Compras") gives a production order to the ticked
-        /// invoice of an emission point and day, which the list of purchases by lot (menu "Compras por
-        /// Lote") then shows under that order.
+        /// invoice of an emission point and day, which it then no longer offers for that lot and the
+        /// list of purchases by lot (menu "Compras por Lote") shows under that order.
         /// </summary>
         [Fact]
         public void LaPantallaDeAsignacionDeLoteLoDaALasComprasMarcadas()
@@ -674,6 +674,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 asignacion._Compras.Single(c => c.CompraId == guardada.CompraId).Seleccionado = true;
                 Assert.Equal(new[] { "¿Desea asignar el lote a las compras seleccionadas?", "Operación realizada satisfactoriamente." },
                     SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(asignacion, "btnGuardar").PerformClick()));
+                Assert.DoesNotContain(asignacion._Compras, c => c.CompraId == guardada.CompraId);
             }
             Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion lista = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion(); lista.Show(); }));
