@@ -4475,6 +4475,7 @@ CREATE TABLE IF NOT EXISTS `TerceroProveedor` (
   `CupoMaximoCompra` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `TipoCupoMaximoCompra` VARCHAR(250) NOT NULL DEFAULT '',
   `CupoDisponible` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `Productor` CHAR(1) NOT NULL DEFAULT 'S',
   PRIMARY KEY (`TerceroProveedorId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `TerceroRecaudador` (

@@ -52,6 +52,10 @@ namespace Ixmezo.Entidades
         public decimal CupoMaximoCompra { get; set; }
         public string TipoCupoMaximoCompra { get; set; }
         public decimal CupoDisponible { get; set; }
+        /// <summary>
+        /// "N" marks a supplier who trades the product rather than grows it.
+        /// </summary>
+        public string Productor { get; set; }
 
         public virtual FormaPago FormaPago { get; set; }
         public virtual SustentoTributario SustentoTributario { get; set; }

@@ -40,26 +40,36 @@ namespace Ixmezo.Tests
         /// </summary>
         static int GuardarCompraPorPeso(string numero, params Delegate[] dialogos)
         {
+            return GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1), ("txtCantidad", "1050"),
+                Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), dialogos);
+        }
+
+        /// <summary>
+        /// As above in the weight window given, its gross weight typed in the box given, paid in the
+        /// payment window given.
+        /// </summary>
+        static int GuardarCompraPorPeso(Func<Form> abrir, (string campo, string texto) bruto, Delegate pago, params Delegate[] dialogos)
+        {
             int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
-            Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1); pantalla.Show(); }));
+            Form pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = abrir(); pantalla.Show(); }));
             List<string> mensajes;
             using (pantalla)
             {
-                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, valores);
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, valores.Select(v => v.GetType()).ToArray(), null).Invoke(pantalla, valores);
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
                     llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
                     llamar("AsignarPrecioUnitario", new object[] { 0.50m });
                 }, dialogos.Concat(new Delegate[] { (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()) }).ToArray()));
-                foreach (var (campo, texto) in new[] { ("txtReferencia", "NP-1"), ("txtCantidad", "1050"), ("txtTara", "50"), ("txtPorcentajeHumedad", "5"),
+                foreach (var (campo, texto) in new[] { ("txtReferencia", "NP-1"), bruto, ("txtTara", "50"), ("txtPorcentajeHumedad", "5"),
                     ("txtPorcentajeImpuresas", "2"), ("txtPorcentajeFermentacion", "0"), ("txtPorcentajeVarios", "0") })
                     Control<System.Windows.Forms.Control>(pantalla, campo).Text = texto;
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarPeso").PerformClick()));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA POR PESO";
                 mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), (Form impresion) => { });
+                    pago, (Form impresion) => { });
             }
             int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Assert.True(compraId > ultima, string.Join(" | ", mensajes));
@@ -79,6 +89,21 @@ namespace Ixmezo.Tests
                 "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
             Assert.Equal("930.00|0.50", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
             Assert.Equal(465.00M, Compras.Get().Consultar(compraId).Single().Total);
+            Assert.Equal(stock + 930, Stock(Exento));
+        }
+
+        /// <summary>
+        /// The purchase by weight in kilograms (menu "Compra por Peso en KG"): 47627.69 kg make the
+        /// 1050 quintals of the weigh note, whose net 930 enter the warehouse at 0.50.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPorPesoEnKGConvierteLosKilosEnQuintales()
+        {
+            decimal stock = Stock(Exento);
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtPesoKG", "47627.69"),
+                Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7721", null));
+            Assert.Equal("1050.00|930.00|465.00", Valor("SELECT CONCAT(ROUND(p.Cantidad, 2), '|', ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
+                "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
             Assert.Equal(stock + 930, Stock(Exento));
         }
 

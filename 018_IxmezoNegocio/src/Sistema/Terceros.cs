@@ -383,6 +383,24 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
+        /// The taxpayer class (régimen) the tax registry holds for an identification (a RUC, or a
+        /// cédula whose RUC ends in 001).
+        /// </summary>
+        public string ConsultarRegimen(string identificacion)
+        {
+            try
+            {
+                List<Ixmezo.Entidades.Tercero> terceros = ConsultarIdentificacionCatastroTributario(identificacion.Length == 10 ? identificacion + "001" : identificacion);
+                if (terceros.Count == 0) throw new NegocioException("La identificación " + identificacion + " no consta en el catastro tributario.");
+                return terceros[0].ClaseContribuyente;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// As ConsultarIdentificacionCatastros, from the tax registry service whose address the
         /// licence names (Servicio_Catastro_SRI).
         /// </summary>

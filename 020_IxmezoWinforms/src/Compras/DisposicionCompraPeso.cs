@@ -133,10 +133,16 @@ namespace Ixmezo.Winforms.Compras
             // A purchase is subject to withholding until the window says otherwise.
             var sujeta = crear("chkCompraSujetaRetencion") as CheckBox;
             if (sujeta != null) sujeta.Checked = true;
-            foreach (string monto in new[] { "txtDescuento", "chkAutorizar", "chkPremio" })
+            var tipo = crear("cboTipoCompraSujetaRetencion") as System.Windows.Forms.ComboBox;
+            if (tipo != null) tipo.Items.AddRange(new object[] { "Total", "Parcial" });
+            var descuento = crear("txtDescuento") as Control;
+            if (descuento != null) descuento.Visible = false;
+            // The surcharge is paid as a prize unless the window lets the user take it off.
+            var premio = crear("chkPremio") as CheckBox;
+            if (premio != null)
             {
-                var control = crear(monto) as Control;
-                if (control != null) control.Visible = false;
+                premio.Checked = true;
+                premio.Enabled = false;
             }
 
             // Menus: the window's menu carries its commands; the weight grid's menu removes a weight.

@@ -554,7 +554,7 @@ namespace Ixmezo.Winforms.Compras
                         String validacionCupo = "";
                         // This company identification has its own limit check.
                         if (Variables.Empresa.Identificacion.Equals("1291761891001")) {
-                            validacionCupo = Ixmezo.Negocio.ZON.Compras.Compras.Get().ValidacionInformativaCupoProveedores(_Compra, ref cupo);
+                            validacionCupo = Ixmezo.Negocio.Compras.Compras.Get().ValidacionInformativaCupoProveedores(_Compra, ref cupo);
                         }
                         else
                         {

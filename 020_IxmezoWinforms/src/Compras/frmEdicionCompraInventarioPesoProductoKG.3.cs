@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using DetallePesoCompra = Ixmezo.Entidades.DetallePesoCompra;
 namespace Ixmezo.Winforms.Compras
 {
     public partial class frmEdicionCompraInventarioPesoProductoKG : Edicion

@@ -12,6 +12,9 @@ using Ixmezo.Negocio.CuentasPorPagar;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Negocio.Inventario;
+using CuentaPorPagar = Ixmezo.Entidades.CuentaPorPagar;
+using LibroCaja = Ixmezo.Entidades.LibroCaja;
+using LibroDiario = Ixmezo.Entidades.LibroDiario;
 
 namespace Ixmezo.Winforms.Compras
 {

@@ -13,6 +13,8 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Sistema;
 
 using Ixmezo.Winforms.Formularios;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -26,6 +28,14 @@ namespace Ixmezo.Winforms.Compras
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            DisposicionCompraPeso.Aplicar(this, components);
+            Name = "frmEdicionCompraInventarioPesoProductoKG";
+            Text = TabText = "Compra por peso en KG";
         }
 
     #region Eventos

@@ -88,6 +88,9 @@ namespace Ixmezo.Negocio.Compras
         private string ReferenciaPago;
         public bool GestionarOrdenProduccion = false;
         public Ixmezo.Entidades.OrdenProduccion OrdenProduccion = new Ixmezo.Entidades.OrdenProduccion();
+        public int GrupoTerceroId = 0;
+        public Ixmezo.Entidades.GrupoTercero GrupoTercero = new Ixmezo.Entidades.GrupoTercero { RecargoCompra = "N" };
+        public bool Aprobar = false;
 
         #endregion
 
@@ -345,6 +348,61 @@ namespace Ixmezo.Negocio.Compras
         public void AsignarDetallePesoProducto(bool detallePesoProducto)
         {
             DetallePesoProducto = detallePesoProducto;
+        }
+
+        public void AsignarValidarDetallePeso(bool validarDetallePeso)
+        {
+            ValidarDetallePeso = validarDetallePeso;
+        }
+
+        public void AsignarAprobar(bool aprobar)
+        {
+            Aprobar = aprobar;
+        }
+
+        /// <summary>
+        /// The group of suppliers the purchase goes under (none with 0), with its surcharge.
+        /// </summary>
+        public void AsignarGrupoTercero(int grupoTerceroId)
+        {
+            try
+            {
+                GrupoTerceroId = grupoTerceroId;
+                GrupoTercero = grupoTerceroId > 0 ? Ixmezo.Negocio.Sistema.GruposTercero.Get().Consultar(grupoTerceroId)[0] : new Ixmezo.Entidades.GrupoTercero { RecargoCompra = "N" };
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The surcharge typed for the product of the line, which the next weighing of the line takes.
+        /// </summary>
+        public void AsignarMontoRercargo(int indice, decimal montoRecargo)
+        {
+            _Detalle[indice].Producto.MontoRecargoCompra = montoRecargo;
+        }
+
+        /// <summary>
+        /// A weighing of the weighbridge puts its product on the line; a weighing without net weight or
+        /// quintals is left out. The supplier of the weighing is the window's to assign.
+        /// </summary>
+        public void AgregarPesoBascula(int indice, DateTime fechaEmision, Ixmezo.Entidades.PesoBascula peso, bool asignarSujeto)
+        {
+            try
+            {
+                if (peso.PesoNeto <= 0 || peso.Quintales <= 0) return;
+                List<Entidades.Producto> producto = Ixmezo.Negocio.Sistema.Productos.Get().Consultar(peso.ProductoId);
+                List<Clases.Productos> productos = producto.Count == 0 ? new List<Clases.Productos>() : Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, producto[0].Codigo, BodegaId);
+                if (productos.Count == 0)
+                    throw new NegocioException("Producto inexistente...");
+                AsignarProducto(indice, fechaEmision, productos[0]);
+            }
+            catch (Exception Ex)
+            {
+                throw new NegocioException(Ex.Message);
+            }
         }
 
         public void AsignarNumero(string serie, int numero)
@@ -2425,6 +2483,14 @@ namespace Ixmezo.Negocio.Compras
 
         public void AgregarDetallePeso(Ixmezo.Entidades.Parametro parametros, int indice, int productoId, string referencia, decimal cantidad, decimal tara, decimal porcentajeImpuresas, decimal porcentajeHumedad, decimal porcentajeFermentacion, decimal porcentajeVarios)
         {
+            AgregarDetallePeso(parametros, indice, productoId, referencia, cantidad, tara, porcentajeImpuresas, porcentajeHumedad, porcentajeFermentacion, porcentajeVarios, true);
+        }
+
+        /// <summary>
+        /// As above; the product's surcharge is paid on the weighing only as a prize (premio).
+        /// </summary>
+        public void AgregarDetallePeso(Ixmezo.Entidades.Parametro parametros, int indice, int productoId, string referencia, decimal cantidad, decimal tara, decimal porcentajeImpuresas, decimal porcentajeHumedad, decimal porcentajeFermentacion, decimal porcentajeVarios, bool premio)
+        {
             try
             {
                 // The humidity adjustment only runs when the XML file sits in the working
@@ -2473,7 +2539,7 @@ namespace Ixmezo.Negocio.Compras
                 decimal _PorcentajeDescuento = _Detalle[indice].PorcentajeDescuento.Value;
                 decimal _DescuentoUnitario = _Detalle[indice].DescuentoUnitario.Value;
                 decimal _CostoUnitario = _Detalle[indice].PrecioUnitario.Value - _Detalle[indice].DescuentoUnitario.Value;
-                decimal _Recargo = Convert.ToDecimal(_Detalle[indice].Producto.MontoRecargoCompra);
+                decimal _Recargo = premio ? Convert.ToDecimal(_Detalle[indice].Producto.MontoRecargoCompra) : 0.00M;
 
                 decimal _CantidadNeta = 0.00M;
 

@@ -30,6 +30,38 @@ namespace Ixmezo.Negocio.Compras
             return Singleton<Compras>.Instancia;
         }
 
+        /// <summary>
+        /// The purchase quota the supplier has left against its maximum, where quotas are worked out.
+        /// </summary>
+        public string VerificarCupoCompra(Ixmezo.Negocio.Compras.Compra compra)
+        {
+            if (!Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor.Equals("S")) return "";
+            return compra.CupoDisponible.ToString("N2") + " / " + compra.CupoMaximoCompra.ToString("N2");
+        }
+
+        /// <summary>
+        /// Where quotas are worked out, the quota left (cupo) to the supplier in the group of the
+        /// purchase for the year of its date; a notice when it has none registered or none left.
+        /// </summary>
+        public string ValidacionInformativaCupoProveedores(Ixmezo.Negocio.Compras.Compra compra, ref decimal cupo)
+        {
+            try
+            {
+                cupo = 0.00M;
+                if (!Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor.Equals("S")) return "";
+                List<EjercicioContable> ejercicio = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(compra.FechaEmision.Year);
+                List<Cupo_TerceroProveedor> cupos = ejercicio.Count == 0 ? new List<Cupo_TerceroProveedor>() :
+                    Ixmezo.Datos.Sistema.CupoPorTerceroProveedor.Get().ConsultarPorTerceroProveedor(ejercicio[0].EjercicioContableId, compra.GrupoTerceroId, compra.TerceroProveedor.TerceroProveedorId);
+                if (cupos.Count == 0) return "El proveedor no tiene cupo de compra registrado en el ejercicio " + compra.FechaEmision.Year + ".";
+                cupo = cupos[0].CupoDisponible;
+                return cupo <= 0.00M ? "El proveedor ya no tiene cupo disponible [" + cupo + "]." : "";
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
         public void ModificarSustentoTributario(int compraId, int sustentoTributarioId)
         {
             try
