@@ -6,6 +6,15 @@ namespace Ixmezo.Negocio.Sistema
 {
     public class Productos
     {
+        /// <summary>
+        /// How a product is searched: by its code or by its name.
+        /// </summary>
+        public enum Ordenacion
+        {
+            Codigo = 1,
+            Nombre = 2
+        }
+
         private Productos()
         {
         }

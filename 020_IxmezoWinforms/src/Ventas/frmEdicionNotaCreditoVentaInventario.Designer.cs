@@ -480,6 +480,7 @@ namespace Ixmezo.Winforms.Ventas
             this.grdProductos.Columns.Add(this.grcPrecio);
             this.grcCostoUnitario.Visible = false;
             this.MainMenuStrip = this.mnuVenta;
+            this.pnlproductos.BringToFront();
             this.mnuGuardar.Click += new System.EventHandler(this.mnuGuardar_Click);
             this.mnuAgregarTercero.Click += new System.EventHandler(this.mnuAgregarTercero_Click);
             this.cboPuntosEmision.SelectionChangeCommitted += new System.EventHandler(this.cboPuntosEmision_SelectionChange);

@@ -13,6 +13,8 @@ using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.Controles;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Winforms.Terceros;
 
 namespace Ixmezo.Winforms.Ventas
 {

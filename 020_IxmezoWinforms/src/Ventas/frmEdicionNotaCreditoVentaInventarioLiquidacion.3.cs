@@ -12,6 +12,7 @@ using Ixmezo.Clases;
 using System;
 using System.Windows.Forms;
 using Ixmezo.Reportes;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 
 namespace Ixmezo.Winforms.Ventas
@@ -296,17 +297,17 @@ namespace Ixmezo.Winforms.Ventas
                 _NotaCreditoVenta.AgregarDocumentoCuentaPorCobrar = false;
 
                 // ValidarIdentificacion is a shared flag. The checkbox value applies only during
-                // GuardarInventario, and the flag is then set back to true. The catch block
+                // Guardar, and the flag is then set back to true. The catch block
                 // restores it as well, so a failed save never leaves identification checks off for
                 // other screens.
                 Variables.ValidarIdentificacion = chkValidarIdentificacion.Checked;
-                NotasCreditoVenta.Get().GuardarInventario(_NotaCreditoVenta);
+                NotasCreditoVenta.Get().Guardar(_NotaCreditoVenta);
                 Variables.ValidarIdentificacion = true;
 
                 // OkReturn is set before printing. Imprimir catches its own errors, so a failed
                 // print still leaves the save reported as done.
                 OkReturn = true;
-                // The id comes from the entity after GuardarInventario. The voucher shows the note
+                // The id comes from the entity after Guardar. The voucher shows the note
                 // just saved, not the earlier invoice.
                 Imprimir(((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).NotaCreditoVentaId);
                 // ShowDialog in Imprimir is modal, so the form is cleared for the next note only

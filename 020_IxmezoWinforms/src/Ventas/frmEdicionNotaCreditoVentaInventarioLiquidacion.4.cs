@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Ixmezo.Clases.Ventas;
 using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
-using Ixmezo.Winforms.Clases;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {

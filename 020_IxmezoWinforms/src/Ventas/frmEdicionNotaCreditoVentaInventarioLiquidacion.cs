@@ -444,7 +444,7 @@ namespace Ixmezo.Winforms.Ventas
                 // The current row is cleared first, so the new product replaces whatever the row
                 // held instead of being merged into it.
                 LimpiarDetalle();
-                _NotaCreditoVenta.AsignarProducto(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), listaVentaId, producto);
+                _NotaCreditoVenta.AsignarProducto(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId, listaVentaId, producto);
                 // Bindings are reset both before and after the totals are recalculated, so the
                 // grid reflects the row values and anything MostrarTotal reads from the note.
                 _BindingSource.ResetBindings(false);
