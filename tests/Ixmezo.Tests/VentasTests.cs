@@ -297,7 +297,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
-        /// total. A note may return only what the sale sold, and only to the customer it sold to.
+        /// total, and stock stays out unless the note receives the products. A note may return only
+        /// what the sale sold, and only to the customer it sold to.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -307,10 +308,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta nota = NotaDeVenta(ventaId);
             nota.AsignarCantidad(0, hoy, 1, 1, 1);
             Assert.Equal(11.50m, nota.Total);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
 
             NotasCreditoVenta.Get().Guardar(nota);
 
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
 
             NotaCreditoVenta otroProducto = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroProducto.AsignarProducto(1, hoy, 1, 1, Producto(Servicio));
