@@ -169,5 +169,11 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(e.Message);
             }
         }
+
+        /// <summary>
+        /// The sales documents the multimedia sale screen issues.
+        /// </summary>
+        public const int Factura_Venta = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA;
+        public const int Nota_Venta = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
     }
 }
