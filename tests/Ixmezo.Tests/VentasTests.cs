@@ -459,9 +459,15 @@ namespace Ixmezo.Tests
         {
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            // The culture the program sets at its start, given back when the screen closes.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var programa = new System.Globalization.CultureInfo("es-PE", true);
+            programa.DateTimeFormat.DateSeparator = "/";
+            programa.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = programa;
             Ixmezo.Winforms.Formularios.Edicion pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
-            using (pantalla)
+            try
             {
                 Responder(() => pantalla.Show());
                 Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
@@ -473,6 +479,12 @@ namespace Ixmezo.Tests
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            finally
+            {
+                // A screen that reports its line on a change of selection does so as it closes.
+                Responder(pantalla.Dispose);
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
             int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
             Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
@@ -513,6 +525,16 @@ namespace Ixmezo.Tests
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
             VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The multimedia sale screen (menu "Factura Multimedia") issues the invoice; its media
+        /// player is a device that stands absent.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaMultimediaGuardaLaFactura()
+        {
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
         }
 
         /// <summary>

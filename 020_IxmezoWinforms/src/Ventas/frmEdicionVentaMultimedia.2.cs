@@ -5,6 +5,7 @@ using Ixmezo.Entidades;
 using System.Collections.Generic;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
+using Ixmezo.Winforms.Sistema;
 
 namespace Ixmezo.Winforms.Ventas
 {

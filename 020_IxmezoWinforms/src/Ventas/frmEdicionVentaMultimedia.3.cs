@@ -11,6 +11,8 @@ using Ixmezo.Clases;
 using Ixmezo.Reportes;
 using Ixmezo.Entorno;
 using Ixmezo.Utilitarios;
+using Tercero = Ixmezo.Entidades.Tercero;
+using TerceroVendedor = Ixmezo.Entidades.TerceroVendedor;
 #endregion
 
 namespace Ixmezo.Winforms.Ventas

@@ -7,7 +7,6 @@ using Ixmezo.Negocio.CuentasPorCobrar;
 using Ixmezo.Negocio.Remisiones;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Ventas;
-using Ixmezo.Negocio.Ventas.Ventas;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Remisiones;
@@ -19,6 +18,13 @@ using System.Windows.Forms;
 
 namespace Ixmezo.Winforms.Ventas
 {
+    using Sistema = Ixmezo.Negocio.Sistema;
+    using Tercero = Ixmezo.Entidades.Tercero;
+    using Terceros = Ixmezo.Negocio.Sistema.Terceros;
+    using Productos = Ixmezo.Negocio.Sistema.Productos;
+    using Venta = Ixmezo.Negocio.Ventas.Venta;
+    using Remision = Ixmezo.Entidades.Remision;
+    using CuentaPorCobrar = Ixmezo.Entidades.CuentaPorCobrar;
     public partial class frmEdicionVentaMultimedia : Edicion
     {
         /// <summary>

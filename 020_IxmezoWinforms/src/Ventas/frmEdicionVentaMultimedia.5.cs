@@ -19,6 +19,8 @@ using Ixmezo.Winforms.Sistema;
 using Ixmezo.Winforms.Contabilidad;
 using Ixmezo.Negocio.Contabilidad;
 using Ixmezo.Winforms.Ventas;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using PesoBascula = Ixmezo.Entidades.PesoBascula;
 
 
 namespace Ixmezo.Winforms.Ventas

@@ -12,6 +12,7 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Utilitarios;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {
@@ -136,7 +137,7 @@ namespace Ixmezo.Winforms.Ventas
 
         private int NumeroCopias = 0;
 
-        private Ixmezo.Negocio.Ventas.Venta _Venta = new Ixmezo.Negocio.Ventas.Venta((int)Ixmezo.Negocio.Sistema.Documento.Factura_Venta);
+        private Ixmezo.Negocio.Ventas.Venta _Venta = new Ixmezo.Negocio.Ventas.Venta((int)Ixmezo.Negocio.Sistema.Documentos.Factura_Venta);
 
         private List<Ixmezo.Clases.Productos> _Productos = new List<Ixmezo.Clases.Productos>();
         private List<FormaPago> _FormasPago;
@@ -208,20 +209,20 @@ namespace Ixmezo.Winforms.Ventas
                 // The combo index follows the document type: 0 for a sales receipt and 1 for an
                 // invoice. The combo text then becomes the window and tab title, and
                 // ConfigurarModos replaces that title a few lines later.
-                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documento.Nota_Venta)
+                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documentos.Nota_Venta)
                 {
                     this.CboDocumento.SelectedIndex = 0;
-                    _Venta.DocumentoId = (int)Ixmezo.Negocio.Sistema.Documento.Nota_Venta;
+                    _Venta.DocumentoId = (int)Ixmezo.Negocio.Sistema.Documentos.Nota_Venta;
 
                     this.Text = CboDocumento.Text;
                     TabText = CboDocumento.Text;
                 }
-                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documento.Factura_Venta)
+                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documentos.Factura_Venta)
                 {
 
 
                     this.CboDocumento.SelectedIndex = 1;
-                    _Venta.DocumentoId = (int)Ixmezo.Negocio.Sistema.Documento.Factura_Venta;
+                    _Venta.DocumentoId = (int)Ixmezo.Negocio.Sistema.Documentos.Factura_Venta;
 
                     this.Text = CboDocumento.Text;
                     TabText = CboDocumento.Text;
@@ -299,7 +300,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             if (_Venta.Modo.Equals(Modo.Agregar))
             {
-                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documento.Nota_Venta)
+                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documentos.Nota_Venta)
                 {
 
                     base.TabText = "Agregar Nota/Venta";
@@ -309,7 +310,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             else
             {
-                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documento.Nota_Venta)
+                if (_Venta.DocumentoId == (int)Ixmezo.Negocio.Sistema.Documentos.Nota_Venta)
                 {
 
                     base.TabText = "Modificar Nota/Venta";
