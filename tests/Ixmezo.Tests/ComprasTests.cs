@@ -21,7 +21,7 @@ namespace Ixmezo.Tests
     /// a supplier, a taxed and an untaxed product, the VAT rate, two payment forms and the
     /// withholding concepts.
     /// </summary>
-    public class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
+    public partial class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
     {
         const string Sistema = "t_m11_root";
         const string Empresa = "t_m11_db";
@@ -79,7 +79,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
   (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
-  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1);");
+  (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1), (21, 58, 'Total', 0, 'Compra', 'CompraId', 'N', 1, 1);
+REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, Estado) VALUES (1, 1, 12, '01', 'CAJA GENERAL', 'ACTIVO');");
             }
         }
 
@@ -524,6 +525,189 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal("12.00|1.80|13.80|3.00", Valor("SELECT CONCAT(FORMAT(o.Subtotal, 2), '|', FORMAT(o.Impuesto, 2), '|', FORMAT(o.Total, 2), '|', FORMAT(SUM(d.Cantidad), 2)) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId));
             Assert.Equal(antes, Stock(Gravado));
         }
+
+        /// <summary>
+        /// A saved order of 3 taxed units at 4.00 is loaded by its number in the order's screen (menu
+        /// "Modificar Orden de Compra") with its line and totals, is listed among the orders of its
+        /// emission point (menu "Órdenes de Compra") and shows its line in its view.
+        /// </summary>
+        [Fact]
+        public void UnaOrdenGuardadaSeCargaConSusLineasYSeVeEnSuConsulta()
+        {
+            var orden = new OrdenCompra();
+            bool padron = false;
+            int terceroId = 0;
+            orden.BuscarTercero(Proveedor.ToString(), 0, ref padron, ref terceroId);
+            orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Contado).Single());
+            orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single());
+            orden.AsignarCantidad(0, 3m);
+            orden.AsignarPrecioUnitario(0, 4.00m);
+            orden.Procesar();
+            int ordenId = OrdenesCompra.Get().Guardar(Modo.Agregar, orden);
+
+            Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Compras.frmEdicionOrdenCompraInventario(Modo.Modificar)));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { 8, orden.Serie, orden.Numero })));
+                OrdenCompra cargada = Control<OrdenCompra>(pantalla, "_OrdenCompra");
+                Assert.Equal(ordenId, cargada.OrdenCompraId);
+                Assert.Equal("P001|3|4.00|13.80", cargada.Detalle[0].CodigoProducto + "|" + cargada.Detalle[0].Cantidad.GetValueOrDefault().ToString("0") + "|" + cargada.Detalle[0].PrecioUnitario.GetValueOrDefault().ToString("0.00") + "|" + cargada.Total.ToString("0.00"));
+            }
+
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra lista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra(); lista.Show(); }));
+            using (lista)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(lista, "cboPuntosEmision").SelectedValue = orden.PuntoEmisionId;
+                Control<Ixmezo.Winforms.Controles.DateBox>(lista, "txtFechaDesde").Text = orden.FechaEmision.ToShortDateString();
+                Control<Ixmezo.Winforms.Controles.DateBox>(lista, "txtFechaHasta").Text = orden.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(lista, "btnGenerar").PerformClick()));
+                var filas = lista.grdDetalle.Rows.Cast<DataGridViewRow>().Where(f => ((Ixmezo.Clases.ComprobantesOrdenesCompra)f.DataBoundItem).OrdenCompraId == ordenId).ToList();
+                Assert.Single(filas);
+                lista.grdDetalle.CurrentCell = filas[0].Cells[0];
+                Ixmezo.Winforms.Compras.frmConsultaOrdenCompra vista = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaOrdenCompra(ordenId, lista)));
+                using (vista)
+                {
+                    var detalle = Control<List<Ixmezo.Clases.DetalleOrdenCompra>>(vista, "_Detalle");
+                    Assert.Equal("P001|PRODUCTO GRAVADO|3", detalle.Single().CodigoProducto + "|" + detalle.Single().NombreProducto + "|" + detalle.Single().Cantidad.ToString("0"));
+                    Assert.False(string.IsNullOrEmpty(detalle.Single().NombreUnidadMedida));
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// The credit note of inventory (menu "Nota de Crédito de Inventario") finds the purchase it
+        /// returns with its lines, takes its goods back out of the warehouse and lowers the
+        /// purchase's payable by its total, up to the balance the withholding left.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeInventarioDevuelveLaMercaderia()
+        {
+            Compra compra = Factura(Proveedor, Credito, "11301", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single();
+            decimal antes = Stock(Gravado);
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DEVOLUCION";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "11302";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" },
+                    SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaCreditoCompraId) FROM NotaCreditoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Ixmezo.Entidades.NotaCreditoCompra nota = NotasCreditoCompra.Get().Consultar(notaId).Single();
+            Assert.Equal(new[] { 9.20M, (decimal)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO }, new[] { nota.Total, nota.DocumentoId });
+            Assert.Equal(antes - 4, Stock(Gravado));
+            Assert.Equal(0.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().Consultar(cuenta.CuentaPorPagarId).Single().Saldo);
+        }
+
+        /// <summary>
+        /// The unit-price correction (menu "Modificar Precio Unitario de Compras") lists the invoices
+        /// of an emission point and day; the ticked one takes the price typed on its lines, its totals
+        /// and the cost its goods entered stock with, and the one left unticked keeps its own.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDePrecioUnitarioCambiaLasComprasMarcadas()
+        {
+            Func<string, int> guardar = referencia =>
+            {
+                Compra compra = Factura(Proveedor, Credito, referencia, (Gravado, 4, 2.00M));
+                compra.AsignarMontoEfectivo(0.00M);
+                return Compras.Get().Guardar(Modo.Agregar, compra);
+            };
+            int marcada = guardar("11401"), otra = guardar("11402");
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(marcada).Single();
+            Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaDesde").Text = guardada.FechaEmision.ToShortDateString();
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaHasta").Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                pantalla._Compras.Single(c => c.CompraId == marcada).Seleccionado = true;
+                Control<System.Windows.Forms.Control>(pantalla, "numericBox1").Text = "3.00";
+                Assert.Equal(new[] { "¿Desea cambiar el precio unitario de estos comprobantes?", "Operación realizada satisfactoriamente." },
+                    SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick()));
+            }
+            Assert.Equal(new[] { 3.00M, 12.00M, 13.80M, 9.20M }, new[] { Decimal("SELECT PrecioUnitario FROM DetalleCompra WHERE CompraId = " + marcada),
+                Compras.Get().Consultar(marcada).Single().Subtotal, Compras.Get().Consultar(marcada).Single().Total, Compras.Get().Consultar(otra).Single().Total });
+            Assert.Equal(3.00M, Decimal("SELECT d.CostoUnitario FROM DetalleInventario d JOIN Inventario_Compra i ON i.InventarioId = d.InventarioId WHERE i.CompraId = " + marcada));
+        }
+
+        /// <summary>
+        /// The lot assignment (menu "Asignar Lote a Compras") gives a production order to the ticked
+        /// invoice of an emission point and day, which the list of purchases by lot (menu "Compras por
+        /// Lote") then shows under that order.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeAsignacionDeLoteLoDaALasComprasMarcadas()
+        {
+            Compra compra = Factura(Proveedor, Credito, "11501", (Gravado, 2, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ejecutar("REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, BodegaId, Serie, Numero, Lote, Fecha, FechaEmision) VALUES (9101, "
+                + guardada.PuntoEmisionId + ", 1, 1, 1, '001001', 9101, 'LOTE-9101', NOW(), NOW())");
+            Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra asignacion = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { asignacion = new Ixmezo.Winforms.Compras.frmAsignacionOrdenProduccionComprobantesCompra(); asignacion.Show(); }));
+            using (asignacion)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(asignacion, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(asignacion, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(asignacion, "cboOrdenesProduccion").SelectedValue = 9101;
+                asignacion.txtFechaDesde.Text = asignacion.txtFechaHasta.Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(asignacion, "btnGenerar").PerformClick()));
+                asignacion._Compras.Single(c => c.CompraId == guardada.CompraId).Seleccionado = true;
+                Assert.Equal(new[] { "¿Desea asignar el lote a las compras seleccionadas?", "Operación realizada satisfactoriamente." },
+                    SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(asignacion, "btnGuardar").PerformClick()));
+            }
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion lista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion(); lista.Show(); }));
+            using (lista)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(lista, "cboOrdenesProduccion").SelectedValue = 9101;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(lista, "btnGenerar").PerformClick()));
+                Assert.Equal(new[] { guardada.CompraId }, Control<List<Ixmezo.Clases.ComprobantesCompra>>(lista, "_Compras").Select(c => c.CompraId));
+            }
+        }
+
+        /// <summary>
+        /// The list of purchases and transformations (menu "Compras y Transformaciones") shows the lines
+        /// of an invoice and the transformation of products a line is taken into, by its number.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeComprasYTransformacionesRelacionaUnaLinea()
+        {
+            Compra compra = Factura(Proveedor, Credito, "11601", (Gravado, 5, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ejecutar("REPLACE INTO TransformacionProducto (TransformacionProductoId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision) VALUES (9201, "
+                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW()); INSERT INTO DetalleCompra_TransformacionProducto (DetalleCompraId, TransformacionProductoId) SELECT DetalleCompraId, 9201 FROM DetalleCompra WHERE CompraId = " + guardada.CompraId);
+            Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones(); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<Ixmezo.Winforms.Controles.ComboBox>(pantalla, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+                Control<System.Windows.Forms.RadioButton>(pantalla, "rbtFecha").Checked = true;
+                Control<System.Windows.Forms.Control>(pantalla, "txtFechaDesde").Text = Control<System.Windows.Forms.Control>(pantalla, "txtFechaHasta").Text = guardada.FechaEmision.ToShortDateString();
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGenerar").PerformClick()));
+                System.Windows.Forms.DataGridView compras = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                compras.CurrentCell = compras.Rows[pantalla._Compras.FindIndex(c => c.CompraId == guardada.CompraId)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Assert.Equal(5.00M, pantalla._DetalleCompra.Single().Cantidad);
+                Assert.Equal(9201, pantalla._DetalleTransformacion.Single().NumeroTransformacion);
+            }
+        }
     
 
         /// <summary>
@@ -737,6 +921,37 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         }
 
         /// <summary>
+        /// The purchase of cost or expense (menu "Factura de Costo o Gasto") takes the supplier, the
+        /// taxed amount typed with its VAT and the account lines typed in its grid: it is stored as an
+        /// expense with its total, a payable of that total and a journal entry of its lines, balanced
+        /// by the supplier's account the process gives.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraDeGastoGuardaSuAsientoYSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7501";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick()));
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
+            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+            Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+        }
+
+        /// <summary>
         /// Enters on a purchase screen the supplier's invoice 001001-numero of 10 taxed units at
         /// 5.00 and saves it through the payment window TPago the screen opens, with the cash amount
         /// given (or the one the window works out); returns the messages shown on the way.
@@ -754,27 +969,18 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             }));
             Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
             return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                (TPago pago) =>
-                {
-                    Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
-                    Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = numero;
-                    if (efectivo != null) Control<System.Windows.Forms.Control>(pago, "txtMontoEfectivo").Text = efectivo;
-                    Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia").Text = "1234567890";
-                    Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
-                },
-                (Form impresion) => { });
+                Pago<TPago>(numero, efectivo), (Form impresion) => { });
         }
 
         /// <summary>
         /// The non-deductible purchase screen, opened on an invoice as its menu row opens it, saves
-        /// through its payment window the supplier's invoice at the non-deductible emission point,
-        /// with the goods in stock and the payable of its total.
+        /// through its payment window the supplier's invoice on credit, with the goods in stock and
+        /// the payable of its total.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraNoDeducibleGuardaLaFacturaConSuStockYSuCuentaPorPagar()
         {
             decimal stock = Stock(Gravado);
-            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
             List<string> mensajes;
@@ -784,13 +990,79 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
                     llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
             }
-            int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
-            Assert.True(compraId > ultima, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { "¿Desea guardar este documento?" }, mensajes);
+            int compraId = Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
-            Assert.Equal(new object[] { Proveedor, "5101", 57.50M, Variables.Parametros.Punto_Emision_Compras_No_Deducibles },
-                new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total, compra.PuntoEmisionId });
+            Assert.Equal(new object[] { Proveedor, "5101", 57.50M }, new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total });
             Assert.Equal(stock + 10, Stock(Gravado));
             Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
+        }
+
+        /// <summary>
+        /// What makes a purchase non-deductible is where it is filed: the screen moves it from the
+        /// user's emission point to the one the company keeps for non-deductible purchases, whose
+        /// numbering the purchase takes.
+        /// </summary>
+        [Fact]
+        public void UnaCompraNoDeducibleSeNumeraEnElPuntoDeEmisionDeLasNoDeducibles()
+        {
+            Ejecutar(@"REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'NO DEDUCIBLES', '002', 'N');
+INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion)
+  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;");
+            int puntoEmision = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
+            Variables.Parametros.Punto_Emision_Compras_No_Deducibles = 2;
+            try
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                    GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5102", null,
+                        llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
+                Assert.Equal(new object[] { "5102", 2, "001002", 41 }, new object[] { compra.NumeroReferencia, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+            }
+            finally
+            {
+                Variables.Parametros.Punto_Emision_Compras_No_Deducibles = puntoEmision;
+                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;");
+            }
+        }
+
+        /// <summary>
+        /// A received electronic invoice chosen in the list of received documents is registered as a
+        /// purchase of cost or expense: the purchase screen opens filled from its XML (supplier by its
+        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
+        {
+            string clave = "1512202601099100000300110010020000001231234567811";
+            Variables.PathXML = Path.Combine(Path.GetTempPath(), "m11c_xml");
+            Directory.CreateDirectory(Variables.PathXML);
+            Assert.NotNull(Ixmezo.Negocio.ComprobantesElectronicos.Get());
+            File.WriteAllText(Path.Combine(Variables.PathXML, clave + ".xml"), "<factura><infoTributaria><razonSocial>PROVEEDOR DE PRUEBA</razonSocial><ruc>0991000003001</ruc>"
+                + "<estab>001</estab><ptoEmi>002</ptoEmi><secuencial>000000123</secuencial></infoTributaria><infoFactura><fechaEmision>15/12/2026</fechaEmision><totalConImpuestos>"
+                + "<totalImpuesto><codigo>2</codigo><codigoPorcentaje>4</codigoPorcentaje><baseImponible>20.00</baseImponible><valor>3.00</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>");
+            using (var ventana = new Form())
+            using (var panel = new WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill })
+            using (var recibidos = new Ixmezo.Winforms.Compras.frmConsultaComprobantesElectronicosRecibidos())
+            {
+                ventana.Controls.Add(panel);
+                ventana.Show();
+                recibidos.Show(panel);
+                recibidos.grdComprobantes.DataSource = new List<Ixmezo.Clases.ComprobantesElectronicosRecibidos>
+                    { new Ixmezo.Clases.ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = clave, SerieNumero = "001-002-000000123", NombreTercero = "PROVEEDOR DE PRUEBA", FechaEmision = new DateTime(2026, 12, 15) } };
+                Control<ComboBox>(recibidos, "cboCuentaGasto").SelectedValue = Inventarios;
+                Control<ComboBox>(recibidos, "cboCuentaIVA").SelectedValue = IvaCompras;
+                Control<ComboBox>(recibidos, "cboCajas").SelectedValue = 1;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(recibidos, "btnRegistrar").PerformClick()));
+                var compra = (Ixmezo.Winforms.Compras.frmEdicionCompra)panel.ActiveDocument;
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(compra, "mnuGuardar").PerformClick()));
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE SerieReferencia = '001002' AND NumeroReferencia = '123'"))).Single();
+            Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
+            Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
         }
 
         /// <summary>
@@ -926,6 +1198,152 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9201").SingleOrDefault();
             Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
             Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The day the imported purchases are dated, apart from the purchases of today that other tests post.
+        /// </summary>
+        static System.DateTime Ayer => Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().AddDays(-1);
+
+        /// <summary>
+        /// The weighing purchase screen the menu opens stores a settlement of the weighed product: 3 at 10
+        /// less 12.5% moisture is 26.25, with the differential of 1 a total of 27.25 owed to the supplier,
+        /// withheld 1% under the concept the screen gives.
+        /// </summary>
+        [Fact]
+        public void LaCompraPorPesoGuardaLaLiquidacionConSuHumedadYSuRetencion()
+        {
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11042).Formulario + ", IxmezoWinforms")));
+            using (pantalla)
+            {
+                pantalla.Show();
+                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                {
+                    Control<CheckBox>(pantalla, "chkNumeracionManual").Checked = true;
+                    foreach (var (campo, texto) in new[] { ("txtFechaEmision", Ayer.ToShortDateString()), ("txtCodigoProveedor", "001"), ("txtCodigoProducto", "P002"), ("txtNumeroReferencia", "9301"), ("txtToneladas", "0"),
+                        ("txtCantidad", "3"), ("txtPrecioUnitario", "10"), ("txtHumedad", "12.5"), ("txtDiferencial", "1") })
+                    {
+                        Control<System.Windows.Forms.Control>(pantalla, campo).Text = texto;
+                        pantalla.GetType().GetMethod(campo + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(pantalla, new object[] { pantalla, new KeyEventArgs(Keys.Return) });
+                    }
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                }));
+            }
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 9, "001002", "9301").SingleOrDefault();
+            Assert.True(guardada?.Total == 27.25M, string.Join(" | ", avisos));
+            Assert.Equal(new[] { 26.25M, 1.00M }, new[] { guardada.Subtotal, guardada.Miscelaneos });
+            Assert.Equal(0.26M, Decimal("SELECT ROUND(SUM(Valor), 2) FROM DetalleRetencionImpuestoRenta WHERE ConceptoRetencionImpuestoRentaId = 8"));
+            Assert.Equal(27.25M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The settlements import the menu opens on a spreadsheet reads its rows and stores each as a
+        /// settlement of the weighed product, numbered as the row gives, to the supplier of its code.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeLiquidacionesGuardaLasFilasDeLaHoja()
+        {
+            Ejecutar("UPDATE Parametro SET Producto_Peso_Bascula = 2");
+            string archivo = Path.Combine(Path.GetTempPath(), "t_m10_liquidaciones.xlsx");
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("compras");
+                object[] columnas = { "FechaEmision", "TerceroCodigo", "Cantidad", "PrecioUnitario", "Humedad", "Diferencial", "LiquidacionNumero", "Serie" };
+                object[] fila = { Ayer.ToShortDateString(), "001", 4, 5, 10, 0, 9401, "001001" };
+                for (int i = 0; i < columnas.Length; i++)
+                {
+                    hoja.Cell(1, i + 1).SetValue((string)columnas[i]);
+                    if (fila[i] is string texto) hoja.Cell(2, i + 1).SetValue(texto); else hoja.Cell(2, i + 1).Value = fila[i];
+                }
+                libro.SaveAs(archivo);
+            }
+            var opcion = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11043);
+            Assert.Equal("TIPOARCHIVO:XLS", opcion.Parametros);
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(opcion.Formulario + ", IxmezoWinforms"), Constantes.TIPO_ARCHIVO.XLS));
+            using (pantalla)
+            {
+                pantalla.Show();
+                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                }));
+            }
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 9, "001001", "9401").SingleOrDefault();
+            Assert.True(guardada?.Total == 18.00M, string.Join(" | ", avisos));
+            Assert.Equal("001001-9401", guardada.Serie + "-" + guardada.Numero);
+        }
+
+        /// <summary>
+        /// The import of purchases of cost or expense the menu opens reads a file as ExportarCompras writes
+        /// it and stores its purchase as an expense, its subtotal taxed at the VAT it carries, owed to the supplier.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeGastosGuardaLasComprasDelArchivoExportado()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xml");
+            File.WriteAllText(archivo, "<compras><compra><CodigoTercero>001</CodigoTercero><Identificacion>0991000003001</Identificacion><SerieReferencia>001003</SerieReferencia>" +
+                "<NumeroReferencia>9501</NumeroReferencia><AutorizacionReferencia>1234567890</AutorizacionReferencia><FechaEmision>" +
+                Ayer.ToString("yyyy-MM-dd") + "T00:00:00</FechaEmision><Subtotal>100</Subtotal><IVA>15</IVA><Total>115</Total></compra></compras>");
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11044).Formulario + ", IxmezoWinforms")));
+            pantalla.Show();
+            avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+            {
+                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+            }));
+            pantalla.Dispose();
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001003", "9501").SingleOrDefault();
+            Assert.True(guardada?.Total == 115.00M, string.Join(" | ", avisos));
+            Assert.Equal("S|100.00|15.00", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.IVA.ToString("0.00"));
+            Assert.Equal(115.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The import of purchases of cost or expense from a spreadsheet the menu opens stores each row as
+        /// an expense of its document, with its taxed and untaxed amounts, under the supplier's series.
+        /// </summary>
+        [Fact]
+        public void LaImportacionDeGastosDeUnaHojaGuardaSusMontos()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
+  (10, 1, 2, '010', '0991000010001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId, SerieComprobanteCompra, AutorizacionComprobanteCompra)
+  VALUES (10, 10, 2, 21, 1, 1, '001004', '1234567890');");
+            string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xlsx");
+            using (var libro = new ClosedXML.Excel.XLWorkbook())
+            {
+                var hoja = libro.AddWorksheet("compras");
+                string[] columnas = { "Documento", "FechaEmision", "Identificacion", "Gravados", "NoGravados", "NumeroReferencia", "Concepto" };
+                object[] fila = { 1, Ayer.ToShortDateString(), "0991000010001", 50, 10, "9601", "GASTO IMPORTADO" };
+                for (int i = 0; i < columnas.Length; i++)
+                {
+                    hoja.Cell(1, i + 1).SetValue(columnas[i]);
+                    if (fila[i] is string texto) hoja.Cell(2, i + 1).SetValue(texto); else hoja.Cell(2, i + 1).Value = fila[i];
+                }
+                libro.SaveAs(archivo);
+            }
+            var opcion = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11045);
+            Form pantalla = null;
+            List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(opcion.Formulario + ", IxmezoWinforms"), Constantes.TIPO_ARCHIVO.XLS));
+            pantalla.Show();
+            avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+            {
+                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+            }));
+            pantalla.Dispose();
+
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(10, 1, "001004", "9601").SingleOrDefault();
+            Assert.True(guardada?.Total == 67.50M, string.Join(" | ", avisos));
+            Assert.Equal("S|50.00|10.00|GASTO IMPORTADO", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.SubtotalNoGravados.ToString("0.00") + "|" + guardada.Concepto);
         }
     }
 }

@@ -374,7 +374,7 @@ namespace Ixmezo.Tests
             int componenteId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero) VALUES ('P-KIT-C', 'TORNILLO DEL KIT', 1, 'S', 'Fisico')");
             int claseId;
             Form pantalla;
-            var mensajes = AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto(), "KI", "JUEGO KIT", null, out claseId, out pantalla, maestro =>
+            var mensajes = AgregarEnPantalla(() => AbrirGestionProductos("N", "N"), "KI", "JUEGO KIT", null, out claseId, out pantalla, maestro =>
             {
                 var pestanas = Control<TabControl>(maestro, "tabProducto");
                 pestanas.SelectedTab = Control<TabPage>(maestro, "tabComponentesKit");
@@ -396,10 +396,75 @@ namespace Ixmezo.Tests
                 Control<ComboBox>(maestro, "cboKit").SelectedValue = "S";
             });
 
+            Assert.IsType<Ixmezo.Winforms.Sistema.frmMaestroProducto>(pantalla);
             object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'JUEGO KIT' AND Kit = 'S' AND ClaseProductoId = " + claseId);
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(componenteId, Convert.ToInt32(Leer("SELECT ComponenteId FROM ProductoKit WHERE ProductoId = " + productoId)));
             Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM ProductoKit WHERE ProductoId = " + productoId)));
+        }
+
+        /// <summary>
+        /// The product master the toolbar button "Gestión de productos" of the main window opens with these parameters:
+        /// additional codes managed, products kept per establishment.
+        /// </summary>
+        static Form AbrirGestionProductos(string codigosAdicionales, string porEstablecimientos)
+        {
+            Variables.Parametros.Gesionar_Codigos_Adicionales_Producto = codigosAdicionales;
+            Variables.Parametros.Gestionar_Productos_Por_Establecimientos = porEstablecimientos;
+            // As Program.Main sets it before Login: the version of a start without Pandora.xml.
+            Variables.VersionAplicacion = new Version("0.0.0.0");
+            var main = new MainForm();
+            main.Show();
+            typeof(MainForm).GetMethod("TsbProductosClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+            return main.dockPanel.Documents.OfType<Form>().Last();
+        }
+
+        /// <summary>
+        /// Adds a product on the master with additional codes: its line and class chosen, the name typed, one more
+        /// code typed in the row the + button adds. Returns the messages shown.
+        /// </summary>
+        static List<string> AgregarConCodigoAdicional(string linea, string nombre, string codigoAdicional)
+        {
+            int lineaId = Ejecutar("INSERT INTO LineaProducto (Codigo, Nombre, GeneroProducto) VALUES ('" + linea + "', 'LINEA " + linea + "', 'Fisico')");
+            int claseId = Ejecutar("INSERT INTO ClaseProducto (LineaProductoId, Codigo, Nombre) VALUES (" + lineaId + ", '" + linea + "1', 'CLASE " + linea + "')");
+            Form pantalla = AbrirGestionProductos("S", "N");
+            Assert.IsType<Ixmezo.Winforms.CS.Sistema.frmMantenimientoProductos>(pantalla);
+            Pulsar(pantalla, "btnNuevo");
+            Control<ComboBox>(pantalla, "cboLineas").SelectedValue = lineaId;
+            Control<ComboBox>(pantalla, "cboClases").SelectedValue = claseId;
+            Control<TextBox>(pantalla, "txtNombre").Text = nombre;
+            Control<TabControl>(pantalla, "tabProducto").SelectedTab = Control<TabPage>(pantalla, "tabPage1");
+            Pulsar(pantalla, "btnAgregarCodigoProducto");
+            Control<List<CodigoProducto>>(pantalla, "_CodigosProducto")[1].Codigo = codigoAdicional;
+            return Responder(() => Pulsar(pantalla, "btnGuardar"));
+        }
+
+        /// <summary>
+        /// The master with additional codes saves a new product with its own code and the additional one typed.
+        /// </summary>
+        [Fact]
+        public void UnProductoSeGuardaConSuCodigoAdicional()
+        {
+            var mensajes = AgregarConCodigoAdicional("CA", "CAFE ADICIONAL", "7860000000011");
+
+            object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'CAFE ADICIONAL'");
+            Assert.True(productoId != null, string.Join(" / ", mensajes));
+            Assert.Equal(productoId, Leer("SELECT ProductoId FROM CodigoProducto WHERE Codigo = '7860000000011'"));
+            Assert.Equal(Leer("SELECT Codigo FROM Producto WHERE ProductoId = " + productoId), Leer("SELECT Codigo FROM CodigoProducto WHERE Codigo <> '7860000000011' AND ProductoId = " + productoId));
+        }
+
+        /// <summary>
+        /// An additional code another product already has is refused, and the product is not kept.
+        /// </summary>
+        [Fact]
+        public void UnCodigoAdicionalDeOtroProductoNoSeGuarda()
+        {
+            AgregarConCodigoAdicional("CB", "TE ORIGINAL", "7860000000028");
+            var mensajes = AgregarConCodigoAdicional("CC", "TE COPIA", "7860000000028");
+
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un código de producto guardado con el código 7860000000028"));
+            Assert.Equal(0L, Leer("SELECT COUNT(*) FROM Producto WHERE Nombre = 'TE COPIA'"));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM CodigoProducto WHERE Codigo = '7860000000028'"));
         }
 
         /// <summary>
