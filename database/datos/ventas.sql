@@ -39,4 +39,5 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12052, 2, 'ventas_factura_lite', 'Factura Ligera', 'Factura Ligera', 12000, 2, 52, 'Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
   (12053, 2, 'ventas_factura_remota', 'Factura Remota', 'Factura Remota', 12000, 2, 53, 'Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
   (12054, 2, 'ventas_factura_restaurante', 'Factura de Restaurante', 'Factura de Restaurante', 12000, 2, 54, 'Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
-  (12055, 2, 'ventas_factura_multimedia', 'Factura Multimedia', 'Factura Multimedia', 12000, 2, 55, 'Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');
+  (12055, 2, 'ventas_factura_multimedia', 'Factura Multimedia', 'Factura Multimedia', 12000, 2, 55, 'Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
+  (12056, 2, 'ventas_factura_exportacion', 'Factura de Exportación', 'Factura de Exportación', 12000, 2, 56, 'Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');

@@ -598,6 +598,19 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The export sale screen (menu "Factura de Exportación") issues the invoice.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionGuardaLaFactura()
+        {
+            Ejecutar(@"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
+                REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
+                REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');");
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
         /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
         /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
         /// much less.

@@ -89,7 +89,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             if (control("chkProcesarInventario") is CheckBox procesarInventario) procesarInventario.Checked = true;
             // The documents a screen with a document choice issues, by index.
-            if (control("CboDocumento") is ComboBox documento) documento.Items.AddRange(new object[] { "Nota de Venta", "Factura" });
+            if ((control("CboDocumento") ?? control("cboDocumento")) is ComboBox documento) documento.Items.AddRange(new object[] { "Nota de Venta", "Factura" });
         }
     }
 }

@@ -11,6 +11,7 @@ using Ixmezo.Reportes;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
+using Productos = Ixmezo.Clases.Productos;
 
 namespace Ixmezo.Winforms.Ventas
 {

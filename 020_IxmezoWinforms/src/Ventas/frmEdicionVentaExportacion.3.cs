@@ -8,6 +8,7 @@ using Ixmezo.Negocio;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Negocio.Sistema;
+using Validaciones = Ixmezo.Negocio.Sistema.Validaciones;
 
 namespace Ixmezo.Winforms.Ventas
 {

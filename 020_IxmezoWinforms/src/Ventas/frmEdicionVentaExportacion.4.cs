@@ -11,6 +11,8 @@ using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
 using Ixmezo.Reportes;
 using Ixmezo.Utilitarios;
+using Ixmezo.Winforms.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {

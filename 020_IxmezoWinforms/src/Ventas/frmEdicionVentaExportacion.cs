@@ -16,6 +16,7 @@ using Ixmezo.Negocio;
 using Ixmezo.Negocio.Ventas;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Winforms;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spCiudadesConsultarOrdenNombre`()
+BEGIN
+    SELECT * FROM Ciudad ORDER BY Nombre;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spIncoTermConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM IncoTerm ORDER BY Codigo;
+END
