@@ -603,10 +603,28 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeExportacionGuardaLaFactura()
         {
-            Ejecutar(@"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
-                REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
-                REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');");
+            Ejecutar(DatosDeEmbarque);
             int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// The shipping data an export sale chooses from: an incoterm, its city, a port of shipment
+        /// and a port of destination.
+        /// </summary>
+        const string DatosDeEmbarque = @"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
+            REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
+            REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');";
+
+        /// <summary>
+        /// The banana export sale screen (menu "Factura de Exportación de Banano") issues the
+        /// invoice with its shipping data.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionDeBananoGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
             Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 

@@ -13,6 +13,8 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Sistema;
 using Validaciones = Ixmezo.Negocio.Sistema.Validaciones;
 using Terceros = Ixmezo.Negocio.Winforms.Terceros;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.Ventas
 {

@@ -13,6 +13,7 @@ namespace Ixmezo.Winforms.Ventas
 	using Ixmezo.Winforms.Controles;
 	using Ixmezo.Winforms.Formularios;
 	using Ixmezo.Winforms.Sistema;
+	using Productos = Ixmezo.Clases.Productos;
 
 	/// <summary>
 	/// Formulario para editar las Ventas de Exportación del Banano.

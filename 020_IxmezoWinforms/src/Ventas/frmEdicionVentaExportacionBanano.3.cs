@@ -6,6 +6,7 @@ using Ixmezo.Entidades;
 using Variables = Ixmezo.Entorno.Variables;
 using Ixmezo.Winforms.Formularios;
 using Sistema = Ixmezo.Winforms.Sistema;
+using Ixmezo.Winforms.Sistema;
 
 namespace Ixmezo.Winforms.Ventas
 {
