@@ -297,7 +297,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
-        /// total. A note may return only what the sale sold, and only to the customer it sold to.
+        /// total, and stock stays out unless the note receives the products. A note may return only
+        /// what the sale sold, and only to the customer it sold to.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -307,10 +308,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta nota = NotaDeVenta(ventaId);
             nota.AsignarCantidad(0, hoy, 1, 1, 1);
             Assert.Equal(11.50m, nota.Total);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
 
             NotasCreditoVenta.Get().Guardar(nota);
 
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
 
             NotaCreditoVenta otroProducto = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroProducto.AsignarProducto(1, hoy, 1, 1, Producto(Servicio));
@@ -519,9 +522,15 @@ namespace Ixmezo.Tests
         {
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            // The culture the program sets at its start, given back when the screen closes.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var programa = new System.Globalization.CultureInfo("es-PE", true);
+            programa.DateTimeFormat.DateSeparator = "/";
+            programa.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = programa;
             Ixmezo.Winforms.Formularios.Edicion pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
-            using (pantalla)
+            try
             {
                 Responder(() => pantalla.Show());
                 Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
@@ -533,6 +542,12 @@ namespace Ixmezo.Tests
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            finally
+            {
+                // A screen that reports its line on a change of selection does so as it closes.
+                Responder(pantalla.Dispose);
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
             int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
             Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
@@ -573,6 +588,47 @@ namespace Ixmezo.Tests
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
             VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The multimedia sale screen (menu "Factura Multimedia") issues the invoice; its media
+        /// player is a device that stands absent.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaMultimediaGuardaLaFactura()
+        {
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The export sale screen (menu "Factura de Exportación") issues the invoice.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// The shipping data an export sale chooses from: an incoterm, its city, a port of shipment
+        /// and a port of destination.
+        /// </summary>
+        const string DatosDeEmbarque = @"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
+            REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
+            REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');";
+
+        /// <summary>
+        /// The banana export sale screen (menu "Factura de Exportación de Banano") issues the
+        /// invoice with its shipping data.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionDeBananoGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
         /// <summary>
