@@ -1069,7 +1069,8 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         /// <summary>
         /// A received electronic invoice chosen in the list of received documents is registered as a
         /// purchase of cost or expense: the purchase screen opens filled from its XML (supplier by its
-        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it.
+        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it,
+        /// paid from the cash box chosen.
         /// </summary>
         [Fact]
         public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
@@ -1101,6 +1102,7 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
             string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
             Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(new[] { 0.00M, 1.00M }, new[] { Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Saldo, Decimal("SELECT COUNT(*) FROM LibroCaja_Compra WHERE CompraId = " + guardada.CompraId) });
         }
 
         /// <summary>

@@ -954,8 +954,8 @@ namespace Ixmezo.Negocio.Compras
         /// <summary>
         /// Stores a purchase of cost or expense: numbered on its emission point, its payable, its
         /// withholding voucher when it is to be saved (or its income tax concept when it is not
-        /// subject to withholding) in one transaction; then its journal entry (the rules of the
-        /// process and the purchase's own account lines).
+        /// subject to withholding) in one transaction; then its payment voucher when it is paid at
+        /// entry and its journal entry (the rules of the process and the purchase's own account lines).
         /// </summary>
         private int AgregarCompraGasto(Compra compra)
         {
@@ -999,7 +999,10 @@ namespace Ixmezo.Negocio.Compras
                         lineas.Add(new Ixmezo.Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = compra.TerceroId, Concepto = linea.Concepto, NumeroDocumento = linea.NumeroDocumento, Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
                 }
                 baseDatos.ConfirmarTransaccion(transaccion);
-                // Posted once the purchase is stored: the journal keeps its own connection.
+                // Paid and posted once the purchase is stored: the cash book and the journal keep
+                // their own connection.
+                if (compra.Egreso.Monto > 0.00M && compra.CalcularEgreso)
+                    Contabilidad.LibroCaja.Get().PagarCompraAgregar(compra, cuentaPorPagar);
                 Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_GASTO, compra.CompraId, lineas);
                 return compra.CompraId;
             }
