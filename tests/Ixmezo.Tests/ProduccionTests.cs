@@ -338,11 +338,12 @@ namespace Ixmezo.Tests
             Escalar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, SerieReferencia, NumeroReferencia, Gasto, Subtotal, Total) VALUES " +
                 "(1791, 1, 1, 1, 1, CURDATE(), '001001', 1791, '001001', '1791', 'N', 200, 200);" +
                 "REPLACE INTO DetalleCompra (DetalleCompraId, CompraId, UnidadMedidaId, ProductoId, Cantidad, CostoUnitario, PrecioUnitario, Subtotal, SubtotalNeto, Total) VALUES (1791, 1791, 1, 1701, 100, 2, 2, 200, 200, 200);" +
-                "DELETE FROM Compra_OrdenProduccion WHERE CompraId = 1791; INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (1791, 1701);" +
+                "REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES (1791, 1, 1, 1701, CURDATE(), '001-001', 1791, 'L1791', 80);" +
+                "DELETE FROM Compra_OrdenProduccion WHERE CompraId = 1791; INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (1791, 1791);" +
                 "REPLACE INTO Inventario (InventarioId, DocumentoId, ComprobanteId, BodegaId, EstadoDocumentoId, FechaEmision, Total) VALUES (1791, 1, 1791, 1, 1, CURDATE(), 200);" +
                 "DELETE FROM Inventario_Compra WHERE CompraId = 1791; INSERT INTO Inventario_Compra (InventarioId, CompraId) VALUES (1791, 1791);" +
                 "REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (1791, 1791, 1701, 1, 100, 2, 200);");
-            using (var pantalla = Abrir(() => new frmModificarPrecioUnitarioCompraCacao(1701)))
+            using (var pantalla = Abrir(() => new frmModificarPrecioUnitarioCompraCacao(1791)))
             {
                 pantalla.Show();
                 var compras = Control<DataGridView>(pantalla, "grdDetalleCompras");
