@@ -1104,6 +1104,80 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         }
 
         /// <summary>
+        /// The presumptive purchase (menu "Compra Presuntiva") has no supplier's document of its own
+        /// and always carries its withholding voucher: it is stored as an expense of the amount typed
+        /// with its VAT, with the account lines of its grid in its journal entry and a payable of its
+        /// total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPresuntivaGuardaSuAsientoYSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Especial.ToString(), 0 })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA PRESUNTIVA DE PRUEBA";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "999999";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7601";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "9999999999";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 8.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.20M, Haber = 0.00M });
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarRetencion").PerformClick(),
+                    (Ixmezo.Winforms.Compras.frmEdicionRetencionImpuestoPresuntiva retencion) => retencion.AcceptButton.PerformClick()));
+                Control<CheckBox>(pantalla, "chkValidarIdentificacion").Checked = false;
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE TerceroId = " + Especial + " AND SerieReferencia = '999999'"))).Single();
+            Assert.Equal(new object[] { "S", 9.20M }, new object[] { compra.Gasto, compra.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+            Assert.Equal(new[] { 9.20M, 9.20M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento) });
+            Assert.Equal(9.20M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The dispatch purchase (menu "Compra de Despachos") takes the carrier's unpaid dispatches
+        /// chosen in their list, with their amount: it is stored as an expense of that amount and pays
+        /// those dispatches, which are no longer offered as unpaid.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraDeDespachosPagaLosDespachosDelTransportista()
+        {
+            Ejecutar(@"REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa) VALUES (9101, 1, 1, 1, CURDATE(), '001001', 9101, 'GBA-1234');
+REPLACE INTO Venta (VentaId, Total) VALUES (9101, 40); REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (9101, 9101, 1, 9101);
+REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES (11, 58, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 2, 1);");
+            // The freight goes to its expense account by the process rule, as the screen has no account lines.
+            try
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraDespacho pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraDespacho(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                {
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarDespacho").PerformClick(),
+                        (Ixmezo.Winforms.Compras.frmConsultaDespachosNoPagadosPorTransportista despachos) =>
+                        {
+                            Control<List<Ixmezo.Clases.ComprobantesDespachos>>(despachos, "_Despachos").Single(d => d.DespachoId == 9101).Seleccionado = true;
+                            despachos.AcceptButton.PerformClick();
+                        }));
+                    Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7701";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                    Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+                }
+            }
+            finally
+            {
+                Ejecutar("DELETE FROM CuentaContable_Proceso WHERE ProcesoId = 58 AND CampoValor = 'Subtotal';");
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7701'"))).Single();
+            Assert.Equal(new object[] { "S", 40.00M, 9101 }, new object[] { compra.Gasto, compra.Total, Convert.ToInt32(Valor("SELECT DespachoId FROM Despacho_Compra WHERE CompraId = " + compra.CompraId)) });
+            Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
+        }
+
+        /// <summary>
         /// The income tax lines the payment window of a non-deductible purchase lets the user edit:
         /// a new percentage or a new base recomputes the line's value, the total withheld and the
         /// cash, which keeps paying the rest of a cash invoice.
