@@ -426,8 +426,8 @@ namespace Ixmezo.Winforms.Produccion
 
         private void grdDetalleCompras_SelectionChanged(object sender, EventArgs e)
         {
-            // With an empty list there is no current row to read, so nothing is loaded.
-            if (_DetalleCompra.Count > 0)
+            // With no current row (an empty list, or the grid rebinding) there is nothing to load.
+            if (grdDetalleCompras.CurrentRow != null)
             {
                 txtCostoUnitario.Text = _DetalleCompra[grdDetalleCompras.CurrentRow.Index].CostoUnitario.ToString();
 
