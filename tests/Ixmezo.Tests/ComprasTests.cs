@@ -935,7 +935,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         public void LaPantallaDeCompraDeGastoGuardaSuAsientoYSuCuentaPorPagar()
         {
             Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionCompra)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11012).Formulario + ", IxmezoWinforms"), 1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
                 Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7501"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
