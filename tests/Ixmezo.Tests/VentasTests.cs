@@ -462,6 +462,41 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The inventory credit note of a purchase liquidation (menu "Nota de Crédito de Liquidación
+        /// con Inventario") finds the liquidation by its number, takes the line typed back into stock,
+        /// and stores the note of its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeLiquidacionConInventarioRecibeLosProductos()
+        {
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);");
+            // The culture the data layer leaves on the thread once it has sent a decimal, as it has
+            // in the running program before this screen opens.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            Responder(() =>
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarCompra", privado).Invoke(pantalla, new object[] { "001009", 500 });
+                pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
+                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Gravado) });
+            });
+            using (pantalla)
+            {
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
+        }
+
+        /// <summary>
         /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
         /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
         /// </summary>

@@ -282,7 +282,7 @@ namespace Ixmezo.Winforms.Ventas
                 _NotaCreditoVenta.NumeracionManual = chkNumeracionManual.Checked;
                 ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Serie = txtSerie.Text;
                 ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Numero = Convert.ToInt32(txtNumero.Text);
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).DocumentoId = 9;
+                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).DocumentoId = (int)Enumerados.MenuInventario.NotaCreditoVenta;
                 ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
                 ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
                 ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Concepto = txtConcepto.Text;

@@ -531,12 +531,21 @@ namespace Ixmezo.Negocio.Ventas
                 //CONSULTAR VENTA A APLICAR LA NOTA DE CREDITO
                 // A note that credits a sales debit note takes it in place of the sale.
                 bool notaDebito = notaCreditoVenta.NotaDebitoVenta.NotaDebitoVentaId > 0;
+                // A note that credits a purchase liquidation (BuscarDocumento) takes it in place of the sale.
+                bool liquidacion = notaCreditoVenta.Compra.CompraId > 0;
                 List<Entidades.Venta> ventas = Datos.Async.Ventas.Ventas.Get().ConsultarPorNumero(Variables.Establecimiento.EstablecimientoId, (int)Constantes.DOCUMENTOS.FACTURAS_VENTA, notaCreditoVenta.SerieVenta, notaCreditoVenta.NumeroVenta);
                 if (notaDebito)
                 {
                     if (!notaCreditoVenta.NotaDebitoVenta.TerceroId.Equals(notaCreditoVenta.TerceroId))
                     {
                         throw new NegocioException("Este cliente no tiene ninguna nota de débito registrada con este número.");
+                    }
+                }
+                else if (liquidacion)
+                {
+                    if (!notaCreditoVenta.Compra.TerceroId.Equals(notaCreditoVenta.TerceroId))
+                    {
+                        throw new NegocioException("Este tercero no tiene ninguna liquidación registrada con este número.");
                     }
                 }
                 else if (ventas.Count <= 0)
@@ -711,8 +720,8 @@ namespace Ixmezo.Negocio.Ventas
                         notaCreditoVenta.DetalleNotaCreditoVenta.Add(detalle);
 
                         //VALIDAR QUE EXISTA EL DETALLE DE VENTA DEL PRODUCTO
-                        List<Entidades.DetalleVenta> detallesventa = Datos.Async.Ventas.DetalleVenta.Get().ConsultarPorProducto(ventas[0].VentaId, detalleNotaCreditoVenta.ProductoId);
-                        if (detallesventa.Count <= 0)
+                        List<Entidades.DetalleVenta> detallesventa = liquidacion ? null : Datos.Async.Ventas.DetalleVenta.Get().ConsultarPorProducto(ventas[0].VentaId, detalleNotaCreditoVenta.ProductoId);
+                        if (!liquidacion && detallesventa.Count <= 0)
                         {
                             throw new NegocioException(detalleNotaCreditoVenta.CodigoProducto + "-" + detalleNotaCreditoVenta.NombreProducto + ". No existe detalle de venta. ");
                         }
@@ -753,7 +762,7 @@ namespace Ixmezo.Negocio.Ventas
                 // on the note.
                 if (existeInventario && notaCreditoVenta.RecibirProductos)
                 {
-                    notaCreditoVenta.BodegaId = Ixmezo.Negocio.Ventas.Ventas.Get().ObtenerBodegaId(ventas[0].VentaId);
+                    if (!liquidacion) notaCreditoVenta.BodegaId = Ixmezo.Negocio.Ventas.Ventas.Get().ObtenerBodegaId(ventas[0].VentaId);
                     Ixmezo.Negocio.Inventario.Inventario.Get().Agregar(notaCreditoVenta);
                 }
 
@@ -762,7 +771,7 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     Ixmezo.Negocio.CuentasPorCobrar.CuentasPorCobrar.Get().AgregarCredito(notaCreditoVenta);
                 }
-                else
+                else if (!liquidacion)
                 {
                 Ixmezo.Entidades.NotaCreditoVenta_Venta notaCreditoPorVenta = new Ixmezo.Entidades.NotaCreditoVenta_Venta();
                 notaCreditoPorVenta.VentaId = ventas[0].VentaId;
