@@ -8,7 +8,8 @@ INSERT IGNORE INTO `TipoComprobante` (`TipoComprobanteId`, `Codigo`, `Nombre`) V
   (5, '05', 'NOTA DE DEBITO'),
   (7, '07', 'COMPROBANTE DE RETENCION'),
   (15, '15', 'COMPROBANTE DE VENTA EMITIDO EN EL EXTERIOR'),
-  (41, '41', 'COMPROBANTE DE VENTA EMITIDO POR REEMBOLSO');
+  (41, '41', 'COMPROBANTE DE VENTA EMITIDO POR REEMBOLSO'),
+  (42, '42', 'DOCUMENTO DE RETENCION PRESUNTIVA');
 -- The purchase type a new purchase is filed under (the entry screens require one).
 INSERT IGNORE INTO `TipoCompra` (`TipoCompraId`, `Codigo`, `Nombre`) VALUES (1, '01', 'COMPRA LOCAL');
 -- The accounting processes of the purchase documents, left unposted until the company gives them
@@ -35,6 +36,8 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (11012, 13, 'compras_factura_gasto', 'Factura de Costo o Gasto', 'Factura de Costo o Gasto', 11000, 2, 12, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
   (11013, 13, 'compras_nota_venta_gasto', 'Nota de Venta de Costo o Gasto', 'Nota de Venta de Costo o Gasto', 11000, 2, 13, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S'),
   (11014, 13, 'compras_liquidacion_gasto', 'Liquidación de Costo o Gasto', 'Liquidación de Costo o Gasto', 11000, 2, 14, 'Ixmezo.Winforms.Compras.frmEdicionCompra', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:9;MODO:AGREGAR', 'S'),
+  (11015, 13, 'compras_presuntiva', 'Compra Presuntiva', 'Compra Presuntiva', 11000, 2, 15, 'Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11016, 13, 'compras_despacho', 'Compra de Despachos', 'Compra de Despachos', 11000, 2, 16, 'Ixmezo.Winforms.Compras.frmEdicionCompraDespacho', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
   (11040, 13, 'compras_importar', 'Importar Compras', 'Importar Compras', 11000, 2, 40, 'Ixmezo.Winforms.Sistema.frmImportacionCompras', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11041, 13, 'compras_importar_migracion', 'Importar Compras de Inventario', 'Importar Compras de Inventario', 11000, 2, 41, 'Ixmezo.Winforms.Sistema.frmImportacionComprasInventarioMigracion', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
   (11042, 13, 'compras_importar_peso', 'Ingresar Compra por Peso', 'Ingresar Compra por Peso', 11000, 2, 42, 'Ixmezo.Winforms.Sistema.frmImportacionCompraBelsato', 'IxmezoWinforms.dll', 1, 'FRM', '', 'S'),
@@ -44,10 +47,12 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 -- The income tax concept of the settlements of the weighed product (1%), as the weighing purchase screen withholds it.
 INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
   VALUES (8, '312A', 'COMPRA DE BIENES DE ORIGEN AGRICOLA', 'Porcentaje', 100, 1, 'Renta');
--- Non-deductible purchases: numbered at the company's one emission point, and their menu row.
+-- Non-deductible purchases: numbered at the company's one emission point, and their menu rows.
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
-  (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S');
+  (11020, 13, 'compras_factura_no_deducible', 'Factura No Deducible', 'Factura No Deducible', 11000, 2, 20, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11022, 13, 'compras_factura_gasto_no_deducible', 'Factura de Costo o Gasto No Deducible', 'Factura de Costo o Gasto No Deducible', 11000, 2, 22, 'Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR', 'S'),
+  (11023, 13, 'compras_nota_venta_gasto_no_deducible', 'Nota de Venta de Costo o Gasto No Deducible', 'Nota de Venta de Costo o Gasto No Deducible', 11000, 2, 23, 'Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:59;MODO:AGREGAR', 'S');
 -- Purchase orders modified and listed, the inventory credit note, the unit-price correction and the
 -- purchase lists by production order and by transformation.
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
@@ -61,4 +66,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 -- Purchases by weight (weigh notes with tare and humidity/impurity/fermentation/other discounts):
 -- documento, modo, detail lines, then one switch a discount box (1 open, 0 locked).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
-  (11030, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 30, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
+  (11030, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 30, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S'),
+  (11031, 13, 'compras_peso_producto_kg', 'Compra por Peso en KG', 'Compra por Peso en KG', 11000, 2, 31, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
+-- The weight in kilograms the KG window turns into quintals (kg x factor / 100).
+UPDATE `Parametro` SET `Factor_Conversion_Kilos_Quintales` = 2.2046;
