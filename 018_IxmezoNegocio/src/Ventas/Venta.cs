@@ -512,6 +512,38 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         /// <summary>
+        /// The quantity of a line given in whole packages: packages times the units of a package, plus
+        /// the loose units of the line, under the rules of AsignarCantidad.
+        /// </summary>
+        public bool AsignarCantidadBultos(int indice, System.DateTime fechaEmision, int bodegaId, decimal cantidadBultos)
+        {
+            if (_Detalle[indice].Seleccionado)
+            {
+                _Detalle[indice].CantidadBultos = cantidadBultos;
+            }
+            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
+        }
+
+        /// <summary>
+        /// The loose units of a line on top of its whole packages.
+        /// </summary>
+        public bool AsignarUnidadesAdicionalesBulto(int indice, System.DateTime fechaEmision, int bodegaId, decimal unidadesAdicionalesBulto)
+        {
+            if (_Detalle[indice].Seleccionado)
+            {
+                _Detalle[indice].UnidadesAdicionalesBulto = unidadesAdicionalesBulto;
+            }
+            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
+        }
+
+        private bool AsignarCantidadPorBultos(int indice, System.DateTime fechaEmision, int bodegaId)
+        {
+            Clases.DetalleVentaEdicion detalle = _Detalle[indice];
+            return AsignarCantidad(indice, fechaEmision, bodegaId, this.ListaVentaId,
+                (detalle.CantidadBultos ?? 0.0M) * detalle.UnidadesBulto + (detalle.UnidadesAdicionalesBulto ?? 0.0M));
+        }
+
+        /// <summary>
         /// The discount the price list gives the product for this quantity and amount, when
         /// discounts are set per line.
         /// </summary>
