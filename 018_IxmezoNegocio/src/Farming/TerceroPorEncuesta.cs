@@ -8,6 +8,7 @@ using Ixmezo.Datos.Sistema;
 using Ixmezo.Entidades.Farming;
 using Ixmezo.Clases.Farming;
 using Ixmezo.Clases;
+using Tercero = Ixmezo.Entidades.Tercero;
 using ClaseTerceroPorEncuesta = Ixmezo.Clases.Farming.TerceroPorEncuesta;
 
 namespace Ixmezo.Negocio.Farming
@@ -31,7 +32,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorEncuesta.Get().ConsultarPorTercero(terceroId);
+                return Datos.Async.Farming.TerceroPorEncuesta.Get().ConsultarPorTercero(terceroId);
             }
             catch (Exception ex)
             {
@@ -42,7 +43,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorEncuesta.Get().ConsultarPorEncuesta(eventoId);
+                return Datos.Async.Farming.TerceroPorEncuesta.Get().ConsultarPorEncuesta(eventoId);
             }
             catch (Exception ex)
             {
@@ -61,7 +62,7 @@ namespace Ixmezo.Negocio.Farming
 
                 // This snapshot is not refreshed during the loop, so a tercero that appears twice
                 // in the input list is inserted twice.
-                List<ClaseTerceroPorEncuesta> terceroPorEvento = Datos.Farming.TerceroPorEncuesta.Get().ConsultarPorEncuesta(eventoId);
+                List<ClaseTerceroPorEncuesta> terceroPorEvento = Datos.Async.Farming.TerceroPorEncuesta.Get().ConsultarPorEncuesta(eventoId);
 
                 foreach (TerceroPorGrupoTercero tercero in tercerosPorGrupoTercero)
                 {
@@ -80,7 +81,7 @@ namespace Ixmezo.Negocio.Farming
                         terceroEvento.TerceroId = tercero.TerceroId;
                         terceroEvento.EncuestaId = eventoId;
 
-                        Datos.Farming.TerceroPorEncuesta.Get().Agregar(terceroEvento);
+                        Datos.Async.Farming.TerceroPorEncuesta.Get().Agregar(terceroEvento);
                     }
                 }
 
@@ -105,7 +106,7 @@ namespace Ixmezo.Negocio.Farming
 
                 if (terceros.Count <= 0) { throw new Exception("Tercero no existe..."); }
 
-                List<ClaseTerceroPorEncuesta> terceroPorEvento = Datos.Farming.TerceroPorEncuesta.Get().ConsultarPorEncuesta(eventoId);
+                List<ClaseTerceroPorEncuesta> terceroPorEvento = Datos.Async.Farming.TerceroPorEncuesta.Get().ConsultarPorEncuesta(eventoId);
 
                 bool esTerceroRelacionado = false;
 
@@ -121,7 +122,7 @@ namespace Ixmezo.Negocio.Farming
                     terceroEvento.TerceroId = terceroId;
                     terceroEvento.EncuestaId = eventoId;
 
-                    Datos.Farming.TerceroPorEncuesta.Get().Agregar(terceroEvento);
+                    Datos.Async.Farming.TerceroPorEncuesta.Get().Agregar(terceroEvento);
                 }
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
@@ -146,7 +147,7 @@ namespace Ixmezo.Negocio.Farming
                     {
                         bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
-                        Datos.Farming.TerceroPorEncuesta.Get().Eliminar(terceroPorEvento.Tercero_EncuestaId);
+                        Datos.Async.Farming.TerceroPorEncuesta.Get().Eliminar(terceroPorEvento.Tercero_EncuestaId);
 
                         BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
                     }

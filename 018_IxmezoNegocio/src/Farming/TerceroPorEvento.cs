@@ -8,6 +8,7 @@ using Ixmezo.Datos.Sistema;
 using Ixmezo.Entidades.Farming;
 using Ixmezo.Clases.Farming;
 using Ixmezo.Clases;
+using Tercero = Ixmezo.Entidades.Tercero;
 using ClaseTerceroPorEvento = Ixmezo.Clases.Farming.TerceroPorEvento;
 
 namespace Ixmezo.Negocio.Farming
@@ -31,7 +32,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorEvento.Get().ConsultarTercerosNoRelacionadosAGrupos();
+                return Datos.Async.Farming.TerceroPorEvento.Get().ConsultarTercerosNoRelacionadosAGrupos();
             }
             catch (Exception ex)
             {
@@ -43,7 +44,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorEvento.Get().ConsultarGrupos();
+                return Datos.Async.Farming.TerceroPorEvento.Get().ConsultarGrupos();
             }
             catch (Exception ex)
             {
@@ -55,7 +56,7 @@ namespace Ixmezo.Negocio.Farming
         {
             try
             {
-                return Datos.Farming.TerceroPorEvento.Get().ConsultarPorEvento(eventoId);
+                return Datos.Async.Farming.TerceroPorEvento.Get().ConsultarPorEvento(eventoId);
             }
             catch (Exception ex)
             {
@@ -75,7 +76,7 @@ namespace Ixmezo.Negocio.Farming
 
                 // Read once, so a tercero repeated and selected twice in the input is inserted
                 // twice.
-                List<ClaseTerceroPorEvento> terceroPorEvento = Datos.Farming.TerceroPorEvento.Get().ConsultarPorEvento(eventoId);
+                List<ClaseTerceroPorEvento> terceroPorEvento = Datos.Async.Farming.TerceroPorEvento.Get().ConsultarPorEvento(eventoId);
 
                 foreach (TerceroPorGrupoTercero tercero in tercerosPorGrupoTercero)
                 {
@@ -95,7 +96,7 @@ namespace Ixmezo.Negocio.Farming
                             terceroEvento.TerceroId = tercero.TerceroId;
                             terceroEvento.EventoId = eventoId;
 
-                            Datos.Farming.TerceroPorEvento.Get().Agregar(terceroEvento);
+                            Datos.Async.Farming.TerceroPorEvento.Get().Agregar(terceroEvento);
                         }
                     }
                 }
@@ -122,7 +123,7 @@ namespace Ixmezo.Negocio.Farming
 
                 if (terceros.Count <= 0) { throw new Exception("Tercero no existe..."); }
 
-                List<ClaseTerceroPorEvento> terceroPorEvento = Datos.Farming.TerceroPorEvento.Get().ConsultarPorEvento(eventoId);
+                List<ClaseTerceroPorEvento> terceroPorEvento = Datos.Async.Farming.TerceroPorEvento.Get().ConsultarPorEvento(eventoId);
 
                 bool esTerceroRelacionado = false;
 
@@ -138,7 +139,7 @@ namespace Ixmezo.Negocio.Farming
                     terceroEvento.TerceroId = terceroId;
                     terceroEvento.EventoId = eventoId;
 
-                    Datos.Farming.TerceroPorEvento.Get().Agregar(terceroEvento);
+                    Datos.Async.Farming.TerceroPorEvento.Get().Agregar(terceroEvento);
                 }
 
                 BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
@@ -163,7 +164,7 @@ namespace Ixmezo.Negocio.Farming
                     {
                         bool IniciamosTransaccion = BaseDatos.Get().IniciarTransaccion();
 
-                        Datos.Farming.TerceroPorEvento.Get().Eliminar(tercerosEvento.Tercero_EventoId);
+                        Datos.Async.Farming.TerceroPorEvento.Get().Eliminar(tercerosEvento.Tercero_EventoId);
 
                         BaseDatos.Get().ConfirmarTransaccion(IniciamosTransaccion);
                     }
