@@ -5,6 +5,7 @@ using System.ComponentModel;
 using Ixmezo.Datos;
 using Ixmezo.Clases;
 using Ixmezo.Winforms.Controles;
+using DataGridViewTextBoxColumn = System.Windows.Forms.DataGridViewTextBoxColumn;
 using Microsoft.VisualBasic;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -12,7 +13,7 @@ using System.Data.OleDb;
 
 namespace Ixmezo.Negocio.Winforms
 {
-  public class _frmConsultaEstablecimientos : Ixmezo.Negocio.Winforms.Consulta
+  public class _frmConsultaEstablecimientos : Ixmezo.Winforms.Formularios.Consulta
   {
 
     #region " Windows Form Designer generated code "

@@ -3,6 +3,7 @@ using Ixmezo.Datos.Async;
 using System.Windows.Forms;
 using System.Drawing;
 using Ixmezo.Winforms.Controles;
+using Button = Ixmezo.Winforms.Controles.Button;
 using Ixmezo.WebServices;
 using System.Data.SqlClient;
 using System.Data.OleDb;
@@ -14,7 +15,7 @@ namespace Ixmezo.Negocio.Winforms
   /// closed establishments. It derives from Consulta, so behaviour beyond the layout comes from the
   /// base form.
   /// </summary>
-  public class frmTipoBusquedaTercero : Ixmezo.Negocio.Winforms.Consulta
+  public class frmTipoBusquedaTercero : Ixmezo.Winforms.Formularios.Consulta
   {
     #region " Windows Form Designer generated code "
     public frmTipoBusquedaTercero() : base()
