@@ -1142,7 +1142,7 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         /// <summary>
         /// The dispatch purchase (menu "Compra de Despachos") takes the carrier's unpaid dispatches
         /// chosen in their list, with their amount: it is stored as an expense of that amount and pays
-        /// those dispatches, which are no longer offered as unpaid.
+        /// those dispatches, which are no longer offered as unpaid until the purchase is annulled.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraDeDespachosPagaLosDespachosDelTransportista()
@@ -1177,6 +1177,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7701'"))).Single();
             Assert.Equal(new object[] { "S", 40.00M, 9101 }, new object[] { compra.Gasto, compra.Total, Convert.ToInt32(Valor("SELECT DespachoId FROM Despacho_Compra WHERE CompraId = " + compra.CompraId)) });
             Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
+            Compras.Get().Anular(compra.CompraId, "PRUEBA");
+            Assert.Contains(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
         }
 
         /// <summary>
