@@ -688,7 +688,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The list of purchases and transformations (menu "Compras y Transformaciones") shows the lines
-        /// of an invoice and the transformation of products a line is taken into, by its number.
+        /// of an invoice and relates a line to the transformation of products it is taken into, by its
+        /// number.
         /// </summary>
         [Fact]
         public void LaPantallaDeComprasYTransformacionesRelacionaUnaLinea()
@@ -697,7 +698,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             compra.AsignarMontoEfectivo(0.00M);
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
             Ejecutar("REPLACE INTO TransformacionProducto (TransformacionProductoId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision) VALUES (9201, "
-                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW()); INSERT INTO DetalleCompra_TransformacionProducto (DetalleCompraId, TransformacionProductoId) SELECT DetalleCompraId, 9201 FROM DetalleCompra WHERE CompraId = " + guardada.CompraId);
+                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW())");
             Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones(); pantalla.Show(); }));
             using (pantalla)
@@ -710,6 +711,12 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 System.Windows.Forms.DataGridView compras = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 compras.CurrentCell = compras.Rows[pantalla._Compras.FindIndex(c => c.CompraId == guardada.CompraId)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Assert.Equal(5.00M, pantalla._DetalleCompra.Single().Cantidad);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregar").PerformClick(),
+                    (Ixmezo.Winforms.Datos.Busquedas.frmEdicionCantidadTransformacionDetalleEgreso dialogo) =>
+                    {
+                        Control<System.Windows.Forms.Control>(dialogo, "txtNumeroTransformacion").Text = "9201";
+                        Control<Ixmezo.Winforms.Controles.Button>(dialogo, "btnAceptar").PerformClick();
+                    }));
                 Assert.Equal(9201, pantalla._DetalleTransformacion.Single().NumeroTransformacion);
             }
         }

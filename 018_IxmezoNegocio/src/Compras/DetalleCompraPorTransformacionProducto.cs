@@ -104,12 +104,13 @@ namespace Ixmezo.Negocio.Compras
                     Datos.Inventario.DetalleOtrosIngresos.Get().ModificarCostoUnitario(ldoi[0].DetalleOtrosIngresosId, costoUnitario, costoTotal);
                 }
 
+                BaseDatos.Get().ConfirmarTransaccion(fl);
+
                 // The transformation record stores the same total that was written to the
-                // inventory rows.
+                // inventory rows; it is written through the other data layer once the transaction,
+                // whose reads lock its row, is confirmed.
                 lTransformacionProducto[0].Total = costoTotal;
                 Datos.Async.Inventario.TransformacionesProductos.Get().Modificar(lTransformacionProducto[0]);
-                
-                BaseDatos.Get().ConfirmarTransaccion(fl);
             }
             catch (Exception e)
             {
