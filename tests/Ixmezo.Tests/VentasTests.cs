@@ -410,22 +410,12 @@ namespace Ixmezo.Tests
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
-                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 1m });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarCantidad", new object[] { 1m }))
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" },
-                    SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
@@ -441,21 +431,11 @@ namespace Ixmezo.Tests
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
             decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
-                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
-                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarProducto", new object[] { Producto(Servicio) }, "AsignarCantidad", new object[] { 2m }))
             {
                 Escribir(pantalla, "txtConcepto", "Servicios adicionales");
-                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
             }
             Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
@@ -475,22 +455,12 @@ namespace Ixmezo.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarCompra", privado).Invoke(pantalla, new object[] { "001009", 500 });
-                pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
-                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Gravado) });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarCompra", new object[] { "001009", 500 }, "BuscarVendedor", new object[] { Vendedor.ToString(), 0, true }, "AsignarProducto", new object[] { Producto(Gravado) }))
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
             Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
@@ -719,6 +689,33 @@ namespace Ixmezo.Tests
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE Reembolso = 'S' AND VentaId > " + ultima)));
+        }
+
+        /// <summary>
+        /// Opens a screen as its menu option does, with nothing asked while it is built, shows it and
+        /// runs its own steps in order (a method name, then its arguments), answering yes to what
+        /// they ask.
+        /// </summary>
+        static T Abrir<T>(Func<T> crear, params object[] pasos) where T : System.Windows.Forms.Form
+        {
+            T pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = crear()));
+            Responder(() =>
+            {
+                pantalla.Show();
+                for (int i = 0; i < pasos.Length; i += 2)
+                    pantalla.GetType().GetMethod((string)pasos[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, (object[])pasos[i + 1]);
+            });
+            return pantalla;
+        }
+
+        /// <summary>
+        /// Presses the screen's save option; the messages it shows, the printout offered closed.
+        /// </summary>
+        static List<string> PulsarGuardar(System.Windows.Forms.Form pantalla)
+        {
+            return SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
         }
 
         static T Control<T>(object pantalla, string nombre)
