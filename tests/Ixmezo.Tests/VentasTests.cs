@@ -42,6 +42,7 @@ namespace Ixmezo.Tests
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
+                    REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);
                     REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
@@ -298,7 +299,8 @@ namespace Ixmezo.Tests
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
         /// total, and stock stays out unless the note receives the products. A note may return only
-        /// what the sale sold, and only to the customer it sold to.
+        /// what the sale sold, and only to the customer it sold to; a note of a liquidation only to
+        /// its supplier.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -322,6 +324,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta otroCliente = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroCliente.TerceroId = Vendedor;
             Assert.Contains("no tiene ninguna venta", Assert.Throws<NegocioException>(() => NotasCreditoVenta.Get().Guardar(otroCliente)).Message);
+
+            var otroProveedor = new NotaCreditoVenta(7, 0) { PuntoEmisionId = 1, BodegaId = 1 };
+            Assert.True(otroProveedor.BuscarDocumento(9, "001009", 500));
+            otroProveedor.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
+            otroProveedor.TerceroId = Vendedor;
+            Assert.Contains("ninguna liquidación", Assert.Throws<NegocioException>(() => NotasCreditoVenta.Get().Guardar(otroProveedor)).Message);
         }
 
         /// <summary>
@@ -449,7 +457,6 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeNotaDeCreditoDeLiquidacionConInventarioRecibeLosProductos()
         {
-            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);");
             // The culture the data layer leaves on the thread once it has sent a decimal, as it has
             // in the running program before this screen opens.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
