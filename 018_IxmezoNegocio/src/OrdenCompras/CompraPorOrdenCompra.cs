@@ -1,10 +1,5 @@
-using Ixmezo.Apis;
-using Ixmezo.Clases.Libros;
 using Ixmezo.Datos;
 using Ixmezo.Entidades;
-using Ixmezo.Entidades.Libros.Almacen;
-using Ixmezo.Entidades.Listas;
-using Pandora.Senitiza;
 using System;
 using System.Collections.Generic;
 
