@@ -512,6 +512,30 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         /// <summary>
+        /// The quantity of a line given in whole packages, or in the loose units beside them: the
+        /// units of its packages and the loose units, at the line's price.
+        /// </summary>
+        public bool AsignarCantidadBultos(int indice, System.DateTime fechaEmision, int bodegaId, decimal cantidadBultos)
+        {
+            _Detalle[indice].CantidadBultos = cantidadBultos;
+            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
+        }
+
+        public bool AsignarUnidadesAdicionalesBulto(int indice, System.DateTime fechaEmision, int bodegaId, decimal unidadesAdicionalesBulto)
+        {
+            _Detalle[indice].UnidadesAdicionalesBulto = unidadesAdicionalesBulto;
+            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
+        }
+
+        private bool AsignarCantidadPorBultos(int indice, System.DateTime fechaEmision, int bodegaId)
+        {
+            Clases.DetalleVentaEdicion detalle = _Detalle[indice];
+            detalle.Cantidad = (detalle.CantidadBultos ?? 0) * detalle.UnidadesBulto + (detalle.UnidadesAdicionalesBulto ?? 0);
+            CalcularTotalDetalle(indice);
+            return true;
+        }
+
+        /// <summary>
         /// The discount the price list gives the product for this quantity and amount, when
         /// discounts are set per line.
         /// </summary>
