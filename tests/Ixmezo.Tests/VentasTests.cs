@@ -629,6 +629,36 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale screen a line's quantity may be typed in boxes and loose units: two boxes of
+        /// six and three units make fifteen units, priced and taxed as such.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaTomaLaCantidadEnCajasYUnidades()
+        {
+            var producto = Producto(Gravado);
+            producto.UnidadesBulto = 6;
+            var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar);
+            try
+            {
+                pantalla.Show();
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.BuscarTercero(Cliente.ToString(), 0);
+                    Invocar(pantalla, "AsignarProducto", producto);
+                    Invocar(pantalla, "AsignarCantidadCajas", 2m);
+                    Invocar(pantalla, "AsignarUnidadesAdicionalesCaja", 3m);
+                }));
+                var venta = Control<Venta>(pantalla, "_Venta");
+                Assert.Equal(15m, venta.Detalle[0].Cantidad);
+                Assert.Equal(172.50m, venta.Detalle[0].Total);
+            }
+            finally
+            {
+                Responder(pantalla.Dispose);
+            }
+        }
+
+        /// <summary>
         /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
         /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
         /// much less.

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using System.Threading;
+using System.Globalization;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using C_LIB = Ixmezo.Negocio.Sistema;
@@ -619,6 +621,65 @@ namespace Ixmezo.Winforms.Ventas
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Sets the number of boxes for the current row.
+        /// </summary>
+        private bool AsignarCantidadCajas(decimal cantidadCajas)
+        {
+            return AsignarEnCajas((indice, fechaEmision, bodegaId) => _Venta.AsignarCantidadBultos(indice, fechaEmision, bodegaId, cantidadCajas));
+        }
+
+        /// <summary>
+        /// Sets the extra loose units that go on top of full boxes, by the same rules.
+        /// </summary>
+        private bool AsignarUnidadesAdicionalesCaja(decimal unidadesAdicionalesCaja)
+        {
+            return AsignarEnCajas((indice, fechaEmision, bodegaId) => _Venta.AsignarUnidadesAdicionalesBulto(indice, fechaEmision, bodegaId, unidadesAdicionalesCaja));
+        }
+
+        /// <summary>
+        /// Only the warehouse is required here, not a price list, and the date is converted but not
+        /// run through Fecha validation. A missing warehouse returns false; an exception returns true.
+        /// </summary>
+        private bool AsignarEnCajas(Func<int, System.DateTime, int, bool> asignar)
+        {
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE");
+                CultureInfo culture = new CultureInfo("es-PE");
+                culture.DateTimeFormat.DateSeparator = ("/");
+                culture.DateTimeFormat.ShortDatePattern = ("dd/MM/yyyy");
+
+                culture.DateTimeFormat.LongDatePattern = ("dd/MM/yyyy hh:mm:ss tt");
+
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = culture;
+
+                bool ok = true;
+
+                int bodegaId = 0;
+                if (cboPuntosEmision.SelectedIndex >= 0)
+                {
+                    bodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
+                }
+                if (bodegaId <= 0)
+                {
+                    MessageBox.Show("Seleccione una bodega.");
+                    return false;
+                }
+                ok = asignar(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId);
+                MostrarTotal();
+
+                return ok;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            return true;
         }
     }
 }

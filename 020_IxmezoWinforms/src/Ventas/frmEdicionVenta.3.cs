@@ -477,6 +477,36 @@ namespace Ixmezo.Winforms.Ventas
                         Editando = true;
                     }
                 }
+                // A quantity given in boxes, or in loose units beside them, sets the line's
+                // quantity from the units of its packages.
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidadcajas") && !string.IsNullOrEmpty(v.ToString()))
+                {
+                    alRetorno = 3;
+                    if (!AsignarCantidadCajas(System.Convert.ToDecimal(v.ToString())))
+                    {
+                        alRetorno = 0;
+                    }
+                    else
+                    {
+                        _BindingSource.ResetBindings(false);
+                        grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcCantidadCajas"];
+                        Editando = true;
+                    }
+                }
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcunidadesadicionalescaja") && !string.IsNullOrEmpty(v.ToString()))
+                {
+                    alRetorno = 3;
+                    if (!AsignarUnidadesAdicionalesCaja(System.Convert.ToDecimal(v.ToString())))
+                    {
+                        alRetorno = 0;
+                    }
+                    else
+                    {
+                        _BindingSource.ResetBindings(false);
+                        grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcUnidadesAdicionalesCaja"];
+                        Editando = true;
+                    }
+                }
                 if (columnaActual.Equals(19) && !string.IsNullOrEmpty(v.ToString()))
                 {
                     alRetorno = 3;

@@ -83,6 +83,8 @@ namespace Ixmezo.Winforms.Ventas
             grcSubtotalPrecioVenta = new System.Windows.Forms.DataGridViewTextBoxColumn();
             grcSubtotalIVA = new System.Windows.Forms.DataGridViewTextBoxColumn();
             grcTotal = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
+            grcCantidadCajas = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            grcUnidadesAdicionalesCaja = new System.Windows.Forms.DataGridViewTextBoxColumn();
             label6 = new Ixmezo.Winforms.Controles.Label();
             label4 = new Ixmezo.Winforms.Controles.Label();
             mnuVenta = new Ixmezo.Winforms.Controles.MenuStrip();
@@ -726,7 +728,7 @@ namespace Ixmezo.Winforms.Ventas
             grdDetalle.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle4;
             grdDetalle.ColumnHeadersHeight = 35;
             grdDetalle.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { grcCodigo, grcNombre, grcNombreBodega, grcLote, grcUnidadMedida, grcCantidad, grcPrecioUnitario, grcPorcentajeDescuento, grcPrecioVenta, grcValorDescuentoPrecioVenta, grcIVA, grcSubtotal, grcSubtotalDescuentoPrecioVenta, grcSubtotalPrecioVenta, grcSubtotalIVA, grcTotal });
+            grdDetalle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { grcCodigo, grcNombre, grcNombreBodega, grcLote, grcUnidadMedida, grcCantidad, grcPrecioUnitario, grcPorcentajeDescuento, grcPrecioVenta, grcValorDescuentoPrecioVenta, grcIVA, grcSubtotal, grcSubtotalDescuentoPrecioVenta, grcSubtotalPrecioVenta, grcSubtotalIVA, grcTotal, grcCantidadCajas, grcUnidadesAdicionalesCaja });
             grdDetalle.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
             grdDetalle.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             grdDetalle.ImeMode = System.Windows.Forms.ImeMode.On;
@@ -915,6 +917,18 @@ namespace Ixmezo.Winforms.Ventas
             grcSubtotalIVA.HeaderText = "Subtotal IVA";
             grcSubtotalIVA.Name = "grcSubtotalIVA";
             grcSubtotalIVA.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // grcCantidadCajas
+            // 
+            grcCantidadCajas.DataPropertyName = "CantidadBultos";
+            grcCantidadCajas.HeaderText = "Cajas";
+            grcCantidadCajas.Name = "grcCantidadCajas";
+            // 
+            // grcUnidadesAdicionalesCaja
+            // 
+            grcUnidadesAdicionalesCaja.DataPropertyName = "UnidadesAdicionalesBulto";
+            grcUnidadesAdicionalesCaja.HeaderText = "Unidades";
+            grcUnidadesAdicionalesCaja.Name = "grcUnidadesAdicionalesCaja";
             // 
             // grcTotal
             // 

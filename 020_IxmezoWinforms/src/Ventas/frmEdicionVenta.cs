@@ -109,6 +109,8 @@ namespace Ixmezo.Winforms.Ventas
         private System.Windows.Forms.DataGridViewTextBoxColumn grcSubtotalPrecioVenta;
         private System.Windows.Forms.DataGridViewTextBoxColumn grcSubtotalIVA;
         private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcCantidadCajas;
+        private System.Windows.Forms.DataGridViewTextBoxColumn grcUnidadesAdicionalesCaja;
         private Ixmezo.Winforms.Controles.PictureBox pictureBox1;
         private Ixmezo.Winforms.Controles.Label label36;
         private Ixmezo.Winforms.Controles.CheckBox chkCentroCosto;
