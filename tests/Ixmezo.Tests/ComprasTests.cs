@@ -528,8 +528,9 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// A saved order of 3 taxed units at 4.00 is loaded by its number in the order's screen (menu
-        /// "Modificar Orden de Compra") with its line and totals, is listed among the orders of its
-        /// emission point (menu "Órdenes de Compra") and shows its line in its view.
+        /// "Modificar Orden de Compra") with its line and totals and saved again as edited, is listed
+        /// among the orders of its emission point (menu "Órdenes de Compra") and shows its line in its
+        /// view.
         /// </summary>
         [Fact]
         public void UnaOrdenGuardadaSeCargaConSusLineasYSeVeEnSuConsulta()
@@ -539,6 +540,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             int terceroId = 0;
             orden.BuscarTercero(Proveedor.ToString(), 0, ref padron, ref terceroId);
             orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Contado).Single());
+            orden.AsignarConcepto("ORDEN DE PRUEBA");
             orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single());
             orden.AsignarCantidad(0, 3m);
             orden.AsignarPrecioUnitario(0, 4.00m);
@@ -553,6 +555,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 OrdenCompra cargada = Control<OrdenCompra>(pantalla, "_OrdenCompra");
                 Assert.Equal(ordenId, cargada.OrdenCompraId);
                 Assert.Equal("P001|3|4.00|13.80", cargada.Detalle[0].CodigoProducto + "|" + cargada.Detalle[0].Cantidad.GetValueOrDefault().ToString("0") + "|" + cargada.Detalle[0].PrecioUnitario.GetValueOrDefault().ToString("0.00") + "|" + cargada.Total.ToString("0.00"));
+                List<string> mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+                Assert.Equal("3.00|4.00|13.80|" + (int)Constantes.ESTADO_DOCUMENTO.EDITADO, Valor("SELECT CONCAT(FORMAT(SUM(d.Cantidad), 2), '|', FORMAT(MAX(d.PrecioUnitario), 2), '|', FORMAT(o.Total, 2), '|', o.EstadoDocumentoId) FROM OrdenCompra o JOIN DetalleOrdenCompra d ON d.OrdenCompraId = o.OrdenCompraId WHERE o.OrdenCompraId = " + ordenId) + string.Join(" | ", mensajes));
             }
 
             Ixmezo.Winforms.Compras.frmConsultaComprobantesOrdenesCompra lista = null;
@@ -647,8 +651,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The lot assignment (menu "Asignar Lote a Compras") gives a production order to the ticked
-        /// invoice of an emission point and day, which the list of purchases by lot (menu "Compras por
-        /// Lote") then shows under that order.
+        /// invoice of an emission point and day, which it then no longer offers for that lot and the
+        /// list of purchases by lot (menu "Compras por Lote") shows under that order.
         /// </summary>
         [Fact]
         public void LaPantallaDeAsignacionDeLoteLoDaALasComprasMarcadas()
@@ -670,6 +674,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 asignacion._Compras.Single(c => c.CompraId == guardada.CompraId).Seleccionado = true;
                 Assert.Equal(new[] { "¿Desea asignar el lote a las compras seleccionadas?", "Operación realizada satisfactoriamente." },
                     SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(asignacion, "btnGuardar").PerformClick()));
+                Assert.DoesNotContain(asignacion._Compras, c => c.CompraId == guardada.CompraId);
             }
             Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion lista = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { lista = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion(); lista.Show(); }));
@@ -683,7 +688,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The list of purchases and transformations (menu "Compras y Transformaciones") shows the lines
-        /// of an invoice and the transformation of products a line is taken into, by its number.
+        /// of an invoice and relates a line to the transformation of products it is taken into, by its
+        /// number.
         /// </summary>
         [Fact]
         public void LaPantallaDeComprasYTransformacionesRelacionaUnaLinea()
@@ -692,7 +698,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             compra.AsignarMontoEfectivo(0.00M);
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
             Ejecutar("REPLACE INTO TransformacionProducto (TransformacionProductoId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision) VALUES (9201, "
-                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW()); INSERT INTO DetalleCompra_TransformacionProducto (DetalleCompraId, TransformacionProductoId) SELECT DetalleCompraId, 9201 FROM DetalleCompra WHERE CompraId = " + guardada.CompraId);
+                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW())");
             Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones(); pantalla.Show(); }));
             using (pantalla)
@@ -705,6 +711,12 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 System.Windows.Forms.DataGridView compras = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 compras.CurrentCell = compras.Rows[pantalla._Compras.FindIndex(c => c.CompraId == guardada.CompraId)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Assert.Equal(5.00M, pantalla._DetalleCompra.Single().Cantidad);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregar").PerformClick(),
+                    (Ixmezo.Winforms.Datos.Busquedas.frmEdicionCantidadTransformacionDetalleEgreso dialogo) =>
+                    {
+                        Control<System.Windows.Forms.Control>(dialogo, "txtNumeroTransformacion").Text = "9201";
+                        Control<Ixmezo.Winforms.Controles.Button>(dialogo, "btnAceptar").PerformClick();
+                    }));
                 Assert.Equal(9201, pantalla._DetalleTransformacion.Single().NumeroTransformacion);
             }
         }
@@ -932,22 +944,47 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
-            {
-                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
-                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
-                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
-                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
-                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7501";
-                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
-                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
-                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
-                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
-                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick()));
-            }
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7501"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
             Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
             string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
             Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+        }
+
+        /// <summary>
+        /// Enters on a screen of purchases of cost or expense the supplier's invoice 001001-numero of
+        /// 10.00 taxed, with its account lines (the expense and its VAT), and saves it, closing what
+        /// it prints; returns the messages shown on the way.
+        /// </summary>
+        static List<string> GuardarGastoEnPantalla(Form pantalla, string numero)
+        {
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+            Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
+            Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
+            Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+            Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = numero;
+            Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+            List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
+            lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
+            lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
+            return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+        }
+
+        /// <summary>
+        /// The non-deductible purchase of cost or expense (menu "Factura de Costo o Gasto No
+        /// Deducible") saves the supplier's invoice as an expense with its total and its payable,
+        /// once it has offered the payment voucher.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGastoNoDeducibleGuardaLaFacturaComoGastoConSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+                Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7601"));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7601'"))).Single();
+            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
             Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
         }
 
@@ -999,16 +1036,17 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
-        /// What makes a purchase non-deductible is where it is filed: the screen moves it from the
-        /// user's emission point to the one the company keeps for non-deductible purchases, whose
-        /// numbering the purchase takes.
+        /// What makes a purchase non-deductible is where it is filed: the inventory and the expense
+        /// screens move it from the user's emission point to the one the company keeps for
+        /// non-deductible purchases, whose numbering the purchase takes.
         /// </summary>
         [Fact]
         public void UnaCompraNoDeducibleSeNumeraEnElPuntoDeEmisionDeLasNoDeducibles()
         {
             Ejecutar(@"REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'NO DEDUCIBLES', '002', 'N');
 INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion)
-  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;");
+  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;
+UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             int puntoEmision = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
             Variables.Parametros.Punto_Emision_Compras_No_Deducibles = 2;
             try
@@ -1020,11 +1058,18 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
                         llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
                 Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
                 Assert.Equal(new object[] { "5102", 2, "001002", 41 }, new object[] { compra.NumeroReferencia, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+
+                Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible gasto = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { gasto = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); gasto.Show(); }));
+                using (gasto)
+                    GuardarGastoEnPantalla(gasto, "7602");
+                compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7602'"))).Single();
+                Assert.Equal(new object[] { 2, "001002", 42 }, new object[] { compra.PuntoEmisionId, compra.Serie, compra.Numero });
             }
             finally
             {
                 Variables.Parametros.Punto_Emision_Compras_No_Deducibles = puntoEmision;
-                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;");
+                Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2; UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = " + puntoEmision);
             }
         }
 
@@ -1063,6 +1108,95 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
             Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
             string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
             Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+        }
+
+        /// <summary>
+        /// The presumptive purchase (menu "Compra Presuntiva") has no supplier's document of its own
+        /// and always carries its withholding voucher: it is stored as an expense of the amount typed
+        /// with its VAT, with the account lines of its grid in its journal entry and a payable of its
+        /// total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPresuntivaGuardaSuAsientoYSuCuentaPorPagar()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva(1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Especial.ToString(), 0 })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA PRESUNTIVA DE PRUEBA";
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "999999";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7601";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "9999999999";
+                List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 8.00M, Haber = 0.00M });
+                lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.20M, Haber = 0.00M });
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarRetencion").PerformClick(),
+                    (Ixmezo.Winforms.Compras.frmEdicionRetencionImpuestoPresuntiva retencion) => retencion.AcceptButton.PerformClick()));
+                Control<CheckBox>(pantalla, "chkValidarIdentificacion").Checked = false;
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE TerceroId = " + Especial + " AND SerieReferencia = '999999'"))).Single();
+            Assert.Equal(new object[] { "S", 9.20M }, new object[] { compra.Gasto, compra.Total });
+            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+            Assert.Equal(new[] { 9.20M, 9.20M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento) });
+            Assert.Equal(9.20M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Total);
+        }
+
+        /// <summary>
+        /// The dispatch purchase (menu "Compra de Despachos") takes the carrier's unpaid dispatches
+        /// chosen in their list, with their amount: it is stored as an expense of that amount and pays
+        /// those dispatches, which are no longer offered as unpaid.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraDeDespachosPagaLosDespachosDelTransportista()
+        {
+            Ejecutar(@"REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa) VALUES (9101, 1, 1, 1, CURDATE(), '001001', 9101, 'GBA-1234');
+REPLACE INTO Venta (VentaId, Total) VALUES (9101, 40); REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (9101, 9101, 1, 9101);
+REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES (11, 58, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 2, 1);");
+            // The freight goes to its expense account by the process rule, as the screen has no account lines.
+            try
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraDespacho pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraDespacho(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                {
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarDespacho").PerformClick(),
+                        (Ixmezo.Winforms.Compras.frmConsultaDespachosNoPagadosPorTransportista despachos) =>
+                        {
+                            Control<List<Ixmezo.Clases.ComprobantesDespachos>>(despachos, "_Despachos").Single(d => d.DespachoId == 9101).Seleccionado = true;
+                            despachos.AcceptButton.PerformClick();
+                        }));
+                    Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7701";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                    Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+                }
+            }
+            finally
+            {
+                Ejecutar("DELETE FROM CuentaContable_Proceso WHERE ProcesoId = 58 AND CampoValor = 'Subtotal';");
+            }
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7701'"))).Single();
+            Assert.Equal(new object[] { "S", 40.00M, 9101 }, new object[] { compra.Gasto, compra.Total, Convert.ToInt32(Valor("SELECT DespachoId FROM Despacho_Compra WHERE CompraId = " + compra.CompraId)) });
+            Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
+        }
+
+        /// <summary>
+        /// The income tax lines the payment window of a non-deductible purchase lets the user edit:
+        /// a new percentage or a new base recomputes the line's value, the total withheld and the
+        /// cash, which keeps paying the rest of a cash invoice.
+        /// </summary>
+        [Fact]
+        public void LaRetencionDeRentaSigueSuPorcentajeYSuBaseEditados()
+        {
+            Compra compra = Factura(Proveedor, Contado, "1201", (Gravado, 10, 5.00M));
+            compra.AsignarPorcentajeRetencionImpuestoRenta(0, 2.00M);
+            Assert.Equal(new[] { 1.00M, 3.25M, 0.00M }, new[] { compra.Retencion.DetalleRetencionRenta[0].Valor, compra.TotalRetenciones, compra.Saldo });
+            compra.AsignarMontoRetencionImpuestoRenta(0, 40.00M);
+            Assert.Equal(new[] { 0.80M, 3.05M, 0.00M }, new[] { compra.Retencion.DetalleRetencionRenta[0].Valor, compra.TotalRetenciones, compra.Saldo });
         }
 
         /// <summary>
@@ -1314,7 +1448,7 @@ INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autoriza
         public void LaImportacionDeGastosDeUnaHojaGuardaSusMontos()
         {
             Ejecutar(@"REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Proveedor, Cliente, EstadoContribuyente, ClaseContribuyente, Activo) VALUES
-  (10, 1, 2, '010', '0991000010001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
+  (10, 1, 2, '010', '0991000038001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
 REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId, SerieComprobanteCompra, AutorizacionComprobanteCompra)
   VALUES (10, 10, 2, 21, 1, 1, '001004', '1234567890');");
             string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xlsx");
@@ -1322,7 +1456,7 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
             {
                 var hoja = libro.AddWorksheet("compras");
                 string[] columnas = { "Documento", "FechaEmision", "Identificacion", "Gravados", "NoGravados", "NumeroReferencia", "Concepto" };
-                object[] fila = { 1, Ayer.ToShortDateString(), "0991000010001", 50, 10, "9601", "GASTO IMPORTADO" };
+                object[] fila = { 1, Ayer.ToShortDateString(), "0991000038001", 50, 10, "9601", "GASTO IMPORTADO" };
                 for (int i = 0; i < columnas.Length; i++)
                 {
                     hoja.Cell(1, i + 1).SetValue(columnas[i]);

@@ -297,7 +297,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
-        /// total. A note may return only what the sale sold, and only to the customer it sold to.
+        /// total, and stock stays out unless the note receives the products. A note may return only
+        /// what the sale sold, and only to the customer it sold to.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -307,10 +308,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta nota = NotaDeVenta(ventaId);
             nota.AsignarCantidad(0, hoy, 1, 1, 1);
             Assert.Equal(11.50m, nota.Total);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
 
             NotasCreditoVenta.Get().Guardar(nota);
 
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
 
             NotaCreditoVenta otroProducto = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroProducto.AsignarProducto(1, hoy, 1, 1, Producto(Servicio));
@@ -456,6 +459,41 @@ namespace Ixmezo.Tests
             }
             Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
+        /// The inventory credit note of a purchase liquidation (menu "Nota de Crédito de Liquidación
+        /// con Inventario") finds the liquidation by its number, takes the line typed back into stock,
+        /// and stores the note of its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeLiquidacionConInventarioRecibeLosProductos()
+        {
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);");
+            // The culture the data layer leaves on the thread once it has sent a decimal, as it has
+            // in the running program before this screen opens.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            Responder(() =>
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarCompra", privado).Invoke(pantalla, new object[] { "001009", 500 });
+                pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
+                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Gravado) });
+            });
+            using (pantalla)
+            {
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
         }
 
         /// <summary>
@@ -644,6 +682,7 @@ namespace Ixmezo.Tests
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     pantalla.BuscarTercero(Cliente.ToString(), 0);
+                    Invocar(pantalla, "BuscarProducto", 1, producto.Codigo);
                     Invocar(pantalla, "AsignarProducto", producto);
                     Invocar(pantalla, "AsignarCantidadCajas", 2m);
                     Invocar(pantalla, "AsignarUnidadesAdicionalesCaja", 3m);

@@ -512,27 +512,35 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         /// <summary>
-        /// The quantity of a line given in whole packages, or in the loose units beside them: the
-        /// units of its packages and the loose units, at the line's price.
+        /// The quantity of a line given in whole packages: packages times the units of a package, plus
+        /// the loose units of the line, under the rules of AsignarCantidad.
         /// </summary>
         public bool AsignarCantidadBultos(int indice, System.DateTime fechaEmision, int bodegaId, decimal cantidadBultos)
         {
-            _Detalle[indice].CantidadBultos = cantidadBultos;
+            if (_Detalle[indice].Seleccionado)
+            {
+                _Detalle[indice].CantidadBultos = cantidadBultos;
+            }
             return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
         }
 
+        /// <summary>
+        /// The loose units of a line on top of its whole packages.
+        /// </summary>
         public bool AsignarUnidadesAdicionalesBulto(int indice, System.DateTime fechaEmision, int bodegaId, decimal unidadesAdicionalesBulto)
         {
-            _Detalle[indice].UnidadesAdicionalesBulto = unidadesAdicionalesBulto;
+            if (_Detalle[indice].Seleccionado)
+            {
+                _Detalle[indice].UnidadesAdicionalesBulto = unidadesAdicionalesBulto;
+            }
             return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
         }
 
         private bool AsignarCantidadPorBultos(int indice, System.DateTime fechaEmision, int bodegaId)
         {
             Clases.DetalleVentaEdicion detalle = _Detalle[indice];
-            detalle.Cantidad = (detalle.CantidadBultos ?? 0) * detalle.UnidadesBulto + (detalle.UnidadesAdicionalesBulto ?? 0);
-            CalcularTotalDetalle(indice);
-            return true;
+            return AsignarCantidad(indice, fechaEmision, bodegaId, this.ListaVentaId,
+                (detalle.CantidadBultos ?? 0.0M) * detalle.UnidadesBulto + (detalle.UnidadesAdicionalesBulto ?? 0.0M));
         }
 
         /// <summary>
