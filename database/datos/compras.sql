@@ -62,6 +62,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 -- documento, modo, detail lines, then one switch a discount box (1 open, 0 locked).
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES
   (11030, 13, 'compras_peso_producto', 'Compra por Peso', 'Compra por Peso', 11000, 2, 30, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S'),
-  (11031, 13, 'compras_peso_producto_kg', 'Compra por Peso en KG', 'Compra por Peso en KG', 11000, 2, 31, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
+  (11031, 13, 'compras_peso_producto_kg', 'Compra por Peso en KG', 'Compra por Peso en KG', 11000, 2, 31, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S'),
+  (11032, 13, 'compras_peso_producto_descuento_precio', 'Compra por Peso con Descuento', 'Compra por Peso con Descuento en el Precio', 11000, 2, 32, 'Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecio', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:1;MODO:AGREGAR;INT32:1;INT32:1;INT32:1;INT32:1;INT32:1', 'S');
 -- The weight in kilograms the KG window turns into quintals (kg x factor / 100).
 UPDATE `Parametro` SET `Factor_Conversion_Kilos_Quintales` = 2.2046;

@@ -40,15 +40,15 @@ namespace Ixmezo.Tests
         /// </summary>
         static int GuardarCompraPorPeso(string numero, params Delegate[] dialogos)
         {
-            return GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1), ("txtCantidad", "1050"),
+            return GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 0,
                 Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), dialogos);
         }
 
         /// <summary>
-        /// As above in the weight window given, its gross weight typed in the box given, paid in the
-        /// payment window given.
+        /// As above in the weight window given, its gross weight typed in the box given, the line's
+        /// discount percentage given (if any), paid in the payment window given.
         /// </summary>
-        static int GuardarCompraPorPeso(Func<Form> abrir, (string campo, string texto) bruto, Delegate pago, params Delegate[] dialogos)
+        static int GuardarCompraPorPeso(Func<Form> abrir, (string campo, string texto) bruto, decimal descuento, Delegate pago, params Delegate[] dialogos)
         {
             int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Form pantalla = null;
@@ -62,6 +62,7 @@ namespace Ixmezo.Tests
                     llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
                     llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
                     llamar("AsignarPrecioUnitario", new object[] { 0.50m });
+                    if (descuento > 0) llamar("AsignarPorcentajeDescuento", new object[] { descuento });
                 }, dialogos.Concat(new Delegate[] { (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()) }).ToArray()));
                 foreach (var (campo, texto) in new[] { ("txtReferencia", "NP-1"), bruto, ("txtTara", "50"), ("txtPorcentajeHumedad", "5"),
                     ("txtPorcentajeImpuresas", "2"), ("txtPorcentajeFermentacion", "0"), ("txtPorcentajeVarios", "0") })
@@ -100,10 +101,27 @@ namespace Ixmezo.Tests
         public void LaPantallaDeCompraPorPesoEnKGConvierteLosKilosEnQuintales()
         {
             decimal stock = Stock(Exento);
-            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtPesoKG", "47627.69"),
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtPesoKG", "47627.69"), 0,
                 Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7721", null));
             Assert.Equal("1050.00|930.00|465.00", Valor("SELECT CONCAT(ROUND(p.Cantidad, 2), '|', ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
                 "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
+            Assert.Equal(stock + 930, Stock(Exento));
+        }
+
+        /// <summary>
+        /// The purchase by weight with the discount taken off the price (menu "Compra por Peso con
+        /// Descuento"): 10% off 0.50 buys the 930 net kg at 0.45.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraPorPesoConDescuentoGuardaElPrecioDescontado()
+        {
+            decimal stock = Stock(Exento);
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecio(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10,
+                Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7722", null));
+            Assert.Equal("930.00|418.50", Valor("SELECT CONCAT(ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
+                "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
+            Assert.Equal("930.00|0.45", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
+            Assert.Equal(418.50M, Compras.Get().Consultar(compraId).Single().Total);
             Assert.Equal(stock + 930, Stock(Exento));
         }
 

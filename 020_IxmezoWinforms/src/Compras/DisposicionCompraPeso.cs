@@ -130,9 +130,9 @@ namespace Ixmezo.Winforms.Compras
             }
             var notas = crear("txtNotas") as TextBox;
             if (notas != null) notas.Multiline = true;
-            // A purchase is subject to withholding until the window says otherwise.
-            var sujeta = crear("chkCompraSujetaRetencion") as CheckBox;
-            if (sujeta != null) sujeta.Checked = true;
+            // A purchase is subject to withholding, and adds its voucher, until the window says otherwise.
+            foreach (var retencion in new[] { crear("chkCompraSujetaRetencion"), crear("chkAgregarRetencion") }.OfType<CheckBox>())
+                retencion.Checked = true;
             var tipo = crear("cboTipoCompraSujetaRetencion") as System.Windows.Forms.ComboBox;
             if (tipo != null) tipo.Items.AddRange(new object[] { "Total", "Parcial" });
             var descuento = crear("txtDescuento") as Control;

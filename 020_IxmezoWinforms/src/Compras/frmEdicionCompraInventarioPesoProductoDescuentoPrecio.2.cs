@@ -16,6 +16,7 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Mensajes;
 using Ixmezo.Configuracion;
 using Ixmezo.Winforms.Controles;
+using DetallePesoCompra = Ixmezo.Entidades.DetallePesoCompra;
 
 namespace Ixmezo.Winforms.Compras
 {

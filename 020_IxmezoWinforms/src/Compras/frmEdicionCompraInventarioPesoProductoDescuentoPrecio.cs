@@ -13,6 +13,7 @@ using System.IO;
 using Ixmezo.Mensajes;
 using Ixmezo.Clases;
 using Ixmezo.Configuracion;
+using Finca = Ixmezo.Entidades.Finca;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -21,6 +22,78 @@ namespace Ixmezo.Winforms.Compras
     /// </summary>
     public partial class frmEdicionCompraInventarioPesoProductoDescuentoPrecio : Edicion
     {
+        /// <summary>
+        /// A purchase of the document given, each weight discount box open unless its switch is 0;
+        /// the discount of a line is taken off its price.
+        /// </summary>
+        public frmEdicionCompraInventarioPesoProductoDescuentoPrecio(int documentoId, Negocio.Sistema.Modo modo, int tara, int porcentajeHumedad, int porcentajeImpurezas, int porcentajeFermentacion, int porcentajeVarios)
+        {
+            try
+            {
+                System.Globalization.CultureInfo cultura = new System.Globalization.CultureInfo("es-PE", true);
+                cultura.DateTimeFormat.DateSeparator = "/";
+                cultura.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+                Negocio.Sistema.Parametros.Get().Consultar();
+                _Compra = new Negocio.Compras.Compra(documentoId, 0, Negocio.Sistema.OrigenDescuentoDetalleCompra.Unitario);
+                _Compra.AsignarModo(modo);
+                _Compra.AsignarDetallePesoProducto(true);
+                Valid = Negocio.Winforms.Validaciones.Get().Compra();
+                if (!Valid) return;
+                InitializeComponent();
+                txtTara.Enabled = tara != 0;
+                txtPorcentajeHumedad.Enabled = porcentajeHumedad != 0;
+                txtPorcentajeImpuresas.Enabled = porcentajeImpurezas != 0;
+                txtPorcentajeFermentacion.Enabled = porcentajeFermentacion != 0;
+                txtPorcentajeVarios.Enabled = porcentajeVarios != 0;
+                ConsultarPuntosEmision();
+                ConsultarBodegas();
+                ConsultarFormasPago();
+                ConsultarTipos();
+                ConsultarConceptosRetencionImpuestoRenta();
+                cboTipoCompraSujetaRetencion.SelectedIndex = 0;
+                ConfigurarTabText();
+                SettingPieCompra();
+                ActivarCalculoDescuentoDetalle();
+                ConfigurarCampos(0);
+                txtFechaEmision.Text = _Compra.FechaEmision.ToShortDateString();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void cboPuntosEmision_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!(bool)cboPuntosEmision.Tag) return;
+            cboBodegas.SelectedValue = Negocio.Sistema.PuntosEmision.Get().Consultar(Convert.ToInt32(cboPuntosEmision.SelectedValue))[0].BodegaId;
+            ConsultarNumeracion(Convert.ToInt32(cboPuntosEmision.SelectedValue));
+        }
+
+        private void cboFormasPago_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if ((bool)cboFormasPago.Tag) txtConcepto.Text = "Compra " + cboFormasPago.Text;
+        }
+
+        private void txtNombreProveedor_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return) BuscarTercero(txtNombreProveedor.Text, 3);
+        }
+
+        private void mnuGuardar_Click(object sender, EventArgs e) { Guardar(); }
+        private void btnAgregarPeso_Click(object sender, EventArgs e) { AgregarPeso(); }
+        private void grdDetalle_KeyDown(object sender, KeyEventArgs e) { SettingKeyDownDetalle(e); }
+        private void grdProductos_KeyDown(object sender, KeyEventArgs e) { SettingKeyDownProductos(e); }
+        private void grdDetalle_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) { Editando = true; }
+        private void grdDetalle_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) { ValidarEntradaCelda(e); }
+
+        private void grdDetalle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= ValidarDigitoCelda;
+            e.Control.KeyPress += ValidarDigitoCelda;
+        }
+
         /// <summary>
         /// Sets the tab title and default concept by document id and mode; only ids 1, 59 and 9 are
         /// handled, and manual numbering is enabled only for id 9.
@@ -357,7 +430,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 var ordenCodigoOptimizada = false;
                 int terceroId = 0;
-                var tercero = _Compra.BuscarTercero(cadbus, orden, ref ordenCodigoOptimizada, ref terceroId);
+                var tercero = _Compra.BuscarTercero(cadbus, orden, out ordenCodigoOptimizada, out terceroId);
 
                 if (tercero != null)
                 {

@@ -1360,7 +1360,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     throw new NegocioException("Seleccione un punto d emisión.");
                 }
-                PuntoEmisionId = puntoEmisionId;
+                AsignarPuntoEmision(Ixmezo.Negocio.Sistema.PuntosEmision.Get().Consultar(puntoEmisionId)[0]);
             }
             catch (Exception Ex)
             {
