@@ -42,6 +42,7 @@ namespace Ixmezo.Tests
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
+                    REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);
                     REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
@@ -297,7 +298,9 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
-        /// total. A note may return only what the sale sold, and only to the customer it sold to.
+        /// total, and stock stays out unless the note receives the products. A note may return only
+        /// what the sale sold, and only to the customer it sold to; a note of a liquidation only to
+        /// its supplier.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -307,10 +310,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta nota = NotaDeVenta(ventaId);
             nota.AsignarCantidad(0, hoy, 1, 1, 1);
             Assert.Equal(11.50m, nota.Total);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
 
             NotasCreditoVenta.Get().Guardar(nota);
 
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
 
             NotaCreditoVenta otroProducto = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroProducto.AsignarProducto(1, hoy, 1, 1, Producto(Servicio));
@@ -319,6 +324,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta otroCliente = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroCliente.TerceroId = Vendedor;
             Assert.Contains("no tiene ninguna venta", Assert.Throws<NegocioException>(() => NotasCreditoVenta.Get().Guardar(otroCliente)).Message);
+
+            var otroProveedor = new NotaCreditoVenta(7, 0) { PuntoEmisionId = 1, BodegaId = 1 };
+            Assert.True(otroProveedor.BuscarDocumento(9, "001009", 500));
+            otroProveedor.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
+            otroProveedor.TerceroId = Vendedor;
+            Assert.Contains("ninguna liquidación", Assert.Throws<NegocioException>(() => NotasCreditoVenta.Get().Guardar(otroProveedor)).Message);
         }
 
         /// <summary>
@@ -407,22 +418,12 @@ namespace Ixmezo.Tests
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
-                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 1m });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarCantidad", new object[] { 1m }))
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" },
-                    SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
@@ -438,24 +439,38 @@ namespace Ixmezo.Tests
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
             decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
-                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
-                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarProducto", new object[] { Producto(Servicio) }, "AsignarCantidad", new object[] { 2m }))
             {
                 Escribir(pantalla, "txtConcepto", "Servicios adicionales");
-                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
             }
             Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
+        /// The inventory credit note of a purchase liquidation (menu "Nota de Crédito de Liquidación
+        /// con Inventario") finds the liquidation by its number, takes the line typed back into stock,
+        /// and stores the note of its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeLiquidacionConInventarioRecibeLosProductos()
+        {
+            // The culture the data layer leaves on the thread once it has sent a decimal, as it has
+            // in the running program before this screen opens.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarCompra", new object[] { "001009", 500 }, "BuscarVendedor", new object[] { Vendedor.ToString(), 0, true }, "AsignarProducto", new object[] { Producto(Gravado) }))
+            {
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
         }
 
         /// <summary>
@@ -519,9 +534,15 @@ namespace Ixmezo.Tests
         {
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            // The culture the program sets at its start, given back when the screen closes.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var programa = new System.Globalization.CultureInfo("es-PE", true);
+            programa.DateTimeFormat.DateSeparator = "/";
+            programa.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = programa;
             Ixmezo.Winforms.Formularios.Edicion pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
-            using (pantalla)
+            try
             {
                 Responder(() => pantalla.Show());
                 Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
@@ -533,6 +554,12 @@ namespace Ixmezo.Tests
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            finally
+            {
+                // A screen that reports its line on a change of selection does so as it closes.
+                Responder(pantalla.Dispose);
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
             int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
             Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
@@ -573,6 +600,78 @@ namespace Ixmezo.Tests
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
             VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The multimedia sale screen (menu "Factura Multimedia") issues the invoice; its media
+        /// player is a device that stands absent.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaMultimediaGuardaLaFactura()
+        {
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The export sale screen (menu "Factura de Exportación") issues the invoice.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// The shipping data an export sale chooses from: an incoterm, its city, a port of shipment
+        /// and a port of destination.
+        /// </summary>
+        const string DatosDeEmbarque = @"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
+            REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
+            REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');";
+
+        /// <summary>
+        /// The banana export sale screen (menu "Factura de Exportación de Banano") issues the
+        /// invoice with its shipping data.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionDeBananoGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// On the sale screen a line's quantity may be typed in boxes and loose units: two boxes of
+        /// six and three units make fifteen units, priced and taxed as such.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaTomaLaCantidadEnCajasYUnidades()
+        {
+            var producto = Producto(Gravado);
+            producto.UnidadesBulto = 6;
+            var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar);
+            try
+            {
+                pantalla.Show();
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.BuscarTercero(Cliente.ToString(), 0);
+                    Invocar(pantalla, "BuscarProducto", 1, producto.Codigo);
+                    Invocar(pantalla, "AsignarProducto", producto);
+                    Invocar(pantalla, "AsignarCantidadCajas", 2m);
+                    Invocar(pantalla, "AsignarUnidadesAdicionalesCaja", 3m);
+                }));
+                var venta = Control<Venta>(pantalla, "_Venta");
+                Assert.Equal(15m, venta.Detalle[0].Cantidad);
+                Assert.Equal(172.50m, venta.Detalle[0].Total);
+            }
+            finally
+            {
+                Responder(pantalla.Dispose);
+            }
         }
 
         /// <summary>
@@ -628,6 +727,33 @@ namespace Ixmezo.Tests
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE Reembolso = 'S' AND VentaId > " + ultima)));
+        }
+
+        /// <summary>
+        /// Opens a screen as its menu option does, with nothing asked while it is built, shows it and
+        /// runs its own steps in order (a method name, then its arguments), answering yes to what
+        /// they ask.
+        /// </summary>
+        static T Abrir<T>(Func<T> crear, params object[] pasos) where T : System.Windows.Forms.Form
+        {
+            T pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = crear()));
+            Responder(() =>
+            {
+                pantalla.Show();
+                for (int i = 0; i < pasos.Length; i += 2)
+                    pantalla.GetType().GetMethod((string)pasos[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, (object[])pasos[i + 1]);
+            });
+            return pantalla;
+        }
+
+        /// <summary>
+        /// Presses the screen's save option; the messages it shows, the printout offered closed.
+        /// </summary>
+        static List<string> PulsarGuardar(System.Windows.Forms.Form pantalla)
+        {
+            return SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
         }
 
         static T Control<T>(object pantalla, string nombre)
