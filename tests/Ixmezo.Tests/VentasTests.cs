@@ -443,7 +443,7 @@ namespace Ixmezo.Tests
                 "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarProducto", new object[] { Producto(Servicio) }, "AsignarCantidad", new object[] { 2m }))
             {
                 Escribir(pantalla, "txtConcepto", "Servicios adicionales");
-                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
+                Assert.Equal(new[] { null, "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));

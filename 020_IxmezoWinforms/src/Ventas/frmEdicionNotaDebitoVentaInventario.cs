@@ -1368,9 +1368,8 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                // The voucher is always printed as a sales credit note type, whatever id is
-                // passed.
-                frmImpresionComprobante oImpresion = new frmImpresionComprobante((int)Ixmezo.Entorno.Precarga.V007NotaCreditoVenta, ventaId);
+                // The voucher is printed as the sales debit note it is.
+                frmImpresionComprobante oImpresion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO, ventaId);
                 oImpresion.ShowDialog();
             }
             catch (Exception)
