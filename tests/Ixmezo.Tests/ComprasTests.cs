@@ -688,7 +688,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The list of purchases and transformations (menu "Compras y Transformaciones") shows the lines
-        /// of an invoice and the transformation of products a line is taken into, by its number.
+        /// of an invoice and relates a line to the transformation of products it is taken into, by its
+        /// number.
         /// </summary>
         [Fact]
         public void LaPantallaDeComprasYTransformacionesRelacionaUnaLinea()
@@ -697,7 +698,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             compra.AsignarMontoEfectivo(0.00M);
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
             Ejecutar("REPLACE INTO TransformacionProducto (TransformacionProductoId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision) VALUES (9201, "
-                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW()); INSERT INTO DetalleCompra_TransformacionProducto (DetalleCompraId, TransformacionProductoId) SELECT DetalleCompraId, 9201 FROM DetalleCompra WHERE CompraId = " + guardada.CompraId);
+                + guardada.PuntoEmisionId + ", 1, '001001', 9201, NOW())");
             Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones(); pantalla.Show(); }));
             using (pantalla)
@@ -710,6 +711,12 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 System.Windows.Forms.DataGridView compras = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 compras.CurrentCell = compras.Rows[pantalla._Compras.FindIndex(c => c.CompraId == guardada.CompraId)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Assert.Equal(5.00M, pantalla._DetalleCompra.Single().Cantidad);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregar").PerformClick(),
+                    (Ixmezo.Winforms.Datos.Busquedas.frmEdicionCantidadTransformacionDetalleEgreso dialogo) =>
+                    {
+                        Control<System.Windows.Forms.Control>(dialogo, "txtNumeroTransformacion").Text = "9201";
+                        Control<Ixmezo.Winforms.Controles.Button>(dialogo, "btnAceptar").PerformClick();
+                    }));
                 Assert.Equal(9201, pantalla._DetalleTransformacion.Single().NumeroTransformacion);
             }
         }
@@ -935,7 +942,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         public void LaPantallaDeCompraDeGastoGuardaSuAsientoYSuCuentaPorPagar()
         {
             Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompra(1, Modo.Agregar); pantalla.Show(); }));
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionCompra)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11012).Formulario + ", IxmezoWinforms"), 1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
                 Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7501"));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
@@ -1069,7 +1076,8 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         /// <summary>
         /// A received electronic invoice chosen in the list of received documents is registered as a
         /// purchase of cost or expense: the purchase screen opens filled from its XML (supplier by its
-        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it.
+        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it,
+        /// paid from the cash box chosen.
         /// </summary>
         [Fact]
         public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
@@ -1101,6 +1109,7 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
             string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
             Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+            Assert.Equal(new[] { 0.00M, 1.00M }, new[] { Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Saldo, Decimal("SELECT COUNT(*) FROM LibroCaja_Compra WHERE CompraId = " + guardada.CompraId) });
         }
 
         /// <summary>
@@ -1140,7 +1149,7 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         /// <summary>
         /// The dispatch purchase (menu "Compra de Despachos") takes the carrier's unpaid dispatches
         /// chosen in their list, with their amount: it is stored as an expense of that amount and pays
-        /// those dispatches, which are no longer offered as unpaid.
+        /// those dispatches, which are no longer offered as unpaid until the purchase is annulled.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraDeDespachosPagaLosDespachosDelTransportista()
@@ -1175,6 +1184,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7701'"))).Single();
             Assert.Equal(new object[] { "S", 40.00M, 9101 }, new object[] { compra.Gasto, compra.Total, Convert.ToInt32(Valor("SELECT DespachoId FROM Despacho_Compra WHERE CompraId = " + compra.CompraId)) });
             Assert.DoesNotContain(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
+            Compras.Get().Anular(compra.CompraId, "PRUEBA");
+            Assert.Contains(Ixmezo.Negocio.Remisiones.Despachos.Get().ConsultarComprobantesNoPagadosPorTransportista(Proveedor), d => d.DespachoId == 9101);
         }
 
         /// <summary>
