@@ -467,7 +467,7 @@ namespace Ixmezo.Tests
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
             Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
