@@ -443,7 +443,7 @@ namespace Ixmezo.Tests
                 "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarProducto", new object[] { Producto(Servicio) }, "AsignarCantidad", new object[] { 2m }))
             {
                 Escribir(pantalla, "txtConcepto", "Servicios adicionales");
-                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
+                Assert.Equal(new[] { null, "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
@@ -467,7 +467,7 @@ namespace Ixmezo.Tests
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Contains("¿Desea guardar esta nota de crédito?", PulsarGuardar(pantalla));
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
             Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
