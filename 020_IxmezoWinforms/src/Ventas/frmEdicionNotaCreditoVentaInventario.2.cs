@@ -176,10 +176,11 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                // Both counts are checked because the grid can have rows before the detail list is
-                // filled, or the other way round. CurrentRow is then used as an index into Detail,
+                // The list and the grid's current row are checked because the grid can have rows
+                // before the detail list is filled, or none current while it rebinds. CurrentRow is
+                // then used as an index into Detail,
                 // which assumes rows and list items line up one to one.
-                if (_NotaCreditoVenta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0)
+                if (_NotaCreditoVenta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     if (_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                     {
@@ -654,7 +655,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 MostrarInformacionProducto();
 
-                if (_NotaCreditoVenta.Detalle.Count > 0)
+                if (grdDetalle.CurrentRow != null)
                 {
                     // A null or empty series flag leaves ReadOnly as the previous row set it. Only
                     // "S" or any other non-empty value changes it.

@@ -157,7 +157,7 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 // si hay productos mostrar datos
-                if (_NotaCreditoVenta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0)
+                if (_NotaCreditoVenta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // si la fila esta seleccionada mostrar
                     if (_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
@@ -732,7 +732,7 @@ namespace Ixmezo.Winforms.Ventas
                 MostrarInformacionProducto();
 
                 //CHEQUEAR SI EL ARTICULO SELECCIONADO GESTIONA CODIGOS DE FABRICANTE
-                if (_NotaCreditoVenta.Detalle.Count > 0 && !string.IsNullOrEmpty(_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
+                if (grdDetalle.CurrentRow != null && !string.IsNullOrEmpty(_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                 {
                     if (_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
                     {
