@@ -46,6 +46,22 @@ namespace Ixmezo.Winforms.Controles
         return Convert.ToDateTime(base.Text);
       }
     }
+    // The box holds two digits for the day and the month. The data layers put the thread back on
+    // es-PE, whose short date Mono writes with a one-digit day (d/MM/yyyy) where Windows writes
+    // dd/MM/yyyy: such a date is shown with both digits, as the mask reads it.
+    public override string Text
+    {
+      get
+      {
+        return base.Text;
+      }
+      set
+      {
+        DateTime fecha;
+        base.Text = value != null && value.Length < 10 && DateTime.TryParseExact(value, "d/M/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out fecha)
+          ? fecha.ToString("dd/MM/yyyy") : value;
+      }
+    }
     const int WM_NCPAINT = 0x0085;
     private bool _AutoTab = true;
     private bool _AutoSelectText = true;

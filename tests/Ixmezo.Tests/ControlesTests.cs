@@ -26,6 +26,19 @@ namespace Ixmezo.Tests
             return !e.Handled;
         }
 
+        /// <summary>
+        /// A date written in the culture the data layers set (es-PE, a one-digit day under Mono)
+        /// fills the date box's two-digit mask and reads back as the same day.
+        /// </summary>
+        [Fact]
+        public void DateBoxTomaLaFechaCortaDeLaCultura()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE", true);
+            var fecha = new System.DateTime(2027, 1, 5);
+            var caja = new DateBox { Text = fecha.ToShortDateString() };
+            Assert.Equal(fecha, caja.Fecha);
+        }
+
         [Fact]
         public void NumericBoxRedondeaAlPerderElFocoYAvisaElCambio()
         {
