@@ -44,7 +44,7 @@ namespace Ixmezo.Negocio.Compras
                 }
 
                 // valida la cantidad del detalle de la compra
-                List<Ixmezo.Clases.DetalleCompra> lDetalleCompra = Datos.Compras.DetalleCompra.Get().Consultar(_detalleCompraId);
+                List<Ixmezo.Clases.DetalleCompra> lDetalleCompra = Datos.Compras.DetalleCompra.Get().ConsultarId(_detalleCompraId);
                 // Adds up every row returned for the purchase line, so the limit is the line's
                 // full quantity.
                 decimal cantidadDestalleCompra = 0.00M;

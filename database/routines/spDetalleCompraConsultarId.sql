@@ -1,0 +1,10 @@
+CREATE PROCEDURE `spDetalleCompraConsultarId`(IN _DetalleCompraId INT)
+BEGIN
+    SELECT d.*, p.Codigo AS CodigoProducto, p.CodigoProveedor, p.Nombre AS NombreProducto, IFNULL(u.Nombre, '') AS NombreUnidadMedida,
+           IFNULL(i.Nombre, '') AS NombreImpuestoValorAgregado, 1 AS Seleccionado, 0 AS InputDescuento, 0 AS Transformacion
+    FROM DetalleCompra d
+    INNER JOIN Producto p ON p.ProductoId = d.ProductoId
+    LEFT JOIN UnidadMedida u ON u.UnidadMedidaId = d.UnidadMedidaId
+    LEFT JOIN ImpuestoValorAgregado i ON i.ImpuestoValorAgregadoId = d.ImpuestoValorAgregadoId
+    WHERE d.DetalleCompraId = _DetalleCompraId;
+END
