@@ -13,10 +13,11 @@ namespace Ixmezo.Winforms.Compras
     public class frmConsultaDespachosNoPagadosPorTransportista : Modal
     {
         private List<ComprobantesDespachos> _Despachos = new List<ComprobantesDespachos>();
+        private Controles.DataGridView grdDespachos;
 
         public frmConsultaDespachosNoPagadosPorTransportista(int terceroId)
         {
-            Controles.DataGridView grdDespachos = Dialogo.Lista(this, "Despachos no pagados", "SerieNumero", "Número", "FechaEmision", "Emisión", "Placa", "Placa", "Total", "Total");
+            grdDespachos = Dialogo.Lista(this, "Despachos no pagados", "SerieNumero", "Número", "FechaEmision", "Emisión", "Placa", "Placa", "Total", "Total");
             grdDespachos.ReadOnly = false;
             grdDespachos.Columns.Insert(0, new DataGridViewCheckBoxColumn { DataPropertyName = "Seleccionado", HeaderText = "", Width = 30 });
             Controles.Button btnAceptar = new Controles.Button { Name = "btnAceptar", Text = "&Aceptar", Location = new System.Drawing.Point(462, 256), Size = new System.Drawing.Size(80, 25) };
@@ -36,7 +37,7 @@ namespace Ixmezo.Winforms.Compras
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
-            Validate();
+            grdDespachos.EndEdit();
             ValReturn = _Despachos.FindAll(d => d.Seleccionado);
             OkReturn = true;
             Close();
