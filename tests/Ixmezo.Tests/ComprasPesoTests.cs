@@ -126,6 +126,22 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The non-deductible purchase by weight (menu "Compra No Deducible por Peso"): filed at the
+        /// emission point of non-deductible purchases, 10% off 0.50 buys the 930 net kg at 0.45.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraNoDeduciblePorPesoLaArchivaEnSuPuntoDeEmision()
+        {
+            decimal stock = Stock(Exento);
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10,
+                Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>("7723", null));
+            Assert.Equal("930.00|0.45", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
+            Assert.Equal(new object[] { Ixmezo.Entorno.Variables.Parametros.Punto_Emision_Compras_No_Deducibles, 418.50M }, new object[] { compra.PuntoEmisionId, compra.Total });
+            Assert.Equal(stock + 930, Stock(Exento));
+        }
+
+        /// <summary>
         /// Where the suppliers' farms are managed, the screen asks for the farm among the supplier's
         /// own, and the purchase keeps the farm chosen.
         /// </summary>

@@ -83,6 +83,24 @@ namespace Ixmezo.Winforms.Compras
         };
 
         /// <summary>
+        /// The start the weight windows share: dates typed day first, the parameters read, and each
+        /// weight discount box (tare, humidity, impurities, fermentation, others) open unless its
+        /// switch is 0.
+        /// </summary>
+        internal static void Iniciar(Form ventana, params int[] interruptores)
+        {
+            var cultura = new System.Globalization.CultureInfo("es-PE", true);
+            cultura.DateTimeFormat.DateSeparator = "/";
+            cultura.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            if (interruptores.Length == 0) return;
+            string[] cajas = { "txtTara", "txtPorcentajeHumedad", "txtPorcentajeImpuresas", "txtPorcentajeFermentacion", "txtPorcentajeVarios" };
+            for (int i = 0; i < cajas.Length; i++)
+                ((Control)ventana.GetType().GetField(cajas[i], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ventana)).Enabled = interruptores[i] != 0;
+        }
+
+        /// <summary>
         /// Creates and places the controls the window declares, then joins its handlers.
         /// </summary>
         internal static void Aplicar(Form ventana, IContainer components)

@@ -30,22 +30,14 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                System.Globalization.CultureInfo cultura = new System.Globalization.CultureInfo("es-PE", true);
-                cultura.DateTimeFormat.DateSeparator = "/";
-                cultura.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
-                Negocio.Sistema.Parametros.Get().Consultar();
+                DisposicionCompraPeso.Iniciar(this);
                 _Compra = new Negocio.Compras.Compra(documentoId, 0, Negocio.Sistema.OrigenDescuentoDetalleCompra.Unitario);
                 _Compra.AsignarModo(modo);
                 _Compra.AsignarDetallePesoProducto(true);
                 Valid = Negocio.Winforms.Validaciones.Get().Compra();
                 if (!Valid) return;
                 InitializeComponent();
-                txtTara.Enabled = tara != 0;
-                txtPorcentajeHumedad.Enabled = porcentajeHumedad != 0;
-                txtPorcentajeImpuresas.Enabled = porcentajeImpurezas != 0;
-                txtPorcentajeFermentacion.Enabled = porcentajeFermentacion != 0;
-                txtPorcentajeVarios.Enabled = porcentajeVarios != 0;
+                DisposicionCompraPeso.Iniciar(this, tara, porcentajeHumedad, porcentajeImpurezas, porcentajeFermentacion, porcentajeVarios);
                 ConsultarPuntosEmision();
                 ConsultarBodegas();
                 ConsultarFormasPago();

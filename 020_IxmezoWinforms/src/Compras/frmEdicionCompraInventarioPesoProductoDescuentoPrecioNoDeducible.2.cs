@@ -1,12 +1,10 @@
 #region Detalle de Espacios de Nombre
-using Ixmezo.Anexos.Tabla;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Mensajes;
 using Ixmezo.Negocio.Compras;
 using Ixmezo.Reportes;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.Utileria;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -632,7 +630,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // The saved id replaces CompraId, so every print call below uses the stored
                 // purchase.
-                _Compra.CompraId = Negocio.Compras.Compras.Get().GuardarNoDeducible(_Compra.Modo, _Compra);
+                _Compra.CompraId = Negocio.Compras.Compras.Get().Guardar(_Compra.Modo, _Compra);
                 _Compra.AsignarConfirmada(false);
 
                 // Printing runs in the order purchase, withholding, payment voucher, cheque. Each

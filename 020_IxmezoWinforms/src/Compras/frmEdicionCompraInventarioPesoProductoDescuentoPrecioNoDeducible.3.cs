@@ -6,8 +6,6 @@ using Ixmezo.Winforms.Formularios;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Compras;
-using Ixmezo.Negocio.Inventarios;
-using Ixmezo.Negocio.Clientes;
 using Ixmezo.Reportes;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Contabilidad;

@@ -21,6 +21,9 @@ using TextBox = Ixmezo.Winforms.Controles.TextBox;
 using static Ixmezo.Entorno.Variables;
 using Panel = Ixmezo.Winforms.Controles.Panel;
 using Base = Ixmezo.Winforms.Formularios.Base;
+using Tercero = Ixmezo.Entidades.Tercero;
+using Terceros = Ixmezo.Negocio.Sistema.Terceros;
+using PuntosEmision = Ixmezo.Negocio.Sistema.PuntosEmision;
 
 namespace Ixmezo.Winforms.Compras
 {

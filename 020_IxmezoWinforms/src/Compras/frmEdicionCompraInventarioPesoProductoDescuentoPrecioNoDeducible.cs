@@ -4,23 +4,19 @@ using System.Windows.Forms;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
 using Ixmezo.Negocio.Sistema;
-using Ixmezo.Negocio.ZON.Compras;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
-using Ixmezo.Winforms.TiposCompraVenta;
 using System.Drawing;
 using Ixmezo.Mensajes;
 using System.Data;
-using Ixmezo.Negocio.PopUps;
-using Ixmezo.Winforms.Anexos;
 using System.IO;
 using Ixmezo.Configuracion;
 using Ixmezo.Entorno;
-using Ixmezo.Winforms.Controles.Orden;
 using Ixmezo.Reportes;
 using Microsoft.Reporting.WinForms;
 using Ixmezo.Negocio.Compras;
-using Ixmezo.Winforms.Seguridad;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -30,6 +26,84 @@ namespace Ixmezo.Winforms.Compras
     public partial class frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible :Ixmezo.Winforms.Formularios.Edicion
     {
         #region Constructores
+
+        /// <summary>
+        /// A purchase of the document given at the emission point of non-deductible purchases, each
+        /// weight discount box open unless its switch is 0; the discount of a line is taken off its
+        /// price.
+        /// </summary>
+        public frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible(int documentoId, Modo modo, int tara, int porcentajeHumedad, int porcentajeImpurezas, int porcentajeFermentacion, int porcentajeVarios)
+        {
+            try
+            {
+                DisposicionCompraPeso.Iniciar(this);
+                _Compra = new Ixmezo.Negocio.Compras.Compra(documentoId, 0, Ixmezo.Negocio.Sistema.OrigenDescuentoDetalleCompra.Unitario);
+                _Compra.AsignarModo(modo);
+                _Compra.AsignarDetallePesoProducto(true);
+                Valid = Ixmezo.Negocio.Winforms.Validaciones.Get().Compra();
+                if (!Valid) return;
+                InitializeComponent();
+                DisposicionCompraPeso.Iniciar(this, tara, porcentajeHumedad, porcentajeImpurezas, porcentajeFermentacion, porcentajeVarios);
+                ConsultarPuntosEmision();
+                ConsultarBodegas();
+                ConsultarFormasPago();
+                ConsultarTipos();
+                ConfigurarTabText();
+                SettingPieCompra();
+                ConsultarConceptosRetencionImpuestoRenta();
+                cboTipoCompraSujetaRetencion.SelectedIndex = 0;
+                ActivarCalculoDescuentoDetalle();
+                ConfigurarCampos(0);
+                cboPuntosEmision.SelectedValue = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
+                cboPuntosEmision_SelectedIndexChanged(this, null);
+                txtFechaEmision.Text = _Compra.FechaEmision.ToShortDateString();
+                ConfigurarCompraSujetaRetencion(_Compra);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// A settlement is electronic where its emission point issues electronic settlements.
+        /// </summary>
+        private void ConfigurarElectronica(PuntoEmision puntoEmision)
+        {
+            if (_Compra.DocumentoId != 9) return;
+            bool electronica = puntoEmision.ComprobantesElectronicos.ToUpper().Equals("S") && puntoEmision.LiquidacionElectronica.ToUpper().Equals("S");
+            _Compra.AsignarCompraElectronica(electronica);
+            chkElectronica.Checked = electronica;
+        }
+
+        /// <summary>
+        /// The withholding boxes of the purchase's document as the withholding parameters set them:
+        /// a sales note adds its voucher without being subject; where withholdings are not always
+        /// issued, an invoice or a settlement whose kind issues none is neither subject nor adds one.
+        /// </summary>
+        private void ConfigurarCompraSujetaRetencion(Ixmezo.Negocio.Compras.Compra compra)
+        {
+            chkCompraSujetaRetencion.Tag = false;
+            if (compra.DocumentoId == 59)
+            {
+                chkCompraSujetaRetencion.Checked = false;
+                cboConceptoRetencionImpuestoRenta.Enabled = chkRetencionRentaMontoCero.Checked = chkAgregarRetencion.Enabled = chkAgregarRetencion.Checked = true;
+                cboTipoCompraSujetaRetencion.Enabled = false;
+            }
+            else if (Variables.Parametros.Emitir_Retenciones.ToUpper().Equals("N"))
+            {
+                if (compra.DocumentoId == 1 && Variables.Parametros.Emitir_Retencion_Facturas_Compra.ToUpper().Equals("S"))
+                {
+                    chkCompraSujetaRetencion.Enabled = cboConceptoRetencionImpuestoRenta.Enabled = chkRetencionRentaMontoCero.Checked = true;
+                    chkCompraSujetaRetencion.Checked = chkRetencionRentaMontoCero.Enabled = false;
+                    return;
+                }
+                if (compra.DocumentoId == 1 || (compra.DocumentoId == 9 && !Variables.Parametros.Emitir_Retencion_Liquidaciones_Compra.ToUpper().Equals("S")))
+                    chkCompraSujetaRetencion.Checked = chkAgregarRetencion.Checked = false;
+            }
+            else chkAgregarRetencion.Checked = true;
+            chkCompraSujetaRetencion.Tag = true;
+        }
 
         #endregion
 
@@ -444,7 +518,7 @@ namespace Ixmezo.Winforms.Compras
                         // group the user cannot leave this loop without picking one.
                         do
                         {
-                            TiposCompraVenta.frmConsultaGruposTerceros consultaGruposTerceros = new TiposCompraVenta.frmConsultaGruposTerceros(lGrupoTerceroRelacionados);
+                            frmConsultaGruposTerceros consultaGruposTerceros = new frmConsultaGruposTerceros(lGrupoTerceroRelacionados);
                             consultaGruposTerceros.ShowDialog();
                             if (consultaGruposTerceros.OkReturn)
                             {
@@ -589,7 +663,7 @@ namespace Ixmezo.Winforms.Compras
                         // informative quota check; every other company uses the general one.
                         if (Ixmezo.Entorno.Variables.Empresa.Identificacion.Equals("1790000000001"))
                         {
-                            mensaje = Ixmezo.Negocio.ZON.Compras.Compras.Get().ValidacionInformativaCupoProveedores(this._Compra, ref cupoDisponible);
+                            mensaje = Ixmezo.Negocio.Compras.Compras.Get().ValidacionInformativaCupoProveedores(this._Compra, ref cupoDisponible);
                         }
                         else
                         {
