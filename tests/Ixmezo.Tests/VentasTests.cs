@@ -551,6 +551,7 @@ namespace Ixmezo.Tests
                     Invocar(pantalla, "BuscarVendedor", vendedor);
                     Invocar(pantalla, "AsignarProducto", Producto(Gravado));
                     Invocar(pantalla, "AsignarCantidad", 2m);
+                    Assert.Equal("PRODUCTO GRAVADO", Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells["grcNombre"].Value);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));

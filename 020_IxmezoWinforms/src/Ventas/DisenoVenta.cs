@@ -17,13 +17,13 @@ namespace Ixmezo.Winforms.Ventas
     internal static class DisenoVenta
     {
         /// <summary>
-        /// The line field each column of the detail grid shows; the price column belongs to the grid
-        /// of products found.
+        /// The line field each column of the detail grid shows, as the sale screen binds them; the
+        /// price column belongs to the grid of products found.
         /// </summary>
         static readonly Dictionary<string, string> Campos = new Dictionary<string, string>
         {
-            { "grcCantidad", "Cantidad" }, { "grcCodigo", "CodigoProducto" }, { "grcIVA", "IVA" }, { "grcLote", "Lote" },
-            { "grcNombre", "Nombre" }, { "grcNombreBodega", "NombreBodega" }, { "grcPorcentajeDescuento", "PorcentajeDescuento" },
+            { "grcCantidad", "Cantidad" }, { "grcCodigo", "CodigoProducto" }, { "grcIVA", "NombreImpuestoValorAgregado" }, { "grcLote", "Lote" },
+            { "grcNombre", "NombreProducto" }, { "grcNombreBodega", "NombreBodega" }, { "grcPorcentajeDescuento", "PorcentajeDescuento" },
             { "grcPrecio", "precio" }, { "grcPrecioUnitario", "PrecioUnitario" }, { "grcPrecioVenta", "PrecioVenta" },
             { "grcSubtotal", "Subtotal" }, { "grcSubtotalDescuentoPrecioVenta", "SubtotalDescuentoPrecioVenta" },
             { "grcSubtotalIVA", "SubtotalIVA" }, { "grcSubtotalPrecioVenta", "SubtotalPrecioVenta" }, { "grcTotal", "Total" },
