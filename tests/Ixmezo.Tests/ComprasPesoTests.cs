@@ -205,6 +205,24 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The surcharge typed for a line is paid on its weighings as a prize only: 100 kg bought at
+        /// 1.00 with 0.10 of surcharge total 100.00 with the prize and 90.00 without.
+        /// </summary>
+        [Fact]
+        public void ElRecargoDeLaLineaSePagaSoloComoPremio()
+        {
+            var totales = new List<decimal>();
+            foreach (bool premio in new[] { true, false })
+            {
+                Compra compra = CompraPorPeso(1.00M);
+                compra.AsignarMontoRercargo(0, 0.10M);
+                compra.AgregarDetallePeso(Redondeo("REDONDEAR", 2), 0, Exento, "NP-1", 100.00M, 0, 0, 0, 0, 0, premio);
+                totales.Add(compra.Detalle[0].DetallePesoCompra.Single().Total);
+            }
+            Assert.Equal(new[] { 100.00M, 90.00M }, totales);
+        }
+
+        /// <summary>
         /// Each weigh note adds its net weight to the line, and removing one leaves the line with the
         /// weight of the others.
         /// </summary>
