@@ -223,6 +223,35 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Where quotas are worked out, the notice of a supplier's quota gives what it has left in the
+        /// purchase's group this year, and warns when it has none left or none registered.
+        /// </summary>
+        [Fact]
+        public void ElAvisoDeCupoDaLoQueLeQuedaAlProveedorEnSuGrupo()
+        {
+            Ejecutar("REPLACE INTO Cupo_TerceroProveedor (Cupo_TerceroProveedorId, EjercicioContableId, GrupoTerceroId, TerceroProveedorId, CupoMaximoCompra, CupoDisponible, FechaDesde, FechaHasta) " +
+                "VALUES (1101, 1, 1101, 1101, 1000, 250, CURDATE(), CURDATE()), (1102, 1, 1102, 1101, 1000, 0, CURDATE(), CURDATE())");
+            string calcular = Ixmezo.Entorno.Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor;
+            Ixmezo.Entorno.Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor = "S";
+            try
+            {
+                var avisos = new List<(decimal, string)>();
+                foreach (int grupo in new[] { 1101, 1102, 1103 })
+                {
+                    var compra = new Compra(1, 0) { TerceroProveedor = new Ixmezo.Entidades.TerceroProveedor { TerceroProveedorId = 1101 }, GrupoTerceroId = grupo };
+                    decimal cupo = -1;
+                    string aviso = Compras.Get().ValidacionInformativaCupoProveedores(compra, ref cupo);
+                    avisos.Add((cupo, aviso.Split(' ').Take(5).Aggregate((a, b) => a + " " + b)));
+                }
+                Assert.Equal(new[] { (250M, ""), (0M, "El proveedor ya no tiene"), (0M, "El proveedor no tiene cupo") }, avisos);
+            }
+            finally
+            {
+                Ixmezo.Entorno.Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor = calcular;
+            }
+        }
+
+        /// <summary>
         /// Each weigh note adds its net weight to the line, and removing one leaves the line with the
         /// weight of the others.
         /// </summary>
