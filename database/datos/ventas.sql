@@ -37,4 +37,6 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12051, 2, 'ventas_factura_exterior', 'Factura al Exterior', 'Factura al Exterior', 12000, 2, 51, 'Ixmezo.Winforms.Ventas.frmEdicionVentaExterior', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
   (12052, 2, 'ventas_factura_lite', 'Factura Ligera', 'Factura Ligera', 12000, 2, 52, 'Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
   (12053, 2, 'ventas_factura_remota', 'Factura Remota', 'Factura Remota', 12000, 2, 53, 'Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
-  (12054, 2, 'ventas_factura_restaurante', 'Factura de Restaurante', 'Factura de Restaurante', 12000, 2, 54, 'Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');
+  (12054, 2, 'ventas_factura_restaurante', 'Factura de Restaurante', 'Factura de Restaurante', 12000, 2, 54, 'Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
+  (12070, 2, 'ventas_factura_cajas', 'Factura por Cajas', 'Factura por Cajas', 12000, 2, 70, 'Ixmezo.Winforms.CS.Ventas.frmEdicionVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
+  (12071, 2, 'ventas_proforma_cajas', 'Proforma por Cajas', 'Proforma por Cajas', 12000, 2, 71, 'Ixmezo.Winforms.CS.Ventas.frmEdicionProforma', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S');

@@ -661,6 +661,64 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The sale screen of the menu "Factura por Cajas" issues the invoice of the customer and
+        /// seller it finds, with the line typed, once its payment dialog is accepted; the stock goes out.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaPorCajasGuardaLaFactura()
+        {
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            Type tipo = Type.GetType(Menus.Get().ConsultarOpcion(12070).Formulario + ", IxmezoWinforms");
+            using (var pantalla = (System.Windows.Forms.Form)Activator.CreateInstance(tipo, 6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                Responder(() => pantalla.Show());
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
+                    Invocar(pantalla, "BuscarVendedor", Vendedor.ToString(), 0, true);
+                    Invocar(pantalla, "AsignarProducto", Producto(Gravado));
+                    Invocar(pantalla, "AsignarCantidad", 2m);
+                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                },
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
+            Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
+            Assert.Equal(stock - 2, Productos.Get().StockDisponible(1, Gravado));
+        }
+
+        /// <summary>
+        /// The proforma screen of the menu "Proforma por Cajas" saves the quote of the customer and
+        /// seller it finds, with the line typed, once its question is answered.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeProformaPorCajasGuardaLaCotizacion()
+        {
+            // The culture the program starts in: its date boxes hold dd/mm/yyyy.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(ProformaId), 0) FROM Proforma"));
+            Type tipo = Type.GetType(Menus.Get().ConsultarOpcion(12071).Formulario + ", IxmezoWinforms");
+            using (var pantalla = (System.Windows.Forms.Form)Activator.CreateInstance(tipo, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                Responder(() => pantalla.Show());
+                Assert.Equal(new[] { "¿Desea guardar la proforma?", "Proforma guardada satisfactoriamente." }, SistemaSeguridadTests.Responder(() =>
+                {
+                    Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
+                    Invocar(pantalla, "BuscarVendedor", "V" + Vendedor, 1, false);
+                    Invocar(pantalla, "AsignarProducto", Producto(Servicio));
+                    Invocar(pantalla, "AsignarCantidad", 3m);
+                    Escribir(pantalla, "txtConcepto", "Cotización");
+                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Ixmezo.Entidades.Proforma proforma = Proformas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(ProformaId) FROM Proforma"))).Single();
+            Assert.True(proforma.ProformaId > ultima);
+            Assert.Equal(15.00m, proforma.Total);
+        }
+
+        /// <summary>
         /// The proforma screen (toolbar Nuevo, "Ingresar Proforma") saves the quote of the customer
         /// it finds, with the line typed and its seller, once its question is answered; the printout
         /// offered after it is closed.

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Ixmezo.Winforms.Clases;
 
-using Ixmezo.Winforms.Controles.DataGridViewButton;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio;
 using Ixmezo.Entorno;

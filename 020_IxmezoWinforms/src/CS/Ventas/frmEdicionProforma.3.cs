@@ -1,10 +1,11 @@
-using Ixmezo.CS.Negocio.Ventas;
+using Ixmezo.Negocio.Ventas;
 using Ixmezo.Entidades;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using frmEdicionMetodosPagoVenta = Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {
@@ -390,7 +391,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                 _Proforma.Notas = txtNotas.Text;
                 // The id returned by the save is stored back on the proforma. GenerarDesdeProforma
                 // and the printing step below depend on it.
-                _Proforma.ProformaId = Ixmezo.CS.Negocio.Ventas.Proformas.Get().Guardar(_Proforma);
+                _Proforma.ProformaId = Ixmezo.Negocio.Ventas.Proformas.Get().Guardar(_Proforma);
                 MessageBox.Show("Proforma guardada satisfactoriamente.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 Int32 ventaId = 0;
@@ -398,14 +399,14 @@ namespace Ixmezo.Winforms.CS.Ventas
                 {
                     // Document code 6 is the same one passed to ImprimirVenta, so the sale is
                     // created and printed as the same document type.
-                    Ixmezo.CS.Negocio.Ventas.Venta venta = new Ixmezo.CS.Negocio.Ventas.Venta(6, 0);
+                    Ixmezo.Negocio.Ventas.Venta venta = new Ixmezo.Negocio.Ventas.Venta(6, 0);
                     venta.PuntoEmision = _PuntosEmision[cboPuntosEmision.SelectedIndex];
                     venta.GenerarDesdeProforma(_Proforma.ProformaId);
                     venta.Modo = Ixmezo.Negocio.Sistema.Modo.Nuevo;
 
                     // Only the authorization, series and number are copied from this numbering.
                     // The payment-method dialog is allowed to change them through
-                    // ActivarCambiarNumeracion before the sale is added.
+                    // ActivarNumeracionManual before the sale is added.
                     NumeracionDocumento numeracionDoc = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(venta.DocumentoId, PuntoEmisionId);
 
                     venta.Autorizacion = numeracionDoc.Autorizacion;
@@ -413,7 +414,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                     venta.Numero = numeracionDoc.Numero;
 
                     frmEdicionMetodosPagoVenta frmMetodoPago = new frmEdicionMetodosPagoVenta(venta);
-                    frmMetodoPago.ActivarCambiarNumeracion();
+                    frmMetodoPago.ActivarNumeracionManual();
                     frmMetodoPago.ShowDialog();
                     // If the dialog is closed without confirming, ventaId stays 0. The proforma is
                     // already saved, no invoice is printed, and the form is still reset below.
@@ -424,7 +425,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                             Cancel = true;
                             return;
                         }
-                        ventaId = Ixmezo.CS.Negocio.Ventas.Proformas.Get().AgregarVenta(_Proforma.ProformaId, venta);
+                        ventaId = Ixmezo.Negocio.Ventas.Proformas.Get().AgregarVenta(_Proforma.ProformaId, venta);
                     }
                 }
 

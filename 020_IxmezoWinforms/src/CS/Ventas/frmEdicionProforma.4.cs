@@ -2,13 +2,14 @@ using System;
 using System.Windows.Forms;
 using Ixmezo.Winforms.Formularios;
 using Ixmezo.Winforms.Controles;
-using Ixmezo.CS.Negocio.Ventas;
+using Ixmezo.Negocio.Ventas;
 using Ixmezo.Clases;
 using Ixmezo.Utilitarios;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Winforms.Sistema;
 using Ixmezo.Entorno;
 using Ixmezo.Entidades;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {

@@ -1,12 +1,9 @@
 using Ixmezo.Clases;
-using Ixmezo.CS.Negocio.Sistema;
-using Ixmezo.CS.Negocio.Ventas;
+using CodigosProducto = Ixmezo.Negocio.CS.Sistema.CodigosProducto;
+using Ixmezo.Negocio.Ventas;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Winforms.Formularios;
-using Ixmezo.Winforms.CS.Formularios;
-using Ixmezo.Winforms.CS.Maestros;
-using Ixmezo.Winforms.CS.Reportes;
 using Ixmezo.Winforms.CS.Sistema;
 using System;
 using System.Data;
@@ -25,7 +22,7 @@ namespace Ixmezo.Winforms.CS.Ventas
         private int IdCuentaContableBulto = 0;
         public Boolean CerrarWindows = false;
         private int RowsScrolling = 0;
-        private Ixmezo.CS.Negocio.Ventas.Proforma _Proforma = new Ixmezo.CS.Negocio.Ventas.Proforma(0);
+        private Ixmezo.Negocio.Ventas.Proforma _Proforma = new Ixmezo.Negocio.Ventas.Proforma(0);
         private List<Productos> _Productos = new List<Productos>();
         private List<PuntoEmision> _PuntosEmision = new List<PuntoEmision>();
         private BindingSource _BindingSource = new BindingSource();
@@ -49,7 +46,7 @@ namespace Ixmezo.Winforms.CS.Ventas
         {
             try
             {
-                _Proforma = new Ixmezo.CS.Negocio.Ventas.Proforma(0);
+                _Proforma = new Ixmezo.Negocio.Ventas.Proforma(0);
                 _Proforma.Modo = modo;
 
                 InitializeComponent();

@@ -11,8 +11,11 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Winforms.Sistema;
-using Venta = Ixmezo.CS.Negocio.Ventas.Venta;
+using Venta = Ixmezo.Negocio.Ventas.Venta;
 using Ixmezo.Mensajes;
+using Productos = Ixmezo.Clases.Productos;
+using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
+using frmPasswordAdmin = Ixmezo.Winforms.Ventas.frmPasswordAdmin;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {

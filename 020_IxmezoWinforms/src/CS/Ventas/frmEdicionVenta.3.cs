@@ -9,8 +9,9 @@ using System.Linq;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
 using Ixmezo.Clases;
-using Ixmezo.CS.Negocio.Ventas;
+using Ixmezo.Negocio.Ventas;
 using Ixmezo.Winforms.Formularios;
+using Tercero = Ixmezo.Entidades.Tercero;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {

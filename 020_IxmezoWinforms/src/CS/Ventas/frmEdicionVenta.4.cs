@@ -7,9 +7,9 @@ using Ixmezo.Entidades;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo;
 using System.IO;
-using Pandora.Configuracion;
-using System.Data.SqlClient;
 using Ixmezo.Reportes;
+using DateTime = System.DateTime;
+using frmEdicionMetodosPagoVenta = Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {
@@ -494,7 +494,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                 // persisted before this point.
                 if (Metodos.OkReturn)
                 {
-                    Ixmezo.CS.Negocio.Ventas.Ventas.Get().Guardar(_Venta);
+                    Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(_Venta);
                     // Messages are switched off while printing and resetting the form, then
                     // switched back on. If any of these calls throws, the catch runs and
                     // MostrarMensajes stays false.

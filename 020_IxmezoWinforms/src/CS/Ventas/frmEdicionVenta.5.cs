@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixmezo.Entorno;
-using Ixmezo.CS.Negocio.Sistema;
-using Ixmezo.CS.Negocio.Inventarios;
-using Ixmezo.CS.Negocio.Ventas;
-using Ixmezo.CS.Anexos.Utilitarios;
+using Ixmezo.Negocio.Ventas;
 using Ixmezo.Clases;
 using Ixmezo.Negocio.Sistema;
+using Modo = Ixmezo.Negocio.Sistema.Modo;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {
@@ -144,7 +142,7 @@ namespace Ixmezo.Winforms.CS.Ventas
         {
             try
             {
-                Ixmezo.Winforms.Sistema.frmEdicionTercero frm = new Sistema.frmEdicionTercero(Modo.Insertar, 0, TipoTercero.Cliente);
+                Ixmezo.Winforms.Sistema.frmEdicionTercero frm = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Modo.Insertar, 0, TipoTercero.Cliente);
                 // The dialog is shown only when the edit form reports itself valid.
                 if (frm.Valid)
                 {

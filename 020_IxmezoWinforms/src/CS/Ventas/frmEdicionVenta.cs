@@ -12,7 +12,7 @@ using Ixmezo.Anexos;
 using Ixmezo.Entidades;
 using Ixmezo.Mensajes;
 using Ixmezo.Utilitarios;
-
+using TerceroVendedor = Ixmezo.Entidades.TerceroVendedor;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {
@@ -26,7 +26,7 @@ namespace Ixmezo.Winforms.CS.Ventas
         /// This placeholder invoice is replaced in the constructor by one for the requested
         /// document type.
         /// </summary>
-        private Ixmezo.CS.Negocio.Ventas.Venta _Venta = new Ixmezo.CS.Negocio.Ventas.Venta((int)Ixmezo.Entorno.Enumerados.Documentos.FacturaVenta, 0);
+        private Ixmezo.Negocio.Ventas.Venta _Venta = new Ixmezo.Negocio.Ventas.Venta((int)Ixmezo.Entorno.Enumerados.Documentos.FacturaVenta, 0);
 
         #endregion
 
@@ -159,7 +159,7 @@ namespace Ixmezo.Winforms.CS.Ventas
         {
             try
             {
-                this._Venta = new Ixmezo.CS.Negocio.Ventas.Venta(documentoId,0);
+                this._Venta = new Ixmezo.Negocio.Ventas.Venta(documentoId,0);
                 this._Venta.DocumentoId = documentoId;
                 this._Venta.Modo = modo;
 

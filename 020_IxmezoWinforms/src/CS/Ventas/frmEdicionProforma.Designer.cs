@@ -1,0 +1,13 @@
+// Designer part written from the form's own uses: the controls its code names, laid out by DisenoVenta.
+namespace Ixmezo.Winforms.CS.Ventas
+{
+    partial class frmEdicionProforma
+    {
+
+        private void InitializeComponent()
+        {
+            Ixmezo.Winforms.Ventas.DisenoVenta.Crear(this);
+            this.Name = "frmEdicionProforma";
+        }
+    }
+}
