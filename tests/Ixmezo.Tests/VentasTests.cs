@@ -297,7 +297,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
-        /// total. A note may return only what the sale sold, and only to the customer it sold to.
+        /// total, and stock stays out unless the note receives the products. A note may return only
+        /// what the sale sold, and only to the customer it sold to.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -307,10 +308,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta nota = NotaDeVenta(ventaId);
             nota.AsignarCantidad(0, hoy, 1, 1, 1);
             Assert.Equal(11.50m, nota.Total);
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
 
             NotasCreditoVenta.Get().Guardar(nota);
 
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Saldo);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
 
             NotaCreditoVenta otroProducto = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroProducto.AsignarProducto(1, hoy, 1, 1, Producto(Servicio));
@@ -430,6 +433,70 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The debit note of products (menu "Nota de Débito de Inventario") finds the sale it raises,
+        /// prices the line typed as a sale does, and the customer owes its total on the note.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeDebitoDeInventarioCargaLosProductosAlCliente()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            Responder(() =>
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
+                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
+            });
+            using (pantalla)
+            {
+                Escribir(pantalla, "txtConcepto", "Servicios adicionales");
+                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
+            Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
+        /// The inventory credit note of a purchase liquidation (menu "Nota de Crédito de Liquidación
+        /// con Inventario") finds the liquidation by its number, takes the line typed back into stock,
+        /// and stores the note of its total.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoDeLiquidacionConInventarioRecibeLosProductos()
+        {
+            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);");
+            // The culture the data layer leaves on the thread once it has sent a decimal, as it has
+            // in the running program before this screen opens.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar)));
+            Responder(() =>
+            {
+                pantalla.Show();
+                pantalla.GetType().GetMethod("BuscarCompra", privado).Invoke(pantalla, new object[] { "001009", 500 });
+                pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
+                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Gravado) });
+            });
+            using (pantalla)
+            {
+                Escribir(pantalla, "txtConcepto", "Devolución");
+                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
+            Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
+        }
+
+        /// <summary>
         /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
         /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
         /// </summary>
@@ -490,9 +557,15 @@ namespace Ixmezo.Tests
         {
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            // The culture the program sets at its start, given back when the screen closes.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var programa = new System.Globalization.CultureInfo("es-PE", true);
+            programa.DateTimeFormat.DateSeparator = "/";
+            programa.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = programa;
             Ixmezo.Winforms.Formularios.Edicion pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
-            using (pantalla)
+            try
             {
                 Responder(() => pantalla.Show());
                 Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
@@ -504,6 +577,12 @@ namespace Ixmezo.Tests
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+            }
+            finally
+            {
+                // A screen that reports its line on a change of selection does so as it closes.
+                Responder(pantalla.Dispose);
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
             int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
             Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
@@ -544,6 +623,47 @@ namespace Ixmezo.Tests
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
             VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The multimedia sale screen (menu "Factura Multimedia") issues the invoice; its media
+        /// player is a device that stands absent.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaMultimediaGuardaLaFactura()
+        {
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+        }
+
+        /// <summary>
+        /// The export sale screen (menu "Factura de Exportación") issues the invoice.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// The shipping data an export sale chooses from: an incoterm, its city, a port of shipment
+        /// and a port of destination.
+        /// </summary>
+        const string DatosDeEmbarque = @"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
+            REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
+            REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');";
+
+        /// <summary>
+        /// The banana export sale screen (menu "Factura de Exportación de Banano") issues the
+        /// invoice with its shipping data.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeExportacionDeBananoGuardaLaFactura()
+        {
+            Ejecutar(DatosDeEmbarque);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
         /// <summary>

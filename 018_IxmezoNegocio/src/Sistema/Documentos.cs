@@ -27,6 +27,13 @@ namespace Ixmezo.Negocio.Sistema
         /// table (invoice, the sales note as FacturaCompraServicio, settlement) and the notes.
         /// </summary>
         public const int FacturaCompraServicio = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+
+        /// <summary>
+        /// The purchase documents the presumptive purchase screen tells apart.
+        /// </summary>
+        public const int CompraFactura = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA;
+        public const int CompraNotaVenta = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA;
+        public const int CompraLiquidacion = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
         public const int LiquidacionCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
         public const int NotaCreditoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO;
         public const int NotaDebitoCompra = (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
@@ -169,5 +176,11 @@ namespace Ixmezo.Negocio.Sistema
                 throw new NegocioException(e.Message);
             }
         }
+
+        /// <summary>
+        /// The sales documents the multimedia sale screen issues.
+        /// </summary>
+        public const int Factura_Venta = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA;
+        public const int Nota_Venta = (int)Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
     }
 }
