@@ -138,6 +138,26 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A line entered in boxes holds the units of its boxes and its loose units, priced as a line
+        /// of that quantity.
+        /// </summary>
+        [Fact]
+        public void UnaLineaPorCajasCuentaLasUnidadesDeSusCajas()
+        {
+            Venta venta = NuevaVenta(1);
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            Ixmezo.Clases.Productos producto = Producto(Servicio);
+            producto.UnidadesBulto = 12;
+
+            venta.AsignarProducto(0, hoy, 1, 1, producto);
+            venta.AsignarCantidadBultos(0, hoy, 1, 2);
+            venta.AsignarUnidadesAdicionalesBulto(0, hoy, 1, 3);
+
+            Assert.Equal(27m, venta.Detalle[0].Cantidad);
+            Assert.Equal(135.00m, venta.Total);
+        }
+
+        /// <summary>
         /// With prices that carry their VAT the net and the VAT come out of the price; with the
         /// discount on the whole document the lines keep none and the document takes its own.
         /// </summary>
