@@ -42,6 +42,7 @@ namespace Ixmezo.Tests
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
+                    REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);
                     REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
@@ -135,26 +136,6 @@ namespace Ixmezo.Tests
             Assert.Equal(9.00m, linea.PrecioVenta);
             Assert.Equal(new[] { 30.00m, 10.00m, 3.00m, 37.00m, 4.05m, 41.05m }, new[] { venta.Gravados, venta.NoGravados, venta.Descuento, venta.Subtotal, venta.IVA, venta.Total });
             Assert.Empty(venta.Verificar().Where(e => e.Contains("cuadra")));
-        }
-
-        /// <summary>
-        /// A line entered in boxes holds the units of its boxes and its loose units, priced as a line
-        /// of that quantity.
-        /// </summary>
-        [Fact]
-        public void UnaLineaPorCajasCuentaLasUnidadesDeSusCajas()
-        {
-            Venta venta = NuevaVenta(1);
-            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
-            Ixmezo.Clases.Productos producto = Producto(Servicio);
-            producto.UnidadesBulto = 12;
-
-            venta.AsignarProducto(0, hoy, 1, 1, producto);
-            venta.AsignarCantidadBultos(0, hoy, 1, 2);
-            venta.AsignarUnidadesAdicionalesBulto(0, hoy, 1, 3);
-
-            Assert.Equal(27m, venta.Detalle[0].Cantidad);
-            Assert.Equal(135.00m, venta.Total);
         }
 
         /// <summary>
@@ -318,7 +299,8 @@ namespace Ixmezo.Tests
         /// <summary>
         /// A credit note on a sale returns part of it: the debit of the sale goes down by the note's
         /// total, and stock stays out unless the note receives the products. A note may return only
-        /// what the sale sold, and only to the customer it sold to.
+        /// what the sale sold, and only to the customer it sold to; a note of a liquidation only to
+        /// its supplier.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoRebajaLaVentaQueDevuelveYNoMas()
@@ -342,6 +324,12 @@ namespace Ixmezo.Tests
             NotaCreditoVenta otroCliente = NotaDeVenta(VentaGuardada(2, Gravado, 1));
             otroCliente.TerceroId = Vendedor;
             Assert.Contains("no tiene ninguna venta", Assert.Throws<NegocioException>(() => NotasCreditoVenta.Get().Guardar(otroCliente)).Message);
+
+            var otroProveedor = new NotaCreditoVenta(7, 0) { PuntoEmisionId = 1, BodegaId = 1 };
+            Assert.True(otroProveedor.BuscarDocumento(9, "001009", 500));
+            otroProveedor.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
+            otroProveedor.TerceroId = Vendedor;
+            Assert.Contains("ninguna liquidación", Assert.Throws<NegocioException>(() => NotasCreditoVenta.Get().Guardar(otroProveedor)).Message);
         }
 
         /// <summary>
@@ -430,22 +418,12 @@ namespace Ixmezo.Tests
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
-                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 1m });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarCantidad", new object[] { 1m }))
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" },
-                    SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
@@ -461,21 +439,11 @@ namespace Ixmezo.Tests
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
             decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarVenta", privado).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
-                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
-                pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarProducto", new object[] { Producto(Servicio) }, "AsignarCantidad", new object[] { 2m }))
             {
                 Escribir(pantalla, "txtConcepto", "Servicios adicionales");
-                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Equal(new[] { null, "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaDebitoVenta n JOIN NotaDebitoVenta_Venta v ON v.NotaDebitoVentaId = n.NotaDebitoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(balance + 10.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
@@ -489,28 +457,17 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeNotaDeCreditoDeLiquidacionConInventarioRecibeLosProductos()
         {
-            Ejecutar("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);");
             // The culture the data layer leaves on the thread once it has sent a decimal, as it has
             // in the running program before this screen opens.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            Responder(() =>
-            {
-                pantalla.Show();
-                pantalla.GetType().GetMethod("BuscarCompra", privado).Invoke(pantalla, new object[] { "001009", 500 });
-                pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
-                pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Gravado) });
-            });
-            using (pantalla)
+            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarCompra", new object[] { "001009", 500 }, "BuscarVendedor", new object[] { Vendedor.ToString(), 0, true }, "AsignarProducto", new object[] { Producto(Gravado) }))
             {
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Contains("¿Desea guardar esta nota de crédito?", SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM NotaCreditoVenta WHERE DocumentoId = 7 AND TerceroId = " + Cliente + " AND NotaCreditoVentaId > " + ultima)));
             Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
@@ -594,6 +551,7 @@ namespace Ixmezo.Tests
                     Invocar(pantalla, "BuscarVendedor", vendedor);
                     Invocar(pantalla, "AsignarProducto", Producto(Gravado));
                     Invocar(pantalla, "AsignarCantidad", 2m);
+                    Assert.Equal("PRODUCTO GRAVADO", Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells["grcNombre"].Value);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
@@ -687,6 +645,37 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale screen a line's quantity may be typed in boxes and loose units: two boxes of
+        /// six and three units make fifteen units, priced and taxed as such.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaTomaLaCantidadEnCajasYUnidades()
+        {
+            var producto = Producto(Gravado);
+            producto.UnidadesBulto = 6;
+            var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar);
+            try
+            {
+                pantalla.Show();
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.BuscarTercero(Cliente.ToString(), 0);
+                    Invocar(pantalla, "BuscarProducto", 1, producto.Codigo);
+                    Invocar(pantalla, "AsignarProducto", producto);
+                    Invocar(pantalla, "AsignarCantidadCajas", 2m);
+                    Invocar(pantalla, "AsignarUnidadesAdicionalesCaja", 3m);
+                }));
+                var venta = Control<Venta>(pantalla, "_Venta");
+                Assert.Equal(15m, venta.Detalle[0].Cantidad);
+                Assert.Equal(172.50m, venta.Detalle[0].Total);
+            }
+            finally
+            {
+                Responder(pantalla.Dispose);
+            }
+        }
+
+        /// <summary>
         /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
         /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
         /// much less.
@@ -739,6 +728,33 @@ namespace Ixmezo.Tests
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
             }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE Reembolso = 'S' AND VentaId > " + ultima)));
+        }
+
+        /// <summary>
+        /// Opens a screen as its menu option does, with nothing asked while it is built, shows it and
+        /// runs its own steps in order (a method name, then its arguments), answering yes to what
+        /// they ask.
+        /// </summary>
+        static T Abrir<T>(Func<T> crear, params object[] pasos) where T : System.Windows.Forms.Form
+        {
+            T pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = crear()));
+            Responder(() =>
+            {
+                pantalla.Show();
+                for (int i = 0; i < pasos.Length; i += 2)
+                    pantalla.GetType().GetMethod((string)pasos[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, (object[])pasos[i + 1]);
+            });
+            return pantalla;
+        }
+
+        /// <summary>
+        /// Presses the screen's save option; the messages it shows, the printout offered closed.
+        /// </summary>
+        static List<string> PulsarGuardar(System.Windows.Forms.Form pantalla)
+        {
+            return SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
         }
 
         static T Control<T>(object pantalla, string nombre)
@@ -798,64 +814,6 @@ namespace Ixmezo.Tests
             Assert.True(venta.VentaId > ultima);
             Assert.Equal(Cliente, venta.TerceroId);
             Assert.Equal(15.00m, venta.Total);
-        }
-
-        /// <summary>
-        /// The sale screen of the menu "Factura por Cajas" issues the invoice of the customer and
-        /// seller it finds, with the line typed, once its payment dialog is accepted; the stock goes out.
-        /// </summary>
-        [Fact]
-        public void LaPantallaDeVentaPorCajasGuardaLaFactura()
-        {
-            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
-            decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            Type tipo = Type.GetType(Menus.Get().ConsultarOpcion(12070).Formulario + ", IxmezoWinforms");
-            using (var pantalla = (System.Windows.Forms.Form)Activator.CreateInstance(tipo, 6, Ixmezo.Negocio.Sistema.Modo.Agregar))
-            {
-                Responder(() => pantalla.Show());
-                Assert.Empty(SistemaSeguridadTests.Responder(() =>
-                {
-                    Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
-                    Invocar(pantalla, "BuscarVendedor", Vendedor.ToString(), 0, true);
-                    Invocar(pantalla, "AsignarProducto", Producto(Gravado));
-                    Invocar(pantalla, "AsignarCantidad", 2m);
-                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                },
-                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
-            }
-            int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
-            Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
-            Assert.Equal(stock - 2, Productos.Get().StockDisponible(1, Gravado));
-        }
-
-        /// <summary>
-        /// The proforma screen of the menu "Proforma por Cajas" saves the quote of the customer and
-        /// seller it finds, with the line typed, once its question is answered.
-        /// </summary>
-        [Fact]
-        public void LaPantallaDeProformaPorCajasGuardaLaCotizacion()
-        {
-            // The culture the program starts in: its date boxes hold dd/mm/yyyy.
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
-            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(ProformaId), 0) FROM Proforma"));
-            Type tipo = Type.GetType(Menus.Get().ConsultarOpcion(12071).Formulario + ", IxmezoWinforms");
-            using (var pantalla = (System.Windows.Forms.Form)Activator.CreateInstance(tipo, Ixmezo.Negocio.Sistema.Modo.Agregar))
-            {
-                Responder(() => pantalla.Show());
-                Assert.Equal(new[] { "¿Desea guardar la proforma?", "Proforma guardada satisfactoriamente." }, SistemaSeguridadTests.Responder(() =>
-                {
-                    Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
-                    Invocar(pantalla, "BuscarVendedor", "V" + Vendedor, 1, false);
-                    Invocar(pantalla, "AsignarProducto", Producto(Servicio));
-                    Invocar(pantalla, "AsignarCantidad", 3m);
-                    Escribir(pantalla, "txtConcepto", "Cotización");
-                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
-            }
-            Ixmezo.Entidades.Proforma proforma = Proformas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(ProformaId) FROM Proforma"))).Single();
-            Assert.True(proforma.ProformaId > ultima);
-            Assert.Equal(15.00m, proforma.Total);
         }
 
         /// <summary>

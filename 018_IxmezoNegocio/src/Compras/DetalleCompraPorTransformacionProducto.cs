@@ -44,7 +44,7 @@ namespace Ixmezo.Negocio.Compras
                 }
 
                 // valida la cantidad del detalle de la compra
-                List<Ixmezo.Clases.DetalleCompra> lDetalleCompra = Datos.Compras.DetalleCompra.Get().Consultar(_detalleCompraId);
+                List<Ixmezo.Clases.DetalleCompra> lDetalleCompra = Datos.Compras.DetalleCompra.Get().ConsultarId(_detalleCompraId);
                 // Adds up every row returned for the purchase line, so the limit is the line's
                 // full quantity.
                 decimal cantidadDestalleCompra = 0.00M;
@@ -104,12 +104,13 @@ namespace Ixmezo.Negocio.Compras
                     Datos.Inventario.DetalleOtrosIngresos.Get().ModificarCostoUnitario(ldoi[0].DetalleOtrosIngresosId, costoUnitario, costoTotal);
                 }
 
+                BaseDatos.Get().ConfirmarTransaccion(fl);
+
                 // The transformation record stores the same total that was written to the
-                // inventory rows.
+                // inventory rows; it is written through the other data layer once the transaction,
+                // whose reads lock its row, is confirmed.
                 lTransformacionProducto[0].Total = costoTotal;
                 Datos.Async.Inventario.TransformacionesProductos.Get().Modificar(lTransformacionProducto[0]);
-                
-                BaseDatos.Get().ConfirmarTransaccion(fl);
             }
             catch (Exception e)
             {

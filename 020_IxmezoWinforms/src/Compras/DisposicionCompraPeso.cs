@@ -83,6 +83,24 @@ namespace Ixmezo.Winforms.Compras
         };
 
         /// <summary>
+        /// The start the weight windows share: dates typed day first, the parameters read, and each
+        /// weight discount box (tare, humidity, impurities, fermentation, others) open unless its
+        /// switch is 0.
+        /// </summary>
+        internal static void Iniciar(Form ventana, params int[] interruptores)
+        {
+            var cultura = new System.Globalization.CultureInfo("es-PE", true);
+            cultura.DateTimeFormat.DateSeparator = "/";
+            cultura.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+            Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            if (interruptores.Length == 0) return;
+            string[] cajas = { "txtTara", "txtPorcentajeHumedad", "txtPorcentajeImpuresas", "txtPorcentajeFermentacion", "txtPorcentajeVarios" };
+            for (int i = 0; i < cajas.Length; i++)
+                ((Control)ventana.GetType().GetField(cajas[i], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ventana)).Enabled = interruptores[i] != 0;
+        }
+
+        /// <summary>
         /// Creates and places the controls the window declares, then joins its handlers.
         /// </summary>
         internal static void Aplicar(Form ventana, IContainer components)
@@ -130,9 +148,9 @@ namespace Ixmezo.Winforms.Compras
             }
             var notas = crear("txtNotas") as TextBox;
             if (notas != null) notas.Multiline = true;
-            // A purchase is subject to withholding until the window says otherwise.
-            var sujeta = crear("chkCompraSujetaRetencion") as CheckBox;
-            if (sujeta != null) sujeta.Checked = true;
+            // A purchase is subject to withholding, and adds its voucher, until the window says otherwise.
+            foreach (var retencion in new[] { crear("chkCompraSujetaRetencion"), crear("chkAgregarRetencion") }.OfType<CheckBox>())
+                retencion.Checked = true;
             var tipo = crear("cboTipoCompraSujetaRetencion") as System.Windows.Forms.ComboBox;
             if (tipo != null) tipo.Items.AddRange(new object[] { "Total", "Parcial" });
             var descuento = crear("txtDescuento") as Control;

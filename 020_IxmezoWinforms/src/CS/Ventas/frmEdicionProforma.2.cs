@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Ixmezo.Winforms.Clases;
 
+using Ixmezo.Winforms.Controles.DataGridViewButton;
 using Ixmezo.Entidades;
 using Ixmezo.Negocio;
 using Ixmezo.Entorno;

@@ -11,11 +11,8 @@ using Ixmezo.Entorno;
 using Ixmezo.Negocio.Sistema;
 using Ixmezo.Negocio.Sistema.Validaciones;
 using Ixmezo.Winforms.Sistema;
-using Venta = Ixmezo.Negocio.Ventas.Venta;
+using Venta = Ixmezo.CS.Negocio.Ventas.Venta;
 using Ixmezo.Mensajes;
-using Productos = Ixmezo.Clases.Productos;
-using Usuarios = Ixmezo.Negocio.Sistema.Usuarios;
-using frmPasswordAdmin = Ixmezo.Winforms.Ventas.frmPasswordAdmin;
 
 namespace Ixmezo.Winforms.CS.Ventas
 {
@@ -163,94 +160,6 @@ namespace Ixmezo.Winforms.CS.Ventas
                 // The date and price list are passed along with the quantity, which lets the
                 // business layer recalculate the price for the new quantity.
                 ok = _Venta.AsignarCantidad(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId, listaDeVentaID, cantidad);
-                MostrarTotal();
-
-                return ok;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-
-            return true;
-        }
-
-        /// <summary>
-        /// Sets the number of boxes for the current row. Only the warehouse is required here, not a
-        /// price list, and the date is converted but not run through Fecha validation. A missing
-        /// warehouse returns false; an exception returns true.
-        /// </summary>
-        private bool AsignarCantidadCajas(decimal cantidadCajas)
-        {
-            try
-            {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE");
-                CultureInfo culture = new CultureInfo("es-PE");
-                culture.DateTimeFormat.DateSeparator = ("/");
-                culture.DateTimeFormat.ShortDatePattern = ("dd/MM/yyyy");
-
-                culture.DateTimeFormat.LongDatePattern = ("dd/MM/yyyy hh:mm:ss tt");
-
-                Thread.CurrentThread.CurrentCulture = culture;
-                Thread.CurrentThread.CurrentUICulture = culture;
-
-                bool ok = true;
-
-                int bodegaId = 0;
-                if (cboPuntosEmision.SelectedIndex >= 0)
-                {
-                    bodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
-                }
-                if (bodegaId <= 0)
-                {
-                    MessageBox.Show("Seleccione una bodega.");
-                    return false;
-                }
-                ok = _Venta.AsignarCantidadBultos(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId, cantidadCajas);
-                MostrarTotal();
-
-                return ok;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-
-            return true;
-        }
-
-        /// <summary>
-        /// Sets the extra loose units that go on top of full boxes. It follows the same rules as
-        /// AsignarCantidadCajas: a warehouse is required, a missing one returns false, and an
-        /// exception returns true.
-        /// </summary>
-        private bool AsignarUnidadesAdicionalesCaja(decimal unidadesAdicionalesCaja)
-        {
-            try
-            {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE");
-                CultureInfo culture = new CultureInfo("es-PE");
-                culture.DateTimeFormat.DateSeparator = ("/");
-                culture.DateTimeFormat.ShortDatePattern = ("dd/MM/yyyy");
-
-                culture.DateTimeFormat.LongDatePattern = ("dd/MM/yyyy hh:mm:ss tt");
-
-                Thread.CurrentThread.CurrentCulture = culture;
-                Thread.CurrentThread.CurrentUICulture = culture;
-
-                bool ok = true;
-
-                int bodegaId = 0;
-                if (cboPuntosEmision.SelectedIndex >= 0)
-                {
-                    bodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
-                }
-                if (bodegaId <= 0)
-                {
-                    MessageBox.Show("Seleccione una bodega.");
-                    return false;
-                }
-                ok = _Venta.AsignarUnidadesAdicionalesBulto(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId, unidadesAdicionalesCaja);
                 MostrarTotal();
 
                 return ok;
