@@ -22,13 +22,6 @@ namespace Ixmezo.Negocio.Ventas
         public int BodegaId { get; set; }
         public bool NumeracionManual = false;
 
-        /// <summary>
-        /// The base taxed at a differentiated rate and its VAT, which the screen shows beside the
-        /// taxed base; no line of a proforma is taxed at such a rate, so both stay at zero.
-        /// </summary>
-        public decimal GravadosDiferenciado { get; set; }
-        public decimal IVADiferenciado { get; set; }
-
         public List<Clases.DetalleProformaEdicion> Detalle { get { return _Detalle; } }
         public Entidades.TerceroCliente TerceroCliente { get { return _Venta.TerceroCliente; } }
 
@@ -130,26 +123,9 @@ namespace Ixmezo.Negocio.Ventas
             return EnLinea(indice, () => _Venta.AsignarCantidad(indice, fechaEmision, bodegaId, listaVentaId, cantidad));
         }
 
-        public bool AsignarCantidadBultos(int indice, System.DateTime fechaEmision, int bodegaId, decimal cantidadBultos)
-        {
-            _Venta.ListaVentaId = this.ListaVentaId;
-            return EnLinea(indice, () => _Venta.AsignarCantidadBultos(indice, fechaEmision, bodegaId, cantidadBultos));
-        }
-
-        public bool AsignarUnidadesAdicionalesBulto(int indice, System.DateTime fechaEmision, int bodegaId, decimal unidadesAdicionalesBulto)
-        {
-            _Venta.ListaVentaId = this.ListaVentaId;
-            return EnLinea(indice, () => _Venta.AsignarUnidadesAdicionalesBulto(indice, fechaEmision, bodegaId, unidadesAdicionalesBulto));
-        }
-
         public void AsignarPrecioUnitario(int indice, decimal precioUnitario)
         {
-            AsignarPrecioUnitario(indice, this.BodegaId, this.ListaVentaId, precioUnitario);
-        }
-
-        public void AsignarPrecioUnitario(int indice, int bodegaId, int listaVentaId, decimal precioUnitario)
-        {
-            EnLinea(indice, () => { _Venta.AsignarPrecioUnitario(indice, bodegaId, listaVentaId, precioUnitario); return true; });
+            EnLinea(indice, () => { _Venta.AsignarPrecioUnitario(indice, this.BodegaId, this.ListaVentaId, precioUnitario); return true; });
         }
 
         public void AsignarPrecioVenta(int indice, decimal precioVenta)
