@@ -836,6 +836,7 @@ namespace Ixmezo.Tests
                     pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
                     pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 3m });
                 });
+                Assert.Equal("CLIENTE DE PRUEBA", Control<System.Windows.Forms.Control>(pantalla, "txtNombreCliente").Text);
                 Escribir(pantalla, "txtConcepto", "Cotización");
                 using (var reloj = new System.Windows.Forms.Timer { Interval = 100 })
                 {
