@@ -164,7 +164,11 @@ namespace Ixmezo.Winforms.Ventas
 
             ToolStripMenuItem archivo = (ToolStripMenuItem)control("menuItemFile"), guardar = (ToolStripMenuItem)control("mnuGuardar");
             ToolStripItem agregarTercero = (ToolStripItem)control("mnuAgregarTercero");
-            archivo.DropDownItems.AddRange(new[] { guardar, agregarTercero });
+            foreach (ToolStripItem opcion in new[] { guardar, agregarTercero })
+            {
+                opcion.Owner.Items.Remove(opcion);
+                archivo.DropDownItems.Add(opcion);
+            }
             archivo.Text = "&Archivo";
             guardar.Text = "&Guardar";
             guardar.ShortcutKeys = Keys.F12;
