@@ -18,7 +18,7 @@ namespace Ixmezo.Winforms.Ventas
     {
         /// <summary>
         /// The line field each column of the detail grid shows, as the sale screen binds them; the
-        /// price column belongs to the grid of products found.
+        /// code, name, stock and price columns belong to the grid of products found.
         /// </summary>
         static readonly Dictionary<string, string> Campos = new Dictionary<string, string>
         {
@@ -28,7 +28,10 @@ namespace Ixmezo.Winforms.Ventas
             { "grcSubtotal", "Subtotal" }, { "grcSubtotalDescuentoPrecioVenta", "SubtotalDescuentoPrecioVenta" },
             { "grcSubtotalIVA", "SubtotalIVA" }, { "grcSubtotalPrecioVenta", "SubtotalPrecioVenta" }, { "grcTotal", "Total" },
             { "grcUnidadMedida", "NombreUnidadMedida" }, { "grcValorDescuentoPrecioVenta", "DescuentoUnitarioPrecioVenta" },
+            { "dataGridViewTextBoxColumn1", "codigo" }, { "dataGridViewTextBoxColumn3", "nombre" }, { "stockactual", "stockdisponible" },
         };
+
+        static readonly string[] ColumnasProductos = { "dataGridViewTextBoxColumn1", "dataGridViewTextBoxColumn3", "stockactual", "grcPrecio" };
 
         internal static void Crear(Form pantalla)
         {
@@ -49,7 +52,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     columna.Name = campo.Name;
                     if (Campos.TryGetValue(campo.Name, out string propiedad)) columna.DataPropertyName = propiedad;
-                    (control(campo.Name == "grcPrecio" ? "grdProductos" : "grdDetalle") as DataGridView)?.Columns.Add(columna);
+                    (control(ColumnasProductos.Contains(campo.Name) ? "grdProductos" : "grdDetalle") as DataGridView)?.Columns.Add(columna);
                 }
                 else if (valor is ToolStripItem item)
                 {
