@@ -974,18 +974,22 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// <summary>
         /// The non-deductible purchase of cost or expense (menu "Factura de Costo o Gasto No
         /// Deducible") saves the supplier's invoice as an expense with its total and its payable,
-        /// once it has offered the payment voucher.
+        /// once it has offered the payment voucher, filed and numbered at the emission point of
+        /// non-deductible purchases.
         /// </summary>
         [Fact]
         public void LaPantallaDeGastoNoDeducibleGuardaLaFacturaComoGastoConSuCuentaPorPagar()
         {
-            Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
-            using (pantalla)
-                Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7601"));
-            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7601'"))).Single();
-            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
-            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+            EnElPuntoDeEmisionDeLasNoDeducibles(50, () =>
+            {
+                Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+                using (pantalla)
+                    Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7601"));
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7601'"))).Single();
+                Assert.Equal(new object[] { "S", Proveedor, 11.50M, 2, "001002", 51 }, new object[] { compra.Gasto, compra.TerceroId, compra.Total, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+                Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+            });
         }
 
         /// <summary>
@@ -1012,59 +1016,48 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// <summary>
         /// The non-deductible purchase screen, opened on an invoice as its menu row opens it, saves
         /// through its payment window the supplier's invoice on credit, with the goods in stock and
-        /// the payable of its total.
+        /// the payable of its total, filed and numbered at the emission point the company keeps for
+        /// non-deductible purchases.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraNoDeducibleGuardaLaFacturaConSuStockYSuCuentaPorPagar()
         {
-            decimal stock = Stock(Gravado);
-            Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
-            List<string> mensajes;
-            using (pantalla)
+            EnElPuntoDeEmisionDeLasNoDeducibles(40, () =>
             {
-                Control<System.Windows.Forms.ComboBox>(pantalla, "cboFormasPago").SelectedValue = Credito;
-                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
-                    llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
-            }
-            Assert.Equal(new[] { "¿Desea guardar este documento?" }, mensajes);
-            int compraId = Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"));
-            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
-            Assert.Equal(new object[] { Proveedor, "5101", 57.50M }, new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total });
-            Assert.Equal(stock + 10, Stock(Gravado));
-            Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
+                decimal stock = Stock(Gravado);
+                Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
+                List<string> mensajes;
+                using (pantalla)
+                {
+                    Control<System.Windows.Forms.ComboBox>(pantalla, "cboFormasPago").SelectedValue = Credito;
+                    mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
+                        llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
+                }
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, mensajes);
+                int compraId = Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"));
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
+                Assert.Equal(new object[] { Proveedor, "5101", 57.50M, 2, "001002", 41 }, new object[] { compra.TerceroId, compra.NumeroReferencia, compra.Total, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+                Assert.Equal(stock + 10, Stock(Gravado));
+                Assert.Equal(57.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compraId).Single().Total);
+            });
         }
 
         /// <summary>
-        /// What makes a purchase non-deductible is where it is filed: the inventory and the expense
-        /// screens move it from the user's emission point to the one the company keeps for
-        /// non-deductible purchases, whose numbering the purchase takes.
+        /// Runs a test of the non-deductible screens with the emission point the company keeps for
+        /// non-deductible purchases apart from the user's: point 2, its numbering at the number given.
         /// </summary>
-        [Fact]
-        public void UnaCompraNoDeducibleSeNumeraEnElPuntoDeEmisionDeLasNoDeducibles()
+        static void EnElPuntoDeEmisionDeLasNoDeducibles(int numero, Action prueba)
         {
             Ejecutar(@"REPLACE INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'NO DEDUCIBLES', '002', 'N');
 INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion)
-  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 40, CURDATE(), CURDATE() FROM Documento;
+  SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', " + numero + @", CURDATE(), CURDATE() FROM Documento;
 UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             int puntoEmision = Variables.Parametros.Punto_Emision_Compras_No_Deducibles;
             Variables.Parametros.Punto_Emision_Compras_No_Deducibles = 2;
             try
             {
-                Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible pantalla = null;
-                Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
-                using (pantalla)
-                    GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5102", null,
-                        llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
-                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
-                Assert.Equal(new object[] { "5102", 2, "001002", 41 }, new object[] { compra.NumeroReferencia, compra.PuntoEmisionId, compra.Serie, compra.Numero });
-
-                Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible gasto = null;
-                Assert.Empty(SistemaSeguridadTests.Responder(() => { gasto = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); gasto.Show(); }));
-                using (gasto)
-                    GuardarGastoEnPantalla(gasto, "7602");
-                compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7602'"))).Single();
-                Assert.Equal(new object[] { 2, "001002", 42 }, new object[] { compra.PuntoEmisionId, compra.Serie, compra.Numero });
+                prueba();
             }
             finally
             {
@@ -1425,20 +1418,22 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         {
             string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xml");
             File.WriteAllText(archivo, "<compras><compra><CodigoTercero>001</CodigoTercero><Identificacion>0991000003001</Identificacion><SerieReferencia>001003</SerieReferencia>" +
-                "<NumeroReferencia>9501</NumeroReferencia><AutorizacionReferencia>1234567890</AutorizacionReferencia><FechaEmision>" +
+                "<NumeroReferencia>9511</NumeroReferencia><AutorizacionReferencia>1234567890</AutorizacionReferencia><FechaEmision>" +
                 Ayer.ToString("yyyy-MM-dd") + "T00:00:00</FechaEmision><Subtotal>100</Subtotal><IVA>15</IVA><Total>115</Total></compra></compras>");
             Form pantalla = null;
             List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11044).Formulario + ", IxmezoWinforms")));
-            pantalla.Show();
-            avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+            using (pantalla)
             {
-                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
-                Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
-            }));
-            pantalla.Dispose();
+                pantalla.Show();
+                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                }));
+            }
             Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
 
-            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001003", "9501").SingleOrDefault();
+            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001003", "9511").SingleOrDefault();
             Assert.True(guardada?.Total == 115.00M, string.Join(" | ", avisos));
             Assert.Equal("S|100.00|15.00", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.IVA.ToString("0.00"));
             Assert.Equal(115.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
@@ -1471,13 +1466,15 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
             var opcion = Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11045);
             Form pantalla = null;
             List<string> avisos = SistemaSeguridadTests.Responder(() => pantalla = (Form)Activator.CreateInstance(Type.GetType(opcion.Formulario + ", IxmezoWinforms"), Constantes.TIPO_ARCHIVO.XLS));
-            pantalla.Show();
-            avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+            using (pantalla)
             {
-                pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
-                Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
-            }));
-            pantalla.Dispose();
+                pantalla.Show();
+                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                }));
+            }
 
             Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(10, 1, "001004", "9601").SingleOrDefault();
             Assert.True(guardada?.Total == 67.50M, string.Join(" | ", avisos));
