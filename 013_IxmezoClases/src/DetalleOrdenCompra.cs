@@ -8,8 +8,7 @@ namespace Ixmezo.Clases
     public class DetalleOrdenCompra
     {
         /// <summary>
-        /// Starts with a new Producto so the code and name getters do not throw before a product is
-        /// assigned.
+        /// Starts with a new Producto so it is never null before a product is assigned.
         /// </summary>
         Producto _Producto = new Producto();
         string _CodigoProducto;

@@ -21,8 +21,8 @@ namespace Ixmezo.Negocio.Compras
         public static DetalleCompraPorTransformacionProducto Get() { return Singleton<DetalleCompraPorTransformacionProducto>.Instancia; }
 
         /// <summary>
-        /// The whole sequence runs inside one transaction. It is confirmed only after the link, the
-        /// checks and all cost updates have completed.
+        /// The sequence runs inside one transaction. It is confirmed only after the link, the checks
+        /// and the inventory cost updates have completed; the transformation's total follows it.
         /// </summary>
         public void Agregar(int _detalleCompraId, int numeroTransformacion, decimal cantidad)
         {

@@ -659,8 +659,8 @@ namespace Ixmezo.Winforms.Compras
                     {
                         cupoProveedores = Ixmezo.Negocio.Compras.Compras.Get().VerificarCupoCompra(this._Compra);
                         string mensaje = "";
-                        // One company identification is routed to the ZON business layer for the
-                        // informative quota check; every other company uses the general one.
+                        // One company identification has a branch of its own; both run the general
+                        // informative quota check.
                         if (Ixmezo.Entorno.Variables.Empresa.Identificacion.Equals("1790000000001"))
                         {
                             mensaje = Ixmezo.Negocio.Compras.Compras.Get().ValidacionInformativaCupoProveedores(this._Compra, ref cupoDisponible);

@@ -552,7 +552,7 @@ namespace Ixmezo.Winforms.Compras
 					{
 						mensajeCupoMaximo = Ixmezo.Negocio.Compras.Compras.Get().VerificarCupoCompra(_Compra);
                         String validacionCupo = "";
-                        // This company identification has its own limit check.
+                        // This company identification has a branch of its own; both run the general limit check.
                         if (Variables.Empresa.Identificacion.Equals("1291761891001")) {
                             validacionCupo = Ixmezo.Negocio.Compras.Compras.Get().ValidacionInformativaCupoProveedores(_Compra, ref cupo);
                         }

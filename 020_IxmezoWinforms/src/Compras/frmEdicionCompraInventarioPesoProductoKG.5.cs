@@ -540,8 +540,8 @@ namespace Ixmezo.Winforms.Compras
                 // This needs a current row in grdDetalle. CurrentRow.Index picks the detail line
                 // the ticket and price belong to.
                 var peso = (PesoBascula)form.ValReturn;
-                // The ticket is added to the selected detail row before the net weight and
-                // hundredweight checks below. A rejected ticket is therefore already attached, but
+                // The ticket is passed to the selected detail row before the net weight and
+                // hundredweight checks below. The purchase leaves a rejected ticket out, and
                 // the early return skips the grid refresh and the price, reference and quantity
                 // fill.
                 _Compra.AgregarPesoBascula(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), peso, form.AsignarSujeto);

@@ -208,7 +208,7 @@ namespace Ixmezo.Winforms.Sistema
                 // The grid's check-box column binds to "Seclccionado" by name, so this column must
                 // exist before the DataSource is set; it also requires the loaded data to contain
                 // a table named "compra", which XML files must supply themselves while the Excel
-                // path names it on Fill.
+                // path names it itself.
                 workColumn = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(int));
                 workColumn.AllowDBNull = true;
                 workColumn.Unique = false;

@@ -759,7 +759,7 @@ namespace Ixmezo.Negocio.Ventas
                 // Stock is returned only when at least one saved line is physical and
                 // RecibirProductos is set. BodegaId is replaced by the invoice's warehouse first,
                 // so the goods go back to where they were sold from, not to the warehouse chosen
-                // on the note.
+                // on the note. A note on a liquidation keeps its own warehouse.
                 if (existeInventario && notaCreditoVenta.RecibirProductos)
                 {
                     if (!liquidacion) notaCreditoVenta.BodegaId = Ixmezo.Negocio.Ventas.Ventas.Get().ObtenerBodegaId(ventas[0].VentaId);
