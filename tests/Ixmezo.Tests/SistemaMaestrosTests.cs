@@ -378,20 +378,12 @@ namespace Ixmezo.Tests
             {
                 var pestanas = Control<TabControl>(maestro, "tabProducto");
                 pestanas.SelectedTab = Control<TabPage>(maestro, "tabComponentesKit");
-                using (var dialogo = new Timer { Interval = 50 })
+                SistemaSeguridadTests.Responder(() => Pulsar(maestro, "btnAgregarComponenteKit"), (Ixmezo.Winforms.Sistema.frmEdicionComponenteKit componente) =>
                 {
-                    dialogo.Tick += (o, e) =>
-                    {
-                        Form componente = Application.OpenForms.OfType<Ixmezo.Winforms.Sistema.frmEdicionComponenteKit>().FirstOrDefault();
-                        if (componente == null) return;
-                        dialogo.Stop();
-                        Control<TextBox>(componente, "txtCodigo").Text = "P-KIT-C";
-                        Control<TextBox>(componente, "txtCantidad").Text = "2";
-                        Control<Button>(componente, "btnAceptar").PerformClick();
-                    };
-                    dialogo.Start();
-                    Pulsar(maestro, "btnAgregarComponenteKit");
-                }
+                    Control<TextBox>(componente, "txtCodigo").Text = "P-KIT-C";
+                    Control<TextBox>(componente, "txtCantidad").Text = "2";
+                    Control<Button>(componente, "btnAceptar").PerformClick();
+                });
                 pestanas.SelectedTab = Control<TabPage>(maestro, "tabGeneral");
                 Control<ComboBox>(maestro, "cboKit").SelectedValue = "S";
             });
