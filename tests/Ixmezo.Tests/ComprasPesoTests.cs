@@ -132,13 +132,16 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeCompraNoDeduciblePorPesoLaArchivaEnSuPuntoDeEmision()
         {
-            decimal stock = Stock(Exento);
-            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10,
-                Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>("7723", null));
-            Assert.Equal("930.00|0.45", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
-            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
-            Assert.Equal(new object[] { Ixmezo.Entorno.Variables.Parametros.Punto_Emision_Compras_No_Deducibles, 418.50M }, new object[] { compra.PuntoEmisionId, compra.Total });
-            Assert.Equal(stock + 930, Stock(Exento));
+            EnElPuntoDeEmisionDeLasNoDeducibles(60, () =>
+            {
+                decimal stock = Stock(Exento);
+                int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10,
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>("7723", null));
+                Assert.Equal("930.00|0.45", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();
+                Assert.Equal(new object[] { 2, "001002", 61, 418.50M }, new object[] { compra.PuntoEmisionId, compra.Serie, compra.Numero, compra.Total });
+                Assert.Equal(stock + 930, Stock(Exento));
+            });
         }
 
         /// <summary>
