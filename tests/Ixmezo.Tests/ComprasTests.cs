@@ -1122,7 +1122,7 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
                 Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA PRESUNTIVA DE PRUEBA";
                 Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "999999";
-                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7601";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7801";
                 Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "9999999999";
                 List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
                 lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 8.00M, Haber = 0.00M });
