@@ -933,6 +933,30 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// A sales note of a supplier typed in the same screen opened on its document (59, menu "Nota de
+        /// Venta con Inventario"), without
+        /// a withholding, is paid in the payment window under the voucher kind of a sales note, and
+        /// saved with its stock.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraGuardaLaNotaDeVentaConSuTipoDeComprobante()
+        {
+            decimal stock = Stock(Gravado);
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventario pantalla = null;
+            List<string> mensajes;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionCompraInventario)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11017).Formulario + ", IxmezoWinforms"), 59, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Control<CheckBox>(pantalla, "chkAgregarRetencion").Checked = false;
+                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "3151", null, llamar => llamar("AsignarCantidad", new object[] { 10m }));
+            }
+            object compraId = Valor("SELECT MAX(CompraId) FROM Compra WHERE DocumentoId = 59 AND NumeroReferencia = '3151'");
+            Assert.True(compraId != null && compraId != DBNull.Value, string.Join(" | ", mensajes));
+            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(compraId)).Single();
+            Assert.Equal(new object[] { 2, Proveedor, stock + 10 }, new object[] { compra.TipoComprobanteId, compra.TerceroId, Stock(Gravado) });
+        }
+
+        /// <summary>
         /// The purchase of cost or expense (menu "Factura de Costo o Gasto") takes the supplier, the
         /// taxed amount typed with its VAT and the account lines typed in its grid: it is stored as an
         /// expense with its total, a payable of that total and a journal entry of its lines, balanced

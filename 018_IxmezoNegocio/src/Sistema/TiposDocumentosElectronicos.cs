@@ -7,6 +7,7 @@ namespace Ixmezo.Negocio.Sistema
     public enum TiposDocumentosElectronicos
     {
         Factura_de_Compra = 1,
+        Nota_de_Venta = 2,
         Liquidación_de_Compra = 3,
         Nota_de_Crédito = 4,
         Nota_Débito = 5,

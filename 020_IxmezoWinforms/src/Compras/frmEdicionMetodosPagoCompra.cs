@@ -297,9 +297,9 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Loads only the electronic voucher types that fit the current document: three for a
-        /// supplier invoice (invoice, debit note, credit note) and one each for a purchase
-        /// settlement or a withholding voucher. Any other document leaves the combo empty.
+        /// Loads only the voucher types that fit the current document: three for a supplier
+        /// invoice (invoice, debit note, credit note) and one each for a purchase settlement, a
+        /// sales note or a withholding voucher.
         /// </summary>
         private void ConsultarTiposComprobante()
         {
@@ -319,6 +319,11 @@ namespace Ixmezo.Winforms.Compras
                 if (_Compra.DocumentoId == (int)Documentos.Liquidacion_Compra)
                 {
                     TiposComprobante.Add(Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido((int)TiposDocumentosElectronicos.Liquidación_de_Compra)[0]);
+                }
+
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
+                {
+                    TiposComprobante.Add(Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido((int)TiposDocumentosElectronicos.Nota_de_Venta)[0]);
                 }
 
                 if (_Compra.DocumentoId == (int)Documentos.RetencionImpuesto)
@@ -355,6 +360,11 @@ namespace Ixmezo.Winforms.Compras
             if (_Compra.DocumentoId == (int)Documentos.Liquidacion_Compra)
             {
                 _Compra.AsignarTipoComprobante((int)TiposDocumentosElectronicos.Liquidación_de_Compra);
+            }
+
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
+            {
+                _Compra.AsignarTipoComprobante((int)TiposDocumentosElectronicos.Nota_de_Venta);
             }
             cboTiposComprobante.SelectedValue = _Compra.TipoComprobanteId;
         }
