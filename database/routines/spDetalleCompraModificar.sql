@@ -9,7 +9,7 @@ BEGIN
     WHERE ic.CompraId = _CompraId;
     UPDATE DetalleCompra SET Cantidad = _Cantidad, PrecioUnitario = _PrecioUnitario, CostoUnitario = _CostoUnitario, PorcentajeDescuento = _PorcentajeDescuento,
            DescuentoUnitario = _DescuentoUnitario, Subtotal = _Subtotal, SubtotalDescuento = _SubtotalDescuento, SubtotalNeto = _SubtotalNeto,
-           SubtotalIVA = ROUND(_SubtotalNeto * PorcentajeIVA / 100, 2), IVAUnitario = IF(_Cantidad <> 0, ROUND(_SubtotalNeto * PorcentajeIVA / 100, 2) / _Cantidad, 0), Total = _Total
+           SubtotalIVA = ROUND(_SubtotalNeto * PorcentajeIVA / 100, 2), IVAUnitario = IF(_Cantidad <> 0, SubtotalIVA / _Cantidad, 0), Total = _Total
     WHERE DetalleCompraId = _DetalleCompraId;
     UPDATE DetallePesoCompra SET Recargo = _Recargo WHERE DetalleCompraId = _DetalleCompraId;
     CALL spComprasTotalizar(_CompraId);
