@@ -313,6 +313,72 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// Types a value into a cell of a grid and presses Enter, as the user does; the message
+        /// boxes raised are returned.
+        /// </summary>
+        static List<string> Teclear(DataGridView grilla, int fila, string columna, string texto)
+        {
+            return Mensajes(() =>
+            {
+                grilla.Focus();
+                grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
+                grilla.BeginEdit(true);
+                grilla.EditingControl.Text = texto;
+                grilla.EndEdit();
+            });
+        }
+
+        /// <summary>
+        /// A journal voucher typed into its grid from the menu: each account typed matches two,
+        /// picked from the list it opens; refused while its debits and credits differ, saved once
+        /// they match, and posted from the list of vouchers not posted. (A typed code that matches
+        /// one account alone resets the grid inside its validation, which Mono's grid repeats
+        /// without end: the two-match path avoids it.)
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioTecleadoSeRechazaDescuadradoYSeGuardaYMayoriza()
+        {
+            decimal caja = Cuenta(Caja).Balance;
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                DataGridView grilla = Campo<DataGridView>(diario, "grdDetalle");
+                Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
+                Assert.Empty(Teclear(grilla, 0, "grcDebe", "30"));
+                Elegir(diario, Teclear(grilla, 1, "grcNombre", "CA"), "CAPITAL");
+                Assert.Empty(Teclear(grilla, 1, "grcHaber", "25"));
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO TECLEADO";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-TECLEADO";
+                Assert.Contains("deben ser iguales", string.Join("|", Guardar(diario, "mnuGuardar")));
+                Assert.Empty(Teclear(grilla, 1, "grcHaber", "30"));
+                Assert.Equal(new[] { "¿Desea guardar este comprobante?" }, Guardar(diario, "mnuGuardar"));
+            }
+            int libroDiarioId = Convert.ToInt32(Valor("SELECT LibroDiarioId FROM LibroDiario WHERE Referencia = 'REF-TECLEADO'"));
+            List<Ixmezo.Clases.DetalleLibroDiario> lineas = DetalleLibroDiario.Get().Consultar(libroDiarioId);
+            Assert.Equal(new[] { Caja, Capital }, lineas.Select(d => d.CuentaContableId));
+            Assert.Equal(new[] { 30.00M, 30.00M }, new[] { lineas[0].Debe, lineas[1].Haber });
+            using (Form mayorizar = Opcion(14913))
+            {
+                Assert.Empty(Pulsar(mayorizar, "btnGenerar"));
+                Campo<List<Ixmezo.Clases.ComprobantesLibroDiario>>(mayorizar, "_LibroDiario").ForEach(c => c.Seleccionado = c.LibroDiarioId == libroDiarioId);
+                Assert.Contains("satisfactoriamente", string.Join("|", Pulsar(mayorizar, "btnGuardar")));
+            }
+            Assert.Equal(caja + 30.00M, Cuenta(Caja).Balance);
+        }
+
+        /// <summary>
+        /// In the list of accounts a typed text opened, the account named is chosen with Enter.
+        /// </summary>
+        static void Elegir(Form diario, List<string> mensajes, string nombre)
+        {
+            Assert.Empty(mensajes);
+            DataGridView cuentas = Campo<DataGridView>(diario, "grdCuentas");
+            Assert.True(cuentas.Visible);
+            cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.CuentaContable)f.DataBoundItem).Nombre == nombre).Cells[0];
+            Assert.Empty(Mensajes(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cuentas, new object[] { new KeyEventArgs(Keys.Enter) })));
+        }
+
+        /// <summary>
         /// A stored journal voucher opened for editing, as the list of issued vouchers opens it,
         /// keeps its number and takes the new concept and amounts of its lines.
         /// </summary>

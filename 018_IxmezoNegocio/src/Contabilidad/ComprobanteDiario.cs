@@ -203,7 +203,7 @@ namespace Ixmezo.Negocio.Contabilidad
         {
             try
             {
-                string genero = GeneroCuentaContable.Detalle.ToString();
+                string genero = nameof(GeneroCuentaContable.Detalle);
                 if (tipoBusqueda == 1)
                 {
                     return Ixmezo.Datos.Async.Sistema.CuentasContables.Get().ConsultarPorCodigo(valor + "%", genero);
