@@ -375,7 +375,52 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             DataGridView cuentas = Campo<DataGridView>(diario, "grdCuentas");
             Assert.True(cuentas.Visible);
             cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.CuentaContable)f.DataBoundItem).Nombre == nombre).Cells[0];
-            Assert.Empty(Mensajes(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cuentas, new object[] { new KeyEventArgs(Keys.Enter) })));
+            Assert.Empty(Tecla(cuentas, Keys.Enter));
+        }
+
+        /// <summary>
+        /// Presses a key on a control; the message boxes raised are returned.
+        /// </summary>
+        static List<string> Tecla(Control control, Keys tecla)
+        {
+            return Mensajes(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(tecla) }));
+        }
+
+        /// <summary>
+        /// A cash disbursement from its menu option pays both payables of its supplier when its
+        /// payment is entered before they are ticked: the one ticked takes its balance, and "Marcar
+        /// todos" shares the rest out to the other.
+        /// </summary>
+        [Fact]
+        public void ElEgresoPagaLasCuentasQueSeMarcanDespuesDelPago()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (7, '007', '0917000007001', 'PROVEEDOR DE DOS FACTURAS', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (7, 7, 21);
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero,
+  Monto, Saldo, Total, Concepto, Referencia) VALUES (71, 15, 31, 7, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 71, 40, 40, 40, 'PRIMERA', '001001-71'),
+  (72, 15, 31, 7, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 72, 60, 60, 60, 'SEGUNDA', '001001-72');");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                Campo<Control>(egreso, "txtIdentificacion").Text = "0917000007001";
+                Assert.Empty(Tecla(Campo<Control>(egreso, "txtIdentificacion"), Keys.Enter));
+                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 100.00M, "PAGO DE DOS FACTURAS", "");
+                Campo<TabControl>(egreso, "tabControlCuentas").SelectedTab = Campo<TabPage>(egreso, "tabFacturasDebitos");
+                DataGridView debitos = Campo<DataGridView>(egreso, "grdDetalleDebitos");
+                int fila = comprobante.Debitos.FindIndex(d => d.CuentaPorPagarId == 72);
+                debitos.CurrentCell = debitos.Rows[fila].Cells["grcSeleccionado"];
+                Assert.Empty(Mensajes(() => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, fila) })));
+                Assert.Equal(new[] { 60.00M, 0.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                Assert.Empty(Pulsar(egreso, "btnMarcarTodos"));
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                cancelacion.AsignarMonto(0, 100.00M, 0.00M);
+                cancelacion.Detalle[0].Seleccionado = true;
+                Campo<Control>(egreso, "txtConcepto").Text = "PAGO DE DOS FACTURAS";
+                Assert.Empty(Guardar(egreso, "mnuGuardar"));
+            }
+            Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorPagar WHERE TerceroId = 7")));
         }
 
         /// <summary>

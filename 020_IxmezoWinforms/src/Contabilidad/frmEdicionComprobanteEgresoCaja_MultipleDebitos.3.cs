@@ -129,8 +129,8 @@ namespace Ixmezo.Winforms.Contabilidad
             }
         }
         /// <summary>
-        /// Selecting every debit does not change any Pago amounts. The totals come from
-        /// CalcularTotalDebitosSeleccionados, which decides how the selection is counted.
+        /// Selecting every debit shares the payments out again among the debits selected, before
+        /// the totals are shown.
         /// </summary>
         private void MarcarTodos()
         {
@@ -139,7 +139,8 @@ namespace Ixmezo.Winforms.Contabilidad
                 RAR.Seleccionado = true;
             }
 
-            MostrarTotalDebitosSeleccionados();
+            _Egreso.CalcularPagosDebitos();
+            MostrarTotales();
         }
         private void DesmarcarTodos()
         {
@@ -148,7 +149,8 @@ namespace Ixmezo.Winforms.Contabilidad
                 RCP.Seleccionado = false;
             }
 
-            MostrarTotalDebitosSeleccionados();
+            _Egreso.CalcularPagosDebitos();
+            MostrarTotales();
         }
         private void SettingGuardarPagar(int orden)
         {
@@ -251,7 +253,13 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
-                
+                // A debit ticked or unticked takes its share of the payments already entered.
+                if (e.RowIndex >= 0 && grdDetalleDebitos.Columns[e.ColumnIndex] == grcSeleccionado)
+                {
+                    grdDetalleDebitos.EndEdit();
+                    _Egreso.CalcularPagosDebitos();
+                    MostrarTotales();
+                }
             }
             catch (Exception ex)
             {

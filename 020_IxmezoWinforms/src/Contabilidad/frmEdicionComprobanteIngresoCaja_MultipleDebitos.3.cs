@@ -155,6 +155,13 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
+                // A debit ticked or unticked takes its share of the payments already entered.
+                if (e.RowIndex >= 0 && this.grdDetalleDebitos.Columns[e.ColumnIndex] == this.grcSeleccionado)
+                {
+                    this.grdDetalleDebitos.EndEdit();
+                    _Ingreso.CalcularPagosDebitos();
+                    MostrarTotales();
+                }
             }
             catch (Exception ex)
             {
