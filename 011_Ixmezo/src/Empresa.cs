@@ -324,6 +324,7 @@ namespace Ixmezo
 
                     MainForm main = new MainForm();
                     main.LoadMenuPrincipal();
+                    main.SettingPOS();
 
                     Hide();
                     main.Show();

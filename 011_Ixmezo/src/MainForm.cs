@@ -250,6 +250,7 @@ namespace Ixmezo
 				{
 					toolBar.Visible    = false;
 					toolBarCaja.Visible = true;
+					ConfigurarMenuTurno(Variables.PuntoVenta.PuntoVentaId);
 				}
 			}
 			catch (Exception ex)
@@ -1091,6 +1092,8 @@ namespace Ixmezo
 		{
 			try
 			{
+				Negocio.Ventas.TurnosVenta.Get().Cerrar();
+				ConfigurarMenuTurno(Variables.PuntoVenta.PuntoVentaId);
 			}
 			catch (Exception ex)
 			{
@@ -1102,6 +1105,8 @@ namespace Ixmezo
 		{
 			try
 			{
+				frmCierreCaja f = new frmCierreCaja();
+				f.ShowDialog();
 			}
 			catch (Exception ex)
 			{
@@ -1128,6 +1133,8 @@ namespace Ixmezo
 		{
 			try
 			{
+				frmConsultaComprobantesCierreCaja f = new frmConsultaComprobantesCierreCaja();
+				f.Show(dockPanel);
 			}
 			catch (Exception ex)
 			{

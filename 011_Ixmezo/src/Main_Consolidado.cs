@@ -174,6 +174,7 @@ namespace Ixmezo
                     if (Variables.Usuario.PerfilId != 1 && Variables.Usuario.PerfilId != 2) {
                         toolBar.Visible = false;
                         toolBarCaja.Visible = true;
+                        ConfigurarMenuTurno(Variables.PuntoVenta.PuntoVentaId);
                     }
                 }
             } catch (Exception ex) {
@@ -1255,6 +1256,8 @@ namespace Ixmezo
         {
             try
             {
+                Negocio.Ventas.TurnosVenta.Get().Cerrar();
+                this.ConfigurarMenuTurno(Variables.PuntoVenta.PuntoVentaId);
             }
             catch (Exception ex)
             {
@@ -1271,6 +1274,8 @@ namespace Ixmezo
         {
             try
             {
+                frmCierreCaja frm = new frmCierreCaja();
+                frm.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -1306,6 +1311,8 @@ namespace Ixmezo
         {
             try
             {
+                frmConsultaComprobantesCierreCaja frm = new frmConsultaComprobantesCierreCaja();
+                frm.Show(dockPanel);
             }
             catch (Exception ex)
             {

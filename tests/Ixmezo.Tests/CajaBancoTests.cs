@@ -291,6 +291,47 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// A cashier signing in at the seeded point of sale gets the cash toolbar of the main
+        /// window, from which a shift is opened, the cash counted and the shift closed; the list of
+        /// shifts of the day shows it closed.
+        /// </summary>
+        [Fact]
+        public void ElCajeroAbreCuentaYCierraSuTurnoQueSeLista()
+        {
+            Ejecutar("REPLACE INTO Perfil (PerfilId, Codigo, Nombre) VALUES (3, '003', 'CAJERO'); REPLACE INTO Modulo_Perfil (Modulo_PerfilId, ModuloId, PerfilId, EstablecimientoId) VALUES (300, 2, 3, 1); UPDATE Usuario SET PerfilId = 3;");
+            Variables.VersionAplicacion = new Version("0.0.0.0");
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            int turnoVentaId;
+            try
+            {
+                MainForm main = InicioTests.Entrar();
+                Func<string, ToolStripItem> boton = nombre => (ToolStripItem)typeof(MainForm).GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                Assert.True(boton("mnuAbrirTurno").Enabled && !boton("mnuCerrarTurno").Enabled);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => boton("mnuAbrirTurno").PerformClick(),
+                    (Action<frmAperturaTurnoVenta>)(apertura => Campo<Button>(apertura, "btnAbrir").PerformClick())));
+                turnoVentaId = Variables.TurnoVenta.TurnoVentaId;
+                Assert.Contains("registrado", string.Join("|", SistemaSeguridadTests.Responder(() => boton("mnuArqueoCaja").PerformClick(), (Action<frmCierreCaja>)(arqueo =>
+                {
+                    Campo<List<Ixmezo.Clases.DetalleValoresFisicosCierreCaja>>(arqueo, "_Valores").Single(v => v.Nombre == "BILLETE 5").Cantidad = 2;
+                    Campo<Button>(arqueo, "btnCerrarCaja").PerformClick();
+                }))));
+                Assert.Empty(SistemaSeguridadTests.Responder(() => boton("mnuCerrarTurno").PerformClick()));
+                Assert.True(boton("mnuAbrirTurno").Enabled && !boton("mnuCerrarTurno").Enabled);
+            }
+            finally
+            {
+                Ejecutar("UPDATE Usuario SET PerfilId = 1;");
+                SistemaSeguridadTests.Responder(() => Application.OpenForms.Cast<Form>().ToList().ForEach(ventana => ventana.Dispose()), (Action<Form>)(ventana => { }));
+            }
+            Assert.Equal(10.00M, Convert.ToDecimal(Valor("SELECT MontoValoresFisicos FROM CierreCaja ORDER BY CierreCajaId DESC LIMIT 1")));
+            using (Form turnos = Opcion(12030))
+            {
+                Assert.Empty(Pulsar(turnos, "btnGenerar"));
+                Assert.Equal("CERRADO", Campo<List<Ixmezo.Clases.ConsultaTurnosVenta>>(turnos, "_Detalle").Single(t => t.TurnoVentaId == turnoVentaId).Estado);
+            }
+        }
+
+        /// <summary>
         /// A journal voucher entered from its menu option is stored with its lines once its debits
         /// and credits are equal; its printout opens after it.
         /// </summary>

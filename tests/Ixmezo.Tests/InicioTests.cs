@@ -57,7 +57,7 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>Login (internal to the executable) with the server, port, user and password typed.</summary>
-        static Form Login(string password)
+        internal static Form Login(string password)
         {
             var login = (Form)Activator.CreateInstance(typeof(MainForm).Assembly.GetType("Ixmezo.Login"), true);
             login.Show();
@@ -69,7 +69,7 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>Empresa, opened by Login for the seeded user.</summary>
-        static Form ElegirEmpresa()
+        internal static Form ElegirEmpresa()
         {
             Form login = Login("admin");
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(login, "btnAceptar").PerformClick()));
@@ -79,7 +79,7 @@ namespace Ixmezo.Tests
             return empresa;
         }
 
-        static MainForm Entrar()
+        internal static MainForm Entrar()
         {
             Form empresa = ElegirEmpresa();
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));

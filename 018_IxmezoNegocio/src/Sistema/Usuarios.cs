@@ -125,6 +125,12 @@ namespace Ixmezo.Negocio.Sistema
                 }
                 Variables.MetodoValoracionInventario = MetodosValoracionInventario.Get().ConsultarMetodoActual(ejercicio);
                 Variables.PuntoVenta = PuntosVenta.Get().ConsultarParaSesion(establecimientoId);
+                // A session at a point of sale works as one (the cash toolbar of the main window),
+                // in the shift its point of sale left open.
+                Variables.POS = Variables.PuntoVenta.PuntoVentaId > 0;
+                List<Ixmezo.Entidades.TurnoVenta> turnos = Ixmezo.Datos.Async.Ventas.TurnosVenta.Get().ConsultarUltimoTurnoAbierto(Variables.PuntoVenta.PuntoVentaId);
+                Variables.TurnoVentaAbierto = turnos.Count > 0;
+                Variables.TurnoVenta = turnos.Count > 0 ? turnos[0] : new Ixmezo.Entidades.TurnoVenta();
                 List<Ixmezo.Entidades.Bodega_Usuario> bodegas = Ixmezo.Datos.Sistema.BodegaPorUsuario.Get().ConsultarPorUsuario(establecimientoId, Variables.Usuario.UsuarioId);
                 if (bodegas.Count > 0)
                 {

@@ -51,5 +51,55 @@ namespace Ixmezo.Negocio.Ventas
                 throw new NegocioException(ex.Message);
             }
         }
+
+        /// <summary>
+        /// Closes the session's shift now; its point of sale may then open the next.
+        /// </summary>
+        public void Cerrar()
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.TurnosVenta.Get().ModificarEstado(Variables.TurnoVenta.TurnoVentaId, "CERRADO", "");
+                Variables.TurnoVenta = new Entidades.TurnoVenta();
+                Variables.TurnoVentaAbierto = false;
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The shifts begun between two dates, of one point of sale, user and state, or of all of
+        /// them (0, "Todos").
+        /// </summary>
+        public List<Ixmezo.Clases.ConsultaTurnosVenta> Consultar(DateTime fechaDesde, DateTime fechaHasta, int puntoVentaId, int usuarioId, string estado)
+        {
+            try
+            {
+                Ixmezo.Datos.Async.Ventas.TurnosVenta datos = Ixmezo.Datos.Async.Ventas.TurnosVenta.Get();
+                bool todos = estado == "Todos";
+                if (puntoVentaId > 0 && usuarioId > 0)
+                {
+                    return todos ? datos.ConsultarPorFechaPorPuntoVentaPorUsuario(fechaDesde, fechaHasta, puntoVentaId, usuarioId)
+                        : datos.ConsultarPorFechaPorPuntoVentaPorUsuarioPorEstado(fechaDesde, fechaHasta, puntoVentaId, usuarioId, estado);
+                }
+                if (puntoVentaId > 0)
+                {
+                    return todos ? datos.ConsultarPorFechaPorPuntoVenta(fechaDesde, fechaHasta, puntoVentaId)
+                        : datos.ConsultarPorFechaPorPuntoVentaPorEstado(fechaDesde, fechaHasta, puntoVentaId, estado);
+                }
+                if (usuarioId > 0)
+                {
+                    return todos ? datos.ConsultarPorFechaPorUsuario(fechaDesde, fechaHasta, usuarioId)
+                        : datos.ConsultarPorFechaPorUsuarioPorEstado(fechaDesde, fechaHasta, usuarioId, estado);
+                }
+                return todos ? datos.ConsultarPorFecha(fechaDesde, fechaHasta) : datos.ConsultarPorFechaPorEstado(fechaDesde, fechaHasta, estado);
+            }
+            catch (Exception ex)
+            {
+                throw new NegocioException(ex.Message);
+            }
+        }
     }
 }

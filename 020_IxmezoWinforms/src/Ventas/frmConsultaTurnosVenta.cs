@@ -79,6 +79,9 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
+                _Detalle = Ixmezo.Negocio.Ventas.TurnosVenta.Get().Consultar(Convert.ToDateTime(txtFechaDesde.Text), Convert.ToDateTime(txtFechaHasta.Text),
+                    Convert.ToInt32(cboPuntosVenta.SelectedValue), Convert.ToInt32(cboUsuarios.SelectedValue), cboEstado.Text);
+                grdDetalle.DataSource = _Detalle;
             }
             catch (Exception ex)
             {

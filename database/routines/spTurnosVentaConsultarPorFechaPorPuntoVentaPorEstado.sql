@@ -1,0 +1,7 @@
+CREATE PROCEDURE `spTurnosVentaConsultarPorFechaPorPuntoVentaPorEstado`(IN _FechaDesde DATETIME, IN _FechaHasta DATETIME, IN _PuntoVentaId INT, IN _Estado VARCHAR(250))
+BEGIN
+    SELECT t.TurnoVentaId, t.Numero, t.FechaDesde, t.FechaHasta, p.Codigo AS CodigoPuntoVenta, p.Nombre AS NombrePuntoVenta, t.Estado
+    FROM TurnoVenta t INNER JOIN PuntoVenta p ON p.PuntoVentaId = t.PuntoVentaId
+    WHERE DATE(t.FechaDesde) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta) AND t.PuntoVentaId = _PuntoVentaId AND t.Estado = _Estado
+    ORDER BY t.FechaDesde, t.Numero;
+END
