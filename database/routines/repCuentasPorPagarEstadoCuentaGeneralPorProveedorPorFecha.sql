@@ -6,7 +6,7 @@ BEGIN
         SUM(IF(DATE(m.FechaEmision) < DATE(_FechaDesde), m.Monto, 0)) AS SaldoAnterior,
         SUM(IF(DATE(m.FechaEmision) >= DATE(_FechaDesde) AND m.Monto > 0, m.Monto, 0)) AS Monto,
         SUM(IF(DATE(m.FechaEmision) >= DATE(_FechaDesde) AND m.Monto < 0, -m.Monto, 0)) AS PagosAcumulados,
-        SUM(m.Monto) AS SaldoActual
+        SUM(m.Monto) AS SaldoActual, SUM(m.Monto) AS Saldo
     FROM tmpMovimientoCuenta m INNER JOIN Tercero t ON t.TerceroId = m.TerceroId
     WHERE DATE(m.FechaEmision) <= DATE(_FechaHasta)
     GROUP BY t.TerceroId, t.Identificacion, t.Nombre

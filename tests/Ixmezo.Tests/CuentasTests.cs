@@ -177,6 +177,27 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Grouped by supplier, the general statement shows each supplier's balance at the end of
+        /// the range, and its totals add up the amounts and balances of its rows.
+        /// </summary>
+        [Fact]
+        public void ElEstadoDeCuentaPorProveedorMuestraSuSaldoYSumaSusFilas()
+        {
+            using (Form pantalla = Abrir(15002))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-31");
+                Control<CheckBox>(pantalla, "chkAgruparPorProveedor").Checked = true;
+                Responder(() => Control<Button>(pantalla, "btnGenerar").PerformClick());
+                var filas = Control<DataGridView>(pantalla, "grdDetalle").Rows.Cast<DataGridViewRow>().ToList();
+                DataGridViewRow proveedor = filas.Single(f => Convert.ToInt32(((DataRowView)f.DataBoundItem)["TerceroId"]) == Proveedor);
+                Assert.Equal(Convert.ToDecimal(((DataRowView)proveedor.DataBoundItem)["SaldoActual"]), Convert.ToDecimal(proveedor.Cells["grcSaldo"].Value));
+                Assert.Equal(filas.Sum(f => Convert.ToDecimal(f.Cells["grcMonto"].Value)), Convert.ToDecimal(Control<Control>(pantalla, "txtMonto").Text));
+                Assert.Equal(filas.Sum(f => Convert.ToDecimal(f.Cells["grcSaldo"].Value)), Convert.ToDecimal(Control<Control>(pantalla, "txtSaldo").Text));
+            }
+        }
+
+        /// <summary>
         /// A credit note of the supplier pays its invoice: the invoice's balance goes down by the
         /// note, and the note has nothing left to apply.
         /// </summary>
@@ -238,6 +259,23 @@ namespace Ixmezo.Tests
                 .Select(c => c.CuentaPorCobrarId).Where(id => id > 1510 && id < 1514).OrderBy(id => id).ToArray();
             Assert.Equal(new[] { FacturaContado }, debitos(0));
             Assert.Equal(new[] { FacturaCredito, FacturaContado }, debitos(30));
+        }
+
+        /// <summary>
+        /// The due dates screen totals the amounts and balances of the debits it lists.
+        /// </summary>
+        [Fact]
+        public void LosVencimientosSumanSusFilas()
+        {
+            using (Form pantalla = Abrir(15101))
+            {
+                pantalla.Show();
+                Responder(() => Control<Button>(pantalla, "btngenerar").PerformClick());
+                var filas = Control<System.Collections.Generic.List<Ixmezo.Clases.ComprobantesCuentaPorCobrar>>(pantalla, "_CuentasPorCobrar");
+                Assert.Contains(filas, f => f.CuentaPorCobrarId == FacturaCredito);
+                Assert.Equal(filas.Sum(f => f.Monto), Convert.ToDecimal(Control<Control>(pantalla, "txtMonto").Text));
+                Assert.Equal(filas.Sum(f => f.Saldo), Convert.ToDecimal(Control<Control>(pantalla, "txtSaldo").Text));
+            }
         }
 
         /// <summary>

@@ -102,6 +102,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
 
         private void Sumar()
         {
+            SumarTotales();
         }
 
         private void SumarTotales()

@@ -286,6 +286,11 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             {
                 System.Decimal lMonto = 0.00m;
                 System.Decimal lSaldo = 0.00m;
+                foreach (DataRowView fila in _BindingSource)
+                {
+                    lMonto += Convert.ToDecimal(fila["Monto"]);
+                    lSaldo += Convert.ToDecimal(fila["Saldo"]);
+                }
                 
                 txtMonto.Text = lMonto.ToString();
                 txtSaldo.Text = lSaldo.ToString();
