@@ -276,17 +276,22 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
-        /// The movements of an account by code range read the lines of the account in the range.
+        /// The movements of the accounts of a code range, from their menu option, show the lines of
+        /// the accounts in the range with their layout.
         /// </summary>
         [Fact]
         public void LosMovimientosDeUnaCuentaSalenDeSusLineas()
         {
             LibroDiario.Get().Agregar(Comprobante(CostoVentas, 33.00M, Caja, 33.00M));
-            using (var movimientos = (Ixmezo.Winforms.Contabilidad.frmReporteMovimientosCuentaPorRangoCodigoLista6)Opcion(14903))
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            System.Data.DataTable lineas;
+            using (Form movimientos = Opcion(14903))
             {
-                System.Data.DataTable lineas = movimientos.EjecutarConsulta(CostoVentas, System.DateTime.Today, System.DateTime.Today).Tables[0];
-                Assert.Contains(lineas.Rows.Cast<System.Data.DataRow>(), r => Convert.ToDecimal(r["Debe"]) == 33.00M && (string)r["CodigoCuentaContable"] == "501");
+                Campo<Control>(movimientos, "txtCodigoDesde").Text = "501";
+                Campo<Control>(movimientos, "txtCodigoHasta").Text = "501";
+                lineas = ReportesTests.Vista(movimientos, "btnGenerar");
             }
+            Assert.Contains(lineas.Rows.Cast<System.Data.DataRow>(), r => Convert.ToDecimal(r["Debe"]) == 33.00M && (string)r["CodigoCuentaContable"] == "501");
         }
 
         /// <summary>

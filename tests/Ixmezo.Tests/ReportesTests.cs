@@ -438,7 +438,7 @@ namespace Ixmezo.Tests
         /// printing dialog opened on the way prints, and is closed once the preview is read (or
         /// after five seconds without one).
         /// </summary>
-        static DataTable Vista(Form ventana, string boton)
+        internal static DataTable Vista(Form ventana, string boton)
         {
             DataTable filas = null;
             bool impreso = false;
@@ -459,7 +459,7 @@ namespace Ixmezo.Tests
                 }
                 else if (vista != null)
                 {
-                    filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.Single().Value;
+                    filas = (DataTable)((ReportViewer)vista.Controls.Find("reportViewer", true)[0]).LocalReport.DataSources.SingleOrDefault()?.Value;
                     vista.Close();
                 }
                 else if (impresion != null && !impreso)
