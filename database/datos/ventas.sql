@@ -43,3 +43,20 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (12055, 2, 'ventas_factura_multimedia', 'Factura Multimedia', 'Factura Multimedia', 12000, 2, 55, 'Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
   (12056, 2, 'ventas_factura_exportacion', 'Factura de Exportación', 'Factura de Exportación', 12000, 2, 56, 'Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S'),
   (12057, 2, 'ventas_factura_exportacion_banano', 'Factura de Exportación de Banano', 'Factura de Exportación de Banano', 12000, 2, 57, 'Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano', 'IxmezoWinforms.dll', 1, 'FRM', 'INT32:6;MODO:AGREGAR', 'S');
+-- The shipping data an export sale chooses from (its screens have no catalogue of their own): the Incoterms, the
+-- cities of the Incoterm's place, the country's ports of shipment and the ports of destination of its main markets.
+INSERT IGNORE INTO `IncoTerm` (`IncoTermId`, `Codigo`, `Nombre`) VALUES
+  (1, 'EXW', 'EN FABRICA'), (2, 'FCA', 'FRANCO TRANSPORTISTA'), (3, 'CPT', 'TRANSPORTE PAGADO HASTA'),
+  (4, 'CIP', 'TRANSPORTE Y SEGURO PAGADOS HASTA'), (5, 'DAP', 'ENTREGADA EN LUGAR'), (6, 'DPU', 'ENTREGADA EN LUGAR DESCARGADA'),
+  (7, 'DDP', 'ENTREGADA DERECHOS PAGADOS'), (8, 'FAS', 'FRANCO AL COSTADO DEL BUQUE'), (9, 'FOB', 'FRANCO A BORDO'),
+  (10, 'CFR', 'COSTO Y FLETE'), (11, 'CIF', 'COSTO, SEGURO Y FLETE');
+INSERT IGNORE INTO `Pais` (`PaisId`, `Codigo`, `Nombre`, `CodigoSRI`, `Iso2`, `Iso3`, `Nacionalidad`, `ParaisoFiscal`) VALUES
+  (2, '31', 'PAISES BAJOS', '', 'NL', 'NLD', 'NEERLANDESA', 'N'), (3, '32', 'BELGICA', '', 'BE', 'BEL', 'BELGA', 'N'),
+  (4, '49', 'ALEMANIA', '', 'DE', 'DEU', 'ALEMANA', 'N'), (5, '7', 'RUSIA', '', 'RU', 'RUS', 'RUSA', 'N'),
+  (6, '1', 'ESTADOS UNIDOS', '', 'US', 'USA', 'ESTADOUNIDENSE', 'N');
+INSERT IGNORE INTO `Ciudad` (`CiudadId`, `PaisId`, `Codigo`, `Nombre`) VALUES
+  (1, 1, '001', 'GUAYAQUIL'), (2, 1, '002', 'MACHALA'), (3, 1, '003', 'MANTA'), (4, 1, '004', 'ESMERALDAS');
+INSERT IGNORE INTO `Puerto` (`PuertoId`, `PaisId`, `Codigo`, `Nombre`, `Tipo`) VALUES
+  (1, 1, 'ECGYE', 'GUAYAQUIL', 'EMBARQUE'), (2, 1, 'ECPBO', 'PUERTO BOLIVAR', 'EMBARQUE'), (3, 1, 'ECMEC', 'MANTA', 'EMBARQUE'),
+  (4, 1, 'ECESM', 'ESMERALDAS', 'EMBARQUE'), (5, 2, 'NLRTM', 'ROTTERDAM', 'DESTINO'), (6, 3, 'BEANR', 'AMBERES', 'DESTINO'),
+  (7, 4, 'DEHAM', 'HAMBURGO', 'DESTINO'), (8, 5, 'RULED', 'SAN PETERSBURGO', 'DESTINO'), (9, 6, 'USNYC', 'NUEVA YORK', 'DESTINO');

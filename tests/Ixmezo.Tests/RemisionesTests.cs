@@ -266,17 +266,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void UnPedidoSeConvierteEnVenta()
         {
-            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
-            var pedido = new Ixmezo.Negocio.Pedidos.Pedido(0);
-            Assert.NotNull(pedido.BuscarTercero("600", 0));
-            pedido.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
-            pedido.PuntoEmisionId = 1;
-            pedido.BodegaId = 1;
-            pedido.ListaVentaId = 1;
-            pedido.Concepto = "Pedido de CLIENTE DE PRUEBA";
-            pedido.AsignarProducto(0, hoy, 1, 1, Producto(601, 12.50m));
-            pedido.AsignarCantidad(0, hoy, 1, 1, 2);
-            int pedidoId = Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
+            int pedidoId = PedidoGuardado();
             Ixmezo.Entidades.Pedido guardado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(pedidoId).Single();
             Assert.Equal(25.00m, guardado.Total);
             Assert.Equal(602, guardado.VendedorId);
@@ -292,6 +282,24 @@ namespace Ixmezo.Tests
             Assert.Equal(new object[] { 600, 602, 1, 25.00m }, new object[] { factura.TerceroId, factura.VendedorId, factura.PuntoEmisionId, factura.Total });
             Assert.Equal(2.00m, Ixmezo.Negocio.Ventas.DetalleVenta.Get().Consultar(ventaId).Single().Cantidad);
             Assert.Equal((long)pedidoId, Convert.ToInt64(Leer("SELECT PedidoId FROM Venta_Pedido WHERE VentaId = " + ventaId)));
+        }
+
+        /// <summary>
+        /// An order of the customer on credit for two of the service, stored; its id.
+        /// </summary>
+        static int PedidoGuardado()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            var pedido = new Ixmezo.Negocio.Pedidos.Pedido(0);
+            Assert.NotNull(pedido.BuscarTercero("600", 0));
+            pedido.AsignarFormaPago(FormasPago.Get().Consultar(2).Single());
+            pedido.PuntoEmisionId = 1;
+            pedido.BodegaId = 1;
+            pedido.ListaVentaId = 1;
+            pedido.Concepto = "Pedido de CLIENTE DE PRUEBA";
+            pedido.AsignarProducto(0, hoy, 1, 1, Producto(601, 12.50m));
+            pedido.AsignarCantidad(0, hoy, 1, 1, 2);
+            return Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
         }
 
         /// <summary>
@@ -434,6 +442,30 @@ namespace Ixmezo.Tests
             Assert.True(Leer("SELECT Total FROM Pedido WHERE Concepto = 'Pedido por pantalla'") != null, string.Join("|", mensajes));
             Assert.Equal(new object[] { 37.50m, 602L }, new object[] { Convert.ToDecimal(Leer("SELECT Total FROM Pedido WHERE Concepto = 'Pedido por pantalla'")),
                 Convert.ToInt64(Leer("SELECT VendedorId FROM Pedido WHERE Concepto = 'Pedido por pantalla'")) });
+        }
+
+        /// <summary>
+        /// The order screen finds a stored order by the number typed and saves the quantity changed
+        /// on it in place: the order keeps its number with the new total, and no other is added.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDePedidoModificaElPedidoEncontradoPorSuNumero()
+        {
+            Ixmezo.Entidades.Pedido guardado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(PedidoGuardado()).Single();
+            long pedidos = Convert.ToInt64(Leer("SELECT COUNT(*) FROM Pedido"));
+            using (var pantalla = new Ixmezo.Winforms.Pedidos.frmEdicionPedido(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                Responder(() => pantalla.Show());
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    VentasTests.Teclear(pantalla, "txtNumero", guardado.Numero.ToString());
+                    Invocar(pantalla, "AsignarCantidad", 5m);
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Assert.Equal(pedidos, Convert.ToInt64(Leer("SELECT COUNT(*) FROM Pedido")));
+            Ixmezo.Entidades.Pedido modificado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(guardado.PedidoId).Single();
+            Assert.Equal(new object[] { guardado.Numero, "Pedido de CLIENTE DE PRUEBA", 62.50m }, new object[] { modificado.Numero, modificado.Concepto, modificado.Total });
         }
 
         /// <summary>

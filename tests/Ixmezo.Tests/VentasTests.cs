@@ -495,42 +495,25 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The sale to a customer abroad (menu "Factura al Exterior") saves the invoice of the
-        /// customer it finds, with the line typed and its seller, once its payment is accepted, and
-        /// keeps the country it goes to.
+        /// The sale to a customer abroad (menu "Factura al Exterior") issues the invoice and keeps the
+        /// country chosen for it.
         /// </summary>
         [Fact]
         public void LaPantallaDeVentaAlExteriorGuardaLaFactura()
         {
-            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
-            var privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            Ixmezo.Winforms.Ventas.frmEdicionVentaExterior pantalla = null;
-            Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVentaExterior(6, Ixmezo.Negocio.Sistema.Modo.Agregar)));
-            using (pantalla)
-            {
-                Responder(() => pantalla.Show());
-                Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
-                {
-                    pantalla.BuscarTercero(Cliente.ToString(), 0);
-                    pantalla.GetType().GetMethod("BuscarVendedor", privado).Invoke(pantalla, new object[] { Vendedor.ToString(), 0, true });
-                    pantalla.GetType().GetMethod("AsignarProducto", privado).Invoke(pantalla, new object[] { Producto(Servicio) });
-                    pantalla.GetType().GetMethod("AsignarCantidad", privado).Invoke(pantalla, new object[] { 2m });
-                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
-            }
-            int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
-            Assert.Equal(10.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExterior(6, Ixmezo.Negocio.Sistema.Modo.Agregar),
+                pantalla => Control<System.Windows.Forms.ComboBox>(pantalla, "cboPaisDestino").SelectedValue = 1, Vendedor.ToString(), 0, true);
             Assert.Equal(1, Convert.ToInt32(Leer("SELECT PaisDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
         /// <summary>
         /// Issues an invoice through a variant of the sale screen, opened as its menu row opens it:
-        /// the customer and seller it finds, two of the taxed product typed, its payment accepted and
-        /// its printout closed. The invoice stands with its total and its line, the stock went out
-        /// and the receivable holds the total; the new sale is returned.
+        /// each caption, button and column of the screen is named, the customer and seller it finds,
+        /// two of the taxed product and one service typed on two lines, what the screen asks chosen,
+        /// its payment accepted and its printout closed. The invoice stands with its total and its
+        /// lines, the stock went out and the receivable holds the total; the new sale is returned.
         /// </summary>
-        static int VentaPorPantalla(Func<Ixmezo.Winforms.Formularios.Edicion> abrir, params object[] vendedor)
+        static int VentaPorPantalla(Func<Ixmezo.Winforms.Formularios.Edicion> abrir, Action<Ixmezo.Winforms.Formularios.Edicion> elegir, params object[] vendedor)
         {
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
@@ -545,13 +528,20 @@ namespace Ixmezo.Tests
             try
             {
                 Responder(() => pantalla.Show());
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Assert.DoesNotContain(pantalla.Controls.Cast<System.Windows.Forms.Control>(), c => c.Visible && c.Name != "lblStatusGrid"
+                    && (c is System.Windows.Forms.Label || c is System.Windows.Forms.Button) && string.IsNullOrEmpty(c.Text));
+                Assert.DoesNotContain(grilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>(), c => c.Visible && c.HeaderText == c.Name);
                 Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
                 {
                     Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
                     Invocar(pantalla, "BuscarVendedor", vendedor);
                     Invocar(pantalla, "AsignarProducto", Producto(Gravado));
                     Invocar(pantalla, "AsignarCantidad", 2m);
-                    Assert.Equal("PRODUCTO GRAVADO", Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells["grcNombre"].Value);
+                    grilla.CurrentCell = grilla.Rows[1].Cells["grcCodigo"];
+                    Invocar(pantalla, "AsignarProducto", Producto(Servicio));
+                    Assert.Equal("PRODUCTO GRAVADO", grilla.Rows[0].Cells["grcNombre"].Value);
+                    elegir?.Invoke(pantalla);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
@@ -563,10 +553,11 @@ namespace Ixmezo.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
             int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta WHERE TerceroId = " + Cliente + " AND VentaId > " + ultima));
-            Assert.Equal(23.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
+            Assert.Equal(28.00m, Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId = " + ventaId)));
             Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + Gravado + " AND VentaId = " + ventaId)));
+            Assert.Equal(1m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + Servicio + " AND VentaId = " + ventaId)));
             Assert.Equal(stock - 2, Productos.Get().StockDisponible(1, Gravado));
-            Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Total);
+            Assert.Equal(28.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single().Total);
             return ventaId;
         }
 
@@ -582,7 +573,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaLigeraGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -591,7 +582,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaRemotaGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -600,7 +591,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -610,27 +601,24 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaMultimediaGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
-        /// The export sale screen (menu "Factura de Exportación") issues the invoice.
+        /// The export sale screen (menu "Factura de Exportación") issues the invoice with the port of
+        /// destination chosen among those a new company has.
         /// </summary>
         [Fact]
         public void LaPantallaDeExportacionGuardaLaFactura()
         {
-            Ejecutar(DatosDeEmbarque);
-            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
-            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), ElegirRotterdam, Vendedor.ToString(), 0, true);
+            Assert.Equal(5, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
-        /// <summary>
-        /// The shipping data an export sale chooses from: an incoterm, its city, a port of shipment
-        /// and a port of destination.
-        /// </summary>
-        const string DatosDeEmbarque = @"REPLACE INTO IncoTerm (IncoTermId, Codigo, Nombre) VALUES (500, 'FOB', 'FRANCO A BORDO');
-            REPLACE INTO Ciudad (CiudadId, PaisId, Codigo, Nombre) VALUES (500, 1, 'GYE', 'GUAYAQUIL');
-            REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (500, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE'), (501, 1, 'RTM', 'ROTTERDAM', 'DESTINO');";
+        static void ElegirRotterdam(Ixmezo.Winforms.Formularios.Edicion pantalla)
+        {
+            Control<System.Windows.Forms.ComboBox>(pantalla, "cboPuertoDestino").SelectedValue = 5;
+        }
 
         /// <summary>
         /// The banana export sale screen (menu "Factura de Exportación de Banano") issues the
@@ -639,9 +627,8 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeExportacionDeBananoGuardaLaFactura()
         {
-            Ejecutar(DatosDeEmbarque);
-            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), Vendedor.ToString(), 0, true);
-            Assert.Equal(501, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), ElegirRotterdam, Vendedor.ToString(), 0, true);
+            Assert.Equal(5, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
         /// <summary>
@@ -769,16 +756,20 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen, answering yes (or OK) to each message box it shows.
+        /// Runs an action of a screen, answering yes (or OK) to each message box it shows, and each
+        /// window of the type an answer takes with that answer, then closing it.
         /// </summary>
-        static void Responder(Action accion)
+        static void Responder(Action accion, params Delegate[] respuestas)
         {
+            var atendidas = new HashSet<System.Windows.Forms.Form>();
             using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 reloj.Tick += (o, e) =>
                 {
                     foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
                         if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.Yes;
+                        else if (abierto.Visible && atendidas.Add(abierto) && respuestas.FirstOrDefault(r => r.Method.GetParameters()[0].ParameterType.IsInstanceOfType(abierto)) is Delegate respuesta)
+                            abierto.BeginInvoke((Action)(() => { respuesta.DynamicInvoke(abierto); if (!abierto.IsDisposed) abierto.Close(); }));
                 };
                 reloj.Start();
                 accion();
@@ -838,16 +829,7 @@ namespace Ixmezo.Tests
                 });
                 Assert.Equal("CLIENTE DE PRUEBA", Control<System.Windows.Forms.Control>(pantalla, "txtNombreCliente").Text);
                 Escribir(pantalla, "txtConcepto", "Cotización");
-                using (var reloj = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    reloj.Tick += (o, e) =>
-                    {
-                        foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
-                            if (abierto is Ixmezo.Reportes.frmImpresionComprobante) abierto.Close();
-                    };
-                    reloj.Start();
-                    Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick());
-                }
+                Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }
             Ixmezo.Entidades.Proforma proforma = Proformas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(ProformaId) FROM Proforma"))).Single();
             Assert.True(proforma.ProformaId > ultima);
@@ -955,6 +937,21 @@ namespace Ixmezo.Tests
         [Fact]
         public void UnaProformaGuardaSuTotalSinMoverStockNiCuentas()
         {
+            decimal stock = Productos.Get().StockDisponible(1, Gravado);
+            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+
+            int proformaId = Proformas.Get().Guardar(NuevaProforma());
+
+            Assert.Equal(23.00m, Proformas.Get().Consultar(proformaId).Single().Total);
+            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
+            Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        }
+
+        /// <summary>
+        /// A quote of the customer on credit, with its seller, for two of the taxed product.
+        /// </summary>
+        static Proforma NuevaProforma()
+        {
             System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
             var proforma = new Proforma(0);
             Assert.NotNull(proforma.BuscarTercero(Cliente.ToString(), 0));
@@ -966,14 +963,125 @@ namespace Ixmezo.Tests
             proforma.Concepto = "Cotización";
             proforma.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
             proforma.AsignarCantidad(0, hoy, 1, 1, 2);
-            decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
+            return proforma;
+        }
 
-            int proformaId = Proformas.Get().Guardar(proforma);
+        /// <summary>
+        /// Types a text into a box of a screen and presses Enter on it.
+        /// </summary>
+        internal static void Teclear(object pantalla, string caja, string texto)
+        {
+            var control = Control<System.Windows.Forms.Control>(pantalla, caja);
+            control.Text = texto;
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+        }
 
-            Assert.Equal(23.00m, Proformas.Get().Consultar(proformaId).Single().Total);
-            Assert.Equal(stock, Productos.Get().StockDisponible(1, Gravado));
-            Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
+        /// <summary>
+        /// The proforma screen finds a stored quote by the number typed and saves the quantity changed
+        /// on it in place: the quote keeps its number with the new total, and no other is added.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeProformaModificaLaCotizacionEncontradaPorSuNumero()
+        {
+            Ixmezo.Entidades.Proforma guardada = Proformas.Get().Consultar(Proformas.Get().Guardar(NuevaProforma())).Single();
+            long proformas = Convert.ToInt64(Leer("SELECT COUNT(*) FROM Proforma"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionProforma(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                Responder(() =>
+                {
+                    pantalla.Show();
+                    Teclear(pantalla, "txtNumero", guardada.Numero.ToString());
+                    Assert.Equal(new[] { "CLIENTE DE PRUEBA", "Cotización" }, new[] { Control<System.Windows.Forms.Control>(pantalla, "txtNombreCliente").Text, Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text });
+                    Invocar(pantalla, "AsignarCantidad", 3m);
+                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Assert.Equal(proformas, Convert.ToInt64(Leer("SELECT COUNT(*) FROM Proforma")));
+            Ixmezo.Entidades.Proforma modificada = Proformas.Get().Consultar(guardada.ProformaId).Single();
+            Assert.Equal(new object[] { guardada.Numero, 34.50m }, new object[] { modificada.Numero, modificada.Total });
+        }
+
+        /// <summary>
+        /// "Convertir a Factura" of a quote found by its number makes, once the kind of its payment on
+        /// credit is chosen and accepted, the invoice of the quote's customer, seller, payment form and
+        /// lines, tied to the quote.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeProformaConvierteLaCotizacionEnFactura()
+        {
+            Ixmezo.Entidades.Proforma guardada = Proformas.Get().Consultar(Proformas.Get().Guardar(NuevaProforma())).Single();
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionProforma(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                Responder(() =>
+                {
+                    pantalla.Show();
+                    Teclear(pantalla, "txtNumero", guardada.Numero.ToString());
+                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuConvertirFactura").PerformClick();
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) =>
+                {
+                    Control<System.Windows.Forms.ComboBox>(pago, "cboTiposMetodoPago").SelectedValue = 1;
+                    Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick();
+                },
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT VentaId FROM Venta_Proforma WHERE ProformaId = " + guardada.ProformaId))).Single();
+            Assert.True(venta.VentaId > ultima);
+            Assert.Equal(new object[] { Cliente, Vendedor, 2, 23.00m }, new object[] { venta.TerceroId, venta.VendedorId, venta.FormaPagoId, venta.Total });
+            Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + Gravado + " AND VentaId = " + venta.VentaId)));
+        }
+
+        /// <summary>
+        /// "Guardar y facturar" of an order found by its number makes, once its payment is accepted,
+        /// the sale of the order at the order's emission point, tied to it and paid in cash.
+        /// </summary>
+        [Fact]
+        public void GuardarYFacturarHaceLaVentaDelPedidoYLaPaga()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            var pedido = new Ixmezo.Negocio.Pedidos.Pedido(0);
+            pedido.BuscarTercero(Cliente.ToString(), 0);
+            pedido.AsignarFormaPago(FormasPago.Get().Consultar(1).Single());
+            pedido.PuntoEmisionId = 1;
+            pedido.BodegaId = 1;
+            pedido.ListaVentaId = 1;
+            pedido.Concepto = "Pedido a facturar";
+            pedido.AsignarProducto(0, hoy, 1, 1, Producto(Servicio));
+            pedido.AsignarCantidad(0, hoy, 1, 1, 3);
+            Ixmezo.Entidades.Pedido guardado = Ixmezo.Negocio.Pedidos.Pedidos.Get().Consultar(Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido)).Single();
+            using (var pantalla = new Ixmezo.Winforms.Pedidos.frmEdicionPedido(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                Responder(() =>
+                {
+                    pantalla.Show();
+                    Teclear(pantalla, "txtNumero", guardado.Numero.ToString());
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardarFactura").PerformClick();
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            int ventaId = Convert.ToInt32(Leer("SELECT VentaId FROM Venta_Pedido WHERE PedidoId = " + guardado.PedidoId));
+            Assert.Equal(1, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().PuntoEmisionId);
+            Ixmezo.Entidades.CuentaPorCobrar cuenta = Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single();
+            Assert.Equal(new[] { 15.00m, 0m }, new[] { cuenta.Total, cuenta.Saldo });
+        }
+
+        /// <summary>
+        /// In a new session the sale screen finds a product by its code with the price of its price
+        /// list in the warehouse of the prices.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaMuestraElPrecioEnUnaSesionNueva()
+        {
+            Variables.BodegaPreciosProductos = new Ixmezo.Entidades.Bodega();
+            Usuarios.Get().IniciarSesion(Empresa, Variables.Empresa.EmpresaId, Variables.Establecimiento.Numero, Variables.Establecimiento.EstablecimientoId, true, false, true);
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                var productos = (List<Ixmezo.Clases.Productos>)pantalla.GetType().GetMethod("BuscarProducto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(pantalla, new object[] { 1, "P500" });
+                Assert.Equal(10m, productos.Single().Precio);
+            }
         }
     }
 }

@@ -134,6 +134,12 @@ namespace Ixmezo.Negocio.Sistema
                 Variables.Bodegas = Ixmezo.Datos.Async.Sistema.Bodegas.Get().ConsultarOrdenCodigo(establecimientoId);
                 Variables.FormasPago = Ixmezo.Datos.Async.Sistema.FormasPago.Get().ConsultarOrdenCodigo();
                 Variables.ListasVenta = Ixmezo.Datos.Async.Sistema.ListasVenta.Get().ConsultarOrdenCodigo();
+                // The warehouse whose prices the product searches read.
+                List<Ixmezo.Entidades.Bodega> bodegasPrecios = Ixmezo.Datos.Async.Sistema.Bodegas.Get().ConsultarPredeterminadaPrecioProducto(establecimientoId);
+                if (bodegasPrecios.Count > 0)
+                {
+                    Variables.BodegaPreciosProductos = bodegasPrecios[0];
+                }
                 // The establishment's emission points: its first is the one documents are numbered
                 // on, the user's own is the one the document forms propose.
                 List<Ixmezo.Entidades.PuntoEmision> puntosEmision = Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(establecimientoId);

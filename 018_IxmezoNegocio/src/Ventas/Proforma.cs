@@ -229,7 +229,7 @@ namespace Ixmezo.Negocio.Ventas
             this.VendedorId = vendedorId;
             this.LimpiarDetalle();
             int indice = 0;
-            foreach (Entidades.DetalleProforma linea in Proformas.Get().ConsultarDetalle(proformaId))
+            foreach (Clases.DetalleProforma linea in Proformas.Get().ConsultarDetalle(proformaId))
             {
                 Venta.Copiar(linea, _Detalle[indice]);
                 _Detalle[indice].Seleccionado = true;

@@ -64,12 +64,12 @@ namespace Ixmezo.Negocio.Ventas
             }
         }
 
-        public List<Ixmezo.Entidades.DetalleProforma> ConsultarDetalle(int ProformaId)
+        public List<Ixmezo.Clases.DetalleProforma> ConsultarDetalle(int ProformaId)
         {
             try
             {
 
-                return null;
+                return Ixmezo.Datos.Async.Ventas.DetalleProforma.Get().Consultar(ProformaId);
             }
             catch (Exception ex)
             {
@@ -86,6 +86,12 @@ namespace Ixmezo.Negocio.Ventas
                ArrayList data = new ArrayList();
                string documentosRelacionados = null;
 
+                // The sales made from the quote.
+                List<Ixmezo.Entidades.Venta> ventas = Ixmezo.Datos.Async.Ventas.VentasPorProforma.Get().ConsultarPorProforma(ProformaId);
+                if (ventas.Count > 0)
+                {
+                    documentosRelacionados = "Este documento tiene movimientos relacionados: " + Environment.NewLine + "Factura de Venta [ Número: " + ventas[0].Serie + "-" + ventas[0].Numero + "] ";
+                }
                 return documentosRelacionados;
             }
             catch (Exception ex)
@@ -115,6 +121,16 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
                 int bodegaId = 0;
+                // The warehouse of the quote's emission point, whose stock the quote priced.
+                List<Ixmezo.Entidades.Proforma> proformas = Consultar(ProformaId);
+                if (proformas.Count > 0)
+                {
+                    List<Ixmezo.Entidades.PuntoEmision> puntosEmision = Sistema.PuntosEmision.Get().Consultar(proformas[0].PuntoEmisionId);
+                    if (puntosEmision.Count > 0)
+                    {
+                        bodegaId = puntosEmision[0].BodegaId;
+                    }
+                }
                 return bodegaId;
             }
             catch (Exception ex)

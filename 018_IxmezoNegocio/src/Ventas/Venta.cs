@@ -1284,6 +1284,7 @@ namespace Ixmezo.Negocio.Ventas
                 }
                 GenerarDesde(proformas[0].TerceroId, proformas[0].ListaVentaId, proformas[0].FormaPagoId, Proformas.Get().ObtenerBodegaId(proformaId),
                     proformas[0].PorcentajeDescuento, Proformas.Get().ConsultarDetalle(proformaId).ConvertAll(d => (object)d));
+                AsignarPuntoEmisionVendedor(proformas[0].PuntoEmisionId, proformas[0].VendedorId);
             }
             catch (Exception ex)
             {
@@ -1302,13 +1303,24 @@ namespace Ixmezo.Negocio.Ventas
                 }
                 GenerarDesde(pedidos[0].TerceroId, pedidos[0].ListaVentaId, pedidos[0].FormaPagoId, pedidos[0].BodegaId, pedidos[0].PorcentajeDescuento,
                     Ixmezo.Datos.Async.Pedidos.DetallePedido.Get().Consultar(pedidoId).ConvertAll(d => (object)d));
-                this.PuntoEmisionId = pedidos[0].PuntoEmisionId;
-                this.VendedorId = pedidos[0].VendedorId;
+                AsignarPuntoEmisionVendedor(pedidos[0].PuntoEmisionId, pedidos[0].VendedorId);
             }
             catch (Exception ex)
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The emission point, with the point itself that the payment window reads, and the seller
+        /// of the document the sale is made from.
+        /// </summary>
+        private void AsignarPuntoEmisionVendedor(int puntoEmisionId, int vendedorId)
+        {
+            this.PuntoEmisionId = puntoEmisionId;
+            List<Entidades.PuntoEmision> puntosEmision = Sistema.PuntosEmision.Get().Consultar(puntoEmisionId);
+            this.PuntoEmision = puntosEmision.Count > 0 ? puntosEmision[0] : null;
+            this.VendedorId = vendedorId;
         }
 
         private void GenerarDesde(int terceroId, int listaVentaId, int formaPagoId, int bodegaId, decimal porcentajeDescuento, List<object> lineas)

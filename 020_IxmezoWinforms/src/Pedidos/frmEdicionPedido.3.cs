@@ -103,6 +103,12 @@ namespace Ixmezo.Winforms.Pedidos
                     // reloaded detail lines.
                     _BindingSource.ResetBindings(false);
                     this.grdDetalle.Refresh();
+                    // The order's own payment form, price list, concept and reference, after
+                    // BuscarTercero proposed the customer's.
+                    cboFormasPago.SelectedValue = _Pedido.FormaPagoId;
+                    cboListasVenta.SelectedValue = _Pedido.ListaVentaId;
+                    txtConcepto.Text = _Pedido.Concepto;
+                    txtReferencia.Text = _Pedido.Referencia;
                 }
             }
             catch (Exception ex)
@@ -278,6 +284,12 @@ namespace Ixmezo.Winforms.Pedidos
                     Ixmezo.Negocio.Ventas.Venta venta = new Ixmezo.Negocio.Ventas.Venta(6);
                     venta.GenerarDesdePedido(_Pedido.PedidoId);
                     venta.AsignarModo(Modo.Insertar);
+                    // The numbering the sale takes at the order's emission point, which the payment
+                    // window shows and checks, read as the conversion of a quote reads it.
+                    NumeracionDocumento numeracion = Documentos.Get().ObtenerNumeracionSinActualizar(venta.DocumentoId, venta.PuntoEmisionId);
+                    venta.Autorizacion = numeracion.Autorizacion;
+                    venta.Serie = numeracion.Serie;
+                    venta.Numero = numeracion.Numero;
                     Winforms.Ventas.frmEdicionMetodosPagoVenta frmMetodosPagoVenta = new Ventas.frmEdicionMetodosPagoVenta(venta);
                     frmMetodosPagoVenta.ShowDialog();
                     if (frmMetodosPagoVenta.OkReturn)
@@ -303,6 +315,7 @@ namespace Ixmezo.Winforms.Pedidos
                 }
                 GuardarFactura = false;
                 // After a successful save the form goes back to a blank new order with orden 0.
+                _Pedido.Modo = Modo.Agregar;
                 ConfigurarCampos(0);
             }
             catch (Exception ex)

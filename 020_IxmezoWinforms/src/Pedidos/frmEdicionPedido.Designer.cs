@@ -164,6 +164,8 @@ namespace Ixmezo.Winforms.Pedidos
             this.txtSerie.Size = new System.Drawing.Size(60, 21);
             this.txtNumero.Location = new System.Drawing.Point(430, 30);
             this.txtNumero.Size = new System.Drawing.Size(80, 21);
+            this.txtNumero.NumericScaleOnFocus = 0;
+            this.txtNumero.NumericScaleOnLostFocus = 0;
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(516, 33);
             this.label2.Text = "Fecha:";

@@ -209,9 +209,8 @@ namespace Ixmezo.Winforms.Pedidos
         }
 
         /// <summary>
-        /// Loads an existing order by document, series and number and switches the fields to
-        /// read-only consult mode only when it is found; when nothing is found the screen is left
-        /// unchanged.
+        /// Loads an existing order by document, series and number and switches the screen to
+        /// modify it only when it is found; when nothing is found the screen is left unchanged.
         /// </summary>
         private void BuscarPedido(int documentoId, string serie, int numero)
         {
@@ -219,6 +218,7 @@ namespace Ixmezo.Winforms.Pedidos
             {
                 if (_Pedido.Buscar(documentoId, serie, numero))
                 {
+                    _Pedido.Modo = Modo.Modificar;
                     ConfigurarCampos(2);
                 }
             }

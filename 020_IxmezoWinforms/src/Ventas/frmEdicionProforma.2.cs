@@ -224,6 +224,12 @@ namespace Ixmezo.Winforms.Ventas
 					MostrarTotal();
 					_BindingSource.ResetBindings(false);
 					grdDetalle.Refresh();
+					// The quote's own payment form, price list, concept and reference, after
+					// BuscarTercero proposed the customer's.
+					cboFormasPago.SelectedValue = _Proforma.FormaPagoId;
+					cboListasVenta.SelectedValue = _Proforma.ListaVentaId;
+					txtConcepto.Text = _Proforma.Concepto;
+					txtReferencia.Text = _Proforma.Referencia;
 				}
 			}
 			catch (Exception Ex)
@@ -532,6 +538,7 @@ namespace Ixmezo.Winforms.Ventas
 				GuardarFactura = false;
 				GuardarNotaVenta = false;
 
+				_Proforma.Modo = Modo.Agregar;
 				ConfigurarCampos(0);
 			}
 			catch (Exception Ex)

@@ -195,6 +195,7 @@ namespace Ixmezo.Winforms.Ventas
 				{
 					if(this._Proforma.Buscar(documentoId,serie,numero))
 					{
+						this._Proforma.Modo = Ixmezo.Negocio.Sistema.Modo.Modificar;
 						this.ConfigurarCampos(2);
 					}
 				}
@@ -679,7 +680,6 @@ namespace Ixmezo.Winforms.Ventas
 			this.mnuProforma.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuItemFile });
 			this.mnuProforma.Location = new System.Drawing.Point(0, 0);
 			this.mnuProforma.Name = "mnuProforma";
-			this.mnuProforma.Visible = false;
 			this.menuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuAgregarTercero, this.mnuGuardar, this.mnuConvertirFactura, this.mnuConvertirNotaVenta });
 			this.menuItemFile.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
 			this.menuItemFile.Name = "menuItemFile";
@@ -719,6 +719,8 @@ namespace Ixmezo.Winforms.Ventas
 			this.txtNumero.Location = new System.Drawing.Point(145, 30);
 			this.txtNumero.Name = "txtNumero";
 			this.txtNumero.Size = new System.Drawing.Size(90, 20);
+			this.txtNumero.NumericScaleOnFocus = 0;
+			this.txtNumero.NumericScaleOnLostFocus = 0;
 			this.txtNumero.TabIndex = 1;
 			this.label2.Location = new System.Drawing.Point(250, 30);
 			this.label2.Name = "label2";
@@ -819,7 +821,7 @@ namespace Ixmezo.Winforms.Ventas
 			this.txtNumeroGuiaRemision.Name = "txtNumeroGuiaRemision";
 			this.txtNumeroGuiaRemision.Size = new System.Drawing.Size(100, 20);
 			this.txtNumeroGuiaRemision.TabIndex = 16;
-			this.txtSerie.Mask = "000-000";
+			this.txtSerie.Mask = "000000";
 			this.cboPuntosEmision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboFormasPago.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboListasVenta.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
