@@ -54,10 +54,10 @@ namespace Ixmezo.Actualizacion
 				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=getexecutefilename");
 				object executefilename = Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents));
 				
-				if (System.IO.File.Exists(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Pandora.Actualizador.exe.config")) {
-					System.IO.File.Delete(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Pandora.Actualizador.exe.config");
+				if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe.config"))) {
+					System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe.config"));
 				}
-				System.IO.StreamWriter updateconfig = new System.IO.StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Pandora.Actualizador.exe.config", false);
+				System.IO.StreamWriter updateconfig = new System.IO.StreamWriter(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe.config"), false);
 				updateconfig.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
 				updateconfig.WriteLine("<configuration>");
 				updateconfig.WriteLine("	<appSettings>");
@@ -125,7 +125,7 @@ namespace Ixmezo.Actualizacion
 		{
 			bool result = default(bool);
 			try {
-				Process.Start(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Pandora.Actualizador.exe", login + " " + password);
+				Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe"), login + " " + password);
 				if ((endallEvent != null)) {
 					endallEvent();
 				}
@@ -140,7 +140,7 @@ namespace Ixmezo.Actualizacion
 		{
 			bool result = default(bool);
 			try {
-				Process.Start(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Pandora.Actualizador.exe");
+				Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe"));
 				if ((endallEvent != null)) {
 					endallEvent();
 				}

@@ -302,8 +302,7 @@ namespace Ixmezo
         {
             try
             {
-                // Stays false while the session starts; bgwWorker_RunWorkerCompleted sets it back
-                // to true.
+                // Stays false while the session starts, and is set back once it has started.
                 Variables.EnviarMensaje = false;
 
                 if (Variables.Remoto)
@@ -329,6 +328,7 @@ namespace Ixmezo
                     main.Show();
                     Hide();
                 }
+                Variables.EnviarMensaje = true;
             }
             catch (Exception ex)
             {

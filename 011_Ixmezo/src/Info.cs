@@ -10,10 +10,10 @@ namespace Ixmezo
     /// </summary>
     public class Info : WinFormsUI.Docking.ToolWindow
     {
-        private readonly MainForm _MainForm;
+        private readonly Form _MainForm;
         private ListView lvwInfo;
 
-        public Info(MainForm mainForm)
+        public Info(Form mainForm)
         {
             _MainForm = mainForm;
             InitializeComponent();

@@ -821,6 +821,7 @@ namespace Ixmezo
                 if (respuesta == "No")
                 {
                     e.Cancel = true;
+                    return;
                 }
 
                 Ixmezo.Negocio.Sistema.Usuarios.Get().CerrarSesion();

@@ -44,6 +44,7 @@ namespace Ixmezo
         private Display m_display; 
         private OutputWindow m_outputWindow;
         private MessageWindow m_errorWindow;
+        private CommandWindow m_commandWindow;
         private bool m_bSaveLayout = true;
         /// <summary>
         /// True from the start of a background version check until its completion handler runs. The
@@ -109,7 +110,7 @@ namespace Ixmezo
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 
         /// <summary>
-        /// Builds the window, the output and message tool windows, and the layout deserializer. Any
+        /// Builds the window, its tool windows and the layout deserializer. Any
         /// failure is shown in a message box and the form is still returned partly built.
         /// </summary>
         public Main_Consolidado() {
@@ -118,6 +119,10 @@ namespace Ixmezo
 
                 m_outputWindow = new OutputWindow();
                 m_errorWindow = new MessageWindow();
+                m_commandWindow = new CommandWindow();
+                m_display = new Display();
+                m_info = new Info(this);
+                m_menuPrincipal = new MenuPrincipal(dockPanel);
                 // The layout loader calls this delegate to turn each saved persist string back
                 // into a window instance.
                 m_deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
@@ -789,6 +794,11 @@ namespace Ixmezo
 		{
 			m_outputWindow.Show(dockPanel);
 		}
+
+        private void menuItemCommandWindow_Click(object sender, EventArgs e)
+        {
+            m_commandWindow.Show(dockPanel);
+        }
 
         /// <summary>
         /// Evento Click de la opcion Acerca de
@@ -1959,7 +1969,7 @@ namespace Ixmezo
             this.menuItemCommandWindow.Name = "menuItemCommandWindow";
             this.menuItemCommandWindow.Size = new System.Drawing.Size(193, 22);
             this.menuItemCommandWindow.Text = "&Ventana de Comandos";
-            this.menuItemCommandWindow.Click += new System.EventHandler(this.menuItemOutputWindow_Click);
+            this.menuItemCommandWindow.Click += new System.EventHandler(this.menuItemCommandWindow_Click);
             // 
             // ventanaDeErroresToolStripMenuItem
             // 

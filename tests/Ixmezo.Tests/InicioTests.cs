@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ixmezo.Entorno;
+using Ixmezo.Mensajes;
+using Newtonsoft.Json.Linq;
 using WinFormsUI.Docking;
 using Xunit;
 
@@ -117,34 +119,109 @@ namespace Ixmezo.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "Empresa");
         }
 
+        /// <summary>A double click on the option of the menu whose MenuId is given.</summary>
+        static void AbrirOpcion(MainForm main, string menuId)
+        {
+            TreeNode opcion = Menu(main).Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>()).SelectMany(g => g.Nodes.Cast<TreeNode>())
+                .Single(n => n.Tag.ToString() == menuId);
+            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(opcion.TreeView, new object[] { new TreeNodeMouseClickEventArgs(opcion, MouseButtons.Left, 2, 0, 0) });
+        }
+
         /// <summary>A double click on an option of the menu opens its screen in the main window.</summary>
         [Fact]
         public void UnaOpcionDelMenuAbreSuPantalla()
         {
-            MainForm main = Entrar();
-            TreeNode opcion = Menu(main).Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>()).SelectMany(g => g.Nodes.Cast<TreeNode>())
-                .Single(n => n.Tag.ToString() == "9021");
-            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(opcion.TreeView, new object[] { new TreeNodeMouseClickEventArgs(opcion, MouseButtons.Left, 2, 0, 0) });
+            AbrirOpcion(Entrar(), "9021");
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().FullName == "Ixmezo.Winforms.Sistema.frmMaestroEstablecimiento");
         }
 
-        /// <summary>The admin login on this machine may take the admin mode, which opens the consolidated main window.</summary>
+        /// <summary>
+        /// Once the session has started, an error a screen raises (a second credit card of the same
+        /// code) shows in the messages window and is reported to the error-report host of the settings.
+        /// </summary>
         [Fact]
-        public void ElModoAdminAbreLaVentanaConsolidada()
+        public void UnErrorDeUnaPantallaSeMuestraYSeReporta()
+        {
+            using (ServidorLocal registros = new ServidorLocal(r => "{}"))
+            {
+                new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlRegistros", registros.Url);
+                // The one worker is freed by a completion posted to the thread that started it, which
+                // an earlier test's thread may never pump: the test starts with a fresh worker.
+                typeof(Mensaje).GetField("bkgWorker", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new BackgroundWorker());
+                MainForm main = Entrar();
+                AbrirOpcion(main, "9023");
+                Form tarjetas = Application.OpenForms.Cast<Form>().Single(f => f is Ixmezo.Winforms.Sistema.frmMaestroTarjetasCredito);
+                string codigo = "T" + Environment.TickCount % 100000;
+                for (int vez = 0; vez < 2; vez++)
+                    SistemaSeguridadTests.Responder(() => Control<Button>(tarjetas, "btnNuevo").PerformClick(), (Action<Ixmezo.Winforms.Sistema.frmEdicionTarjetasCredito>)(tarjeta =>
+                    {
+                        ((TextBox)Campo(tarjeta, "txtCodigo")).Text = codigo;
+                        ((TextBox)Campo(tarjeta, "txtNombre")).Text = "TARJETA " + codigo;
+                        ((Button)Campo(tarjeta, "btnGuardar")).PerformClick();
+                    }));
+
+                string error = "Ya existe un registro guardado con el código " + codigo;
+                Assert.Contains(((ListBox)Campo((Form)Campo(main, "m_errorWindow"), "lstMensajes")).Items.Cast<string>(), m => m.Contains(error));
+                Assert.True(registros.Esperar());
+                Assert.Contains(error, (string)JObject.Parse(registros.Cuerpo)["Mensaje"]);
+            }
+        }
+
+        /// <summary>Exit, answered No, leaves the main window open with its session.</summary>
+        [Fact]
+        public void SalirRespondidoNoConservaLaSesion()
+        {
+            MainForm main = Entrar();
+            using (Timer reloj = new Timer { Interval = 50 })
+            {
+                // The question is answered with its No button.
+                reloj.Tick += (o, e) =>
+                {
+                    Form pregunta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (pregunta != null) pregunta.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "No").PerformClick();
+                };
+                reloj.Start();
+                ((ToolStripItem)Campo(main, "menuItemExit")).PerformClick();
+            }
+            Assert.True(main.Visible);
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.NotEqual("C", new MySql.Data.MySqlClient.MySqlCommand("SELECT Estado FROM Sesion WHERE SesionId = " + Variables.Sesion.SesionId, conexion).ExecuteScalar());
+        }
+
+        /// <summary>The admin login on this machine takes the admin mode, which opens the consolidated main window.</summary>
+        static Main_Consolidado EntrarComoAdmin()
         {
             Form empresa = ElegirEmpresa();
             RadioButton modoAdmin = Control<RadioButton>(empresa, "rbtModoAdmin");
             Assert.True(modoAdmin.Visible);
             modoAdmin.Checked = true;
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));
-            Assert.Single(Application.OpenForms.OfType<Main_Consolidado>(), f => f.Visible);
+            return Application.OpenForms.OfType<Main_Consolidado>().Single(f => f.Visible);
+        }
+
+        [Fact]
+        public void ElModoAdminAbreLaVentanaConsolidada()
+        {
+            EntrarComoAdmin();
             Assert.True(Variables.Admin);
         }
 
-        static object Campo(MainForm main, string nombre)
+        /// <summary>Each window of the consolidated window's Ver menu opens in it.</summary>
+        [Fact]
+        public void ElMenuVerDeLaVentanaConsolidadaAbreSusVentanas()
         {
-            return typeof(MainForm).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Main_Consolidado main = EntrarComoAdmin();
+            foreach (var (opcion, ventana) in new[] { ("menuItemCommandWindow", "m_commandWindow"), ("ventanaDeErroresToolStripMenuItem", "m_errorWindow"), ("ventanaDeDisplayToolStripMenuItem", "m_display") })
+            {
+                ((ToolStripItem)Campo(main, opcion)).PerformClick();
+                Assert.Equal(main.dockPanel, ((DockContent)Campo(main, ventana)).DockPanel);
+            }
+        }
+
+        static object Campo(Form main, string nombre)
+        {
+            return main.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
         }
 
         /// <summary>

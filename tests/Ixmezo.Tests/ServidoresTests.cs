@@ -73,9 +73,10 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The check finds the version the update source (the stand-in of stubs/) offers and writes the
-        /// updater's settings; the updater downloads the package, unpacks it beside the program, brings
-        /// the company databases of the saved connection to this version and records the new version.
+        /// The update window finds the version the update source (the stand-in of stubs/) offers;
+        /// Descargar starts the updater with the session's login and ends the program; the updater
+        /// downloads the package, unpacks it beside the program, brings the company databases of the
+        /// saved connection to this version, records the new version and starts the program again.
         /// </summary>
         [Fact]
         public void UnaActualizacionEncontradaSeDescargaYSeAplica()
@@ -84,44 +85,44 @@ namespace Ixmezo.Tests
             string fuente = Path.Combine(Path.GetTempPath(), "t_upd_" + Guid.NewGuid());
             Directory.CreateDirectory(fuente);
             File.WriteAllText(Path.Combine(fuente, "version.txt"), "9.0.0.0");
-            File.WriteAllText(Path.Combine(fuente, "ejecutable.txt"), "");
             using (ZipArchive zip = ZipFile.Open(Path.Combine(fuente, "Ixmezo-9.0.0.0.zip"), ZipArchiveMode.Create))
             using (StreamWriter escritor = new StreamWriter(zip.CreateEntry("actualizado/LEEME.txt").Open()))
                 escritor.Write("9.0.0.0");
-            string torrono = File.ReadAllText(Path.Combine(bin, "Torrono.xml"));
-            string version = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "Version", "");
             DatosActualizadorTests.Crear();
+            Process programa = null;
             try
             {
                 using (ServidorActualizacion.ServidorActualizacion servidor = new ServidorActualizacion.ServidorActualizacion(fuente, ServidorLocal.PuertoLibre()))
                 {
                     new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
                     new Configuracion.Xml("Torrono.xml").SetValue("Conexion", "BaseDatosSistema", DatosActualizadorTests.Sistema);
-                    Assert.True(new Ixmezo.Actualizacion.Actualizacion().BuscarNuevaVersion("1790012345001", "erp", new Version(1, 0, 0, 0), "Ixmezo", "Ixmezo.exe"));
-
-                    // The check writes the settings beside the running program, here the test runner.
-                    File.Delete(Path.Combine(bin, "Pandora.Actualizador.exe.config"));
-                    File.Move(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Pandora.Actualizador.exe.config"), Path.Combine(bin, "Pandora.Actualizador.exe.config"));
-                    var inicio = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Pandora.Actualizador.exe") + "\" " + DatosActualizadorTests.Login + " " + DatosActualizadorTests.Login)
-                    { WorkingDirectory = fuente, UseShellExecute = false, RedirectStandardError = true };
-                    using (Process actualizador = Process.Start(inicio))
+                    Variables.VersionAplicacion = new Version(1, 0, 0, 0);
+                    Variables.Login = Variables.Password = DatosActualizadorTests.Login;
+                    // As the toolbar's "Buscar actualizaciones" opens it.
+                    SistemaSeguridadTests.Responder(() => new Ixmezo.Winforms.Sistema.frmActualizacion().ShowDialog(),
+                        (Action<Ixmezo.Winforms.Sistema.frmActualizacion>)(ventana =>
+                        {
+                            Assert.Contains("9.0.0.0", ventana.Controls.Find("txtRegistros", true)[0].Text);
+                            ((Button)ventana.Controls.Find("btnIniciar", true)[0]).PerformClick();
+                        }));
+                    // The program the updater starts again, found by its command line.
+                    string ejecutable = Path.Combine(bin, "Ixmezo.exe");
+                    for (int espera = 0; programa == null && espera < 600; espera++)
                     {
-                        string error = actualizador.StandardError.ReadToEnd();
-                        actualizador.WaitForExit();
-                        Assert.True(actualizador.ExitCode == 0, error);
+                        System.Threading.Thread.Sleep(100);
+                        programa = Array.Find(Process.GetProcesses(), p => { try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(ejecutable); } catch (IOException) { return false; } });
                     }
                 }
 
+                Assert.NotNull(programa);
                 Assert.Equal("9.0.0.0", File.ReadAllText(Path.Combine(bin, "actualizado", "LEEME.txt")));
                 Assert.Equal("9.0.0.0", new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "Version", ""));
                 Assert.Equal(typeof(Ixmezo.Datos.Actualizador.Comandos).Assembly.GetName().Version.ToString(), DatosActualizadorTests.Valor(DatosActualizadorTests.Sistema, "SELECT Version FROM Version"));
             }
             finally
             {
-                File.WriteAllText(Path.Combine(bin, "Torrono.xml"), torrono);
-                new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "Version", version);
-                if (Directory.Exists(Path.Combine(bin, "actualizado"))) Directory.Delete(Path.Combine(bin, "actualizado"), true);
-                File.Delete(Path.Combine(bin, "Pandora.Actualizador.exe.config"));
+                if (programa != null) { programa.Kill(); programa.WaitForExit(); }
+                Application.DoEvents();
                 Directory.Delete(fuente, true);
                 DatosActualizadorTests.Borrar();
             }
