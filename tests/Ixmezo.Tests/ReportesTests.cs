@@ -434,6 +434,47 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The layout of the journal voucher, previewed from its print window, is printed on the
+        /// machine's default printer (CUPS with cups-pdf, set up by .ci/run): the PDF it writes in
+        /// the user's PDF folder holds the voucher's two lines.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDiarioSeImprimeEnLaImpresoraPdf()
+        {
+            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(carpeta);
+            string[] antes = Directory.GetFiles(carpeta);
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (var ventana = new Ixmezo.Reportes.frmImpresionComprobante(36, 2))
+                {
+                    ventana.Show();
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => ((Button)ventana.Controls.Find("btnImprimir", true)[0]).PerformClick(),
+                        (Action<Ixmezo.Reportes.frmVisorReporte>)(vista => ((Button)vista.Controls.Find("btnImprimir", true)[0]).PerformClick()),
+                        // The printing dialog, on the default printer.
+                        (Action<Form>)(dialogo => ((Button)dialogo.AcceptButton).PerformClick())));
+                }
+                string texto = "";
+                for (int espera = 0; !texto.Contains("VENTAS") && espera < 300; espera++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    foreach (string pdf in Directory.GetFiles(carpeta, "*.pdf").Except(antes))
+                        using (var lector = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                            texto = lector.StandardOutput.ReadToEnd();
+                }
+                Assert.Contains(texto.Split('\n'), l => l.Contains("001001-5") && l.Contains("1.1") && l.Contains("CAJA"));
+                Assert.Contains(texto.Split('\n'), l => l.Contains("001001-5") && l.Contains("4.1") && l.Contains("VENTAS"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = cultura;
+                foreach (string pdf in Directory.GetFiles(carpeta).Except(antes)) File.Delete(pdf);
+            }
+        }
+
+        /// <summary>
         /// Shows the window, presses the button named and gives the rows of the preview that opens; a
         /// printing dialog opened on the way prints, and is closed once the preview is read (or
         /// after five seconds without one).
