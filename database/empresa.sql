@@ -2806,6 +2806,7 @@ CREATE TABLE IF NOT EXISTS `NotaCreditoCompra` (
   `Subtotales` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `GravadosNetos` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `SubtotalesNetos` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `Gasto` CHAR(1) NOT NULL DEFAULT 'N',
   PRIMARY KEY (`NotaCreditoCompraId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `NotaCreditoCompra_Compra` (

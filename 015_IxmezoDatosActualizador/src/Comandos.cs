@@ -316,7 +316,7 @@ namespace Ixmezo.Datos.Actualizador
                 comandos.Add(Resource7_0_0_0.spVentasConsultarComprobantesPorTerceroPorFecha);
 
                 comandos.Add("DROP PROCEDURE IF EXISTS `spVentasConsultarComprobantesPorTerceroPorNumero`");
-                comandos.Add(Resource7_0_0_0.spTiposParametrosProcedimientoReporteConsultar);
+                comandos.Add(Resource7_0_0_0.spVentasConsultarComprobantesPorTerceroPorNumero);
 
                 comandos.Add("DROP PROCEDURE IF EXISTS `spLibroBancoConsultarSaldoConciliado`");
                 comandos.Add(Resource7_0_0_0.spLibroBancoConsultarSaldoConciliado);
@@ -1231,7 +1231,7 @@ namespace Ixmezo.Datos.Actualizador
                 comandos.Add(Resource7_0_0_0.spValorToleranciaArrozPorTerceroEliminarPorTransformacion);
 
                 comandos.Add("DROP PROCEDURE IF EXISTS `spValorToleranciaArrozPorTerceroEliminar`");
-                comandos.Add(Resource7_0_0_0.spValoresToleranciaArrozModificar);
+                comandos.Add(Resource7_0_0_0.spValorToleranciaArrozPorTerceroEliminar);
 
                 comandos.Add("CREATE TABLE `ValorToleranciaArroz_Tercero` (   `ValorToleranciaArroz_TerceroId` int(10) NOT NULL AUTO_INCREMENT,  `ValorToleranciaArrozId` int(10) NOT NULL,  `TerceroId` int(10) NOT NULL,  PRIMARY KEY(`ValorToleranciaArroz_TerceroId`)) ENGINE = InnoDB DEFAULT CHARSET = utf8");
 

@@ -2369,6 +2369,12 @@ namespace Ixmezo.Datos.Actualizador {
             }
         }
         
+        internal static string spVentasConsultarComprobantesPorTerceroPorNumero {
+            get {
+                return ResourceManager.GetString("spVentasConsultarComprobantesPorTerceroPorNumero", resourceCulture);
+            }
+        }
+        
         internal static string spVentasModificarFechaEmision {
             get {
                 return ResourceManager.GetString("spVentasModificarFechaEmision", resourceCulture);

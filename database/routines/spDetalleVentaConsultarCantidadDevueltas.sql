@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDetalleVentaConsultarCantidadDevueltas`(IN _VentaId INT, IN _ProductoId INT)
+BEGIN
+    SELECT IFNULL(SUM(CantidadDevueltas), 0) FROM DetalleVenta WHERE VentaId = _VentaId AND ProductoId = _ProductoId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEtapaActivoBiologicoPorOrdenProduccionConsultar`(IN _EtapaActivoBiologico_OrdenProduccionId INT)
+BEGIN
+    SELECT * FROM EtapaActivoBiologico_OrdenProduccion WHERE EtapaActivoBiologico_OrdenProduccionId = _EtapaActivoBiologico_OrdenProduccionId;
+END

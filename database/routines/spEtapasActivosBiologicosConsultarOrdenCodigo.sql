@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spEtapasActivosBiologicosConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM EtapaActivoBiologico ORDER BY Codigo;
+END

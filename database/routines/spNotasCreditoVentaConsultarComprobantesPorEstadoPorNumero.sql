@@ -1,0 +1,14 @@
+CREATE PROCEDURE `spNotasCreditoVentaConsultarComprobantesPorEstadoPorNumero`(IN _PuntoEmisionId INT, IN _NumeroDesde INT, IN _NumeroHasta INT, IN _EstadoDocumentoId INT)
+BEGIN
+    -- The sales credit notes at one point of emission in one state, numbered within the range.
+    SELECT n.NotaCreditoVentaId, n.EstadoDocumentoId, n.Fecha, n.FechaEmision, CONCAT(n.Serie, '-', n.Numero) AS SerieNumero, n.Autorizacion, n.Serie, n.Numero,
+           t.Identificacion AS IdentificacionTercero, t.Nombre AS NombreTercero, IFNULL(e.Nombre, '') AS NombreEstadoDocumento, n.Referencia, n.TotalCostos,
+           n.Gravados, n.NoGravados, n.NoObjeto, n.Excentos, n.Descuento, n.Subtotal, n.IVA, n.Total, IFNULL(n.Concepto, '') AS Concepto,
+           IFNULL(n.Notas, '') AS Notas, IFNULL(d.Nombre, '') AS DocumentoNombre, 0 AS Seleccionado
+    FROM NotaCreditoVenta n
+    INNER JOIN Tercero t ON t.TerceroId = n.TerceroId
+    LEFT JOIN Documento d ON d.DocumentoId = n.DocumentoId
+    LEFT JOIN EstadoDocumento e ON e.EstadoDocumentoId = n.EstadoDocumentoId
+    WHERE n.PuntoEmisionId = _PuntoEmisionId AND n.EstadoDocumentoId = _EstadoDocumentoId AND n.Numero BETWEEN _NumeroDesde AND _NumeroHasta
+    ORDER BY n.FechaEmision, n.Serie, n.Numero;
+END

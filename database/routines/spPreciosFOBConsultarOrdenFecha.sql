@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPreciosFOBConsultarOrdenFecha`()
+BEGIN
+    SELECT * FROM PrecioFOB ORDER BY FechaDesde, FechaHasta;
+END

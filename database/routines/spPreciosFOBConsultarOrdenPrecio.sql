@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPreciosFOBConsultarOrdenPrecio`()
+BEGIN
+    SELECT * FROM PrecioFOB ORDER BY Precio;
+END

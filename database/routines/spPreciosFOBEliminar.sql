@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPreciosFOBEliminar`(IN _PrecioFOBId INT)
+BEGIN
+    DELETE FROM PrecioFOB WHERE PrecioFOBId = _PrecioFOBId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spRemisionPorVentaEliminarPorRemision`(IN _RemisionId INT)
+BEGIN
+    DELETE FROM Remision_Venta WHERE RemisionId = _RemisionId;
+END

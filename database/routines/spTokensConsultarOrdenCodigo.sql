@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTokensConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM Token ORDER BY Codigo;
+END
