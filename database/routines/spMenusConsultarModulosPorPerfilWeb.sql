@@ -1,0 +1,7 @@
+CREATE PROCEDURE `spMenusConsultarModulosPorPerfilWeb`(IN _EstablecimientoId INT, IN _PerfilId INT)
+BEGIN
+    -- The web modules the profile holds in the establishment.
+    SELECT m.*, p.Codigo AS CodigoPermiso FROM Menu m LEFT JOIN Permiso p ON p.PermisoId = m.PermisoId
+    WHERE m.Nivel = 0 AND m.ActivoWeb = 'S' AND EXISTS (SELECT 1 FROM Modulo_Perfil mp WHERE mp.ModuloId = m.ModuloId AND mp.EstablecimientoId = _EstablecimientoId AND mp.PerfilId = _PerfilId)
+    ORDER BY m.Orden, m.MenuId;
+END

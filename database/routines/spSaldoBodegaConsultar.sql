@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spSaldoBodegaConsultar`(IN _SaldoBodegaId INT)
+BEGIN
+    SELECT * FROM SaldoBodega WHERE SaldoBodegaId = _SaldoBodegaId;
+END
