@@ -1,0 +1,8 @@
+CREATE FUNCTION `ftConsultarCostoInventarioPorRangoFechas`(_BodegaId INT, _FechaDesde DATETIME, _FechaHasta DATETIME) RETURNS DECIMAL(18,8)
+    READS SQL DATA
+BEGIN
+    -- What the value of a warehouse's stock changed between two dates: the kardex entries less issues.
+    RETURN (SELECT IFNULL(SUM(CASE WHEN i.TipoMovimiento = 'EGRESO' THEN -1 ELSE 1 END * d.Total), 0)
+        FROM DetalleInventario d INNER JOIN Inventario i ON i.InventarioId = d.InventarioId
+        WHERE i.EstadoDocumentoId <> 3 AND i.BodegaId = _BodegaId AND DATE(i.FechaEmision) BETWEEN DATE(_FechaDesde) AND DATE(_FechaHasta));
+END
