@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Creates, on the local MariaDB, the system database and one company database from the files
-# beside this script, and the MariaDB login of the seeded user (admin / admin). Both databases
+# beside this script, and the MariaDB login of the seeded user (admin / admin), which may also
+# create routines for another definer, as the database updater (015 Comandos) does. Both databases
 # are dropped first, so a second run starts them anew. Run it as a user that reaches MariaDB's
 # root account through the unix socket (root on Debian); the server must run with
 # lower_case_table_names=1.
@@ -39,6 +40,7 @@ rutinas routines/*.sql | mysql -uroot "$EMPRESA"
 for host in localhost 127.0.0.1; do
     mysql -uroot -e "CREATE USER IF NOT EXISTS 'admin'@'$host' IDENTIFIED BY 'admin';
         GRANT ALL PRIVILEGES ON \`$SISTEMA\`.* TO 'admin'@'$host';
-        GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'admin'@'$host';"
+        GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'admin'@'$host';
+        GRANT SET USER ON *.* TO 'admin'@'$host';"
 done
 echo "Bases de datos $SISTEMA y $EMPRESA creadas; usuario admin."
