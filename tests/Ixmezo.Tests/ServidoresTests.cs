@@ -122,6 +122,7 @@ namespace Ixmezo.Tests
             finally
             {
                 if (programa != null) { programa.Kill(); programa.WaitForExit(); }
+                // The quit that Descargar posts as it ends the program is taken off the queue here.
                 Application.DoEvents();
                 Directory.Delete(fuente, true);
                 DatosActualizadorTests.Borrar();
