@@ -179,6 +179,7 @@ namespace Ixmezo
                     if (Variables.Usuario.PerfilId != 1 && Variables.Usuario.PerfilId != 2) {
                         toolBar.Visible = false;
                         toolBarCaja.Visible = true;
+                        ConfigurarMenuTurno(Variables.PuntoVenta.PuntoVentaId);
                     }
                 }
             } catch (Exception ex) {
@@ -1265,6 +1266,8 @@ namespace Ixmezo
         {
             try
             {
+                Negocio.Ventas.TurnosVenta.Get().Cerrar();
+                this.ConfigurarMenuTurno(Variables.PuntoVenta.PuntoVentaId);
             }
             catch (Exception ex)
             {
@@ -1281,6 +1284,8 @@ namespace Ixmezo
         {
             try
             {
+                frmCierreCaja frm = new frmCierreCaja();
+                frm.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -1316,6 +1321,8 @@ namespace Ixmezo
         {
             try
             {
+                frmConsultaComprobantesCierreCaja frm = new frmConsultaComprobantesCierreCaja();
+                frm.Show(dockPanel);
             }
             catch (Exception ex)
             {
