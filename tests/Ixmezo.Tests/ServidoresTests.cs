@@ -116,7 +116,12 @@ namespace Ixmezo.Tests
 
                 Assert.NotNull(programa);
                 Assert.Equal("9.0.0.0", File.ReadAllText(Path.Combine(bin, "actualizado", "LEEME.txt")));
-                Assert.Equal("9.0.0.0", new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "Version", ""));
+                // The program started again writes the same file as it starts: it is read once that write is done.
+                string version = null;
+                for (int intento = 0; version == null; intento++)
+                    try { version = new Configuracion.Xml("Pandora.xml").GetValue("Conexion", "Version", ""); }
+                    catch (System.Xml.XmlException) when (intento < 50) { System.Threading.Thread.Sleep(100); }
+                Assert.Equal("9.0.0.0", version);
                 Assert.Equal(typeof(Ixmezo.Datos.Actualizador.Comandos).Assembly.GetName().Version.ToString(), DatosActualizadorTests.Valor(DatosActualizadorTests.Sistema, "SELECT Version FROM Version"));
             }
             finally
