@@ -7,8 +7,7 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
   (16004, 7, 'remisiones_guia', 'Guía de Remisión', 'Guía de Remisión', 16000, 2, 4, 'Ixmezo.Winforms.Remisiones.frmEdicionRemision', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (16005, 7, 'remisiones_guia_venta', 'Guía de Remisión de una Venta', 'Guía de Remisión de una Venta', 16000, 2, 5, 'Ixmezo.Winforms.Remisiones.frmEdicionRemisionVenta', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
   (16006, 7, 'remisiones_guia_exportacion', 'Guía de Remisión de Exportación', 'Guía de Remisión de Exportación', 16000, 2, 6, 'Ixmezo.Winforms.Remisiones.frmEdicionRemisionVentaExportacion', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
-  (16007, 7, 'remisiones_despacho', 'Despacho', 'Despacho', 16000, 2, 7, 'Ixmezo.Winforms.Remisiones.frmEdicionDespacho', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S'),
-  (16008, 7, 'remisiones_despacho_anterior', 'Despacho (versión anterior)', 'Despacho (versión anterior)', 16000, 2, 8, 'Ixmezo.Winforms.Remisiones._frmEdicionDespacho', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S');
+  (16007, 7, 'remisiones_despacho', 'Despacho', 'Despacho', 16000, 2, 7, 'Ixmezo.Winforms.Remisiones.frmEdicionDespacho', 'IxmezoWinforms.dll', 1, 'FRM', 'MODO:AGREGAR', 'S');
 -- The reason a guide carries goods: a sale (MotivoMovimientoInventario of the guides, Remision = 'S').
 INSERT IGNORE INTO `MotivoMovimientoInventario` (`MotivoMovimientoInventarioId`, `Codigo`, `Nombre`, `Ingreso`, `Egreso`, `Transferencia`, `Transformacion`, `Remision`, `StockGlobal`) VALUES
   (70, '070', 'VENTA', 'N', 'N', 'N', 'N', 'S', 'N');

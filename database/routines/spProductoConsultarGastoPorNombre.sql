@@ -12,6 +12,6 @@ BEGIN
            p.Migracion, 0 AS Seleccionado, COALESCE(u.Nombre, '') AS NombreUnidadMedida, COALESCE(c.Nombre, '') AS NombreClaseProducto, COALESCE(i.Nombre, '') AS NombreImpuestoValorAgregado, COALESCE(i.Porcentaje, 0) AS PorcentajeImpuestoValorAgregado,
            0 AS Precio
     FROM Producto p LEFT JOIN UnidadMedida u ON u.UnidadMedidaId = p.UnidadMedidaId LEFT JOIN ClaseProducto c ON c.ClaseProductoId = p.ClaseProductoId LEFT JOIN ImpuestoValorAgregado i ON i.ImpuestoValorAgregadoId = p.ImpuestoValorAgregadoId
-    WHERE p.Activo = 'S' AND p.Nombre LIKE _Nombre AND UPPER(p.Genero) = 'GASTO'
+    WHERE p.Activo = 'S' AND p.Nombre LIKE _Nombre AND UPPER(p.Uso) = 'GASTO'
     ORDER BY p.Nombre;
 END

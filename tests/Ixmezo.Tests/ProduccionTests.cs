@@ -136,15 +136,8 @@ namespace Ixmezo.Tests
         public void LaOrdenDeProduccionSeGuardaYConsumeSuFormulaPorBatches()
         {
             Formula();
-            using (var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Agregar)))
+            using (var pantalla = OrdenNueva("3"))
             {
-                Control<ComboBox>(pantalla, "cboTiposOrdenProduccion").SelectedValue = 1701;
-                Control<ComboBox>(pantalla, "cboBodegas").SelectedValue = 1;
-                var identificacion = Control<TextBox>(pantalla, "txtIdentificacion");
-                identificacion.Text = "0917060000";
-                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(identificacion, new object[] { new KeyEventArgs(Keys.Return) }));
-                pantalla.BuscarProducto("1708", 0);
-                ElegirFormula(pantalla, "3");
                 Assert.Equal("150.00", Control<TextBox>(pantalla, "txtCantidad").Text);
                 Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
                 Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
@@ -204,6 +197,23 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The order screen of a new order of the type 1701 for the client 1706 and the product
+        /// 1708, from warehouse 1, with the formula 1791 chosen by the batches given.
+        /// </summary>
+        static frmEdicionOrdenProduccion OrdenNueva(string batches)
+        {
+            var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Agregar));
+            Control<ComboBox>(pantalla, "cboTiposOrdenProduccion").SelectedValue = 1701;
+            Control<ComboBox>(pantalla, "cboBodegas").SelectedValue = 1;
+            var identificacion = Control<TextBox>(pantalla, "txtIdentificacion");
+            identificacion.Text = "0917060000";
+            Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(identificacion, new object[] { new KeyEventArgs(Keys.Return) }));
+            pantalla.BuscarProducto("1708", 0);
+            ElegirFormula(pantalla, batches);
+            return pantalla;
+        }
+
+        /// <summary>
         /// Chooses the formula 1791 on the order's screen and the batches of it in their dialogs.
         /// </summary>
         static void ElegirFormula(frmEdicionOrdenProduccion pantalla, string batches)
@@ -238,18 +248,7 @@ namespace Ixmezo.Tests
                 "DELETE FROM DetalleLibroDiario WHERE LibroDiarioId = 1701;" +
                 "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe) VALUES (1701, 1, 300), (1701, 1, 0);" +
                 "UPDATE DetalleLibroDiario SET Haber = 300 WHERE LibroDiarioId = 1701 AND Debe = 0;");
-            using (var pantalla = Abrir(() => new frmAsignacionCostosOrdenesProduccion()))
-            {
-                Control<ComboBox>(pantalla, "cboTipoComprobante").SelectedValue = 1;
-                Control<Control>(pantalla, "txtEjercicio").Text = System.DateTime.Today.Year.ToString();
-                Control<Control>(pantalla, "txtSerie").Text = "001001";
-                Control<Control>(pantalla, "txtNumero").Text = "1701";
-                Atender(() => Pulsar(pantalla, "btnBuscarComprobanteDiario"), comprobante => comprobante.Close());
-                Generar(pantalla);
-                Atender(() => Pulsar(pantalla, "bntDistribuir"));
-                Atender(() => Pulsar(pantalla, "btnGuardar"));
-                Assert.Equal(new[] { "Operación realiada satisfactoriamente." }, Mensajes);
-            }
+            Distribuir("1701");
             Assert.Equal("1710:200.00:200.00|1711:100.00:100.00", Escalar("SELECT GROUP_CONCAT(OrdenProduccionId, ':', ROUND(TotalCostosIndirectos, 2), ':', ROUND(Total, 2) ORDER BY OrdenProduccionId SEPARATOR '|') " +
                 "FROM OrdenProduccion WHERE OrdenProduccionId IN (1710, 1711)"));
         }
@@ -293,14 +292,84 @@ namespace Ixmezo.Tests
             Variables.Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
         }
 
-        static void Generar(frmAsignacionCostosOrdenesProduccion pantalla)
+        static void Generar(frmAsignacionCostosOrdenesProduccion pantalla, int primera = 1710, int segunda = 1711)
         {
             Control<Control>(pantalla, "txtFechaDesde").Text = System.DateTime.Today.ToShortDateString();
             Control<Control>(pantalla, "txtFechaHasta").Text = System.DateTime.Today.ToShortDateString();
             Control<ComboBox>(pantalla, "cboTiposOrdenesProduccion").SelectedValue = 1702;
             Atender(() => Pulsar(pantalla, "btnGenerar"));
             foreach (ComprobantesOrdenesProduccion orden in pantalla._OrdenesProduccion)
-                orden.Seleccionado = orden.OrdenProduccionId == 1710 || orden.OrdenProduccionId == 1711;
+                orden.Seleccionado = orden.OrdenProduccionId == primera || orden.OrdenProduccionId == segunda;
+        }
+
+        /// <summary>
+        /// Shares the indirect costs of the journal voucher 001001-numero found on the cost screen
+        /// among the two orders given, and saves the shares.
+        /// </summary>
+        static void Distribuir(string numero, int primera = 1710, int segunda = 1711)
+        {
+            using (var pantalla = Abrir(() => new frmAsignacionCostosOrdenesProduccion()))
+            {
+                Control<ComboBox>(pantalla, "cboTipoComprobante").SelectedValue = 1;
+                Control<Control>(pantalla, "txtEjercicio").Text = System.DateTime.Today.Year.ToString();
+                Control<Control>(pantalla, "txtSerie").Text = "001001";
+                Control<Control>(pantalla, "txtNumero").Text = numero;
+                Atender(() => Pulsar(pantalla, "btnBuscarComprobanteDiario"), comprobante => comprobante.Close());
+                Generar(pantalla, primera, segunda);
+                Atender(() => Pulsar(pantalla, "bntDistribuir"));
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Equal(new[] { "Operación realiada satisfactoriamente." }, Mensajes);
+            }
+        }
+
+        /// <summary>
+        /// Two orders given the formula 1791 (50 a batch) by the lot screen, without its issue, take
+        /// its quantity per batch and their batches (4 and 2) as an order's own screen does, and
+        /// the indirect costs of a voucher are shared among them by those.
+        /// </summary>
+        [Fact]
+        public void LosCostosSeDistribuyenEntreLasOrdenesDeUnaFormulaPorLote()
+        {
+            Formula();
+            Ordenes();
+            Escalar("REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
+                "(1720, 1702, 1, 1, 1, 1710, 1, CURDATE(), '001-001', 1720, 'L1720', 200), (1721, 1702, 1, 1, 1, 1710, 1, CURDATE(), '001-001', 1721, 'L1721', 100);" +
+                "DELETE FROM DetalleCostoIndirectoOrdenProduccion WHERE OrdenProduccionId IN (1720, 1721);" +
+                "REPLACE INTO LibroDiario (LibroDiarioId, TipoComprobanteDiarioId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Serie, Numero, NumeroTipoComprobante, Monto) VALUES " +
+                "(1703, 1, 1, 1, CURDATE(), '001001', 1703, 1703, 300);" +
+                "DELETE FROM DetalleLibroDiario WHERE LibroDiarioId = 1703;" +
+                "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES (1703, 1, 300, 0), (1703, 1, 0, 300);");
+            using (var lote = Abrir(() => new frmEdicionFormulaOrdenProduccionLote()))
+            {
+                lote.txtFechaDesde.Text = lote.txtFechaHasta.Text = System.DateTime.Today.ToShortDateString();
+                Atender(() => Pulsar(lote, "btnGenerar"));
+                foreach (DataGridViewRow fila in lote.grdDetalle.Rows)
+                    ((ComprobantesOrdenesProduccion)fila.DataBoundItem).Seleccionado = ((ComprobantesOrdenesProduccion)fila.DataBoundItem).OrdenProduccionId >= 1720;
+                Control<ComboBox>(lote, "cboFormulas").SelectedValue = 1791;
+                Control<CheckBox>(lote, "chkProcesarInventario").Checked = false;
+                Atender(() => Pulsar(lote, "btnCambiarFormula"));
+                Assert.Equal(new[] { "Operación realiada satisfactoriamente." }, Mensajes);
+            }
+            Distribuir("1703", 1720, 1721);
+            Assert.Equal("1720:50.00:4.00:200.00|1721:50.00:2.00:100.00", Escalar("SELECT GROUP_CONCAT(OrdenProduccionId, ':', ROUND(CantidadFormula, 2), ':', ROUND(BatchesFormula, 2), ':', ROUND(TotalCostosIndirectos, 2) " +
+                "ORDER BY OrdenProduccionId SEPARATOR '|') FROM OrdenProduccion WHERE OrdenProduccionId IN (1720, 1721)"));
+        }
+
+        /// <summary>
+        /// An order whose formula takes more raw material than the warehouse holds is refused
+        /// whole: neither its issue nor the order is stored.
+        /// </summary>
+        [Fact]
+        public void LaOrdenCuyaMateriaPrimaNoAlcanzaNoSeGuarda()
+        {
+            Formula();
+            object ordenes = Escalar("SELECT COUNT(*) FROM OrdenProduccion WHERE ProductoId = 1708");
+            using (var pantalla = OrdenNueva("300"))
+            {
+                Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
+                Assert.Contains(Mensajes, m => m.Contains("stock disponible"));
+            }
+            Assert.Equal(ordenes, Escalar("SELECT COUNT(*) FROM OrdenProduccion WHERE ProductoId = 1708"));
         }
 
         /// <summary>

@@ -462,6 +462,39 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The expense screen as the menu opens it: two expense products (kept as such in their
+        /// use, as the product screen stores them) are found by their codes in two lines, through
+        /// the search a code typed in a line runs, and the voucher is stored with both.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGastoEncuentraLosProductosDeGastoPorSuCodigo()
+        {
+            Ejecutar("REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Uso, CostoUltimaCompra, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo) " +
+                "VALUES (610, 1, 1, 'G610', 'PAPELERIA', 'SERVICIO', 'Gasto', 4, 'S', 'N', 'U', 'S'), (611, 1, 1, 'G611', 'LIMPIEZA', 'SERVICIO', 'Gasto', 3, 'S', 'N', 'U', 'S');");
+            List<string> mensajes = Responder(() =>
+                {
+                    var pantalla = new Ixmezo.Winforms.Gastos.frmEdicionGasto(Ixmezo.Negocio.Sistema.Modo.Agregar);
+                    pantalla.Show();
+                    Invocar(pantalla, "BuscarTercero", "600", 0);
+                    Control<System.Windows.Forms.Control>(pantalla, "txtFechaEmision").Text = System.DateTime.Today.ToShortDateString();
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    foreach (var (fila, codigo) in new[] { (0, "G610"), (1, "G611") })
+                    {
+                        grilla.CurrentCell = grilla.Rows[fila].Cells["grcCodigo"];
+                        var encontrados = (List<Ixmezo.Clases.Productos>)pantalla.GetType().GetMethod("BuscarProducto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { 1, codigo });
+                        Invocar(pantalla, "AsignarProducto", encontrados.Single());
+                        Invocar(pantalla, "AsignarCantidad", 2m);
+                    }
+                    Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "Gasto de dos productos";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
+                    pantalla.Dispose();
+                });
+            Assert.True(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto de dos productos'") != null, string.Join("|", mensajes));
+            Assert.Equal("610:2.00|611:2.00", Leer("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleGasto d " +
+                "INNER JOIN Gasto g ON g.GastoId = d.GastoId WHERE g.Concepto = 'Gasto de dos productos'"));
+        }
+
+        /// <summary>
         /// The guide screen for a sale finds the sale by its number, takes its line and, with the
         /// trip and the carrier typed, saves the guide linked to the sale.
         /// </summary>
@@ -483,6 +516,83 @@ namespace Ixmezo.Tests
             List<Ixmezo.Entidades.Remision> guias = Ixmezo.Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(602);
             Assert.True(guias.Count == 1, string.Join("|", mensajes));
             Assert.Equal(3m, Ixmezo.Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(guias[0].RemisionId).Single().Cantidad);
+        }
+
+        /// <summary>
+        /// The guide screen of products (menu "Guía de Remisión"): the two products chosen in its
+        /// look-up, with the trip and the carrier typed, are stored in a delivery guide numbered by
+        /// the guides' counter of the emission point.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGuiaGuardaUnaGuiaNumeradaComoGuia()
+        {
+            int numero = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.REMISIONES_GUIA, 1).Numero;
+            var codigos = new Queue<string>(new[] { "P600", "P601" });
+            List<string> mensajes = SistemaSeguridadTests.Responder(() =>
+            {
+                using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemision(Ixmezo.Negocio.Sistema.Modo.Agregar))
+                {
+                    pantalla.Show();
+                    Invocar(pantalla, "BuscarTercero", "600", 0);
+                    Control<System.Windows.Forms.Button>(pantalla, "btnAgregarProducto").PerformClick();
+                    Control<System.Windows.Forms.Button>(pantalla, "btnAgregarProducto").PerformClick();
+                    Control<System.Windows.Forms.ComboBox>(pantalla, "cboNovedades").SelectedValue = 70;
+                    foreach (string campo in new[] { "txtPuntoPartida", "txtPuntoLlegada", "txtIdentificacionDestinatario", "txtNombreDestinatario", "txtDireccionDestinatario",
+                        "txtIdentificacionTransportista", "txtNombreTransportista", "txtDireccionTransportista" })
+                        Control<System.Windows.Forms.Control>(pantalla, campo).Text = "MANTA";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPlacaTransportista").Text = "GUIA-16004";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                }
+            }, (Ixmezo.Negocio.Winforms.frmConsultaProducto consulta) =>
+            {
+                Control<System.Windows.Forms.RadioButton>(consulta, "rbtCodigo").Checked = true;
+                Control<System.Windows.Forms.Control>(consulta, "txtCadena").Text = codigos.Dequeue();
+                Control<System.Windows.Forms.Button>(consulta, "btnBuscar").PerformClick();
+                Control<System.Windows.Forms.Button>(consulta, "btnAceptar").PerformClick();
+            }, (Action<System.Windows.Forms.Form>)(impresion => { }));
+            Assert.True(Leer("SELECT RemisionId FROM Remision WHERE PlacaTransportista = 'GUIA-16004'") != null, string.Join("|", mensajes));
+            Assert.Equal("10|" + numero + "|600:1.00,601:1.00", Leer("SELECT CONCAT(r.DocumentoId, '|', r.Numero, '|', GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId)) " +
+                "FROM Remision r INNER JOIN DetalleRemision d ON d.RemisionId = r.RemisionId WHERE r.PlacaTransportista = 'GUIA-16004' GROUP BY r.RemisionId"));
+        }
+
+        /// <summary>
+        /// The export guide screen fills, from the export data of the sale found by its number, the
+        /// port of shipment, the country of destination, the vessel, the lot and the warehouse, and
+        /// saves the export guide with the sale's two lines.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGuiaDeExportacionTomaLosDatosDeExportacionDeLaVenta()
+        {
+            Ejecutar("REPLACE INTO Puerto (PuertoId, PaisId, Codigo, Nombre, Tipo) VALUES (600, 1, 'GYE', 'GUAYAQUIL', 'EMBARQUE');" +
+                "REPLACE INTO Pais (PaisId, Codigo, Nombre) VALUES (600, '600', 'PAISES BAJOS');" +
+                "REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total) VALUES (605, 6, 1, 600, 1, CURDATE(), '001001', 605, 20);" +
+                "REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total) " +
+                "VALUES (605, 605, 600, 1, 1, 2, 5, 10, 10, 10), (606, 605, 601, 1, 1, 1, 10, 10, 10, 10);" +
+                "DELETE FROM Bodega_Venta WHERE VentaId = 605; INSERT INTO Bodega_Venta (BodegaId, VentaId) VALUES (1, 605);" +
+                "DELETE FROM DatoExportacionVenta WHERE VentaId = 605;" +
+                "INSERT INTO DatoExportacionVenta (VentaId, PaisDestinoId, PuertoEmbarqueId, NombreVapor, NombreNaviera, NumeroLote, FechaEmbarque) VALUES (605, 600, 600, 'MSC ANNA', 'MSC', 'LT-605', CURDATE());");
+            var campos = new Dictionary<string, string>();
+            List<string> mensajes = SistemaSeguridadTests.Responder(() =>
+            {
+                using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemisionVentaExportacion(Ixmezo.Negocio.Sistema.Modo.Agregar))
+                {
+                    pantalla.Show();
+                    Control<System.Windows.Forms.Control>(pantalla, "txtSerieVenta").Text = "001001";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtNumeroVenta").Text = "605";
+                    Control<System.Windows.Forms.Button>(pantalla, "btnBuscarDocumento").PerformClick();
+                    foreach (string campo in new[] { "txtPuntoLlegada", "txtPaisDestino", "txtNombreVapor", "txtNumeroLote", "txtBodega" })
+                        campos[campo] = Control<System.Windows.Forms.Control>(pantalla, campo).Text;
+                    Control<System.Windows.Forms.ComboBox>(pantalla, "cboNovedades").SelectedValue = 70;
+                    foreach (string campo in new[] { "txtIdentificacionTransportista", "txtNombreTransportista", "txtDireccionTransportista" })
+                        Control<System.Windows.Forms.Control>(pantalla, campo).Text = "MANTA";
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPlacaTransportista").Text = "GUIA-16006";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                }
+            }, (Action<System.Windows.Forms.Form>)(impresion => { }));
+            Assert.Equal("PUERTO: GUAYAQUIL|PAISES BAJOS|MSC ANNA|LT-605|BODEGA PRINCIPAL", string.Join("|", campos.Values));
+            Assert.True(mensajes.Count == 1, string.Join("|", mensajes));
+            Assert.Equal("S|600:2.00,601:1.00", Leer("SELECT CONCAT(r.Exportacion, '|', GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId)) " +
+                "FROM Remision r INNER JOIN DetalleRemision d ON d.RemisionId = r.RemisionId WHERE r.PlacaTransportista = 'GUIA-16006' GROUP BY r.RemisionId"));
         }
 
         /// <summary>
@@ -523,6 +633,27 @@ namespace Ixmezo.Tests
                 }, "btnGuardar");
             }
             Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleRemisionPorOrdenProduccion WHERE DetalleRemisionId = 600 AND OrdenProduccionId = 600")));
+        }
+
+        /// <summary>
+        /// The dispatch's view opens, for the sale it carries, the lots ("Lotes") and the sale's view
+        /// (a double click) without an error.
+        /// </summary>
+        [Fact]
+        public void LaVistaDelDespachoAbreLosLotesYLaVistaDeSuVenta()
+        {
+            using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultaDespacho(600))
+            {
+                var grilla = Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle");
+                List<string> mensajes = Responder(() =>
+                {
+                    vista.Show();
+                    grilla.CurrentCell = grilla.Rows[0].Cells.Cast<System.Windows.Forms.DataGridViewCell>().First(c => c.Visible);
+                    vista.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Lotes").PerformClick();
+                    Invocar(grilla, "OnCellDoubleClick", new System.Windows.Forms.DataGridViewCellEventArgs(grilla.CurrentCell.ColumnIndex, 0));
+                });
+                Assert.True(mensajes.Count == 0, string.Join("\n", mensajes));
+            }
         }
 
         /// <summary>

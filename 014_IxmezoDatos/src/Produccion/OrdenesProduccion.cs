@@ -314,6 +314,25 @@ namespace Ixmezo.Datos.Produccion
             }
         }
         /// <summary>
+        /// Stores the quantity per batch of the order's formula and the batches the order takes.
+        /// </summary>
+        public void ModificarFormula(int _OrdenProduccionId, decimal _CantidadFormula, decimal _BatchesFormula)
+        {
+            try
+            {
+                Servicios<OrdenProduccion> servicios = new Servicios<OrdenProduccion>();
+                MySqlParameter __OrdenProduccionId = new MySqlParameter("_OrdenProduccionId", _OrdenProduccionId);
+                MySqlParameter __CantidadFormula = new MySqlParameter("_CantidadFormula", _CantidadFormula);
+                MySqlParameter __BatchesFormula = new MySqlParameter("_BatchesFormula", _BatchesFormula);
+                servicios.Update("spOrdenesProduccionModificarFormula",
+                    new MySqlParameter[] { __OrdenProduccionId, __CantidadFormula, __BatchesFormula });
+            }
+            catch (Exception e)
+            {
+                throw new BaseDatosException(e.Message);
+            }
+        }
+        /// <summary>
         /// Moves the order to another document state. The state is not sent by Modificar, so state
         /// changes go through this method.
         /// </summary>

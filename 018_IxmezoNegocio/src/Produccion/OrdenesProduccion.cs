@@ -155,11 +155,17 @@ namespace Ixmezo.Negocio.Produccion
                 {
                     Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(comprobante.OrdenProduccionId);
                     Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(formula.FormulaOrdenProduccionId, comprobante.OrdenProduccionId);
+                    OrdenProduccion orden = new OrdenProduccion(comprobante.OrdenProduccionId);
+                    decimal batches = formula.Cantidad > 0 ? orden.Cantidad / formula.Cantidad : 1;
+                    // The formula's quantity per batch and the batches the order takes, as the
+                    // order's own screen stores them.
+                    orden.CantidadFormula = formula.Factor > 0 ? Math.Round(formula.Cantidad / formula.Factor, 2, MidpointRounding.AwayFromZero) : formula.Cantidad;
+                    orden.BatchesFormula = formula.Factor > 0 ? batches * formula.Factor : batches;
+                    Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarFormula(orden.OrdenProduccionId, orden.CantidadFormula, orden.BatchesFormula);
                     if (Entorno.Variables.ProcesarInventarioAutomaticamente)
                     {
-                        OrdenProduccion orden = new OrdenProduccion(comprobante.OrdenProduccionId);
-                        ConsumirFormula(orden, formula, formula.Cantidad > 0 ? orden.Cantidad / formula.Cantidad : 1, orden.BodegaId,
-                            Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso, orden.FechaEmision);
+                        ConsumirFormula(orden, EgresoFormula(orden, formula, batches, orden.BodegaId,
+                            Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso, orden.FechaEmision));
                     }
                 }
             }
@@ -173,7 +179,8 @@ namespace Ixmezo.Negocio.Produccion
         /// Saves the order typed on its screen: a new one takes the next number of its emission
         /// point and, unless typed, the next lot of its type; its formula is tied to it and, with
         /// inventory processed and its raw material to be modified, the formula's lines by the
-        /// batches chosen leave the raw-material warehouse in an issue tied to the order.
+        /// batches chosen leave the raw-material warehouse in an issue tied to the order. The order
+        /// and its issue are written together: an issue refused (for lack of stock) leaves no order.
         /// </summary>
         public int Guardar(Sistema.Modo modo, OrdenProduccion orden)
         {
@@ -182,6 +189,14 @@ namespace Ixmezo.Negocio.Produccion
                 List<string> errores = orden.Verificar();
                 if (orden.FormulaRequerida && orden.ModificarEgresosMateriaPrima && !orden.Formula) errores.Add("Seleccione la fórmula de la orden.");
                 if (errores.Count > 0) throw new NegocioException(string.Join(Environment.NewLine, errores));
+                Ixmezo.Negocio.Inventario.OtroEgreso egreso = orden.Formula && orden.ModificarEgresosMateriaPrima && Entorno.Variables.ProcesarInventarioAutomaticamente
+                    ? EgresoFormula(orden, orden.FormulaOrdenProduccion,
+                        orden.FormulaOrdenProduccion.Factor > 0 ? orden.BatchesFormula / orden.FormulaOrdenProduccion.Factor : orden.BatchesFormula,
+                        orden.BodegaMateriaPrimaId > 0 ? orden.BodegaMateriaPrimaId : orden.BodegaId,
+                        orden.MotivoMovimientoInventarioMateriaPrimaId > 0 ? orden.MotivoMovimientoInventarioMateriaPrimaId : Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso,
+                        orden.FechaMateriaPrima == default(System.DateTime) ? orden.FechaEmision : orden.FechaMateriaPrima)
+                    : null;
+                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
                 if (modo == Sistema.Modo.Agregar)
                 {
                     Ixmezo.Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion((int)Entorno.Constantes.DOCUMENTOS.PRODUCCION_ORDEN, orden.PuntoEmisionId);
@@ -212,13 +227,10 @@ namespace Ixmezo.Negocio.Produccion
                 {
                     Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(orden.OrdenProduccionId);
                     Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(orden.FormulaOrdenProduccion.FormulaOrdenProduccionId, orden.OrdenProduccionId);
-                    if (Entorno.Variables.ProcesarInventarioAutomaticamente)
-                        ConsumirFormula(orden, orden.FormulaOrdenProduccion,
-                            orden.FormulaOrdenProduccion.Factor > 0 ? orden.BatchesFormula / orden.FormulaOrdenProduccion.Factor : orden.BatchesFormula,
-                            orden.BodegaMateriaPrimaId > 0 ? orden.BodegaMateriaPrimaId : orden.BodegaId,
-                            orden.MotivoMovimientoInventarioMateriaPrimaId > 0 ? orden.MotivoMovimientoInventarioMateriaPrimaId : Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso,
-                            orden.FechaMateriaPrima == default(System.DateTime) ? orden.FechaEmision : orden.FechaMateriaPrima);
+                    if (egreso != null)
+                        ConsumirFormula(orden, egreso);
                 }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
                 return orden.OrdenProduccionId;
             }
             catch (Exception ex)
@@ -352,10 +364,11 @@ namespace Ixmezo.Negocio.Produccion
         }
 
         /// <summary>
-        /// Annuls the order's earlier issues of raw material and issues the formula's lines, times
-        /// the batches given, from the warehouse given, tied to the order, which values its output.
+        /// Annuls the order's earlier issues of raw material and makes the issue of the formula's
+        /// lines, times the batches given, from the warehouse given, checked against its stock
+        /// before the order is written.
         /// </summary>
-        private static void ConsumirFormula(OrdenProduccion orden, Ixmezo.Entidades.FormulaOrdenProduccion formula, decimal batches, int bodegaId, int motivoMovimientoInventarioId, System.DateTime fecha)
+        private static Ixmezo.Negocio.Inventario.OtroEgreso EgresoFormula(OrdenProduccion orden, Ixmezo.Entidades.FormulaOrdenProduccion formula, decimal batches, int bodegaId, int motivoMovimientoInventarioId, System.DateTime fecha)
         {
             foreach (Ixmezo.Entidades.OtrosEgresos anterior in Ixmezo.Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(orden.OrdenProduccionId))
                 if (anterior.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
@@ -368,10 +381,8 @@ namespace Ixmezo.Negocio.Produccion
             egreso.AsignarBodegaDestino(orden.BodegaId);
             egreso.AsignarFechaEmision(fecha);
             egreso.AsignarMotivoMovimientoInventario(motivoMovimientoInventarioId);
-            egreso.AsignarConcepto("MATERIA PRIMA DE LA ORDEN DE PRODUCCION " + orden.Serie + "-" + orden.Numero);
             egreso.AsignarNotas(formula.Nombre);
             egreso.AsignarExisteOrdenProduccion(true);
-            egreso.AsignarOrdenProduccion(orden.OrdenProduccionId);
             int indice = 0;
             foreach (Ixmezo.Clases.DetalleFormulaOrdenProduccion linea in Ixmezo.Datos.Produccion.DetalleFormulaOrdenProduccion.Get().Consultar(formula.FormulaOrdenProduccionId))
             {
@@ -385,6 +396,16 @@ namespace Ixmezo.Negocio.Produccion
             egreso.Procesar();
             List<string> errores = egreso.Verificar();
             if (errores.Count > 0) throw new NegocioException(string.Join(Environment.NewLine, errores));
+            return egreso;
+        }
+
+        /// <summary>
+        /// The issue of the order's raw material, tied to the order, which values its output.
+        /// </summary>
+        private static void ConsumirFormula(OrdenProduccion orden, Ixmezo.Negocio.Inventario.OtroEgreso egreso)
+        {
+            egreso.AsignarConcepto("MATERIA PRIMA DE LA ORDEN DE PRODUCCION " + orden.Serie + "-" + orden.Numero);
+            egreso.AsignarOrdenProduccion(orden.OrdenProduccionId);
             Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Guardar(egreso);
         }
     

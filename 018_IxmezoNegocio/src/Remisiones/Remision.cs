@@ -82,7 +82,7 @@ namespace Ixmezo.Negocio.Remisiones
                 this.BodegaId = Ventas.Ventas.Get().ObtenerBodegaId(ventaId);
                 this.Referencia = this.Venta.Serie + "-" + this.Venta.Numero.ToString();
                 this.Remisiones = RemisionPorVenta.Get().ConsultarPorVenta(ventaId);
-                this.DatoExportacionVenta = Ventas.DatosExportacionVenta.Get().ConsultarPorVenta(ventaId).Find(d => true) ?? this.DatoExportacionVenta;
+                this.BuscarDatoExportacionVenta(ventaId);
                 foreach (Clases.DetalleVenta linea in Ventas.Ventas.Get().ConsultarDetalle(ventaId))
                 {
                     Clases.DetalleRemision detalle = new Clases.DetalleRemision();
@@ -100,6 +100,17 @@ namespace Ixmezo.Negocio.Remisiones
             {
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The sale's export data, with the port of shipment and the country of destination an
+        /// export guide shows.
+        /// </summary>
+        private void BuscarDatoExportacionVenta(int ventaId)
+        {
+            this.DatoExportacionVenta = Ventas.DatosExportacionVenta.Get().ConsultarPorVenta(ventaId).Find(d => true) ?? new Entidades.DatoExportacionVenta();
+            this.DatoExportacionVenta.PuertoEmbarque = Sistema.Puertos.Get().Consultar(this.DatoExportacionVenta.PuertoEmbarqueId).Find(p => true) ?? new Entidades.Puerto { Nombre = "" };
+            this.DatoExportacionVenta.PaisDestino = Sistema.Paises.Get().ConsultarOrdenCodigo().Find(p => p.PaisId == this.DatoExportacionVenta.PaisDestinoId) ?? new Entidades.Pais { Nombre = "" };
         }
 
         /// <summary>
@@ -191,6 +202,7 @@ namespace Ixmezo.Negocio.Remisiones
                 this.Limpiar();
                 Ventas.Venta.Copiar(remisiones[0], this);
                 this.Venta = Ixmezo.Datos.Async.Remisiones.RemisionPorVenta.Get().ConsultarPorRemision(remisionId).Find(v => true) ?? this.Venta;
+                this.BuscarDatoExportacionVenta(this.Venta.VentaId);
                 this.Detalle = Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(remisionId);
                 return true;
             }

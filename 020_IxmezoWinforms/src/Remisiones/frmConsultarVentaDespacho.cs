@@ -143,10 +143,10 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
                 // SelectionChanged can fire while the grid is still being bound in the
-                // constructor. The count check keeps the indexer from running before the list is
-                // filled, and the catch shows any remaining failure instead of crashing the
-                // dialog.
-                if (_DetalleDespacho.DetalleVentaDespacho.Count > 0)
+                // constructor, before it has a current row. The checks keep the indexer from
+                // running before the list is filled and a row is current, and the catch shows any
+                // remaining failure instead of crashing the dialog.
+                if (_DetalleDespacho.DetalleVentaDespacho.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // The grid row index is used directly as the list index, so this relies on
                     // grdDetalle being bound to DetalleVentaDespacho in the same order and never

@@ -522,7 +522,7 @@ namespace Ixmezo.Winforms.Remisiones
 
                 // The fixed DocumentoId, Referencia and Exportacion values are part of what the
                 // business layer stores for every guide saved here.
-                _Remision.DocumentoId = 3;
+                _Remision.DocumentoId = (int)Ixmezo.Entidades.TipoDocumento.GuiaRemision;
                 _Remision.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
                 _Remision.BodegaId = Convert.ToInt32(cboBodegas.SelectedValue);
                 // Convert.ToDateTime and Convert.ToInt32 parse the box text with the current

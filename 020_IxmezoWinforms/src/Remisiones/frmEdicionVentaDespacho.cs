@@ -522,8 +522,8 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
                 // This guards the first SelectionChanged, which can fire while the list is still
-                // empty during binding.
-                if (_DetalleDespacho.DetalleVentaDespacho.Count > 0)
+                // empty, or has no current row, during binding.
+                if (_DetalleDespacho.DetalleVentaDespacho.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // The row index is used directly as a list index, so grid rows must stay in
                     // the same order as DetalleVentaDespacho. Every column is NotSortable, which

@@ -179,11 +179,11 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                if (_DetalleDespacho.DetalleVentaDespacho.Count > 0)
+                if (_DetalleDespacho.DetalleVentaDespacho.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // The row index is used directly as the list index. This holds because the
-                    // grid is bound to this same list and its columns are not sortable. If there
-                    // is no current row, the exception is shown by the catch.
+                    // grid is bound to this same list and its columns are not sortable. While the
+                    // grid is bound it may have no current row yet, and then nothing is shown.
                     _BindingSourceProductosDisponibleDespacho.DataSource = _DetalleDespacho.DetalleVentaDespacho[this.grdDetalle.CurrentRow.Index].DetalleRemisionPorOrdenProduccion;
                     grdDetalleProductosDisponible.DataSource = _BindingSourceProductosDisponibleDespacho;
                 }
