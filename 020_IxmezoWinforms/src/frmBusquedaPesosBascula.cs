@@ -42,6 +42,9 @@ namespace Ixmezo.Winforms
         private System.Windows.Forms.DataGridViewTextBoxColumn NombreNovedad;
         private Controles.DataGridViewTextBoxColumn grcConcepto;
         private System.Windows.Forms.DataGridViewTextBoxColumn grcPesoBruto;
+        private Controles.TextBox txtSerie;
+        private Controles.TextBox txtNumero;
+        private Controles.Button btnBuscar;
 
         public string Empresa = null;
         public bool AsignarSujeto = false;
@@ -138,13 +141,26 @@ namespace Ixmezo.Winforms
             }
         }
 
+        /// <summary>
+        /// A ticket weighed for another company names a product of that company: the ticket takes
+        /// the product of this company with its code, or else with its alternate code. True when
+        /// this company has none.
+        /// </summary>
        private bool ConfigurarFactorConversion(string identificacionEmpresaReceptora, string identificacionEmpresaEmisora, string codigoProductoEmpresaEmisora, string codigoAlternoProductoEmpresaEmisora)
         {
             try
             {
-               
-
-              
+                if (identificacionEmpresaReceptora.Equals(identificacionEmpresaEmisora))
+                    return false;
+                List<Ixmezo.Clases.Productos> productos = Negocio.Sistema.Productos.Get().ConsultarCodigo(codigoProductoEmpresaEmisora);
+                if (productos.Count <= 0 && !string.IsNullOrEmpty(codigoAlternoProductoEmpresaEmisora))
+                    productos = Negocio.Sistema.Productos.Get().ConsultarCodigo(codigoAlternoProductoEmpresaEmisora);
+                if (productos.Count <= 0)
+                {
+                    MessageBox.Show(string.Format(@"Producto [{0}] no existe en esta empresa.", codigoProductoEmpresaEmisora), Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return true;
+                }
+                _PesosBascula[0].ProductoId = productos[0].ProductoId;
                 return false;
             }
             catch (Exception ex)
@@ -175,6 +191,7 @@ namespace Ixmezo.Winforms
         {
             if (e.KeyData == Keys.Return)
             {
+                btnBuscar_Click(sender, e);
             }
         }
 
@@ -186,6 +203,7 @@ namespace Ixmezo.Winforms
                 // the catch at the end of this method reports it. The result replaces the records
                 // used by the accept button.
                 _PesosBascula = PesosBascula.Get().ConsultarPorNumero(_Empresas[cboEmpresas.SelectedIndex].BaseDatos,serie, numero);
+                grdDetalle.DataSource = _PesosBascula;
 
                 // An empty result shows an error and returns before any record is indexed.
                 // _PesosBascula is still replaced by the empty list, so a later Aceptar click does
@@ -211,11 +229,18 @@ namespace Ixmezo.Winforms
             }
         }
 
+        /// <summary>
+        /// Hands the ticket back to the screen that opened the search, with whether its third party
+        /// is to be taken too.
+        /// </summary>
         private void Aceptar(PesoBascula pesoBascula)
         {
             try
             {
-
+                AsignarSujeto = chkAsignar.Checked;
+                ValReturn = pesoBascula;
+                OkReturn = true;
+                Close();
             }
             catch (Exception ex)
             {
@@ -248,7 +273,14 @@ namespace Ixmezo.Winforms
 
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
 
@@ -293,6 +325,9 @@ namespace Ixmezo.Winforms
             this.NombreNovedad = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grcConcepto = new Controles.DataGridViewTextBoxColumn();
             this.grcPesoBruto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.txtSerie = new Controles.TextBox();
+            this.txtNumero = new Controles.TextBox();
+            this.btnBuscar = new Controles.Button();
             ((ISupportInitialize)(this.grdDetalle)).BeginInit();
             this.SuspendLayout();
             // 
@@ -494,12 +529,40 @@ namespace Ixmezo.Winforms
             this.grcPesoBruto.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.grcPesoBruto.Width = 59;
             // 
+            // txtSerie
+            // 
+            this.txtSerie.Location = new Point(8, 8);
+            this.txtSerie.Name = "txtSerie";
+            this.txtSerie.Size = new Size(70, 20);
+            this.txtSerie.TabIndex = 0;
+            // 
+            // txtNumero
+            // 
+            this.txtNumero.Location = new Point(82, 8);
+            this.txtNumero.Name = "txtNumero";
+            this.txtNumero.Size = new Size(90, 20);
+            this.txtNumero.TabIndex = 1;
+            this.txtNumero.KeyDown += new KeyEventHandler(this.txtNumero_KeyDown);
+            // 
+            // btnBuscar
+            // 
+            this.btnBuscar.Location = new Point(176, 6);
+            this.btnBuscar.Name = "btnBuscar";
+            this.btnBuscar.Size = new Size(80, 25);
+            this.btnBuscar.TabIndex = 4;
+            this.btnBuscar.Text = "&Buscar";
+            this.btnBuscar.UseVisualStyleBackColor = true;
+            this.btnBuscar.Click += new EventHandler(this.btnBuscar_Click);
+            // 
             // frmBusquedaPesosBascula
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.btnSalir;
             this.ClientSize = new Size(752, 342);
+            this.Controls.Add(this.txtSerie);
+            this.Controls.Add(this.txtNumero);
+            this.Controls.Add(this.btnBuscar);
             this.Controls.Add(this.grdDetalle);
             this.Controls.Add(this.chkAsignar);
             this.Controls.Add(this.btnAceptar);

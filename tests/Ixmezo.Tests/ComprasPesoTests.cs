@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Ixmezo.Entorno;
 using Ixmezo.Negocio;
 using Ixmezo.Negocio.Compras;
 using Xunit;
@@ -142,6 +144,76 @@ namespace Ixmezo.Tests
                 Assert.Equal(new object[] { 2, "001002", 61, 418.50M }, new object[] { compra.PuntoEmisionId, compra.Serie, compra.Numero, compra.Total });
                 Assert.Equal(stock + 930, Stock(Exento));
             });
+        }
+
+        /// <summary>
+        /// The purchase by weight in kilograms takes its weigh notes from two weighbridge tickets of
+        /// 1000 and 2000 net kg at 2.2 pounds a kg, each found by its number in the weight search
+        /// (one in this company, one in this database named for another company, whose product is
+        /// taken by its code) and handed back with its quintals.
+        /// </summary>
+        [Fact]
+        public void LaCompraPorPesoTomaLosPesosDeBasculaBuscadosPorSuNumero()
+        {
+            Ixmezo.Entidades.Bascula bascula = Ixmezo.Negocio.Sistema.Basculas.Get().ConsultarOrdenCodigo()[0];
+            var tickets = new List<Ixmezo.Entidades.PesoBascula>();
+            foreach (decimal neto in new[] { 1000M, 2000M })
+            {
+                var entrada = new Ixmezo.Negocio.Inventario.PesoBascula(bascula, 59, Modo.Agregar);
+                entrada.AsignarTercero(Proveedor);
+                entrada.AsignarProducto(Exento);
+                entrada.Placa = "GBA-1320";
+                entrada.AsignarFactorConversion(2.2M);
+                entrada.AsignarPesoBruto(neto + 500);
+                var salida = new Ixmezo.Negocio.Inventario.PesoBascula(bascula, Modo.Modificar);
+                salida.Buscar(Ixmezo.Negocio.Inventario.PesosBascula.Get().Guardar(entrada));
+                salida.AsignarTara(500);
+                tickets.Add(Ixmezo.Negocio.Inventario.PesosBascula.Get().Consultar(Ixmezo.Negocio.Inventario.PesosBascula.Get().Guardar(salida))[0]);
+            }
+            string aplicacion = Variables.PathAplicacion, carpeta = Path.Combine(Path.GetTempPath(), "t_i30_bascula");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "PesoBascula.xml"), "<perfil />");
+            File.WriteAllText(Path.Combine(carpeta, "EmpresasPesoBascula.xml"), "<Empresas><Empresa><Identificacion>" + Variables.Empresa.Identificacion + "</Identificacion><Nombre>ESTA</Nombre><Basedatos>" + Empresa +
+                "</Basedatos></Empresa><Empresa><Identificacion>0990000009001</Identificacion><Nombre>OTRA</Nombre><Basedatos>" + Empresa + "</Basedatos></Empresa></Empresas>");
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+            Form pantalla = null;
+            var mensajes = new List<string>();
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG(1, Modo.Agregar, 1, 1, 1, 1, 1); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, valores.Select(v => v.GetType()).ToArray(), null).Invoke(pantalla, valores);
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
+                    llamar("AsignarPrecioUnitario", new object[] { 0.50m });
+                }, (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()));
+                for (int empresa = 0; empresa < tickets.Count; empresa++)
+                {
+                    Variables.PathAplicacion = carpeta;
+                    try
+                    {
+                        mensajes.AddRange(SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuAgregarPesoBascula").PerformClick(), (Ixmezo.Winforms.frmBusquedaPesosBascula busqueda) =>
+                        {
+                            Control<ComboBox>(busqueda, "cboEmpresas").SelectedIndex = empresa;
+                            Control<System.Windows.Forms.Control>(busqueda, "txtSerie").Text = tickets[empresa].Serie;
+                            var numero = Control<System.Windows.Forms.Control>(busqueda, "txtNumero");
+                            numero.Text = tickets[empresa].Numero.ToString();
+                            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numero, new object[] { new KeyEventArgs(Keys.Return) });
+                        }));
+                    }
+                    finally
+                    {
+                        Variables.PathAplicacion = aplicacion;
+                    }
+                }
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PESOS DE BASCULA";
+                mensajes.AddRange(SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7730", null), (Form impresion) => { }));
+            }
+            Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));
+            Assert.Equal(tickets[0].Numero + ":22.00|" + tickets[1].Numero + ":44.00", Valor("SELECT GROUP_CONCAT(p.Referencia, ':', ROUND(p.CantidadNeta, 2) ORDER BY p.DetallePesoCompraId SEPARATOR '|') " +
+                "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId > " + ultima));
         }
 
         /// <summary>

@@ -453,6 +453,23 @@ namespace Ixmezo.Tests
             return SistemaSeguridadTests.Responder(accion, (Action<Form>)(v => { }));
         }
 
+        /// <summary>
+        /// The weighing out on a screen opened for the exit: the ticket found by its series and
+        /// number, the tare typed and saved.
+        /// </summary>
+        static System.Collections.Generic.List<string> Salida(Form pantalla, Ixmezo.Entidades.PesoBascula ticket, string tara)
+        {
+            return Operar(pantalla, () =>
+            {
+                Campo<Control>(pantalla, "txtSerie").Text = ticket.Serie;
+                Control numero = Campo<Control>(pantalla, "txtNumero");
+                numero.Text = ticket.Numero.ToString();
+                Llamar(pantalla, "txtNumero_KeyDown", numero, new KeyEventArgs(Keys.Return));
+                Campo<Control>(pantalla, "txtTara").Text = tara;
+                Campo<Button>(pantalla, "btnGuardar").PerformClick();
+            });
+        }
+
         static void Llamar(object pantalla, string metodo, params object[] argumentos)
         {
             Type tipo = pantalla.GetType();
@@ -615,15 +632,7 @@ namespace Ixmezo.Tests
             int id = PesosBascula.Get().Guardar(entrada);
             Ixmezo.Entidades.PesoBascula ticket = PesosBascula.Get().Consultar(id)[0];
             using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionPesoBascula(Modo.Modificar))
-                Operar(pantalla, () =>
-                {
-                    Campo<Control>(pantalla, "txtSerie").Text = ticket.Serie;
-                    Control numero = Campo<Control>(pantalla, "txtNumero");
-                    numero.Text = ticket.Numero.ToString();
-                    Llamar(pantalla, "txtNumero_KeyDown", numero, new KeyEventArgs(Keys.Return));
-                    Campo<Control>(pantalla, "txtTara").Text = "2500";
-                    Campo<Button>(pantalla, "btnGuardar").PerformClick();
-                });
+                Salida(pantalla, ticket, "2500");
             Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
 
             // The list of the weighbridge's tickets of the day shows it.
@@ -896,6 +905,37 @@ namespace Ixmezo.Tests
                 }
                 Assert.Equal(6500M, PesosBascula.Get().Consultar(id)[0].PesoNeto);
             }
+        }
+
+        /// <summary>
+        /// A ticket weighed in on the menu's screen for several companies is weighed out on the
+        /// same screen as the menu's exit option opens it: found by its number, the tare typed
+        /// leaves its net weight.
+        /// </summary>
+        [Fact]
+        public void ElPesoParaVariasEmpresasSaleEnSuOpcionDeSalida()
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            Func<int, Form> abrir = menuId =>
+            {
+                Ixmezo.Clases.OpcionMenu opcion = Menus.Get().ConsultarOpcion(menuId);
+                return (Form)Activator.CreateInstance(typeof(Ixmezo.Winforms.Inventario.frmEdicionPesoBascula).Assembly.GetType(opcion.Formulario),
+                    (Modo)Enum.Parse(typeof(Modo), opcion.Parametros.Split(':')[1]));
+            };
+            using (Form entrada = abrir(13202))
+                Operar(entrada, () =>
+                {
+                    Ticket(entrada, "GBA-1322");
+                    Campo<Control>(entrada, "txtPesoBruto").Text = "12000";
+                    Campo<Button>(entrada, "btnGuardar").PerformClick();
+                });
+            Ixmezo.Entidades.PesoBascula ticket = PesosBascula.Get().Consultar(PesosBascula.Get().ConsultarComprobantesPorTipoMovimiento("ENTRADA").Last(p => p.Placa == "GBA-1322").PesoBasculaId)[0];
+            using (Form salida = abrir(13206))
+            {
+                var mensajes = Salida(salida, ticket, "3000");
+                Assert.True(((Ixmezo.Winforms.Formularios.Modal)salida).OkReturn, string.Join(" | ", mensajes));
+            }
+            Assert.Equal(9000M, PesosBascula.Get().Consultar(ticket.PesoBasculaId)[0].PesoNeto);
         }
 
         /// <summary>

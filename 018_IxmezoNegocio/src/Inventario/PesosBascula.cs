@@ -91,7 +91,8 @@ namespace Ixmezo.Negocio.Inventario
         }
 
         /// <summary>
-        /// A ticket by number in the database of another company of this server.
+        /// A ticket by number in the database of another company of this server, with its product
+        /// there.
         /// </summary>
         public List<Ixmezo.Entidades.PesoBascula> ConsultarPorNumero(string baseDatos, string _Serie, int _Numero)
         {
@@ -99,7 +100,10 @@ namespace Ixmezo.Negocio.Inventario
             try
             {
                 Entorno.Variables.BaseDatos = string.IsNullOrEmpty(baseDatos) ? propia : baseDatos;
-                return Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ConsultarPorNumero(_Serie, _Numero);
+                List<Ixmezo.Entidades.PesoBascula> pesos = Ixmezo.Datos.Async.Inventario.PesosBascula.Get().ConsultarPorNumero(_Serie, _Numero);
+                foreach (Ixmezo.Entidades.PesoBascula peso in pesos)
+                    peso.Producto = Ixmezo.Datos.Sistema.Productos.Get().Consultar(peso.ProductoId).Find(p => true) ?? new Ixmezo.Entidades.Producto();
+                return pesos;
             }
             catch (Exception ex)
             {

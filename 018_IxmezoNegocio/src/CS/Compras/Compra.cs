@@ -385,8 +385,9 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
-        /// A weighing of the weighbridge puts its product on the line; a weighing without net weight or
-        /// quintals is left out. The supplier of the weighing is the window's to assign.
+        /// A weighing of the weighbridge puts its product on the line, unless the line already holds it
+        /// (with its earlier weighings); a weighing without net weight or quintals is left out. The
+        /// supplier of the weighing is the window's to assign.
         /// </summary>
         public void AgregarPesoBascula(int indice, DateTime fechaEmision, Ixmezo.Entidades.PesoBascula peso, bool asignarSujeto)
         {
@@ -397,7 +398,8 @@ namespace Ixmezo.Negocio.Compras
                 List<Clases.Productos> productos = producto.Count == 0 ? new List<Clases.Productos>() : Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, producto[0].Codigo, BodegaId);
                 if (productos.Count == 0)
                     throw new NegocioException("Producto inexistente...");
-                AsignarProducto(indice, fechaEmision, productos[0]);
+                if (_Detalle[indice].ProductoId != productos[0].ProductoId)
+                    AsignarProducto(indice, fechaEmision, productos[0]);
             }
             catch (Exception Ex)
             {
