@@ -64,6 +64,19 @@ namespace Ixmezo.Winforms.Controles
                 e.SuppressKeyPress = true;
         }
 
+        private readonly ValidacionCelda Validacion = new ValidacionCelda();
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            Validacion.Validar(e, base.OnCellValidating);
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            Validacion.Mover(this, columnIndex, rowIndex, this.OnCellEndEdit);
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
         #endregion
 
 

@@ -18,6 +18,17 @@ namespace Ixmezo.Winforms.Formularios
 		public object ValReturn { get; set; }
 
 		/// <summary>
+		/// A form shown with ShowDialog is disposed once its caller has read it back: nothing else
+		/// disposes it, and under Mono the finalizer thread that would fails.
+		/// </summary>
+		protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+		{
+			base.OnFormClosed(e);
+			if (Modal)
+				BeginInvoke(new System.Action(Dispose));
+		}
+
+		/// <summary>
 		/// Exports the rows of the form's grids, as they are shown, to the workbook "form name.xls"
 		/// in the folder given: one sheet a grid, in the XML format Excel opens.
 		/// </summary>

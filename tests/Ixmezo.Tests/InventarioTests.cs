@@ -506,6 +506,50 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the other-receipt screen two lines are typed in its grid as a user does (code, Enter,
+        /// quantity, Enter, cost, Enter): each code fills its line and the cursor goes on to the
+        /// quantity, then to the cost; the receipt saved takes both into stock.
+        /// </summary>
+        [Fact]
+        public void ElIngresoTecleadoEnLaGrillaEntraAlStock()
+        {
+            decimal trigo = Stock(2, 8), harina = Stock(2, 9);
+            var mensajes = new System.Collections.Generic.List<string>();
+            using (var pantalla = new Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos(Modo.Agregar))
+                mensajes = Operar(pantalla, () =>
+                {
+                    Tercero(pantalla);
+                    Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                    Campo<ComboBox>(pantalla, "cboMotivosMovimientoInventario").SelectedValue = 1;
+                    DataGridView grilla = Campo<DataGridView>(pantalla, "grdDetalle");
+                    foreach (string[] linea in new[] { new[] { "P8", "3", "2" }, new[] { "P9", "4", "1" } })
+                    {
+                        grilla.CurrentCell = grilla.Rows[linea[0] == "P8" ? 0 : 1].Cells["grcCodigo"];
+                        Teclear(grilla, linea[0]);
+                        Assert.Equal("grcCantidad", grilla.CurrentCell.OwningColumn.Name);
+                        Teclear(grilla, linea[1]);
+                        Assert.Equal("grcCostoUnitario", grilla.CurrentCell.OwningColumn.Name);
+                        Teclear(grilla, linea[2]);
+                    }
+                    Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                });
+            Assert.True(trigo + 3 == Stock(2, 8), string.Join(" | ", mensajes));
+            Assert.Equal(harina + 4, Stock(2, 9));
+        }
+
+        /// <summary>
+        /// Types the text in the grid's current cell and presses Enter in its editor, as the message
+        /// loop hands the key to it.
+        /// </summary>
+        static void Teclear(DataGridView grilla, string texto)
+        {
+            Assert.True(grilla.BeginEdit(true));
+            grilla.EditingControl.Text = texto;
+            Message enter = Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            grilla.EditingControl.PreProcessMessage(ref enter);
+        }
+
+        /// <summary>
         /// Both other-issue screens, the toolbar's (Ctrl+E) and the menu's, take the lines typed out
         /// of the warehouse chosen.
         /// </summary>

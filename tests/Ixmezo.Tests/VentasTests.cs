@@ -541,10 +541,11 @@ namespace Ixmezo.Tests
             programa.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
             System.Threading.Thread.CurrentThread.CurrentCulture = programa;
             Ixmezo.Winforms.Formularios.Edicion pantalla = null;
+            Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pagada = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
             try
             {
-                Responder(() => pantalla.Show());
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.Show()));
                 Assert.Equal(new[] { "¿Desea guardar esta venta?" }, SistemaSeguridadTests.Responder(() =>
                 {
                     Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
@@ -553,8 +554,10 @@ namespace Ixmezo.Tests
                     Invocar(pantalla, "AsignarCantidad", 2m);
                     Assert.Equal("PRODUCTO GRAVADO", Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells["grcNombre"].Value);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pagada = pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                // The payment window, shown with ShowDialog, is disposed once closed.
+                Assert.True(pagada.IsDisposed);
             }
             finally
             {

@@ -914,7 +914,8 @@ namespace Ixmezo.Winforms.Inventario
 
         private void grdProductos_SelectionChanged(object sender, EventArgs e)
         {
-            idxRowgrdProductos_ = grdProductos.CurrentRow.Index;
+            if (grdProductos.CurrentRow != null)
+                idxRowgrdProductos_ = grdProductos.CurrentRow.Index;
         }
 
         private void grdProductos_KeyDown(object sender, KeyEventArgs e)
@@ -929,7 +930,8 @@ namespace Ixmezo.Winforms.Inventario
 
         private void grdUnidades_SelectionChanged(object sender, EventArgs e)
         {
-            idxRowgrdUnidades_ = grdUnidades.CurrentRow.Index;
+            if (grdUnidades.CurrentRow != null)
+                idxRowgrdUnidades_ = grdUnidades.CurrentRow.Index;
         }
 
         private void grdUnidades_KeyDown(object sender, KeyEventArgs e)

@@ -900,7 +900,8 @@ namespace Ixmezo.Winforms.Inventario
 
         private void grdProductos_SelectionChanged(object sender, EventArgs e)
         {
-            this.idxRowgrdProductos_ = grdProductos.CurrentRow.Index;
+            if (grdProductos.CurrentRow != null)
+                this.idxRowgrdProductos_ = grdProductos.CurrentRow.Index;
         }
 
         private void grdProductos_KeyDown(object sender, KeyEventArgs e)
@@ -915,7 +916,8 @@ namespace Ixmezo.Winforms.Inventario
 
         private void grdUnidades_SelectionChanged(object sender, EventArgs e)
         {
-            idxRowgrdUnidades_ = grdUnidades.CurrentRow.Index;
+            if (grdUnidades.CurrentRow != null)
+                idxRowgrdUnidades_ = grdUnidades.CurrentRow.Index;
         }
 
         private void grdUnidades_KeyDown(object sender, KeyEventArgs e)

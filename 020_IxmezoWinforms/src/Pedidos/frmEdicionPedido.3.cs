@@ -115,7 +115,7 @@ namespace Ixmezo.Winforms.Pedidos
         {
             try
             {
-                if (_Pedido.Detalle.Count > 0 && grdDetalle.Rows.Count > 0)
+                if (_Pedido.Detalle.Count > 0 && grdDetalle.Rows.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // The grid's current row index is used as an index into _Pedido.Detalle, so
                     // the grid rows must be in the same order as the detail list.
@@ -578,7 +578,7 @@ namespace Ixmezo.Winforms.Pedidos
             try
             {
                 MostrarInformacionProducto();
-                if (_Pedido.Detalle.Count > 0)
+                if (_Pedido.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // A product that manages series has its quantity locked, and GestionarSeries
                     // must be exactly "S". A null or empty value leaves the ReadOnly state from

@@ -535,7 +535,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // The status bar shows the product name only for a selected line; otherwise it is
                 // cleared. The list and grid rows are assumed to be in the same order.
-                if (_Venta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     if (_Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                     {

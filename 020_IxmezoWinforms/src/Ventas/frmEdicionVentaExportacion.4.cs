@@ -496,7 +496,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 // With no detail rows there is no row to index, so the quantity column is not
                 // touched.
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // A product with GestionarSeries equal to "S" has its quantity locked. An
                     // empty or null value leaves the column's ReadOnly state as it was for the

@@ -489,7 +489,7 @@ namespace Ixmezo.Winforms.Ventas
                 #region Gestionar Series
                 // A row whose GestionarSeries is "S" makes the quantity column read-only. A null
                 // or empty value leaves ReadOnly as the previous row set it.
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     if (!string.IsNullOrEmpty(_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                     {

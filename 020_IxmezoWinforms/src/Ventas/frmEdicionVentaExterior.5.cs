@@ -645,7 +645,7 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 MostrarInformacionProducto();
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // Series-managed lines ("S") make the quantity column read-only, unless the
                     // quantity is already locked for the whole form. The index assumes that the

@@ -197,7 +197,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                if (_Venta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // The grid row index is used directly as an index into _Venta.Detalle, so the
                     // grid rows and the detail list must stay in the same order.

@@ -140,7 +140,7 @@ namespace Ixmezo.Winforms.Ventas
                 // CurrentRow is used as the index into _Venta.Detalle, so the grid rows must stay
                 // in the same order as the detail list. The Count check avoids indexing an empty
                 // list.
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // The series flag decides whether the quantity column can be edited. A "S"
                     // value makes it read-only, and any other non-empty value makes it editable.

@@ -180,7 +180,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                if ((_Venta.Detalle.Count > 0) && (grdDetalle.Rows.Count > 0))
+                if ((_Venta.Detalle.Count > 0) && (grdDetalle.Rows.Count > 0) && grdDetalle.CurrentRow != null)
                 {
                     if (_Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                     {

@@ -99,7 +99,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 this.MostrarInformacionProducto();
                 // Without this check an empty sale would index Detalle with no rows.
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // Only lines that state a series flag change the quantity column; an empty
                     // flag leaves it as the previous row set it. "S" means serial-managed, so

@@ -28,7 +28,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // CurrentRow.Index is used directly as the index into _Venta.Detalle, so grid rows
                 // and detail lines must stay in the same order.
-                if (_Venta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0 && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado == true)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.Rows.Count > 0 && grdDetalle.CurrentRow != null && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado == true)
                 {
                     // Stock is shown only for lines whose Genero is "FISICO"; other lines clear
                     // the status text.
@@ -662,7 +662,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 MostrarInformacionProducto();
 
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // Lines that manage serials make the quantity read-only, but only when
                     // CantidadBloqueada is not set; a null or empty GestionarSeries leaves the

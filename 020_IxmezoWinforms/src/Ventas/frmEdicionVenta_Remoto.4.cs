@@ -610,7 +610,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     if (grdDetalle.Rows.Count > 0)
                     {

@@ -606,7 +606,7 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 MostrarInformacionProducto();
-                if (_Venta.Detalle.Count > 0)
+                if (_Venta.Detalle.Count > 0 && grdDetalle.CurrentRow != null)
                 {
                     // Quantity is locked for products that manage serials ("S"), presumably
                     // because the quantity follows the serials. The toggle is skipped while

@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ixmezo.Winforms.Controles
+{
+    /// <summary>
+    /// The validation of a grid's cell in edit, which the screens end from inside their
+    /// CellValidating handler: by resetting their binding (the grid then moves its current cell)
+    /// or by calling EndEdit. The grid under Mono validates the cell anew each time, without end.
+    /// </summary>
+    internal class ValidacionCelda
+    {
+        /// <summary>
+        /// True while the cell in edit is validated; EdicionTerminada tells that its edit was
+        /// ended meanwhile.
+        /// </summary>
+        private bool Validando = false;
+        private bool EdicionTerminada = false;
+
+        /// <summary>
+        /// Raises the validation once: the handler that runs already decides, so an EndEdit of its
+        /// own commits the edit as it is. An edit ended meanwhile leaves nothing to commit, as
+        /// the screen took the typed value into its line.
+        /// </summary>
+        internal void Validar(DataGridViewCellValidatingEventArgs e, Action<DataGridViewCellValidatingEventArgs> validar)
+        {
+            if (Validando)
+                return;
+            Validando = true;
+            EdicionTerminada = false;
+            try
+            {
+                validar(e);
+            }
+            finally
+            {
+                Validando = false;
+            }
+            if (EdicionTerminada)
+                e.Cancel = true;
+        }
+
+        /// <summary>
+        /// A move of the current cell to another cell while the cell in edit is validated ends the
+        /// edit there, without writing the typed text over what the screen put in the line.
+        /// </summary>
+        internal void Mover(System.Windows.Forms.DataGridView grilla, int columnIndex, int rowIndex, Action<DataGridViewCellEventArgs> terminarEdicion)
+        {
+            if (Validando && grilla.IsCurrentCellInEditMode && (columnIndex != grilla.CurrentCellAddress.X || rowIndex != grilla.CurrentCellAddress.Y))
+            {
+                DataGridViewCellEventArgs celda = new DataGridViewCellEventArgs(grilla.CurrentCell.ColumnIndex, grilla.CurrentCell.RowIndex);
+                grilla.CancelEdit();
+                EdicionTerminada = true;
+                terminarEdicion(celda);
+            }
+        }
+    }
+}
