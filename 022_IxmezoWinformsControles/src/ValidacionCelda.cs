@@ -50,6 +50,8 @@ namespace Ixmezo.Winforms.Controles
             {
                 DataGridViewCellEventArgs celda = new DataGridViewCellEventArgs(grilla.CurrentCell.ColumnIndex, grilla.CurrentCell.RowIndex);
                 grilla.CancelEdit();
+                // The keys go back to the grid, as when the grid ends an edit itself.
+                grilla.Focus();
                 EdicionTerminada = true;
                 terminarEdicion(celda);
             }
