@@ -125,6 +125,12 @@ namespace Ixmezo.Negocio.Sistema
                 }
                 Variables.MetodoValoracionInventario = MetodosValoracionInventario.Get().ConsultarMetodoActual(ejercicio);
                 Variables.PuntoVenta = PuntosVenta.Get().ConsultarParaSesion(establecimientoId);
+                // A session at a point of sale works as one (the cash toolbar of the main window),
+                // in the shift its point of sale left open.
+                Variables.POS = Variables.PuntoVenta.PuntoVentaId > 0;
+                List<Ixmezo.Entidades.TurnoVenta> turnos = Ixmezo.Datos.Async.Ventas.TurnosVenta.Get().ConsultarUltimoTurnoAbierto(Variables.PuntoVenta.PuntoVentaId);
+                Variables.TurnoVentaAbierto = turnos.Count > 0;
+                Variables.TurnoVenta = turnos.Count > 0 ? turnos[0] : new Ixmezo.Entidades.TurnoVenta();
                 List<Ixmezo.Entidades.Bodega_Usuario> bodegas = Ixmezo.Datos.Sistema.BodegaPorUsuario.Get().ConsultarPorUsuario(establecimientoId, Variables.Usuario.UsuarioId);
                 if (bodegas.Count > 0)
                 {
@@ -134,6 +140,12 @@ namespace Ixmezo.Negocio.Sistema
                 Variables.Bodegas = Ixmezo.Datos.Async.Sistema.Bodegas.Get().ConsultarOrdenCodigo(establecimientoId);
                 Variables.FormasPago = Ixmezo.Datos.Async.Sistema.FormasPago.Get().ConsultarOrdenCodigo();
                 Variables.ListasVenta = Ixmezo.Datos.Async.Sistema.ListasVenta.Get().ConsultarOrdenCodigo();
+                // The warehouse whose prices the product searches read.
+                List<Ixmezo.Entidades.Bodega> bodegasPrecios = Ixmezo.Datos.Async.Sistema.Bodegas.Get().ConsultarPredeterminadaPrecioProducto(establecimientoId);
+                if (bodegasPrecios.Count > 0)
+                {
+                    Variables.BodegaPreciosProductos = bodegasPrecios[0];
+                }
                 // The establishment's emission points: its first is the one documents are numbered
                 // on, the user's own is the one the document forms propose.
                 List<Ixmezo.Entidades.PuntoEmision> puntosEmision = Ixmezo.Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(establecimientoId);
