@@ -524,10 +524,11 @@ namespace Ixmezo.Tests
             programa.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
             System.Threading.Thread.CurrentThread.CurrentCulture = programa;
             Ixmezo.Winforms.Formularios.Edicion pantalla = null;
+            Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pagada = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla = abrir()));
             try
             {
-                Responder(() => pantalla.Show());
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.Show()));
                 var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 Assert.DoesNotContain(pantalla.Controls.Cast<System.Windows.Forms.Control>(), c => c.Visible && c.Name != "lblStatusGrid"
                     && (c is System.Windows.Forms.Label || c is System.Windows.Forms.Button) && string.IsNullOrEmpty(c.Text));
@@ -543,8 +544,10 @@ namespace Ixmezo.Tests
                     Assert.Equal("PRODUCTO GRAVADO", grilla.Rows[0].Cells["grcNombre"].Value);
                     elegir?.Invoke(pantalla);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
-                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pagada = pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
+                // The payment window, shown with ShowDialog, is disposed once closed.
+                Assert.True(pagada.IsDisposed);
             }
             finally
             {
