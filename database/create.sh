@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Creates, on the local MariaDB, the system database and one company database from the files
-# beside this script, and the MariaDB login of the seeded user (admin / admin). Both databases
+# beside this script, and the MariaDB logins of the seeded users (admin / admin, root / root). Both databases
 # are dropped first, so a second run starts them anew. Run it as a user that reaches MariaDB's
 # root account through the unix socket (root on Debian); the server must run with
 # lower_case_table_names=1.
@@ -41,4 +41,11 @@ for host in localhost 127.0.0.1; do
         GRANT ALL PRIVILEGES ON \`$SISTEMA\`.* TO 'admin'@'$host';
         GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'admin'@'$host';"
 done
-echo "Bases de datos $SISTEMA y $EMPRESA creadas; usuario admin."
+# The login root, for the jobs the code keeps for it (a new establishment or emission point, the main
+# menu, the deletion of the database tools): a TCP account beside MariaDB's own root@localhost, which
+# is left as it is. The server must run with skip-name-resolve, or a connection over 127.0.0.1 is taken
+# for root@localhost.
+mysql -uroot -e "CREATE USER IF NOT EXISTS 'root'@'127.0.0.1' IDENTIFIED BY 'root';
+    GRANT ALL PRIVILEGES ON \`$SISTEMA\`.* TO 'root'@'127.0.0.1';
+    GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'root'@'127.0.0.1';"
+echo "Bases de datos $SISTEMA y $EMPRESA creadas; usuarios admin y root."

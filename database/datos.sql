@@ -1,5 +1,5 @@
 -- Seed rows of a company database (db000) that the jobs read and nothing in the program creates.
--- The seeded login is the MariaDB account that create.sh makes; its row in Usuario has profile 1.
+-- The seeded logins are the MariaDB accounts that create.sh makes; their rows in Usuario have profile 1.
 
 INSERT INTO `TipoIdentificacion` (`TipoIdentificacionId`, `Codigo`, `Nombre`) VALUES
   (1, 'R', 'RUC'), (2, 'C', 'CEDULA'), (3, 'P', 'PASAPORTE'), (4, 'F', 'CONSUMIDOR FINAL'),
@@ -22,22 +22,23 @@ INSERT INTO `PuntoEmision` (`PuntoEmisionId`, `EstablecimientoId`, `BodegaId`, `
   VALUES (1, 1, 1, '001', '001', 'PUNTO DE EMISION 001', '001', 'N');
 INSERT INTO `PuntoVenta` (`PuntoVentaId`, `PuntoEmisionId`, `Codigo`, `Nombre`) VALUES (1, 1, '001', 'PUNTO DE VENTA 001');
 
--- The fiscal year of the day the database is created, its twelve periods, the inventory valuation method.
+-- The fiscal year of the day the database is created, its twelve periods (numbered yyyyMM), the inventory valuation method.
 INSERT INTO `EjercicioContable` (`EjercicioContableId`, `Ejercicio`, `Descripcion`, `Estado`)
   VALUES (1, YEAR(CURDATE()), CONCAT('EJERCICIO ', YEAR(CURDATE())), 'A');
 INSERT INTO `PeriodoContable` (`EjercicioContableId`, `Periodo`, `Descripcion`, `Estado`) VALUES
-  (1, 1, 'ENERO', 'A'), (1, 2, 'FEBRERO', 'A'), (1, 3, 'MARZO', 'A'), (1, 4, 'ABRIL', 'A'), (1, 5, 'MAYO', 'A'),
-  (1, 6, 'JUNIO', 'A'), (1, 7, 'JULIO', 'A'), (1, 8, 'AGOSTO', 'A'), (1, 9, 'SEPTIEMBRE', 'A'), (1, 10, 'OCTUBRE', 'A'),
-  (1, 11, 'NOVIEMBRE', 'A'), (1, 12, 'DICIEMBRE', 'A');
+  (1, YEAR(CURDATE()) * 100 + 1, 'ENERO', 'A'), (1, YEAR(CURDATE()) * 100 + 2, 'FEBRERO', 'A'), (1, YEAR(CURDATE()) * 100 + 3, 'MARZO', 'A'),
+  (1, YEAR(CURDATE()) * 100 + 4, 'ABRIL', 'A'), (1, YEAR(CURDATE()) * 100 + 5, 'MAYO', 'A'), (1, YEAR(CURDATE()) * 100 + 6, 'JUNIO', 'A'),
+  (1, YEAR(CURDATE()) * 100 + 7, 'JULIO', 'A'), (1, YEAR(CURDATE()) * 100 + 8, 'AGOSTO', 'A'), (1, YEAR(CURDATE()) * 100 + 9, 'SEPTIEMBRE', 'A'),
+  (1, YEAR(CURDATE()) * 100 + 10, 'OCTUBRE', 'A'), (1, YEAR(CURDATE()) * 100 + 11, 'NOVIEMBRE', 'A'), (1, YEAR(CURDATE()) * 100 + 12, 'DICIEMBRE', 'A');
 INSERT INTO `MetodoValoracionInventario` (`MetodoValoracionInventarioId`, `Metodo`, `FechaDesde`, `FechaHasta`)
   VALUES (1, 'PROMEDIO', MAKEDATE(YEAR(CURDATE()), 1), '2099-12-31');
 
--- Profile 1 and the seeded user, with its emission point and warehouse.
+-- Profile 1 and the seeded users (admin, and root for the jobs the code keeps for it), with their emission point and warehouse.
 INSERT INTO `Perfil` (`PerfilId`, `Codigo`, `Nombre`, `Visible`) VALUES (1, '001', 'ADMINISTRADOR', 1);
 INSERT INTO `Usuario` (`UsuarioId`, `PerfilId`, `PuntoEmisionId`, `BodegaId`, `Codigo`, `Nombre`, `Remoto`)
-  VALUES (1, 1, 1, 1, '001', 'admin', 'N');
-INSERT INTO `PuntoEmision_Usuario` (`PuntoEmisionId`, `UsuarioId`) VALUES (1, 1);
-INSERT INTO `Bodega_Usuario` (`BodegaId`, `UsuarioId`) VALUES (1, 1);
+  VALUES (1, 1, 1, 1, '001', 'admin', 'N'), (2, 1, 1, 1, '002', 'root', 'N');
+INSERT INTO `PuntoEmision_Usuario` (`PuntoEmisionId`, `UsuarioId`) VALUES (1, 1), (1, 2);
+INSERT INTO `Bodega_Usuario` (`BodegaId`, `UsuarioId`) VALUES (1, 1), (1, 2);
 
 -- The parameters of establishment 1 (every column at its default, the recent-options list shown).
 INSERT INTO `Parametro` (`ParametroId`, `EstablecimientoId`, `Mostrar_Opciones_Recientes_Menu_Principal`) VALUES (1, 1, 'S');

@@ -13,11 +13,11 @@ INSERT IGNORE INTO `Proceso` (`ProcesoId`, `ModuloId`, `TipoComprobanteDiarioId`
 INSERT IGNORE INTO `CuentaContable` (`CuentaContableId`, `CuentaContablePadreId`, `Codigo`, `CodigoCuentaContable`, `Nombre`, `Nivel`, `Tipo`, `Genero`, `Naturaleza`, `Tercero`, `CentroCosto`) VALUES
   (13101, 1, '1301', '1301', 'INVENTARIOS', 2, 'Activo', 'Detalle', 'Deudora', 'N', 'N'),
   (13102, 5, '5301', '5301', 'AJUSTES DE INVENTARIO', 2, 'Costos', 'Detalle', 'Deudora', 'N', 'N');
-INSERT INTO `CuentaContable_Proceso` (`CuentaContableId`, `ProcesoId`, `CampoValor`, `Descripcion`, `Debito`, `Credito`, `Tabla`, `CampoId`, `Personalizada`, `Orden`, `Contabilizar`) VALUES
-  (13101, 23, 'Total', 'INVENTARIOS', 1, 0, 'OtrosIngresos', 'OtrosIngresosId', 'N', 1, 1),
-  (13102, 23, 'Total', 'AJUSTES DE INVENTARIO', 0, 1, 'OtrosIngresos', 'OtrosIngresosId', 'N', 2, 1),
-  (13102, 24, 'Total', 'AJUSTES DE INVENTARIO', 1, 0, 'OtrosEgresos', 'OtrosEgresosId', 'N', 1, 1),
-  (13101, 24, 'Total', 'INVENTARIOS', 0, 1, 'OtrosEgresos', 'OtrosEgresosId', 'N', 2, 1);
+INSERT INTO `CuentaContable_Proceso` (`CuentaContableId`, `ProcesoId`, `CampoValor`, `Descripcion`, `Debito`, `Credito`, `Tabla`, `CampoId`, `Personalizada`, `Orden`, `Contabilizar`, `Tipo`) VALUES
+  (13101, 23, 'Total', 'INVENTARIOS', 1, 0, 'OtrosIngresos', 'OtrosIngresosId', 'N', 1, 1, 'Activo'),
+  (13102, 23, 'Total', 'AJUSTES DE INVENTARIO', 0, 1, 'OtrosIngresos', 'OtrosIngresosId', 'N', 2, 1, 'Costos'),
+  (13102, 24, 'Total', 'AJUSTES DE INVENTARIO', 1, 0, 'OtrosEgresos', 'OtrosEgresosId', 'N', 1, 1, 'Costos'),
+  (13101, 24, 'Total', 'INVENTARIOS', 0, 1, 'OtrosEgresos', 'OtrosEgresosId', 'N', 2, 1, 'Activo');
 INSERT INTO `Bascula` (`BasculaId`, `TipoBasculaId`, `Codigo`, `Nombre`, `Puerto`, `TasaBaudios`, `Paridad`, `BitDatos`, `BitParada`,
   `HandShaking`, `TipoPeso`, `MultiplesPesos`, `PosicionInicialPeso`, `PosicionFinalPeso`)
   VALUES (1, 1, '001', 'BASCULA PRINCIPAL', 'COM1', 9600, 'None', 8, 1, 0, 0, 'N', 0, 5);

@@ -16,6 +16,10 @@ INSERT IGNORE INTO `SustentoTributario` (`SustentoTributarioId`, `Codigo`, `Nomb
 INSERT IGNORE INTO `ConceptoRetencionIVA` (`ConceptoRetencionIVAId`, `Codigo`, `Nombre`, `Porcentaje`, `Genero`, `TipoImpuesto`) VALUES
   (1, '1', 'RETENCION IVA 30% BIENES', 30, 'Fisico', 'IVA'), (2, '2', 'RETENCION IVA 70% SERVICIOS', 70, 'Servicio', 'IVA');
 INSERT INTO `GrupoTercero` (`GrupoTerceroId`, `Codigo`, `Nombre`, `Cliente`, `Proveedor`, `Activo`) VALUES (1, '001', 'GRUPO GENERAL', 'S', 'S', 'S');
+-- The production-order types by the kinds of product the code filters them on (finished products, biological assets):
+-- the classified quotas per supplier, the production orders and their queries open with the first of them.
+INSERT IGNORE INTO `TipoOrdenProduccion` (`TipoOrdenProduccionId`, `Codigo`, `Nombre`, `TipoProducto`, `Activo`) VALUES
+  (1, '001', 'PRODUCTO TERMINADO', 'TERMINADO', 'S'), (2, '002', 'ACTIVO BIOLOGICO', 'BIOLOGICO', 'S');
 -- The province, canton and delivery area a customer's delivery address is chosen from; other modules may seed the same rows.
 INSERT IGNORE INTO `Provincia` (`ProvinciaId`, `Codigo`, `Nombre`) VALUES (1, '09', 'GUAYAS');
 INSERT IGNORE INTO `Canton` (`CantonId`, `ProvinciaId`, `Codigo`, `Nombre`) VALUES (1, 1, '0901', 'GUAYAQUIL');

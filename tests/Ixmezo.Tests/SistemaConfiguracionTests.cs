@@ -291,9 +291,9 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
 
         /// <summary>
-        /// Passing the balances of a year creates the next year, closed with its periods, and gives
-        /// each balance-sheet account the balance it ended the year with; only one year is open at a
-        /// time.
+        /// Passing the balances of a year from its list creates the next year, closed with its
+        /// periods numbered yyyyMM as the seeded ones, and gives each balance-sheet account the
+        /// balance it ended the year with; only one year is open at a time.
         /// </summary>
         [Fact]
         public void PasarSaldosCreaElEjercicioSiguienteYSoloUnoQuedaAbierto()
@@ -305,11 +305,19 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
                 "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES (90001, " + caja + ", 150, 0), (90001, " + caja + ", 0, 40)");
             int actual = EjerciciosContables.Get().ConsultarPorEjercicio(ano)[0].EjercicioContableId;
 
-            EjerciciosContables.Get().PasarSaldos(actual);
+            using (var ejercicios = Abrir(() => new frmMaestroEjerciciosContables()))
+            {
+                DataGridView grilla = Control<DataGridView>(ejercicios, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(f => ((Ixmezo.Entidades.EjercicioContable)f.DataBoundItem).Ejercicio == ano).Cells[1];
+                Atender(() => Pulsar(ejercicios, "btnPasarSaldos"));
+            }
+            Assert.Equal("Operación realizada satisfactoriamente.", Mensajes.Last());
 
             Ixmezo.Entidades.EjercicioContable siguiente = Assert.Single(EjerciciosContables.Get().ConsultarPorEjercicio(ano + 1));
             Assert.Equal("C", siguiente.Estado);
-            Assert.Equal(12L, Escalar("SELECT COUNT(*) FROM PeriodoContable WHERE EjercicioContableId = " + siguiente.EjercicioContableId));
+            foreach (int a in new[] { ano, ano + 1 })
+                Assert.Equal(string.Join(",", Enumerable.Range(1, 12).Select(m => a * 100 + m)),
+                    Escalar("SELECT GROUP_CONCAT(p.Periodo ORDER BY p.Periodo) FROM PeriodoContable p JOIN EjercicioContable e ON e.EjercicioContableId = p.EjercicioContableId WHERE e.Ejercicio = " + a));
             Assert.Equal(110m, Escalar("SELECT SaldoInicial FROM SaldoCuentaContable WHERE EjercicioContableId = " + siguiente.EjercicioContableId + " AND CuentaContableId = " + caja));
 
             NegocioException error = Assert.Throws<NegocioException>(() => EjerciciosContables.Get().Abrir(siguiente.EjercicioContableId));
@@ -504,6 +512,40 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
 
         /// <summary>
+        /// The login root that create.sh makes signs in over TCP, as the login form connects, and
+        /// creates an establishment, and an emission point of the establishment of its session,
+        /// which only root may do.
+        /// </summary>
+        [Fact]
+        public void RootCreaUnEstablecimientoYUnPuntoDeEmision()
+        {
+            Variables.ServidorBaseDatos = "127.0.0.1";
+            Usuarios.Get().Conectar("root", "root");
+            Ixmezo.Clases.Empresas empresa = Empresas.Get().ConsultarPorLogin().Single();
+            Usuarios.Get().IniciarSesion(empresa.BaseDatos, empresa.EmpresaId, "001", 1, false, false, false);
+
+            using (var establecimientos = Abrir(() => new frmMaestroEstablecimiento()))
+                Atender(() => Pulsar(establecimientos, "btnnueva"), dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtNumero").Text = "002";
+                    Control<TextBox>(dialogo, "txtNombreComercial").Text = "SUCURSAL NORTE";
+                    Pulsar(dialogo, "btnGuardar");
+                });
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM Establecimiento WHERE NombreComercial = 'SUCURSAL NORTE' AND Numero = '002' AND EmpresaId = " + empresa.EmpresaId));
+
+            using (var puntos = Abrir(() => new frmMaestroPuntoEmision()))
+                Atender(() => Pulsar(puntos, "btnnueva"), dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtNumero").Text = "002";
+                    Control<TextBox>(dialogo, "txtNombre").Text = "CAJA DOS";
+                    Pulsar(dialogo, "btnGuardar");
+                });
+            Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+            Assert.Equal(1L, Escalar("SELECT COUNT(*) FROM PuntoEmision WHERE Nombre = 'CAJA DOS' AND EstablecimientoId = 1"));
+        }
+
+        /// <summary>
         /// A credit card is added with its bank; a second card with the same code is refused.
         /// </summary>
         [Fact]
@@ -526,19 +568,21 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
 
         /// <summary>
-        /// The link accounts of a process take the detail account chosen in the look-up for the
-        /// selected posting line, and saving keeps them.
+        /// The link accounts of a seeded process (other receipts) take the detail account chosen in
+        /// the look-up for the selected posting line, of the type the line asks for, and saving keeps
+        /// them.
         /// </summary>
         [Fact]
         public void CuentasDeEnlaceSeAsignanAlProceso()
         {
             string codigo = CuentasContables.Get().CodigoSugerido(1);
             int inventario = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 1, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "INVENTARIO DE MERCADERIAS", Genero = "Detalle", Tipo = "Activo", Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
-            Escalar("INSERT INTO Proceso (ProcesoId, ModuloId, TipoComprobanteDiarioId, Codigo, Nombre, Contabilizar, Visible) VALUES (9901, 1, 1, 't_m09', 'AAA AJUSTE DE INVENTARIO', 'S', 'S'); " +
-                "INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Descripcion, Debito, Credito, Tabla, Tipo, Orden, Contabilizar) VALUES (0, 9901, 'Total', 'INVENTARIO', 1, 0, 'Inventario', 'Activo', 1, 1)");
 
             using (var enlace = Abrir(() => new frmEdicionCuentasEnlace()))
             {
+                Atender(() => Control<ComboBox>(enlace, "cmbProcesos").SelectedValue = 23);
+                DataGridView lineas = Control<DataGridView>(enlace, "grdDetalle");
+                lineas.CurrentCell = lineas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Clases.DetalleCuentasContablesPorProcesos)f.DataBoundItem).Descripcion == "INVENTARIOS").Cells[0];
                 Atender(() => Pulsar(enlace, "btnBuscarCuenta"), dialogo =>
                 {
                     DataGridView cuentas = Control<DataGridView>(dialogo, "grdDetalle");
@@ -549,7 +593,7 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             }
 
             Assert.Equal(new[] { "Registros actualizados satisfactoriamente..." }, Mensajes);
-            Assert.Equal((long)inventario, Convert.ToInt64(Escalar("SELECT CuentaContableId FROM CuentaContable_Proceso WHERE ProcesoId = 9901")));
+            Assert.Equal((long)inventario, Convert.ToInt64(Escalar("SELECT CuentaContableId FROM CuentaContable_Proceso WHERE ProcesoId = 23 AND Descripcion = 'INVENTARIOS'")));
         }
 
         /// <summary>

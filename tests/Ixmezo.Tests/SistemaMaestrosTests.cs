@@ -352,6 +352,24 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The product screen, as the toolbar opens it, closes without an error.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeProductosSeCierra()
+        {
+            var pantalla = new Ixmezo.Winforms.Sistema.frmMaestroProducto();
+            pantalla.Show();
+            // Mono hands an exception of an event of the window to this event, as the program has no handler.
+            Exception falla = null;
+            System.Threading.ThreadExceptionEventHandler anotar = (o, e) => falla = e.Exception;
+            Application.ThreadException += anotar;
+            try { Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.Close())); }
+            finally { Application.ThreadException -= anotar; }
+            Assert.Null(falla);
+            Assert.True(pantalla.IsDisposed);
+        }
+
+        /// <summary>
         /// A product whose code another product has is refused and not saved.
         /// </summary>
         [Fact]
@@ -601,14 +619,15 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The classified-product quotas of a supplier of the group that an order type names: each lot of the
-        /// year shows the optimal quantity its purchases from the supplier delivered, and the quantity classified
+        /// The classified-product quotas of a supplier of the group that the seeded order type of finished
+        /// products names, the screen opened as a new company has it: each lot of the year shows the optimal quantity its purchases from the supplier delivered, and the quantity classified
         /// and the quota still available, maximum less classified, are listed and saved.
         /// </summary>
         [Fact]
         public void ElCupoClasificadoDeUnProveedorSeRestaDeSuMaximo()
         {
-            int tipoId = Ejecutar("INSERT INTO TipoOrdenProduccion (Codigo, Nombre, TipoProducto, Activo) VALUES ('CLA', 'CACAO CLASIFICADO', 'Terminado', 'S')");
+            // The seeded type of finished products, which the screen opens with.
+            int tipoId = 1;
             int grupoId = Ejecutar("INSERT INTO GrupoTercero (Codigo, Nombre, Proveedor, Activo) VALUES ('CLA', 'GRUPO CLASIFICADO', 'S', 'S')");
             Ejecutar("INSERT INTO GrupoTercero_TipoOrdenProduccion (GrupoTerceroId, TipoOrdenProduccionId) VALUES (" + grupoId + ", " + tipoId + ")");
             int terceroId = Ejecutar("INSERT INTO Tercero (Codigo, Identificacion, Nombre, Proveedor, Activo) VALUES ('CLA', '0990000001001', 'AGRICOLA CLASIFICADO', 'S', 'S')");
@@ -631,6 +650,37 @@ namespace Ixmezo.Tests
             Assert.Equal("AGRICOLA CLASIFICADO 30 30 70", filas[0]["NombreTercero"] + " " + Convert.ToDecimal(filas[0]["CupoClasificado" + ordenId]).ToString("0")
                 + " " + Convert.ToDecimal(filas[0]["CupoClasificado"]).ToString("0") + " " + Convert.ToDecimal(filas[0]["CupoDisponible"]).ToString("0"));
             Assert.Equal("30 70", Leer("SELECT CONCAT(ROUND(CupoClasificado), ' ', ROUND(CupoDisponible)) FROM Cupo_TipoOrdenProduccion_TerceroProveedor WHERE Cupo_TipoOrdenProduccion_TerceroProveedorId = " + cupoId));
+        }
+
+        /// <summary>
+        /// A customer from the toolbar's Clientes and a supplier from its Proveedores, with their identification,
+        /// the name and contact data the screen asks for and the supplier's tax support, type and voucher series
+        /// and authorisation, and no amount typed, are saved and found again by the third-party look-up.
+        /// </summary>
+        [Fact]
+        public void UnClienteYUnProveedorConSoloNombreEIdentificacionSeGuardan()
+        {
+            foreach (var (tipo, identificacion, nombre) in new[] { (TipoTercero.Cliente, "0911111110", "CLIENTE SOLO NOMBRE"), (TipoTercero.Proveedor, "0922222229", "PROVEEDOR SOLO NOMBRE") })
+            {
+                Ixmezo.Winforms.Sistema.frmEdicionTercero tercero = null;
+                var mensajes = Responder(() => tercero = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Agregar, 0, tipo));
+                tercero.Show();
+                Control<TextBox>(tercero, "txtIdentificacion").Text = identificacion;
+                Control<TextBox>(tercero, "txtNombre").Text = nombre;
+                foreach (var (caja, texto) in new[] { ("txtDireccion", "CENTRO"), ("txtCiudad", "GUAYAQUIL"), ("txtTelefonos", "042000000"), ("txtEmail", "a@b.ec") })
+                    Control<TextBox>(tercero, caja).Text = texto;
+                if (tipo == TipoTercero.Proveedor)
+                {
+                    foreach (string lista in new[] { "cmbSustentosTributarios", "cmbTipoProveedor" })
+                        Control<ComboBox>(tercero, lista).SelectedValue = 1;
+                    Control<TextBox>(tercero, "txtSerieFacturaProveedor").Text = "001001";
+                    Control<TextBox>(tercero, "txtAutorizacionFacturaProveedor").Text = "1234567890";
+                }
+                mensajes.AddRange(Responder(() => Pulsar(tercero, "btnGuardar")));
+
+                var consulta = new Ixmezo.Negocio.Winforms.frmConsultaTercero(3, nombre, tipo);
+                Assert.True(1 == Control<DataGridView>(consulta, "grdDetalle").Rows.Count, string.Join(" / ", mensajes) + Leer("SELECT COUNT(*) FROM Tercero WHERE Nombre = '" + nombre + "'"));
+            }
         }
 
         /// <summary>

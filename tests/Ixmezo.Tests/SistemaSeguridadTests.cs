@@ -270,8 +270,9 @@ namespace Ixmezo.Tests
         [Fact]
         public void UnaClaveCambiadaRigeDesdeElSiguienteIngreso()
         {
-            Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost'; CREATE USER 't_m10_usuario'@'localhost' IDENTIFIED BY 'uno';" +
-                " GRANT ALL PRIVILEGES ON " + Sistema + ".* TO 't_m10_usuario'@'localhost'; GRANT ALL PRIVILEGES ON " + Empresa + ".* TO 't_m10_usuario'@'localhost';");
+            foreach (string host in new[] { "localhost", "127.0.0.1" })
+                Raiz("DROP USER IF EXISTS 't_m10_usuario'@'" + host + "'; CREATE USER 't_m10_usuario'@'" + host + "' IDENTIFIED BY 'uno';" +
+                    " GRANT ALL PRIVILEGES ON " + Sistema + ".* TO 't_m10_usuario'@'" + host + "'; GRANT ALL PRIVILEGES ON " + Empresa + ".* TO 't_m10_usuario'@'" + host + "';");
             Sql("INSERT INTO Usuario (PerfilId, PuntoEmisionId, BodegaId, Codigo, Nombre) VALUES (1, 1, 1, '010', 't_m10_usuario')");
             try
             {
@@ -291,7 +292,7 @@ namespace Ixmezo.Tests
                 Assert.Throws<Ixmezo.Negocio.NegocioException>(() => Usuarios.Get().Conectar("t_m10_usuario", "uno"));
                 Usuarios.Get().Conectar("t_m10_usuario", "dos");
             }
-            finally { Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost';"); }
+            finally { Raiz("DROP USER IF EXISTS 't_m10_usuario'@'localhost', 't_m10_usuario'@'127.0.0.1';"); }
         }
 
         /// <summary>
@@ -608,21 +609,19 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The data diagnosis of a period of the fiscal year, over a purchase with no lines and no
-        /// inventory, two daily purchase vouchers of its day and a cash voucher with no journal
-        /// voucher, reports each of them in its log.
+        /// The data diagnosis of a seeded period of the fiscal year (March), over a purchase with no
+        /// lines and no inventory, two daily purchase vouchers of its day and a cash voucher with no
+        /// journal voucher, reports each of them in its log.
         /// </summary>
         [Fact]
         public void ElDiagnosticoDelPeriodoReportaLasDiferenciasDeSusDocumentos()
         {
-            Sql("REPLACE INTO EjercicioContable (EjercicioContableId, Ejercicio, Descripcion, Estado) VALUES (910001, 2035, 'T_M10 2035', 'A')");
-            // 007 reads the period as yyyyMM.
-            Sql("REPLACE INTO PeriodoContable (PeriodoContableId, EjercicioContableId, Periodo, Descripcion, Estado) VALUES (910001, 910001, 203503, 'T_M10 MARZO', 'A')");
+            string ano = System.DateTime.Now.Year.ToString();
             Sql("REPLACE INTO Tercero (TerceroId, Identificacion, Nombre) VALUES (910001, '0999999999001', 'T_M10 PROVEEDOR')");
-            Sql("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (910001, 1, 1, 910001, 1, '2035-03-10', '2035-03-10', '001-001', 910001, 100)");
-            Sql("REPLACE INTO LibroDiario (LibroDiarioId, ProcesoId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Monto) VALUES (910001, 59, 1, 1, '2035-03-10', 100), (910002, 59, 1, 1, '2035-03-10', 100)");
+            Sql("REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (910001, 1, 1, 910001, 1, '" + ano + "-03-10', '" + ano + "-03-10', '001-001', 910001, 100)");
+            Sql("REPLACE INTO LibroDiario (LibroDiarioId, ProcesoId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Monto) VALUES (910001, 59, 1, 1, '" + ano + "-03-10', 100), (910002, 59, 1, 1, '" + ano + "-03-10', 100)");
             Sql("REPLACE INTO LibroDiario_Compra (LibroDiario_CompraId, LibroDiarioId, CompraId) VALUES (910001, 910001, 910001), (910002, 910002, 910001)");
-            Sql("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Monto) VALUES (910001, 1, 45, 1, '2035-03-11', '2035-03-11', '001-001', 910001, 50)");
+            Sql("REPLACE INTO LibroCaja (LibroCajaId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Monto) VALUES (910001, 1, 45, 1, '" + ano + "-03-11', '" + ano + "-03-11', '001-001', 910001, 50)");
             var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             // The culture Program.Main sets: 007 reads its dates day first.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
@@ -632,11 +631,11 @@ namespace Ixmezo.Tests
                 {
                     Assert.Empty(Responder(() => diagnostico.Show()));
                     Control<TabControl>(diagnostico, "tabControl1").SelectedTab = Control<TabPage>(diagnostico, "tabAnalisisDocumentos");
-                    Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 910001;
-                    Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = 910001;
+                    Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 1;
+                    Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = Convert.ToInt32(Valor("SELECT PeriodoContableId FROM PeriodoContable WHERE EjercicioContableId = 1 AND Descripcion = 'MARZO'"));
                     Assert.Empty(Responder(() => Control<Button>(diagnostico, "btnEjecutarDiagnostico").PerformClick()));
                     string registro = Control<RichTextBox>(diagnostico, "txtLog").Text;
-                    Assert.Matches(@"T_M10 MARZO \[0?1/03/2035\] - \[31/03/2035\]", registro);
+                    Assert.Matches(@"MARZO \[0?1/03/" + ano + @"\] - \[31/03/" + ano + @"\]", registro);
                     Assert.Contains("[001-001-910001] NO TIENE DOCUMENTO E INVENTARIO.", registro);
                     Assert.Contains(":: COMPRAS ::", registro);
                     Assert.Contains("[COMPRAS FACTURA 001-001-910001] Existen diferencias entre la suma del detalle [0", registro);

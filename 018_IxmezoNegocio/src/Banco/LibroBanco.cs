@@ -143,7 +143,7 @@ namespace Ixmezo.Negocio.Banco
             {
                 foreach (Ixmezo.Entidades.PeriodoContable periodo in Ixmezo.Datos.Async.Sistema.PeriodosContables.Get().ConsultarPorEjercicio(Variables.EjercicioContable.EjercicioContableId))
                 {
-                    if (periodo.Periodo == libroBanco.FechaEmision.Month)
+                    if (periodo.Periodo % 100 == libroBanco.FechaEmision.Month)
                     {
                         libroBanco.PeriodoContableId = periodo.PeriodoContableId;
                     }

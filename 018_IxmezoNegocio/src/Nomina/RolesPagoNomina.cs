@@ -101,7 +101,7 @@ namespace Ixmezo.Negocio.Nomina
         {
             List<Ixmezo.Entidades.EjercicioContable> ejercicios = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(ejercicio);
             if (ejercicios.Count == 0) throw new NegocioException("No existe el ejercicio contable " + ejercicio);
-            Ixmezo.Entidades.PeriodoContable periodo = Ixmezo.Datos.Async.Sistema.PeriodosContables.Get().ConsultarPorEjercicio(ejercicios[0].EjercicioContableId).Find(p => p.Periodo == mes);
+            Ixmezo.Entidades.PeriodoContable periodo = Ixmezo.Datos.Async.Sistema.PeriodosContables.Get().ConsultarPorEjercicio(ejercicios[0].EjercicioContableId).Find(p => p.Periodo % 100 == mes);
             if (periodo == null) throw new NegocioException("No existe el periodo contable " + mes + " del ejercicio " + ejercicio);
             return periodo.PeriodoContableId;
         }

@@ -119,7 +119,7 @@ namespace Ixmezo.Negocio.Sistema
                     siguienteId = Ixmezo.Datos.Async.Sistema.EjerciciosContables.Get().Agregar(new Ixmezo.Entidades.EjercicioContable { Ejercicio = ejercicio.Ejercicio + 1, Descripcion = "EJERCICIO " + (ejercicio.Ejercicio + 1), Estado = "C" });
 
                     for (int periodo = 1; periodo <= 12; periodo++)
-                        Ixmezo.Datos.Async.Sistema.PeriodosContables.Get().Agregar(new Ixmezo.Entidades.PeriodoContable { EjercicioContableId = siguienteId, Periodo = periodo, Descripcion = System.Globalization.CultureInfo.GetCultureInfo("es-EC").DateTimeFormat.GetMonthName(periodo).ToUpper(), Estado = "C" });
+                        Ixmezo.Datos.Async.Sistema.PeriodosContables.Get().Agregar(new Ixmezo.Entidades.PeriodoContable { EjercicioContableId = siguienteId, Periodo = (ejercicio.Ejercicio + 1) * 100 + periodo, Descripcion = System.Globalization.CultureInfo.GetCultureInfo("es-EC").DateTimeFormat.GetMonthName(periodo).ToUpper(), Estado = "C" });
                 }
 
                 Ixmezo.Datos.Async.Sistema.SaldoCuentasContables.Get().EliminarPorEjercicioContable(siguienteId);

@@ -24,7 +24,7 @@ namespace Ixmezo.Winforms.Nomina
                 Ixmezo.Entidades.RolPagoNomina rol = RolesPagoNomina.Get().Consultar(rolPagoNominaId)[0];
                 Ixmezo.Entidades.PeriodoContable periodo = Ixmezo.Negocio.Sistema.PeriodosContables.Get().Consultar(rol.PeriodoContableId)[0];
                 Ixmezo.Entidades.EjercicioContable ejercicio = Ixmezo.Negocio.Sistema.EjerciciosContables.Get().ConsultarOrdenEjercicioAscendente().Find(e => e.EjercicioContableId == periodo.EjercicioContableId);
-                grdDetalle.DataSource = RolesAnticipoNomina.Get().Consultar(rol.ContratoNominaId, ejercicio.Ejercicio, periodo.Periodo);
+                grdDetalle.DataSource = RolesAnticipoNomina.Get().Consultar(rol.ContratoNominaId, ejercicio.Ejercicio, periodo.Periodo % 100);
             }
             catch (Exception ex)
             {

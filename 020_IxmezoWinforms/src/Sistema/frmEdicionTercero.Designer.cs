@@ -434,6 +434,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtPorcentajeComisionVendedor.Location = new System.Drawing.Point(111, 34);
             this.txtPorcentajeComisionVendedor.Size = new System.Drawing.Size(100, 20);
             this.txtPorcentajeComisionVendedor.Name = "txtPorcentajeComisionVendedor";
+            this.txtPorcentajeComisionVendedor.Text = "0.00";
             this.txtPorcentajeComisionVendedor.TabIndex = 1;
             // 
             // txtMaximoCreditoCliente
@@ -441,6 +442,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtMaximoCreditoCliente.Location = new System.Drawing.Point(111, 60);
             this.txtMaximoCreditoCliente.Size = new System.Drawing.Size(100, 20);
             this.txtMaximoCreditoCliente.Name = "txtMaximoCreditoCliente";
+            this.txtMaximoCreditoCliente.Text = "0.00";
             this.txtMaximoCreditoCliente.TabIndex = 0;
             // 
             // txtPorcentajeInteresMoraCliente
@@ -448,6 +450,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtPorcentajeInteresMoraCliente.Location = new System.Drawing.Point(470, 60);
             this.txtPorcentajeInteresMoraCliente.Size = new System.Drawing.Size(100, 20);
             this.txtPorcentajeInteresMoraCliente.Name = "txtPorcentajeInteresMoraCliente";
+            this.txtPorcentajeInteresMoraCliente.Text = "0.00";
             this.txtPorcentajeInteresMoraCliente.TabIndex = 1;
             // 
             // cmbFormasPagoCliente
@@ -464,6 +467,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtMaximoCreditoProveedor.Location = new System.Drawing.Point(111, 60);
             this.txtMaximoCreditoProveedor.Size = new System.Drawing.Size(100, 20);
             this.txtMaximoCreditoProveedor.Name = "txtMaximoCreditoProveedor";
+            this.txtMaximoCreditoProveedor.Text = "0.00";
             this.txtMaximoCreditoProveedor.TabIndex = 0;
             // 
             // txtAutorizacionFacturaProveedor
@@ -478,6 +482,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtPorcentajeInteresMoraProveedor.Location = new System.Drawing.Point(470, 60);
             this.txtPorcentajeInteresMoraProveedor.Size = new System.Drawing.Size(100, 20);
             this.txtPorcentajeInteresMoraProveedor.Name = "txtPorcentajeInteresMoraProveedor";
+            this.txtPorcentajeInteresMoraProveedor.Text = "0.00";
             this.txtPorcentajeInteresMoraProveedor.TabIndex = 2;
             // 
             // txtFechaCaducidadProveedor
@@ -1425,6 +1430,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtPorcentajeComisionRecaudador.Location = new System.Drawing.Point(111, 34);
             this.txtPorcentajeComisionRecaudador.Size = new System.Drawing.Size(100, 20);
             this.txtPorcentajeComisionRecaudador.Name = "txtPorcentajeComisionRecaudador";
+            this.txtPorcentajeComisionRecaudador.Text = "0.00";
             this.txtPorcentajeComisionRecaudador.TabIndex = 1;
             // 
             // label49
@@ -1488,6 +1494,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtCupoMaximoCompra.Location = new System.Drawing.Point(111, 138);
             this.txtCupoMaximoCompra.Size = new System.Drawing.Size(100, 20);
             this.txtCupoMaximoCompra.Name = "txtCupoMaximoCompra";
+            this.txtCupoMaximoCompra.Text = "0.00";
             this.txtCupoMaximoCompra.TabIndex = 24;
             // 
             // cboClaseContribuyente
@@ -1569,6 +1576,7 @@ namespace Ixmezo.Winforms.Sistema
             this.txtCostoHoraTerceroEmpleado.Location = new System.Drawing.Point(111, 34);
             this.txtCostoHoraTerceroEmpleado.Size = new System.Drawing.Size(100, 20);
             this.txtCostoHoraTerceroEmpleado.Name = "txtCostoHoraTerceroEmpleado";
+            this.txtCostoHoraTerceroEmpleado.Text = "0.00";
             this.txtCostoHoraTerceroEmpleado.TabIndex = 7;
             // 
             // label53

@@ -437,16 +437,19 @@ namespace Ixmezo.Winforms.Sistema
         // Evento Validacion Textbox StockMinimo
         protected void txtStockMinimo_Validated(object sender, EventArgs e)
         {
-            // The warehouse combo index must match the position in _StockBodegas;
+            // The warehouse combo index must match the position in _StockBodegas, which is empty
+            // while no product is shown (the form validates every box when it closes);
             // Convert.ToDecimal throws on empty or non-numeric text.
-            _StockBodegas[this.cboBodegasStock.SelectedIndex].StockMinimo = Convert.ToDecimal(txtStockMinimo.Text);
+            if (this._StockBodegas.Count > 0)
+                _StockBodegas[this.cboBodegasStock.SelectedIndex].StockMinimo = Convert.ToDecimal(txtStockMinimo.Text);
         }
 
         // Evento Validacion Textbox StockMaximo
         protected void txtStockMaximo_Validated(object sender, EventArgs e)
         {
             // This follows the same index and parsing rule as the minimum stock handler.
-            _StockBodegas[this.cboBodegasStock.SelectedIndex].StockMaximo = Convert.ToDecimal(txtStockMaximo.Text);
+            if (this._StockBodegas.Count > 0)
+                _StockBodegas[this.cboBodegasStock.SelectedIndex].StockMaximo = Convert.ToDecimal(txtStockMaximo.Text);
         }
 
         /// <summary>
