@@ -49,5 +49,6 @@ done
 # for root@localhost.
 mysql -uroot -e "CREATE USER IF NOT EXISTS 'root'@'127.0.0.1' IDENTIFIED BY 'root';
     GRANT ALL PRIVILEGES ON \`$SISTEMA\`.* TO 'root'@'127.0.0.1';
-    GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'root'@'127.0.0.1';"
+    GRANT ALL PRIVILEGES ON \`$EMPRESA\`.* TO 'root'@'127.0.0.1';
+    GRANT SET USER ON *.* TO 'root'@'127.0.0.1';"
 echo "Bases de datos $SISTEMA y $EMPRESA creadas; usuarios admin y root."
