@@ -609,9 +609,9 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The data diagnosis of a seeded period of the fiscal year (March), over a purchase with no
-        /// lines and no inventory, two daily purchase vouchers of its day and a cash voucher with no
-        /// journal voucher, reports each of them in its log.
+        /// The data diagnosis of a seeded period of the fiscal year (March), run with the button the
+        /// window shows, over a purchase with no lines and no inventory, two daily purchase vouchers of
+        /// its day and a cash voucher with no journal voucher, reports each of them in its log.
         /// </summary>
         [Fact]
         public void ElDiagnosticoDelPeriodoReportaLasDiferenciasDeSusDocumentos()
@@ -631,9 +631,12 @@ namespace Ixmezo.Tests
                 {
                     Assert.Empty(Responder(() => diagnostico.Show()));
                     Control<TabControl>(diagnostico, "tabControl1").SelectedTab = Control<TabPage>(diagnostico, "tabAnalisisDocumentos");
+                    // The run button lies inside the window, where the user reaches it.
+                    Button ejecutar = Control<Button>(diagnostico, "btnEjecutarDiagnostico");
+                    Assert.InRange(diagnostico.RectangleToClient(ejecutar.RectangleToScreen(ejecutar.ClientRectangle)).Right, 0, diagnostico.ClientSize.Width);
                     Control<ComboBox>(diagnostico, "cboEjerciciosContables").SelectedValue = 1;
                     Control<ComboBox>(diagnostico, "cboPeriodosContables").SelectedValue = Convert.ToInt32(Valor("SELECT PeriodoContableId FROM PeriodoContable WHERE EjercicioContableId = 1 AND Descripcion = 'MARZO'"));
-                    Assert.Empty(Responder(() => Control<Button>(diagnostico, "btnEjecutarDiagnostico").PerformClick()));
+                    Assert.Empty(Responder(() => ejecutar.PerformClick()));
                     string registro = Control<RichTextBox>(diagnostico, "txtLog").Text;
                     Assert.Matches(@"MARZO \[0?1/03/" + ano + @"\] - \[31/03/" + ano + @"\]", registro);
                     Assert.Contains("[001-001-910001] NO TIENE DOCUMENTO E INVENTARIO.", registro);

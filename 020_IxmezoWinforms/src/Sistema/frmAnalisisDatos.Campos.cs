@@ -3,8 +3,6 @@ namespace Ixmezo.Winforms.Sistema
     public partial class frmAnalisisDatos
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private Ixmezo.Winforms.Controles.Label label5;
         private Ixmezo.Winforms.Controles.Label label2;
         private Ixmezo.Winforms.Controles.PictureBox pictureBox1;
