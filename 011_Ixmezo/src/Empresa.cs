@@ -323,6 +323,7 @@ namespace Ixmezo
 
                     MainForm main = new MainForm();
                     main.LoadMenuPrincipal();
+                    main.SettingPOS();
 
                     Hide();
                     main.Show();

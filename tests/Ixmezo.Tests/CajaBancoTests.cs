@@ -291,6 +291,47 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// A cashier signing in at the seeded point of sale gets the cash toolbar of the main
+        /// window, from which a shift is opened, the cash counted and the shift closed; the list of
+        /// shifts of the day shows it closed.
+        /// </summary>
+        [Fact]
+        public void ElCajeroAbreCuentaYCierraSuTurnoQueSeLista()
+        {
+            Ejecutar("REPLACE INTO Perfil (PerfilId, Codigo, Nombre) VALUES (3, '003', 'CAJERO'); REPLACE INTO Modulo_Perfil (Modulo_PerfilId, ModuloId, PerfilId, EstablecimientoId) VALUES (300, 2, 3, 1); UPDATE Usuario SET PerfilId = 3;");
+            Variables.VersionAplicacion = new Version("0.0.0.0");
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            int turnoVentaId;
+            try
+            {
+                MainForm main = InicioTests.Entrar();
+                Func<string, ToolStripItem> boton = nombre => (ToolStripItem)typeof(MainForm).GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                Assert.True(boton("mnuAbrirTurno").Enabled && !boton("mnuCerrarTurno").Enabled);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => boton("mnuAbrirTurno").PerformClick(),
+                    (Action<frmAperturaTurnoVenta>)(apertura => Campo<Button>(apertura, "btnAbrir").PerformClick())));
+                turnoVentaId = Variables.TurnoVenta.TurnoVentaId;
+                Assert.Contains("registrado", string.Join("|", SistemaSeguridadTests.Responder(() => boton("mnuArqueoCaja").PerformClick(), (Action<frmCierreCaja>)(arqueo =>
+                {
+                    Campo<List<Ixmezo.Clases.DetalleValoresFisicosCierreCaja>>(arqueo, "_Valores").Single(v => v.Nombre == "BILLETE 5").Cantidad = 2;
+                    Campo<Button>(arqueo, "btnCerrarCaja").PerformClick();
+                }))));
+                Assert.Empty(SistemaSeguridadTests.Responder(() => boton("mnuCerrarTurno").PerformClick()));
+                Assert.True(boton("mnuAbrirTurno").Enabled && !boton("mnuCerrarTurno").Enabled);
+            }
+            finally
+            {
+                Ejecutar("UPDATE Usuario SET PerfilId = 1;");
+                SistemaSeguridadTests.Responder(() => Application.OpenForms.Cast<Form>().ToList().ForEach(ventana => ventana.Dispose()), (Action<Form>)(ventana => { }));
+            }
+            Assert.Equal(10.00M, Convert.ToDecimal(Valor("SELECT MontoValoresFisicos FROM CierreCaja ORDER BY CierreCajaId DESC LIMIT 1")));
+            using (Form turnos = Opcion(12030))
+            {
+                Assert.Empty(Pulsar(turnos, "btnGenerar"));
+                Assert.Equal("CERRADO", Campo<List<Ixmezo.Clases.ConsultaTurnosVenta>>(turnos, "_Detalle").Single(t => t.TurnoVentaId == turnoVentaId).Estado);
+            }
+        }
+
+        /// <summary>
         /// A journal voucher entered from its menu option is stored with its lines once its debits
         /// and credits are equal; its printout opens after it.
         /// </summary>
@@ -310,6 +351,117 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Equal("¿Desea guardar este comprobante?", Guardar(diario, "mnuGuardar").First());
             }
             Assert.Equal(21.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroDiario WHERE Referencia = 'REF-MENU-21'")));
+        }
+
+        /// <summary>
+        /// Types a value into a cell of a grid and presses Enter, as the user does; the message
+        /// boxes raised are returned.
+        /// </summary>
+        static List<string> Teclear(DataGridView grilla, int fila, string columna, string texto)
+        {
+            return Mensajes(() =>
+            {
+                grilla.Focus();
+                grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
+                grilla.BeginEdit(true);
+                grilla.EditingControl.Text = texto;
+                grilla.EndEdit();
+            });
+        }
+
+        /// <summary>
+        /// A journal voucher typed into its grid from the menu: each account typed matches two,
+        /// picked from the list it opens; refused while its debits and credits differ, saved once
+        /// they match, and posted from the list of vouchers not posted. (A typed code that matches
+        /// one account alone resets the grid inside its validation, which Mono's grid repeats
+        /// without end: the two-match path avoids it.)
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioTecleadoSeRechazaDescuadradoYSeGuardaYMayoriza()
+        {
+            decimal caja = Cuenta(Caja).Balance;
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                DataGridView grilla = Campo<DataGridView>(diario, "grdDetalle");
+                Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
+                Assert.Empty(Teclear(grilla, 0, "grcDebe", "30"));
+                Elegir(diario, Teclear(grilla, 1, "grcNombre", "CA"), "CAPITAL");
+                Assert.Empty(Teclear(grilla, 1, "grcHaber", "25"));
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO TECLEADO";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-TECLEADO";
+                Assert.Contains("deben ser iguales", string.Join("|", Guardar(diario, "mnuGuardar")));
+                Assert.Empty(Teclear(grilla, 1, "grcHaber", "30"));
+                Assert.Equal(new[] { "¿Desea guardar este comprobante?" }, Guardar(diario, "mnuGuardar"));
+            }
+            int libroDiarioId = Convert.ToInt32(Valor("SELECT LibroDiarioId FROM LibroDiario WHERE Referencia = 'REF-TECLEADO'"));
+            List<Ixmezo.Clases.DetalleLibroDiario> lineas = DetalleLibroDiario.Get().Consultar(libroDiarioId);
+            Assert.Equal(new[] { Caja, Capital }, lineas.Select(d => d.CuentaContableId));
+            Assert.Equal(new[] { 30.00M, 30.00M }, new[] { lineas[0].Debe, lineas[1].Haber });
+            using (Form mayorizar = Opcion(14913))
+            {
+                Assert.Empty(Pulsar(mayorizar, "btnGenerar"));
+                Campo<List<Ixmezo.Clases.ComprobantesLibroDiario>>(mayorizar, "_LibroDiario").ForEach(c => c.Seleccionado = c.LibroDiarioId == libroDiarioId);
+                Assert.Contains("satisfactoriamente", string.Join("|", Pulsar(mayorizar, "btnGuardar")));
+            }
+            Assert.Equal(caja + 30.00M, Cuenta(Caja).Balance);
+        }
+
+        /// <summary>
+        /// In the list of accounts a typed text opened, the account named is chosen with Enter.
+        /// </summary>
+        static void Elegir(Form diario, List<string> mensajes, string nombre)
+        {
+            Assert.Empty(mensajes);
+            DataGridView cuentas = Campo<DataGridView>(diario, "grdCuentas");
+            Assert.True(cuentas.Visible);
+            cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.CuentaContable)f.DataBoundItem).Nombre == nombre).Cells[0];
+            Assert.Empty(Tecla(cuentas, Keys.Enter));
+        }
+
+        /// <summary>
+        /// Presses a key on a control; the message boxes raised are returned.
+        /// </summary>
+        static List<string> Tecla(Control control, Keys tecla)
+        {
+            return Mensajes(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(tecla) }));
+        }
+
+        /// <summary>
+        /// A cash disbursement from its menu option pays both payables of its supplier when its
+        /// payment is entered before they are ticked: the one ticked takes its balance, and "Marcar
+        /// todos" shares the rest out to the other.
+        /// </summary>
+        [Fact]
+        public void ElEgresoPagaLasCuentasQueSeMarcanDespuesDelPago()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (7, '007', '0917000007001', 'PROVEEDOR DE DOS FACTURAS', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (7, 7, 21);
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero,
+  Monto, Saldo, Total, Concepto, Referencia) VALUES (71, 15, 31, 7, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 71, 40, 40, 40, 'PRIMERA', '001001-71'),
+  (72, 15, 31, 7, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 72, 60, 60, 60, 'SEGUNDA', '001001-72');");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                Campo<Control>(egreso, "txtIdentificacion").Text = "0917000007001";
+                Assert.Empty(Tecla(Campo<Control>(egreso, "txtIdentificacion"), Keys.Enter));
+                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 100.00M, "PAGO DE DOS FACTURAS", "");
+                Campo<TabControl>(egreso, "tabControlCuentas").SelectedTab = Campo<TabPage>(egreso, "tabFacturasDebitos");
+                DataGridView debitos = Campo<DataGridView>(egreso, "grdDetalleDebitos");
+                int fila = comprobante.Debitos.FindIndex(d => d.CuentaPorPagarId == 72);
+                debitos.CurrentCell = debitos.Rows[fila].Cells["grcSeleccionado"];
+                Assert.Empty(Mensajes(() => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, fila) })));
+                Assert.Equal(new[] { 60.00M, 0.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                Assert.Empty(Pulsar(egreso, "btnMarcarTodos"));
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                cancelacion.AsignarMonto(0, 100.00M, 0.00M);
+                cancelacion.Detalle[0].Seleccionado = true;
+                Campo<Control>(egreso, "txtConcepto").Text = "PAGO DE DOS FACTURAS";
+                Assert.Empty(Guardar(egreso, "mnuGuardar"));
+            }
+            Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorPagar WHERE TerceroId = 7")));
         }
 
         /// <summary>
