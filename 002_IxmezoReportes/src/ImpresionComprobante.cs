@@ -140,6 +140,7 @@ namespace Ixmezo.Reportes
                             odsR.Tables[0].ImportRow(ods.Tables[0].Rows[i]);
                             frmVisorReporte rep = new frmVisorReporte(odsR, @"Comprobantes\Ventas\repComprobanteVenta_Telsarel_RecetarioProductos.rdlc");
                             rep.ShowDialog();
+                            rep.Dispose();
                             rep = null;
                         }
                     }

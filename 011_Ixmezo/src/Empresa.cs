@@ -396,6 +396,7 @@ namespace Ixmezo
             License frm = new License();
 
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void Empresa_MouseMove(object sender, MouseEventArgs e)

@@ -130,6 +130,7 @@ namespace Ixmezo
                 var frm = new frmActualizacion();
 
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception)
             {
@@ -336,6 +337,7 @@ namespace Ixmezo
         {
             var licencia = new License();
             licencia.ShowDialog();
+            licencia.Dispose();
         }
 
         /// <summary>

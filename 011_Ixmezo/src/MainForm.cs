@@ -483,6 +483,7 @@ namespace Ixmezo
 			{
 				Ixmezo.Winforms.Sistema.frmActualizacion f = new Ixmezo.Winforms.Sistema.frmActualizacion();
                 f.ShowDialog();
+                f.Dispose();
 			}
 			catch (Exception)
             {
@@ -968,6 +969,7 @@ namespace Ixmezo
 			{
 				Ixmezo.Negocio.Winforms.frmCalendario f = new Ixmezo.Negocio.Winforms.frmCalendario();
 				f.ShowDialog();
+				f.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -1442,6 +1444,7 @@ namespace Ixmezo
 			{
 				frmConsultaAnexoTransaccional f = new frmConsultaAnexoTransaccional();
 				f.ShowDialog();
+				f.Dispose();
 			}
 			catch (Exception ex)
 			{

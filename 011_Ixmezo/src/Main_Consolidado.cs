@@ -424,6 +424,7 @@ namespace Ixmezo
                 // connection or download failure, whatever its real cause.
                 frmActualizacion f = new frmActualizacion();
                 f.ShowDialog();
+                f.Dispose();
 
             } catch (Exception) {
                 
@@ -1082,6 +1083,7 @@ namespace Ixmezo
             {
                 frmCalendario frm = new frmCalendario();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -1685,6 +1687,7 @@ namespace Ixmezo
             {
                 frmConsultaAnexoTransaccional frm = new frmConsultaAnexoTransaccional();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {

@@ -25,7 +25,19 @@ namespace Ixmezo.Winforms.Formularios
 		{
 			base.OnFormClosed(e);
 			if (Modal)
-				BeginInvoke(new System.Action(Dispose));
+				System.Windows.Forms.Application.Idle += Desechar;
+		}
+
+		/// <summary>
+		/// Disposes the form once its ShowDialog has returned: Mono's modal loop waits for ever on a
+		/// form disposed while it still runs, as a message shown after the form closed would make it.
+		/// </summary>
+		void Desechar(object sender, System.EventArgs e)
+		{
+			if (Modal)
+				return;
+			System.Windows.Forms.Application.Idle -= Desechar;
+			Dispose();
 		}
 
 		/// <summary>

@@ -137,6 +137,33 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The dialogs of a session are disposed once closed, none left to the finalizer: a menu
+        /// option's dialog that warns as it closes (Guardar with no image) gives the main window
+        /// back, and so does the calendar of the toolbar, a plain form.
+        /// </summary>
+        [Fact]
+        public void LosDialogosCerradosSeDesechan()
+        {
+            MainForm main = Entrar();
+            Form imagen = null, calendario = null;
+            bool colgado = false;
+            using (Timer guardia = new Timer { Interval = 30000 })
+            {
+                // A dialog disposed while its ShowDialog still runs leaves Mono's loop waiting for ever.
+                guardia.Tick += (o, e) => { guardia.Stop(); colgado = true; throw new TimeoutException(); };
+                guardia.Start();
+                Assert.Contains("Cargue una imagen.", SistemaSeguridadTests.Responder(() => AbrirOpcion(main, "9024"),
+                    (Action<Ixmezo.Winforms.Sistema.frmEdicionImagenDetalleFormatoDocumento>)(dialogo => ((Button)Campo(imagen = dialogo, "btnGuardar")).PerformClick())));
+                SistemaSeguridadTests.Responder(() => ((ToolStripItem)Campo(main, "mnuCalendario")).PerformClick(), (Action<Ixmezo.Negocio.Winforms.frmCalendario>)(dialogo => calendario = dialogo));
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(colgado);
+            Assert.True(imagen.IsDisposed);
+            Assert.True(calendario.IsDisposed);
+        }
+
+        /// <summary>
         /// Once the session has started, an error a screen raises (a second credit card of the same
         /// code) shows in the messages window and is reported to the error-report host of the settings.
         /// </summary>

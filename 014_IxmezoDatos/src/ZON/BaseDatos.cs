@@ -320,6 +320,7 @@ namespace Ixmezo.Datos
                                     frmEdicionMotivoAutorizacionPermiso frmMotivoAutorizacionPermiso = new frmEdicionMotivoAutorizacionPermiso();
 
                                     frmMotivoAutorizacionPermiso.ShowDialog();
+                                    frmMotivoAutorizacionPermiso.Dispose();
 
                                     if (frmMotivoAutorizacionPermiso.OkReturn)
                                     {

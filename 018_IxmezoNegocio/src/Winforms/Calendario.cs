@@ -37,6 +37,7 @@ namespace Ixmezo.Negocio.Winforms
                     // current culture, the same culture that formatted it.
                     fecha = Convert.ToDateTime(frm.ValReturn);
                 }
+                frm.Dispose();
 
                 return fecha;
             }
@@ -84,6 +85,7 @@ namespace Ixmezo.Negocio.Winforms
                 {
                     fecha = Convert.ToDateTime(frm.ValReturn);
                 }
+                frm.Dispose();
 
                 return fecha;
             }

@@ -293,6 +293,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 
                 // Shown modally, so this method does not return until the viewer is closed.
                 printPreviewForm.ShowDialog();
+                printPreviewForm.Dispose();
                 printPreviewForm                    = null;
                 #endregion
             }

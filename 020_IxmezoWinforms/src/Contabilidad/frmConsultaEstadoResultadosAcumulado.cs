@@ -223,6 +223,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 frm = new Ixmezo.Reportes.frmVisorReporte(ds, "Reportes\\Contabilidad\\rptMovimientosCuentaContable.rdlc");
 
                 frm.ShowDialog();
+                frm.Dispose();
 
                 frm = null;
             }

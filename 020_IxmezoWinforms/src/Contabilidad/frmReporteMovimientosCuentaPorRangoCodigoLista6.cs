@@ -141,6 +141,7 @@ namespace Ixmezo.Winforms.Contabilidad
                         @"reportes\contabilidad\rptMovimientosCuentasContablesLista6.rdlc");
                     // ShowDialog blocks until the viewer is closed.
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 catch (Exception ex)
                 {

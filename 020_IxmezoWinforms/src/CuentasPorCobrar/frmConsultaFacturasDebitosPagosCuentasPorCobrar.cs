@@ -251,6 +251,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 // because ToDataSet builds the columns from them.
                 var rpt = new frmVisorReporte(ds, @"Reportes\Cuentas Por Cobrar\rptCuentasPorCobrarFacturasDebitosPagosPorClientePorFecha.rdlc");
                 rpt.ShowDialog();
+                rpt.Dispose();
                 // The viewer is modal, so it has closed by the time this line runs.
                 rpt = null;
             }

@@ -197,6 +197,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                     // ShowDialog blocks until the viewer closes. Only then is the reference
                     // dropped.
                     visor.ShowDialog();
+                    visor.Dispose();
                     visor = null;
                 }
                 else
@@ -205,6 +206,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                     Datos = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagar.Get().ConsultarEstadoCuentaPorFecha(Convert.ToDateTime(txtFechaDesde.Text), Convert.ToDateTime(txtFechaHasta.Text));
                     visor = new frmVisorReporte(Datos, "Reportes\\Cuentas Por Pagar\\rptCuentasPorPagarEstadoCuentaPorFechaGeneral.rdlc");
                     visor.ShowDialog();
+                    visor.Dispose();
                     visor = null;
                 }
             }

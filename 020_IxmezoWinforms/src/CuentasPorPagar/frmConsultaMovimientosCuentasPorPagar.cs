@@ -138,6 +138,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 var datos = _CuentasPorPagar.ToDataSet();
                 var frm = new Reportes.frmVisorReporte(datos, @"Reportes\Cuentas Por Pagar\rptCuentasPorPagarComprobantesEmitidos.rdlc");
                 frm.ShowDialog();
+                frm.Dispose();
                 frm = null;
             }
             catch (System.Exception ex)

@@ -267,6 +267,7 @@ namespace Ixmezo.Winforms.Inventario
 
                 _frmVisorReporte = new frmVisorReporte(dataSet, @"Reportes\Contabilidad\rptMovimientosCuentaContable.rdlc");
                 _frmVisorReporte.ShowDialog();
+                _frmVisorReporte.Dispose();
                 _frmVisorReporte = null;
             }
             catch (Exception ex)

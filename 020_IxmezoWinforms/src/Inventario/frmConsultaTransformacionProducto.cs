@@ -953,6 +953,7 @@ namespace Ixmezo.Winforms.Inventario
                 System.Data.DataSet ds = Negocio.Compras.Compras.Get().ReporteComprasPorTransformacioneProducto(_TransformacionProducto.TransformacionProductoId);
                 frmVisorReporte _frmVisordeReporte = new frmVisorReporte(ds, @"Reportes\Compras\rptComprasPorTransformacionProducto.rdlc");
                 _frmVisordeReporte.ShowDialog();
+                _frmVisordeReporte.Dispose();
                 _frmVisordeReporte = null;
             }
             catch (Exception x)

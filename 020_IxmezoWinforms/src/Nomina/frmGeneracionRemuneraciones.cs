@@ -303,6 +303,7 @@ namespace Ixmezo.Winforms.Nomina
                 frmVisorReporte frmImpresion = new frmVisorReporte(ds, @"Reportes\Nomina\rptConsultaRolesPagoNominaPorPeriodo.rdlc");
 
                 frmImpresion.ShowDialog();
+                frmImpresion.Dispose();
 
                 frmImpresion = null;
             }

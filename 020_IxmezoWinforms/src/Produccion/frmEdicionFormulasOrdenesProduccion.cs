@@ -258,6 +258,7 @@ namespace Ixmezo.Winforms.Produccion
                        
                         Ixmezo.Reportes.frmVisorReporte visorReportes = new frmVisorReporte(Ixmezo.Negocio.Produccion.FormulasOrdenesProduccion.Get().ConsultarImprimir(FormulaOrdenProduccionId, Variables.Parametros.Grupo_Producto_Macro_Nutrientes), "Reportes\\Produccion\\rptFormulaOrdenProduccionPorGrupoProducto.rdlc");
                         visorReportes.ShowDialog();
+                        visorReportes.Dispose();
                     }
 
 
@@ -266,12 +267,14 @@ namespace Ixmezo.Winforms.Produccion
 
                         Ixmezo.Reportes.frmVisorReporte visorReportes = new frmVisorReporte(Ixmezo.Negocio.Produccion.FormulasOrdenesProduccion.Get().ConsultarImprimir(FormulaOrdenProduccionId, Variables.Parametros.Grupo_Producto_Micro_Nutrientes), "Reportes\\Produccion\\rptFormulaOrdenProduccionPorGrupoProducto.rdlc");
                         visorReportes.ShowDialog();
+                        visorReportes.Dispose();
                     }
                 }
                 else
                 {
                     Ixmezo.Reportes.frmVisorReporte visorReportes = new frmVisorReporte(Ixmezo.Negocio.Produccion.FormulasOrdenesProduccion.Get().ConsultarImprimir(FormulaOrdenProduccionId), "Reportes\\Produccion\\rptFormulaOrdenProduccion.rdlc");
                     visorReportes.ShowDialog();
+                    visorReportes.Dispose();
                 }
             }
             catch (Exception ex)

@@ -902,6 +902,7 @@ namespace Ixmezo.Winforms.Sistema
                     Ixmezo.Reportes.frmVisorReporte f = new Reportes.frmVisorReporte(dsReporte, "Reportes\\Sistema\\rptListadoEmpresasFantasmas.rdlc");
 
                     f.ShowDialog();
+                    f.Dispose();
                     f = null;
                     this.Busy = false;
                 }

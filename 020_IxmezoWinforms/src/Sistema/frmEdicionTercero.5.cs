@@ -439,6 +439,7 @@ namespace Ixmezo.Winforms.Sistema
                 // argument.
                 frmConsultaComprobantesCompras frmConsultaComprobantesCompras = new frmConsultaComprobantesCompras(TerceroId, 1);
                 frmConsultaComprobantesCompras.ShowDialog();
+                frmConsultaComprobantesCompras.Dispose();
             }
             catch (Exception ex)
             {
