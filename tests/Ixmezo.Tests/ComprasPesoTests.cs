@@ -62,9 +62,9 @@ namespace Ixmezo.Tests
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
-                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
-                    llamar("AsignarPrecioUnitario", new object[] { 0.50m });
-                    if (descuento > 0) llamar("AsignarPorcentajeDescuento", new object[] { descuento });
+                    VentasTests.Teclear(pantalla, 0, "grcCodigo", "P002");
+                    VentasTests.Teclear(pantalla, 0, "grcPrecioUnitario", "0.50");
+                    if (descuento > 0) VentasTests.Teclear(pantalla, 0, "grcPorcentajeDescuento", descuento.ToString());
                 }, dialogos.Concat(new Delegate[] { (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()) }).ToArray()));
                 foreach (var (campo, texto) in new[] { ("txtReferencia", "NP-1"), bruto, ("txtTara", "50"), ("txtPorcentajeHumedad", "5"),
                     ("txtPorcentajeImpuresas", "2"), ("txtPorcentajeFermentacion", "0"), ("txtPorcentajeVarios", "0") })
@@ -185,8 +185,8 @@ namespace Ixmezo.Tests
                 SistemaSeguridadTests.Responder(() =>
                 {
                     llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
-                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single() });
-                    llamar("AsignarPrecioUnitario", new object[] { 0.50m });
+                    VentasTests.Teclear(pantalla, 0, "grcCodigo", "P002");
+                    VentasTests.Teclear(pantalla, 0, "grcPrecioUnitario", "0.50");
                 }, (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick()));
                 for (int empresa = 0; empresa < tickets.Count; empresa++)
                 {

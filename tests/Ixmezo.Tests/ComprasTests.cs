@@ -924,7 +924,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             List<string> mensajes;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
-                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "3101", null, llamar => llamar("AsignarCantidad", new object[] { 10m }));
+                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "3101", null);
             Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));
             Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"))).Single();
             Assert.Equal(Proveedor, compra.TerceroId);
@@ -948,7 +948,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             using (pantalla)
             {
                 Control<CheckBox>(pantalla, "chkAgregarRetencion").Checked = false;
-                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "3151", null, llamar => llamar("AsignarCantidad", new object[] { 10m }));
+                mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "3151", null);
             }
             object compraId = Valor("SELECT MAX(CompraId) FROM Compra WHERE DocumentoId = 59 AND NumeroReferencia = '3151'");
             Assert.True(compraId != null && compraId != DBNull.Value, string.Join(" | ", mensajes));
@@ -1018,19 +1018,17 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// Enters on a purchase screen the supplier's invoice 001001-numero of 10 taxed units at
-        /// 5.00 and saves it through the payment window TPago the screen opens, with the cash amount
-        /// given (or the one the window works out); returns the messages shown on the way.
+        /// 5.00, the line typed in its grid, and saves it through the payment window TPago the screen
+        /// opens, with the cash amount given (or the one the window works out); returns the messages
+        /// shown on the way.
         /// </summary>
-        static List<string> GuardarFacturaEnPantalla<TPago>(Form pantalla, string numero, string efectivo, Action<Action<string, object[]>> cantidad) where TPago : Form
+        static List<string> GuardarFacturaEnPantalla<TPago>(Form pantalla, string numero, string efectivo) where TPago : Form
         {
-            var privado = BindingFlags.Instance | BindingFlags.NonPublic;
-            Action<string, object[]> llamar = (metodo, valores) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valores);
             Assert.Empty(SistemaSeguridadTests.Responder(() =>
             {
-                llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
-                llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
-                cantidad(llamar);
-                llamar("AsignarPrecioUnitario", new object[] { 5.00m });
+                pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 });
+                foreach (var (columna, texto) in new[] { ("grcCodigo", "P001"), ("grcCantidad", "10"), ("grcPrecioUnitario", "5") })
+                    VentasTests.Teclear(pantalla, 0, columna, texto);
             }));
             Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
             return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
@@ -1055,8 +1053,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 using (pantalla)
                 {
                     Control<System.Windows.Forms.ComboBox>(pantalla, "cboFormasPago").SelectedValue = Credito;
-                    mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00",
-                        llamar => Control<Compra>(pantalla, "_Compra").AsignarCantidad(0, 10m));
+                    mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(pantalla, "5101", "0.00");
                 }
                 Assert.Equal(new[] { "¿Desea guardar este documento?" }, mensajes);
                 int compraId = Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra"));

@@ -558,7 +558,7 @@ namespace Ixmezo.Tests
         /// Types the text in the grid's current cell and presses Enter in its editor, as the message
         /// loop hands the key to it.
         /// </summary>
-        static void Teclear(DataGridView grilla, string texto)
+        internal static void Teclear(DataGridView grilla, string texto)
         {
             Assert.True(grilla.BeginEdit(true));
             grilla.EditingControl.Text = texto;

@@ -319,7 +319,12 @@ namespace Ixmezo.Tests
             pedido.AsignarCantidad(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, 1, 1);
             using (var dialogo = new Ixmezo.Winforms.Pedidos.frmEdicionDatosEntregaPedido(pedido.TerceroId, pedido.DatosEntregaPedido))
             {
-                Pulsar(dialogo, () => Control<System.Windows.Forms.DataGridView>(dialogo, "grdDatos").Rows[0].Cells["Referencia"].Value = "Junto al parque", "btnAceptar");
+                Pulsar(dialogo, () =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDatos");
+                    grilla.CurrentCell = grilla.Rows[0].Cells["Referencia"];
+                    InventarioTests.Teclear(grilla, "Junto al parque");
+                }, "btnAceptar");
                 pedido.DatosEntregaPedido = (List<Ixmezo.Clases.DatosEntregaPedido>)dialogo.ValReturn;
             }
             int pedidoId = Ixmezo.Negocio.Pedidos.Pedidos.Get().Guardar(pedido);
@@ -459,7 +464,7 @@ namespace Ixmezo.Tests
                 SistemaSeguridadTests.Responder(() =>
                 {
                     VentasTests.Teclear(pantalla, "txtNumero", guardado.Numero.ToString());
-                    Invocar(pantalla, "AsignarCantidad", 5m);
+                    VentasTests.Teclear(pantalla, 0, "grcCantidad", "5");
                     Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }
@@ -495,8 +500,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The expense screen as the menu opens it: two expense products (kept as such in their
-        /// use, as the product screen stores them) are found by their codes in two lines, through
-        /// the search a code typed in a line runs, and the voucher is stored with both.
+        /// use, as the product screen stores them) are found by their codes typed in two lines of
+        /// the grid, each with its quantity and value typed, and the voucher is stored with both.
         /// </summary>
         [Fact]
         public void LaPantallaDeGastoEncuentraLosProductosDeGastoPorSuCodigo()
@@ -510,19 +515,19 @@ namespace Ixmezo.Tests
                     Invocar(pantalla, "BuscarTercero", "600", 0);
                     Control<System.Windows.Forms.Control>(pantalla, "txtFechaEmision").Text = System.DateTime.Today.ToShortDateString();
                     var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
-                    foreach (var (fila, codigo) in new[] { (0, "G610"), (1, "G611") })
+                    grilla.CurrentCell = grilla.Rows[0].Cells["grcCodigo"];
+                    foreach (string codigo in new[] { "G610", "G611" })
                     {
-                        grilla.CurrentCell = grilla.Rows[fila].Cells["grcCodigo"];
-                        var encontrados = (List<Ixmezo.Clases.Productos>)pantalla.GetType().GetMethod("BuscarProducto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { 1, codigo });
-                        Invocar(pantalla, "AsignarProducto", encontrados.Single());
-                        Invocar(pantalla, "AsignarCantidad", 2m);
+                        InventarioTests.Teclear(grilla, codigo);
+                        InventarioTests.Teclear(grilla, "2");
+                        InventarioTests.Teclear(grilla, "5");
                     }
                     Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "Gasto de dos productos";
                     Control<System.Windows.Forms.ToolStripItem>(pantalla, "mnuGuardar").PerformClick();
                     pantalla.Dispose();
                 });
             Assert.True(Leer("SELECT Total FROM Gasto WHERE Concepto = 'Gasto de dos productos'") != null, string.Join("|", mensajes));
-            Assert.Equal("610:2.00|611:2.00", Leer("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleGasto d " +
+            Assert.Equal("610:2.00:10.00|611:2.00:10.00", Leer("SELECT GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2), ':', ROUND(d.Total, 2) ORDER BY d.ProductoId SEPARATOR '|') FROM DetalleGasto d " +
                 "INNER JOIN Gasto g ON g.GastoId = d.GastoId WHERE g.Concepto = 'Gasto de dos productos'"));
         }
 
@@ -661,7 +666,8 @@ namespace Ixmezo.Tests
                 Pulsar(pantalla, () =>
                 {
                     var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalleProductosDisponible");
-                    grilla.Rows[venta.DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.FindIndex(l => l.OrdenProduccionId == 600)].Cells["grcOrdenProduccionCantidadDespacho"].Value = 3m;
+                    grilla.CurrentCell = grilla.Rows[venta.DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.FindIndex(l => l.OrdenProduccionId == 600)].Cells["grcOrdenProduccionCantidadDespacho"];
+                    InventarioTests.Teclear(grilla, "3");
                 }, "btnGuardar");
             }
             Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleRemisionPorOrdenProduccion WHERE DetalleRemisionId = 600 AND OrdenProduccionId = 600")));

@@ -419,8 +419,9 @@ namespace Ixmezo.Tests
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
             using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
-                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarCantidad", new object[] { 1m }))
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }))
             {
+                Responder(() => Teclear(pantalla, 0, "grcCantidad", "1"));
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
                 Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
@@ -440,8 +441,9 @@ namespace Ixmezo.Tests
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(1, Servicio, 1)).Single();
             decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
             using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaDebitoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
-                "BuscarVenta", new object[] { venta.Serie, venta.Numero }, "AsignarProducto", new object[] { Producto(Servicio) }, "AsignarCantidad", new object[] { 2m }))
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero }))
             {
+                Responder(() => { Teclear(pantalla, 0, "grcCodigo", "P501"); Teclear(pantalla, 0, "grcCantidad", "2"); });
                 Escribir(pantalla, "txtConcepto", "Servicios adicionales");
                 Assert.Equal(new[] { null, "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
             }
@@ -463,8 +465,9 @@ namespace Ixmezo.Tests
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(NotaCreditoVentaId), 0) FROM NotaCreditoVenta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
             using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventarioLiquidacion(Ixmezo.Negocio.Sistema.Modo.Agregar),
-                "BuscarCompra", new object[] { "001009", 500 }, "BuscarVendedor", new object[] { Vendedor.ToString(), 0, true }, "AsignarProducto", new object[] { Producto(Gravado) }))
+                "BuscarCompra", new object[] { "001009", 500 }, "BuscarVendedor", new object[] { Vendedor.ToString(), 0, true }))
             {
+                Responder(() => Teclear(pantalla, 0, "grcCodigo", "P500"));
                 Escribir(pantalla, "txtConcepto", "Devolución");
                 Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
                 Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
@@ -537,10 +540,9 @@ namespace Ixmezo.Tests
                 {
                     Invocar(pantalla, "BuscarTercero", Cliente.ToString(), 0);
                     Invocar(pantalla, "BuscarVendedor", vendedor);
-                    Invocar(pantalla, "AsignarProducto", Producto(Gravado));
-                    Invocar(pantalla, "AsignarCantidad", 2m);
-                    grilla.CurrentCell = grilla.Rows[1].Cells["grcCodigo"];
-                    Invocar(pantalla, "AsignarProducto", Producto(Servicio));
+                    Teclear(pantalla, 0, "grcCodigo", "P500");
+                    Teclear(pantalla, 0, "grcCantidad", "2");
+                    Teclear(pantalla, 1, "grcCodigo", "P501");
                     Assert.Equal("PRODUCTO GRAVADO", grilla.Rows[0].Cells["grcNombre"].Value);
                     elegir?.Invoke(pantalla);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
@@ -981,6 +983,16 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Types the text in a cell of the line grid of the screen and presses Enter, as a user does.
+        /// </summary>
+        internal static void Teclear(object pantalla, int fila, string columna, string texto)
+        {
+            var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+            grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
+            InventarioTests.Teclear(grilla, texto);
+        }
+
+        /// <summary>
         /// The proforma screen finds a stored quote by the number typed and saves the quantity changed
         /// on it in place: the quote keeps its number with the new total, and no other is added.
         /// </summary>
@@ -996,7 +1008,7 @@ namespace Ixmezo.Tests
                     pantalla.Show();
                     Teclear(pantalla, "txtNumero", guardada.Numero.ToString());
                     Assert.Equal(new[] { "CLIENTE DE PRUEBA", "Cotización" }, new[] { Control<System.Windows.Forms.Control>(pantalla, "txtNombreCliente").Text, Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text });
-                    Invocar(pantalla, "AsignarCantidad", 3m);
+                    Teclear(pantalla, 0, "grcCantidad", "3");
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }

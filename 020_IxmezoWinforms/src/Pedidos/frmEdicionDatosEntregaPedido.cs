@@ -76,6 +76,8 @@ namespace Ixmezo.Winforms.Pedidos
         {
             grdDatos.EndEdit();
             List<Ixmezo.Clases.DatosEntregaPedido> datos = new List<Ixmezo.Clases.DatosEntregaPedido>((System.ComponentModel.BindingList<Ixmezo.Clases.DatosEntregaPedido>)_BindingSource.DataSource);
+            // The row the grid adds as Enter takes the cursor below the last place is no place.
+            datos.RemoveAll(d => string.IsNullOrEmpty(d.Direccion + d.Telefonos + d.Referencia + d.Ubicacion));
             OkReturn = true;
             ValReturn = datos;
             Close();
