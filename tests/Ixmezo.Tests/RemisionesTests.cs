@@ -322,6 +322,7 @@ namespace Ixmezo.Tests
                 Pulsar(dialogo, () =>
                 {
                     var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDatos");
+                    Assert.Equal(new[] { "Direccion", "Telefonos", "Referencia", "Ubicacion" }, grilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).Select(c => c.DataPropertyName));
                     grilla.CurrentCell = grilla.Rows[0].Cells["Referencia"];
                     InventarioTests.Teclear(grilla, "Junto al parque");
                 }, "btnAceptar");

@@ -29,11 +29,9 @@ namespace Ixmezo.Winforms.Pedidos
                 }
             }
             _BindingSource.DataSource = new System.ComponentModel.BindingList<Ixmezo.Clases.DatosEntregaPedido>(datos) { AllowNew = true };
+            // The grid makes its columns as it binds, which under Mono is once it is shown.
+            grdDatos.ColumnAdded += (o, e) => e.Column.Visible = e.Column.DataPropertyName == "Direccion" || e.Column.DataPropertyName == "Telefonos" || e.Column.DataPropertyName == "Referencia" || e.Column.DataPropertyName == "Ubicacion";
             grdDatos.DataSource = _BindingSource;
-            foreach (DataGridViewColumn columna in grdDatos.Columns)
-            {
-                columna.Visible = columna.DataPropertyName == "Direccion" || columna.DataPropertyName == "Telefonos" || columna.DataPropertyName == "Referencia" || columna.DataPropertyName == "Ubicacion";
-            }
         }
 
         private void InitializeComponent()
