@@ -1658,6 +1658,13 @@ CREATE TABLE IF NOT EXISTS `DetallePedido` (
   `PermitirFraccionBulto` VARCHAR(250) NOT NULL DEFAULT '',
   PRIMARY KEY (`DetallePedidoId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS `DetalleParametroNutrienteProductoCompra` (
+  `DetalleParametroNutrienteProductoCompraId` INT NOT NULL AUTO_INCREMENT,
+  `ParametroNutriente_ProductoId` INT NOT NULL DEFAULT 0,
+  `DetalleCompraId` INT NOT NULL DEFAULT 0,
+  `Valor` VARCHAR(250) NOT NULL DEFAULT '',
+  PRIMARY KEY (`DetalleParametroNutrienteProductoCompraId`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetallePesoBascula` (
   `DetallePesoBasculaId` INT NOT NULL AUTO_INCREMENT,
   `Indice` INT NOT NULL DEFAULT 0,
@@ -1792,6 +1799,8 @@ CREATE TABLE IF NOT EXISTS `DetalleRetencionImpuestoRenta` (
   `Monto` DECIMAL(18,8) NOT NULL DEFAULT 0,
   `Porcentaje` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `Valor` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `CantidadCajasBanano` DECIMAL(18,8) NOT NULL DEFAULT 0,
+  `PrecioCajasBanano` DECIMAL(18,8) NOT NULL DEFAULT 0,
   PRIMARY KEY (`DetalleRetencionImpuestoRentaId`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 CREATE TABLE IF NOT EXISTS `DetalleRetencionIVA` (

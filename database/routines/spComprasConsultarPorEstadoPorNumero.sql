@@ -1,4 +1,4 @@
-CREATE PROCEDURE `spComprasConsultarPorEstadoPorNumero`(IN _DocumentoId INT, IN _NumeroDesde INT, IN _NumeroHasta INT, IN _EstadoDocumentoId INT, IN _Referencia VARCHAR(250))
+CREATE PROCEDURE `spComprasConsultarPorEstadoPorNumero`(IN _PuntoEmisionId INT, IN _DocumentoId INT, IN _NumeroDesde INT, IN _NumeroHasta INT, IN _EstadoDocumentoId INT, IN _Referencia VARCHAR(250))
 BEGIN
-    CALL spComprasConsultarComprobantes(0, 0, _DocumentoId, _NumeroDesde, _NumeroHasta, NULL, NULL, _EstadoDocumentoId, NULL, _Referencia);
+    CALL spComprasConsultarComprobantes(IFNULL(_PuntoEmisionId, 0), 0, _DocumentoId, _NumeroDesde, _NumeroHasta, NULL, NULL, _EstadoDocumentoId, NULL, _Referencia);
 END

@@ -1,4 +1,4 @@
-CREATE PROCEDURE `spComprasInventarioConsultarPorTerceroPorEstadoPorFecha`(IN _TerceroId INT, IN _DocumentoId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME, IN _EstadoDocumentoId INT, IN _Referencia VARCHAR(250))
+CREATE PROCEDURE `spComprasInventarioConsultarPorTerceroPorEstadoPorFecha`(IN _PuntoEmisionId INT, IN _TerceroId INT, IN _DocumentoId INT, IN _FechaDesde DATETIME, IN _FechaHasta DATETIME, IN _EstadoDocumentoId INT, IN _Referencia VARCHAR(250))
 BEGIN
-    CALL spComprasConsultarComprobantes(0, _TerceroId, _DocumentoId, NULL, NULL, _FechaDesde, _FechaHasta, _EstadoDocumentoId, 'N', _Referencia);
+    CALL spComprasConsultarComprobantes(IFNULL(_PuntoEmisionId, 0), _TerceroId, _DocumentoId, NULL, NULL, _FechaDesde, _FechaHasta, _EstadoDocumentoId, 'N', _Referencia);
 END

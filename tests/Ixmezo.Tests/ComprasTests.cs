@@ -80,6 +80,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
   (13, 15, 'IVA', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 3, 1),
   (11, 59, 'Subtotal', 1, 'Compra', 'CompraId', 'N', 1, 1), (13, 59, 'IVA', 1, 'Compra', 'CompraId', 'N', 2, 1),
   (21, 59, 'Total', 0, 'Compra', 'CompraId', 'N', 3, 1), (21, 58, 'Total', 0, 'Compra', 'CompraId', 'N', 1, 1);
+UPDATE Proceso SET Contabilizar = 'S' WHERE ProcesoId IN (15, 52, 58, 59);
 REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, Estado) VALUES (1, 1, 12, '01', 'CAJA GENERAL', 'ACTIVO');");
             }
         }
@@ -471,7 +472,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The posting window lists the purchases of the dates that have no journal voucher and posts
-        /// them: each gets its voucher, balanced by the rules of an inventory purchase, and leaves the list.
+        /// them: each gets its voucher, balanced by the rules of an inventory purchase, and leaves the list;
+        /// while that process is set not to be posted, nothing is posted and no error is shown.
         /// </summary>
         [Fact]
         public void ContabilizarComprasGeneraSuComprobanteDeDiario()
@@ -485,6 +487,9 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 pantalla.txtFechaDesde.Text = fecha;
                 pantalla.txtFechaHasta.Text = fecha;
                 Pulsar(pantalla, "btnGenerar");
+                Assert.Contains(pantalla._Compras, c => c.CompraId == compraId);
+                SinContabilizar(59, () => Assert.Equal(new[] { "Proceso realizado satisfactoriamente." },
+                    SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnContabilizar").PerformClick())));
                 Assert.Contains(pantalla._Compras, c => c.CompraId == compraId);
                 Pulsar(pantalla, "btnContabilizar");
                 Assert.DoesNotContain(pantalla._Compras, c => c.CompraId == compraId);
@@ -585,7 +590,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// <summary>
         /// The credit note of inventory (menu "Nota de Crédito de Inventario") finds the purchase it
         /// returns with its lines, takes its goods back out of the warehouse and lowers the
-        /// purchase's payable by its total, up to the balance the withholding left.
+        /// purchase's payable by its total, up to the balance the withholding left; with its process
+        /// set not to be posted it writes no journal entry.
         /// </summary>
         [Fact]
         public void LaPantallaDeNotaDeCreditoDeInventarioDevuelveLaMercaderia()
@@ -604,10 +610,11 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
                 Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "11302";
                 Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
-                Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" },
-                    SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+                SinContabilizar(15, () => Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" },
+                    SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { })));
             }
             int notaId = Convert.ToInt32(Valor("SELECT MAX(NotaCreditoCompraId) FROM NotaCreditoCompra_Compra WHERE CompraId = " + guardada.CompraId));
+            Assert.Equal(0M, Decimal("SELECT COUNT(*) FROM LibroDiario_NotaCreditoCompra WHERE NotaCreditoCompraId = " + notaId));
             Ixmezo.Entidades.NotaCreditoCompra nota = NotasCreditoCompra.Get().Consultar(notaId).Single();
             Assert.Equal(new[] { 9.20M, (decimal)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO }, new[] { nota.Total, nota.DocumentoId });
             Assert.Equal(antes - 4, Stock(Gravado));
@@ -617,7 +624,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// <summary>
         /// The unit-price correction (menu "Modificar Precio Unitario de Compras") lists the invoices
         /// of an emission point and day; the ticked one takes the price typed on its lines, its totals
-        /// and the cost its goods entered stock with, and the one left unticked keeps its own.
+        /// and the cost its goods entered stock with, its payable the new total less what was paid, and
+        /// the one left unticked keeps its own.
         /// </summary>
         [Fact]
         public void LaPantallaDePrecioUnitarioCambiaLasComprasMarcadas()
@@ -647,6 +655,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Assert.Equal(new[] { 3.00M, 12.00M, 13.80M, 9.20M }, new[] { Decimal("SELECT PrecioUnitario FROM DetalleCompra WHERE CompraId = " + marcada),
                 Compras.Get().Consultar(marcada).Single().Subtotal, Compras.Get().Consultar(marcada).Single().Total, Compras.Get().Consultar(otra).Single().Total });
             Assert.Equal(3.00M, Decimal("SELECT d.CostoUnitario FROM DetalleInventario d JOIN Inventario_Compra i ON i.InventarioId = d.InventarioId WHERE i.CompraId = " + marcada));
+            Ixmezo.Entidades.CuentaPorPagar cuenta = Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(marcada).Single();
+            Assert.Equal(new[] { 13.80M, 13.80M - cuenta.PagosAcumulados }, new[] { cuenta.Total, cuenta.Saldo });
         }
 
         /// <summary>
@@ -1333,13 +1343,14 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
 
         /// <summary>
         /// The import of inventory purchases the menu opens stores the purchases of the file it read,
-        /// of every document, with their totals and the payable their credit supplier leaves.
+        /// of every document, with their totals, the payable their credit supplier leaves and the
+        /// purchase type and voucher kind an entered invoice takes, so that their view opens.
         /// </summary>
         [Fact]
         public void LaImportacionDeInventarioGuardaLasComprasConSuCuentaPorPagar()
         {
             System.Data.DataSet datos = new System.Data.DataSet();
-            datos.ReadXml(ArchivoCompras("9201"));
+            datos.ReadXml(ArchivoCompras("9201", "9202"));
             datos.Tables["compra"].Columns.Add("Seleccionado", typeof(int), "1");
             List<string> avisos;
             using (var pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11041).Formulario + ", IxmezoWinforms")))
@@ -1350,9 +1361,16 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             }
             Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
 
-            Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9201").SingleOrDefault();
-            Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
-            Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+            foreach (string numero in new[] { "9201", "9202" })
+            {
+                Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", numero).SingleOrDefault();
+                Assert.True(guardada?.Total == 69.50M, string.Join(" | ", avisos));
+                Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+                Assert.Equal(new[] { 1, 1 }, new[] { guardada.TipoCompraId, guardada.TipoComprobanteId });
+                Ixmezo.Winforms.Compras.frmConsultaCompra vista = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaCompra(guardada.CompraId)));
+                vista.Dispose();
+            }
         }
 
         /// <summary>
@@ -1390,7 +1408,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 9, "001002", "9301").SingleOrDefault();
             Assert.True(guardada?.Total == 27.25M, string.Join(" | ", avisos));
             Assert.Equal(new[] { 26.25M, 1.00M }, new[] { guardada.Subtotal, guardada.Miscelaneos });
-            Assert.Equal(0.26M, Decimal("SELECT ROUND(SUM(Valor), 2) FROM DetalleRetencionImpuestoRenta WHERE ConceptoRetencionImpuestoRentaId = 8"));
+            Assert.Equal(0.26M, Decimal("SELECT ROUND(SUM(d.Valor), 2) FROM DetalleRetencionImpuestoRenta d JOIN RetencionImpuesto_Compra c ON c.RetencionImpuestoId = d.RetencionImpuestoId " +
+                "WHERE d.ConceptoRetencionImpuestoRentaId = 8 AND c.CompraId = " + guardada.CompraId));
             Assert.Equal(27.25M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
         }
 
@@ -1435,7 +1454,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
 
         /// <summary>
         /// The import of purchases of cost or expense the menu opens reads a file as ExportarCompras writes
-        /// it and stores its purchase as an expense, its subtotal taxed at the VAT it carries, owed to the supplier.
+        /// it and stores its purchase as an expense, its subtotal taxed at the VAT it carries, owed to the supplier;
+        /// with the process of an expense purchase set not to be posted, it is not posted and no error is shown.
         /// </summary>
         [Fact]
         public void LaImportacionDeGastosGuardaLasComprasDelArchivoExportado()
@@ -1449,23 +1469,25 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             using (pantalla)
             {
                 pantalla.Show();
-                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                SinContabilizar(58, () => avisos.AddRange(SistemaSeguridadTests.Responder(() =>
                 {
                     pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
                     Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
-                }));
+                })));
             }
             Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
 
             Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001003", "9511").SingleOrDefault();
             Assert.True(guardada?.Total == 115.00M, string.Join(" | ", avisos));
+            Assert.Equal(0M, Decimal("SELECT COUNT(*) FROM LibroDiario_Compra WHERE CompraId = " + guardada.CompraId));
             Assert.Equal("S|100.00|15.00", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.IVA.ToString("0.00"));
             Assert.Equal(115.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
         }
 
         /// <summary>
         /// The import of purchases of cost or expense from a spreadsheet the menu opens stores each row as
-        /// an expense of its document, with its taxed and untaxed amounts, under the supplier's series.
+        /// an expense of its document, with its taxed and untaxed amounts, under the supplier's series; with
+        /// the process of an expense purchase set not to be posted, it is not posted and no error is shown.
         /// </summary>
         [Fact]
         public void LaImportacionDeGastosDeUnaHojaGuardaSusMontos()
@@ -1493,16 +1515,204 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
             using (pantalla)
             {
                 pantalla.Show();
-                avisos.AddRange(SistemaSeguridadTests.Responder(() =>
+                SinContabilizar(58, () => avisos.AddRange(SistemaSeguridadTests.Responder(() =>
                 {
                     pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
                     Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
-                }));
+                })));
             }
 
             Ixmezo.Entidades.Compra guardada = Compras.Get().ConsultarPorNumeroReferencia(10, 1, "001004", "9601").SingleOrDefault();
             Assert.True(guardada?.Total == 67.50M, string.Join(" | ", avisos));
+            Assert.Equal(0M, Decimal("SELECT COUNT(*) FROM LibroDiario_Compra WHERE CompraId = " + guardada.CompraId));
             Assert.Equal("S|50.00|10.00|GASTO IMPORTADO", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.SubtotalNoGravados.ToString("0.00") + "|" + guardada.Concepto);
+        }
+
+        /// <summary>
+        /// Runs the action with the accounting process set not to be posted, as the seed leaves it.
+        /// </summary>
+        static void SinContabilizar(int procesoId, Action accion)
+        {
+            Ejecutar("UPDATE Proceso SET Contabilizar = 'N' WHERE ProcesoId = " + procesoId);
+            try { accion(); }
+            finally { Ejecutar("UPDATE Proceso SET Contabilizar = 'S' WHERE ProcesoId = " + procesoId); }
+        }
+
+        /// <summary>
+        /// How many purchases, lines, stock lines, payables, withholding vouchers, debit notes and audit
+        /// rows there are, and the numbers of the documents: what a refused save leaves as it was.
+        /// </summary>
+        static string Escrito()
+        {
+            return Valor("SELECT CONCAT_WS(' ', (SELECT COUNT(*) FROM Compra), (SELECT COUNT(*) FROM DetalleCompra), (SELECT COUNT(*) FROM DetalleInventario), (SELECT COUNT(*) FROM CuentaPorPagar), " +
+                "(SELECT COUNT(*) FROM RetencionImpuesto), (SELECT COUNT(*) FROM NotaDebitoCompra), (SELECT COUNT(*) FROM AuditoriaDocumento), (SELECT GROUP_CONCAT(Numero ORDER BY NumeracionDocumentoId) FROM NumeracionDocumento))").ToString();
+        }
+
+        /// <summary>
+        /// An invoice on credit typed in the entry screen with two lines, 10 taxed units at 5.00 and 4
+        /// untaxed at 2.50, whose income tax line is typed again in the payment window under the concept
+        /// code 312A (1% of 60.00), is saved with both lines and that withholding, linked to it.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraGuardaDosLineasConElConceptoDeRetencionEscrito()
+        {
+            var privado = BindingFlags.Instance | BindingFlags.NonPublic;
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar); pantalla.Show(); }));
+            List<string> mensajes;
+            using (pantalla)
+            {
+                pantalla.cboFormasPago.SelectedValue = Credito;
+                Control<CheckBox>(pantalla, "chkAgregarRetencion").Checked = Control<CheckBox>(pantalla, "chkCompraSujetaRetencion").Checked = true;
+                Action<string, object> llamar = (metodo, valor) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valor == null ? new object[] { Proveedor.ToString(), 0 } : new[] { valor });
+                DataGridView lineas = Control<DataGridView>(pantalla, "grdDetalle");
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    llamar("BuscarTercero", null);
+                    foreach (var (fila, codigo, cantidad, precio) in new[] { (0, "P001", 10m, 5.00m), (1, "P002", 4m, 2.50m) })
+                    {
+                        lineas.CurrentCell = lineas.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        llamar("AsignarProducto", Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, codigo, 1).Single());
+                        llamar("AsignarCantidad", cantidad);
+                        llamar("AsignarPrecioUnitario", precio);
+                    }
+                }));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE DOS LINEAS";
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra pago) =>
+                {
+                    Action<string> pulsar = boton => typeof(Button).GetMethod("OnClick", privado).Invoke(Control<Button>(pago, boton), new object[] { EventArgs.Empty });
+                    pulsar("btnQuitarImpuestoRenta");
+                    System.Windows.Forms.Control codigo = Control<System.Windows.Forms.Control>(pago, "txtCodigoConceptoRetencionImpuestoRenta");
+                    codigo.Text = "312A";
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", privado).Invoke(codigo, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Control<System.Windows.Forms.Control>(pago, "txtBaseImponibleImpuestoRenta").Text = "60.00";
+                    pulsar("btnAgregarConceptoRetencionImpuestoRenta");
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("12101", "0.00")(pago);
+                }, (Form impresion) => { });
+            }
+            object compraId = Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '12101'");
+            Assert.True(compraId is int, string.Join(" | ", mensajes));
+            Assert.Equal(new[] { 67.50M, 2 }, new[] { Compras.Get().Consultar((int)compraId).Single().Total, Decimal("SELECT COUNT(*) FROM DetalleCompra WHERE CompraId = " + compraId) });
+            string retencion = " FROM DetalleRetencionImpuestoRenta d JOIN RetencionImpuesto_Compra c ON c.RetencionImpuestoId = d.RetencionImpuestoId WHERE c.CompraId = " + compraId;
+            Assert.Equal(new[] { 8M, 0.60M }, new[] { Decimal("SELECT d.ConceptoRetencionImpuestoRentaId" + retencion), Decimal("SELECT d.Valor" + retencion) });
+        }
+
+        /// <summary>
+        /// A credit invoice of two lines is found, and opened in its view with a double click, in the
+        /// lists the menu opens (unit-price correction, purchases by lot, purchases and transformations)
+        /// and in the supplier's list of purchases; its view opens the withholding voucher linked to it.
+        /// </summary>
+        [Fact]
+        public void LasListasDeComprasAbrenLaCompraYSuRetencion()
+        {
+            Compra compra = Factura(Proveedor, Credito, "12201", (Gravado, 2, 3.00M), (Exento, 3, 1.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ejecutar("REPLACE INTO OrdenProduccion (OrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, ProductoId, BodegaId, Serie, Numero, Lote, Fecha, FechaEmision) VALUES (9102, "
+                + guardada.PuntoEmisionId + ", 1, 1, 1, '001001', 9102, 'LOTE-9102', NOW(), NOW()); INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (" + guardada.CompraId + ", 9102);");
+            var vistas = new List<string>();
+            Action<Form, Action> ver = (lista, filtrar) =>
+            {
+                using (lista)
+                {
+                    lista.Show();
+                    Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                    {
+                        filtrar?.Invoke();
+                        if (filtrar != null) Control<Ixmezo.Winforms.Controles.Button>(lista, "btnGenerar").PerformClick();
+                    }));
+                    DataGridView grilla = Control<DataGridView>(lista, "grdDetalle");
+                    int fila = ((List<Ixmezo.Clases.ComprobantesCompra>)lista.GetType().GetField("_Compras").GetValue(lista)).FindIndex(c => c.CompraId == guardada.CompraId);
+                    grilla.CurrentCell = grilla.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grilla, new object[] { new DataGridViewCellEventArgs(grilla.CurrentCell.ColumnIndex, fila) }), (Ixmezo.Winforms.Compras.frmConsultaCompra vista) =>
+                        {
+                            vistas.Add(vista.Text);
+                            Control<ToolStripMenuItem>(vista, "mnuComprobanteRetencion").PerformClick();
+                        }, (Ixmezo.Winforms.Compras.frmConsultaRetencionImpuesto retencion) => vistas.Add(retencion.Text)));
+                }
+            };
+            Action<Form> fechas = lista =>
+            {
+                Control<System.Windows.Forms.Control>(lista, "txtFechaDesde").Text = Control<System.Windows.Forms.Control>(lista, "txtFechaHasta").Text = guardada.FechaEmision.ToShortDateString();
+                Control<ComboBox>(lista, "cboComprobantes").SelectedValue = guardada.DocumentoId;
+                Control<ComboBox>(lista, "cboPuntosEmision").SelectedValue = guardada.PuntoEmisionId;
+            };
+            var precio = new Ixmezo.Winforms.Compras.frmEdicionPrecioUnitarioComprobantesCompra();
+            ver(precio, () => fechas(precio));
+            var lote = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasPorOrdenProduccion();
+            ver(lote, () => Control<ComboBox>(lote, "cboOrdenesProduccion").SelectedValue = 9102);
+            var transformaciones = new Ixmezo.Winforms.Compras.frmConsultaComprobantesComprasTransformaciones();
+            ver(transformaciones, () => { Control<RadioButton>(transformaciones, "rbtFecha").Checked = true; fechas(transformaciones); });
+            Form proveedor = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => proveedor = new Ixmezo.Winforms.Compras.frmConsultaComprobantesCompras(Proveedor, guardada.DocumentoId)));
+            ver(proveedor, null);
+            string numero = guardada.Serie + "-" + guardada.Numero;
+            Assert.Equal(8, vistas.Count);
+            Assert.All(vistas, v => Assert.Contains(v.StartsWith("Retención") ? Decimal("SELECT MAX(RetencionImpuestoId) FROM RetencionImpuesto_Compra WHERE CompraId = " + guardada.CompraId).ToString() : numero, v));
+        }
+
+        /// <summary>
+        /// A sales note and a settlement with inventory (menus 11017 and 11018), subject to withholding,
+        /// whose voucher takes the number of a voucher another purchase holds, are refused after their
+        /// lines, stock and payable were written: nothing of them is left and no number is used.
+        /// </summary>
+        [Fact]
+        public void UnaCompraRechazadaNoDejaNadaNiGastaSuNumero()
+        {
+            int otra = Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "12301", (Exento, 1, 1.00M)));
+            Ejecutar("INSERT INTO RetencionImpuesto (DocumentoId, TerceroId, PuntoEmisionId, EstadoDocumentoId, Serie, Numero, FechaEmision, Fecha) SELECT 48, 1, PuntoEmisionId, 1, Serie, Numero + 1, NOW(), NOW() " +
+                "FROM NumeracionDocumento WHERE DocumentoId = 48 AND PuntoEmisionId = 1; INSERT INTO RetencionImpuesto_Compra (RetencionImpuestoId, CompraId) VALUES (LAST_INSERT_ID(), " + otra + ");");
+            try
+            {
+                foreach (var (menu, documento) in new[] { (11017, 59), (11018, 9) })
+                {
+                    string antes = Escrito();
+                    Ixmezo.Winforms.Compras.frmEdicionCompraInventario pantalla = null;
+                    SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionCompraInventario)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(menu).Formulario + ", IxmezoWinforms"), documento, Modo.Agregar); pantalla.Show(); });
+                    List<string> mensajes;
+                    using (pantalla)
+                    {
+                        Control<CheckBox>(pantalla, "chkAgregarRetencion").Checked = Control<CheckBox>(pantalla, "chkCompraSujetaRetencion").Checked = true;
+                        mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "123" + documento, null, llamar => llamar("AsignarCantidad", new object[] { 10m }));
+                    }
+                    Assert.Contains(mensajes, m => m.StartsWith("[Documento:"));
+                    Assert.Equal(antes, Escrito());
+                }
+            }
+            finally
+            {
+                Ejecutar("DELETE r, c FROM RetencionImpuesto r JOIN RetencionImpuesto_Compra c ON c.RetencionImpuestoId = r.RetencionImpuestoId WHERE c.CompraId = " + otra);
+            }
+        }
+
+        /// <summary>
+        /// A debit note of cost or expense (menu 11010) whose account lines do not balance is refused
+        /// when its journal entry is written: neither the note nor its payable stay, and its number is
+        /// not used.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDeDebitoRechazadaNoDejaNiLaNotaNiSuCuentaPorPagar()
+        {
+            Compra compra = Factura(Proveedor, Credito, "12401", (Gravado, 1, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            string antes = Escrito();
+            Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionNotaDebitoCompra)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11010).Formulario + ", IxmezoWinforms"), Modo.Agregar); pantalla.Show(); }));
+            List<string> mensajes;
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarCompra", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { 1, guardada.Serie, guardada.Numero })));
+                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "5";
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "INTERESES DEL PROVEEDOR";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "12402";
+                Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle.Add(
+                    new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 5.00M, Haber = 0.00M });
+                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
+            }
+            Assert.Contains(mensajes, m => m.Contains("no está cuadrado"));
+            Assert.Equal(antes, Escrito());
         }
     }
 }

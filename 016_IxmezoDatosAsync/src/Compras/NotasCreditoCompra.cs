@@ -485,7 +485,7 @@ namespace Ixmezo.Datos.Async.Compras
                 MySqlParameter NumDParam = new MySqlParameter("_NumeroDesde", _NumeroDesde);
                 MySqlParameter NumHParam = new MySqlParameter("_NumeroHasta", _NumeroHasta);
                 MySqlParameter EstDocI = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
-                return servicios.Select("spNotasCreditoCompraConsultarComprobantesPorTerceroPorEstadoPorNumero", new MySqlParameter[] { TerParam, PunParam, NumDParam, NumHParam, EstDocI });
+                return servicios.Select("spNotasCreditoCompraConsultarComprobantesPorTerceroEstadoNumero", new MySqlParameter[] { TerParam, PunParam, NumDParam, NumHParam, EstDocI });
             }
             catch (Exception exception)
             {
@@ -509,7 +509,7 @@ namespace Ixmezo.Datos.Async.Compras
                 MySqlParameter FechDParam = new MySqlParameter("_FechaDesde", _FechaDesde);
                 MySqlParameter FechHParam = new MySqlParameter("_FechaHasta", _FechaHasta);
                 MySqlParameter EstDocI = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
-                return servicios.Select("spNotasCreditoCompraConsultarComprobantesPorTerceroPorEstadoPorFecha", new MySqlParameter[] { TerParam, PunParam, FechDParam, FechHParam, EstDocI });
+                return servicios.Select("spNotasCreditoCompraConsultarComprobantesPorTerceroEstadoFecha", new MySqlParameter[] { TerParam, PunParam, FechDParam, FechHParam, EstDocI });
             }
             catch (Exception exception)
             {

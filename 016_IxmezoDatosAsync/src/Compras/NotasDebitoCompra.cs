@@ -390,7 +390,7 @@ namespace Ixmezo.Datos.Async.Compras
                 MySqlParameter parametro4 = new MySqlParameter("_NumeroHasta", _NumeroHasta);
                 MySqlParameter parametro5 = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
 
-                return servicios.Select("spNotasDebitoCompraConsultarComprobantesPorTerceroPorEstadoPorNumero", parametro1, parametro2, parametro3, parametro4, parametro5);
+                return servicios.Select("spNotasDebitoCompraConsultarComprobantesPorTerceroEstadoNumero", parametro1, parametro2, parametro3, parametro4, parametro5);
             }
             catch (Exception ex)
             {
@@ -412,7 +412,7 @@ namespace Ixmezo.Datos.Async.Compras
                 MySqlParameter parametro4 = new MySqlParameter("_FechaHasta", _FechaHasta);
                 MySqlParameter parametro5 = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
 
-                return servicios.Select("spNotasDebitoCompraConsultarComprobantesPorTerceroPorEstadoPorFecha", parametro1, parametro2, parametro3, parametro4, parametro5);
+                return servicios.Select("spNotasDebitoCompraConsultarComprobantesPorTerceroEstadoFecha", parametro1, parametro2, parametro3, parametro4, parametro5);
             }
             catch (Exception ex)
             {

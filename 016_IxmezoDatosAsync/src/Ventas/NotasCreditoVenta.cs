@@ -559,7 +559,7 @@ namespace Ixmezo.Datos.Async.Ventas
                 MySqlParameter param5 = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
 
                 // consulta
-                return servicios.Select("spNotasCreditoVentaConsultarComprobantesPorTerceroPorEstadoPorFecha", param1, param2, param3, param4, param5);
+                return servicios.Select("spNotasCreditoVentaConsultarComprobantesPorTerceroEstadoFecha", param1, param2, param3, param4, param5);
             }
             catch (Exception ex)
             {

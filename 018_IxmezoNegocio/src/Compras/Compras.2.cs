@@ -260,6 +260,7 @@ namespace Ixmezo.Negocio.Compras
                 // separate updates, and any existing lines for the new id are cleared before the
                 // lines are inserted.
                 compra.CompraId = Datos.Compras.Compras.Get().Agregar(compra);
+                Datos.Compras.Compras.Get().ModificarTipoComprobante(compra.CompraId, compra.TipoComprobanteId);
                 Datos.Compras.Compras.Get().ModificarClaveAcceso(compra.CompraId, compra.ClaveAcceso);
                 Datos.Compras.Compras.Get().ModificarElectronica(compra.CompraId, compra.Electronica);
                 Datos.Compras.DetalleCompra.Get().Eliminar(compra.CompraId);

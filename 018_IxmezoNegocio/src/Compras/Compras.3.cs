@@ -179,6 +179,7 @@ namespace Ixmezo.Negocio.Compras
                  *************************************************************/
                 // Agregar la compra a sistema.
                 compra.CompraId = Ixmezo.Datos.Compras.Compras.Get().Agregar(compra);
+                Ixmezo.Datos.Compras.Compras.Get().ModificarTipoComprobante(compra.CompraId, compra.TipoComprobanteId);
                 Ixmezo.Datos.Compras.Compras.Get().ModificarClaveAcceso(compra.CompraId, compra.ClaveAcceso);
                 Ixmezo.Datos.Compras.Compras.Get().ModificarElectronica(compra.CompraId, compra.Electronica);
 

@@ -50,9 +50,9 @@ namespace Ixmezo.Negocio.Compras
                 ValidarMontoMaximo(compra);
                 ValidarTercero(compra);
                 ValidarExistenciaRetencion(compra);
-                // A transaction is only opened for the three known purchase document types; for
-                // any other type transaccion stays false and is still passed to
-                // ConfirmarTransaccion at the end.
+                // A transaction is only opened for the known purchase document types; for any
+                // other type transaccion stays false and is still passed to ConfirmarTransaccion
+                // at the end.
                 bool transaccion = false;
 
                 if (compra.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRA_LOCAL_INVENTARIO)
@@ -68,6 +68,17 @@ namespace Ixmezo.Negocio.Compras
                 {
                     transaccion = BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.COMPRA_IMPORTACION_INVENTARIO, Ixmezo.Entorno.Constantes.PERMISOS.COMPRA_IMPORTACION_INVENTARIO);
                 }
+                else if (compra.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
+                {
+                    transaccion = BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_AGREGAR, Ixmezo.Entorno.Constantes.PERMISOS.COMPRAS_NOTA_VENTA_INVENTARIO_AGREGAR);
+                }
+                else if (compra.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
+                {
+                    transaccion = BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_AGREGAR, Ixmezo.Entorno.Constantes.PERMISOS.COMPRAS_LIQUIDACION_INVENTARIO_AGREGAR);
+                }
+                // What is written through the other data layer (the document's number among it)
+                // joins a transaction of its own, confirmed and rolled back with this one.
+                bool transaccionDatos = Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 ValidarDocumentoReferencia(compra);
                 // The presence of this file in the application folder turns off the same-day
                 // emission date rule. The root and admin logins are also exempt from it.
@@ -568,18 +579,21 @@ namespace Ixmezo.Negocio.Compras
                     Ixmezo.Datos.Compras.CompraPorFinca.Get().EliminarPorCompra(compra.CompraId);
                     Ixmezo.Datos.Compras.CompraPorFinca.Get().Agregar(compra.CompraId, compra.Finca.FincaId);
                 }
-                // Everything above runs inside the single transaction, so any throw before this
+                // Everything above runs inside the two transactions, so any throw before this
                 // line leaves nothing committed by ConfirmarTransaccion.
                 BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccionDatos);
                 Variables.ProcesarInventarioAutomaticamente = true;
                 return compra.CompraId;
             }
             catch (Exception ex)
             {
                 // Automatic inventory processing is switched back on whether the save succeeds or
-                // fails. The error message is rethrown with the document label, and the original
-                // stack is not kept.
+                // fails. Both transactions are rolled back; the error message is rethrown with the
+                // document label, and the original stack is not kept.
                 Variables.ProcesarInventarioAutomaticamente = true;
+                BaseDatos.Get().CancelarTransaccion();
+                Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException("[" + strComprobante + "] " + ex.Message);
             }
 

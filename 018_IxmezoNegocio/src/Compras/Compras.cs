@@ -923,6 +923,7 @@ namespace Ixmezo.Negocio.Compras
             compra.AsignarNumeroReferencia(fila["numeroReferencia"].ToString());
             compra.AsignarAutorizacioReferencia(fila["autorizacionReferencia"].ToString());
             compra.AsignarCompraElectronica(false);
+            AsignarTipos(compra);
             compra.Concepto = fila["concepto"].ToString();
             compra.Notas = "";
             int indice = 0;
@@ -944,6 +945,19 @@ namespace Ixmezo.Negocio.Compras
             if (compra.FormaPago.Dias > 0) compra.AsignarMontoEfectivo(0.00M);
             compra.Retencion.ConsultarNumeracion(compra.PuntoEmisionId);
             return compra;
+        }
+
+        /// <summary>
+        /// The purchase type and voucher kind an imported purchase is filed under, as the entry screen
+        /// and its payment window file an entered one: the first purchase type by code and the voucher
+        /// kind of its document.
+        /// </summary>
+        private static void AsignarTipos(Compra compra)
+        {
+            compra.AsignarTipoCompra(Ixmezo.Negocio.Sistema.TiposCompra.Get().ConsultarOrdenCodigo()[0].TipoCompraId);
+            compra.AsignarTipoComprobante((int)(compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION ? Ixmezo.Negocio.Sistema.TiposDocumentosElectronicos.Liquidación_de_Compra
+                : compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA ? Ixmezo.Negocio.Sistema.TiposDocumentosElectronicos.Nota_de_Venta
+                : Ixmezo.Negocio.Sistema.TiposDocumentosElectronicos.Factura_de_Compra));
         }
 
         /// <summary>
@@ -1105,6 +1119,7 @@ namespace Ixmezo.Negocio.Compras
             compra.AsignarNumeroReferencia(numero);
             compra.AsignarAutorizacioReferencia(numeracion.Autorizacion);
             compra.AsignarCompraElectronica(false);
+            AsignarTipos(compra);
             compra.Concepto = "";
             compra.Notas = "";
             if (ordenProduccionId > 0) compra.AsignarOrdenProduccion(ordenProduccionId);

@@ -32,7 +32,8 @@ namespace Ixmezo.Negocio.Compras
         /// Stores the note: a new one numbered on its emission point unless numbered by hand, tied to
         /// its purchase, with its account lines, its debit to the supplier, its withholding voucher when
         /// it is to be saved (a payment of that debit) and its journal entry (the rules of the process
-        /// and the note's own lines); an edited one writes them again.
+        /// and the note's own lines) when the process is set to be posted; an edited one writes them
+        /// again. What both data layers write is confirmed together or rolled back together.
         /// </summary>
         public int Guardar(NotaDebitoCompra nota)
         {
@@ -49,6 +50,7 @@ namespace Ixmezo.Negocio.Compras
                 bool agregar = nota.Modo == Sistema.Modo.Agregar;
                 bool transaccion = baseDatos.IniciarTransaccion(agregar ? Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_AGREGAR : Constantes.TRANSACCIONES.COMPRAS_NOTA_DEBITO_MODIFICAR,
                     agregar ? Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_COSTO_GASTO_AGREGAR : Constantes.PERMISOS.COMPRAS_NOTA_DEBITO_COSTO_GASTO_MODIFICAR);
+                bool transaccionDatos = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 int documentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO;
                 if (agregar)
                 {
@@ -95,17 +97,22 @@ namespace Ixmezo.Negocio.Compras
                     nota.Retencion.PuntoEmisionId = nota.PuntoEmisionId;
                     RetencionesImpuesto.Get().Agregar(nota.Compra.CompraId, nota.Retencion, debito.CuentaPorPagarId, true);
                 }
-                List<Ixmezo.Entidades.LibroDiario> asientos = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(nota.NotaDebitoCompraId);
-                if (asientos.Count > 0)
-                    Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, asientos[0].LibroDiarioId, lineas);
-                else
-                    Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, lineas);
+                if (Compras.SeContabiliza((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO))
+                {
+                    List<Ixmezo.Entidades.LibroDiario> asientos = Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(nota.NotaDebitoCompraId);
+                    if (asientos.Count > 0)
+                        Contabilidad.LibroDiario.Get().ProcesarModificar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, asientos[0].LibroDiarioId, lineas);
+                    else
+                        Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_NOTA_DEBITO, nota.NotaDebitoCompraId, lineas);
+                }
                 baseDatos.ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccionDatos);
                 return nota.NotaDebitoCompraId;
             }
             catch (Exception ex)
             {
                 baseDatos.CancelarTransaccion();
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }

@@ -37,14 +37,15 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
-        /// The withholding voucher of a purchase that left a payable; with pagarCuentaPorPagar its total
-        /// is a payment of that payable.
+        /// The withholding voucher of a purchase that left a payable: saved and linked to the purchase;
+        /// with pagarCuentaPorPagar its total is a payment of that payable.
         /// </summary>
         public int Agregar(int compraId, Retencion retencionImpuesto, int cuentaPorPagarId, bool pagarCuentaPorPagar)
         {
             try
             {
                 int retencionImpuestoId = Agregar(compraId, retencionImpuesto);
+                Datos.Async.Compras.RetencionImpuestoPorCompra.Get().Agregar(new Entidades.RetencionImpuesto_Compra { RetencionImpuestoId = retencionImpuestoId, CompraId = compraId });
                 if (pagarCuentaPorPagar)
                 {
                     PagarCuentaPorPagar(retencionImpuestoId, retencionImpuesto.Total, cuentaPorPagarId);

@@ -263,12 +263,13 @@ namespace Ixmezo.Winforms.Compras
                 Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)TipoDocumento.ComprobanteCompraGasto)[0]);
                 Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)TipoDocumento.ComprobanteNotaCreditoCompra)[0]);
                 Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)TipoDocumento.ComprobanteNotaDebitoCompra)[0]);
-                // Binding the DataSource raises SelectedIndexChanged. This is why
+                // Binding the DataSource raises SelectedIndexChanged, which reads the selected
+                // value as a document id, so the value member is set first. This is why
                 // ConsultarDocumentos has to run before the other setup steps that depend on the
                 // selected type.
-                cboComprobantes.DataSource = Documentos;
                 cboComprobantes.DisplayMember = "Nombre";
                 cboComprobantes.ValueMember = "DocumentoId";
+                cboComprobantes.DataSource = Documentos;
             }
             catch (Exception ex)
             {

@@ -541,9 +541,9 @@ namespace Ixmezo.Winforms.Compras
         //===========================================================================================================================
         private void grdDetalle_SelectionChanged(object sender, EventArgs e)
         {
-            // The Count guard only covers an empty detail list. When the list has rows, CurrentRow
-            // is expected to be set, because the grid is bound and MultiSelect is off.
-            if (_Detalle.Count > 0) 
+            // Nothing is shown for an empty detail list, nor while the grid has no current row
+            // (Mono's grid has none while it binds).
+            if (_Detalle.Count > 0 && grdDetalle.CurrentRow != null)
             {
                 txtCantidadCajasBanano.Text = _Detalle[grdDetalle.CurrentRow.Index].CantidadCajasBanano.ToString();
                 txtPrecioCajasBanano.Text = _Detalle[grdDetalle.CurrentRow.Index].PrecioCajasBanano.ToString();

@@ -490,7 +490,7 @@ namespace Ixmezo.Negocio.Compras
 
         /// <summary>
         /// Posts each ticked purchase that has no journal voucher yet, with a voucher of its own by
-        /// the process of an inventory purchase.
+        /// the process of an inventory purchase, when that process is set to be posted.
         /// </summary>
         public void ContabilizarIndividualInventario(List<ComprobantesCompraContabilizar> comprobantes)
         {
@@ -498,7 +498,7 @@ namespace Ixmezo.Negocio.Compras
             {
                 foreach (ComprobantesCompraContabilizar comprobante in comprobantes)
                 {
-                    if (comprobante.Seleccionado && Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(comprobante.CompraId).Count == 0)
+                    if (comprobante.Seleccionado && SeContabiliza((int)Constantes.PROCESOS.COMPRAS_INVENTARIO) && Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(comprobante.CompraId).Count == 0)
                     {
                         Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_INVENTARIO, comprobante.CompraId);
                     }
@@ -971,6 +971,9 @@ namespace Ixmezo.Negocio.Compras
                 Constantes.TRANSACCIONES transaccionId = compra.DocumentoId == 9 ? Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_AGREGAR
                     : compra.DocumentoId == 59 ? Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_AGREGAR : Constantes.TRANSACCIONES.COMPRAS_FACTURA_AGREGAR;
                 bool transaccion = baseDatos.IniciarTransaccion(transaccionId, permiso);
+                // What is written through the other data layer (the number, the payable) joins a
+                // transaction of its own, confirmed and rolled back with this one.
+                bool transaccionDatos = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 ValidarDocumentoReferencia(compra);
                 ConfigurarNumeracion(compra);
                 ConfigurarSujetaRetencion(compra);
@@ -999,18 +1002,29 @@ namespace Ixmezo.Negocio.Compras
                         lineas.Add(new Ixmezo.Clases.DetalleLibroDiario { CuentaContableId = linea.CuentaContableId, TerceroId = compra.TerceroId, Concepto = linea.Concepto, NumeroDocumento = linea.NumeroDocumento, Debe = linea.Debe ?? 0.00M, Haber = linea.Haber ?? 0.00M });
                 }
                 baseDatos.ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccionDatos);
                 // Paid and posted once the purchase is stored: the cash book and the journal keep
-                // their own connection.
+                // their own connection. A process set not to be posted is not.
                 if (compra.Egreso.Monto > 0.00M && compra.CalcularEgreso)
                     Contabilidad.LibroCaja.Get().PagarCompraAgregar(compra, cuentaPorPagar);
-                Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_GASTO, compra.CompraId, lineas);
+                if (SeContabiliza((int)Constantes.PROCESOS.COMPRAS_GASTO))
+                    Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Constantes.PROCESOS.COMPRAS_GASTO, compra.CompraId, lineas);
                 return compra.CompraId;
             }
             catch (Exception ex)
             {
                 baseDatos.CancelarTransaccion();
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Whether the accounting process is set to be posted.
+        /// </summary>
+        internal static bool SeContabiliza(int procesoId)
+        {
+            return Ixmezo.Datos.Async.Sistema.Procesos.Get().Consultar(procesoId).Exists(p => "S".Equals(p.Contabilizar, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -2268,22 +2282,32 @@ namespace Ixmezo.Negocio.Compras
         }
 
         /// <summary>
-        /// The ticked purchases of a list take one unit price on all their lines.
+        /// The ticked purchases of a list take one unit price on all their lines; their payables take
+        /// the new total, the payments already made stay. One transaction of the data layer they are
+        /// written through.
         /// </summary>
         public void ModificarPrecioUnitario(List<ComprobantesCompra> compras, decimal precioUnitario)
         {
             try
             {
-                bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
                 foreach (ComprobantesCompra compra in compras.FindAll(c => c.Seleccionado))
                 {
                     Ixmezo.Datos.Async.Compras.Compras.Get().ModificarPrecioUnitario(compra.CompraId, precioUnitario);
+                    decimal total = Ixmezo.Datos.Async.Compras.Compras.Get().Consultar(compra.CompraId)[0].Total;
+                    foreach (Ixmezo.Entidades.CuentaPorPagar cuenta in Ixmezo.Datos.Async.CuentasPorPagar.CuentaPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId))
+                    {
+                        decimal pagos = CuentasPorPagar.CuentasPorPagar.Get().ConsultarPagosAcumuladosPorDebito(cuenta.CuentaPorPagarId);
+                        CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cuenta.CuentaPorPagarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, pagos, total - pagos, total,
+                            CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(cuenta.CuentaPorPagarId));
+                    }
                     AuditoriaDocumentos.Get().Editado(Ixmezo.Datos.Compras.Compras.Get().Consultar(compra.CompraId)[0].DocumentoId, compra.CompraId);
                 }
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }

@@ -448,6 +448,9 @@ namespace Ixmezo.Negocio.Compras
                 // The transaction and permission check start only after the supplier's
                 // identification has been validated.
                 existeTran = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.agregar_nota_credito_venta, Constantes.PERMISOS.agregar_nota_credito_venta);
+                // What is written through the other data layer (the number, the note, its payable)
+                // joins a transaction of its own, confirmed and rolled back with this one.
+                bool transaccionDatos = Datos.Async.BaseDatos.Get().IniciarTransaccion();
 
                 bool egresarProductos = false;
                 bool egresar = false;
@@ -642,14 +645,17 @@ namespace Ixmezo.Negocio.Compras
                 }
                 #endregion
 
-                //Libro Diario
-                Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, LineasLibroDiario(notaCreditoCompra));
+                //Libro Diario, when the process is set to be posted
+                if (Compras.SeContabiliza((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO))
+                    Ixmezo.Negocio.Contabilidad.LibroDiario.Get().ProcesarAgregar((int)Ixmezo.Entorno.Constantes.PROCESOS.COMPRAS_NOTA_CREDITO, notaCreditoCompra.NotaCreditoCompraId, LineasLibroDiario(notaCreditoCompra));
                 Datos.BaseDatos.Get().ConfirmarTransaccion(existeTran);
+                Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccionDatos);
 
                 return notaCreditoCompra.NotaCreditoCompraId;
             }
             catch (Exception e)
             {
+                Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(e.Message);
             }
         }

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spInventarioPorNotaCreditoCompraEliminarPorNotaCreditoCompra`(IN _NotaCreditoCompraId INT)
+BEGIN
+    DELETE FROM Inventario_NotaCreditoCompra WHERE NotaCreditoCompraId = _NotaCreditoCompraId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPagosLibroCajaCuentasPorPagarConsultar`(IN _PagoLibroCajaCuentaPorPagarId INT)
+BEGIN
+    SELECT * FROM PagoLibroCajaCuentaPorPagar WHERE PagoLibroCajaCuentaPorPagarId = _PagoLibroCajaCuentaPorPagarId;
+END

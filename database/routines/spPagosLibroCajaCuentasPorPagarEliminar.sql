@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPagosLibroCajaCuentasPorPagarEliminar`(IN _PagoLibroCajaCuentaPorPagarId INT)
+BEGIN
+    DELETE FROM PagoLibroCajaCuentaPorPagar WHERE PagoLibroCajaCuentaPorPagarId = _PagoLibroCajaCuentaPorPagarId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPagosLibroCajaCuentasPorPagarEliminarPorCuentasPorPagar`(IN _CuentaPorPagarId INT)
+BEGIN
+    DELETE FROM PagoLibroCajaCuentaPorPagar WHERE CuentaPorPagarId = _CuentaPorPagarId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spPagosRetencionCuentasPorPagarEliminar`(IN _PagoRetencionImpuestoCuentaPorPagarId INT)
+BEGIN
+    DELETE FROM PagoRetencionImpuestoCuentaPorPagar WHERE PagoRetencionImpuestoCuentaPorPagarId = _PagoRetencionImpuestoCuentaPorPagarId;
+END

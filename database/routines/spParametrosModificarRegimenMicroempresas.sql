@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spParametrosModificarRegimenMicroempresas`(IN _EstablecimientoId INT, IN _Concepto_Retencion_Impuesto_Renta_Regimen_MicroempresasId INT)
+BEGIN
+    UPDATE Parametro SET Concepto_Retencion_Impuesto_Renta_Regimen_MicroempresasId = _Concepto_Retencion_Impuesto_Renta_Regimen_MicroempresasId WHERE EstablecimientoId = _EstablecimientoId;
+END

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spTiposVentaConsultarOrdenCodigo`()
+BEGIN
+    SELECT * FROM TipoVenta ORDER BY Codigo;
+END
