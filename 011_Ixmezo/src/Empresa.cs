@@ -302,8 +302,7 @@ namespace Ixmezo
         {
             try
             {
-                // Stays false while the session starts; bgwWorker_RunWorkerCompleted sets it back
-                // to true.
+                // Stays false while the session starts, and is set back once it has started.
                 Variables.EnviarMensaje = false;
 
                 if (Variables.Remoto)
@@ -324,11 +323,13 @@ namespace Ixmezo
 
                     MainForm main = new MainForm();
                     main.LoadMenuPrincipal();
+                    main.SettingPOS();
 
                     Hide();
                     main.Show();
                     Hide();
                 }
+                Variables.EnviarMensaje = true;
             }
             catch (Exception ex)
             {
