@@ -1562,17 +1562,12 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
                 pantalla.cboFormasPago.SelectedValue = Credito;
                 Control<CheckBox>(pantalla, "chkAgregarRetencion").Checked = Control<CheckBox>(pantalla, "chkCompraSujetaRetencion").Checked = true;
                 Action<string, object> llamar = (metodo, valor) => pantalla.GetType().GetMethod(metodo, privado).Invoke(pantalla, valor == null ? new object[] { Proveedor.ToString(), 0 } : new[] { valor });
-                DataGridView lineas = Control<DataGridView>(pantalla, "grdDetalle");
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     llamar("BuscarTercero", null);
-                    foreach (var (fila, codigo, cantidad, precio) in new[] { (0, "P001", 10m, 5.00m), (1, "P002", 4m, 2.50m) })
-                    {
-                        lineas.CurrentCell = lineas.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                        llamar("AsignarProducto", Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, codigo, 1).Single());
-                        llamar("AsignarCantidad", cantidad);
-                        llamar("AsignarPrecioUnitario", precio);
-                    }
+                    foreach (var (fila, codigo, cantidad, precio) in new[] { (0, "P001", "10", "5"), (1, "P002", "4", "2.50") })
+                        foreach (var (columna, texto) in new[] { ("grcCodigo", codigo), ("grcCantidad", cantidad), ("grcPrecioUnitario", precio) })
+                            VentasTests.Teclear(pantalla, fila, columna, texto);
                 }));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE DOS LINEAS";
                 mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra pago) =>
@@ -1671,7 +1666,7 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
                     using (pantalla)
                     {
                         Control<CheckBox>(pantalla, "chkAgregarRetencion").Checked = Control<CheckBox>(pantalla, "chkCompraSujetaRetencion").Checked = true;
-                        mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "123" + documento, null, llamar => llamar("AsignarCantidad", new object[] { 10m }));
+                        mensajes = GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "123" + documento, null);
                     }
                     Assert.Contains(mensajes, m => m.StartsWith("[Documento:"));
                     Assert.Equal(antes, Escrito());

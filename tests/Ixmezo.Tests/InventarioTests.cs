@@ -490,15 +490,15 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Fills a transformation screen with the supplier, the second warehouse as origin and
-        /// destination, and the product consumed with its quantity.
+        /// destination, and the code of the product consumed with its quantity typed in its grid.
         /// </summary>
         static void Consumir(Form pantalla, int productoId, decimal cantidad)
         {
             Tercero(pantalla);
             Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
             Campo<ComboBox>(pantalla, "cboBodegaIngreso").SelectedValue = 2;
-            Llamar(pantalla, "AsignarProducto", Producto(productoId));
-            Llamar(pantalla, "AsignarCantidad", cantidad);
+            VentasTests.Teclear(pantalla, 0, "grcCodigo", "P" + productoId);
+            VentasTests.Teclear(pantalla, 0, "grcCantidad", cantidad.ToString());
         }
 
         /// <summary>
