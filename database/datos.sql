@@ -40,8 +40,11 @@ INSERT INTO `Usuario` (`UsuarioId`, `PerfilId`, `PuntoEmisionId`, `BodegaId`, `C
 INSERT INTO `PuntoEmision_Usuario` (`PuntoEmisionId`, `UsuarioId`) VALUES (1, 1), (1, 2);
 INSERT INTO `Bodega_Usuario` (`BodegaId`, `UsuarioId`) VALUES (1, 1), (1, 2);
 
--- The parameters of establishment 1 (every column at its default, the recent-options list shown).
-INSERT INTO `Parametro` (`ParametroId`, `EstablecimientoId`, `Mostrar_Opciones_Recientes_Menu_Principal`) VALUES (1, 1, 'S');
+-- The parameters of establishment 1 (every column at its default, the recent-options list shown; in
+-- the line grids of sales and of the journal the cursor goes from the product or account to the
+-- quantity or amount, then to the next line's code).
+INSERT INTO `Parametro` (`ParametroId`, `EstablecimientoId`, `Mostrar_Opciones_Recientes_Menu_Principal`,
+  `Tipo_Desplazamiento_Detalle_Factura`, `Tipo_Desplazamiento_Detalle_Comprobante_Diario`) VALUES (1, 1, 'S', 3, 3);
 
 -- The licence record the session reads: no service is contracted.
 INSERT INTO `Licencia` (`LicenciaId`, `ID`, `Nombre`, `Servicio_Respaldos`, `Servicio_Actualizaciones`, `Servicio_Catastro_SRI`,
