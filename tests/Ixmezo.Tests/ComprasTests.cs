@@ -460,6 +460,73 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// A debit note of cost or expense typed in its screen (menu 11010) with two account lines, its
+        /// process not posted as the seed leaves it, is found by its number in the screen to modify it
+        /// (11011), which shows its two lines without a message; saved with a new amount, it keeps them.
+        /// </summary>
+        [Fact]
+        public void UnaNotaDeDebitoSinContabilizarSeModificaConSusLineas()
+        {
+            Compra compra = Factura(Proveedor, Credito, "12501", (Gravado, 1, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            List<string> mensajes = new List<string>();
+            Func<int, Modo, Form> abrir = (opcion, modo) =>
+            {
+                Form pantalla = null;
+                mensajes.AddRange(SistemaSeguridadTests.Responder(() => { pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(opcion).Formulario + ", IxmezoWinforms"), modo); pantalla.Show(); }));
+                return pantalla;
+            };
+            int notaId = 0;
+            SinContabilizar(52, () =>
+            {
+                using (var pantalla = abrir(11010, Modo.Agregar))
+                {
+                    Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario detalle = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle");
+                    mensajes.AddRange(SistemaSeguridadTests.Responder(() =>
+                    {
+                        Control<System.Windows.Forms.Control>(pantalla, "txtSerieCompra").Text = guardada.Serie;
+                        VentasTests.Teclear(pantalla, "txtNumeroCompra", guardada.Numero.ToString());
+                        Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "5";
+                        Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "INTERESES DEL PROVEEDOR";
+                        Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "12502";
+                        foreach (var (fila, cuenta, monto) in new[] { (0, "INVENTARIOS", "3"), (1, "IVA EN COMPRAS", "2") })
+                        {
+                            detalle.grdDetalle.CurrentCell = detalle.grdDetalle.Rows[fila].Cells["grcCodigo"];
+                            InventarioTests.Teclear(detalle.grdDetalle, "10");
+                            DataGridView cuentas = Control<DataGridView>(detalle, "grdCuentas");
+                            cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Entidades.CuentaContable)f.DataBoundItem).Nombre == cuenta).Cells[0];
+                            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cuentas, new object[] { new KeyEventArgs(Keys.Enter) });
+                            detalle.grdDetalle.CurrentCell = detalle.grdDetalle.Rows[fila].Cells["grcDebe"];
+                            InventarioTests.Teclear(detalle.grdDetalle, monto);
+                        }
+                        Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                    }));
+                }
+                object id = Valor("SELECT MAX(NotaDebitoCompraId) FROM NotaDebitoCompra_Compra WHERE CompraId = " + guardada.CompraId);
+                Assert.True(id is int, string.Join(" | ", mensajes));
+                notaId = (int)id;
+                Ixmezo.Entidades.NotaDebitoCompra nota = NotasDebitoCompra.Get().Consultar(notaId).Single();
+                using (var pantalla = abrir(11011, Modo.Modificar))
+                {
+                    List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalle").ComprobanteDiario.Detalle;
+                    mensajes.AddRange(SistemaSeguridadTests.Responder(() =>
+                    {
+                        Control<System.Windows.Forms.Control>(pantalla, "txtSerie").Text = nota.Serie;
+                        VentasTests.Teclear(pantalla, "txtNumero", nota.Numero.ToString());
+                        Assert.Equal(new[] { Inventarios + ":3", IvaCompras + ":2" }, lineas.Where(l => l.Seleccionado).Select(l => l.CuentaContableId + ":" + l.Debe?.ToString("0.##")));
+                        Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
+                        Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                    }));
+                }
+            });
+            Assert.Empty(mensajes);
+            Ixmezo.Entidades.NotaDebitoCompra modificada = NotasDebitoCompra.Get().Consultar(notaId).Single();
+            Assert.Equal(new object[] { 9.20M, (int)Constantes.ESTADO_DOCUMENTO.EDITADO }, new object[] { modificada.Total, modificada.EstadoDocumentoId });
+            Assert.Equal(Inventarios + ":3.00 " + IvaCompras + ":2.00", Valor("SELECT GROUP_CONCAT(CONCAT(CuentaContableId, ':', ROUND(Monto, 2)) ORDER BY DetalleNotaDebitoCompraId SEPARATOR ' ') FROM DetalleNotaDebitoCompra WHERE NotaDebitoCompraId = " + notaId));
+        }
+
+        /// <summary>
         /// The list of purchases (frmConsultaComprobantesCompras, any point of issue) finds a purchase by its number.
         /// </summary>
         [Fact]
@@ -1453,6 +1520,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         /// The import of purchases of cost or expense the menu opens reads a file as ExportarCompras writes
         /// it and stores its purchase as an expense, its subtotal taxed at the VAT it carries, owed to the supplier;
         /// with the process of an expense purchase set not to be posted, it is not posted and no error is shown.
+        /// Its view shows it as an invoice.
         /// </summary>
         [Fact]
         public void LaImportacionDeGastosGuardaLasComprasDelArchivoExportado()
@@ -1479,12 +1547,25 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(0M, Decimal("SELECT COUNT(*) FROM LibroDiario_Compra WHERE CompraId = " + guardada.CompraId));
             Assert.Equal("S|100.00|15.00", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.IVA.ToString("0.00"));
             Assert.Equal(115.00M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
+            Assert.Equal("01 - FACTURA", Ver(guardada.CompraId));
+        }
+
+        /// <summary>
+        /// Opens the view of a purchase, which shows no message; the voucher kind it shows.
+        /// </summary>
+        static string Ver(int compraId)
+        {
+            Ixmezo.Winforms.Compras.frmConsultaCompra vista = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaCompra(compraId)));
+            using (vista)
+                return Control<System.Windows.Forms.Control>(vista, "txtTipoComprobante").Text;
         }
 
         /// <summary>
         /// The import of purchases of cost or expense from a spreadsheet the menu opens stores each row as
         /// an expense of its document, with its taxed and untaxed amounts, under the supplier's series; with
         /// the process of an expense purchase set not to be posted, it is not posted and no error is shown.
+        /// The view of each shows the voucher kind of its document.
         /// </summary>
         [Fact]
         public void LaImportacionDeGastosDeUnaHojaGuardaSusMontos()
@@ -1493,16 +1574,20 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
   (10, 1, 2, '010', '0991000038001', 'PROVEEDOR DE GASTOS', 'S', 'N', 'ACTIVO', 'ESPECIAL', 'S');
 REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, CuentaContableId, SustentoTributarioId, TipoProveedorId, SerieComprobanteCompra, AutorizacionComprobanteCompra)
   VALUES (10, 10, 2, 21, 1, 1, '001004', '1234567890');");
+            // The culture the program sets at its start, which the rows' dates are read in.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
             string archivo = Path.Combine(Path.GetTempPath(), "t_m10_gastos.xlsx");
             using (var libro = new ClosedXML.Excel.XLWorkbook())
             {
                 var hoja = libro.AddWorksheet("compras");
                 string[] columnas = { "Documento", "FechaEmision", "Identificacion", "Gravados", "NoGravados", "NumeroReferencia", "Concepto" };
-                object[] fila = { 1, Ayer.ToShortDateString(), "0991000038001", 50, 10, "9601", "GASTO IMPORTADO" };
+                object[][] filas = { new object[] { 1, Ayer.ToShortDateString(), "0991000038001", 50, 10, "9601", "GASTO IMPORTADO" },
+                    new object[] { 59, Ayer.ToShortDateString(), "0991000038001", 0, 20, "9602", "NOTA DE VENTA IMPORTADA" } };
                 for (int i = 0; i < columnas.Length; i++)
                 {
                     hoja.Cell(1, i + 1).SetValue(columnas[i]);
-                    if (fila[i] is string texto) hoja.Cell(2, i + 1).SetValue(texto); else hoja.Cell(2, i + 1).Value = fila[i];
+                    for (int j = 0; j < filas.Length; j++)
+                        if (filas[j][i] is string texto) hoja.Cell(j + 2, i + 1).SetValue(texto); else hoja.Cell(j + 2, i + 1).Value = filas[j][i];
                 }
                 libro.SaveAs(archivo);
             }
@@ -1523,6 +1608,8 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, FormaPagoId, Cuent
             Assert.True(guardada?.Total == 67.50M, string.Join(" | ", avisos));
             Assert.Equal(0M, Decimal("SELECT COUNT(*) FROM LibroDiario_Compra WHERE CompraId = " + guardada.CompraId));
             Assert.Equal("S|50.00|10.00|GASTO IMPORTADO", guardada.Gasto + "|" + guardada.SubtotalGravados.ToString("0.00") + "|" + guardada.SubtotalNoGravados.ToString("0.00") + "|" + guardada.Concepto);
+            Ixmezo.Entidades.Compra notaVenta = Compras.Get().ConsultarPorNumeroReferencia(10, 59, "001004", "9602").Single();
+            Assert.Equal(new[] { "01 - FACTURA", "02 - NOTA O BOLETA DE VENTA" }, new[] { Ver(guardada.CompraId), Ver(notaVenta.CompraId) });
         }
 
         /// <summary>

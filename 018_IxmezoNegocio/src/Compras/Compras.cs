@@ -1080,6 +1080,7 @@ namespace Ixmezo.Negocio.Compras
             compra.AsignarNumeroReferencia(numeroReferencia);
             if (autorizacionReferencia != null) compra.AsignarAutorizacioReferencia(autorizacionReferencia);
             compra.AsignarCompraElectronica(false);
+            AsignarTipos(compra);
             compra.Concepto = concepto;
             compra.Notas = "";
             compra.AsignarGravados(gravados);

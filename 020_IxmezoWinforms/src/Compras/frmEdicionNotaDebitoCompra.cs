@@ -568,14 +568,23 @@ namespace Ixmezo.Winforms.Compras
                     grdDetalle.Refresh();
 
                     // An edited note shows its saved entry. Only the first LibroDiario found is
-                    // loaded, then its credit accounts are cleared from the grid.
+                    // loaded, then its credit accounts are cleared from the grid. A note not
+                    // posted has no entry: its own account lines are shown.
                     if (_NotaDebitoCompra.Modo == Modo.Modificar)
                     {
                         List<LibroDiario> LibrosDiario = Ixmezo.Negocio.Contabilidad.LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorNotaDebitoCompra(_NotaDebitoCompra.NotaDebitoCompraId);
 
                         if (LibrosDiario.Count <= 0)
                         {
-                            MessageBox.Show("Libro diario por nota de débito de compra no existe.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            grdDetalle.ComprobanteDiario.Limpiar();
+                            List<Ixmezo.Clases.DetalleNotaDebitoCompra> lineas = Ixmezo.Negocio.Compras.DetalleNotaDebitoCompra.Get().Consultar(_NotaDebitoCompra.NotaDebitoCompraId);
+                            for (int i = 0; i < lineas.Count; i++)
+                            {
+                                grdDetalle.ComprobanteDiario.Detalle[i].Concepto = lineas[i].Concepto;
+                                grdDetalle.AsignarCuenta(i, lineas[i].CuentaContableId);
+                                grdDetalle.AsignarMonto(i, Math.Max(lineas[i].Monto, 0.00M), Math.Max(-lineas[i].Monto, 0.00M));
+                            }
+                            grdDetalle.CalcularTotales();
                         }
                         else
                         {
