@@ -568,32 +568,43 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
 
         /// <summary>
-        /// The link accounts of a seeded process (other receipts) take the detail account chosen in
-        /// the look-up for the selected posting line, of the type the line asks for, and saving keeps
-        /// them.
+        /// The link accounts of a process (other receipts, with a third line) each take the detail
+        /// account picked for them one after the other in the look-up, of the type the line asks for,
+        /// and saving keeps them all.
         /// </summary>
         [Fact]
         public void CuentasDeEnlaceSeAsignanAlProceso()
         {
-            string codigo = CuentasContables.Get().CodigoSugerido(1);
-            int inventario = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = 1, Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "INVENTARIO DE MERCADERIAS", Genero = "Detalle", Tipo = "Activo", Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
+            Escalar("INSERT INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Descripcion, Debito, Credito, Tabla, CampoId, Personalizada, Orden, Contabilizar, Tipo) " +
+                "VALUES (0, 23, 'Total', 'MERCADERIAS EN TRANSITO', 1, 0, 'OtrosIngresos', 'OtrosIngresosId', 'N', 3, 1, 'Activo')");
+            var lineas = new Dictionary<string, int>();
+            foreach (string[] cuenta in new[] { new[] { "INVENTARIOS", "1", "Activo" }, new[] { "AJUSTES DE INVENTARIO", "5", "Costos" }, new[] { "MERCADERIAS EN TRANSITO", "1", "Activo" } })
+            {
+                string codigo = CuentasContables.Get().CodigoSugerido(int.Parse(cuenta[1]));
+                lineas[cuenta[0]] = CuentasContables.Get().Agregar(new CuentaContable { CuentaContablePadreId = int.Parse(cuenta[1]), Codigo = codigo, CodigoCuentaContable = codigo, Nombre = "CUENTA DE " + cuenta[0], Genero = "Detalle", Tipo = cuenta[2], Naturaleza = "Deudora", Tercero = "N", CentroCosto = "N" });
+            }
 
             using (var enlace = Abrir(() => new frmEdicionCuentasEnlace()))
             {
+                enlace.Show();
                 Atender(() => Control<ComboBox>(enlace, "cmbProcesos").SelectedValue = 23);
-                DataGridView lineas = Control<DataGridView>(enlace, "grdDetalle");
-                lineas.CurrentCell = lineas.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Clases.DetalleCuentasContablesPorProcesos)f.DataBoundItem).Descripcion == "INVENTARIOS").Cells[0];
-                Atender(() => Pulsar(enlace, "btnBuscarCuenta"), dialogo =>
+                DataGridView detalle = Control<DataGridView>(enlace, "grdDetalle");
+                foreach (KeyValuePair<string, int> linea in lineas)
                 {
-                    DataGridView cuentas = Control<DataGridView>(dialogo, "grdDetalle");
-                    cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((CuentaContable)f.DataBoundItem).CuentaContableId == inventario).Cells[0];
-                    Pulsar(dialogo, "btnAceptar");
-                });
+                    detalle.CurrentCell = detalle.Rows.Cast<DataGridViewRow>().Single(f => ((Ixmezo.Clases.DetalleCuentasContablesPorProcesos)f.DataBoundItem).Descripcion == linea.Key).Cells[0];
+                    Atender(() => Pulsar(enlace, "btnBuscarCuenta"), dialogo =>
+                    {
+                        DataGridView cuentas = Control<DataGridView>(dialogo, "grdDetalle");
+                        cuentas.CurrentCell = cuentas.Rows.Cast<DataGridViewRow>().Single(f => ((CuentaContable)f.DataBoundItem).CuentaContableId == linea.Value).Cells[0];
+                        Pulsar(dialogo, "btnAceptar");
+                    });
+                    Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
+                }
                 Atender(() => Pulsar(enlace, "btnAceptar"));
             }
 
             Assert.Equal(new[] { "Registros actualizados satisfactoriamente..." }, Mensajes);
-            Assert.Equal((long)inventario, Convert.ToInt64(Escalar("SELECT CuentaContableId FROM CuentaContable_Proceso WHERE ProcesoId = 23 AND Descripcion = 'INVENTARIOS'")));
+            Assert.Equal(string.Join(",", lineas.Values), Escalar("SELECT GROUP_CONCAT(CuentaContableId ORDER BY Orden) FROM CuentaContable_Proceso WHERE ProcesoId = 23"));
         }
 
         /// <summary>

@@ -649,7 +649,8 @@ public partial class frmEdicionCuentasEnlace : Maestro
         /// </summary>
         private void grdDetalle_SelectionChanged(object sender, EventArgs e)
         {
-            idxRowgrdCuentas = grdCuentas.CurrentRow.Index;
+            if (grdCuentas.CurrentRow != null)
+                idxRowgrdCuentas = grdCuentas.CurrentRow.Index;
 
         }
 
