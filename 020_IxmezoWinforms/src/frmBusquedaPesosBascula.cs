@@ -214,9 +214,14 @@ namespace Ixmezo.Winforms
                     return;
                 }
 
-                // Only the first record's product is passed on. A true result skips Aceptar but
-                // still shows the success message below.
+                // Only the first record's product is passed on. A ticket whose product this
+                // company lacks is not found: the records are emptied, so Aceptar hands nothing back.
                 bool hayEroror = ConfigurarFactorConversion(Variables.Empresa.Identificacion, _Empresas[cboEmpresas.SelectedIndex].Identificacion,_PesosBascula[0].Producto.Codigo,_PesosBascula[0].Producto.CodigoAlterno);
+                if (hayEroror)
+                {
+                    grdDetalle.DataSource = _PesosBascula = new List<PesoBascula>();
+                    return;
+                }
 
                 MessageBox.Show(string.Format(@"Peso de báscula [{0}] se encontrado satisfactoriamente.", _PesosBascula[0].Serie + "-" + _PesosBascula[0].Numero), Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
 

@@ -150,7 +150,8 @@ namespace Ixmezo.Tests
         /// The purchase by weight in kilograms takes its weigh notes from two weighbridge tickets of
         /// 1000 and 2000 net kg at 2.2 pounds a kg, each found by its number in the weight search
         /// (one in this company, one in this database named for another company, whose product is
-        /// taken by its code) and handed back with its quintals.
+        /// taken by its code) and handed back with its quintals; a ticket of a third company, whose
+        /// product this company lacks, is not found, and Aceptar hands nothing back.
         /// </summary>
         [Fact]
         public void LaCompraPorPesoTomaLosPesosDeBasculaBuscadosPorSuNumero()
@@ -170,11 +171,17 @@ namespace Ixmezo.Tests
                 salida.AsignarTara(500);
                 tickets.Add(Ixmezo.Negocio.Inventario.PesosBascula.Get().Consultar(Ixmezo.Negocio.Inventario.PesosBascula.Get().Guardar(salida))[0]);
             }
+            const string otra = Empresa + "_b";
+            NegocioSistemaTests.Bases.Crear(Sistema + "_b", otra);
+            InventarioTests.Ejecutar("INSERT INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Activo) VALUES (9, 1, 'P-OTRA', 'ARROZ DE OTRA', 'S');" +
+                "INSERT INTO PesoBascula (Serie, Numero, ProductoId, PesoNeto, Quintales) VALUES ('" + tickets[0].Serie + "', 1, 9, 1000, 22);", otra);
+            tickets.Add(new Ixmezo.Entidades.PesoBascula { Serie = tickets[0].Serie, Numero = 1 });
             string aplicacion = Variables.PathAplicacion, carpeta = Path.Combine(Path.GetTempPath(), "t_i30_bascula");
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "PesoBascula.xml"), "<perfil />");
             File.WriteAllText(Path.Combine(carpeta, "EmpresasPesoBascula.xml"), "<Empresas><Empresa><Identificacion>" + Variables.Empresa.Identificacion + "</Identificacion><Nombre>ESTA</Nombre><Basedatos>" + Empresa +
-                "</Basedatos></Empresa><Empresa><Identificacion>0990000009001</Identificacion><Nombre>OTRA</Nombre><Basedatos>" + Empresa + "</Basedatos></Empresa></Empresas>");
+                "</Basedatos></Empresa><Empresa><Identificacion>0990000009001</Identificacion><Nombre>OTRA</Nombre><Basedatos>" + Empresa + "</Basedatos></Empresa>" +
+                "<Empresa><Identificacion>0990000010001</Identificacion><Nombre>TERCERA</Nombre><Basedatos>" + otra + "</Basedatos></Empresa></Empresas>");
             int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Form pantalla = null;
             var mensajes = new List<string>();
@@ -200,6 +207,7 @@ namespace Ixmezo.Tests
                             var numero = Control<System.Windows.Forms.Control>(busqueda, "txtNumero");
                             numero.Text = tickets[empresa].Numero.ToString();
                             typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numero, new object[] { new KeyEventArgs(Keys.Return) });
+                            if (busqueda.Visible) Control<Ixmezo.Winforms.Controles.Button>(busqueda, "btnAceptar").PerformClick();
                         }));
                     }
                     finally
@@ -212,6 +220,8 @@ namespace Ixmezo.Tests
                     Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7730", null), (Form impresion) => { }));
             }
             Assert.True(Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra")) > ultima, string.Join(" | ", mensajes));
+            Assert.Contains("Producto [P-OTRA] no existe en esta empresa.", mensajes);
+            Assert.Equal(2, mensajes.Count(m => m.Contains("se encontrado satisfactoriamente")));
             Assert.Equal(tickets[0].Numero + ":22.00|" + tickets[1].Numero + ":44.00", Valor("SELECT GROUP_CONCAT(p.Referencia, ':', ROUND(p.CantidadNeta, 2) ORDER BY p.DetallePesoCompraId SEPARATOR '|') " +
                 "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId > " + ultima));
         }
