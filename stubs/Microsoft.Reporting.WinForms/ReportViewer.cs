@@ -72,9 +72,14 @@ namespace Microsoft.Reporting.WinForms
             using (System.Windows.Forms.PrintDialog dialogo = new System.Windows.Forms.PrintDialog())
             {
                 documento.DocumentName = LocalReport.DisplayName ?? Name;
+                // The pages are laid out in points on letter paper (in hundredths of an inch here).
+                documento.DefaultPageSettings.PaperSize = new PaperSize("Letter", 850, 1100);
                 documento.PrintPage += (s, e) =>
                 {
-                    LocalReport.Dibujar(e.Graphics, paginas[actual++], 100 / 72f);
+                    // The layout's points, whatever unit the printer's graphics start in (hundredths of an inch on
+                    // Windows, points under Mono's CUPS printing).
+                    e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+                    LocalReport.Dibujar(e.Graphics, paginas[actual++], 1);
                     e.HasMorePages = actual < paginas.Count;
                 };
                 dialogo.Document = documento;

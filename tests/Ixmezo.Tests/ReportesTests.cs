@@ -436,7 +436,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The layout of the journal voucher, previewed from its print window, is printed on the
         /// machine's default printer (CUPS with cups-pdf, set up by .ci/run): the PDF it writes in
-        /// the user's PDF folder holds the voucher's two lines.
+        /// the user's PDF folder holds the voucher's two lines with their amounts in their columns.
         /// </summary>
         [Fact]
         public void ElComprobanteDiarioSeImprimeEnLaImpresoraPdf()
@@ -463,8 +463,16 @@ namespace Ixmezo.Tests
                         using (var lector = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
                             texto = lector.StandardOutput.ReadToEnd();
                 }
-                Assert.Contains(texto.Split('\n'), l => l.Contains("001001-5") && l.Contains("1.1") && l.Contains("CAJA"));
-                Assert.Contains(texto.Split('\n'), l => l.Contains("001001-5") && l.Contains("4.1") && l.Contains("VENTAS"));
+                // Each line holds its account and, under the titles of their columns, its debit and credit.
+                string[] lineas = texto.Split('\n');
+                string titulos = lineas.Single(l => l.Contains("Debe") && l.Contains("Haber"));
+                Func<string, string, string[]> importes = (cuenta, nombre) =>
+                {
+                    string linea = lineas.Single(l => l.Contains("001001-5") && l.Contains(cuenta) && l.Contains(nombre));
+                    return new[] { "Debe", "Haber" }.Select(t => linea.Substring(titulos.IndexOf(t)).Split(' ')[0]).ToArray();
+                };
+                Assert.Equal(new[] { "100.00", "0.00" }, importes("1.1", "CAJA"));
+                Assert.Equal(new[] { "0.00", "100.00" }, importes("4.1", "VENTAS"));
             }
             finally
             {
