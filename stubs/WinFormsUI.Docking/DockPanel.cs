@@ -13,6 +13,8 @@ namespace WinFormsUI.Docking
     {
         private readonly TabControl _Documentos = new TabControl();
         private readonly Dictionary<DockState, TabControl> _Areas = new Dictionary<DockState, TabControl>();
+        // The document's menu folded into the main menu of the panel's form.
+        private MenuStrip _MenuFusionado;
 
         public DockPanel()
         {
@@ -119,7 +121,25 @@ namespace WinFormsUI.Docking
 
         protected virtual void OnActiveContentChanged(EventArgs e)
         {
+            FusionarMenu();
             ActiveContentChanged?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// As MDI merging does: the active document's menu is folded into the main menu of the panel's
+        /// form, and the one merged before is given back; not while that form is set up or closed.
+        /// </summary>
+        private void FusionarMenu()
+        {
+            Form ventana = FindForm();
+            if (ventana == null || !ventana.IsHandleCreated || ventana.Disposing || ventana.IsDisposed || ventana.MainMenuStrip == null)
+                return;
+            if (_MenuFusionado != null)
+                ToolStripManager.RevertMerge(ventana.MainMenuStrip, _MenuFusionado);
+            Form documento = ActiveDocument as Form;
+            _MenuFusionado = documento == null ? null : documento.MainMenuStrip ?? documento.Controls.OfType<MenuStrip>().FirstOrDefault();
+            if (_MenuFusionado != null)
+                ToolStripManager.Merge(_MenuFusionado, ventana.MainMenuStrip);
         }
 
         internal void Agregar(DockContent contenido, DockState estado)
@@ -152,6 +172,9 @@ namespace WinFormsUI.Docking
             pagina.Controls.Remove(contenido);
             area.TabPages.Remove(pagina);
             pagina.Dispose();
+            // Mono leaves hidden the tab it selects in place of the one taken out.
+            if (area.SelectedTab != null)
+                area.SelectedTab.Show();
             // The documents keep their room when empty; a side without tabs gives it back.
             area.Visible = area == _Documentos || area.TabCount > 0;
             OnActiveContentChanged(EventArgs.Empty);

@@ -137,6 +137,27 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The active document's menu stands in the main window's Archivo menu: there the purchase by
+        /// weight's Agregar Peso de Báscula opens the search of the weighbridge's tickets; it goes
+        /// with the purchase.
+        /// </summary>
+        [Fact]
+        public void ElMenuDelDocumentoActivoSeMuestraEnElDeLaVentanaPrincipal()
+        {
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                new MySql.Data.MySqlClient.MySqlCommand("REPLACE INTO Producto (ProductoId, Codigo, Nombre) VALUES (1, 'P001', 'PRODUCTO')", conexion).ExecuteNonQuery();
+            MainForm main = Entrar();
+            SistemaSeguridadTests.Responder(() => AbrirOpcion(main, "11031"));
+            Func<ToolStripItem> opcion = () => main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "&Archivo")
+                .DropDownItems.Cast<ToolStripItem>().SingleOrDefault(i => i.Text == "Agregar Peso de Báscula");
+            Form busqueda = null;
+            SistemaSeguridadTests.Responder(() => opcion().PerformClick(), (Action<Ixmezo.Winforms.frmBusquedaPesosBascula>)(ventana => busqueda = ventana));
+            Assert.NotNull(busqueda);
+            main.dockPanel.ActiveDocument.DockHandler.Close();
+            Assert.Null(opcion());
+        }
+
+        /// <summary>
         /// The dialogs of a session are disposed once closed, none left to the finalizer: a menu
         /// option's dialog that warns as it closes (Guardar with no image) gives the main window
         /// back, and so does the calendar of the toolbar, a plain form.

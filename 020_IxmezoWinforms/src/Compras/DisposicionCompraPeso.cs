@@ -169,6 +169,7 @@ namespace Ixmezo.Winforms.Compras
             var contextual = (ContextMenuStrip)crear("contextMenuStrip") ?? new ContextMenuStrip();
             menu.Items.Add(archivo);
             menu.Visible = false;
+            archivo.Text = Textos["mnuCompra"];
             archivo.MergeAction = MergeAction.MatchOnly;
             foreach (string opcion in new[] { "mnuAgregarProveedor", "mnuUnificarTercero", "mnuBuscarFinca", "mnuAgregarPesoBascula", "mnuAgregarDetallePeso",
                 "mnuCalcularDescuentoEnElDetalle", "mnuCalcularDescuentoAlPie", "mnuGuardar", "eliminarToolStripMenuItem" })

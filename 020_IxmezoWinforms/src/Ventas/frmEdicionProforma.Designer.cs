@@ -680,6 +680,7 @@ namespace Ixmezo.Winforms.Ventas
 			this.mnuProforma.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuItemFile });
 			this.mnuProforma.Location = new System.Drawing.Point(0, 0);
 			this.mnuProforma.Name = "mnuProforma";
+			this.mnuProforma.Visible = false;
 			this.menuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuAgregarTercero, this.mnuGuardar, this.mnuConvertirFactura, this.mnuConvertirNotaVenta });
 			this.menuItemFile.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
 			this.menuItemFile.Name = "menuItemFile";
