@@ -49,6 +49,9 @@ INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `Me
 -- The income tax concept of the settlements of the weighed product (1%), as the weighing purchase screen withholds it.
 INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
   VALUES (8, '312A', 'COMPRA DE BIENES DE ORIGEN AGRICOLA', 'Porcentaje', 100, 1, 'Renta');
+-- The income tax concept of a purchase not subject to withholding (0%), which the purchase screens propose.
+INSERT IGNORE INTO `ConceptoRetencionImpuestoRenta` (`ConceptoRetencionImpuestoRentaId`, `Codigo`, `Nombre`, `TipoCalculo`, `PorcentajeBase`, `Porcentaje`, `TipoImpuesto`)
+  VALUES (2, '332', 'OTRAS COMPRAS DE BIENES Y SERVICIOS NO SUJETAS A RETENCION', 'Porcentaje', 100, 0, 'Renta');
 -- Non-deductible purchases: numbered at the company's one emission point, and their menu rows.
 UPDATE `Parametro` SET `Punto_Emision_Compras_No_Deducibles` = 1;
 INSERT INTO `Menu` (`MenuId`, `ModuloId`, `Codigo`, `Nombre`, `Descripcion`, `MenuPadreId`, `Nivel`, `Orden`, `Formulario`, `NombreArchivo`, `Acoplable`, `TipoFormulario`, `Parametros`, `Activo`) VALUES

@@ -158,6 +158,24 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the seeded company with a product, the purchase screens that propose the income tax
+        /// concept of 0% (the debit note, the purchase by weight in KG) open through the menu
+        /// without a message.
+        /// </summary>
+        [Fact]
+        public void LasComprasDeLaEmpresaSembradaAbrenSinMensaje()
+        {
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                new MySql.Data.MySqlClient.MySqlCommand("REPLACE INTO Producto (ProductoId, Codigo, Nombre) VALUES (1, 'P001', 'PRODUCTO')", conexion).ExecuteNonQuery();
+            MainForm main = Entrar();
+            foreach (string opcion in new[] { "11010", "11031" })
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() => AbrirOpcion(main, opcion)));
+                main.dockPanel.ActiveDocument.DockHandler.Close();
+            }
+        }
+
+        /// <summary>
         /// The dialogs of a session are disposed once closed, none left to the finalizer: a menu
         /// option's dialog that warns as it closes (Guardar with no image) gives the main window
         /// back, and so does the calendar of the toolbar, a plain form.
