@@ -75,7 +75,7 @@ namespace Ixmezo.Tests
                 GestionarSeries = p.GestionarSeries, GestionarStockGlobal = p.GestionarStockGlobal, CostoPredeterminado = p.CostoPredeterminado, UnidadesBulto = p.UnidadesBulto };
         }
 
-        static decimal Stock(int bodegaId, int productoId)
+        internal static decimal Stock(int bodegaId, int productoId)
         {
             return Ixmezo.Negocio.Sistema.Productos.Get().Stock(bodegaId, productoId, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
         }

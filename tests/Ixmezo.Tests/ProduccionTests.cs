@@ -161,19 +161,72 @@ namespace Ixmezo.Tests
                 "(1713, 1, 1, 'PT13', 'ALIMENTO DE LOTE', 'Fisico', 'N', 'N', 1, 'S');" +
                 "REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
                 "(1712, 1701, 1, 1, 1706, 1713, 1, CURDATE(), '001001', 1712, 'L1712', 100);");
+            Modificar("1712", "2");
+            Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
+            Assert.Equal("1706:60.00|1707:40.00|2", Escalar("SELECT CONCAT(GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|'), '|', MAX(o.EstadoDocumentoId)) FROM DetalleOtrosEgresos d " +
+                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.OrdenProduccionId = 1712"));
+        }
+
+        /// <summary>
+        /// An order of the cost type given its formula (50 a batch) in two batches on its own
+        /// screen takes its quantity per batch, and the indirect costs of a voucher are shared
+        /// between it and the order 1710 of 50 in two batches.
+        /// </summary>
+        [Fact]
+        public void LaOrdenModificadaConSuFormulaSeCostea()
+        {
+            Formula();
+            Ordenes();
+            Escalar("REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
+                "(1722, 1702, 1, 1, 1706, 1710, 1, CURDATE(), '001001', 1722, 'L1722', 100);" +
+                "DELETE FROM DetalleCostoIndirectoOrdenProduccion WHERE OrdenProduccionId = 1722;");
+            Comprobante(1704);
+            Modificar("1722", "2");
+            Distribuir("1704", 1710, 1722);
+            Assert.Equal("1710:150.00|1722:50.00:150.00", Escalar("SELECT GROUP_CONCAT(OrdenProduccionId, IF(OrdenProduccionId = 1722, CONCAT(':', ROUND(CantidadFormula, 2)), ''), ':', ROUND(TotalCostosIndirectos, 2) " +
+                "ORDER BY OrdenProduccionId SEPARATOR '|') FROM OrdenProduccion WHERE OrdenProduccionId IN (1710, 1722)"));
+        }
+
+        /// <summary>
+        /// An order's formula changed on its screen replaces its earlier issue; changed to more raw
+        /// material than the warehouse holds it is refused, and its issue and the stock stay as
+        /// they were.
+        /// </summary>
+        [Fact]
+        public void LaModificacionSinStockDejaElEgresoAnterior()
+        {
+            Formula();
+            Escalar("REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
+                "(1723, 1701, 1, 1, 1706, 1701, 1, CURDATE(), '001001', 1723, 'L1723', 100);");
+            Modificar("1723", "1");
+            Modificar("1723", "2");
+            Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
+            string egresos = "SELECT GROUP_CONCAT(e.OtrosEgresosId, ':', e.EstadoDocumentoId) FROM OtrosEgresos e INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = e.OtrosEgresosId WHERE x.OrdenProduccionId = 1723";
+            object antes = Escalar(egresos);
+            decimal[] stock = { InventarioTests.Stock(1, 1706), InventarioTests.Stock(1, 1707) };
+            Modificar("1723", "300");
+            Assert.Contains(Mensajes, m => m.Contains("stock disponible"));
+            Assert.Equal(antes, Escalar(egresos));
+            Assert.Equal(stock, new[] { InventarioTests.Stock(1, 1706), InventarioTests.Stock(1, 1707) });
+        }
+
+        /// <summary>
+        /// Loads the order 001001-numero on the screen that modifies orders (Enter on its number),
+        /// chooses the formula 1791 by the batches given and saves it; Mensajes holds what the
+        /// save showed.
+        /// </summary>
+        static void Modificar(string numero, string batches)
+        {
             using (var pantalla = Abrir(() => new frmEdicionOrdenProduccion(Ixmezo.Negocio.Sistema.Modo.Modificar)))
             {
                 Control<Control>(pantalla, "txtSerie").Text = "001001";
-                var numero = Control<Control>(pantalla, "txtNumero");
-                numero.Text = "1712";
-                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Return) }));
+                var caja = Control<Control>(pantalla, "txtNumero");
+                caja.Text = numero;
+                Atender(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(caja, new object[] { new KeyEventArgs(Keys.Return) }));
                 Assert.Equal(new[] { "Orden de producción cargada satisfactoriamente." }, Mensajes);
-                ElegirFormula(pantalla, "2");
+                ElegirFormula(pantalla, batches);
                 Atender(() => Pulsar(pantalla, "btnGuardar"), impresion => impresion.Close());
-                Assert.Equal(new[] { "¿Desea guardar este documento?" }, Mensajes);
             }
-            Assert.Equal("1706:60.00|1707:40.00|2", Escalar("SELECT CONCAT(GROUP_CONCAT(d.ProductoId, ':', ROUND(d.Cantidad, 2) ORDER BY d.ProductoId SEPARATOR '|'), '|', MAX(o.EstadoDocumentoId)) FROM DetalleOtrosEgresos d " +
-                "INNER JOIN OtrosEgresos_OrdenProduccion x ON x.OtrosEgresosId = d.OtrosEgresosId INNER JOIN OrdenProduccion o ON o.OrdenProduccionId = x.OrdenProduccionId WHERE o.OrdenProduccionId = 1712"));
         }
 
         /// <summary>
@@ -303,6 +356,17 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The journal voucher 001001-libroDiarioId of today, of 300 of indirect costs.
+        /// </summary>
+        static void Comprobante(int libroDiarioId)
+        {
+            Escalar(string.Format("REPLACE INTO LibroDiario (LibroDiarioId, TipoComprobanteDiarioId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Serie, Numero, NumeroTipoComprobante, Monto) VALUES " +
+                "({0}, 1, 1, 1, CURDATE(), '001001', {0}, {0}, 300);" +
+                "DELETE FROM DetalleLibroDiario WHERE LibroDiarioId = {0};" +
+                "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES ({0}, 1, 300, 0), ({0}, 1, 0, 300);", libroDiarioId));
+        }
+
+        /// <summary>
         /// Shares the indirect costs of the journal voucher 001001-numero found on the cost screen
         /// among the two orders given, and saves the shares.
         /// </summary>
@@ -334,11 +398,8 @@ namespace Ixmezo.Tests
             Ordenes();
             Escalar("REPLACE INTO OrdenProduccion (OrdenProduccionId, TipoOrdenProduccionId, PuntoEmisionId, EstadoDocumentoId, TerceroId, ProductoId, BodegaId, FechaEmision, Serie, Numero, Lote, Cantidad) VALUES " +
                 "(1720, 1702, 1, 1, 1, 1710, 1, CURDATE(), '001-001', 1720, 'L1720', 200), (1721, 1702, 1, 1, 1, 1710, 1, CURDATE(), '001-001', 1721, 'L1721', 100);" +
-                "DELETE FROM DetalleCostoIndirectoOrdenProduccion WHERE OrdenProduccionId IN (1720, 1721);" +
-                "REPLACE INTO LibroDiario (LibroDiarioId, TipoComprobanteDiarioId, PuntoEmisionId, EstadoDocumentoId, FechaEmision, Serie, Numero, NumeroTipoComprobante, Monto) VALUES " +
-                "(1703, 1, 1, 1, CURDATE(), '001001', 1703, 1703, 300);" +
-                "DELETE FROM DetalleLibroDiario WHERE LibroDiarioId = 1703;" +
-                "INSERT INTO DetalleLibroDiario (LibroDiarioId, CuentaContableId, Debe, Haber) VALUES (1703, 1, 300, 0), (1703, 1, 0, 300);");
+                "DELETE FROM DetalleCostoIndirectoOrdenProduccion WHERE OrdenProduccionId IN (1720, 1721);");
+            Comprobante(1703);
             using (var lote = Abrir(() => new frmEdicionFormulaOrdenProduccionLote()))
             {
                 lote.txtFechaDesde.Text = lote.txtFechaHasta.Text = System.DateTime.Today.ToShortDateString();

@@ -153,24 +153,25 @@ namespace Ixmezo.Negocio.Produccion
             {
                 foreach (Ixmezo.Clases.ComprobantesOrdenesProduccion comprobante in ordenes.FindAll(o => o.Seleccionado))
                 {
-                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(comprobante.OrdenProduccionId);
-                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(formula.FormulaOrdenProduccionId, comprobante.OrdenProduccionId);
                     OrdenProduccion orden = new OrdenProduccion(comprobante.OrdenProduccionId);
                     decimal batches = formula.Cantidad > 0 ? orden.Cantidad / formula.Cantidad : 1;
+                    Ixmezo.Negocio.Inventario.OtroEgreso egreso = Entorno.Variables.ProcesarInventarioAutomaticamente
+                        ? EgresoFormula(orden, formula, batches, orden.BodegaId, Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso, orden.FechaEmision)
+                        : null;
+                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().EliminarPorOrdenProduccion(comprobante.OrdenProduccionId);
+                    Ixmezo.Datos.Produccion.FormulaOrdenProduccionPorOrdenProduccion.Get().Agregar(formula.FormulaOrdenProduccionId, comprobante.OrdenProduccionId);
                     // The formula's quantity per batch and the batches the order takes, as the
                     // order's own screen stores them.
                     orden.CantidadFormula = formula.Factor > 0 ? Math.Round(formula.Cantidad / formula.Factor, 2, MidpointRounding.AwayFromZero) : formula.Cantidad;
                     orden.BatchesFormula = formula.Factor > 0 ? batches * formula.Factor : batches;
                     Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarFormula(orden.OrdenProduccionId, orden.CantidadFormula, orden.BatchesFormula);
-                    if (Entorno.Variables.ProcesarInventarioAutomaticamente)
-                    {
-                        ConsumirFormula(orden, EgresoFormula(orden, formula, batches, orden.BodegaId,
-                            Entorno.Variables.Parametros.Motivo_Movimiento_Inventario_Producto_Proceso, orden.FechaEmision));
-                    }
+                    if (egreso != null)
+                        ConsumirFormula(orden, egreso);
                 }
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -179,8 +180,9 @@ namespace Ixmezo.Negocio.Produccion
         /// Saves the order typed on its screen: a new one takes the next number of its emission
         /// point and, unless typed, the next lot of its type; its formula is tied to it and, with
         /// inventory processed and its raw material to be modified, the formula's lines by the
-        /// batches chosen leave the raw-material warehouse in an issue tied to the order. The order
-        /// and its issue are written together: an issue refused (for lack of stock) leaves no order.
+        /// batches chosen leave the raw-material warehouse in an issue tied to the order. The order,
+        /// its quantity per batch and its issue are written together: an issue refused (for lack of
+        /// stock) leaves no order, and a changed one keeps its earlier issue.
         /// </summary>
         public int Guardar(Sistema.Modo modo, OrdenProduccion orden)
         {
@@ -197,6 +199,8 @@ namespace Ixmezo.Negocio.Produccion
                         orden.FechaMateriaPrima == default(System.DateTime) ? orden.FechaEmision : orden.FechaMateriaPrima)
                     : null;
                 bool transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
+                if (orden.Formula)
+                    orden.CantidadFormula = orden.FormulaOrdenProduccion.Factor > 0 ? Math.Round(orden.FormulaOrdenProduccion.Cantidad / orden.FormulaOrdenProduccion.Factor, 2, MidpointRounding.AwayFromZero) : orden.FormulaOrdenProduccion.Cantidad;
                 if (modo == Sistema.Modo.Agregar)
                 {
                     Ixmezo.Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion((int)Entorno.Constantes.DOCUMENTOS.PRODUCCION_ORDEN, orden.PuntoEmisionId);
@@ -208,8 +212,6 @@ namespace Ixmezo.Negocio.Produccion
                         orden.Lote = tipo.Codigo + "-" + tipo.Numero.ToString().PadLeft(5, '0');
                         Ixmezo.Datos.Async.Sistema.TiposOrdenProduccion.Get().ModificarNumeracion(tipo.TipoOrdenProduccionId, tipo.Numero);
                     }
-                    if (orden.Formula)
-                        orden.CantidadFormula = orden.FormulaOrdenProduccion.Factor > 0 ? Math.Round(orden.FormulaOrdenProduccion.Cantidad / orden.FormulaOrdenProduccion.Factor, 2, MidpointRounding.AwayFromZero) : orden.FormulaOrdenProduccion.Cantidad;
                     orden.Fecha = System.DateTime.Now;
                     orden.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
                     orden.OrdenProduccionId = Ixmezo.Datos.Produccion.OrdenesProduccion.Get().Agregar(orden);
@@ -218,6 +220,7 @@ namespace Ixmezo.Negocio.Produccion
                 else
                 {
                     Ixmezo.Datos.Produccion.OrdenesProduccion.Get().Modificar(orden);
+                    Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarFormula(orden.OrdenProduccionId, orden.CantidadFormula, orden.BatchesFormula);
                     if (orden.NumeracionManualLote)
                         Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarNumeracionLote(orden.OrdenProduccionId, orden.Lote);
                     Ixmezo.Datos.Produccion.OrdenesProduccion.Get().ModificarEstado(orden.OrdenProduccionId, (int)Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO);
@@ -235,6 +238,7 @@ namespace Ixmezo.Negocio.Produccion
             }
             catch (Exception ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(ex.Message);
             }
         }
@@ -366,10 +370,12 @@ namespace Ixmezo.Negocio.Produccion
         /// <summary>
         /// Annuls the order's earlier issues of raw material and makes the issue of the formula's
         /// lines, times the batches given, from the warehouse given, checked against its stock
-        /// before the order is written.
+        /// before the order is written. The annulment joins a transaction of the inventory's data
+        /// layer, confirmed once the issue passes; on a refusal the caller rolls it back.
         /// </summary>
         private static Ixmezo.Negocio.Inventario.OtroEgreso EgresoFormula(OrdenProduccion orden, Ixmezo.Entidades.FormulaOrdenProduccion formula, decimal batches, int bodegaId, int motivoMovimientoInventarioId, System.DateTime fecha)
         {
+            bool transaccion = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion();
             foreach (Ixmezo.Entidades.OtrosEgresos anterior in Ixmezo.Datos.Async.Inventario.OtrosEgresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(orden.OrdenProduccionId))
                 if (anterior.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                     Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Anular(anterior.OtrosEgresosId, "Cambio de fórmula de la orden de producción " + orden.Serie + "-" + orden.Numero);
@@ -396,6 +402,7 @@ namespace Ixmezo.Negocio.Produccion
             egreso.Procesar();
             List<string> errores = egreso.Verificar();
             if (errores.Count > 0) throw new NegocioException(string.Join(Environment.NewLine, errores));
+            Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(transaccion);
             return egreso;
         }
 
