@@ -1,7 +1,8 @@
 namespace Ixmezo.Winforms.Controles
 {
     /// <summary>
-    /// Subclass of the Windows Forms tool strip menu item with no added behaviour.
+    /// Subclass of the Windows Forms tool strip menu item: a command chosen while a grid's cell is
+    /// in edit, as Guardar with the last value still typed, runs once the grid has taken the value.
     /// </summary>
     public class ToolStripMenuItem : System.Windows.Forms.ToolStripMenuItem
     {
@@ -11,5 +12,28 @@ namespace Ixmezo.Winforms.Controles
         {
         }
         #endregion
+
+        /// <summary>
+        /// Ends the edit of each grid of the item's form, as Enter ends it, before the command runs.
+        /// </summary>
+        protected override void OnClick(System.EventArgs e)
+        {
+            System.Windows.Forms.ToolStripItem item = this;
+            while (item.OwnerItem != null)
+                item = item.OwnerItem;
+            if (item.Owner != null && item.Owner.FindForm() != null)
+                TerminarEdicion(item.Owner.FindForm());
+            base.OnClick(e);
+        }
+
+        private static void TerminarEdicion(System.Windows.Forms.Control control)
+        {
+            foreach (System.Windows.Forms.Control hijo in control.Controls)
+            {
+                if (hijo is System.Windows.Forms.DataGridView && ((System.Windows.Forms.DataGridView)hijo).IsCurrentCellInEditMode)
+                    ((System.Windows.Forms.DataGridView)hijo).EndEdit();
+                TerminarEdicion(hijo);
+            }
+        }
     }
 }

@@ -622,6 +622,51 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// The credit note of inventory takes each quantity typed into its lines and ended by Enter,
+        /// a line typed again included, and the last one saved while still in its cell: the goods
+        /// of both lines leave the warehouse by those quantities.
+        /// </summary>
+        [Fact]
+        public void LaNotaDeCreditoDeInventarioTomaLasCantidadesTecleadas()
+        {
+            Compra compra = Factura(Proveedor, Credito, "11351", (Gravado, 4, 2.00M), (Exento, 3, 1.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            decimal gravado = Stock(Gravado), exento = Stock(Exento);
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            List<string> mensajes = null;
+            using (pantalla)
+            {
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    Control<System.Windows.Forms.Control>(pantalla, "txtSerieCompra").Text = guardada.Serie;
+                    VentasTests.Teclear(pantalla, "txtNumeroCompra", guardada.Numero.ToString());
+                    foreach (var (fila, texto) in new[] { (0, "1"), (1, "2"), (0, "3") })
+                        VentasTests.Teclear(pantalla, fila, "grcCantidad", texto);
+                    TeclearSinEnter(pantalla, 1, "grcCantidad", "1");
+                }));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "DEVOLUCION";
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "11352";
+                Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+                SinContabilizar(15, () => mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { }));
+            }
+            Assert.Equal(new[] { "¿Está seguro que SI desea egresar los productos?", "¿Desea guardar esta nota de crédito?" }, mensajes);
+            Assert.Equal(new[] { gravado - 3, exento - 1 }, new[] { Stock(Gravado), Stock(Exento) });
+        }
+
+        /// <summary>
+        /// Types the text into a cell of the screen's line grid and leaves it there, in edit.
+        /// </summary>
+        static void TeclearSinEnter(object pantalla, int fila, string columna, string texto)
+        {
+            var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+            grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
+            Assert.True(grilla.BeginEdit(true));
+            grilla.EditingControl.Text = texto;
+        }
+
+        /// <summary>
         /// The unit-price correction (menu "Modificar Precio Unitario de Compras") lists the invoices
         /// of an emission point and day; the ticked one takes the price typed on its lines, its totals
         /// and the cost its goods entered stock with, its payable the new total less what was paid, and
@@ -988,8 +1033,9 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// Enters on a screen of purchases of cost or expense the supplier's invoice 001001-numero of
-        /// 10.00 taxed, with its account lines (the expense and its VAT), and saves it, closing what
-        /// it prints; returns the messages shown on the way.
+        /// 10.00 taxed, with its account lines (the expense and its VAT) typed into its journal grid,
+        /// the last amount left in its cell, and saves it, closing what it prints; returns the
+        /// messages shown on the way.
         /// </summary>
         static List<string> GuardarGastoEnPantalla(Form pantalla, string numero)
         {
@@ -999,9 +1045,13 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
             Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = numero;
             Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
-            List<Ixmezo.Clases.DetalleLibroDiarioEdicion> lineas = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario").ComprobanteDiario.Detalle;
-            lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = Inventarios, Debe = 10.00M, Haber = 0.00M });
-            lineas.Add(new Ixmezo.Clases.DetalleLibroDiarioEdicion { Seleccionado = true, CuentaContableId = IvaCompras, Debe = 1.50M, Haber = 0.00M });
+            var diario = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario");
+            Assert.Empty(SistemaSeguridadTests.Responder(() =>
+            {
+                foreach (var (fila, columna, texto) in new[] { (0, "grcCodigo", "101"), (0, "grcDebe", "10"), (1, "grcCodigo", "103") })
+                    VentasTests.Teclear(diario, fila, columna, texto);
+                TeclearSinEnter(diario, 1, "grcDebe", "1.50");
+            }));
             return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (Form impresion) => { });
         }
 

@@ -1390,7 +1390,7 @@ namespace Ixmezo.Winforms.Inventario
             this.mnuAgregarTercero = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAgregarTransportista = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAceptar = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuGuardar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.chkActivaPesoCargado = new Ixmezo.Winforms.Controles.CheckBox();
             this.txtHoraEntrada = new Ixmezo.Winforms.Controles.TextBox();
             this.txtHoraSalida = new Ixmezo.Winforms.Controles.TextBox();
