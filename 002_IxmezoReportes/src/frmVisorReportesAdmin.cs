@@ -206,6 +206,7 @@ namespace Ixmezo.Reportes
             this.TabText = "Reportes";
             this.Text = "-";
             this.Load += new System.EventHandler(this.ciq_reportmanager_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmVisorReportesAdmin_FormClosed);
             this.splitContainer.Panel2.ResumeLayout(false);
             this.splitContainer.Panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();
@@ -220,6 +221,10 @@ namespace Ixmezo.Reportes
 
         private System.ComponentModel.IContainer components = null;
         private int ModuloId = 0;
+        /// <summary>
+        /// The session's database as the window opened; the window runs on the system database and gives this back as it closes.
+        /// </summary>
+        private readonly string BaseDatosSesion = Entorno.Variables.BaseDatos;
         private int _Top = 0;
         private int _IniTop = 0;
         private int _Left = 0;
@@ -692,6 +697,11 @@ namespace Ixmezo.Reportes
         private void ciq_reportmanager_Load(object sender, EventArgs e)
         {
 
+        }
+
+        private void frmVisorReportesAdmin_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Entorno.Variables.BaseDatos = BaseDatosSesion;
         }
 
         private void btnGenerar_Click(object sender, EventArgs e)

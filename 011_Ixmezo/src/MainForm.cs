@@ -495,6 +495,9 @@ namespace Ixmezo
 		{
             try
             {
+                // The tray icon goes with its window; left to its finalizer, it would close its balloon once the
+                // display is gone and end the program with an error.
+                notifyIcon.Dispose();
                 // Closing this window ends the whole application. That includes any second
                 // MainForm opened by menuItemNewWindow_Click and any form opened from
                 // mnuEmpresas_Click.

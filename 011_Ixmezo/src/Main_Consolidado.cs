@@ -445,6 +445,9 @@ namespace Ixmezo
         {
             try
             {
+                // The tray icon goes with its window; left to its finalizer, it would close its balloon once the
+                // display is gone and end the program with an error.
+                notifyIcon.Dispose();
                 // Ends the message loop for the whole process, so forms hidden by company
                 // switching do not keep it alive.
                 Application.Exit();

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -119,11 +120,11 @@ namespace Ixmezo.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "Empresa");
         }
 
-        /// <summary>A double click on the option of the menu whose MenuId is given.</summary>
+        /// <summary>A double click on the option of the menu whose MenuId (or path of names) is given.</summary>
         static void AbrirOpcion(MainForm main, string menuId)
         {
             TreeNode opcion = Menu(main).Nodes.Cast<TreeNode>().SelectMany(m => m.Nodes.Cast<TreeNode>()).SelectMany(g => g.Nodes.Cast<TreeNode>())
-                .Single(n => n.Tag.ToString() == menuId);
+                .Single(n => n.Tag.ToString() == menuId || n.FullPath == menuId);
             typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(opcion.TreeView, new object[] { new TreeNodeMouseClickEventArgs(opcion, MouseButtons.Left, 2, 0, 0) });
         }
@@ -134,6 +135,24 @@ namespace Ixmezo.Tests
         {
             AbrirOpcion(Entrar(), "9021");
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().FullName == "Ixmezo.Winforms.Sistema.frmMaestroEstablecimiento");
+        }
+
+        /// <summary>
+        /// The system reports run on the system database and, once closed, leave the session on its
+        /// company's: the module's reports open from the menu after them.
+        /// </summary>
+        [Fact]
+        public void LosReportesDelModuloSeAbrenTrasLosDelSistema()
+        {
+            MainForm main = Entrar();
+            AbrirOpcion(main, @"PANEL CONTROL\REPORTES\REPORTES DEL SISTEMA");
+            Form sistema = Application.OpenForms.Cast<Form>().Single(f => f is Ixmezo.Reportes.frmVisorReportesAdmin);
+            Control<ComboBox>(sistema, "cboReportes").SelectedIndex = 0;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(sistema, "btnGenerar").PerformClick()));
+            // Archivo ▸ Cerrar ventana.
+            ((ToolStripItem)Campo(main, "menuItemClose")).PerformClick();
+            Assert.Empty(SistemaSeguridadTests.Responder(() => AbrirOpcion(main, @"CUENTAS COBRAR\REPORTES\REPORTES")));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "(R) CUENTAS COBRAR");
         }
 
         /// <summary>
@@ -214,6 +233,64 @@ namespace Ixmezo.Tests
             Assert.True(main.Visible);
             using (var conexion = BaseDatosTests.Abrir(Empresa))
                 Assert.NotEqual("C", new MySql.Data.MySqlClient.MySqlCommand("SELECT Estado FROM Sesion WHERE SesionId = " + Variables.Sesion.SesionId, conexion).ExecuteScalar());
+        }
+
+        /// <summary>
+        /// Once the minute's update check has found a newer version at the update source (the
+        /// stand-in of stubs/) and made its notice, Exit answered Yes ends the program, started as a
+        /// process and driven on the display as a user does, with exit code 0.
+        /// </summary>
+        [Fact]
+        public void SalirTrasUnAvisoDeActualizacionTerminaSinError()
+        {
+            string fuente = Path.Combine(Path.GetTempPath(), "t_aviso_" + Guid.NewGuid());
+            Directory.CreateDirectory(fuente);
+            File.WriteAllText(Path.Combine(fuente, "version.txt"), "9.0.0.0");
+            Process programa = null;
+            try
+            {
+                using (var servidor = new ServidorActualizacion.ServidorActualizacion(fuente, ServidorLocal.PuertoLibre()))
+                {
+                    new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
+                    var conexion = new Configuracion.Xml("Torrono.xml");
+                    foreach (var (clave, valor) in new[] { ("ServidorBaseDatos", "localhost"), ("PuertoServidorBaseDatos", "3306"), ("Usuario", "admin"), ("BaseDatosSistema", Sistema) })
+                        conexion.SetValue("Conexion", clave, valor);
+                    programa = Process.Start(new ProcessStartInfo("mono", "Ixmezo.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardError = true });
+                    var error = programa.StandardError.ReadToEndAsync();
+                    // Login: the password and Enter; Empresa: Ingresar.
+                    Xdotool("search --sync --onlyvisible --name ^&Conectar$");
+                    string[] ventanas = Xdotool("search --onlyvisible --maxdepth 1 --name .");
+                    Xdotool("sleep 1 type admin");
+                    Xdotool("key Return");
+                    Xdotool("search --sync --onlyvisible --name ^&Ingresar$ mousemove --window %1 10 10 click 1");
+                    // The notice of the check, a minute after the main window opened, names the version found.
+                    string[] aviso = Xdotool("search --sync --name ^.9.0.0.0]");
+                    // Archivo ▸ Salir in the main window, the other window shown since Login, and the question answered Yes.
+                    string principal = Xdotool("search --onlyvisible --maxdepth 1 --name .").Except(ventanas).Except(aviso).Single();
+                    Xdotool("mousemove --window " + principal + " 47 15 click 1 sleep 1 mousemove --window " + principal + " 66 191 click 1");
+                    Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
+                    Assert.True(programa.WaitForExit(60000));
+                    Assert.True(programa.ExitCode == 0, error.Result);
+                }
+            }
+            finally
+            {
+                if (programa != null && !programa.HasExited) { programa.Kill(); programa.WaitForExit(); }
+                Directory.Delete(fuente, true);
+            }
+        }
+
+        /// <summary>Runs xdotool on the display of the tests, for at most two minutes; gives the lines it wrote.</summary>
+        static string[] Xdotool(string argumentos)
+        {
+            using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                var salida = xdotool.StandardOutput.ReadToEndAsync();
+                bool termino = xdotool.WaitForExit(120000);
+                if (!termino) xdotool.Kill();
+                Assert.True(termino && xdotool.ExitCode == 0, "xdotool " + argumentos);
+                return salida.Result.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            }
         }
 
         /// <summary>The admin login on this machine takes the admin mode, which opens the consolidated main window.</summary>
