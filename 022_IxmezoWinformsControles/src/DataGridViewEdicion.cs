@@ -71,6 +71,17 @@ namespace Ixmezo.Winforms.Controles
             Validacion.Validar(e, base.OnCellValidating);
         }
 
+        /// <summary>
+        /// A click gives the grid the focus, as a grid takes it, so the keys typed next start an
+        /// edit even where a closed message box left the focus with no control.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus)
+                Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Validacion.Mover(this, columnIndex, rowIndex, this.OnCellEndEdit);

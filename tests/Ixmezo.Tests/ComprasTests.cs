@@ -723,6 +723,73 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// On a purchase dated before today the credit note of inventory asks which date to take; with
+        /// its real message boxes answered by Enter, a click on a quantity of the lines and the digits
+        /// typed there with Enter change that quantity.
+        /// </summary>
+        [Fact]
+        public void LaNotaDeCreditoDeInventarioTomaLaCantidadTecleadaTrasLaPreguntaDeLaFecha()
+        {
+            Compra compra = Factura(Proveedor, Credito, "11361", (Gravado, 4, 2.00M));
+            compra.AsignarMontoEfectivo(0.00M);
+            Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Compras.Get().Guardar(Modo.Agregar, compra)).Single();
+            Ejecutar("UPDATE Compra SET FechaEmision = DATE_SUB(FechaEmision, INTERVAL 1 DAY) WHERE CompraId = " + guardada.CompraId);
+            Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionNotaCreditoCompraInventario(Modo.Agregar); pantalla.Show(); }));
+            var respondidas = new HashSet<Form>();
+            Func<bool> sinMensajes = () => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm");
+            var reloj = new Timer { Interval = 200 };
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form mensaje in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    if (respondidas.Add(mensaje)) InicioTests.Xdotool("key Return");
+            };
+            using (pantalla)
+            {
+                var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+                Control<System.Windows.Forms.Control>(pantalla, "txtSerieCompra").Text = guardada.Serie;
+                reloj.Start();
+                try
+                {
+                    Clic(Control<System.Windows.Forms.Control>(pantalla, "txtNumeroCompra"), new System.Drawing.Point(10, 10), guardada.Numero.ToString());
+                    InicioTests.Xdotool("key Return");
+                    Esperar(() => respondidas.Count == 2 && sinMensajes() && grilla.RowCount > 0);
+                    Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcCantidad"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "1");
+                }
+                finally { reloj.Stop(); }
+                Assert.Equal(2, respondidas.Count);
+                Assert.Equal("1", grilla.EditingControl?.Text);
+                // Enter as the message loop hands it to the cell, which DoEvents does not.
+                Message enter = Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                grilla.EditingControl.PreProcessMessage(ref enter);
+                Assert.Equal(1M, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
+            }
+        }
+
+        /// <summary>
+        /// Clicks at the point of the control with xdotool and, once the control has the focus, types
+        /// the text, and lets the screen take it.
+        /// </summary>
+        static void Clic(System.Windows.Forms.Control control, System.Drawing.Point punto, string texto)
+        {
+            System.Drawing.Point pantalla = control.PointToScreen(punto);
+            InicioTests.Xdotool("mousemove " + pantalla.X + " " + pantalla.Y + " click 1");
+            Esperar(() => control.ContainsFocus);
+            InicioTests.Xdotool("type " + texto);
+            Esperar(() => ((control as DataGridView)?.EditingControl ?? control).Text.Contains(texto));
+        }
+
+        /// <summary>
+        /// Lets the screen take its events until the condition holds, for at most twenty seconds.
+        /// </summary>
+        static void Esperar(Func<bool> condicion)
+        {
+            for (Stopwatch reloj = Stopwatch.StartNew(); !condicion() && reloj.ElapsedMilliseconds < 20000; System.Threading.Thread.Sleep(50))
+                Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// Types the text into a cell of the screen's line grid and leaves it there, in edit.
         /// </summary>
         static void TeclearSinEnter(object pantalla, int fila, string columna, string texto)

@@ -320,7 +320,7 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>Runs xdotool on the display of the tests, for at most two minutes; gives the lines it wrote.</summary>
-        static string[] Xdotool(string argumentos)
+        internal static string[] Xdotool(string argumentos)
         {
             using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
             {
