@@ -148,6 +148,17 @@ namespace Ixmezo.Winforms.Controles
             Validacion.Validar(e, base.OnCellValidating);
         }
 
+        /// <summary>
+        /// A click gives the grid the focus, as DataGridViewEdicion takes it, so the keys typed
+        /// next start an edit even where a closed dialog left the focus with no control.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus)
+                Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             Validacion.Mover(this, columnIndex, rowIndex, this.OnCellEndEdit);

@@ -28,19 +28,29 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen; each message box it raises meanwhile gets the answer given
-        /// and its text is returned.
+        /// Runs an action of a screen; each message box it raises meanwhile gets the answer given,
+        /// or with DialogResult.None Enter on the keyboard as the user answers it, and its text is
+        /// returned; each window named ("type:keys") gets its keys, typed once with xdotool when it
+        /// shows.
         /// </summary>
-        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.Yes)
+        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.Yes, params string[] ventanas)
         {
             var mensajes = new List<string>();
+            var vistas = new HashSet<Form>();
             var reloj = new System.Windows.Forms.Timer { Interval = 100 };
             reloj.Tick += (s, e) =>
             {
-                foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(v => v.Visible).ToList())
                 {
-                    mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
-                    ventana.DialogResult = respuesta;
+                    string nombre = ventana.GetType().Name;
+                    string teclas = nombre == "MessageBoxForm" ? "key Return" : ventanas.Select(v => v.Split(':')).Where(v => v[0] == nombre).Select(v => v[1]).SingleOrDefault();
+                    if (teclas == null || !vistas.Add(ventana)) continue;
+                    if (nombre == "MessageBoxForm")
+                        mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
+                    if (nombre == "MessageBoxForm" && respuesta != DialogResult.None)
+                        ventana.DialogResult = respuesta;
+                    else
+                        InicioTests.Xdotool(teclas);
                 }
             };
             reloj.Start();
@@ -405,6 +415,79 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Contains("satisfactoriamente", string.Join("|", Pulsar(mayorizar, "btnGuardar")));
             }
             Assert.Equal(caja + 30.00M, Cuenta(Caja).Balance);
+        }
+
+        /// <summary>
+        /// A journal voucher refused as unbalanced, its box closed with Enter: one click on the
+        /// empty Haber cell of its second line takes the amount typed there, and it is saved with it.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioRechazadoTomaElHaberTecleadoConUnClic()
+        {
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                DataGridView grilla = Campo<DataGridView>(diario, "grdDetalle");
+                Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
+                // The list of accounts that opened stands above the lines, where the user sees it.
+                Assert.True(diario.Controls.GetChildIndex(Campo<Control>(diario, "pnlCuentas")) < diario.Controls.GetChildIndex(grilla));
+                Assert.Empty(Teclear(grilla, 0, "grcDebe", "45.25"));
+                Elegir(diario, Teclear(grilla, 1, "grcNombre", "CA"), "CAPITAL");
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO DE UN CLIC";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-UN-CLIC";
+                Assert.Contains("deben ser iguales", string.Join("|", Mensajes(() => Campo<ToolStripMenuItem>(diario, "mnuGuardar").PerformClick(), DialogResult.None)));
+
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcHaber"].Index, 1, false).Location + new System.Drawing.Size(10, 10), "45.25");
+                Assert.Empty(Mensajes(() => Intro(grilla)));
+                Assert.Equal(new[] { "¿Desea guardar este comprobante?" }, Guardar(diario, "mnuGuardar"));
+            }
+            Assert.Equal(45.25M, Convert.ToDecimal(Valor("SELECT d.Haber FROM DetalleLibroDiario d JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.Referencia = 'REF-UN-CLIC' AND d.CuentaContableId = " + Capital)));
+        }
+
+        /// <summary>
+        /// A cash disbursement whose payment was entered through its windows with the keyboard: one
+        /// click on the Debe of its journal line takes the amount typed there, and it is saved with
+        /// that line.
+        /// </summary>
+        [Fact]
+        public void ElEgresoTomaElDebeTecleadoConUnClicTrasElPago()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (9, '009', '0917000009001', 'PROVEEDOR DE UN CLIC', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (9, 9, 21);");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                ComprasTests.Clic(Campo<Control>(egreso, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0917000009001");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => cancelacion.Detalle[0].CuentaContableId == Proveedores); }, DialogResult.None));
+                ComprasTests.Clic(Campo<Control>(egreso, "txtConcepto"), new System.Drawing.Point(10, 10), "PAGO-UN-CLIC");
+                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
+                Control agregarPago = Campo<Control>(egreso, "btnAgregarPago");
+                System.Drawing.Point boton = agregarPago.PointToScreen(new System.Drawing.Point(10, 10));
+                Assert.Empty(Mensajes(() =>
+                {
+                    InicioTests.Xdotool("mousemove " + boton.X + " " + boton.Y + " click 1");
+                    ComprasTests.Esperar(() => comprobante.DetallePago.Count == 1 && !Application.OpenForms.Cast<Form>().Any(v => v.Visible && v.Modal));
+                }, DialogResult.None, "frmConsultaMetodosPago:key Return", "frmEdicionPagoEfectivo:key Tab Tab 2 0 0 Return"));
+                Assert.Equal(200.00M, comprobante.DetallePago.Single().Monto);
+
+                DataGridView grilla = Campo<DataGridView>(Campo<Control>(egreso, "grdDetalleCancelacion"), "grdDetalle");
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcDebe"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "200");
+                Assert.Empty(Mensajes(() => Intro(grilla)));
+                Assert.Empty(Guardar(egreso, "mnuGuardar"));
+            }
+            Assert.Equal(200.00M, Convert.ToDecimal(Valor(@"SELECT d.Debe FROM LibroCaja c JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId
+  JOIN DetalleLibroDiario d ON d.LibroDiarioId = x.LibroDiarioId WHERE c.Concepto = 'PAGO-UN-CLIC' AND d.CuentaContableId = " + Proveedores)));
+        }
+
+        /// <summary>
+        /// Enter on the cell in edit, as the message loop hands it to the cell, which DoEvents does
+        /// not.
+        /// </summary>
+        static void Intro(DataGridView grilla)
+        {
+            Message enter = Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            grilla.EditingControl.PreProcessMessage(ref enter);
         }
 
         /// <summary>

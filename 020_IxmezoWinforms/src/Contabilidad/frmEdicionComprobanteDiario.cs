@@ -1218,8 +1218,8 @@ namespace Ixmezo.Winforms.Contabilidad
             this.Controls.Add(this.label4);
             this.Controls.Add(this.txtReferencia);
             this.Controls.Add(this.grpDocumentoRelacionado);
-            this.Controls.Add(this.grdDetalle);
             this.Controls.Add(this.pnlCuentas);
+            this.Controls.Add(this.grdDetalle);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.txtNotas);
             this.Controls.Add(this.panel1);
