@@ -429,8 +429,9 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
 
         /// <summary>
         /// A cash disbursement from its menu option pays both payables of its supplier when its
-        /// payment is entered before they are ticked: the one ticked takes its balance, and "Marcar
-        /// todos" shares the rest out to the other.
+        /// payment is entered before they are ticked: the one ticked takes its balance, "Marcar
+        /// todos" shares the payment out in their order, and the payment raised in its window is
+        /// shared out again.
         /// </summary>
         [Fact]
         public void ElEgresoPagaLasCuentasQueSeMarcanDespuesDelPago()
@@ -446,7 +447,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Campo<Control>(egreso, "txtIdentificacion").Text = "0917000007001";
                 Assert.Empty(Tecla(Campo<Control>(egreso, "txtIdentificacion"), Keys.Enter));
                 ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
-                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 100.00M, "PAGO DE DOS FACTURAS", "");
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 60.00M, "PAGO DE DOS FACTURAS", "");
                 Campo<TabControl>(egreso, "tabControlCuentas").SelectedTab = Campo<TabPage>(egreso, "tabFacturasDebitos");
                 DataGridView debitos = Campo<DataGridView>(egreso, "grdDetalleDebitos");
                 int fila = comprobante.Debitos.FindIndex(d => d.CuentaPorPagarId == 72);
@@ -455,6 +456,12 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                     .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, fila) })));
                 Assert.Equal(new[] { 60.00M, 0.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
                 Assert.Empty(Pulsar(egreso, "btnMarcarTodos"));
+                Assert.Equal(new[] { 20.00M, 40.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Campo<ToolStripMenuItem>(egreso, "modificarToolStripMenuItem").PerformClick(), (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
+                {
+                    Campo<Control>(efectivo, "txtMonto").Text = "100";
+                    Campo<Button>(efectivo, "btnAceptar").PerformClick();
+                }));
                 ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
                 cancelacion.AsignarMonto(0, 100.00M, 0.00M);
                 cancelacion.Detalle[0].Seleccionado = true;
@@ -462,6 +469,62 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Empty(Guardar(egreso, "mnuGuardar"));
             }
             Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorPagar WHERE TerceroId = 7")));
+        }
+
+        /// <summary>
+        /// A cash receipt from its menu option pays both invoices of its customer ticked before its
+        /// payment: each cash payment added, removed or changed in its window is shared out again
+        /// among the invoices ticked, and the receipt saved leaves them paid.
+        /// </summary>
+        [Fact]
+        public void ElIngresoPagaLasFacturasMarcadasAntesDelPago()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Cliente) VALUES (8, '008', '0917000008001', 'CLIENTE DE DOS FACTURAS', 'S');
+REPLACE INTO TerceroCliente (TerceroClienteId, TerceroId, CuentaContableId) VALUES (8, 8, 41);
+REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Recaudador) VALUES (9, '009', '0917000009001', 'RECAUDADOR', 'S');
+REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES (9, 9, '001');
+REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
+  (81, 1, 16, 8, 1, '001001', 81, CURDATE(), CURDATE(), 'PRIMERA', 40, 40, 40), (82, 1, 16, 8, 1, '001001', 82, CURDATE(), CURDATE(), 'SEGUNDA', 60, 60, 60);");
+            using (Form ingreso = Opcion(14201, Modo.Agregar, true))
+            {
+                ingreso.Show();
+                Campo<Control>(ingreso, "txtIdentificacion").Text = "0917000008001";
+                Assert.Empty(Tecla(Campo<Control>(ingreso, "txtIdentificacion"), Keys.Enter));
+                Campo<TabControl>(ingreso, "tabControlDetalle").SelectedTab = Campo<TabPage>(ingreso, "tabFacturasDebitos");
+                DataGridView debitos = Campo<DataGridView>(ingreso, "grdDetalleDebitos");
+                debitos.CurrentCell = debitos.Rows[0].Cells["grcSeleccionado"];
+                Assert.Empty(Mensajes(() => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, 0) })));
+                Assert.Empty(Pulsar(ingreso, "btnMarcarTodos"));
+                DataGridView pagos = Campo<DataGridView>(ingreso, "grdDetallePago");
+                Func<string, Action, List<string>> pagar = (monto, accion) => SistemaSeguridadTests.Responder(accion,
+                    (Ixmezo.Winforms.Contabilidad.frmConsultaMetodosPago metodos) =>
+                    {
+                        DataGridView lista = Campo<DataGridView>(metodos, "grdDetalle");
+                        lista.CurrentCell = lista.Rows[Campo<List<Ixmezo.Entidades.MetodoPago>>(metodos, "_MetodosPago").FindIndex(m => m.MetodoPagoId == 1)].Cells[0];
+                        Campo<Button>(metodos, "btnAceptar").PerformClick();
+                    },
+                    (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
+                    {
+                        Campo<Control>(efectivo, "txtMonto").Text = monto;
+                        Campo<Button>(efectivo, "btnAceptar").PerformClick();
+                    });
+                Func<decimal[]> pagados = () => debitos.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToDecimal(f.Cells["grcPago"].Value)).ToArray();
+                Assert.Empty(pagar("30", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
+                Assert.Equal(new[] { 30.00M, 0.00M }, pagados());
+                Assert.Empty(pagar("70", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
+                Assert.Equal(new[] { 40.00M, 60.00M }, pagados());
+                pagos.CurrentCell = pagos.Rows[1].Cells[0];
+                Assert.Empty(Mensajes(() => Campo<ToolStripMenuItem>(ingreso, "mnuEliminar").PerformClick()));
+                Assert.Equal(new[] { 30.00M, 0.00M }, pagados());
+                pagos.CurrentCell = pagos.Rows[0].Cells[0];
+                Assert.Empty(pagar("100", () => Campo<ToolStripMenuItem>(ingreso, "mnuModficar").PerformClick()));
+                Assert.Equal(new[] { 40.00M, 60.00M }, pagados());
+                Assert.Empty(Teclear(Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").grdDetalle, 0, "grcHaber", "100"));
+                Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DE DOS FACTURAS";
+                Assert.Empty(Guardar(ingreso, "tsiGuardar"));
+            }
+            Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorCobrar WHERE TerceroId = 8")));
         }
 
         /// <summary>

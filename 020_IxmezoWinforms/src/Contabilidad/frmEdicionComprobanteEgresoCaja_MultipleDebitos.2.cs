@@ -362,6 +362,7 @@ namespace Ixmezo.Winforms.Contabilidad
             try
             {
                 _Egreso.AsignarMontoPago(grdDetallePago.CurrentRow.Index, monto);
+                _Egreso.CalcularPagosDebitos();
                 MostrarTotalDebitosSeleccionados();
             }
             catch (Exception e)

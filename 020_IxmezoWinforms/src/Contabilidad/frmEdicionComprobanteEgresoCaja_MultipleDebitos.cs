@@ -309,6 +309,10 @@ namespace Ixmezo.Winforms.Contabilidad
                     case 3:
                         break;
                 }
+
+                // The changed payment is shared out again among the debits ticked.
+                _Egreso.CalcularPagosDebitos();
+                this.MostrarTotales();
             }
             catch (Exception ex)
             {
@@ -645,6 +649,7 @@ namespace Ixmezo.Winforms.Contabilidad
                         grdDetallePago.Focus();
                     }
                     //mostrar totales
+                    _Egreso.CalcularPagosDebitos();
                     this.MostrarTotales();
                 }
             }

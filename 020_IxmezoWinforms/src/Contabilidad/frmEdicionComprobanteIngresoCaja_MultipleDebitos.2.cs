@@ -415,6 +415,7 @@ namespace Ixmezo.Winforms.Contabilidad
                         ((System.Windows.Forms.DataGridView)this.grdDetallePago).CurrentCell = ((System.Windows.Forms.DataGridView)this.grdDetallePago).Rows[this._Ingreso.DetallePago.Count - 1].Cells["grcMontoPago"];
                         ((System.Windows.Forms.DataGridView)this.grdDetallePago).Focus();
                     }
+                    this._Ingreso.CalcularPagosDebitos();
                     this.MostrarTotales();
                 }
             }
@@ -468,6 +469,7 @@ namespace Ixmezo.Winforms.Contabilidad
             try
             {
                 this._Ingreso.AsignarMontoPago(((System.Windows.Forms.DataGridView)this.grdDetallePago).CurrentRow.Index, monto);
+                this._Ingreso.CalcularPagosDebitos();
                 this.MostrarTotalDebitosSeleccionados();
             }
             catch (Exception exception)

@@ -528,7 +528,9 @@ namespace Ixmezo.Winforms.Contabilidad
                 ConfigurarMetodoPago(Convert.ToInt32(Metodo.ValReturn));
             }
 
-            // Totals are refreshed even when the dialog is cancelled.
+            // The payments are shared out again among the debits ticked, and the totals are
+            // refreshed, even when the dialog is cancelled.
+            _Ingreso.CalcularPagosDebitos();
             MostrarTotales();
         }
 
@@ -706,6 +708,10 @@ namespace Ixmezo.Winforms.Contabilidad
                     default:
                         break;
                 }
+
+                // The changed payment is shared out again among the debits ticked.
+                _Ingreso.CalcularPagosDebitos();
+                MostrarTotales();
             }
             catch (Exception ex)
             {
