@@ -1551,7 +1551,7 @@ namespace Ixmezo
                 Busy = true;
                 // If the domain cannot be reached, the attempt is only logged. Nothing is shown to
                 // the user and the next timer tick tries again.
-                if (Dominio.Conectar("http://www.erp-updates.example"))
+                if (Dominio.Conectar(Ixmezo.Actualizacion.Actualizacion.UpdateURL))
                 {
                     Ixmezo.Actualizacion.Actualizacion actualizacion = new Ixmezo.Actualizacion.Actualizacion();
                     if (actualizacion.ConsultarNuevaVersion(Variables.Empresa.Identificacion, 
