@@ -91,6 +91,17 @@ namespace Ixmezo.Winforms.Controles
             }
         }
 
+        /// <summary>
+        /// A click gives the grid the focus, as DataGridViewEdicion takes it, so the keys typed
+        /// next start an edit even where a closed dialog left the focus with no control.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!ContainsFocus)
+                Focus();
+            base.OnMouseDown(e);
+        }
+
         private void MySelectionChanged(object sender, EventArgs e)
         {
             // A single-row grid never updates the saved position.

@@ -484,7 +484,7 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
         /// Enter on the cell in edit, as the message loop hands it to the cell, which DoEvents does
         /// not.
         /// </summary>
-        static void Intro(DataGridView grilla)
+        internal static void Intro(DataGridView grilla)
         {
             Message enter = Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
             grilla.EditingControl.PreProcessMessage(ref enter);

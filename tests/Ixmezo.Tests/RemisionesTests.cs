@@ -594,6 +594,37 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the guide screen a product chosen in the look-up that the + button opens comes in with
+        /// 1.00: one click on its quantity takes the number typed there.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGuiaTomaLaCantidadTecleadaConUnClicTrasLaConsultaDeProductos()
+        {
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemision(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                System.Drawing.Point boton = Control<System.Windows.Forms.Button>(pantalla, "btnAgregarProducto").PointToScreen(new System.Drawing.Point(10, 10));
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    InicioTests.Xdotool("mousemove " + boton.X + " " + boton.Y + " click 1");
+                    ComprasTests.Esperar(() => grilla.RowCount == 1 && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(v => v.Modal));
+                }, (Ixmezo.Negocio.Winforms.frmConsultaProducto consulta) =>
+                {
+                    Control<System.Windows.Forms.RadioButton>(consulta, "rbtCodigo").Checked = true;
+                    Control<System.Windows.Forms.Control>(consulta, "txtCadena").Text = "P600";
+                    Control<System.Windows.Forms.Button>(consulta, "btnBuscar").PerformClick();
+                    Control<System.Windows.Forms.Button>(consulta, "btnAceptar").PerformClick();
+                }));
+
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["CantidadADespachar"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "7");
+                Assert.Equal("7", grilla.EditingControl?.Text);
+                ContabilidadTests.Intro(grilla);
+                Assert.Equal(7M, Convert.ToDecimal(grilla.Rows[0].Cells["CantidadADespachar"].Value));
+            }
+        }
+
+        /// <summary>
         /// The export guide screen fills, from the export data of the sale found by its number, the
         /// port of shipment, the country of destination, the vessel, the lot and the warehouse, and
         /// saves the export guide with the sale's two lines.
