@@ -128,6 +128,8 @@ namespace WinFormsUI.Docking
         /// <summary>
         /// As MDI merging does: the active document's menu is folded into the main menu of the panel's
         /// form, and the one merged before is given back; not while that form is set up or closed.
+        /// Only the active document's menu takes shortcut keys: Mono hands a key to the first enabled
+        /// item that holds it in any menu of the window, so the other documents' menus are disabled.
         /// </summary>
         private void FusionarMenu()
         {
@@ -136,10 +138,29 @@ namespace WinFormsUI.Docking
                 return;
             if (_MenuFusionado != null)
                 ToolStripManager.RevertMerge(ventana.MainMenuStrip, _MenuFusionado);
-            Form documento = ActiveDocument as Form;
-            _MenuFusionado = documento == null ? null : documento.MainMenuStrip ?? documento.Controls.OfType<MenuStrip>().FirstOrDefault();
+            Form activo = ActiveDocument as Form;
+            foreach (Form documento in Documents.OfType<Form>())
+                Habilitar(MenuDe(documento), documento == activo);
+            _MenuFusionado = activo == null ? null : MenuDe(activo);
             if (_MenuFusionado != null)
                 ToolStripManager.Merge(_MenuFusionado, ventana.MainMenuStrip);
+        }
+
+        private static MenuStrip MenuDe(Form documento)
+        {
+            return documento.MainMenuStrip ?? documento.Controls.OfType<MenuStrip>().FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Enables or disables a menu with the drop-downs of its items, on which their items' state rests.
+        /// </summary>
+        private static void Habilitar(ToolStrip menu, bool habilitado)
+        {
+            if (menu == null)
+                return;
+            menu.Enabled = habilitado;
+            foreach (ToolStripDropDownItem item in menu.Items.OfType<ToolStripDropDownItem>().Where(i => i.HasDropDownItems))
+                Habilitar(item.DropDown, habilitado);
         }
 
         internal void Agregar(DockContent contenido, DockState estado)

@@ -770,7 +770,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// Clicks at the point of the control with xdotool and, once the control has the focus, types
         /// the text, and lets the screen take it.
         /// </summary>
-        static void Clic(System.Windows.Forms.Control control, System.Drawing.Point punto, string texto)
+        internal static void Clic(System.Windows.Forms.Control control, System.Drawing.Point punto, string texto)
         {
             System.Drawing.Point pantalla = control.PointToScreen(punto);
             InicioTests.Xdotool("mousemove " + pantalla.X + " " + pantalla.Y + " click 1");
@@ -782,7 +782,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// <summary>
         /// Lets the screen take its events until the condition holds, for at most twenty seconds.
         /// </summary>
-        static void Esperar(Func<bool> condicion)
+        internal static void Esperar(Func<bool> condicion)
         {
             for (Stopwatch reloj = Stopwatch.StartNew(); !condicion() && reloj.ElapsedMilliseconds < 20000; System.Threading.Thread.Sleep(50))
                 Application.DoEvents();

@@ -319,6 +319,111 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// With a sale invoice (Ctrl+F), an other-receipt (Ctrl+I) and a journal voucher (menu) open,
+        /// in that order, a key runs the active document's command only: Ctrl+G in the sale's customer
+        /// name asks for its customer, F12 on the receipt runs nothing, Ctrl+G on the receipt, once its
+        /// tab is clicked and its line typed, stores it, and F12 on the journal voucher asks to save it.
+        /// </summary>
+        [Fact]
+        public void LosAtajosDelTecladoActuanSobreElDocumentoActivo()
+        {
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                new MySql.Data.MySqlClient.MySqlCommand("REPLACE INTO Producto (ProductoId, UnidadMedidaId, Codigo, Nombre, Genero, GestionarSeries, GestionarStockGlobal, CostoPredeterminado, UnidadesBulto, Activo) " +
+                    "VALUES (1, 1, 'P001', 'PRODUCTO', 'Fisico', 'N', 'N', 'P', 1, 'S'); REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, Codigo, Identificacion, Nombre, Proveedor, Cliente, Activo) " +
+                    "VALUES (1, 2, '1', '0912345678', 'PROVEEDOR DE PRUEBA', 'S', 'S', 'S')", conexion).ExecuteNonQuery();
+            Func<long> ingresos = () =>
+            {
+                using (var conexion = BaseDatosTests.Abrir(Empresa))
+                    return Convert.ToInt64(new MySql.Data.MySqlClient.MySqlCommand("SELECT COUNT(*) FROM OtrosIngresos WHERE TerceroId = 1 AND Total = 6", conexion).ExecuteScalar());
+            };
+            long antes = ingresos();
+            MainForm main = Entrar();
+            // Where the display of the tests shows the controls clicked.
+            main.Location = System.Drawing.Point.Empty;
+            Func<Form> activo = () => (Form)main.dockPanel.ActiveDocument;
+            // The keys pressed and taken for a second and a half; the messages they show are closed, and so is the printing of a document saved.
+            Func<string, System.Collections.Generic.List<string>> pulsar = teclas =>
+            {
+                var mensajes = new System.Collections.Generic.List<string>();
+                using (var reloj = new Timer { Interval = 50 })
+                {
+                    reloj.Tick += (o, e) =>
+                    {
+                        foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType().Name == "MessageBoxForm" || f is Ixmezo.Reportes.frmImpresionComprobante)).ToList())
+                        {
+                            if (!(ventana is Ixmezo.Reportes.frmImpresionComprobante))
+                                mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
+                            ventana.Close();
+                        }
+                    };
+                    reloj.Start();
+                    Xdotool("key " + teclas);
+                    for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 1500; System.Threading.Thread.Sleep(20))
+                        Application.DoEvents();
+                }
+                return mensajes;
+            };
+            Action<Form> pestana = documento =>
+            {
+                var pestanas = (TabControl)documento.Parent.Parent;
+                System.Drawing.Point punto = pestanas.PointToScreen(pestanas.GetTabRect(pestanas.TabPages.IndexOf((TabPage)documento.Parent)).Location + new System.Drawing.Size(10, 5));
+                Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
+                ComprasTests.Esperar(() => activo() == documento);
+            };
+            var bucle = new TeclasDelBucle();
+            Application.AddMessageFilter(bucle);
+            try
+            {
+                System.Drawing.Point centro = main.dockPanel.PointToScreen(new System.Drawing.Point(300, 300));
+                Xdotool("mousemove " + centro.X + " " + centro.Y + " click 1");
+                ComprasTests.Esperar(() => main.ContainsFocus);
+                Assert.Empty(pulsar("ctrl+f"));
+                Form venta = Assert.IsType<Ixmezo.Winforms.Ventas.frmEdicionVenta>(activo());
+                Assert.Empty(pulsar("ctrl+i"));
+                Form ingreso = Assert.IsType<Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos>(activo());
+                Assert.Empty(SistemaSeguridadTests.Responder(() => AbrirOpcion(main, "14911")));
+                Form diario = Assert.IsType<Ixmezo.Winforms.Contabilidad.frmEdicionComprobanteDiario>(activo());
+
+                pestana(venta);
+                ComprasTests.Clic(Control<System.Windows.Forms.Control>(venta, "txtNombreCliente"), new System.Drawing.Point(10, 10), "A");
+                Assert.Equal(new[] { "Ingrese un cliente..." }, pulsar("ctrl+g"));
+
+                pestana(ingreso);
+                ComprasTests.Clic(Control<System.Windows.Forms.Control>(ingreso, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0912345678");
+                Assert.Empty(pulsar("Return"));
+                var grilla = Control<DataGridView>(ingreso, "grdDetalle");
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcCodigo"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "P001");
+                foreach (string texto in new[] { "3", "2" })
+                {
+                    Assert.Empty(pulsar("Return"));
+                    Xdotool("type " + texto);
+                }
+                Assert.Empty(pulsar("Return"));
+                Assert.Empty(pulsar("F12"));
+                Assert.Equal("¿Desea guardar este documento?", pulsar("ctrl+g").First());
+                Assert.Equal(antes + 1, ingresos());
+
+                pestana(diario);
+                Assert.Equal("¿Desea guardar este comprobante?", pulsar("F12").First());
+            }
+            finally { Application.RemoveMessageFilter(bucle); }
+        }
+
+        /// <summary>
+        /// What Mono's message loop does with a key pressed before it hands it on, and DoEvents leaves
+        /// out: the control the key is for, and the controls and menus above it, may take it (a
+        /// shortcut, Enter in a grid).
+        /// </summary>
+        class TeclasDelBucle : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                System.Windows.Forms.Control control = m.Msg == 0x100 ? System.Windows.Forms.Control.FromHandle(m.HWnd) : null;
+                return control != null && control.PreProcessMessage(ref m);
+            }
+        }
+
         /// <summary>Runs xdotool on the display of the tests, for at most two minutes; gives the lines it wrote.</summary>
         internal static string[] Xdotool(string argumentos)
         {
