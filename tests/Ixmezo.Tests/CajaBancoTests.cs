@@ -28,19 +28,29 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Runs an action of a screen; each message box it raises meanwhile gets the answer given
-        /// and its text is returned.
+        /// Runs an action of a screen; each message box it raises meanwhile gets the answer given,
+        /// or with DialogResult.None Enter on the keyboard as the user answers it, and its text is
+        /// returned; each window named ("type:keys") gets its keys, typed once with xdotool when it
+        /// shows.
         /// </summary>
-        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.Yes)
+        static List<string> Mensajes(Action accion, DialogResult respuesta = DialogResult.Yes, params string[] ventanas)
         {
             var mensajes = new List<string>();
+            var vistas = new HashSet<Form>();
             var reloj = new System.Windows.Forms.Timer { Interval = 100 };
             reloj.Tick += (s, e) =>
             {
-                foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(v => v.Visible && v.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(v => v.Visible).ToList())
                 {
-                    mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
-                    ventana.DialogResult = respuesta;
+                    string nombre = ventana.GetType().Name;
+                    string teclas = nombre == "MessageBoxForm" ? "key Return" : ventanas.Select(v => v.Split(':')).Where(v => v[0] == nombre).Select(v => v[1]).SingleOrDefault();
+                    if (teclas == null || !vistas.Add(ventana)) continue;
+                    if (nombre == "MessageBoxForm")
+                        mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
+                    if (nombre == "MessageBoxForm" && respuesta != DialogResult.None)
+                        ventana.DialogResult = respuesta;
+                    else
+                        InicioTests.Xdotool(teclas);
                 }
             };
             reloj.Start();
@@ -408,6 +418,79 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// A journal voucher refused as unbalanced, its box closed with Enter: one click on the
+        /// empty Haber cell of its second line takes the amount typed there, and it is saved with it.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioRechazadoTomaElHaberTecleadoConUnClic()
+        {
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                DataGridView grilla = Campo<DataGridView>(diario, "grdDetalle");
+                Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
+                // The list of accounts that opened stands above the lines, where the user sees it.
+                Assert.True(diario.Controls.GetChildIndex(Campo<Control>(diario, "pnlCuentas")) < diario.Controls.GetChildIndex(grilla));
+                Assert.Empty(Teclear(grilla, 0, "grcDebe", "45.25"));
+                Elegir(diario, Teclear(grilla, 1, "grcNombre", "CA"), "CAPITAL");
+                Campo<Control>(diario, "txtConcepto").Text = "DIARIO DE UN CLIC";
+                Campo<Control>(diario, "txtReferencia").Text = "REF-UN-CLIC";
+                Assert.Contains("deben ser iguales", string.Join("|", Mensajes(() => Campo<ToolStripMenuItem>(diario, "mnuGuardar").PerformClick(), DialogResult.None)));
+
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcHaber"].Index, 1, false).Location + new System.Drawing.Size(10, 10), "45.25");
+                Assert.Empty(Mensajes(() => Intro(grilla)));
+                Assert.Equal(new[] { "¿Desea guardar este comprobante?" }, Guardar(diario, "mnuGuardar"));
+            }
+            Assert.Equal(45.25M, Convert.ToDecimal(Valor("SELECT d.Haber FROM DetalleLibroDiario d JOIN LibroDiario l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.Referencia = 'REF-UN-CLIC' AND d.CuentaContableId = " + Capital)));
+        }
+
+        /// <summary>
+        /// A cash disbursement whose payment was entered through its windows with the keyboard: one
+        /// click on the Debe of its journal line takes the amount typed there, and it is saved with
+        /// that line.
+        /// </summary>
+        [Fact]
+        public void ElEgresoTomaElDebeTecleadoConUnClicTrasElPago()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (9, '009', '0917000009001', 'PROVEEDOR DE UN CLIC', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (9, 9, 21);");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                ComprasTests.Clic(Campo<Control>(egreso, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0917000009001");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => cancelacion.Detalle[0].CuentaContableId == Proveedores); }, DialogResult.None));
+                ComprasTests.Clic(Campo<Control>(egreso, "txtConcepto"), new System.Drawing.Point(10, 10), "PAGO-UN-CLIC");
+                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
+                Control agregarPago = Campo<Control>(egreso, "btnAgregarPago");
+                System.Drawing.Point boton = agregarPago.PointToScreen(new System.Drawing.Point(10, 10));
+                Assert.Empty(Mensajes(() =>
+                {
+                    InicioTests.Xdotool("mousemove " + boton.X + " " + boton.Y + " click 1");
+                    ComprasTests.Esperar(() => comprobante.DetallePago.Count == 1 && !Application.OpenForms.Cast<Form>().Any(v => v.Visible && v.Modal));
+                }, DialogResult.None, "frmConsultaMetodosPago:key Return", "frmEdicionPagoEfectivo:key Tab Tab 2 0 0 Return"));
+                Assert.Equal(200.00M, comprobante.DetallePago.Single().Monto);
+
+                DataGridView grilla = Campo<DataGridView>(Campo<Control>(egreso, "grdDetalleCancelacion"), "grdDetalle");
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcDebe"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "200");
+                Assert.Empty(Mensajes(() => Intro(grilla)));
+                Assert.Empty(Guardar(egreso, "mnuGuardar"));
+            }
+            Assert.Equal(200.00M, Convert.ToDecimal(Valor(@"SELECT d.Debe FROM LibroCaja c JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId
+  JOIN DetalleLibroDiario d ON d.LibroDiarioId = x.LibroDiarioId WHERE c.Concepto = 'PAGO-UN-CLIC' AND d.CuentaContableId = " + Proveedores)));
+        }
+
+        /// <summary>
+        /// Enter on the cell in edit, as the message loop hands it to the cell, which DoEvents does
+        /// not.
+        /// </summary>
+        static void Intro(DataGridView grilla)
+        {
+            Message enter = Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            grilla.EditingControl.PreProcessMessage(ref enter);
+        }
+
+        /// <summary>
         /// In the list of accounts a typed text opened, the account named is chosen with Enter.
         /// </summary>
         static void Elegir(Form diario, List<string> mensajes, string nombre)
@@ -429,8 +512,9 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
 
         /// <summary>
         /// A cash disbursement from its menu option pays both payables of its supplier when its
-        /// payment is entered before they are ticked: the one ticked takes its balance, and "Marcar
-        /// todos" shares the rest out to the other.
+        /// payment is entered before they are ticked: the one ticked takes its balance, "Marcar
+        /// todos" shares the payment out in their order, and the payment raised in its window is
+        /// shared out again.
         /// </summary>
         [Fact]
         public void ElEgresoPagaLasCuentasQueSeMarcanDespuesDelPago()
@@ -446,7 +530,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Campo<Control>(egreso, "txtIdentificacion").Text = "0917000007001";
                 Assert.Empty(Tecla(Campo<Control>(egreso, "txtIdentificacion"), Keys.Enter));
                 ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
-                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 100.00M, "PAGO DE DOS FACTURAS", "");
+                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 60.00M, "PAGO DE DOS FACTURAS", "");
                 Campo<TabControl>(egreso, "tabControlCuentas").SelectedTab = Campo<TabPage>(egreso, "tabFacturasDebitos");
                 DataGridView debitos = Campo<DataGridView>(egreso, "grdDetalleDebitos");
                 int fila = comprobante.Debitos.FindIndex(d => d.CuentaPorPagarId == 72);
@@ -455,6 +539,12 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                     .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, fila) })));
                 Assert.Equal(new[] { 60.00M, 0.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
                 Assert.Empty(Pulsar(egreso, "btnMarcarTodos"));
+                Assert.Equal(new[] { 20.00M, 40.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Campo<ToolStripMenuItem>(egreso, "modificarToolStripMenuItem").PerformClick(), (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
+                {
+                    Campo<Control>(efectivo, "txtMonto").Text = "100";
+                    Campo<Button>(efectivo, "btnAceptar").PerformClick();
+                }));
                 ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
                 cancelacion.AsignarMonto(0, 100.00M, 0.00M);
                 cancelacion.Detalle[0].Seleccionado = true;
@@ -462,6 +552,62 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Empty(Guardar(egreso, "mnuGuardar"));
             }
             Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorPagar WHERE TerceroId = 7")));
+        }
+
+        /// <summary>
+        /// A cash receipt from its menu option pays both invoices of its customer ticked before its
+        /// payment: each cash payment added, removed or changed in its window is shared out again
+        /// among the invoices ticked, and the receipt saved leaves them paid.
+        /// </summary>
+        [Fact]
+        public void ElIngresoPagaLasFacturasMarcadasAntesDelPago()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Cliente) VALUES (8, '008', '0917000008001', 'CLIENTE DE DOS FACTURAS', 'S');
+REPLACE INTO TerceroCliente (TerceroClienteId, TerceroId, CuentaContableId) VALUES (8, 8, 41);
+REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Recaudador) VALUES (9, '009', '0917000009001', 'RECAUDADOR', 'S');
+REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES (9, 9, '001');
+REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
+  (81, 1, 16, 8, 1, '001001', 81, CURDATE(), CURDATE(), 'PRIMERA', 40, 40, 40), (82, 1, 16, 8, 1, '001001', 82, CURDATE(), CURDATE(), 'SEGUNDA', 60, 60, 60);");
+            using (Form ingreso = Opcion(14201, Modo.Agregar, true))
+            {
+                ingreso.Show();
+                Campo<Control>(ingreso, "txtIdentificacion").Text = "0917000008001";
+                Assert.Empty(Tecla(Campo<Control>(ingreso, "txtIdentificacion"), Keys.Enter));
+                Campo<TabControl>(ingreso, "tabControlDetalle").SelectedTab = Campo<TabPage>(ingreso, "tabFacturasDebitos");
+                DataGridView debitos = Campo<DataGridView>(ingreso, "grdDetalleDebitos");
+                debitos.CurrentCell = debitos.Rows[0].Cells["grcSeleccionado"];
+                Assert.Empty(Mensajes(() => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, 0) })));
+                Assert.Empty(Pulsar(ingreso, "btnMarcarTodos"));
+                DataGridView pagos = Campo<DataGridView>(ingreso, "grdDetallePago");
+                Func<string, Action, List<string>> pagar = (monto, accion) => SistemaSeguridadTests.Responder(accion,
+                    (Ixmezo.Winforms.Contabilidad.frmConsultaMetodosPago metodos) =>
+                    {
+                        DataGridView lista = Campo<DataGridView>(metodos, "grdDetalle");
+                        lista.CurrentCell = lista.Rows[Campo<List<Ixmezo.Entidades.MetodoPago>>(metodos, "_MetodosPago").FindIndex(m => m.MetodoPagoId == 1)].Cells[0];
+                        Campo<Button>(metodos, "btnAceptar").PerformClick();
+                    },
+                    (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
+                    {
+                        Campo<Control>(efectivo, "txtMonto").Text = monto;
+                        Campo<Button>(efectivo, "btnAceptar").PerformClick();
+                    });
+                Func<decimal[]> pagados = () => debitos.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToDecimal(f.Cells["grcPago"].Value)).ToArray();
+                Assert.Empty(pagar("30", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
+                Assert.Equal(new[] { 30.00M, 0.00M }, pagados());
+                Assert.Empty(pagar("70", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
+                Assert.Equal(new[] { 40.00M, 60.00M }, pagados());
+                pagos.CurrentCell = pagos.Rows[1].Cells[0];
+                Assert.Empty(Mensajes(() => Campo<ToolStripMenuItem>(ingreso, "mnuEliminar").PerformClick()));
+                Assert.Equal(new[] { 30.00M, 0.00M }, pagados());
+                pagos.CurrentCell = pagos.Rows[0].Cells[0];
+                Assert.Empty(pagar("100", () => Campo<ToolStripMenuItem>(ingreso, "mnuModficar").PerformClick()));
+                Assert.Equal(new[] { 40.00M, 60.00M }, pagados());
+                Assert.Empty(Teclear(Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").grdDetalle, 0, "grcHaber", "100"));
+                Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DE DOS FACTURAS";
+                Assert.Empty(Guardar(ingreso, "tsiGuardar"));
+            }
+            Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorCobrar WHERE TerceroId = 8")));
         }
 
         /// <summary>
