@@ -378,6 +378,8 @@ namespace Ixmezo.Tests
             };
             var bucle = new TeclasDelBucle();
             Application.AddMessageFilter(bucle);
+            // With no window manager the keys go to the window under the pointer: it is put back where it stood for the tests after.
+            string[] puntero = Xdotool("getmouselocation --shell");
             try
             {
                 System.Drawing.Point centro = main.dockPanel.PointToScreen(new System.Drawing.Point(300, 300));
@@ -412,7 +414,11 @@ namespace Ixmezo.Tests
                 pestana(diario);
                 Assert.Equal("¿Desea guardar este comprobante?", pulsar("F12").First());
             }
-            finally { Application.RemoveMessageFilter(bucle); }
+            finally
+            {
+                Application.RemoveMessageFilter(bucle);
+                Xdotool("mousemove " + puntero[0].Substring(2) + " " + puntero[1].Substring(2));
+            }
         }
 
         /// <summary>
