@@ -86,8 +86,10 @@ namespace Ixmezo.Winforms.Controles
             _Editando = true;
             this.BackColor = EnterFocusColor;
             this.Text = Formatear(_Valor, NumericScaleOnFocus);
+            // After the click that gave the focus has placed the caret, so that what is typed
+            // takes the place of the value shown.
             if (AutoSelectText)
-                this.SelectAll();
+                this.BeginInvoke((Action)this.SelectAll);
         }
 
         private void MyLeave(object sender, EventArgs e)

@@ -445,9 +445,10 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
-        /// A cash disbursement whose payment was entered through its windows with the keyboard: one
-        /// click on the Debe of its journal line takes the amount typed there, and it is saved with
-        /// that line.
+        /// A cash disbursement whose payment was entered through its windows, the method picked from
+        /// a list that shows its name and the amount typed after one click into its box: one click
+        /// on the Debe of its journal line takes the amount typed there, it is saved with that line,
+        /// and the blank voucher that follows shows no totals.
         /// </summary>
         [Fact]
         public void ElEgresoTomaElDebeTecleadoConUnClicTrasElPago()
@@ -464,17 +465,38 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
                 ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
                 Control agregarPago = Campo<Control>(egreso, "btnAgregarPago");
                 System.Drawing.Point boton = agregarPago.PointToScreen(new System.Drawing.Point(10, 10));
-                Assert.Empty(Mensajes(() =>
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     InicioTests.Xdotool("mousemove " + boton.X + " " + boton.Y + " click 1");
                     ComprasTests.Esperar(() => comprobante.DetallePago.Count == 1 && !Application.OpenForms.Cast<Form>().Any(v => v.Visible && v.Modal));
-                }, DialogResult.None, "frmConsultaMetodosPago:key Return", "frmEdicionPagoEfectivo:key Tab Tab 2 0 0 Return"));
+                },
+                (Ixmezo.Winforms.Contabilidad.frmConsultaMetodosPago metodos) =>
+                {
+                    // The name of the method is drawn in its row.
+                    DataGridView lista = Campo<DataGridView>(metodos, "grdDetalle");
+                    System.Drawing.Rectangle celda = lista.GetCellDisplayRectangle(0, 0, false);
+                    using (var imagen = new System.Drawing.Bitmap(lista.Width, lista.Height))
+                    {
+                        lista.DrawToBitmap(imagen, new System.Drawing.Rectangle(0, 0, lista.Width, lista.Height));
+                        Assert.Contains(Enumerable.Range(celda.Left, celda.Width).SelectMany(x => Enumerable.Range(celda.Top, celda.Height).Select(y => imagen.GetPixel(x, y))), c => c.GetBrightness() < 0.4f);
+                    }
+                    Campo<Button>(metodos, "btnAceptar").PerformClick();
+                },
+                (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
+                {
+                    // The user clicks once the window stands before him.
+                    var visto = System.Diagnostics.Stopwatch.StartNew();
+                    ComprasTests.Esperar(() => visto.ElapsedMilliseconds > 1000);
+                    ComprasTests.Clic(Campo<Control>(efectivo, "txtMonto"), new System.Drawing.Point(10, 10), "200");
+                    Campo<Button>(efectivo, "btnAceptar").PerformClick();
+                }));
                 Assert.Equal(200.00M, comprobante.DetallePago.Single().Monto);
 
                 DataGridView grilla = Campo<DataGridView>(Campo<Control>(egreso, "grdDetalleCancelacion"), "grdDetalle");
                 ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcDebe"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "200");
                 Assert.Empty(Mensajes(() => Intro(grilla)));
                 Assert.Empty(Guardar(egreso, "mnuGuardar"));
+                Assert.Equal(0.00M, Convert.ToDecimal(Campo<Control>(Campo<Control>(egreso, "grdDetalleCancelacion"), "txtTotalDebe").Text));
             }
             Assert.Equal(200.00M, Convert.ToDecimal(Valor(@"SELECT d.Debe FROM LibroCaja c JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId
   JOIN DetalleLibroDiario d ON d.LibroDiarioId = x.LibroDiarioId WHERE c.Concepto = 'PAGO-UN-CLIC' AND d.CuentaContableId = " + Proveedores)));
@@ -606,6 +628,7 @@ REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, Te
                 Assert.Empty(Teclear(Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").grdDetalle, 0, "grcHaber", "100"));
                 Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DE DOS FACTURAS";
                 Assert.Empty(Guardar(ingreso, "tsiGuardar"));
+                Assert.Equal(0.00M, Convert.ToDecimal(Campo<Control>(Campo<Control>(ingreso, "grdDetalleCancelacion"), "txtTotalHaber").Text));
             }
             Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorCobrar WHERE TerceroId = 8")));
         }

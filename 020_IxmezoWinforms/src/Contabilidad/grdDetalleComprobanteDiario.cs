@@ -386,6 +386,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 // List<T> raise no change events.
                 _BindingSource.ResetBindings(false);
                 grdDetalle.TabStop = false;
+                CalcularTotales();
             }
             catch (Exception ex)
             {

@@ -668,7 +668,7 @@ namespace Ixmezo.Winforms.Sistema
             this.grdDetalle.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(241)))), ((int)(((byte)(150)))));
             this.grdDetalle.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
-            this.grdDetalle.RowTemplate.Height = 17;
+            this.grdDetalle.RowTemplate.Height = 22;
             this.grdDetalle.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.grdDetalle.ShowCellToolTips = false;
             this.grdDetalle.Size = new System.Drawing.Size(789, 248);
