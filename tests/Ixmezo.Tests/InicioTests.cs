@@ -300,8 +300,9 @@ namespace Ixmezo.Tests
                         conexion.SetValue("Conexion", clave, valor);
                     programa = Process.Start(new ProcessStartInfo("mono", "Ixmezo.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardError = true });
                     var error = programa.StandardError.ReadToEndAsync();
-                    // Login: the password and Enter; Empresa: Ingresar.
-                    Xdotool("search --sync --onlyvisible --name ^&Conectar$");
+                    // Login: the password and Enter; Empresa: Ingresar. With no window manager the keys go to the
+                    // window under the pointer, which the tests before may have left anywhere: it is put on the login.
+                    Xdotool("search --sync --onlyvisible --name ^&Conectar$ mousemove --window %1 1 1");
                     string[] ventanas = Xdotool("search --onlyvisible --maxdepth 1 --name .");
                     Xdotool("sleep 1 type admin");
                     Xdotool("key Return");
