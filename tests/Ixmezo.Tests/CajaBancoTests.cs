@@ -49,8 +49,8 @@ namespace Ixmezo.Tests
                         mensajes.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana));
                     if (nombre == "MessageBoxForm" && respuesta != DialogResult.None)
                         ventana.DialogResult = respuesta;
-                    else
-                        InicioTests.Xdotool(teclas);
+                    else // With no window manager the keys go to the window under the pointer: it is put on this one.
+                        InicioTests.Xdotool("mousemove " + (ventana.Left + ventana.Width / 2) + " " + (ventana.Top + ventana.Height / 2) + " " + teclas);
                 }
             };
             reloj.Start();
