@@ -759,9 +759,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 finally { reloj.Stop(); }
                 Assert.Equal(2, respondidas.Count);
                 Assert.Equal("1", grilla.EditingControl?.Text);
-                // Enter as the message loop hands it to the cell, which DoEvents does not.
-                Message enter = Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
-                grilla.EditingControl.PreProcessMessage(ref enter);
+                ContabilidadTests.Intro(grilla);
                 Assert.Equal(1M, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
             }
         }
