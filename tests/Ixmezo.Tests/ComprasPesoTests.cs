@@ -257,7 +257,7 @@ namespace Ixmezo.Tests
         {
             var compra = new Compra(1, 1, Ixmezo.Negocio.Sistema.OrigenDescuentoDetalleCompra.Unitario);
             compra.AsignarDetallePesoProducto(true);
-            compra.AsignarProducto(0, System.DateTime.Today, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P002", 1).Single());
+            compra.AsignarProducto(0, System.DateTime.Today, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo("P002", 1).Single());
             compra.AsignarPrecioUnitario(0, precio);
             return compra;
         }

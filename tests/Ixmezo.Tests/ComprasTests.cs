@@ -18,8 +18,8 @@ namespace Ixmezo.Tests
 {
     /// <summary>
     /// Purchases through the business layer (018) as the seeded user, on databases of their own with
-    /// a supplier, a taxed and an untaxed product, the VAT rate, two payment forms and the
-    /// withholding concepts.
+    /// a supplier, a taxed and an untaxed product (linked to no establishment, as the product screen
+    /// makes them with the seed's settings), the VAT rate, two payment forms and the withholding concepts.
     /// </summary>
     public partial class ComprasTests : IClassFixture<ComprasTests.Bases>, IDisposable
     {
@@ -73,7 +73,6 @@ REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, Concept
   ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
   (1, 1, 1, 1, 1, 11, 2, 'P001', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR'),
   (2, 1, 1, 1, 1, 11, 1, 'P002', 'PRODUCTO EXENTO', 'FISICO', 'S', 'N', 1, 'S', 'VALOR');
-REPLACE INTO Producto_Establecimiento (ProductoId, EstablecimientoId) VALUES (1, 1), (2, 1);
 REPLACE INTO UnidadMedida (UnidadMedidaId, UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (2, 1, 'CAJ', 'CAJA', 'N', 12);
 REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, Debito, Tabla, CampoId, Personalizada, Orden, Contabilizar) VALUES
   (21, 15, 'Total', 1, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 1, 1), (11, 15, 'Subtotal', 0, 'NotaCreditoCompra', 'NotaCreditoCompraId', 'N', 2, 1),
@@ -175,7 +174,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             compra.Notas = "";
             for (int i = 0; i < lineas.Length; i++)
             {
-                Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, "P00" + lineas[i].productoId, 1).Single();
+                Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo("P00" + lineas[i].productoId, 1).Single();
                 compra.AsignarProducto(i, compra.FechaEmision, producto);
                 compra.AsignarCantidad(i, lineas[i].cantidad);
                 compra.AsignarPrecioUnitario(i, lineas[i].precio);
@@ -586,7 +585,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     llamar("BuscarTercero", new object[] { Proveedor.ToString(), 0 });
-                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single() });
+                    llamar("AsignarProducto", new object[] { Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo("P001", 1).Single() });
                     llamar("AsignarCantidad", new object[] { 3m });
                     llamar("AsignarPrecioUnitario", new object[] { 4.00m });
                 }));
@@ -613,7 +612,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             orden.BuscarTercero(Proveedor.ToString(), 0, ref padron, ref terceroId);
             orden.AsignarFormaPago(Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(Contado).Single());
             orden.AsignarConcepto("ORDEN DE PRUEBA");
-            orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(1, "P001", 1).Single());
+            orden.AsignarProducto(0, orden.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo("P001", 1).Single());
             orden.AsignarCantidad(0, 3m);
             orden.AsignarPrecioUnitario(0, 4.00m);
             orden.Procesar();
@@ -770,11 +769,36 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// </summary>
         internal static void Clic(System.Windows.Forms.Control control, System.Drawing.Point punto, string texto)
         {
-            System.Drawing.Point pantalla = control.PointToScreen(punto);
-            InicioTests.Xdotool("mousemove " + pantalla.X + " " + pantalla.Y + " click 1");
+            Clic(control, punto);
             Esperar(() => control.ContainsFocus);
             InicioTests.Xdotool("type " + texto);
             Esperar(() => ((control as DataGridView)?.EditingControl ?? control).Text.Contains(texto));
+        }
+
+        /// <summary>
+        /// Clicks at the point of the control with xdotool.
+        /// </summary>
+        internal static void Clic(System.Windows.Forms.Control control, System.Drawing.Point punto)
+        {
+            System.Drawing.Point pantalla = control.PointToScreen(punto);
+            InicioTests.Xdotool("mousemove " + pantalla.X + " " + pantalla.Y + " click 1");
+        }
+
+        /// <summary>
+        /// The tick boxes of an import grid's column "!" as they show; a click on the box of the row given
+        /// unticks it, and the button given is clicked, each box's value taken as the screen leaves the grid.
+        /// </summary>
+        internal static object[] Marcas(Form pantalla, int fila, string boton)
+        {
+            var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+            int casilla = grilla.Columns["grcSeleccionado"].Index;
+            object[] marcas = grilla.Rows.Cast<DataGridViewRow>().Select(f => f.Cells[casilla].FormattedValue).ToArray();
+            System.Drawing.Rectangle celda = grilla.GetCellDisplayRectangle(casilla, fila, false);
+            Clic(grilla, celda.Location + new System.Drawing.Size(celda.Width / 2, celda.Height / 2));
+            Esperar(() => false.Equals(grilla.Rows[fila].Cells[casilla].EditedFormattedValue));
+            Clic(Control<System.Windows.Forms.Control>(pantalla, boton), new System.Drawing.Point(10, 10));
+            Esperar(() => !pantalla.Visible);
+            return marcas;
         }
 
         /// <summary>
@@ -1495,13 +1519,14 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
 
         /// <summary>
         /// The import screen the menu opens reads a file of purchases written as ExportarComprasInventario
-        /// writes them and stores each one, by its supplier's identification and its products' codes,
-        /// with its totals and its payable; a purchase already entered comes unticked and is not stored twice.
+        /// writes them and stores each one ticked, by its supplier's identification and its products' codes,
+        /// with its totals and its payable; a purchase already entered comes unticked and is not stored twice,
+        /// and one unticked with a click is left out.
         /// </summary>
         [Fact]
         public void LaImportacionGuardaLasComprasDelArchivoConSusTotales()
         {
-            string archivo = ArchivoCompras("9101", "9102");
+            string archivo = ArchivoCompras("9101", "9102", "9103");
             Compras.Get().Guardar(Modo.Agregar, Factura(Proveedor, Contado, "9102", (Exento, 1, 1.00M)));
 
             List<string> avisos;
@@ -1509,7 +1534,9 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             {
                 pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
                 pantalla.Show();
-                avisos = SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick());
+                object[] marcas = null;
+                avisos = SistemaSeguridadTests.Responder(() => marcas = Marcas(pantalla, 2, "btnGuardar"));
+                Assert.Equal(new object[] { true, false, true }, marcas);
             }
             Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
 
@@ -1518,6 +1545,7 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
             Assert.Equal(new[] { 50.00M, 12.00M, 7.50M }, new[] { guardada.SubtotalGravados, guardada.SubtotalNoGravados, guardada.IVA });
             Assert.Equal(69.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Total);
             Assert.Single(Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9102"));
+            Assert.Empty(Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9103"));
         }
 
         /// <summary>

@@ -890,26 +890,26 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The import screen stores each selected invoice of another system with its own number, owed
-        /// by the customer of its identification; a row not selected is left out.
+        /// The import screen the menu opens reads a file of invoices of another system and stores each one
+        /// ticked with its own number, owed by the customer of its identification; a row of a customer not
+        /// registered comes unticked, and one unticked with a click is left out.
         /// </summary>
         [Fact]
         public void LaImportacionGuardaLasVentasSeleccionadasConSuCuentaPorCobrar()
         {
-            var datos = new System.Data.DataSet();
-            System.Data.DataTable tabla = datos.Tables.Add("venta");
-            foreach (string columna in new[] { "FechaEmision", "Serie", "Numero", "Identificacion", "Nombre", "total", "Seleccionado" }) tabla.Columns.Add(columna);
-            tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "700", "0912345675", "CLIENTE", "40.00", "1");
-            tabla.Rows.Add(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd"), "002001", "701", "0912345675", "CLIENTE", "5.00", "0");
+            string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ventas_importadas.xml");
+            System.IO.File.WriteAllText(archivo, "<ventas>" + string.Concat(new[] { ("700", "0912345675", "40.00"), ("701", "0912345675", "5.00"), ("702", "0999999990", "7.00") }.Select(v =>
+                "<venta><FechaEmision>" + Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToString("yyyy-MM-dd") + "</FechaEmision><Serie>002001</Serie><Numero>" + v.Item1 +
+                "</Numero><Identificacion>" + v.Item2 + "</Identificacion><Nombre>CLIENTE</Nombre><total>" + v.Item3 + "</total></venta>")) + "</ventas>");
             decimal balance = CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente);
-            Responder(() =>
+            using (var pantalla = (System.Windows.Forms.Form)Activator.CreateInstance(Type.GetType(Menus.Get().ConsultarOpcion(12040).Formulario + ", IxmezoWinforms")))
             {
-                using (var pantalla = new Ixmezo.Winforms.Ventas.frmImportacionVentasMigracion())
-                {
-                    pantalla._DataSet = datos;
-                    Pulsar(pantalla, "btnGuardar");
-                }
-            });
+                pantalla.GetType().GetMethod("LoadData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { archivo });
+                pantalla.Show();
+                object[] marcas = null;
+                Responder(() => marcas = ComprasTests.Marcas(pantalla, 1, "btnGuardar"));
+                Assert.Equal(new object[] { true, true, false }, marcas);
+            }
             Assert.Equal(40.00m, Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 700).Single().Total);
             Assert.Empty(Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarPorNumero(6, "002001", 701));
             Assert.Equal(balance + 40.00m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));

@@ -930,7 +930,7 @@ namespace Ixmezo.Negocio.Compras
             foreach (System.Data.DataRow detalles in fila.GetChildRows("compra_detallesCompra"))
                 foreach (System.Data.DataRow detalle in detalles.GetChildRows("detallesCompra_detalleCompra"))
                 {
-                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, detalle["codigo"].ToString(), compra.BodegaId);
+                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(detalle["codigo"].ToString(), compra.BodegaId);
                     if (productos.Count == 0)
                         throw new NegocioException("El producto " + detalle["codigo"] + " no está registrado.");
                     compra.AsignarProducto(indice, compra.FechaEmision, productos[0]);
@@ -1125,7 +1125,7 @@ namespace Ixmezo.Negocio.Compras
             compra.Notas = "";
             if (ordenProduccionId > 0) compra.AsignarOrdenProduccion(ordenProduccionId);
             string codigo = Ixmezo.Datos.Sistema.Productos.Get().Consultar(productoId)[0].Codigo;
-            compra.AsignarProducto(0, compra.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, codigo, compra.BodegaId).Find(producto => producto.ProductoId == productoId));
+            compra.AsignarProducto(0, compra.FechaEmision, Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(codigo, compra.BodegaId).Find(producto => producto.ProductoId == productoId));
             compra.AsignarCantidad(0, cantidad);
             compra.AsignarPrecioUnitario(0, precioUnitario);
             compra.AsignarPorcentajeDescuento(0, humedad);

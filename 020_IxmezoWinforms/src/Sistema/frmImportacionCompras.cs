@@ -205,7 +205,7 @@ namespace Ixmezo.Winforms.Sistema
                 // The XML carries no selection or supplier-match fields, so both columns are added
                 // here. The defaults only cover rows added later; the loop below sets every loaded
                 // row explicitly.
-                DataColumn column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(int));
+                DataColumn column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(bool));
                 column.AllowDBNull = true;
                 column.Unique = false;
                 column.DefaultValue = 1;

@@ -120,7 +120,7 @@ namespace Ixmezo.Winforms.Sistema
                 this._DataSet.ReadXml(fileName);
                 // The column is added after ReadXml so it exists on every "compra" row. If the
                 // file has no "compra" table, this throws, and the catch below shows the message.
-                DataColumn dataColumn = this._DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(int));
+                DataColumn dataColumn = this._DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(bool));
                 dataColumn.AllowDBNull = true;
                 dataColumn.Unique = false;
                 // DefaultValue only covers rows added later. Rows already read from the file are

@@ -209,7 +209,7 @@ namespace Ixmezo.Winforms.Sistema
                 // exist before the DataSource is set; it also requires the loaded data to contain
                 // a table named "compra", which XML files must supply themselves while the Excel
                 // path names it itself.
-                workColumn = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(int));
+                workColumn = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof(bool));
                 workColumn.AllowDBNull = true;
                 workColumn.Unique = false;
                 workColumn.DefaultValue = 1;

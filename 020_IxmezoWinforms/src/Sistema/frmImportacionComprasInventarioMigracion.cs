@@ -234,7 +234,7 @@ namespace Ixmezo.Winforms.Sistema
                 // The column is added to the shared _DataSet, so it must not exist yet; a second
                 // file read into the same instance reaches this Add with "Seleccionado" already
                 // present and ends in the catch below.
-                DataColumn column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", System.Type.GetType("System.Int32"));
+                DataColumn column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", System.Type.GetType("System.Boolean"));
                 column.AllowDBNull = true;
                 column.Unique = false;
                 column.DefaultValue = 1;

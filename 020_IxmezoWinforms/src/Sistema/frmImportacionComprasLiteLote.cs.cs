@@ -330,7 +330,7 @@ namespace Ixmezo.Winforms.Sistema
                 // The grid's check column binds to "Seleccionado" through its DataPropertyName.
                 // The file must therefore produce a table named "compra", or this line throws.
                 // Both the XML path and CargarXLS supply that name.
-                m_Column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof (int));
+                m_Column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", typeof (bool));
                 m_Column.AllowDBNull = true;
                 m_Column.Unique = false;
                 // DefaultValue covers rows added later. Rows already read are set by the loop

@@ -96,7 +96,7 @@ namespace Ixmezo.Winforms.Ventas
 				// The file must contain a "venta" table, or this throws and the message box below
 				// is shown. Each load builds a new DataSet, so the column is added to a fresh
 				// table.
-				DataColumn Seleccionado = _DataSet.Tables["venta"].Columns.Add("Seleccionado", typeof(Int32));
+				DataColumn Seleccionado = _DataSet.Tables["venta"].Columns.Add("Seleccionado", typeof(bool));
 				Seleccionado.AllowDBNull = true;
 				Seleccionado.Unique = false;
 				Seleccionado.DefaultValue = 1;

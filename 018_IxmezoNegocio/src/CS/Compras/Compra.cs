@@ -395,7 +395,7 @@ namespace Ixmezo.Negocio.Compras
             {
                 if (peso.PesoNeto <= 0 || peso.Quintales <= 0) return;
                 List<Entidades.Producto> producto = Ixmezo.Negocio.Sistema.Productos.Get().Consultar(peso.ProductoId);
-                List<Clases.Productos> productos = producto.Count == 0 ? new List<Clases.Productos>() : Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, producto[0].Codigo, BodegaId);
+                List<Clases.Productos> productos = producto.Count == 0 ? new List<Clases.Productos>() : Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(producto[0].Codigo, BodegaId);
                 if (productos.Count == 0)
                     throw new NegocioException("Producto inexistente...");
                 if (_Detalle[indice].ProductoId != productos[0].ProductoId)
@@ -552,7 +552,7 @@ namespace Ixmezo.Negocio.Compras
                 foreach (System.Xml.XmlElement detalle in xml.DocumentElement["detalles"].ChildNodes)
                 {
                     string codigo = detalle["codigoPrincipal"].InnerText;
-                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(Variables.Establecimiento.EstablecimientoId, codigo, BodegaId);
+                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(codigo, BodegaId);
                     if (productos.Count == 0)
                         throw new NegocioException("El producto " + codigo + " (" + detalle["descripcion"].InnerText + ") no está registrado.");
                     AsignarProducto(indice, FechaEmision, productos[0]);
