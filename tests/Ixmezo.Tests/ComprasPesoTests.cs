@@ -42,15 +42,16 @@ namespace Ixmezo.Tests
         /// </summary>
         static int GuardarCompraPorPeso(string numero, params Delegate[] dialogos)
         {
-            return GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 0,
+            return GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 0, null,
                 Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), dialogos);
         }
 
         /// <summary>
         /// As above in the weight window given, its gross weight typed in the box given, the line's
-        /// discount percentage given (if any), paid in the payment window given.
+        /// discount percentage given (if any), saved by the keys given (or its Guardar clicked), paid in
+        /// the payment window given.
         /// </summary>
-        static int GuardarCompraPorPeso(Func<Form> abrir, (string campo, string texto) bruto, decimal descuento, Delegate pago, params Delegate[] dialogos)
+        static int GuardarCompraPorPeso(Func<Form> abrir, (string campo, string texto) bruto, decimal descuento, string teclas, Delegate pago, params Delegate[] dialogos)
         {
             int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Form pantalla = null;
@@ -71,8 +72,7 @@ namespace Ixmezo.Tests
                     Control<System.Windows.Forms.Control>(pantalla, campo).Text = texto;
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnAgregarPeso").PerformClick()));
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA POR PESO";
-                mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                    pago, (Form impresion) => { });
+                mensajes = SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, teclas), pago, (Form impresion) => { });
             }
             int compraId = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
             Assert.True(compraId > ultima, string.Join(" | ", mensajes));
@@ -96,6 +96,23 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Opened from the menu of the main window, the purchase by weight and the one with the
+        /// discount off the price are saved by Guardar's key, Ctrl+G.
+        /// </summary>
+        [Theory]
+        [InlineData("11030", "7731")]
+        [InlineData("11032", "7732")]
+        public void ControlGGuardaLaCompraPorPesoAbiertaDesdeElMenu(string opcion, string numero)
+        {
+            try
+            {
+                Form pantalla = InicioTests.Abrir(opcion);
+                GuardarCompraPorPeso(() => pantalla, ("txtCantidad", "1050"), 0, "ctrl+g", Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null));
+            }
+            finally { InicioTests.Cerrar(); }
+        }
+
+        /// <summary>
         /// The purchase by weight in kilograms (menu "Compra por Peso en KG"): 47627.69 kg make the
         /// 1050 quintals of the weigh note, whose net 930 enter the warehouse at 0.50.
         /// </summary>
@@ -103,7 +120,7 @@ namespace Ixmezo.Tests
         public void LaPantallaDeCompraPorPesoEnKGConvierteLosKilosEnQuintales()
         {
             decimal stock = Stock(Exento);
-            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtPesoKG", "47627.69"), 0,
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoKG(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtPesoKG", "47627.69"), 0, null,
                 Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7721", null));
             Assert.Equal("1050.00|930.00|465.00", Valor("SELECT CONCAT(ROUND(p.Cantidad, 2), '|', ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
                 "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
@@ -118,7 +135,7 @@ namespace Ixmezo.Tests
         public void LaPantallaDeCompraPorPesoConDescuentoGuardaElPrecioDescontado()
         {
             decimal stock = Stock(Exento);
-            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecio(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10,
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecio(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10, null,
                 Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7722", null));
             Assert.Equal("930.00|418.50", Valor("SELECT CONCAT(ROUND(p.CantidadNeta, 2), '|', ROUND(p.Total, 2)) " +
                 "FROM DetallePesoCompra p JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = " + compraId));
@@ -137,7 +154,7 @@ namespace Ixmezo.Tests
             EnElPuntoDeEmisionDeLasNoDeducibles(60, () =>
             {
                 decimal stock = Stock(Exento);
-                int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10,
+                int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProductoDescuentoPrecioNoDeducible(1, Modo.Agregar, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 10, null,
                     Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>("7723", null));
                 Assert.Equal("930.00|0.45", Valor("SELECT CONCAT(ROUND(Cantidad, 2), '|', ROUND(CostoUnitario, 2)) FROM DetalleCompra WHERE CompraId = " + compraId));
                 Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(compraId).Single();

@@ -44,14 +44,20 @@ namespace Ixmezo.Tests
         {
             // Disposed, not closed: closing Empresa or MainForm ends the application. A screen
             // disposed may still show a message or open a window: they are closed.
+            Cerrar();
+            Variables.BaseDatosSistema = "root";
+            Variables.BaseDatos = "db000";
+            Variables.Admin = false;
+        }
+
+        /// <summary>Disposes of the windows left open.</summary>
+        internal static void Cerrar()
+        {
             SistemaSeguridadTests.Responder(() =>
             {
                 foreach (Form ventana in Application.OpenForms.Cast<Form>().ToList())
                     ventana.Dispose();
             }, (Action<Form>)(ventana => { }));
-            Variables.BaseDatosSistema = "root";
-            Variables.BaseDatos = "db000";
-            Variables.Admin = false;
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
@@ -118,6 +124,20 @@ namespace Ixmezo.Tests
             Assert.Contains("Access denied", Assert.Single(mensajes));
             Assert.True(login.Visible);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "Empresa");
+        }
+
+        /// <summary>
+        /// The screen of the menu option given, opened in the main window reached from Login, at the
+        /// corner of the display.
+        /// </summary>
+        internal static Form Abrir(string menuId)
+        {
+            Variables.VersionAplicacion = new Version("0.0.0.0");
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            MainForm main = Entrar();
+            main.Location = System.Drawing.Point.Empty;
+            AbrirOpcion(main, menuId);
+            return (Form)main.dockPanel.ActiveDocument;
         }
 
         /// <summary>A double click on the option of the menu whose MenuId (or path of names) is given.</summary>
@@ -364,9 +384,7 @@ namespace Ixmezo.Tests
                         }
                     };
                     reloj.Start();
-                    Xdotool("key " + teclas);
-                    for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 1500; System.Threading.Thread.Sleep(20))
-                        Application.DoEvents();
+                    Pulsar(teclas);
                 }
                 return mensajes;
             };
@@ -377,8 +395,6 @@ namespace Ixmezo.Tests
                 Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
                 ComprasTests.Esperar(() => activo() == documento);
             };
-            var bucle = new TeclasDelBucle();
-            Application.AddMessageFilter(bucle);
             // With no window manager the keys go to the window under the pointer: it is put back where it stood for the tests after.
             string[] puntero = Xdotool("getmouselocation --shell");
             try
@@ -417,9 +433,39 @@ namespace Ixmezo.Tests
             }
             finally
             {
-                Application.RemoveMessageFilter(bucle);
                 Xdotool("mousemove " + puntero[0].Substring(2) + " " + puntero[1].Substring(2));
             }
+        }
+
+        /// <summary>
+        /// Presses the keys with xdotool, on the control given clicked first, and lets the program take
+        /// them for a second and a half as its message loop does, which then goes idle (DoEvents doesn't).
+        /// </summary>
+        internal static void Pulsar(string teclas, System.Windows.Forms.Control control = null)
+        {
+            var bucle = new TeclasDelBucle();
+            Application.AddMessageFilter(bucle);
+            try
+            {
+                if (control != null)
+                {
+                    System.Drawing.Point punto = control.PointToScreen(new System.Drawing.Point(5, 5));
+                    Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
+                    ComprasTests.Esperar(() => control.ContainsFocus);
+                }
+                Xdotool("key " + teclas);
+                for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 1500; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
+                Application.RaiseIdle(EventArgs.Empty);
+            }
+            finally { Application.RemoveMessageFilter(bucle); }
+        }
+
+        /// <summary>Clicks the screen's Guardar or, where keys are given, presses them on its concept.</summary>
+        internal static void Guardar(Form pantalla, string teclas)
+        {
+            if (teclas == null) ((ToolStripItem)Campo(pantalla, "mnuGuardar")).PerformClick();
+            else Pulsar(teclas, Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"));
         }
 
         /// <summary>
@@ -481,7 +527,7 @@ namespace Ixmezo.Tests
 
         static object Campo(Form main, string nombre)
         {
-            return main.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            return main.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(main);
         }
 
         /// <summary>

@@ -411,21 +411,29 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The inventory credit note (menu "Nota de Crédito de Inventario") finds the sale by its
-        /// number, takes one of its three units back into stock, and the sale owes that much less.
+        /// number, takes one of its three units back into stock, and the sale owes that much less;
+        /// opened from the menu of the main window, Guardar's key, F12, saves it.
         /// </summary>
-        [Fact]
-        public void LaPantallaDeNotaDeCreditoDeInventarioRecibeLosProductos()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LaPantallaDeNotaDeCreditoDeInventarioRecibeLosProductos(bool desdeElMenu)
         {
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
-            using (var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
-                "BuscarVenta", new object[] { venta.Serie, venta.Numero }))
+            try
             {
-                Responder(() => Teclear(pantalla, 0, "grcCantidad", "1"));
-                Escribir(pantalla, "txtConcepto", "Devolución");
-                Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
-                Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla));
+                var menu = desdeElMenu ? (Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario)InicioTests.Abrir("12019") : null;
+                using (var pantalla = Abrir(() => menu ?? new Ixmezo.Winforms.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                    "BuscarVenta", new object[] { venta.Serie, venta.Numero }))
+                {
+                    Responder(() => Teclear(pantalla, 0, "grcCantidad", "1"));
+                    Escribir(pantalla, "txtConcepto", "Devolución");
+                    Control<System.Windows.Forms.CheckBox>(pantalla, "chkRecibirProductos").Checked = true;
+                    Assert.Equal(new[] { "¿Está seguro que SI desea recibir los productos?", "¿Desea guardar esta nota de crédito?" }, PulsarGuardar(pantalla, desdeElMenu ? "F12" : null));
+                }
             }
+            finally { InicioTests.Cerrar(); }
             Assert.Equal(11.50m, Convert.ToDecimal(Leer("SELECT n.Total FROM NotaCreditoVenta n JOIN NotaCreditoVenta_Venta v ON v.NotaCreditoVentaId = n.NotaCreditoVentaId WHERE v.VentaId = " + venta.VentaId)));
             Assert.Equal(23.00m, Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(venta.VentaId).Single().Saldo);
             Assert.Equal(stock + 1, Productos.Get().StockDisponible(1, Gravado));
@@ -499,24 +507,32 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The sale to a customer abroad (menu "Factura al Exterior") issues the invoice and keeps the
-        /// country chosen for it.
+        /// country chosen for it; opened from the menu of the main window, Guardar's key, Ctrl+G, saves it.
         /// </summary>
-        [Fact]
-        public void LaPantallaDeVentaAlExteriorGuardaLaFactura()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LaPantallaDeVentaAlExteriorGuardaLaFactura(bool desdeElMenu)
         {
-            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExterior(6, Ixmezo.Negocio.Sistema.Modo.Agregar),
-                pantalla => Control<System.Windows.Forms.ComboBox>(pantalla, "cboPaisDestino").SelectedValue = 1, Vendedor.ToString(), 0, true);
-            Assert.Equal(1, Convert.ToInt32(Leer("SELECT PaisDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+            try
+            {
+                var menu = desdeElMenu ? (Ixmezo.Winforms.Formularios.Edicion)InicioTests.Abrir("12051") : null;
+                int ventaId = VentaPorPantalla(() => menu ?? new Ixmezo.Winforms.Ventas.frmEdicionVentaExterior(6, Ixmezo.Negocio.Sistema.Modo.Agregar),
+                    pantalla => Control<System.Windows.Forms.ComboBox>(pantalla, "cboPaisDestino").SelectedValue = 1, desdeElMenu ? "ctrl+g" : null, Vendedor.ToString(), 0, true);
+                Assert.Equal(1, Convert.ToInt32(Leer("SELECT PaisDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
+            }
+            finally { InicioTests.Cerrar(); }
         }
 
         /// <summary>
         /// Issues an invoice through a variant of the sale screen, opened as its menu row opens it:
         /// each caption, button and column of the screen is named, the customer and seller it finds,
         /// two of the taxed product and one service typed on two lines, what the screen asks chosen,
-        /// its payment accepted and its printout closed. The invoice stands with its total and its
-        /// lines, the stock went out and the receivable holds the total; the new sale is returned.
+        /// saved by the keys given (or its Guardar clicked), its payment accepted and its printout
+        /// closed. The invoice stands with its total and its lines, the stock went out and the
+        /// receivable holds the total; the new sale is returned.
         /// </summary>
-        static int VentaPorPantalla(Func<Ixmezo.Winforms.Formularios.Edicion> abrir, Action<Ixmezo.Winforms.Formularios.Edicion> elegir, params object[] vendedor)
+        static int VentaPorPantalla(Func<Ixmezo.Winforms.Formularios.Edicion> abrir, Action<Ixmezo.Winforms.Formularios.Edicion> elegir, string teclas, params object[] vendedor)
         {
             int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
             decimal stock = Productos.Get().StockDisponible(1, Gravado);
@@ -545,7 +561,7 @@ namespace Ixmezo.Tests
                     Teclear(pantalla, 1, "grcCodigo", "P501");
                     Assert.Equal("PRODUCTO GRAVADO", grilla.Rows[0].Cells["grcNombre"].Value);
                     elegir?.Invoke(pantalla);
-                    Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
+                    InicioTests.Guardar(pantalla, teclas);
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pagada = pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
                 // The payment window, shown with ShowDialog, is disposed once closed.
@@ -578,7 +594,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaLigeraGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -587,7 +603,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaRemotaGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -596,7 +612,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -606,7 +622,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaMultimediaGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, Vendedor.ToString(), 0, true);
+            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, null, Vendedor.ToString(), 0, true);
         }
 
         /// <summary>
@@ -616,7 +632,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeExportacionGuardaLaFactura()
         {
-            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), ElegirRotterdam, Vendedor.ToString(), 0, true);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion(6, Ixmezo.Negocio.Sistema.Modo.Agregar), ElegirRotterdam, null, Vendedor.ToString(), 0, true);
             Assert.Equal(5, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
@@ -632,7 +648,7 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeExportacionDeBananoGuardaLaFactura()
         {
-            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), ElegirRotterdam, Vendedor.ToString(), 0, true);
+            int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano(6, Ixmezo.Negocio.Sistema.Modo.Agregar), ElegirRotterdam, null, Vendedor.ToString(), 0, true);
             Assert.Equal(5, Convert.ToInt32(Leer("SELECT PuertoDestinoId FROM DatoExportacionVenta WHERE VentaId = " + ventaId)));
         }
 
@@ -741,12 +757,12 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Presses the screen's save option; the messages it shows, the printout offered closed.
+        /// Presses the screen's save option, or the keys given on its concept; the messages it shows, the
+        /// printout offered closed.
         /// </summary>
-        static List<string> PulsarGuardar(System.Windows.Forms.Form pantalla)
+        static List<string> PulsarGuardar(System.Windows.Forms.Form pantalla, string teclas = null)
         {
-            return SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            return SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, teclas), (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
         }
 
         static T Control<T>(object pantalla, string nombre)

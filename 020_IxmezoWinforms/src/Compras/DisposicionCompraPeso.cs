@@ -171,6 +171,8 @@ namespace Ixmezo.Winforms.Compras
             menu.Visible = false;
             archivo.Text = Textos["mnuCompra"];
             archivo.MergeAction = MergeAction.MatchOnly;
+            // Mono answers the keys of the items that hold theirs as they are added to a menu.
+            ((ToolStripMenuItem)crear("mnuGuardar")).ShortcutKeys = Keys.Control | Keys.G;
             foreach (string opcion in new[] { "mnuAgregarProveedor", "mnuUnificarTercero", "mnuBuscarFinca", "mnuAgregarPesoBascula", "mnuAgregarDetallePeso",
                 "mnuCalcularDescuentoEnElDetalle", "mnuCalcularDescuentoAlPie", "mnuGuardar", "eliminarToolStripMenuItem" })
             {
@@ -181,7 +183,6 @@ namespace Ixmezo.Winforms.Compras
                 if (opcion == "eliminarToolStripMenuItem") contextual.Items.Add(item);
                 else archivo.DropDownItems.Add(item);
             }
-            ((ToolStripMenuItem)crear("mnuGuardar")).ShortcutKeys = Keys.Control | Keys.G;
             ventana.Controls.Add(menu);
             ventana.MainMenuStrip = menu;
 

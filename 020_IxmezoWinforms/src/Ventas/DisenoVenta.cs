@@ -147,6 +147,8 @@ namespace Ixmezo.Winforms.Ventas
 
             ToolStripMenuItem archivo = (ToolStripMenuItem)control("menuItemFile"), guardar = (ToolStripMenuItem)control("mnuGuardar");
             ToolStripItem agregarTercero = (ToolStripItem)control("mnuAgregarTercero");
+            // Mono answers the keys of the items that hold theirs as they are added to a menu.
+            guardar.ShortcutKeys = Keys.F12;
             foreach (ToolStripItem opcion in new[] { guardar, agregarTercero })
             {
                 opcion.Owner.Items.Remove(opcion);
@@ -154,7 +156,6 @@ namespace Ixmezo.Winforms.Ventas
             }
             archivo.Text = "&Archivo";
             guardar.Text = "&Guardar";
-            guardar.ShortcutKeys = Keys.F12;
             agregarTercero.Text = "Agregar &Cliente";
             foreach (string[] manejador in new[] { new[] { "-", "Load", "frmEdicionNotaCreditoVentaInventario_Load" }, new[] { "txtIdentificacion", "KeyDown", "txtRegistroTributario_KeyDown" },
                 new[] { "cboListasVenta", "KeyDown", "cmbListasVenta_KeyDown" }, new[] { "CboDocumento", "SelectedIndexChanged", "cmbDocumento_SelectedIndexChanged" }, new[] { "pnlproductos", "Leave", "pnlProductos_Leave" } })
@@ -318,9 +319,10 @@ namespace Ixmezo.Winforms.Ventas
             {
                 if (!(control(opcion[0]) is ToolStripMenuItem item)) continue;
                 item.Owner.Items.Remove(item);
+                // Mono answers the keys of the items that hold theirs as they are added to a menu.
+                item.ShortcutKeys = (Keys)Enum.Parse(typeof(Keys), opcion[2]);
                 archivo.DropDownItems.Add(item);
                 item.Text = opcion[1];
-                item.ShortcutKeys = (Keys)Enum.Parse(typeof(Keys), opcion[2]);
             }
             archivo.Text = "&Archivo";
             foreach (string[] manejador in Manejadores)
