@@ -1147,7 +1147,8 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// The purchase of cost or expense (menu "Factura de Costo o Gasto") takes the supplier, the
         /// taxed amount typed with its VAT and the account lines typed in its grid: it is stored as an
         /// expense with its total, a payable of that total and a journal entry of its lines, balanced
-        /// by the supplier's account the process gives.
+        /// by the supplier's account the process gives; the blank document after the save starts
+        /// with an empty journal, and the next expense in the same window is stored with its own entry.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraDeGastoGuardaSuAsientoYSuCuentaPorPagar()
@@ -1155,29 +1156,34 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionCompra)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11012).Formulario + ", IxmezoWinforms"), 1, Modo.Agregar); pantalla.Show(); }));
             using (pantalla)
-                Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7501"));
-            Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7501'"))).Single();
-            Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
-            string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
-            Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
-            Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+                foreach (string numero in new[] { "7501", "7502" })
+                    Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, numero));
+            foreach (string numero in new[] { "7501", "7502" })
+            {
+                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '" + numero + "'"))).Single();
+                Assert.Equal(new object[] { "S", Proveedor, 11.50M }, new object[] { compra.Gasto, compra.TerceroId, compra.Total });
+                string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+                Assert.Equal(new[] { 11.50M, 11.50M, 1.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
+                Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+            }
         }
 
         /// <summary>
         /// Enters on a screen of purchases of cost or expense the supplier's invoice 001001-numero of
         /// 10.00 taxed, with its account lines (the expense and its VAT) typed into its journal grid,
         /// the last amount left in its cell, and saves it, closing what it prints; returns the
-        /// messages shown on the way.
+        /// messages shown on the way. The journal must start empty, as on a new document.
         /// </summary>
         static List<string> GuardarGastoEnPantalla(Form pantalla, string numero)
         {
+            var diario = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario");
+            Assert.Equal("0.00", Control<System.Windows.Forms.Control>(diario, "txtTotalDebe").Text);
             Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 })));
             Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "10";
             Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "SERVICIO DE LIMPIEZA";
             Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
             Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = numero;
             Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
-            var diario = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario");
             Assert.Empty(SistemaSeguridadTests.Responder(() =>
             {
                 foreach (var (fila, columna, texto) in new[] { (0, "grcCodigo", "101"), (0, "grcDebe", "10"), (1, "grcCodigo", "103") })
@@ -1189,9 +1195,9 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// The non-deductible purchase of cost or expense (menu "Factura de Costo o Gasto No
-        /// Deducible") saves the supplier's invoice as an expense with its total and its payable,
-        /// once it has offered the payment voucher, filed and numbered at the emission point of
-        /// non-deductible purchases.
+        /// Deducible") saves the supplier's invoice as an expense with its total, its payable and its
+        /// balanced entry, once it has offered the payment voucher, filed and numbered at the
+        /// emission point of non-deductible purchases; so does the next invoice in the same window.
         /// </summary>
         [Fact]
         public void LaPantallaDeGastoNoDeducibleGuardaLaFacturaComoGastoConSuCuentaPorPagar()
@@ -1201,10 +1207,16 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                 Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible pantalla = null;
                 Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible(1, Modo.Agregar); pantalla.Show(); }));
                 using (pantalla)
-                    Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7601"));
-                Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '7601'"))).Single();
-                Assert.Equal(new object[] { "S", Proveedor, 11.50M, 2, "001002", 51 }, new object[] { compra.Gasto, compra.TerceroId, compra.Total, compra.PuntoEmisionId, compra.Serie, compra.Numero });
-                Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+                    foreach (string numero in new[] { "7601", "7602" })
+                        Assert.Equal(new[] { "¿Desea elaborar comprobante de egreso?", "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, numero));
+                foreach (var (numero, secuencial) in new[] { ("7601", 51), ("7602", 52) })
+                {
+                    Ixmezo.Entidades.Compra compra = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE NumeroReferencia = '" + numero + "'"))).Single();
+                    Assert.Equal(new object[] { "S", Proveedor, 11.50M, 2, "001002", secuencial }, new object[] { compra.Gasto, compra.TerceroId, compra.Total, compra.PuntoEmisionId, compra.Serie, compra.Numero });
+                    Assert.Equal(11.50M, Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(compra.CompraId).Single().Saldo);
+                    string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + compra.CompraId;
+                    Assert.Equal(new[] { 11.50M, 11.50M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento), Decimal("SELECT SUM(d.Haber)" + asiento) });
+                }
             });
         }
 
@@ -1321,8 +1333,8 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         /// <summary>
         /// The presumptive purchase (menu "Compra Presuntiva") has no supplier's document of its own
         /// and always carries its withholding voucher: it is stored as an expense of the amount typed
-        /// with its VAT, with the account lines of its grid in its journal entry and a payable of its
-        /// total.
+        /// in the box beside "Gravados" after one click, with its VAT, with the account lines of its
+        /// grid in its journal entry and a payable of its total.
         /// </summary>
         [Fact]
         public void LaPantallaDeCompraPresuntivaGuardaSuAsientoYSuCuentaPorPagar()
@@ -1332,7 +1344,10 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             using (pantalla)
             {
                 Assert.Empty(SistemaSeguridadTests.Responder(() => pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { Especial.ToString(), 0 })));
-                Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Text = "8";
+                var gravados = Control<System.Windows.Forms.Control>(pantalla, "txtGravados");
+                Clic(gravados, new System.Drawing.Point(10, 10), "8");
+                InicioTests.Xdotool("key Tab");
+                Esperar(() => !gravados.ContainsFocus);
                 Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA PRESUNTIVA DE PRUEBA";
                 Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "999999";
                 Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = "7801";

@@ -168,7 +168,8 @@ namespace Ixmezo.Winforms.Compras
                     txtNumeroReferencia.Text = "0";
                     chkEgreso.Checked = false;
                     ComprobanteEgreso = false;
-                    grdDetalleDiario.LimpiarDetalle();
+                    grdDetalleDiario.ComprobanteDiario.Limpiar();
+                    grdDetalleDiario.ConsultarDetalle();
                     cboPuntosEmision_SelectedIndexChanged(this, null);
                     MostrarTotal();
                     return;

@@ -126,7 +126,8 @@ namespace Ixmezo.Winforms.Compras
             if (orden == 0)
             {
                 chkEgreso.Checked = false;
-                grdDetalleDiario.LimpiarDetalle();
+                grdDetalleDiario.ComprobanteDiario.Limpiar();
+                grdDetalleDiario.ConsultarDetalle();
                 cboPuntosEmision_SelectedIndexChanged(this, null);
             }
             else
