@@ -747,6 +747,41 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Two discounts typed into a customer's Descuentos grid and saved are shown when the customer is opened
+        /// again, and a save with nothing changed keeps them.
+        /// </summary>
+        [Fact]
+        public void LosDescuentosDelClienteSeMuestranAlAbrirloYSeConservanAlGuardar()
+        {
+            int terceroId = AgregarCliente("C-DESCUENTO", "0917777773", "CLIENTE DESCUENTO");
+            Func<DataGridView> abrir = () =>
+            {
+                Ixmezo.Winforms.Sistema.frmEdicionTercero tercero = null;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => tercero = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Modificar, terceroId)));
+                tercero.Show();
+                DataGridView descuentos = Control<DataGridView>(tercero, "grdDescuentos");
+                Control<TabControl>(tercero, "tabDatos").SelectedTab = (TabPage)descuentos.Parent.Parent;
+                return descuentos;
+            };
+            DataGridView grilla = abrir();
+            Control<ComboBox>(grilla.FindForm(), "cmbVendedores").SelectedIndex = 0;
+            Pulsar(grilla.FindForm(), "btnAgregarRowDescuento");
+            Pulsar(grilla.FindForm(), "btnAgregarRowDescuento");
+            foreach (var (fila, columna, texto) in new[] { (0, 0, "10"), (0, 1, "5"), (1, 0, "50"), (1, 1, "8.5") })
+            {
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(columna, fila, false).Location + new System.Drawing.Size(10, 10), texto);
+                ContabilidadTests.Intro(grilla);
+            }
+            var mensajes = Responder(() => Pulsar(grilla.FindForm(), "btnGuardar"));
+
+            grilla = abrir();
+            Assert.Equal(new[] { 10m, 5m, 50m, 8.5m }, grilla.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { Convert.ToDecimal(f.Cells[0].Value), Convert.ToDecimal(f.Cells[1].Value) }));
+            mensajes.AddRange(Responder(() => Pulsar(grilla.FindForm(), "btnGuardar")));
+            Assert.True("10.00/5.00 50.00/8.50".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(Cantidad, 2), '/', ROUND(PorcentajeDescuento, 2)) ORDER BY Cantidad SEPARATOR ' ') " +
+                "FROM DescuentoPrecioTercero WHERE TerceroId = " + terceroId)), string.Join(" / ", mensajes));
+        }
+
+        /// <summary>
         /// A customer edited as a supplier keeps its one customer row, gains the supplier role and saves its new name.
         /// </summary>
         [Fact]

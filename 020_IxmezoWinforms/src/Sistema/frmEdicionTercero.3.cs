@@ -321,6 +321,7 @@ namespace Ixmezo.Winforms.Sistema
                             }
 
                             this.panelDescuentos.Visible = true;
+                            _DescuentoPrecioTercero = Negocio.Sistema.DescuentosPrecioTercero.Get().Consultar(TerceroId);
                             _BindingSourceDescuentos.DataSource = _DescuentoPrecioTercero;
                             grdDescuentos.DataSource = _BindingSourceDescuentos;
                             // Any discount type other than "CANTIDAD", compared
