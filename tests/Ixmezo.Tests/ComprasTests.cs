@@ -778,6 +778,15 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// Double-clicks the cell of its grid with xdotool; the screen takes it as it waits next.
+        /// </summary>
+        internal static void DobleClic(DataGridViewCell celda)
+        {
+            System.Drawing.Point pantalla = celda.DataGridView.PointToScreen(celda.DataGridView.GetCellDisplayRectangle(celda.ColumnIndex, celda.RowIndex, false).Location + new System.Drawing.Size(10, 10));
+            InicioTests.Xdotool("mousemove " + pantalla.X + " " + pantalla.Y + " click --repeat 2 --delay 80 1");
+        }
+
+        /// <summary>
         /// Lets the screen take its events until the condition holds, for at most twenty seconds.
         /// </summary>
         internal static void Esperar(Func<bool> condicion)

@@ -353,6 +353,26 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// In the view of an invoice, a double click on its payment opens the payment's document.
+        /// </summary>
+        [Fact]
+        public void LaVistaDeLaFacturaAbreElDocumentoDeSuPago()
+        {
+            int documento = 0;
+            using (var vista = new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(1505))
+            {
+                vista.Show();
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.DobleClic(Control<DataGridView>(vista, "grdDetallePagos").Rows[0].Cells[1]);
+                    ComprasTests.Esperar(() => documento != 0);
+                }, (Action<Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar>)(pago =>
+                    documento = Control<Ixmezo.Entidades.CuentaPorPagar>(pago, "_CuentaPorPagar").CuentaPorPagarId)));
+            }
+            Assert.Equal(1506, documento);
+        }
+
+        /// <summary>
         /// Correcting a balance writes it again from the payments stored: what a debit received,
         /// what a credit applied.
         /// </summary>

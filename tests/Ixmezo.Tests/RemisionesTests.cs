@@ -727,28 +727,75 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The lots typed for a sale of a dispatch go with the guide the dispatch makes for it, and the
-        /// sale's view shows them under its line.
+        /// On the dispatch screen a double click on a sale taken opens its lots: the lot typed there
+        /// goes with the guide the saved dispatch makes for the sale, and the sale's view shows it
+        /// under its line.
         /// </summary>
         [Fact]
         public void UnDespachoGuardaLosLotesDeSusVentas()
         {
-            var linea = new Ixmezo.Clases.DetalleDespacho { VentaId = 604, ComprobanteId = 604 };
-            using (new Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho(linea))
-                linea.DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.Single(l => l.OrdenProduccionId == 600).OrdenProduccionCantidadDespacho = 2;
-            var despacho = new Ixmezo.Negocio.Remisiones.Despacho(Ixmezo.Negocio.Sistema.Modo.Agregar);
-            despacho.AgregarDetalle(new List<Ixmezo.Clases.DetalleDespacho> { linea });
-            despacho.PuntoEmisionId = 1;
-            despacho.AsignarTercero(601);
-            despacho.Placa = "GBC-9012";
-            despacho.AsignarGenerarGuias(true);
-            Ixmezo.Negocio.Remisiones.Despachos.Get().Agregar(despacho);
+            bool lotes = false;
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    Control<System.Windows.Forms.Button>(pantalla, "btnAgregarFactura").PerformClick();
+                    ComprasTests.DobleClic(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells[1]);
+                    ComprasTests.Esperar(() => lotes);
+                    Control<System.Windows.Forms.Button>(pantalla, "btnBuscaSujeto").PerformClick();
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = "GBC-9012";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                }, (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho>)(ventas =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(ventas, "grdDetalle");
+                    grilla.CurrentCell = grilla.Rows[((List<Ixmezo.Clases.ComprobantesVenta>)grilla.DataSource).FindIndex(v => v.VentaId == 604)].Cells[0];
+                    Control<System.Windows.Forms.Button>(ventas, "btnAceptar").PerformClick();
+                }), (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho>)(dialogo =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
+                    int fila = grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(f => ((Ixmezo.Clases.DetalleRemisionPorOrdenProduccion)f.DataBoundItem).OrdenProduccionId == 600).Index;
+                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, fila, false).Location + new System.Drawing.Size(10, 10), "2");
+                    ContabilidadTests.Intro(grilla);
+                    Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
+                    lotes = true;
+                }), (Action<Ixmezo.Negocio.Winforms.frmConsultaTercero>)(transportista =>
+                {
+                    Control<System.Windows.Forms.RadioButton>(transportista, "rbtCodigo").Checked = true;
+                    Control<System.Windows.Forms.Control>(transportista, "txtCadena").Text = "T601";
+                    Control<System.Windows.Forms.Button>(transportista, "btnBuscar").PerformClick();
+                    Control<System.Windows.Forms.Button>(transportista, "btnAceptar").PerformClick();
+                }), (Action<System.Windows.Forms.Form>)(impresion => { }));
+            }
 
             using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultarVentaDespacho(604))
             {
                 Ixmezo.Clases.DetalleRemisionPorOrdenProduccion lote = Control<Ixmezo.Clases.DetalleDespacho>(vista, "_DetalleDespacho").DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.Single();
                 Assert.Equal(new object[] { "L600", 2m }, new object[] { lote.OrdenProduccionLote, lote.Cantidad });
             }
+        }
+
+        /// <summary>
+        /// In the view of a dispatched sale, as the dispatch's view opens it, a double click on a lot
+        /// opens its production order.
+        /// </summary>
+        [Fact]
+        public void LaVistaDeLaVentaDespachadaAbreLaOrdenDeProduccionDelLote()
+        {
+            Ejecutar("DELETE FROM DetalleRemisionPorOrdenProduccion WHERE DetalleRemisionId = 600;" +
+                "INSERT INTO DetalleRemisionPorOrdenProduccion (DetalleRemisionId, OrdenProduccionId, Cantidad) VALUES (600, 600, 3);");
+            string orden = null;
+            using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultarVentaDespacho(600))
+            {
+                vista.Show();
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.DobleClic(Control<System.Windows.Forms.DataGridView>(vista, "grdDetalleProductosDisponible").Rows[0].Cells[0]);
+                    ComprasTests.Esperar(() => orden != null);
+                }, (Action<Ixmezo.Winforms.Produccion.frmConsultaOrdenProduccion>)(consulta =>
+                    orden = string.Join("|", consulta.Controls.OfType<System.Windows.Forms.TextBox>().Select(t => t.Text)))));
+            }
+            Assert.Contains("|L600|", orden);
         }
     }
 }

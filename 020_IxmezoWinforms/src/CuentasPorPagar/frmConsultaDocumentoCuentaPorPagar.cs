@@ -1667,7 +1667,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             this.grdDetalleMetodosPago.Size = new System.Drawing.Size(261, 51);
             this.grdDetalleMetodosPago.TabIndex = 297;
             this.grdDetalleMetodosPago.Visible = false;
-            this.grdDetalleMetodosPago.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalleMetodosPago_CellContentDoubleClick);
+            this.grdDetalleMetodosPago.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalleMetodosPago_CellContentDoubleClick);
             // 
             // grcTipoPago
             // 

@@ -429,7 +429,7 @@ namespace Ixmezo.Winforms.Remisiones
             this.grdDetalleProductosDisponible.Size = new System.Drawing.Size(788, 103);
             this.grdDetalleProductosDisponible.TabIndex = 276;
             this.grdDetalleProductosDisponible.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalleProductosDisponible_CellContentClick);
-            this.grdDetalleProductosDisponible.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalleProductosDisponible_CellContentDoubleClick);
+            this.grdDetalleProductosDisponible.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalleProductosDisponible_CellContentDoubleClick);
             // 
             // grcOrdenProduccionLote
             // 

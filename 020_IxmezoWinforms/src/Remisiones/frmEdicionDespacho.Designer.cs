@@ -125,7 +125,7 @@ namespace Ixmezo.Winforms.Remisiones
             this.grdDetalle.Size = new System.Drawing.Size(790, 236);
             this.grdDetalle.TabIndex = 0;
             this.grdDetalle.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellContentClick);
-            this.grdDetalle.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellContentDoubleClick);
+            this.grdDetalle.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdDetalle_CellContentDoubleClick);
             this.grdDetalle.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.grdDetalle_CellContextMenuStripNeeded);
             this.grdDetalle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDetalle_KeyDown);
             // 
