@@ -813,6 +813,36 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale screen 999 typed for a product not sold without stock, of which 99 are in
+        /// stock, is refused with its message: the line keeps the quantity it had, and a save right
+        /// after takes that one out of stock, not the one refused.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaRechazaUnaCantidadMayorAlStock()
+        {
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
+                    VALUES (503, 1, 2, 'P503', 'PRODUCTO EN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
+                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 503, 1, 20);
+                INSERT INTO Inventario (InventarioId, DocumentoId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (503, 3, 1, 1, '2020-01-01', 'INGRESO');
+                INSERT INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (503, 503, 1, 99, 12, 1188);");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
+                Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Teclear(pantalla, 0, "grcCodigo", "P503")));
+                Assert.Contains("Stock insuficiente: 99", SistemaSeguridadTests.Responder(() => Teclear(pantalla, 0, "grcCantidad", "999")).Single());
+                Assert.Equal(1m, Control<Venta>(pantalla, "_Venta").Detalle[0].Cantidad);
+                SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Assert.Equal(1m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
+            Assert.Equal(98m, Productos.Get().StockDisponible(1, 503));
+        }
+
+        /// <summary>
         /// The proforma screen (toolbar Nuevo, "Ingresar Proforma") saves the quote of the customer
         /// it finds, with the line typed and its seller, once its question is answered; the printout
         /// offered after it is closed.

@@ -517,11 +517,7 @@ namespace Ixmezo.Negocio.Ventas
         /// </summary>
         public bool AsignarCantidadBultos(int indice, System.DateTime fechaEmision, int bodegaId, decimal cantidadBultos)
         {
-            if (_Detalle[indice].Seleccionado)
-            {
-                _Detalle[indice].CantidadBultos = cantidadBultos;
-            }
-            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
+            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId, cantidadBultos, _Detalle[indice].UnidadesAdicionalesBulto ?? 0.0M);
         }
 
         /// <summary>
@@ -529,18 +525,22 @@ namespace Ixmezo.Negocio.Ventas
         /// </summary>
         public bool AsignarUnidadesAdicionalesBulto(int indice, System.DateTime fechaEmision, int bodegaId, decimal unidadesAdicionalesBulto)
         {
-            if (_Detalle[indice].Seleccionado)
-            {
-                _Detalle[indice].UnidadesAdicionalesBulto = unidadesAdicionalesBulto;
-            }
-            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId);
+            return AsignarCantidadPorBultos(indice, fechaEmision, bodegaId, _Detalle[indice].CantidadBultos ?? 0.0M, unidadesAdicionalesBulto);
         }
 
-        private bool AsignarCantidadPorBultos(int indice, System.DateTime fechaEmision, int bodegaId)
+        /// <summary>
+        /// The packages and loose units stay on the line only once their quantity is taken.
+        /// </summary>
+        private bool AsignarCantidadPorBultos(int indice, System.DateTime fechaEmision, int bodegaId, decimal cantidadBultos, decimal unidadesAdicionalesBulto)
         {
             Clases.DetalleVentaEdicion detalle = _Detalle[indice];
-            return AsignarCantidad(indice, fechaEmision, bodegaId, this.ListaVentaId,
-                (detalle.CantidadBultos ?? 0.0M) * detalle.UnidadesBulto + (detalle.UnidadesAdicionalesBulto ?? 0.0M));
+            bool asignada = AsignarCantidad(indice, fechaEmision, bodegaId, this.ListaVentaId, cantidadBultos * detalle.UnidadesBulto + unidadesAdicionalesBulto);
+            if (asignada && detalle.Seleccionado)
+            {
+                detalle.CantidadBultos = cantidadBultos;
+                detalle.UnidadesAdicionalesBulto = unidadesAdicionalesBulto;
+            }
+            return asignada;
         }
 
         /// <summary>

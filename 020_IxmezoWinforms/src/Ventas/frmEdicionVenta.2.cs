@@ -483,7 +483,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace Ixmezo.Winforms.Ventas
 
         /// <summary>
         /// Only the warehouse is required here, not a price list, and the date is converted but not
-        /// run through Fecha validation. A missing warehouse returns false; an exception returns true.
+        /// run through Fecha validation. A missing warehouse or an exception returns false.
         /// </summary>
         private bool AsignarEnCajas(Func<int, System.DateTime, int, bool> asignar)
         {
@@ -679,7 +679,7 @@ namespace Ixmezo.Winforms.Ventas
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
     }
 }

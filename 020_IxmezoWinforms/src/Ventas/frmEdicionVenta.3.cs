@@ -458,11 +458,10 @@ namespace Ixmezo.Winforms.Ventas
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && !string.IsNullOrEmpty(v.ToString()))
                 {
                     alRetorno = 3;
-                    _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = System.Convert.ToDecimal(v.ToString());
 
-                    // AsignarCantidad can refuse the quantity. In that case alRetorno becomes 0
-                    // and the cell keeps focus.
-                    bool autorizado = AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    // AsignarCantidad can refuse the quantity. In that case the line keeps the one
+                    // it had, alRetorno becomes 0 and the cell keeps focus.
+                    bool autorizado = AsignarCantidad(System.Convert.ToDecimal(v.ToString()));
 
                     if (!autorizado)
                     {

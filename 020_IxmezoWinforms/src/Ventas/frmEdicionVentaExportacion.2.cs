@@ -80,8 +80,7 @@ namespace Ixmezo.Winforms.Ventas
 
         /// <summary>
         /// Returns the result from the model, but returns false when the warehouse or price list is
-        /// missing. If an exception is caught, it returns true after showing the message, so
-        /// callers treat that case as accepted.
+        /// missing. If an exception is caught, it returns false after showing the message.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -122,7 +121,7 @@ namespace Ixmezo.Winforms.Ventas
             }
 
             // Reached only after an exception has been shown.
-            return true;
+            return false;
         }
 
         private void AsignarPrecioUnitario(decimal precioUnitario)
@@ -592,8 +591,7 @@ namespace Ixmezo.Winforms.Ventas
                     !string.IsNullOrEmpty(valor.ToString()))
                 {
                     numero = 3;
-                    _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(valor.ToString());
-                    var ok = AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    var ok = AsignarCantidad(Convert.ToDecimal(valor.ToString()));
 
                     // If the model rejects the quantity, numero 0 keeps the cursor on the quantity
                     // cell so it can be entered again.

@@ -149,7 +149,7 @@ namespace Ixmezo.Winforms.Ventas
 					MessageBoxIcon.Hand);
 			}
 			// Only reached after an exception has already been reported.
-			return true;
+			return false;
 		}
 
 		private void AsignarPrecioUnitario(decimal precioUnitario)
@@ -629,11 +629,8 @@ namespace Ixmezo.Winforms.Ventas
 				if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && !String.IsNullOrEmpty(NewFormateValue.ToString()))
 				{
 					tipoValidacion = 3;
-					// The typed quantity is stored on the line before AsignarCantidad runs. If it
-					// is rejected, tipoValidacion 0 keeps the user in the cell.
-					this._Venta.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad =
-											Convert.ToDecimal(NewFormateValue.ToString());
-					var rst = this.AsignarCantidad(_Venta.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad.Value);
+					// If the typed quantity is rejected, tipoValidacion 0 keeps the user in the cell.
+					var rst = this.AsignarCantidad(Convert.ToDecimal(NewFormateValue.ToString()));
 					if (!rst)
 					{
 						tipoValidacion = 0;

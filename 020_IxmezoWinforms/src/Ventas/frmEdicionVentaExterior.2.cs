@@ -459,8 +459,7 @@ namespace Ixmezo.Winforms.Ventas
         /// <summary>
         /// Returns the result of _Venta.AsignarCantidad, or false when no warehouse or price list
         /// is selected. If an exception is thrown, the grid and totals are refreshed, the error is
-        /// shown, and the method still returns true, so callers cannot tell a failure from a
-        /// success.
+        /// shown, and the method returns false.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -507,7 +506,7 @@ namespace Ixmezo.Winforms.Ventas
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
 
         private void AsignarPrecioUnitario(decimal precioUnitario)

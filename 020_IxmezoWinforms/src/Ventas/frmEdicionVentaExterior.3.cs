@@ -453,11 +453,10 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     tipo = 3;
 
-                    _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(valor.ToString());
                     // AsignarCantidad returns false to reject the quantity. In that case tipo 0
                     // keeps the cursor in the cell. Otherwise the bindings are refreshed and the
                     // cursor is put back on the quantity cell.
-                    bool cancelar = AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    bool cancelar = AsignarCantidad(Convert.ToDecimal(valor.ToString()));
 
                     if (!cancelar)
                         tipo = 0;

@@ -197,10 +197,7 @@ namespace Ixmezo.Winforms.Ventas
                 grdDetalle.Refresh();
                 MostrarTotal();
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // On an exception the method still returns true after refreshing the grid and
-                // totals, so callers cannot tell a failed assignment from a successful one by the
-                // result alone.
-                return true;
+                return false;
             }
         }
 

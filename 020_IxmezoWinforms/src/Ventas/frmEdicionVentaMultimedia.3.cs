@@ -130,11 +130,9 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     campo = 3;
-                    _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(dato.ToString());
-
                     // If the quantity is refused, the outcome drops to 0 and the cursor stays on
                     // the quantity cell.
-                    bool resultado = AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    bool resultado = AsignarCantidad(Convert.ToDecimal(dato.ToString()));
 
                     if (!resultado)
                     {

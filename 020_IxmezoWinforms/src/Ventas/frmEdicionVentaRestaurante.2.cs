@@ -206,9 +206,9 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
-        /// It returns false only when the warehouse or the sale list is missing. Otherwise it
-        /// returns the result from _Venta. If an exception is caught, it still returns true after
-        /// refreshing the grid and totals.
+        /// It returns false when the warehouse or the sale list is missing. Otherwise it returns
+        /// the result from _Venta. If an exception is caught, it returns false after refreshing
+        /// the grid and totals.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -253,7 +253,7 @@ namespace Ixmezo.Winforms.Ventas
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
 
         private void AsignarPrecioUnitario(decimal precioUnitario)

@@ -125,11 +125,9 @@ namespace Ixmezo.Winforms.Ventas
 
                     // Convert.ToDecimal parses with the current culture. Text it cannot parse
                     // throws and ends in the catch below, before the model or orden change.
-                    _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(value.ToString());
-
                     // A quantity rejected by AsignarCantidad sets orden 0, so the edit is
                     // cancelled and the cursor stays on the quantity cell.
-                    bool validado = AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    bool validado = AsignarCantidad(Convert.ToDecimal(value.ToString()));
 
                     if (!validado)
                     {

@@ -508,12 +508,12 @@ namespace Ixmezo.Winforms.Ventas
             catch (Exception ex)
             {
                 // On an exception the grid is refreshed and the totals are redisplayed. Execution
-                // then falls through to return true.
+                // then falls through to return false.
                 grdDetalle.Refresh();
                 MostrarTotal();
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
         }
 
         /// <summary>

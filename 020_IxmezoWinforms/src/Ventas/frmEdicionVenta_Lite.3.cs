@@ -445,10 +445,9 @@ namespace Ixmezo.Winforms.Ventas
                         && !string.IsNullOrEmpty(Valor.ToString()))
                 {
                     Metodo = 3;
-                    _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(Valor.ToString());
                     // If AsignarCantidad refuses the quantity, Metodo goes back to 0, so the edit
                     // is cancelled and the cell stays focused.
-                    if (AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value))
+                    if (AsignarCantidad(Convert.ToDecimal(Valor.ToString())))
                     {
                         _BindingSource.ResetBindings(false);
                         grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcCantidad"];

@@ -435,12 +435,11 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception ex)
             {
-                // The grid and totals are redrawn even when the assignment fails, so partly
-                // applied changes to the row are shown.
+                // The grid and totals are redrawn even when the assignment fails.
                 grdDetalle.Refresh();
                 MostrarTotal();
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return true;
+                return false;
             }
             return result;
         }

@@ -458,11 +458,9 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     celdaCorrecta = 3;
 
-                    this._Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(formattedValue.ToString());
-
                     // If AsignarCantidad rejects the quantity, celdaCorrecta goes back to 0 and
                     // the edit is cancelled below, keeping the cursor on the cell.
-                    bool completado = AsignarCantidad(_Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    bool completado = AsignarCantidad(Convert.ToDecimal(formattedValue.ToString()));
 
                     if (!completado)
                     {
