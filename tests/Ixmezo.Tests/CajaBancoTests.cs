@@ -535,8 +535,9 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
         /// <summary>
         /// A cash disbursement from its menu option pays both payables of its supplier when its
         /// payment is entered before they are ticked: the one ticked takes its balance, "Marcar
-        /// todos" shares the payment out in their order, and the payment raised in its window is
-        /// shared out again.
+        /// todos" shares the payment out in their order, a second payment added and removed again
+        /// leaves the first shared out as before, and the payment raised in its window is shared
+        /// out again.
         /// </summary>
         [Fact]
         public void ElEgresoPagaLasCuentasQueSeMarcanDespuesDelPago()
@@ -562,6 +563,14 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Equal(new[] { 60.00M, 0.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
                 Assert.Empty(Pulsar(egreso, "btnMarcarTodos"));
                 Assert.Equal(new[] { 20.00M, 40.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                Campo<TabControl>(egreso, "tabControlCuentas").SelectedTab = Campo<TabPage>(egreso, "tabDetalleCuentas");
+                Assert.Empty(PagarEnEfectivo("40", () => Campo<Button>(egreso, "btnAgregarPago").PerformClick()));
+                Assert.Equal(new[] { 60.00M, 40.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                DataGridView pagos = Campo<DataGridView>(egreso, "grdDetallePago");
+                pagos.CurrentCell = pagos.Rows[1].Cells[0];
+                Assert.Empty(Mensajes(() => Campo<ToolStripMenuItem>(egreso, "mnuEliminarPago").PerformClick()));
+                Assert.Equal(new[] { 20.00M, 40.00M }, comprobante.Debitos.OrderByDescending(d => d.CuentaPorPagarId).Select(d => d.Pago));
+                Assert.Equal("60.00", Campo<Control>(egreso, "txtMonto").Text.Replace(",", "."));
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Campo<ToolStripMenuItem>(egreso, "modificarToolStripMenuItem").PerformClick(), (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
                 {
                     Campo<Control>(efectivo, "txtMonto").Text = "100";
@@ -574,6 +583,26 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Empty(Guardar(egreso, "mnuGuardar"));
             }
             Assert.Equal(0.00M, Convert.ToDecimal(Valor("SELECT SUM(Saldo) FROM CuentaPorPagar WHERE TerceroId = 7")));
+        }
+
+        /// <summary>
+        /// Runs an action of a cash voucher screen that opens the list of payment methods, picks
+        /// cash there and types the amount given into the window of cash payments.
+        /// </summary>
+        static List<string> PagarEnEfectivo(string monto, Action accion)
+        {
+            return SistemaSeguridadTests.Responder(accion,
+                (Ixmezo.Winforms.Contabilidad.frmConsultaMetodosPago metodos) =>
+                {
+                    DataGridView lista = Campo<DataGridView>(metodos, "grdDetalle");
+                    lista.CurrentCell = lista.Rows[Campo<List<Ixmezo.Entidades.MetodoPago>>(metodos, "_MetodosPago").FindIndex(m => m.MetodoPagoId == 1)].Cells[0];
+                    Campo<Button>(metodos, "btnAceptar").PerformClick();
+                },
+                (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
+                {
+                    Campo<Control>(efectivo, "txtMonto").Text = monto;
+                    Campo<Button>(efectivo, "btnAceptar").PerformClick();
+                });
         }
 
         /// <summary>
@@ -602,28 +631,16 @@ REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, Te
                     .Invoke(debitos, new object[] { new DataGridViewCellEventArgs(debitos.Columns["grcSeleccionado"].Index, 0) })));
                 Assert.Empty(Pulsar(ingreso, "btnMarcarTodos"));
                 DataGridView pagos = Campo<DataGridView>(ingreso, "grdDetallePago");
-                Func<string, Action, List<string>> pagar = (monto, accion) => SistemaSeguridadTests.Responder(accion,
-                    (Ixmezo.Winforms.Contabilidad.frmConsultaMetodosPago metodos) =>
-                    {
-                        DataGridView lista = Campo<DataGridView>(metodos, "grdDetalle");
-                        lista.CurrentCell = lista.Rows[Campo<List<Ixmezo.Entidades.MetodoPago>>(metodos, "_MetodosPago").FindIndex(m => m.MetodoPagoId == 1)].Cells[0];
-                        Campo<Button>(metodos, "btnAceptar").PerformClick();
-                    },
-                    (Ixmezo.Winforms.frmEdicionPagoEfectivo efectivo) =>
-                    {
-                        Campo<Control>(efectivo, "txtMonto").Text = monto;
-                        Campo<Button>(efectivo, "btnAceptar").PerformClick();
-                    });
                 Func<decimal[]> pagados = () => debitos.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToDecimal(f.Cells["grcPago"].Value)).ToArray();
-                Assert.Empty(pagar("30", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
+                Assert.Empty(PagarEnEfectivo("30", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
                 Assert.Equal(new[] { 30.00M, 0.00M }, pagados());
-                Assert.Empty(pagar("70", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
+                Assert.Empty(PagarEnEfectivo("70", () => Campo<Button>(ingreso, "btnAgregarPago").PerformClick()));
                 Assert.Equal(new[] { 40.00M, 60.00M }, pagados());
                 pagos.CurrentCell = pagos.Rows[1].Cells[0];
                 Assert.Empty(Mensajes(() => Campo<ToolStripMenuItem>(ingreso, "mnuEliminar").PerformClick()));
                 Assert.Equal(new[] { 30.00M, 0.00M }, pagados());
                 pagos.CurrentCell = pagos.Rows[0].Cells[0];
-                Assert.Empty(pagar("100", () => Campo<ToolStripMenuItem>(ingreso, "mnuModficar").PerformClick()));
+                Assert.Empty(PagarEnEfectivo("100", () => Campo<ToolStripMenuItem>(ingreso, "mnuModficar").PerformClick()));
                 Assert.Equal(new[] { 40.00M, 60.00M }, pagados());
                 Assert.Empty(Teclear(Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").grdDetalle, 0, "grcHaber", "100"));
                 Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DE DOS FACTURAS";
@@ -663,26 +680,36 @@ REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, Te
         }
 
         /// <summary>
-        /// A cash receipt entered from its menu option is stored with its payment and the account it
-        /// settles; its printout opens after it.
+        /// Two cash receipts entered one after the other in the window of their menu option are
+        /// both stored with their payment, the account they settle and the collector typed into its
+        /// box, which the blank receipt after the first still shows; a printout opens after each.
         /// </summary>
         [Fact]
         public void ElIngresoDeCajaDelMenuSeGuarda()
         {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Recaudador) VALUES (10, '010', '0917000010001', 'RECAUDADOR DEL MENU', 'S');
+REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES (10, 10, 'R01');");
             using (Form ingreso = Opcion(14201, Modo.Agregar, true))
             {
+                ingreso.Show();
+                Campo<Control>(ingreso, "txtCodigoRecaudador").Text = "R01";
+                Assert.Empty(Tecla(Campo<Control>(ingreso, "txtCodigoRecaudador"), Keys.Enter));
                 ComprobanteIngreso comprobante = Campo<ComprobanteIngreso>(ingreso, "_Ingreso");
-                comprobante.AsignarTercero(1);
-                comprobante.Recaudador = new Ixmezo.Entidades.TerceroRecaudador { TerceroRecaudadorId = 1, TerceroId = 1, Codigo = "R01" };
-                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 64.00M, "COBRO DEL MENU", "");
                 ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").ComprobanteDiario;
-                cancelacion.AsignarCuenta(0, Cuenta(Ventas), "COBRO DEL MENU", "");
-                cancelacion.AsignarMonto(0, 0.00M, 64.00M);
-                cancelacion.Detalle[0].Seleccionado = true;
-                Campo<Control>(ingreso, "txtConcepto").Text = "COBRO DEL MENU";
-                Assert.Empty(Guardar(ingreso, "tsiGuardar"));
+                foreach (string concepto in new[] { "COBRO DEL MENU", "OTRO COBRO DEL MENU" })
+                {
+                    Assert.Equal("R01", Campo<Control>(ingreso, "txtCodigoRecaudador").Text);
+                    comprobante.AsignarTercero(1);
+                    comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 64.00M, concepto, "");
+                    cancelacion.AsignarCuenta(0, Cuenta(Ventas), concepto, "");
+                    cancelacion.AsignarMonto(0, 0.00M, 64.00M);
+                    cancelacion.Detalle[0].Seleccionado = true;
+                    Campo<Control>(ingreso, "txtConcepto").Text = concepto;
+                    Assert.Empty(Guardar(ingreso, "tsiGuardar"));
+                }
             }
-            Assert.Equal(64.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'COBRO DEL MENU'")));
+            Assert.Equal(2L, Convert.ToInt64(Valor(@"SELECT COUNT(*) FROM LibroCaja c JOIN Recaudador_LibroCaja r ON r.LibroCajaId = c.LibroCajaId
+  WHERE c.Concepto IN ('COBRO DEL MENU', 'OTRO COBRO DEL MENU') AND c.Monto = 64 AND r.TerceroId = 10")));
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Ixmezo.Negocio.Contabilidad
 
         #region Cabecera
 
-        public virtual void Limpiar()
+        public void Limpiar()
         {
             LibroCajaId = 0;
             TerceroId = 0;

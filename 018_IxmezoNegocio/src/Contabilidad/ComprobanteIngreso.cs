@@ -102,12 +102,6 @@ namespace Ixmezo.Negocio.Contabilidad
             AgregarPago(NuevoPago(Constantes.METODOS_PAGO.TARJETA_CREDITO_NACIONAL, cuentaContableId, 0, tarjetaCreditoId, fecha, numeroDocumento, "", monto, Concepto, Referencia));
         }
 
-        public override void Limpiar()
-        {
-            base.Limpiar();
-            Recaudador = new Ixmezo.Entidades.TerceroRecaudador();
-        }
-
         /// <summary>
         /// The open invoices and debit notes of the customer.
         /// </summary>

@@ -628,7 +628,7 @@ namespace Ixmezo.Winforms.Contabilidad
 
         /// <summary>
         /// Removes the payment in the current grid row, reloads the grid from the voucher, and puts
-        /// the cursor on the haber cell of the last row. With an empty list it does nothing, and
+        /// the cursor on the amount cell of the last row. With an empty list it does nothing, and
         /// when no rows remain it sets no cursor.
         /// </summary>
         private void EliminarTipoPago()
@@ -645,7 +645,7 @@ namespace Ixmezo.Winforms.Contabilidad
                     {
                         // The row index comes from DetallePago.Count. This holds only if
                         // ConsultarDetalle has rebound the grid to exactly those rows.
-                        grdDetallePago.CurrentCell = grdDetallePago.Rows[_Egreso.DetallePago.Count - 1].Cells["grchaber"];
+                        grdDetallePago.CurrentCell = grdDetallePago.Rows[_Egreso.DetallePago.Count - 1].Cells["grcMontoPago"];
                         grdDetallePago.Focus();
                     }
                     //mostrar totales
