@@ -821,7 +821,8 @@ namespace Ixmezo
                 else if (File.Exists(configFile))
                     File.Delete(configFile);
 
-                string respuesta = MessageBox.Show("¿Desea cerrar la sesión de " + this.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
+                // A window left hidden by a change of company asks nothing as the application's exit closes it.
+                string respuesta = !Visible ? "Yes" : MessageBox.Show("¿Desea cerrar la sesión de " + this.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
                 // DialogResult.ToString() gives "Yes" or "No", and only "No" cancels the close.
                 if (respuesta == "No")
                 {

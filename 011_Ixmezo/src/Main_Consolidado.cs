@@ -885,7 +885,8 @@ namespace Ixmezo
             {
                 // DialogResult.ToString() returns "No" for the No button. Answering No cancels the
                 // close and keeps the session open.
-                String result = MessageBox.Show("¿Desea cerrar la sesión de " + this.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
+                // A window left hidden by a change of company asks nothing as the application's exit closes it.
+                String result = !Visible ? "Yes" : MessageBox.Show("¿Desea cerrar la sesión de " + this.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
                 
                 if (result == "No")
                 {

@@ -295,19 +295,9 @@ namespace Ixmezo.Tests
                 using (var servidor = new ServidorActualizacion.ServidorActualizacion(fuente, ServidorLocal.PuertoLibre()))
                 {
                     new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
-                    var conexion = new Configuracion.Xml("Torrono.xml");
-                    foreach (var (clave, valor) in new[] { ("ServidorBaseDatos", "localhost"), ("PuertoServidorBaseDatos", "3306"), ("Usuario", "admin"), ("BaseDatosSistema", Sistema) })
-                        conexion.SetValue("Conexion", clave, valor);
-                    programa = Process.Start(new ProcessStartInfo("mono", "Ixmezo.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardError = true });
-                    var error = programa.StandardError.ReadToEndAsync();
-                    // Login: the password and Enter; Empresa: Ingresar. With no window manager the keys go to the
-                    // window under the pointer, which the tests before may have left anywhere: it is put on the login.
-                    Xdotool("search --sync --onlyvisible --name ^&Conectar$ mousemove --window %1 1 1");
-                    string[] ventanas = Xdotool("search --onlyvisible --maxdepth 1 --name .");
-                    Xdotool("sleep 1 type admin");
-                    Xdotool("key Return");
-                    if (modoAdmin) Xdotool("search --sync --onlyvisible --name ^Modo.Admin$ mousemove --window %1 8 8 click 1");
-                    Xdotool("search --sync --onlyvisible --name ^&Ingresar$ mousemove --window %1 10 10 click 1");
+                    var (inicio, error, ventanas) = IniciarPrograma();
+                    programa = inicio;
+                    Ingresar(modoAdmin);
                     // The notice of the check, a minute after the main window opened.
                     string[] aviso = Xdotool("search --sync --name " + nombreDelAviso);
                     // Archivo ▸ Salir in the main window, the other window shown since Login, and the question answered Yes.
@@ -322,6 +312,79 @@ namespace Ixmezo.Tests
             {
                 if (programa != null && !programa.HasExited) { programa.Kill(); programa.WaitForExit(); }
                 Directory.Delete(fuente, true);
+            }
+        }
+
+        /// <summary>
+        /// Starts Ixmezo.exe as a process on the test databases and, on the display as a user does, types
+        /// the password in Login and Enter; gives the process, what it writes to its error output, and the
+        /// windows shown before, Login among them.
+        /// </summary>
+        static (Process, System.Threading.Tasks.Task<string>, string[]) IniciarPrograma()
+        {
+            var conexion = new Configuracion.Xml("Torrono.xml");
+            foreach (var (clave, valor) in new[] { ("ServidorBaseDatos", "localhost"), ("PuertoServidorBaseDatos", "3306"), ("Usuario", "admin"), ("BaseDatosSistema", Sistema) })
+                conexion.SetValue("Conexion", clave, valor);
+            Process programa = Process.Start(new ProcessStartInfo("mono", "Ixmezo.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardError = true });
+            var error = programa.StandardError.ReadToEndAsync();
+            // With no window manager the keys go to the window under the pointer, which the tests before
+            // may have left anywhere: it is put on the login.
+            Xdotool("search --sync --onlyvisible --name ^&Conectar$ mousemove --window %1 1 1");
+            string[] ventanas = Xdotool("search --onlyvisible --maxdepth 1 --name .");
+            Xdotool("sleep 1 type admin");
+            Xdotool("key Return");
+            return (programa, error, ventanas);
+        }
+
+        /// <summary>In Empresa, the admin mode or not, and Ingresar.</summary>
+        static void Ingresar(bool modoAdmin)
+        {
+            if (modoAdmin) Xdotool("search --sync --onlyvisible --name ^Modo.Admin$ mousemove --window %1 8 8 click 1");
+            Xdotool("search --sync --onlyvisible --name ^&Ingresar$ mousemove --window %1 10 10 click 1");
+        }
+
+        /// <summary>The one window of the program shown, once the one given has gone (those shown before it started left aside).</summary>
+        static string VentanaSiguiente(string[] antes, string anterior)
+        {
+            for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 60000; System.Threading.Thread.Sleep(200))
+            {
+                string[] nuevas = Xdotool("search --sync --onlyvisible --maxdepth 1 --name .").Except(antes).ToArray();
+                if (nuevas.Length == 1 && nuevas[0] != anterior)
+                    return nuevas[0];
+            }
+            throw new TimeoutException();
+        }
+
+        /// <summary>
+        /// After a change of company (Archivo ▸ Cambiar Empresa/Establecimiento of the main window, Seleccionar
+        /// Empresa of the consolidated window of the admin mode, answered Yes) and Ingresar, Exit answered Yes
+        /// ends the program with exit code 0: the window left hidden by the change asks nothing as it closes.
+        /// </summary>
+        [Theory]
+        [InlineData(false, 135, 191)]
+        [InlineData(true, 141, 171)]
+        public void SalirTrasUnCambioDeEmpresaTerminaSinError(bool modoAdmin, int alturaDelCambio, int alturaDeSalir)
+        {
+            var (programa, error, ventanas) = IniciarPrograma();
+            try
+            {
+                string ventana = null;
+                foreach (int altura in new[] { alturaDelCambio, alturaDeSalir })
+                {
+                    // Empresa, then the main window shown in its place: Archivo ▸ the option, and the question answered Yes.
+                    Xdotool("search --sync --onlyvisible --name ^&Ingresar$");
+                    string empresa = VentanaSiguiente(ventanas, ventana);
+                    Ingresar(modoAdmin);
+                    ventana = VentanaSiguiente(ventanas, empresa);
+                    Xdotool("mousemove --window " + ventana + " 47 15 click 1 sleep 1 mousemove --window " + ventana + " 66 " + altura + " click 1");
+                    Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
+                }
+                Assert.True(programa.WaitForExit(60000));
+                Assert.True(programa.ExitCode == 0, error.Result);
+            }
+            finally
+            {
+                if (!programa.HasExited) { programa.Kill(); programa.WaitForExit(); }
             }
         }
 
