@@ -1302,6 +1302,61 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// The supplier's electronic invoice imported in the purchase screen (Importar XML, its file
+        /// typed in the open dialog) fills the purchase, which saves with its lines on the supplier's
+        /// credit, its access key as the authorization.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraImportaLaFacturaElectronicaYLaGuarda()
+        {
+            ImportarXMLYGuardar<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar), "mnuImportarXML", "8101", false);
+        }
+
+        /// <summary>
+        /// As above in the non-deductible purchase screen, with the invoice inside its authorization
+        /// (Importar XML Autorizado).
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeCompraNoDeducibleImportaLaFacturaAutorizadaYLaGuarda()
+        {
+            ImportarXMLYGuardar<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompraNoDeducible>(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioNoDeducible(1, Modo.Agregar), "mnuImportarXMLAutorizado", "8102", true);
+        }
+
+        /// <summary>
+        /// Opens the screen and imports through its menu item given the supplier's invoice 001-002-numero
+        /// of today (10 taxed units at 5 and 4 untaxed at 3), saves it with no cash paid and checks what
+        /// was stored.
+        /// </summary>
+        static void ImportarXMLYGuardar<TPago>(Func<Form> abrir, string menu, string numero, bool autorizada) where TPago : Form
+        {
+            Form pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = abrir(); pantalla.Show(); }));
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            string secuencial = numero.PadLeft(9, '0'), clave = hoy.ToString("ddMMyyyy") + "0109910000030012001002" + secuencial + "1234567811";
+            string factura = "<factura><infoTributaria><ruc>0991000003001</ruc><claveAcceso>" + clave + "</claveAcceso><estab>001</estab><ptoEmi>002</ptoEmi><secuencial>" + secuencial +
+                "</secuencial></infoTributaria><infoFactura><fechaEmision>" + hoy.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "</fechaEmision></infoFactura><detalles>" +
+                string.Concat(new[] { ("P001", "10", "5"), ("P002", "4", "3") }.Select(d => "<detalle><codigoPrincipal>" + d.Item1 + "</codigoPrincipal><descripcion /><cantidad>" + d.Item2 +
+                "</cantidad><precioUnitario>" + d.Item3 + "</precioUnitario><descuento>0</descuento></detalle>")) + "</detalles></factura>";
+            string archivo = Path.Combine(Path.GetTempPath(), "factura_" + numero + ".xml");
+            File.WriteAllText(archivo, autorizada ? "<autorizacion><numeroAutorizacion>" + clave + "</numeroAutorizacion><comprobante><![CDATA[" + factura + "]]></comprobante></autorizacion>" : factura);
+            Assert.Empty(SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, menu).PerformClick(), (Form dialogo) =>
+            {
+                Clic(dialogo.ActiveControl, new System.Drawing.Point(10, 10), archivo);
+                InicioTests.Pulsar("Return");
+            }));
+            Assert.Equal("0991000003001", Control<System.Windows.Forms.Control>(pantalla, "txtIdentificacion").Text);
+            List<string> mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (TPago pago) =>
+            {
+                Control<System.Windows.Forms.Control>(pago, "txtMontoEfectivo").Text = "0.00";
+                Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
+            }, (Form impresion) => { });
+            pantalla.Dispose();
+            Ixmezo.Entidades.Compra compra = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001002", numero).SingleOrDefault();
+            Assert.True(compra?.Total == 69.50M, string.Join(" | ", mensajes));
+            Assert.Equal(new object[] { clave, Credito, "" }, new object[] { compra.AutorizacionReferencia, compra.FormaPagoId, compra.ClaveAcceso });
+        }
+
+        /// <summary>
         /// Runs a test of the non-deductible screens with the emission point the company keeps for
         /// non-deductible purchases apart from the user's: point 2, its numbering at the number given.
         /// </summary>

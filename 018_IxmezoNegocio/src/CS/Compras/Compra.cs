@@ -518,10 +518,11 @@ namespace Ixmezo.Negocio.Compras
 
         /// <summary>
         /// Fills the purchase from the supplier's electronic invoice (the XML of the tax authority,
-        /// alone or inside its authorization): the supplier by its RUC, the document's series,
-        /// number, authorization, access key and date, and one line per detail whose main code is a
-        /// product's code, with its quantity, unit price and discount. A detail whose code is no
-        /// product's is refused.
+        /// alone or inside its authorization): its own series and next number at its emission point,
+        /// the supplier by its RUC with its payment form, the document's series, number,
+        /// authorization (its access key when alone) and date, and one line per detail whose main
+        /// code is a product's code, with its quantity, unit price and discount. A detail whose code
+        /// is no product's is refused.
         /// </summary>
         public void ImportarXML(string archivo)
         {
@@ -540,14 +541,16 @@ namespace Ixmezo.Negocio.Compras
                 System.Xml.XmlElement tributaria = xml.DocumentElement["infoTributaria"];
                 System.Xml.XmlElement factura = xml.DocumentElement["infoFactura"];
                 Limpiar();
+                Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(DocumentoId, PuntoEmisionId);
+                AsignarNumero(numeracion.Serie, numeracion.Numero);
                 if (BuscarTercero(tributaria["ruc"].InnerText, 2) == null)
                     throw new NegocioException("El proveedor " + tributaria["ruc"].InnerText + " no está registrado.");
+                AsignarFormaPago(TerceroProveedor.FormaPagoId);
                 AsignarFechaEmision(DateTime.ParseExact(factura["fechaEmision"].InnerText, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 AsignarSerieReferencia(tributaria["estab"].InnerText + tributaria["ptoEmi"].InnerText);
                 AsignarNumeroReferencia(tributaria["secuencial"].InnerText);
                 AsignarAutorizacioReferencia(autorizacion ?? tributaria["claveAcceso"].InnerText);
                 AsignarCompraElectronica(true);
-                ClaveAcceso = tributaria["claveAcceso"].InnerText;
                 int indice = 0;
                 foreach (System.Xml.XmlElement detalle in xml.DocumentElement["detalles"].ChildNodes)
                 {
@@ -879,7 +882,8 @@ namespace Ixmezo.Negocio.Compras
         /// <summary>
         /// For electronic invoices (document 1), builds the reference authorisation as ddMMyyyy +
         /// "01" + supplier identification + "2" + reference series + number padded to 9 digits. For
-        /// example, number 45 becomes "000000045".
+        /// example, number 45 becomes "000000045". A whole access key that begins with these digits
+        /// (an imported invoice's) is kept.
         /// </summary>
         public void GenerarNumeroAutorizacionReferencia()
         {
@@ -905,8 +909,10 @@ namespace Ixmezo.Negocio.Compras
                         {
                             string cadenaFecha = FechaEmision.Day.ToString().PadLeft(2, '0') + FechaEmision.Month.ToString().PadLeft(2, '0') +
                                 FechaEmision.Year.ToString().PadLeft(4, '0');
-                            AutorizacionReferencia = cadenaFecha + "01" + listTercero[0].Identificacion + "2"
+                            string autorizacion = cadenaFecha + "01" + listTercero[0].Identificacion + "2"
                                 + SerieReferencia + NumeroReferencia.PadLeft(9, '0');
+                            if (AutorizacionReferencia == null || !AutorizacionReferencia.StartsWith(autorizacion))
+                                AutorizacionReferencia = autorizacion;
                         }
                     }
                 }
