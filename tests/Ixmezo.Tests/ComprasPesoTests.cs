@@ -96,6 +96,28 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The payment window proposes an authorisation for the supplier's printed invoice; the one
+        /// typed over it, selected where it shows, is saved.
+        /// </summary>
+        [Fact]
+        public void LaAutorizacionTecleadaSobreLaPropuestaEnLaVentanaDePagoSeGuarda()
+        {
+            int compraId = GuardarCompraPorPeso(() => new Ixmezo.Winforms.Compras.frmEdicionCompraInventarioPesoProducto(1, Modo.Agregar, 1, 1, 1, 1, 1, 1), ("txtCantidad", "1050"), 0, null,
+                (Action<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>)(pago =>
+                {
+                    Control<System.Windows.Forms.Control>(pago, "txtSerieReferencia").Text = "001001";
+                    Control<System.Windows.Forms.Control>(pago, "txtNumeroReferencia").Text = "7741";
+                    var autorizacion = Control<System.Windows.Forms.Control>(pago, "txtAutorizacionReferencia");
+                    Assert.Equal("1234567890", autorizacion.Text);
+                    InicioTests.Pulsar("Home shift+End", autorizacion);
+                    InicioTests.Xdotool("type 1122334455");
+                    Esperar(() => autorizacion.Text == "1122334455");
+                    Control<Ixmezo.Winforms.Controles.Button>(pago, "btnAceptar").PerformClick();
+                }));
+            Assert.Equal("1122334455", Compras.Get().Consultar(compraId).Single().AutorizacionReferencia);
+        }
+
+        /// <summary>
         /// Opened from the menu of the main window, the purchase by weight and the one with the
         /// discount off the price are saved by Guardar's key, Ctrl+G.
         /// </summary>

@@ -1202,12 +1202,39 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// On the purchase of cost or expense, the supplier's electronic invoice whose number is typed
+        /// in its box and, after Tab, its access key, as the screen's fields follow each other, is
+        /// saved with that key.
+        /// </summary>
+        [Fact]
+        public void LaClaveDeAccesoTecleadaTrasElNumeroDeLaFacturaElectronicaSeGuarda()
+        {
+            const string clave = "1512202601099100000300120010010000075121234567812";
+            Ixmezo.Winforms.Compras.frmEdicionCompra pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Ixmezo.Winforms.Compras.frmEdicionCompra)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11012).Formulario + ", IxmezoWinforms"), 1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                Assert.True(Control<CheckBox>(pantalla, "chkElectronica").Checked);
+                var autorizacion = Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia");
+                Assert.Equal(new[] { "¿Desea guardar este documento?" }, GuardarGastoEnPantalla(pantalla, "7512", () =>
+                {
+                    InicioTests.Pulsar("Home shift+End", Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia"));
+                    InicioTests.Xdotool("type 7512");
+                    InicioTests.Pulsar("Tab");
+                    InicioTests.Xdotool("type " + clave);
+                    Esperar(() => autorizacion.Text == clave);
+                }));
+            }
+            Assert.Equal(clave, Valor("SELECT AutorizacionReferencia FROM Compra WHERE NumeroReferencia = '7512'"));
+        }
+
+        /// <summary>
         /// Enters on a screen of purchases of cost or expense the supplier's invoice 001001-numero of
         /// 10.00 taxed, with its account lines (the expense and its VAT) typed into its journal grid,
         /// the last amount left in its cell, and saves it, closing what it prints; returns the
         /// messages shown on the way. The journal must start empty, as on a new document.
         /// </summary>
-        static List<string> GuardarGastoEnPantalla(Form pantalla, string numero)
+        static List<string> GuardarGastoEnPantalla(Form pantalla, string numero, Action teclear = null)
         {
             var diario = Control<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleDiario");
             Assert.Equal("0.00", Control<System.Windows.Forms.Control>(diario, "txtTotalDebe").Text);
@@ -1217,6 +1244,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Control<System.Windows.Forms.Control>(pantalla, "txtSerieReferencia").Text = "001001";
             Control<System.Windows.Forms.Control>(pantalla, "txtNumeroReferencia").Text = numero;
             Control<System.Windows.Forms.Control>(pantalla, "txtAutorizacionReferencia").Text = "1234567890";
+            teclear?.Invoke();
             Assert.Empty(SistemaSeguridadTests.Responder(() =>
             {
                 foreach (var (fila, columna, texto) in new[] { (0, "grcCodigo", "101"), (0, "grcDebe", "10"), (1, "grcCodigo", "103") })

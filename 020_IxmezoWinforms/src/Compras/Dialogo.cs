@@ -85,16 +85,17 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// The purchase type, tax support and the supplier's own document, from row 0 of a column.
+        /// The purchase type, tax support and the supplier's own document, from row 0 of a column: its
+        /// series and number before the authorisation that an electronic invoice builds from them.
         /// </summary>
         internal static void Referencia(this Control f, int columna, out Controles.ComboBox cboTiposCompra, out Controles.ComboBox cboSustentoTributario,
             out Controles.TextBox txtAutorizacionReferencia, out Controles.MaskedTextBox txtSerieReferencia, out Controles.NumericBox txtNumeroReferencia, out Controles.Label lblLongitudAutorizacion)
         {
             f.Poner("Tipo de compra", cboTiposCompra = Lista(null), columna, 0);
             f.Poner("Sustento tributario", cboSustentoTributario = Lista(null), columna, 1);
-            f.Poner("Autorización", txtAutorizacionReferencia = new Controles.TextBox(), columna, 2);
-            f.Poner("Serie referencia", txtSerieReferencia = new Controles.MaskedTextBox(), columna, 3);
-            f.Poner("Número referencia", txtNumeroReferencia = Entero(), columna, 4);
+            f.Poner("Serie referencia", txtSerieReferencia = new Controles.MaskedTextBox(), columna, 2);
+            f.Poner("Número referencia", txtNumeroReferencia = Entero(), columna, 3);
+            f.Poner("Autorización", txtAutorizacionReferencia = new Controles.TextBox(), columna, 4);
             f.Poner("Longitud", lblLongitudAutorizacion = new Controles.Label(), columna, 5);
         }
 

@@ -2389,7 +2389,7 @@ namespace Ixmezo.Winforms.Compras
 			// chkNumeracionManual
 			// 
 			chkNumeracionManual.AutoSize = true;
-			chkNumeracionManual.Location = new System.Drawing.Point(245, 36);
+			chkNumeracionManual.Location = new System.Drawing.Point(440, 15);
 			chkNumeracionManual.Name = "chkNumeracionManual";
 			chkNumeracionManual.Size = new System.Drawing.Size(61, 17);
 			chkNumeracionManual.Text = "Manual";
