@@ -14,26 +14,29 @@ namespace Ixmezo.Winforms.Controles
         #endregion
 
         /// <summary>
-        /// Ends the edit of each grid of the item's form, as Enter ends it, before the command runs.
+        /// Ends the edit of each grid of the item's form, as Enter ends it, before the command runs;
+        /// a value a grid refuses keeps its cell in edit, and the command does not run.
         /// </summary>
         protected override void OnClick(System.EventArgs e)
         {
             System.Windows.Forms.ToolStripItem item = this;
             while (item.OwnerItem != null)
                 item = item.OwnerItem;
-            if (item.Owner != null && item.Owner.FindForm() != null)
-                TerminarEdicion(item.Owner.FindForm());
+            if (item.Owner != null && item.Owner.FindForm() != null && !TerminarEdicion(item.Owner.FindForm()))
+                return;
             base.OnClick(e);
         }
 
-        private static void TerminarEdicion(System.Windows.Forms.Control control)
+        private static bool TerminarEdicion(System.Windows.Forms.Control control)
         {
             foreach (System.Windows.Forms.Control hijo in control.Controls)
             {
                 if (hijo is System.Windows.Forms.DataGridView && ((System.Windows.Forms.DataGridView)hijo).IsCurrentCellInEditMode)
                     ((System.Windows.Forms.DataGridView)hijo).EndEdit();
-                TerminarEdicion(hijo);
+                if ((hijo is System.Windows.Forms.DataGridView && ((System.Windows.Forms.DataGridView)hijo).IsCurrentCellInEditMode) || !TerminarEdicion(hijo))
+                    return false;
             }
+            return true;
         }
     }
 }

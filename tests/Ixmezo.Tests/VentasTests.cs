@@ -830,8 +830,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// On the sale screen 999 typed for a product not sold without stock, of which 99 are in
-        /// stock, is refused with its message: the line keeps the quantity it had, and a save right
-        /// after takes that one out of stock, not the one refused.
+        /// stock, is refused with its message: the line keeps the quantity it had, Guardar's key
+        /// pressed right after saves nothing and leaves the stock, and a quantity within it saves.
         /// </summary>
         [Fact]
         public void LaPantallaDeVentaRechazaUnaCantidadMayorAlStock()
@@ -849,13 +849,19 @@ namespace Ixmezo.Tests
                 Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Teclear(pantalla, 0, "grcCodigo", "P503")));
                 Assert.Contains("Stock insuficiente: 99", SistemaSeguridadTests.Responder(() => Teclear(pantalla, 0, "grcCantidad", "999")).Single());
-                Assert.Equal(1m, Control<Venta>(pantalla, "_Venta").Detalle[0].Cantidad);
-                SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("ctrl+g", grilla.EditingControl));
+                Assert.True(grilla.IsCurrentCellInEditMode);
+                Assert.Equal(ultima, Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")));
+                Assert.Equal(99m, Productos.Get().StockDisponible(1, 503));
+                grilla.EditingControl.Text = "3";
+                Assert.Empty(SistemaSeguridadTests.Responder(() => ContabilidadTests.Intro(grilla)));
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
                     (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }
-            Assert.Equal(1m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
-            Assert.Equal(98m, Productos.Get().StockDisponible(1, 503));
+            Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
+            Assert.Equal(96m, Productos.Get().StockDisponible(1, 503));
         }
 
         /// <summary>
