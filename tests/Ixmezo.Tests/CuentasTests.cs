@@ -373,6 +373,46 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A double click on a line of the issued payables opens its document, whose arrows walk the
+        /// list: down shows the next line's document, up the line's own again.
+        /// </summary>
+        [Fact]
+        public void LosComprobantesEmitidosAbrenElDocumentoDeLaLineaYSusFlechasRecorrenLaLista()
+        {
+            var vistos = new System.Collections.Generic.List<int>();
+            Func<Form, int> mostrado = vista => Control<Ixmezo.Entidades.CuentaPorPagar>(vista, "_CuentaPorPagar").CuentaPorPagarId;
+            Action<Form, string> flecha = (vista, nombre) =>
+            {
+                int antes = mostrado(vista);
+                ComprasTests.Clic(vista.Controls.Find(nombre, true).Concat(vista.Controls.Find(nombre + "2", true)).Single(), new System.Drawing.Point(10, 10));
+                ComprasTests.Esperar(() => mostrado(vista) != antes);
+                vistos.Add(mostrado(vista));
+            };
+            using (Form pantalla = Abrir(15003))
+            {
+                pantalla.Show();
+                Fechas(pantalla, "2024-03-01", "2024-03-05");
+                var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+                ComprasTests.Clic(Control<Button>(pantalla, "btnGenerar"), new System.Drawing.Point(10, 10));
+                ComprasTests.Esperar(() => grilla.Rows.Count > 0);
+                var lista = Control<System.Collections.Generic.List<Ixmezo.Clases.ComprobantesCuentaPorPagar>>(pantalla, "_CuentasPorPagar");
+                int fila = lista.FindIndex(c => c.CuentaPorPagarId == Factura);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.DobleClic(grilla.Rows[fila].Cells[1]);
+                    ComprasTests.Esperar(() => vistos.Count == 3);
+                }, (Action<Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar>)(vista =>
+                {
+                    vistos.Add(mostrado(vista));
+                    flecha(vista, "btnDown");
+                    flecha(vista, "btnUp");
+                })));
+                Assert.Equal(new[] { Factura, lista[fila + 1].CuentaPorPagarId, Factura }, vistos);
+                Assert.Equal(fila, grilla.CurrentRow.Index);
+            }
+        }
+
+        /// <summary>
         /// Correcting a balance writes it again from the payments stored: what a debit received,
         /// what a credit applied.
         /// </summary>

@@ -105,6 +105,15 @@ namespace Ixmezo.Winforms.CuentasPorPagar
         public frmConsultaComprobantesCuentasPorPagar()
             : base("Comprobantes Emitidos")
         {
+            grdDetalle.CellDoubleClick += new DataGridViewCellEventHandler(grdDetalle_CellDoubleClick);
+        }
+
+        /// <summary>The payable of the line, in its view, whose arrows walk this list.</summary>
+        private void grdDetalle_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            frmConsultaDocumentoCuentaPorPagar consulta = new frmConsultaDocumentoCuentaPorPagar(_CuentasPorPagar[grdDetalle.CurrentRow.Index].CuentaPorPagarId, this);
+            consulta.ShowDialog();
         }
 
         protected override object Consultar(System.DateTime fechaDesde, System.DateTime fechaHasta)
