@@ -31,9 +31,10 @@ namespace Ixmezo.Winforms.Controles
         {
             foreach (System.Windows.Forms.Control hijo in control.Controls)
             {
-                if (hijo is System.Windows.Forms.DataGridView && ((System.Windows.Forms.DataGridView)hijo).IsCurrentCellInEditMode)
-                    ((System.Windows.Forms.DataGridView)hijo).EndEdit();
-                if ((hijo is System.Windows.Forms.DataGridView && ((System.Windows.Forms.DataGridView)hijo).IsCurrentCellInEditMode) || !TerminarEdicion(hijo))
+                System.Windows.Forms.DataGridView grilla = hijo as System.Windows.Forms.DataGridView;
+                if (grilla != null && grilla.IsCurrentCellInEditMode)
+                    grilla.EndEdit();
+                if ((grilla != null && grilla.IsCurrentCellInEditMode) || !TerminarEdicion(hijo))
                     return false;
             }
             return true;
