@@ -680,58 +680,68 @@ REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, Te
         }
 
         /// <summary>
-        /// Two cash receipts entered one after the other in the window of their menu option are
-        /// both stored with their payment, the account they settle and the collector typed into its
-        /// box, which the blank receipt after the first still shows; a printout opens after each.
+        /// Three cash receipts entered one after the other in the window of their menu option, as
+        /// the user enters them, are each stored with a balanced entry and the collector typed into
+        /// its box, which the blank receipt after each still shows.
         /// </summary>
         [Fact]
         public void ElIngresoDeCajaDelMenuSeGuarda()
         {
             Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Recaudador) VALUES (10, '010', '0917000010001', 'RECAUDADOR DEL MENU', 'S');
-REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES (10, 10, 'R01');");
+REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES (10, 10, 'R01');
+REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Cliente) VALUES (11, '011', '0917000011001', 'CLIENTE DEL MENU', 'S');
+REPLACE INTO TerceroCliente (TerceroClienteId, TerceroId, CuentaContableId) VALUES (11, 11, 41);");
             using (Form ingreso = Opcion(14201, Modo.Agregar, true))
             {
                 ingreso.Show();
                 Campo<Control>(ingreso, "txtCodigoRecaudador").Text = "R01";
                 Assert.Empty(Tecla(Campo<Control>(ingreso, "txtCodigoRecaudador"), Keys.Enter));
-                ComprobanteIngreso comprobante = Campo<ComprobanteIngreso>(ingreso, "_Ingreso");
-                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(ingreso, "grdDetalleCancelacion").ComprobanteDiario;
-                foreach (string concepto in new[] { "COBRO DEL MENU", "OTRO COBRO DEL MENU" })
-                {
-                    Assert.Equal("R01", Campo<Control>(ingreso, "txtCodigoRecaudador").Text);
-                    comprobante.AsignarTercero(1);
-                    comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 64.00M, concepto, "");
-                    cancelacion.AsignarCuenta(0, Cuenta(Ventas), concepto, "");
-                    cancelacion.AsignarMonto(0, 0.00M, 64.00M);
-                    cancelacion.Detalle[0].Seleccionado = true;
-                    Campo<Control>(ingreso, "txtConcepto").Text = concepto;
-                    Assert.Empty(Guardar(ingreso, "tsiGuardar"));
-                }
+                TresEnUnaVentana(ingreso, "0917000011001", Ventas, "grcHaber", "64", "tsiGuardar", "COBRO DEL MENU");
             }
-            Assert.Equal(2L, Convert.ToInt64(Valor(@"SELECT COUNT(*) FROM LibroCaja c JOIN Recaudador_LibroCaja r ON r.LibroCajaId = c.LibroCajaId
-  WHERE c.Concepto IN ('COBRO DEL MENU', 'OTRO COBRO DEL MENU') AND c.Monto = 64 AND r.TerceroId = 10")));
+            Assert.Equal(3L, Convert.ToInt64(Valor(@"SELECT COUNT(*) FROM LibroCaja c JOIN Recaudador_LibroCaja r ON r.LibroCajaId = c.LibroCajaId
+  JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId JOIN LibroDiario d ON d.LibroDiarioId = x.LibroDiarioId
+  WHERE c.Concepto LIKE 'COBRO DEL MENU _' AND c.Monto = 64 AND r.TerceroId = 10 AND d.Debe = 64 AND d.Haber = 64")));
         }
 
         /// <summary>
-        /// A cash disbursement entered from its menu option is stored with its payment and the
-        /// account it settles.
+        /// Three cash disbursements entered one after the other in the window of their menu option,
+        /// as the user enters them, are each stored with their payment and a balanced entry.
         /// </summary>
         [Fact]
         public void ElEgresoDeCajaDelMenuSeGuarda()
         {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (12, '012', '0917000012001', 'PROVEEDOR DEL MENU', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (12, 12, 21);");
             using (Form egreso = Opcion(14202, Modo.Agregar, true))
             {
-                ComprobanteEgreso comprobante = Campo<ComprobanteEgreso>(egreso, "_Egreso");
-                comprobante.AsignarTercero(1);
-                comprobante.AgregarDetalleEfectivo(Caja, System.DateTime.Today, 46.00M, "PAGO DEL MENU", "");
-                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
-                cancelacion.AsignarCuenta(0, Cuenta(CostoVentas), "PAGO DEL MENU", "");
-                cancelacion.AsignarMonto(0, 46.00M, 0.00M);
-                cancelacion.Detalle[0].Seleccionado = true;
-                Campo<Control>(egreso, "txtConcepto").Text = "PAGO DEL MENU";
-                Assert.Empty(Guardar(egreso, "mnuGuardar"));
+                egreso.Show();
+                TresEnUnaVentana(egreso, "0917000012001", Proveedores, "grcDebe", "46", "mnuGuardar", "PAGO DEL MENU");
             }
-            Assert.Equal(46.00M, Convert.ToDecimal(Valor("SELECT Monto FROM LibroCaja WHERE Concepto = 'PAGO DEL MENU'")));
+            Assert.Equal(3L, Convert.ToInt64(Valor(@"SELECT COUNT(*) FROM LibroCaja c JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId
+  JOIN LibroDiario d ON d.LibroDiarioId = x.LibroDiarioId WHERE c.Concepto LIKE 'PAGO DEL MENU _' AND c.Monto = 46 AND d.Debe = 46 AND d.Haber = 46")));
+        }
+
+        /// <summary>
+        /// Enters three cash vouchers one after the other in the window, as the user does: the third
+        /// party's identification and Enter, which puts its account on the first line of each blank
+        /// voucher, as in a new window; a cash payment; its amount typed on that line; the concept
+        /// (numbered 1 to 3); the save, after which a printout opens.
+        /// </summary>
+        static void TresEnUnaVentana(Form pantalla, string identificacion, int cuenta, string columna, string monto, string guardar, string concepto)
+        {
+            ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleCancelacion").ComprobanteDiario;
+            DataGridView grilla = Campo<DataGridView>(Campo<Control>(pantalla, "grdDetalleCancelacion"), "grdDetalle");
+            for (int numero = 1; numero <= 3; numero++)
+            {
+                ComprasTests.Clic(Campo<Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), identificacion);
+                Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => cancelacion.Detalle.Any(d => d.Seleccionado)); }, DialogResult.None));
+                Assert.Equal(cuenta, cancelacion.Detalle[0].CuentaContableId);
+                Assert.Empty(PagarEnEfectivo(monto, () => Campo<Button>(pantalla, "btnAgregarPago").PerformClick()));
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10), monto);
+                Assert.Empty(Mensajes(() => Intro(grilla)));
+                Campo<Control>(pantalla, "txtConcepto").Text = concepto + " " + numero;
+                Assert.Empty(Guardar(pantalla, guardar));
+            }
         }
 
         /// <summary>

@@ -385,6 +385,12 @@ namespace Ixmezo.Winforms.Contabilidad
                 // ResetBindings forces the grid to reread the list, because in-place changes to a
                 // List<T> raise no change events.
                 _BindingSource.ResetBindings(false);
+                // A voucher with no line yet starts on the first row, as a new window does: the
+                // cash vouchers put the third party's account on the current row.
+                if (grdDetalle.CurrentCell != null && !_ComprobanteDiario.Detalle.Exists(d => d.Seleccionado))
+                {
+                    grdDetalle.CurrentCell = grdDetalle.Rows[0].Cells[grdDetalle.CurrentCell.ColumnIndex];
+                }
                 grdDetalle.TabStop = false;
                 CalcularTotales();
             }
