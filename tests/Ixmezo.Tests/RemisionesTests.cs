@@ -12,7 +12,8 @@ namespace Ixmezo.Tests
     /// <summary>
     /// Customer orders, delivery guides, dispatches and expense vouchers, on databases of their own: a
     /// customer with its seller and a priced service, a sale, the guide that carries it, the dispatch
-    /// that takes it, a production lot of the sold product and an expense voucher of the seeded user stand ready, all issued today at
+    /// that takes it, production lots of the sold products, a dispatch of a sale of two lines whose guide
+    /// holds their lots, and an expense voucher of the seeded user stand ready, all issued today at
     /// emission point 1.
     /// </summary>
     public class RemisionesTests : IClassFixture<RemisionesTests.Bases>, IDisposable
@@ -37,7 +38,7 @@ namespace Ixmezo.Tests
                     REPLACE INTO UnidadMedida (UnidadMedidaId, Codigo, Nombre, Basica, Factor) VALUES (1, 'UN', 'UNIDAD', 'S', 1);
                     REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo)
                         VALUES (600, 1, 1, 'P600', 'PRODUCTO REMITIDO', 'FISICO', 'S', 'N', 'U', 'S'), (601, 1, 1, 'P601', 'SERVICIO', 'SERVICIO', 'S', 'N', 'U', 'S'),
-                               (602, 1, 1, 'G602', 'MOVILIZACION', 'SERVICIO', 'S', 'N', 'U', 'S');
+                               (602, 1, 1, 'G602', 'MOVILIZACION', 'SERVICIO', 'S', 'N', 'U', 'S'), (603, 1, 1, 'P603', 'PRODUCTO DE UN LOTE', 'FISICO', 'S', 'N', 'U', 'S');
                     REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 601, 1, 12.50);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (601, '601', '601', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (602, '602', '602', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
@@ -49,18 +50,22 @@ namespace Ixmezo.Tests
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
                         VALUES (600, 6, 1, 600, 1, CURDATE(), '001001', 600, 33.50);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
-                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15), (603, 603, 600, 1, 1, 1, 5, 5, 5, 5), (604, 604, 600, 1, 1, 2, 5, 10, 10, 10);
+                        VALUES (600, 600, 600, 1, 1, 5, 6.70, 33.50, 33.50, 33.50), (601, 601, 600, 1, 1, 2, 5, 10, 10, 10), (602, 602, 600, 1, 1, 3, 5, 15, 15, 15), (603, 603, 600, 1, 1, 1, 5, 5, 5, 5), (604, 604, 600, 1, 1, 2, 5, 10, 10, 10),
+                               (607, 604, 603, 1, 1, 1, 5, 5, 5, 5), (608, 606, 600, 1, 1, 2, 5, 10, 10, 10), (609, 606, 603, 1, 1, 1, 5, 5, 5, 5);
                     REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
-                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15), (603, 6, 1, 600, 1, CURDATE(), '001001', 603, 5), (604, 6, 1, 600, 1, CURDATE(), '001001', 604, 10);
+                        VALUES (601, 6, 1, 600, 1, CURDATE(), '001001', 601, 10), (602, 6, 1, 600, 1, CURDATE(), '001001', 602, 15), (603, 6, 1, 600, 1, CURDATE(), '001001', 603, 5), (604, 6, 1, 600, 1, CURDATE(), '001001', 604, 15),
+                               (606, 6, 1, 600, 1, CURDATE(), '001001', 606, 15);
                     INSERT INTO Bodega_Venta (BodegaId, VentaId) VALUES (1, 602);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
-                        VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600);
-                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad, DetalleVentaId) VALUES (600, 600, 600, 1, 4, 600);
-                    REPLACE INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Lote, Cantidad, CantidadProducidas) VALUES (600, 600, 1, CURDATE(), 'L600', 10, 10);
-                    REPLACE INTO Remision_Venta (Remision_VentaId, RemisionId, VentaId) VALUES (600, 600, 600);
+                        VALUES (600, 1, 10, 1, 600, 601, CURDATE(), '001001', 600), (601, 1, 10, 1, 600, 601, CURDATE(), '001001', 690);
+                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad, DetalleVentaId) VALUES (600, 600, 600, 1, 4, 600), (601, 601, 600, 1, 2, 608), (602, 601, 603, 1, 1, 609);
+                    REPLACE INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Lote, Cantidad, CantidadProducidas) VALUES (600, 600, 1, CURDATE(), 'L600', 10, 10),
+                        (601, 600, 1, CURDATE() - INTERVAL 1 DAY, 'L601', 10, 10), (602, 603, 1, CURDATE(), 'L602', 10, 10);
+                    REPLACE INTO DetalleRemisionPorOrdenProduccion (DetalleRemisionId, OrdenProduccionId, Cantidad) VALUES (601, 601, 1), (601, 600, 1), (602, 602, 1);
+                    REPLACE INTO Remision_Venta (Remision_VentaId, RemisionId, VentaId) VALUES (600, 600, 600), (601, 601, 606);
                     REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa)
-                        VALUES (600, 1, 1, 601, CURDATE(), '001001', 600, 'GBA-1234');
-                    REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (600, 600, 6, 600);
+                        VALUES (600, 1, 1, 601, CURDATE(), '001001', 600, 'GBA-1234'), (601, 1, 1, 601, CURDATE(), '001001', 690, 'GBD-3456');
+                    REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (600, 600, 6, 600), (601, 601, 6, 606);
                     REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, UsuarioId, Fecha, FechaEmision, Serie, Numero, Subtotal, Total)
                         VALUES (600, 1, 600, 1, 1, NOW(), CURDATE(), '001001', 600, 20, 20);");
             }
@@ -706,43 +711,79 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The dispatch's view opens, for the sale it carries, the lots ("Lotes") and the sale's view
-        /// (a double click) without an error.
+        /// The dispatch's view opens, for the sale it carries, the lots ("Lotes") and the sale's view (a
+        /// double click): in each, after the second lot of the sale's first line, its second line shows
+        /// its own lot; the lot typed in "Lotes" is saved with the guide.
         /// </summary>
         [Fact]
         public void LaVistaDelDespachoAbreLosLotesYLaVistaDeSuVenta()
         {
-            using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultaDespacho(600))
+            var lotes = new List<string>();
+            using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultaDespacho(601))
             {
-                var grilla = Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle");
-                List<string> mensajes = Responder(() =>
+                vista.Show();
+                List<string> mensajes = SistemaSeguridadTests.Responder(() =>
                 {
-                    vista.Show();
-                    grilla.CurrentCell = grilla.Rows[0].Cells.Cast<System.Windows.Forms.DataGridViewCell>().First(c => c.Visible);
-                    vista.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Lotes").PerformClick();
-                    Invocar(grilla, "OnCellDoubleClick", new System.Windows.Forms.DataGridViewCellEventArgs(grilla.CurrentCell.ColumnIndex, 0));
-                });
-                Assert.True(mensajes.Count == 0, string.Join("\n", mensajes));
+                    ComprasTests.Clic(vista.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Lotes"), new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => lotes.Count == 1);
+                    ComprasTests.DobleClic(Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle").Rows[0].Cells.Cast<System.Windows.Forms.DataGridViewCell>().First(c => c.Visible));
+                    ComprasTests.Esperar(() => lotes.Count == 2);
+                }, (Action<Ixmezo.Winforms.Remisiones.frmModificarVentaDespacho>)(dialogo =>
+                {
+                    lotes.Add(OtraLinea(dialogo, "3"));
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(dialogo, "btnGuardar"), new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => !dialogo.Visible);
+                }), (Action<Ixmezo.Winforms.Remisiones.frmConsultarVentaDespacho>)(dialogo => lotes.Add(OtraLinea(dialogo, null))));
+                Assert.Equal(new[] { "Operación realizada satisfactoriamente." }, mensajes);
             }
+            Assert.Equal(new[] { "L602", "L602" }, lotes);
+            Assert.Equal("601:600:3,601:601:1,602:602:1", Leer("SELECT GROUP_CONCAT(DetalleRemisionId, ':', OrdenProduccionId, ':', ROUND(Cantidad) ORDER BY DetalleRemisionId, OrdenProduccionId) " +
+                "FROM DetalleRemisionPorOrdenProduccion WHERE DetalleRemisionId IN (601, 602)"));
         }
 
         /// <summary>
-        /// On the dispatch screen a double click on a sale taken opens its lots: the lot typed there
-        /// goes with the guide the saved dispatch makes for the sale, and the sale's view shows it
-        /// under its line.
+        /// In a lots dialog, a click on the first line's second lot, where the quantity given is typed
+        /// and taken with Enter, then a click on the second line; the lots that line shows come back.
+        /// </summary>
+        static string OtraLinea(System.Windows.Forms.Form dialogo, string cantidad)
+        {
+            var lineas = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalle");
+            var lotes = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
+            System.Drawing.Point celda = lotes.GetCellDisplayRectangle(lotes.Columns[cantidad == null ? "grcOrdenProduccionLote" : "grcOrdenProduccionCantidadDespacho"].Index, 1, false).Location + new System.Drawing.Size(10, 10);
+            if (cantidad == null)
+            {
+                ComprasTests.Clic(lotes, celda);
+                ComprasTests.Esperar(() => lotes.CurrentCell.RowIndex == 1);
+            }
+            else
+            {
+                ComprasTests.Clic(lotes, celda, cantidad);
+                ContabilidadTests.Intro(lotes);
+            }
+            ComprasTests.Clic(lineas, lineas.GetCellDisplayRectangle(lineas.Rows[1].Cells.Cast<System.Windows.Forms.DataGridViewCell>().First(c => c.Visible).ColumnIndex, 1, false).Location + new System.Drawing.Size(10, 10));
+            ComprasTests.Esperar(() => lineas.CurrentCell.RowIndex == 1);
+            Assert.Equal(0, lotes.CurrentCell?.RowIndex);
+            return string.Join(",", lotes.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => ((Ixmezo.Clases.DetalleRemisionPorOrdenProduccion)f.DataBoundItem).OrdenProduccionLote));
+        }
+
+        /// <summary>
+        /// On the dispatch screen a double click on a sale taken opens its lots: after a lot typed on
+        /// the second lot of its first line, its second line shows its own lot; the lots typed go with
+        /// the guide the saved dispatch makes for the sale, and the sale's view shows each under its line.
         /// </summary>
         [Fact]
         public void UnDespachoGuardaLosLotesDeSusVentas()
         {
-            bool lotes = false;
+            string lotes = null;
+            List<string> mensajes;
             using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
                 pantalla.Show();
-                SistemaSeguridadTests.Responder(() =>
+                mensajes = SistemaSeguridadTests.Responder(() =>
                 {
                     Control<System.Windows.Forms.Button>(pantalla, "btnAgregarFactura").PerformClick();
                     ComprasTests.DobleClic(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells[1]);
-                    ComprasTests.Esperar(() => lotes);
+                    ComprasTests.Esperar(() => lotes != null);
                     Control<System.Windows.Forms.Button>(pantalla, "btnBuscaSujeto").PerformClick();
                     Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = "GBC-9012";
                     Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
@@ -753,12 +794,12 @@ namespace Ixmezo.Tests
                     Control<System.Windows.Forms.Button>(ventas, "btnAceptar").PerformClick();
                 }), (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho>)(dialogo =>
                 {
+                    string otra = OtraLinea(dialogo, "2");
                     var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
-                    int fila = grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(f => ((Ixmezo.Clases.DetalleRemisionPorOrdenProduccion)f.DataBoundItem).OrdenProduccionId == 600).Index;
-                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, fila, false).Location + new System.Drawing.Size(10, 10), "2");
+                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "1");
                     ContabilidadTests.Intro(grilla);
                     Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
-                    lotes = true;
+                    lotes = otra;
                 }), (Action<Ixmezo.Negocio.Winforms.frmConsultaTercero>)(transportista =>
                 {
                     Control<System.Windows.Forms.RadioButton>(transportista, "rbtCodigo").Checked = true;
@@ -768,11 +809,11 @@ namespace Ixmezo.Tests
                 }), (Action<System.Windows.Forms.Form>)(impresion => { }));
             }
 
+            Assert.Equal(new[] { "¿Desea guardar este despacho?" }, mensajes);
+            Assert.Equal("L602", lotes);
             using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultarVentaDespacho(604))
-            {
-                Ixmezo.Clases.DetalleRemisionPorOrdenProduccion lote = Control<Ixmezo.Clases.DetalleDespacho>(vista, "_DetalleDespacho").DetalleVentaDespacho.Single().DetalleRemisionPorOrdenProduccion.Single();
-                Assert.Equal(new object[] { "L600", 2m }, new object[] { lote.OrdenProduccionLote, lote.Cantidad });
-            }
+                Assert.Equal("L600:2|L602:1", string.Join("|", Control<Ixmezo.Clases.DetalleDespacho>(vista, "_DetalleDespacho").DetalleVentaDespacho
+                    .Select(l => string.Join(",", l.DetalleRemisionPorOrdenProduccion.Select(p => p.OrdenProduccionLote + ":" + (int)p.Cantidad)))));
         }
 
         /// <summary>

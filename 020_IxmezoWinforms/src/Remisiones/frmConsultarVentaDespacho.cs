@@ -151,6 +151,9 @@ namespace Ixmezo.Winforms.Remisiones
                     // The grid row index is used directly as the list index, so this relies on
                     // grdDetalle being bound to DetalleVentaDespacho in the same order and never
                     // sorted; every column is NotSortable to keep the two aligned.
+                    // Back to the first lot before the line's own list comes in: Mono's grid
+                    // would keep the row it was on, past the end of a shorter list.
+                    _BindingSourceDetalleRemisionPorOrdenProduccion.Position = 0;
                     _BindingSourceDetalleRemisionPorOrdenProduccion.DataSource = _DetalleDespacho.DetalleVentaDespacho[grdDetalle.CurrentRow.Index].DetalleRemisionPorOrdenProduccion;
                     grdDetalleProductosDisponible.DataSource = _BindingSourceDetalleRemisionPorOrdenProduccion;
                 }

@@ -528,6 +528,9 @@ namespace Ixmezo.Winforms.Remisiones
                     // The row index is used directly as a list index, so grid rows must stay in
                     // the same order as DetalleVentaDespacho. Every column is NotSortable, which
                     // keeps that true.
+                    // Back to the first lot before the line's own list comes in: Mono's grid
+                    // would keep the row it was on, past the end of a shorter list.
+                    _BindingSourceProductosDisponibleDespacho.Position = 0;
                     _BindingSourceProductosDisponibleDespacho.DataSource = _DetalleDespacho.DetalleVentaDespacho[grdDetalle.CurrentRow.Index].DetalleRemisionPorOrdenProduccion;
                     grdDetalleProductosDisponible.DataSource = _BindingSourceProductosDisponibleDespacho;
                 }

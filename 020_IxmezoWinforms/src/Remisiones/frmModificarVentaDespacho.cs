@@ -184,6 +184,9 @@ namespace Ixmezo.Winforms.Remisiones
                     // The row index is used directly as the list index. This holds because the
                     // grid is bound to this same list and its columns are not sortable. While the
                     // grid is bound it may have no current row yet, and then nothing is shown.
+                    // Back to the first lot before the line's own list comes in: Mono's grid
+                    // would keep the row it was on, past the end of a shorter list.
+                    _BindingSourceProductosDisponibleDespacho.Position = 0;
                     _BindingSourceProductosDisponibleDespacho.DataSource = _DetalleDespacho.DetalleVentaDespacho[this.grdDetalle.CurrentRow.Index].DetalleRemisionPorOrdenProduccion;
                     grdDetalleProductosDisponible.DataSource = _BindingSourceProductosDisponibleDespacho;
                 }
