@@ -653,34 +653,33 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// On the sale screen a line's quantity may be typed in boxes and loose units: two boxes of
-        /// six and three units make fifteen units, priced and taxed as such.
+        /// On the sale screen a line's quantity may be typed in boxes and loose units: eight boxes of
+        /// twelve and three units make 99 units, priced and taxed as such, and the line is stored
+        /// with its boxes and units.
         /// </summary>
         [Fact]
         public void LaPantallaDeVentaTomaLaCantidadEnCajasYUnidades()
         {
-            var producto = Producto(Gravado);
-            producto.UnidadesBulto = 6;
-            var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar);
-            try
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, UnidadesBulto, Activo)
+                    VALUES (504, 1, 2, 'P504', 'PRODUCTO EN CAJAS', 'FISICO', 'S', 'N', 'U', 6, 12, 'S');
+                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 504, 1, 1);");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
                 pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
+                Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
-                    pantalla.BuscarTercero(Cliente.ToString(), 0);
-                    Invocar(pantalla, "BuscarProducto", 1, producto.Codigo);
-                    Invocar(pantalla, "AsignarProducto", producto);
-                    Invocar(pantalla, "AsignarCantidadCajas", 2m);
-                    Invocar(pantalla, "AsignarUnidadesAdicionalesCaja", 3m);
+                    Teclear(pantalla, 0, "grcCodigo", "P504");
+                    Teclear(pantalla, 0, "grcCantidadCajas", "8");
+                    Teclear(pantalla, 0, "grcUnidadesAdicionalesCaja", "3");
                 }));
-                var venta = Control<Venta>(pantalla, "_Venta");
-                Assert.Equal(15m, venta.Detalle[0].Cantidad);
-                Assert.Equal(172.50m, venta.Detalle[0].Total);
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }
-            finally
-            {
-                Responder(pantalla.Dispose);
-            }
+            Assert.Equal("99.00 12.00 3.00 8.00 113.85", Leer("SELECT CONCAT_WS(' ', ROUND(Cantidad, 2), ROUND(UnidadesBulto, 2), ROUND(UnidadesAdicionalesBulto, 2), ROUND(CantidadBultos, 2), ROUND(Total, 2)) FROM DetalleVenta WHERE VentaId > " + ultima));
         }
 
         /// <summary>

@@ -555,7 +555,7 @@ namespace Ixmezo.Negocio.Ventas
                 detalle.Subtotal = linea.Subtotal;
                 detalle.Total = linea.Total;
                 detalle.PrecioNeto = linea.PrecioNeto;
-                detalle.NumeroBultos = linea.NumeroBultos;
+                detalle.NumeroBultos = linea.CantidadBultos ?? 0.0M;
                 detalle.UnidadesBulto = linea.UnidadesBulto;
                 detalle.UnidadesAdicionalesBulto = linea.UnidadesAdicionalesBulto ?? 0.0M;
                 detalle.CostoUnitario = linea.CostoUnitario ?? 0.0M;
