@@ -1,7 +1,8 @@
 CREATE PROCEDURE `repCuentasPorCobrarMovimientos`(IN _EstablecimientoId INT)
 BEGIN
     -- The movements of the establishment's receivables (not voided, state 3): the debits
-    -- (documents 16, 34, 32, 5, 6, 55) add, the credits (documents 31, 33, 58, 7) and the payments of LibroCaja subtract.
+    -- (documents 16, 34, 32, 5, 6, 55) add, the credits (documents 31, 33, 58, 7), the payments of LibroCaja and those
+    -- taken with the sale (a payment, document 31, on the date of each payment line) subtract.
     -- They are left in tmpMovimientoCuenta for the report that calls this.
     DROP TEMPORARY TABLE IF EXISTS tmpMovimientoCuenta;
     CREATE TEMPORARY TABLE tmpMovimientoCuenta AS
@@ -15,5 +16,11 @@ BEGIN
             NULL, 0, p.Monto, 0, 0, -p.Monto
         FROM PagoLibroCajaCuentaPorCobrar p INNER JOIN LibroCaja x ON x.LibroCajaId = p.LibroCajaId INNER JOIN CuentaPorCobrar c ON c.CuentaPorCobrarId = p.CuentaPorCobrarId
         INNER JOIN PuntoEmision pe ON pe.PuntoEmisionId = c.PuntoEmisionId
-        WHERE pe.EstablecimientoId = _EstablecimientoId AND x.EstadoDocumentoId <> 3;
+        WHERE pe.EstablecimientoId = _EstablecimientoId AND x.EstadoDocumentoId <> 3
+        UNION ALL
+        SELECT c.TerceroId, c.CuentaPorCobrarId, d.DetalleMetodoPagoVentaId, 31, d.FechaEmision, NULL, c.Serie, c.Numero, IFNULL(mp.Nombre, ''), c.Referencia,
+            NULL, 0, d.Monto, 0, 0, -d.Monto
+        FROM DetalleMetodoPagoVenta d INNER JOIN CuentaPorCobrar_Venta v ON v.VentaId = d.VentaId INNER JOIN CuentaPorCobrar c ON c.CuentaPorCobrarId = v.CuentaPorCobrarId
+        INNER JOIN PuntoEmision pe ON pe.PuntoEmisionId = c.PuntoEmisionId LEFT JOIN MetodoPago mp ON mp.MetodoPagoId = d.MetodoPagoId
+        WHERE pe.EstablecimientoId = _EstablecimientoId AND c.EstadoDocumentoId <> 3;
 END

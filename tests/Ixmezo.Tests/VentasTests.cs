@@ -1134,6 +1134,54 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A sale paid in cash in its payment window is owed no more: CUENTAS COBRAR ▸ REPORTES gives
+        /// the customer the balance it had before it, and the customer's statement lists the sale
+        /// and the payment that pays it off.
+        /// </summary>
+        [Fact]
+        public void UnaVentaPagadaEnSuVentanaDePagoNoQuedaEnLosReportesDeCobros()
+        {
+            decimal antes = ReporteDeCobros("Balance de clientes").Where(f => Convert.ToInt32(f["TerceroId"]) == Cliente).Sum(f => Convert.ToDecimal(f["TerceroClienteBalance"]));
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
+                Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
+                Teclear(pantalla, 0, "grcCodigo", "P501");
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta WHERE VentaId > " + ultima))).Single();
+            Assert.Equal(antes, Convert.ToDecimal(ReporteDeCobros("Balance de clientes").Single(f => Convert.ToInt32(f["TerceroId"]) == Cliente)["TerceroClienteBalance"]));
+            List<System.Data.DataRow> estado = ReporteDeCobros("Estado de cuenta de un cliente");
+            List<System.Data.DataRow> filas = estado.Where(f => (string)f["SerieNumero"] == venta.Serie + "-" + venta.Numero).OrderByDescending(f => Convert.ToDecimal(f["Monto"])).ToList();
+            Assert.Equal(new[] { venta.Total, -venta.Total }, filas.Select(f => Convert.ToDecimal(f["Monto"])));
+            Assert.Equal("CUENTAS COBRAR PAGO", filas[1]["DocumentoNombre"]);
+            Assert.Equal(antes, Convert.ToDecimal(estado.Last()["SaldoActual"]));
+        }
+
+        /// <summary>
+        /// Runs the receivables report named in the runner of CUENTAS COBRAR ▸ REPORTES, at today's
+        /// date and for the customer where it asks for one; gives the rows its viewer shows.
+        /// </summary>
+        static List<System.Data.DataRow> ReporteDeCobros(string nombre)
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var visor = new Ixmezo.Reportes.frmVisorReportes(6))
+            {
+                visor.Show();
+                var reportes = (System.Windows.Forms.ComboBox)visor.Controls.Find("cboReportes", true).Single();
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Nombre == nombre);
+                foreach (System.Windows.Forms.ComboBox cliente in visor.Controls.Find("cboOpciones", true)) cliente.SelectedValue = Cliente;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => ((System.Windows.Forms.Button)visor.Controls.Find("btnGenerar", true).Single()).PerformClick()));
+                var pantalla = (Microsoft.Reporting.WinForms.ReportViewer)visor.Controls.Find("reportViewer", true).Single();
+                return ((System.Data.DataTable)pantalla.LocalReport.DataSources.Single().Value).Rows.Cast<System.Data.DataRow>().ToList();
+            }
+        }
+
+        /// <summary>
         /// In a new session the sale screen finds a product by its code with the price of its price
         /// list in the warehouse of the prices.
         /// </summary>
