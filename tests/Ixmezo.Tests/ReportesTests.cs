@@ -47,6 +47,7 @@ namespace Ixmezo.Tests
                     REPLACE INTO Inventario (InventarioId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES
                         (1, 1, 1, '2024-01-05', 'INGRESO'), (2, 1, 1, '2024-02-05', 'INGRESO'), (3, 1, 1, '2024-03-05', 'EGRESO'), (4, 1, 3, '2024-03-06', 'INGRESO');
                     REPLACE INTO DetalleInventario (InventarioId, ProductoId, Cantidad, CostoUnitario, Total) VALUES (1, 1, 10, 2, 20), (2, 1, 10, 4, 40), (3, 1, 5, 3, 15), (4, 1, 100, 9, 900);
+                    REPLACE INTO StockBodega (BodegaId, ProductoId) VALUES (1, 1);
                     DELETE FROM CuentaContable;
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (1, '1', 'ACTIVO', 1, 'ACTIVO', 'GRUPO', 'DEUDORA'), (2, '1.1', 'CAJA', 2, 'ACTIVO', 'DETALLE', 'DEUDORA'),
@@ -282,6 +283,31 @@ namespace Ixmezo.Tests
             var arroz = Assert.Single(productos.ReporteExistenciasValoradasProductos(1, new System.DateTime(2024, 12, 31)));
             Assert.Equal(new[] { 15m, 3m, 45m }, new[] { arroz.ProductoStockActual, arroz.ProductoCostoPromedio, arroz.ProductoTotalCosto });
             Assert.Equal(new[] { 20m, 60m, 45m, -15m }, new[] { arroz.TotalCostoEnero, arroz.TotalCostoFebrero, arroz.TotalCostoMarzo, arroz._TotalCostoMarzo });
+        }
+
+        /// <summary>
+        /// INVENTARIO ▸ REPORTES, "Existencias físicas por bodega" of the warehouse proposed by its name,
+        /// Generar: a product kept there shows the stock its movements leave (a voided one aside), the
+        /// figure the documents' stock check gives.
+        /// </summary>
+        [Fact]
+        public void LasExistenciasPorBodegaSonLasQueDejanSusMovimientos()
+        {
+            try
+            {
+                Form visor = InicioTests.Abrir(@"INVENTARIO\REPORTES\REPORTES");
+                ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Nombre == "Existencias físicas por bodega");
+                Assert.Equal("BODEGA PRINCIPAL", visor.Controls.Find("cboOpciones", true)[0].Text);
+                ReportViewer pantalla = (ReportViewer)visor.Controls.Find("reportViewer", true)[0];
+                ComprasTests.Clic(visor.Controls.Find("btnGenerar", true)[0], new System.Drawing.Point(10, 10));
+                ComprasTests.Esperar(() => pantalla.Controls.OfType<TabControl>().Any());
+                DataGridView cuadricula = pantalla.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
+                DataGridViewRow arroz = cuadricula.Rows.Cast<DataGridViewRow>().Single(f => "ARROZ".Equals(f.Cells[3].FormattedValue));
+                Assert.Equal("Stock", cuadricula.Columns[5].HeaderText);
+                Assert.Equal(new[] { 15m, 15m }, new[] { Convert.ToDecimal(arroz.Cells[5].FormattedValue), Productos.Get().StockDisponible(1, 1) });
+            }
+            finally { InicioTests.Cerrar(); }
         }
 
         /// <summary>

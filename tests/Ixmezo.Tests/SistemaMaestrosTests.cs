@@ -352,6 +352,32 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The Stock group of the product screen, as the toolbar opens it, shows for the product made there and
+        /// clicked in the list each warehouse by its name with the stock its movements leave (a voided one
+        /// aside), the figure the documents' stock check gives.
+        /// </summary>
+        [Fact]
+        public void ElStockDelProductoEsElQueDejanSusMovimientosEnLaBodega()
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla(() => new Ixmezo.Winforms.Sistema.frmMaestroProducto(), "ST", "AVENA EN STOCK", null, out claseId, out pantalla, null);
+            int productoId = Convert.ToInt32(Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'AVENA EN STOCK'"));
+            int ingreso = Ejecutar("INSERT INTO Inventario (BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (1, 1, NOW(), 'INGRESO')");
+            int egreso = Ejecutar("INSERT INTO Inventario (BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (1, 1, NOW(), 'EGRESO')");
+            int anulado = Ejecutar("INSERT INTO Inventario (BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (1, 3, NOW(), 'INGRESO')");
+            Ejecutar("INSERT INTO DetalleInventario (InventarioId, ProductoId, Cantidad) VALUES (" + ingreso + ", " + productoId + ", 10), (" + egreso + ", " + productoId + ", 3), (" +
+                anulado + ", " + productoId + ", 50)");
+
+            var grilla = Control<DataGridView>(pantalla, "grdProductos");
+            grilla.CurrentCell = null;
+            ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(0, 0, false).Location + new System.Drawing.Size(10, 5));
+            ComprasTests.Esperar(() => grilla.CurrentCell != null);
+            Assert.Equal("BODEGA PRINCIPAL", Control<ComboBox>(pantalla, "cboBodegasStock").Text);
+            Assert.Equal(new[] { 7m, 7m }, new[] { Convert.ToDecimal(Control<TextBox>(pantalla, "txtStock").Text), Ixmezo.Negocio.Sistema.Productos.Get().StockDisponible(1, productoId) });
+        }
+
+        /// <summary>
         /// The product screen, as the toolbar opens it, closes without an error.
         /// </summary>
         [Fact]
