@@ -1284,10 +1284,10 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         /// <summary>
         /// Enters on a purchase screen the supplier's invoice 001001-numero of 10 taxed units at
         /// 5.00, the line typed in its grid, and saves it through the payment window TPago the screen
-        /// opens, with the cash amount given (or the one the window works out); returns the messages
-        /// shown on the way.
+        /// opens, with the cash amount given (or the one the window works out), the window as it opens
+        /// handed first to the action given; returns the messages shown on the way.
         /// </summary>
-        static List<string> GuardarFacturaEnPantalla<TPago>(Form pantalla, string numero, string efectivo) where TPago : Form
+        static List<string> GuardarFacturaEnPantalla<TPago>(Form pantalla, string numero, string efectivo, Action<TPago> propuesta = null) where TPago : Form
         {
             Assert.Empty(SistemaSeguridadTests.Responder(() =>
             {
@@ -1297,7 +1297,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             }));
             Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA DE PRUEBA";
             return SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),
-                Pago<TPago>(numero, efectivo), (Form impresion) => { });
+                (TPago pago) => { propuesta?.Invoke(pago); Pago<TPago>(numero, efectivo)(pago); }, (Form impresion) => { });
         }
 
         /// <summary>
@@ -1351,6 +1351,27 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// After a refused Importar XML (a line's code is no product's) the purchase is as it was: the
+        /// purchase typed next in the same screen is offered in its payment window what a new purchase
+        /// is, nothing of the file, and is stored with the supplier's document typed there.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaElectronicaRechazadaNoDejaNadaALaCompraTecleadaDespues()
+        {
+            Ixmezo.Winforms.Compras.frmEdicionCompraInventario pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = new Ixmezo.Winforms.Compras.frmEdicionCompraInventario(1, Modo.Agregar); pantalla.Show(); }));
+            string[] propuesta = null;
+            using (pantalla)
+            {
+                ImportarXML(pantalla, "mnuImportarXML", "8103", false, "ZZ99", "El producto ZZ99 () no está registrado.");
+                GuardarFacturaEnPantalla<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(pantalla, "8104", null, pago =>
+                    propuesta = new[] { "txtSerieReferencia", "txtNumeroReferencia", "txtAutorizacionReferencia" }.Select(c => Control<System.Windows.Forms.Control>(pago, c).Text).ToArray());
+            }
+            Assert.Equal(new[] { "", "0", "1234567890" }, propuesta);
+            Assert.Equal(57.50M, Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "8104").Single().Total);
+        }
+
+        /// <summary>
         /// Opens the screen and imports through its menu item given the supplier's invoice 001-002-numero
         /// of today (10 taxed units at 5 and 4 untaxed at 3), saves it with no cash paid and checks what
         /// was stored.
@@ -1359,19 +1380,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         {
             Form pantalla = null;
             Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = abrir(); pantalla.Show(); }));
-            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
-            string secuencial = numero.PadLeft(9, '0'), clave = hoy.ToString("ddMMyyyy") + "0109910000030012001002" + secuencial + "1234567811";
-            string factura = "<factura><infoTributaria><ruc>0991000003001</ruc><claveAcceso>" + clave + "</claveAcceso><estab>001</estab><ptoEmi>002</ptoEmi><secuencial>" + secuencial +
-                "</secuencial></infoTributaria><infoFactura><fechaEmision>" + hoy.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "</fechaEmision></infoFactura><detalles>" +
-                string.Concat(new[] { ("P001", "10", "5"), ("P002", "4", "3") }.Select(d => "<detalle><codigoPrincipal>" + d.Item1 + "</codigoPrincipal><descripcion /><cantidad>" + d.Item2 +
-                "</cantidad><precioUnitario>" + d.Item3 + "</precioUnitario><descuento>0</descuento></detalle>")) + "</detalles></factura>";
-            string archivo = Path.Combine(Path.GetTempPath(), "factura_" + numero + ".xml");
-            File.WriteAllText(archivo, autorizada ? "<autorizacion><numeroAutorizacion>" + clave + "</numeroAutorizacion><comprobante><![CDATA[" + factura + "]]></comprobante></autorizacion>" : factura);
-            Assert.Empty(SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, menu).PerformClick(), (Form dialogo) =>
-            {
-                Clic(dialogo.ActiveControl, new System.Drawing.Point(10, 10), archivo);
-                InicioTests.Pulsar("Return");
-            }));
+            string clave = ImportarXML(pantalla, menu, numero, autorizada, "P002");
             Assert.Equal("0991000003001", Control<System.Windows.Forms.Control>(pantalla, "txtIdentificacion").Text);
             List<string> mensajes = SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(), (TPago pago) =>
             {
@@ -1382,6 +1391,29 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Ixmezo.Entidades.Compra compra = Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001002", numero).SingleOrDefault();
             Assert.True(compra?.Total == 69.50M, string.Join(" | ", mensajes));
             Assert.Equal(new object[] { clave, Credito, "" }, new object[] { compra.AutorizacionReferencia, compra.FormaPagoId, compra.ClaveAcceso });
+        }
+
+        /// <summary>
+        /// Imports in the screen through its menu item, the file typed in the open dialog, the
+        /// supplier's invoice 001-002-numero of today: 10 units of P001 at 5 and 4 of the code given
+        /// at 3; checks the messages shown and returns the invoice's access key.
+        /// </summary>
+        static string ImportarXML(Form pantalla, string menu, string numero, bool autorizada, string codigo, params string[] mensajes)
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            string secuencial = numero.PadLeft(9, '0'), clave = hoy.ToString("ddMMyyyy") + "0109910000030012001002" + secuencial + "1234567811";
+            string factura = "<factura><infoTributaria><ruc>0991000003001</ruc><claveAcceso>" + clave + "</claveAcceso><estab>001</estab><ptoEmi>002</ptoEmi><secuencial>" + secuencial +
+                "</secuencial></infoTributaria><infoFactura><fechaEmision>" + hoy.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "</fechaEmision></infoFactura><detalles>" +
+                string.Concat(new[] { ("P001", "10", "5"), (codigo, "4", "3") }.Select(d => "<detalle><codigoPrincipal>" + d.Item1 + "</codigoPrincipal><descripcion /><cantidad>" + d.Item2 +
+                "</cantidad><precioUnitario>" + d.Item3 + "</precioUnitario><descuento>0</descuento></detalle>")) + "</detalles></factura>";
+            string archivo = Path.Combine(Path.GetTempPath(), "factura_" + numero + ".xml");
+            File.WriteAllText(archivo, autorizada ? "<autorizacion><numeroAutorizacion>" + clave + "</numeroAutorizacion><comprobante><![CDATA[" + factura + "]]></comprobante></autorizacion>" : factura);
+            Assert.Equal(mensajes, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(pantalla, menu).PerformClick(), (Form dialogo) =>
+            {
+                Clic(dialogo.ActiveControl, new System.Drawing.Point(10, 10), archivo);
+                InicioTests.Pulsar("Return");
+            }));
+            return clave;
         }
 
         /// <summary>

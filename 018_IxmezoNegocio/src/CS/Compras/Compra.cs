@@ -521,8 +521,9 @@ namespace Ixmezo.Negocio.Compras
         /// alone or inside its authorization): its own series and next number at its emission point,
         /// the supplier by its RUC with its payment form, the document's series, number,
         /// authorization (its access key when alone) and date, and one line per detail whose main
-        /// code is a product's code, with its quantity, unit price and discount. A detail whose code
-        /// is no product's is refused.
+        /// code is a product's code, with its quantity, unit price and discount. A file whose supplier
+        /// or a detail's code is not registered is refused before any of it is given, so the purchase
+        /// stays as it was.
         /// </summary>
         public void ImportarXML(string archivo)
         {
@@ -540,11 +541,21 @@ namespace Ixmezo.Negocio.Compras
                 }
                 System.Xml.XmlElement tributaria = xml.DocumentElement["infoTributaria"];
                 System.Xml.XmlElement factura = xml.DocumentElement["infoFactura"];
+                if (PrimerTercero(Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionLike(Clases.TipoTercero.Proveedor, tributaria["ruc"].InnerText + "%")) == null)
+                    throw new NegocioException("El proveedor " + tributaria["ruc"].InnerText + " no está registrado.");
+                List<Clases.Productos> productos = new List<Clases.Productos>();
+                foreach (System.Xml.XmlElement detalle in xml.DocumentElement["detalles"].ChildNodes)
+                {
+                    string codigo = detalle["codigoPrincipal"].InnerText;
+                    List<Clases.Productos> encontrados = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(codigo, BodegaId);
+                    if (encontrados.Count == 0)
+                        throw new NegocioException("El producto " + codigo + " (" + detalle["descripcion"].InnerText + ") no está registrado.");
+                    productos.Add(encontrados[0]);
+                }
                 Limpiar();
                 Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(DocumentoId, PuntoEmisionId);
                 AsignarNumero(numeracion.Serie, numeracion.Numero);
-                if (BuscarTercero(tributaria["ruc"].InnerText, 2) == null)
-                    throw new NegocioException("El proveedor " + tributaria["ruc"].InnerText + " no está registrado.");
+                BuscarTercero(tributaria["ruc"].InnerText, 2);
                 AsignarFormaPago(TerceroProveedor.FormaPagoId);
                 AsignarFechaEmision(DateTime.ParseExact(factura["fechaEmision"].InnerText, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 AsignarSerieReferencia(tributaria["estab"].InnerText + tributaria["ptoEmi"].InnerText);
@@ -554,11 +565,7 @@ namespace Ixmezo.Negocio.Compras
                 int indice = 0;
                 foreach (System.Xml.XmlElement detalle in xml.DocumentElement["detalles"].ChildNodes)
                 {
-                    string codigo = detalle["codigoPrincipal"].InnerText;
-                    List<Clases.Productos> productos = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo(codigo, BodegaId);
-                    if (productos.Count == 0)
-                        throw new NegocioException("El producto " + codigo + " (" + detalle["descripcion"].InnerText + ") no está registrado.");
-                    AsignarProducto(indice, FechaEmision, productos[0]);
+                    AsignarProducto(indice, FechaEmision, productos[indice]);
                     AsignarCantidad(indice, Convert.ToDecimal(detalle["cantidad"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
                     AsignarPrecioUnitario(indice, Convert.ToDecimal(detalle["precioUnitario"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
                     AsignarSubtotalDescuento(indice, Convert.ToDecimal(detalle["descuento"].InnerText, System.Globalization.CultureInfo.InvariantCulture));
