@@ -281,6 +281,9 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
+                // Back to the first weighing before the line's own list comes in: Mono's grid
+                // would keep the row it was on, past the end of a shorter list.
+                _BindingSourcePeso.Position = 0;
                 _BindingSourcePeso.DataSource = _Compra.Detalle[grdDetalle.CurrentRow.Index].DetallePesoCompra;
                 grdDetallePeso.DataSource = _BindingSourcePeso;
                 _BindingSourcePeso.ResetBindings(false);

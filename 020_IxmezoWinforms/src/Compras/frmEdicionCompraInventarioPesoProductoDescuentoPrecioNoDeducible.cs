@@ -301,6 +301,9 @@ namespace Ixmezo.Winforms.Compras
                 // The weight grid shows the weights of the detail line under the grid's current
                 // row, so grid row order must match _Compra.Detalle order; with no current row the
                 // catch shows the error.
+                // Back to the first weighing before the line's own list comes in: Mono's grid
+                // would keep the row it was on, past the end of a shorter list.
+                this._BindingSourcePeso.Position = 0;
                 this._BindingSourcePeso.DataSource = this._Compra.Detalle[this.grdDetalle.CurrentRow.Index].DetallePesoCompra;
                 this.grdDetallePeso.DataSource = this._BindingSourcePeso;
                 this._BindingSourcePeso.ResetBindings(false);

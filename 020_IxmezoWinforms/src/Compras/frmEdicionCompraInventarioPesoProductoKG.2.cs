@@ -208,6 +208,9 @@ namespace Ixmezo.Winforms.Compras
 			{
 				// The weighings grid always follows the row currently selected in the lines grid;
 				// with no current row this throws and the error is shown in a message box.
+				// Back to the first weighing before the line's own list comes in: Mono's grid
+				// would keep the row it was on, past the end of a shorter list.
+				this._BindingSourcePeso.Position = 0;
 				this._BindingSourcePeso.DataSource = _Compra.Detalle[grdDetalle.CurrentRow.Index].DetallePesoCompra;
 				grdDetallePeso.DataSource = this._BindingSourcePeso;
 				_BindingSourcePeso.ResetBindings(false);

@@ -514,6 +514,9 @@ namespace Ixmezo.Winforms.Sistema
                     // and the price grid's current row both pick the list. With no current row in
                     // grdPrecios, CurrentRow is null, the access throws, and the catch shows the
                     // message.
+                    // Back to the first discount before the price row's own list comes in: Mono's grid
+                    // would keep the row it was on, past the end of a shorter list.
+                    _BindingSourceDescuentos.Position = 0;
                     _BindingSourceDescuentos.DataSource = _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos[grdPrecios.CurrentRow.Index].DescuentosPrecioProducto;
                     grdDescuentos.DataSource = _BindingSourceDescuentos;
                     _BindingSourceDescuentos.ResetBindings(false);

@@ -377,6 +377,9 @@ namespace Ixmezo.Winforms.Sistema
                     // Uses the current row of grdPrecios, so ConsultarPrecios must have bound the
                     // grid before this runs. If no price row is current, CurrentRow is null and
                     // the exception is shown in the message box.
+                    // Back to the first discount before the price row's own list comes in: Mono's grid
+                    // would keep the row it was on, past the end of a shorter list.
+                    _BindingSourceDescuentos.Position = 0;
                     _BindingSourceDescuentos.DataSource = _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos[grdPrecios.CurrentRow.Index].DescuentosPrecioProducto;
                     grdDescuentos.DataSource = _BindingSourceDescuentos;
                     // ResetBindings makes the grid reread the list even when the same list is

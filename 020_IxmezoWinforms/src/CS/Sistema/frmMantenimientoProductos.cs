@@ -853,6 +853,9 @@ namespace Ixmezo.Winforms.CS.Sistema
         {
             if (_CostosBodegas.Count > 0 && cboCostoBodegas.SelectedIndex >= 0 && grdPrecios.CurrentRow != null)
             {
+                // Back to the first discount before the price row's own list comes in: Mono's grid
+                // would keep the row it was on, past the end of a shorter list.
+                _BindingSourceDescuentos.Position = 0;
                 _BindingSourceDescuentos.DataSource = _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos[grdPrecios.CurrentRow.Index].DescuentosPrecioProducto;
                 grdDescuentos.DataSource = _BindingSourceDescuentos;
                 _BindingSourceDescuentos.ResetBindings(false);
