@@ -656,34 +656,33 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// On the sale screen a line's quantity may be typed in boxes and loose units: two boxes of
-        /// six and three units make fifteen units, priced and taxed as such.
+        /// On the sale screen a line's quantity may be typed in boxes and loose units: eight boxes of
+        /// twelve and three units make 99 units, priced and taxed as such, and the line is stored
+        /// with its boxes and units.
         /// </summary>
         [Fact]
         public void LaPantallaDeVentaTomaLaCantidadEnCajasYUnidades()
         {
-            var producto = Producto(Gravado);
-            producto.UnidadesBulto = 6;
-            var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar);
-            try
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, UnidadesBulto, Activo)
+                    VALUES (504, 1, 2, 'P504', 'PRODUCTO EN CAJAS', 'FISICO', 'S', 'N', 'U', 6, 12, 'S');
+                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 504, 1, 1);");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
                 pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
+                Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
-                    pantalla.BuscarTercero(Cliente.ToString(), 0);
-                    Invocar(pantalla, "BuscarProducto", 1, producto.Codigo);
-                    Invocar(pantalla, "AsignarProducto", producto);
-                    Invocar(pantalla, "AsignarCantidadCajas", 2m);
-                    Invocar(pantalla, "AsignarUnidadesAdicionalesCaja", 3m);
+                    Teclear(pantalla, 0, "grcCodigo", "P504");
+                    Teclear(pantalla, 0, "grcCantidadCajas", "8");
+                    Teclear(pantalla, 0, "grcUnidadesAdicionalesCaja", "3");
                 }));
-                var venta = Control<Venta>(pantalla, "_Venta");
-                Assert.Equal(15m, venta.Detalle[0].Cantidad);
-                Assert.Equal(172.50m, venta.Detalle[0].Total);
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }
-            finally
-            {
-                Responder(pantalla.Dispose);
-            }
+            Assert.Equal("99.00 12.00 3.00 8.00 113.85", Leer("SELECT CONCAT_WS(' ', ROUND(Cantidad, 2), ROUND(UnidadesBulto, 2), ROUND(UnidadesAdicionalesBulto, 2), ROUND(CantidadBultos, 2), ROUND(Total, 2)) FROM DetalleVenta WHERE VentaId > " + ultima));
         }
 
         /// <summary>
@@ -1253,6 +1252,54 @@ namespace Ixmezo.Tests
             Assert.Equal(1, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().PuntoEmisionId);
             Ixmezo.Entidades.CuentaPorCobrar cuenta = Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single();
             Assert.Equal(new[] { 15.00m, 0m }, new[] { cuenta.Total, cuenta.Saldo });
+        }
+
+        /// <summary>
+        /// A sale paid in cash in its payment window is owed no more: CUENTAS COBRAR ▸ REPORTES gives
+        /// the customer the balance it had before it, and the customer's statement lists the sale
+        /// and the payment that pays it off.
+        /// </summary>
+        [Fact]
+        public void UnaVentaPagadaEnSuVentanaDePagoNoQuedaEnLosReportesDeCobros()
+        {
+            decimal antes = ReporteDeCobros("Balance de clientes").Where(f => Convert.ToInt32(f["TerceroId"]) == Cliente).Sum(f => Convert.ToDecimal(f["TerceroClienteBalance"]));
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
+                Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
+                Teclear(pantalla, 0, "grcCodigo", "P501");
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta WHERE VentaId > " + ultima))).Single();
+            Assert.Equal(antes, Convert.ToDecimal(ReporteDeCobros("Balance de clientes").Single(f => Convert.ToInt32(f["TerceroId"]) == Cliente)["TerceroClienteBalance"]));
+            List<System.Data.DataRow> estado = ReporteDeCobros("Estado de cuenta de un cliente");
+            List<System.Data.DataRow> filas = estado.Where(f => (string)f["SerieNumero"] == venta.Serie + "-" + venta.Numero).OrderByDescending(f => Convert.ToDecimal(f["Monto"])).ToList();
+            Assert.Equal(new[] { venta.Total, -venta.Total }, filas.Select(f => Convert.ToDecimal(f["Monto"])));
+            Assert.Equal("CUENTAS COBRAR PAGO", filas[1]["DocumentoNombre"]);
+            Assert.Equal(antes, Convert.ToDecimal(estado.Last()["SaldoActual"]));
+        }
+
+        /// <summary>
+        /// Runs the receivables report named in the runner of CUENTAS COBRAR ▸ REPORTES, at today's
+        /// date and for the customer where it asks for one; gives the rows its viewer shows.
+        /// </summary>
+        static List<System.Data.DataRow> ReporteDeCobros(string nombre)
+        {
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (var visor = new Ixmezo.Reportes.frmVisorReportes(6))
+            {
+                visor.Show();
+                var reportes = (System.Windows.Forms.ComboBox)visor.Controls.Find("cboReportes", true).Single();
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Nombre == nombre);
+                foreach (System.Windows.Forms.ComboBox cliente in visor.Controls.Find("cboOpciones", true)) cliente.SelectedValue = Cliente;
+                Assert.Empty(SistemaSeguridadTests.Responder(() => ((System.Windows.Forms.Button)visor.Controls.Find("btnGenerar", true).Single()).PerformClick()));
+                var pantalla = (Microsoft.Reporting.WinForms.ReportViewer)visor.Controls.Find("reportViewer", true).Single();
+                return ((System.Data.DataTable)pantalla.LocalReport.DataSources.Single().Value).Rows.Cast<System.Data.DataRow>().ToList();
+            }
         }
 
         /// <summary>
