@@ -22,7 +22,7 @@ namespace Ixmezo.Tests
     {
         const string Sistema = "t_m12_root";
         const string Empresa = "t_m12_db";
-        const int Cliente = 500, Vendedor = 501, Gravado = 500, Servicio = 501, SinStock = 502, EnStock = 504;
+        const int Cliente = 500, Vendedor = 501, Gravado = 500, Servicio = 501, SinStock = 502, EnStock = 505;
 
         public class Bases
         {
@@ -42,11 +42,11 @@ namespace Ixmezo.Tests
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
                                (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S'),
-                               (504, 1, 2, 'P504', 'PRODUCTO CON STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
-                    INSERT INTO Inventario (InventarioId, DocumentoId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (504, 3, 1, 1, '2020-01-01', 'INGRESO');
-                    INSERT INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (504, 504, 1, 27, 12, 324);
+                               (505, 1, 2, 'P505', 'PRODUCTO CON STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
+                    INSERT INTO Inventario (InventarioId, DocumentoId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (505, 3, 1, 1, '2020-01-01', 'INGRESO');
+                    INSERT INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (505, 505, 1, 27, 12, 324);
                     REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);
-                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20), (1, 504, 1, 20);
+                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20), (1, 505, 1, 20);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
                         (503, '503', '503', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (504, '504', '504', 'DEVOLUCIONES', 1, 'Ingresos', 'Detalle', 'Deudora');
