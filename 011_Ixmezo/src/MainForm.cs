@@ -1266,7 +1266,9 @@ namespace Ixmezo
                     Empresa f = new Empresa(empresas);
                     f.Show();
                     // Hidden rather than closed, because closing would run MainForm_FormClosed and
-                    // exit the application while the company selector is open.
+                    // exit the application while the company selector is open. Its tray icon goes
+                    // with its session, as it would in MainForm_FormClosed.
+                    notifyIcon.Dispose();
                     Hide();
                 }
             }

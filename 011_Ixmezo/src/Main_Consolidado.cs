@@ -1733,6 +1733,8 @@ namespace Ixmezo
 
                 Empresa empresa = new Empresa(list);
                 empresa.Show();
+                // Its tray icon goes with its session, as it would in MainForm_FormClosed.
+                notifyIcon.Dispose();
                 this.Hide();
             }
         }

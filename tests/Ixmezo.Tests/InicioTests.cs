@@ -297,14 +297,17 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Once the minute's update check of the main window, or of the consolidated window of the
         /// admin mode, has found a newer version at the update source of the settings (the stand-in of
-        /// stubs/) and made its notice, Exit answered Yes ends the program, started as a process and
-        /// driven on the display as a user does, with exit code 0.
+        /// stubs/) and made its notice, Exit answered Yes, or a change of company answered Yes and ended
+        /// by Cancelar in Empresa (the window hidden by the change keeps no tray icon for its finalizer),
+        /// ends the program, started as a process and driven on the display as a user does, with exit code 0.
         /// </summary>
         [Theory]
-        [InlineData(false, "^.9.0.0.0]", 191)]
+        [InlineData(false, "^.9.0.0.0]", 191, false)]
         // The consolidated window's notice counts the pending revisions (9.0.0.0 over 0.0.0.0: 0); its Archivo menu is shorter.
-        [InlineData(true, "^0.actualizaciones.disponibles", 171)]
-        public void SalirTrasUnAvisoDeActualizacionTerminaSinError(bool modoAdmin, string nombreDelAviso, int alturaDeSalir)
+        [InlineData(true, "^0.actualizaciones.disponibles", 171, false)]
+        [InlineData(false, "^.9.0.0.0]", 135, true)]
+        [InlineData(true, "^0.actualizaciones.disponibles", 141, true)]
+        public void SalirTrasUnAvisoDeActualizacionTerminaSinError(bool modoAdmin, string nombreDelAviso, int alturaDeLaOpcion, bool cancelarElCambio)
         {
             string fuente = Path.Combine(Path.GetTempPath(), "t_aviso_" + Guid.NewGuid());
             Directory.CreateDirectory(fuente);
@@ -320,10 +323,11 @@ namespace Ixmezo.Tests
                     Ingresar(modoAdmin);
                     // The notice of the check, a minute after the main window opened.
                     string[] aviso = Xdotool("search --sync --name " + nombreDelAviso);
-                    // Archivo ▸ Salir in the main window, the other window shown since Login, and the question answered Yes.
+                    // Archivo ▸ Salir or the change of company in the main window, the other window shown since Login, and the question answered Yes.
                     string principal = Xdotool("search --onlyvisible --maxdepth 1 --name .").Except(ventanas).Except(aviso).Single();
-                    Xdotool("mousemove --window " + principal + " 47 15 click 1 sleep 1 mousemove --window " + principal + " 66 " + alturaDeSalir + " click 1");
+                    Xdotool("mousemove --window " + principal + " 47 15 click 1 sleep 1 mousemove --window " + principal + " 66 " + alturaDeLaOpcion + " click 1");
                     Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
+                    if (cancelarElCambio) Xdotool("search --sync --onlyvisible --name ^&Cancelar$ mousemove --window %1 10 10 click 1");
                     Assert.True(programa.WaitForExit(60000));
                     Assert.True(programa.ExitCode == 0, error.Result);
                 }
