@@ -15,8 +15,7 @@ namespace Ixmezo.Winforms.Controles
 
         /// <summary>
         /// Ends the edit of each grid of the item's form, as Enter ends it, before the command runs;
-        /// a value a grid refuses, or is still checking with its message up, keeps its cell in edit,
-        /// and the command does not run.
+        /// a value a grid refuses keeps its cell in edit, and the command does not run.
         /// </summary>
         protected override void OnClick(System.EventArgs e)
         {
@@ -32,12 +31,8 @@ namespace Ixmezo.Winforms.Controles
         {
             foreach (System.Windows.Forms.Control hijo in control.Controls)
             {
-                // A form inside the item's form, as a document of the main window, keeps its edits
-                // to its own commands.
-                if (hijo is System.Windows.Forms.Form)
-                    continue;
                 System.Windows.Forms.DataGridView grilla = hijo as System.Windows.Forms.DataGridView;
-                if (grilla != null && grilla.IsCurrentCellInEditMode && ValidacionCelda.Validaciones == 0)
+                if (grilla != null && grilla.IsCurrentCellInEditMode)
                     grilla.EndEdit();
                 if ((grilla != null && grilla.IsCurrentCellInEditMode) || !TerminarEdicion(hijo))
                     return false;

@@ -18,12 +18,6 @@ namespace Ixmezo.Winforms.Controles
         private bool EdicionTerminada = false;
 
         /// <summary>
-        /// The cells validated at this moment on every grid: a menu command chosen meanwhile, while
-        /// a handler's message is up, leaves them in edit.
-        /// </summary>
-        internal static int Validaciones = 0;
-
-        /// <summary>
         /// Raises the validation once: the handler that runs already decides, so an EndEdit of its
         /// own commits the edit as it is. An edit ended meanwhile leaves nothing to commit, as
         /// the screen took the typed value into its line.
@@ -33,7 +27,6 @@ namespace Ixmezo.Winforms.Controles
             if (Validando)
                 return;
             Validando = true;
-            Validaciones++;
             EdicionTerminada = false;
             try
             {
@@ -42,7 +35,6 @@ namespace Ixmezo.Winforms.Controles
             finally
             {
                 Validando = false;
-                Validaciones--;
             }
             if (EdicionTerminada)
                 e.Cancel = true;

@@ -128,7 +128,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The screen of the menu option given, opened in the main window reached from Login, at the
-        /// corner of the display; where none is given, the document the main window opens with.
+        /// corner of the display.
         /// </summary>
         internal static Form Abrir(string menuId)
         {
@@ -136,8 +136,7 @@ namespace Ixmezo.Tests
             Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
             MainForm main = Entrar();
             main.Location = System.Drawing.Point.Empty;
-            if (menuId != null)
-                AbrirOpcion(main, menuId);
+            AbrirOpcion(main, menuId);
             return (Form)main.dockPanel.ActiveDocument;
         }
 
@@ -593,7 +592,7 @@ namespace Ixmezo.Tests
             }
         }
 
-        internal static object Campo(Form main, string nombre)
+        static object Campo(Form main, string nombre)
         {
             return main.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(main);
         }

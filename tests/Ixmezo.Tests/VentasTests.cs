@@ -22,7 +22,7 @@ namespace Ixmezo.Tests
     {
         const string Sistema = "t_m12_root";
         const string Empresa = "t_m12_db";
-        const int Cliente = 500, Vendedor = 501, Gravado = 500, Servicio = 501, SinStock = 502, EnStock = 504;
+        const int Cliente = 500, Vendedor = 501, Gravado = 500, Servicio = 501, SinStock = 502;
 
         public class Bases
         {
@@ -41,12 +41,9 @@ namespace Ixmezo.Tests
                     REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
                         VALUES (500, 1, 2, 'P500', 'PRODUCTO GRAVADO', 'FISICO', 'S', 'N', 'U', 6, 'S'),
                                (501, 1, 1, 'P501', 'SERVICIO SIN IVA', 'SERVICIO', 'S', 'N', 'U', 0, 'S'),
-                               (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S'),
-                               (504, 1, 2, 'P504', 'PRODUCTO CON STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
-                    INSERT INTO Inventario (InventarioId, DocumentoId, BodegaId, EstadoDocumentoId, FechaEmision, TipoMovimiento) VALUES (504, 3, 1, 1, '2020-01-01', 'INGRESO');
-                    INSERT INTO DetalleInventario (InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (504, 504, 1, 27, 12, 324);
+                               (502, 1, 2, 'P502', 'PRODUCTO SIN STOCK', 'FISICO', 'N', 'N', 'U', 12, 'S');
                     REPLACE INTO Compra (CompraId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, Total) VALUES (500, 1, 9, 500, 1, CURDATE(), CURDATE(), '001009', 500, 20);
-                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20), (1, 504, 1, 20);
+                    REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 500, 1, 10), (1, 501, 1, 5), (1, 502, 1, 20);
                     REPLACE INTO CuentaContable (CuentaContableId, Codigo, CodigoCuentaContable, Nombre, Nivel, Tipo, Genero, Naturaleza) VALUES
                         (501, '501', '501', 'CLIENTES', 1, 'Activo', 'Detalle', 'Deudora'), (502, '502', '502', 'IVA EN VENTAS', 1, 'Pasivo', 'Detalle', 'Acreedora'),
                         (503, '503', '503', 'VENTAS', 1, 'Ingresos', 'Detalle', 'Acreedora'), (504, '504', '504', 'DEVOLUCIONES', 1, 'Ingresos', 'Detalle', 'Deudora');
@@ -864,125 +861,6 @@ namespace Ixmezo.Tests
             }
             Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
             Assert.Equal(96m, Productos.Get().StockDisponible(1, 503));
-        }
-
-        /// <summary>
-        /// In the main window a sale (Ctrl+F) holding 999 refused over its stock leaves the main
-        /// window's commands to run: Nuevo ▸ Ingresar Otros Ingresos opens the receipt. Back on the
-        /// sale, Ctrl+G refuses the 999 again and stores nothing, and 3 typed then saves a line of 3.
-        /// </summary>
-        [Fact]
-        public void LaVentanaPrincipalAbreSusPantallasMientrasUnaVentaRechazaSuCantidad()
-        {
-            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
-            decimal stock = Productos.Get().StockDisponible(1, EnStock);
-            try
-            {
-                var venta = VentaConCantidadRechazada(null);
-                var main = (Ixmezo.MainForm)venta.TopLevelControl;
-                var otrosIngresos = (System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "mnuOtrosIngresosAgregar");
-                Clic(otrosIngresos.OwnerItem);
-                ComprasTests.Esperar(() => otrosIngresos.Visible);
-                using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    // The sale's grid, left for the receipt, checks its cell once more: its message is closed.
-                    reloj.Tick += (o, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && f.Modal)?.Close();
-                    reloj.Start();
-                    Clic(otrosIngresos);
-                    ComprasTests.Esperar(() => main.dockPanel.ActiveDocument is Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos);
-                }
-                Assert.IsType<Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos>(main.dockPanel.ActiveDocument);
-
-                var pestanas = (System.Windows.Forms.TabControl)venta.Parent.Parent;
-                System.Drawing.Point pestana = pestanas.PointToScreen(pestanas.GetTabRect(pestanas.TabPages.IndexOf((System.Windows.Forms.TabPage)venta.Parent)).Location + new System.Drawing.Size(10, 5));
-                InicioTests.Xdotool("mousemove " + pestana.X + " " + pestana.Y + " click 1");
-                ComprasTests.Esperar(() => main.dockPanel.ActiveDocument == venta);
-                var grilla = Control<System.Windows.Forms.DataGridView>(venta, "grdDetalle");
-                Assert.Contains("Stock insuficiente", SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("ctrl+g", grilla.EditingControl)).Single());
-                Assert.Equal(ultima, Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")));
-                Assert.Equal(stock, Productos.Get().StockDisponible(1, EnStock));
-
-                InicioTests.Pulsar("End BackSpace BackSpace BackSpace", grilla.EditingControl);
-                InicioTests.Xdotool("type 3");
-                Assert.Empty(SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("Return")));
-                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(venta, "ctrl+g"),
-                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
-            }
-            finally { InicioTests.Cerrar(); }
-            Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
-            Assert.Equal(stock - 3, Productos.Get().StockDisponible(1, EnStock));
-        }
-
-        /// <summary>
-        /// On the remote invoice in the main window, with 999 refused over the stock, its Archivo
-        /// menu checks the cell again; Guardar clicked in the drop-down beside that message stores
-        /// nothing: the line keeps its quantity and the cell stays in edit.
-        /// </summary>
-        [Fact]
-        public void GuardarElegidoAnteElMensajeDelStockNoGuardaLaCantidadRechazada()
-        {
-            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
-            try
-            {
-                var venta = VentaConCantidadRechazada("12053");
-                var guardar = Control<System.Windows.Forms.ToolStripItem>(venta, "mnuGuardar");
-                int vez = 0;
-                Func<System.Windows.Forms.Form> dialogo = () => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && f.Modal);
-                using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    // The first message stays up while Guardar is clicked beside it; a second later
-                    // it is closed, and so is each window that follows.
-                    reloj.Tick += (o, e) =>
-                    {
-                        if (dialogo() != null && vez++ == 0) Clic(guardar);
-                        else if (vez > 20 && dialogo() != null) dialogo().Close();
-                    };
-                    reloj.Start();
-                    Clic(guardar.OwnerItem);
-                    ComprasTests.Esperar(() => vez > 20 && dialogo() == null);
-                }
-                Assert.True(vez > 20);
-                Assert.True(Control<System.Windows.Forms.DataGridView>(venta, "grdDetalle").IsCurrentCellInEditMode);
-                Assert.Equal(1m, Control<Venta>(venta, "_Venta").Detalle[0].Cantidad);
-            }
-            finally { InicioTests.Cerrar(); }
-            Assert.Equal(ultima, Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")));
-        }
-
-        /// <summary>
-        /// The sale of the menu option given, or of Ctrl+F where none is given, open in the main window
-        /// reached from Login: the customer, the seller and the product in stock typed, then 999 in the
-        /// quantity, refused with its message; the cell stays in edit.
-        /// </summary>
-        static System.Windows.Forms.Form VentaConCantidadRechazada(string menuId)
-        {
-            var venta = InicioTests.Abrir(menuId);
-            if (menuId == null)
-            {
-                var main = (Ixmezo.MainForm)venta.TopLevelControl;
-                InicioTests.Pulsar("ctrl+f", main.dockPanel);
-                venta = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
-            }
-            ComprasTests.Clic(Control<System.Windows.Forms.Control>(venta, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
-            InicioTests.Pulsar("Return");
-            ComprasTests.Clic(Control<System.Windows.Forms.Control>(venta, "txtCodigoVendedor"), new System.Drawing.Point(10, 10), "V" + Vendedor);
-            InicioTests.Pulsar("Return");
-            InicioTests.Xdotool("type P" + EnStock);
-            InicioTests.Pulsar("Return");
-            InicioTests.Xdotool("type 999");
-            Assert.Contains("Stock insuficiente", SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("Return")).Single());
-            return venta;
-        }
-
-        /// <summary>
-        /// Clicks the menu option with xdotool at its right end (the arrow of a split button); the
-        /// program takes it as it waits next.
-        /// </summary>
-        static void Clic(System.Windows.Forms.ToolStripItem opcion)
-        {
-            System.Drawing.Point punto = opcion.GetCurrentParent().PointToScreen(new System.Drawing.Point(opcion.Bounds.Right - 5, opcion.Bounds.Y + opcion.Bounds.Height / 2));
-            InicioTests.Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
         }
 
         /// <summary>
