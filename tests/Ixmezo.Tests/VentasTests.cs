@@ -564,7 +564,8 @@ namespace Ixmezo.Tests
                     InicioTests.Guardar(pantalla, teclas);
                 }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pagada = pago, "btnaceptar").PerformClick(),
                     (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }));
-                // The payment window, shown with ShowDialog, is disposed once closed.
+                // The payment window, shown with ShowDialog, is disposed once closed, when the program's loop goes idle.
+                System.Windows.Forms.Application.RaiseIdle(EventArgs.Empty);
                 Assert.True(pagada.IsDisposed);
             }
             finally
