@@ -679,9 +679,7 @@ namespace Ixmezo.Tests
                     Teclear(pantalla, 0, "grcCantidadCajas", "8");
                     Teclear(pantalla, 0, "grcUnidadesAdicionalesCaja", "3");
                 }));
-                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
-                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+                GuardarPagado(pantalla);
             }
             Assert.Equal("99.00 12.00 3.00 8.00 113.85", Leer("SELECT CONCAT_WS(' ', ROUND(Cantidad, 2), ROUND(UnidadesBulto, 2), ROUND(UnidadesAdicionalesBulto, 2), ROUND(CantidadBultos, 2), ROUND(Total, 2)) FROM DetalleVenta WHERE VentaId > " + ultima));
         }
@@ -766,6 +764,16 @@ namespace Ixmezo.Tests
         static List<string> PulsarGuardar(System.Windows.Forms.Form pantalla, string teclas = null)
         {
             return SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, teclas), (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+        }
+
+        /// <summary>
+        /// Presses Ctrl+G on the screen, accepts the payment window and closes the printout offered.
+        /// </summary>
+        static void GuardarPagado(System.Windows.Forms.Form pantalla)
+        {
+            SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
         }
 
         static T Control<T>(object pantalla, string nombre)
@@ -859,9 +867,7 @@ namespace Ixmezo.Tests
                 Assert.Equal(99m, Productos.Get().StockDisponible(1, 503));
                 grilla.EditingControl.Text = "3";
                 Assert.Empty(SistemaSeguridadTests.Responder(() => ContabilidadTests.Intro(grilla)));
-                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
-                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+                GuardarPagado(pantalla);
             }
             Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
             Assert.Equal(96m, Productos.Get().StockDisponible(1, 503));
@@ -906,9 +912,7 @@ namespace Ixmezo.Tests
                 InicioTests.Pulsar("End BackSpace BackSpace BackSpace", grilla.EditingControl);
                 InicioTests.Xdotool("type 3");
                 Assert.Empty(SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("Return")));
-                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(venta, "ctrl+g"),
-                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+                GuardarPagado(venta);
             }
             finally { InicioTests.Cerrar(); }
             Assert.Equal(3m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE VentaId > " + ultima)));
@@ -1271,9 +1275,7 @@ namespace Ixmezo.Tests
                 Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
                 Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
                 Teclear(pantalla, 0, "grcCodigo", "P501");
-                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
-                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
-                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+                GuardarPagado(pantalla);
             }
             Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta WHERE VentaId > " + ultima))).Single();
             Assert.Equal(antes, Convert.ToDecimal(ReporteDeCobros("Balance de clientes").Single(f => Convert.ToInt32(f["TerceroId"]) == Cliente)["TerceroClienteBalance"]));
