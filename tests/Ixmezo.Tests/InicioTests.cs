@@ -217,13 +217,14 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The dialogs of a session are disposed once closed, none left to the finalizer: a menu
         /// option's dialog that warns as it closes (Guardar with no image) gives the main window
-        /// back, and so does the calendar of the toolbar, a plain form.
+        /// back, and so does the calendar of the toolbar, a plain form, and a plain form run from
+        /// Archivo ▸ Ejecutar.
         /// </summary>
         [Fact]
         public void LosDialogosCerradosSeDesechan()
         {
             MainForm main = Entrar();
-            Form imagen = null, calendario = null;
+            Form imagen = null, calendario = null, anexo = null;
             bool colgado = false;
             using (Timer guardia = new Timer { Interval = 30000 })
             {
@@ -233,12 +234,18 @@ namespace Ixmezo.Tests
                 Assert.Contains("Cargue una imagen.", SistemaSeguridadTests.Responder(() => AbrirOpcion(main, "9024"),
                     (Action<Ixmezo.Winforms.Sistema.frmEdicionImagenDetalleFormatoDocumento>)(dialogo => ((Button)Campo(imagen = dialogo, "btnGuardar")).PerformClick())));
                 SistemaSeguridadTests.Responder(() => ((ToolStripItem)Campo(main, "mnuCalendario")).PerformClick(), (Action<Ixmezo.Negocio.Winforms.frmCalendario>)(dialogo => calendario = dialogo));
+                SistemaSeguridadTests.Responder(() => ((ToolStripItem)Campo(main, "menuItemEjecutar")).PerformClick(), (Action<Ixmezo.Winforms.Sistema.Ejecutar>)(dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtFormulario").Text = "Ixmezo.Winforms.Sistema.frmConsultaAnexoTransaccional";
+                    Control<Button>(dialogo, "btnAceptar").PerformClick();
+                }), (Action<Ixmezo.Winforms.Sistema.frmConsultaAnexoTransaccional>)(dialogo => anexo = dialogo));
             }
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Assert.False(colgado);
             Assert.True(imagen.IsDisposed);
             Assert.True(calendario.IsDisposed);
+            Assert.True(anexo.IsDisposed);
         }
 
         /// <summary>

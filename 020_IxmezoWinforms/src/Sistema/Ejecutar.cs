@@ -42,6 +42,7 @@ namespace Ixmezo.Winforms.Sistema
                 else
                 {
                     ((Form)obj).ShowDialog();
+                    ((Form)obj).Dispose();
                 }
             }
             catch (Exception ex)
