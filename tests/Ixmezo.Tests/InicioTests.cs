@@ -320,14 +320,14 @@ namespace Ixmezo.Tests
                     new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
                     var (inicio, error, ventanas) = IniciarPrograma();
                     programa = inicio;
-                    Ingresar(modoAdmin);
+                    Ingresar(modoAdmin, ventanas);
                     // The notice of the check, a minute after the main window opened.
                     string[] aviso = Xdotool("search --sync --name " + nombreDelAviso);
                     // Archivo ▸ Salir or the change of company in the main window, the other window shown since Login, and the question answered Yes.
                     string principal = Xdotool("search --onlyvisible --maxdepth 1 --name .").Except(ventanas).Except(aviso).Single();
                     Xdotool("mousemove --window " + principal + " 47 15 click 1 sleep 1 mousemove --window " + principal + " 66 " + alturaDeLaOpcion + " click 1");
-                    Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
-                    if (cancelarElCambio) Xdotool("search --sync --onlyvisible --name ^&Cancelar$ mousemove --window %1 10 10 click 1");
+                    ClicEnElPrograma("^&?Yes$", ventanas);
+                    if (cancelarElCambio) ClicEnElPrograma("^&Cancelar$", ventanas);
                     Assert.True(programa.WaitForExit(60000));
                     Assert.True(programa.ExitCode == 0, error.Result);
                 }
@@ -342,7 +342,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Starts Ixmezo.exe as a process on the test databases and, on the display as a user does, types
         /// the password in Login and Enter; gives the process, what it writes to its error output, and the
-        /// windows shown before, Login among them.
+        /// windows shown before with their controls, Login among them (and those the tests before left on the display).
         /// </summary>
         static (Process, System.Threading.Tasks.Task<string>, string[]) IniciarPrograma()
         {
@@ -354,17 +354,35 @@ namespace Ixmezo.Tests
             // With no window manager the keys go to the window under the pointer, which the tests before
             // may have left anywhere: it is put on the login.
             Xdotool("search --sync --onlyvisible --name ^&Conectar$ mousemove --window %1 1 1");
-            string[] ventanas = Xdotool("search --onlyvisible --maxdepth 1 --name .");
+            string[] ventanas = Xdotool("search --onlyvisible --name .");
             Xdotool("sleep 1 type admin");
             Xdotool("key Return");
             return (programa, error, ventanas);
         }
 
         /// <summary>In Empresa, the admin mode or not, and Ingresar.</summary>
-        static void Ingresar(bool modoAdmin)
+        static void Ingresar(bool modoAdmin, string[] antes)
         {
-            if (modoAdmin) Xdotool("search --sync --onlyvisible --name ^Modo.Admin$ mousemove --window %1 8 8 click 1");
-            Xdotool("search --sync --onlyvisible --name ^&Ingresar$ mousemove --window %1 10 10 click 1");
+            if (modoAdmin) ClicEnElPrograma("^Modo.Admin$", antes);
+            ClicEnElPrograma("^&Ingresar$", antes);
+        }
+
+        /// <summary>
+        /// A click on the control of the program of the name given, once shown: those of the windows shown
+        /// before (a window of an earlier test left on the display may hold a control of that name) left aside.
+        /// </summary>
+        static void ClicEnElPrograma(string nombre, string[] antes)
+        {
+            for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 60000; System.Threading.Thread.Sleep(200))
+            {
+                string control = Xdotool("search --sync --onlyvisible --name " + nombre).Except(antes).FirstOrDefault();
+                if (control != null)
+                {
+                    Xdotool("mousemove --window " + control + " 8 8 click 1");
+                    return;
+                }
+            }
+            throw new TimeoutException();
         }
 
         /// <summary>The one window of the program shown, once the one given has gone (those shown before it started left aside).</summary>
@@ -398,10 +416,10 @@ namespace Ixmezo.Tests
                     // Empresa, then the main window shown in its place: Archivo ▸ the option, and the question answered Yes.
                     Xdotool("search --sync --onlyvisible --name ^&Ingresar$");
                     string empresa = VentanaSiguiente(ventanas, ventana);
-                    Ingresar(modoAdmin);
+                    Ingresar(modoAdmin, ventanas);
                     ventana = VentanaSiguiente(ventanas, empresa);
                     Xdotool("mousemove --window " + ventana + " 47 15 click 1 sleep 1 mousemove --window " + ventana + " 66 " + altura + " click 1");
-                    Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
+                    ClicEnElPrograma("^&?Yes$", ventanas);
                 }
                 Assert.True(programa.WaitForExit(60000));
                 Assert.True(programa.ExitCode == 0, error.Result);
