@@ -218,13 +218,14 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The dialogs of a session are disposed once closed, none left to the finalizer: a menu
         /// option's dialog that warns as it closes (Guardar with no image) gives the main window
-        /// back, and so does the calendar of the toolbar, a plain form.
+        /// back, and so does the calendar of the toolbar, a plain form, and a plain form run from
+        /// Archivo ▸ Ejecutar.
         /// </summary>
         [Fact]
         public void LosDialogosCerradosSeDesechan()
         {
             MainForm main = Entrar();
-            Form imagen = null, calendario = null;
+            Form imagen = null, calendario = null, anexo = null;
             bool colgado = false;
             using (Timer guardia = new Timer { Interval = 30000 })
             {
@@ -234,12 +235,18 @@ namespace Ixmezo.Tests
                 Assert.Contains("Cargue una imagen.", SistemaSeguridadTests.Responder(() => AbrirOpcion(main, "9024"),
                     (Action<Ixmezo.Winforms.Sistema.frmEdicionImagenDetalleFormatoDocumento>)(dialogo => ((Button)Campo(imagen = dialogo, "btnGuardar")).PerformClick())));
                 SistemaSeguridadTests.Responder(() => ((ToolStripItem)Campo(main, "mnuCalendario")).PerformClick(), (Action<Ixmezo.Negocio.Winforms.frmCalendario>)(dialogo => calendario = dialogo));
+                SistemaSeguridadTests.Responder(() => ((ToolStripItem)Campo(main, "menuItemEjecutar")).PerformClick(), (Action<Ixmezo.Winforms.Sistema.Ejecutar>)(dialogo =>
+                {
+                    Control<TextBox>(dialogo, "txtFormulario").Text = "Ixmezo.Winforms.Sistema.frmConsultaAnexoTransaccional";
+                    Control<Button>(dialogo, "btnAceptar").PerformClick();
+                }), (Action<Ixmezo.Winforms.Sistema.frmConsultaAnexoTransaccional>)(dialogo => anexo = dialogo));
             }
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Assert.False(colgado);
             Assert.True(imagen.IsDisposed);
             Assert.True(calendario.IsDisposed);
+            Assert.True(anexo.IsDisposed);
         }
 
         /// <summary>
@@ -321,14 +328,14 @@ namespace Ixmezo.Tests
                     new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
                     var (inicio, error, ventanas) = IniciarPrograma();
                     programa = inicio;
-                    Ingresar(modoAdmin);
+                    Ingresar(modoAdmin, ventanas);
                     // The notice of the check, a minute after the main window opened.
                     string[] aviso = Xdotool("search --sync --name " + nombreDelAviso);
                     // Archivo ▸ Salir or the change of company in the main window, the other window shown since Login, and the question answered Yes.
                     string principal = Xdotool("search --onlyvisible --maxdepth 1 --name .").Except(ventanas).Except(aviso).Single();
                     Xdotool("mousemove --window " + principal + " 47 15 click 1 sleep 1 mousemove --window " + principal + " 66 " + alturaDeLaOpcion + " click 1");
-                    Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
-                    if (cancelarElCambio) Xdotool("search --sync --onlyvisible --name ^&Cancelar$ mousemove --window %1 10 10 click 1");
+                    ClicEnElPrograma("^&?Yes$", ventanas);
+                    if (cancelarElCambio) ClicEnElPrograma("^&Cancelar$", ventanas);
                     Assert.True(programa.WaitForExit(60000));
                     Assert.True(programa.ExitCode == 0, error.Result);
                 }
@@ -343,7 +350,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// Starts Ixmezo.exe as a process on the test databases and, on the display as a user does, types
         /// the password in Login and Enter; gives the process, what it writes to its error output, and the
-        /// windows shown before, Login among them.
+        /// windows shown before with their controls, Login among them (and those the tests before left on the display).
         /// </summary>
         static (Process, System.Threading.Tasks.Task<string>, string[]) IniciarPrograma()
         {
@@ -355,17 +362,35 @@ namespace Ixmezo.Tests
             // With no window manager the keys go to the window under the pointer, which the tests before
             // may have left anywhere: it is put on the login.
             Xdotool("search --sync --onlyvisible --name ^&Conectar$ mousemove --window %1 1 1");
-            string[] ventanas = Xdotool("search --onlyvisible --maxdepth 1 --name .");
+            string[] ventanas = Xdotool("search --onlyvisible --name .");
             Xdotool("sleep 1 type admin");
             Xdotool("key Return");
             return (programa, error, ventanas);
         }
 
         /// <summary>In Empresa, the admin mode or not, and Ingresar.</summary>
-        static void Ingresar(bool modoAdmin)
+        static void Ingresar(bool modoAdmin, string[] antes)
         {
-            if (modoAdmin) Xdotool("search --sync --onlyvisible --name ^Modo.Admin$ mousemove --window %1 8 8 click 1");
-            Xdotool("search --sync --onlyvisible --name ^&Ingresar$ mousemove --window %1 10 10 click 1");
+            if (modoAdmin) ClicEnElPrograma("^Modo.Admin$", antes);
+            ClicEnElPrograma("^&Ingresar$", antes);
+        }
+
+        /// <summary>
+        /// A click on the control of the program of the name given, once shown: those of the windows shown
+        /// before (a window of an earlier test left on the display may hold a control of that name) left aside.
+        /// </summary>
+        static void ClicEnElPrograma(string nombre, string[] antes)
+        {
+            for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 60000; System.Threading.Thread.Sleep(200))
+            {
+                string control = Xdotool("search --sync --onlyvisible --name " + nombre).Except(antes).FirstOrDefault();
+                if (control != null)
+                {
+                    Xdotool("mousemove --window " + control + " 8 8 click 1");
+                    return;
+                }
+            }
+            throw new TimeoutException();
         }
 
         /// <summary>The one window of the program shown, once the one given has gone (those shown before it started left aside).</summary>
@@ -399,10 +424,10 @@ namespace Ixmezo.Tests
                     // Empresa, then the main window shown in its place: Archivo ▸ the option, and the question answered Yes.
                     Xdotool("search --sync --onlyvisible --name ^&Ingresar$");
                     string empresa = VentanaSiguiente(ventanas, ventana);
-                    Ingresar(modoAdmin);
+                    Ingresar(modoAdmin, ventanas);
                     ventana = VentanaSiguiente(ventanas, empresa);
                     Xdotool("mousemove --window " + ventana + " 47 15 click 1 sleep 1 mousemove --window " + ventana + " 66 " + altura + " click 1");
-                    Xdotool("search --sync --onlyvisible --name ^&?Yes$ mousemove --window %1 10 10 click 1");
+                    ClicEnElPrograma("^&?Yes$", ventanas);
                 }
                 Assert.True(programa.WaitForExit(60000));
                 Assert.True(programa.ExitCode == 0, error.Result);
