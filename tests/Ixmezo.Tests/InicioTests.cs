@@ -234,6 +234,8 @@ namespace Ixmezo.Tests
                     (Action<Ixmezo.Winforms.Sistema.frmEdicionImagenDetalleFormatoDocumento>)(dialogo => ((Button)Campo(imagen = dialogo, "btnGuardar")).PerformClick())));
                 SistemaSeguridadTests.Responder(() => ((ToolStripItem)Campo(main, "mnuCalendario")).PerformClick(), (Action<Ixmezo.Negocio.Winforms.frmCalendario>)(dialogo => calendario = dialogo));
             }
+            // The menu option's dialog is disposed when the program's loop goes idle, as it does once the calendar has closed.
+            Application.RaiseIdle(EventArgs.Empty);
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Assert.False(colgado);
