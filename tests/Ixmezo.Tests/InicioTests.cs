@@ -241,6 +241,8 @@ namespace Ixmezo.Tests
                     Control<Button>(dialogo, "btnAceptar").PerformClick();
                 }), (Action<Ixmezo.Winforms.Sistema.frmConsultaAnexoTransaccional>)(dialogo => anexo = dialogo));
             }
+            // The menu option's dialog is disposed when the program's loop goes idle, as it does once the calendar has closed.
+            Application.RaiseIdle(EventArgs.Empty);
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Assert.False(colgado);
