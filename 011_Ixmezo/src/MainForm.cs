@@ -1266,9 +1266,10 @@ namespace Ixmezo
                     Empresa f = new Empresa(empresas);
                     f.Show();
                     // Hidden rather than closed, because closing would run MainForm_FormClosed and
-                    // exit the application while the company selector is open. Its tray icon goes
-                    // with its session, as it would in MainForm_FormClosed.
+                    // exit the application while the company selector is open. Its tray icon and update timer go
+                    // with its session, as they would in MainForm_FormClosed.
                     notifyIcon.Dispose();
+                    timer.Stop();
                     Hide();
                 }
             }

@@ -1733,8 +1733,9 @@ namespace Ixmezo
 
                 Empresa empresa = new Empresa(list);
                 empresa.Show();
-                // Its tray icon goes with its session, as it would in MainForm_FormClosed.
+                // Its tray icon and update timer go with its session, as they would in MainForm_FormClosed.
                 notifyIcon.Dispose();
+                timer.Stop();
                 this.Hide();
             }
         }

@@ -409,34 +409,52 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// After a change of company (Archivo ▸ Cambiar Empresa/Establecimiento of the main window, Seleccionar
-        /// Empresa of the consolidated window of the admin mode, answered Yes) and Ingresar, Exit answered Yes
-        /// ends the program with exit code 0: the window left hidden by the change asks nothing as it closes.
+        /// Empresa of the consolidated window of the admin mode, answered Yes) and Ingresar, with the update source
+        /// offering a newer version, the minute's check shows one notice, the window left hidden by the change
+        /// showing none, and Exit answered Yes ends the program with exit code 0: the window left asks nothing as it closes.
         /// </summary>
         [Theory]
-        [InlineData(false, 135, 191)]
-        [InlineData(true, 141, 171)]
-        public void SalirTrasUnCambioDeEmpresaTerminaSinError(bool modoAdmin, int alturaDelCambio, int alturaDeSalir)
+        [InlineData(false, 135, 191, "^.9.0.0.0]")]
+        [InlineData(true, 141, 171, "^0.actualizaciones.disponibles")]
+        public void SalirTrasUnCambioDeEmpresaTerminaSinError(bool modoAdmin, int alturaDelCambio, int alturaDeSalir, string nombreDelAviso)
         {
-            var (programa, error, ventanas) = IniciarPrograma();
-            try
+            string fuente = Path.Combine(Path.GetTempPath(), "t_cambio_" + Guid.NewGuid());
+            Directory.CreateDirectory(fuente);
+            File.WriteAllText(Path.Combine(fuente, "version.txt"), "9.0.0.0");
+            using (var servidor = new ServidorActualizacion.ServidorActualizacion(fuente, ServidorLocal.PuertoLibre()))
             {
-                string ventana = null;
-                foreach (int altura in new[] { alturaDelCambio, alturaDeSalir })
+                new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlActualizacion", servidor.Url);
+                var (programa, error, ventanas) = IniciarPrograma();
+                try
                 {
-                    // Empresa, then the main window shown in its place: Archivo ▸ the option, and the question answered Yes.
-                    Xdotool("search --sync --onlyvisible --name ^&Ingresar$");
-                    string empresa = VentanaSiguiente(ventanas, ventana);
-                    Ingresar(modoAdmin, ventanas);
-                    ventana = VentanaSiguiente(ventanas, empresa);
-                    Xdotool("mousemove --window " + ventana + " 47 15 click 1 sleep 1 mousemove --window " + ventana + " 66 " + altura + " click 1");
-                    ClicEnElPrograma("^&?Yes$", ventanas);
+                    string ventana = null;
+                    foreach (int altura in new[] { alturaDelCambio, alturaDeSalir })
+                    {
+                        // Empresa, then the main window shown in its place: Archivo ▸ the option, and the question answered Yes.
+                        Xdotool("search --sync --onlyvisible --name ^&Ingresar$");
+                        string empresa = VentanaSiguiente(ventanas, ventana);
+                        Ingresar(modoAdmin, ventanas);
+                        ventana = VentanaSiguiente(ventanas, empresa);
+                        if (altura == alturaDeSalir)
+                        {
+                            // The notices, the windows shown beside the main window, until 20 s after the first.
+                            Xdotool("search --sync --onlyvisible --name " + nombreDelAviso);
+                            var avisos = new System.Collections.Generic.HashSet<string>();
+                            for (Stopwatch espera = Stopwatch.StartNew(); espera.ElapsedMilliseconds < 20000; System.Threading.Thread.Sleep(500))
+                                avisos.UnionWith(Xdotool("search --onlyvisible --maxdepth 1 --name .").Except(ventanas).Except(new[] { ventana }));
+                            Assert.Single(avisos);
+                        }
+                        Xdotool("mousemove --window " + ventana + " 47 15 click 1 sleep 1 mousemove --window " + ventana + " 66 " + altura + " click 1");
+                        ClicEnElPrograma("^&?Yes$", ventanas);
+                    }
+                    Assert.True(programa.WaitForExit(60000));
+                    Assert.True(programa.ExitCode == 0, error.Result);
                 }
-                Assert.True(programa.WaitForExit(60000));
-                Assert.True(programa.ExitCode == 0, error.Result);
-            }
-            finally
-            {
-                if (!programa.HasExited) { programa.Kill(); programa.WaitForExit(); }
+                finally
+                {
+                    if (!programa.HasExited) { programa.Kill(); programa.WaitForExit(); }
+                    Directory.Delete(fuente, true);
+                }
             }
         }
 
