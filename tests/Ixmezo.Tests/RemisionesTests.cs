@@ -66,6 +66,18 @@ namespace Ixmezo.Tests
                     REPLACE INTO Despacho (DespachoId, PuntoEmisionId, EstadoDocumentoId, TerceroId, FechaEmision, Serie, Numero, Placa)
                         VALUES (600, 1, 1, 601, CURDATE(), '001001', 600, 'GBA-1234'), (601, 1, 1, 601, CURDATE(), '001001', 690, 'GBD-3456');
                     REPLACE INTO DetalleDespacho (DetallDespachoId, DespachoId, DocumentoId, ComprobanteId) VALUES (600, 600, 6, 600), (601, 601, 6, 606);
+                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo)
+                        VALUES (604, 1, 1, 'P604', 'PRODUCTO DE DOS LOTES', 'FISICO', 'S', 'N', 'U', 'S');
+                    REPLACE INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Lote, Cantidad, CantidadProducidas)
+                        VALUES (603, 604, 1, CURDATE() - INTERVAL 2 DAY, 'L603', 4, 4), (604, 604, 1, CURDATE() - INTERVAL 1 DAY, 'L604', 5, 5);
+                    REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total)
+                        VALUES (607, 6, 1, 600, 1, CURDATE(), '001001', 607, 35), (608, 6, 1, 600, 1, CURDATE(), '001001', 608, 5);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
+                        VALUES (610, 607, 604, 1, 1, 7, 5, 35, 35, 35), (611, 608, 604, 1, 1, 1, 5, 5, 5, 5);
+                    REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
+                        VALUES (602, 1, 10, 2, 600, 601, CURDATE(), '001001', 691), (603, 1, 10, 3, 600, 601, CURDATE(), '001001', 692);
+                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (603, 602, 604, 1, 6), (604, 603, 604, 1, 1);
+                    REPLACE INTO DetalleRemisionPorOrdenProduccion (DetalleRemisionId, OrdenProduccionId, Cantidad) VALUES (603, 603, 4), (603, 604, 2), (604, 604, 1);
                     REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, UsuarioId, Fecha, FechaEmision, Serie, Numero, Subtotal, Total)
                         VALUES (600, 1, 600, 1, 1, NOW(), CURDATE(), '001001', 600, 20, 20);");
             }
@@ -767,6 +779,57 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The answer of the dialog of sales to dispatch: the sale given, taken.
+        /// </summary>
+        static Action<Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho> Venta(int ventaId)
+        {
+            return ventas =>
+            {
+                var grilla = Control<System.Windows.Forms.DataGridView>(ventas, "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[((List<Ixmezo.Clases.ComprobantesVenta>)grilla.DataSource).FindIndex(v => v.VentaId == ventaId)].Cells[0];
+                Control<System.Windows.Forms.Button>(ventas, "btnAceptar").PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// The answer of the carriers' search: the carrier found by its code, taken.
+        /// </summary>
+        static readonly Action<Ixmezo.Negocio.Winforms.frmConsultaTercero> Transportista = transportista =>
+        {
+            Control<System.Windows.Forms.RadioButton>(transportista, "rbtCodigo").Checked = true;
+            Control<System.Windows.Forms.Control>(transportista, "txtCadena").Text = "T601";
+            Control<System.Windows.Forms.Button>(transportista, "btnBuscar").PerformClick();
+            Control<System.Windows.Forms.Button>(transportista, "btnAceptar").PerformClick();
+        };
+
+        /// <summary>
+        /// On a new dispatch screen, the sale given is taken with "Agregar Factura(s)", its lots are
+        /// opened with a double click and answered as given, the carrier and the plate given are set
+        /// and the dispatch is saved; the messages shown come back.
+        /// </summary>
+        static List<string> Despachar(int ventaId, string placa, Action<Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho> lotes)
+        {
+            bool respondidos = false;
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                return SistemaSeguridadTests.Responder(() =>
+                {
+                    Control<System.Windows.Forms.Button>(pantalla, "btnAgregarFactura").PerformClick();
+                    ComprasTests.DobleClic(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells[1]);
+                    ComprasTests.Esperar(() => respondidos);
+                    Control<System.Windows.Forms.Button>(pantalla, "btnBuscaSujeto").PerformClick();
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = placa;
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                }, Venta(ventaId), (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho>)(dialogo =>
+                {
+                    lotes(dialogo);
+                    respondidos = true;
+                }), Transportista, (Action<System.Windows.Forms.Form>)(impresion => { }));
+            }
+        }
+
+        /// <summary>
         /// On the dispatch screen a double click on a sale taken opens its lots: after a lot typed on
         /// the second lot of its first line, its second line shows its own lot; the lots typed go with
         /// the guide the saved dispatch makes for the sale, and the sale's view shows each under its line.
@@ -775,45 +838,78 @@ namespace Ixmezo.Tests
         public void UnDespachoGuardaLosLotesDeSusVentas()
         {
             string lotes = null;
-            List<string> mensajes;
-            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            List<string> mensajes = Despachar(604, "GBC-9012", dialogo =>
             {
-                pantalla.Show();
-                mensajes = SistemaSeguridadTests.Responder(() =>
-                {
-                    Control<System.Windows.Forms.Button>(pantalla, "btnAgregarFactura").PerformClick();
-                    ComprasTests.DobleClic(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells[1]);
-                    ComprasTests.Esperar(() => lotes != null);
-                    Control<System.Windows.Forms.Button>(pantalla, "btnBuscaSujeto").PerformClick();
-                    Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = "GBC-9012";
-                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
-                }, (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho>)(ventas =>
-                {
-                    var grilla = Control<System.Windows.Forms.DataGridView>(ventas, "grdDetalle");
-                    grilla.CurrentCell = grilla.Rows[((List<Ixmezo.Clases.ComprobantesVenta>)grilla.DataSource).FindIndex(v => v.VentaId == 604)].Cells[0];
-                    Control<System.Windows.Forms.Button>(ventas, "btnAceptar").PerformClick();
-                }), (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentaDespacho>)(dialogo =>
-                {
-                    string otra = OtraLinea(dialogo, "2");
-                    var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
-                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "1");
-                    ContabilidadTests.Intro(grilla);
-                    Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
-                    lotes = otra;
-                }), (Action<Ixmezo.Negocio.Winforms.frmConsultaTercero>)(transportista =>
-                {
-                    Control<System.Windows.Forms.RadioButton>(transportista, "rbtCodigo").Checked = true;
-                    Control<System.Windows.Forms.Control>(transportista, "txtCadena").Text = "T601";
-                    Control<System.Windows.Forms.Button>(transportista, "btnBuscar").PerformClick();
-                    Control<System.Windows.Forms.Button>(transportista, "btnAceptar").PerformClick();
-                }), (Action<System.Windows.Forms.Form>)(impresion => { }));
-            }
+                string otra = OtraLinea(dialogo, "2");
+                var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "1");
+                ContabilidadTests.Intro(grilla);
+                Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
+                lotes = otra;
+            });
 
             Assert.Equal(new[] { "¿Desea guardar este despacho?" }, mensajes);
             Assert.Equal("L602", lotes);
             using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultarVentaDespacho(604))
                 Assert.Equal("L600:2|L602:1", string.Join("|", Control<Ixmezo.Clases.DetalleDespacho>(vista, "_DetalleDespacho").DetalleVentaDespacho
                     .Select(l => string.Join(",", l.DetalleRemisionPorOrdenProduccion.Select(p => p.OrdenProduccionLote + ":" + (int)p.Cantidad)))));
+        }
+
+        /// <summary>
+        /// The lots offered on the dispatch screen keep what they already dispatched: a lot whose whole
+        /// production a guide holds shows 0 and refuses 4; one with 3 of 5 left (a voided guide's lot
+        /// aside) shows 3 and takes 3, which go with the saved dispatch's guide.
+        /// </summary>
+        [Fact]
+        public void LosLotesDeLaPantallaDeDespachoDescuentanLoYaDespachado()
+        {
+            string disponibles = null;
+            List<string> mensajes = Despachar(607, "GBE-7890", dialogo =>
+            {
+                var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
+                disponibles = string.Join("|", grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => ((Ixmezo.Clases.DetalleRemisionPorOrdenProduccion)f.DataBoundItem))
+                    .Select(l => l.OrdenProduccionLote + ":" + l.OrdenProduccionCantidadDisponible.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+                Action<int, string> teclear = (fila, cantidad) =>
+                {
+                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, fila, false).Location + new System.Drawing.Size(10, 10), cantidad);
+                    ContabilidadTests.Intro(grilla);
+                };
+                teclear(0, "4");
+                Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
+                Assert.True(dialogo.Visible);
+                teclear(0, "0");
+                teclear(1, "3");
+                Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
+            });
+            Assert.Equal("L603:0.00|L604:3.00", disponibles);
+            Assert.True(mensajes.Count == 2 && mensajes[0].StartsWith("En el lote [L603]") && mensajes[1] == "¿Desea guardar este despacho?", string.Join("|", mensajes));
+            Assert.Equal("604:3", Leer("SELECT GROUP_CONCAT(x.OrdenProduccionId, ':', ROUND(x.Cantidad)) FROM DetalleRemisionPorOrdenProduccion x INNER JOIN DetalleRemision d ON d.DetalleRemisionId = x.DetalleRemisionId " +
+                "WHERE d.DetalleVentaId = 610"));
+        }
+
+        /// <summary>
+        /// The dispatch screen proposes the number its save gives the dispatch, and after the save the
+        /// next one.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeDespachoProponeElNumeroQueGuarda()
+        {
+            string propuesto = null, siguiente = null;
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                propuesto = Control<System.Windows.Forms.Control>(pantalla, "txtNumero").Text;
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    Control<System.Windows.Forms.Button>(pantalla, "btnAgregarFactura").PerformClick();
+                    Control<System.Windows.Forms.Button>(pantalla, "btnBuscaSujeto").PerformClick();
+                    Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = "GBF-1357";
+                    Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                }, Venta(608), Transportista, (Action<System.Windows.Forms.Form>)(impresion => { }));
+                siguiente = Control<System.Windows.Forms.Control>(pantalla, "txtNumero").Text;
+            }
+            Assert.Equal(propuesto, Convert.ToString(Leer("SELECT Numero FROM Despacho WHERE Placa = 'GBF-1357'")));
+            Assert.Equal((int.Parse(propuesto) + 1).ToString(), siguiente);
         }
 
         /// <summary>

@@ -124,8 +124,8 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                // 10 is passed as it stands to select the document numbering.
-                NumeracionDocumento n = Documentos.Get().ObtenerNumeracionSinActualizar(10, puntoEmisionId);
+                // The numbering of the dispatch document, the one its save takes.
+                NumeracionDocumento n = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.REMISIONES_DESPACHO, puntoEmisionId);
                 _Despacho.Serie = n.Serie;
                 _Despacho.Numero = n.Numero;
 

@@ -113,6 +113,7 @@ namespace Ixmezo.Winforms.Remisiones
                                 {
                                     drpopddv.DetalleRemisionId = drpopLocal.DetalleRemisionId;
                                     drpopddv.OrdenProduccionCantidadDespacho = drpopLocal.Cantidad;
+                                    drpopddv.OrdenProduccionCantidadDisponible = drpopLocal.OrdenProduccionCantidadDisponible;
                                     existe = true;
                                 }
                             }
