@@ -167,6 +167,57 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the purchase by weight with the discount off the price (menu 11032), a click on a line
+        /// shows that line's weigh notes, three on the first and one on the second, and the purchase
+        /// saves each on its line.
+        /// </summary>
+        [Fact]
+        public void LaCompraPorPesoConDescuentoMuestraLasNotasDeLaLineaElegida()
+        {
+            try
+            {
+                Form pantalla = InicioTests.Abrir("11032");
+                var detalle = Control<DataGridView>(pantalla, "grdDetalle");
+                var pesos = Control<DataGridView>(pantalla, "grdDetallePeso");
+                Func<int, string> elegir = fila =>
+                {
+                    System.Drawing.Rectangle celda = detalle.GetCellDisplayRectangle(detalle.Columns["grcNombre"].Index, fila, false);
+                    Clic(detalle, celda.Location + new System.Drawing.Size(10, celda.Height / 2));
+                    Esperar(() => detalle.CurrentCell.RowIndex == fila);
+                    return string.Join(",", pesos.Rows.Cast<DataGridViewRow>().Select(f => f.Cells["grcReferencia"].Value));
+                };
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    pantalla.GetType().GetMethod("BuscarTercero", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(int) }, null).Invoke(pantalla, new object[] { Proveedor.ToString(), 0 });
+                    foreach (var (fila, codigo) in new[] { (0, "P002"), (1, "P001") })
+                    {
+                        VentasTests.Teclear(pantalla, fila, "grcCodigo", codigo);
+                        VentasTests.Teclear(pantalla, fila, "grcPrecioUnitario", "0.50");
+                    }
+                }, (Action<Ixmezo.Winforms.Sistema.frmEdicionDatosContactoTercero>)(contacto => Control<Ixmezo.Winforms.Controles.Button>(contacto, "btnGuardar").PerformClick())));
+                foreach (var (fila, nota) in new[] { (0, "NP-1"), (0, "NP-2"), (0, "NP-3"), (1, "NP-4") })
+                {
+                    elegir(fila);
+                    Control<System.Windows.Forms.Control>(pantalla, "txtReferencia").Text = nota;
+                    Control<System.Windows.Forms.Control>(pantalla, "txtCantidad").Text = "100";
+                    Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                    {
+                        Clic(Control<System.Windows.Forms.Control>(pantalla, "btnAgregarPeso"), new System.Drawing.Point(10, 10));
+                        Esperar(() => pesos.Rows.Cast<DataGridViewRow>().Any(f => nota.Equals(f.Cells["grcReferencia"].Value)));
+                    }));
+                }
+                Assert.Equal("NP-1,NP-2,NP-3", elegir(0));
+                Assert.Equal("NP-4", elegir(1));
+                Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text = "COMPRA POR PESO";
+                int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(CompraId), 0) FROM Compra"));
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, null), Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("7733", null), (Form impresion) => { });
+                Assert.Equal("2:NP-1,2:NP-2,2:NP-3,1:NP-4", Valor("SELECT GROUP_CONCAT(d.ProductoId, ':', p.Referencia ORDER BY p.DetallePesoCompraId) FROM DetallePesoCompra p " +
+                    "JOIN DetalleCompra d ON d.DetalleCompraId = p.DetalleCompraId WHERE d.CompraId = (SELECT MAX(CompraId) FROM Compra WHERE CompraId > " + ultima + ")"));
+            }
+            finally { InicioTests.Cerrar(); }
+        }
+
+        /// <summary>
         /// The non-deductible purchase by weight (menu "Compra No Deducible por Peso"): filed at the
         /// emission point of non-deductible purchases, 10% off 0.50 buys the 930 net kg at 0.45.
         /// </summary>

@@ -80,6 +80,12 @@ namespace Ixmezo.Winforms.Compras
         private void grdDetalle_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) { Editando = true; }
         private void grdDetalle_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) { ValidarEntradaCelda(e); }
 
+        private void grdDetalle_SelectionChanged(object sender, EventArgs e)
+        {
+            MostrarInformacionProducto();
+            if (_Compra.Detalle.Count > 0) ConsultarDetallePeso();
+        }
+
         private void grdDetalle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             e.Control.KeyPress -= ValidarDigitoCelda;
