@@ -440,6 +440,48 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the product master the toolbar opens, kept per establishment or not, discounts added to the table of the
+        /// first price with Modificar, each quantity and percentage clicked and typed with Enter, are saved, one left at
+        /// quantity 0 dropped, and show again when the product is opened anew.
+        /// </summary>
+        [Theory]
+        [InlineData("N", "DG")]
+        [InlineData("S", "DE")]
+        public void LosDescuentosTecleadosSeGuardanYSeMuestranAlAbrirElProducto(string porEstablecimientos, string linea)
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "CAFE CON DESCUENTO " + linea, null, out claseId, out pantalla, null);
+            Func<Form, DataGridView> abrirPrecios = maestro =>
+            {
+                var arbol = Control<TreeView>(maestro, "tvwClasificacion");
+                arbol.SelectedNode = arbol.Nodes.Find("ClaseProductoId_" + claseId, true)[0];
+                var productos = Control<DataGridView>(maestro, "grdProductos");
+                productos.CurrentCell = null;
+                ComprasTests.Clic(productos, productos.GetCellDisplayRectangle(0, 0, false).Location + new System.Drawing.Size(10, 5));
+                ComprasTests.Esperar(() => productos.CurrentCell != null);
+                Control<TabControl>(maestro, "tabProducto").SelectedTab = Control<TabPage>(maestro, "tabPrecios");
+                return Control<DataGridView>(maestro, "grdDescuentos");
+            };
+            DataGridView descuentos = abrirPrecios(pantalla);
+            Pulsar(pantalla, "btnModificar");
+            foreach (string[] descuento in new[] { new[] { "10", "2" }, new[] { "50", "6.5" }, new string[0] })
+            {
+                Pulsar(pantalla, "btnAgregarDescuento");
+                for (int columna = 0; columna < descuento.Length; columna++)
+                {
+                    ComprasTests.Clic(descuentos, descuentos.GetCellDisplayRectangle(columna, descuentos.RowCount - 1, false).Location + new System.Drawing.Size(10, 5), descuento[columna]);
+                    ContabilidadTests.Intro(descuentos);
+                }
+            }
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
+
+            descuentos = abrirPrecios(AbrirGestionProductos("N", porEstablecimientos));
+            Assert.True(descuentos.RowCount == 2, string.Join(" / ", mensajes));
+            Assert.Equal(new[] { 10m, 2m, 50m, 6.5m }, descuentos.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { f.Cells[0].Value, f.Cells[1].Value }).Select(Convert.ToDecimal));
+        }
+
+        /// <summary>
         /// The product master the toolbar button "Gestión de productos" of the main window opens with these parameters:
         /// additional codes managed, products kept per establishment.
         /// </summary>

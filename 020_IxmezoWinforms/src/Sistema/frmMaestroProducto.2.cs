@@ -657,7 +657,6 @@ namespace Ixmezo.Winforms.Sistema
             this.grcCantidadDescuento.FillWeight = 70F;
             this.grcCantidadDescuento.HeaderText = "";
             this.grcCantidadDescuento.Name = "grcCantidadDescuento";
-            this.grcCantidadDescuento.ReadOnly = true;
             this.grcCantidadDescuento.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.grcCantidadDescuento.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.grcPorcentajeDescuento.DataPropertyName = "PorcentajeDescuento";
