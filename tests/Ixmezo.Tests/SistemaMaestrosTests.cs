@@ -504,6 +504,33 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The master with additional codes, just opened, finds a product by its code: the code typed in
+        /// Código and Return, or F3, open the look-up, and the product chosen there is shown.
+        /// </summary>
+        [Fact]
+        public void ElMaestroConCodigosAdicionalesBuscaUnProductoAlAbrirse()
+        {
+            AgregarConCodigoAdicional("CD", "MIEL ADICIONAL", "7860000000035");
+            string codigo = (string)Leer("SELECT Codigo FROM Producto WHERE Nombre = 'MIEL ADICIONAL'");
+            foreach (string tecla in new[] { "Return", "F3" })
+            {
+                Form pantalla = AbrirGestionProductos("S", "N");
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<TextBox>(pantalla, "txtCodigoProducto"), new System.Drawing.Point(10, 10), codigo);
+                    InicioTests.Pulsar(tecla);
+                }, (Ixmezo.Negocio.Winforms.frmConsultaProducto consulta) =>
+                {
+                    var grilla = Control<DataGridView>(consulta, "grdDetalle");
+                    Control<Button>(consulta, "btnBuscar").PerformClick();
+                    grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(f => codigo.Equals(f.Cells["grcCodigo"].Value)).Cells["grcCodigo"];
+                    Control<Button>(consulta, "btnAceptar").PerformClick();
+                });
+                Assert.Equal("MIEL ADICIONAL", Control<TextBox>(pantalla, "txtNombre").Text);
+            }
+        }
+
+        /// <summary>
         /// The products of a class all marked on the migration screen are saved as to migrate.
         /// </summary>
         [Fact]

@@ -13,7 +13,7 @@ namespace Ixmezo.Winforms.CS.Sistema
 {
     public partial class frmMantenimientoProductos : Formularios.Maestro
     {
-        Modo Modo = Modo.Inicio;
+        Modo Modo = Modo.Consultar;
         int ProductoId = 0;
         /// <summary>
         /// Both withholding concepts start at id 15 rather than 0, so a new product begins with
