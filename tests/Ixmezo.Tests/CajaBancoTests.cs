@@ -687,20 +687,31 @@ REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, Te
         [Fact]
         public void ElIngresoDeCajaDelMenuSeGuarda()
         {
-            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Recaudador) VALUES (10, '010', '0917000010001', 'RECAUDADOR DEL MENU', 'S');
-REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES (10, 10, 'R01');
-REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Cliente) VALUES (11, '011', '0917000011001', 'CLIENTE DEL MENU', 'S');
-REPLACE INTO TerceroCliente (TerceroClienteId, TerceroId, CuentaContableId) VALUES (11, 11, 41);");
-            using (Form ingreso = Opcion(14201, Modo.Agregar, true))
+            using (Form ingreso = IngresoDelMenu(10, "DEL MENU"))
             {
-                ingreso.Show();
-                Campo<Control>(ingreso, "txtCodigoRecaudador").Text = "R01";
-                Assert.Empty(Tecla(Campo<Control>(ingreso, "txtCodigoRecaudador"), Keys.Enter));
                 TresEnUnaVentana(ingreso, "0917000011001", Ventas, "grcHaber", "64", "tsiGuardar", "COBRO DEL MENU");
             }
             Assert.Equal(3L, Convert.ToInt64(Valor(@"SELECT COUNT(*) FROM LibroCaja c JOIN Recaudador_LibroCaja r ON r.LibroCajaId = c.LibroCajaId
   JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId JOIN LibroDiario d ON d.LibroDiarioId = x.LibroDiarioId
   WHERE c.Concepto LIKE 'COBRO DEL MENU _' AND c.Monto = 64 AND r.TerceroId = 10 AND d.Debe = 64 AND d.Haber = 64")));
+        }
+
+        /// <summary>
+        /// The receipt window of its menu option, shown, with its collector typed into its box and
+        /// Enter: the third party given, made a collector, beside the next one, made a customer
+        /// (identification 09170000NN001) of the sales account.
+        /// </summary>
+        static Form IngresoDelMenu(int recaudador, string nombre)
+        {
+            Ejecutar(string.Format(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Recaudador) VALUES ({0}, '0{0}', '09170000{0}001', 'RECAUDADOR {1}', 'S');
+REPLACE INTO TerceroRecaudador (TerceroRecaudadorId, TerceroId, Codigo) VALUES ({0}, {0}, 'R{0}');
+REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Cliente) VALUES ({2}, '0{2}', '09170000{2}001', 'CLIENTE {1}', 'S');
+REPLACE INTO TerceroCliente (TerceroClienteId, TerceroId, CuentaContableId) VALUES ({2}, {2}, {3});", recaudador, nombre, recaudador + 1, Ventas));
+            Form ingreso = Opcion(14201, Modo.Agregar, true);
+            ingreso.Show();
+            Campo<Control>(ingreso, "txtCodigoRecaudador").Text = "R" + recaudador;
+            Assert.Empty(Tecla(Campo<Control>(ingreso, "txtCodigoRecaudador"), Keys.Enter));
+            return ingreso;
         }
 
         /// <summary>
@@ -719,6 +730,79 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
             }
             Assert.Equal(3L, Convert.ToInt64(Valor(@"SELECT COUNT(*) FROM LibroCaja c JOIN LibroDiario_LibroCaja x ON x.LibroCajaId = c.LibroCajaId
   JOIN LibroDiario d ON d.LibroDiarioId = x.LibroDiarioId WHERE c.Concepto LIKE 'PAGO DEL MENU _' AND c.Monto = 46 AND d.Debe = 46 AND d.Haber = 46")));
+        }
+
+        /// <summary>
+        /// A cash receipt saved with its box "Anticipo" ticked is stored as an advance, which the next
+        /// receipt of its customer offers: asked, the list shows it.
+        /// </summary>
+        [Fact]
+        public void ElIngresoDeAnticipoSeOfreceAlSiguienteCobroDelCliente()
+        {
+            using (Form ingreso = IngresoDelMenu(13, "DEL ANTICIPO"))
+            {
+                Assert.Equal("El cliente tiene anticipos. ¿Desea ver el listado?", Anticipo(ingreso, "0917000014001", "grcHaber", "tsiGuardar", "ANTICIPO DEL CLIENTE"));
+            }
+        }
+
+        /// <summary>
+        /// A cash disbursement saved with its box "Anticipo" ticked is stored as an advance, which the
+        /// next disbursement to its supplier offers: asked, the list shows it.
+        /// </summary>
+        [Fact]
+        public void ElEgresoDeAnticipoSeOfreceAlSiguientePagoDelProveedor()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (15, '015', '0917000015001', 'PROVEEDOR DEL ANTICIPO', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (15, 15, 21);");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                Assert.Equal("El proveedor tiene anticipos. ¿Desea ver el listado?", Anticipo(egreso, "0917000015001", "grcDebe", "mnuGuardar", "ANTICIPO AL PROVEEDOR"));
+            }
+        }
+
+        /// <summary>
+        /// Saves a cash voucher of 45 with its box "Anticipo" ticked, as the user does (the third
+        /// party's identification and Enter, a click on the box, a cash payment, its amount typed on
+        /// the account line), and types the identification again on the blank voucher that follows;
+        /// the box raised, answered with Enter, opens the list of advances, which must show the one
+        /// stored, and whose line is chosen with a double click. The box's text is returned.
+        /// </summary>
+        static string Anticipo(Form pantalla, string identificacion, string columna, string guardar, string concepto)
+        {
+            ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleCancelacion").ComprobanteDiario;
+            DataGridView grilla = Campo<DataGridView>(Campo<Control>(pantalla, "grdDetalleCancelacion"), "grdDetalle");
+            ComprasTests.Clic(Campo<Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), identificacion);
+            Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => cancelacion.Detalle.Any(d => d.Seleccionado)); }, DialogResult.None));
+            ComprasTests.Clic(Campo<Control>(pantalla, "chkAnticipo"), new System.Drawing.Point(6, 8));
+            ComprasTests.Esperar(() => Campo<CheckBox>(pantalla, "chkAnticipo").Checked);
+            Assert.Empty(PagarEnEfectivo("45", () => Campo<Button>(pantalla, "btnAgregarPago").PerformClick()));
+            ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10), "45");
+            Assert.Empty(Mensajes(() => Intro(grilla)));
+            Campo<Control>(pantalla, "txtConcepto").Text = concepto;
+            Assert.Empty(Guardar(pantalla, guardar));
+            string anticipo = Convert.ToString(Valor("SELECT CONCAT(Serie, '-', Numero) FROM LibroCaja WHERE Anticipo = 'S' AND Concepto = '" + concepto + "'"));
+
+            var listado = new List<string>();
+            var lista = new System.Windows.Forms.Timer { Interval = 100 };
+            lista.Tick += (s, e) => Application.OpenForms.OfType<Ixmezo.Winforms.Contabilidad.frmConsultaDocumentosCajaCruce>().Where(v => v.Visible && listado.Count == 0).ToList().ForEach(v =>
+            {
+                DataGridView anticipos = Campo<DataGridView>(v, "grdDetalle");
+                listado.AddRange(anticipos.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToString(f.Cells["grcSerieNumero"].Value)));
+                ComprasTests.DobleClic(anticipos.Rows[0].Cells[0]);
+            });
+            lista.Start();
+            try
+            {
+                ComprasTests.Clic(Campo<Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), identificacion);
+                string pregunta = Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => listado.Count > 0); }, DialogResult.None).Single();
+                Assert.Equal(new[] { anticipo }, listado);
+                return pregunta;
+            }
+            finally
+            {
+                lista.Stop();
+            }
         }
 
         /// <summary>

@@ -153,6 +153,11 @@ namespace Ixmezo.Negocio.Contabilidad
                     ModificarComprobante(comprobante, pagarDebitos);
                 }
                 baseDatos.ConfirmarTransaccion(transaccion);
+                // An advance is marked once its voucher is stored; the flag goes through its own connection.
+                if (comprobante.Anticipo == "S")
+                {
+                    Ixmezo.Datos.Contabilidad.LibroCaja.Get().ModificarAnticipo(comprobante.LibroCajaId, comprobante.Anticipo);
+                }
                 return comprobante.LibroCajaId;
             }
             catch (Exception ex)
