@@ -572,7 +572,7 @@ namespace Ixmezo.Tests
         {
             public bool PreFilterMessage(ref Message m)
             {
-                System.Windows.Forms.Control control = m.Msg == 0x100 ? System.Windows.Forms.Control.FromHandle(m.HWnd) : null;
+                System.Windows.Forms.Control control = m.Msg == 0x100 || m.Msg == 0x104 ? System.Windows.Forms.Control.FromHandle(m.HWnd) : null;
                 return control != null && control.PreProcessMessage(ref m);
             }
         }

@@ -589,6 +589,60 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// In the main window an issue (Ctrl+E) with more of P8 than its stock left in edit: its
+        /// Archivo, Verificar clicked and Alt+G each show the stock refusal, and the review of the
+        /// document does not pass; with 3 left in edit instead, the review of a line of 3 passes.
+        /// </summary>
+        [Fact]
+        public void VerificarElEgresoTomaLaCantidadQueQuedaEnEdicion()
+        {
+            Ingresar(1, 8, 7, 1.00M);
+            string excedente = (Stock(1, 8) + 1).ToString("0");
+            var revisadas = new System.Collections.Generic.List<decimal?>();
+            Action<Ixmezo.Winforms.frmVerifcarDocumento> revisar = v =>
+            {
+                Campo<ToolStripButton>(v, "btnVerificar").PerformClick();
+                revisadas.AddRange(Campo<OtroEgreso>(v, "_OtroEgreso").Detalle.Where(d => d.ProductoId > 0).Select(d => d.Cantidad));
+            };
+            try
+            {
+                var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
+                InicioTests.Pulsar("ctrl+e", main.dockPanel);
+                var egreso = (Form)main.dockPanel.ActiveDocument;
+                var grilla = Campo<DataGridView>(egreso, "grdDetalle");
+                Action<string, string> teclear = (columna, texto) =>
+                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(5, 5), texto);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Campo<Control>(egreso, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0912345678");
+                    InicioTests.Pulsar("Return");
+                    teclear("grcCodigo", "P8");
+                    InicioTests.Pulsar("Return");
+                }));
+                var verificar = Campo<ToolStripItem>(egreso, "mnuVerificar");
+                Action clicEnVerificar = () =>
+                {
+                    VentasTests.Clic((ToolStripItem)InicioTests.Campo(main, "menuItemFile"));
+                    ComprasTests.Esperar(() => verificar.Visible);
+                    VentasTests.Clic(verificar);
+                    ComprasTests.Esperar(() => revisadas.Count > 0);
+                };
+                teclear("grcCantidad", excedente);
+                var mensajes = SistemaSeguridadTests.Responder(clicEnVerificar, revisar);
+                teclear("grcCantidad", excedente);
+                mensajes.AddRange(SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("alt+g", grilla.EditingControl), revisar));
+                Assert.Equal(2, mensajes.Count(m => m.Contains("mayor al stock")));
+                Assert.DoesNotContain(mensajes, m => m.Contains("exitosamente"));
+
+                revisadas.Clear();
+                teclear("grcCantidad", "3");
+                Assert.Equal(new[] { "Documento verificado exitosamente." }, SistemaSeguridadTests.Responder(clicEnVerificar, revisar));
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Equal(new decimal?[] { 3M }, revisadas);
+        }
+
+        /// <summary>
         /// The transfer screen moves the lines typed from the origin warehouse to the destination.
         /// </summary>
         [Fact]

@@ -984,7 +984,7 @@ namespace Ixmezo.Tests
         /// Clicks the menu option with xdotool at its right end (the arrow of a split button); the
         /// program takes it as it waits next.
         /// </summary>
-        static void Clic(System.Windows.Forms.ToolStripItem opcion)
+        internal static void Clic(System.Windows.Forms.ToolStripItem opcion)
         {
             System.Drawing.Point punto = opcion.GetCurrentParent().PointToScreen(new System.Drawing.Point(opcion.Bounds.Right - 5, opcion.Bounds.Y + opcion.Bounds.Height / 2));
             InicioTests.Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
@@ -1223,6 +1223,59 @@ namespace Ixmezo.Tests
             Assert.True(venta.VentaId > ultima);
             Assert.Equal(new object[] { Cliente, Vendedor, 2, 23.00m }, new object[] { venta.TerceroId, venta.VendedorId, venta.FormaPagoId, venta.Total });
             Assert.Equal(2m, Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + Gravado + " AND VentaId = " + venta.VentaId)));
+        }
+
+        /// <summary>
+        /// In the main window a quote (Ctrl+P) with 3 typed and left in edit on its second line,
+        /// converted by Archivo ▸ Convertir a Factura or ▸ Convertir a Nota de Venta, stores the 3 in
+        /// the quote and in the sale made from it.
+        /// </summary>
+        [Theory]
+        [InlineData("mnuConvertirFactura")]
+        [InlineData("mnuConvertirNotaVenta")]
+        public void LaProformaSeConvierteConLaCantidadQueQuedaEnEdicion(string convertir)
+        {
+            // The culture Program.Main sets, in which the quote reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            try
+            {
+                var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
+                InicioTests.Pulsar("ctrl+p", main.dockPanel);
+                var proforma = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(proforma, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                    // The customer's seller is proposed.
+                    InicioTests.Pulsar("Return", Control<System.Windows.Forms.Control>(proforma, "txtCodigoVendedor"));
+                    foreach (string tecla in new[] { "P" + Gravado, "2", "P" + EnStock })
+                    {
+                        InicioTests.Xdotool("type " + tecla);
+                        InicioTests.Pulsar("Return");
+                    }
+                    InicioTests.Xdotool("type 3");
+                }));
+                var opcion = Control<System.Windows.Forms.ToolStripItem>(proforma, convertir);
+                Clic((System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "menuItemFile"));
+                ComprasTests.Esperar(() => opcion.Visible);
+                Responder(() =>
+                {
+                    Clic(opcion);
+                    ComprasTests.Esperar(() => Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")) > ultima
+                        && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.Modal));
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) =>
+                {
+                    Control<System.Windows.Forms.ComboBox>(pago, "cboTiposMetodoPago").SelectedValue = 1;
+                    Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick();
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            int ventaId = Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta"));
+            int proformaId = Convert.ToInt32(Leer("SELECT ProformaId FROM Venta_Proforma WHERE VentaId = " + ventaId));
+            Assert.Equal(new object[] { 92.00m, 92.00m }, new object[] { Proformas.Get().Consultar(proformaId).Single().Total, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().Total });
+            Assert.Equal(new[] { 3m, 3m }, new[] { Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleProforma WHERE ProductoId = " + EnStock + " AND ProformaId = " + proformaId)),
+                Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + EnStock + " AND VentaId = " + ventaId)) });
         }
 
         /// <summary>

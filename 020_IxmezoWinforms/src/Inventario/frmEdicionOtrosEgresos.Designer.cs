@@ -41,7 +41,7 @@ namespace Ixmezo.Winforms.Inventario
             this.mnuOtrosEgresos = new Ixmezo.Winforms.Controles.MenuStrip();
             this.mnuDocumento = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.mnuCargarXML = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuVerificar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuVerificar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.mnuAgregarTercero = new System.Windows.Forms.ToolStripMenuItem();
             this.cboBodegas = new Ixmezo.Winforms.Controles.ComboBox();
@@ -973,6 +973,6 @@ namespace Ixmezo.Winforms.Inventario
         private Ixmezo.Clases.ColumnaLock grcTotal;
         private System.Windows.Forms.Panel pnlOrdenProduccion;
         private Ixmezo.Winforms.Controles.Button btnModificarTercero;
-        private System.Windows.Forms.ToolStripMenuItem mnuVerificar;
+        private Ixmezo.Winforms.Controles.ToolStripMenuItem mnuVerificar;
     }
 }

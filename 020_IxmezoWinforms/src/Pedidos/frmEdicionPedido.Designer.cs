@@ -60,7 +60,7 @@ namespace Ixmezo.Winforms.Pedidos
             this.menuItemFile = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.mnuAgregarTercero = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
-            this.mnuGuardarFactura = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGuardarFactura = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.mnuPedido = new Ixmezo.Winforms.Controles.MenuStrip();
             this.odlgXMLFile = new System.Windows.Forms.OpenFileDialog();
             this.pnlproductos = new Ixmezo.Winforms.Controles.Panel();

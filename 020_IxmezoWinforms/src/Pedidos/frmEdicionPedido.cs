@@ -120,7 +120,7 @@ namespace Ixmezo.Winforms.Pedidos
         private Controles.MaskedTextBox txtSerie;
         private Controles.NumericBox txtICE;
         private Controles.Label label10;
-        public System.Windows.Forms.ToolStripMenuItem mnuGuardarFactura;
+        public Ixmezo.Winforms.Controles.ToolStripMenuItem mnuGuardarFactura;
 
         private Negocio.Pedidos.Pedido _Pedido = new Negocio.Pedidos.Pedido(0);
         private List<Clases.Productos> _Productos = new List<Clases.Productos>();

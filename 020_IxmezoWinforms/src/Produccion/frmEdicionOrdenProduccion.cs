@@ -930,7 +930,7 @@ namespace Ixmezo.Winforms.Produccion
             this.label20 = new Ixmezo.Winforms.Controles.Label();
             this.label22 = new Ixmezo.Winforms.Controles.Label();
             this.chkModificarMateriaPrima = new Ixmezo.Winforms.Controles.CheckBox();
-            this.mnuVerificar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuVerificar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             this.MenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1876,6 +1876,6 @@ namespace Ixmezo.Winforms.Produccion
         private Ixmezo.Winforms.Controles.Label label20;
         private Ixmezo.Winforms.Controles.Label label22;
         private Ixmezo.Winforms.Controles.CheckBox chkModificarMateriaPrima;
-        private System.Windows.Forms.ToolStripMenuItem mnuVerificar;
+        private Ixmezo.Winforms.Controles.ToolStripMenuItem mnuVerificar;
     }
 }

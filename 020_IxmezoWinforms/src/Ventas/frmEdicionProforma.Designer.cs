@@ -124,10 +124,10 @@ namespace Ixmezo.Winforms.Ventas
 		private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcTotal;
 		private Ixmezo.Winforms.Controles.NumericBox txtICE;
 		private Ixmezo.Winforms.Controles.Label label10;
-		public System.Windows.Forms.ToolStripMenuItem mnuConvertirFactura;
+		public Ixmezo.Winforms.Controles.ToolStripMenuItem mnuConvertirFactura;
 		private Ixmezo.Winforms.Controles.MaskedTextBox txtSerie;
 		private Ixmezo.Winforms.Controles.Label label11;
-		public System.Windows.Forms.ToolStripMenuItem mnuConvertirNotaVenta;
+		public Ixmezo.Winforms.Controles.ToolStripMenuItem mnuConvertirNotaVenta;
 		#endregion
 
 		#region Procesos
@@ -668,10 +668,10 @@ namespace Ixmezo.Winforms.Ventas
 			this.grcTotal = new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn();
 			this.txtICE = new Ixmezo.Winforms.Controles.NumericBox();
 			this.label10 = new Ixmezo.Winforms.Controles.Label();
-			this.mnuConvertirFactura = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuConvertirFactura = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
 			this.txtSerie = new Ixmezo.Winforms.Controles.MaskedTextBox();
 			this.label11 = new Ixmezo.Winforms.Controles.Label();
-			this.mnuConvertirNotaVenta = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuConvertirNotaVenta = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
 			this.pnlproductos.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.grdProductos)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.grdDetalle)).BeginInit();

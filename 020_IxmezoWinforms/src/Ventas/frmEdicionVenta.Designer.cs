@@ -90,7 +90,7 @@ namespace Ixmezo.Winforms.Ventas
             mnuVenta = new Ixmezo.Winforms.Controles.MenuStrip();
             menuItemFile = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             mnuAgregarTercero = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
-            mnuVerificar = new System.Windows.Forms.ToolStripMenuItem();
+            mnuVerificar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             mnuGuardar = new Ixmezo.Winforms.Controles.ToolStripMenuItem();
             mnuAgregarPesoBascula = new System.Windows.Forms.ToolStripMenuItem();
             label13 = new Ixmezo.Winforms.Controles.Label();

@@ -115,7 +115,7 @@ namespace Ixmezo.Winforms.Ventas
         private Ixmezo.Winforms.Controles.Label label36;
         private Ixmezo.Winforms.Controles.CheckBox chkCentroCosto;
         private Ixmezo.Winforms.Controles.ComboBox cboCentrosCostos;
-        public System.Windows.Forms.ToolStripMenuItem mnuVerificar;
+        public Ixmezo.Winforms.Controles.ToolStripMenuItem mnuVerificar;
         private System.ComponentModel.IContainer components = null;
         #endregion
 

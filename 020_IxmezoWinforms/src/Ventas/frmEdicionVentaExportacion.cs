@@ -134,7 +134,7 @@ namespace Ixmezo.Winforms.Ventas
         private Ixmezo.Winforms.Controles.Label lblNumero;
         private Ixmezo.Winforms.Controles.Button btnModificarTercero;
         private Ixmezo.Winforms.Controles.CheckBox chkProcesarInventario;
-        public System.Windows.Forms.ToolStripMenuItem mnuVerificar;
+        public Ixmezo.Winforms.Controles.ToolStripMenuItem mnuVerificar;
 
         private System.ComponentModel.IContainer components = null;
 

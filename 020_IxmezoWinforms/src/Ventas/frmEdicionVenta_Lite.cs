@@ -140,7 +140,7 @@ namespace Ixmezo.Winforms.Ventas
         private Controles.DataGridViewTextBoxColumn grcTotal;
         private Controles.PictureBox pictureBox1;
         private Controles.Label label36;
-        public ToolStripMenuItem mnuVerificar;
+        public Controles.ToolStripMenuItem mnuVerificar;
         private Controles.CheckBox chkAutorizar;
 
         #region Constructor

@@ -139,7 +139,7 @@ namespace Ixmezo.Winforms.Ventas
         private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcTotal;
         private Ixmezo.Winforms.Controles.PictureBox pictureBox1;
         private Ixmezo.Winforms.Controles.Label label36;
-        public System.Windows.Forms.ToolStripMenuItem mnuVerificar;
+        public Ixmezo.Winforms.Controles.ToolStripMenuItem mnuVerificar;
 
         /// <summary>
         /// Builds the sale editor for the given document type and mode. Business parameters are
