@@ -888,5 +888,78 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
             Ixmezo.Entidades.LibroBanco banco = Ixmezo.Negocio.Banco.LibroBancoPorDetalleLibroCaja.Get().ConsultarPorLibroCaja(deposito.DetalleLibroCajaId).Single();
             Assert.Equal(new object[] { (int)Constantes.DOCUMENTOS.LIBRO_BANCO_DEPOSITO, 60.00M, 0.00M, 1 }, new object[] { banco.DocumentoId, banco.Debe, banco.Haber, banco.CuentaCorrienteId });
         }
+
+        /// <summary>
+        /// A cash receipt from its menu option that pays both debits of its customer (9.20 and
+        /// 17.25): in the statement of that customer each line of the receipt shows its own
+        /// balance, in the order listed.
+        /// </summary>
+        [Fact]
+        public void ElEstadoDeCuentaDelClienteDaSuSaldoACadaLineaDelIngreso()
+        {
+            using (Form ingreso = IngresoDelMenu(46, "DEL ESTADO DE CUENTA"))
+            {
+                Ejecutar(@"REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
+  (471, 1, 16, 47, 1, '001001', 471, CURDATE(), CURDATE(), 'PRIMERA', 9.20, 9.20, 9.20), (472, 1, 16, 47, 1, '001001', 472, CURDATE(), CURDATE(), 'SEGUNDA', 17.25, 17.25, 17.25);");
+                Assert.Equal(new[] { "17.25", "0.00" }, SaldosDelPagoDeDosCuentas(ingreso, "0917000047001", "grcHaber", "tsiGuardar", 6, "Estado de cuenta de un cliente", "CLIENTE DEL ESTADO DE CUENTA"));
+            }
+        }
+
+        /// <summary>
+        /// A cash disbursement from its menu option that pays both payables of its supplier: in the
+        /// general statement of the suppliers each line of the disbursement shows its own balance.
+        /// </summary>
+        [Fact]
+        public void ElEstadoDeCuentaDeProveedoresDaSuSaldoACadaLineaDelEgreso()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (48, '048', '0917000048001', 'PROVEEDOR DEL ESTADO DE CUENTA', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (48, 48, 21);
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero, Monto, Saldo, Total, Concepto, Referencia) VALUES
+  (481, 15, 31, 48, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 481, 9.20, 9.20, 9.20, 'PRIMERA', '001001-481'), (482, 15, 31, 48, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 482, 17.25, 17.25, 17.25, 'SEGUNDA', '001001-482');");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                Assert.Equal(new[] { "17.25", "0.00" }, SaldosDelPagoDeDosCuentas(egreso, "0917000048001", "grcDebe", "mnuGuardar", 5, "Estado de cuenta general de proveedores", null));
+            }
+        }
+
+        /// <summary>
+        /// Saves a cash voucher of 26.45 that pays both debits of the third party, as the user does
+        /// (its identification and Enter, "Marcar todos" on its debits, a cash payment, the amount
+        /// typed on its account line), then generates the statement named in the module's report
+        /// runner, for the third party named where it asks for one: the balances shown on the
+        /// voucher's lines are returned.
+        /// </summary>
+        static string[] SaldosDelPagoDeDosCuentas(Form pantalla, string identificacion, string columna, string guardar, int modulo, string reporte, string tercero)
+        {
+            DataGridView debitos = Campo<DataGridView>(pantalla, "grdDetalleDebitos");
+            DataGridView grilla = Campo<DataGridView>(Campo<Control>(pantalla, "grdDetalleCancelacion"), "grdDetalle");
+            ComprasTests.Clic(Campo<Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), identificacion);
+            Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => debitos.Rows.Count == 2); }, DialogResult.None));
+            TabControl pestanas = (TabControl)Campo<TabPage>(pantalla, "tabFacturasDebitos").Parent;
+            pestanas.SelectedTab = Campo<TabPage>(pantalla, "tabFacturasDebitos");
+            Assert.Empty(Pulsar(pantalla, "btnMarcarTodos"));
+            pestanas.SelectedTab = Campo<TabPage>(pantalla, "tabDetalleCuentas");
+            Assert.Empty(PagarEnEfectivo("26.45", () => Campo<Button>(pantalla, "btnAgregarPago").PerformClick()));
+            ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10), "26.45");
+            Assert.Empty(Mensajes(() => Intro(grilla)));
+            Campo<Control>(pantalla, "txtConcepto").Text = "PAGO DE " + identificacion;
+            Assert.Empty(Guardar(pantalla, guardar));
+
+            Variables.PathAplicacion = AppDomain.CurrentDomain.BaseDirectory;
+            using (Form visor = new Ixmezo.Reportes.frmVisorReportes(modulo))
+            {
+                visor.Show();
+                ComboBox reportes = (ComboBox)visor.Controls.Find("cboReportes", true)[0];
+                reportes.SelectedIndex = reportes.Items.Cast<Ixmezo.Entidades.Reporte>().ToList().FindIndex(r => r.Nombre == reporte);
+                foreach (ComboBox opciones in visor.Controls.Find("cboOpciones", true))
+                    opciones.SelectedIndex = opciones.FindStringExact(tercero);
+                var vista = (Microsoft.Reporting.WinForms.ReportViewer)visor.Controls.Find("reportViewer", true)[0];
+                Assert.Empty(Mensajes(() => ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick()));
+                DataGridView filas = vista.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
+                Assert.Equal("Saldo", filas.Columns[7].HeaderText);
+                return filas.Rows.Cast<DataGridViewRow>().Where(f => ("PAGO DE " + identificacion).Equals(f.Cells[4].FormattedValue)).Select(f => Convert.ToString(f.Cells[7].FormattedValue)).ToArray();
+            }
+        }
     }
 }
