@@ -789,23 +789,29 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Runs an action of a screen, answering yes (or OK) to each message box it shows, and each
-        /// window of the type an answer takes with that answer, then closing it.
+        /// window of the type an answer takes with that answer, then closing it; the messages come back.
         /// </summary>
-        static void Responder(Action accion, params Delegate[] respuestas)
+        static List<string> Responder(Action accion, params Delegate[] respuestas)
         {
             var atendidas = new HashSet<System.Windows.Forms.Form>();
+            var mensajes = new List<string>();
             using (var reloj = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 reloj.Tick += (o, e) =>
                 {
                     foreach (System.Windows.Forms.Form abierto in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
-                        if (abierto.GetType().Name == "MessageBoxForm") abierto.DialogResult = DialogResult.Yes;
+                        if (abierto.GetType().Name == "MessageBoxForm")
+                        {
+                            if (atendidas.Add(abierto)) mensajes.Add((string)abierto.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(abierto));
+                            abierto.DialogResult = DialogResult.Yes;
+                        }
                         else if (abierto.Visible && atendidas.Add(abierto) && respuestas.FirstOrDefault(r => r.Method.GetParameters()[0].ParameterType.IsInstanceOfType(abierto)) is Delegate respuesta)
                             abierto.BeginInvoke((Action)(() => { respuesta.DynamicInvoke(abierto); if (!abierto.IsDisposed) abierto.Close(); }));
                 };
                 reloj.Start();
                 accion();
             }
+            return mensajes;
         }
 
         static void Escribir(object pantalla, string control, string texto)
@@ -1310,6 +1316,57 @@ namespace Ixmezo.Tests
             Assert.Equal(1, Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId).Single().PuntoEmisionId);
             Ixmezo.Entidades.CuentaPorCobrar cuenta = Ixmezo.Datos.Async.CuentasPorCobrar.CuentaPorCobrarPorVenta.Get().ConsultarPorVenta(ventaId).Single();
             Assert.Equal(new[] { 15.00m, 0m }, new[] { cuenta.Total, cuenta.Saldo });
+        }
+
+        /// <summary>
+        /// In the main window a quote (Ctrl+P) converted by Archivo ▸ Convertir a Factura, or an order
+        /// (Ctrl+Shift+P) by its Guardar y facturar, with 999 of the product that may not be sold
+        /// without stock, shows the sale's "Stock insuficiente": the quote or the order is stored, no
+        /// sale, and the stock stays as it was.
+        /// </summary>
+        [Theory]
+        [InlineData("ctrl+p", "Proforma", "mnuConvertirFactura")]
+        [InlineData("ctrl+shift+p", "Pedido", "mnuGuardarFactura")]
+        public void LaVentaDeUnaProformaOUnPedidoSobreElStockNoSeGuarda(string teclas, string tabla, string convertir)
+        {
+            // The culture Program.Main sets, in which the document reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            long documentos = Convert.ToInt64(Leer("SELECT COUNT(*) FROM " + tabla));
+            decimal stock = Productos.Get().StockDisponible(1, EnStock);
+            List<string> mensajes;
+            try
+            {
+                var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
+                InicioTests.Pulsar(teclas, main.dockPanel);
+                var documento = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(documento, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                    InicioTests.Pulsar("Return", Control<System.Windows.Forms.Control>(documento, "txtCodigoVendedor"));
+                    foreach (string tecla in new[] { "P" + EnStock, "999" })
+                    {
+                        InicioTests.Xdotool("type " + tecla);
+                        InicioTests.Pulsar("Return");
+                    }
+                }));
+                var opcion = Control<System.Windows.Forms.ToolStripItem>(documento, convertir);
+                // The Archivo menu of the main window that holds the option, its own or the order's beside it.
+                Clic(((System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "menuItemFile")).GetCurrentParent().Items
+                    .OfType<System.Windows.Forms.ToolStripMenuItem>().First(m => m.DropDownItems.Contains(opcion)));
+                ComprasTests.Esperar(() => opcion.Visible);
+                mensajes = Responder(() =>
+                {
+                    Clic(opcion);
+                    ComprasTests.Esperar(() => Convert.ToInt64(Leer("SELECT COUNT(*) FROM " + tabla)) > documentos);
+                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Contains("Stock insuficiente", mensajes.Last());
+            Assert.Equal(new object[] { documentos + 1, ultima, stock }, new object[] { Convert.ToInt64(Leer("SELECT COUNT(*) FROM " + tabla)),
+                Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")), Productos.Get().StockDisponible(1, EnStock) });
         }
 
         /// <summary>

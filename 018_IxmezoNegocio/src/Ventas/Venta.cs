@@ -490,15 +490,7 @@ namespace Ixmezo.Negocio.Ventas
                     {
                         throw new NegocioException("Ingrese una cantidad mayor a cero.");
                     }
-                    if (this.ProcesarInventario && "FISICO".Equals(detalle.Genero, StringComparison.OrdinalIgnoreCase) && !"S".Equals(detalle.FacturarSinStock, StringComparison.OrdinalIgnoreCase))
-                    {
-                        int bodegaDetalle = detalle.BodegaId > 0 ? detalle.BodegaId : bodegaId;
-                        decimal stock = Sistema.Productos.Get().StockDisponible(bodegaDetalle, detalle.ProductoId);
-                        if (cantidad > stock)
-                        {
-                            throw new NegocioException(detalle.CodigoProducto + "-" + detalle.NombreProducto + ". Stock insuficiente: " + stock.ToString());
-                        }
-                    }
+                    ValidarStock(detalle, bodegaId, cantidad);
                     detalle.Cantidad = cantidad;
                     CalcularDescuento(_Detalle[indice], bodegaId, listaVentaId);
                     CalcularTotalDetalle(indice);
@@ -508,6 +500,23 @@ namespace Ixmezo.Negocio.Ventas
             catch (Exception ex)
             {
                 throw new NegocioException(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// In a sale that takes its lines out of inventory, a physical product that may not be sold
+        /// without stock is refused above the stock of its warehouse.
+        /// </summary>
+        private void ValidarStock(Clases.DetalleVentaEdicion detalle, int bodegaId, decimal cantidad)
+        {
+            if (this.ProcesarInventario && "FISICO".Equals(detalle.Genero, StringComparison.OrdinalIgnoreCase) && !"S".Equals(detalle.FacturarSinStock, StringComparison.OrdinalIgnoreCase))
+            {
+                int bodegaDetalle = detalle.BodegaId > 0 ? detalle.BodegaId : bodegaId;
+                decimal stock = Sistema.Productos.Get().StockDisponible(bodegaDetalle, detalle.ProductoId);
+                if (cantidad > stock)
+                {
+                    throw new NegocioException(detalle.CodigoProducto + "-" + detalle.NombreProducto + ". Stock insuficiente: " + stock.ToString());
+                }
             }
         }
 
@@ -1271,7 +1280,7 @@ namespace Ixmezo.Negocio.Ventas
 
         /// <summary>
         /// Fills the lines of the sale from a proforma or an order: its customer, list, warehouse
-        /// and lines as they were quoted.
+        /// and lines as they were quoted, each under the stock rule of a line typed in the sale.
         /// </summary>
         public void GenerarDesdeProforma(int proformaId)
         {
@@ -1348,6 +1357,7 @@ namespace Ixmezo.Negocio.Ventas
                 detalle.VentaId = 0;
                 detalle.BodegaId = this.BodegaId;
                 detalle.Seleccionado = true;
+                ValidarStock(detalle, this.BodegaId, detalle.Cantidad ?? 0.0M);
                 _Detalle[indice] = detalle;
                 CalcularTotalDetalle(indice);
                 indice++;
