@@ -74,10 +74,17 @@ namespace Ixmezo.Tests
                         VALUES (607, 6, 1, 600, 1, CURDATE(), '001001', 607, 35), (608, 6, 1, 600, 1, CURDATE(), '001001', 608, 5);
                     REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
                         VALUES (610, 607, 604, 1, 1, 7, 5, 35, 35, 35), (611, 608, 604, 1, 1, 1, 5, 5, 5, 5);
+                    REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, Activo)
+                        VALUES (605, 1, 1, 'P605', 'PRODUCTO DE UN LOTE EXCEDIDO', 'FISICO', 'S', 'N', 'U', 'S');
+                    REPLACE INTO OrdenProduccion (OrdenProduccionId, ProductoId, EstadoDocumentoId, FechaEmision, Lote, Cantidad, CantidadProducidas)
+                        VALUES (605, 605, 1, CURDATE() - INTERVAL 2 DAY, 'L605', 8, 8), (606, 605, 1, CURDATE() - INTERVAL 1 DAY, 'L606', 5, 5);
+                    REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total) VALUES (609, 6, 1, 600, 1, CURDATE(), '001001', 609, 10);
+                    REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total)
+                        VALUES (612, 609, 605, 1, 1, 2, 5, 10, 10, 10);
                     REPLACE INTO Remision (RemisionId, PuntoEmisionId, DocumentoId, EstadoDocumentoId, TerceroId, TransportistaId, FechaEmision, Serie, Numero)
                         VALUES (602, 1, 10, 2, 600, 601, CURDATE(), '001001', 691), (603, 1, 10, 3, 600, 601, CURDATE(), '001001', 692);
-                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (603, 602, 604, 1, 6), (604, 603, 604, 1, 1);
-                    REPLACE INTO DetalleRemisionPorOrdenProduccion (DetalleRemisionId, OrdenProduccionId, Cantidad) VALUES (603, 603, 4), (603, 604, 2), (604, 604, 1);
+                    REPLACE INTO DetalleRemision (DetalleRemisionId, RemisionId, ProductoId, UnidadMedidaId, Cantidad) VALUES (603, 602, 604, 1, 6), (604, 603, 604, 1, 1), (605, 602, 605, 1, 10);
+                    REPLACE INTO DetalleRemisionPorOrdenProduccion (DetalleRemisionId, OrdenProduccionId, Cantidad) VALUES (603, 603, 4), (603, 604, 2), (604, 604, 1), (605, 605, 10);
                     REPLACE INTO Gasto (GastoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, UsuarioId, Fecha, FechaEmision, Serie, Numero, Subtotal, Total)
                         VALUES (600, 1, 600, 1, 1, NOW(), CURDATE(), '001001', 600, 20, 20);");
             }
@@ -857,14 +864,17 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The lots offered on the dispatch screen keep what they already dispatched: a lot whose whole
-        /// production a guide holds shows 0 and refuses 4; one with 3 of 5 left (a voided guide's lot
-        /// aside) shows 3 and takes 3, which go with the saved dispatch's guide.
+        /// production a guide holds (L603), or more than it (L605: 10 of 8), shows 0 and refuses a
+        /// quantity; the other lot of the product, with 3 of 5 left (a voided guide's lot aside) or 5,
+        /// takes one, which goes with the saved dispatch's guide.
         /// </summary>
-        [Fact]
-        public void LosLotesDeLaPantallaDeDespachoDescuentanLoYaDespachado()
+        [Theory]
+        [InlineData(607, "GBE-7890", "4", "3", "L603:0.00|L604:3.00", "610", "604:3")]
+        [InlineData(609, "GBG-2468", "1", "2", "L605:0.00|L606:5.00", "612", "606:2")]
+        public void LosLotesDeLaPantallaDeDespachoDescuentanLoYaDespachado(int ventaId, string placa, string rechazada, string tomada, string esperados, string detalleVentaId, string guardados)
         {
             string disponibles = null;
-            List<string> mensajes = Despachar(607, "GBE-7890", dialogo =>
+            List<string> mensajes = Despachar(ventaId, placa, dialogo =>
             {
                 var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDetalleProductosDisponible");
                 disponibles = string.Join("|", grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => ((Ixmezo.Clases.DetalleRemisionPorOrdenProduccion)f.DataBoundItem))
@@ -874,17 +884,17 @@ namespace Ixmezo.Tests
                     ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcOrdenProduccionCantidadDespacho"].Index, fila, false).Location + new System.Drawing.Size(10, 10), cantidad);
                     ContabilidadTests.Intro(grilla);
                 };
-                teclear(0, "4");
+                teclear(0, rechazada);
                 Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
                 Assert.True(dialogo.Visible);
                 teclear(0, "0");
-                teclear(1, "3");
+                teclear(1, tomada);
                 Control<System.Windows.Forms.Button>(dialogo, "btnAgregar").PerformClick();
             });
-            Assert.Equal("L603:0.00|L604:3.00", disponibles);
-            Assert.True(mensajes.Count == 2 && mensajes[0].StartsWith("En el lote [L603]") && mensajes[1] == "¿Desea guardar este despacho?", string.Join("|", mensajes));
-            Assert.Equal("604:3", Leer("SELECT GROUP_CONCAT(x.OrdenProduccionId, ':', ROUND(x.Cantidad)) FROM DetalleRemisionPorOrdenProduccion x INNER JOIN DetalleRemision d ON d.DetalleRemisionId = x.DetalleRemisionId " +
-                "WHERE d.DetalleVentaId = 610"));
+            Assert.Equal(esperados, disponibles);
+            Assert.True(mensajes.Count == 2 && mensajes[0].StartsWith("En el lote [" + esperados.Substring(0, 4) + "]") && mensajes[1] == "¿Desea guardar este despacho?", string.Join("|", mensajes));
+            Assert.Equal(guardados, Leer("SELECT GROUP_CONCAT(x.OrdenProduccionId, ':', ROUND(x.Cantidad)) FROM DetalleRemisionPorOrdenProduccion x INNER JOIN DetalleRemision d ON d.DetalleRemisionId = x.DetalleRemisionId " +
+                "WHERE d.DetalleVentaId = " + detalleVentaId));
         }
 
         /// <summary>
