@@ -685,6 +685,37 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale screen a line's product discount follows the quantity typed: 2 % from 10
+        /// units, none once lowered to 5, 6.5 % from 50.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaTomaElDescuentoDelProductoDeCadaCantidad()
+        {
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
+                    VALUES (506, 1, 1, 'P506', 'PRODUCTO CON DESCUENTOS', 'FISICO', 'S', 'N', 'U', 2, 'S');
+                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 506, 1, 3.65);
+                INSERT INTO DescuentoPrecioProducto (PrecioProductoId, Cantidad, PorcentajeDescuento)
+                    SELECT PrecioProductoId, d.Cantidad, d.Porcentaje FROM PrecioProducto, (SELECT 10 Cantidad, 2 Porcentaje UNION SELECT 50, 6.5) d WHERE ProductoId = 506;");
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C" + Cliente);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                var vistas = new List<string>();
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    Teclear(pantalla, 0, "grcCodigo", "P506");
+                    foreach (string cantidad in new[] { "10", "5", "55" })
+                    {
+                        Teclear(pantalla, 0, "grcCantidad", cantidad);
+                        vistas.Add(grilla.Rows[0].Cells["grcPorcentajeDescuento"].FormattedValue + " " + grilla.Rows[0].Cells["grcTotal"].FormattedValue);
+                    }
+                }));
+                Assert.Equal(new[] { "2.00 35.77", "0.00 18.25", "6.50 187.70" }, vistas);
+            }
+        }
+
+        /// <summary>
         /// The credit note of a liquidation (menu "Nota de Crédito de Liquidación") finds the debit
         /// note it credits, takes the taxed amount typed with its VAT, and the debit note is owed that
         /// much less.

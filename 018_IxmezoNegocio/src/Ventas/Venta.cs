@@ -545,7 +545,7 @@ namespace Ixmezo.Negocio.Ventas
 
         /// <summary>
         /// The discount the price list gives the product for this quantity and amount, when
-        /// discounts are set per line.
+        /// discounts are set per line: none below its first row.
         /// </summary>
         internal static void CalcularDescuento(Clases.DetalleVentaEdicion detalle, int bodegaId, int listaVentaId)
         {
@@ -560,10 +560,7 @@ namespace Ixmezo.Negocio.Ventas
             }
             decimal descuento = Sistema.DescuentosPrecioProducto.Get().Consultar(precio.PrecioProductoId, detalle.Cantidad ?? 0.0M,
                 (detalle.PrecioUnitario ?? 0.0M) * (detalle.Cantidad ?? 0.0M), Variables.Parametros.Tipo_Calculo_Descuento_Producto, detalle.TipoDescuento);
-            if (descuento > 0.0M)
-            {
-                AsignarDescuento(detalle, DescuentoPorcentaje() ? descuento : (detalle.PrecioUnitario ?? 0.0M) - descuento);
-            }
+            AsignarDescuento(detalle, DescuentoPorcentaje() ? descuento : (detalle.PrecioUnitario ?? 0.0M) - descuento);
         }
 
         public void AsignarPrecioUnitario(int indice, int bodegaId, int listaVentaId, decimal precioUnitario)
