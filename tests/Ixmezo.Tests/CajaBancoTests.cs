@@ -733,42 +733,50 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
         }
 
         /// <summary>
-        /// A cash receipt saved with its box "Anticipo" ticked is stored as an advance, which the next
-        /// receipt of its customer offers: asked, the list shows it.
+        /// A cash receipt of 40 saved with its box "Anticipo" ticked and an invoice of 25 ticked is
+        /// stored as an advance, which the next receipt of its customer offers: asked, the list shows
+        /// it with the 15 it did not apply to the invoice.
         /// </summary>
         [Fact]
         public void ElIngresoDeAnticipoSeOfreceAlSiguienteCobroDelCliente()
         {
             using (Form ingreso = IngresoDelMenu(13, "DEL ANTICIPO"))
             {
-                Assert.Equal("El cliente tiene anticipos. ¿Desea ver el listado?", Anticipo(ingreso, "0917000014001", "grcHaber", "tsiGuardar", "ANTICIPO DEL CLIENTE"));
+                Ejecutar(@"REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total)
+  VALUES (141, 1, 16, 14, 1, '001001', 141, CURDATE(), CURDATE(), 'FACTURA DEL ANTICIPO', 25, 25, 25);");
+                Assert.Equal("El cliente tiene anticipos. ¿Desea ver el listado?", Anticipo(ingreso, "0917000014001", "grcHaber", "tsiGuardar", "ANTICIPO DEL CLIENTE", "40", 15.00M));
             }
         }
 
         /// <summary>
-        /// A cash disbursement saved with its box "Anticipo" ticked is stored as an advance, which the
-        /// next disbursement to its supplier offers: asked, the list shows it.
+        /// A cash disbursement of 50 saved with its box "Anticipo" ticked and a payable of 30 ticked
+        /// is stored as an advance, which the next disbursement to its supplier offers: asked, the
+        /// list shows it with the 20 it did not apply to the payable.
         /// </summary>
         [Fact]
         public void ElEgresoDeAnticipoSeOfreceAlSiguientePagoDelProveedor()
         {
             Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (15, '015', '0917000015001', 'PROVEEDOR DEL ANTICIPO', 'S');
-REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (15, 15, 21);");
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (15, 15, 21);
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero,
+  Monto, Saldo, Total, Concepto, Referencia) VALUES (151, 15, 31, 15, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 151, 30, 30, 30, 'FACTURA DEL ANTICIPO', '001001-151');");
             using (Form egreso = Opcion(14202, Modo.Agregar, true))
             {
                 egreso.Show();
-                Assert.Equal("El proveedor tiene anticipos. ¿Desea ver el listado?", Anticipo(egreso, "0917000015001", "grcDebe", "mnuGuardar", "ANTICIPO AL PROVEEDOR"));
+                Assert.Equal("El proveedor tiene anticipos. ¿Desea ver el listado?", Anticipo(egreso, "0917000015001", "grcDebe", "mnuGuardar", "ANTICIPO AL PROVEEDOR", "50", 20.00M));
             }
         }
 
         /// <summary>
-        /// Saves a cash voucher of 45 with its box "Anticipo" ticked, as the user does (the third
-        /// party's identification and Enter, a click on the box, a cash payment, its amount typed on
+        /// Saves a cash voucher with its box "Anticipo" ticked that pays the third party's one debt,
+        /// as the user does (the third party's identification and Enter, a click on the box, a click
+        /// on the debt's box in its tab, a cash payment of the amount given, that amount typed on
         /// the account line), and types the identification again on the blank voucher that follows;
         /// the box raised, answered with Enter, opens the list of advances, which must show the one
-        /// stored, and whose line is chosen with a double click. The box's text is returned.
+        /// stored with the amount offered, and whose line is chosen with a double click. The box's
+        /// text is returned.
         /// </summary>
-        static string Anticipo(Form pantalla, string identificacion, string columna, string guardar, string concepto)
+        static string Anticipo(Form pantalla, string identificacion, string columna, string guardar, string concepto, string monto, decimal ofrecido)
         {
             ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(pantalla, "grdDetalleCancelacion").ComprobanteDiario;
             DataGridView grilla = Campo<DataGridView>(Campo<Control>(pantalla, "grdDetalleCancelacion"), "grdDetalle");
@@ -776,8 +784,20 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
             Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => cancelacion.Detalle.Any(d => d.Seleccionado)); }, DialogResult.None));
             ComprasTests.Clic(Campo<Control>(pantalla, "chkAnticipo"), new System.Drawing.Point(6, 8));
             ComprasTests.Esperar(() => Campo<CheckBox>(pantalla, "chkAnticipo").Checked);
-            Assert.Empty(PagarEnEfectivo("45", () => Campo<Button>(pantalla, "btnAgregarPago").PerformClick()));
-            ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10), "45");
+            TabControl pestanas = (TabControl)Campo<TabPage>(pantalla, "tabFacturasDebitos").Parent;
+            DataGridView debitos = Campo<DataGridView>(pantalla, "grdDetalleDebitos");
+            Assert.Empty(Mensajes(() =>
+            {
+                ComprasTests.Clic(pestanas, pestanas.GetTabRect(1).Location + new System.Drawing.Size(10, 5));
+                ComprasTests.Esperar(() => debitos.Visible);
+                System.Drawing.Rectangle marca = debitos.GetCellDisplayRectangle(debitos.Columns["grcSeleccionado"].Index, 0, false);
+                ComprasTests.Clic(debitos, marca.Location + new System.Drawing.Size(marca.Width / 2, marca.Height / 2));
+                ComprasTests.Esperar(() => Convert.ToBoolean(debitos.Rows[0].Cells["grcSeleccionado"].Value));
+                ComprasTests.Clic(pestanas, pestanas.GetTabRect(0).Location + new System.Drawing.Size(10, 5));
+                ComprasTests.Esperar(() => grilla.Visible);
+            }));
+            Assert.Empty(PagarEnEfectivo(monto, () => Campo<Button>(pantalla, "btnAgregarPago").PerformClick()));
+            ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10), monto);
             Assert.Empty(Mensajes(() => Intro(grilla)));
             Campo<Control>(pantalla, "txtConcepto").Text = concepto;
             Assert.Empty(Guardar(pantalla, guardar));
@@ -788,7 +808,7 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
             lista.Tick += (s, e) => Application.OpenForms.OfType<Ixmezo.Winforms.Contabilidad.frmConsultaDocumentosCajaCruce>().Where(v => v.Visible && listado.Count == 0).ToList().ForEach(v =>
             {
                 DataGridView anticipos = Campo<DataGridView>(v, "grdDetalle");
-                listado.AddRange(anticipos.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToString(f.Cells["grcSerieNumero"].Value)));
+                listado.AddRange(anticipos.Rows.Cast<DataGridViewRow>().Select(f => f.Cells["grcSerieNumero"].Value + " " + Convert.ToDecimal(f.Cells["grcMonto"].Value).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
                 ComprasTests.DobleClic(anticipos.Rows[0].Cells[0]);
             });
             lista.Start();
@@ -796,7 +816,7 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
             {
                 ComprasTests.Clic(Campo<Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), identificacion);
                 string pregunta = Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => listado.Count > 0); }, DialogResult.None).Single();
-                Assert.Equal(new[] { anticipo }, listado);
+                Assert.Equal(new[] { anticipo + " " + ofrecido.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) }, listado);
                 return pregunta;
             }
             finally
