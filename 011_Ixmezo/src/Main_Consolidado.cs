@@ -448,6 +448,9 @@ namespace Ixmezo
                 // The tray icon goes with its window; left to its finalizer, it would close its balloon once the
                 // display is gone and end the program with an error.
                 notifyIcon.Dispose();
+                // The window goes with its documents before the application's exit closes the other windows: closed
+                // one by one, a document would hand the focus on and make a grid left in edit check its cell.
+                Dispose();
                 // Ends the message loop for the whole process, so forms hidden by company
                 // switching do not keep it alive.
                 Application.Exit();

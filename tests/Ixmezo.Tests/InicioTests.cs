@@ -459,6 +459,42 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// With an order open (Ctrl+Shift+P) beside the dashboard, its quantity cell clicked before Ejecutar
+        /// (Ctrl+R) cancelled and before the change of company (Ctrl+Shift+E) answered No, Exit answered Yes
+        /// ends the program with exit code 0: the main window goes with its documents before the application's
+        /// exit closes the other windows, so the order's cell is not checked during the exit.
+        /// </summary>
+        [Fact]
+        public void SalirConUnPedidoAbiertoTerminaSinError()
+        {
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                new MySql.Data.MySqlClient.MySqlCommand("REPLACE INTO Producto (ProductoId, Codigo, Nombre) VALUES (1, 'P001', 'PRODUCTO')", conexion).ExecuteNonQuery();
+            var (programa, error, ventanas) = IniciarPrograma();
+            try
+            {
+                Xdotool("search --sync --onlyvisible --name ^&Ingresar$");
+                string empresa = VentanaSiguiente(ventanas, null);
+                Ingresar(false, ventanas);
+                string ventana = VentanaSiguiente(ventanas, empresa);
+                Xdotool("mousemove --window " + ventana + " 600 400 click 1 sleep 1 key ctrl+shift+p");
+                Xdotool("search --sync --onlyvisible --name ^Ingresar.Pedido$");
+                foreach (var (teclas, boton) in new[] { ("ctrl+r", "^&Cancelar$"), ("ctrl+shift+e", "^&?No$") })
+                {
+                    Xdotool("sleep 1 mousemove --window " + ventana + " 319 298 click 1 sleep 1 key " + teclas);
+                    ClicEnElPrograma(boton, ventanas);
+                }
+                Xdotool("sleep 1 mousemove --window " + ventana + " 47 15 click 1 sleep 1 mousemove --window " + ventana + " 66 191 click 1");
+                ClicEnElPrograma("^&?Yes$", ventanas);
+                Assert.True(programa.WaitForExit(60000));
+                Assert.True(programa.ExitCode == 0, error.Result);
+            }
+            finally
+            {
+                if (!programa.HasExited) { programa.Kill(); programa.WaitForExit(); }
+            }
+        }
+
+        /// <summary>
         /// With a sale invoice (Ctrl+F), an other-receipt (Ctrl+I) and a journal voucher (menu) open,
         /// in that order, a key runs the active document's command only: Ctrl+G in the sale's customer
         /// name asks for its customer, F12 on the receipt runs nothing, Ctrl+G on the receipt, once its
