@@ -1278,34 +1278,9 @@ namespace Ixmezo.Tests
             try
             {
                 var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
-                InicioTests.Pulsar("ctrl+p", main.dockPanel);
-                var proforma = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
-                Assert.Empty(SistemaSeguridadTests.Responder(() =>
-                {
-                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(proforma, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
-                    InicioTests.Pulsar("Return");
-                    // The customer's seller is proposed.
-                    InicioTests.Pulsar("Return", Control<System.Windows.Forms.Control>(proforma, "txtCodigoVendedor"));
-                    foreach (string tecla in new[] { "P" + Gravado, "2", "P" + EnStock })
-                    {
-                        InicioTests.Xdotool("type " + tecla);
-                        InicioTests.Pulsar("Return");
-                    }
-                    InicioTests.Xdotool("type 3");
-                }));
-                var opcion = Control<System.Windows.Forms.ToolStripItem>(proforma, convertir);
-                Clic((System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "menuItemFile"));
-                ComprasTests.Esperar(() => opcion.Visible);
-                Responder(() =>
-                {
-                    Clic(opcion);
-                    ComprasTests.Esperar(() => Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")) > ultima
-                        && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.Modal));
-                }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) =>
-                {
-                    Control<System.Windows.Forms.ComboBox>(pago, "cboTiposMetodoPago").SelectedValue = 1;
-                    Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick();
-                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+                var proforma = Documento(main, "ctrl+p", "P" + Gravado, "2", "P" + EnStock);
+                InicioTests.Xdotool("type 3");
+                Convertir(main, Control<System.Windows.Forms.ToolStripItem>(proforma, convertir), ultima);
             }
             finally { InicioTests.Cerrar(); }
             int ventaId = Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta"));
@@ -1369,19 +1344,7 @@ namespace Ixmezo.Tests
             try
             {
                 var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
-                InicioTests.Pulsar(teclas, main.dockPanel);
-                var documento = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
-                Assert.Empty(SistemaSeguridadTests.Responder(() =>
-                {
-                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(documento, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
-                    InicioTests.Pulsar("Return");
-                    InicioTests.Pulsar("Return", Control<System.Windows.Forms.Control>(documento, "txtCodigoVendedor"));
-                    foreach (string tecla in new[] { "P" + EnStock, "999" })
-                    {
-                        InicioTests.Xdotool("type " + tecla);
-                        InicioTests.Pulsar("Return");
-                    }
-                }));
+                var documento = Documento(main, teclas, "P" + EnStock, "999");
                 var opcion = Control<System.Windows.Forms.ToolStripItem>(documento, convertir);
                 // The Archivo menu of the main window that holds the option, its own or the order's beside it.
                 Clic(((System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "menuItemFile")).GetCurrentParent().Items
@@ -1398,6 +1361,97 @@ namespace Ixmezo.Tests
             Assert.Contains("Stock insuficiente", mensajes.Last());
             Assert.Equal(new object[] { documentos + 1, ultima, stock }, new object[] { Convert.ToInt64(Leer("SELECT COUNT(*) FROM " + tabla)),
                 Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")), Productos.Get().StockDisponible(1, EnStock) });
+        }
+
+        /// <summary>
+        /// Opens a document in the main window by its keys (Ctrl+P, Ctrl+Shift+P), types the customer,
+        /// takes the seller it proposes, and types each code and quantity given on its lines with Enter.
+        /// </summary>
+        static System.Windows.Forms.Form Documento(Ixmezo.MainForm main, string teclas, params string[] lineas)
+        {
+            InicioTests.Pulsar(teclas, main.dockPanel);
+            var documento = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+            Assert.Empty(SistemaSeguridadTests.Responder(() =>
+            {
+                ComprasTests.Clic(Control<System.Windows.Forms.Control>(documento, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                InicioTests.Pulsar("Return");
+                // The customer's seller is proposed.
+                InicioTests.Pulsar("Return", Control<System.Windows.Forms.Control>(documento, "txtCodigoVendedor"));
+                foreach (string tecla in lineas)
+                {
+                    InicioTests.Xdotool("type " + tecla);
+                    InicioTests.Pulsar("Return");
+                }
+            }));
+            return documento;
+        }
+
+        /// <summary>
+        /// Clicks the main window's Archivo and the quote's conversion option in it, answers Yes to each
+        /// question, pays in cash in the payment window and closes the printout, until a sale after the
+        /// last one given is stored.
+        /// </summary>
+        static void Convertir(Ixmezo.MainForm main, System.Windows.Forms.ToolStripItem opcion, int ultima)
+        {
+            Clic((System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "menuItemFile"));
+            ComprasTests.Esperar(() => opcion.Visible);
+            Responder(() =>
+            {
+                Clic(opcion);
+                ComprasTests.Esperar(() => Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta")) > ultima
+                    && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible && f.Modal));
+            }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) =>
+            {
+                Control<System.Windows.Forms.ComboBox>(pago, "cboTiposMetodoPago").SelectedValue = 1;
+                Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick();
+            }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+        }
+
+        /// <summary>
+        /// In the main window a quote (Ctrl+P) whose Archivo ▸ Convertir a Nota de Venta is refused
+        /// (999, over the stock) or declined (No), with 3 then typed on its line, is converted by
+        /// Convertir a Factura into a Factura de Venta.
+        /// </summary>
+        [Theory]
+        [InlineData("999")]
+        [InlineData("3")]
+        public void TrasUnaNotaDeVentaRechazadaODeclinadaLaProformaSeConvierteEnFactura(string cantidad)
+        {
+            // The culture Program.Main sets, in which the quote reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            long proformas = Convert.ToInt64(Leer("SELECT COUNT(*) FROM Proforma"));
+            try
+            {
+                var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
+                var proforma = Documento(main, "ctrl+p", "P" + EnStock, cantidad);
+                var notaVenta = Control<System.Windows.Forms.ToolStripItem>(proforma, "mnuConvertirNotaVenta");
+                Clic((System.Windows.Forms.ToolStripItem)InicioTests.Campo(main, "menuItemFile"));
+                ComprasTests.Esperar(() => notaVenta.Visible);
+                // Over the stock every question is answered Yes and the sale refused; within it the
+                // first question is closed, which declines it.
+                if (cantidad == "999")
+                    Assert.Contains("Stock insuficiente", Responder(() =>
+                    {
+                        Clic(notaVenta);
+                        ComprasTests.Esperar(() => Convert.ToInt64(Leer("SELECT COUNT(*) FROM Proforma")) > proformas);
+                    }, (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                        (Ixmezo.Reportes.frmImpresionComprobante impresion) => { }).Last());
+                else
+                    SistemaSeguridadTests.Responder(() =>
+                    {
+                        Clic(notaVenta);
+                        ComprasTests.Esperar(() => Control<bool>(proforma, "Cancel"));
+                    });
+                var grilla = Control<System.Windows.Forms.DataGridView>(proforma, "grdDetalle");
+                ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcCantidad"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "3");
+                InicioTests.Pulsar("Return");
+                Convertir(main, Control<System.Windows.Forms.ToolStripItem>(proforma, "mnuConvertirFactura"), ultima);
+            }
+            finally { InicioTests.Cerrar(); }
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Convert.ToInt32(Leer("SELECT MAX(VentaId) FROM Venta"))).Single();
+            Assert.Equal(new object[] { (int)Constantes.DOCUMENTOS.VENTAS_FACTURA, 3m }, new object[] { venta.DocumentoId,
+                Convert.ToDecimal(Leer("SELECT Cantidad FROM DetalleVenta WHERE ProductoId = " + EnStock + " AND VentaId = " + venta.VentaId)) });
         }
 
         /// <summary>

@@ -277,10 +277,6 @@ namespace Ixmezo.Winforms.Pedidos
                 int _VentaId = 0;
                 if (GuardarFactura)
                 {
-                    // GuardarFactura is cleared before the sale is built so the flag cannot carry
-                    // over into a later plain save, even if building the sale throws; the catch
-                    // block clears it as well.
-                    GuardarFactura = false;
                     Ixmezo.Negocio.Ventas.Venta venta = new Ixmezo.Negocio.Ventas.Venta(6);
                     venta.GenerarDesdePedido(_Pedido.PedidoId);
                     venta.AsignarModo(Modo.Insertar);
@@ -313,15 +309,19 @@ namespace Ixmezo.Winforms.Pedidos
                 {
                     ImprimirVenta(_VentaId);
                 }
-                GuardarFactura = false;
                 // After a successful save the form goes back to a blank new order with orden 0.
                 _Pedido.Modo = Modo.Agregar;
                 ConfigurarCampos(0);
             }
             catch (Exception ex)
             {
-                GuardarFactura = false;
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // GuardarFactura is cleared however the save ends (done, declined, refused or stopped
+                // by a check), so the flag cannot carry over into a later plain save.
+                GuardarFactura = false;
             }
         }
 

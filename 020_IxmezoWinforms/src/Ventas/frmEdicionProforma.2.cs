@@ -533,24 +533,23 @@ namespace Ixmezo.Winforms.Ventas
 					ImprimirVenta((int)DocumentosSistema.NotaDeVenta, ventaId);	
 				}
 
-				// Both flags are reset so the next plain save from the menu does not convert the
-				// quote again. ConfigurarCampos(0) then clears the window for a new quote.
-				GuardarFactura = false;
-				GuardarNotaVenta = false;
-
+				// ConfigurarCampos(0) clears the window for a new quote.
 				_Proforma.Modo = Modo.Agregar;
 				ConfigurarCampos(0);
 			}
 			catch (Exception Ex)
 			{
-				// Only GuardarFactura is reset here. GuardarNotaVenta keeps its value after an
-				// error.
-				GuardarFactura = false;
-				
 				MessageBox.Show(Ex.Message,
 					Variables.TituloAplicacion,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Error);
+			}
+			finally
+			{
+				// Both flags are reset however the save ends (done, declined, refused or stopped by
+				// a check), so the next plain save or conversion does only what its own command asks.
+				GuardarFactura = false;
+				GuardarNotaVenta = false;
 			}
 		}
 

@@ -352,7 +352,7 @@ namespace Ixmezo.Winforms.Ventas
         /// <param name="e">información del evento.</param>
         private void mnuConvertirNotaVenta_Click(object sender, EventArgs e)
         {
-            // The flag is set before Guardar is called and is not reset anywhere in this handler.
+            // The flag is set before Guardar is called, which resets it however the save ends.
             GuardarNotaVenta = true;
             Guardar();
         }
