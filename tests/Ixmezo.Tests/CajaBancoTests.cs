@@ -921,7 +921,8 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             {
                 Ejecutar(@"REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
   (471, 1, 16, 47, 1, '001001', 471, CURDATE(), CURDATE(), 'PRIMERA', 9.20, 9.20, 9.20), (472, 1, 16, 47, 1, '001001', 472, CURDATE(), CURDATE(), 'SEGUNDA', 17.25, 17.25, 17.25);");
-                Assert.Equal(new[] { "17.25", "0.00" }, SaldosDelPagoDeDosCuentas(ingreso, "0917000047001", "grcHaber", "tsiGuardar", 6, "Estado de cuenta de un cliente", "CLIENTE DEL ESTADO DE CUENTA"));
+                Assert.Equal(new[] { "17.25", "0.00" }, FilasDelPagoDeDosCuentas(ingreso, "0917000047001", "grcHaber", "tsiGuardar", 6, "Estado de cuenta de un cliente", "CLIENTE DEL ESTADO DE CUENTA")
+                    .Where(f => f[4] == "PAGO DE 0917000047001").Select(f => f[7]));
             }
         }
 
@@ -939,18 +940,42 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             using (Form egreso = Opcion(14202, Modo.Agregar, true))
             {
                 egreso.Show();
-                Assert.Equal(new[] { "17.25", "0.00" }, SaldosDelPagoDeDosCuentas(egreso, "0917000048001", "grcDebe", "mnuGuardar", 5, "Estado de cuenta general de proveedores", null));
+                Assert.Equal(new[] { "17.25", "0.00" }, FilasDelPagoDeDosCuentas(egreso, "0917000048001", "grcDebe", "mnuGuardar", 5, "Estado de cuenta general de proveedores", null)
+                    .Where(f => f[4] == "PAGO DE 0917000048001").Select(f => f[7]));
+            }
+        }
+
+        /// <summary>
+        /// A cash receipt (customer 55) or disbursement (supplier 56) from its menu option that pays
+        /// both debits of its third party (9.20 and 17.25): in the balance of the customers or of the
+        /// suppliers its last payment is what the voucher paid, 26.45.
+        /// </summary>
+        [Theory]
+        [InlineData("0917000055001", "grcHaber", "tsiGuardar", 6, "Balance de clientes")]
+        [InlineData("0917000056001", "grcDebe", "mnuGuardar", 5, "Balance de proveedores")]
+        public void ElBalanceDaComoUltimoPagoLoQuePagoElComprobanteALasDosCuentas(string identificacion, string columna, string guardar, int modulo, string reporte)
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (56, '056', '0917000056001', 'PROVEEDOR DEL BALANCE', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (56, 56, 21);
+REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId, EstadoDocumentoId, PuntoEmisionId, Fecha, FechaEmision, FechaVencimiento, Serie, Numero, Monto, Saldo, Total, Concepto, Referencia) VALUES
+  (561, 15, 31, 56, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 561, 9.20, 9.20, 9.20, 'PRIMERA', '001001-561'), (562, 15, 31, 56, 1, 1, NOW(), CURDATE(), CURDATE(), '001001', 562, 17.25, 17.25, 17.25, 'SEGUNDA', '001001-562');
+REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total) VALUES
+  (551, 1, 16, 55, 1, '001001', 551, CURDATE(), CURDATE(), 'PRIMERA', 9.20, 9.20, 9.20), (552, 1, 16, 55, 1, '001001', 552, CURDATE(), CURDATE(), 'SEGUNDA', 17.25, 17.25, 17.25);");
+            using (Form pantalla = modulo == 6 ? IngresoDelMenu(54, "DEL BALANCE") : Opcion(14202, Modo.Agregar, true))
+            {
+                pantalla.Show();
+                Assert.Equal("26.45", FilasDelPagoDeDosCuentas(pantalla, identificacion, columna, guardar, modulo, reporte, null).Single(f => f[0] == identificacion)[6]);
             }
         }
 
         /// <summary>
         /// Saves a cash voucher of 26.45 that pays both debits of the third party, as the user does
         /// (its identification and Enter, "Marcar todos" on its debits, a cash payment, the amount
-        /// typed on its account line), then generates the statement named in the module's report
-        /// runner, for the third party named where it asks for one: the balances shown on the
-        /// voucher's lines are returned.
+        /// typed on its account line), then generates the report named in the module's report
+        /// runner, for the third party named where it asks for one: the cells shown on its rows are
+        /// returned.
         /// </summary>
-        static string[] SaldosDelPagoDeDosCuentas(Form pantalla, string identificacion, string columna, string guardar, int modulo, string reporte, string tercero)
+        static string[][] FilasDelPagoDeDosCuentas(Form pantalla, string identificacion, string columna, string guardar, int modulo, string reporte, string tercero)
         {
             DataGridView debitos = Campo<DataGridView>(pantalla, "grdDetalleDebitos");
             DataGridView grilla = Campo<DataGridView>(Campo<Control>(pantalla, "grdDetalleCancelacion"), "grdDetalle");
@@ -978,7 +1003,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Assert.Empty(Mensajes(() => ((Button)visor.Controls.Find("btnGenerar", true)[0]).PerformClick()));
                 DataGridView filas = vista.Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
                 Assert.Equal("Saldo", filas.Columns[7].HeaderText);
-                return filas.Rows.Cast<DataGridViewRow>().Where(f => ("PAGO DE " + identificacion).Equals(f.Cells[4].FormattedValue)).Select(f => Convert.ToString(f.Cells[7].FormattedValue)).ToArray();
+                return filas.Rows.Cast<DataGridViewRow>().Select(f => f.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray()).ToArray();
             }
         }
     }
