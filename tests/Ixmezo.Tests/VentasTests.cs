@@ -691,11 +691,30 @@ namespace Ixmezo.Tests
         [Fact]
         public void LaPantallaDeVentaTomaElDescuentoDelProductoDeCadaCantidad()
         {
-            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
-                    VALUES (506, 1, 1, 'P506', 'PRODUCTO CON DESCUENTOS', 'FISICO', 'S', 'N', 'U', 2, 'S');
-                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 506, 1, 3.65);
+            Assert.Equal(new[] { "2.00 35.77", "0.00 18.25", "6.50 187.70" }, DescuentosEnPantalla(506, "", "10", "5", "55"));
+        }
+
+        /// <summary>
+        /// A product whose discounts go by amount (Tipo "Valor") reads the same rows as amounts of
+        /// the line: 3 units at 3.65 (10.95) take 2 %, 14 units (51.10) take 6.5 %.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaTomaElDescuentoDelProductoPorValorDeLaLinea()
+        {
+            Assert.Equal(new[] { "2.00 10.73", "6.50 47.78" }, DescuentosEnPantalla(507, "Valor", "3", "14"));
+        }
+
+        /// <summary>
+        /// A product at 3.65 with the discounts 10 → 2 % and 50 → 6.5 % sold on the sale screen: the
+        /// discount and total of its line after each quantity typed.
+        /// </summary>
+        static List<string> DescuentosEnPantalla(int productoId, string tipoDescuento, params string[] cantidades)
+        {
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo, TipoDescuento)
+                    VALUES (" + productoId + ", 1, 1, 'P" + productoId + "', 'PRODUCTO CON DESCUENTOS', 'FISICO', 'S', 'N', 'U', 2, 'S', '" + tipoDescuento + @"');
+                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, " + productoId + @", 1, 3.65);
                 INSERT INTO DescuentoPrecioProducto (PrecioProductoId, Cantidad, PorcentajeDescuento)
-                    SELECT PrecioProductoId, d.Cantidad, d.Porcentaje FROM PrecioProducto, (SELECT 10 Cantidad, 2 Porcentaje UNION SELECT 50, 6.5) d WHERE ProductoId = 506;");
+                    SELECT PrecioProductoId, d.Cantidad, d.Porcentaje FROM PrecioProducto, (SELECT 10 Cantidad, 2 Porcentaje UNION SELECT 50, 6.5) d WHERE ProductoId = " + productoId + ";");
             using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
                 pantalla.Show();
@@ -704,14 +723,14 @@ namespace Ixmezo.Tests
                 var vistas = new List<string>();
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
-                    Teclear(pantalla, 0, "grcCodigo", "P506");
-                    foreach (string cantidad in new[] { "10", "5", "55" })
+                    Teclear(pantalla, 0, "grcCodigo", "P" + productoId);
+                    foreach (string cantidad in cantidades)
                     {
                         Teclear(pantalla, 0, "grcCantidad", cantidad);
                         vistas.Add(grilla.Rows[0].Cells["grcPorcentajeDescuento"].FormattedValue + " " + grilla.Rows[0].Cells["grcTotal"].FormattedValue);
                     }
                 }));
-                Assert.Equal(new[] { "2.00 35.77", "0.00 18.25", "6.50 187.70" }, vistas);
+                return vistas;
             }
         }
 

@@ -509,10 +509,11 @@ namespace Ixmezo.Negocio.Ventas
                             listaVentaId, _Detalle[indice].ProductoId);
 
                         // The discount comes from the price list of this warehouse and sale list
-                        // and depends on quantity and line subtotal, so it is looked up again
+                        // and depends on quantity and line amount (price times the new quantity, as
+                        // the subtotal is only worked out after it), so it is looked up again
                         // whenever the quantity changes.
                         descuento = Sistema.DescuentosPrecioProducto.Get().Consultar(preciosProductos.PrecioProductoId,
-                           Convert.ToDecimal(_Detalle[indice].Cantidad), Convert.ToDecimal(_Detalle[indice].Subtotal), Variables.Parametros.Tipo_Calculo_Descuento_Producto,
+                           Convert.ToDecimal(_Detalle[indice].Cantidad), Convert.ToDecimal(_Detalle[indice].PrecioUnitario * _Detalle[indice].Cantidad), Variables.Parametros.Tipo_Calculo_Descuento_Producto,
                            _Detalle[indice].TipoDescuento);
                     }
                     if (Variables.Parametros.Calcular_Descuento_Por_Producto_Venta.ToUpper().Equals("S"))                  
