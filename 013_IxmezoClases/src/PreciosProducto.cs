@@ -8,6 +8,7 @@ namespace Ixmezo.Clases
     /// </summary>
     public class PreciosProducto : PrecioProducto
     {
+        public string CodigoListaVenta { get; set; }
         public List<DescuentoPrecioProducto> DescuentosPrecioProducto { get; set; }
     }
 }

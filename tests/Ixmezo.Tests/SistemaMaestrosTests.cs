@@ -452,17 +452,7 @@ namespace Ixmezo.Tests
             int claseId;
             Form pantalla;
             AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "CAFE CON DESCUENTO " + linea, null, out claseId, out pantalla, null);
-            Func<Form, DataGridView> abrirPrecios = maestro =>
-            {
-                var arbol = Control<TreeView>(maestro, "tvwClasificacion");
-                arbol.SelectedNode = arbol.Nodes.Find("ClaseProductoId_" + claseId, true)[0];
-                var productos = Control<DataGridView>(maestro, "grdProductos");
-                productos.CurrentCell = null;
-                ComprasTests.Clic(productos, productos.GetCellDisplayRectangle(0, 0, false).Location + new System.Drawing.Size(10, 5));
-                ComprasTests.Esperar(() => productos.CurrentCell != null);
-                Control<TabControl>(maestro, "tabProducto").SelectedTab = Control<TabPage>(maestro, "tabPrecios");
-                return Control<DataGridView>(maestro, "grdDescuentos");
-            };
+            Func<Form, DataGridView> abrirPrecios = maestro => Control<DataGridView>(AbrirPrecios(maestro, claseId), "grdDescuentos");
             DataGridView descuentos = abrirPrecios(pantalla);
             Pulsar(pantalla, "btnModificar");
             foreach (string[] descuento in new[] { new[] { "10", "2" }, new[] { "50", "6.5" }, new string[0] })
@@ -479,6 +469,40 @@ namespace Ixmezo.Tests
             descuentos = abrirPrecios(AbrirGestionProductos("N", porEstablecimientos));
             Assert.True(descuentos.RowCount == 2, string.Join(" / ", mensajes));
             Assert.Equal(new[] { 10m, 2m, 50m, 6.5m }, descuentos.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { f.Cells[0].Value, f.Cells[1].Value }).Select(Convert.ToDecimal));
+        }
+
+        /// <summary>
+        /// On the product master the toolbar opens, kept per establishment or not, the price grid of a product
+        /// clicked in the list shows each price's sale list by its code.
+        /// </summary>
+        [Theory]
+        [InlineData("N", "LG")]
+        [InlineData("S", "LE")]
+        public void LosPreciosDelProductoMuestranElCodigoDeSuLista(string porEstablecimientos, string linea)
+        {
+            Ejecutar("INSERT INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (2, '002', 'MAYORISTA', 2) ON DUPLICATE KEY UPDATE Codigo = '002'");
+            int claseId;
+            Form pantalla;
+            var mensajes = AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "CAFE CON LISTA " + linea, null, out claseId, out pantalla, null);
+
+            var precios = Control<DataGridView>(AbrirPrecios(AbrirGestionProductos("N", porEstablecimientos), claseId), "grdPrecios");
+            Assert.True(precios.RowCount == 2, string.Join(" / ", mensajes));
+            Assert.Equal(new object[] { "001", "002" }, precios.Rows.Cast<DataGridViewRow>().Select(f => f.Cells["grcCodigoListaVenta"].FormattedValue));
+        }
+
+        /// <summary>
+        /// The product of the class clicked in the list of the product master, its tab of prices shown.
+        /// </summary>
+        static Form AbrirPrecios(Form maestro, int claseId)
+        {
+            var arbol = Control<TreeView>(maestro, "tvwClasificacion");
+            arbol.SelectedNode = arbol.Nodes.Find("ClaseProductoId_" + claseId, true)[0];
+            var productos = Control<DataGridView>(maestro, "grdProductos");
+            productos.CurrentCell = null;
+            ComprasTests.Clic(productos, productos.GetCellDisplayRectangle(0, 0, false).Location + new System.Drawing.Size(10, 5));
+            ComprasTests.Esperar(() => productos.CurrentCell != null);
+            Control<TabControl>(maestro, "tabProducto").SelectedTab = Control<TabPage>(maestro, "tabPrecios");
+            return maestro;
         }
 
         /// <summary>
