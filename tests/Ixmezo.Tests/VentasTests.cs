@@ -828,7 +828,9 @@ namespace Ixmezo.Tests
 
         static T Control<T>(object pantalla, string nombre)
         {
-            return (T)pantalla.GetType().GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);
+            Type tipo = pantalla.GetType();
+            while (tipo.GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nombre, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(pantalla);
         }
 
         static void Pulsar(System.Windows.Forms.Form pantalla, string boton)
@@ -1498,6 +1500,44 @@ namespace Ixmezo.Tests
             Assert.Equal(new[] { venta.Total, -venta.Total }, filas.Select(f => Convert.ToDecimal(f["Monto"])));
             Assert.Equal("CUENTAS COBRAR PAGO", filas[1]["DocumentoNombre"]);
             Assert.Equal(antes, Convert.ToDecimal(estado.Last()["SaldoActual"]));
+        }
+
+        /// <summary>
+        /// A sale to a customer on credit paid in its payment window with "+" EFECTIVO 1.00 and "+"
+        /// TARJETA DE CREDITO 1.50, two payment lines of its day: the balance of the customers gives
+        /// as last payment what the two paid together, 2.50.
+        /// </summary>
+        [Fact]
+        public void ElBalanceDaComoUltimoPagoLoQuePagaronLasDosLineasDeLaVenta()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Activo) VALUES (510, 2, 1, 'C510', '0912345675', 'CLIENTE A CREDITO', 'S', 'S');
+                REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (510, 1, 2, 501, 'C');
+                REPLACE INTO TarjetaCredito (TarjetaCreditoId, Codigo, Nombre) VALUES (500, '500', 'TARJETA DE PRUEBA');");
+            var metodos = new Queue<string>(new[] { "EFECTIVO", "TARJETA DE CREDITO" });
+            using (var pantalla = new Ixmezo.Winforms.Ventas.frmEdicionVenta(6, Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                Teclear(pantalla, "txtCodigoTercero", "C510");
+                Teclear(pantalla, "txtCodigoVendedor", "V" + Vendedor);
+                Teclear(pantalla, 0, "grcCodigo", "P501");
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"), (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) =>
+                {
+                    for (int i = 0; i < 2; i++) Control<System.Windows.Forms.Button>(pago, "btnAgregarMetodoPago").PerformClick();
+                    Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick();
+                }, (Ixmezo.Winforms.Contabilidad.frmConsultaMetodosPago lista) =>
+                {
+                    var filas = Control<System.Windows.Forms.DataGridView>(lista, "grdDetalle");
+                    string metodo = metodos.Dequeue();
+                    filas.CurrentCell = filas.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(f => metodo.Equals(f.Cells[0].FormattedValue)).Cells[0];
+                    Control<System.Windows.Forms.Button>(lista, "btnAceptar").PerformClick();
+                }, (Ixmezo.Winforms.frmEdicionPagoMetodo pago) =>
+                {
+                    Control<System.Windows.Forms.ComboBox>(pago, "cboCuentasContables").SelectedValue = 503;
+                    Control<System.Windows.Forms.Control>(pago, "txtMonto").Text = pago is Ixmezo.Winforms.frmEdicionPagoEfectivo ? "1.00" : "1.50";
+                    Control<System.Windows.Forms.Button>(pago, "btnAceptar").PerformClick();
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            Assert.Equal(2.50m, Convert.ToDecimal(ReporteDeCobros("Balance de clientes").Single(f => Convert.ToInt32(f["TerceroId"]) == 510)["TerceroClienteMontoUltimoPago"]));
         }
 
         /// <summary>
