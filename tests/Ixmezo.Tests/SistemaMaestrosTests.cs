@@ -472,6 +472,41 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the product master the toolbar opens, kept per establishment or not, a discount typed with Modificar and
+        /// saved, its percentage then typed anew at a second Modificar of the same opening and saved, is stored once with
+        /// the new percentage and shows alone when the product is opened anew.
+        /// </summary>
+        [Theory]
+        [InlineData("N", "DR")]
+        [InlineData("S", "DS")]
+        public void ElDescuentoCambiadoEnOtroGuardarReemplazaAlAnterior(string porEstablecimientos, string linea)
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "CAFE CON DESCUENTO " + linea, null, out claseId, out pantalla, null);
+            Func<Form, DataGridView> abrirPrecios = maestro => Control<DataGridView>(AbrirPrecios(maestro, claseId), "grdDescuentos");
+            DataGridView descuentos = abrirPrecios(pantalla);
+            var mensajes = new List<string>();
+            foreach (string[] descuento in new[] { new[] { "20", "3" }, new[] { null, "4" } })
+            {
+                Pulsar(pantalla, "btnModificar");
+                if (descuento[0] != null) Pulsar(pantalla, "btnAgregarDescuento");
+                for (int columna = 0; columna < descuento.Length; columna++)
+                    if (descuento[columna] != null)
+                    {
+                        ComprasTests.Clic(descuentos, descuentos.GetCellDisplayRectangle(columna, 0, false).Location + new System.Drawing.Size(10, 5), descuento[columna]);
+                        ContabilidadTests.Intro(descuentos);
+                    }
+                mensajes.AddRange(Responder(() => Pulsar(pantalla, "btnGuardar")));
+            }
+
+            Assert.True("20.00/4.00".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
+                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+            descuentos = abrirPrecios(AbrirGestionProductos("N", porEstablecimientos));
+            Assert.Equal(new[] { 20m, 4m }, descuentos.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { f.Cells[0].Value, f.Cells[1].Value }).Select(Convert.ToDecimal));
+        }
+
+        /// <summary>
         /// On the product master the toolbar opens, kept per establishment or not, the price grid of a product
         /// clicked in the list shows each price's sale list by its code.
         /// </summary>

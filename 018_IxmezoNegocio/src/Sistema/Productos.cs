@@ -602,7 +602,7 @@ namespace Ixmezo.Negocio.Sistema
                             if (descuento.Cantidad <= 0)
                                 Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Eliminar(descuento.DescuentoPrecioProductoId);
                             else if (descuento.DescuentoPrecioProductoId <= 0)
-                                Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Agregar(descuento);
+                                descuento.DescuentoPrecioProductoId = Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Agregar(descuento);
                             else
                                 Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Modificar(descuento);
                         }
