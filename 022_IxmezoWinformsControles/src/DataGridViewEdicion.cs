@@ -68,7 +68,7 @@ namespace Ixmezo.Winforms.Controles
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            Validacion.Validar(e, base.OnCellValidating);
+            Validacion.Validar(this, e, base.OnCellValidating);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Ixmezo.Winforms.Controles
@@ -26,9 +27,11 @@ namespace Ixmezo.Winforms.Controles
         /// <summary>
         /// Raises the validation once: the handler that runs already decides, so an EndEdit of its
         /// own commits the edit as it is. An edit ended meanwhile leaves nothing to commit, as
-        /// the screen took the typed value into its line.
+        /// the screen took the typed value into its line. The grid under Mono gives the text of a cell
+        /// in edit parsed by the cell's type, an empty one as null: the handler then gets the editing
+        /// control's text, as the framework gives it (the arguments' constructor is internal).
         /// </summary>
-        internal void Validar(DataGridViewCellValidatingEventArgs e, Action<DataGridViewCellValidatingEventArgs> validar)
+        internal void Validar(System.Windows.Forms.DataGridView grilla, DataGridViewCellValidatingEventArgs e, Action<DataGridViewCellValidatingEventArgs> validar)
         {
             if (Validando)
                 return;
@@ -37,7 +40,15 @@ namespace Ixmezo.Winforms.Controles
             EdicionTerminada = false;
             try
             {
-                validar(e);
+                if (e.FormattedValue == null && grilla.IsCurrentCellInEditMode)
+                {
+                    var texto = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null,
+                        new object[] { e.ColumnIndex, e.RowIndex, grilla.CurrentCell.EditedFormattedValue }, null);
+                    validar(texto);
+                    e.Cancel = texto.Cancel;
+                }
+                else
+                    validar(e);
             }
             finally
             {

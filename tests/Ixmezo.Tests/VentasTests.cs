@@ -1012,6 +1012,48 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the document screens of the main window (order, sale, quote, other issues, purchase by
+        /// their keys, the journal voucher by its menu option) two clicks a second apart put the empty
+        /// quantity (Debe) cell of the first line in edit; a click into the concept then shows no
+        /// message and leaves the cell empty.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "ctrl+shift+p", "grcCantidad")]
+        [InlineData(null, "ctrl+f", "grcCantidad")]
+        [InlineData(null, "ctrl+p", "grcCantidad")]
+        [InlineData(null, "ctrl+e", "grcCantidad")]
+        [InlineData(null, "ctrl+shift+c", "grcCantidad")]
+        [InlineData("14911", null, "grcDebe")]
+        public void UnaCeldaVaciaDejadaEnEdicionNoMuestraMensaje(string menuId, string teclas, string columna)
+        {
+            try
+            {
+                var pantalla = InicioTests.Abrir(menuId);
+                if (teclas != null)
+                {
+                    var main = (Ixmezo.MainForm)pantalla.TopLevelControl;
+                    InicioTests.Pulsar(teclas, main.dockPanel);
+                    pantalla = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+                }
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                System.Drawing.Point celda = grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                ComprasTests.Clic(grilla, celda);
+                var segundo = System.Diagnostics.Stopwatch.StartNew();
+                ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
+                ComprasTests.Clic(grilla, celda);
+                ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
+                Assert.True(grilla.IsCurrentCellInEditMode);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"), new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
+                }));
+                Assert.Null(grilla.Rows[0].Cells[columna].Value);
+            }
+            finally { InicioTests.Cerrar(); }
+        }
+
+        /// <summary>
         /// The sale of the menu option given, or of Ctrl+F where none is given, open in the main window
         /// reached from Login: the customer, the seller and the product in stock typed, then 999 in the
         /// quantity, refused with its message; the cell stays in edit.
