@@ -1056,6 +1056,70 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale (Ctrl+F) and the quote (Ctrl+P) of the main window with a line of 2 typed, and on
+        /// the inventory credit note of its menu option with a sale of 2 found by its number, two clicks a
+        /// second apart put the line's quantity in edit; its text erased, a click into the concept shows
+        /// no exception and the line is taken as zero.
+        /// </summary>
+        [Theory]
+        [InlineData("ctrl+f")]
+        [InlineData("ctrl+p")]
+        [InlineData("12019")]
+        public void UnaCantidadBorradaDejaLaLineaEnCero(string opcion)
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                System.Windows.Forms.Form pantalla;
+                if (opcion == "ctrl+p")
+                    pantalla = Documento((Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl, opcion, "P" + Gravado, "2");
+                else if (opcion == "ctrl+f")
+                {
+                    var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
+                    InicioTests.Pulsar(opcion, main.dockPanel);
+                    pantalla = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+                    Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                    {
+                        ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                        InicioTests.Pulsar("Return");
+                        ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoVendedor"), new System.Drawing.Point(10, 10), "V" + Vendedor);
+                        InicioTests.Pulsar("Return");
+                        InicioTests.Xdotool("type P" + EnStock);
+                        InicioTests.Pulsar("Return");
+                        InicioTests.Xdotool("type 2");
+                        InicioTests.Pulsar("Return");
+                    }));
+                }
+                else
+                {
+                    Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 2)).Single();
+                    pantalla = InicioTests.Abrir(opcion);
+                    // The sale's number typed after the 0 the box holds, beside the series it proposes.
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtNumeroVenta"), new System.Drawing.Point(10, 10), venta.Numero.ToString());
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("Return")));
+                }
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Assert.Equal(2m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
+                System.Drawing.Point celda = grilla.GetCellDisplayRectangle(grilla.Columns["grcCantidad"].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                ComprasTests.Clic(grilla, celda);
+                var segundo = System.Diagnostics.Stopwatch.StartNew();
+                ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
+                ComprasTests.Clic(grilla, celda);
+                ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
+                InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
+                // The screen may answer with its own rule on the quantity, never with the exception.
+                Assert.DoesNotContain("Input string was not in a correct format.", SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"), new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
+                }));
+                Assert.Equal(0m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
+            }
+            finally { InicioTests.Cerrar(); }
+        }
+
+        /// <summary>
         /// The sale of the menu option given, or of Ctrl+F where none is given, open in the main window
         /// reached from Login: the customer, the seller and the product in stock typed, then 999 in the
         /// quantity, refused with its message; the cell stays in edit.

@@ -216,7 +216,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     _NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
-                    _Value = "0.00M";
+                    _Value = "0.00";
                 }
 
 
@@ -228,7 +228,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     _NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
-                    _Value = "0.00M";
+                    _Value = "0.00";
                 }
 
 

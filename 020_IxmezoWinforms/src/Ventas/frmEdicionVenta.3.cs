@@ -406,22 +406,22 @@ namespace Ixmezo.Winforms.Ventas
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(v.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
-                    v = "0.00M";
+                    v = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") && string.IsNullOrEmpty(v.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
-                    v = "0.00M";
+                    v = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcprecioventa") && string.IsNullOrEmpty(v.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioVenta = 0.00M;
-                    v = "0.00M";
+                    v = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento") && string.IsNullOrEmpty(v.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
-                    v = "0.00M";
+                    v = "0.00";
                 }
 
                 // Only cells the user is actually editing are handled. The empty-value check
