@@ -507,6 +507,39 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the product master the toolbar opens, kept per establishment or not, a discount typed with Modificar and
+        /// saved, then removed by a quantity of 0 and saved, then given a quantity again at a third Modificar of the same
+        /// opening and saved, is stored with that quantity and shows when the product is opened anew.
+        /// </summary>
+        [Theory]
+        [InlineData("N", "DZ")]
+        [InlineData("S", "DT")]
+        public void ElDescuentoQuitadoConCeroYTecleadoOtraVezSeGuarda(string porEstablecimientos, string linea)
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "CAFE CON DESCUENTO " + linea, null, out claseId, out pantalla, null);
+            DataGridView descuentos = Control<DataGridView>(AbrirPrecios(pantalla, claseId), "grdDescuentos");
+            var mensajes = new List<string>();
+            foreach (string[] descuento in new[] { new[] { "30", "1.5" }, new[] { "0" }, new[] { "35" } })
+            {
+                Pulsar(pantalla, "btnModificar");
+                if (descuento.Length > 1) Pulsar(pantalla, "btnAgregarDescuento");
+                for (int columna = 0; columna < descuento.Length; columna++)
+                {
+                    ComprasTests.Clic(descuentos, descuentos.GetCellDisplayRectangle(columna, 0, false).Location + new System.Drawing.Size(10, 5), descuento[columna]);
+                    ContabilidadTests.Intro(descuentos);
+                }
+                mensajes.AddRange(Responder(() => Pulsar(pantalla, "btnGuardar")));
+            }
+
+            Assert.True("35.00/1.50".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
+                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+            descuentos = Control<DataGridView>(AbrirPrecios(AbrirGestionProductos("N", porEstablecimientos), claseId), "grdDescuentos");
+            Assert.Equal(new[] { 35m, 1.5m }, descuentos.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { f.Cells[0].Value, f.Cells[1].Value }).Select(Convert.ToDecimal));
+        }
+
+        /// <summary>
         /// On the product master the toolbar opens, kept per establishment or not, the price grid of a product
         /// clicked in the list shows each price's sale list by its code.
         /// </summary>

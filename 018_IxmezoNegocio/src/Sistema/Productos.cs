@@ -600,7 +600,10 @@ namespace Ixmezo.Negocio.Sistema
                         {
                             descuento.PrecioProductoId = precio.PrecioProductoId;
                             if (descuento.Cantidad <= 0)
+                            {
                                 Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Eliminar(descuento.DescuentoPrecioProductoId);
+                                descuento.DescuentoPrecioProductoId = 0;
+                            }
                             else if (descuento.DescuentoPrecioProductoId <= 0)
                                 descuento.DescuentoPrecioProductoId = Ixmezo.Datos.Async.Sistema.DescuentosPrecioProducto.Get().Agregar(descuento);
                             else
