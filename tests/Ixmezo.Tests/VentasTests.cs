@@ -1056,6 +1056,66 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the other sales screens of the menu (remote, multimedia and export invoices by the customer
+        /// typed, the inventory debit note and the credit note by the number of a stored sale), a line with
+        /// quantity 2, typed or taken from the sale: two clicks a second apart on its quantity cell, the
+        /// text erased and a click into the box typed before show no format error.
+        /// </summary>
+        [Theory]
+        [InlineData("12053", "txtCodigoTercero", true)]
+        [InlineData("12055", "txtCodigoTercero", true)]
+        [InlineData("12056", "txtIdentificacion", true)]
+        [InlineData("12014", "txtNumeroVenta", true)]
+        [InlineData("12016", "txtNumeroVenta", false)]
+        public void UnaCantidadVaciadaEnLasOtrasPantallasDeVentaNoMuestraErrorDeFormato(string menuId, string caja, bool teclearLinea)
+        {
+            string texto = caja == "txtCodigoTercero" ? "C" + Cliente : caja == "txtIdentificacion" ? "0912345675"
+                : Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 2)).Single().Numero.ToString();
+            // The culture Program.Main sets, in which the invoices read their date back.
+            System.Globalization.CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                var pantalla = InicioTests.Abrir(menuId);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                var buscar = Control<System.Windows.Forms.Control>(pantalla, caja);
+                Func<string, System.Drawing.Point> celda = columna => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(buscar, new System.Drawing.Point(10, 10), texto);
+                    InicioTests.Pulsar("Return");
+                    if (teclearLinea)
+                    {
+                        ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + Gravado);
+                        InicioTests.Pulsar("Return");
+                        InicioTests.Xdotool("type 2");
+                        InicioTests.Pulsar("Return");
+                    }
+                }));
+                Assert.Equal(2m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
+                ComprasTests.Clic(grilla, celda("grcCantidad"));
+                var segundo = System.Diagnostics.Stopwatch.StartNew();
+                ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
+                ComprasTests.Clic(grilla, celda("grcCantidad"));
+                ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
+                InicioTests.Pulsar("End " + string.Join(" ", Enumerable.Repeat("BackSpace", 12)));
+                Assert.Equal("", grilla.EditingControl.Text);
+                List<string> mensajes = SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(buscar, new System.Drawing.Point(10, 10));
+                    var reloj = System.Diagnostics.Stopwatch.StartNew();
+                    ComprasTests.Esperar(() => reloj.ElapsedMilliseconds > 2000);
+                });
+                Assert.DoesNotContain(mensajes, m => m.Contains("Input string was not in a correct format."));
+            }
+            finally
+            {
+                InicioTests.Cerrar();
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>
         /// The sale of the menu option given, or of Ctrl+F where none is given, open in the main window
         /// reached from Login: the customer, the seller and the product in stock typed, then 999 in the
         /// quantity, refused with its message; the cell stays in edit.

@@ -147,7 +147,7 @@ namespace Ixmezo.Winforms.Remisiones
                         if (_Remision.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                         {
                             _Remision.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Decimal.Zero;
-                            valor = "0.00M";
+                            valor = "0.00";
                         }
                 string direccionCampo = null;
                 int index = grdDetalle.CurrentCell.ColumnIndex;

@@ -666,7 +666,7 @@ namespace Ixmezo.Winforms.Ventas
                         if (_NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                         {
                             _NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(0.00);
-                            val = "0.00M";
+                            val = "0.00";
                         }
                     }
                 }
@@ -677,7 +677,7 @@ namespace Ixmezo.Winforms.Ventas
                         if (_NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                         {
                             _NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = Convert.ToDecimal(0.00); ;
-                            val = "0.00M";
+                            val = "0.00";
                         }
                     }
                 }

@@ -530,7 +530,7 @@ namespace Ixmezo.Winforms.Ventas
                     && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcpreciounitario")
@@ -538,7 +538,7 @@ namespace Ixmezo.Winforms.Ventas
                     && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcprecioventa")
@@ -546,7 +546,7 @@ namespace Ixmezo.Winforms.Ventas
                     && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioVenta = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento")
@@ -554,7 +554,7 @@ namespace Ixmezo.Winforms.Ventas
                     && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 // From here on, an edit is only handled while Editando is set and the value is not

@@ -57,7 +57,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00m;
-                    dato = "0.00M";
+                    dato = "0.00";
 
                 }
 
@@ -66,7 +66,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00m;
-                    dato = "0.00M";
+                    dato = "0.00";
 
                 }
 
@@ -75,7 +75,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioVenta = 0.00m;
-                    dato = "0.00M";
+                    dato = "0.00";
 
                 }
 
@@ -84,7 +84,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
 
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00m;
-                    dato = "0.00M";
+                    dato = "0.00";
 
                 }
 

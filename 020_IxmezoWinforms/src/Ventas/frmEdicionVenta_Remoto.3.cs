@@ -397,29 +397,29 @@ namespace Ixmezo.Winforms.Ventas
                 }
 
                 // Empty numeric cells on a selected line are written as 0 into the model. The
-                // replacement text is only tested later for emptiness, never parsed.
+                // replacement text then reaches the checks below as zero.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(formattedValue.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
-                    formattedValue = "0.00M";
+                    formattedValue = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") && string.IsNullOrEmpty(formattedValue.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
-                    formattedValue = "0.00M";
+                    formattedValue = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcprecioventa") && string.IsNullOrEmpty(formattedValue.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioVenta = 0.00M;
-                    formattedValue = "0.00M";
+                    formattedValue = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento") && string.IsNullOrEmpty(formattedValue.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
-                    formattedValue = "0.00M";
+                    formattedValue = "0.00";
                 }
 
                 // Outside edit mode only the zero defaults above apply.

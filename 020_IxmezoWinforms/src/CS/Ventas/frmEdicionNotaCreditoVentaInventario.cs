@@ -681,7 +681,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         if (_NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                         {
                             _NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
-                            value = "0.00M";
+                            value = "0.00";
                         }
                     }
 
@@ -694,7 +694,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         if (_NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                         {
                             _NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
-                            value = "0.00M";
+                            value = "0.00";
                         }
                     }
 
