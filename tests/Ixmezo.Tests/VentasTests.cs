@@ -1059,7 +1059,7 @@ namespace Ixmezo.Tests
         /// On the sale (Ctrl+F) and the quote (Ctrl+P) of the main window with a line of 2 typed, and on
         /// the inventory credit note of its menu option with a sale of 2 found by its number, two clicks a
         /// second apart put the line's quantity in edit; its text erased, a click into the concept shows
-        /// no exception and the line is taken as zero.
+        /// no exception and the line is taken as zero; 2 typed again into it is taken.
         /// </summary>
         [Theory]
         [InlineData("ctrl+f")]
@@ -1114,7 +1114,22 @@ namespace Ixmezo.Tests
                     ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"), new System.Drawing.Point(10, 10));
                     ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
                 }));
-                Assert.Equal(0m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
+                Assert.Equal(0m, grilla.Rows[0].Cells["grcCantidad"].Value);
+                // The quantity typed again is taken as before, with no exception on the emptied line.
+                Assert.DoesNotContain(SistemaSeguridadTests.Responder(() =>
+                {
+                    // Clicks a second apart until the cell is in edit: after a message the first one only selects it.
+                    for (int clic = 0; clic < 4 && !grilla.IsCurrentCellInEditMode; clic++)
+                    {
+                        ComprasTests.Clic(grilla, celda);
+                        segundo.Restart();
+                        ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode || segundo.ElapsedMilliseconds > 1000);
+                    }
+                    InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
+                    InicioTests.Xdotool("type 2");
+                    InicioTests.Pulsar("Return");
+                }), m => m.Contains("Nullable"));
+                Assert.Equal(2m, grilla.Rows[0].Cells["grcCantidad"].Value);
             }
             finally { InicioTests.Cerrar(); }
         }
@@ -1123,7 +1138,7 @@ namespace Ixmezo.Tests
         /// On the other sales screens of the menu (remote, multimedia and export invoices by the customer
         /// typed, the inventory debit note and the credit note by the number of a stored sale), a line with
         /// quantity 2, typed or taken from the sale: two clicks a second apart on its quantity cell, the
-        /// text erased and a click into the box typed before show no format error.
+        /// text erased and a click into the box typed before show no format error, and the line holds zero.
         /// </summary>
         [Theory]
         [InlineData("12053", "txtCodigoTercero", true)]
@@ -1171,6 +1186,7 @@ namespace Ixmezo.Tests
                     ComprasTests.Esperar(() => reloj.ElapsedMilliseconds > 2000);
                 });
                 Assert.DoesNotContain(mensajes, m => m.Contains("Input string was not in a correct format."));
+                Assert.Equal(0m, grilla.Rows[0].Cells["grcCantidad"].Value);
             }
             finally
             {

@@ -225,26 +225,30 @@ namespace Ixmezo.Winforms.Ventas
                     return;
                 }
                 // A cleared numeric cell on a selected line is stored as zero instead of being
-                // left empty. The text then becomes zero, so the code below takes the line as zero.
+                // left empty. The text, and the cell in edit, then become zero, so the line is taken as zero.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(Dato.ToString()) && _Proforma.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00m;
                     Dato = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") && string.IsNullOrEmpty(Dato.ToString()) && _Proforma.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Proforma.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00m;
                     Dato = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcprecioventa") && string.IsNullOrEmpty(Dato.ToString()) && _Proforma.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Proforma.Detalle[grdDetalle.CurrentRow.Index].PrecioVenta = 0.00m;
                     Dato = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento") && string.IsNullOrEmpty(Dato.ToString()) && _Proforma.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Proforma.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00m;
                     Dato = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
                 // Outside edit mode, or with an empty cell, nothing is parsed or looked up; the
                 // cell keeps whatever was already stored.

@@ -217,6 +217,7 @@ namespace Ixmezo.Winforms.Ventas
 
                     _NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                     _Value = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
 
@@ -229,6 +230,7 @@ namespace Ixmezo.Winforms.Ventas
 
                     _NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                     _Value = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
 

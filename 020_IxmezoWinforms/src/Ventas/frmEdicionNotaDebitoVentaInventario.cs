@@ -667,6 +667,7 @@ namespace Ixmezo.Winforms.Ventas
                         {
                             _NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(0.00);
                             val = "0.00";
+                            if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                         }
                     }
                 }
@@ -678,6 +679,7 @@ namespace Ixmezo.Winforms.Ventas
                         {
                             _NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = Convert.ToDecimal(0.00); ;
                             val = "0.00";
+                            if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                         }
                     }
                 }

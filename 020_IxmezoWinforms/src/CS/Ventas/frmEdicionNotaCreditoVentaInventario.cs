@@ -682,6 +682,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         {
                             _NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                             value = "0.00";
+                            if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
                         }
                     }
 
@@ -695,6 +696,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         {
                             _NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                             value = "0.00";
+                            if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
                         }
                     }
 
