@@ -526,6 +526,35 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the product master the toolbar opens, kept per establishment or not, a price cell typed and emptied with
+        /// Modificar stays in edit at Enter; after the save the screen closes from the main window's Archivo ▸ Cerrar
+        /// ventana without a message, the price kept as saved.
+        /// </summary>
+        [Theory]
+        [InlineData("N", "CG")]
+        [InlineData("S", "CE")]
+        public void LaPantallaDeProductosSeCierraTrasGuardarConUnPrecioVacioEnEdicion(string porEstablecimientos, string linea)
+        {
+            int claseId;
+            Form pantalla;
+            AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "QUESO FRESCO " + linea, null, out claseId, out pantalla,
+                maestro => Control<ComboBox>(maestro, "cboActualizarPrecioAutomaticamente").SelectedValue = "N");
+            var precios = Control<DataGridView>(AbrirPrecios(pantalla, claseId), "grdPrecios");
+            Pulsar(pantalla, "btnModificar");
+            bool validada = false;
+            precios.CellValidating += (o, e) => validada = true;
+            ComprasTests.Clic(precios, precios.GetCellDisplayRectangle(2, 0, false).Location + new System.Drawing.Size(10, 5), "5");
+            InicioTests.Xdotool("key BackSpace Return");
+            ComprasTests.Esperar(() => validada);
+            var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
+
+            MainForm main = Application.OpenForms.OfType<MainForm>().Last();
+            Assert.Empty(Responder(() => ((ToolStripItem)InicioTests.Campo(main, "menuItemClose")).PerformClick()));
+            Assert.True(pantalla.IsDisposed);
+            Assert.True(0m.Equals(Leer("SELECT SUM(p.Precio) FROM PrecioProducto p JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+        }
+
+        /// <summary>
         /// The product of the class clicked in the list of the product master, its tab of prices shown.
         /// </summary>
         static Form AbrirPrecios(Form maestro, int claseId)

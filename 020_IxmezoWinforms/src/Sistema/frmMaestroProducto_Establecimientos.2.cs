@@ -350,6 +350,9 @@ namespace Ixmezo.Winforms.Sistema
                     // The grid Tag is false while the price list is rebound, for the same reason
                     // as the combo Tag in ConsultarCostos.
                     grdPrecios.Tag = false;
+                    // A price cell the grid refused (emptied) stays in edit; the list rebound
+                    // replaces its rows, so that edit is dropped first.
+                    grdPrecios.CancelEdit();
                     // Prices shown are those of the warehouse at the selected index of
                     // cboCostoBodegas. _CostosBodegas is the list that combo is bound to, so the
                     // two indexes line up.
