@@ -561,22 +561,37 @@ namespace Ixmezo.Tests
         /// <summary>
         /// On the product master the toolbar opens, kept per establishment or not, a price cell typed and emptied with
         /// Modificar stays in edit at Enter; after the save the screen closes from the main window's Archivo ▸ Cerrar
-        /// ventana without a message, the price kept as saved.
+        /// ventana without a message, the price kept as saved. The same with the quantity of a discount typed before
+        /// (grid grdDescuentos), the discount kept as typed.
         /// </summary>
         [Theory]
-        [InlineData("N", "CG")]
-        [InlineData("S", "CE")]
-        public void LaPantallaDeProductosSeCierraTrasGuardarConUnPrecioVacioEnEdicion(string porEstablecimientos, string linea)
+        [InlineData("N", "CG", "grdPrecios")]
+        [InlineData("S", "CE", "grdPrecios")]
+        [InlineData("N", "VG", "grdDescuentos")]
+        [InlineData("S", "VE", "grdDescuentos")]
+        public void LaPantallaDeProductosSeCierraTrasGuardarConUnPrecioVacioEnEdicion(string porEstablecimientos, string linea, string grilla)
         {
             int claseId;
             Form pantalla;
             AgregarEnPantalla(() => AbrirGestionProductos("N", porEstablecimientos), linea, "QUESO FRESCO " + linea, null, out claseId, out pantalla,
                 maestro => Control<ComboBox>(maestro, "cboActualizarPrecioAutomaticamente").SelectedValue = "N");
-            var precios = Control<DataGridView>(AbrirPrecios(pantalla, claseId), "grdPrecios");
+            var precios = Control<DataGridView>(AbrirPrecios(pantalla, claseId), grilla);
             Pulsar(pantalla, "btnModificar");
+            int columna = 2;
+            if (grilla == "grdDescuentos")
+            {
+                Pulsar(pantalla, "btnAgregarDescuento");
+                string[] descuento = { "30", "1.5" };
+                for (int celda = 0; celda < descuento.Length; celda++)
+                {
+                    ComprasTests.Clic(precios, precios.GetCellDisplayRectangle(celda, 0, false).Location + new System.Drawing.Size(10, 5), descuento[celda]);
+                    ContabilidadTests.Intro(precios);
+                }
+                columna = 0;
+            }
             bool validada = false;
             precios.CellValidating += (o, e) => validada = true;
-            ComprasTests.Clic(precios, precios.GetCellDisplayRectangle(2, 0, false).Location + new System.Drawing.Size(10, 5), "5");
+            ComprasTests.Clic(precios, precios.GetCellDisplayRectangle(columna, 0, false).Location + new System.Drawing.Size(10, 5), "5");
             InicioTests.Xdotool("key BackSpace Return");
             ComprasTests.Esperar(() => validada);
             var mensajes = Responder(() => Pulsar(pantalla, "btnGuardar"));
@@ -585,6 +600,8 @@ namespace Ixmezo.Tests
             Assert.Empty(Responder(() => ((ToolStripItem)InicioTests.Campo(main, "menuItemClose")).PerformClick()));
             Assert.True(pantalla.IsDisposed);
             Assert.True(0m.Equals(Leer("SELECT SUM(p.Precio) FROM PrecioProducto p JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+            Assert.True(grilla == "grdPrecios" || "30.00/1.50".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
+                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
         }
 
         /// <summary>

@@ -380,6 +380,9 @@ namespace Ixmezo.Winforms.Sistema
                     // Uses the current row of grdPrecios, so ConsultarPrecios must have bound the
                     // grid before this runs. If no price row is current, CurrentRow is null and
                     // the exception is shown in the message box.
+                    // A discount cell the grid refused (emptied) stays in edit; that edit is dropped
+                    // first, as in ConsultarPrecios.
+                    grdDescuentos.CancelEdit();
                     // Back to the first discount before the price row's own list comes in: Mono's grid
                     // would keep the row it was on, past the end of a shorter list.
                     _BindingSourceDescuentos.Position = 0;
