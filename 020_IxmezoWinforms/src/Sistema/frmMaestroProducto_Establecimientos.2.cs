@@ -350,6 +350,9 @@ namespace Ixmezo.Winforms.Sistema
                     // The grid Tag is false while the price list is rebound, for the same reason
                     // as the combo Tag in ConsultarCostos.
                     grdPrecios.Tag = false;
+                    // A price cell the grid refused (emptied) stays in edit; the list rebound
+                    // replaces its rows, so that edit is dropped first.
+                    grdPrecios.CancelEdit();
                     // Prices shown are those of the warehouse at the selected index of
                     // cboCostoBodegas. _CostosBodegas is the list that combo is bound to, so the
                     // two indexes line up.
@@ -377,6 +380,9 @@ namespace Ixmezo.Winforms.Sistema
                     // Uses the current row of grdPrecios, so ConsultarPrecios must have bound the
                     // grid before this runs. If no price row is current, CurrentRow is null and
                     // the exception is shown in the message box.
+                    // A discount cell the grid refused (emptied) stays in edit; that edit is dropped
+                    // first, as in ConsultarPrecios.
+                    grdDescuentos.CancelEdit();
                     // Back to the first discount before the price row's own list comes in: Mono's grid
                     // would keep the row it was on, past the end of a shorter list.
                     _BindingSourceDescuentos.Position = 0;
