@@ -500,8 +500,7 @@ namespace Ixmezo.Tests
                 mensajes.AddRange(Responder(() => Pulsar(pantalla, "btnGuardar")));
             }
 
-            Assert.True("20.00/4.00".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
-                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+            Assert.True("20.00/4.00".Equals(DescuentosGuardados(claseId)), string.Join(" / ", mensajes));
             descuentos = abrirPrecios(AbrirGestionProductos("N", porEstablecimientos));
             Assert.Equal(new[] { 20m, 4m }, descuentos.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { f.Cells[0].Value, f.Cells[1].Value }).Select(Convert.ToDecimal));
         }
@@ -533,8 +532,7 @@ namespace Ixmezo.Tests
                 mensajes.AddRange(Responder(() => Pulsar(pantalla, "btnGuardar")));
             }
 
-            Assert.True("35.00/1.50".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
-                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+            Assert.True("35.00/1.50".Equals(DescuentosGuardados(claseId)), string.Join(" / ", mensajes));
             descuentos = Control<DataGridView>(AbrirPrecios(AbrirGestionProductos("N", porEstablecimientos), claseId), "grdDescuentos");
             Assert.Equal(new[] { 35m, 1.5m }, descuentos.Rows.Cast<DataGridViewRow>().SelectMany(f => new[] { f.Cells[0].Value, f.Cells[1].Value }).Select(Convert.ToDecimal));
         }
@@ -600,8 +598,14 @@ namespace Ixmezo.Tests
             Assert.Empty(Responder(() => ((ToolStripItem)InicioTests.Campo(main, "menuItemClose")).PerformClick()));
             Assert.True(pantalla.IsDisposed);
             Assert.True(0m.Equals(Leer("SELECT SUM(p.Precio) FROM PrecioProducto p JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
-            Assert.True(grilla == "grdPrecios" || "30.00/1.50".Equals(Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
-                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId)), string.Join(" / ", mensajes));
+            Assert.True(grilla == "grdPrecios" || "30.00/1.50".Equals(DescuentosGuardados(claseId)), string.Join(" / ", mensajes));
+        }
+
+        /// <summary>The stored discounts of the products of the class, as quantity/percentage.</summary>
+        static object DescuentosGuardados(int claseId)
+        {
+            return Leer("SELECT GROUP_CONCAT(CONCAT(ROUND(d.Cantidad, 2), '/', ROUND(d.PorcentajeDescuento, 2))) FROM DescuentoPrecioProducto d " +
+                "JOIN PrecioProducto p ON p.PrecioProductoId = d.PrecioProductoId JOIN Producto r ON r.ProductoId = p.ProductoId WHERE r.ClaseProductoId = " + claseId);
         }
 
         /// <summary>

@@ -1039,11 +1039,7 @@ namespace Ixmezo.Tests
                 }
                 var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 System.Drawing.Point celda = grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
-                ComprasTests.Clic(grilla, celda);
-                var segundo = System.Diagnostics.Stopwatch.StartNew();
-                ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
-                ComprasTests.Clic(grilla, celda);
-                ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
+                EnEdicion(grilla, celda);
                 Assert.True(grilla.IsCurrentCellInEditMode);
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
@@ -1102,11 +1098,7 @@ namespace Ixmezo.Tests
                 var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 Assert.Equal(2m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
                 System.Drawing.Point celda = grilla.GetCellDisplayRectangle(grilla.Columns["grcCantidad"].Index, 0, false).Location + new System.Drawing.Size(10, 10);
-                ComprasTests.Clic(grilla, celda);
-                var segundo = System.Diagnostics.Stopwatch.StartNew();
-                ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
-                ComprasTests.Clic(grilla, celda);
-                ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
+                EnEdicion(grilla, celda);
                 InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
                 // The screen may answer with its own rule on the quantity, never with the exception.
                 Assert.DoesNotContain("Input string was not in a correct format.", SistemaSeguridadTests.Responder(() =>
@@ -1119,6 +1111,7 @@ namespace Ixmezo.Tests
                 Assert.DoesNotContain(SistemaSeguridadTests.Responder(() =>
                 {
                     // Clicks a second apart until the cell is in edit: after a message the first one only selects it.
+                    var segundo = new System.Diagnostics.Stopwatch();
                     for (int clic = 0; clic < 4 && !grilla.IsCurrentCellInEditMode; clic++)
                     {
                         ComprasTests.Clic(grilla, celda);
@@ -1172,11 +1165,7 @@ namespace Ixmezo.Tests
                     }
                 }));
                 Assert.Equal(2m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
-                ComprasTests.Clic(grilla, celda("grcCantidad"));
-                var segundo = System.Diagnostics.Stopwatch.StartNew();
-                ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
-                ComprasTests.Clic(grilla, celda("grcCantidad"));
-                ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
+                EnEdicion(grilla, celda("grcCantidad"));
                 InicioTests.Pulsar("End " + string.Join(" ", Enumerable.Repeat("BackSpace", 12)));
                 Assert.Equal("", grilla.EditingControl.Text);
                 List<string> mensajes = SistemaSeguridadTests.Responder(() =>
@@ -1193,6 +1182,16 @@ namespace Ixmezo.Tests
                 InicioTests.Cerrar();
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
+        }
+
+        /// <summary>Two clicks a second apart on the grid's cell at the point given put it in edit, as a user does.</summary>
+        static void EnEdicion(System.Windows.Forms.DataGridView grilla, System.Drawing.Point celda)
+        {
+            ComprasTests.Clic(grilla, celda);
+            var segundo = System.Diagnostics.Stopwatch.StartNew();
+            ComprasTests.Esperar(() => segundo.ElapsedMilliseconds > 1000);
+            ComprasTests.Clic(grilla, celda);
+            ComprasTests.Esperar(() => grilla.IsCurrentCellInEditMode);
         }
 
         /// <summary>

@@ -377,12 +377,12 @@ namespace Ixmezo.Winforms.Sistema
                 // With no warehouses the discount grid is left as it was.
                 if (_CostosBodegas.Count > 0)
                 {
-                    // Uses the current row of grdPrecios, so ConsultarPrecios must have bound the
-                    // grid before this runs. If no price row is current, CurrentRow is null and
-                    // the exception is shown in the message box.
                     // A discount cell the grid refused (emptied) stays in edit; that edit is dropped
                     // first, as in ConsultarPrecios.
                     grdDescuentos.CancelEdit();
+                    // Uses the current row of grdPrecios, so ConsultarPrecios must have bound the
+                    // grid before this runs. If no price row is current, CurrentRow is null and
+                    // the exception is shown in the message box.
                     // Back to the first discount before the price row's own list comes in: Mono's grid
                     // would keep the row it was on, past the end of a shorter list.
                     _BindingSourceDescuentos.Position = 0;
