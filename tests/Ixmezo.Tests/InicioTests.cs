@@ -58,6 +58,9 @@ namespace Ixmezo.Tests
                 foreach (Form ventana in Application.OpenForms.Cast<Form>().ToList())
                     ventana.Dispose();
             }, (Action<Form>)(ventana => { }));
+            // The dialogs the test closed are disposed as when the program's loop goes idle: one left to the end of
+            // the run is finalized with the message it owned, whose owner's layout then fails on the finalizer thread.
+            Application.RaiseIdle(EventArgs.Empty);
         }
 
         static T Control<T>(Form formulario, string nombre) where T : Control
