@@ -1153,6 +1153,44 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// On the purchase of the main window (Ctrl+Shift+C) with a line of 10 taxed units at 5 typed, two
+        /// clicks a second apart put its price in edit; its text erased, a click into the concept leaves the
+        /// line's price at zero, and Ctrl+G answers with the purchase's own rule on its total, not an exception.
+        /// </summary>
+        [Fact]
+        public void UnPrecioBorradoEnLaCompraDejaLaLineaEnCero()
+        {
+            try
+            {
+                var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
+                InicioTests.Pulsar("ctrl+shift+c", main.dockPanel);
+                var pantalla = (Form)main.dockPanel.ActiveDocument;
+                var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    Clic(Control<System.Windows.Forms.Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0991000003001");
+                    InicioTests.Pulsar("Return");
+                    Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcCodigo"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "P001");
+                    foreach (string texto in new[] { null, "10", "5" })
+                    {
+                        if (texto != null) InicioTests.Xdotool("type " + texto);
+                        InicioTests.Pulsar("Return");
+                    }
+                }));
+                Assert.Equal(5m, grilla.Rows[0].Cells["grcPrecioUnitario"].Value);
+                VentasTests.EnEdicion(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcPrecioUnitario"].Index, 0, false).Location + new System.Drawing.Size(10, 10));
+                InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
+                Clic(Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"), new System.Drawing.Point(10, 10));
+                Esperar(() => !grilla.IsCurrentCellInEditMode);
+                Assert.Equal(0m, grilla.Rows[0].Cells["grcPrecioUnitario"].Value);
+                var mensajes = SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("ctrl+g", Control<System.Windows.Forms.Control>(pantalla, "txtConcepto")),
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("3191", null), (Form impresion) => { });
+                Assert.Contains(mensajes, m => m.Contains("No existe total del documento."));
+            }
+            finally { InicioTests.Cerrar(); }
+        }
+
+        /// <summary>
         /// A sales note of a supplier typed in the same screen opened on its document (59, menu "Nota de
         /// Venta con Inventario"), without
         /// a withholding, is paid in the payment window under the voucher kind of a sales note, and

@@ -1185,7 +1185,7 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>Two clicks a second apart on the grid's cell at the point given put it in edit, as a user does.</summary>
-        static void EnEdicion(System.Windows.Forms.DataGridView grilla, System.Drawing.Point celda)
+        internal static void EnEdicion(System.Windows.Forms.DataGridView grilla, System.Drawing.Point celda)
         {
             ComprasTests.Clic(grilla, celda);
             var segundo = System.Diagnostics.Stopwatch.StartNew();

@@ -487,8 +487,9 @@ namespace Ixmezo.Winforms.Compras
 
         /// <summary>
         /// Handles edits in the detail grid: an empty quantity or price on a selected row becomes
-        /// 0.00, a code or name starts a product lookup, and a numeric column updates the line and
-        /// totals. campo is 1 for code, 2 for name, 3 for numeric columns.
+        /// 0.00 (the price in the cell in edit too), a code or name starts a product lookup, and
+        /// a numeric column updates the line and totals. campo is 1 for code, 2 for name, 3 for
+        /// numeric columns.
         /// </summary>
         private void ValidarEntradaCelda(DataGridViewCellValidatingEventArgs e)
         {
@@ -509,6 +510,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00m;
                         valor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                     }
                 // Nothing more is done outside edit mode or with an empty value.
                 if (Editando.Equals(false) || string.IsNullOrEmpty(valor.ToString()))

@@ -323,17 +323,19 @@ namespace Ixmezo.Winforms.Compras
             {
                 object valorCelda = e.FormattedValue;
 
-                // An emptied quantity or price on a selected line is stored as zero. The
-                // empty-text check below still returns early, because it tests the original text.
+                // An emptied quantity or price on a selected line is stored as zero, in the line
+                // and in the cell in edit, so the grid does not write the empty text back.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") == true && string.IsNullOrEmpty(valorCelda.ToString()) && _Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Compra.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                     valorCelda = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario") == true && string.IsNullOrEmpty(valorCelda.ToString()) && _Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                     valorCelda = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 // Validation that fires outside an edit the user started, or on empty text, is

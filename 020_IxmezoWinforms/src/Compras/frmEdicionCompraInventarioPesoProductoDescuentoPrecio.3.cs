@@ -431,14 +431,16 @@ namespace Ixmezo.Winforms.Compras
             {
                 object newValue = e.FormattedValue;
                 // Column names are compared in lower case. On a selected line, an emptied quantity
-                // or price is written as 0.00. The value then becomes "0.00" and is no longer
-                // empty, so it goes on through the numeric branches below.
+                // or price is written as 0.00, in the line and in the cell in edit. The value
+                // then becomes "0.00" and is no longer empty, so it goes on through the numeric
+                // branches below.
                 if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad")
                     && String.IsNullOrEmpty(newValue.ToString())
                     && (_Compra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado).Equals(true))
                 {
                     _Compra.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                     newValue = "0.00";
+                    if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario")
@@ -447,6 +449,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     _Compra.Detalle[this.grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                     newValue = "0.00";
+                    if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 // Nothing else is done unless a cell edit is in progress and a value is present.

@@ -426,12 +426,14 @@ namespace Ixmezo.Winforms.Compras
                 // linea para validar si el valor tecleado esta vacio y si la fila esta seleccionada
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(vValor.ToString()))
                 {
-                    // An empty quantity becomes zero only on a selected row. Otherwise vValor
-                    // stays empty and the method returns at the next guard.
+                    // An empty quantity becomes zero only on a selected row, in the cell in edit
+                    // too (the price below alike). Otherwise vValor stays empty and the method
+                    // returns at the next guard.
                     if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                     {
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                         vValor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                     }
                 }
 
@@ -441,6 +443,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                         vValor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                     }
                 }
 

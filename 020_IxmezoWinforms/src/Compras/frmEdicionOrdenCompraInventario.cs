@@ -1023,7 +1023,8 @@ namespace Ixmezo.Winforms.Compras
             {
                 object valor = e.FormattedValue;
                 // Clearing quantity or price on a row that holds a product stores zero and not
-                // null, so the totals still have a number to add up.
+                // null, so the totals still have a number to add up; the price's cell in edit
+                // takes the zero too, so the grid does not write the empty text back.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad"))
                 {
                     if (string.IsNullOrEmpty(valor.ToString()))
@@ -1043,6 +1044,7 @@ namespace Ixmezo.Winforms.Compras
                         {
                             _OrdenCompra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                             valor = "0.00";
+                            if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                         }
                     }
                 }
