@@ -817,11 +817,13 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// Presses Ctrl+G on the screen, accepts the payment window and closes the printout offered.
+        /// Presses Ctrl+G on the screen, takes the seller the sellers' search proposes where it asks for
+        /// one, accepts the payment window and closes the printout offered; the messages come back.
         /// </summary>
-        static void GuardarPagado(System.Windows.Forms.Form pantalla)
+        static List<string> GuardarPagado(System.Windows.Forms.Form pantalla)
         {
-            SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+            return SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                (Ixmezo.Negocio.Winforms.frmConsultaTercero vendedor) => Control<System.Windows.Forms.Button>(vendedor, "btnAceptar").PerformClick(),
                 (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
                 (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
         }
@@ -1182,6 +1184,63 @@ namespace Ixmezo.Tests
                 InicioTests.Cerrar();
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
+        }
+
+        /// <summary>
+        /// On the sale (Ctrl+F) of the main window with a line of 1 typed, a click on its Descripción,
+        /// F12 and the administrator's password open its discount; two clicks a second apart put the
+        /// discount (-%) in edit, its text erased and a click into the customer's box leave it at
+        /// zero, and Ctrl+G stores the sale with no exception: the line at 0 %, without discount.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "ctrl+f")]
+        public void UnDescuentoBorradoSeGuardaEnCero(string menuId, string teclas)
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            List<string> mensajes;
+            try
+            {
+                var pantalla = InicioTests.Abrir(menuId);
+                if (teclas != null)
+                {
+                    var main = (Ixmezo.MainForm)pantalla.TopLevelControl;
+                    InicioTests.Pulsar(teclas, main.dockPanel);
+                    pantalla = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+                }
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                var cliente = Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero");
+                Func<string, System.Drawing.Point> celda = columna => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(cliente, new System.Drawing.Point(10, 10), "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + Gravado);
+                    InicioTests.Pulsar("Return");
+                    InicioTests.Xdotool("type 1");
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, celda("grcNombre"));
+                    InicioTests.Pulsar("F12");
+                }, (Ixmezo.Winforms.Ventas.frmPasswordAdmin clave) =>
+                {
+                    Control<System.Windows.Forms.Control>(clave, "txtPassword").Text = "admin";
+                    Control<System.Windows.Forms.Button>(clave, "btnAceptar").PerformClick();
+                }));
+                EnEdicion(grilla, celda("grcPorcentajeDescuento"));
+                InicioTests.Pulsar("End " + string.Join(" ", Enumerable.Repeat("BackSpace", 8)));
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(cliente, new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
+                }));
+                mensajes = GuardarPagado(pantalla);
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
+            string linea = " FROM DetalleVenta WHERE VentaId > " + ultima;
+            Assert.Equal(new[] { 0m, 0m, 11.50m }, new[] { Convert.ToDecimal(Leer("SELECT PorcentajeDescuento" + linea)), Convert.ToDecimal(Leer("SELECT DescuentoUnitario" + linea)),
+                Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId > " + ultima)) });
         }
 
         /// <summary>Two clicks a second apart on the grid's cell at the point given put it in edit, as a user does.</summary>

@@ -402,7 +402,8 @@ namespace Ixmezo.Winforms.Ventas
                 }
 
                 // A cleared numeric cell on a selected line sets the model value to zero. The text
-                // then becomes non-empty, so the code below goes on.
+                // then becomes non-empty, so the code below goes on; a cleared discount also puts the
+                // zero into the cell in edit, so the grid commits the zero and not an empty value.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(v.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
@@ -422,6 +423,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                     v = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 // Only cells the user is actually editing are handled. The empty-value check
