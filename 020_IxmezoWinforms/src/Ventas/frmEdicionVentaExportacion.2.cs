@@ -524,7 +524,8 @@ namespace Ixmezo.Winforms.Ventas
 
                 // An empty cell on a selected line is forced to zero in the model before the edit
                 // is handled. The local value then becomes a non-empty text, so the Editando check
-                // below does not return early for this cell.
+                // below does not return early for this cell; an emptied -% cell in edit becomes zero
+                // too, so the grid commits zero to the line and not an empty value.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") &&
                     string.IsNullOrEmpty(valor.ToString())
                     && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
@@ -555,6 +556,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                     valor = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 // From here on, an edit is only handled while Editando is set and the value is not

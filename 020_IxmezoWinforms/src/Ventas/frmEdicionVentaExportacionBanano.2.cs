@@ -561,7 +561,8 @@ namespace Ixmezo.Winforms.Ventas
 					return;
 				}
 				// If a value cell on a selected line is left empty, the value is set to 0.00 and
-				// checking continues with "0.00".
+				// checking continues with "0.00"; an emptied -% cell in edit is set to 0.00 too, so the
+				// grid commits zero to the line and not an empty value.
 				if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") &&
 					String.IsNullOrEmpty(NewFormateValue.ToString()) &&
 					this._Venta.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
@@ -594,6 +595,7 @@ namespace Ixmezo.Winforms.Ventas
 					this._Venta.Detalle[this.grdDetalle.CurrentRow.Index].PorcentajeDescuento =
 						new decimal(0, 0, 0, false, 2);
 					NewFormateValue = "0.00";
+					if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
 				}
 
 				// If no edit is in progress, the cell is accepted as it is.
