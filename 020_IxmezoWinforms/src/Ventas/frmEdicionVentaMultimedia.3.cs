@@ -51,7 +51,8 @@ namespace Ixmezo.Winforms.Ventas
 
                 // An emptied numeric cell on an already selected row is stored as zero in the
                 // model. The placeholder text also keeps the empty-value check below from
-                // returning early.
+                // returning early. An emptied discount also puts the zero into the cell in edit,
+                // so the grid commits zero and not an empty value.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(dato.ToString())
                     && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
@@ -85,6 +86,7 @@ namespace Ixmezo.Winforms.Ventas
 
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00m;
                     dato = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
 
                 }
 

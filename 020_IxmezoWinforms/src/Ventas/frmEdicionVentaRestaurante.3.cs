@@ -49,7 +49,8 @@ namespace Ixmezo.Winforms.Ventas
 
                 // An emptied quantity, price or discount on a selected row becomes 0.00 in both
                 // the model and the local value. This means later checks never see an empty
-                // numeric cell for such rows.
+                // numeric cell for such rows. An emptied discount also becomes 0.00 in the cell in
+                // edit, so the grid commits zero and not an empty value.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(value.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
@@ -79,6 +80,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                     value = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
                 #endregion
 
