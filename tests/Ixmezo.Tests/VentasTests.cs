@@ -1032,13 +1032,7 @@ namespace Ixmezo.Tests
         {
             try
             {
-                var pantalla = InicioTests.Abrir(menuId);
-                if (teclas != null)
-                {
-                    var main = (Ixmezo.MainForm)pantalla.TopLevelControl;
-                    InicioTests.Pulsar(teclas, main.dockPanel);
-                    pantalla = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
-                }
+                var pantalla = Pantalla(menuId, teclas);
                 var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 System.Drawing.Point celda = grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
                 EnEdicion(grilla, celda);
@@ -1202,13 +1196,7 @@ namespace Ixmezo.Tests
             List<string> mensajes;
             try
             {
-                var pantalla = InicioTests.Abrir(menuId);
-                if (teclas != null)
-                {
-                    var main = (Ixmezo.MainForm)pantalla.TopLevelControl;
-                    InicioTests.Pulsar(teclas, main.dockPanel);
-                    pantalla = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
-                }
+                var pantalla = Pantalla(menuId, teclas);
                 var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
                 var cliente = Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero");
                 Func<string, System.Drawing.Point> celda = columna => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
@@ -1241,6 +1229,19 @@ namespace Ixmezo.Tests
             string linea = " FROM DetalleVenta WHERE VentaId > " + ultima;
             Assert.Equal(new[] { 0m, 0m, 11.50m }, new[] { Convert.ToDecimal(Leer("SELECT PorcentajeDescuento" + linea)), Convert.ToDecimal(Leer("SELECT DescuentoUnitario" + linea)),
                 Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId > " + ultima)) });
+        }
+
+        /// <summary>
+        /// The screen of the menu option given, in the main window reached from Login, or where keys are
+        /// given the document they open there.
+        /// </summary>
+        static System.Windows.Forms.Form Pantalla(string menuId, string teclas)
+        {
+            var pantalla = InicioTests.Abrir(menuId);
+            if (teclas == null) return pantalla;
+            var main = (Ixmezo.MainForm)pantalla.TopLevelControl;
+            InicioTests.Pulsar(teclas, main.dockPanel);
+            return (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
         }
 
         /// <summary>Two clicks a second apart on the grid's cell at the point given put it in edit, as a user does.</summary>
