@@ -374,8 +374,9 @@ namespace Ixmezo.Winforms.Ventas
                 }
 
                 // On a selected line, emptying a quantity, price or discount cell stores 0 and
-                // carries on with "0.00". On an unselected line the value stays empty, and the
-                // check below returns early.
+                // carries on with "0.00"; an emptied discount's cell in edit becomes "0.00" too, so
+                // the grid commits 0 and not an empty value. On an unselected line the value stays
+                // empty, and the check below returns early.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad")
                       && string.IsNullOrEmpty(Valor.ToString()))
                 {
@@ -410,6 +411,7 @@ namespace Ixmezo.Winforms.Ventas
                     {
                         _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                         Valor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                     }
                 }
 

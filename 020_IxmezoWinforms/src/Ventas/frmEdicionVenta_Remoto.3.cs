@@ -397,7 +397,8 @@ namespace Ixmezo.Winforms.Ventas
                 }
 
                 // Empty numeric cells on a selected line are written as 0 into the model. The
-                // replacement text then reaches the checks below as zero.
+                // replacement text then reaches the checks below as zero; a cleared discount's cell
+                // in edit becomes zero too, so the grid commits 0 and not an empty value.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(formattedValue.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
@@ -420,6 +421,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                     formattedValue = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 // Outside edit mode only the zero defaults above apply.
