@@ -390,7 +390,8 @@ namespace Ixmezo.Winforms.Ventas
 
                 // On a selected row, an emptied numeric cell is stored as zero. valor is also set
                 // to "0.00" so the early return below is skipped and the matching recalculation
-                // branch still runs.
+                // branch still runs. An emptied discount also gives the cell in edit the zero, so
+                // the grid commits zero into the line and not an empty value, which it takes as null.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") &&
                     string.IsNullOrEmpty(valor.ToString()) && _Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
@@ -417,6 +418,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     _Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                     valor = "0.00";
+                    if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                 }
 
                 // Nothing more is done when the cell was not being edited or its value is still
