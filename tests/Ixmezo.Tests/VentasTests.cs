@@ -1181,14 +1181,23 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// On the sale (Ctrl+F) of the main window with a line of 1 typed, a click on its Descripción,
-        /// F12 and the administrator's password open its discount; two clicks a second apart put the
-        /// discount (-%) in edit, its text erased and a click into the customer's box leave it at
-        /// zero, and Ctrl+G stores the sale with no exception: the line at 0 %, without discount.
+        /// On the sale (Ctrl+F) of the main window and the other invoices of the menu (abroad, light,
+        /// remote, restaurant, multimedia, export and banana export) with a line of 1 typed, a click on
+        /// its Descripción, F12 and the administrator's password open its discount where it is locked;
+        /// two clicks a second apart put the discount (-%) in edit, its text erased and a click into the
+        /// customer's box leave it at zero, and Ctrl+G stores the sale with no exception: the line at
+        /// 0 %, without discount.
         /// </summary>
         [Theory]
-        [InlineData(null, "ctrl+f")]
-        public void UnDescuentoBorradoSeGuardaEnCero(string menuId, string teclas)
+        [InlineData(null, "ctrl+f", "txtCodigoTercero")]
+        [InlineData("12051", null, "txtCodigoTercero")]
+        [InlineData("12052", null, "txtCodigoTercero")]
+        [InlineData("12053", null, "txtCodigoTercero")]
+        [InlineData("12054", null, "txtCodigoTercero")]
+        [InlineData("12055", null, "txtCodigoTercero")]
+        [InlineData("12056", null, "txtIdentificacion")]
+        [InlineData("12057", null, "txtIdentificacion")]
+        public void UnDescuentoBorradoSeGuardaEnCero(string menuId, string teclas, string caja)
         {
             // The culture Program.Main sets, in which the screens read their dates and amounts.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
@@ -1198,16 +1207,17 @@ namespace Ixmezo.Tests
             {
                 var pantalla = Pantalla(menuId, teclas);
                 var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
-                var cliente = Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero");
+                var cliente = Control<System.Windows.Forms.Control>(pantalla, caja);
                 Func<string, System.Drawing.Point> celda = columna => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
-                    ComprasTests.Clic(cliente, new System.Drawing.Point(10, 10), "C" + Cliente);
+                    ComprasTests.Clic(cliente, new System.Drawing.Point(10, 10), caja == "txtIdentificacion" ? "0912345675" : "C" + Cliente);
                     InicioTests.Pulsar("Return");
                     ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + Gravado);
                     InicioTests.Pulsar("Return");
                     InicioTests.Xdotool("type 1");
                     InicioTests.Pulsar("Return");
+                    if (!grilla.Columns["grcPorcentajeDescuento"].ReadOnly) return;
                     ComprasTests.Clic(grilla, celda("grcNombre"));
                     InicioTests.Pulsar("F12");
                 }, (Ixmezo.Winforms.Ventas.frmPasswordAdmin clave) =>
