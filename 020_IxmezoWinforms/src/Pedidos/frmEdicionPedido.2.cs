@@ -245,8 +245,10 @@ namespace Ixmezo.Winforms.Pedidos
                return;
             }
 
-            // An emptied quantity or price on a selected line is stored as zero and treated as the
-            // text "0". Otherwise the empty-value return below would skip recalculating.
+            // An emptied quantity, price or discount on a selected line is stored as zero and treated
+            // as the text "0"; the price and the discount also put the zero into the cell in edit, so
+            // the grid writes zero and not an empty value (null) into the line. Otherwise the
+            // empty-value return below would skip recalculating.
             if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad")
                && string.IsNullOrEmpty(newInteger.ToString())
                && _Pedido.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true)
@@ -263,6 +265,16 @@ namespace Ixmezo.Winforms.Pedidos
             {
                _Pedido.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
                newInteger = "0";
+               if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
+            }
+            if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento")
+               && string.IsNullOrEmpty(newInteger.ToString())
+               && _Pedido.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true)
+               )
+            {
+               _Pedido.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
+               newInteger = "0";
+               if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
             }
 
 

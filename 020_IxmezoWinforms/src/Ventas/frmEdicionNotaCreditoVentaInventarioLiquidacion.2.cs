@@ -286,7 +286,8 @@ namespace Ixmezo.Winforms.Ventas
 					return;
 				}
 				// An emptied quantity or price on a selected row becomes 0.00, so the non-empty
-				// checks below still run with "0.00".
+				// checks below still run with "0.00"; the price also puts it into the cell in edit,
+				// so the grid writes zero and not an empty value (null) into the line.
 				if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(objectValue.ToString()) && _NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
 				{
 					_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00m;
@@ -296,6 +297,7 @@ namespace Ixmezo.Winforms.Ventas
 				{
 					_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00m;
 					objectValue = "0.00";
+					if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
 				}
 				// Orden encodes the outcome. 1 searches by code, 2 by name, 3 accepts the value
 				// and moves on, and 0 rejects it and keeps the cursor in the cell.
