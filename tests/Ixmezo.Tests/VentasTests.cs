@@ -1182,11 +1182,11 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// On the sale (Ctrl+F) of the main window and the other invoices of the menu (abroad, light,
-        /// remote, restaurant, multimedia, export and banana export) with a line of 1 typed, a click on
-        /// its Descripción, F12 and the administrator's password open its discount where it is locked;
-        /// two clicks a second apart put the discount (-%) in edit, its text erased and a click into the
-        /// customer's box leave it at zero, and Ctrl+G stores the sale with no exception: the line at
-        /// 0 %, without discount.
+        /// remote, restaurant, multimedia, export and banana export), and on the order (Ctrl+Shift+P),
+        /// with a line of 1 typed, a click on its Descripción, F12 and the administrator's password open
+        /// its discount where it is locked; two clicks a second apart put the discount (-%) in edit, its
+        /// text erased and a click into the customer's box leave it at zero, and Ctrl+G (F12 on the
+        /// order) stores the document with no exception: the line at 0 %, without discount.
         /// </summary>
         [Theory]
         [InlineData(null, "ctrl+f", "txtCodigoTercero")]
@@ -1197,11 +1197,13 @@ namespace Ixmezo.Tests
         [InlineData("12055", null, "txtCodigoTercero")]
         [InlineData("12056", null, "txtIdentificacion")]
         [InlineData("12057", null, "txtIdentificacion")]
+        [InlineData(null, "ctrl+shift+p", "txtCodigoTercero")]
         public void UnDescuentoBorradoSeGuardaEnCero(string menuId, string teclas, string caja)
         {
             // The culture Program.Main sets, in which the screens read their dates and amounts.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
-            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            string tabla = teclas == "ctrl+shift+p" ? "Pedido" : "Venta";
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(" + tabla + "Id), 0) FROM " + tabla));
             List<string> mensajes;
             try
             {
@@ -1232,13 +1234,14 @@ namespace Ixmezo.Tests
                     ComprasTests.Clic(cliente, new System.Drawing.Point(10, 10));
                     ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
                 }));
-                mensajes = GuardarPagado(pantalla);
+                mensajes = tabla == "Pedido" ? SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "F12"), (Ixmezo.Reportes.frmImpresionComprobante impresion) => { })
+                    : GuardarPagado(pantalla);
             }
             finally { InicioTests.Cerrar(); }
             Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
-            string linea = " FROM DetalleVenta WHERE VentaId > " + ultima;
+            string linea = " FROM Detalle" + tabla + " WHERE " + tabla + "Id > " + ultima;
             Assert.Equal(new[] { 0m, 0m, 11.50m }, new[] { Convert.ToDecimal(Leer("SELECT PorcentajeDescuento" + linea)), Convert.ToDecimal(Leer("SELECT DescuentoUnitario" + linea)),
-                Convert.ToDecimal(Leer("SELECT Total FROM Venta WHERE VentaId > " + ultima)) });
+                Convert.ToDecimal(Leer("SELECT Total FROM " + tabla + " WHERE " + tabla + "Id > " + ultima)) });
         }
 
         /// <summary>
