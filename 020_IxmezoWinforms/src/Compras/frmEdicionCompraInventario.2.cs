@@ -331,12 +331,22 @@ namespace Ixmezo.Winforms.Compras
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario"))
                 {
-                    // Same rule for the unit price: empty on a selected line becomes zero instead
-                    // of leaving the old price in place, in the cell in edit too, so the grid does
-                    // not write an empty price back into the line.
+                    // Same rule for the unit price and, below, the line's discount: empty on a
+                    // selected line becomes zero instead of leaving the old value in place, in the
+                    // cell in edit too, so the grid does not write an empty value back into the line.
                     if (string.IsNullOrEmpty(NuevoValor.ToString()) && _Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                     {
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00m;
+                        NuevoValor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
+                    }
+                }
+
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcsubtotaldescuento"))
+                {
+                    if (string.IsNullOrEmpty(NuevoValor.ToString()) && _Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                    {
+                        _Compra.Detalle[grdDetalle.CurrentRow.Index].SubtotalDescuento = 0.00m;
                         NuevoValor = "0.00";
                         if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                     }

@@ -427,7 +427,7 @@ namespace Ixmezo.Winforms.Compras
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(vValor.ToString()))
                 {
                     // An empty quantity becomes zero only on a selected row, in the cell in edit
-                    // too (the price below alike). Otherwise vValor stays empty and the method
+                    // too (the price and the discount below alike). Otherwise vValor stays empty and the method
                     // returns at the next guard.
                     if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                     {
@@ -447,8 +447,18 @@ namespace Ixmezo.Winforms.Compras
                     }
                 }
 
-                // The empty-cell checks above run even when not editing, so a blanked quantity or
-                // price on a selected row is still reset to zero. Everything below needs an edit
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento") && string.IsNullOrEmpty(vValor.ToString()))
+                {
+                    if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                    {
+                        _Compra.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
+                        vValor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
+                    }
+                }
+
+                // The empty-cell checks above run even when not editing, so a blanked quantity,
+                // price or discount on a selected row is still reset to zero. Everything below needs an edit
                 // in progress and a non-empty value.
                 if (Editando.Equals(false) || string.IsNullOrEmpty(vValor.ToString())) { return; }
 
