@@ -1154,11 +1154,14 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
 
         /// <summary>
         /// On the purchase of the main window (Ctrl+Shift+C) with a line of 10 taxed units at 5 typed, two
-        /// clicks a second apart put its price in edit; its text erased, a click into the concept leaves the
-        /// line's price at zero, and Ctrl+G answers with the purchase's own rule on its total, not an exception.
+        /// clicks a second apart put its price (or its discount) in edit; its text erased, a click into the
+        /// concept leaves the cell at zero, and Ctrl+G answers with the purchase's own rule on its total (or
+        /// asks to store the purchase), not an exception.
         /// </summary>
-        [Fact]
-        public void UnPrecioBorradoEnLaCompraDejaLaLineaEnCero()
+        [Theory]
+        [InlineData("grcPrecioUnitario", "3191", "No existe total del documento.")]
+        [InlineData("grcSubtotalDescuento", "3192", "¿Desea guardar este documento?")]
+        public void UnPrecioBorradoEnLaCompraDejaLaLineaEnCero(string columna, string numero, string respuesta)
         {
             try
             {
@@ -1178,14 +1181,15 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
                     }
                 }));
                 Assert.Equal(5m, grilla.Rows[0].Cells["grcPrecioUnitario"].Value);
-                VentasTests.EnEdicion(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcPrecioUnitario"].Index, 0, false).Location + new System.Drawing.Size(10, 10));
+                VentasTests.EnEdicion(grilla, grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10));
                 InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
                 Clic(Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"), new System.Drawing.Point(10, 10));
                 Esperar(() => !grilla.IsCurrentCellInEditMode);
-                Assert.Equal(0m, grilla.Rows[0].Cells["grcPrecioUnitario"].Value);
+                Assert.Equal(0m, grilla.Rows[0].Cells[columna].Value);
                 var mensajes = SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("ctrl+g", Control<System.Windows.Forms.Control>(pantalla, "txtConcepto")),
-                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>("3191", null), (Form impresion) => { });
-                Assert.Contains(mensajes, m => m.Contains("No existe total del documento."));
+                    Pago<Ixmezo.Winforms.Compras.frmEdicionMetodosPagoCompra>(numero, null), (Form impresion) => { });
+                Assert.Contains(mensajes, m => m.Contains(respuesta));
+                Assert.DoesNotContain(mensajes, m => m.Contains("Nullable object"));
             }
             finally { InicioTests.Cerrar(); }
         }
