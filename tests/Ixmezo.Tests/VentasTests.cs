@@ -1245,6 +1245,57 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the order (Ctrl+Shift+P) with the customer typed, and on the liquidation credit note with
+        /// inventory (its menu option) with the liquidation found by its series and number, lines of the
+        /// taxed product and the service typed: two clicks a second apart put the first line's price in
+        /// edit, its text erased and a click into the concept leave it at zero, and F12, its questions
+        /// answered yes, stores the document with no exception: that line at price 0, the service at its 5.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "ctrl+shift+p", "Pedido", "txtCodigoTercero C500")]
+        [InlineData("12013", null, "NotaCreditoVenta", "txtSerieVenta 001009", "txtNumeroVenta 500")]
+        public void UnPrecioBorradoSeGuardaEnCero(string menuId, string teclas, string tabla, params string[] cajas)
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(" + tabla + "Id), 0) FROM " + tabla));
+            List<string> mensajes;
+            try
+            {
+                var pantalla = Pantalla(menuId, teclas);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<string, int, System.Drawing.Point> celda = (columna, fila) => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, fila, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    foreach (string[] caja in cajas.Select(c => c.Split(' ')))
+                    {
+                        // The text the box holds selected, as the user does, and replaced.
+                        InicioTests.Pulsar("ctrl+a", Control<System.Windows.Forms.Control>(pantalla, caja[0]));
+                        InicioTests.Xdotool("type " + caja[1]);
+                        InicioTests.Pulsar("Return");
+                    }
+                    ComprasTests.Clic(grilla, celda("grcCodigo", 0), "P" + Gravado);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, celda("grcCodigo", 1), "P" + Servicio);
+                    InicioTests.Pulsar("Return");
+                }));
+                EnEdicion(grilla, celda("grcPrecioUnitario", 0));
+                InicioTests.Pulsar("End " + string.Join(" ", Enumerable.Repeat("BackSpace", 16)));
+                Assert.Equal("", grilla.EditingControl.Text);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtConcepto"), new System.Drawing.Point(10, 10), "Precio");
+                    ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
+                }));
+                mensajes = Responder(() => InicioTests.Guardar(pantalla, "F12"), (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.DoesNotContain(mensajes, m => m.Contains("Object reference") || m.Contains("Nullable"));
+            string linea = "SELECT PrecioUnitario FROM Detalle" + tabla + " WHERE " + tabla + "Id > " + ultima + " AND ProductoId = ";
+            Assert.Equal(new[] { 0m, 5m }, new[] { Convert.ToDecimal(Leer(linea + Gravado)), Convert.ToDecimal(Leer(linea + Servicio)) });
+        }
+
+        /// <summary>
         /// The screen of the menu option given, in the main window reached from Login, or where keys are
         /// given the document they open there.
         /// </summary>
