@@ -486,8 +486,8 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Handles edits in the detail grid: an empty quantity or price on a selected row becomes
-        /// 0.00 (the price in the cell in edit too), a code or name starts a product lookup, and
+        /// Handles edits in the detail grid: an empty quantity, price or discount on a selected row
+        /// becomes 0.00 (the price and the discount in the cell in edit too), a code or name starts a product lookup, and
         /// a numeric column updates the line and totals. campo is 1 for code, 2 for name, 3 for
         /// numeric columns.
         /// </summary>
@@ -509,6 +509,14 @@ namespace Ixmezo.Winforms.Compras
                     if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                     {
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00m;
+                        valor = "0.00";
+                        if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
+                    }
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcsubtotaldescuento")
+                    && string.IsNullOrEmpty(valor.ToString()))
+                    if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                    {
+                        _Compra.Detalle[grdDetalle.CurrentRow.Index].SubtotalDescuento = 0.00m;
                         valor = "0.00";
                         if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                     }

@@ -430,8 +430,8 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 object newValue = e.FormattedValue;
-                // Column names are compared in lower case. On a selected line, an emptied quantity
-                // or price is written as 0.00, in the line and in the cell in edit. The value
+                // Column names are compared in lower case. On a selected line, an emptied quantity,
+                // price or discount percentage is written as 0.00, in the line and in the cell in edit. The value
                 // then becomes "0.00" and is no longer empty, so it goes on through the numeric
                 // branches below.
                 if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad")
@@ -448,6 +448,15 @@ namespace Ixmezo.Winforms.Compras
                     && (_Compra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado).Equals(true))
                 {
                     _Compra.Detalle[this.grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
+                    newValue = "0.00";
+                    if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
+                }
+
+                if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento")
+                    && String.IsNullOrEmpty(newValue.ToString())
+                    && (_Compra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado).Equals(true))
+                {
+                    _Compra.Detalle[this.grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                     newValue = "0.00";
                     if (this.grdDetalle.IsCurrentCellInEditMode) this.grdDetalle.EditingControl.Text = "0.00";
                 }

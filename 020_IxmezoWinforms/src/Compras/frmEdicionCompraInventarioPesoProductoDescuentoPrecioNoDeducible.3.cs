@@ -376,8 +376,8 @@ namespace Ixmezo.Winforms.Compras
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad"))
                 {
-                    // A blank quantity (or price, below) on a selected row becomes zero in the
-                    // line, the local value and the cell in edit. The value is then no longer
+                    // A blank quantity (or price or discount percentage, below) on a selected row
+                    // becomes zero in the line, the local value and the cell in edit. The value is then no longer
                     // empty, so the check below lets processing continue.
                     if (string.IsNullOrEmpty(m_ValorCelda.ToString()))
                         if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
@@ -393,6 +393,16 @@ namespace Ixmezo.Winforms.Compras
                         if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                         {
                             _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
+                            m_ValorCelda = "0.00";
+                            if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
+                        }
+                }
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento"))
+                {
+                    if (string.IsNullOrEmpty(m_ValorCelda.ToString()))
+                        if (_Compra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                        {
+                            _Compra.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
                             m_ValorCelda = "0.00";
                             if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
                         }

@@ -1022,9 +1022,9 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 object valor = e.FormattedValue;
-                // Clearing quantity or price on a row that holds a product stores zero and not
-                // null, so the totals still have a number to add up; the price's cell in edit
-                // takes the zero too, so the grid does not write the empty text back.
+                // Clearing quantity, price or discount on a row that holds a product stores zero and
+                // not null, so the totals still have a number to add up; the price's and the
+                // discount's cell in edit takes the zero too, so the grid does not write the empty text back.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad"))
                 {
                     if (string.IsNullOrEmpty(valor.ToString()))
@@ -1048,8 +1048,20 @@ namespace Ixmezo.Winforms.Compras
                         }
                     }
                 }
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcsubtotaldescuento"))
+                {
+                    if (string.IsNullOrEmpty(valor.ToString()))
+                    {
+                        if (_OrdenCompra.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
+                        {
+                            _OrdenCompra.Detalle[grdDetalle.CurrentRow.Index].SubtotalDescuento = 0.00M;
+                            valor = "0.00";
+                            if (grdDetalle.IsCurrentCellInEditMode) grdDetalle.EditingControl.Text = "0.00";
+                        }
+                    }
+                }
                 // Nothing below runs outside a user edit or on an empty value. The empty cases for
-                // quantity and price have already been turned into "0.00" above, so those still go
+                // quantity, price and discount have already been turned into "0.00" above, so those still go
                 // on when the row is selected.
                 if (Editando.Equals(false) || string.IsNullOrEmpty(valor.ToString()))
                     return;
