@@ -1165,9 +1165,7 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         {
             try
             {
-                var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
-                InicioTests.Pulsar("ctrl+shift+c", main.dockPanel);
-                var pantalla = (Form)main.dockPanel.ActiveDocument;
+                var pantalla = VentasTests.Pantalla(null, "ctrl+shift+c");
                 var grilla = Control<DataGridView>(pantalla, "grdDetalle");
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {

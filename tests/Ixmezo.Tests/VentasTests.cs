@@ -1068,9 +1068,7 @@ namespace Ixmezo.Tests
                     pantalla = Documento((Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl, opcion, "P" + Gravado, "2");
                 else if (opcion == "ctrl+f")
                 {
-                    var main = (Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl;
-                    InicioTests.Pulsar(opcion, main.dockPanel);
-                    pantalla = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+                    pantalla = Pantalla(null, opcion);
                     Assert.Empty(SistemaSeguridadTests.Responder(() =>
                     {
                         ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
@@ -1234,8 +1232,7 @@ namespace Ixmezo.Tests
                     ComprasTests.Clic(cliente, new System.Drawing.Point(10, 10));
                     ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
                 }));
-                mensajes = tabla == "Pedido" ? SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "F12"), (Ixmezo.Reportes.frmImpresionComprobante impresion) => { })
-                    : GuardarPagado(pantalla);
+                mensajes = tabla == "Pedido" ? PulsarGuardar(pantalla, "F12") : GuardarPagado(pantalla);
             }
             finally { InicioTests.Cerrar(); }
             Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
@@ -1299,7 +1296,7 @@ namespace Ixmezo.Tests
         /// The screen of the menu option given, in the main window reached from Login, or where keys are
         /// given the document they open there.
         /// </summary>
-        static System.Windows.Forms.Form Pantalla(string menuId, string teclas)
+        internal static System.Windows.Forms.Form Pantalla(string menuId, string teclas)
         {
             var pantalla = InicioTests.Abrir(menuId);
             if (teclas == null) return pantalla;
@@ -1325,13 +1322,7 @@ namespace Ixmezo.Tests
         /// </summary>
         static System.Windows.Forms.Form VentaConCantidadRechazada(string menuId)
         {
-            var venta = InicioTests.Abrir(menuId);
-            if (menuId == null)
-            {
-                var main = (Ixmezo.MainForm)venta.TopLevelControl;
-                InicioTests.Pulsar("ctrl+f", main.dockPanel);
-                venta = (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
-            }
+            var venta = Pantalla(menuId, menuId == null ? "ctrl+f" : null);
             ComprasTests.Clic(Control<System.Windows.Forms.Control>(venta, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
             InicioTests.Pulsar("Return");
             ComprasTests.Clic(Control<System.Windows.Forms.Control>(venta, "txtCodigoVendedor"), new System.Drawing.Point(10, 10), "V" + Vendedor);
