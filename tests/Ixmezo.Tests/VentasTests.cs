@@ -1681,6 +1681,74 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the order (Ctrl+Shift+P) with 2 of the taxed product at 10 and 2 of the service at 5, 10
+        /// typed into the first line's -% with Enter takes 2.00 off that line at once (its total 20.70,
+        /// the footer's discount 2.00 and total 30.70), and F12 stores the order and its line so.
+        /// </summary>
+        [Fact]
+        public void ElDescuentoDeUnaLineaDelPedidoSeAplicaYSeGuarda()
+        {
+            // The culture Program.Main sets, in which the document reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultimo = Convert.ToInt32(Leer("SELECT IFNULL(MAX(PedidoId), 0) FROM Pedido"));
+            try
+            {
+                var pedido = Documento((Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl, "ctrl+shift+p", "P" + Gravado, "2", "P" + Servicio, "2");
+                var grilla = Control<System.Windows.Forms.DataGridView>(pedido, "grdDetalle");
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcPorcentajeDescuento"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "10");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Equal(new[] { 20.70m, 2.00m, 30.70m }, new[] { Convert.ToDecimal(grilla.Rows[0].Cells["grcTotal"].Value),
+                    Convert.ToDecimal(Control<System.Windows.Forms.Control>(pedido, "txtDescuentos").Text), Convert.ToDecimal(Control<System.Windows.Forms.Control>(pedido, "txtTotal").Text) });
+                PulsarGuardar(pedido, "F12");
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Equal("2.00 30.70 2.00 20.70", Leer("SELECT CONCAT_WS(' ', ROUND(p.Descuento, 2), ROUND(p.Total, 2), ROUND(d.SubtotalDescuento, 2), ROUND(d.Total, 2)) FROM Pedido p " +
+                "JOIN DetallePedido d ON d.PedidoId = p.PedidoId AND d.ProductoId = " + Gravado + " WHERE p.PedidoId > " + ultimo));
+        }
+
+        /// <summary>
+        /// On the order (Ctrl+Shift+P) with 2 of the taxed product and 2 of the service, the first
+        /// line's quantity emptied: F12 refuses the order with the quote's message and stores nothing;
+        /// 3 typed into it, F12 stores the order with both lines.
+        /// </summary>
+        [Fact]
+        public void UnPedidoConUnaCantidadBorradaNoSeGuarda()
+        {
+            // The culture Program.Main sets, in which the document reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            long pedidos = Convert.ToInt64(Leer("SELECT COUNT(*) FROM Pedido"));
+            List<string> refusal, mensajes;
+            try
+            {
+                var pedido = Documento((Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl, "ctrl+shift+p", "P" + Gravado, "2", "P" + Servicio, "2");
+                var grilla = Control<System.Windows.Forms.DataGridView>(pedido, "grdDetalle");
+                System.Drawing.Point celda = grilla.GetCellDisplayRectangle(grilla.Columns["grcCantidad"].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                EnEdicion(grilla, celda);
+                InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pedido, "txtConcepto"), new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => !grilla.IsCurrentCellInEditMode);
+                });
+                refusal = PulsarGuardar(pedido, "F12");
+                Assert.Equal(pedidos, Convert.ToInt64(Leer("SELECT COUNT(*) FROM Pedido")));
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, celda, "3");
+                    InicioTests.Pulsar("Return");
+                }));
+                mensajes = PulsarGuardar(pedido, "F12");
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Contains(refusal, m => m.EndsWith("Ingrese la cantidad."));
+            Assert.DoesNotContain(mensajes, m => m.EndsWith("Ingrese la cantidad."));
+            Assert.Equal("3.00 2.00", Leer("SELECT GROUP_CONCAT(ROUND(Cantidad, 2) ORDER BY ProductoId SEPARATOR ' ') FROM DetallePedido WHERE PedidoId = (SELECT MAX(PedidoId) FROM Pedido)"));
+        }
+
+        /// <summary>
         /// Opens a document in the main window by its keys (Ctrl+P, Ctrl+Shift+P), types the customer,
         /// takes the seller it proposes, and types each code and quantity given on its lines with Enter.
         /// </summary>

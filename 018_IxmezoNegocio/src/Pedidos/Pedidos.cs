@@ -75,6 +75,11 @@ namespace Ixmezo.Negocio.Pedidos
                 {
                     throw new NegocioException("Ingrese un producto en el detalle.");
                 }
+                Ixmezo.Clases.DetallePedidoEdicion sinCantidad = pedido.Detalle.Find(d => d.Seleccionado && d.ProductoId > 0 && (d.Cantidad ?? 0.0M) <= 0);
+                if (sinCantidad != null)
+                {
+                    throw new NegocioException(sinCantidad.CodigoProducto + "-" + sinCantidad.NombreProducto + ". " + Environment.NewLine + "Ingrese la cantidad.");
+                }
                 Sistema.Validaciones.Fecha.Get().Validar(pedido.FechaEmision);
                 bool iniciado = Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(
                     agregar ? Ixmezo.Entorno.Constantes.TRANSACCIONES.PEDIDOS_PEDIDO_AGREGAR : Ixmezo.Entorno.Constantes.TRANSACCIONES.PEDIDOS_PEDIDO_MODIFICAR,

@@ -332,7 +332,8 @@ namespace Ixmezo.Winforms.Pedidos
             {
                orden = 3;
                InputDescuento = true;
-               _Pedido.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = Convert.ToDecimal(newInteger.ToString());
+               _Pedido.AsignarPorcentajeDescuento(grdDetalle.CurrentRow.Index, Convert.ToDecimal(newInteger.ToString()));
+               MostrarTotal();
             }
             if (CurrentColumn.Equals(6)
                && !string.IsNullOrEmpty(newInteger.ToString()))
