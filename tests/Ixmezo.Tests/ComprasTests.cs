@@ -598,6 +598,53 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// On the purchase order of the menu (11002) with the supplier's RUC typed, the total box follows
+        /// each line as it is typed (2 taxed at 7.00, then 10 untaxed at 0.50), the first line's price
+        /// changed to 6 and its discount to 2; Ctrl+G stores the order with the total the box showed.
+        /// </summary>
+        [Fact]
+        public void LosTotalesDeLaOrdenDeCompraSiguenSusLineas()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Valor("SELECT IFNULL(MAX(OrdenCompraId), 0) FROM OrdenCompra"));
+            var totales = new List<decimal>();
+            try
+            {
+                var pantalla = VentasTests.Pantalla("11002", null);
+                var grilla = Control<DataGridView>(pantalla, "grdDetalle");
+                Func<string, int, System.Drawing.Point> celda = (columna, fila) => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, fila, false).Location + new System.Drawing.Size(10, 10);
+                Action<string[]> teclear = textos =>
+                {
+                    foreach (string texto in textos)
+                    {
+                        if (texto != null) InicioTests.Xdotool("type " + texto);
+                        InicioTests.Pulsar("Return");
+                    }
+                    totales.Add(Convert.ToDecimal(Control<System.Windows.Forms.Control>(pantalla, "txtTotal").Text));
+                };
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    Clic(Control<System.Windows.Forms.Control>(pantalla, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0991000003001");
+                    InicioTests.Pulsar("Return");
+                    Clic(grilla, celda("grcCodigo", 0), "P001");
+                    teclear(new[] { null, "2", "7.00" });
+                    Clic(grilla, celda("grcCodigo", 1), "P002");
+                    teclear(new[] { null, "10", "0.50" });
+                    foreach (string columna in new[] { "grcPrecioUnitario", "grcSubtotalDescuento" })
+                    {
+                        VentasTests.EnEdicion(grilla, celda(columna, 0));
+                        InicioTests.Pulsar("End BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace BackSpace", grilla.EditingControl);
+                        teclear(new[] { columna == "grcPrecioUnitario" ? "6" : "2" });
+                    }
+                }));
+                SistemaSeguridadTests.Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"), (Form impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Equal(new[] { 16.10m, 21.10m, 18.80m, 16.50m }, totales);
+            Assert.Equal(16.50m, Decimal("SELECT Total FROM OrdenCompra WHERE OrdenCompraId > " + ultima));
+        }
+
+        /// <summary>
         /// A saved order of 3 taxed units at 4.00 is loaded by its number in the order's screen (menu
         /// "Modificar Orden de Compra") with its line and totals and saved again as edited, is listed
         /// among the orders of its emission point (menu "Órdenes de Compra") and shows its line in its

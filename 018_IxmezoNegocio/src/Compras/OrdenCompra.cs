@@ -83,11 +83,11 @@ namespace Ixmezo.Negocio.Compras
             return tercero;
         }
 
-        public bool AsignarProducto(int indice, DateTime fechaEmision, Ixmezo.Clases.Productos producto) { return _Compra.AsignarProducto(indice, fechaEmision, producto); }
-        public bool AsignarCantidad(int indice, decimal cantidad) { return _Compra.AsignarCantidad(indice, cantidad); }
-        public void AsignarPrecioUnitario(int indice, decimal precioUnitario) { _Compra.AsignarPrecioUnitario(indice, precioUnitario); }
-        public void AsignarSubtotalDescuento(int indice, decimal subtotalDescuento) { _Compra.AsignarSubtotalDescuento(indice, subtotalDescuento); }
-        public void AsignarImpuestoValorAgregado(int indice, int impuestoValorAgregadoId) { _Compra.AsignarImpuestoValorAgregado(indice, impuestoValorAgregadoId); }
+        public bool AsignarProducto(int indice, DateTime fechaEmision, Ixmezo.Clases.Productos producto) { bool asignado = _Compra.AsignarProducto(indice, fechaEmision, producto); Totales(); return asignado; }
+        public bool AsignarCantidad(int indice, decimal cantidad) { bool asignada = _Compra.AsignarCantidad(indice, cantidad); Totales(); return asignada; }
+        public void AsignarPrecioUnitario(int indice, decimal precioUnitario) { _Compra.AsignarPrecioUnitario(indice, precioUnitario); Totales(); }
+        public void AsignarSubtotalDescuento(int indice, decimal subtotalDescuento) { _Compra.AsignarSubtotalDescuento(indice, subtotalDescuento); Totales(); }
+        public void AsignarImpuestoValorAgregado(int indice, int impuestoValorAgregadoId) { _Compra.AsignarImpuestoValorAgregado(indice, impuestoValorAgregadoId); Totales(); }
         public void AsignarDescuentoGravados(decimal descuento) { _Compra.AsignarDescuentoGravados(descuento); Totales(); }
         public void AsignarDescuentoNoGravados(decimal descuento) { _Compra.AsignarDescuentoNoGravados(descuento); Totales(); }
         public void AsignarDescuentoExcentos(decimal descuento) { _Compra.AsignarDescuentoExcentos(descuento); Totales(); }
