@@ -1293,6 +1293,52 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the credit notes of the menu (inventory, CS, liquidation) and the inventory debit note, with
+        /// a sale of 2 of the taxed product at 10 found by its number (or the liquidation by its series and
+        /// number) and, where its lines are not taken, 2 of that product typed: 10 typed into the first
+        /// line's -% with Enter takes 2.00 off that line at once, and the footer's total is 20.70.
+        /// </summary>
+        [Theory]
+        [InlineData("12019", false, "txtNumeroVenta")]
+        [InlineData("12016", false, "txtNumeroVenta")]
+        [InlineData("12014", true, "txtNumeroVenta")]
+        [InlineData("12013", true, "txtSerieVenta 001009", "txtNumeroVenta 500")]
+        public void ElDescuentoDeUnaLineaDeLaNotaSeAplica(string menuId, bool teclearLinea, params string[] cajas)
+        {
+            string venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 2)).Single().Numero.ToString();
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            try
+            {
+                var pantalla = InicioTests.Abrir(menuId);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<string, System.Drawing.Point> celda = columna => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    foreach (string[] caja in cajas.Select(c => c.Split(' ')))
+                    {
+                        // The sale's number typed after the 0 the box holds; a text given replaces the box's, selected as the user does.
+                        if (caja.Length == 1) ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, caja[0]), new System.Drawing.Point(10, 10), venta);
+                        else InicioTests.Pulsar("ctrl+a", Control<System.Windows.Forms.Control>(pantalla, caja[0]));
+                        if (caja.Length > 1) InicioTests.Xdotool("type " + caja[1]);
+                        InicioTests.Pulsar("Return");
+                    }
+                    if (teclearLinea)
+                    {
+                        ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + Gravado);
+                        InicioTests.Pulsar("Return");
+                        InicioTests.Xdotool("type 2");
+                        InicioTests.Pulsar("Return");
+                    }
+                    ComprasTests.Clic(grilla, celda("grcPorcentajeDescuento"), "10");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Equal(20.70m, Convert.ToDecimal(Control<System.Windows.Forms.Control>(pantalla, "txtTotal").Text));
+            }
+            finally { InicioTests.Cerrar(); }
+        }
+
+        /// <summary>
         /// The screen of the menu option given, in the main window reached from Login, or where keys are
         /// given the document they open there.
         /// </summary>

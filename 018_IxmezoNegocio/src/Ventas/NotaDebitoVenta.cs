@@ -271,6 +271,12 @@ namespace Ixmezo.Negocio.Ventas
             CopiarTotales();
         }
 
+        public void AsignarPorcentajeDescuento(int indice, decimal porcentajeDescuento)
+        {
+            _Ventas.AsignarPorcentajeDescuento(indice, porcentajeDescuento);
+            CopiarTotales();
+        }
+
         #endregion
     }
 }

@@ -311,6 +311,7 @@ namespace Ixmezo.Winforms.Ventas
                     InputDescuento = true;
 
                     _NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = Convert.ToDecimal(_Value.ToString());
+                    AsignarPrecioUnitario(_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario.GetValueOrDefault());
                 }
 
                 if (_Col.Equals(6) && !string.IsNullOrEmpty(_Value.ToString()))

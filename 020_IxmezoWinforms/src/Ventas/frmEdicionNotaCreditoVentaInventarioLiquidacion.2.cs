@@ -348,6 +348,7 @@ namespace Ixmezo.Winforms.Ventas
 						Orden = 3;
 						InputDescuento = true;
 						_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = Convert.ToDecimal(objectValue.ToString());
+						AsignarPrecioUnitario(_NotaCreditoVenta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario.GetValueOrDefault());
 					}
 					if (CurrentColumnIndex.Equals(6) && !string.IsNullOrEmpty(objectValue.ToString()))
 					{

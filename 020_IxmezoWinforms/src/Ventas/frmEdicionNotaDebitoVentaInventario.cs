@@ -749,7 +749,8 @@ namespace Ixmezo.Winforms.Ventas
                     {
                         orden = 3;
                         InputDescuento = true;
-                        _NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = Convert.ToDecimal(val.ToString()); 
+                        _NotaDebitoVenta.AsignarPorcentajeDescuento(grdDetalle.CurrentRow.Index, Convert.ToDecimal(val.ToString()));
+                        MostrarTotal();
                        
                     }
                 }

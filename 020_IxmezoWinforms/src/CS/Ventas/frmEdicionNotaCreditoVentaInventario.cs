@@ -779,6 +779,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         this.InputDescuento = true;
                         // InputDescuento records that the user typed a line discount.
                         this._NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].PorcentajeDescuento = Convert.ToDecimal(value.ToString());
+                        this.AsignarPrecioUnitario(this._NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].PrecioUnitario.GetValueOrDefault());
                     }
                 }
                 // Index 6 in the column order is grcValorDescuentoPrecioVenta, the unit discount
