@@ -198,6 +198,28 @@ namespace Ixmezo.Tests
                 .Single(m => m.Name == metodo && m.GetParameters().Length == argumentos.Length && m.GetParameters()[0].ParameterType.IsInstanceOfType(argumentos[0])).Invoke(pantalla, argumentos);
         }
 
+        /// <summary>
+        /// A click on the guide screen's + button; the product look-up it opens finds P600 by its code and
+        /// is accepted. The screen's line grid comes back with the product's line.
+        /// </summary>
+        static System.Windows.Forms.DataGridView AgregarProductoP600(System.Windows.Forms.Form pantalla)
+        {
+            var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+            System.Drawing.Point boton = Control<System.Windows.Forms.Button>(pantalla, "btnAgregarProducto").PointToScreen(new System.Drawing.Point(10, 10));
+            Assert.Empty(SistemaSeguridadTests.Responder(() =>
+            {
+                InicioTests.Xdotool("mousemove " + boton.X + " " + boton.Y + " click 1");
+                ComprasTests.Esperar(() => grilla.RowCount == 1 && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(v => v.Modal));
+            }, (Ixmezo.Negocio.Winforms.frmConsultaProducto consulta) =>
+            {
+                Control<System.Windows.Forms.RadioButton>(consulta, "rbtCodigo").Checked = true;
+                Control<System.Windows.Forms.Control>(consulta, "txtCadena").Text = "P600";
+                Control<System.Windows.Forms.Button>(consulta, "btnBuscar").PerformClick();
+                Control<System.Windows.Forms.Button>(consulta, "btnAceptar").PerformClick();
+            }));
+            return grilla;
+        }
+
         static int Estado(int remisionId)
         {
             return Ixmezo.Negocio.Remisiones.Remisiones.Get().Consultar(remisionId).Single().EstadoDocumentoId;
@@ -618,6 +640,48 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The guide screen of the menu, reached from Login: F9 on the line of the product chosen opens
+        /// its extra data, typed there (the third field left empty) and accepted; the guide saved stores
+        /// them for its line, and saved again keeps them once.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeGuiaGuardaLosDatosAdicionalesDeSuLinea()
+        {
+            List<string> mensajes;
+            try
+            {
+                var pantalla = VentasTests.Pantalla("16004", null);
+                var grilla = AgregarProductoP600(pantalla);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("F9", grilla), (Ixmezo.Winforms.Remisiones.frmEdicionDatosAdicionalesDetalleRemision datos) =>
+                {
+                    ComprasTests.Clic(datos.Controls["txtCampo0"], new System.Drawing.Point(5, 5));
+                    InicioTests.Xdotool("key End");
+                    ComprasTests.Clic(datos.Controls["txtCampo0"], new System.Drawing.Point(5, 5), " EN ROLLOS");
+                    ComprasTests.Clic(datos.Controls["txtCampo1"], new System.Drawing.Point(5, 5), "ROLLO 16");
+                    ComprasTests.Clic(datos.Controls["txtCampo2"], new System.Drawing.Point(5, 5), "TELA AZUL");
+                    ComprasTests.Clic(datos.Controls["btnAceptar"], new System.Drawing.Point(5, 5));
+                    ComprasTests.Esperar(() => datos.IsDisposed);
+                }));
+                Assert.Equal("PRODUCTO REMITIDO EN ROLLOS", grilla.Rows[0].Cells["descripcion_prd"].FormattedValue);
+                Control<System.Windows.Forms.ComboBox>(pantalla, "cboNovedades").SelectedValue = 70;
+                foreach (string campo in new[] { "txtPuntoPartida", "txtPuntoLlegada", "txtIdentificacionDestinatario", "txtNombreDestinatario", "txtDireccionDestinatario",
+                    "txtIdentificacionTransportista", "txtNombreTransportista", "txtDireccionTransportista" })
+                    Control<System.Windows.Forms.Control>(pantalla, campo).Text = "PORTOVIEJO";
+                Control<System.Windows.Forms.Control>(pantalla, "txtPlacaTransportista").Text = "GUIA-16009";
+                mensajes = SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("ctrl+g", Control<System.Windows.Forms.Control>(pantalla, "txtNotas")), (Action<System.Windows.Forms.Form>)(impresion => { }));
+            }
+            finally { InicioTests.Cerrar(); }
+            string datosDeLaLinea = "SELECT GROUP_CONCAT(a.Descripcion, '|', a.Campo1, '|', a.Campo2, '|', a.Campo3) FROM Remision r INNER JOIN DetalleRemision d ON d.RemisionId = r.RemisionId " +
+                "INNER JOIN DatoAdicionalDetalleRemision a ON a.DetalleRemisionId = d.DetalleRemisionId WHERE r.PlacaTransportista = 'GUIA-16009'";
+            Assert.True("PRODUCTO REMITIDO EN ROLLOS|ROLLO 16|TELA AZUL|".Equals(Leer(datosDeLaLinea)), string.Join("|", mensajes));
+            var guia = new Ixmezo.Negocio.Remisiones.Remision(Ixmezo.Negocio.Sistema.Modo.Modificar, 10);
+            guia.Buscar(Convert.ToInt32(Leer("SELECT RemisionId FROM Remision WHERE PlacaTransportista = 'GUIA-16009'")));
+            Ixmezo.Negocio.Remisiones.Remisiones.Get().Modificar(guia);
+            Assert.Equal("PRODUCTO REMITIDO EN ROLLOS|ROLLO 16|TELA AZUL|", Leer(datosDeLaLinea));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM DatoAdicionalDetalleRemision WHERE Campo1 = 'ROLLO 16'"));
+        }
+
+        /// <summary>
         /// On the guide screen a product chosen in the look-up that the + button opens comes in with
         /// 1.00: one click on its quantity takes the number typed there.
         /// </summary>
@@ -627,19 +691,7 @@ namespace Ixmezo.Tests
             using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemision(Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
                 pantalla.Show();
-                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
-                System.Drawing.Point boton = Control<System.Windows.Forms.Button>(pantalla, "btnAgregarProducto").PointToScreen(new System.Drawing.Point(10, 10));
-                Assert.Empty(SistemaSeguridadTests.Responder(() =>
-                {
-                    InicioTests.Xdotool("mousemove " + boton.X + " " + boton.Y + " click 1");
-                    ComprasTests.Esperar(() => grilla.RowCount == 1 && !System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(v => v.Modal));
-                }, (Ixmezo.Negocio.Winforms.frmConsultaProducto consulta) =>
-                {
-                    Control<System.Windows.Forms.RadioButton>(consulta, "rbtCodigo").Checked = true;
-                    Control<System.Windows.Forms.Control>(consulta, "txtCadena").Text = "P600";
-                    Control<System.Windows.Forms.Button>(consulta, "btnBuscar").PerformClick();
-                    Control<System.Windows.Forms.Button>(consulta, "btnAceptar").PerformClick();
-                }));
+                var grilla = AgregarProductoP600(pantalla);
 
                 ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["CantidadADespachar"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "7");
                 Assert.Equal("7", grilla.EditingControl?.Text);

@@ -204,6 +204,16 @@ namespace Ixmezo.Negocio.Remisiones
                 this.Venta = Ixmezo.Datos.Async.Remisiones.RemisionPorVenta.Get().ConsultarPorRemision(remisionId).Find(v => true) ?? this.Venta;
                 this.BuscarDatoExportacionVenta(this.Venta.VentaId);
                 this.Detalle = Negocio.Remisiones.Remisiones.Get().ConsultarDetalle(remisionId);
+                foreach (Clases.DetalleRemision linea in this.Detalle)
+                {
+                    // A line's stored extra data comes back with it, its description shown as the line's name.
+                    Entidades.DatoAdicionalDetalleRemision dato = Ixmezo.Datos.Remisiones.DatosAdicionalesDetalleRemision.Get().ConsultarPorRemision(linea.DetalleRemisionId).Find(d => true);
+                    if (dato != null)
+                    {
+                        linea.DatoAdicionalDetalleRemision = dato;
+                        linea.NombreProducto = dato.Descripcion;
+                    }
+                }
                 return true;
             }
             catch (Exception ex)

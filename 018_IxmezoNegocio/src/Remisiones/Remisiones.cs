@@ -156,7 +156,7 @@ namespace Ixmezo.Negocio.Remisiones
             /// <summary>
         /// A guide of products, or one carrying a sale, stored in one transaction: a new one with the
         /// next number of its emission point (or the one typed), the sale it carries linked; its
-        /// lines written anew. Its lines' sale lines, its seal and container are written after.
+        /// lines written anew. Its lines' sale lines, their extra data, its seal and container are written after.
         /// </summary>
         public int Agregar(Remision remision)
         {
@@ -230,6 +230,10 @@ namespace Ixmezo.Negocio.Remisiones
                         Ixmezo.Datos.Async.Remisiones.Remisiones.Get().Modificar(remision);
                         Sistema.AuditoriaDocumentos.Get().Editado(remision.DocumentoId, remision.RemisionId);
                     }
+                    foreach (Ixmezo.Clases.DetalleRemision anterior in Ixmezo.Datos.Async.Remisiones.DetalleRemision.Get().Consultar(remision.RemisionId))
+                    {
+                        Ixmezo.Datos.Remisiones.DatosAdicionalesDetalleRemision.Get().Eliminar(anterior.DetalleRemisionId);
+                    }
                     Ixmezo.Datos.Async.Remisiones.DetalleRemision.Get().Eliminar(remision.RemisionId);
                     foreach (Ixmezo.Clases.DetalleRemision linea in remision.Detalle.FindAll(d => d.Seleccionado && d.Cantidad > 0))
                     {
@@ -248,6 +252,11 @@ namespace Ixmezo.Negocio.Remisiones
                 foreach (Ixmezo.Clases.DetalleRemision linea in remision.Detalle.FindAll(d => d.Seleccionado && d.Cantidad > 0 && d.DetalleVentaId > 0))
                 {
                     Ixmezo.Datos.Remisiones.DetalleRemision.Get().ModificarDetalleVenta(linea.DetalleRemisionId, linea.DetalleVentaId);
+                }
+                foreach (Ixmezo.Clases.DetalleRemision linea in remision.Detalle.FindAll(d => d.Seleccionado && d.Cantidad > 0 && !string.IsNullOrEmpty(d.DatoAdicionalDetalleRemision.Descripcion)))
+                {
+                    linea.DatoAdicionalDetalleRemision.DetalleRemisionId = linea.DetalleRemisionId;
+                    Ixmezo.Datos.Remisiones.DatosAdicionalesDetalleRemision.Get().Agregar(linea.DatoAdicionalDetalleRemision);
                 }
                 if (!string.IsNullOrEmpty(remision.Sello))
                 {

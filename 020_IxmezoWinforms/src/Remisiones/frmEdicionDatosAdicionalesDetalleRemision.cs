@@ -25,6 +25,11 @@ namespace Ixmezo.Winforms.Remisiones
                 _Campos[i] = new Ixmezo.Winforms.Controles.TextBox { Name = "txtCampo" + i, Text = valores[i], Location = new System.Drawing.Point(100, 9 + i * 28), Size = new System.Drawing.Size(360, 21) };
                 Controls.Add(_Campos[i]);
             }
+            // The guide's screen gives the line's name to the description before this opens, and the
+            // guide stores a line's data once it has a description: none of its fields stays without text.
+            _Dato.Campo1 = _Campos[1].Text;
+            _Dato.Campo2 = _Campos[2].Text;
+            _Dato.Campo3 = _Campos[3].Text;
             Ixmezo.Winforms.Controles.Button btnAceptar = new Ixmezo.Winforms.Controles.Button { Name = "btnAceptar", Text = "Aceptar", Location = new System.Drawing.Point(294, 124), Size = new System.Drawing.Size(80, 25) };
             Ixmezo.Winforms.Controles.Button btnCancelar = new Ixmezo.Winforms.Controles.Button { Name = "btnCancelar", Text = "Cancelar", Location = new System.Drawing.Point(380, 124), Size = new System.Drawing.Size(80, 25) };
             btnAceptar.Click += new EventHandler(btnAceptar_Click);

@@ -1,0 +1,4 @@
+CREATE PROCEDURE `spDatosAdicionalesDetalleRemisionEliminarPorRemision`(IN _DetalleRemisionId INT)
+BEGIN
+    DELETE FROM DatoAdicionalDetalleRemision WHERE DetalleRemisionId = _DetalleRemisionId;
+END
