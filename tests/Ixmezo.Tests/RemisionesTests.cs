@@ -655,30 +655,32 @@ namespace Ixmezo.Tests
                 Assert.Empty(SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("F9", grilla), (Ixmezo.Winforms.Remisiones.frmEdicionDatosAdicionalesDetalleRemision datos) =>
                 {
                     ComprasTests.Clic(datos.Controls["txtCampo0"], new System.Drawing.Point(5, 5));
-                    InicioTests.Xdotool("key End");
-                    ComprasTests.Clic(datos.Controls["txtCampo0"], new System.Drawing.Point(5, 5), " EN ROLLOS");
-                    ComprasTests.Clic(datos.Controls["txtCampo1"], new System.Drawing.Point(5, 5), "ROLLO 16");
-                    ComprasTests.Clic(datos.Controls["txtCampo2"], new System.Drawing.Point(5, 5), "TELA AZUL");
+                    InicioTests.Xdotool("key End space");
+                    InicioTests.Xdotool("type EN-ROLLOS");
+                    ComprasTests.Clic(datos.Controls["txtCampo1"], new System.Drawing.Point(5, 5), "ROLLO-16");
+                    InicioTests.Xdotool("key Tab");
+                    InicioTests.Xdotool("type TELA-AZUL");
+                    ComprasTests.Esperar(() => datos.Controls["txtCampo2"].Text == "TELA-AZUL");
                     ComprasTests.Clic(datos.Controls["btnAceptar"], new System.Drawing.Point(5, 5));
                     ComprasTests.Esperar(() => datos.IsDisposed);
                 }));
-                Assert.Equal("PRODUCTO REMITIDO EN ROLLOS", grilla.Rows[0].Cells["descripcion_prd"].FormattedValue);
+                Assert.Equal("PRODUCTO REMITIDO EN-ROLLOS", grilla.Rows[0].Cells["descripcion_prd"].FormattedValue);
                 Control<System.Windows.Forms.ComboBox>(pantalla, "cboNovedades").SelectedValue = 70;
                 foreach (string campo in new[] { "txtPuntoPartida", "txtPuntoLlegada", "txtIdentificacionDestinatario", "txtNombreDestinatario", "txtDireccionDestinatario",
                     "txtIdentificacionTransportista", "txtNombreTransportista", "txtDireccionTransportista" })
                     Control<System.Windows.Forms.Control>(pantalla, campo).Text = "PORTOVIEJO";
                 Control<System.Windows.Forms.Control>(pantalla, "txtPlacaTransportista").Text = "GUIA-16009";
-                mensajes = SistemaSeguridadTests.Responder(() => InicioTests.Pulsar("ctrl+g", Control<System.Windows.Forms.Control>(pantalla, "txtNotas")), (Action<System.Windows.Forms.Form>)(impresion => { }));
+                mensajes = Responder(() => InicioTests.Pulsar("ctrl+g", Control<System.Windows.Forms.Control>(pantalla, "txtNotas")));
             }
             finally { InicioTests.Cerrar(); }
-            string datosDeLaLinea = "SELECT GROUP_CONCAT(a.Descripcion, '|', a.Campo1, '|', a.Campo2, '|', a.Campo3) FROM Remision r INNER JOIN DetalleRemision d ON d.RemisionId = r.RemisionId " +
+            string datosDeLaLinea = "SELECT CONCAT(a.Descripcion, '|', a.Campo1, '|', a.Campo2, '|', a.Campo3) FROM Remision r INNER JOIN DetalleRemision d ON d.RemisionId = r.RemisionId " +
                 "INNER JOIN DatoAdicionalDetalleRemision a ON a.DetalleRemisionId = d.DetalleRemisionId WHERE r.PlacaTransportista = 'GUIA-16009'";
-            Assert.True("PRODUCTO REMITIDO EN ROLLOS|ROLLO 16|TELA AZUL|".Equals(Leer(datosDeLaLinea)), string.Join("|", mensajes));
+            Assert.Equal("PRODUCTO REMITIDO EN-ROLLOS|ROLLO-16|TELA-AZUL|", Leer(datosDeLaLinea) ?? string.Join("|", mensajes));
             var guia = new Ixmezo.Negocio.Remisiones.Remision(Ixmezo.Negocio.Sistema.Modo.Modificar, 10);
             guia.Buscar(Convert.ToInt32(Leer("SELECT RemisionId FROM Remision WHERE PlacaTransportista = 'GUIA-16009'")));
             Ixmezo.Negocio.Remisiones.Remisiones.Get().Modificar(guia);
-            Assert.Equal("PRODUCTO REMITIDO EN ROLLOS|ROLLO 16|TELA AZUL|", Leer(datosDeLaLinea));
-            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM DatoAdicionalDetalleRemision WHERE Campo1 = 'ROLLO 16'"));
+            Assert.Equal("PRODUCTO REMITIDO EN-ROLLOS|ROLLO-16|TELA-AZUL|", Leer(datosDeLaLinea));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM DatoAdicionalDetalleRemision WHERE Campo1 = 'ROLLO-16'"));
         }
 
         /// <summary>
