@@ -1242,6 +1242,63 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale (Ctrl+F) of the main window and the light and remote invoices of the menu, with
+        /// a line of 2 typed, two clicks on its Total (F9 on the light invoice) open its "Datos
+        /// adicionales": a description, Campo 1 and Campo 3 typed, Campo 2 left empty, Aceptar; the line
+        /// shows the description, and Ctrl+G stores the sale with no exception and one row of the line's
+        /// extra data holding what was typed.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "ctrl+f", false)]
+        [InlineData("12052", null, true)]
+        [InlineData("12053", null, false)]
+        public void LosDatosAdicionalesDeUnaLineaSeGuardanConLaVenta(string menuId, string teclas, bool f9)
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            List<string> mensajes;
+            try
+            {
+                var pantalla = Pantalla(menuId, teclas);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<string, System.Drawing.Point> celda = columna => grilla.GetCellDisplayRectangle(grilla.Columns[columna].Index, 0, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + EnStock);
+                    InicioTests.Pulsar("Return");
+                    InicioTests.Xdotool("type 2");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    System.Drawing.Point total = grilla.PointToScreen(celda("grcTotal"));
+                    InicioTests.Xdotool("mousemove " + total.X + " " + total.Y + " click --repeat " + (f9 ? 1 : 2) + " --delay 80 1");
+                    if (f9) InicioTests.Pulsar("F9");
+                    ComprasTests.Esperar(() => "BOLSA ROJA".Equals(grilla.Rows[0].Cells["grcNombre"].Value));
+                }, (Ixmezo.Winforms.Sistema.frmEdicionDatosAdicionalesDetalleVenta datos) =>
+                {
+                    // The description opens selected, holding the product's name.
+                    InicioTests.Xdotool("type BOLSA ROJA");
+                    InicioTests.Pulsar("Tab");
+                    InicioTests.Xdotool("type LOTE 7");
+                    InicioTests.Pulsar("Tab Tab");
+                    InicioTests.Xdotool("type ROJO");
+                    ComprasTests.Clic(datos.Controls["btnAceptar"], new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => !datos.Visible);
+                }));
+                Assert.Equal("BOLSA ROJA", grilla.Rows[0].Cells["grcNombre"].Value);
+                mensajes = GuardarPagado(pantalla);
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
+            Assert.Equal("BOLSA ROJA|LOTE 7||ROJO", Leer("SELECT GROUP_CONCAT(CONCAT_WS('|', d.Descripcion, d.Campo1, d.Campo2, d.Campo3)) FROM DatoAdicionalDetalleVenta d "
+                + "JOIN DetalleVenta l ON l.DetalleVentaId = d.DetalleVentaId WHERE l.VentaId > " + ultima));
+        }
+
+        /// <summary>
         /// On the order (Ctrl+Shift+P) with the customer typed, and on the liquidation credit note with
         /// inventory (its menu option) with the liquidation found by its series and number, lines of the
         /// taxed product and the service typed: two clicks a second apart put the first line's price in
