@@ -1243,16 +1243,16 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// On the sale (Ctrl+F) of the main window and the light and remote invoices of the menu, with
-        /// a line of 2 typed, two clicks on its Total (F9 on the light invoice) open its "Datos
+        /// a line of 2 typed, two clicks on its Total (on the menu's, a click and F9) open its "Datos
         /// adicionales": a description, Campo 1 and Campo 3 typed, Campo 2 left empty, Aceptar; the line
         /// shows the description, and Ctrl+G stores the sale with no exception and one row of the line's
         /// extra data holding what was typed.
         /// </summary>
         [Theory]
-        [InlineData(null, "ctrl+f", false)]
-        [InlineData("12052", null, true)]
-        [InlineData("12053", null, false)]
-        public void LosDatosAdicionalesDeUnaLineaSeGuardanConLaVenta(string menuId, string teclas, bool f9)
+        [InlineData(null, "ctrl+f")]
+        [InlineData("12052", null)]
+        [InlineData("12053", null)]
+        public void LosDatosAdicionalesDeUnaLineaSeGuardanConLaVenta(string menuId, string teclas)
         {
             // The culture Program.Main sets, in which the screens read their dates and amounts.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
@@ -1275,15 +1275,15 @@ namespace Ixmezo.Tests
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     System.Drawing.Point total = grilla.PointToScreen(celda("grcTotal"));
-                    InicioTests.Xdotool("mousemove " + total.X + " " + total.Y + " click --repeat " + (f9 ? 1 : 2) + " --delay 80 1");
-                    if (f9) InicioTests.Pulsar("F9");
+                    InicioTests.Xdotool("mousemove " + total.X + " " + total.Y + " click --repeat " + (menuId == null ? 2 : 1) + " --delay 80 1");
+                    if (menuId != null) InicioTests.Pulsar("F9");
                     ComprasTests.Esperar(() => "BOLSA ROJA".Equals(grilla.Rows[0].Cells["grcNombre"].Value));
                 }, (Ixmezo.Winforms.Sistema.frmEdicionDatosAdicionalesDetalleVenta datos) =>
                 {
                     // The description opens selected, holding the product's name.
-                    InicioTests.Xdotool("type BOLSA ROJA");
+                    InicioTests.Xdotool("type \"BOLSA ROJA\"");
                     InicioTests.Pulsar("Tab");
-                    InicioTests.Xdotool("type LOTE 7");
+                    InicioTests.Xdotool("type \"LOTE 7\"");
                     InicioTests.Pulsar("Tab Tab");
                     InicioTests.Xdotool("type ROJO");
                     ComprasTests.Clic(datos.Controls["btnAceptar"], new System.Drawing.Point(10, 10));
