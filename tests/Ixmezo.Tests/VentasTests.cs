@@ -1150,13 +1150,7 @@ namespace Ixmezo.Tests
                 {
                     ComprasTests.Clic(buscar, new System.Drawing.Point(10, 10), texto);
                     InicioTests.Pulsar("Return");
-                    if (teclearLinea)
-                    {
-                        ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + Gravado);
-                        InicioTests.Pulsar("Return");
-                        InicioTests.Xdotool("type 2");
-                        InicioTests.Pulsar("Return");
-                    }
+                    if (teclearLinea) DosDelGravado(grilla, celda("grcCodigo"));
                 }));
                 Assert.Equal(2m, Convert.ToDecimal(grilla.Rows[0].Cells["grcCantidad"].Value));
                 EnEdicion(grilla, celda("grcCantidad"));
@@ -1380,13 +1374,7 @@ namespace Ixmezo.Tests
                         if (caja.Length > 1) InicioTests.Xdotool("type " + caja[1]);
                         InicioTests.Pulsar("Return");
                     }
-                    if (teclearLinea)
-                    {
-                        ComprasTests.Clic(grilla, celda("grcCodigo"), "P" + Gravado);
-                        InicioTests.Pulsar("Return");
-                        InicioTests.Xdotool("type 2");
-                        InicioTests.Pulsar("Return");
-                    }
+                    if (teclearLinea) DosDelGravado(grilla, celda("grcCodigo"));
                     ComprasTests.Clic(grilla, celda("grcPorcentajeDescuento"), "10");
                     InicioTests.Pulsar("Return");
                 }));
@@ -1406,6 +1394,15 @@ namespace Ixmezo.Tests
             var main = (Ixmezo.MainForm)pantalla.TopLevelControl;
             InicioTests.Pulsar(teclas, main.dockPanel);
             return (System.Windows.Forms.Form)main.dockPanel.ActiveDocument;
+        }
+
+        /// <summary>The taxed product's code typed into the grid's cell at the point given with Enter, then 2 as its quantity.</summary>
+        static void DosDelGravado(System.Windows.Forms.DataGridView grilla, System.Drawing.Point celda)
+        {
+            ComprasTests.Clic(grilla, celda, "P" + Gravado);
+            InicioTests.Pulsar("Return");
+            InicioTests.Xdotool("type 2");
+            InicioTests.Pulsar("Return");
         }
 
         /// <summary>Two clicks a second apart on the grid's cell at the point given put it in edit, as a user does.</summary>
