@@ -1293,6 +1293,46 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale (Ctrl+F) with no customer chosen, the stocked product typed on line 1 with 2 as its
+        /// quantity fills the line with no message; Ctrl+G is refused with "Ingrese un cliente...", and
+        /// with the customer and the service of line 2 typed the sale is stored with both lines.
+        /// </summary>
+        [Fact]
+        public void UnProductoTecleadoAntesDelClienteSeGuardaConElCliente()
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            List<string> mensajes;
+            try
+            {
+                var pantalla = Pantalla(null, "ctrl+f");
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<int, System.Drawing.Point> codigo = fila => grilla.GetCellDisplayRectangle(grilla.Columns["grcCodigo"].Index, fila, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, codigo(0), "P" + EnStock);
+                    InicioTests.Pulsar("Return");
+                    InicioTests.Xdotool("type 2");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Equal(new[] { "Ingrese un cliente..." }, PulsarGuardar(pantalla, "ctrl+g"));
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, codigo(1), "P" + Servicio);
+                    InicioTests.Pulsar("Return");
+                }));
+                mensajes = GuardarPagado(pantalla);
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
+            Assert.Equal(Cliente.ToString(), Leer("SELECT GROUP_CONCAT(TerceroId) FROM Venta WHERE VentaId > " + ultima));
+            Assert.Equal(EnStock + ":2," + Servicio + ":1", Leer("SELECT GROUP_CONCAT(ProductoId, ':', ROUND(Cantidad) ORDER BY DetalleVentaId) FROM DetalleVenta WHERE VentaId > " + ultima));
+        }
+
+        /// <summary>
         /// On the order (Ctrl+Shift+P) with the customer typed, and on the liquidation credit note with
         /// inventory (its menu option) with the liquidation found by its series and number, lines of the
         /// taxed product and the service typed: two clicks a second apart put the first line's price in

@@ -369,10 +369,6 @@ namespace Ixmezo.Negocio.Ventas
             try
             {
                 Sistema.Validaciones.Fecha.Get().Validar(fechaEmision);
-                if (this.TerceroId <= 0)
-                {
-                    throw new NegocioException("Seleccione un cliente por favor.");
-                }
                 for (int i = 0; i < _Detalle.Count; i++)
                 {
                     if (i != indice && _Detalle[i].Seleccionado && _Detalle[i].ProductoId == producto.ProductoId)
@@ -396,7 +392,7 @@ namespace Ixmezo.Negocio.Ventas
         }
 
         /// <summary>
-        /// The same line as AsignarProducto without the checks on the customer, repeats, serials and
+        /// The same line as AsignarProducto without the checks on repeats, serials and
         /// stock: the product as another program sent it.
         /// </summary>
         public bool AsignarProductoRemoto(int indice, System.DateTime fechaEmision, int bodegaId, int listaVentaId, Clases.Productos producto)
