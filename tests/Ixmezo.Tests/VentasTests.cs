@@ -1333,6 +1333,107 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale (Ctrl+F), the quote (Ctrl+P) and the invoices of the menu abroad, restaurant,
+        /// multimedia, export and banana export, with the customer and 2 of the stocked product typed,
+        /// the same product typed on line 2 shows "Producto ya existe..." alone; the service then typed
+        /// there is taken, and the document is stored with each line once.
+        /// </summary>
+        [Theory]
+        [InlineData(null, "ctrl+f", "txtCodigoTercero", "Venta")]
+        [InlineData(null, "ctrl+p", "txtCodigoTercero", "Proforma")]
+        [InlineData("12051", null, "txtCodigoTercero", "Venta")]
+        [InlineData("12054", null, "txtCodigoTercero", "Venta")]
+        [InlineData("12055", null, "txtCodigoTercero", "Venta")]
+        [InlineData("12056", null, "txtIdentificacion", "Venta")]
+        [InlineData("12057", null, "txtIdentificacion", "Venta")]
+        public void UnProductoRepetidoSeRechazaYLaLineaTomaOtro(string menuId, string teclas, string caja, string tabla)
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(" + tabla + "Id), 0) FROM " + tabla));
+            List<string> mensajes;
+            try
+            {
+                var pantalla = Pantalla(menuId, teclas);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<int, System.Drawing.Point> codigo = fila => grilla.GetCellDisplayRectangle(grilla.Columns["grcCodigo"].Index, fila, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, caja), new System.Drawing.Point(10, 10), caja == "txtIdentificacion" ? "0912345675" : "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, codigo(0), "P" + EnStock);
+                    InicioTests.Pulsar("Return");
+                    InicioTests.Xdotool("type 2");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Equal(new[] { "Producto ya existe..." }, SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, codigo(1), "P" + EnStock);
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, codigo(1), "P" + Servicio);
+                    InicioTests.Pulsar("Return");
+                }));
+                // Each question answered Yes, the seller the sale's search proposes taken.
+                mensajes = Responder(() => InicioTests.Guardar(pantalla, "ctrl+g"),
+                    (Ixmezo.Negocio.Winforms.frmConsultaTercero vendedor) => Control<System.Windows.Forms.Button>(vendedor, "btnAceptar").PerformClick(),
+                    (Ixmezo.Winforms.Ventas.frmEdicionMetodosPagoVenta pago) => Control<System.Windows.Forms.Button>(pago, "btnaceptar").PerformClick(),
+                    (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
+            Assert.Equal(EnStock + ":2," + Servicio + ":1", Leer("SELECT GROUP_CONCAT(ProductoId, ':', ROUND(Cantidad) ORDER BY Detalle" + tabla + "Id) FROM Detalle" + tabla + " WHERE " + tabla + "Id > " + ultima));
+        }
+
+        /// <summary>
+        /// On the sale (Ctrl+F) with the customer typed, a product that may not be sold without stock
+        /// and has none, typed on line 1, shows its "Stock insuficiente" alone and leaves the line
+        /// empty; the stocked product then typed there, and on line 2 the taxed product that may be sold
+        /// without stock, each fill their line with one unit, and the sale is stored with those two.
+        /// </summary>
+        [Fact]
+        public void UnProductoSinStockNoQuedaEnLaLinea()
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Codigo, Nombre, Genero, FacturarSinStock, GestionarSeries, CostoPredeterminado, CostoUltimaCompra, Activo)
+                    VALUES (508, 1, 2, 'P508', 'PRODUCTO AGOTADO', 'FISICO', 'N', 'N', 'U', 12, 'S');
+                REPLACE INTO PrecioProducto (ListaVentaId, ProductoId, BodegaId, Precio) VALUES (1, 508, 1, 20);");
+            int ultima = Convert.ToInt32(Leer("SELECT IFNULL(MAX(VentaId), 0) FROM Venta"));
+            List<string> mensajes;
+            try
+            {
+                var pantalla = Pantalla(null, "ctrl+f");
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<int, System.Drawing.Point> codigo = fila => grilla.GetCellDisplayRectangle(grilla.Columns["grcCodigo"].Index, fila, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C" + Cliente);
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Contains("Stock insuficiente", SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, codigo(0), "P508");
+                    InicioTests.Pulsar("Return");
+                }).Single());
+                Assert.Null(grilla.Rows[0].Cells["grcCantidad"].Value);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(grilla, codigo(0), "P" + EnStock);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, codigo(1), "P" + Gravado);
+                    InicioTests.Pulsar("Return");
+                }));
+                mensajes = GuardarPagado(pantalla);
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
+            Assert.Equal(EnStock + ":1," + Gravado + ":1", Leer("SELECT GROUP_CONCAT(ProductoId, ':', ROUND(Cantidad) ORDER BY DetalleVentaId) FROM DetalleVenta WHERE VentaId > " + ultima));
+        }
+
+        /// <summary>
         /// On the order (Ctrl+Shift+P) with the customer typed, and on the liquidation credit note with
         /// inventory (its menu option) with the liquidation found by its series and number, lines of the
         /// taxed product and the service typed: two clicks a second apart put the first line's price in

@@ -361,8 +361,8 @@ namespace Ixmezo.Negocio.Ventas
 
         /// <summary>
         /// Puts a product on a line with one unit, at the price of the sale list and the cost of the
-        /// warehouse; a product already on another line is refused. Serial products ask for their
-        /// serials, which give the quantity.
+        /// warehouse; a product already on another line is refused, and a line whose unit is refused
+        /// (stock) is left empty. Serial products ask for their serials, which give the quantity.
         /// </summary>
         public bool AsignarProducto(int indice, System.DateTime fechaEmision, int bodegaId, int listaVentaId, Clases.Productos producto)
         {
@@ -383,7 +383,15 @@ namespace Ixmezo.Negocio.Ventas
                     detalle.DetalleSeriesProductos = Ixmezo.Datos.Async.Inventario.SeriesProductos.Get().ConsultarDisponibles(producto.ProductoId);
                     return EditarSeriesProducto(indice, fechaEmision, bodegaId, listaVentaId);
                 }
-                return AsignarCantidad(indice, fechaEmision, bodegaId, listaVentaId, 1.0M);
+                try
+                {
+                    return AsignarCantidad(indice, fechaEmision, bodegaId, listaVentaId, 1.0M);
+                }
+                catch
+                {
+                    LimpiarDetalle(indice);
+                    throw;
+                }
             }
             catch (Exception ex)
             {

@@ -347,13 +347,16 @@ namespace Ixmezo.Winforms.Ventas
                             ConfigurarCursorDetalle(1);
                             e.Cancel = true;
                             Editando = false;
-                            if (_Proforma.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                            if (!string.IsNullOrEmpty(_Proforma.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                             {
-                                grcCantidad.ReadOnly = true;
-                            }
-                            else
-                            {
-                                grcCantidad.ReadOnly = false;
+                                if (_Proforma.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                {
+                                    grcCantidad.ReadOnly = true;
+                                }
+                                else
+                                {
+                                    grcCantidad.ReadOnly = false;
+                                }
                             }
                         }
                         // With several matches, a picker panel is placed just under the edited

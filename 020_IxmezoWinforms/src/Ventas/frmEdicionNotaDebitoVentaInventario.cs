@@ -788,13 +788,16 @@ namespace Ixmezo.Winforms.Ventas
                                 this.ConfigurarCursorDetalle(1);
                                 e.Cancel = true;
                                 this.Editando = false;
-                                if (this._NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                if (!string.IsNullOrEmpty(this._NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                                 {
-                                    this.grcCantidad.ReadOnly = true;
-                                }
-                                else
-                                {
-                                    this.grcCantidad.ReadOnly = false;
+                                    if (this._NotaDebitoVenta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                    {
+                                        this.grcCantidad.ReadOnly = true;
+                                    }
+                                    else
+                                    {
+                                        this.grcCantidad.ReadOnly = false;
+                                    }
                                 }
                             }
                             if (_Productos.Count > 1)

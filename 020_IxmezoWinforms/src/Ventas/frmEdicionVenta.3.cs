@@ -550,13 +550,16 @@ namespace Ixmezo.Winforms.Ventas
                             ConfigurarCursorDetalle(1);
                             e.Cancel = true;
                             Editando = false;
-                            if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                            if (!string.IsNullOrEmpty(_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                             {
-                                grcCantidad.ReadOnly = true;
-                            }
-                            else
-                            {
-                                grcCantidad.ReadOnly = false;
+                                if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                {
+                                    grcCantidad.ReadOnly = true;
+                                }
+                                else
+                                {
+                                    grcCantidad.ReadOnly = false;
+                                }
                             }
                         }
                         if (_Productos.Count > 1)

@@ -668,10 +668,13 @@ namespace Ixmezo.Winforms.Ventas
                             Editando = false;
                             // Quantity is read-only for products that manage series ("S"). There
                             // the amount comes from the series chosen, not from typing.
-                            if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
-                                grcCantidad.ReadOnly = true;
-                            else
-                                grcCantidad.ReadOnly = false;
+                            if (!string.IsNullOrEmpty(_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
+                            {
+                                if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                    grcCantidad.ReadOnly = true;
+                                else
+                                    grcCantidad.ReadOnly = false;
+                            }
                         }
 
                         if (_Productos.Count > 1)

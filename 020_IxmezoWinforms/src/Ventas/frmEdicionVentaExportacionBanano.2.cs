@@ -702,13 +702,16 @@ namespace Ixmezo.Winforms.Ventas
 							e.Cancel = true;
 							this.Editando = false;
 
-							if (this._Venta.Detalle[this.grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+							if (!string.IsNullOrEmpty(this._Venta.Detalle[this.grdDetalle.CurrentRow.Index].GestionarSeries))
 							{
-								this.grcCantidad.ReadOnly = true;
-							}
-							else
-							{
-								this.grcCantidad.ReadOnly = false;
+								if (this._Venta.Detalle[this.grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+								{
+									this.grcCantidad.ReadOnly = true;
+								}
+								else
+								{
+									this.grcCantidad.ReadOnly = false;
+								}
 							}
 						}
 

@@ -547,13 +547,16 @@ namespace Ixmezo.Winforms.Ventas
 
                             // The read-only setting is applied to the whole quantity column, based
                             // on the product just assigned.
-                            if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                            if (!string.IsNullOrEmpty(_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                             {
-                                grcCantidad.ReadOnly = true;
-                            }
-                            else
-                            {
-                                grcCantidad.ReadOnly = false;
+                                if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                {
+                                    grcCantidad.ReadOnly = true;
+                                }
+                                else
+                                {
+                                    grcCantidad.ReadOnly = false;
+                                }
                             }
                         }
                     }

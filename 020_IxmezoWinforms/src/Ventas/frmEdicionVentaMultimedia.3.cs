@@ -223,13 +223,16 @@ namespace Ixmezo.Winforms.Ventas
 
                             // For products that manage serial numbers, quantity is read-only and
                             // is not typed in.
-                            if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                            if (!string.IsNullOrEmpty(_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                             {
-                                grcCantidad.ReadOnly = true;
-                            }
-                            else
-                            {
-                                grcCantidad.ReadOnly = false;
+                                if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                {
+                                    grcCantidad.ReadOnly = true;
+                                }
+                                else
+                                {
+                                    grcCantidad.ReadOnly = false;
+                                }
                             }
                         }
 

@@ -223,10 +223,13 @@ namespace Ixmezo.Winforms.Ventas
                             // Products that manage serial numbers get a read-only quantity cell;
                             // any other product unlocks it again, because the same column is
                             // reused from row to row.
-                            if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
-                                grcCantidad.ReadOnly = true;
-                            else
-                                grcCantidad.ReadOnly = false;
+                            if (!string.IsNullOrEmpty(_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
+                            {
+                                if (_Venta.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
+                                    grcCantidad.ReadOnly = true;
+                                else
+                                    grcCantidad.ReadOnly = false;
+                            }
                         }
                         // Several matches open the selection panel instead of assigning one. The
                         // edit is cancelled first so the grid leaves edit mode before focus moves
