@@ -1334,7 +1334,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// On the sale (Ctrl+F), the quote (Ctrl+P) and the invoices of the menu abroad, restaurant,
-        /// multimedia, export and banana export, with the customer and 2 of the stocked product typed,
+        /// multimedia, export and banana export, with the customer and 2 of the taxed product typed,
         /// the same product typed on line 2 shows "Producto ya existe..." alone; the service then typed
         /// there is taken, and the document is stored with each line once.
         /// </summary>
@@ -1361,14 +1361,14 @@ namespace Ixmezo.Tests
                 {
                     ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, caja), new System.Drawing.Point(10, 10), caja == "txtIdentificacion" ? "0912345675" : "C" + Cliente);
                     InicioTests.Pulsar("Return");
-                    ComprasTests.Clic(grilla, codigo(0), "P" + EnStock);
+                    ComprasTests.Clic(grilla, codigo(0), "P" + Gravado);
                     InicioTests.Pulsar("Return");
                     InicioTests.Xdotool("type 2");
                     InicioTests.Pulsar("Return");
                 }));
                 Assert.Equal(new[] { "Producto ya existe..." }, SistemaSeguridadTests.Responder(() =>
                 {
-                    ComprasTests.Clic(grilla, codigo(1), "P" + EnStock);
+                    ComprasTests.Clic(grilla, codigo(1), "P" + Gravado);
                     InicioTests.Pulsar("Return");
                 }));
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
@@ -1384,7 +1384,7 @@ namespace Ixmezo.Tests
             }
             finally { InicioTests.Cerrar(); }
             Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
-            Assert.Equal(EnStock + ":2," + Servicio + ":1", Leer("SELECT GROUP_CONCAT(ProductoId, ':', ROUND(Cantidad) ORDER BY Detalle" + tabla + "Id) FROM Detalle" + tabla + " WHERE " + tabla + "Id > " + ultima));
+            Assert.Equal(Gravado + ":2," + Servicio + ":1", Leer("SELECT GROUP_CONCAT(ProductoId, ':', ROUND(Cantidad) ORDER BY Detalle" + tabla + "Id) FROM Detalle" + tabla + " WHERE " + tabla + "Id > " + ultima));
         }
 
         /// <summary>
