@@ -1,7 +1,7 @@
 CREATE PROCEDURE `spVentasConsultarATSPorRangoMeses`(IN _Orden INT, IN _Ano INT, IN _MesInicio INT, IN _MesFin INT)
 BEGIN
     -- _Orden 1: the local sales issued in the months, not voided, summed per customer and kind of emission;
-    -- _Orden 2: the export sales, one row each; _Orden 3: the voided sales.
+    -- _Orden 2: the export sales and the sales abroad, one row each; _Orden 3: the voided sales.
     IF _Orden = 1 THEN
         SELECT ti.CodigoVentaATS AS tpIdCliente, t.Identificacion AS idCliente, IF(t.ParteRelacionada = 'S', 'SI', 'NO') AS parteRel,
             IF(ti.CodigoVentaATS = '06', IF(tp.Codigo = 'J', '02', '01'), '') AS tipoCliente, IF(ti.CodigoVentaATS = '06', t.Nombre, '') AS denoCli,
@@ -15,7 +15,7 @@ BEGIN
         LEFT JOIN TipoPersona tp ON tp.TipoPersonaId = t.TipoPersonaId
         LEFT JOIN PuntoEmision pe ON pe.PuntoEmisionId = v.PuntoEmisionId
         LEFT JOIN Establecimiento e ON e.EstablecimientoId = pe.EstablecimientoId
-        WHERE v.Exportacion <> 'S' AND v.EstadoDocumentoId <> 3 AND YEAR(v.FechaEmision) = _Ano AND MONTH(v.FechaEmision) BETWEEN _MesInicio AND _MesFin
+        WHERE v.Exportacion <> 'S' AND v.Exterior <> 'S' AND v.EstadoDocumentoId <> 3 AND YEAR(v.FechaEmision) = _Ano AND MONTH(v.FechaEmision) BETWEEN _MesInicio AND _MesFin
         GROUP BY tpIdCliente, idCliente, parteRel, tipoCliente, denoCli, tipoEmision
         ORDER BY idCliente, tipoEmision;
     ELSEIF _Orden = 2 THEN
@@ -37,7 +37,7 @@ BEGIN
         LEFT JOIN TipoExportacion te ON te.TipoExportacionId = d.TipoExportacionId
         LEFT JOIN TipoIngresoExterior tie ON tie.TipoIngresoExteriorId = d.TipoIngresoExteriorId
         LEFT JOIN RegimenExportacion re ON re.RegimenExportacionId = d.RegimenExportacionId
-        WHERE v.Exportacion = 'S' AND v.EstadoDocumentoId <> 3 AND YEAR(v.FechaEmision) = _Ano AND MONTH(v.FechaEmision) BETWEEN _MesInicio AND _MesFin
+        WHERE (v.Exportacion = 'S' OR v.Exterior = 'S') AND v.EstadoDocumentoId <> 3 AND YEAR(v.FechaEmision) = _Ano AND MONTH(v.FechaEmision) BETWEEN _MesInicio AND _MesFin
         ORDER BY v.FechaEmision, v.VentaId;
     ELSE
         SELECT IF(v.DocumentoId = 5, '02', '01') AS tipoComprobante, SUBSTRING(v.Serie, 4, 3) AS puntoEmision,

@@ -1434,6 +1434,69 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The invoice abroad (menu "Factura al Exterior") of a customer abroad, with the service and 2 of
+        /// the taxed product typed and ALEMANIA picked as its country, is stored as a sale abroad with the
+        /// country, its first port, the export type and the kind of income; the toolbar's ATS of the
+        /// month writes it under exportaciones in the abroad variant, and not among the local sales.
+        /// </summary>
+        [Fact]
+        public void UnaVentaAlExteriorSeGuardaYSeAnexaComoVentaAlExterior()
+        {
+            // The culture Program.Main sets, in which the screens read their dates and amounts.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, TipoIdentificacionId, TipoPersonaId, Codigo, Identificacion, Nombre, Cliente, Vendedor, Activo)
+                    VALUES (509, 5, 2, 'C509', 'DE509', 'CLIENTE DEL EXTERIOR', 'S', 'N', 'S');
+                REPLACE INTO TerceroCliente (TerceroId, ListaVentaId, FormaPagoId, VendedorId, TipoDescuento) VALUES (509, 1, 1, 501, 'C');");
+            string directorio = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "t_m12_ats_" + Guid.NewGuid());
+            string mes = System.DateTime.Today.ToString("MMyyyy"), archivo = System.IO.Path.Combine(directorio, mes, "AT-" + mes + ".xml");
+            List<string> mensajes, avisos;
+            try
+            {
+                var pantalla = Pantalla("12051", null);
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Func<int, System.Drawing.Point> codigo = fila => grilla.GetCellDisplayRectangle(grilla.Columns["grcCodigo"].Index, fila, false).Location + new System.Drawing.Size(10, 10);
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtCodigoTercero"), new System.Drawing.Point(10, 10), "C509");
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, codigo(0), "P" + Servicio);
+                    InicioTests.Pulsar("Return");
+                    DosDelGravado(grilla, codigo(1));
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "cboPaisDestino"), new System.Drawing.Point(10, 10));
+                    InicioTests.Xdotool("type A");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Equal("ALEMANIA", Control<System.Windows.Forms.Control>(pantalla, "cboPaisDestino").Text);
+                mensajes = GuardarPagado(pantalla);
+                Variables.Parametros.Directorio_XML_ATS = directorio;
+                avisos = SistemaSeguridadTests.Responder(() =>
+                {
+                    Clic((System.Windows.Forms.ToolStripItem)InicioTests.Campo((Ixmezo.MainForm)pantalla.TopLevelControl, "mnuATS"));
+                    ComprasTests.Esperar(() => System.IO.File.Exists(archivo));
+                }, (Ixmezo.Winforms.Sistema.frmConsultaAnexoTransaccional anexo) =>
+                {
+                    ComprasTests.Clic(anexo.btnGenerar, new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => System.IO.File.Exists(archivo));
+                });
+            }
+            finally { InicioTests.Cerrar(); }
+            try
+            {
+                Assert.DoesNotContain(mensajes, m => m.Contains("Object reference"));
+                Assert.Contains("AT-", avisos.Single());
+                Assert.Equal("S,N,4,7,1,1", Leer(@"SELECT CONCAT_WS(',', v.Exterior, v.Exportacion, d.PaisDestinoId, d.PuertoDestinoId, d.TipoExportacionId, d.TipoIngresoExteriorId)
+                    FROM Venta v JOIN DatoExportacionVenta d ON d.VentaId = v.VentaId WHERE v.TerceroId = 509"));
+                var iva = System.Xml.Linq.XElement.Load(archivo);
+                Assert.DoesNotContain(iva.Element("ventas").Elements("detalleVentas"), d => (string)d.Element("idCliente") == "DE509");
+                var exterior = iva.Element("exportaciones").Elements("detalleExportaciones").Single(d => (string)d.Element("idClienteEx") == "DE509");
+                Assert.Equal("01", (string)exterior.Element("tipIngExt"));
+                Assert.Null(exterior.Element("distAduanero"));
+                Assert.Equal("28.00", (string)exterior.Element("valorFOB"));
+            }
+            finally { if (System.IO.Directory.Exists(directorio)) System.IO.Directory.Delete(directorio, true); }
+        }
+
+        /// <summary>
         /// On the order (Ctrl+Shift+P) with the customer typed, and on the liquidation credit note with
         /// inventory (its menu option) with the liquidation found by its series and number, lines of the
         /// taxed product and the service typed: two clicks a second apart put the first line's price in

@@ -609,6 +609,10 @@ namespace Ixmezo.Negocio.Ventas
                 Entidades.DatoExportacionVenta dato = venta.DatoExportacionVenta;
                 Datos.DatosExportacionVenta.Get().ModificarDatosBanano(venta.VentaId, dato.FechaEmbarque < venta.FechaEmision ? venta.FechaEmision : dato.FechaEmbarque,
                     dato.Contenedores, dato.Semana, dato.Sello, dato.Temperatura, dato.Subpartida);
+                if (venta.Exterior == "S")
+                {
+                    DatosExportacionVenta.Get().ModificarDatosExterior(venta.VentaId, dato.PaisDestinoId, dato.TipoExportacionId, dato.TipoIngresoExteriorId);
+                }
             }
         }
 
