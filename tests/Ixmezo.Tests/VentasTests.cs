@@ -1726,6 +1726,52 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Ver Documento of the annulment screen (its menu option), with a sale of the service and 2 of
+        /// the taxed product found by its number and its question answered yes, shows each line's code,
+        /// name, quantity, unit price and total as stored, in columns as wide as their header and values.
+        /// </summary>
+        [Fact]
+        public void VerDocumentoMuestraLasLineasDeLaVentaLegibles()
+        {
+            Venta nueva = NuevaVenta(2);
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            nueva.AsignarProducto(0, hoy, 1, 1, Producto(Servicio));
+            nueva.AsignarCantidad(0, hoy, 1, 1, 1);
+            nueva.AsignarProducto(1, hoy, 1, 1, Producto(Gravado));
+            nueva.AsignarCantidad(1, hoy, 1, 1, 2);
+            nueva.VendedorId = Vendedor;
+            string numero = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Guardar(nueva)).Single().Numero.ToString();
+            string[] columnas = { "CodigoProducto", "NombreProducto", "Cantidad", "PrecioUnitario", "Total" };
+            List<string> lineas = new List<string>(), estrechas = new List<string>();
+            try
+            {
+                Responder(() => InicioTests.Abrir("12010"), (Ixmezo.Winforms.Ventas.frmAnulacionVenta anulacion) =>
+                {
+                    // The number box's 0 selected, as the user does, and replaced.
+                    InicioTests.Pulsar("ctrl+a", Control<System.Windows.Forms.Control>(anulacion, "txtNumero"));
+                    InicioTests.Xdotool("type " + numero);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(anulacion, "btnVerDocumento"), new System.Drawing.Point(10, 10));
+                    ComprasTests.Esperar(() => lineas.Count > 0);
+                }, (Ixmezo.Winforms.Ventas.frmConsultaVentas vista) =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle");
+                    var mostradas = columnas.Select(c => grilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(columna => columna.DataPropertyName == c)).ToList();
+                    // A header or value wider than its column shows as "..".
+                    Func<System.Windows.Forms.DataGridViewColumn, IEnumerable<string>> textos = c => grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => Convert.ToString(f.Cells[c.Index].FormattedValue)).Concat(new[] { c.HeaderText });
+                    Func<IEnumerable<string>> cortadas = () => mostradas.Where(c => textos(c).Any(t => System.Windows.Forms.TextRenderer.MeasureText(t, grilla.Font).Width > c.Width)).Select(c => c.HeaderText + ": " + c.Width);
+                    // The columns are sized as the grid is drawn.
+                    ComprasTests.Esperar(() => !cortadas().Any());
+                    estrechas.AddRange(cortadas());
+                    lineas.AddRange(grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => string.Join("|", mostradas.Select(c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.##}", f.Cells[c.Index].Value)))));
+                });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Empty(estrechas);
+            Assert.Equal(new[] { "P" + Servicio + "|SERVICIO SIN IVA|1|5|5", "P" + Gravado + "|PRODUCTO GRAVADO|2|10|23" }, lineas);
+        }
+
+        /// <summary>
         /// The import screen the menu opens reads a file of invoices of another system and stores each one
         /// ticked with its own number, owed by the customer of its identification; a row of a customer not
         /// registered comes unticked, and one unticked with a click is left out.

@@ -108,6 +108,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
         {
             Ixmezo.Winforms.Controles.DataGridView grilla = new Ixmezo.Winforms.Controles.DataGridView();
             grilla.AutoGenerateColumns = true;
+            grilla.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             grilla.AllowUserToAddRows = false;
             grilla.AllowUserToDeleteRows = false;
             grilla.ReadOnly = true;

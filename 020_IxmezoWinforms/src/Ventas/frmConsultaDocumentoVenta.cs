@@ -47,6 +47,7 @@ namespace Ixmezo.Winforms.Ventas
             grdDetalle.ReadOnly = true;
             grdDetalle.AllowUserToAddRows = false;
             grdDetalle.AutoGenerateColumns = true;
+            grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             lblTotales.AutoSize = true;
             lblTotales.Location = new System.Drawing.Point(9, 324);
             lblTotales.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;

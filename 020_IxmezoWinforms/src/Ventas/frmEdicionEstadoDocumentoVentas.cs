@@ -26,6 +26,7 @@ namespace Ixmezo.Winforms.Ventas
             grdEstados.ReadOnly = true;
             grdEstados.AllowUserToAddRows = false;
             grdEstados.AutoGenerateColumns = true;
+            grdEstados.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             txtMotivo.Location = new System.Drawing.Point(12, 170);
             txtMotivo.Size = new System.Drawing.Size(374, 21);
             txtMotivo.Text = motivo;
