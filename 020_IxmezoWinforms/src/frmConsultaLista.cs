@@ -38,6 +38,7 @@ namespace Ixmezo.Winforms
             grdDetalle.ReadOnly = true;
             grdDetalle.AllowUserToAddRows = false;
             grdDetalle.AutoGenerateColumns = true;
+            grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             grdDetalle.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdDetalle.CellDoubleClick += new DataGridViewCellEventHandler(grdDetalle_CellDoubleClick);
             btnAceptar.Location = new System.Drawing.Point(443, 277);

@@ -1527,10 +1527,10 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         }
 
         /// <summary>
-        /// A received electronic invoice chosen in the list of received documents is registered as a
-        /// purchase of cost or expense: the purchase screen opens filled from its XML (supplier by its
-        /// RUC, series, number, base on the expense account and VAT on the VAT account) and saves it,
-        /// paid from the cash box chosen.
+        /// A received electronic invoice chosen in the list of received documents (two, their supplier,
+        /// number, date and access key read in full) is registered as a purchase of cost or expense: the
+        /// purchase screen opens filled from its XML (supplier by its RUC, series, number, base on the
+        /// expense account and VAT on the VAT account) and saves it, paid from the cash box chosen.
         /// </summary>
         [Fact]
         public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
@@ -1550,7 +1550,9 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
                 ventana.Show();
                 recibidos.Show(panel);
                 recibidos.grdComprobantes.DataSource = new List<Ixmezo.Clases.ComprobantesElectronicosRecibidos>
-                    { new Ixmezo.Clases.ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = clave, SerieNumero = "001-002-000000123", NombreTercero = "PROVEEDOR DE PRUEBA", FechaEmision = new DateTime(2026, 12, 15) } };
+                    { new Ixmezo.Clases.ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = clave, SerieNumero = "001-002-000000123", NombreTercero = "PROVEEDOR DE PRUEBA", FechaEmision = new DateTime(2026, 12, 15) },
+                      new Ixmezo.Clases.ComprobantesElectronicosRecibidos { DocumentoId = 1, ClaveAcceso = clave.Replace("123", "124"), SerieNumero = "001-002-000000124", NombreTercero = "PROVEEDOR DE PRUEBA", FechaEmision = new DateTime(2026, 12, 16) } };
+                Assert.Empty(VentasTests.Cortadas(recibidos.grdComprobantes, "NombreTercero", "SerieNumero", "FechaEmision", "ClaveAcceso"));
                 Control<ComboBox>(recibidos, "cboCuentaGasto").SelectedValue = Inventarios;
                 Control<ComboBox>(recibidos, "cboCuentaIVA").SelectedValue = IvaCompras;
                 Control<ComboBox>(recibidos, "cboCajas").SelectedValue = 1;

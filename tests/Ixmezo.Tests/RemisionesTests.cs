@@ -437,8 +437,9 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The sales not yet dispatched are offered; the one chosen goes in the dispatch, which, asked
-        /// to, makes its guide carried by the dispatch's carrier, and the sale is no longer offered.
+        /// The sales not yet dispatched are offered, their number, customer and total read in full; the one
+        /// chosen goes in the dispatch, which, asked to, makes its guide carried by the dispatch's carrier,
+        /// and the sale is no longer offered.
         /// </summary>
         [Fact]
         public void UnDespachoLlevaSusVentasConSusGuias()
@@ -451,6 +452,7 @@ namespace Ixmezo.Tests
                 Pulsar(pantalla, () =>
                 {
                     var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    Assert.Empty(VentasTests.Cortadas(grilla, "SerieNumero", "NombreTercero", "Total"));
                     grilla.ClearSelection();
                     grilla.Rows[((List<Ixmezo.Clases.ComprobantesVenta>)grilla.DataSource).FindIndex(v => v.VentaId == 601)].Selected = true;
                 }, "btnAceptar");

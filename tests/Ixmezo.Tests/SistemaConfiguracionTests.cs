@@ -331,7 +331,8 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         /// <summary>
         /// The income statement of the year loads each line from its account and each formula from
         /// the lines it names, and saving keeps those balances for the year; the cash-flow
-        /// statement's lines take the income statement's lines their formulas name.
+        /// statement's lines, their code, name and formula read in full, take the income statement's
+        /// lines their formulas name.
         /// </summary>
         [Fact]
         public void EstadoDeResultadosCargaCuentasYFormulas()
@@ -357,7 +358,11 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
             Assert.Equal(0m, Convert.ToDecimal(Escalar("SELECT SUM(CASE r.Codigo WHEN '401' THEN s.Saldo WHEN '501' THEN -s.Saldo WHEN '502' THEN -s.Saldo ELSE 0 END) FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE e.Ejercicio = " + ano)));
 
             using (var efe = Abrir(() => new frmSaldosEfe(ano)))
+            {
+                efe.Show();
+                Assert.Empty(VentasTests.Cortadas(Control<DataGridView>(efe, "grdDetalle"), "Codigo", "Nombre", "Formula"));
                 Atender(() => Pulsar(efe, "btnActualizar"));
+            }
             Assert.True(Mensajes.Count == 0, string.Join("\n", Mensajes));
             Assert.Equal(Escalar("SELECT s.Saldo FROM SaldoEri s JOIN Eri r ON r.EriId = s.EriId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE r.Codigo = '600' AND e.Ejercicio = " + ano),
                 Escalar("SELECT s.Saldo FROM SaldoEfe s JOIN Efe f ON f.EfeId = s.EfeId JOIN EjercicioContable e ON e.EjercicioContableId = s.EjercicioContableId WHERE f.Codigo = '96' AND e.Ejercicio = " + ano));

@@ -508,20 +508,24 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The issued electronic documents list, for the dates given, the documents of the
-        /// establishment that carry an access key, and leaves out those that carry none.
+        /// establishment that carry an access key, their number, customer, key and total read in full,
+        /// and leave out those that carry none.
         /// </summary>
         [Fact]
         public void LosComprobantesElectronicosEmitidosListanLosDocumentosConClave()
         {
             Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Fecha, FechaEmision, Serie, Numero, ClaveAcceso, Total) VALUES " +
-                "(91001, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 77, 't_m10_clave', 12.5), (91002, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 78, '', 3)");
+                "(91001, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 77, 't_m10_clave', 12.5), (91002, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 78, '', 3), " +
+                "(91003, 1, 6, 1, 1, '2031-05-20', '2031-05-20', '001001', 79, 't_m10_clave_2', 4)");
             using (var consulta = new Ixmezo.Winforms.frmConsultaComprobantesElectronicos())
             {
                 consulta.Show();
                 foreach (TextBox fecha in consulta.Controls.OfType<TextBox>())
                     fecha.Text = new System.DateTime(2031, 5, 20).ToShortDateString();
                 consulta.Controls.OfType<Button>().Single(b => b.Text == "&Generar").PerformClick();
-                var emitido = consulta._ComprobantesElectronicos.Single();
+                Assert.Empty(VentasTests.Cortadas(consulta.grdDetalle, "SerieNumero", "TerceroNombre", "ClaveAcceso", "Total"));
+                Assert.Equal(2, consulta._ComprobantesElectronicos.Count);
+                var emitido = consulta._ComprobantesElectronicos.Single(c => c.ClaveAcceso == "t_m10_clave");
                 Assert.Equal(new object[] { "t_m10_clave", "001001-000000077", 12.5M }, new object[] { emitido.ClaveAcceso, emitido.SerieNumero, emitido.Total });
             }
         }

@@ -1757,18 +1757,26 @@ namespace Ixmezo.Tests
                 {
                     var grilla = Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle");
                     var mostradas = columnas.Select(c => grilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(columna => columna.DataPropertyName == c)).ToList();
-                    // A header or value wider than its column shows as "..".
-                    Func<System.Windows.Forms.DataGridViewColumn, IEnumerable<string>> textos = c => grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => Convert.ToString(f.Cells[c.Index].FormattedValue)).Concat(new[] { c.HeaderText });
-                    Func<IEnumerable<string>> cortadas = () => mostradas.Where(c => textos(c).Any(t => System.Windows.Forms.TextRenderer.MeasureText(t, grilla.Font).Width > c.Width)).Select(c => c.HeaderText + ": " + c.Width);
-                    // The columns are sized as the grid is drawn.
-                    ComprasTests.Esperar(() => !cortadas().Any());
-                    estrechas.AddRange(cortadas());
+                    estrechas.AddRange(Cortadas(grilla, columnas));
                     lineas.AddRange(grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => string.Join("|", mostradas.Select(c => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.##}", f.Cells[c.Index].Value)))));
                 });
             }
             finally { InicioTests.Cerrar(); }
             Assert.Empty(estrechas);
             Assert.Equal(new[] { "P" + Servicio + "|SERVICIO SIN IVA|1|5|5", "P" + Gravado + "|PRODUCTO GRAVADO|2|10|23" }, lineas);
+        }
+
+        /// <summary>
+        /// The grid's columns of the properties given whose header or a value is wider than the column,
+        /// and so shows as "..", as "header: width"; the columns are sized as the grid is drawn.
+        /// </summary>
+        internal static List<string> Cortadas(System.Windows.Forms.DataGridView grilla, params string[] propiedades)
+        {
+            var mostradas = propiedades.Select(c => grilla.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(columna => columna.DataPropertyName == c)).ToList();
+            Func<System.Windows.Forms.DataGridViewColumn, IEnumerable<string>> textos = c => grilla.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(f => Convert.ToString(f.Cells[c.Index].FormattedValue)).Concat(new[] { c.HeaderText });
+            Func<List<string>> cortadas = () => mostradas.Where(c => textos(c).Any(t => System.Windows.Forms.TextRenderer.MeasureText(t, grilla.Font).Width > c.Width)).Select(c => c.HeaderText + ": " + c.Width).ToList();
+            ComprasTests.Esperar(() => cortadas().Count == 0);
+            return cortadas();
         }
 
         /// <summary>
