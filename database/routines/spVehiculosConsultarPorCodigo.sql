@@ -1,4 +1,4 @@
 CREATE PROCEDURE `spVehiculosConsultarPorCodigo`(IN _Codigo VARCHAR(250))
 BEGIN
-    SELECT * FROM Vehiculo WHERE Codigo = _Codigo;
+    SELECT * FROM Vehiculo WHERE Codigo LIKE _Codigo;
 END

@@ -290,6 +290,18 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The dispatch's vehicle look-up lists the vehicles whose code begins with the text typed; a
+        /// carrier's plate finds its vehicle.
+        /// </summary>
+        [Fact]
+        public void LosVehiculosSeConsultanPorElComienzoDeSuCodigoYPorSuPlaca()
+        {
+            Ejecutar("REPLACE INTO Vehiculo (VehiculoId, Codigo, Nombre, Placa) VALUES (600, 'V18A', 'CAMION A', 'GBV-1801'), (601, 'V18B', 'CAMION B', 'GBV-1802');");
+            Assert.Equal(new[] { "V18A", "V18B" }, Vehiculos.Get().ConsultarCodigoLike("V18").Select(v => v.Codigo).OrderBy(c => c));
+            Assert.Equal(601, Vehiculos.Get().ConsultarPlacaLike("GBV-1802").Single().VehiculoId);
+        }
+
+        /// <summary>
         /// The expense vouchers of the user issued today are listed; asked for the annulled ones only,
         /// the list is empty.
         /// </summary>
