@@ -361,7 +361,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A debit note raises a sale by a taxed amount with its VAT: the customer owes its total, its
-        /// account lines are kept, and annulled it owes nothing more; a note names its sale.
+        /// account lines are kept and load again with their accounts' codes and names, and annulled it
+        /// owes nothing more; a note names its sale.
         /// </summary>
         [Fact]
         public void UnaNotaDeDebitoCargaAlClienteYSeAnula()
@@ -381,7 +382,8 @@ namespace Ixmezo.Tests
 
             Assert.Equal(11.50m, NotasDebitoVenta.Get().Consultar(notaId).Single().Total);
             Assert.Equal(balance + 11.50m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
-            Assert.Equal(11.50m, new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single().Haber);
+            Ixmezo.Clases.DetalleLibroDiarioEdicion linea = new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single();
+            Assert.Equal(new object[] { 11.50m, "503", "VENTAS" }, new object[] { linea.Haber, linea.CodigoCuentaContable, linea.NombreCuentaContable });
             NotasDebitoVenta.Get().Anular(notaId, "Error");
             Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
         }

@@ -93,6 +93,8 @@ namespace Ixmezo.Negocio.Ventas
             {
                 Clases.DetalleLibroDiarioEdicion detalle = new Clases.DetalleLibroDiarioEdicion();
                 detalle.CuentaContableId = linea.CuentaContableId;
+                detalle.CodigoCuentaContable = linea.CuentaContableCodigo;
+                detalle.NombreCuentaContable = linea.CuentaContableNombre;
                 detalle.Concepto = linea.Concepto;
                 detalle.Haber = linea.Monto > 0 ? linea.Monto : 0.00M;
                 detalle.Debe = linea.Monto < 0 ? -linea.Monto : 0.00M;
