@@ -240,6 +240,7 @@ namespace Ixmezo.Tests
             {
                 vista.Show();
                 Assert.Equal("45.00", Control<Control>(vista, "txtSaldo").Text);
+                Assert.InRange(Control<Control>(vista, "txtSaldo").Right, 0, vista.ClientSize.Width);
                 DataGridView pagos = Control<DataGridView>(vista, "grdDetallePagos");
                 pagos.CurrentCell = pagos.Rows.Cast<DataGridViewRow>().Single().Cells[1];
                 Responder(() => Control<ToolStripMenuItem>(vista, "mnuEliminarPago").PerformClick());

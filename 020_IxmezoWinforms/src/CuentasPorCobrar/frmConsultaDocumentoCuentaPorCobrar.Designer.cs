@@ -81,7 +81,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
             // 
             // frmConsultaDocumentoCuentaPorCobrar
             // 
-            this.ClientSize = new System.Drawing.Size(580, 480);
+            this.ClientSize = new System.Drawing.Size(660, 480);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmConsultaDocumentoCuentaPorCobrar";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
