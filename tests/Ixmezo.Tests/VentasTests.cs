@@ -2099,6 +2099,40 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the order (Ctrl+Shift+P) of a company that keeps its delivery data, F12 opens the delivery
+        /// dialog: the first place typed with Tab through its cells to the row below, a click on the next
+        /// row and the second place typed with Tab; accepted, the order is stored with both places.
+        /// </summary>
+        [Fact]
+        public void ElPedidoGuardaLosLugaresDeEntregaTecleadosConTab()
+        {
+            // The culture Program.Main sets, in which the document reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultimo = Convert.ToInt32(Leer("SELECT IFNULL(MAX(PedidoId), 0) FROM Pedido"));
+            try
+            {
+                var pedido = Documento((Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl, "ctrl+shift+p", "P" + Servicio, "2");
+                Variables.Parametros.Gestionar_Datos_Entrega_Pedido = "S";
+                Responder(() => InicioTests.Guardar(pedido, "F12"), (Ixmezo.Winforms.Pedidos.frmEdicionDatosEntregaPedido dialogo) =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDatos");
+                    Func<int, System.Drawing.Point> direccion = fila => grilla.GetCellDisplayRectangle(0, fila, false).Location + new System.Drawing.Size(10, 10);
+                    ComprasTests.Clic(grilla, direccion(0), "GUAYAS-418");
+                    InicioTests.Pulsar("Tab");
+                    InicioTests.Xdotool("type 042345678");
+                    InicioTests.Pulsar("Tab Tab Tab");
+                    ComprasTests.Clic(grilla, direccion(1), "CALLE-10");
+                    InicioTests.Pulsar("Tab");
+                    ComprasTests.Clic(dialogo.Controls["btnAceptar"], new System.Drawing.Point(5, 5));
+                    ComprasTests.Esperar(() => !dialogo.Visible);
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Equal("GUAYAS-418 042345678|CALLE-10", Leer("SELECT GROUP_CONCAT(CONCAT_WS(' ', Direccion, NULLIF(Telefonos, '')) ORDER BY DatoEntregaPedidoId SEPARATOR '|') FROM DatoEntregaPedido " +
+                "WHERE PedidoId = (SELECT MAX(PedidoId) FROM Pedido WHERE PedidoId > " + ultimo + ")"));
+        }
+
+        /// <summary>
         /// Opens a document in the main window by its keys (Ctrl+P, Ctrl+Shift+P), types the customer,
         /// takes the seller it proposes, and types each code and quantity given on its lines with Enter.
         /// </summary>

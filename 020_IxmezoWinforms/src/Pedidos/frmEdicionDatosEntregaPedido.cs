@@ -20,7 +20,8 @@ namespace Ixmezo.Winforms.Pedidos
         public frmEdicionDatosEntregaPedido(int terceroId, List<Ixmezo.Clases.DatosEntregaPedido> datosEntregaPedido)
         {
             InitializeComponent();
-            List<Ixmezo.Clases.DatosEntregaPedido> datos = new List<Ixmezo.Clases.DatosEntregaPedido>(datosEntregaPedido ?? new List<Ixmezo.Clases.DatosEntregaPedido>());
+            // Copies of the order's places, so what is typed before Cancelar stays out of the order.
+            List<Ixmezo.Clases.DatosEntregaPedido> datos = (datosEntregaPedido ?? new List<Ixmezo.Clases.DatosEntregaPedido>()).ConvertAll(d => (Ixmezo.Clases.DatosEntregaPedido)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(d, null));
             if (datos.Count == 0)
             {
                 foreach (Ixmezo.Entidades.Tercero tercero in Negocio.Sistema.Terceros.Get().Consultar(terceroId))
@@ -28,9 +29,12 @@ namespace Ixmezo.Winforms.Pedidos
                     datos.Add(new Ixmezo.Clases.DatosEntregaPedido { Direccion = tercero.Direccion, Telefonos = tercero.Telefonos, Referencia = "", Ubicacion = "" });
                 }
             }
-            _BindingSource.DataSource = new System.ComponentModel.BindingList<Ixmezo.Clases.DatosEntregaPedido>(datos) { AllowNew = true };
-            // The grid makes its columns as it binds, which under Mono is once it is shown.
-            grdDatos.ColumnAdded += (o, e) => e.Column.Visible = e.Column.DataPropertyName == "Direccion" || e.Column.DataPropertyName == "Telefonos" || e.Column.DataPropertyName == "Referencia" || e.Column.DataPropertyName == "Ubicacion";
+            // Empty rows below the places take new ones, as the order's lines do; Aceptar leaves out those still empty.
+            for (int i = 0; i < 10; i++)
+            {
+                datos.Add(new Ixmezo.Clases.DatosEntregaPedido());
+            }
+            _BindingSource.DataSource = new System.ComponentModel.BindingList<Ixmezo.Clases.DatosEntregaPedido>(datos);
             grdDatos.DataSource = _BindingSource;
         }
 
@@ -45,8 +49,10 @@ namespace Ixmezo.Winforms.Pedidos
             grdDatos.Location = new System.Drawing.Point(9, 9);
             grdDatos.Size = new System.Drawing.Size(600, 200);
             grdDatos.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            grdDatos.AutoGenerateColumns = true;
-            grdDatos.AllowUserToAddRows = true;
+            foreach (string campo in new[] { "Direccion", "Telefonos", "Referencia", "Ubicacion" })
+            {
+                grdDatos.Columns.Add(new Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn { Name = campo, DataPropertyName = campo, HeaderText = campo });
+            }
             btnAceptar.Name = "btnAceptar";
             btnAceptar.Location = new System.Drawing.Point(443, 217);
             btnAceptar.Size = new System.Drawing.Size(80, 25);
@@ -74,7 +80,7 @@ namespace Ixmezo.Winforms.Pedidos
         {
             grdDatos.EndEdit();
             List<Ixmezo.Clases.DatosEntregaPedido> datos = new List<Ixmezo.Clases.DatosEntregaPedido>((System.ComponentModel.BindingList<Ixmezo.Clases.DatosEntregaPedido>)_BindingSource.DataSource);
-            // The row the grid adds as Enter takes the cursor below the last place is no place.
+            // The empty rows below the places are no place.
             datos.RemoveAll(d => string.IsNullOrEmpty(d.Direccion + d.Telefonos + d.Referencia + d.Ubicacion));
             OkReturn = true;
             ValReturn = datos;
