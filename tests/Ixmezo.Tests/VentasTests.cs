@@ -361,7 +361,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A debit note raises a sale by a taxed amount with its VAT: the customer owes its total, its
-        /// account lines are kept, and annulled it owes nothing more; a note names its sale.
+        /// account lines are kept and load again with their accounts' codes and names, and annulled it
+        /// owes nothing more; a note names its sale.
         /// </summary>
         [Fact]
         public void UnaNotaDeDebitoCargaAlClienteYSeAnula()
@@ -381,7 +382,8 @@ namespace Ixmezo.Tests
 
             Assert.Equal(11.50m, NotasDebitoVenta.Get().Consultar(notaId).Single().Total);
             Assert.Equal(balance + 11.50m, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
-            Assert.Equal(11.50m, new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single().Haber);
+            Ixmezo.Clases.DetalleLibroDiarioEdicion linea = new NotaDebitoVenta(6, notaId).DetalleLibroDiario.Single();
+            Assert.Equal(new object[] { 11.50m, "503", "VENTAS" }, new object[] { linea.Haber, linea.CodigoCuentaContable, linea.NombreCuentaContable });
             NotasDebitoVenta.Get().Anular(notaId, "Error");
             Assert.Equal(balance, CuentasPorCobrar.Get().ConsultarBalancePorTercero(1, Cliente));
         }
@@ -2104,6 +2106,40 @@ namespace Ixmezo.Tests
             Assert.Contains(refusal, m => m.EndsWith("Ingrese la cantidad."));
             Assert.DoesNotContain(mensajes, m => m.EndsWith("Ingrese la cantidad."));
             Assert.Equal("3.00 2.00", Leer("SELECT GROUP_CONCAT(ROUND(Cantidad, 2) ORDER BY ProductoId SEPARATOR ' ') FROM DetallePedido WHERE PedidoId = (SELECT MAX(PedidoId) FROM Pedido)"));
+        }
+
+        /// <summary>
+        /// On the order (Ctrl+Shift+P) of a company that keeps its delivery data, F12 opens the delivery
+        /// dialog: the first place typed with Tab through its cells to the row below, a click on the next
+        /// row and the second place typed with Tab; accepted, the order is stored with both places.
+        /// </summary>
+        [Fact]
+        public void ElPedidoGuardaLosLugaresDeEntregaTecleadosConTab()
+        {
+            // The culture Program.Main sets, in which the document reads its date back.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            int ultimo = Convert.ToInt32(Leer("SELECT IFNULL(MAX(PedidoId), 0) FROM Pedido"));
+            try
+            {
+                var pedido = Documento((Ixmezo.MainForm)InicioTests.Abrir(null).TopLevelControl, "ctrl+shift+p", "P" + Servicio, "2");
+                Variables.Parametros.Gestionar_Datos_Entrega_Pedido = "S";
+                Responder(() => InicioTests.Guardar(pedido, "F12"), (Ixmezo.Winforms.Pedidos.frmEdicionDatosEntregaPedido dialogo) =>
+                {
+                    var grilla = Control<System.Windows.Forms.DataGridView>(dialogo, "grdDatos");
+                    Func<int, System.Drawing.Point> direccion = fila => grilla.GetCellDisplayRectangle(0, fila, false).Location + new System.Drawing.Size(10, 10);
+                    ComprasTests.Clic(grilla, direccion(0), "GUAYAS-418");
+                    InicioTests.Pulsar("Tab");
+                    InicioTests.Xdotool("type 042345678");
+                    InicioTests.Pulsar("Tab Tab Tab");
+                    ComprasTests.Clic(grilla, direccion(1), "CALLE-10");
+                    InicioTests.Pulsar("Tab");
+                    ComprasTests.Clic(dialogo.Controls["btnAceptar"], new System.Drawing.Point(5, 5));
+                    ComprasTests.Esperar(() => !dialogo.Visible);
+                }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
+            }
+            finally { InicioTests.Cerrar(); }
+            Assert.Equal("GUAYAS-418 042345678|CALLE-10", Leer("SELECT GROUP_CONCAT(CONCAT_WS(' ', Direccion, NULLIF(Telefonos, '')) ORDER BY DatoEntregaPedidoId SEPARATOR '|') FROM DatoEntregaPedido " +
+                "WHERE PedidoId = (SELECT MAX(PedidoId) FROM Pedido WHERE PedidoId > " + ultimo + ")"));
         }
 
         /// <summary>
