@@ -38,7 +38,8 @@ namespace Ixmezo.Winforms
             grdDetalle.ReadOnly = true;
             grdDetalle.AllowUserToAddRows = false;
             grdDetalle.AutoGenerateColumns = true;
-            grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            // Each column is sized to its header and values once its rows are bound, as its columns are made then.
+            grdDetalle.DataBindingComplete += (s, e) => grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             grdDetalle.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grdDetalle.CellDoubleClick += new DataGridViewCellEventHandler(grdDetalle_CellDoubleClick);
             btnAceptar.Location = new System.Drawing.Point(443, 277);

@@ -290,8 +290,8 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The dispatch's vehicle look-up lists the vehicles whose code begins with the text typed; a
-        /// carrier's plate finds its vehicle.
+        /// The dispatch's vehicle look-up lists the vehicles whose code begins with the text typed, their
+        /// code, name and plate read in full; a carrier's plate finds its vehicle.
         /// </summary>
         [Fact]
         public void LosVehiculosSeConsultanPorElComienzoDeSuCodigoYPorSuPlaca()
@@ -299,6 +299,11 @@ namespace Ixmezo.Tests
             Ejecutar("REPLACE INTO Vehiculo (VehiculoId, Codigo, Nombre, Placa) VALUES (600, 'V18A', 'CAMION A', 'GBV-1801'), (601, 'V18B', 'CAMION B', 'GBV-1802');");
             Assert.Equal(new[] { "V18A", "V18B" }, Vehiculos.Get().ConsultarCodigoLike("V18").Select(v => v.Codigo).OrderBy(c => c));
             Assert.Equal(601, Vehiculos.Get().ConsultarPlacaLike("GBV-1802").Single().VehiculoId);
+            using (var consulta = new Ixmezo.Winforms.Remisiones.frmConsultaVehiculos(1, "V18"))
+            {
+                consulta.Show();
+                Assert.Empty(VentasTests.Cortadas(Control<System.Windows.Forms.DataGridView>(consulta, "grdDetalle"), "Codigo", "Nombre", "Placa"));
+            }
         }
 
         /// <summary>
