@@ -996,6 +996,36 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On one dispatch screen, a dispatch saved with the vehicle whose code is typed, then the next
+        /// with its plate typed and no vehicle: the next is stored with no vehicle.
+        /// </summary>
+        [Fact]
+        public void ElDespachoSiguienteNoLlevaElVehiculoDelAnterior()
+        {
+            Ejecutar("REPLACE INTO Vehiculo (VehiculoId, Codigo, Nombre, Placa) VALUES (602, 'V19B', 'CAMION V19B', 'GBH-1902');" +
+                "REPLACE INTO Venta (VentaId, DocumentoId, PuntoEmisionId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero, Total) VALUES (610, 6, 1, 600, 1, CURDATE(), '001001', 610, 5), (611, 6, 1, 600, 1, CURDATE(), '001001', 611, 5);" +
+                "REPLACE INTO DetalleVenta (DetalleVentaId, VentaId, ProductoId, UnidadMedidaId, ImpuestoValorAgregadoId, Cantidad, PrecioUnitario, Subtotal, SubtotalNeto, Total) VALUES (613, 610, 600, 1, 1, 1, 5, 5, 5, 5), (614, 611, 600, 1, 1, 1, 5, 5, 5, 5);");
+            var ventas = new Queue<int>(new[] { 610, 611 });
+            using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionDespacho(Ixmezo.Negocio.Sistema.Modo.Agregar))
+            {
+                pantalla.Show();
+                SistemaSeguridadTests.Responder(() =>
+                {
+                    foreach (string placa in new[] { null, "GBQ-0001" })
+                    {
+                        Control<System.Windows.Forms.Button>(pantalla, "btnAgregarFactura").PerformClick();
+                        Control<System.Windows.Forms.Button>(pantalla, "btnBuscaSujeto").PerformClick();
+                        if (placa == null) VentasTests.Teclear(pantalla, "txtVehículo", "V19B");
+                        else Control<System.Windows.Forms.Control>(pantalla, "txtPlaca").Text = placa;
+                        Control<System.Windows.Forms.ToolStripItem>(pantalla, "tsiGuardar").PerformClick();
+                    }
+                }, (Action<Ixmezo.Winforms.Remisiones.frmEdicionVentasDespacho>)(dialogo => Venta(ventas.Dequeue())(dialogo)), Transportista, (Action<System.Windows.Forms.Form>)(impresion => { }));
+            }
+            Assert.Equal("GBH-1902:602|GBQ-0001:0", Leer("SELECT GROUP_CONCAT(s.Placa, ':', s.VehiculoId ORDER BY d.ComprobanteId SEPARATOR '|') FROM Despacho s " +
+                "INNER JOIN DetalleDespacho d ON d.DespachoId = s.DespachoId WHERE d.ComprobanteId IN (610, 611)"));
+        }
+
+        /// <summary>
         /// In the view of a dispatched sale, as the dispatch's view opens it, a double click on a lot
         /// opens its production order.
         /// </summary>

@@ -212,6 +212,7 @@ namespace Ixmezo.Winforms.Remisiones
                     txtPlaca.Text = "";
 
                     txtVehículo.Text = "";
+                    VehiculoId = 0;
 
                     ConsultarDetalle();
                 }
