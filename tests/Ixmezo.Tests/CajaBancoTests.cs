@@ -445,6 +445,36 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// On one journal voucher screen, a voucher saved with the other income whose number is typed
+        /// in its box with Enter, then the next with no document: the next is stored with no link.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioSiguienteNoLlevaElDocumentoDelAnterior()
+        {
+            Ejecutar("REPLACE INTO OtrosIngresos (OtrosIngresosId, EstadoDocumentoId, PuntoEmisionId, FechaEmision, Serie, Numero, Total) VALUES (102, 1, 1, CURDATE(), '001001', 102, 30);");
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                DataGridView grilla = Campo<DataGridView>(diario, "grdDetalle");
+                Campo<ComboBox>(diario, "cboDocumentos").SelectedValue = (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS;
+                Campo<Control>(diario, "txtSerieDocumento").Text = "001001";
+                Campo<Control>(diario, "txtNumeroDocumento").Text = "102";
+                Assert.DoesNotContain("Documento no encontrado.", Tecla(Campo<Control>(diario, "txtNumeroDocumento"), Keys.Enter));
+                foreach (string referencia in new[] { "REF-CON-INGRESO", "REF-SIN-DOCUMENTO" })
+                {
+                    Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
+                    Assert.Empty(Teclear(grilla, 0, "grcDebe", "30"));
+                    Elegir(diario, Teclear(grilla, 1, "grcNombre", "CA"), "CAPITAL");
+                    Assert.Empty(Teclear(grilla, 1, "grcHaber", "30"));
+                    Campo<Control>(diario, "txtReferencia").Text = referencia;
+                    Assert.Equal(new[] { "¿Desea guardar este comprobante?" }, Guardar(diario, "mnuGuardar"));
+                }
+            }
+            Assert.Equal("REF-CON-INGRESO:102|REF-SIN-DOCUMENTO:0", Valor("SELECT GROUP_CONCAT(l.Referencia, ':', IFNULL(x.OtrosIngresosId, 0) ORDER BY l.LibroDiarioId SEPARATOR '|') FROM LibroDiario l " +
+                "LEFT JOIN LibroDiario_OtrosIngresos x ON x.LibroDiarioId = l.LibroDiarioId WHERE l.Referencia IN ('REF-CON-INGRESO', 'REF-SIN-DOCUMENTO')"));
+        }
+
+        /// <summary>
         /// A cash disbursement whose payment was entered through its windows, the method picked from
         /// a list that shows its name and the amount typed after one click into its box: one click
         /// on the Debe of its journal line takes the amount typed there, it is saved with that line,

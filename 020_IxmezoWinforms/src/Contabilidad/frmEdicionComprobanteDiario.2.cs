@@ -662,6 +662,7 @@ namespace Ixmezo.Winforms.Contabilidad
                     // is the same value BuscarDocumento writes back when a lookup fails.
                     txtSerieDocumento.Text = "001001";
                     txtNumeroDocumento.Text = "0";
+                    ComprobanteId = 0;
 
                     this.ConsultarDetalle();
                     this.CalcularTotales();
