@@ -1530,7 +1530,8 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         /// A received electronic invoice chosen in the list of received documents (two, their supplier,
         /// number, date and access key read in full) is registered as a purchase of cost or expense: the
         /// purchase screen opens filled from its XML (supplier by its RUC, series, number, base on the
-        /// expense account and VAT on the VAT account) and saves it, paid from the cash box chosen.
+        /// expense account and VAT on the VAT account) and saves it, paid from the cash box chosen. Cargar
+        /// then lists the authority's report of both again, read in full as the first time.
         /// </summary>
         [Fact]
         public void UnaFacturaElectronicaRecibidaSeRegistraComoCompraDeGasto()
@@ -1539,10 +1540,11 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             Variables.PathXML = Path.Combine(Path.GetTempPath(), "m11c_xml");
             Directory.CreateDirectory(Variables.PathXML);
             Assert.NotNull(Ixmezo.Negocio.ComprobantesElectronicos.Get());
-            File.WriteAllText(Path.Combine(Variables.PathXML, clave + ".xml"), "<factura><infoTributaria><razonSocial>PROVEEDOR DE PRUEBA</razonSocial><ruc>0991000003001</ruc>"
+            string factura = "<factura><infoTributaria><razonSocial>PROVEEDOR DE PRUEBA</razonSocial><ruc>0991000003001</ruc>"
                 + "<estab>001</estab><ptoEmi>002</ptoEmi><secuencial>000000123</secuencial></infoTributaria><infoFactura><fechaEmision>15/12/2026</fechaEmision><totalConImpuestos>"
-                + "<totalImpuesto><codigo>2</codigo><codigoPorcentaje>4</codigoPorcentaje><baseImponible>20.00</baseImponible><valor>3.00</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>");
-            using (var ventana = new Form())
+                + "<totalImpuesto><codigo>2</codigo><codigoPorcentaje>4</codigoPorcentaje><baseImponible>20.00</baseImponible><valor>3.00</valor></totalImpuesto></totalConImpuestos></infoFactura></factura>";
+            File.WriteAllText(Path.Combine(Variables.PathXML, clave + ".xml"), factura);
+            using (var ventana = new Form { ClientSize = new System.Drawing.Size(720, 560) })
             using (var panel = new WinFormsUI.Docking.DockPanel { Dock = DockStyle.Fill })
             using (var recibidos = new Ixmezo.Winforms.Compras.frmConsultaComprobantesElectronicosRecibidos())
             {
@@ -1559,6 +1561,19 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
                 Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Ixmezo.Winforms.Controles.Button>(recibidos, "btnRegistrar").PerformClick()));
                 var compra = (Ixmezo.Winforms.Compras.frmEdicionCompra)panel.ActiveDocument;
                 Assert.Equal(new[] { "¿Desea guardar este documento?" }, SistemaSeguridadTests.Responder(() => Control<ToolStripMenuItem>(compra, "mnuGuardar").PerformClick()));
+                // Cargar binds the grid again, to the authority's report of both invoices, each served here.
+                string reporte = Path.Combine(Variables.PathDocumentos = Variables.PathXML, "recibidos.txt");
+                File.WriteAllLines(reporte, new[] { "COMPROBANTES RECIBIDOS", "COMPROBANTE" }.Concat(new[] { clave, clave.Replace("123", "124") }.Select(c => "Factura\t001-002-000000" + c.Substring(36, 3) + "\t0991000003001\tPROVEEDOR DE PRUEBA\t15/12/2026\t15/12/2026 10:00:00\t\t\t" + c + "\t" + c)));
+                using (var servidor = new ServidorLocal(r => "<RespuestaAutorizacionComprobante><autorizaciones><autorizacion><estado>AUTORIZADO</estado><comprobante><![CDATA[" + factura + "]]></comprobante></autorizacion></autorizaciones></RespuestaAutorizacionComprobante>"))
+                {
+                    new Ixmezo.Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlAutorizacionSRI", servidor.Url);
+                    Control<Ixmezo.Winforms.Controles.TextBox>(recibidos, "txtArchivo").Text = reporte;
+                    recibidos.Show(panel);
+                    Assert.Empty(SistemaSeguridadTests.Responder(() => { Clic(Control<Ixmezo.Winforms.Controles.Button>(recibidos, "btnCargar"), new System.Drawing.Point(10, 10)); Esperar(() => recibidos._ComprobantesElectronicosRecibidos.Count == 2); }));
+                }
+                Assert.Same(recibidos._ComprobantesElectronicosRecibidos, recibidos.grdComprobantes.DataSource);
+                Assert.Equal(2, recibidos.grdComprobantes.Rows.Count);
+                Assert.Empty(VentasTests.Cortadas(recibidos.grdComprobantes, "NombreTercero", "SerieNumero", "FechaEmision", "ClaveAcceso"));
             }
             Ixmezo.Entidades.Compra guardada = Compras.Get().Consultar(Convert.ToInt32(Valor("SELECT MAX(CompraId) FROM Compra WHERE SerieReferencia = '001002' AND NumeroReferencia = '123'"))).Single();
             Assert.Equal(new object[] { Proveedor, clave, 23.00M }, new object[] { guardada.TerceroId, guardada.AutorizacionReferencia, guardada.Total });
