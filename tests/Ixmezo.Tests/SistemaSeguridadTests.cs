@@ -508,7 +508,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The issued electronic documents list, for the dates given, the documents of the
-        /// establishment that carry an access key, their number, customer, key and total read in full,
+        /// establishment that carry an access key, their number, customer, key and total read in full at each Generar,
         /// and leave out those that carry none.
         /// </summary>
         [Fact]
@@ -522,8 +522,11 @@ namespace Ixmezo.Tests
                 consulta.Show();
                 foreach (TextBox fecha in consulta.Controls.OfType<TextBox>())
                     fecha.Text = new System.DateTime(2031, 5, 20).ToShortDateString();
-                consulta.Controls.OfType<Button>().Single(b => b.Text == "&Generar").PerformClick();
-                Assert.Empty(VentasTests.Cortadas(consulta.grdDetalle, "SerieNumero", "TerceroNombre", "ClaveAcceso", "Total"));
+                for (int generar = 0; generar < 2; generar++)
+                {
+                    consulta.Controls.OfType<Button>().Single(b => b.Text == "&Generar").PerformClick();
+                    Assert.Empty(VentasTests.Cortadas(consulta.grdDetalle, "SerieNumero", "TerceroNombre", "ClaveAcceso", "Total"));
+                }
                 Assert.Equal(2, consulta._ComprobantesElectronicos.Count);
                 var emitido = consulta._ComprobantesElectronicos.Single(c => c.ClaveAcceso == "t_m10_clave");
                 Assert.Equal(new object[] { "t_m10_clave", "001001-000000077", 12.5M }, new object[] { emitido.ClaveAcceso, emitido.SerieNumero, emitido.Total });

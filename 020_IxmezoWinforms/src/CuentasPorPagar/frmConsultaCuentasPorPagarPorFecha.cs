@@ -60,7 +60,8 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             this.btnGenerar.Click += new EventHandler(this.btnGenerar_Click);
             this.grdDetalle.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.grdDetalle.AutoGenerateColumns = true;
-            this.grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            // Each column is sized to its header and values once its rows are bound, at every Generar.
+            this.grdDetalle.DataBindingComplete += (s, e) => grdDetalle.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.grdDetalle.AllowUserToAddRows = false;
             this.grdDetalle.ReadOnly = true;
             this.grdDetalle.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
