@@ -451,7 +451,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         [Fact]
         public void ElComprobanteDeDiarioSiguienteNoLlevaElDocumentoDelAnterior()
         {
-            Ejecutar("REPLACE INTO OtrosIngresos (OtrosIngresosId, EstadoDocumentoId, PuntoEmisionId, FechaEmision, Serie, Numero, Total) VALUES (102, 1, 1, CURDATE(), '001001', 102, 30);");
+            Ejecutar("REPLACE INTO OtrosIngresos (OtrosIngresosId, EstadoDocumentoId, PuntoEmisionId, TerceroId, BodegaId, BodegaOrigenId, MotivoMovimientoInventarioId, FechaEmision, Serie, Numero, Total) VALUES (102, 1, 1, 1, 1, 1, 1, CURDATE(), '001001', 102, 30);");
             using (Form diario = Opcion(14911, Modo.Agregar))
             {
                 diario.Show();
@@ -459,7 +459,7 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                 Campo<ComboBox>(diario, "cboDocumentos").SelectedValue = (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS;
                 Campo<Control>(diario, "txtSerieDocumento").Text = "001001";
                 Campo<Control>(diario, "txtNumeroDocumento").Text = "102";
-                Assert.DoesNotContain("Documento no encontrado.", Tecla(Campo<Control>(diario, "txtNumeroDocumento"), Keys.Enter));
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Tecla(Campo<Control>(diario, "txtNumeroDocumento"), Keys.Enter), (Ixmezo.Winforms.Inventario.frmConsultaOtrosIngresos vista) => { }));
                 foreach (string referencia in new[] { "REF-CON-INGRESO", "REF-SIN-DOCUMENTO" })
                 {
                     Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
@@ -470,8 +470,33 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
                     Assert.Equal(new[] { "¿Desea guardar este comprobante?" }, Guardar(diario, "mnuGuardar"));
                 }
             }
-            Assert.Equal("REF-CON-INGRESO:102|REF-SIN-DOCUMENTO:0", Valor("SELECT GROUP_CONCAT(l.Referencia, ':', IFNULL(x.OtrosIngresosId, 0) ORDER BY l.LibroDiarioId SEPARATOR '|') FROM LibroDiario l " +
+            Assert.Equal("REF-CON-INGRESO:102:2|REF-SIN-DOCUMENTO:0:0", Valor("SELECT GROUP_CONCAT(l.Referencia, ':', IFNULL(x.OtrosIngresosId, 0), ':', l.DocumentoId ORDER BY l.LibroDiarioId SEPARATOR '|') FROM LibroDiario l " +
                 "LEFT JOIN LibroDiario_OtrosIngresos x ON x.LibroDiarioId = l.LibroDiarioId WHERE l.Referencia IN ('REF-CON-INGRESO', 'REF-SIN-DOCUMENTO')"));
+        }
+
+        /// <summary>
+        /// On the journal voucher screen, the second of two cash receipts found by its number typed
+        /// with Enter, and the Ver button after it, open the view of that receipt, whose journal
+        /// entry has another id.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioMuestraElIngresoEncontradoPorSuNumero()
+        {
+            LibroDiario.Get().Agregar(Comprobante(Caja, 1.00M, Capital, 1.00M));
+            IngresoEnEfectivo(15.00M);
+            Ixmezo.Entidades.LibroCaja segundo = LibroCaja.Get().Consultar(IngresoEnEfectivo(10.00M)).Single();
+            var vistos = new List<string>();
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                Campo<ComboBox>(diario, "cboDocumentos").SelectedValue = (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO;
+                Campo<Control>(diario, "txtSerieDocumento").Text = segundo.Serie;
+                Campo<Control>(diario, "txtNumeroDocumento").Text = segundo.Numero.ToString();
+                Action<Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja> vista = v => vistos.Add(Campo<Label>(v, "lblDocumento").Text);
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Tecla(Campo<Control>(diario, "txtNumeroDocumento"), Keys.Enter), vista));
+                Assert.Empty(SistemaSeguridadTests.Responder(() => Campo<Button>(diario, "btnVerDocumento").PerformClick(), vista));
+            }
+            Assert.Equal(2, vistos.Count(v => v.Contains("No. " + segundo.Serie + "-" + segundo.Numero)));
         }
 
         /// <summary>

@@ -349,62 +349,55 @@ namespace Ixmezo.Winforms.Contabilidad
         }
 
         /// <summary>
-        /// Opens the read-only detail form that matches the document type, after going through the
-        /// journal link table for that type to reach the source document's id. Every branch indexes
-        /// [0] without a count check, so an empty link result throws. That exception is caught
-        /// below and shown as a message box. Type codes with no branch do nothing.
+        /// Opens the read-only detail form that matches the document type, for the source
+        /// document's own id (the one BuscarDocumento found), whether or not it has a journal
+        /// entry. Any exception is caught below and shown as a message box. Type codes with no
+        /// branch do nothing.
         /// </summary>
-        public void VerDocumento(int documentoId, int libroDiarioId)
+        public void VerDocumento(int documentoId, int comprobanteId)
         {
             try
             {
-                // Codes 1 and 9 both resolve through LibroDiarioPorCompra and open the same
-                // purchase form.
+                // Codes 1 and 9 both open the same purchase form.
                 if (documentoId.Equals(1))
                 {
-                    List<Compra> x_Compra = LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaCompra x_ConsultaDocumento = new frmConsultaCompra(x_Compra[0].CompraId);
+                    frmConsultaCompra x_ConsultaDocumento = new frmConsultaCompra(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(4))
                 {
-                    List<NotaCreditoCompra> x_NotaCreditoCompra = LibroDiarioPorNotaCreditoCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaNotaCreditoCompra x_ConsultaDocumento = new frmConsultaNotaCreditoCompra(x_NotaCreditoCompra[0].NotaCreditoCompraId);
+                    frmConsultaNotaCreditoCompra x_ConsultaDocumento = new frmConsultaNotaCreditoCompra(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(65))
                 {
-                    List<NotaDebitoCompra> x_NotaDebitoCompra = LibroDiarioPorNotaDebitoCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaNotaDebitoCompra x_ConsultaDocumento = new frmConsultaNotaDebitoCompra(x_NotaDebitoCompra[0].NotaDebitoCompraId);
+                    frmConsultaNotaDebitoCompra x_ConsultaDocumento = new frmConsultaNotaDebitoCompra(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(9))
                 {
-                    List<Compra> x_Liquidacion = LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaCompra x_ConsultaDocumento = new frmConsultaCompra(x_Liquidacion[0].CompraId);
+                    frmConsultaCompra x_ConsultaDocumento = new frmConsultaCompra(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(48))
                 {
-                    List<RetencionImpuesto> x_RetencionImpuesto = LibroDiarioPorRetencionImpuesto.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaRetencionImpuesto x_ConsultaDocumento = new frmConsultaRetencionImpuesto(x_RetencionImpuesto[0].RetencionImpuestoId);
+                    frmConsultaRetencionImpuesto x_ConsultaDocumento = new frmConsultaRetencionImpuesto(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(6))
                 {
-                    List<Venta> x_VentaNacional = LibroDiarioPorVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaVentas x_ConsultaDocumento = new frmConsultaVentas(x_VentaNacional[0].VentaId);
+                    frmConsultaVentas x_ConsultaDocumento = new frmConsultaVentas(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(5))
                 {
-                    List<Venta> x_VentaNacional = LibroDiarioPorVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
+                    List<Venta> x_VentaNacional = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(comprobanteId);
                     if (x_VentaNacional[0].Exportacion.ToUpper().Equals("S"))
                     {
                         frmConsultaVentasExportacion x_ConsultaDocumento = new frmConsultaVentasExportacion(x_VentaNacional[0].VentaId);
@@ -420,85 +413,73 @@ namespace Ixmezo.Winforms.Contabilidad
                 }
                 else if (documentoId.Equals(7))
                 {
-                    List<NotaCreditoVenta> x_VentaNacional = LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaNotaCreditoVenta x_ConsultaDocumento = new frmConsultaNotaCreditoVenta(x_VentaNacional[0].NotaCreditoVentaId);
+                    frmConsultaNotaCreditoVenta x_ConsultaDocumento = new frmConsultaNotaCreditoVenta(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(55))
                 {
-                    List<NotaDebitoVenta> x_VentaNacional = LibroDiarioPorNotaDebitoVenta.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaNotaDebitoVenta x_ConsultaDocumento = new frmConsultaNotaDebitoVenta(x_VentaNacional[0].NotaDebitoVentaId);
+                    frmConsultaNotaDebitoVenta x_ConsultaDocumento = new frmConsultaNotaDebitoVenta(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(25))
                 {
-                    List<LibroCaja> x_LibroCaja = LibroDiarioPorLibroCaja.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaDocumentoCaja x_ConsultaDocumento = new frmConsultaDocumentoCaja(x_LibroCaja[0].LibroCajaId);
+                    frmConsultaDocumentoCaja x_ConsultaDocumento = new frmConsultaDocumentoCaja(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(35))
                 {
-                    List<LibroCaja> x_LibroCaja = LibroDiarioPorLibroCaja.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaDocumentoCaja x_ConsultaDocumento = new frmConsultaDocumentoCaja(x_LibroCaja[0].LibroCajaId);
+                    frmConsultaDocumentoCaja x_ConsultaDocumento = new frmConsultaDocumentoCaja(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(13))
                 {
-                    List<LibroBanco> x_LibroBanco = LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaCheque x_ConsultaDocumento = new frmConsultaCheque(x_LibroBanco[0].LibroBancoId);
+                    frmConsultaCheque x_ConsultaDocumento = new frmConsultaCheque(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(40))
                 {
-                    List<LibroBanco> x_LibroBanco = LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaDeposito x_ConsultaDocumento = new frmConsultaDeposito(x_LibroBanco[0].LibroBancoId);
+                    frmConsultaDeposito x_ConsultaDocumento = new frmConsultaDeposito(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(39))
                 {
-                    List<LibroBanco> x_LibroBanco = LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaNotaDebitoCredito x_ConsultaDocumento = new frmConsultaNotaDebitoCredito(x_LibroBanco[0].LibroBancoId);
+                    frmConsultaNotaDebitoCredito x_ConsultaDocumento = new frmConsultaNotaDebitoCredito(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(38))
                 {
-                    List<LibroBanco> x_LibroBanco = LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaNotaDebitoCredito x_ConsultaDocumento = new frmConsultaNotaDebitoCredito(x_LibroBanco[0].LibroBancoId);
+                    frmConsultaNotaDebitoCredito x_ConsultaDocumento = new frmConsultaNotaDebitoCredito(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(37))
                 {
-                    List<LibroBanco> x_LibroBanco = LibroDiarioPorLibroBanco.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaRetiro x_ConsultaDocumento = new frmConsultaRetiro(x_LibroBanco[0].LibroBancoId);
+                    frmConsultaRetiro x_ConsultaDocumento = new frmConsultaRetiro(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(2))
                 {
-                    List<OtrosIngresos> x_OtrosIngreso = LibroDiarioPorOtrosIngresos.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaOtrosIngresos x_ConsultaDocumento = new frmConsultaOtrosIngresos(x_OtrosIngreso[0].OtrosIngresosId);
+                    frmConsultaOtrosIngresos x_ConsultaDocumento = new frmConsultaOtrosIngresos(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(3))
                 {
-                    List<OtrosEgresos> x_OtrosEgreso = LibroDiarioPorOtrosEgresos.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaOtrosEgresos x_ConsultaDocumento = new frmConsultaOtrosEgresos(x_OtrosEgreso[0].OtrosEgresosId);
+                    frmConsultaOtrosEgresos x_ConsultaDocumento = new frmConsultaOtrosEgresos(comprobanteId);
 
                     x_ConsultaDocumento.ShowDialog();
                 }
                 else if (documentoId.Equals(32))
                 {
-                    List<CuentaPorCobrar> x_CuentaPorCobrar = LibroDiarioPorCuentaPorCobrar.Get().ConsultarPorLibroDiario(libroDiarioId);
-                    frmConsultaDocumentoCuentaPorCobrar x_ConsultaCuentaPorCobrar = new frmConsultaDocumentoCuentaPorCobrar(x_CuentaPorCobrar[0].CuentaPorCobrarId);
+                    frmConsultaDocumentoCuentaPorCobrar x_ConsultaCuentaPorCobrar = new frmConsultaDocumentoCuentaPorCobrar(comprobanteId);
 
                     x_ConsultaCuentaPorCobrar.ShowDialog();
                 }
@@ -663,6 +644,7 @@ namespace Ixmezo.Winforms.Contabilidad
                     txtSerieDocumento.Text = "001001";
                     txtNumeroDocumento.Text = "0";
                     ComprobanteId = 0;
+                    DocumentoEncontrado = false;
 
                     this.ConsultarDetalle();
                     this.CalcularTotales();
