@@ -16,6 +16,7 @@ namespace Ixmezo.ReportViewerEngine
         System.Collections.ArrayList m_fields;
         System.Collections.ArrayList m_groups;
         int m_fontsize;
+        int m_groupIndex;
 
         /// <summary>
         /// Campos que pertenencen a la tabla.
@@ -464,10 +465,10 @@ namespace Ixmezo.ReportViewerEngine
         {
             TableColumnType _TableColumn = new TableColumnType();
 
-            // decimal.ToString uses the current culture. Under a culture with a comma decimal
-            // separator, a width of 2.5 becomes "2,5cm".
+            // The width is written with the invariant culture, so a width of 2.5 always becomes
+            // "2.5cm".
             _TableColumn.Items = new object[] { 
-            width.ToString() + "cm"
+            width.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm"
             };
             return _TableColumn;
         }
@@ -749,6 +750,7 @@ namespace Ixmezo.ReportViewerEngine
             // Entries of Groups must be Group objects or the cast throws.
             foreach (Group _field in m_groups)
             {
+                m_groupIndex = i;
                 _Group.TableGroup[i] = CreateTableGroup(_field);
                 i++;
             }
@@ -789,7 +791,7 @@ namespace Ixmezo.ReportViewerEngine
 
             // The grouping is named after the GroupBy field. Two groups on the same field would
             // produce duplicate grouping names.
-            _Grouping.Name = _group.GroupBy;
+            _Grouping.Name = _group.GroupBy + "_Group";
 
             _Grouping.Items = new object[] { 
             CreateGroupExpressions(_group)
@@ -895,7 +897,7 @@ namespace Ixmezo.ReportViewerEngine
         {
             TextboxType _Textsbox = new TextboxType();
 
-            _Textsbox.Name = _field.FieldName + "_TableGroup_Header";
+            _Textsbox.Name = _field.FieldName + "_TableGroup" + m_groupIndex.ToString() + "_Header";
 
             // Group headers repeat the column titles at the start of each group. This is why the
             // page header is blank when groups exist.
@@ -1013,7 +1015,7 @@ namespace Ixmezo.ReportViewerEngine
         {
             TextboxType _Textsbox = new TextboxType();
 
-            _Textsbox.Name = _field.FieldName + "_TableGroup_Footer";
+            _Textsbox.Name = _field.FieldName + "_TableGroup" + m_groupIndex.ToString() + "_Footer";
 
             string valorFooter = "";
             if (_field.isTotalField)
