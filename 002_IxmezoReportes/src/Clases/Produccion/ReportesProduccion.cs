@@ -132,13 +132,13 @@ namespace Ixmezo.Reportes.Clases.Produccion
 
         public int Codigo { get; set; }
 
-        public DateTime Nombre { get; set; }
+        public string Nombre { get; set; }
 
         public DateTime FechaCreacion { get; set; }
 
         public string FechaRevision { get; set; }
 
-        public DateTime Cantidad { get; set; }
+        public decimal Cantidad { get; set; }
 
         public int Factor { get; set; }
         public string ProductoCodigo { get; set; }
@@ -260,10 +260,10 @@ namespace Ixmezo.Reportes.Clases.Produccion
         public string NombreEstadoDocumento { get; set; }
 
         /// <summary>
-        /// NombreTipoOrdenProduccion is declared decimal, so the report receives a number, not a
+        /// NombreTipoOrdenProduccion is declared string, so the report receives the type
         /// name.
         /// </summary>
-        public decimal NombreTipoOrdenProduccion { get; set; }
+        public string NombreTipoOrdenProduccion { get; set; }
 
         public decimal TotalMaterialesDirectos { get; set; }
 
