@@ -83,7 +83,7 @@ namespace Ixmezo.Reportes.Clases.Ventas
 
         public DateTime FechaEmision { get; set; }
 
-        public DateTime Serie { get; set; }
+        public string Serie { get; set; }
 
         public int Numero { get; set; }
 
@@ -126,7 +126,7 @@ namespace Ixmezo.Reportes.Clases.Ventas
 
         public DateTime FechaEmision { get; set; }
 
-        public DateTime Serie { get; set; }
+        public string Serie { get; set; }
 
         public int Numero { get; set; }
 
