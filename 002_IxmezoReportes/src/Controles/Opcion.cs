@@ -70,6 +70,7 @@ namespace Ixmezo.Reportes.Controles {
                         maxwidth = temp;
                     }
                 }
+                graphics.Dispose();
                 cboOpciones.Width = maxwidth + 15;
 
                 cboOpciones.Tag = true;
