@@ -102,7 +102,7 @@ namespace Ixmezo.Reportes.Controles
         {
             if (!Convert.ToBoolean(cboClases.Tag))
                 return;
-            if (cboLineas.SelectedIndex < 0)
+            if (cboClases.SelectedIndex < 0)
                 return;
 
             _ClaseId = Convert.ToInt32(cboClases.SelectedValue);

@@ -94,7 +94,7 @@ namespace Ixmezo.Reportes.Controles {
             if (!Convert.ToBoolean(cboParroquias.Tag))
                 return;
 
-            if (cboCantones.SelectedIndex < 0)
+            if (cboParroquias.SelectedIndex < 0)
                 return;
 
             _ParroquiaId = Convert.ToInt32(cboParroquias.SelectedValue);

@@ -135,7 +135,7 @@ namespace Ixmezo.Reportes.Controles
         {
             if (!Convert.ToBoolean(cboRecintos.Tag))
                 return;
-            if (cboParroquias.SelectedIndex < 0)
+            if (cboRecintos.SelectedIndex < 0)
                 return;
 
             _RecintoId = Convert.ToInt32(cboRecintos.SelectedValue);
