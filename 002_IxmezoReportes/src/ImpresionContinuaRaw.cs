@@ -306,11 +306,14 @@ namespace Ixmezo.Reportes
             FILE = new FileStream(NombreArchivo, FileMode.Create);
             
             SW = new StreamWriter(FILE);
+            string comandosESCPOSInicioImpresion, comandosESCPOSFinImpresion;
+            try
+            {
             int tmargeninfe = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[0]["MargenInferior"].ToString()));
             int tmargensupe = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[0]["MargenSuperior"].ToString()));
             int filasMatricial = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[0]["FilasMatricial"].ToString()));
-            string comandosESCPOSInicioImpresion = _Formato.Tables[0].Rows[0]["ComandosESCPOSInicioImpresion"].ToString();
-            string comandosESCPOSFinImpresion = _Formato.Tables[0].Rows[0]["ComandosESCPOSFinImpresion"].ToString();
+            comandosESCPOSInicioImpresion = _Formato.Tables[0].Rows[0]["ComandosESCPOSInicioImpresion"].ToString();
+            comandosESCPOSFinImpresion = _Formato.Tables[0].Rows[0]["ComandosESCPOSFinImpresion"].ToString();
 
             // This replaces the format header row with the format's field rows. The margins and
             // commands must be read from the header row before this line.
@@ -815,10 +818,13 @@ namespace Ixmezo.Reportes
             //cierre
             
             
-            SW.Close();
-            FILE.Close();
-            
             DocumentoId = tipodocumento;
+            }
+            finally
+            {
+                SW.Close();
+                FILE.Close();
+            }
 
             ESCPOSCommand(comandosESCPOSInicioImpresion, PrintName);
 

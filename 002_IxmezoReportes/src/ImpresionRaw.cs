@@ -346,13 +346,16 @@ namespace Ixmezo.Reportes
             IndexFile = 1;
             FILE = new System.IO.FileStream(NombreArchivo, System.IO.FileMode.Create);
             SW = new System.IO.StreamWriter(FILE);
+            String ComandosIniciales, ComandosFinales;
+            try
+            {
             mi = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[0]["MargenInferior"].ToString()));
             ms = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[0]["MargenSuperior"].ToString()));
             // FilasMatricial is the total number of lines on a page. Blank lines are added after
             // the last field up to this count.
             LineasReporte = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[0]["FilasMatricial"].ToString()));
-            String ComandosIniciales = _Formato.Tables[0].Rows[0]["ComandosESCPOSInicioImpresion"].ToString();
-            String ComandosFinales = _Formato.Tables[0].Rows[0]["ComandosESCPOSFinImpresion"].ToString();
+            ComandosIniciales = _Formato.Tables[0].Rows[0]["ComandosESCPOSInicioImpresion"].ToString();
+            ComandosFinales = _Formato.Tables[0].Rows[0]["ComandosESCPOSFinImpresion"].ToString();
             // The format record must be read first: ExecuteSql(4) replaces _Formato with the
             // layout fields.
             ExecuteSql(4);
@@ -644,9 +647,13 @@ namespace Ixmezo.Reportes
                 SW.WriteLine("");
                 ultima = i;
             }
-            SW.Close();
-            FILE.Close();
             DocumentoId = DocumentoIdTmp;
+            }
+            finally
+            {
+                SW.Close();
+                FILE.Close();
+            }
             ESCPOSCommand(ComandosIniciales, PrintName);
             RawPrinterHelper.RawPrinterHelper.SendFileToPrinter(PrintName, System.IO.Path.Combine(Directory.GetCurrentDirectory(), NombreArchivo), DocumentName);
             ESCPOSCommand(ComandosFinales, PrintName);           
@@ -1053,12 +1060,12 @@ namespace Ixmezo.Reportes
                         tipoDato = _Formato.Tables[0].Rows[i]["TipoDato"].ToString();
                         caracter = _Formato.Tables[0].Rows[i]["Caracter"].ToString();
                         fuente = (Single)Convert.ToDecimal(_Formato.Tables[0].Rows[i]["fontsize_dfd"].ToString());
-                        x = Convert.ToInt32((Convert.ToDecimal(_Formato.Tables[0].Rows[i]["X"].ToString()) * 10));
+                        x = Convert.ToInt32((Convert.ToDecimal(_Formato.Tables[0].Rows[i]["X"].ToString()) * 10)) + mi * 10;
                         //Cuando se arma este documento siempre en la I la Y se necesita dibujar la linea de abajo, caso contrario no.
                         //siempre habria una linea arriba si lo hace por i==0 por lo tanto se utiliza j==0
                         if (j == 0)
                         {
-                            y = Convert.ToInt32((Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()) * 10));
+                            y = Convert.ToInt32((Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()) * 10)) + ms * 10;
                         }
                         if (i < _Formato.Tables[0].Rows.Count - 1)
                         {
@@ -1071,7 +1078,7 @@ namespace Ixmezo.Reportes
                             y1 = Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()) * 10);
                             finLinea = true;
                         }
-                        if (y1 > y)
+                        if (y1 > Convert.ToInt32(Convert.ToDecimal(_Formato.Tables[0].Rows[i]["Y"].ToString()) * 10))
                         {
                             finLinea = true;
                         }
@@ -1142,6 +1149,7 @@ namespace Ixmezo.Reportes
                                 {
                                     valor = GetCaracter(valor, caracter);
                                 }
+                                if (PrintFont != null) PrintFont.Dispose();
                                 PrintFont = new Font(FontName, fuente, FontStyle.Regular);
                                 if (alineacion.Equals("D"))
                                 {
@@ -1367,6 +1375,7 @@ namespace Ixmezo.Reportes
                     {
                         etiqueta = GetCaracter(etiqueta, caracter);
                     }
+                    if (PrintFont != null) PrintFont.Dispose();
                     PrintFont = new Font(FontName, fuente, FontStyle.Regular);
                     if (alineacion.Equals("D"))
                     {
