@@ -491,12 +491,14 @@ namespace Ixmezo.Reportes
                 var consulta = NotasCreditoCompra.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Crédito en Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
+                NumeroComprbante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Debito_Compra)
             {
                 var consulta = NotasDebitoCompra.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Débito en Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
+                NumeroComprbante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Nota_De_Venta)
             {
@@ -753,20 +755,23 @@ namespace Ixmezo.Reportes
             bool descargado = false;
             if (ComprobarArchivo(usuario, password, directorioRemoto + "/" + nombreArchivo) > 0)
             {
+                FtpWebResponse response = null;
+                System.IO.Stream reader = null;
+                System.IO.FileStream fs = null;
                 try
                 {
                     FtpWebRequest request = Data(usuario, password, directorioRemoto + "/" + nombreArchivo);
                     request.Method = WebRequestMethods.Ftp.DownloadFile;
                     request.UseBinary = true;
-                    FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-                    System.IO.Stream reader = response.GetResponseStream();
+                    response = (FtpWebResponse)request.GetResponse();
+                    reader = response.GetResponseStream();
                     long fileSize = response.ContentLength;
                     int bufferSize = 2048;
                     int readCount;
                     byte[] buffer = new byte[bufferSize];
                     readCount = reader.Read(buffer, 0, bufferSize);
                     if (!System.IO.Directory.Exists(directorioDescarga)) System.IO.Directory.CreateDirectory(directorioDescarga);
-                    System.IO.FileStream fs = new System.IO.FileStream(System.IO.Path.Combine(directorioDescarga, nombreArchivo), System.IO.FileMode.Create);
+                    fs = new System.IO.FileStream(System.IO.Path.Combine(directorioDescarga, nombreArchivo), System.IO.FileMode.Create);
                     while (readCount > 0)
                     {
                         fs.Write(buffer, 0, readCount);
@@ -783,6 +788,12 @@ namespace Ixmezo.Reportes
                 catch (Exception ex)
                 {
                     throw new Exception(ex.Message);
+                }
+                finally
+                {
+                    if (fs != null) fs.Close();
+                    if (reader != null) reader.Close();
+                    if (response != null) response.Close();
                 }
             }
             return descargado;
