@@ -204,12 +204,12 @@ namespace Ixmezo.Reportes
             bool bOK = false;
             if (ComprobarArchivo(usuario, password, directorioRemoto + "/" + nombreArchivo) > 0)
             {
+                FtpWebResponse response = null;
+                Stream reader = null;
+                FileStream writer = null;
                 try
                 {
                     FtpWebRequest request;
-                    FtpWebResponse response;
-                    Stream reader;
-                    FileStream writer;
                     long cLength;
                     int buffLength = 2048;
                     int readBytes = 0;
@@ -244,6 +244,12 @@ namespace Ixmezo.Reportes
                 catch (System.Exception ex)
                 {
                     throw new System.Exception(ex.Message);
+                }
+                finally
+                {
+                    if (writer != null) writer.Close();
+                    if (reader != null) reader.Close();
+                    if (response != null) response.Close();
                 }
             }
 

@@ -307,10 +307,10 @@ namespace Ixmezo.Reportes
                     var pathTemp = Path.Combine(Variables.PathAplicacion, "Temp", System.DateTime.Now.Ticks.ToString() + ".rdlc");
                     File.Copy(Path.Combine(Variables.PathAplicacion, nombreArchivo), pathTemp);
                     StreamReader reportDefinition = new StreamReader(pathTemp);
-                    reportViewer.LocalReport.LoadReportDefinition(reportDefinition);
 
                     try
                     {
+                        reportViewer.LocalReport.LoadReportDefinition(reportDefinition);
                         var parametro1 = new ReportParameter("NombreEmpresa", Variables.Establecimiento.NombreComercial);
 
                         reportViewer.LocalReport.SetParameters(parametro1);
@@ -398,6 +398,9 @@ namespace Ixmezo.Reportes
             if (ComprobarArchivo(usuario, password, directorioRemoto + "/" + nombreArchivo) > 0)
             {
                 string archivoLocal;
+                FtpWebResponse response = null;
+                Stream responseStream = null;
+                FileStream outputStream = null;
 
                 try
                 {
@@ -406,8 +409,8 @@ namespace Ixmezo.Reportes
                     reqFTP.Method = WebRequestMethods.Ftp.DownloadFile;
                     reqFTP.UseBinary = true;
 
-                    FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
-                    Stream responseStream = response.GetResponseStream();
+                    response = (FtpWebResponse)reqFTP.GetResponse();
+                    responseStream = response.GetResponseStream();
                     long cl = response.ContentLength;
                     int bufferSize = 2048;
                     int readCount;
@@ -417,7 +420,7 @@ namespace Ixmezo.Reportes
                     if (!Directory.Exists(directorioDescarga))
                         Directory.CreateDirectory(directorioDescarga);
                     archivoLocal = Path.Combine(directorioDescarga, nombreArchivo);
-                    var outputStream = new FileStream(archivoLocal, FileMode.Create);
+                    outputStream = new FileStream(archivoLocal, FileMode.Create);
                     while (readCount > 0)
                     {
                         outputStream.Write(buffer, 0, readCount);
@@ -431,6 +434,12 @@ namespace Ixmezo.Reportes
                 }
                 catch (System.Exception ex)
                 { throw new System.Exception(ex.Message); }
+                finally
+                {
+                    if (outputStream != null) outputStream.Close();
+                    if (responseStream != null) responseStream.Close();
+                    if (response != null) response.Close();
+                }
             }
             return respuesta;
         }

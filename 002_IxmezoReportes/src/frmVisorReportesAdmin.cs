@@ -517,9 +517,9 @@ namespace Ixmezo.Reportes
                     string nuevoArchivo = Path.Combine(Entorno.Variables.PathAplicacion, "Temp", System.DateTime.Now.Ticks + ".rdlc");
                     File.Copy(Path.Combine(Entorno.Variables.PathAplicacion, nombreArchivo), nuevoArchivo);
                     System.IO.StreamReader reader = new System.IO.StreamReader(nuevoArchivo);
-                    reportViewer.LocalReport.LoadReportDefinition(reader);
                     try
                     {
+                        reportViewer.LocalReport.LoadReportDefinition(reader);
                         ReportParameter p1 = new ReportParameter("NombreEmpresa", Entorno.Variables.Establecimiento.NombreComercial);
                         reportViewer.LocalReport.SetParameters(p1);
                         reportViewer.LocalReport.DataSources.Add(new ReportDataSource("DataSet", ds.Tables[0]));
@@ -629,8 +629,9 @@ namespace Ixmezo.Reportes
                     solicitud.UseBinary = true;
 
                     // Configura la respuesta y el flujo de bytes
-                    FtpWebResponse respuesFTP = (FtpWebResponse)solicitud.GetResponse();
-                    Stream flujoDescarga = respuesFTP.GetResponseStream();
+                    using (FtpWebResponse respuesFTP = (FtpWebResponse)solicitud.GetResponse())
+                    using (Stream flujoDescarga = respuesFTP.GetResponseStream())
+                    {
 
                     long longitudBytes = respuesFTP.ContentLength;
 
@@ -647,7 +648,8 @@ namespace Ixmezo.Reportes
 
 
                     //Obtiene acceso al fichero en local
-                    FileStream outputStream = new FileStream(Path.Combine(directorioDescarga, nombreArchivo), FileMode.Create);
+                    using (FileStream outputStream = new FileStream(Path.Combine(directorioDescarga, nombreArchivo), FileMode.Create))
+                    {
 
                     //Mientras hayan datos en el fichero los descarga
                     while (lectura > 0)
@@ -660,6 +662,8 @@ namespace Ixmezo.Reportes
                     flujoDescarga.Close();
                     outputStream.Close();
                     respuesFTP.Close();
+                    }
+                    }
 
                     blnDescargado = true;
                 }

@@ -129,6 +129,9 @@ namespace Ixmezo.Winforms.Sistema
             // Compruebo que el archivo existe y que es superior a 0 bytes
             if (ComprobarArchivo(usuario, password, directorioRemoto + "/" + nombreArchivo)>0)
             {
+                FtpWebResponse response = null;
+                Stream responseStream = null;
+                FileStream fs = null;
                 try
                 {
                     // Descargar del archivo
@@ -136,8 +139,8 @@ namespace Ixmezo.Winforms.Sistema
                     requestFTP.Method = WebRequestMethods.Ftp.DownloadFile;
                     // Binary mode transfers the bytes unchanged, which report files need.
                     requestFTP.UseBinary = true;
-                    FtpWebResponse response = (FtpWebResponse)requestFTP.GetResponse();
-                    Stream responseStream = response.GetResponseStream();
+                    response = (FtpWebResponse)requestFTP.GetResponse();
+                    responseStream = response.GetResponseStream();
                     long tamaño = response.ContentLength;
                     // Hacemos la descarga en un buffer
                     int bufferSize = 2048;
@@ -149,7 +152,7 @@ namespace Ixmezo.Winforms.Sistema
                     // The folder is created before the file is opened because FileStream does not
                     // create missing directories. FileMode.Create overwrites any earlier copy.
                     if (!Directory.Exists(directorioDescarga)) Directory.CreateDirectory(directorioDescarga);
-                    FileStream fs = new FileStream(Path.Combine(directorioDescarga, nombreArchivo), FileMode.Create);
+                    fs = new FileStream(Path.Combine(directorioDescarga, nombreArchivo), FileMode.Create);
                     // Read returns 0 only at end of stream, so the loop copies the whole file in
                     // 2048-byte chunks.
                     while (readCount > 0)
@@ -169,6 +172,12 @@ namespace Ixmezo.Winforms.Sistema
                     // The exception is rethrown with only its message, so the caller sees a plain
                     // Exception.
                     throw new Exception(ex.Message);
+                }
+                finally
+                {
+                    if (fs != null) fs.Close();
+                    if (responseStream != null) responseStream.Close();
+                    if (response != null) response.Close();
                 }
             }
             return recibido;

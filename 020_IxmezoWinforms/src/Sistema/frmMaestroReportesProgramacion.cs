@@ -124,14 +124,17 @@ namespace Ixmezo.Winforms.Sistema
             // without error.
             if (ComprobarArchivo(usuario, password, directorioRemoto + "/" + nombreArchivo) > 0)
             {
+                FtpWebResponse response = null;
+                System.IO.Stream stream = null;
+                System.IO.FileStream outputStream = null;
                 try
                 {
                     FtpWebRequest ftp = Data(usuario, password, directorioRemoto + "/" + nombreArchivo);
                     ftp.Method = WebRequestMethods.Ftp.DownloadFile;
                     ftp.UseBinary = true;
 
-                    FtpWebResponse response = (FtpWebResponse)ftp.GetResponse();
-                    System.IO.Stream stream = response.GetResponseStream();
+                    response = (FtpWebResponse)ftp.GetResponse();
+                    stream = response.GetResponseStream();
                     long ContentLength = response.ContentLength;
 
                     int bufferSize = 2048;
@@ -147,7 +150,7 @@ namespace Ixmezo.Winforms.Sistema
 
                     // FileMode.Create truncates any existing local copy, so each run overwrites
                     // the previous download.
-                    System.IO.FileStream outputStream = new System.IO.FileStream(System.IO.Path.Combine(directorioDescarga, nombreArchivo), System.IO.FileMode.Create);
+                    outputStream = new System.IO.FileStream(System.IO.Path.Combine(directorioDescarga, nombreArchivo), System.IO.FileMode.Create);
 
                     while (readCount > 0)
                     {
@@ -164,6 +167,12 @@ namespace Ixmezo.Winforms.Sistema
                     // Only the message is kept; the original exception type and stack are lost to
                     // the caller.
                     throw new Exception(ex.Message);
+                }
+                finally
+                {
+                    if (outputStream != null) outputStream.Close();
+                    if (stream != null) stream.Close();
+                    if (response != null) response.Close();
                 }
             }
 
