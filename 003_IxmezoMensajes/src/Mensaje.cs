@@ -29,9 +29,8 @@ namespace Ixmezo.Mensajes
         {
             try
             {
-                // Sends whatever Error.Text holds when the worker runs, which may already be a
-                // newer error than the one that started it.
-                Registros.Enviar("Error", Error.Text);
+                // Sends the error text that was handed to the worker when it was started.
+                Registros.Enviar("Error", e.Argument as string);
             }
             catch (Exception) { }
         }
@@ -58,7 +57,7 @@ namespace Ixmezo.Mensajes
                         bkgWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(bkgWorker_RunWorkerCompleted);
                         bkgWorker.DoWork += new DoWorkEventHandler(bkgWorker_DoWork);
                         bkgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bkgWorker_RunWorkerCompleted);
-                        bkgWorker.RunWorkerAsync();
+                        bkgWorker.RunWorkerAsync(error);
                     }
                     catch { }
                 }
