@@ -194,14 +194,15 @@ namespace Ixmezo.ReportEngine
             }
 
             // Agregando campos ocultos...
+            ArrayList allReportFields = new ArrayList(_ReportFields);
             foreach (Field oField in _ReportHideFields)
             {
-                _ReportFields.Add(oField);
+                allReportFields.Add(oField);
             }
 
             // The check runs after the hidden fields are merged. A report made only of hidden
             // fields still gets past it.
-            if (_ReportFields.Count == 0)
+            if (allReportFields.Count == 0)
             {
                 MessageBox.Show("No existen campos de reporte.", "ReportEngine", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
@@ -261,7 +262,7 @@ namespace Ixmezo.ReportEngine
             }
             // Builds the column list from the visible and hidden fields, mapped the same way as
             // the totals list.
-            foreach (Field preField in _ReportFields)
+            foreach (Field preField in allReportFields)
             {
                 Ixmezo.ReportViewerEngine.ALIGN ali = ReportViewerEngine.ALIGN.LEFT;
                 switch (preField.Alignment)
