@@ -208,7 +208,10 @@ namespace Ixmezo.Comandos
                         {
                             // A value of four characters is treated as a year, and one of six
                             // characters as a year-month period such as 202105. Any other length
-                            // runs nothing but still sets the success message below.
+                            // runs nothing and returns false.
+                            if (param2.Length != 4 && param2.Length != 6)
+                                return false;
+
                             if (param2.Length == 4)
                             {
                                 Negocio.Inventario.Inventario.Get().CorregirPorEjercicio(Convert.ToInt32(param2));
@@ -220,8 +223,8 @@ namespace Ixmezo.Comandos
                             }
                         }
 
-                        // This message is set for every --corregir call, including the --especial1
-                        // branch, which overwrites its own message here.
+                        // This message is set for every --corregir call that runs a correction,
+                        // including the --especial1 branch, which overwrites its own message here.
                         message = "Inventario corregido satisfactoriamente.";
                     }
                     // The --verificar branch also reports "Inventario corregido", though it only
@@ -613,7 +616,10 @@ namespace Ixmezo.Comandos
                 if (comando.Split(' ')[0].ToLower().Equals("compras") && param1.ToLower().Equals("--pagos") && param2.ToLower().Equals("--corregir"))
                 {
                     // A four-character param3 is treated as a year and a six-character one as a
-                    // period. Any other length runs nothing but still reports success.
+                    // period. Any other length runs nothing and returns false.
+                    if (param3.Length != 4 && param3.Length != 6)
+                        return false;
+
                     if (param3.Length == 4)
                     {
                         Negocio.Compras.Compras.Get().AsignarCuentaContableCajaPredeterminada(Convert.ToInt32(param3));

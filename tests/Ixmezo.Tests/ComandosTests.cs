@@ -41,7 +41,8 @@ namespace Ixmezo.Tests
         /// <summary>
         /// A command of each length changes what its message says: a session setting, a module, a
         /// purchase's kind, the product of its line, the supplier of a withholding; a parameter that
-        /// is no number changes nothing and its error is listed; an unknown word is said to be unknown.
+        /// is no number changes nothing and its error is listed; an unknown word, or a period that is
+        /// neither a year nor a month, is said to be unknown.
         /// </summary>
         [Fact]
         public void CadaComandoCambiaLoQueDice()
@@ -67,6 +68,8 @@ namespace Ixmezo.Tests
             Assert.Equal("1902", Valor("SELECT TerceroId FROM RetencionImpuesto WHERE RetencionImpuestoId = 1901"));
 
             Assert.Equal("Comando no reconocido.", ventana.Ejecutar("nada --hacer"));
+            Assert.Equal("Comando no reconocido.", ventana.Ejecutar("inventario --corregir 20241"));
+            Assert.Equal("Comando no reconocido.", ventana.Ejecutar("compras --pagos --corregir 20241"));
         }
 
         /// <summary>
