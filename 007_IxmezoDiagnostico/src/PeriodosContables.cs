@@ -40,20 +40,20 @@ namespace Ixmezo.Diagnostico
                 string anio = p.ToString().Substring(0,4);
                 string mes = p.ToString().Substring(4, 2);
                 // The period number is read as yyyyMM: the first four digits are the year and the
-                // next two the month, so 202403 gives the first of March 2024. Parsing
-                // "dd/MM/yyyy" this way depends on the current culture putting the day first.
-                DateTime fechaDesde = Convert.ToDateTime("01/" + mes + "/" + anio);
+                // next two the month, so 202403 gives the first of March 2024. The date is
+                // built from these numbers, so it does not depend on the current culture.
+                DateTime fechaDesde = new DateTime(Convert.ToInt32(anio), Convert.ToInt32(mes), 1);
                 // This value is kept only if the month is outside 1 to 12, and every month in that
                 // range replaces it below.
                 DateTime fechaHasta = DateTime.Now;
 
                 // For months 1 to 11 the last day is the first of the following month minus one
                 // day, so 202402 ends on 29/02/2024 in a leap year. December is handled apart
-                // because month 13 cannot be parsed.
+                // because month 13 cannot be built.
                 if (Convert.ToInt32(mes) <= 11)
-                    fechaHasta = Convert.ToDateTime("01/" + (Convert.ToInt32(mes) + 1) + "/" + anio).AddDays(-1);
+                    fechaHasta = new DateTime(Convert.ToInt32(anio), Convert.ToInt32(mes) + 1, 1).AddDays(-1);
                 if (Convert.ToInt32(mes) == 12)
-                    fechaHasta = Convert.ToDateTime("31/12/" + Convert.ToInt32(anio));
+                    fechaHasta = new DateTime(Convert.ToInt32(anio), 12, 31);
 
                 return Validar(fechaDesde, fechaHasta, out mensaje);
             }
@@ -217,10 +217,10 @@ namespace Ixmezo.Diagnostico
                             foreach (DetalleCompra dC in detalleDocumentoCompras)
                                 sumaDetalle += dC.SubtotalNeto;
                             // Compares the stored purchase total with the sum of the net subtotals
-                            // of its lines. The report text shows d.Total, which may not be the
-                            // value that was compared.
+                            // of its lines. The report text shows the same stored total that was
+                            // compared.
                             if (compras[0].Total != sumaDetalle)
-                                mensaje += nombreDocumento + "Existen diferencias entre la suma del detalle [" + sumaDetalle + "] y el total de costo del documento [" + d.Total + "]." + Environment.NewLine + Environment.NewLine;
+                                mensaje += nombreDocumento + "Existen diferencias entre la suma del detalle [" + sumaDetalle + "] y el total de costo del documento [" + compras[0].Total + "]." + Environment.NewLine + Environment.NewLine;
 
                             List<Inventario> inventarios = Datos.Async.Inventario.InventarioPorCompra.Get().ConsultarPorCompra(d.CompraId);
                             if (inventarios.Count == 0)
@@ -306,10 +306,10 @@ namespace Ixmezo.Diagnostico
                             }
                         }
                         // More than one shared daily entry is reported on its own. This message
-                        // has no trailing blank lines, so the next message follows on the same
-                        // line.
+                        // ends with blank lines like the others, so the next message starts on
+                        // its own line.
                         if(diariosCompras.Count > 1)
-                            mensaje += "[COMPRA] Existen [" + diariosCompras.Count.ToString() + "] comprobantes de diario de compras de productos para contabilización diaria. [" + fecha.ToShortDateString() + "]";
+                            mensaje += "[COMPRA] Existen [" + diariosCompras.Count.ToString() + "] comprobantes de diario de compras de productos para contabilización diaria. [" + fecha.ToShortDateString() + "]" + Environment.NewLine + Environment.NewLine;
                         // The shared entry is compared with the day's summed purchase totals only
                         // when there is exactly one and the purchase posting mode is batch or
                         // daily.
