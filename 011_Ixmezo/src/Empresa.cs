@@ -341,10 +341,6 @@ namespace Ixmezo
         {
             try
             {
-                // Set before the checks below, so it is already true when one of them returns
-                // early.
-                Variables.Admin = true;
-
                 if (cboEmpresas.SelectedIndex >= 0)
                 {
                     EmpresaId = _Empresas[cboEmpresas.SelectedIndex].EmpresaId;
@@ -376,6 +372,9 @@ namespace Ixmezo
                     return;
                 }
 
+                // Set only after the checks above have passed.
+                Variables.Admin = true;
+
                 // Admin sessions always use branch code "001" and never remember the company.
                 Usuarios.Get().IniciarSesion(_Empresas[cboEmpresas.SelectedIndex].BaseDatos, EmpresaId, "001", EstablecimientoId, false, chkInicioRapido.Checked, chkDarkMode.Checked);
 
@@ -401,7 +400,10 @@ namespace Ixmezo
 
         private void Empresa_MouseMove(object sender, MouseEventArgs e)
         {
-            moverForm();
+            if (e.Button == MouseButtons.Left)
+            {
+                moverForm();
+            }
         }
 
         #region Eventos

@@ -340,12 +340,12 @@ namespace Ixmezo
             licencia.Dispose();
         }
 
-        /// <summary>
-        /// This fires on every mouse move over the form, not only when a button is held.
-        /// </summary>
         private void Login_MouseMove(object sender, MouseEventArgs e)
         {
-            moverForm();
+            if (e.Button == MouseButtons.Left)
+            {
+                moverForm();
+            }
         }
 
         private void BtnAceptarClick(object sender, EventArgs e)
