@@ -1324,6 +1324,7 @@ namespace Ixmezo
                     Ixmezo.Actualizacion.Actualizacion actualizacion = new Ixmezo.Actualizacion.Actualizacion();
                     if (actualizacion.ConsultarNuevaVersion(Variables.Empresa.Identificacion, "pandora_erp", Variables.VersionAplicacion, "Torrono", "Torrono.exe"))
                     {
+                        this.Invoke((MethodInvoker)delegate {
                         string cambios = actualizacion.Change;
                         // Pending count is the difference in Revision alone. For example,
                         // available x.y.z.57 against running x.y.z.52 gives "5".
@@ -1359,6 +1360,7 @@ namespace Ixmezo
                                 Notificado = true;
                             }
                         }
+                        });
                     }
                 }
                 else

@@ -1564,6 +1564,7 @@ namespace Ixmezo
                     {
                         // The number of pending updates is the difference in revision numbers
                         // only. Example: server revision 27, installed 24, gives "3".
+                        this.Invoke((MethodInvoker)delegate {
                         string revision = (actualizacion.Version.Revision - Variables.VersionAplicacion.Revision).ToString();
                         // A one-character count is written as is. Longer counts get a leading
                         // space, e.g. " 12". The button's text overlays its icon.
@@ -1592,6 +1593,7 @@ namespace Ixmezo
                             notifyIcon.ShowBalloonTip(10000);
                             ////////////////////FIN DE ENVIO
                         }
+                        });
                     }
                 }
                 else
