@@ -142,7 +142,9 @@ namespace Ixmezo
                         // Loads the option's library from the application folder by its file name.
                         // If the type name is not in that library, GetType returns null and
                         // CreateInstance throws. The outer catch then shows the message.
+                        clase.NombreArchivo = clase.NombreArchivo.Replace("Torrono.", "Pandora.");
                         oAssembly = Assembly.LoadFile(Path.Combine(Entorno.Variables.PathAplicacion, clase.NombreArchivo));
+                        clase.Formulario = clase.Formulario.Replace("Torrono.", "Pandora.");
                         type = oAssembly.GetType(clase.Formulario);
                         object[] Argumentos = new object[0];
                         if (!String.IsNullOrEmpty(clase.Parametros))
@@ -279,6 +281,7 @@ namespace Ixmezo
                                     // ShowDialog blocks, so whatever follows the switch runs only
                                     // after this form closes. A docked form returns at once.
                                     dock.ShowDialog();
+                                    dock.Dispose();
                                     dock = null;
                                 }
                                 else
@@ -453,6 +456,7 @@ namespace Ixmezo
                                 if (dock.Valid)
                                 {
                                     dock.ShowDialog();
+                                    dock.Dispose();
                                     dock = null;                                    
                                 }
                                 else
