@@ -107,13 +107,15 @@ namespace Ixmezo.Apis
                 try
                 {
                     dynamic response = Post(url, json, token);
-                    // Any reply without an "error" member makes this line throw; that exception is
-                    // only logged, so Enviar never reports a failed send to its caller.
-                    Log("response.error: " + response.error.mensaje.ToString());
+                    // An empty reply or one carrying an "error" member is reported to the caller as
+                    // a failed send.
+                    if (response == null || response.error != null)
+                        throw new Exception("response.error: " + (response == null ? "" : response.error.ToString()));
                 }
                 catch (Exception ex)
                 {
                     Log("Error WhatsAppApi: " + ex.Message);
+                    throw;
                 }
 
                 Log("WhatsAppApi: dynamic response = WhatsAppApi.Post(url, json, token) OK");
@@ -147,6 +149,7 @@ namespace Ixmezo.Apis
 
                 Log("RestResponse: ");
                 RestResponse response = restClient.Execute(request);
+                restClient.Dispose();
                 Log("RestResponse OK: ");
                 // Returns null when the reply body is empty, since Json.NET yields null for empty
                 // input.

@@ -137,7 +137,8 @@ namespace Ixmezo.Tests
         [Fact]
         public void WhatsAppEnviaLaPlantillaConElComprobante()
         {
-            using (ServidorLocal servidor = new ServidorLocal(r => "{\"error\":{\"mensaje\":\"sin cuenta\"}}"))
+            int envios = 0;
+            using (ServidorLocal servidor = new ServidorLocal(r => ++envios == 1 ? "{\"messages\":[{\"id\":\"wamid.1\"}]}" : "{\"error\":{\"message\":\"sin cuenta\"}}"))
             {
                 Apuntar("UrlWhatsapp", servidor);
                 Variables.Empresa.NombreComercial = "Comercial Ixmezo";
@@ -152,6 +153,9 @@ namespace Ixmezo.Tests
                 Assert.Equal("template", (string)peticion["type"]);
                 Assert.Equal("http://127.0.0.1/fa-001.pdf", (string)peticion["template"]["components"][0]["parameters"][0]["document"]["link"]);
                 Assert.Equal("Comercial Ixmezo", (string)peticion["template"]["components"][1]["parameters"][2]["text"]);
+
+                // A send the service refuses reaches the caller.
+                Assert.Throws<Exception>(() => WhatsApp.Enviar("593990000001", "Ana Pérez", "http://127.0.0.1/fa-001.pdf", "001-001-000000123"));
             }
         }
 
