@@ -42,6 +42,16 @@ public class Field : Label{
 		this.Cursor = Cursors.Hand;
 	}
 
+	protected override void Dispose(bool disposing)
+	{
+		base.Dispose(disposing);
+		if (disposing && oFont != null)
+		{
+			oFont.Dispose();
+			oFont = null;
+		}
+	}
+
 	/// <summary>
 	/// Setting the location recolours the label. Setting it to null makes SetColor throw.
 	/// </summary>
