@@ -361,8 +361,9 @@ namespace Ixmezo.Datos.Compras
                 MySqlParameter parCantidad = new MySqlParameter("_Cantidad", _Cantidad);
                 MySqlParameter parCosto = new MySqlParameter("_Costo", _Costo);
                 MySqlParameter parSubtotal = new MySqlParameter("_Subtotal", _Subtotal);
+                MySqlParameter parSubtotalNeto = new MySqlParameter("_SubtotalNeto", _SubtotalNeto);
                 MySqlParameter parTotal = new MySqlParameter("_Total", _Total);
-                servicios.Update("spDetalleCompraModificarCantidadCostoTotal", parDetalleCompraId, parCantidad, parCosto, parSubtotal, parTotal);
+                servicios.Update("spDetalleCompraModificarCantidadCostoTotal", parDetalleCompraId, parCantidad, parCosto, parSubtotal, parSubtotalNeto, parTotal);
             }
             catch (Exception Ex) { throw new BaseDatosException(Ex.Message); }
         }
