@@ -2273,7 +2273,7 @@ namespace Ixmezo.Datos.Contabilidad
                 var _FechaDesde_ = new MySqlParameter("_FechaDesde", _NumeroDesde);
                 var _FechaHasta_ = new MySqlParameter("_FechaHasta", _NumeroHasta);
 
-                return servicios.Select("spLibroCajaConsultarComprobantesPorTerceroPorDocumentoPorNumero", new MySqlParameter[6] { _PuntoEmisionId_, _TerceroId_, _DocumentoId_, _EstadoDocumentoId_, _FechaHasta_, _FechaDesde_ });
+                return servicios.Select("spLibroCajaConsultarPorTerceroPorDocumentoPorEstadoPorNumero", new MySqlParameter[6] { _PuntoEmisionId_, _TerceroId_, _DocumentoId_, _EstadoDocumentoId_, _FechaDesde_, _FechaHasta_ });
             }
             catch (Exception ex)
             {
