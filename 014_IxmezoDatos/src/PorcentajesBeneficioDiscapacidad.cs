@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
@@ -88,8 +89,8 @@ namespace Ixmezo.Datos
         {
             try
             {
-                // The three decimals are appended through their ToString forms.
-                BaseDatos.Get().Execute("EXEC spPorcentajesBeneficioDiscapacidadAgregar " + _GradoDiscapacidadDesde + "," + _GradoDiscapacidadHasta + "," + _PorcentajeBeneficio);
+                // The three decimals are appended in their invariant-culture form.
+                BaseDatos.Get().Execute("EXEC spPorcentajesBeneficioDiscapacidadAgregar " + _GradoDiscapacidadDesde.ToString(CultureInfo.InvariantCulture) + "," + _GradoDiscapacidadHasta.ToString(CultureInfo.InvariantCulture) + "," + _PorcentajeBeneficio.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception Ex)
             {
@@ -104,7 +105,7 @@ namespace Ixmezo.Datos
         {
             try
             {
-                BaseDatos.Get().Execute("EXEC spPorcentajesBeneficioDiscapacidadModificar " + _PorcentajeBeneficioDiscapacidadId + "," + _GradoDiscapacidadDesde + "," + _GradoDiscapacidadHasta + "," + _PorcentajeBeneficio);
+                BaseDatos.Get().Execute("EXEC spPorcentajesBeneficioDiscapacidadModificar " + _PorcentajeBeneficioDiscapacidadId + "," + _GradoDiscapacidadDesde.ToString(CultureInfo.InvariantCulture) + "," + _GradoDiscapacidadHasta.ToString(CultureInfo.InvariantCulture) + "," + _PorcentajeBeneficio.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception Ex)
             {
