@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
@@ -133,8 +134,8 @@ namespace Ixmezo.Datos
             try
             {
                 // Unlike the queries, this goes straight to BaseDatos.Execute instead of a
-                // Servicios client. The decimal grade is appended using its ToString form.
-                BaseDatos.Get().Execute("EXEC spRurSolarModificarGradoDiscapacidad " + _Periodo + "," + _CodCatastral + "," + Texto(_IDTitular) + "," + _LeyDiscapacidad + "," + _GradoDiscapacidad);
+                // Servicios client. The decimal grade is appended using its invariant-culture form.
+                BaseDatos.Get().Execute("EXEC spRurSolarModificarGradoDiscapacidad " + _Periodo + "," + _CodCatastral + "," + Texto(_IDTitular) + "," + _LeyDiscapacidad + "," + _GradoDiscapacidad.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception Ex)
             {
