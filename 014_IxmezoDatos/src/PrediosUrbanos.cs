@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Ixmezo.Clases;
 using Ixmezo.Entidades;
 using Ixmezo.Entorno;
@@ -141,8 +142,8 @@ namespace Ixmezo.Datos
         {
             try
             {
-                // The decimal grade is written through its ToString form.
-                BaseDatos.Get().Execute("EXEC spUrbSolarModificarGradoDiscapacidad " + _Periodo + "," + _Zona + "," + _Sector + "," + _Manzana + "," + _Lote + "," + _IdContr + "," + _LeyDiscapacidad + "," + _GradoDiscapacidad);
+                // The decimal grade is written in its invariant-culture form.
+                BaseDatos.Get().Execute("EXEC spUrbSolarModificarGradoDiscapacidad " + _Periodo + "," + _Zona + "," + _Sector + "," + _Manzana + "," + _Lote + "," + _IdContr + "," + _LeyDiscapacidad + "," + _GradoDiscapacidad.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception Ex)
             {
@@ -159,7 +160,7 @@ namespace Ixmezo.Datos
             try
             {
                 // Only the payment date is quoted. The decimals are appended unquoted.
-                BaseDatos.Get().Execute("EXEC spUrbSolarModificarPagado " + _Periodo + "," + _Zona + "," + _Sector + "," + _Manzana + "," + _Lote + "," + _IdContr + "," + _Pagado + "," + _APagar + ",'" + BaseDatos.Get().ConvertDateToFormatSql(_FecPago) + "'" + "," + _Pavim + "," + _Mora + "," + _MultaCoact + "," + _TotPagado);
+                BaseDatos.Get().Execute("EXEC spUrbSolarModificarPagado " + _Periodo + "," + _Zona + "," + _Sector + "," + _Manzana + "," + _Lote + "," + _IdContr + "," + _Pagado + "," + _APagar.ToString(CultureInfo.InvariantCulture) + ",'" + BaseDatos.Get().ConvertDateToFormatSql(_FecPago) + "'" + "," + _Pavim.ToString(CultureInfo.InvariantCulture) + "," + _Mora.ToString(CultureInfo.InvariantCulture) + "," + _MultaCoact.ToString(CultureInfo.InvariantCulture) + "," + _TotPagado.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception Ex)
             {
@@ -174,7 +175,7 @@ namespace Ixmezo.Datos
         {
             try
             {
-                BaseDatos.Get().Execute("EXEC spUrbSolarModificarDatos " + _IdContr + "," + _Periodo + "," + _Zona + "," + _Sector + "," + _Manzana + "," + _Lote + "," + _B + "," + _Nivel + "," + _pH + "," + _Pavim);
+                BaseDatos.Get().Execute("EXEC spUrbSolarModificarDatos " + _IdContr + "," + _Periodo + "," + _Zona + "," + _Sector + "," + _Manzana + "," + _Lote + "," + _B + "," + _Nivel + "," + _pH + "," + _Pavim.ToString(CultureInfo.InvariantCulture));
             }
             catch (Exception Ex)
             {
