@@ -571,7 +571,7 @@ namespace Ixmezo.Datos.Produccion
                 MySqlParameter __FechaDesde = new MySqlParameter("_FechaDesde", _FechaDesde);
                 MySqlParameter __FechaHasta = new MySqlParameter("_FechaHasta", _FechaHasta);
                 return servicios.Select(
-                    "spOrdenesProduccionConsultarActivosBiologicosPorTipoPorEstadoPorFecha",
+                    "spOrdenesProduccionConsultarActivosBiologicosPorTipoPorFecha",
                     __EstablecimientoId, __TipoOrdenProduccionId, __FechaDesde, __FechaHasta);
             }
             catch (Exception e)
