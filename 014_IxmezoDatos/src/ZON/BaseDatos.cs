@@ -77,6 +77,10 @@ namespace Ixmezo.Datos
             }
             catch (Exception Exception)
             {
+                MySqlConnection Fallida = Conexion;
+                Conexion = null;
+                if (Fallida != null)
+                    Fallida.Dispose();
                 throw new BaseDatosException(Exception.Message);
             }
         }
@@ -123,9 +127,12 @@ namespace Ixmezo.Datos
             }
             catch (Exception exe)
             {
-                Conexion.Dispose();
-                Conexion.ConnectionString = "";
-                Conexion = null;
+                if (Conexion != null)
+                {
+                    Conexion.Dispose();
+                    Conexion.ConnectionString = "";
+                    Conexion = null;
+                }
                 throw new BaseDatosException(exe.Message);
             }
         }
@@ -469,6 +476,7 @@ namespace Ixmezo.Datos
                 if (Transaccion != null)
                 {
                     Transaccion.Rollback();
+                    Transaccion.Dispose();
                     Transaccion = null;
                     TransaccionIniciada = false;
                 }
@@ -548,7 +556,9 @@ namespace Ixmezo.Datos
                 {
                     String value = null;
 
-                    if (parameter.MySqlDbType == MySqlDbType.VarChar || parameter.MySqlDbType == MySqlDbType.String || parameter.MySqlDbType == MySqlDbType.Text || parameter.MySqlDbType == MySqlDbType.DateTime || parameter.Value is string)
+                    if (parameter.Value is DBNull || (parameter.Value == null && parameter.MySqlDbType != MySqlDbType.Decimal))
+                        value = "NULL";
+                    else if (parameter.MySqlDbType == MySqlDbType.VarChar || parameter.MySqlDbType == MySqlDbType.String || parameter.MySqlDbType == MySqlDbType.Text || parameter.MySqlDbType == MySqlDbType.DateTime || parameter.Value is string)
                     {
                         if (parameter.DbType == DbType.DateTime)
                         {
@@ -614,7 +624,7 @@ namespace Ixmezo.Datos
 
                 String Query = Command.ExecuteScalar().ToString();
 
-                decimal Valor = Decimal.Parse(Command.ExecuteScalar().ToString());
+                decimal Valor = Decimal.Parse(Query);
 
                 Get().CerrarConexion();
 
