@@ -39,7 +39,7 @@ namespace Ixmezo.Datos.ZON.Sistema
 
                 MySql.Data.MySqlClient.MySqlParameter _EjercicioContableId = new MySql.Data.MySqlClient.MySqlParameter("_EjercicioContableId", _Ejercicio);
                 MySql.Data.MySqlClient.MySqlParameter _GrupoTerceroId = new MySql.Data.MySqlClient.MySqlParameter("_Identificacion", _Identificacion);
-                MySql.Data.MySqlClient.MySqlParameter _TerceroId = new MySql.Data.MySqlClient.MySqlParameter("_EjercicioContableId", _TipoOrdenProduccionId);
+                MySql.Data.MySqlClient.MySqlParameter _TerceroId = new MySql.Data.MySqlClient.MySqlParameter("_TipoOrdenProduccionId", _TipoOrdenProduccionId);
 
                 return Servicios.Select("spCupoPorTipoOrdenPorProveedorConsultarPorIdentificacion", _EjercicioContableId, _GrupoTerceroId, _TerceroId);
 
