@@ -53,6 +53,10 @@ namespace Ixmezo.Datos.Actualizador
             }
             catch (Exception eManejado)
             {
+                var abierta = Conexion;
+                Conexion = null;
+                if (abierta != null) { abierta.Dispose(); }
+
                 throw new BaseDatosException(eManejado.Message);
             }
         }
@@ -131,8 +135,11 @@ namespace Ixmezo.Datos.Actualizador
             }
             catch (Exception eManejado)
             {
-                Conexion.Dispose();
-                Conexion.ConnectionString = "";
+                if (Conexion != null)
+                {
+                    Conexion.Dispose();
+                    Conexion.ConnectionString = "";
+                }
                 Conexion = null;
 
                 throw new BaseDatosException(eManejado.Message);
@@ -337,6 +344,7 @@ namespace Ixmezo.Datos.Actualizador
                 if (Transaccion != null)
                 {
                     Transaccion.Rollback();
+                    Transaccion.Dispose();
                     Transaccion = null;
                     TransaccionIniciada = false;
                 }
@@ -408,11 +416,11 @@ namespace Ixmezo.Datos.Actualizador
                 var parametro = new MySqlParameter("@p" + i.ToString(), parameter.MySqlDbType);
 
                 if (parameter.DbType == DbType.DateTime || parameter.MySqlDbType == MySqlDbType.DateTime)
-                { parametro.Value = Convert.ToDateTime(parameter.Value); }
+                { parametro.Value = parameter.Value == null || parameter.Value is DBNull ? (object)DBNull.Value : Convert.ToDateTime(parameter.Value); }
                 else if (parameter.MySqlDbType == MySqlDbType.String || parameter.MySqlDbType == MySqlDbType.Text || parameter.MySqlDbType == MySqlDbType.VarChar)
-                { parametro.Value = parameter.Value.ToString(); }
+                { parametro.Value = (parameter.Value == null || parameter.Value is DBNull) ? DBNull.Value : (object)parameter.Value.ToString(); }
                 else if (parameter.MySqlDbType == MySqlDbType.Decimal)
-                { parametro.Value = Convert.ToDecimal(parameter.Value); }
+                { parametro.Value = parameter.Value is DBNull ? (object)DBNull.Value : Convert.ToDecimal(parameter.Value); }
                 else
                 { parametro.Value = parameter.Value; }
 
