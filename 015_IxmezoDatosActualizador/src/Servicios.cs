@@ -211,14 +211,13 @@ namespace Ixmezo.Datos.Actualizador
                 var parametro = new MySqlParameter("@p" + i.ToString(), parameter.MySqlDbType);
 
                 // DateTime and Decimal values are converted, so a string such as "2.5" is
-                // accepted. String types call ToString, which throws on a null value; a DBNull
-                // value becomes an empty string.
+                // accepted. A DBNull value, or a null one that is not Decimal, is sent as NULL.
                 if (parameter.DbType == DbType.DateTime || parameter.MySqlDbType == MySqlDbType.DateTime)
-                { parametro.Value = Convert.ToDateTime(parameter.Value); }
+                { parametro.Value = parameter.Value == null || parameter.Value is DBNull ? (object)DBNull.Value : Convert.ToDateTime(parameter.Value); }
                 else if (parameter.MySqlDbType == MySqlDbType.String || parameter.MySqlDbType == MySqlDbType.Text || parameter.MySqlDbType == MySqlDbType.VarChar)
-                { parametro.Value = parameter.Value.ToString(); }
+                { parametro.Value = (parameter.Value == null || parameter.Value is DBNull) ? DBNull.Value : (object)parameter.Value.ToString(); }
                 else if (parameter.MySqlDbType == MySqlDbType.Decimal)
-                { parametro.Value = Convert.ToDecimal(parameter.Value); }
+                { parametro.Value = parameter.Value is DBNull ? (object)DBNull.Value : Convert.ToDecimal(parameter.Value); }
                 else
                 { parametro.Value = parameter.Value; }
 
@@ -321,12 +320,16 @@ namespace Ixmezo.Datos.Actualizador
                                     {
                                         string valor = reader[propertyInfo.Name].ToString();
                                         if (string.IsNullOrEmpty(valor)) { valor = "0"; }
-                                        // A boolean is read as an integer first, so "1" gives true
-                                        // and "0" gives false. A text such as "True" makes
-                                        // Convert.ToInt32 throw, and that failure reaches the
-                                        // outer catch.
-                                        propertyInfo.SetValue(obj, System.Convert.ToBoolean(Convert.ToInt32(valor)), null);
+                                        // A boolean is read as "True" or "False", or as an integer,
+                                        // so "1" gives true and "0" gives false.
+                                        bool valorLogico;
+                                        propertyInfo.SetValue(obj, bool.TryParse(valor, out valorLogico) ? valorLogico : System.Convert.ToBoolean(Convert.ToInt32(valor)), null);
                                     }
+                                }
+                                catch (IndexOutOfRangeException)
+                                {
+                                    if (propertyInfo.PropertyType.FullName.ToLower().Equals("system.string"))
+                                    { propertyInfo.SetValue(obj, "", null); }
                                 }
                                 catch (ArgumentException)
                                 {
@@ -410,7 +413,8 @@ namespace Ixmezo.Datos.Actualizador
                                     {
                                         string valor = ods.Tables[0].Rows[i][propertyInfo.Name].ToString();
                                         if (string.IsNullOrEmpty(valor)) { valor = "0"; }
-                                        propertyInfo.SetValue(obj, System.Convert.ToBoolean(Convert.ToInt32(valor)), null);
+                                        bool valorLogico;
+                                        propertyInfo.SetValue(obj, bool.TryParse(valor, out valorLogico) ? valorLogico : System.Convert.ToBoolean(Convert.ToInt32(valor)), null);
                                     }
                                 }
                                 catch (ArgumentException)

@@ -106,7 +106,10 @@ namespace Ixmezo.Datos.Async
                             else if (tipo == typeof(Decimal))
                                 propiedad.SetValue(obj, Convert.ToDecimal(dato), null);
                             else
-                                propiedad.SetValue(obj, Convert.ToBoolean(Convert.ToInt32(dato)), null);
+                            {
+                                Boolean logico;
+                                propiedad.SetValue(obj, Boolean.TryParse(dato, out logico) ? logico : Convert.ToBoolean(Convert.ToInt32(dato)), null);
+                            }
                         }
                     }
                     listaobjetos.Add(obj);

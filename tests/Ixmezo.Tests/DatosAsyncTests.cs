@@ -41,7 +41,10 @@ namespace Ixmezo.Tests
                     SELECT LAST_INSERT_ID(); END //
                 DELIMITER ;
                 CREATE PROCEDURE spBodegasConsultarPorCodigo(_EstablecimientoId INT, _Codigo VARCHAR(10))
-                    SELECT * FROM Bodega WHERE EstablecimientoId = _EstablecimientoId AND Codigo = _Codigo;");
+                    SELECT * FROM Bodega WHERE EstablecimientoId = _EstablecimientoId AND Codigo = _Codigo;
+                CREATE TABLE LibroCaja (LibroCajaId INT PRIMARY KEY, RequiereCentroCosto TINYINT(1));
+                INSERT INTO LibroCaja VALUES (1, 1);
+                CREATE PROCEDURE spLibroCajaPorCompraConsultarPorCompra(_CompraId INT) SELECT * FROM LibroCaja WHERE LibroCajaId = _CompraId;");
         }
 
         internal static void Mysql(string sql)
@@ -86,6 +89,15 @@ namespace Ixmezo.Tests
             Bodega bodega = Assert.Single(Bodegas.Get().ConsultarPorCodigo(1, "B2"));
             Assert.Equal("Dos", bodega.Nombre);
             Assert.Equal("N", bodega.PredeterminadaListaVenta);
+        }
+
+        /// <summary>
+        /// A TINYINT(1) column, which the connector reads as a Boolean, fills a bool property.
+        /// </summary>
+        [Fact]
+        public void UnaColumnaLogicaLlenaSuPropiedad()
+        {
+            Assert.True(Assert.Single(Ixmezo.Datos.Async.Contabilidad.LibroCajaPorCompra.Get().ConsultarPorCompra(1)).RequiereCentroCosto);
         }
 
         [Fact]

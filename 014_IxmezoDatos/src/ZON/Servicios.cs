@@ -308,10 +308,10 @@ namespace Ixmezo.Datos {
                                         string bDato = ods.Tables[0].Rows[i][propiedad.Name].ToString();
                                         if (string.IsNullOrEmpty(bDato))
                                             bDato = "0";
-                                        // The text is converted to an int first, so tinyint values
-                                        // such as "1" map to true and non-numeric text fails the
-                                        // call.
-                                        propiedad.SetValue(obj, Convert.ToBoolean(Convert.ToInt32(bDato)), null);
+                                        // "True" or "False" is read as such, other text through an
+                                        // int, so tinyint values such as "1" map to true.
+                                        bool bValor;
+                                        propiedad.SetValue(obj, bool.TryParse(bDato, out bValor) ? bValor : Convert.ToBoolean(Convert.ToInt32(bDato)), null);
                                     }
                                 } catch (ArgumentException e) {
                                     if (!propiedad.PropertyType.IsGenericType && propiedad.PropertyType.FullName.ToLower().Equals("system.string")) {
