@@ -71,6 +71,12 @@ namespace Ixmezo.Datos.Async
             }
             catch (Exception ex)
             {
+                MySqlConnection _Fallida = Conexion;
+                Conexion = null;
+                if (_Fallida != null)
+                {
+                    _Fallida.Dispose();
+                }
                 throw new BaseDatosException(ex.Message);
             }
         }
@@ -103,27 +109,36 @@ namespace Ixmezo.Datos.Async
             catch (DataException)
             {
                 // Each failure path disposes the connection and drops it, so the next Conectar
-                // starts clean. If the failure happened before Conexion was assigned, Conexion is
-                // null here and this line throws a NullReferenceException instead.
-                Conexion.Dispose();
-                Conexion.ConnectionString = "";
-                Conexion = null;
+                // starts clean. If the failure happened before Conexion was assigned, there is
+                // nothing to dispose.
+                if (Conexion != null)
+                {
+                    Conexion.Dispose();
+                    Conexion.ConnectionString = "";
+                    Conexion = null;
+                }
                 throw new BaseDatosException("Error al conectarse a la base de datos --> " + _servidor + ":" + _puerto);
             }
             catch (MySqlException ex)
             {
-                Conexion.Dispose();
-                Conexion.ConnectionString = "";
-                Conexion = null;
+                if (Conexion != null)
+                {
+                    Conexion.Dispose();
+                    Conexion.ConnectionString = "";
+                    Conexion = null;
+                }
                 throw new BaseDatosException("La conexión con el servidor de base de datos no se pudo realizar." + System.Environment.NewLine +
                                                 "[ El nombre de usuario y/o contraseña podrían estar incorrectos ] " + System.Environment.NewLine +
                                                 "[ " + ex.Message + " ]");
             }
             catch (Exception ex)
             {
-                Conexion.Dispose();
-                Conexion.ConnectionString = "";
-                Conexion = null;
+                if (Conexion != null)
+                {
+                    Conexion.Dispose();
+                    Conexion.ConnectionString = "";
+                    Conexion = null;
+                }
                 throw new BaseDatosException(ex.Message);
             }
         }
@@ -342,17 +357,20 @@ namespace Ixmezo.Datos.Async
                         }
 
                         // Estado 0 means pending, 1 means approved and not yet used, and 2 means
-                        // already used. An approved request is consumed here, and a used one makes
-                        // a new request.
+                        // already used. An approved request is consumed inside the transaction, and
+                        // a used one makes a new request.
                         if (_AutorizacionPermisos[0].Estado == 0)
                         {
                             throw new BaseDatosException("Sr. usuario este proceso requiere autorización previa. La solicituid aún no ha sido autorizada.");
                         }
                         else if (_AutorizacionPermisos[0].Estado == 1)
                         {
-                            // This write happens before any transaction exists, so it is committed
-                            // even if the later work fails.
-                            Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermisos[0].AutorizacionPermisoId, 2);
+                            // When a transaction is already active this write joins it; otherwise
+                            // the approval is consumed inside the transaction started below.
+                            if (TransaccionIniciada)
+                            {
+                                Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermisos[0].AutorizacionPermisoId, 2);
+                            }
                         }
                         else if (_AutorizacionPermisos[0].Estado == 2)
                         {
@@ -421,6 +439,15 @@ namespace Ixmezo.Datos.Async
                     // the caller found a permission.
                     if (autorizacion == true)
                     {
+                        if (!(Ixmezo.Entorno.Variables.DocumentoId > 0 && Ixmezo.Entorno.Variables.ComprobanteId > 0))
+                        {
+                            List<Ixmezo.Entidades.AutorizacionPermiso> _AutorizacionesUsuario = Datos.Async.Sistema.AutorizacionPermiso.Get().ConsultarPorUsuario(permiso.PermisoId, Ixmezo.Entorno.Variables.Usuario.UsuarioId);
+
+                            if (_AutorizacionesUsuario.Count > 0 && _AutorizacionesUsuario[0].Estado == 1)
+                            {
+                                Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionesUsuario[0].AutorizacionPermisoId, 2);
+                            }
+                        }
 
                         if (Ixmezo.Entorno.Variables.DocumentoId > 0 && Ixmezo.Entorno.Variables.ComprobanteId > 0)
                         {
@@ -428,8 +455,8 @@ namespace Ixmezo.Datos.Async
 
                             _AutorizacionPermisos = Datos.Async.Sistema.AutorizacionPermiso.Get().ConsultarPorUsuarioPorComprobante(permiso.PermisoId, Ixmezo.Entorno.Variables.Usuario.UsuarioId, Ixmezo.Entorno.Variables.DocumentoId, Ixmezo.Entorno.Variables.ComprobanteId);
 
-                            // Only an approved (1) request is consumed. This repeats the check
-                            // made before the transaction, now inside it.
+                            // Only an approved (1) request is consumed, and it is consumed here,
+                            // inside the transaction.
                             if (_AutorizacionPermisos.Count > 0)
                             {
                                 if (_AutorizacionPermisos[0].Estado == 1)
@@ -489,6 +516,7 @@ namespace Ixmezo.Datos.Async
                 if (Transaccion != null)
                 {
                     Transaccion.Rollback();
+                    Transaccion.Dispose();
                     Transaccion = null;
                     TransaccionIniciada = false;
                 }
@@ -615,15 +643,29 @@ namespace Ixmezo.Datos.Async
                 {
                     if (_Parameter.DbType == DbType.DateTime)
                     {
-                        DateTime _Fecha = Convert.ToDateTime(_Parameter.Value);
-                        // Drops sub-second ticks, so 10:00:00.750 is sent as 10:00:00.
-                        _Valor = _Fecha.AddTicks(-(_Fecha.Ticks % TimeSpan.TicksPerSecond));
+                        if (_Parameter.Value == null || _Parameter.Value == DBNull.Value)
+                        {
+                            _Valor = DBNull.Value;
+                        }
+                        else
+                        {
+                            DateTime _Fecha = Convert.ToDateTime(_Parameter.Value);
+                            // Drops sub-second ticks, so 10:00:00.750 is sent as 10:00:00.
+                            _Valor = _Fecha.AddTicks(-(_Fecha.Ticks % TimeSpan.TicksPerSecond));
+                        }
                     }
                     else
                     {
                         // Single quotes are removed from string values even though they are bound
                         // as parameters; "O'Neil" is stored as "ONeil".
-                        _Valor = RemoveChar(_Parameter.Value.ToString().Replace("'", ""));
+                        if (_Parameter.Value == null || _Parameter.Value == DBNull.Value)
+                        {
+                            _Valor = DBNull.Value;
+                        }
+                        else
+                        {
+                            _Valor = RemoveChar(_Parameter.Value.ToString().Replace("'", ""));
+                        }
                     }
                 }
                 else if (_Parameter.MySqlDbType == MySqlDbType.Decimal)
@@ -647,8 +689,7 @@ namespace Ixmezo.Datos.Async
         }
 
         /// <summary>
-        /// The procedure is executed twice; the first result is discarded. A procedure with side
-        /// effects applies them twice.
+        /// The procedure is executed once and its result is parsed as a decimal.
         /// </summary>
         public Decimal ExecuteScalarDecimal(String query, params MySqlParameter[] parameterCollection)
         {
@@ -659,7 +700,7 @@ namespace Ixmezo.Datos.Async
 
                 String Resultado = command.ExecuteScalar().ToString();
 
-                Decimal valor = Decimal.Parse(command.ExecuteScalar().ToString());
+                Decimal valor = Decimal.Parse(Resultado);
 
                 BaseDatos.Get().CerrarConexion();
 

@@ -252,6 +252,34 @@ namespace Ixmezo.Tests
             }
         }
 
+        /// <summary>
+        /// Through 016, an approved request is used by the transaction it lets through: one that is
+        /// undone leaves it approved, one that is confirmed uses it up.
+        /// </summary>
+        [Fact]
+        public void UnaAutorizacionSoloSeGastaConLaTransaccionConfirmada()
+        {
+            Sql("UPDATE Permiso SET Autorizacion = 'S' WHERE Codigo = 'anular_retencion';" +
+                "INSERT INTO Modulo_Perfil (ModuloId, PerfilId, EstablecimientoId) VALUES (1, 3, 1);" +
+                "INSERT INTO Permiso_Modulo_Perfil (Modulo_PerfilId, PermisoId) SELECT LAST_INSERT_ID(), PermisoId FROM Permiso WHERE Codigo = 'anular_retencion';" +
+                "INSERT INTO AutorizacionPermiso (PermisoId, UsuarioId, Estado) SELECT PermisoId, " + Variables.Usuario.UsuarioId + ", 1 FROM Permiso WHERE Codigo = 'anular_retencion';");
+            Ixmezo.Entidades.Perfil perfil = Variables.Perfil;
+            Variables.Perfil = new Ixmezo.Entidades.Perfil { PerfilId = 3 };
+            Func<bool> anular = () => Ixmezo.Datos.Async.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.RETENCION_IMPUESTO_ANULAR, Constantes.PERMISOS.ANULAR_RETENCION);
+            try
+            {
+                Assert.True(anular());
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
+                Assert.True(anular());
+                Ixmezo.Datos.Async.BaseDatos.Get().ConfirmarTransaccion(true);
+                Assert.Contains("requiere autorización previa", Record.Exception(() => anular()).Message);
+            }
+            finally
+            {
+                Variables.Perfil = perfil;
+            }
+        }
+
         static void Raiz(string sentencia)
         {
             var inicio = new ProcessStartInfo("mysql", "-uroot -e \"" + sentencia + "\"") { RedirectStandardError = true, UseShellExecute = false };
