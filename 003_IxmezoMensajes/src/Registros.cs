@@ -95,11 +95,9 @@ namespace Ixmezo.Mensajes
                 string texto = "[" + line + "] " + mensaje;
                 // Relative path, so the file is created in the current working directory; Append
                 // creates it if missing.
-                FileStream fs = new FileStream("Pandora.ERP.Datos.Actualizador.log", FileMode.Append);
-                StreamWriter Escribir = new StreamWriter(fs);
-                Escribir.WriteLine(texto);
-                Escribir.Close();
-                fs.Close();
+                using (FileStream fs = new FileStream("Pandora.ERP.Datos.Actualizador.log", FileMode.Append))
+                using (StreamWriter Escribir = new StreamWriter(fs))
+                    Escribir.WriteLine(texto);
             }
             catch (Exception)
             {

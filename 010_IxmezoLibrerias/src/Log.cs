@@ -25,11 +25,13 @@ namespace Ixmezo.Utilitarios
          string strTexto = "["+strFecha+"] "+data;
 
 			// FileMode.Append creates the file when absent and always writes at its end.
-			FileStream fileStream = new FileStream(fileName, FileMode.Append);
-			StreamWriter streamWriter = new StreamWriter(fileStream);
+			using (FileStream fileStream = new FileStream(fileName, FileMode.Append))
+			using (StreamWriter streamWriter = new StreamWriter(fileStream))
+			{
 			streamWriter.WriteLine(strTexto);
 			streamWriter.Close();
 			fileStream.Close();
+			}
 			}
 			catch
 			{
@@ -47,11 +49,11 @@ namespace Ixmezo.Utilitarios
 
          string strTexto = "["+strFecha+"] "+data;
 
-         FileStream fileStream = new FileStream(fileName, FileMode.Append);
-         StreamWriter streamWriter = new StreamWriter(fileStream);
+         using (FileStream fileStream = new FileStream(fileName, FileMode.Append))
+         using (StreamWriter streamWriter = new StreamWriter(fileStream))
+         {
          streamWriter.WriteLine(strTexto);
-         streamWriter.Close();
-         fileStream.Close();
+         }
          } 
          catch {}
       }
@@ -64,11 +66,11 @@ namespace Ixmezo.Utilitarios
 
         string strTexto = data;
 
-			FileStream fileStream = new FileStream(fileName, FileMode.Append);
-			StreamWriter streamWriter = new StreamWriter(fileStream);
+			using (FileStream fileStream = new FileStream(fileName, FileMode.Append))
+			using (StreamWriter streamWriter = new StreamWriter(fileStream))
+			{
 			streamWriter.WriteLine(strTexto);
-			streamWriter.Close();
-			fileStream.Close();
+			}
 			}
 			catch
 			{
@@ -87,11 +89,11 @@ namespace Ixmezo.Utilitarios
 
          string strTexto = "["+strFecha+"] "+data;
 
-			FileStream fileStream = new FileStream(System.IO.Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion,archivo), FileMode.Append);
-			StreamWriter streamWriter = new StreamWriter(fileStream);
+			using (FileStream fileStream = new FileStream(System.IO.Path.Combine(Ixmezo.Entorno.Variables.PathAplicacion,archivo), FileMode.Append))
+			using (StreamWriter streamWriter = new StreamWriter(fileStream))
+			{
 			streamWriter.WriteLine(strTexto);
-			streamWriter.Close();
-			fileStream.Close();
+			}
 			}
 			catch
 			{

@@ -175,11 +175,9 @@ namespace Ixmezo.Apis
             {
                 var fecha = DateTime.Now.ToString();
                 var men = "[" + fecha + "] " + mensaje;
-                FileStream fs = new FileStream("log.whatsapp.dat", FileMode.Append);
-                StreamWriter sw = new StreamWriter(fs);
-                sw.WriteLine(men);
-                sw.Close();
-                fs.Close();
+                using (FileStream fs = new FileStream("log.whatsapp.dat", FileMode.Append))
+                using (StreamWriter sw = new StreamWriter(fs))
+                    sw.WriteLine(men);
             }
             catch (Exception)
             {

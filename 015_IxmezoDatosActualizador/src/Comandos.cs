@@ -98,10 +98,9 @@ namespace Ixmezo.Datos.Actualizador
 				// Any error outside the per-command handling is appended to the same log file as
 				// command failures, and then raised again. In that case the version is not
 				// updated.
-				FileStream file = new FileStream("Ixmezo.Datos.Actualizador.log", FileMode.Append);				
-				StreamWriter write = new StreamWriter(file);
-				write.WriteLine(ex.Message);
-				write.Close();
+				using (FileStream file = new FileStream("Ixmezo.Datos.Actualizador.log", FileMode.Append))
+				using (StreamWriter write = new StreamWriter(file))
+					write.WriteLine(ex.Message);
 				
 				throw new BaseDatosException(ex.Message);
 			}
@@ -1681,18 +1680,15 @@ namespace Ixmezo.Datos.Actualizador
 							string fecha				= System.DateTime.Now.ToString();
 							string error				= "[" + fecha + "] " + ex.Message;
 							
-							FileStream file				= new FileStream("Ixmezo.Datos.Actualizador.log", FileMode.Append);
-							StreamWriter write			= new StreamWriter(file);
-							write.WriteLine(error);
-							write.Close();
-							file.Close();
+							using (FileStream file		= new FileStream("Ixmezo.Datos.Actualizador.log", FileMode.Append))
+							using (StreamWriter write	= new StreamWriter(file))
+								write.WriteLine(error);
 						}
 						catch(Exception)
 						{
-							FileStream file				= new FileStream("Ixmezo.Datos.Actualizador.log", FileMode.Append);
-							StreamWriter write			= new StreamWriter(file);
-							write.WriteLine(ex.Message);
-							write.Close();
+							using (FileStream file		= new FileStream("Ixmezo.Datos.Actualizador.log", FileMode.Append))
+							using (StreamWriter write	= new StreamWriter(file))
+								write.WriteLine(ex.Message);
 						}
 					}
 				}

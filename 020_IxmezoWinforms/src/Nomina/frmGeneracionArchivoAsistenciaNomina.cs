@@ -706,11 +706,9 @@ namespace Ixmezo.Winforms.Nomina
             {
                 string f = DateTime.Now.ToString(); // captura la fecha               
                 string x = "[" + f + "] " + mensaje;      // texto se mostrara en el log
-                FileStream flujoSalida = new FileStream("ArchivoAsistenca.log", FileMode.Append);  // abre el archivo log
-                StreamWriter archivo = new StreamWriter(flujoSalida);  // se crea la variable que escribira en elarchivo log
-                archivo.WriteLine(x);  // escribe el texto
-                archivo.Close();  // cierra la escritura
-                flujoSalida.Close();  // cierra el archivo
+                using (FileStream flujoSalida = new FileStream("ArchivoAsistenca.log", FileMode.Append))  // abre el archivo log
+                using (StreamWriter archivo = new StreamWriter(flujoSalida))  // se crea la variable que escribira en elarchivo log
+                    archivo.WriteLine(x);  // escribe el texto; using cierra la escritura y el archivo
             }
             catch (Exception)
             {
