@@ -37,27 +37,28 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <returns></returns>
         public List<Ixmezo.Entidades.Tercero> Consultar(string _RUC)
         {
+            // Saves the current database selection so it can be put back after the query
+            // against the system database.
+            var BaseDatos = Variables.BaseDatos;
             try
             {
-                // Saves the current database selection so it can be put back after the query
-                // against the system database.
-                var BaseDatos = Variables.BaseDatos;
                 // Switches the global selection so that the Servicios created next connects to the
                 // system database.
                 Variables.BaseDatos = Variables.BaseDatosSistema;
                 Servicios<Ixmezo.Entidades.Tercero> servicios = new Servicios<Ixmezo.Entidades.Tercero>();
                 MySqlParameter param1 = new MySqlParameter("_RUC", _RUC);
                 var rtn = servicios.Select("spCatastroTributarioConsultar", param1);
-                // Restores the saved database only on success; if Select throws, the catch is
-                // reached before this line runs, and the global setting stays on the system
-                // database.
-                Variables.BaseDatos = BaseDatos;
                 // Several taxpayers can match; an empty list means the RUC is not in the registry.
                 return rtn;
             }
             catch (Exception ex)
             {
                 throw new BaseDatosException(ex.Message);
+            }
+            finally
+            {
+                // Restores the saved database whether the query succeeds or throws.
+                Variables.BaseDatos = BaseDatos;
             }
         }
 
