@@ -109,7 +109,7 @@ namespace Ixmezo.Datos.Async.Sistema
             MySqlParameter p21 = new MySqlParameter("_Foco_Cliente_Factura", _Parametro.Foco_Cliente_Factura);
             MySqlParameter p22 = new MySqlParameter("_Foco_Vendedor_Factura", _Parametro.Foco_Vendedor_Factura);
             MySqlParameter p23 = new MySqlParameter("_Foco_Cliente_Nota_Venta", _Parametro.Foco_Cliente_Nota_Venta);
-            MySqlParameter p24 = new MySqlParameter("_Foco_Vendedor_Nota_Venta", _Parametro.Foco_Cliente_Nota_Venta);
+            MySqlParameter p24 = new MySqlParameter("_Foco_Vendedor_Nota_Venta", _Parametro.Foco_Vendedor_Nota_Venta);
             MySqlParameter p25 = new MySqlParameter("_Calcular_Descuento_Por_Producto_Venta", _Parametro.Calcular_Descuento_Por_Producto_Venta);
             MySqlParameter p26 = new MySqlParameter("_Calcular_Impuesto_Por_Producto_Venta", _Parametro.Calcular_Impuesto_Por_Producto_Venta);
             MySqlParameter p27 = new MySqlParameter("_Calcular_Descuento_Por_Producto_Compra", _Parametro.Calcular_Descuento_Por_Producto_Compra);
