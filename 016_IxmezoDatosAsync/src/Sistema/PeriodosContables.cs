@@ -106,15 +106,17 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// Consulta periodos contables ordenado por el periodo.
+        /// Consulta periodos contables ordenado por el nombre.
         /// </summary>
         public List<Ixmezo.Entidades.PeriodoContable> ConsultarOrdenNombre()
         {
             try
             {
                 Servicios<Ixmezo.Entidades.PeriodoContable> datos = new Servicios<Ixmezo.Entidades.PeriodoContable>();
-                // This runs the same stored procedure as ConsultarOrdenPeriodo.
-                return datos.Select("spPeriodosContableConsultarOrdenPeriodo");
+                // This runs the same stored procedure as ConsultarOrdenPeriodo, then sorts by description.
+                List<Ixmezo.Entidades.PeriodoContable> periodos = datos.Select("spPeriodosContableConsultarOrdenPeriodo");
+                periodos.Sort((a, b) => string.Compare(a.Descripcion, b.Descripcion));
+                return periodos;
             }
             catch (Exception ex)
             {
