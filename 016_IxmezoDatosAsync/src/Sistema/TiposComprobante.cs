@@ -164,7 +164,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter codigo = new MySqlParameter("_Codigo", _TipoComprobante.Codigo);
                 MySqlParameter nombre = new MySqlParameter("_Nombre", _TipoComprobante.Nombre);
 
-                return servicios.Insert("spTiposComprobanteModificar", _TipoComprobante, codigo, nombre);
+                return servicios.Insert("spTiposComprobanteAgregar", _TipoComprobante, codigo, nombre);
             }
             catch (Exception ex)
             {
