@@ -136,7 +136,7 @@ namespace Ixmezo.Datos.Async.Ventas
 
                 MySqlParameter _PuntoVenta = new MySqlParameter("_PuntoVentaId", _PuntoVentaId);
                 MySqlParameter _SesionCaja = new MySqlParameter("_SesionCajaId", _SesionCajaId);
-                return Query.Select("spTurnosVentaConsultarPorPuntoVenta", _SesionCaja);
+                return Query.Select("spTurnosVentaConsultarPorPuntoVenta", _PuntoVenta, _SesionCaja);
             }
             catch (Exception ex)
             {
