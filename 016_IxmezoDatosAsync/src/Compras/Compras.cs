@@ -873,9 +873,9 @@ namespace Ixmezo.Datos.Async.Compras
                 MySqlParameter par3 = new MySqlParameter("_FechaHasta", _FechaHasta);
                 MySqlParameter par4 = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
                 MySqlParameter par5 = new MySqlParameter("_Referencia", _Referencia);
-                // The state filter is sent to the same spComprasConsultarPorFecha used by
-                // ConsultarPorFecha, with one more parameter, _EstadoDocumentoId.
-                return oServicios.Select("spComprasConsultarPorFecha", par, par1, par2, par3, par4, par5);
+                // The state filter is sent to its own status procedure, with one more parameter
+                // than ConsultarPorFecha, _EstadoDocumentoId.
+                return oServicios.Select("spComprasConsultarPorFechaPorEstadoDocumento", par, par1, par2, par3, par4, par5);
             }
             catch (Exception ex)
             {

@@ -326,7 +326,7 @@ namespace Ixmezo.Datos.Async.Pedidos
 
                 MySqlParameter _EstadoDocumentoIdParam = new MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId);
 
-                return _Servicios.Select("spPedidosConsultarPorFecha",
+                return _Servicios.Select("spPedidosConsultarPorFechaPorEstadoDocumento",
                     _DocumentoIdParam, _EstablecimientoIdParam, _FechaDesdeParam, _FechaHastaParam, _EstadoDocumentoIdParam);
             }
             catch (Exception _Ex)

@@ -318,7 +318,7 @@ namespace Ixmezo.Datos.Async.Ventas
 
                 // The procedure called here receives five parameters, the last being
                 // _EstadoDocumentoId, so its declared parameter list must accept it.
-                return servicios.Select("spProformasConsultarPorFecha", MySqlDocumentoId, MySqlEstablecimientoId, MySqlFechaDesde, MySqlFechaHasta, MySqlEstadoDocumentoId);
+                return servicios.Select("spProformasConsultarPorFechaPorEstadoDocumento", MySqlDocumentoId, MySqlEstablecimientoId, MySqlFechaDesde, MySqlFechaHasta, MySqlEstadoDocumentoId);
             }
             catch (Exception ex)
             {

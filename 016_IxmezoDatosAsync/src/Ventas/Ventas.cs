@@ -274,11 +274,10 @@ namespace Ixmezo.Datos.Async.Ventas
             {
                 Servicios<Venta> servicios = new Servicios<Venta>();
                 MySql.Data.MySqlClient.MySqlParameter[] parametros = new MySql.Data.MySqlClient.MySqlParameter[] { new MySql.Data.MySqlClient.MySqlParameter("_DocumentoId", _DocumentoId), new MySql.Data.MySqlClient.MySqlParameter("_EstablecimientoId", _EstablecimientoId), new MySql.Data.MySqlClient.MySqlParameter("_FechaDesde", _FechaDesde), new MySql.Data.MySqlClient.MySqlParameter("_FechaHasta", _FechaHasta), new MySql.Data.MySqlClient.MySqlParameter("_EstadoDocumentoId", _EstadoDocumentoId) };
-                // This overload sends _EstadoDocumentoId but calls the same
-                // spVentasConsultarPorFecha as ConsultarPorFecha, which is given only four
-                // parameters; the procedure name and parameter list must stay consistent with what
-                // that procedure declares.
-                return servicios.Select("spVentasConsultarPorFecha", parametros);
+                // This overload sends _EstadoDocumentoId to its own status procedure rather than
+                // spVentasConsultarPorFecha, which is given only four parameters; the procedure
+                // name and parameter list must stay consistent with what that procedure declares.
+                return servicios.Select("spVentasConsultarPorFechaPorEstadoDocumento", parametros);
             }
             catch (Exception exception)
             {
