@@ -37,9 +37,9 @@ namespace Ixmezo.Entidades
         {
             get
             {
-                // This comparison ignores case, so "s" also counts as the default. It throws if
-                // Predeterminado is null.
-                if (Predeterminado.ToUpper().Equals("S"))
+                // This comparison ignores case, so "s" also counts as the default. A null
+                // Predeterminado counts as not the default.
+                if (Predeterminado != null && Predeterminado.ToUpper().Equals("S"))
                 {
                     // For example, _Nombre "Factura" becomes "Factura (Predeterminado)" when this
                     // format is the default.
