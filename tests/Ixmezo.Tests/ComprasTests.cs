@@ -280,6 +280,47 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
         }
 
         /// <summary>
+        /// With supplier quotas by dates, a purchase takes its quantity off the quota row of its date.
+        /// </summary>
+        [Fact]
+        public void UnaCompraConsumeElCupoPorFechasDelProveedor()
+        {
+            Ejecutar("REPLACE INTO Cupo_TerceroProveedor (Cupo_TerceroProveedorId, EjercicioContableId, TerceroProveedorId, CupoMaximoCompra, CupoDisponible, FechaDesde, FechaHasta) VALUES (5, 1, 1, 100, 100, '2000-01-01', '2099-12-31')");
+            Compra compra = Factura(Proveedor, Contado, "3901", (Exento, 14, 1.00M));
+            Ejecutar("UPDATE Parametro SET Calcular_Cupo_Maximo_Compra_Proveedor = 'S', Calcular_Cupo_Maximo_Compra_Proveedor_Fechas = 'S'");
+
+            try { SistemaSeguridadTests.Responder(() => Compras.Get().Guardar(Modo.Agregar, compra)); }
+            finally { Ejecutar("UPDATE Parametro SET Calcular_Cupo_Maximo_Compra_Proveedor = 'N', Calcular_Cupo_Maximo_Compra_Proveedor_Fechas = 'N'"); }
+
+            Assert.Equal(new[] { 14M, 86M }, new[] { Decimal("SELECT CupoComprado FROM Cupo_TerceroProveedor WHERE Cupo_TerceroProveedorId = 5"), Decimal("SELECT CupoDisponible FROM Cupo_TerceroProveedor WHERE Cupo_TerceroProveedorId = 5") });
+        }
+
+        /// <summary>
+        /// A product managed by serials takes one unit per serial typed in the series entry.
+        /// </summary>
+        [Fact]
+        public void UnProductoConSeriesTomaUnaUnidadPorSerie()
+        {
+            Ejecutar(@"REPLACE INTO Producto (ProductoId, UnidadMedidaId, UnidadMedidaBasicaId, ConceptoRetencionImpuestoRentaFacturaId, ConceptoRetencionImpuestoRentaLiquidacionId, CuentaContableId,
+  ImpuestoValorAgregadoId, Codigo, Nombre, Genero, Activo, GestionarSeries, UnidadesBulto, ActualizarCostoUltimaCompra, TipoRecargoCompra) VALUES
+  (3, 1, 1, 1, 1, 11, 1, 'P003', 'PRODUCTO CON SERIES', 'FISICO', 'S', 'S', 1, 'S', 'VALOR')");
+            var compra = new Compra((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, 0);
+            Ixmezo.Clases.Productos producto = Ixmezo.Negocio.Sistema.Productos.Get().ConsultarCodigo("P003", 1).Single();
+
+            SistemaSeguridadTests.Responder(() => compra.AsignarProducto(0, compra.FechaEmision, producto), (Ixmezo.Negocio.Inventario.Winforms.frmEdicionIngresoSeriesProducto series) =>
+            {
+                Control<DataGridView>(series, "grdDetalle").DataSource = null;
+                var lista = Control<System.ComponentModel.BindingList<Ixmezo.Clases.DetalleSeriesProductos>>(series, "_Series");
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = "S-1" });
+                lista.Add(new Ixmezo.Clases.DetalleSeriesProductos { Serie = "S-2" });
+                series.Controls.OfType<Button>().Single().PerformClick();
+            });
+
+            Ejecutar("DELETE FROM Producto WHERE ProductoId = 3");
+            Assert.Equal(2M, compra.Detalle[0].Cantidad);
+        }
+
+        /// <summary>
         /// The VAT withheld follows the supplier's type: a type the company's agent type withholds
         /// no VAT from keeps only the income tax of its lines.
         /// </summary>

@@ -809,6 +809,7 @@ namespace Ixmezo.Negocio.Compras
                     catch 
                     {
                         TerceroValidado = false;
+                        listTercero = new List<Tercero>();
                     }
                     if (listTercero.Count > 0)
                     {
@@ -1558,7 +1559,7 @@ namespace Ixmezo.Negocio.Compras
                     det.ProductoId = dc.ProductoId;
                     // The concept is always the product's invoice concept, even for settlements.
                     det.ConceptoRetencionImpuestoRentaId = producto[0].ConceptoRetencionImpuestoRentaFacturaId;
-                    det.ImpuestoValorAgregadoId = producto[0].ImpuestoValorAgregadoId;
+                    det.ImpuestoValorAgregadoId = dc.ImpuestoValorAgregadoId;
                     det.NombreImpuestoValorAgregado = impuestoValorAgregado[0].Nombre;
                     det.CodigoProducto = producto[0].Codigo;
                     det.NombreProducto = producto[0].Nombre;
@@ -2233,7 +2234,7 @@ namespace Ixmezo.Negocio.Compras
                         }
                     }
                 }
-                AsignarCantidad(indice, 1.00M);
+                AsignarCantidad(indice, (decimal)_Detalle[indice].Cantidad);
                 CalcularTotalDetalle(indice);
                 return true;
             }
