@@ -373,6 +373,7 @@ namespace Ixmezo.Negocio.Compras
                     List<Ixmezo.Entidades.ImpuestoValorAgregado> ImpuestoDatos = Ixmezo.Datos.Async.Sistema.ImpuestoValorAgregado.Get().Consultar(impuestoValorAgregadoId);
                     _Detalle[indice].ImpuestoValorAgregadoId = impuestoValorAgregadoId;
                     _Detalle[indice].NombreImpuestoValorAgregado = ImpuestoDatos[0].Nombre;
+                    _Detalle[indice].PorcentajeIVA = ImpuestoDatos[0].Porcentaje;
                 }
                 CalcularTotalDetalle(indice);
             }
@@ -865,7 +866,6 @@ namespace Ixmezo.Negocio.Compras
                     NotaCreditoCompraId = _NotaCreditoCompra.NotaCreditoCompraId;
                     DocumentoId = _NotaCreditoCompra.DocumentoId;
                     PuntoEmisionId = _NotaCreditoCompra.PuntoEmisionId;
-                    BodegaId = Ixmezo.Negocio.Compras.Compras.Get().ObtenerBodegaId(_NotaCreditoCompra.NotaCreditoCompraId);
                     TerceroId = _NotaCreditoCompra.TerceroId;
                     EstadoDocumentoId = _NotaCreditoCompra.EstadoDocumentoId;
                     FechaEmision = _NotaCreditoCompra.FechaEmision;
@@ -896,6 +896,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         SerieCompra = DatosCompra[0].Serie;
                         NumeroCompra = DatosCompra[0].Numero;                        
+                        BodegaId = Ixmezo.Negocio.Compras.Compras.Get().ObtenerBodegaId(DatosCompra[0].CompraId);
                     }
 
                     ConsultarDetalle(_NotaCreditoCompra.NotaCreditoCompraId);

@@ -834,7 +834,6 @@ namespace Ixmezo.Negocio.Ventas
                     this.NotaCreditoVentaId = _NotaCreditoVenta.NotaCreditoVentaId;
                     this.DocumentoId = _NotaCreditoVenta.DocumentoId;
                     this.PuntoEmisionId = _NotaCreditoVenta.PuntoEmisionId;
-                    this.BodegaId = Negocio.Ventas.Ventas.Get().ObtenerBodegaId(_NotaCreditoVenta.NotaCreditoVentaId);
                     this.TerceroId = _NotaCreditoVenta.TerceroId;
                     this.VendedorId = _NotaCreditoVenta.VendedorId;
                     this.EstadoDocumentoId = _NotaCreditoVenta.EstadoDocumentoId;
@@ -866,6 +865,7 @@ namespace Ixmezo.Negocio.Ventas
                     {
                         this.SerieVenta = ventas[0].Serie;
                         this.NumeroVenta = ventas[0].Numero;
+                        this.BodegaId = Negocio.Ventas.Ventas.Get().ObtenerBodegaId(ventas[0].VentaId);
                     }
                     ConsultarDetalle(_NotaCreditoVenta.NotaCreditoVentaId);
                 }
