@@ -173,8 +173,8 @@ namespace Ixmezo.Negocio.CS.Sistema
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccionIniciada);
 
-                // Returns 0, not the new code id.
-                return 0;
+                // Returns the new code id.
+                return codigoProductoId;
             }
             catch (Exception e)
             {
