@@ -50,7 +50,7 @@ namespace Ixmezo.Negocio.CS.Sistema
         {
             try
             {
-                // Precio is computed but never returned; only the first tier found is.
+                // Precio is returned only in the zero-price tier made when no tier is found.
                 decimal Precio = 0.00M;
                 List<Entidades.PrecioCodigoProducto> precio = Ixmezo.Datos.CS.Sistema.PreciosCodigoProducto.Get().Consultar(codigoProductoId, cantidad);
                 if (precio.Count > 0)
@@ -62,8 +62,8 @@ namespace Ixmezo.Negocio.CS.Sistema
                     Precio = 0.00M;
                 }
              
-                // With no matching tier, precio[0] throws and the caller gets a NegocioException.
-                return precio[0];
+                // With no matching tier, a new tier with a zero price is returned.
+                return precio.Count > 0 ? precio[0] : new Entidades.PrecioCodigoProducto { Precio = Precio };
             }
             catch (Exception e)
             {

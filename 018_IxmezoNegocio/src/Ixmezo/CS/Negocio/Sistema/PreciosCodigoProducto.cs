@@ -49,9 +49,8 @@ namespace Ixmezo.CS.Negocio.Sistema
       try
       {
         List<Entidades.PrecioCodigoProducto> precios = Datos.CS.Sistema.PreciosCodigoProducto.Get().Consultar(codigoProductoId, cantidad);
-        // When the query returns no rows, indexing throws and the caller receives a
-        // NegocioException.
-        return precios[0];
+        // When the query returns no rows, a new tier with a zero price is returned.
+        return precios.Count > 0 ? precios[0] : new Entidades.PrecioCodigoProducto { Precio = 0.00M };
       }
       catch (Exception ex)
       {
