@@ -374,14 +374,14 @@ namespace Ixmezo.Negocio.Compras
                         }
                         if (cupoDisponible < 0)
                         {
-                            throw new NegocioException("[COMPRA]  El cupo disponible [" + tercerosProveedor[0].CupoDisponible + "] "
-                                    + " de un cupo máximo de compra de [" + tercerosProveedor[0].CupoMaximoCompra + "], "
+                            throw new NegocioException("[COMPRA]  El cupo disponible [" + (cupoDisponible + sumaCantidades) + "] "
+                                    + " de un cupo máximo de compra de [" + cupoMaximoCompra + "], "
                                     + " ya se ha superado [" + sumaCantidades + "].");
                         }
                         List<Ixmezo.Entidades.TerceroProveedor> tercerosProveedorCupoDisponible = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
                         // The supplier row is read again here to obtain the id whose available
                         // amount is overwritten.
-                        Ixmezo.Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(tercerosProveedorCupoDisponible[0].TerceroProveedorId, cupoDisponible);
+                        if (tercerosProveedorCupoDisponible.Count > 0) { Ixmezo.Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(tercerosProveedorCupoDisponible[0].TerceroProveedorId, cupoDisponible); }
                     }
                 }
 
