@@ -303,9 +303,12 @@ namespace Ixmezo.Negocio.Compras
                         }
 
                         List<Ixmezo.Entidades.TerceroProveedor> proveedores2 = Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
-                        // The provider is queried again for the update, so proveedores2 must
-                        // contain at least one row.
-                        Ixmezo.Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(proveedores2[0].TerceroProveedorId, cupoDisponible);
+                        // The provider is queried again for the update, which runs only when
+                        // proveedores2 contains at least one row.
+                        if (proveedores2.Count > 0)
+                        {
+                            Ixmezo.Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(proveedores2[0].TerceroProveedorId, cupoDisponible);
+                        }
                     }
                 }
                 #endregion
@@ -595,7 +598,7 @@ namespace Ixmezo.Negocio.Compras
             String resultado = "Documento: " + Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(compra.DocumentoId)[0].Nombre + " " + compra.SerieReferencia + "-" + compra.NumeroReferencia;
             try
             {
-                // This flag is switched off again only after the transaction has been confirmed.
+                // This flag is switched off again after the transaction is confirmed or when the run fails.
                 Ixmezo.Entorno.Variables.ImportacionCompra = true;
                 Ixmezo.Entorno.Variables.Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
                 Ixmezo.Entidades.Tercero proveedor = Ixmezo.Negocio.Sistema.Terceros.Get().Consultar(compra.TerceroId)[0];
@@ -667,6 +670,7 @@ namespace Ixmezo.Negocio.Compras
             }
             catch (Exception e)
             {
+                Ixmezo.Entorno.Variables.ImportacionCompra = false;
                 throw new NegocioException("[" + resultado + "] " + e.Message);
             }
         }
