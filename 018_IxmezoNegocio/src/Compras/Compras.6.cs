@@ -367,17 +367,15 @@ namespace Ixmezo.Negocio.Compras
                                         cupoDisponible2 = cupoDisponible2 - valorTotalOriginal;
                                         nuevoCupoDisponible = cupoDisponible2;
                                     }
-                                    // The message reads data[0], so when no date-range row exists
-                                    // this throws an index exception. That exception still ends up
-                                    // in the catch with the document prefix.
                                     if (cupoDisponible2 < 0)
                                     {
-                                        throw new NegocioException("[COMPRA] El cupo disponible [" + data[0].CupoDisponible + "] "
-           + " de un cupo máximo de compra de [" + data[0].CupoMaximoCompra + "], "
+                                        throw new NegocioException("[COMPRA] El cupo disponible [" + (cupoDisponible2 + valorTotalOriginal) + "] "
+           + " de un cupo máximo de compra de [" + cupoMaximoCompra + "], "
            + " ya se ha superado [" + valorTotalOriginal + "].");
                                     }
-                                    Datos.Sistema.CupoPorTerceroProveedor.Get().
-                                        Modificar(terceroData[0].TerceroProveedorId, nuevoCupoDisponible, cupoDisponible2);
+                                    if (data.Count > 0)
+                                        Datos.Sistema.CupoPorTerceroProveedor.Get().
+                                            Modificar(data[0].Cupo_TerceroProveedorId, nuevoCupoDisponible, cupoDisponible2);
                                 }
                             }
                             else
@@ -401,13 +399,14 @@ namespace Ixmezo.Negocio.Compras
                                 }
                                 if (cupoDisponible2 < 0)
                                 {
-                                    throw new NegocioException("[COMPRA] El cupo disponible [" + terceroData[0].CupoDisponible + "] "
-                                        + " de un cupo máximo de compra de [" + terceroData[0].CupoMaximoCompra + "], "
+                                    throw new NegocioException("[COMPRA] El cupo disponible [" + (terceroData.Count > 0 ? terceroData[0].CupoDisponible : 0.00M) + "] "
+                                        + " de un cupo máximo de compra de [" + cupoMaximoCompra + "], "
                                         + " ya se ha superado [" + valorTotalOriginal + "].");
                                 }
 
                                 List<Entidades.TerceroProveedor> data = Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
-                                Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(data[0].TerceroProveedorId, cupoDisponible2);
+                                if (data.Count > 0)
+                                    Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(data[0].TerceroProveedorId, cupoDisponible2);
                             }
                         }
                     }

@@ -349,11 +349,11 @@ namespace Ixmezo.Negocio.Compras
                                     }
                                     if (cupoSobrante < 0.00M)
                                     {
-                                        throw new NegocioException("[COMPRA] El cupo disponible [" + cupoTerceroProveedor[0].CupoDisponible.ToString() + "] " + " de un cupo máximo de compra de [" + cupoTerceroProveedor[0].CupoMaximoCompra.ToString() + "], " + " ya se ha superado [" + cantidadSeleccionados.ToString() + "].");
+                                        throw new NegocioException("[COMPRA] El cupo disponible [" + (cupoSobrante + cantidadSeleccionados).ToString() + "] " + " de un cupo máximo de compra de [" + cupoDisponibleParaCompra.ToString() + "], " + " ya se ha superado [" + cantidadSeleccionados.ToString() + "].");
                                     }
-                                    else
+                                    else if (cupoTerceroProveedor.Count > 0)
                                     {
-                                        Datos.Sistema.CupoPorTerceroProveedor.Get().Modificar(listadoTerceroProveedor[0].TerceroProveedorId, cupoMaximoUtilizado, cupoSobrante);
+                                        Datos.Sistema.CupoPorTerceroProveedor.Get().Modificar(cupoTerceroProveedor[0].Cupo_TerceroProveedorId, cupoMaximoUtilizado, cupoSobrante);
                                     }
                                 }
                             }
@@ -376,11 +376,11 @@ namespace Ixmezo.Negocio.Compras
                                 }
                                 if (cupoDisponible < 0.00M)
                                 {
-                                    throw new NegocioException("[COMPRA] El cupo disponible [" + listadoTerceroProveedor[0].CupoDisponible.ToString() + "] " + " de un cupo máximo de compra de [" + listadoTerceroProveedor[0].CupoMaximoCompra.ToString() + "], " + " ya se ha superado [" + cantidadSeleccionados.ToString() + "].");
+                                    throw new NegocioException("[COMPRA] El cupo disponible [" + (cupoDisponible + cantidadSeleccionados).ToString() + "] " + " de un cupo máximo de compra de [" + cupoMaximoCompra.ToString() + "], " + " ya se ha superado [" + cantidadSeleccionados.ToString() + "].");
                                 }
 
                                 List<TerceroProveedor> listado = Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(compra.TerceroId);
-                                Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(listado[0].TerceroProveedorId, cupoDisponible);
+                                if (listado.Count > 0) Datos.Sistema.TerceroProveedor.Get().ModificarCupoDisponible(listado[0].TerceroProveedorId, cupoDisponible);
                             }
                         }
                     }
