@@ -634,17 +634,23 @@ namespace Ixmezo.Tests
             }
         }
 
-        /// <summary>Runs xdotool on the display of the tests, for at most two minutes; gives the lines it wrote.</summary>
+        /// <summary>
+        /// Runs xdotool on the display of the tests, for at most two minutes; gives the lines it wrote. A search
+        /// that failed on a window gone while xdotool read it (BadWindow: a menu or notice of the program closing) runs again.
+        /// </summary>
         internal static string[] Xdotool(string argumentos)
         {
-            using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                var salida = xdotool.StandardOutput.ReadToEndAsync();
-                bool termino = xdotool.WaitForExit(120000);
-                if (!termino) xdotool.Kill();
-                Assert.True(termino && xdotool.ExitCode == 0, "xdotool " + argumentos);
-                return salida.Result.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            }
+            for (int intento = 1; ; intento++)
+                using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+                {
+                    var salida = xdotool.StandardOutput.ReadToEndAsync();
+                    var errores = xdotool.StandardError.ReadToEndAsync();
+                    bool termino = xdotool.WaitForExit(120000);
+                    if (!termino) xdotool.Kill();
+                    if (termino && xdotool.ExitCode != 0 && argumentos.StartsWith("search") && errores.Result.Contains("BadWindow") && intento < 5) continue;
+                    Assert.True(termino && xdotool.ExitCode == 0, "xdotool " + argumentos + "\n" + errores.Result);
+                    return salida.Result.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                }
         }
 
         /// <summary>The admin login on this machine takes the admin mode, which opens the consolidated main window.</summary>
