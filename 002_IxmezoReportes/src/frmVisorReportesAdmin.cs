@@ -658,10 +658,7 @@ namespace Ixmezo.Reportes
                         lectura = flujoDescarga.Read(buffer, 0, tam_buffer);
                     }
 
-                    // Cierra los accesos abiertos
-                    flujoDescarga.Close();
-                    outputStream.Close();
-                    respuesFTP.Close();
+                    // Los bloques using cierran los accesos abiertos
                     }
                     }
 

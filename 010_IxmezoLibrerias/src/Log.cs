@@ -29,8 +29,6 @@ namespace Ixmezo.Utilitarios
 			using (StreamWriter streamWriter = new StreamWriter(fileStream))
 			{
 			streamWriter.WriteLine(strTexto);
-			streamWriter.Close();
-			fileStream.Close();
 			}
 			}
 			catch

@@ -399,7 +399,7 @@ namespace Ixmezo.Negocio.Compras
                                 }
                                 if (cupoDisponible2 < 0)
                                 {
-                                    throw new NegocioException("[COMPRA] El cupo disponible [" + (terceroData.Count > 0 ? terceroData[0].CupoDisponible : 0.00M) + "] "
+                                    throw new NegocioException("[COMPRA] El cupo disponible [" + (cupoDisponible2 + valorTotalOriginal) + "] "
                                         + " de un cupo máximo de compra de [" + cupoMaximoCompra + "], "
                                         + " ya se ha superado [" + valorTotalOriginal + "].");
                                 }
