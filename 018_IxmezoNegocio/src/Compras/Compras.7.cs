@@ -669,8 +669,9 @@ namespace Ixmezo.Negocio.Compras
                 }
 
                 // In DIARIA mode there may be at most one daily purchase journal for the issuing
-                // point and date. If the purchase already belongs to that daily journal, the whole
-                // day is reposted instead of only this purchase.
+                // point and date. If the purchase already belongs to that daily journal, or has no
+                // journal of its own (only the first purchase of a day is linked to the day's
+                // journal), the whole day is reposted instead of only this purchase.
                 if (Variables.Parametros.Modo_Contabilizacion_Compras.ToUpper().Equals("DIARIA") && (insertar || modificar))
                 {
                     List<LibroDiario> contabilizacionDiaria = Datos.Contabilidad.ContabilizacionCompra.Get().ConsultarPorFechaEmision(compra.PuntoEmisionId, compra.FechaEmision);
@@ -690,7 +691,7 @@ namespace Ixmezo.Negocio.Compras
                             }
                         }
                     }
-                    if (contabilizacionDatosNuevos)
+                    if (contabilizacionDatosNuevos && libroDiarioPorCompra.Count > 0)
                     {
                         Negocio.Contabilidad.LibroDiario.Get().ProcesarModificar(compra.ProcesoId, compra.CompraId, libroDiarioPorCompra[0].LibroDiarioId);
                     }

@@ -17,8 +17,8 @@ namespace Ixmezo.Negocio.Compras
     {
         /// <summary>
         /// The writer is a static field shared by every instance, so two exports running at the
-        /// same time would write into each other's document. On an exception it is never closed,
-        /// and the file handle stays open until it is collected.
+        /// same time would write into each other's document. On an exception it is closed in the
+        /// catch block, so the file handle is released.
         /// </summary>
         private static XmlWriter _XmlWriter = null;
 
@@ -385,6 +385,11 @@ namespace Ixmezo.Negocio.Compras
             {
                 // Every failure, including file and lookup errors, is wrapped in NegocioException,
                 // and a file that was partly written may be left on disk.
+                if (_XmlWriter != null)
+                {
+                    try { _XmlWriter.Close(); }
+                    catch (Exception) { }
+                }
                 throw new NegocioException(ex);
             }
         }
