@@ -73,7 +73,7 @@ namespace Ixmezo.Negocio.Compras
                             {
                                 if (listaDocumentoPuntoEmision[0].LiquidacionElectronica.ToUpper().Equals("S"))
                                 {
-                                    if (listaCompra[0].Electronica.ToUpper().Equals("S"))
+                                    if (listaCompra.Count > 0 && listaCompra[0].Electronica.ToUpper().Equals("S"))
                                         retencionImpuesto.AutorizacionReferencia = listaCompra[0].ClaveAcceso;
                                 }
                             }
@@ -147,12 +147,12 @@ namespace Ixmezo.Negocio.Compras
                         // For this document pair, an existing receipt blocks the new one only if
                         // it meets three conditions: the purchase's TipoComprobanteId is not 42,
                         // the receipt was issued from the same emission point, and it is not
-                        // voided.
-                        if (listaCompra[0].TipoComprobanteId != 42)
+                        // voided. Every match returned is checked.
+                        if (listaCompra.Count > 0 && listaCompra[0].TipoComprobanteId != 42)
                         {
-                            if (numeroReferenciaRetencionRegistrada[0].PuntoEmisionId == retencionImpuesto.PuntoEmisionId)
+                            foreach (var retencionRegistrada in numeroReferenciaRetencionRegistrada)
                             {
-                                if (numeroReferenciaRetencionRegistrada[0].EstadoDocumentoId != 3)
+                                if (retencionRegistrada.PuntoEmisionId == retencionImpuesto.PuntoEmisionId && retencionRegistrada.EstadoDocumentoId != 3)
                                     throw new NegocioException("[RETENCIÓN] Este proveedor ya tiene una retención con la serie y número de referencia ingresados.");
                             }
                         }                        
@@ -162,13 +162,11 @@ namespace Ixmezo.Negocio.Compras
                 {
                     var numeroReferenciaRetencionRegistrada = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId,
                                         retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
-                    if (numeroReferenciaRetencionRegistrada.Count > 0)
+                    var retencionVigente = numeroReferenciaRetencionRegistrada.Find(r => r.EstadoDocumentoId != 3);
+                    if (retencionVigente != null)
                     {
-                        if (numeroReferenciaRetencionRegistrada[0].EstadoDocumentoId != 3)
-                        {
-                            var mensajeError = "[RETENCIÓN] El número de referencia ingresado ya esta registrado en la retención de impuesto No. " + numeroReferenciaRetencionRegistrada[0].Serie + "-" + numeroReferenciaRetencionRegistrada[0].Numero.ToString();
-                            throw new NegocioException(mensajeError);
-                        }                            
+                        var mensajeError = "[RETENCIÓN] El número de referencia ingresado ya esta registrado en la retención de impuesto No. " + retencionVigente.Serie + "-" + retencionVigente.Numero.ToString();
+                        throw new NegocioException(mensajeError);
                     }
                 }
 
@@ -323,15 +321,12 @@ namespace Ixmezo.Negocio.Compras
                                     }
                                 }
 
-                                // Under TOTAL, the retained base must equal Subtotal minus ICE and
-                                // also Subtotal itself. Both can hold only when ICE is 0. For
-                                // example, Subtotal 1000 with ICE 50 fails one of the two checks
-                                // whatever the base is.
+                                // Under TOTAL, the retained base must equal Subtotal minus ICE.
                                 if ((listaCompra[0].Subtotal - listaCompra[0].ICE) != basesImponiblesPorcentajeRetencionIR)
                                     throw new NegocioException("[RETENCIÓN] Existen diferencias entre las bases imponibles de IR de la compra (" + listaCompra[0].Subtotal.ToString() + ") y de la retención (" +
                                     basesImponiblesPorcentajeRetencionIR.ToString() + ").");
 
-                                if (basesImponiblesPorcentajeRetencionIR != listaCompra[0].Subtotal)
+                                if (basesImponiblesPorcentajeRetencionIR != (listaCompra[0].Subtotal - listaCompra[0].ICE))
                                     throw new NegocioException("[RETENCIÓN] Existen diferencias entre las bases imponibles de RENTA de la compra y de la retención.");
                             }
 
@@ -366,7 +361,7 @@ namespace Ixmezo.Negocio.Compras
                                 var conceptoRetencionIRPorCompra = Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().ConsultarPorCompra(listaCompra[0].CompraId);
                                 if (conceptoRetencionIRPorCompra.Count > 0)
                                 {
-                                    if ((basesImponiblesPorcentajeRetencionIR + conceptoRetencionIRPorCompra[0].Monto) != listaCompra[0].Subtotal)
+                                    if ((basesImponiblesPorcentajeRetencionIR + conceptoRetencionIRPorCompra[0].Monto) != (listaCompra[0].Subtotal - listaCompra[0].ICE))
                                         throw new NegocioException("[RETENCIÓN] Existen diferencias entre las bases imponibles de RENTA de la retención + la base no retenible comparada con la base imponible de la compra.");
                                 }
                                 else

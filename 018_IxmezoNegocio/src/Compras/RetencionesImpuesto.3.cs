@@ -279,7 +279,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         if (compra.Count > 0 && compra[0].TipoComprobanteId != 42)//Si son reembolsos NO validamos por proveedor
                         {
-                            if (resultadoRetencion[0].PuntoEmisionId == retencionImpuesto.PuntoEmisionId && resultadoRetencion[0].RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId)
+                            if (resultadoRetencion.Exists(r => r.PuntoEmisionId == retencionImpuesto.PuntoEmisionId && r.RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId))
                             {
                                 throw new NegocioException("[RETENCIÓN] Este proveedor ya tiene una retención con la serie y número de referencia ingresados.");
                             }
@@ -291,13 +291,11 @@ namespace Ixmezo.Negocio.Compras
                     List<RetencionImpuesto> resultadoRetencion = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
                     // For other document types, any other voucher using the reference conflicts
                     // unless its state is 3, which the purchase check below treats as annulled.
-                    if (resultadoRetencion.Count > 0 && resultadoRetencion[0].RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId)
+                    RetencionImpuesto retencionVigente = resultadoRetencion.Find(r => r.RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId && r.EstadoDocumentoId != 3);
+                    if (retencionVigente != null)
                     {
-                        if (resultadoRetencion[0].EstadoDocumentoId != 3)
-                        {
-                            string msj = "[RETENCIÓN] El número de referencia ingresado ya esta registrado en la retención de impuesto No. " + resultadoRetencion[0].Serie + "-" + resultadoRetencion[0].Numero.ToString();
-                            throw new NegocioException(msj);
-                        }
+                        string msj = "[RETENCIÓN] El número de referencia ingresado ya esta registrado en la retención de impuesto No. " + retencionVigente.Serie + "-" + retencionVigente.Numero.ToString();
+                        throw new NegocioException(msj);
                     }
                 }
                
@@ -353,10 +351,7 @@ namespace Ixmezo.Negocio.Compras
                                         throw new NegocioException("[RETENCIÓN] No existe valor de retención de impuesto a la renta.");
                                     }
                                 }
-                                // For a TOTAL purchase, the base must equal both Subtotal - ICE
-                                // and Subtotal. So in practice this passes only when ICE is 0.
-                                // Example: a subtotal of 100 with ICE 5 fails one of the two
-                                // checks whatever the base is.
+                                // For a TOTAL purchase, the base must equal Subtotal - ICE.
                                 if (valorRetencionRenta != compra[0].Subtotal - compra[0].ICE)
                                 {
                                     throw new NegocioException("[RETENCIÓN] Existen diferencias entre las bases imponibles de IR de la compra (" + 
@@ -364,16 +359,16 @@ namespace Ixmezo.Negocio.Compras
                                         ") y de la retención (" + valorRetencionRenta.ToString () + ").");
                                     
                                 }
-                                if (valorRetencionRenta != compra[0].Subtotal)
+                                if (valorRetencionRenta != compra[0].Subtotal - compra[0].ICE)
                                 {
                                     throw new NegocioException("[RETENCIÓN] Existen diferencias entre las bases imponibles de RENTA de la compra y de la retención.");
                                 }
                             }
                                 // For a PARCIAL purchase, the retained base plus the first
                                 // non-retainable concept amount stored for the purchase must equal
-                                // both Subtotal - ICE and Subtotal. Example: a base of 60 plus a
-                                // non-retainable amount of 40 against a subtotal of 100 with ICE 0
-                                // passes. The same query is run twice.
+                                // Subtotal - ICE. Example: a base of 60 plus a non-retainable
+                                // amount of 40 against a subtotal of 105 with ICE 5 passes. The
+                                // same query is run twice.
                                 if (compra[0].TipoSujetaRetencion.ToUpper().Equals("PARCIAL"))
                                 {
                                     if (retencionImpuesto.RetencionRentaMontoCero.ToUpper().Equals("N"))
@@ -398,7 +393,7 @@ namespace Ixmezo.Negocio.Compras
                                     List<ConceptoRetencionImpuestoRenta_Compra> nr = Datos.Compras.ConceptoRetencionImpuestoRentaPorCompra.Get().ConsultarPorCompra(compra[0].CompraId);
                                     if (nr.Count > 0)
                                     {
-                                        if (valorRetencionRenta + nr[0].Monto != compra[0].Subtotal)
+                                        if (valorRetencionRenta + nr[0].Monto != (compra[0].Subtotal - compra[0].ICE))
                                         {
                                             throw new NegocioException("[RETENCIÓN] Existen diferencias entre las bases imponibles de RENTA de la retención + la base no retenible comparada con la base imponible de la compra.");
                                         }
