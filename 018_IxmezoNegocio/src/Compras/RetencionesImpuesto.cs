@@ -284,11 +284,14 @@ namespace Ixmezo.Negocio.Compras
                 // state the purchase check below reports as annulled.
                 if (referenciaRetencion.Count > 0)
                 {
-                    if (referenciaRetencion[0].PuntoEmisionId == retencionImpuesto.PuntoEmisionId)
+                    foreach (Entidades.RetencionImpuesto retencionExistente in referenciaRetencion)
                     {
-                        // Checked only against the first match returned.
-                        if(referenciaRetencion[0].EstadoDocumentoId != 3)
-                            throw new NegocioException("[RETENCIÓN] Este proveedor ya tiene una retención con la serie y número de referencia ingresados.");
+                        if (retencionExistente.PuntoEmisionId == retencionImpuesto.PuntoEmisionId)
+                        {
+                            // Checked against every match returned.
+                            if(retencionExistente.EstadoDocumentoId != 3)
+                                throw new NegocioException("[RETENCIÓN] Este proveedor ya tiene una retención con la serie y número de referencia ingresados.");
+                        }
                     }
                 }
 
