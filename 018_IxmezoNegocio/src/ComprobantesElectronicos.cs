@@ -159,14 +159,14 @@ namespace Ixmezo.Negocio
                                 }
                             }
                         }
-                        // The counter moves only when a row succeeds, so after an exception the
-                        // logged line number repeats, and the next line is skipped as if it were
-                        // the header row.
+                        // The counter moves for every line, also after an exception, so each
+                        // logged line number matches its row.
                         numRegistro++;
                     }
                     catch (Exception ex)
                     {
                         Log.Escribir(ex.Message + " Línea: " + numRegistro + " Registro: " + registro);
+                        numRegistro++;
                     }
                 }
                 sr.Close();
@@ -188,6 +188,11 @@ namespace Ixmezo.Negocio
                                 items = oneLine.Split(delimiter);
                                 if (items.Length >= 10)
                                 {
+                                    string autorizacion = items[8].Trim();
+                                    if (!(autorizacion.Length < 13))
+                                    {
+                                        ValidarDirectorioIdentificcion(autorizacion);
+                                    }
                                     string claveAcceso = items[9].Trim();
                                     string CodigoDocumento = claveAcceso.Substring(8, 2);
                                     // Only retentions (code 07) give extra rows: the supporting
@@ -195,8 +200,8 @@ namespace Ixmezo.Negocio
                                     if (CodigoDocumento.Equals("07"))
                                     {
                                         // ObtenerFacturaDesdeRetencion reads from
-                                        // Variables.PathXML, which now holds the last folder set
-                                        // in the first pass, not necessarily the one for this row.
+                                        // Variables.PathXML, which holds the folder selected for
+                                        // this row above, as in the first pass.
                                         List<ComprobantesElectronicosRecibidos> comprobantesFactura = ObtenerFacturaDesdeRetencion(claveAcceso);
                                         foreach (var item in comprobantesFactura)
                                         {
@@ -211,6 +216,7 @@ namespace Ixmezo.Negocio
                     catch (Exception ex)
                     {
                         Log.Escribir(ex.Message + " Línea: " + numRegistro + " Registro: " + registro);
+                        numRegistro++;
                     }
                 }
                 sr.Close();
@@ -313,10 +319,16 @@ namespace Ixmezo.Negocio
                     ubicacionComprobante.IdentificacionTercero = nodeInfoCompRetencion["identificacionSujetoRetenido"].InnerText;
                     ubicacionComprobante.NombreTercero = nodeInfoCompRetencion["razonSocialSujetoRetenido"].InnerText;
                 }
-                // Only the first supporting document is used, and at most one row comes back.
-                if (nodeDocsSustento.Count > 0)
+                // One row comes back for each supporting document.
+                for (int d = 0; d < nodeDocsSustento.Count; d++)
                 {
-                    XmlNode nodeDocSustento = nodeDocsSustento.Item(0);
+                    XmlNode nodeDocSustento = nodeDocsSustento.Item(d);
+                    var cabecera = ubicacionComprobante;
+                    ubicacionComprobante = new ComprobantesElectronicosRecibidos();
+                    ubicacionComprobante.SerieNumeroRetencion = cabecera.SerieNumeroRetencion;
+                    ubicacionComprobante.IdentificacionTercero = cabecera.IdentificacionTercero;
+                    ubicacionComprobante.NombreTercero = cabecera.NombreTercero;
+                    nodeRetenciones = ((XmlElement)nodeDocSustento).GetElementsByTagName("retencion");
                     int codigoRetencion = 0;
                     string codigoDocSustento = nodeDocSustento["codDocSustento"].InnerText;
                     ubicacionComprobante.SerieNumero = nodeDocSustento["numDocSustento"].InnerText;
@@ -609,9 +621,9 @@ namespace Ixmezo.Negocio
                 }
                 if (comprobante.DocumentoId == 48)
                 {
-                    XmlNodeList nodesInfoRetencion = xmlDoc.GetElementsByTagName("retenciones");
-                    // For retentions, Total adds up the withheld amounts, not the invoice value.
-                    XmlNodeList nodeInfoRetencion = ((XmlElement)nodesInfoRetencion[0]).GetElementsByTagName("retencion");
+                    // For retentions, Total adds up the withheld amounts of every supporting
+                    // document, not the invoice value.
+                    XmlNodeList nodeInfoRetencion = xmlDoc.GetElementsByTagName("retencion");
                     if (nodeInfoRetencion.Count > 0)
                     {
                         for (int i = 0; i < nodeInfoRetencion.Count; i++)
