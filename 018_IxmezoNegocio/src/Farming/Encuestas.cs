@@ -179,9 +179,9 @@ namespace Ixmezo.Negocio.Farming
                 ValidarNombreTabla(tabla);
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.ENCUESTAS_MODIFICAR, Constantes.PERMISOS.ENCUESTAS);
 
-                // The duplicate lookup uses the code exactly as passed, while the value stored
-                // below is padded to three digits.
-                List<Ixmezo.Entidades.Farming.Encuesta> oEncuestaCodigo = Ixmezo.Negocio.Farming.Encuestas.Get().ConsultarPorCodigo(codigo);
+                // The duplicate lookup uses the code padded to three digits, like the value stored
+                // below.
+                List<Ixmezo.Entidades.Farming.Encuesta> oEncuestaCodigo = Ixmezo.Negocio.Farming.Encuestas.Get().ConsultarPorCodigo(codigo.PadLeft(3, '0'));
                 List<Ixmezo.Entidades.Farming.Encuesta> oEncuesta = Ixmezo.Negocio.Farming.Encuestas.Get().Consultar(encuestaId);
 
                 if (oEncuestaCodigo.Count > 1)
@@ -204,10 +204,7 @@ namespace Ixmezo.Negocio.Farming
                 //Grabar y conformar al final
                 Ixmezo.Datos.Async.Farming.Encuestas.Get().Modificar(oEncuesta[0]);
 
-                // The survey record is saved and confirmed here, before any table checks. A
-                // failure after this point leaves the record change in place.
-                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
-
+                // The survey record is saved here and confirmed only once its table is found.
                 String sql = "SELECT Table_Name,AUTO_INCREMENT,Engine FROM Information_Schema.Tables WHERE Table_Type = 'BASE TABLE' " +
                     "AND Table_Schema = '" + Variables.BaseDatos + "' " + "AND Table_Name = '" + "fp" + oEncuesta[0].Tabla + "';";
                 DataSet dt = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
@@ -216,6 +213,7 @@ namespace Ixmezo.Negocio.Farming
                 {
                     throw new NegocioException("Tabla '" + oEncuesta[0].Tabla + "' no existe.");
                 }
+                Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);
 
                 // Picar Preguntas del cuestionario
                 List<Ixmezo.Entidades.Farming.Pregunta> oPreguntas = Ixmezo.Datos.Async.Farming.Preguntas.Get().Consultar(oEncuesta[0].CuestionarioId);
@@ -234,7 +232,7 @@ namespace Ixmezo.Negocio.Farming
                         bool edur = false;
                         for (int j = 0; j < dt.Tables[0].Rows.Count; j++)
                         {
-                            if (dt.Tables[0].Rows[j]["Field"].ToString().ToLower().Equals(oPreguntas[i].Codigo))
+                            if (dt.Tables[0].Rows[j]["Field"].ToString().ToLower().Equals(oPreguntas[i].Codigo.ToLower()))
                             {
                                 edur = true;
                             }
