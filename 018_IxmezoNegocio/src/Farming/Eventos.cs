@@ -127,9 +127,9 @@ namespace Ixmezo.Negocio.Farming
             {
                 Boolean transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.EVENTOS_MODIFICAR, Constantes.PERMISOS.EVENTOS);
 
-                // The duplicate lookup uses the code as passed, while the stored value below is
-                // padded to three digits.
-                List<Ixmezo.Entidades.Farming.Evento> oEventoCodigo = Ixmezo.Negocio.Farming.Eventos.Get().ConsultarPorCodigo(codigo);
+                // The duplicate lookup uses the same three-digit padded form as the stored value
+                // below.
+                List<Ixmezo.Entidades.Farming.Evento> oEventoCodigo = Ixmezo.Negocio.Farming.Eventos.Get().ConsultarPorCodigo(codigo.PadLeft(3, '0'));
                 Ixmezo.Entidades.Farming.Evento oEvento = Ixmezo.Negocio.Farming.Eventos.Get().Consultar(eventoId);
 
                 if (oEventoCodigo.Count > 1)
