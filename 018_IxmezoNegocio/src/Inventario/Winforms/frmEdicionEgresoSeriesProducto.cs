@@ -9,6 +9,7 @@ namespace Ixmezo.Negocio.Inventario.Winforms
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public class frmEdicionEgresoSeriesProducto : Ixmezo.Winforms.Formularios.Consulta
@@ -129,9 +130,12 @@ namespace Ixmezo.Negocio.Inventario.Winforms
 
         private void btnSeleccionar_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-integer text, and this handler does not catch
-            // it.
-            this.ConfigurarCantidad(Convert.ToInt32(this.txtCantidad.Text));
+            // Empty or non-integer text is ignored, so the current selection is left as it is.
+            int cantidad;
+            if (int.TryParse(this.txtCantidad.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out cantidad))
+            {
+                this.ConfigurarCantidad(cantidad);
+            }
         }
 
         private void txtCantidad_TextChanged(object sender, EventArgs e)
@@ -153,6 +157,7 @@ namespace Ixmezo.Negocio.Inventario.Winforms
             {
                 this.AgregarRango(productos.Prefijo, productos.Inicio, productos.Fin, productos.Sufijo);
             }
+            productos.Dispose();
         }
 
         private void chkTodos_CheckedChanged(object sender, EventArgs e)
