@@ -94,6 +94,10 @@ namespace Ixmezo.Negocio.CS.Sistema
 
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccionIniciada);
             }
+            catch (NegocioException)
+            {
+                throw;
+            }
             catch (Exception e)
             {
                 throw new NegocioException(e.Message);

@@ -78,6 +78,10 @@ namespace Ixmezo.CS.Negocio.Sistema
         }
         BaseDatos.Get().ConfirmarTransaccion(consultar);
       }
+      catch (NegocioException)
+      {
+        throw;
+      }
       catch (Exception ex)
       {
         throw new NegocioException(ex.Message);
