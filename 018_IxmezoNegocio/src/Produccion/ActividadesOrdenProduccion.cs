@@ -184,6 +184,10 @@ namespace Ixmezo.Negocio.Produccion
                 // is then used as the record being edited.
                 List<ActividadOrdenProduccion> actividadPorCodigo = Get().ConsultarPorCodigo(codigo);
                 List<ActividadOrdenProduccion> actividadSeleccionada = Get().Consultar(actividadOrdenProduccionId);
+                if (actividadSeleccionada.Count == 0)
+                {
+                    throw new NegocioException("No existe la actividad seleccionada.");
+                }
                    
                 // More than one row for a code means the uniqueness rule is already broken, so the
                 // update stops.
