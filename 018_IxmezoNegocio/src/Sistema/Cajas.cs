@@ -63,9 +63,10 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                // The flag is never read, so the state suffix is always appended. Example: name
+                // The state suffix is appended only when the flag is set. Example: name
                 // "Principal" with state "A" becomes "Principal[A]".
                 var items = PDL.Cajas.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
+                if (mostrarEstado)
                 foreach (var item in items)
                 {
                     // This changes the Nombre of the returned objects themselves, so a caller that
@@ -86,10 +87,11 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                // The flag is never read here either, so the suffix is always added, as in the
+                // The suffix is added only when the flag is set, as in the
                 // code-ordered overload.
                 var items = PDL.Cajas.Get().ConsultarOrdenNombre(Variables.Establecimiento.EstablecimientoId);
 
+                if (mostrarEstado)
                 foreach (var item in items)
                 {
                     item.Nombre = item.Nombre + "[" + item.Estado + "]";
@@ -174,10 +176,10 @@ namespace Ixmezo.Negocio.Sistema
 
                 var item = new Caja();
 
-                // The duplicate check looks up the code exactly as the user typed it, while the
-                // code is stored left-padded below. Example: input "5" is searched as "5" and
+                // The duplicate check looks up the code left-padded, the same way it is
+                // stored below. Example: input "5" is searched as "05" and
                 // saved as "05".
-                var items = Get().Consultar(codigo);
+                var items = Get().Consultar(codigo.PadLeft(2, '0'));
                 if (items.Count > 0)
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo.PadLeft(2, '0'));
 
@@ -221,10 +223,12 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Ingrese un estado.");
 
 
-                // Both lookups run before the duplicate rule is applied. item[0] assumes the id
-                // lookup returned at least one row.
-                var itemsPorCodigo = Get().Consultar(codigo);
+                // Both lookups run before the duplicate rule is applied. An empty id lookup is
+                // refused before item[0] is read.
+                var itemsPorCodigo = Get().Consultar(codigo.PadLeft(2, '0'));
                 var item = Get().Consultar(cajaId);
+                if (item.Count == 0)
+                    throw new NegocioException("La caja seleccionada no existe.");
 
                 // More than one row for a single code means the catalogue is already inconsistent,
                 // so the edit is refused.
