@@ -167,6 +167,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 //Verifico que el código exista
                 Ixmezo.Entidades.Canton canton = Get().Consultar(cantonId)[0];
+                codigo = codigo.PadLeft(3, '0');
                 List<Ixmezo.Entidades.Canton> canonAux = Get().ConsultarPorCodigo(codigo);
 
 
