@@ -156,6 +156,8 @@ namespace Ixmezo.Negocio.Sistema
 					throw new NegocioException("Ingrese el nombre.");
 
 
+				codigo = codigo.PadLeft(2,'0');
+
 				//Se comprueban que no se dupliquen los códigos
 				List<CategoriaCheque> lstCategoriasCheque = Get().Consultar(codigo);
 				CategoriaCheque categoriaCheque = Get().Consultar(categoriaChequeId);
