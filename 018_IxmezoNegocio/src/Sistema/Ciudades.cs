@@ -102,13 +102,13 @@ namespace Ixmezo.Negocio.Sistema
                 Item.Nombre = nombre;
 
 
-                // The id returned by the data layer is kept in ret, while the method returns 0.
+                // The id returned by the data layer is kept in ret and returned to the caller.
                 int ret = PDL.Ciudades.Get().Agregar(Item);
 
                 BaseDatos.Get().ConfirmarTransaccion(tran);
 
-                // Callers get 0 here, not the new city's id.
-                return 0;
+                // Callers get the new city's id here.
+                return ret;
 
             }
             catch (Exception ex)
