@@ -163,6 +163,7 @@ namespace Ixmezo.Negocio.Sistema
                 // The class loaded by id is the object that gets changed and sent to Modificar
                 // below.
                 List<Entidades.ClaseProducto> listaBusqueda = ClasesProducto.Get().Consultar(claseProductoId);
+                codigo = codigo.PadLeft( 4 , '0' );
                 //Podra modificar de tal forma que el código se repita solo si el registro es el mismo que se modificara
                 List<Entidades.ClaseProducto> listaConsulta = ClasesProducto.Get().ConsultarPorCodigo(codigo);
                 // A code should match at most one class, so more than one match is reported
@@ -182,8 +183,7 @@ namespace Ixmezo.Negocio.Sistema
                     }
                 }
                 // The line, code and name are all overwritten with the given values. The code is
-                // stored exactly as given here, without the four-digit padding that Agregar
-                // applies.
+                // stored with the same four-digit padding that Agregar applies.
                 listaBusqueda[0].LineaProductoId = lineaProductoId;
                 listaBusqueda[0].Codigo = codigo;
                 listaBusqueda[0].Nombre = nombre;
