@@ -140,7 +140,7 @@ namespace Ixmezo.Negocio.Sistema
                 // Uses the modify operation and permission constants.
                 bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.ZONAS_FINCAS_MODIFICAR, Entorno.Constantes.PERMISOS.ZONAS_FINCAS);
                 //Verifico que el código exista
-                List<Ixmezo.Entidades.GrupoTercero> GrupoTerceros = Get().ConsultarPorCodigo(codigo);
+                List<Ixmezo.Entidades.GrupoTercero> GrupoTerceros = Get().ConsultarPorCodigo(codigo.PadLeft(3, '0'));
                 List<Ixmezo.Entidades.GrupoTercero> GrupoTerceroModificar;
                 GrupoTerceroModificar = Get().Consultar(idGrupoTercero);
 
