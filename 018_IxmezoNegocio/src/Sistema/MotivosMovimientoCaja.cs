@@ -183,9 +183,9 @@ namespace Ixmezo.Negocio.Sistema
                 bool _transaccionIniciada = BaseDatos.Get().IniciarTransaccion();
 
                 //Validaciones
-                List<Entidades.MotivoMovimientoCaja> MotivoMovimientoCajaExistente = MotivosMovimientoCaja.Get().Consultar(codigo);
-                // The code lookup above uses the code as entered, without padding, but the value
-                // is stored padded below.
+                List<Entidades.MotivoMovimientoCaja> MotivoMovimientoCajaExistente = MotivosMovimientoCaja.Get().Consultar(codigo.PadLeft(3, '0'));
+                // The code lookup above uses the padded code, the same form in which the value
+                // is stored below.
                 List<Entidades.MotivoMovimientoCaja> MotivoMovimientoCaja = MotivosMovimientoCaja.Get().Consultar(motivoMovimientoCajaId);
 
                 if (MotivoMovimientoCajaExistente.Count > 1)

@@ -203,8 +203,8 @@ namespace Ixmezo.Negocio.Sistema
 
 				//Validaciones
 				List<MotivoMovimientoInventario> motivoMovimientoInventario = MotivosMovimientoInventario.Get().Consultar(idMotivoMovimientoInventario);
-				// In this method, the code is both checked and stored exactly as given, with no
-				// padding.
+				// As in Agregar, the code is checked and stored padded to three digits.
+				codigo = codigo.PadLeft(3, '0');
 				List<MotivoMovimientoInventario> motivoMovimientoInventarioExistente = MotivosMovimientoInventario.Get().ConsultarPorCodigo(codigo);
 				if (motivoMovimientoInventarioExistente.Count > 1)
 				{
