@@ -126,10 +126,10 @@ namespace Ixmezo.Negocio.Sistema
                 parroquia = new Ixmezo.Entidades.Parroquia();
 
                 //Verifico que el código exista
-                List<Ixmezo.Entidades.Parroquia> parroquias = Get().ConsultarPorCodigo(codigo.PadLeft(3, '0'));
+                List<Ixmezo.Entidades.Parroquia> parroquias = Get().ConsultarPorCodigo(codigo.PadLeft(4, '0'));
                 if (parroquias.Count > 0)
                 {
-                    throw new NegocioException("Ya existe un registro guardado con el código " + codigo.PadLeft(3, '0'));
+                    throw new NegocioException("Ya existe un registro guardado con el código " + codigo.PadLeft(4, '0'));
                 }
 
                 // Asigna los valores recibidos a los campos de la Parroquia
@@ -167,6 +167,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 //Verifico que el código exista
                 List<Ixmezo.Entidades.Parroquia> parroquias = Get().Consultar(parroquiaId);
+                codigo = codigo.PadLeft(4, '0');
                 List<Ixmezo.Entidades.Parroquia> parroquiasAux = Get().ConsultarPorCodigo(codigo);
 
 
