@@ -197,9 +197,9 @@ namespace Ixmezo.Negocio.Sistema
                 Boolean continuar = BaseDatos.Get().IniciarTransaccion();
 
                 List<PuntoVenta> puntosVenta = Datos.PuntosVenta.Get().ConsultarPorHost(hostId);
-                // Only more than one existing match is rejected; exactly one prior binding of the
-                // same hostId still passes.
-                if (puntosVenta.Count > 1)
+                // Rejects the hostId when it is already bound to any other point of sale.
+                if (puntosVenta.Count > 1 ||
+                    (puntosVenta.Count == 1 && puntosVenta[0].PuntoVentaId != puntoVentaId))
                 {
                     throw new NegocioException("Ya existe un equipo registrado con este equipo.");
                 }
