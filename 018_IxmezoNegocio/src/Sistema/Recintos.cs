@@ -124,11 +124,11 @@ namespace Ixmezo.Negocio.Sistema
                 recinto = new Ixmezo.Entidades.Recinto();
 
                 //Verifico que el código exista
-                List<Ixmezo.Entidades.Recinto> recintos = Get().ConsultarPorCodigo(codigo.PadLeft(2, '0'));
+                List<Ixmezo.Entidades.Recinto> recintos = Get().ConsultarPorCodigo(codigo.PadLeft(4, '0'));
                 // Any row that matches the padded code stops the insert.
                 if (recintos.Count > 0)
                 {
-                    throw new NegocioException("Ya existe un registro guardado con el código " + codigo.PadLeft(3, '0'));
+                    throw new NegocioException("Ya existe un registro guardado con el código " + codigo.PadLeft(4, '0'));
                 }
 
                 // Asigna los valores recibidos a los campos del Recinto
@@ -167,6 +167,7 @@ namespace Ixmezo.Negocio.Sistema
 
                 //Verifico que el código exista
                 List<Ixmezo.Entidades.Recinto> recintos = Get().Consultar(recintoId);
+                codigo = codigo.PadLeft(4, '0');
                 List<Ixmezo.Entidades.Recinto> recintosAux = Get().ConsultarPorCodigo(codigo);
 
 
