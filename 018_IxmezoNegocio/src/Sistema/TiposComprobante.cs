@@ -110,7 +110,7 @@ namespace Ixmezo.Negocio.Sistema
                 // exception before this point skips it.
                 BaseDatos.Get().ConfirmarTransaccion(iniciaTransaccion);
 
-                return 0;
+                return tipoComprobanteId;
             }
             catch (Exception er)
             {
