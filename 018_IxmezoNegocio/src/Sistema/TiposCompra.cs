@@ -125,8 +125,8 @@ namespace Ixmezo.Negocio.Sistema
                 int tipoCompraId = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Agregar(gruposGasto);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
 
-                // The new id from Agregar is not passed on; callers get 0.
-                return 0;
+                // Returns the id produced by Agregar.
+                return tipoCompraId;
             }
             catch (Exception e)
             {

@@ -126,8 +126,8 @@ namespace Ixmezo.Negocio.Sistema
 
 				Datos.BaseDatos.Get().ConfirmarTransaccion(iniciada);
 
-				// Always returns 0; the id from Agregar is not passed back.
-				return 0;
+				// Returns the id produced by Agregar.
+				return gruposGastoId;
 			}
 			catch (Exception ex)
 			{
