@@ -153,10 +153,9 @@ namespace Ixmezo.Negocio.Sistema
                 }
  
                 Ixmezo.Entidades.Transaccion transaccion = new Ixmezo.Entidades.Transaccion();
-                // Because this goes through ConsultarPorCodigo, a root user reaching here with a
-                // new code gets it inserted by that lookup, and the duplicate check then rejects
-                // it.
-                List<Ixmezo.Entidades.Transaccion> transacciones = Get().ConsultarPorCodigo(codigo);
+                // The data layer is queried directly so the lookup never inserts the code before
+                // the duplicate check.
+                List<Ixmezo.Entidades.Transaccion> transacciones = Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarPorCodigo(codigo);
                 if (transacciones.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
@@ -195,9 +194,9 @@ namespace Ixmezo.Negocio.Sistema
                     throw new NegocioException("Ingrese el código.");
                 }
  
-                // Both lookups run inside the open transaction; the code lookup may insert a row
-                // when the login is root.
-                List<Transaccion> transacciones = Get().ConsultarPorCodigo(codigo);
+                // Both lookups run inside the open transaction; the code lookup only reads from
+                // the data layer.
+                List<Transaccion> transacciones = Ixmezo.Datos.Async.Sistema.Transacciones.Get().ConsultarPorCodigo(codigo);
                 List<Transaccion> transaccionActual = Get().Consultar(transaccionId);
                 // More than one row for the same code means the data already breaks uniqueness, so
                 // the change is refused.
