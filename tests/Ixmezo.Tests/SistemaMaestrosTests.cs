@@ -211,6 +211,23 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A unit whose code is changed in its edit dialog to another unit's code typed without its leading
+        /// zeros is refused, and keeps its own code.
+        /// </summary>
+        [Fact]
+        public void UnaUnidadConElCodigoDeOtraSinCerosNoSeGuarda()
+        {
+            Ejecutar("INSERT INTO UnidadMedida (UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (0, '071', 'QUINTAL', 'S', 1)");
+            int arrobaId = Ejecutar("INSERT INTO UnidadMedida (UnidadMedidaBasicaId, Codigo, Nombre, Basica, Factor) VALUES (0, '072', 'ARROBA', 'S', 1)");
+            var edicion = new Ixmezo.Winforms.Sistema.frmEdicionUnidadMedida(Ixmezo.Negocio.Sistema.Modo.Modificar, "S", arrobaId, 0);
+            Control<TextBox>(edicion, "txtCodigo").Text = "71";
+            var mensajes = Responder(() => Pulsar(edicion, "btnGuardar"));
+
+            Assert.Contains(mensajes, m => m.Contains("Ya existe un registro guardado con el código"));
+            Assert.Equal("072", Leer("SELECT Codigo FROM UnidadMedida WHERE UnidadMedidaId = " + arrobaId));
+        }
+
+        /// <summary>
         /// The sales price screen assigns a price to every list of the warehouse's products, saves it with its
         /// margin over the cost, and a price assigned to one list leaves the other lists as they were.
         /// </summary>

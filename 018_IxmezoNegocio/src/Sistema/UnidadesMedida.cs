@@ -160,8 +160,9 @@ namespace Ixmezo.Negocio.Sistema
                 // update.
                 List<Ixmezo.Entidades.UnidadMedida> unidadMedida = Get().Consultar( idUnidadMedida );
 
-                // Unlike Agregar, the code is neither padded for this lookup nor when stored
-                // below, so it must already be in its stored form to match.
+                // As in Agregar, the code is padded for this lookup and when stored below, so
+                // "5" and "005" are treated as the same code.
+                codigo = codigo.PadLeft( 3, '0' );
                 List<Ixmezo.Entidades.UnidadMedida> umCodigo = Get().ConsultarPorCodigo( codigo );
                 // More than one row with the same code means the stored data is inconsistent, so
                 // the edit is refused rather than choosing one.
