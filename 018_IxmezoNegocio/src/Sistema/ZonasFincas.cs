@@ -152,7 +152,7 @@ namespace Ixmezo.Negocio.Sistema
             {
                 bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.ZONAS_FINCAS_MODIFICAR, Entorno.Constantes.PERMISOS.ZONAS_FINCAS);
                 //Verifico que el código exista
-                List<Ixmezo.Entidades.ZonaFinca> zonas = Get().ConsultarPorCodigo(codigo);
+                List<Ixmezo.Entidades.ZonaFinca> zonas = Get().ConsultarPorCodigo(codigo.PadLeft(3, '0'));
                 Ixmezo.Entidades.ZonaFinca zonaFincaModificar;
                 zonaFincaModificar = Get().Consultar(idZonaFinca);
 
