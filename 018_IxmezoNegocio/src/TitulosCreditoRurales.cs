@@ -15,6 +15,8 @@ namespace Ixmezo.Negocio
     {
         #region Constructor
 
+        private static readonly object bloqueoNumeracion = new object();
+
         private TitulosCreditoRurales()
         {
 
@@ -62,6 +64,7 @@ namespace Ixmezo.Negocio
                 if (!string.IsNullOrEmpty(identificacion))
                 {
                     if (!identificacion.Equals("0"))
+                    lock (bloqueoNumeracion)
                     {
                         var titulos = Datos.TitulosCreditoRurales.Get().ConsultarPorContribuyente(identificacion, periodo, codCatastral);
                         // Only one title is issued for each taxpayer, period and cadastral code.
@@ -80,11 +83,10 @@ namespace Ixmezo.Negocio
                             titulo.NumeroJuicioCoactiva = numero;
                             titulo.Periodo = periodo;
                             titulo.CodCatastral = codCatastral;
-                            Datos.TitulosCreditoRurales.Get().Agregar(titulo);
-                            // The counter is read, the title inserted and the counter written back
-                            // without any transaction here, so two concurrent calls can issue the
-                            // same number.
+                            // The counter is written back before the title is inserted, and both
+                            // steps run under a lock, so a number is never issued twice here.
                             Datos.NumeracionDocumentos.Get().Modificar(fechaEmision.Year, 1, numero);
+                            Datos.TitulosCreditoRurales.Get().Agregar(titulo);
                         }
                     }
                 }
