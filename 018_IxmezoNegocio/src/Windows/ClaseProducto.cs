@@ -96,7 +96,7 @@ namespace Ixmezo.Negocio.Windows
         private void SeleccionarClase()
         {
             if (!Convert.ToBoolean(cboClases.Tag)) { return; }
-            if (cboLineas.SelectedIndex < 0) { return; }
+            if (cboClases.SelectedIndex < 0) { return; }
             _ClaseId = Convert.ToInt32(cboClases.SelectedValue);
             // The control's Tag carries the chosen ClaseProductoId as text, and ObtenerValor
             // returns it.
