@@ -231,20 +231,22 @@ namespace Ixmezo.Negocio.Winforms
 
                 if (lst.Count.Equals(0) || lst.Count > 1)
                 {
-                    frmConsultaCuentasContable frm = new frmConsultaCuentasContable(orden, cadbus);
-                    frm.ShowDialog();
-                    if (frm.OkReturn)
+                    using (frmConsultaCuentasContable frm = new frmConsultaCuentasContable(orden, cadbus))
                     {
-                        // The dialog returns only the chosen id, so the full record is queried
-                        // again; a non-numeric value would throw here.
-                        auxc = Datos.Sistema.CuentasContables.Get().Consultar(Convert.ToInt32(frm.ValReturn))[0];
-                    }
-                    else
-                    {
-                        // A cancelled dialog yields a new empty CuentaContable, never null.
-                        // Callers have to detect cancellation from its fields, not by a null
-                        // check.
-                        auxc = new CuentaContable();
+                        frm.ShowDialog();
+                        if (frm.OkReturn)
+                        {
+                            // The dialog returns only the chosen id, so the full record is queried
+                            // again; a non-numeric value would throw here.
+                            auxc = Datos.Sistema.CuentasContables.Get().Consultar(Convert.ToInt32(frm.ValReturn))[0];
+                        }
+                        else
+                        {
+                            // A cancelled dialog yields a new empty CuentaContable, never null.
+                            // Callers have to detect cancellation from its fields, not by a null
+                            // check.
+                            auxc = new CuentaContable();
+                        }
                     }
                 }
                 else
@@ -292,6 +294,7 @@ namespace Ixmezo.Negocio.Winforms
                     {
                         auxc = new CuentaContable();
                     }
+                    frm.Dispose();
                 }
                 else
                 {
