@@ -68,6 +68,7 @@ namespace Ixmezo.Negocio.Winforms
 				// overwriting the saved rows.
 				SelectIndex = false;
                 this.DataMember = null;
+                SelectIndex = true;
 			}
 			catch (Exception exp){
                 System.Windows.Forms.MessageBox.Show(exp.ToString(), Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -77,8 +78,8 @@ namespace Ixmezo.Negocio.Winforms
 		private void MyDataMemberChanged(System.Object sender, System.EventArgs e){
 			try{
                 
-				// Needs at least two columns, because the current cell goes to column 1. Both
-				// sides of the single & are always evaluated.
+				// The current cell goes to column 1, or to column 0 when there is only one
+				// column. Both sides of the single & are always evaluated.
 				if( !string.IsNullOrEmpty(this.DataMember) & this.Rows.Count >= 1){
 					if( FirstRow >= 0){
 						// Clamp to the last row. For example, a saved top row of 12 with 8 rows
@@ -97,9 +98,9 @@ namespace Ixmezo.Negocio.Winforms
 							CurRow = this.Rows.Count - 1;
                         
 						if( CurRow >= 0)
-							this.CurrentCell = this.Rows[CurRow].Cells[1];
+							this.CurrentCell = this.Rows[CurRow].Cells[this.Columns.Count > 1 ? 1 : 0];
 						else
-							this.CurrentCell = this.Rows[0].Cells[1];
+							this.CurrentCell = this.Rows[0].Cells[this.Columns.Count > 1 ? 1 : 0];
 					}
                     
 					SelectIndex = true;

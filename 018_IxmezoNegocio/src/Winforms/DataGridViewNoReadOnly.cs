@@ -71,7 +71,7 @@ namespace Ixmezo.Negocio.Winforms
         private void MyDataMemberChanged(System.Object sender, System.EventArgs e)
         {
             // Restores only when DataMember is non-empty and rows exist. The current cell goes to
-            // column 1, so at least two columns are needed.
+            // column 1, or to column 0 when there is only one column.
             if (!string.IsNullOrEmpty(this.DataMember) & this.Rows.Count >= 1)
             {
                 if (FirstRow >= 0)
@@ -92,9 +92,9 @@ namespace Ixmezo.Negocio.Winforms
                         CurRow = this.Rows.Count - 1;
 
                     if (CurRow >= 0)
-                        this.CurrentCell = this.Rows[CurRow].Cells[1];
+                        this.CurrentCell = this.Rows[CurRow].Cells[this.Columns.Count > 1 ? 1 : 0];
                     else
-                        this.CurrentCell = this.Rows[0].Cells[1];
+                        this.CurrentCell = this.Rows[0].Cells[this.Columns.Count > 1 ? 1 : 0];
                 }
 
                 SelectIndex = true;
