@@ -113,7 +113,7 @@ namespace Ixmezo.Winforms.Controles
         private void MySelectionChanged(object sender, EventArgs e)
         {
             // Records only while recording is on and there are at least two rows.
-            if ((this.SelectIndex == true) && (this.Rows.Count > 1))
+            if ((this.SelectIndex == true) && (this.Rows.Count > 1) && (this.CurrentRow != null))
             {
                 this.CurRow = this.CurrentRow.Index;
                 try

@@ -140,7 +140,7 @@ namespace Ixmezo.Negocio.Winforms
 			try{
 				// With one row or none, nothing is recorded, and the saved rows keep their earlier
 				// values.
-				if( SelectIndex & this.Rows.Count > 1 ){
+				if( SelectIndex & this.Rows.Count > 1 & this.CurrentRow != null ){
 					CurRow = this.CurrentRow.Index;
 					try{
 						FirstRow = this.FirstDisplayedCell.RowIndex;
