@@ -105,7 +105,7 @@ namespace Ixmezo.Winforms.Controles
         private void MySelectionChanged(object sender, EventArgs e)
         {
             // A single-row grid never updates the saved position.
-            if ((this.SelectIndex == true) && (this.Rows.Count > 1))
+            if ((this.SelectIndex == true) && (this.Rows.Count > 1) && (this.CurrentRow != null))
             {
                 this.CurRow = this.CurrentRow.Index;
                 try

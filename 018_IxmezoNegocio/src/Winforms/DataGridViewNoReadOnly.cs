@@ -104,7 +104,7 @@ namespace Ixmezo.Negocio.Winforms
         private void MySelectionChanged(System.Object sender, System.EventArgs e)
         {
             // With one row or none, nothing is recorded, and the earlier values stay.
-            if (SelectIndex & this.Rows.Count > 1)
+            if (SelectIndex & this.Rows.Count > 1 & this.CurrentRow != null)
             {
                 CurRow = this.CurrentRow.Index;
                 try
