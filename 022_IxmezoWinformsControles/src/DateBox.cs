@@ -117,9 +117,10 @@ namespace Ixmezo.Winforms.Controles
     }
     public void MyEnter(object sender, EventArgs e)
     {
-      // Selects all the text whenever the box gains focus, so typing replaces the whole date.
+      // Selects all the text when the box gains focus and AutoSelectText is set, so typing replaces the whole date.
       this.Focus();
-      this.SelectAll();
+      if (AutoSelectText)
+        this.SelectAll();
     }
     public System.Drawing.Color BorderColor
     {
