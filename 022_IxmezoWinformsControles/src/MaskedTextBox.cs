@@ -88,9 +88,13 @@ namespace Ixmezo.Winforms.Controles
     //Procedimiento usado para seleccionar el contenido de la caja de texto.
     public void MyEnter(object sender, EventArgs e)
     {
-        // Runs on the Enter event, so tabbing into the box selects its content and typing
-        // overwrites it.
-        this.SelectAll();}
+        // Runs on the Enter event, so with AutoSelectText set, tabbing into the box selects its
+        // content and typing overwrites it.
+        if (AutoSelectText == true)
+        {
+          this.SelectAll();
+        }
+    }
     //Función para recoger datos de color del borde, interactuar con la función WndProc, sobreescribiendo el método
     //de pintado habitual
     public System.Drawing.Color BorderColor
