@@ -188,14 +188,11 @@ namespace Ixmezo.Negocio.Winforms
             }
         }
 
-        /// <summary>
-        /// This goes through orden 3, so it searches by name, not trade name.
-        /// </summary>
         public Tercero BuscarNombreComercialLike(TipoTercero tipo, string nombre)
         {
             try
             {
-                return BuscarTercero(3, tipo, nombre);
+                return BuscarTercero(4, tipo, nombre);
             }
             catch (Exception ex)
             {
@@ -240,9 +237,6 @@ namespace Ixmezo.Negocio.Winforms
 
                 List<Tercero> result = Buscar(orden, tipo, cadbus2);
                 Tercero terc = new Tercero();
-                // The external lookups assume an identification of at least 10 characters. A
-                // shorter cadbus2 makes Substring(0, 10) throw, and the error surfaces as
-                // NegocioException.
                 if (result.Count.Equals(0) && orden == 2)
                 {
                     string respuesta = System.Windows.Forms.MessageBox.Show("La identificación no existe en la base de datos del sistema, ¿Desea buscarlo en la base de datos del SRI? Está acción podría tardar varios segundos.", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1).ToString();
@@ -254,7 +248,7 @@ namespace Ixmezo.Negocio.Winforms
                         return null;
                     }
                     // The registry is queried by base number plus "001" as establishment suffix.
-                    string cadena = cadbus2.Substring(0, 10) + "001";
+                    string cadena = cadbus.Substring(0, Math.Min(10, cadbus.Length)) + "001";
 
                     List<Tercero> terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionCatastroTributario(cadena);
 
@@ -306,7 +300,7 @@ namespace Ixmezo.Negocio.Winforms
                     // it with the bare 10-character number.
                     if (terceros.Count == 0)
                     {
-                        cadena = cadbus2.Substring(0, 10);
+                        cadena = cadbus.Substring(0, Math.Min(10, cadbus.Length));
                         terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionCatastroRegistroCivil(cadena);
                         if (terceros.Count > 0)
                         {
@@ -444,7 +438,7 @@ namespace Ixmezo.Negocio.Winforms
 
                     if (respuesta == "Yes")
                     {
-                        string cadena = cadbus2.Substring(0, 10) + "001";
+                        string cadena = cadbus.Substring(0, Math.Min(10, cadbus.Length)) + "001";
                         List<Tercero> terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionCatastroTributario(cadena);
 
                         if (terceros.Count == 1)
@@ -475,7 +469,7 @@ namespace Ixmezo.Negocio.Winforms
                         respuesta = System.Windows.Forms.MessageBox.Show("¿Desea buscar la identificación en la base de datos del Registro Civil? Está acción podría tardar varios segundos.", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1).ToString();
                         if (respuesta == "Yes")
                         {
-                            string cadena = cadbus2.Substring(0, 10);
+                            string cadena = cadbus.Substring(0, Math.Min(10, cadbus.Length));
 
                             List<Tercero> terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionCatastroRegistroCivil(cadena);
 
@@ -701,7 +695,7 @@ namespace Ixmezo.Negocio.Winforms
         {
             try
             {
-                return BuscarTercero(3, nombre);
+                return BuscarTercero(4, nombre);
             }
             catch (Exception ex)
             {
@@ -818,7 +812,7 @@ namespace Ixmezo.Negocio.Winforms
 
                     if (respuesta == "Yes")
                     {
-                        string cadena = cadbus2.Substring(0, 10) + "001";
+                        string cadena = cadbus.Substring(0, Math.Min(10, cadbus.Length)) + "001";
 
                         List<Tercero> terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionCatastroTributario(cadena);
 
@@ -851,7 +845,7 @@ namespace Ixmezo.Negocio.Winforms
                         respuesta = System.Windows.Forms.MessageBox.Show("¿Desea buscar la identificación en la base de datos del Registro Civil? Está acción podría tardar varios segundos.", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1).ToString();
                         if (respuesta == "Yes")
                         {
-                            string cadena = cadbus2.Substring(0, 10);
+                            string cadena = cadbus.Substring(0, Math.Min(10, cadbus.Length));
 
                             List<Tercero> terceros = Ixmezo.Negocio.Sistema.Terceros.Get().ConsultarIdentificacionCatastroRegistroCivil(cadena);
 
