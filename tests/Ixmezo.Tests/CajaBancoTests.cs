@@ -208,7 +208,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A deposit from its menu option: the cash and cheques add up to its amount, which enters
-        /// the bank book of the chosen account.
+        /// the bank book of the chosen account; asked for another, the screen starts a blank one.
         /// </summary>
         [Fact]
         public void ElDepositoDelMenuEntraAlLibroBanco()
@@ -218,7 +218,8 @@ namespace Ixmezo.Tests
                 Campo<Control>(deposito, "txtConcepto").Text = "DEPOSITO DESDE PANTALLA";
                 Campo<Control>(deposito, "txtMontoEfectivo").Text = "70.00";
                 Campo<Control>(deposito, "txtMontoCheques").Text = "30.00";
-                Assert.Contains("otro depósito", Pulsar(deposito, "btnGuardar", DialogResult.No).Single());
+                Assert.Contains("otro depósito", Pulsar(deposito, "btnGuardar").Single());
+                Assert.Contains("concepto", Pulsar(deposito, "btnGuardar").Single());
             }
             Assert.Equal(100.00M, Convert.ToDecimal(Valor("SELECT Debe FROM LibroBanco WHERE Concepto = 'DEPOSITO DESDE PANTALLA' AND DocumentoId = 40 AND CuentaCorrienteId = 1")));
         }

@@ -325,7 +325,7 @@ namespace Ixmezo.Winforms.Banco
                         MessageBoxDefaultButton.Button1).ToString();
                     if (resultado == "Yes")
                     {
-                        ConfigurarCampos(0);
+                        ConfigurarCampos(2);
                         txtFecha.Focus();
                     }
                     else
