@@ -186,12 +186,12 @@ namespace Ixmezo.Winforms.CS.Compras.Notas_Crédito
 					if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && string.IsNullOrEmpty(obj.ToString()) && this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
 					{
 						this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad = new decimal?(0.00m);
-						obj = "0.00M";
+						obj = "0.00";
 					}
 					if (this.grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") && string.IsNullOrEmpty(obj.ToString()) && this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
 					{
 						this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CostoUnitario = new decimal?(0.00m);
-						obj = "0.00M";
+						obj = "0.00";
 					}
 					// Editando is true only while a cell is actually being typed into. Empty input
 					// skips all of this, so clearing the code or name cell does not start a
