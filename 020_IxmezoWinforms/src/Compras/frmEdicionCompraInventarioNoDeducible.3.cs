@@ -417,8 +417,8 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Returns the purchase's answer on success; on an exception it returns true, so callers
-        /// treat a failed assignment as accepted.
+        /// Returns the purchase's answer on success; on an exception it returns false, so callers
+        /// treat a failed assignment as refused.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -432,7 +432,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 MessageBox.Show(fail.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            return true;
+            return false;
         }
 
         /// <summary>

@@ -584,9 +584,9 @@ namespace Ixmezo.Winforms.CS.Compras
                 MessageBox.Show(err.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            // After an error has been shown, true is returned, so the caller treats the edit as
-            // accepted.
-            return true;
+            // After an error has been shown, false is returned, so the caller treats the edit as
+            // rejected.
+            return false;
         }
 
 
@@ -616,9 +616,9 @@ namespace Ixmezo.Winforms.CS.Compras
                 MessageBox.Show(err.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            // As in AsignarCantidad, an error that has already been shown still reports true to
-            // the caller.
-            return true;
+            // As in AsignarCantidad, an error that has already been shown reports false to the
+            // caller.
+            return false;
         }
 
 
@@ -639,7 +639,7 @@ namespace Ixmezo.Winforms.CS.Compras
                 MessageBox.Show(err.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
 
         private void ActivarCalculoDescuentoDetalle()
