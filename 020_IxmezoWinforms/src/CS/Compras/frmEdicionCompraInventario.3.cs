@@ -151,7 +151,7 @@ namespace Ixmezo.Winforms.CS.Compras
                     else
                     {
                         this._BindingSource.ResetBindings(false);
-                        grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcUnidadesAdicionalesCaja"];
+                        grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcUnidadesAdicionalesBulto"];
                         Editando = true;
                     }
                 }
@@ -442,13 +442,15 @@ namespace Ixmezo.Winforms.CS.Compras
         {
             try
             {
-                frmConsultaTercero ConsultaTercero = new frmConsultaTercero(0, null, TipoTercero.TIPOTERCERO_PROVEEDORES);                
-                ConsultaTercero.ShowDialog();
-
-                if (ConsultaTercero.OkReturn == true)
+                using (frmConsultaTercero ConsultaTercero = new frmConsultaTercero(0, null, TipoTercero.TIPOTERCERO_PROVEEDORES))
                 {
-                    // Mode 0 searches by the id returned from the lookup dialog.
-                    BuscarTercero(ConsultaTercero.ValReturn.ToString(), 0);
+                    ConsultaTercero.ShowDialog();
+
+                    if (ConsultaTercero.OkReturn == true)
+                    {
+                        // Mode 0 searches by the id returned from the lookup dialog.
+                        BuscarTercero(ConsultaTercero.ValReturn.ToString(), 0);
+                    }
                 }
             }
             catch (Exception ex)
@@ -648,19 +650,20 @@ namespace Ixmezo.Winforms.CS.Compras
         {
             try
             {
-                frmEdicionTercero Tercero = new frmEdicionTercero(Modo.Agregar, 0, TipoTercero.TIPOTERCERO_PROVEEDORES);
-
-                // The dialog is shown only when the edit form reports itself valid. The supplier
-                // is reloaded only when the user confirms.
-                if (Tercero.Valid)
+                using (frmEdicionTercero Tercero = new frmEdicionTercero(Modo.Agregar, 0, TipoTercero.TIPOTERCERO_PROVEEDORES))
                 {
-                    Tercero.ShowDialog();
-
-                    if (Tercero.OkReturn)
+                    // The dialog is shown only when the edit form reports itself valid. The supplier
+                    // is reloaded only when the user confirms.
+                    if (Tercero.Valid)
                     {
-                        BuscarTercero(Tercero.ValReturn.ToString(), 0);
+                        Tercero.ShowDialog();
+
+                        if (Tercero.OkReturn)
+                        {
+                            BuscarTercero(Tercero.ValReturn.ToString(), 0);
+                        }
                     }
-                }                
+                }
             }
             catch (Exception ex)
             {
@@ -674,7 +677,7 @@ namespace Ixmezo.Winforms.CS.Compras
             {
                 if (e.KeyData.Equals(Keys.Return))
                 {
-                    // The search uses the identification box text, not this box's text.
+                    // The tax registry (RUC/CI) box is txtIdentificacion; its text is searched.
                     BuscarTercero(txtIdentificacion.Text, 2);
                 }
             }
