@@ -560,14 +560,21 @@ namespace Ixmezo.Winforms.Compras
 
         /// <summary>
         /// Uses the same order as the calendar button: date, payment terms, detail, then totals.
-        /// There is no try/catch here, so an unparsable date raises out of the event.
+        /// An unparsable date is reported as a message.
         /// </summary>
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            _Compra.AsignarFechaEmision(Convert.ToDateTime(this.txtFechaEmision.Text));
-            cboFormasPago_SelectedIndexChanged(this, null);
-            ConsultarDetalle();
-            MostrarTotal();
+            try
+            {
+                _Compra.AsignarFechaEmision(Convert.ToDateTime(this.txtFechaEmision.Text));
+                cboFormasPago_SelectedIndexChanged(this, null);
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

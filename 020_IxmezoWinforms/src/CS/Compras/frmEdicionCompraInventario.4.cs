@@ -60,13 +60,20 @@ namespace Ixmezo.Winforms.CS.Compras
 
 		private void txtFechaEmision_Validated(object sender, EventArgs e)
 		{
-			// Unlike the amount fields, this has no catch, so unparsable date text throws out of
+			// Like the amount fields, unparsable date text is reported instead of thrown out of
 			// the handler.
-			_Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-			// Passes null EventArgs, so that handler must not read e.
-			cboFormasPago_SelectedIndexChanged(this, null);
-			ConsultarDetalle();
-			MostrarTotal();
+			try
+			{
+				_Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+				// Passes null EventArgs, so that handler must not read e.
+				cboFormasPago_SelectedIndexChanged(this, null);
+				ConsultarDetalle();
+				MostrarTotal();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		private void txtICE_TextChanged(object sender, EventArgs e)
