@@ -304,8 +304,8 @@ namespace Ixmezo.Winforms.CS.Compras
 				_Compra.Retencion.RetencionRentaMontoCero = "N";
 				if (chkRetencionRentaMontoCero.Checked) _Compra.Retencion.RetencionRentaMontoCero = "S";
 				// This overwrites the emission point set in the check above with the same
-				// selection. Here it throws if nothing is selected.
-				_Compra.Retencion.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
+				// selection. If nothing is selected, the existing value is kept.
+				if (!(cboPuntosEmision.SelectedIndex < 0)) _Compra.Retencion.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
 				_Compra.Retencion.TerceroId = _Compra.TerceroId;
 				_Compra.Retencion.FechaEmision = Convert.ToDateTime(txtFechaRetencionImpuesto.Text);
 				_Compra.Retencion.SerieReferencia = txtSerieReferencia.Text.Trim();
