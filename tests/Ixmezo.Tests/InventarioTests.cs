@@ -589,6 +589,28 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On both issue screens, the quantity typed on a line and then cleared is taken as 0: the line
+        /// and the document's total come to 0.
+        /// </summary>
+        [Fact]
+        public void UnaCantidadBorradaEnElEgresoQuedaEnCero()
+        {
+            Ingresar(2, 8, 5, 1.00M);
+            foreach (Form pantalla in new Form[] { new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Agregar), new Ixmezo.Winforms.CS.Inventario.frmEdicionOtrosEgresos(Modo.Agregar) })
+                using (pantalla)
+                    Operar(pantalla, () =>
+                    {
+                        Tercero(pantalla);
+                        Campo<ComboBox>(pantalla, "cboBodegas").SelectedValue = 2;
+                        VentasTests.Teclear(pantalla, 0, "grcCodigo", "P8");
+                        VentasTests.Teclear(pantalla, 0, "grcCantidad", "2");
+                        VentasTests.Teclear(pantalla, 0, "grcCantidad", "");
+                        OtroEgreso egreso = Campo<OtroEgreso>(pantalla, "_OtroEgreso");
+                        Assert.Equal(new decimal?[] { 0M, 0M }, new decimal?[] { egreso.Detalle[0].Total, egreso.Total });
+                    });
+        }
+
+        /// <summary>
         /// In the main window an issue (Ctrl+E) with more of P8 than its stock left in edit: its
         /// Archivo, Verificar clicked and Alt+G each show the stock refusal, and the review of the
         /// document does not pass; with 3 left in edit instead, the review of a line of 3 passes.

@@ -547,7 +547,7 @@ namespace Ixmezo.Winforms.Inventario
 					{
 						grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcCostoUnitario"];
 					}
-					else
+					else if (grdDetalle.CurrentRow.Index + 1 < grdDetalle.Rows.Count)
 					{
 						grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index + 1].Cells["grcCodigo"];	
 					}
@@ -731,8 +731,8 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                var f = new frmImpresionComprobante(3, otrosEgresoId);
-                f.ShowDialog();
+                using (var f = new frmImpresionComprobante(3, otrosEgresoId))
+                    f.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -944,14 +944,14 @@ namespace Ixmezo.Winforms.Inventario
 				var valor = e.FormattedValue;
 
 				if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") &&
-					string.IsNullOrEmpty(valor.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+					string.IsNullOrEmpty(valor.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
 				{
 					_OtroEgreso._Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0;
 					valor = 0;
 				}
 
 				if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") &&
-					string.IsNullOrEmpty(valor.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+					string.IsNullOrEmpty(valor.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
 				{
 					_OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0;
 					valor = 0;
@@ -1294,7 +1294,7 @@ namespace Ixmezo.Winforms.Inventario
 		/// </summary>
 		private void grdDetalle_Scroll(object sender, ScrollEventArgs e)
 		{
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
 		}
 
 		private void grdDetalle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -1428,12 +1428,26 @@ namespace Ixmezo.Winforms.Inventario
  
         private void txtNumeroOrdenProduccion_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter) BuscarOrdenProduccion(txtSerieOrdenProduccion.Text, Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+            try
+            {
+                if (e.KeyCode == Keys.Enter) BuscarOrdenProduccion(txtSerieOrdenProduccion.Text, Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnBucarOrdenProduccion_Click(object sender, EventArgs e)
         {
-            BuscarOrdenProduccion(txtSerieOrdenProduccion.Text, Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+            try
+            {
+                BuscarOrdenProduccion(txtSerieOrdenProduccion.Text, Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void mnuCargarXML_Click(object sender, EventArgs e)

@@ -65,9 +65,8 @@ namespace Ixmezo.Winforms.CS.Inventario
                 cboMotivosMovimientoInventario.SelectedIndex = 0;
                 txtFechaEmision.Text = Ixmezo.Negocio.Sistema.DateTime.Get().FechaHora().ToShortDateString();
 
-                // The document starts in Creacion, so the number field stays hidden until the
-                // document reports another mode.
-                if (_OtroEgreso.Modo.Equals(Modo.Creacion))
+                // The mode passed in decides whether the number field is shown.
+                if (modo.Equals(Modo.Creacion))
                 {
                     this.TabText = "Ingresar Otros Egresos";
                     lblNumero.Visible = false;
@@ -493,7 +492,7 @@ namespace Ixmezo.Winforms.CS.Inventario
         /// <summary>
         /// Orden 1 goes to the current row's quantity and Orden 3 to its code. Orden 2 goes from
         /// quantity to unit cost, or from any other column to the next row's code. On the last row
-        /// that next-row jump raises, and the catch below reports it.
+        /// the cursor stays where it is.
         /// </summary>
         private void SettingCursorDetalle(int Orden)
         {
@@ -510,8 +509,11 @@ namespace Ixmezo.Winforms.CS.Inventario
 
                     else
                     {
-                        // Rows.Count is not checked before adding one to the row index.
-                        grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index + 1].Cells["grcCodigo"];
+                        // Rows.Count is checked before adding one to the row index.
+                        if (grdDetalle.CurrentRow.Index + 1 < grdDetalle.Rows.Count)
+                        {
+                            grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index + 1].Cells["grcCodigo"];
+                        }
                     }
                 }
 
@@ -660,8 +662,10 @@ namespace Ixmezo.Winforms.CS.Inventario
             try
             {
                 // Voucher type 3 is passed to the print form together with the saved id.
-                frmImpresionComprobante Imprimir = new frmImpresionComprobante(3, otrosEgresoId);
-                Imprimir.ShowDialog();
+                using (frmImpresionComprobante Imprimir = new frmImpresionComprobante(3, otrosEgresoId))
+                {
+                    Imprimir.ShowDialog();
+                }
             }
 
             catch (Exception)
@@ -858,27 +862,26 @@ namespace Ixmezo.Winforms.CS.Inventario
             {
                 object FormattedValue = e.FormattedValue;
 
-                // Seleccionado is compared to the integer 1 here, while MostrarInformacionProducto
-                // reads it as a bool.
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                // Seleccionado is read as a bool here, as in MostrarInformacionProducto.
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _OtroEgreso._Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0;
                     FormattedValue = 0;
                 }
 
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0;
                     FormattedValue = 0;
                 }
 
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadbultos") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadbultos") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CantidadBultos = 0.00M;
                     FormattedValue = "0.00";
                 }
 
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcunidadesadicionalesbulto") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcunidadesadicionalesbulto") && string.IsNullOrEmpty(FormattedValue.ToString()) && _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     _OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto = 0.00M;
                     FormattedValue = "0.00";
@@ -1245,7 +1248,7 @@ namespace Ixmezo.Winforms.CS.Inventario
         /// </summary>
         private void grdDetalle_Scroll(object sender, ScrollEventArgs e)
         {
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) { RowsScrolling = e.NewValue; }
         }
 
         /// <summary>
@@ -1384,21 +1387,35 @@ namespace Ixmezo.Winforms.CS.Inventario
         }
 
         /// <summary>
-        /// Text that is not numeric makes Convert throw here, and there is no catch in this
-        /// handler.
+        /// Text that is not numeric makes Convert throw here, and the catch in this handler
+        /// reports it.
         /// </summary>
         private void txtNumeroOrdenProduccion_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            try
             {
-                BuscarOrdenProduccion(System.Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+                if (e.KeyCode == Keys.Return)
+                {
+                    BuscarOrdenProduccion(System.Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
 
         private void btnBucarOrdenProduccion_Click(object sender, EventArgs e)
         {
-            this.BuscarOrdenProduccion(System.Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+            try
+            {
+                this.BuscarOrdenProduccion(System.Convert.ToInt32(txtNumeroOrdenProduccion.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void mnuCargarXML_Click(object sender, EventArgs e)
