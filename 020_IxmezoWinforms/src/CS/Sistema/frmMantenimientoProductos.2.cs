@@ -31,8 +31,7 @@ namespace Ixmezo.Winforms.CS.Sistema
             try
             {
                 // Any exception in this method, such as a bad cost text or an index out of range,
-                // is swallowed. In that case the row is left partly updated and nothing is
-                // reported.
+                // is shown as a message. In that case the row may be left partly updated.
                 decimal _Costo = 0.000000000M;
                 decimal _Precio = 0.000000000M;
 
@@ -65,7 +64,7 @@ namespace Ixmezo.Winforms.CS.Sistema
                 {
                     // An index past the end is moved back by one only. This covers a grid that is
                     // one row longer than the list, such as the new-row line. Larger gaps still
-                    // throw and are swallowed by the empty catch.
+                    // throw and are reported as a message.
                     if ( rindex >= _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos.Count )
                     {
                         rindex -= 1;
@@ -148,8 +147,9 @@ namespace Ixmezo.Winforms.CS.Sistema
                     }
                 }
             }
-            catch ( Exception )
+            catch ( Exception ex )
             {
+                MessageBox.Show( ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error );
             }
         }
 
@@ -166,7 +166,7 @@ namespace Ixmezo.Winforms.CS.Sistema
                 if ( _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos.Count > 0 )
                 {
                     // Discounts always belong to the price row that is current in grdPrecios. If
-                    // grdPrecios has no current row, an exception is thrown and swallowed.
+                    // grdPrecios has no current row, an exception is thrown and shown as a message.
                     _Precio = Math.Round( _CostosBodegas[cboCostoBodegas.SelectedIndex].PreciosProductos[grdPrecios.CurrentRow.Index].Precio, _Parametros.Numero_Decimales_Costos, MidpointRounding.AwayFromZero );
                 }
 
@@ -228,8 +228,9 @@ namespace Ixmezo.Winforms.CS.Sistema
                     }
                 }
             }
-            catch ( Exception )
+            catch ( Exception ex )
             {
+                MessageBox.Show( ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error );
             }
         }
 
@@ -242,10 +243,9 @@ namespace Ixmezo.Winforms.CS.Sistema
             {
                 /* Validar los datos de entrada */
                 int columna = grdPrecios.CurrentCell.ColumnIndex;
-                // The column names here are compared case-sensitively in lowercase, while
-                // SettingValoresPrecios lowercases them first. Designer names that are not all
-                // lowercase therefore skip this filter.
-                bool esSoloNumeros = ( grdPrecios.Columns[columna].Name.ToString().Equals( "grcporcentajeutilidad" ) || grdPrecios.Columns[columna].Name.ToString().Equals( "grcprecio" ) );
+                // The column names here are lowercased before comparing, as in
+                // SettingValoresPrecios.
+                bool esSoloNumeros = ( grdPrecios.Columns[columna].Name.ToString().ToLower().Equals( "grcporcentajeutilidad" ) || grdPrecios.Columns[columna].Name.ToString().ToLower().Equals( "grcprecio" ) );
 
                 if ( esSoloNumeros )
                 {
@@ -279,7 +279,7 @@ namespace Ixmezo.Winforms.CS.Sistema
                 int columna = grdDescuentos.CurrentCell.ColumnIndex;
                 // Quantity, percent and value are the only discount columns limited to numeric
                 // keys; other columns accept any text.
-                bool esSoloNumeros = ( ( grdDescuentos.Columns[columna].Name.ToString().Equals( "grccantidad" ) ) || ( grdDescuentos.Columns[columna].Name.ToString().Equals( "grcporcentajedescuento" ) ) || ( grdDescuentos.Columns[columna].Name.ToString().Equals( "grcvalordescuento" ) ) );
+                bool esSoloNumeros = ( ( grdDescuentos.Columns[columna].Name.ToString().ToLower().Equals( "grccantidad" ) ) || ( grdDescuentos.Columns[columna].Name.ToString().ToLower().Equals( "grcporcentajedescuento" ) ) || ( grdDescuentos.Columns[columna].Name.ToString().ToLower().Equals( "grcvalordescuento" ) ) );
 
                 if ( esSoloNumeros )
                 {
