@@ -145,6 +145,7 @@ namespace Ixmezo.Winforms.Ventas
                             if (BodegaId <= 0)
                             {
                                 MessageBox.Show("Seleccione una bodega.");
+                                return;
                             }
                             if (cboListasVenta.SelectedIndex >= 0)
                             {
@@ -153,6 +154,7 @@ namespace Ixmezo.Winforms.Ventas
                             if (ListaVentaId <= 0)
                             {
                                 MessageBox.Show("Seleccione una lista de venta.");
+                                return;
                             }
 
                             Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
@@ -273,15 +275,17 @@ namespace Ixmezo.Winforms.Ventas
                     cadbus = Dato.ToString();
                 }
                 // Quantity is written to the line before AsignarCantidad runs. When
-                // AsignarCantidad returns false, Orden is reset to 0, which cancels validation and
-                // keeps the cursor on this cell.
+                // AsignarCantidad returns false, the line gets its previous quantity back and Orden
+                // is reset to 0, which cancels validation and keeps the cursor on this cell.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && !string.IsNullOrEmpty(Dato.ToString()))
                 {
                     Orden = 3;
+                    decimal? cantidadAnterior = _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad;
                     _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(Dato.ToString());
                     bool Ok = AsignarCantidad(_Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
                     if (Ok == false)
                     {
+                        _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad = cantidadAnterior;
                         Orden = 0;
 
                     }

@@ -169,11 +169,12 @@ namespace Ixmezo.Winforms.CS.Ventas
                             bodegaId = _PuntosEmision[this.cboPuntosEmision.SelectedIndex].BodegaId;
                         }
 
-                        // These two messages do not stop the method. AsignarUnidadMedida still
-                        // runs, with 0 for a missing warehouse or price list.
+                        // These two messages stop the method, so AsignarUnidadMedida does not
+                        // run with 0 for a missing warehouse or price list.
                         if (bodegaId <= 0)
                         {
                             MessageBox.Show("Seleccione una bodega.");
+                            return;
                         }
 
                         if (this.cboListasVenta.SelectedIndex >= 0)
@@ -184,6 +185,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         if (listaVentaId <= 0)
                         {
                             MessageBox.Show("Seleccione una lista de venta.");
+                            return;
                         }
 
                         Ixmezo.Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(this.txtFechaEmision.Text));
@@ -313,12 +315,14 @@ namespace Ixmezo.Winforms.CS.Ventas
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && !string.IsNullOrEmpty(FormattedValue.ToString()))
                 {
                     opcion = 3;
+                    decimal? cantidadAnterior = _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad;
                     _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(FormattedValue.ToString());
                     // When AsignarCantidad refuses the quantity, opcion goes back to 0. The edit
-                    // is then cancelled and the cursor stays on the quantity cell. The value was
-                    // already written to the line above, so it stays there.
+                    // is then cancelled and the cursor stays on the quantity cell. The value
+                    // written to the line above is put back to the previous quantity.
                     if (!AsignarCantidad(_Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value))
                     {
+                        _Proforma.Detalle[grdDetalle.CurrentRow.Index].Cantidad = cantidadAnterior;
                         opcion = 0;
                     }
                 }
