@@ -598,12 +598,13 @@ namespace Ixmezo.Winforms.Ventas
 		#region "Campos"
 
 		/// <summary>
-		/// Convert.ToInt32 throws on non-numeric text. This handler has no try/catch of its own.
+		/// Non-numeric or empty text in the number box makes no search.
 		/// </summary>
 		private void txtNumero_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyData == Keys.Enter)
-				BuscarProforma((int)DocumentosSistema.Proforma, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+			int numero;
+			if (e.KeyData == Keys.Enter && int.TryParse(txtNumero.Text, out numero))
+				BuscarProforma((int)DocumentosSistema.Proforma, txtSerie.Text, numero);
 		}
 
 		private void btnBuscarCliente_Click(object sender, EventArgs e)

@@ -216,6 +216,9 @@ namespace Ixmezo.Winforms.CS.Ventas
                     // rows.
                     _BindingSource.ResetBindings(false);
                     grdDetalle.Refresh();
+                    // The quote's own concept and reference, after BuscarTercero proposed its own.
+                    txtConcepto.Text = _Proforma.Concepto;
+                    txtReferencia.Text = _Proforma.Referencia;
                 }
             }
             catch (Exception ex)
@@ -500,8 +503,9 @@ namespace Ixmezo.Winforms.CS.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
-                BuscarProforma(14, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+            Int32 numero;
+            if (e.KeyData == Keys.Return && Int32.TryParse(txtNumero.Text, out numero))
+                BuscarProforma(14, txtSerie.Text, numero);
         }
 
         private void btnBuscarCliente_Click(object sender, EventArgs e)
