@@ -53,12 +53,11 @@ namespace Ixmezo.Winforms.CS.Ventas
             {
                 // The customer form opens in add mode with id 0; only when it reports Valid is it
                 // shown at all.
-                var field = new frmEdicionTercero(Modo.Agregar, 0, TipoTercero.Cliente);
+                using (var field = new frmEdicionTercero(Modo.Agregar, 0, TipoTercero.Cliente))
                 if (field.Valid)
                 {
                     field.ShowDialog();
-                // On confirm, the new customer's returned value is looked up by code (mode 1 is
-                // the code search used by txtCodigoTercero).
+                // On confirm, the new customer is looked up by the id the form returns (mode 0).
                 if (field.OkReturn)
                     BuscarTercero(field.ValReturn.ToString(), 0);
                 }
