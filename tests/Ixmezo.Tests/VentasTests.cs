@@ -1886,7 +1886,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The proforma screen finds a stored quote by the number typed and saves the quantity changed
-        /// on it in place: the quote keeps its number with the new total, and no other is added.
+        /// on it in place: the quote keeps its number with the new total, and no other is added; a quantity
+        /// of 0 typed first is refused and leaves the line as it was.
         /// </summary>
         [Fact]
         public void LaPantallaDeProformaModificaLaCotizacionEncontradaPorSuNumero()
@@ -1900,7 +1901,14 @@ namespace Ixmezo.Tests
                     pantalla.Show();
                     Teclear(pantalla, "txtNumero", guardada.Numero.ToString());
                     Assert.Equal(new[] { "CLIENTE DE PRUEBA", "Cotización" }, new[] { Control<System.Windows.Forms.Control>(pantalla, "txtNombreCliente").Text, Control<System.Windows.Forms.Control>(pantalla, "txtConcepto").Text });
-                    Teclear(pantalla, 0, "grcCantidad", "3");
+                    // A quantity of 0 is refused: the line keeps the 2 it had, and the cell stays in edit
+                    // for the 3 typed next.
+                    Teclear(pantalla, 0, "grcCantidad", "0");
+                    Assert.Equal(2m, Control<Proforma>(pantalla, "_Proforma").Detalle[0].Cantidad);
+                    var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                    grilla.EditingControl.Text = "3";
+                    var enter = System.Windows.Forms.Message.Create(grilla.EditingControl.Handle, 0x100, (IntPtr)System.Windows.Forms.Keys.Enter, IntPtr.Zero);
+                    grilla.EditingControl.PreProcessMessage(ref enter);
                     Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 }, (Ixmezo.Reportes.frmImpresionComprobante impresion) => { });
             }

@@ -483,7 +483,7 @@ namespace Ixmezo.Winforms.Ventas
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return true;
+				return false;
 			}
 		}
 

@@ -527,7 +527,7 @@ namespace Ixmezo.Winforms.CS.Ventas
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -563,7 +563,7 @@ namespace Ixmezo.Winforms.CS.Ventas
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace Ixmezo.Winforms.CS.Ventas
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// A unit price change passes the warehouse and price list to the quote together with the
