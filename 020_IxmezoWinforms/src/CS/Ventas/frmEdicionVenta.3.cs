@@ -52,10 +52,9 @@ namespace Ixmezo.Winforms.CS.Ventas
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grccantidad") && String.IsNullOrEmpty(valor.ToString()) && this._Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
-                    // This text is only tested for emptiness further down and is never parsed, so
-                    // the "M" suffix does no harm. Being non-empty, it keeps the early return
-                    // below from firing when Editando is true.
-                    valor = "0.00M";
+                    // This text is parsed further down as a plain decimal zero. Being non-empty,
+                    // it keeps the early return below from firing when Editando is true.
+                    valor = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidadcajas") && String.IsNullOrEmpty(valor.ToString()) && this._Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
@@ -73,19 +72,19 @@ namespace Ixmezo.Winforms.CS.Ventas
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") && String.IsNullOrEmpty(valor.ToString()) && this._Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcprecioventa") && String.IsNullOrEmpty(valor.ToString()) && this._Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PrecioVenta = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento") && String.IsNullOrEmpty(valor.ToString()) && this._Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(true))
                 {
                     this._Venta.Detalle[grdDetalle.CurrentRow.Index].PorcentajeDescuento = 0.00M;
-                    valor = "0.00M";
+                    valor = "0.00";
                 }
 
                 // The checks above run even when no edit is in progress. Everything from here on
