@@ -429,9 +429,10 @@ namespace Ixmezo.Winforms.Ventas
         {
             if (e.KeyData == Keys.Return)
             {
-                if (_Venta.Modo.Equals(Modo.Modificar))
+                int numero;
+                if (_Venta.Modo.Equals(Modo.Modificar) && int.TryParse(txtNumero.Text, out numero))
                 {
-                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, numero);
                 }
             }
         }

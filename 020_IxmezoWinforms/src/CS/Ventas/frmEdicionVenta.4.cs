@@ -267,9 +267,10 @@ namespace Ixmezo.Winforms.CS.Ventas
                 }
 
                 DateTime FechaPredeterminada = new DateTime(2000, 1, 1);
-                // This runs outside the Count check above, so an empty detail list throws here and
-                // the error box appears.
-                if (_Venta.Detalle[grdDetalle.CurrentRow.Index].FechaCaducidad > FechaPredeterminada)
+                // This runs outside the Count check above, so it checks for a current row within the
+                // detail list on its own.
+                if (grdDetalle.CurrentRow != null && grdDetalle.CurrentRow.Index < _Venta.Detalle.Count &&
+                    _Venta.Detalle[grdDetalle.CurrentRow.Index].FechaCaducidad > FechaPredeterminada)
                 {
                 }
             }
@@ -593,9 +594,10 @@ namespace Ixmezo.Winforms.CS.Ventas
         {
             if (e.KeyData == Keys.Enter)
             {
-                // Convert.ToInt32 is not inside a try here, so non-numeric text in txtNumero
-                // raises an unhandled exception from the key handler.
-                BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                // Non-numeric text in txtNumero is ignored and no search is made.
+                int numero;
+                if (int.TryParse(txtNumero.Text, out numero))
+                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, numero);
             }
         }
 
