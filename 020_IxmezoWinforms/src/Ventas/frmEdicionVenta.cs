@@ -494,10 +494,13 @@ namespace Ixmezo.Winforms.Ventas
                     System.Windows.Forms.MessageBox.Show("Existe un error con la númeración del documento.", Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }
-                this._Venta.Autorizacion = Numeracion.Autorizacion;
-                this._Venta.Serie = Numeracion.Serie;
-                this._Venta.Numero = Numeracion.Numero;
-                this.txtSerie.Text = Numeracion.Serie;
+                if (_Venta.Modo.Equals(Negocio.Sistema.Modo.Agregar))
+                {
+                    this._Venta.Autorizacion = Numeracion.Autorizacion;
+                    this._Venta.Serie = Numeracion.Serie;
+                    this._Venta.Numero = Numeracion.Numero;
+                }
+                this.txtSerie.Text = this._Venta.Serie;
 
                 if(_Venta.Modo.Equals(Negocio.Sistema.Modo.Agregar))
                     this.txtNumero.Text = Numeracion.Numero.ToString();

@@ -342,13 +342,16 @@ namespace Ixmezo.Winforms.CS.Ventas
                 // The numbering is only read, not consumed, so opening and closing the screen does
                 // not advance the sequence. The values are written into _Venta before the text
                 // boxes are filled.
-                var numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(Convert.ToInt32(Enumerados.Documentos.FacturaVenta),puntoEmisionId);
+                var numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(this._Venta.DocumentoId,puntoEmisionId);
 
-                this._Venta.Autorizacion = numeracion.Autorizacion;
-                this._Venta.Serie = numeracion.Serie;
-                this._Venta.Numero = numeracion.Numero;
+                if (this._Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
+                {
+                    this._Venta.Autorizacion = numeracion.Autorizacion;
+                    this._Venta.Serie = numeracion.Serie;
+                    this._Venta.Numero = numeracion.Numero;
+                }
 
-                this.txtSerie.Text = numeracion.Serie;
+                this.txtSerie.Text = this._Venta.Serie;
 
                 if (this._Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                 {
@@ -645,7 +648,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                         BuscarTercero(this.txtCodigoTercero.Text, Constantes.OrdenCodigo);
                     }
 
-                    if (Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("S"))
+                    if (Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("N"))
                     {
                         this.txtNombreCliente.Focus();
                     }
