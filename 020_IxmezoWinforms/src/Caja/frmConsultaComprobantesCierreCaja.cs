@@ -137,9 +137,9 @@ namespace Ixmezo.Winforms.Caja {
 
                 grdDetalle.DataSource = Detalle;
 
-                // False covers both failed validation and an empty result, so Generar's "no
-                // results" message also follows a validation message.
-                return (Detalle.Count > 0 ? true : false);
+                // False means failed validation or an error; an empty result still returns true,
+                // and Generar checks Detalle.Count for its "no results" message.
+                return true;
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -148,7 +148,7 @@ namespace Ixmezo.Winforms.Caja {
 
         void Generar() {
             try {
-                if (!ConsultarDetalle()) {
+                if (ConsultarDetalle() && Detalle.Count <= 0) {
                     MessageBox.Show("No existen resultados para los criterios de búsqedas ingresados.",
                                     Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -176,7 +176,10 @@ namespace Ixmezo.Winforms.Caja {
                 // queried again so the row disappears, or stays marked if voided closings are
                 // included.
                 CierresCaja.Get().Anular(Detalle[grdDetalle.CurrentRow.Index].CierreCajaId, "Anulación manual de cierre de caja.");
-                ConsultarDetalle();
+                if (!ConsultarDetalle()) {
+                    Detalle = new List<CierreCaja>();
+                    grdDetalle.DataSource = Detalle;
+                }
                 MessageBox.Show("Registro Anulado satisfactoriamente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);  
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -145,9 +145,9 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 _BindingSource.DataSource = _CuentasPorCobrar;
                 this.grdDetalle.DataSource = _BindingSource;
 
-                // This returns false both when nothing matched and when an exception was shown. In
-                // both cases Generar then shows its "no results" message.
-                return iRegCount > 0 ? true : false;
+                // False means failed validation or an error; an empty result still returns true,
+                // and Generar checks iRegCount for its "no results" message.
+                return true;
             }
             catch (Exception ex)
             {
@@ -223,7 +223,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 //
                 // Actualizar el detalle de los comprobantes.
                 //
-                if (!ConsultarDetalle())
+                if (ConsultarDetalle() && iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsqedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
