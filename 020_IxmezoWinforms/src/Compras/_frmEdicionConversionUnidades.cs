@@ -47,9 +47,9 @@ namespace Ixmezo.Winforms.Compras
             if (unidadMedida.Count > 0)
             {
                 // Units with a basic unit id of zero or less are treated as basic themselves, so
-                // their own id is used to find their family; otherwise 0 is passed as the basic
-                // id.
-                var unidadMedidaBasicaId = 0;
+                // their own id is used to find their family; otherwise their own basic id is
+                // passed.
+                var unidadMedidaBasicaId = unidadMedida[0].UnidadMedidaBasicaId;
                 if (unidadMedida[0].UnidadMedidaBasicaId <= 0)
                 {
                     unidadMedidaBasicaId = detalleCompra.UnidadMedidaId;
