@@ -365,18 +365,21 @@ namespace Ixmezo.Winforms.Compras
                 {
                     frmConsultaCompra frmConsultaCompra = new frmConsultaCompra(ComprobanteId);
                     frmConsultaCompra.ShowDialog();
+                    frmConsultaCompra.Dispose();
                 }
 
                 if (DocumentoId == Negocio.Sistema.Documentos.NotaCreditoCompra)
                 {
                     frmConsultaNotaCreditoCompra frmConsultaNotaCreditoCompra = new frmConsultaNotaCreditoCompra(ComprobanteId);
                     frmConsultaNotaCreditoCompra.ShowDialog();
+                    frmConsultaNotaCreditoCompra.Dispose();
                 }
 
                 if (DocumentoId == Negocio.Sistema.Documentos.NotaDebitoCompra)
                 {
                     frmConsultaNotaDebitoCompra frmConsultaNotaDebitoCompra = new frmConsultaNotaDebitoCompra(ComprobanteId);
                     frmConsultaNotaDebitoCompra.ShowDialog();
+                    frmConsultaNotaDebitoCompra.Dispose();
                 }
             }
             catch (Exception ex)
@@ -598,9 +601,10 @@ namespace Ixmezo.Winforms.Compras
         {
             if (e.KeyData == Keys.Return)
             {
-                // Convert.ToInt32 throws on empty or non-numeric text, and this handler has no
-                // catch. An empty number box raises that exception outside Buscar.
-                Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                // Empty or non-numeric text becomes 0, which Buscar rejects with a message.
+                int numero;
+                int.TryParse(txtNumero.Text, out numero);
+                Buscar(txtSerie.Text, numero);
             }
         }
 
@@ -625,9 +629,11 @@ namespace Ixmezo.Winforms.Compras
 
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-            // Same conversion as in the Enter key handler. A bad number throws here, before
-            // Buscar's own catch can handle it.
-            Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+            // Same conversion as in the Enter key handler. A bad number becomes 0, which
+            // Buscar rejects with a message.
+            int numero;
+            int.TryParse(txtNumero.Text, out numero);
+            Buscar(txtSerie.Text, numero);
         }
 
         private void btnEditarEstado_Click(object sender, EventArgs e)
