@@ -8,6 +8,7 @@ using Ixmezo.Negocio.Winforms;
 using Ixmezo.Clases;
 using System.Data;
 using System.Linq;
+using System.Drawing;
 
 namespace Ixmezo.Winforms.Compras
 {
@@ -166,25 +167,25 @@ namespace Ixmezo.Winforms.Compras
                 _BindingSource.ResetBindings(false);
 
                 // Saving is enabled only when the current query returned rows, so Guardar never
-                // runs on an empty result from this screen.
+                // runs on an empty result from this screen. False means failed validation or an
+                // error; an empty result still returns true, and Generar checks iRegCount.
                 if (iRegCount > 0)
                 {
                     btnGuardar.Enabled = true;
-                    return true;
                 }
                 else
                 {
                     btnGuardar.Enabled = false;
-                    return false;
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnGuardar.Enabled = false;
             }
-            // Reached only after an exception; it reports success from the last iRegCount, which
-            // may belong to the previous query.
-            return iRegCount > 0 ? true : false;
+            // Reached only after an exception: saving is disabled and no rows are reported.
+            return false;
         }
 
         private void MarcarDesmarcar(bool seleccionado)
@@ -217,6 +218,8 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 if (!ConsultarDetalle())
+                    return;
+                if (iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -340,6 +343,8 @@ namespace Ixmezo.Winforms.Compras
         {
             // Cell 2 is a fixed column index; moving the current cell there makes the
             // right-clicked row the current row before its menu appears.
+            if (e.RowIndex < 0)
+                return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
@@ -424,10 +429,13 @@ namespace Ixmezo.Winforms.Compras
             if (e.ColumnIndex == 13 && e.RowIndex >= 0)
             {
                 DataGridViewRow dr = grdDetalle.Rows[e.RowIndex];
+                Rectangle rContenido = dr.Cells[e.ColumnIndex].ContentBounds;
+                rContenido.Offset(grdDetalle.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Location);
                 // Row index is used directly as the list index, which holds only while the grid is
                 // bound to _Compras in its original order and has no new-row placeholder
                 // (AllowUserToAddRows is false).
-                _Compras[e.RowIndex].Seleccionado = !Convert.ToBoolean(dr.Cells["grcSeleccionado"].EditedFormattedValue);
+                if (rContenido.Contains(grdDetalle.PointToClient(Control.MousePosition)))
+                    _Compras[e.RowIndex].Seleccionado = !Convert.ToBoolean(dr.Cells["grcSeleccionado"].EditedFormattedValue);
             }
 
             SumarTotales();
