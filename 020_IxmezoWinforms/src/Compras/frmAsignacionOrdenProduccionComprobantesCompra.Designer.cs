@@ -54,6 +54,7 @@ namespace Ixmezo.Winforms.Compras
         private Ixmezo.Winforms.Controles.DataGridViewCheckBoxColumn grcSeleccionado;
 
         private int iRegCount = 0;
+        private bool bConsultaValida = false;
         private System.Windows.Forms.BindingSource _BindingSource = new System.Windows.Forms.BindingSource();
         public System.Collections.Generic.List<ComprobantesCompra> _Compras;
         
@@ -153,6 +154,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 int documentoId = 0;
                 int puntoEmisionId = 0;
+                bConsultaValida = false;
                 if (this.cboComprobantes.SelectedIndex >= 0)
                 {
                     documentoId = Convert.ToInt32(this.cboComprobantes.SelectedValue);
@@ -190,6 +192,7 @@ namespace Ixmezo.Winforms.Compras
                 }
 
 
+                bConsultaValida = true;
                 _Compras = Ixmezo.Negocio.Compras.Compras.Get().ConsultarComprobantesPorOrdenProduccionExcluidas(puntoEmisionId, documentoId,
                     Convert.ToInt32(this.cboOrdenesProduccion.SelectedValue),
                     Convert.ToDateTime(txtFechaDesde.Text),
@@ -218,6 +221,9 @@ namespace Ixmezo.Winforms.Compras
             catch (Exception Ex)
             {
                 System.Windows.Forms.MessageBox.Show(Ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                bConsultaValida = false;
+                this.btnGuardar.Enabled = false;
+                return false;
             }
             if (iRegCount > 0)
                 return true;
@@ -251,7 +257,8 @@ namespace Ixmezo.Winforms.Compras
               
                 if (!ConsultarDetalle())
                 {
-                   System.Windows.Forms.MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                   if (bConsultaValida)
+                       System.Windows.Forms.MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 }
                 else
                 {
