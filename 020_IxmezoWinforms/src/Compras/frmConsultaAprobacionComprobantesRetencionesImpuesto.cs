@@ -15,6 +15,8 @@ namespace Ixmezo.Winforms.Compras
     {
         private BindingSource _BindingSource = new BindingSource();
         private int iRegCount = 0;
+        private int iComprobanteConsultado = 0;
+        private int iAprobadosConsultado = -1;
         public System.Collections.Generic.List<ComprobantesRetencionesImpuesto> _RetencionesImpuestos;
         public System.Collections.Generic.List<ComprobantesCompra> _Compras;
 
@@ -181,32 +183,38 @@ namespace Ixmezo.Winforms.Compras
                     grcNombreDocumento.Visible = false;
 
                 }
+                iComprobanteConsultado = iTipoMovimiento;
+                iAprobadosConsultado = this.cboAprobados.SelectedIndex;
                 // For 5 rows this shows " 5 registro(s) encontrados."
                 this.txtstatus.Text = " " + iRegCount.ToString() + " registro(s) encontrados.";
                 this.grdDetalle.DataSource = _BindingSource;
                 _BindingSource.ResetBindings(false);
 
                 // The save button is enabled only when the query returned rows, so Guardar never
-                // runs on an empty list through the button.
+                // runs on an empty list through the button. An empty result still returns true,
+                // and Generar checks iRegCount.
                 if (iRegCount > 0)
                 {
                     this.btnGuardar.Enabled = true;
-                    return true;
                 }
                 else
                 {
                     this.btnGuardar.Enabled = false;
-                    return false;
                 }
+                return true;
 
 
             }
             catch (Exception ex)
             {
+                iRegCount = 0;
+                iComprobanteConsultado = 0;
+                this.btnGuardar.Enabled = false;
+                this.grdDetalle.DataSource = null;
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // This is reached only after an exception. iRegCount then still holds the count from
-            // the previous successful query, so the result can reflect old data.
+            // This is reached only after an exception. iRegCount has then been reset to zero,
+            // so the result is false.
             if (iRegCount > 0)
             {
                 return true;
@@ -252,9 +260,10 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                // A false result covers both a failed validation and zero rows, so this message
-                // can follow a validation message.
+                // A false result means a failed validation or an error, after its own message.
                 if (!this.ConsultarDetalle())
+                    return;
+                if (this.iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -278,6 +287,11 @@ namespace Ixmezo.Winforms.Compras
                 if (iPuntoEmisionId <= 0)
                 {
                     MessageBox.Show("Seleccione un punto de emisión...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                if (iComprobanteConsultado != Convert.ToInt32(this.cboComprobantes.SelectedValue) || iAprobadosConsultado != this.cboAprobados.SelectedIndex)
+                {
+                    MessageBox.Show("Consulte nuevamente los comprobantes.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 string iRespuesta = MessageBox.Show("¿Desea aprobar estos documentos?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
@@ -376,14 +390,14 @@ namespace Ixmezo.Winforms.Compras
                     // grid does nothing.
                     if (iRegCount > 0)
                     {
-                        if (System.Convert.ToInt32(this.cboComprobantes.SelectedValue) == 48)
+                        if (iComprobanteConsultado == 48)
                         {
                             // The grid row index is used directly as the list index. This holds
                             // only while no column is sortable and users cannot add or delete
                             // rows, as set in the designer.
                             VerRetencion(_RetencionesImpuestos[this.grdDetalle.CurrentRow.Index].RetencionImpuestoId);
                         }
-                        if (System.Convert.ToInt32(this.cboComprobantes.SelectedValue) == 9)
+                        if (iComprobanteConsultado == 9)
                         {
                             VerLiquidacion(_Compras[this.grdDetalle.CurrentRow.Index].CompraId);
                         }
@@ -422,6 +436,8 @@ namespace Ixmezo.Winforms.Compras
         {
             // Right-clicking moves the current cell to the third column of that row, so the
             // current row follows the mouse before the menu opens.
+            if (e.RowIndex < 0)
+            { return; }
             this.grdDetalle.CurrentCell = this.grdDetalle.Rows[e.RowIndex].Cells[2];
             this.grdDetalle.Select();
         }
