@@ -240,6 +240,7 @@ namespace Ixmezo.Winforms.Compras
 
         private void MostrarDatos(int compraId)
         {
+            _CompraId = compraId;
             this.ConsultarCabecera(compraId);
             this.ConsultarDetalle(compraId);
         }

@@ -232,12 +232,13 @@ namespace Ixmezo.Winforms.Compras
             // Order matters: the header must load before the detail and the weighings, because
             // other handlers read _Compra, and the weighings need _Detalle filled by
             // ConsultarDetalle.
+            _CompraId = compraId;
             ConsultarCabecera(compraId);
             ConsultarDetalle(compraId);
-            // Only the first item line's weighings load here; an empty detail list throws
-            // ArgumentOutOfRangeException, which nothing in MostrarDatos catches. Later item lines
-            // load their weighings through grdDetalle_SelectionChanged.
-            ConsultarDetallePesoProducto(_Detalle[0].DetalleCompraId);
+            // Only the first item line's weighings load here, and only when the detail list has
+            // lines. Later item lines load their weighings through grdDetalle_SelectionChanged.
+            if (_Detalle != null && _Detalle.Count > 0)
+                ConsultarDetallePesoProducto(_Detalle[0].DetalleCompraId);
         }
 
         /// <summary>
@@ -264,6 +265,7 @@ namespace Ixmezo.Winforms.Compras
                 // Each lookup takes element [0]; a missing purchase, supplier, payment form,
                 // purchase type or state throws, and the catch shows the message with the form
                 // only partly filled.
+                btnOpciones.Enabled = true;
                 _Compra = Ixmezo.Negocio.Compras.Compras.Get().Consultar(compraId)[0];
                 Ixmezo.Entidades.Tercero tercero = Ixmezo.Negocio.Sistema.Terceros.Get().Consultar(_Compra.TerceroId)[0];
                 Ixmezo.Entidades.FormaPago formaPago = Ixmezo.Negocio.Sistema.FormasPago.Get().Consultar(_Compra.FormaPagoId)[0];
@@ -393,6 +395,7 @@ namespace Ixmezo.Winforms.Compras
             }
             catch (Exception Excepcion)
             {
+                btnOpciones.Enabled = false;
                 MessageBox.Show(Excepcion.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -2159,7 +2162,8 @@ namespace Ixmezo.Winforms.Compras
             // 
             this.dataGridViewTextBoxColumn7.DataPropertyName = "PorcentajeHumedad";
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle19.NullValue = "N2";
+            dataGridViewCellStyle19.Format = "N2";
+            dataGridViewCellStyle19.NullValue = null;
             this.dataGridViewTextBoxColumn7.DefaultCellStyle = dataGridViewCellStyle19;
             this.dataGridViewTextBoxColumn7.FillWeight = 80F;
             this.dataGridViewTextBoxColumn7.HeaderText = "% Humedad";
