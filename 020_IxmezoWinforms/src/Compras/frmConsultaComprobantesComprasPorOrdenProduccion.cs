@@ -367,6 +367,7 @@ namespace Ixmezo.Winforms.Compras
             if (documentoId == 9)
             {
                 grcSeleccionado.ReadOnly = false;
+                btnImprimirSeleccionadas.Visible = true;
             }
         }
 
