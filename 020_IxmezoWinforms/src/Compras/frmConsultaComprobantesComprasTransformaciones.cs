@@ -257,7 +257,7 @@ namespace Ixmezo.Winforms.Compras
                 }
 
                 // Only these three types run a query in this method. For any other type,
-                // _BindingSource and iRegCount keep whatever the previous search left.
+                // the results are cleared and the search reports no rows.
                 if (intencion == (int)Entorno.EnumDocumentos.Facturas || intencion == (int)Entorno.EnumDocumentos.ProductoNoSujetoRetencion || intencion == (int)Entorno.EnumDocumentos.Liquidacion)    
                 {
                     this.grcDestino.Visible = true;
@@ -294,23 +294,25 @@ namespace Ixmezo.Winforms.Compras
                     this._BindingSource.DataSource = this._Compras;
                     this.iRegCount = this._Compras.Count;
                 }
+                else
+                {
+                    this._Compras = new List<ComprobantesCompra>();
+                    this._NotasCreditoCompra = new List<ComprobantesNotaCreditoCompra>();
+                    this._NotasDebitoCompra = new List<ComprobantesNotaDebitoCompra>();
+                    this._BindingSource = new BindingSource();
+                    this._BindingSource.DataSource = this._Compras;
+                    this.iRegCount = 0;
+                }
                 
 
                 
-                // The count shown and the true/false result both come from iRegCount, which only
-                // the branch above updates.
+                // The count shown comes from iRegCount, which the branches above set; an empty
+                // result still returns true, and btnGenerar_Click checks iRegCount.
                 this.txtstatus.Text = " " + iRegCount.ToString() + " registro(s) encontrados.";
                 this.grdDetalle.DataSource = this._BindingSource;
                 this._BindingSource.ResetBindings(false);
                 this.SumarTotales(intencion);
-                if (iRegCount > 0)
-                {
-                    return true;
-                }
-                else
-                {  
-                    return false;
-                }
+                return true;
 
             }
             catch (Exception ex)
@@ -355,6 +357,8 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 if (!this.ConsultarDetalle())
+                    return;
+                if (this.iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);                    
                 }
