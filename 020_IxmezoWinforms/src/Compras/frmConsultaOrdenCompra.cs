@@ -239,8 +239,10 @@ namespace Ixmezo.Winforms.Compras
                 {
                     // Printing errors are replaced with a fixed message, and the exception text is
                     // discarded.
-                    frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(36, libroComprobante[0].LibroDiarioId);
-                    frmImpresionComprobante.ShowDialog();
+                    using (frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(36, libroComprobante[0].LibroDiarioId))
+                    {
+                        frmImpresionComprobante.ShowDialog();
+                    }
                 }
             }
             catch (Exception)
@@ -254,8 +256,10 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 // Code 8 is the document type used for this order by both printing and auditing.
-                frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(8, this._OrdenCompra.OrdenCompraId);
-                frmImpresionComprobante.ShowDialog();
+                using (frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(8, this._OrdenCompra.OrdenCompraId))
+                {
+                    frmImpresionComprobante.ShowDialog();
+                }
             }
             catch (Exception)
             {
@@ -267,8 +271,10 @@ namespace Ixmezo.Winforms.Compras
         {
             // Unlike printing, this call has no try/catch, so a failure in the audit window is not
             // caught here.
-            frmConsultaAuditoriaDocumento frmAuditoria = new frmConsultaAuditoriaDocumento(8, this._OrdenCompra.OrdenCompraId);
-            frmAuditoria.ShowDialog();
+            using (frmConsultaAuditoriaDocumento frmAuditoria = new frmConsultaAuditoriaDocumento(8, this._OrdenCompraId))
+            {
+                frmAuditoria.ShowDialog();
+            }
         }
 
         private void btnCerrar_Click(object sender, EventArgs e)
@@ -287,8 +293,10 @@ namespace Ixmezo.Winforms.Compras
         private void grdDetalleCellContextMenuStrip_Needed(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             // Right-clicking makes the clicked row current before the menu opens, so menu actions
-            // apply to that row. A header click gives e.RowIndex = -1, and indexing Rows with it
-            // throws.
+            // apply to that row. A header click gives e.RowIndex = -1, and that case
+            // is ignored here.
+            if (e.RowIndex < 0)
+                return;
             this.grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[0];
             this.grdDetalle.Select();
         }
@@ -343,15 +351,21 @@ namespace Ixmezo.Winforms.Compras
 
         private void mnuImprimirFactura_Click(object sender, EventArgs e)
         {
-            frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(8, this._OrdenCompra.OrdenCompraId);
-            frmImpresionComprobante.ShowDialog();
+            using (frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(8, this._OrdenCompraId))
+            {
+                frmImpresionComprobante.ShowDialog();
+            }
         }
 
         private void mnuProveedor_Click(object sender, EventArgs e)
         {
             // The supplier record is opened in query mode, so it cannot be edited from here.
-            frmEdicionTercero frmTercero = new frmEdicionTercero(Modo.Consulta, this._OrdenCompra.TerceroId);
-            frmTercero.ShowDialog();
+            if (this._OrdenCompra == null)
+                return;
+            using (frmEdicionTercero frmTercero = new frmEdicionTercero(Modo.Consulta, this._OrdenCompra.TerceroId))
+            {
+                frmTercero.ShowDialog();
+            }
         }
 
         private void mnuModificarConcepto_Click(object sender, EventArgs e)
@@ -382,6 +396,8 @@ namespace Ixmezo.Winforms.Compras
 
         private void grdDetalleLibroDiario_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             this.grdDetalleLibroDiario.CurrentCell = grdDetalleLibroDiario.Rows[e.RowIndex].Cells[0];
             this.grdDetalleLibroDiario.Select();
         }
