@@ -562,9 +562,9 @@ namespace Ixmezo.Winforms.Compras
                 // Writes the banana-box figures of the selected row from the two text boxes.
                 // Convert.ToDecimal parses with the thread culture set in the constructor. Empty
                 // or non-numeric text throws, and the catch shows the message. The grid and
-                // _Detalle are not reloaded afterwards, so the screen keeps the earlier values
-                // until something else refreshes them.
+                // _Detalle are reloaded afterwards, so the screen shows the saved values.
                 Ixmezo.Negocio.Compras.DetalleRetencionImpuesto.Get().ModificarCajasBanano(_Detalle[grdDetalle.CurrentRow.Index].DetalleRetencionImpuestoRentaId, Convert.ToDecimal(txtCantidadCajasBanano.Text), Convert.ToDecimal(txtPrecioCajasBanano.Text));
+                MostrarDatos(_Retencion.RetencionImpuestoId);
                 MessageBox.Show("Proceso realizado satisfactoriamente.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
