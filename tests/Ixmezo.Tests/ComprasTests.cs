@@ -1621,6 +1621,8 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
             string asiento = " FROM DetalleLibroDiario d JOIN LibroDiario_Compra l ON l.LibroDiarioId = d.LibroDiarioId WHERE l.CompraId = " + guardada.CompraId;
             Assert.Equal(new[] { 20.00M, 3.00M }, new[] { Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + Inventarios), Decimal("SELECT SUM(d.Debe)" + asiento + " AND d.CuentaContableId = " + IvaCompras) });
             Assert.Equal(new[] { 0.00M, 1.00M }, new[] { Ixmezo.Negocio.CuentasPorPagar.CuentasPorPagarPorCompra.Get().ConsultarPorCompra(guardada.CompraId).Single().Saldo, Decimal("SELECT COUNT(*) FROM LibroCaja_Compra WHERE CompraId = " + guardada.CompraId) });
+            // The payment voucher refers to the supplier's invoice, its series and number.
+            Assert.Equal("FC-001002-123", Valor("SELECT c.Referencia FROM LibroCaja c JOIN LibroCaja_Compra l ON l.LibroCajaId = c.LibroCajaId WHERE l.CompraId = " + guardada.CompraId));
         }
 
         /// <summary>

@@ -551,7 +551,7 @@ namespace Ixmezo.Winforms.Compras
                     case 59: sigla = "NV"; break;
                 }
 
-                _Compra.Egreso.Referencia = sigla + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                _Compra.Egreso.Referencia = sigla + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
 
                 // The voucher amount is computed before the totals. CalcularEgreso stays true
                 // afterwards, so later balance recalculations include the voucher.
@@ -577,7 +577,7 @@ namespace Ixmezo.Winforms.Compras
                     case 59: sigla = "NV"; break;
                 }
 
-                _Compra.Egreso.Referencia = sigla + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                _Compra.Egreso.Referencia = sigla + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
 
                 _Compra.CalcularSaldo();
                 MostrarTotal();
