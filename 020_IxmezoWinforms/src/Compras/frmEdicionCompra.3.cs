@@ -365,13 +365,20 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
+            try
+            {
+                Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 
-            _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            cboFormasPago_SelectedIndexChanged(this, null);
-            MostrarTotal();
-            GenerarNumeroAutorizacionReferencia();
-            ConfigurarIVATurismo();
+                _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                cboFormasPago_SelectedIndexChanged(this, null);
+                MostrarTotal();
+                GenerarNumeroAutorizacionReferencia();
+                ConfigurarIVATurismo();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnEgreso_Click(object sender, EventArgs e)
@@ -399,8 +406,8 @@ namespace Ixmezo.Winforms.Compras
 
         /// <summary>
         /// The liquidation date is always updated. The issue date follows only if the user answers
-        /// Yes, and then payment terms are recalculated. The text is set directly, so
-        /// txtFechaEmision_Validated is not raised by this change.
+        /// Yes. The text is set directly, which does not raise Validated, so
+        /// txtFechaEmision_Validated is called to store the date and recalculate what follows it.
         /// </summary>
         private void btnFechaLiquidacion_Click(object sender, EventArgs e)
         {
@@ -415,7 +422,7 @@ namespace Ixmezo.Winforms.Compras
                 if (respuesta == "Yes")
                 {
                     txtFechaEmision.Text = txtFechaLiquidacion.Text;
-                    cboFormasPago_SelectedIndexChanged(this, null);
+                    txtFechaEmision_Validated(this, null);
                 }
             }
             catch (Exception ex)
@@ -567,27 +574,27 @@ namespace Ixmezo.Winforms.Compras
 
         /// <summary>
         /// Uses the Tag flag as cboCajas does. Numbering is looked up for the selected emission
-        /// point, but ConfigurarElectronica always receives the first entry of _PuntosEmision.
+        /// point, and ConfigurarElectronica receives the matching entry of _PuntosEmision.
         /// </summary>
         private void cboPuntosEmision_SelectedIndexChanged(object sender, EventArgs e)
         {
             if ((bool)cboPuntosEmision.Tag)
             {
                 ConsultarNumeracion(Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString()));
-                ConfigurarElectronica(_PuntosEmision[0]);
+                ConfigurarElectronica(_PuntosEmision[cboPuntosEmision.SelectedIndex]);
                 ConsultarNumeracionLiquidacion();
             }
         }
 
         /// <summary>
-        /// Validation is always cancelled, so focus cannot leave chkRetencion through normal
+        /// Validation is not cancelled, so focus can leave chkRetencion through normal
         /// validation.
         /// </summary>
         private void chkRetencion_Validating(object sender, CancelEventArgs e)
         {
             try
             {
-                e.Cancel = true;
+                e.Cancel = false;
             }
             catch (Exception)
             {
@@ -597,9 +604,14 @@ namespace Ixmezo.Winforms.Compras
 
         private void txtMontoNoRetenible_TextChanged(object sender, EventArgs e)
         {
-           
-            _Compra.AsignarMontoNoRetenible(Convert.ToDecimal(txtMontoNoRetenible.Text));
-                
+            try
+            {
+                _Compra.AsignarMontoNoRetenible(Convert.ToDecimal(txtMontoNoRetenible.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -656,8 +668,8 @@ namespace Ixmezo.Winforms.Compras
 
         private void btnDetalleReembolso_Click(object sender, EventArgs e)
         {
-            frmDetalleReembolsoCompra frmReembolso = new frmDetalleReembolsoCompra(_Compra);
-            frmReembolso.ShowDialog();
+            using (frmDetalleReembolsoCompra frmReembolso = new frmDetalleReembolsoCompra(_Compra))
+                frmReembolso.ShowDialog();
         }
 
         private void chkElectronica_CheckedChanged(object sender, EventArgs e)
@@ -698,10 +710,12 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                Sistema.frmEdicionRegimenTercero frmRegimen = new Sistema.frmEdicionRegimenTercero(_Compra.TerceroId);
-                frmRegimen.ShowDialog();
+                using (Sistema.frmEdicionRegimenTercero frmRegimen = new Sistema.frmEdicionRegimenTercero(_Compra.TerceroId))
+                {
+                    frmRegimen.ShowDialog();
 
-                if (frmRegimen.OkReturn)            BuscarTercero(_Compra.TerceroId.ToString(), (int)Tercero.Buscar.Codigo);
+                    if (frmRegimen.OkReturn)            BuscarTercero(_Compra.TerceroId.ToString(), (int)Tercero.Buscar.Codigo);
+                }
 
             }
             catch (Exception ex)
