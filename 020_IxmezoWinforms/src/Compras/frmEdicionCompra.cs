@@ -224,6 +224,7 @@ namespace Ixmezo.Winforms.Compras
             }
             catch (Exception ex)
             {
+                Valid = false;
                 MessageBox.Show(ex.Message,
                     Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
