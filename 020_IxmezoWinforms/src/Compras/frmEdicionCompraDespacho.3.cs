@@ -32,10 +32,13 @@ namespace Ixmezo.Winforms.Compras
                 // when the user answers No.
                 Cancel = false;
                
+                if (cboPuntosEmision.SelectedIndex >= 0) {
+                    ptoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
+                }
                 if (cboFormasPago.SelectedIndex >= 0) {
                     formaPagoId = Convert.ToInt32(cboFormasPago.SelectedValue.ToString());
                 }
-                if (string.IsNullOrEmpty(formaPagoId.ToString())) {
+                if (formaPagoId <= 0) {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboFormasPago.Focus();
                     return;
@@ -44,9 +47,10 @@ namespace Ixmezo.Winforms.Compras
                 if (cboTiposCompra.SelectedIndex >= 0) {
                     tipoCompraId = Convert.ToInt32(cboTiposCompra.SelectedValue.ToString());
                 }
-                if (_Compra.TipoCompraId <= 0) {
+                if (tipoCompraId <= 0) {
                     MessageBox.Show("Seleccione un tipo de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboTiposCompra.Focus();
+                    return;
                 }
                
                 // Only emission-date emptiness is checked here. Due and expiry dates are parsed
@@ -58,7 +62,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
 
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString())) {
+                if (_Compra.TerceroId <= 0) {
                     MessageBox.Show("Seleccione un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtNombreProveedor.Focus();
                     return;
