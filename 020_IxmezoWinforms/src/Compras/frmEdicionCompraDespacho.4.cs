@@ -71,16 +71,14 @@ namespace Ixmezo.Winforms.Compras
                     }
                 }
 
-                // intFormaPago is read here but the payment form actually assigned to the purchase
-                // comes from cboFormasPago.SelectedValue further down.
+                // intFormaPago is the payment form chosen; the one assigned to the purchase comes
+                // from cboFormasPago.SelectedValue further down.
                 if (cboFormasPago.SelectedIndex >= 0)
                 {
                     intFormaPago = Convert.ToInt32(cboFormasPago.SelectedValue);
                 }
 
-                // ToString of the stored id is what is tested here, so this only stops the save
-                // when that text comes out empty.
-                if (string.IsNullOrEmpty(_Compra.FormaPagoId.ToString()))
+                if (intFormaPago <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cboFormasPago.Focus();
@@ -103,9 +101,7 @@ namespace Ixmezo.Winforms.Compras
                     txtFechaEmision.Focus();
                     return;
                 }
-                // Same test as the payment form check: ToString of TerceroId is tested, not the id
-                // value.
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (_Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtNombreProveedor.Focus();
@@ -250,6 +246,12 @@ namespace Ixmezo.Winforms.Compras
                 // checks below use the values just entered.
                 _Compra.CalcularSaldo();
 
+                if (_Compra.Saldo < 0)
+                {
+                    MessageBox.Show("Saldo no debe ser negativo.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+
                 _Compra.AsignarCompraElectronica(chkElectronica.Checked);
 
                 // Only new purchases are offered a voucher. Accepting ticks the box first and then
@@ -265,7 +267,7 @@ namespace Ixmezo.Winforms.Compras
                 }
 
                 // A positive balance with a voucher only warns the user; a negative balance was
-                // already refused at the start.
+                // already refused above.
                 if (chkEgreso.Checked == true)
                 {
                     if (_Compra.Saldo > 0)
@@ -363,8 +365,10 @@ namespace Ixmezo.Winforms.Compras
                 var colLibroDiario = Ixmezo.Negocio.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId);
                 if (colLibroDiario.Count > 0)
                 {
-                    var frmImpresion = new Ixmezo.Reportes.frmImpresionComprobante(36, colLibroDiario[0].LibroDiarioId);
-                    frmImpresion.ShowDialog();
+                    using (var frmImpresion = new Ixmezo.Reportes.frmImpresionComprobante(36, colLibroDiario[0].LibroDiarioId))
+                    {
+                        frmImpresion.ShowDialog();
+                    }
                 }
             }
             catch (Exception)
@@ -400,8 +404,10 @@ namespace Ixmezo.Winforms.Compras
                     var colPagos = Ixmezo.Negocio.Compras.PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(colCuentasPorPagar[0].CuentaPorPagarId);
                     if (colPagos.Count > 0)
                     {
-                        var frmImpresion = new Ixmezo.Reportes.frmImpresionComprobante(48, colPagos[0].RetencionImpuestoId);
-                        frmImpresion.ShowDialog();
+                        using (var frmImpresion = new Ixmezo.Reportes.frmImpresionComprobante(48, colPagos[0].RetencionImpuestoId))
+                        {
+                            frmImpresion.ShowDialog();
+                        }
                     }
                 }
             }
@@ -425,8 +431,10 @@ namespace Ixmezo.Winforms.Compras
                     var colPagos = Ixmezo.Negocio.Contabilidad.PagosLibroCajaCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(colCuentasPorPagar[0].CuentaPorPagarId);
                     if (colPagos.Count > 0)
                     {
-                        var frmImpresion = new Ixmezo.Reportes.frmImpresionComprobante(35, colPagos[0].LibroCajaId);
-                        frmImpresion.ShowDialog();
+                        using (var frmImpresion = new Ixmezo.Reportes.frmImpresionComprobante(35, colPagos[0].LibroCajaId))
+                        {
+                            frmImpresion.ShowDialog();
+                        }
                     }
                 }
             }
