@@ -283,6 +283,8 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
+            try
+            {
             Ixmezo.Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 
             _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
@@ -290,7 +292,11 @@ namespace Ixmezo.Winforms.Compras
             MostrarTotal();
             GenerarNumeroAutorizacionReferencia();
             ConfigurarIVATurismo();
-
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnEgreso_Click(object sender, EventArgs e)
@@ -398,7 +404,7 @@ namespace Ixmezo.Winforms.Compras
                         }
                         // The reference has the form prefix-serie-number, for example "FC-001-123"
                         // for an invoice with serie "001" and number "123".
-                        _Compra.Egreso.Referencia = Doc + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                        _Compra.Egreso.Referencia = Doc + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
                        
                         // The flag must be on before CalcularEgresoCaja and CalcularTotal run so
                         // that the voucher amount is included in the totals shown next.
@@ -522,7 +528,14 @@ namespace Ixmezo.Winforms.Compras
 
         private void txtMontoNoRetenible_TextChanged(object sender, EventArgs e)
         {
-            _Compra.AsignarMontoNoRetenible(Convert.ToDecimal(txtMontoNoRetenible.Text));
+            try
+            {
+                _Compra.AsignarMontoNoRetenible(Convert.ToDecimal(txtMontoNoRetenible.Text));
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void cboTipoCompraSujetaRetencion_SelectedIndexChanged(object sender, EventArgs e)
@@ -572,8 +585,10 @@ namespace Ixmezo.Winforms.Compras
 
         private void btnDetalleReembolso_Click(object sender, EventArgs e)
         {
-            frmDetalleReembolsoCompra frm = new frmDetalleReembolsoCompra(_Compra);
-            frm.ShowDialog();
+            using (frmDetalleReembolsoCompra frm = new frmDetalleReembolsoCompra(_Compra))
+            {
+                frm.ShowDialog();
+            }
 
         }
 
@@ -616,7 +631,8 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                frmConsultaDespachosNoPagadosPorTransportista frm = new frmConsultaDespachosNoPagadosPorTransportista(_Compra.TerceroId);
+                using (frmConsultaDespachosNoPagadosPorTransportista frm = new frmConsultaDespachosNoPagadosPorTransportista(_Compra.TerceroId))
+                {
                 frm.ShowDialog();
                 if (frm.OkReturn == true)
                 {
@@ -630,6 +646,7 @@ namespace Ixmezo.Winforms.Compras
                     _BindingSource.ResetBindings(false);
 
                     MostrarTotal();
+                }
                 }
             }
             catch (Exception Ex)
