@@ -42,8 +42,8 @@ namespace Ixmezo.Winforms.Compras
                 // 36. Nothing is shown when no journal entry exists.
                 if (_Compra.DocumentoId==9)
                 {
-                    frmImpresionComprobante frm = new frmImpresionComprobante(_Compra.DocumentoId, compraId);
-                    frm.ShowDialog();
+                    using (frmImpresionComprobante frm = new frmImpresionComprobante(_Compra.DocumentoId, compraId))
+                        frm.ShowDialog();
                 }
                 else
                 {
@@ -831,9 +831,10 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                // The scroll value is kept so the pick list position can subtract the rows
+                // The vertical scroll value is kept so the pick list position can subtract the rows
                 // scrolled out of view.
-                RowsScrolling = e.NewValue;
+                if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
+                    RowsScrolling = e.NewValue;
             }
             catch (Exception ex)
             {
