@@ -197,10 +197,17 @@ namespace Ixmezo.Winforms.Compras
 
         private void txtFechaEmision_Validated(object sender, System.EventArgs e)
         {
-            _Compra.AsignarFechaEmision(System.Convert.ToDateTime(txtFechaEmision.Text));
-            cboFormasPago_SelectedIndexChanged(this, null);
-            ConsultarDetalle();
-            MostrarTotal();
+            try
+            {
+                _Compra.AsignarFechaEmision(System.Convert.ToDateTime(txtFechaEmision.Text));
+                cboFormasPago_SelectedIndexChanged(this, null);
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+            }
         }
 
         private void chkCompraSujetaRetencion_CheckedChanged(object sender, System.EventArgs e)
