@@ -345,10 +345,8 @@ namespace Ixmezo.Winforms.Compras
                         {
                             grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcIVA"];
                         }
-                        else
+                        else if (grdDetalle.CurrentRow.Index + 1 < grdDetalle.Rows.Count)
                         {
-                            // On the last row, Index + 1 is out of range; the exception is caught
-                            // and shown as a message.
                             grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index + 1].Cells["grcnombre"];
                         }
                     }

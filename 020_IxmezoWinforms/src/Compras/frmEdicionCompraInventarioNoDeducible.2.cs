@@ -70,6 +70,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         BuscarTercero(temporal.ToString(), 0);
                     }
+                    edicionTercero.Dispose();
                 }
                 else
                 {
@@ -237,6 +238,7 @@ namespace Ixmezo.Winforms.Compras
                         _BindingSource.ResetBindings(false);
                         grdDetalle.Select();
                     }
+                    IVA.Dispose();
                 }
                 if (e.KeyData.Equals(Keys.F5))
                 {
@@ -259,6 +261,7 @@ namespace Ixmezo.Winforms.Compras
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].FechaElaboracion = ((DetalleCompraEdicion)datosAdicionalesProducto.ValReturn).FechaElaboracion;
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].FechaCaducidad = ((DetalleCompraEdicion)datosAdicionalesProducto.ValReturn).FechaCaducidad;
                     }
+                    datosAdicionalesProducto.Dispose();
                     grdDetalle.Select();
                 }
                 if (e.KeyData.Equals(Keys.F7))
@@ -282,6 +285,7 @@ namespace Ixmezo.Winforms.Compras
                             AsignarCantidad(Convert.ToDecimal(frmDividirBulto.ValReturn));
                             grdDetalle.Refresh();
                         }
+                        frmDividirBulto.Dispose();
                     }
                 }
                 if (e.KeyData.Equals(Keys.F8) && _Compra.Detalle[grdDetalle.CurrentRow.Index].ProductoId > 0)
@@ -300,6 +304,7 @@ namespace Ixmezo.Winforms.Compras
                         AsignarPrecioUnitario(edicionConversionUnidades.CostoUnitario);
                         grdDetalle.Refresh();
                     }
+                    edicionConversionUnidades.Dispose();
                 }
                 if (e.KeyData.Equals(Keys.F9))
                 {
@@ -310,6 +315,7 @@ namespace Ixmezo.Winforms.Compras
                         _Compra.Detalle[grdDetalle.CurrentRow.Index].FechaCaducidad = ((DetalleCompraEdicion)fve.ValReturn).FechaCaducidad;
                         grdDetalle.Refresh();
                     }
+                    fve.Dispose();
                     grdDetalle.Select();
                 }
             }
@@ -383,7 +389,7 @@ namespace Ixmezo.Winforms.Compras
                         grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcIVA"];
                     }
 
-                    else
+                    else if (grdDetalle.CurrentRow.Index + 1 < grdDetalle.Rows.Count)
                     {
                         grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index + 1].Cells["grcnombre"];
                     }
