@@ -453,9 +453,7 @@ namespace Ixmezo.Winforms.Compras
                 if (cboFormasPago.SelectedIndex >= 0)
                     forma_pago = _FormasPago[cboFormasPago.SelectedIndex];
 
-                // FormaPagoId and TerceroId are turned into text before checking for empty, so
-                // these checks pass for any numeric value.
-                if (string.IsNullOrEmpty(_Compra.FormaPagoId.ToString()))
+                if (forma_pago.FormaPagoId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboFormasPago.Focus();
@@ -478,7 +476,7 @@ namespace Ixmezo.Winforms.Compras
                     txtFechaEmision.Focus();
                     return;
                 }
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (_Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtNombreProveedor.Focus();

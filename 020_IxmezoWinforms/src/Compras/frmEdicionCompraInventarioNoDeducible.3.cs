@@ -62,13 +62,12 @@ namespace Ixmezo.Winforms.Compras
                     MessageBox.Show("Seleccione una bodega...", Variables.TituloAplicacion, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     cboBodegas.Focus();
+                    return;
                 }
 
                 if (cboFormasPago.SelectedIndex >= 0) forma = _FormasPago[cboFormasPago.SelectedIndex];
 
-                // The id is converted to text before the test, so this check and the supplier
-                // check further down stop the save only when that text is empty.
-                if (string.IsNullOrEmpty(_Compra.FormaPagoId.ToString()))
+                if (forma.FormaPagoId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
@@ -84,6 +83,7 @@ namespace Ixmezo.Winforms.Compras
                     MessageBox.Show("Seleccione un tipo de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     cboTiposCompra.Focus();
+                    return;
                 }
 
                 if (string.IsNullOrEmpty(txtFechaEmision.Text))
@@ -94,7 +94,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
 
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (_Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);

@@ -374,6 +374,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     MessageBox.Show("Seleccione una bodega...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboBodegas.Focus();
+                    return;
                 }
 
                 if (!String.IsNullOrEmpty(cboFormasPago.SelectedIndex.ToString()) && cboFormasPago.SelectedIndex >= 0)
@@ -381,7 +382,7 @@ namespace Ixmezo.Winforms.Compras
                     _FormaPago = Convert.ToInt32(cboFormasPago.SelectedValue);
                 }
 
-                if (String.IsNullOrEmpty(_Compra.FormaPagoId.ToString()))
+                if (!(_FormaPago > 0))
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboFormasPago.Focus();
@@ -396,6 +397,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     MessageBox.Show("Seleccione un tipo de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboTiposCompra.Focus();
+                    return;
                 }
                 if (String.IsNullOrEmpty(txtFechaEmision.Text))
                 {
@@ -403,7 +405,7 @@ namespace Ixmezo.Winforms.Compras
                     txtFechaEmision.Focus();
                     return;
                 }
-                if (String.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (!(_Compra.TerceroId > 0))
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtNombreProveedor.Focus();
