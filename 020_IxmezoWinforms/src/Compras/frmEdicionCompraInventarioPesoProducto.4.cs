@@ -149,8 +149,7 @@ namespace Ixmezo.Winforms.Compras
                     if (!string.IsNullOrEmpty(_Compra.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries))
                     {
                         // Lines that manage series ("S") get a read-only quantity. If
-                        // GestionarSeries is null or empty, ReadOnly keeps whatever the previously
-                        // selected row left.
+                        // GestionarSeries is null or empty, the quantity is editable.
                         if (_Compra.Detalle[grdDetalle.CurrentRow.Index].GestionarSeries.Equals("S"))
                         {
                             grcCantidad.ReadOnly = true;
@@ -159,6 +158,10 @@ namespace Ixmezo.Winforms.Compras
                         {
                             grcCantidad.ReadOnly = false;
                         }
+                    }
+                    else
+                    {
+                        grcCantidad.ReadOnly = false;
                     }
                 }
             }
