@@ -250,8 +250,9 @@ namespace Ixmezo.Winforms.Compras
                 ConsultarConceptosRetencionImpuestoRenta();
                 // This reads the first concept selected by
                 // ConsultarConceptosRetencionImpuestoRenta. If that list is empty or failed to
-                // load, SelectedValue is null and the call throws into the catch below.
-                _Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
+                // load, SelectedValue is null and no concept is assigned.
+                if (cboConceptoRetencionImpuestoRenta.SelectedValue != null)
+                    _Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
 
                 // The purchase is first marked as subject to withholding and then, for this
                 // document type, switched off again. The document id is fixed to

@@ -317,9 +317,9 @@ namespace Ixmezo.Winforms.Compras
 				cboTipoCompraSujetaRetencion.SelectedIndex = 0;
 
 
-				// Throws if the concept combo has no selection after loading; the catch below then
-				// shows the message and the form stays partly set up.
-				_Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
+				// With no concept loaded the combo has no selection and none is assigned.
+				if (cboConceptoRetencionImpuestoRenta.SelectedValue != null)
+					_Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
 
 				if (_Compra.DocumentoId == 59)
 				{
@@ -424,7 +424,8 @@ namespace Ixmezo.Winforms.Compras
 				cboTipoCompraSujetaRetencion.SelectedIndex = 0;
 
 
-				_Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
+				if (cboConceptoRetencionImpuestoRenta.SelectedValue != null)
+					_Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
 
 				if (_Compra.DocumentoId == 59)
 				{
