@@ -163,9 +163,9 @@ namespace Ixmezo.Winforms.Compras
 
                             if (Variables.Parametros.Validar_Tercero_RFA_Compra.Equals("S"))
                             {
-                                // Only the first 10 characters of the identification are matched,
-                                // so an identification shorter than 10 characters throws here.
-                                if (Terceros.Get().ConsultarRFAPorIdentificacion(_Compra.Tercero.Identificacion.Substring(0,10)) > 0)
+                                // Only the first 10 characters of the identification are matched;
+                                // a shorter identification is matched whole.
+                                if (Terceros.Get().ConsultarRFAPorIdentificacion(_Compra.Tercero.Identificacion.Substring(0, Math.Min(10, _Compra.Tercero.Identificacion.Length))) > 0)
                                 {
                                     MessageBox.Show("El proveedor pertenece al grupo de Proveedores RFA pero no está agrupado en el sistema.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     
@@ -411,6 +411,12 @@ namespace Ixmezo.Winforms.Compras
                 int FormaPagoId = 0;
                 this.Cancel = false;
                 string Resultado = null;
+                if (string.IsNullOrEmpty(this.txtFechaEmision.Text))
+                {
+                    MessageBox.Show("Ingrese la fecha...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.txtFechaEmision.Focus();
+                    return;
+                }
                 System.DateTime dtmFecha = Convert.ToDateTime(txtFechaEmision.Text);
 
                 // A future issue date only needs confirmation; answering Yes goes on with the
@@ -439,7 +445,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     FormaPagoId = Convert.ToInt32(this.cboFormasPago.SelectedValue);
                 }
-                if (string.IsNullOrEmpty(this._Compra.FormaPagoId.ToString()))
+                if (FormaPagoId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboFormasPago.Focus();
@@ -461,7 +467,7 @@ namespace Ixmezo.Winforms.Compras
                     this.txtFechaEmision.Focus();
                     return;
                 }
-                if (string.IsNullOrEmpty(this._Compra.TerceroId.ToString()))
+                if (this._Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtNombreProveedor.Focus();
