@@ -480,15 +480,15 @@ namespace Ixmezo.Winforms.Compras
 
         /// <summary>
         /// Filters keystrokes in numeric cells, letting through only digits, punctuation and
-        /// backspace (char 8). The names are compared case-sensitively, in contrast to
+        /// backspace (char 8). The names are compared in lower case, as in
         /// ValidarEntradaCelda.
         /// </summary>
         private void ValidarDigitoCelda(object sender,KeyPressEventArgs e)
         {
             try
             {
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtccantidad") == true ||
-                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcpreciounitario") == true||grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcporcentajedescuento")==true)
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") == true ||
+                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario") == true||grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento")==true)
                 {
                     if (!char.IsDigit(e.KeyChar) && !char.IsPunctuation(e.KeyChar) && !e.KeyChar.Equals((char)8))
                     {

@@ -581,9 +581,9 @@ namespace Ixmezo.Winforms.Compras
                 // Quantity, price and discount cells accept only digits, punctuation characters
                 // (which include the decimal separators) and Backspace. Any other key is swallowed
                 // by setting Handled.
-                if ((this.grdDetalle.Columns[this.grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtccantidad")
-                    || this.grdDetalle.Columns[this.grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcpreciounitario"))
-                    || (this.grdDetalle.Columns[this.grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcporcentajedescuento")))
+                if ((this.grdDetalle.Columns[this.grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad")
+                    || this.grdDetalle.Columns[this.grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario"))
+                    || (this.grdDetalle.Columns[this.grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento")))
                 {
                     if (Char.IsDigit((Char)e.KeyChar) || Char.IsPunctuation((Char)e.KeyChar) || e.KeyChar == Convert.ToChar(Keys.Back))
                     {
@@ -660,6 +660,7 @@ namespace Ixmezo.Winforms.Compras
                 txtCantidad.Text = _Form.ValReturn.ToString();
                 txtTara.Focus();
             }
+            _Form.Dispose();
         }
 
         private void grdDetallePeso_DataError(object sender, DataGridViewDataErrorEventArgs e)

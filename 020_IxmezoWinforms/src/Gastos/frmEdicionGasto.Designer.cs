@@ -1425,8 +1425,8 @@ namespace Ixmezo.Winforms.Gastos
             try
             {
 
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtccantidad") ||
-                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcpreciounitario"))
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") ||
+                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario"))
                 {
                     if (Char.IsDigit(e.KeyChar) || Char.IsPunctuation(e.KeyChar) || e.KeyChar == (char)Keys.Back)
                     {
