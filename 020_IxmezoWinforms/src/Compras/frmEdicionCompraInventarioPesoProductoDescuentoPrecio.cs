@@ -280,13 +280,14 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Binds the weight rows of the current detail line; it needs a current row in grdDetalle,
-        /// otherwise the error is shown.
+        /// Binds the weight rows of the current detail line; without a current row in grdDetalle
+        /// nothing is bound.
         /// </summary>
         private void ConsultarDetallePeso()
         {
             try
             {
+                if (grdDetalle.CurrentRow == null || grdDetalle.CurrentRow.Index < 0 || grdDetalle.CurrentRow.Index >= _Compra.Detalle.Count) return;
                 // Back to the first weighing before the line's own list comes in: Mono's grid
                 // would keep the row it was on, past the end of a shorter list.
                 _BindingSourcePeso.Position = 0;
@@ -628,9 +629,9 @@ namespace Ixmezo.Winforms.Compras
 
                             if (Variables.Parametros.Validar_Tercero_RFA_Compra.Equals("S"))
                             {
-                                // Substring(0, 10) requires an identification of at least 10
-                                // characters; shorter values throw and end in the outer catch.
-                                var rfa = Negocio.Sistema.Terceros.Get().ConsultarRFAPorIdentificacion(_Compra.Tercero.Identificacion.Substring(0, 10));
+                                // Uses the first 10 characters of the identification, or the whole
+                                // value when it is shorter.
+                                var rfa = Negocio.Sistema.Terceros.Get().ConsultarRFAPorIdentificacion(_Compra.Tercero.Identificacion.Substring(0, Math.Min(10, _Compra.Tercero.Identificacion.Length)));
                                 if (rfa > 0)
                                 {
                                     MessageBox.Show("El proveedor pertenece al grupo de Proveedores RFA pero no está agrupado en el sistema.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
