@@ -143,9 +143,8 @@ namespace Ixmezo.Winforms.Compras
                             if (Variables.Parametros.Validar_Tercero_RFA_Compra.Equals("S"))
                             {
                                 // Only the first 10 characters of the identification are used for
-                                // the RFA lookup. An identification shorter than 10 characters
-                                // throws here.
-                                if (Negocio.Sistema.Terceros.Get().ConsultarRFAPorIdentificacion(_Compra.Tercero.Identificacion.Substring(0, 10)) > 0)
+                                // the RFA lookup. A shorter identification is used whole.
+                                if (Negocio.Sistema.Terceros.Get().ConsultarRFAPorIdentificacion(_Compra.Tercero.Identificacion.Substring(0, Math.Min(10, _Compra.Tercero.Identificacion.Length))) > 0)
                                 {
                                     MessageBox.Show("El proveedor pertenece al grupo de Proveedores RFA pero no está agrupado en el sistema.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }                                
@@ -389,14 +388,15 @@ namespace Ixmezo.Winforms.Compras
                 {
                     MessageBox.Show("Seleccione una bodega...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cboBodegas.Focus();
+                    return;
                 }
 
                 if (cboFormasPago.SelectedIndex >= 0)
                 {
-                    Convert.ToInt32(cboFormasPago.SelectedValue);
+                    _Compra.AsignarFormaPago(Convert.ToInt32(cboFormasPago.SelectedValue));
                 }
 
-                if (string.IsNullOrEmpty(_Compra.FormaPagoId.ToString()))
+                if (_Compra.FormaPagoId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cboFormasPago.Focus();
@@ -412,6 +412,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     MessageBox.Show("Seleccione un tipo de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cboTiposCompra.Focus();
+                    return;
                 }
 
                 if (string.IsNullOrEmpty(txtFechaEmision.Text))
@@ -420,7 +421,7 @@ namespace Ixmezo.Winforms.Compras
                     txtFechaEmision.Focus();
                     return;
                 }
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (_Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtNombreProveedor.Focus();
