@@ -160,7 +160,7 @@ namespace Ixmezo.Winforms.Compras
                             // that case the supplier is reported as belonging to the group but not
                             // grouped here.
                             if (Variables.Parametros.Validar_Tercero_RFA_Compra.Equals("S") &&
-                                !(Negocio.Sistema.Terceros.Get().ConsultarRFAPorIdentificacion(this._Compra.Tercero.Identificacion.Substring(0, 10)) <= 0))
+                                !(Negocio.Sistema.Terceros.Get().ConsultarRFAPorIdentificacion(this._Compra.Tercero.Identificacion.Length > 10 ? this._Compra.Tercero.Identificacion.Substring(0, 10) : this._Compra.Tercero.Identificacion) <= 0))
                             {
                                 MessageBox.Show(
                                     "El proveedor pertenece al grupo de Proveedores RFA pero no está agrupado en el sistema.",
@@ -378,7 +378,7 @@ namespace Ixmezo.Winforms.Compras
                 //Bloque de programación validación de la Fecha de emisión
                 this.Cancel = false;
                 // A future issue date needs confirmation. Answering "Yes" continues with the save.
-                if (Convert.ToDateTime(this.txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
+                if (!string.IsNullOrEmpty(this.txtFechaEmision.Text) && Convert.ToDateTime(this.txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
                 {
                     if (MessageBox.Show("La fecha de emisión es mayor a la fecha actual, desea continuar?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString() == "No")
                     {
@@ -396,14 +396,15 @@ namespace Ixmezo.Winforms.Compras
                 {
                     MessageBox.Show("Seleccione una bodega...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboBodegas.Focus();
+                    return;
                 }
 
                 //Bloque de programación validación de Forma de Pago
                 if (this.cboFormasPago.SelectedIndex >= 0)
                 {
-                    int formaPago = Convert.ToInt32(this.cboFormasPago.SelectedValue);
+                    this._Compra.AsignarFormaPago(Convert.ToInt32(this.cboFormasPago.SelectedValue));
                 }
-                if (string.IsNullOrEmpty(this._Compra.FormaPagoId.ToString()))
+                if (this._Compra.FormaPagoId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboFormasPago.Focus();
@@ -419,6 +420,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     MessageBox.Show("Seleccione un tipo de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboTiposCompra.Focus();
+                    return;
                 }
 
                 //Bloque de programación para la validación de los campos
@@ -429,7 +431,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
 
-                if (string.IsNullOrEmpty(this._Compra.TerceroId.ToString()))
+                if (this._Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtNombreProveedor.Focus();
