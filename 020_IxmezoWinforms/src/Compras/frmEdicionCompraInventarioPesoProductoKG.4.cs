@@ -55,8 +55,10 @@ namespace Ixmezo.Winforms.Compras
                     List<LibroDiario> LibroDiario = LibroDiarioPorCompra.Get().ConsultarPorCompra(compraId);
                     if (LibroDiario.Count > 0)
                     {
-                        frmImpresionComprobante frm = new frmImpresionComprobante(36, LibroDiario[0].LibroDiarioId);
-                        frm.ShowDialog();
+                        using (frmImpresionComprobante frm = new frmImpresionComprobante(36, LibroDiario[0].LibroDiarioId))
+                        {
+                            frm.ShowDialog();
+                        }
                     }
                 }
 
@@ -573,10 +575,10 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 // Numeric cells accept digits, punctuation (so '.' and ',' pass) and backspace,
-                // and every other key is dropped. These names are compared without lower-casing,
-                // unlike the validation code.
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtccantidad") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcpreciounitario")
-                    || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcporcentajedescuento"))
+                // and every other key is dropped. These names are compared in lower case, as in
+                // the validation code.
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcpreciounitario")
+                    || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento"))
                 {
                     if (!(Char.IsDigit(e.KeyChar) || Char.IsPunctuation(e.KeyChar)))
                         if (!e.KeyChar.Equals('\b')) { e.Handled = true; }
@@ -641,14 +643,16 @@ namespace Ixmezo.Winforms.Compras
 
         private void mnuAgregarDetallePeso_Click(object sender, EventArgs e)
         {
-            frmEdicionDetallePesosProductoCompraInventario vFrm = new frmEdicionDetallePesosProductoCompraInventario();
-            vFrm.ShowDialog();
-            if (vFrm.OkReturn)
+            using (frmEdicionDetallePesosProductoCompraInventario vFrm = new frmEdicionDetallePesosProductoCompraInventario())
             {
-                // The weight returned by the detail dialog becomes the gross weight. Focus then
-                // moves to tare, the next field to enter.
-                txtCantidad.Text = vFrm.ValReturn.ToString();
-                txtTara.Focus();
+                vFrm.ShowDialog();
+                if (vFrm.OkReturn)
+                {
+                    // The weight returned by the detail dialog becomes the gross weight. Focus then
+                    // moves to tare, the next field to enter.
+                    txtCantidad.Text = vFrm.ValReturn.ToString();
+                    txtTara.Focus();
+                }
             }
         }
 
