@@ -561,7 +561,7 @@ namespace Ixmezo.Winforms.Compras
                         break;
                 }
 
-                _Compra.Egreso.Referencia = TipoReferencia + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                _Compra.Egreso.Referencia = TipoReferencia + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
 
                 _Compra.CalcularEgreso = true;
                 // The disbursement must be calculated before the purchase total, and the total
@@ -593,7 +593,7 @@ namespace Ixmezo.Winforms.Compras
                         break;
                 }
 
-                _Compra.Egreso.Referencia = TipoReferencia + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                _Compra.Egreso.Referencia = TipoReferencia + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
 
                 // The balance is recalculated only after the payment account is set.
                 _Compra.CalcularSaldo();
