@@ -71,7 +71,8 @@ MessageBox.Show("Saldo no debe ser negativo.", Variables.TituloAplicacion,
 MessageBoxButtons.OK, MessageBoxIcon.Error);
 return;
 }
-if (Convert.ToDateTime(txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
+bool fechaFuturaConfirmada = false;
+if (!String.IsNullOrEmpty(txtFechaEmision.Text) && Convert.ToDateTime(txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
 {
 DialogResult res = MessageBox.Show("La fecha de emisión es mayor a la fecha actual, desea continuar?",
 Variables.TituloAplicacion, MessageBoxButtons.YesNo,
@@ -82,6 +83,7 @@ if (res.ToString() == "No")
 txtFechaEmision.Focus();
 return;
 }
+fechaFuturaConfirmada = true;
 }
 // In edit mode a purchase must already be loaded, shown by a positive CompraId.
 if (_Compra.Modo.Equals(Modo.Modificacion) && ((Compra)_Compra).CompraId <= 0)
@@ -120,7 +122,7 @@ txtFechaEmision.Focus();
 return;
 }
 // Validar proveedor - cliente
-if (String.IsNullOrEmpty(((Compra)_Compra).TerceroId.ToString()))
+if (((Compra)_Compra).TerceroId <= 0)
 {
 MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion,
 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -186,7 +188,7 @@ if (!grdDetalleDiario.Validar())
 {
 return;
 }
-if (Convert.ToDateTime(txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
+if (!fechaFuturaConfirmada && Convert.ToDateTime(txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
 {
 DialogResult res = MessageBox.Show("La fecha de emisión es mayor a la fecha actual, desea continuar?",
 Variables.TituloAplicacion, MessageBoxButtons.YesNo,
@@ -339,6 +341,7 @@ if (comprobantesContables.Count > 0)
 // Only the first accounting record found for the purchase is printed.
 frmImpresionComprobante i = new frmImpresionComprobante(36, comprobantesContables[0].LibroDiarioId);
 i.ShowDialog();
+i.Dispose();
 }
 }
 catch (Exception e)
@@ -376,6 +379,7 @@ if (pagosRetenciones.Count > 0)
 {
 frmImpresionComprobante frm = new frmImpresionComprobante(48, pagosRetenciones[0].RetencionImpuestoId);
 frm.ShowDialog();
+frm.Dispose();
 }
 }
 }
@@ -401,6 +405,7 @@ if (pagosLibroCaja.Count > 0)
 {
 frmImpresionComprobante frm = new frmImpresionComprobante(35, pagosLibroCaja[0].LibroCajaId);
 frm.ShowDialog();
+frm.Dispose();
 }
 }
 }
