@@ -363,10 +363,10 @@ namespace Ixmezo.Winforms.Compras
                 // settlement date.
                 if (MessageBox.Show("¿Desea cambiar la fecha de la compra?", Variables.TituloAplicacion,  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString() == "Yes")
                 {
-                    // Assigning Text does not raise Validated, so this path does not call
-                    // AsignarFechaEmision. Only the payment terms are refreshed.
+                    // Assigning Text does not raise Validated, so the Validated handler is called
+                    // directly to store the date and refresh dependent values.
                     txtFechaEmision.Text = txtFechaLiquidacion.Text;
-                    cboFormasPago_SelectedIndexChanged(this, null);
+                    txtFechaEmision_Validated(this, null);
                 }
             }
             catch (Exception exception)
@@ -519,7 +519,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                e.Cancel = true;
+                e.Cancel = false;
               }
             catch (Exception)
             { 
@@ -583,6 +583,7 @@ namespace Ixmezo.Winforms.Compras
         {
             Base frm = new frmDetalleReembolsoCompra(_Compra);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void chkElectronica_CheckedChanged(object sender, EventArgs e)
@@ -623,6 +624,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     BuscarTercero(_Compra.TerceroId.ToString(), 0);
                 }
+                frm.Dispose();
             }
             catch (Exception exception)
             {
