@@ -118,9 +118,10 @@ namespace Ixmezo.Winforms.Compras
                 }
                 else
                 {
-                    // Execution continues after this message. The retention header below is still
-                    // filled, marked to be saved and totalled, with no new detail line.
+                    // Execution stops after this message. The retention header below is not
+                    // filled, marked to be saved or totalled.
                     MessageBox.Show("Concepto de retención no existe.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 _Compra.Retencion.Guardar = true;
@@ -193,9 +194,7 @@ namespace Ixmezo.Winforms.Compras
                         break;
                 }
 
-                // The serie here comes from txtSerie, not txtSerieReferencia. With prefix "LC",
-                // serie "001-001" and number "45", the reference is "LC-001-001-45".
-                _Compra.Egreso.Referencia = TipoComprobante + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                _Compra.Egreso.Referencia = TipoComprobante + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
                 _Compra.CalcularEgreso = true;
                 _Compra.CalcularEgresoCaja();
                 _Compra.CalcularTotal();
@@ -223,7 +222,7 @@ namespace Ixmezo.Winforms.Compras
                         break;
                 }
 
-                _Compra.Egreso.Referencia = TipoComprobante + "-" + txtSerie.Text + "-" + txtNumeroReferencia.Text;
+                _Compra.Egreso.Referencia = TipoComprobante + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
 
                 _Compra.CalcularSaldo();
                 MostrarTotal();
@@ -251,7 +250,7 @@ namespace Ixmezo.Winforms.Compras
                     FormaPagoId = Convert.ToInt32(this.cboFormasPago.SelectedValue.ToString());
                 }
 
-                if (string.IsNullOrEmpty(FormaPagoId.ToString()))
+                if (FormaPagoId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cboFormasPago.Focus();
@@ -263,10 +262,11 @@ namespace Ixmezo.Winforms.Compras
                     TipoCompraId = Convert.ToInt32(this.cboTiposCompra.SelectedValue.ToString());
                 }
 
-                if (_Compra.TipoCompraId <= 0)
+                if (TipoCompraId <= 0)
                 {
                     MessageBox.Show("Seleccione un tipo de compra...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     cboTiposCompra.Focus();
+                    return;
                 }
 
                 if (string.IsNullOrEmpty(txtFechaEmision.Text))
@@ -276,7 +276,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
 
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (_Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Seleccione un proveedor...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtNombreProveedor.Focus();

@@ -310,7 +310,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
 
-                if (string.IsNullOrEmpty(_Compra.TerceroId.ToString()))
+                if (_Compra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtNombreProveedor.Focus();
