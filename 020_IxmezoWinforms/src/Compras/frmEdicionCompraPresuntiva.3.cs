@@ -28,6 +28,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     BuscarTercero(frmConsulta.ValReturn.ToString(), 0);
                 }
+                frmConsulta.Dispose();
             }
             catch (Exception ex)
             {
@@ -408,11 +409,10 @@ namespace Ixmezo.Winforms.Compras
                 string respuesta = System.Windows.Forms.MessageBox.Show("¿Desea cambiar la fecha de la compra?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
                 if (respuesta == "Yes")
                 {
-                    // Only the text box changes here. txtFechaEmision_TextChanged is empty, so
-                    // _Compra takes the date only in txtFechaEmision_Validated or
-                    // btnCalendario_Click.
+                    // Assigning Text does not raise Validated, so the Validated handler is called
+                    // directly to store the date and refresh dependent values.
                     txtFechaEmision.Text = txtFechaLiquidacion.Text;
-                    cboFormasPago_SelectedIndexChanged(this, null);
+                    txtFechaEmision_Validated(this, null);
                 }
             }
             catch (Exception ex)
@@ -450,7 +450,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                e.Cancel = true;
+                e.Cancel = false;
             }
             catch (Exception)
             {
@@ -481,6 +481,7 @@ namespace Ixmezo.Winforms.Compras
             // The dialog result is not read. Any effect comes only through the _Compra passed in.
             frmDetalleReembolsoCompra form = new frmDetalleReembolsoCompra(_Compra);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void btnModificarTercero_Click(object sender, EventArgs e)
