@@ -618,6 +618,7 @@ namespace Ixmezo.Winforms.Compras
                 // Modal. Totals are refreshed after the window closes, whatever the user did in
                 // it.
                 ventanaRetencion.ShowDialog();
+                ventanaRetencion.Dispose();
 
                 this.MostrarTotal();
             }
