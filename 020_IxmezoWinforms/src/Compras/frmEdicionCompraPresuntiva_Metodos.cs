@@ -394,7 +394,7 @@ namespace Ixmezo.Winforms.Compras
                         return;
                     }
 
-                    if (Convert.ToDateTime(txtFechaEmision.Text) > DateTime.Get().Fecha())
+                    if (respuesta == null && Convert.ToDateTime(txtFechaEmision.Text) > DateTime.Get().Fecha())
                     {
                         respuesta = MessageBox.Show("La fecha de emisión es mayor a la fecha actual, desea continuar?", Variables.TituloAplicacion,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
