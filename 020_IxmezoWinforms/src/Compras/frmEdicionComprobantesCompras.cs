@@ -147,6 +147,10 @@ namespace Ixmezo.Winforms.Compras
 				{
 					MessageBox.Show("Seleccione un nuevo estado de documento...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
+				else if (this._Compras == null || !object.ReferenceEquals(this._BindingSource.DataSource, this._Compras))
+				{
+					MessageBox.Show("Consulte primero comprobantes de compra...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
 				else
 				{
 					Ixmezo.Negocio.Compras.Compras.Get().ModificarTercero(_Compras, TerceroId);
@@ -424,7 +428,7 @@ namespace Ixmezo.Winforms.Compras
 				grdDetalle.DataSource = this._BindingSource;
 				this._BindingSource.ResetBindings(false);
 				Sumar(documentoId);
-				return this.iRegCount > 0 ? true : false;
+				return true;
 				
 			}
 			catch (Exception ex)
@@ -523,14 +527,16 @@ namespace Ixmezo.Winforms.Compras
 		}
 
 		/// <summary>
-		/// A "no results" message appears whenever ConsultarDetalle returns false, and only after
-		/// any message it showed itself. On success, focus moves to the grid.
+		/// ConsultarDetalle returns false only after its own message (validation or error); a
+		/// "no results" message appears for an empty result. Otherwise focus moves to the grid.
 		/// </summary>
 		private void btnGenerar_Click(object sender, EventArgs e)
 		{
 			try
 			{
 				if (!ConsultarDetalle())
+					return;
+				if (this.iRegCount <= 0)
 				{
 					MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -559,6 +565,10 @@ namespace Ixmezo.Winforms.Compras
 		/// </summary>
 		private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
 		{
+			if (e.RowIndex < 0)
+			{
+				return;
+			}
 			this.grdDetalle.CurrentCell = this.grdDetalle.Rows[e.RowIndex].Cells[2];
 			this.grdDetalle.Select();
 		}
