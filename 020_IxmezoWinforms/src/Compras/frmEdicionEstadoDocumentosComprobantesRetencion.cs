@@ -197,34 +197,26 @@ namespace Ixmezo.Winforms.Compras
                 grdDetalle.DataSource = _BindingSource;
                 _BindingSource.ResetBindings(false);
                 // Changing state is enabled only when the last query returned rows. An empty
-                // result also reports false, and Generar shows a message for it.
+                // result still returns true, and Generar checks iRegCount for its message.
                 if (iRegCount > 0)
                 {
                     btnGuardar.Enabled = true;
-                    return true;
                 }
                 else
                 {
                     btnGuardar.Enabled = false;
-                    return false;
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnGuardar.Enabled = false;
             }
 
-            // This is reached only after an exception in the block above. iRegCount still holds
-            // the count from the last successful query, so the result may describe the earlier
-            // list.
-            if (iRegCount > 0)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            // This is reached only after an exception in the block above: saving is disabled and
+            // no rows are reported.
+            return false;
         }
 
         private void MarcarDesmarcar(bool seleccionado)
@@ -252,6 +244,8 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 if (!ConsultarDetalle())
+                    return;
+                if (iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -425,6 +419,7 @@ namespace Ixmezo.Winforms.Compras
 
         private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
