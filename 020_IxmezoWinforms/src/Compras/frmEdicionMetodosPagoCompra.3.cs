@@ -243,7 +243,9 @@ namespace Ixmezo.Winforms.Compras
 				if (chkRetencionRentaMontoCero.Checked) {
 					_Compra.Retencion.RetencionRentaMontoCero = "S";
 				}
-				_Compra.Retencion.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
+				if (cboPuntosEmision.SelectedIndex >= 0) {
+					_Compra.Retencion.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
+				}
 				_Compra.Retencion.TerceroId = _Compra.TerceroId;
 				_Compra.Retencion.FechaEmision = Convert.ToDateTime(txtFechaRetencionImpuesto.Text);
 				_Compra.Retencion.SerieReferencia = txtSerieReferencia.Text.Trim();
@@ -287,7 +289,8 @@ namespace Ixmezo.Winforms.Compras
 
 		/// <summary>
 		/// Keeps the entered values without any validation, for when the user cancels but wants to
-		/// keep the edits. Any conversion error is shown and stops the copying partway.
+		/// keep the edits. Any conversion error is shown, stops the copying partway and is passed on
+		/// to the caller.
 		/// Retencion.Guardar is set only on this path.
 		/// </summary>
 		private void GuardarEnMemoria()
@@ -321,6 +324,7 @@ namespace Ixmezo.Winforms.Compras
 				_Compra.AsignarConfirmada(true);
 			} catch (Exception e) {
 				MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				throw;
 			}
 		}
 
@@ -371,7 +375,9 @@ namespace Ixmezo.Winforms.Compras
 				if (formCuentaContable.OkReturn) {
 					AsignarCuentaCancelacion(Convert.ToInt32(formCuentaContable.ValReturn));
 				}
+				formCuentaContable.Dispose();
 			}
+			frm.Dispose();
 		}
 		
 		private void ConfigurarMotivosMovimientoCaja()
@@ -430,6 +436,7 @@ namespace Ixmezo.Winforms.Compras
 			if (f.OkReturn) {
 				ConfigurarMetodoPago(Convert.ToInt32(f.ValReturn));
 			}
+			f.Dispose();
 			// Refreshes the totals even when the picker is cancelled.
 			ConfigurarDatosCompra();
 		}
@@ -441,15 +448,19 @@ namespace Ixmezo.Winforms.Compras
 		
 		void btnCancelar_Click(object sender, EventArgs e)
 		{
-			// Yes, the default, keeps the edits in memory and closes the dialog. No leaves the
-			// dialog open with nothing changed.
+			// Yes, the default, keeps the edits in memory and, if that succeeds, closes the dialog.
+			// No leaves the dialog open with nothing changed.
 			string message = MessageBox.Show("Si cancela esta acción todos los datos modificados se borrarán ¿Desea guardar los datos en memoria?",
 			                                 Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
 			                                 MessageBoxDefaultButton.Button1).ToString();
 			if (message == "No") {
 				
 			} else {
-				GuardarEnMemoria();
+				try {
+					GuardarEnMemoria();
+				} catch (Exception) {
+					return;
+				}
 				MessageBox.Show("Todos los datos modificados se guardaron en memoria, excepto el detalle de retención de impuesto a la renta porque el sistema lo recalculará nuevamente.",
 				                Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				Close();
