@@ -82,18 +82,20 @@ namespace Ixmezo.Winforms.Compras
             
         private void TxtPorcentajeRetencionBienesTextChanged(object sender, EventArgs e)
         {
-            if (CalcularRetencion)
+            decimal porcentaje;
+            if (CalcularRetencion && decimal.TryParse(txtPorcentajeRetencionBienes.Text, out porcentaje))
             {
-                _Compra.Retencion.PorcentajeRetencionIVABienes = Convert.ToDecimal(txtPorcentajeRetencionBienes.Text);
+                _Compra.Retencion.PorcentajeRetencionIVABienes = porcentaje;
                 ConfigurarDatosRetencion();
             }
         }
         
         private void TxtPorcentajeRetencionServiciosTextChanged(object sender, EventArgs e)
         {
-            if (CalcularRetencion)
+            decimal porcentaje;
+            if (CalcularRetencion && decimal.TryParse(txtPorcentajeRetencionServicios.Text, out porcentaje))
             {
-                _Compra.Retencion.PorcentajeRetencionIVABienes = Convert.ToDecimal(txtPorcentajeRetencionBienes.Text);
+                _Compra.Retencion.PorcentajeRetencionIVAServicios = porcentaje;
                 ConfigurarDatosRetencion();
             }
         }
@@ -118,13 +120,22 @@ namespace Ixmezo.Winforms.Compras
                 // The typed cash goes to the purchase first and the balance is recalculated from
                 // it. Only then are the boxes refreshed, so they show what the purchase kept and
                 // not what was typed.
-                _Compra.AsignarMontoEfectivo(Convert.ToDecimal(txtMontoEfectivo.Text));
+                decimal vMontoEfectivo;
+                if (!decimal.TryParse(txtMontoEfectivo.Text, out vMontoEfectivo))
+                {
+                    return;
+                }
+                _Compra.AsignarMontoEfectivo(vMontoEfectivo);
                 _Compra.CalcularSaldo();
                 ConsultarDetalleEgreso();
                 // Amounts are read back from the payment record, with 1 for the cash box and 2 for
                 // the cheque box. Both reflect any change the purchase made while the cash amount
                 // was assigned.
+                int posicion = txtMontoEfectivo.SelectionStart;
+                txtMontoEfectivo.Tag = false;
                 txtMontoEfectivo.Text = _Compra.Egreso.ObtenerValor(1).ToString();
+                txtMontoEfectivo.Tag = true;
+                txtMontoEfectivo.SelectionStart = Math.Min(posicion, txtMontoEfectivo.Text.Length);
                 txtMontoCheque.Text = _Compra.Egreso.ObtenerValor(2).ToString();
                 txtSaldo.Text = _Compra.Saldo.ToString();
                 // The labels copy the boxes after they are refreshed, so both always show the same
@@ -248,12 +259,20 @@ namespace Ixmezo.Winforms.Compras
         {
             // Before a context menu opens, the current cell moves to the first cell of the row
             // under the pointer. Menu actions then act on that row.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetallePago.CurrentCell = grdDetallePago.Rows[e.RowIndex].Cells[0];
             grdDetallePago.Select();
         }
 
         private void grdDetalleCancelacion_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetalleCancelacion.CurrentCell = grdDetalleCancelacion.Rows[e.RowIndex].Cells[0];
             grdDetalleCancelacion.Select();
         }
@@ -356,14 +375,14 @@ namespace Ixmezo.Winforms.Compras
 
         private void CalcularValorRetencionRenta()
         {
-            // Both boxes must hold numbers, because empty or non-numeric text makes
-            // Convert.ToDecimal throw FormatException. This method runs from TextChanged handlers
-            // that have no catch.
-            decimal vBaseImponible = Convert.ToDecimal(txtBaseImponibleImpuestoRenta.Text);
-            // The percentage is rounded to two decimals before it is applied, and the result is
-            // rounded again, away from zero. For example, base 150.00 with 8.333 % becomes 8.33 %,
-            // and 150.00 × 8.33 / 100 = 12.495, shown as 12.50.
-            decimal vPorcentaje = Math.Round( Convert.ToDecimal(txtPorcentajeRetencionImpuestoRenta.Text), 2, MidpointRounding.AwayFromZero );
+            // This method runs from TextChanged handlers that have no catch, so text that is not
+            // a number counts as zero.
+            decimal vBaseImponible;
+            decimal.TryParse(txtBaseImponibleImpuestoRenta.Text, out vBaseImponible);
+            // The percentage is used unrounded, as on the stored line, and the result is rounded
+            // away from zero: base 150.00 with 8.333 % gives 12.4995, shown as 12.50.
+            decimal vPorcentaje;
+            decimal.TryParse(txtPorcentajeRetencionImpuestoRenta.Text, out vPorcentaje);
             decimal vValor = Math.Round(vBaseImponible * vPorcentaje / 100, 2, MidpointRounding.AwayFromZero);
             txtValorRetencionImpuestoRenta.Text = vValor.ToString();
         }
@@ -427,9 +446,8 @@ namespace Ixmezo.Winforms.Compras
                     Detalle.Monto = Convert.ToDecimal(txtBaseImponibleImpuestoRenta.Text);
                     decimal vDecimal = Detalle.Monto;
                     decimal vPorcentaje = Detalle.Porcentaje;
-                    // The stored value uses the percentage exactly as entered, not rounded first
-                    // as in the preview. With base 1000 and 8.335 %, the line stores 83.35, while
-                    // the preview rounds to 8.34 % and shows 83.40.
+                    // The stored value uses the percentage exactly as entered, as the preview does.
+                    // With base 1000 and 8.335 %, the line stores 83.35.
                     decimal vResultado = Math.Round((vDecimal * vPorcentaje / 100), 2, MidpointRounding.AwayFromZero);
                     Detalle.Valor = vResultado;
                     _Compra.Retencion.DetalleRetencionRenta.Add(Detalle);
