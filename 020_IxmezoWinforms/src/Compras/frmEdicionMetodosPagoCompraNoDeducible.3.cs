@@ -223,7 +223,9 @@ namespace Ixmezo.Winforms.Compras
 				}
 
 
-				_Compra.Retencion.PuntoEmisionId = Convert.ToInt32( cboPuntosEmision.SelectedValue.ToString() );
+				if ( cboPuntosEmision.SelectedIndex >= 0 ) {
+					_Compra.Retencion.PuntoEmisionId = Convert.ToInt32( cboPuntosEmision.SelectedValue.ToString() );
+				}
 				_Compra.Retencion.TerceroId = _Compra.TerceroId;
 
 				_Compra.Retencion.FechaEmision = Convert.ToDateTime( txtFechaRetencionImpuesto.Text );
@@ -282,8 +284,8 @@ namespace Ixmezo.Winforms.Compras
 		/// <summary>
 		/// Copies the form's current values into the purchase without running the checks in
 		/// Aceptar, and marks both the purchase and its withholding to be kept. Bad dates or
-		/// numbers stop the copy at the first failing conversion, and only an error message is
-		/// shown.
+		/// numbers stop the copy at the first failing conversion; an error message is shown and
+		/// the error is passed on to the caller.
 		/// </summary>
 		private void GuardarEnMemoria()
 		{
@@ -323,6 +325,7 @@ namespace Ixmezo.Winforms.Compras
 							
 			} catch(Exception error) {
 				MessageBox.Show(error.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error );
+				throw;
 			}
 		}
 
@@ -478,12 +481,16 @@ namespace Ixmezo.Winforms.Compras
 		void btnCancelar_Click(object sender, EventArgs e)
 		{
 			// The dialog result is compared by its name. Answering No returns here and leaves the
-			// form open. Answering Yes saves to memory and closes the form.
+			// form open. Answering Yes saves to memory and, if that succeeds, closes the form.
 			if ( MessageBox.Show("Si cancela esta acción todos los datos modificados se borrarán ¿Desea guardar los datos en memoria?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1 ).ToString() == "No" ) {
 				return;
 			}
 			
-			GuardarEnMemoria();
+			try {
+				GuardarEnMemoria();
+			} catch(Exception) {
+				return;
+			}
 			MessageBox.Show("Todos los datos modificados se guardaron en memoria, excepto el detalle de retención de impuesto a la renta porque el sistema lo recalculará nuevamente.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			
 			this.Close();
@@ -511,8 +518,9 @@ namespace Ixmezo.Winforms.Compras
 		void btnPagosPreviosClick(object sender, EventArgs e)
 		{
 			try {
-				frmConsultaCreditos frmConsultaCreditos = new frmConsultaCreditos( _Compra );
-				frmConsultaCreditos.ShowDialog();
+				using ( frmConsultaCreditos frmConsultaCreditos = new frmConsultaCreditos( _Compra ) ) {
+					frmConsultaCreditos.ShowDialog();
+				}
 
 				// The other form can change the previous payments held by the purchase, so the
 				// field is refreshed from it once that form closes.
@@ -550,9 +558,10 @@ namespace Ixmezo.Winforms.Compras
 		void TxtPorcentajeRetencionBienesTextChanged(object sender, EventArgs e)
 		{
 			// The recalculation runs only while CalcularRetencion is true. Text that is not a
-			// valid decimal throws here, and nothing in this handler catches it.
-			if ( CalcularRetencion ) {
-				_Compra.Retencion.PorcentajeRetencionIVABienes = Convert.ToDecimal( txtPorcentajeRetencionBienes.Text );
+			// valid decimal is skipped until it becomes one.
+			decimal porcentaje;
+			if ( CalcularRetencion && decimal.TryParse( txtPorcentajeRetencionBienes.Text, out porcentaje ) ) {
+				_Compra.Retencion.PorcentajeRetencionIVABienes = porcentaje;
 				ConfigurarDatosRetencion();
 			}
 		}
