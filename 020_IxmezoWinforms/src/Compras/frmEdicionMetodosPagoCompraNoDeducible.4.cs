@@ -17,11 +17,10 @@ namespace Ixmezo.Winforms.Compras
     {
         private void TxtPorcentajeRetencionServiciosTextChanged(object sender, EventArgs e)
         {
-            if (this.CalcularRetencion)
+            decimal porcentaje;
+            if (this.CalcularRetencion && decimal.TryParse(this.txtPorcentajeRetencionServicios.Text, out porcentaje))
             {
-                // This reads the goods percentage box and writes the goods property even though
-                // the handler is named for services.
-                this._Compra.Retencion.PorcentajeRetencionIVABienes = Convert.ToDecimal(this.txtPorcentajeRetencionBienes.Text);
+                this._Compra.Retencion.PorcentajeRetencionIVAServicios = porcentaje;
 
                 ConfigurarDatosRetencion();
             }
@@ -42,9 +41,14 @@ namespace Ixmezo.Winforms.Compras
             // cast, so it must be set before the first text change reaches here.
             if ((Boolean)txtMontoEfectivo.Tag == true)
             {
-                // Convert.ToDecimal throws on empty or non-numeric text, for example while the box
-                // is being cleared, and nothing here catches it.
-                _Compra.AsignarMontoEfectivo(Convert.ToDecimal(this.txtMontoEfectivo.Text));
+                // Empty or non-numeric text, for example while the box is being cleared, is left
+                // alone until a number is typed.
+                decimal montoEfectivo;
+                if (!decimal.TryParse(this.txtMontoEfectivo.Text, out montoEfectivo))
+                {
+                    return;
+                }
+                _Compra.AsignarMontoEfectivo(montoEfectivo);
                 _Compra.CalcularSaldo();
                 
                 ConsultarDetalleEgreso();
@@ -52,7 +56,11 @@ namespace Ixmezo.Winforms.Compras
                 // The text boxes are rewritten from the recomputed payment detail, so the cash
                 // amount shown can differ from what was typed; the Tag check on entry is what
                 // keeps this from doing the work again when the text is set back from code.
+                int posicion = this.txtMontoEfectivo.SelectionStart;
+                this.txtMontoEfectivo.Tag = false;
                 this.txtMontoEfectivo.Text = _Compra.Egreso.ObtenerValor(1).ToString();
+                this.txtMontoEfectivo.Tag = true;
+                this.txtMontoEfectivo.SelectionStart = Math.Min(posicion, this.txtMontoEfectivo.Text.Length);
                 this.txtMontoCheque.Text = _Compra.Egreso.ObtenerValor(2).ToString();
 
                 this.txtSaldo.Text = _Compra.Saldo.ToString();
@@ -185,13 +193,21 @@ namespace Ixmezo.Winforms.Compras
         {
             // Moving the current cell to the clicked row first makes row-based menu actions apply
             // to the row that was right-clicked, not the one selected before; a header row gives a
-            // negative index and throws here.
+            // negative index and is skipped.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetallePago.CurrentCell = grdDetallePago.Rows[e.RowIndex].Cells[0];
             grdDetallePago.Select();
         }
 
         private void grdDetalleCancelacion_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetalleCancelacion.CurrentCell = grdDetalleCancelacion.Rows[e.RowIndex].Cells[0];
             grdDetalleCancelacion.Select();
         }
@@ -289,18 +305,20 @@ namespace Ixmezo.Winforms.Compras
             }
 
             // The value is recalculated on both paths, so an unknown code clears the percentage
-            // and the conversion below then throws on the empty text.
+            // and the value is then recalculated as zero.
             CalcularValorRetencionRenta();
         }
 
         private void CalcularValorRetencionRenta()
         {
             // Called from the TextChanged of both the base and the percentage boxes, so any
-            // keystroke that leaves non-numeric text makes Convert.ToDecimal throw.
-            decimal BaseImponible = Convert.ToDecimal(this.txtBaseImponibleImpuestoRenta.Text);
-            // The percentage is rounded to two places before use; base 1000 with 8.125 becomes
-            // 8.13 and gives 81.30.
-            decimal Porcentaje = Math.Round(Convert.ToDecimal(this.txtPorcentajeRetencionImpuestoRenta.Text), 2, MidpointRounding.AwayFromZero);
+            // keystroke that leaves non-numeric text counts as zero.
+            decimal BaseImponible;
+            decimal.TryParse(this.txtBaseImponibleImpuestoRenta.Text, out BaseImponible);
+            // The percentage is used unrounded, as on the stored line; base 1000 with 8.125
+            // gives 81.25.
+            decimal Porcentaje;
+            decimal.TryParse(this.txtPorcentajeRetencionImpuestoRenta.Text, out Porcentaje);
             // AwayFromZero rounds a midpoint upward in size: base 10.50 at 1% gives 0.105, shown
             // as 0.11 rather than the banker's 0.10.
             decimal Value = Math.Round((BaseImponible * Porcentaje) / 100, 2, MidpointRounding.AwayFromZero);
@@ -329,11 +347,11 @@ namespace Ixmezo.Winforms.Compras
             {
                 this.OkReturn = false;
 
-                // This message does not return; the flow goes on and the lookup by id 0 decides
-                // whether a line is added.
+                // The add stops here when no concept has been selected.
                 if (_ConceptoRetencionImpuestoRentaId == 0)
                 {
                     MessageBox.Show("Seleccione un concepto de retención.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
                 }
 
                 // A zero value is accepted only when the zero-amount box is checked.
@@ -366,8 +384,8 @@ namespace Ixmezo.Winforms.Compras
 
                     detalleRetencion.Monto = Convert.ToDecimal(this.txtBaseImponibleImpuestoRenta.Text);
 
-                    // Stored value uses the unrounded rate: base 1000 at 8.125 gives 81.25, while
-                    // the preview above showed 81.30.
+                    // Stored value uses the unrounded rate: base 1000 at 8.125 gives 81.25, as
+                    // the preview above also shows.
                     decimal Value = Math.Round((detalleRetencion.Monto * detalleRetencion.Porcentaje) / 100, 2, MidpointRounding.AwayFromZero);
                     detalleRetencion.Valor = Value;
 
