@@ -344,7 +344,7 @@ namespace Ixmezo.Winforms.Compras
 			catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-				return true;
+				return false;
 			}
 		}
 
@@ -471,7 +471,7 @@ namespace Ixmezo.Winforms.Compras
 						}
 					}
 				}
-				if (_NotaCreditoCompra.DocumentoId == 1)
+				if (_NotaCreditoCompra.DocumentoId == 59)
 				{
 					if (orden.Equals(1))
 					{
@@ -880,9 +880,16 @@ namespace Ixmezo.Winforms.Compras
         {
             if (e.KeyData == Keys.Return)
             {
-                // Enter parses the number as Int32, so the box must hold digits. The search uses
+                // Empty or non-numeric text shows a prompt instead of searching. The search uses
                 // the document type currently selected in cboDocumentos.
-                BuscarCompra(txtSerieCompra.Text, Convert.ToInt32(txtNumeroCompra.Text));
+                int numeroCompra;
+                if (!int.TryParse(txtNumeroCompra.Text, out numeroCompra))
+                {
+                    MessageBox.Show("Ingrese el número de la factura de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtNumeroCompra.Focus();
+                    return;
+                }
+                BuscarCompra(txtSerieCompra.Text, numeroCompra);
             }
         }
 
@@ -892,7 +899,14 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Enter looks up an existing note by document, series and number. When found, the
                 // screen is filled through ConfigurarCampos(2).
-                BuscarNotaCreditoCompra(_NotaCreditoCompra.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                int numero;
+                if (!int.TryParse(txtNumero.Text, out numero))
+                {
+                    MessageBox.Show("Ingrese el número de la nota de crédito...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtNumero.Focus();
+                    return;
+                }
+                BuscarNotaCreditoCompra(_NotaCreditoCompra.DocumentoId, txtSerie.Text, numero);
             }
         }
         #region BOTONES
@@ -1188,24 +1202,30 @@ namespace Ixmezo.Winforms.Compras
 		}
 
 		/// <summary>
-		/// Convert.ToDecimal needs the text to parse. The designer starts the box at 0.00 and the
+		/// Text that is not a number is left alone until it is one. The designer starts the box at 0.00 and the
 		/// reset writes 0.00. The same applies to NoGravados, Excentos and NoObjeto.
 		/// </summary>
 		private void txtGravados_TextChanged(object sender, EventArgs e)
 		{
-			_NotaCreditoCompra.AsignarGravados(Convert.ToDecimal(txtGravados.Text));
+			decimal valor;
+			if (!decimal.TryParse(txtGravados.Text, out valor)) return;
+			_NotaCreditoCompra.AsignarGravados(valor);
 			MostrarTotal();
 		}
 
 		private void txtNoGravados_TextChanged(object sender, EventArgs e)
 		{
-			_NotaCreditoCompra.AsignarNoGravados(Convert.ToDecimal(txtNoGravados.Text));
+			decimal valor;
+			if (!decimal.TryParse(txtNoGravados.Text, out valor)) return;
+			_NotaCreditoCompra.AsignarNoGravados(valor);
 			MostrarTotal();
 		}
 
 		private void txtExcentos_TextChanged(object sender, EventArgs e)
 		{
-			_NotaCreditoCompra.AsignarExcentos(Convert.ToDecimal(txtExcentos.Text));
+			decimal valor;
+			if (!decimal.TryParse(txtExcentos.Text, out valor)) return;
+			_NotaCreditoCompra.AsignarExcentos(valor);
 			MostrarTotal();
 		}
 
@@ -1274,7 +1294,9 @@ namespace Ixmezo.Winforms.Compras
 
 		private void txtNoObjeto_TextChanged(object sender, EventArgs e)
 		{
-			_NotaCreditoCompra.AsignarNoObjeto(Convert.ToDecimal(txtNoObjeto.Text));
+			decimal valor;
+			if (!decimal.TryParse(txtNoObjeto.Text, out valor)) return;
+			_NotaCreditoCompra.AsignarNoObjeto(valor);
 			MostrarTotal();
 		}
 
