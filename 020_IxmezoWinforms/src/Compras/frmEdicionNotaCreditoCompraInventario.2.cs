@@ -129,6 +129,7 @@ namespace Ixmezo.Winforms.Compras
                             if (bodegaId <= 0)
                             {
                                 MessageBox.Show("Seleccione una bodega.");
+                                return;
                             }
                             Fecha.Get().Validar(Convert.ToDateTime(this.txtFechaEmision.Text));
                             // The unit change gets the date and warehouse because the note
