@@ -444,9 +444,16 @@ namespace Ixmezo.Winforms.Compras
         {
             if (e.KeyData.Equals(Keys.Enter))
             {
-                // Convert.ToInt32 is not guarded here, so Enter with non-numeric text throws out
-                // of the handler.
-                BuscarCompra(txtSerieCompra.Text, Convert.ToInt32(txtNumeroCompra.Text));
+                // Empty or non-numeric text shows a prompt instead of searching.
+                int numeroCompra;
+                if (!int.TryParse(txtNumeroCompra.Text, out numeroCompra))
+                {
+                    MessageBox.Show("Ingrese el número de la factura de compra...", Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                    txtNumeroCompra.Focus();
+                    return;
+                }
+
+                BuscarCompra(txtSerieCompra.Text, numeroCompra);
             }
         }
 
@@ -470,7 +477,15 @@ namespace Ixmezo.Winforms.Compras
             {
                 // The lookup uses the document id already held by the entity, not the current
                 // combo selection.
-                BuscarNotaCreditoCompra(_NotaCreditoCompra.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                int numero;
+                if (!int.TryParse(txtNumero.Text, out numero))
+                {
+                    MessageBox.Show("Ingrese el número de la nota de crédito...", Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                    txtNumero.Focus();
+                    return;
+                }
+
+                BuscarNotaCreditoCompra(_NotaCreditoCompra.DocumentoId, txtSerie.Text, numero);
             }
         }
         
