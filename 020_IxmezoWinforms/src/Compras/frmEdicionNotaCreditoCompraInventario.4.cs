@@ -47,17 +47,19 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                frmEdicionTercero tercero = new frmEdicionTercero(Modo.Nuevo, 0, TipoTercero.Cliente);
-                // The dialog is only shown when the creation form reports itself valid; otherwise
-                // nothing happens.
-                if (tercero.Valid)
+                using (frmEdicionTercero tercero = new frmEdicionTercero(Modo.Nuevo, 0, TipoTercero.Cliente))
                 {
-                    tercero.ShowDialog();
-                    if (tercero.OkReturn)
+                    // The dialog is only shown when the creation form reports itself valid; otherwise
+                    // nothing happens.
+                    if (tercero.Valid)
                     {
-                        // The new supplier is looked up by the value returned from the creation
-                        // form, with search mode 0.
-                        this.BuscarTercero(tercero.ValReturn.ToString(), 0);
+                        tercero.ShowDialog();
+                        if (tercero.OkReturn)
+                        {
+                            // The new supplier is looked up by the value returned from the creation
+                            // form, with search mode 0.
+                            this.BuscarTercero(tercero.ValReturn.ToString(), 0);
+                        }
                     }
                 }
             }
