@@ -500,8 +500,8 @@ namespace Ixmezo.Winforms.Compras
 
         private bool AsignarCantidad(decimal cantidad)
         {
-            // On an exception this returns true, the same result as a successful assignment. A
-            // missing warehouse is the only case shown here that returns false.
+            // On an exception this returns false, the same result as a rejected assignment, as
+            // does a missing warehouse.
             bool flag2;
             try
             {
@@ -528,7 +528,7 @@ namespace Ixmezo.Winforms.Compras
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                flag2 = true;
+                flag2 = false;
             }
             return flag2;
         }
@@ -552,7 +552,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
 
         }
 
@@ -575,7 +575,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
 
         }
 
