@@ -831,8 +831,10 @@ namespace Ixmezo.Winforms.Compras
 
                 if (LibrosDiario.Count > 0)
                 {
-                    Ixmezo.Reportes.frmImpresionComprobante Formato = new Ixmezo.Reportes.frmImpresionComprobante(36, LibrosDiario[0].LibroDiarioId);
-                    Formato.ShowDialog();
+                    using (Ixmezo.Reportes.frmImpresionComprobante Formato = new Ixmezo.Reportes.frmImpresionComprobante(36, LibrosDiario[0].LibroDiarioId))
+                    {
+                        Formato.ShowDialog();
+                    }
                 }
             }
             catch (Exception)
@@ -846,30 +848,36 @@ namespace Ixmezo.Winforms.Compras
 
         #region eventos referidos a la recuperación de datos desde la venta al crear la retención
         /// <summary>
-        /// Each amount box pushes its value into the model, which owns the totals. An empty box
-        /// makes Convert.ToDecimal throw, and these handlers have no catch.
+        /// Each amount box pushes its value into the model, which owns the totals. An empty or
+        /// partial value is left alone until it is a number.
         /// </summary>
         private void txtGravados_TextChanged(object sender, EventArgs e)
         {
-            _NotaDebitoCompra.AsignarGravados(Convert.ToDecimal(txtGravados.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtGravados.Text, out valor)) return;
+            _NotaDebitoCompra.AsignarGravados(valor);
             MostrarTotal();
         }
 
         private void txtNoGravados_TextChanged(object sender, EventArgs e)
         {
-            _NotaDebitoCompra.AsignarNoGravados(Convert.ToDecimal(txtNoGravados.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtNoGravados.Text, out valor)) return;
+            _NotaDebitoCompra.AsignarNoGravados(valor);
             MostrarTotal();
         }
 
         private void txtExcentos_TextChanged(object sender, EventArgs e)
         {
-            _NotaDebitoCompra.AsignarExcentos(Convert.ToDecimal(txtExcentos.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtExcentos.Text, out valor)) return;
+            _NotaDebitoCompra.AsignarExcentos(valor);
             MostrarTotal();
         }
 
         /// <summary>
-        /// Enter loads the note with the series and number typed. A non-numeric number throws and
-        /// is not caught here.
+        /// Enter loads the note with the series and number typed. A non-numeric number shows a
+        /// prompt instead.
         /// </summary>
         private void txtNumeroNotaDebito_KeyDown(object sender, KeyEventArgs e)
         {
@@ -877,7 +885,14 @@ namespace Ixmezo.Winforms.Compras
 
             if (e.KeyData == Keys.Return)
             {
-                BuscarNotaDebito(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                int numero;
+                if (!int.TryParse(txtNumero.Text, out numero))
+                {
+                    MessageBox.Show("Ingrese el número de la nota de débito...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtNumero.Focus();
+                    return;
+                }
+                BuscarNotaDebito(txtSerie.Text, numero);
             }
         }
         
@@ -888,7 +903,14 @@ namespace Ixmezo.Winforms.Compras
         {
             if (e.KeyData == Keys.Return)
             {
-                BuscarCompra(1, txtSerieCompra.Text, Convert.ToInt32(txtNumeroCompra.Text));
+                int numeroCompra;
+                if (!int.TryParse(txtNumeroCompra.Text, out numeroCompra))
+                {
+                    MessageBox.Show("Ingrese el número de la factura de compra...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    txtNumeroCompra.Focus();
+                    return;
+                }
+                BuscarCompra(1, txtSerieCompra.Text, numeroCompra);
             }
         }
 
@@ -1036,7 +1058,9 @@ namespace Ixmezo.Winforms.Compras
 
         private void txtNoObjeto_TextChanged(object sender, EventArgs e)
         {
-            _NotaDebitoCompra.AsignarNoObjeto(Convert.ToDecimal(txtNoObjeto.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtNoObjeto.Text, out valor)) return;
+            _NotaDebitoCompra.AsignarNoObjeto(valor);
             MostrarTotal();
         }
         /// <summary>
