@@ -27,6 +27,10 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         int iRegCount = 0;
         /// <summary>
+        /// Document type the rows in _Compras were loaded for. Guardar saves under this id.
+        /// </summary>
+        int iDocumentoIdConsultado = 0;
+        /// <summary>
         /// Public so other code can reach the lists. MarcarDesmarcar iterates them without a null
         /// check.
         /// </summary>
@@ -152,6 +156,7 @@ namespace Ixmezo.Winforms.Compras
                 // that fails to parse throws and is reported by the catch below.
                 _Compras = Ixmezo.Negocio.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, documentoId, Convert.ToDateTime(txtFechaDesde.Text),
                                                                                 Convert.ToDateTime(txtFechaHasta.Text),false,"");
+                iDocumentoIdConsultado = documentoId;
 
                 // A new BindingSource is created for every query, so the grid never keeps rows
                 // from the previous list. The field starts with an empty BindingSource so
@@ -169,32 +174,25 @@ namespace Ixmezo.Winforms.Compras
                 _BindingSource.ResetBindings(false);
 
                 // Guardar is reachable only while the last query returned rows. With zero rows the
-                // button is disabled and false is returned.
+                // button is disabled and true is still returned; Generar checks iRegCount.
                 if (iRegCount > 0)
                 {
                     btnGuardar.Enabled = true;
-                    return true;
                 }
                 else
                 {
                     btnGuardar.Enabled = false;
-                    return false;
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnGuardar.Enabled = false;
             }
-            // Reached only after an exception in the try block. iRegCount then still holds the
-            // count from the previous query, so the result reflects earlier data, not this call.
-            if (iRegCount > 0)
-            {                
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            // Reached only after an exception in the try block: saving is disabled and no rows
+            // are reported.
+            return false;
         }
 
 
@@ -206,9 +204,8 @@ namespace Ixmezo.Winforms.Compras
             try
             {  
                 // The same selected id decides which list is toggled: 48 toggles
-                // _RetencionesImpuestos and 9 toggles _Compras. For any other id neither list
-                // changes and only the grid is refreshed. A null SelectedValue throws here and
-                // ends up in the message box.
+                // _RetencionesImpuestos and any other id toggles _Compras. A null SelectedValue
+                // throws here and ends up in the message box.
                 if (Convert.ToInt32(cboComprobantes.SelectedValue.ToString()) == 48)
                 {
                     foreach (ComprobantesRetencionesImpuesto oComprobantesRetencionImpuesto in _RetencionesImpuestos)
@@ -216,7 +213,7 @@ namespace Ixmezo.Winforms.Compras
                         oComprobantesRetencionImpuesto.Seleccionado = seleccionado;
                     }
                 }
-                if (Convert.ToInt32(cboComprobantes.SelectedValue.ToString()) == 9)
+                if (Convert.ToInt32(cboComprobantes.SelectedValue.ToString()) != 48)
                 {
                     foreach (ComprobantesCompra oComprobanteCompra in _Compras)
                     {
@@ -241,10 +238,11 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                // ConsultarDetalle returns false both when a validation check fails and when the
-                // query returns no rows. In either case this message follows whatever
-                // ConsultarDetalle already showed.
+                // ConsultarDetalle returns false only when a validation check or the query failed,
+                // after its own message; the "no results" message is for an empty result alone.
                 if (ConsultarDetalle() == false)
+                    return;
+                if (iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -277,7 +275,7 @@ namespace Ixmezo.Winforms.Compras
                 // The whole _Compras list is sent, not only the checked rows. Grid edits to
                 // NumeroReferencia and the Seleccionado check box reach these same objects through
                 // the binding, so the list already holds what the user typed.
-                Ixmezo.Negocio.Compras.Compras.Get().ModificarNumeroReferencia(Convert.ToInt32(cboComprobantes.SelectedValue.ToString()), _Compras);
+                Ixmezo.Negocio.Compras.Compras.Get().ModificarNumeroReferencia(iDocumentoIdConsultado, _Compras);
                 MessageBox.Show("Operación realizada satisfactoriamente.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Reloads from the store after saving so the grid shows the persisted values. This
                 // also rebinds the grid to a newly fetched list.
@@ -362,6 +360,7 @@ namespace Ixmezo.Winforms.Compras
         {
             // On right-click the current cell moves to column index 2 of the clicked row before
             // the menu opens, so the menu acts on that row.
+            if (e.RowIndex < 0) return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
