@@ -140,6 +140,8 @@ namespace Ixmezo.Winforms.Compras
                 InitializeComponent();
                 ConsultarPuntosEmision();
                 ConsultarBodegas();
+                if (cboPuntosEmision.SelectedIndex >= 0)
+                    cboPuntosEmision_SelectedIndexChanged(this, null);
                 ConsultarTipos();
                 ConsultarFormasPago();
                 // This assumes at least one payment method was loaded. If the list is empty,
@@ -156,6 +158,7 @@ namespace Ixmezo.Winforms.Compras
             }
             catch (Exception ex)
             {
+                Valid = false;
                 System.Windows.Forms.MessageBox.Show(ex.Message, Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 
@@ -757,7 +760,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
                 //Validar Proveedor
-                if (string.IsNullOrEmpty(this._OrdenCompra.TerceroId.ToString()))
+                if (this._OrdenCompra.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un proveedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtNombreProveedor.Focus();
@@ -1733,11 +1736,18 @@ namespace Ixmezo.Winforms.Compras
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
             // Changing the date re-sends it to the order, then rebuilds the concept and the
-            // totals. Convert throws on an incomplete mask, and this handler has no catch.
-            _OrdenCompra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            cboFormasPago_SelectedIndexChanged(this, null);
-            this.ConsultarDetalle();
-            this.MostrarTotal();
+            // totals. Convert throws on an incomplete mask, and the catch shows the error.
+            try
+            {
+                _OrdenCompra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                cboFormasPago_SelectedIndexChanged(this, null);
+                this.ConsultarDetalle();
+                this.MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnModificarTercero_Click(object sender, EventArgs e)
