@@ -13,6 +13,7 @@ namespace Ixmezo.Winforms.Compras
 DockContent {
         public List<Ixmezo.Clases.ComprobantesCompra> _Compras;
         int iRegCount = 0;
+        private bool _consultaRealizada = false;
         BindingSource _BindingSource = new BindingSource();
 
         public frmEdicionPrecioUnitarioComprobantesCompra() {
@@ -73,6 +74,7 @@ DockContent {
             int documentoId, puntoEmisionId;
 
             try {
+                _consultaRealizada = false;
                 documentoId = 0;
                 puntoEmisionId = 0;
                 if (cboComprobantes.SelectedIndex >= 0)
@@ -107,6 +109,7 @@ DockContent {
 
 
                 _Compras = Ixmezo.Negocio.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, documentoId, Convert.ToDateTime(txtFechaDesde.Text), Convert.ToDateTime(txtFechaHasta.Text), false, "");
+                _consultaRealizada = true;
 
 
                 // A fresh BindingSource replaces the one MarcarDesmarcar resets, so both always
@@ -134,11 +137,11 @@ DockContent {
                 btnGuardar.Enabled = false;
                 return false;
             } catch (Exception e) {
-                // When the query throws, the result falls back to the record count from the
-                // previous successful query, so a failed refresh can still report rows from the
-                // earlier list.
+                // When the query throws, saving is disabled and the method reports no rows.
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK,
                     MessageBoxIcon.Hand);
+                btnGuardar.Enabled = false;
+                return false;
             }
 
             if (iRegCount > 0) {
@@ -167,9 +170,9 @@ DockContent {
 
         void Generar() {
             try {
-                // A false result covers validation failures too, so the "no results" message also
-                // follows a validation prompt.
+                // The "no results" message is shown only when the query actually ran.
                 if (!ConsultarDetalle()) {
+                    if (_consultaRealizada)
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.",
                         Variables.TituloAplicacion,
                         MessageBoxButtons.OK,
@@ -281,7 +284,9 @@ DockContent {
 
         private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e) {
             // Moves the current cell to column 2 of the clicked row so the row is selected before
-            // its menu opens; a header click gives RowIndex -1 and throws here.
+            // its menu opens; a header click gives RowIndex -1 and is ignored.
+            if (e.RowIndex < 0)
+                return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
