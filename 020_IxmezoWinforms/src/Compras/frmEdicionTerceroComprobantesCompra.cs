@@ -197,25 +197,25 @@ namespace Ixmezo.Winforms.Compras
                 grdDetalle.DataSource = _BindingSource;
                 _BindingSource.ResetBindings(false);
 
-                // The change-supplier button is enabled only when the query returned rows.
+                // The change-supplier button is enabled only when the query returned rows; an
+                // empty result still returns true, and Generar checks iRegCount.
                 if (iRegCount > 0)
                 {
                     btnGuardar.Enabled = true;
-                    return true;
                 }
                 else
                 {
                     btnGuardar.Enabled = false;
-                    return false;
                 }
+                return true;
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // On a failed query this returns according to the count from the last successful
-                // query. Generar then reports "no results" only if nothing had been loaded before.
-                if (iRegCount > 0) return true; else return false;
+                // A failed query disables the change and reports no rows.
+                btnGuardar.Enabled = false;
+                return false;
             }
 
         }
@@ -257,9 +257,11 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                // ConsultarDetalle returns false both for failed validation and for zero rows. In
-                // both cases the "no results" message appears after any validation message.
+                // ConsultarDetalle returns false only for failed validation or an error, after its
+                // own message; the "no results" message is for zero rows alone.
                 if (ConsultarDetalle() == false)
+                    return;
+                if (iRegCount <= 0)
                 {
                     MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -468,6 +470,7 @@ namespace Ixmezo.Winforms.Compras
         {
             // Moving the current cell to column 2 of the row under the pointer makes the context
             // menu act on that row.
+            if (e.RowIndex < 0) return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
