@@ -385,7 +385,11 @@ REPLACE INTO Caja (CajaId, EstablecimientoId, CuentaContableId, Codigo, Nombre, 
             Assert.Equal(antes, Stock(Gravado));
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.ANULADO, NotasCreditoCompra.Get().Consultar(notaId).Single().EstadoDocumentoId);
 
-            NotasCreditoCompra.Get().Restaurar(notaId, "PRUEBA");
+            // Restored from the restore screen, opened on the note as the note's view opens it.
+            Ixmezo.Winforms.Compras.frmRestauracionCompras restauracion = null;
+            SistemaSeguridadTests.Responder(() => restauracion = new Ixmezo.Winforms.Compras.frmRestauracionCompras((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO, notaId));
+            Control<System.Windows.Forms.Control>(restauracion, "txtMotivo").Text = "PRUEBA";
+            Pulsar(restauracion, "btnRestaurar");
             Assert.Equal(antes - 4, Stock(Gravado));
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.INGRESADO, NotasCreditoCompra.Get().Consultar(notaId).Single().EstadoDocumentoId);
         }

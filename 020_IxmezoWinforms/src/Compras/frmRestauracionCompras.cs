@@ -110,6 +110,7 @@ namespace Ixmezo.Winforms.Compras
 
                     if (consultaNotaCredito.Count > 0)
                     {
+                        cmbDocumentos.SelectedValue = documentoId;
                         txtSerie.Text = consultaNotaCredito[0].Serie;
                         txtNumero.Text = consultaNotaCredito[0].Numero.ToString();
 
@@ -127,6 +128,7 @@ namespace Ixmezo.Winforms.Compras
 
                     if (consultaNotaDebitoCompra.Count > 0)
                     {
+                        cmbDocumentos.SelectedValue = documentoId;
                         txtSerie.Text = consultaNotaDebitoCompra[0].Serie;
                         txtNumero.Text = consultaNotaDebitoCompra[0].Numero.ToString();
 
@@ -293,20 +295,20 @@ namespace Ixmezo.Winforms.Compras
             {
                 if (DocumentoId == 1 || DocumentoId == 9 || DocumentoId == 59)
                 {
-                    var ventana = new frmConsultaCompra(ComprobanteId);
-                    ventana.ShowDialog();
+                    using (var ventana = new frmConsultaCompra(ComprobanteId))
+                        ventana.ShowDialog();
                 }
 
                 if (DocumentoId == 4)
                 {
-                    var ventana = new frmConsultaNotaCreditoCompra(ComprobanteId);
-                    ventana.ShowDialog();
+                    using (var ventana = new frmConsultaNotaCreditoCompra(ComprobanteId))
+                        ventana.ShowDialog();
                 }
 
                 if (DocumentoId == 65)
                 {
-                    var ventana = new frmConsultaNotaDebitoCompra(ComprobanteId);
-                    ventana.ShowDialog();
+                    using (var ventana = new frmConsultaNotaDebitoCompra(ComprobanteId))
+                        ventana.ShowDialog();
                 }
             }
             catch (Exception ex)
@@ -549,10 +551,11 @@ namespace Ixmezo.Winforms.Compras
         {
             if (e.KeyData == Keys.Enter)
             {
-                // Enter runs the same search as the search button. Convert.ToInt32 on the text
-                // happens before Buscar's try block, so the exception handling there does not
-                // cover it.
-                Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                // Enter runs the same search as the search button. Empty or non-numeric text
+                // becomes 0, which Buscar rejects with a message.
+                int numero;
+                int.TryParse(txtNumero.Text, out numero);
+                Buscar(txtSerie.Text, numero);
             }
         }
         #endregion
@@ -586,7 +589,9 @@ namespace Ixmezo.Winforms.Compras
         #region 2.12 Buscar_Click
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-            Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+            int numero;
+            int.TryParse(txtNumero.Text, out numero);
+            Buscar(txtSerie.Text, numero);
         }
         #endregion
 
