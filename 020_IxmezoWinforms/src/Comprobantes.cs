@@ -25,149 +25,149 @@ namespace Ixmezo.Winforms
         {
             if (documentoId == (int)Documentos.OtrosIngresos)
             {
-                new Ixmezo.Winforms.Inventario.frmConsultaOtrosIngresos(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Inventario.frmConsultaOtrosIngresos(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.OtrosEgresos)
             {
-                new Ixmezo.Winforms.Inventario.frmConsultaOtrosEgresos(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Inventario.frmConsultaOtrosEgresos(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.Pesos)
             {
-                new Ixmezo.Winforms.Inventario.frmConsultaPesoBascula(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Inventario.frmConsultaPesoBascula(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.TransformacionProducto)
             {
-                new Ixmezo.Winforms.Inventario.frmConsultaTransformacionProducto(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Inventario.frmConsultaTransformacionProducto(comprobanteId)) { frm.ShowDialog(); }
             }
 
             // Compra, ServicioCompra and ConsignacionCompra share one purchase screen. Kardex
             // groups the same three when it looks up stock movements.
             if (documentoId == (int)Documentos.Compra)
             {
-                new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.ServicioCompra)
             {
-                new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.ConsignacionCompra)
             {
-                new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Compras.frmConsultaCompra(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.NotaCreditoCompra)
             {
-                new Ixmezo.Winforms.Compras.frmConsultaNotaCreditoCompra(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Compras.frmConsultaNotaCreditoCompra(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.NotaDebitoCompra)
             {
-                new Ixmezo.Winforms.Compras.frmConsultaNotaDebitoCompra(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Compras.frmConsultaNotaDebitoCompra(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.Retenciones)
             {
-                new Ixmezo.Winforms.Compras.frmConsultaRetencionImpuesto(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Compras.frmConsultaRetencionImpuesto(comprobanteId)) { frm.ShowDialog(); }
             }
 
             // Ventas and Consignacion share one sales screen, as they also do in Kardex.
             if (documentoId == (int)Documentos.Ventas)
             {
-                new Ixmezo.Winforms.Ventas.frmConsultaVentas(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Ventas.frmConsultaVentas(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.Consignacion)
             {
-                new Ixmezo.Winforms.Ventas.frmConsultaVentas(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Ventas.frmConsultaVentas(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.NotaCreditoVenta)
             {
-                new Ixmezo.Winforms.Ventas.frmConsultaNotaCreditoVenta(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Ventas.frmConsultaNotaCreditoVenta(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.NotaDebitoVenta)
             {
-                new Ixmezo.Winforms.Ventas.frmConsultaNotaDebitoVenta(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Ventas.frmConsultaNotaDebitoVenta(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.Proforma)
             {
-                new Ixmezo.Winforms.Ventas.frmConsultaProforma(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Ventas.frmConsultaProforma(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.Pedidos)
             {
-                new Ixmezo.Winforms.Pedidos.frmConsultaPedidos(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Pedidos.frmConsultaPedidos(comprobanteId)) { frm.ShowDialog(); }
             }
 
             // All five payable document kinds open the same payable-document screen.
             if (documentoId == (int)Documentos.CuentasPorPagarInterno || documentoId == (int)Documentos.CuentasPorPagarMercadería || documentoId == (int)Documentos.CuentasPorPagarNota || documentoId == (int)Documentos.CuentasPorPagarCompra || documentoId == (int)Documentos.CuentasPorPagarAnticipo)
             {
-                new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(comprobanteId)) { frm.ShowDialog(); }
             }
 
             // All six receivable document kinds open the same receivable-document screen.
             if (documentoId == (int)Documentos.CuentasPorCobrarInterno || documentoId == (int)Documentos.CuentasPorCobrarMercadería || documentoId == (int)Documentos.CuentasPorCobrarVenta || documentoId == (int)Documentos.CuentasPorCobrarNotaOtros || documentoId == (int)Documentos.CuentasPorCobrarFactoring || documentoId == (int)Documentos.CuentasPorCobrarAnticipo)
             {
-                new Ixmezo.Winforms.CuentasPorCobrar.frmConsultaDocumentoCuentaPorCobrar(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.CuentasPorCobrar.frmConsultaDocumentoCuentaPorCobrar(comprobanteId)) { frm.ShowDialog(); }
             }
 
             // DocumentoCaja and MovimientoCaja both open the cash-document screen.
             if (documentoId == (int)Documentos.DocumentoCaja)
             {
-                new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.MovimientoCaja)
             {
-                new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Contabilidad.frmConsultaDocumentoCaja(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.DebitoBancario)
             {
-                new Ixmezo.Winforms.Banco.frmConsultaCheque(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Banco.frmConsultaCheque(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.DebitoBancarioACtaProveedor)
             {
-                new Ixmezo.Winforms.Banco.frmConsultaDeposito(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Banco.frmConsultaDeposito(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.RetiroBancoConfianza)
             {
-                new Ixmezo.Winforms.Banco.frmConsultaRetiro(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Banco.frmConsultaRetiro(comprobanteId)) { frm.ShowDialog(); }
             }
 
             // Bank debit and credit notes share one screen, which receives only the id.
             if (documentoId == (int)Documentos.NotaDebitoBancario)
             {
-                new Ixmezo.Winforms.Banco.frmConsultaNotaDebitoCredito(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Banco.frmConsultaNotaDebitoCredito(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.NotaCreditoBancario)
             {
-                new Ixmezo.Winforms.Banco.frmConsultaNotaDebitoCredito(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Banco.frmConsultaNotaDebitoCredito(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.Remision)
             {
-                new Ixmezo.Winforms.Remisiones.frmConsultaRemision(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Remisiones.frmConsultaRemision(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.ComprobanteDiario)
             {
-                new Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario(comprobanteId)) { frm.ShowDialog(); }
             }
 
             if (documentoId == (int)Documentos.OrdenProduccion)
             {
-                new Ixmezo.Winforms.Produccion.frmConsultaOrdenProduccion(comprobanteId).ShowDialog();
+                using (var frm = new Ixmezo.Winforms.Produccion.frmConsultaOrdenProduccion(comprobanteId)) { frm.ShowDialog(); }
             }
 
         }
@@ -225,7 +225,7 @@ namespace Ixmezo.Winforms
             }
 
             // Only the first movement is shown, even when the query returns more than one.
-            new Ixmezo.Winforms.Inventario.frmConsultaDocumentoInventario(inventarios[0].InventarioId).ShowDialog();
+            using (var frm = new Ixmezo.Winforms.Inventario.frmConsultaDocumentoInventario(inventarios[0].InventarioId)) { frm.ShowDialog(); }
         }
     }
 }
