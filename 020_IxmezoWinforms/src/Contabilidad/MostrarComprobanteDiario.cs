@@ -76,6 +76,7 @@ namespace Ixmezo.Winforms.Contabilidad
                     // Only the first returned entry is opened, even when several come back.
                     frmConsultaComprobanteDiario frm = new frmConsultaComprobanteDiario(lista[0].LibroDiarioId);
                     frm.ShowDialog();
+                    frm.Dispose();
                     frm = null;
                 }
                 else
@@ -148,6 +149,7 @@ namespace Ixmezo.Winforms.Contabilidad
                         {
                             frmConsultaComprobanteDiario frm = new frmConsultaComprobanteDiario(item.LibroDiarioId);
                             frm.ShowDialog();
+                            frm.Dispose();
                             frm = null;
                         }
                     }
