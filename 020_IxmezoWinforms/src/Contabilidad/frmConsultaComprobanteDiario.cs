@@ -192,6 +192,8 @@ namespace Ixmezo.Winforms.Contabilidad
                 // Reset on every load, so an entry without a source document does not keep the
                 // button from the previous entry.
                 btnVerDocumento.Enabled = false;
+                anularToolStripMenuItem.Enabled = true;
+                restaurarToolStripMenuItem.Enabled = true;
                 if (comprobante[0].DocumentoId > 0)
                 {
                     btnVerDocumento.Enabled = true;
@@ -205,6 +207,8 @@ namespace Ixmezo.Winforms.Contabilidad
                 }
                 // For this process the detail is always shown in stored order, so the sort choice
                 // is locked.
+                rbtCodigo.Enabled = true;
+                rbtMonto.Enabled = true;
                 if (_ComprobanteDiario.ProcesoId == 59)
                 {
                     rbtCodigo.Enabled = false;
@@ -838,19 +842,19 @@ namespace Ixmezo.Winforms.Contabilidad
         }
 
         /// <summary>
-        /// Voids the entry with the id passed to the constructor. The form reloads that entry only
+        /// Voids the entry shown. The form reloads that entry only
         /// when the dialog reports success, so the status color and caption update.
         /// </summary>
         private void anularToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
-                frmAnulacionContabilidad frm = new frmAnulacionContabilidad(LibroDiarioId);
+                frmAnulacionContabilidad frm = new frmAnulacionContabilidad(_ComprobanteDiario.LibroDiarioId);
                 frm.ShowDialog();
                 if (frm.OkReturn)
                 {
                     //Recargar datos                    
-                    MostrarDatos(LibroDiarioId);
+                    MostrarDatos(_ComprobanteDiario.LibroDiarioId);
                     
                 }
             }
@@ -867,12 +871,12 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
-                frmRestauracionContabilidad frm = new frmRestauracionContabilidad(LibroDiarioId);
+                frmRestauracionContabilidad frm = new frmRestauracionContabilidad(_ComprobanteDiario.LibroDiarioId);
                 frm.ShowDialog();
                 if (frm.OkReturn)
                 {
                     //Recargar datos                    
-                    MostrarDatos(LibroDiarioId);
+                    MostrarDatos(_ComprobanteDiario.LibroDiarioId);
                     
                 }
             }
@@ -888,12 +892,12 @@ namespace Ixmezo.Winforms.Contabilidad
         /// </summary>
         private void rbtCodigo_CheckedChanged(object sender, EventArgs e)
         {
-            ConsultarDetalle(LibroDiarioId);
+            ConsultarDetalle(_ComprobanteDiario.LibroDiarioId);
         }
 
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
-            ConsultarDetalle(LibroDiarioId);
+            ConsultarDetalle(_ComprobanteDiario.LibroDiarioId);
         }
 
         protected override void Dispose(bool disposing)
