@@ -159,15 +159,14 @@ namespace Ixmezo.Negocio
                                 }
                             }
                         }
-                        // The counter moves for every line, also after an exception, so each
-                        // logged line number matches its row.
-                        numRegistro++;
                     }
                     catch (Exception ex)
                     {
                         Log.Escribir(ex.Message + " Línea: " + numRegistro + " Registro: " + registro);
-                        numRegistro++;
                     }
+                    // The counter moves for every line, also after an exception, so each
+                    // logged line number matches its row.
+                    numRegistro++;
                 }
                 sr.Close();
 
@@ -211,13 +210,12 @@ namespace Ixmezo.Negocio
                                 }
                             }
                         }
-                        numRegistro++;
                     }
                     catch (Exception ex)
                     {
                         Log.Escribir(ex.Message + " Línea: " + numRegistro + " Registro: " + registro);
-                        numRegistro++;
                     }
+                    numRegistro++;
                 }
                 sr.Close();
 
