@@ -27,6 +27,7 @@ namespace Ixmezo.Winforms.Contabilidad
         
         #region "BindingSource"
         private BindingSource _BindingSource = new BindingSource();
+        private bool _ConsultaRealizada = false;
 
         #endregion        
 
@@ -124,6 +125,7 @@ namespace Ixmezo.Winforms.Contabilidad
         /// </summary>
         private bool ConsultarDetalle()
         {
+            this._ConsultaRealizada = false;
             try
             {
                
@@ -203,8 +205,9 @@ namespace Ixmezo.Winforms.Contabilidad
                 this.grdDetalle.DataSource = this._LibroDiario;
 
                 this.Sumar();
+                this._ConsultaRealizada = true;
                 // Returns false both for zero matches and after an exception already reported
-                // above. Generar shows the "no results" message in either case.
+                // above. Generar shows the "no results" message only when the query ran.
                 if (this.iRegCount > 0)
                 {
                     return true;
@@ -229,7 +232,8 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 if (!this.ConsultarDetalle())
                 {
-                    MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Framework.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (this._ConsultaRealizada)
+                        MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Framework.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
