@@ -419,6 +419,28 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
         }
 
         /// <summary>
+        /// On a journal voucher typed into its grid, a Debe emptied again leaves the totals, and a
+        /// save with the issue date erased asks for the date and stores nothing.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteDeDiarioSinFechaLaPideYElDebeBorradoSaleDelTotal()
+        {
+            using (Form diario = Opcion(14911, Modo.Agregar))
+            {
+                diario.Show();
+                DataGridView grilla = Campo<DataGridView>(diario, "grdDetalle");
+                Elegir(diario, Teclear(grilla, 0, "grcCodigo", "1"), "CAJA");
+                Assert.Empty(Teclear(grilla, 0, "grcDebe", "30"));
+                Assert.Empty(Teclear(grilla, 0, "grcDebe", ""));
+                Assert.Equal(0.00M, Convert.ToDecimal(Campo<Control>(diario, "txtTotalDebe").Text));
+                Campo<Control>(diario, "txtReferencia").Text = "REF-SIN-FECHA";
+                Campo<Control>(diario, "txtFechaEmision").Text = "";
+                Assert.Equal(new[] { "¿Desea guardar este comprobante?", "Ingrese una fecha." }, Guardar(diario, "mnuGuardar"));
+            }
+            Assert.Null(Valor("SELECT LibroDiarioId FROM LibroDiario WHERE Referencia = 'REF-SIN-FECHA'"));
+        }
+
+        /// <summary>
         /// A journal voucher refused as unbalanced, its box closed with Enter: one click on the
         /// empty Haber cell of its second line takes the amount typed there, and it is saved with it.
         /// </summary>

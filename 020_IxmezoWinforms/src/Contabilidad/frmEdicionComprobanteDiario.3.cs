@@ -28,13 +28,13 @@ namespace Ixmezo.Winforms.Contabilidad
                 // A cleared debit or credit on a selected row is stored as 0.00 rather than left
                 // empty. The display value is also set to "0.00" so the empty-value exit below
                 // does not skip it.
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcdebe") && string.IsNullOrEmpty(nuevoValor.ToString()) && _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcdebe") && string.IsNullOrEmpty(nuevoValor.ToString()) && _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Debe = 0.00m;
                     nuevoValor = "0.00";
                 }
 
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grchaber") && string.IsNullOrEmpty(nuevoValor.ToString()) && _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grchaber") && string.IsNullOrEmpty(nuevoValor.ToString()) && _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Haber = 0.00m;
                     nuevoValor = "0.00";
@@ -175,7 +175,7 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
-                if ((grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcdebe") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtchaber") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtccodigo")))
+                if ((grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcdebe") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grchaber") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccodigo")))
                 {
                     // Only digits, punctuation and backspace, key code 8, are let through in these
                     // columns. Every other key is swallowed by setting Handled.
@@ -362,6 +362,13 @@ namespace Ixmezo.Winforms.Contabilidad
                     return;
                 }
 
+                if (!txtFechaEmision.MaskCompleted)
+                {
+                    MessageBox.Show("Ingrese una fecha.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtFechaEmision.Focus();
+                    return;
+                }
+
                 //validación de la fecha de emisión
                 if (Convert.ToDateTime(txtFechaEmision.Text) > Negocio.Sistema.DateTime.Get().Fecha())
                 {
@@ -432,13 +439,6 @@ namespace Ixmezo.Winforms.Contabilidad
                         cboDocumentos.Focus();
                         return;
                     }
-                }
-
-                if (string.IsNullOrEmpty(txtFechaEmision.Text))
-                {
-                    MessageBox.Show("Ingrese una fecha.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtFechaEmision.Focus();
-                    return;
                 }
 
                 // A missing reference is optional. Answering Yes cancels the save and puts focus
