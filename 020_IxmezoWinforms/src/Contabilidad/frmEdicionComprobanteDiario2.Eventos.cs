@@ -31,8 +31,9 @@ namespace Ixmezo.Winforms.Contabilidad
 
         private void txtNumeroDocumento_KeyDown(object sender, KeyEventArgs e)
         {
+            int numeroDocumento;
             if (e.KeyData == Keys.Return)
-                if (Convert.ToInt32(txtNumeroDocumento.Text) >= 1)
+                if (int.TryParse(txtNumeroDocumento.Text, out numeroDocumento) && numeroDocumento >= 1)
                 {
                     BuscarDocumento();
                 }
