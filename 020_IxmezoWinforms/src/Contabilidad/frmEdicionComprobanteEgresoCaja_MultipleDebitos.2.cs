@@ -8,7 +8,7 @@ namespace Ixmezo.Winforms.Contabilidad
     public partial class frmEdicionComprobanteEgresoCaja_MultipleDebitos : Ixmezo.Winforms.Formularios.Edicion
     {
         /// <summary>
-        /// Sets defaults: emission date to the system date-time and fiscal year to its year; idccd
+        /// Sets defaults: emission date to the system date and fiscal year to its year; idccd
         /// is not used here. In modify mode series, number and fiscal year become editable.
         /// </summary>
         private void Ini(int idccd)
@@ -17,7 +17,7 @@ namespace Ixmezo.Winforms.Contabilidad
             { 
                 _Parametros = Negocio.Sistema.Parametros.Get().Consultar();
 
-                txtFechaEmision.Text = Negocio.Sistema.DateTime.Get().FechaHora().ToString();
+                txtFechaEmision.Text = Negocio.Sistema.DateTime.Get().FechaHora().ToShortDateString();
                 txtEjercicioContable.Text = Negocio.Sistema.DateTime.Get().Fecha().Year.ToString();
 
 

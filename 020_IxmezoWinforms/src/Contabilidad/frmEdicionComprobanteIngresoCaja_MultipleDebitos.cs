@@ -581,7 +581,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 // The emission date and fiscal year come from Negocio.Sistema.DateTime rather than
                 // the local clock. The year is taken from the date, e.g. an emission date in 2024
                 // gives fiscal year 2024.
-                txtFechaEmision.Text = Negocio.Sistema.DateTime.Get().FechaHora().ToString();
+                txtFechaEmision.Text = Negocio.Sistema.DateTime.Get().FechaHora().ToShortDateString();
                 txtEjercicioContable.Text = Negocio.Sistema.DateTime.Get().Fecha().Year.ToString();
             }
             catch (Exception ex)
