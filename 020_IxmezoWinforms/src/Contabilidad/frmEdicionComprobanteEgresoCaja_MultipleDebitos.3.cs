@@ -472,13 +472,14 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
-                Ixmezo.Negocio.Winforms.frmConsultaTercero fConfirmacion = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null);
-
-                fConfirmacion.ShowDialog();
-
-                if (fConfirmacion.OkReturn)
+                using (Ixmezo.Negocio.Winforms.frmConsultaTercero fConfirmacion = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null))
                 {
-                    BuscarTercero((fConfirmacion.ValReturn).ToString(), 0);
+                    fConfirmacion.ShowDialog();
+
+                    if (fConfirmacion.OkReturn)
+                    {
+                        BuscarTercero((fConfirmacion.ValReturn).ToString(), 0);
+                    }
                 }
             }
             catch (Exception ex)
@@ -534,8 +535,15 @@ namespace Ixmezo.Winforms.Contabilidad
             if (e.KeyData == Keys.Return)
             {
                 // Parses the fiscal year and the number with Convert.ToInt32, so empty or
-                // non-numeric text throws here, and this handler has no catch.
-                Buscar(Convert.ToInt32(txtEjercicioContable.Text), txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                // non-numeric text throws here, and the catch below shows the message.
+                try
+                {
+                    Buscar(Convert.ToInt32(txtEjercicioContable.Text), txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
             }
         }
         private void mnuAgregarCancelacion_Click(object sender, EventArgs e)
@@ -556,7 +564,12 @@ namespace Ixmezo.Winforms.Contabilidad
         private void grdDetallePago_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             // This moves the current cell to the right-clicked row so that menu actions such as
-            // ModificarPago act on that row. e.RowIndex is -1 on a header, and Rows[-1] throws.
+            // ModificarPago act on that row. e.RowIndex is -1 on a header, which is ignored.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
             grdDetallePago.CurrentCell = grdDetallePago.Rows[e.RowIndex].Cells[0];
             grdDetallePago.Select();
         }
@@ -616,9 +629,10 @@ namespace Ixmezo.Winforms.Contabilidad
                 }
             }
 
-            Negocio.Winforms.frmConsultaCuentasContable frmCuentasContables = new Negocio.Winforms.frmConsultaCuentasContable(0, null, GeneroCuentaContable.Pasivo);
-
-            frmCuentasContables.ShowDialog();
+            using (Negocio.Winforms.frmConsultaCuentasContable frmCuentasContables = new Negocio.Winforms.frmConsultaCuentasContable(0, null, GeneroCuentaContable.Pasivo))
+            {
+                frmCuentasContables.ShowDialog();
+            }
         }
         private void btnAgregarPago_Click(object sender, EventArgs e)
         {
