@@ -231,11 +231,13 @@ namespace Ixmezo.Winforms.Contabilidad
                 {
                     // Account lookup is limited to the debit genre; the chosen id is applied to
                     // the current payment row.
-                    Negocio.Winforms.frmConsultaCuentasContable frm = new Negocio.Winforms.frmConsultaCuentasContable(0, null, Ixmezo.Entorno.GeneroCuentaContable.Debito);
-                    frm.ShowDialog();
-                    if (frm.OkReturn)
+                    using (Negocio.Winforms.frmConsultaCuentasContable frm = new Negocio.Winforms.frmConsultaCuentasContable(0, null, Ixmezo.Entorno.GeneroCuentaContable.Debito))
                     {
-                        AsignarCuentaPago(Convert.ToInt32(frm.ValReturn));
+                        frm.ShowDialog();
+                        if (frm.OkReturn)
+                        {
+                            AsignarCuentaPago(Convert.ToInt32(frm.ValReturn));
+                        }
                     }
                 }
                 #endregion
@@ -375,9 +377,13 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
-                // Runs before the empty-date check further down, so a blank txtFechaEmision throws
-                // in Convert.ToDateTime and the user sees the conversion message rather than
-                // "Ingrese una fecha."
+                if (!txtFechaEmision.MaskCompleted)
+                {
+                    MessageBox.Show("Ingrese una fecha.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtFechaEmision.Focus();
+                    return;
+                }
+
                 if (Convert.ToDateTime(txtFechaEmision.Text) > Negocio.Sistema.DateTime.Get().Fecha())
                 {
                     var resultado = MessageBox.Show("La fecha de emisión es mayor a la fecha actual, desea continuar?",
@@ -408,13 +414,6 @@ namespace Ixmezo.Winforms.Contabilidad
                 {
                     MessageBox.Show("Seleccione un tercerco.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtIdentificacion.Focus();
-                    return;
-                }
-
-                if (string.IsNullOrEmpty(txtFechaEmision.Text))
-                {
-                    MessageBox.Show("Ingrese una fecha.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtFechaEmision.Focus();
                     return;
                 }
 
@@ -616,6 +615,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 // each line with MetodoPagoId 2 prints its first linked bank document.
                 Reportes.frmImpresionComprobante frm = new Reportes.frmImpresionComprobante(35, id);
                 frm.ShowDialog();
+                frm.Dispose();
 
                 var listaDetallesCajas = Negocio.Contabilidad.DetalleLibroCaja.Get().Consultar(id);
                 foreach (var detalleCaja in listaDetallesCajas)
@@ -631,6 +631,7 @@ namespace Ixmezo.Winforms.Contabilidad
                             {
                                 frm = new Reportes.frmImpresionComprobante(13, libroBancosxDetalleLibroCajaId[0].LibroBancoId);
                                 frm.ShowDialog();
+                                frm.Dispose();
                             }
                         }
                         catch (Exception)

@@ -354,11 +354,13 @@ namespace Ixmezo.Winforms.Contabilidad
                 {
                     // F3 opens the account chooser. The chosen account is applied only when the
                     // dialog reports OK.
-                    frmConsultaCuentasContable cuentasContables = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.DebeHaber);
-                    cuentasContables.ShowDialog();
-                    if (cuentasContables.OkReturn)
+                    using (frmConsultaCuentasContable cuentasContables = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.DebeHaber))
                     {
-                        this.AsignarCuentaPago(Convert.ToInt32(cuentasContables.ValReturn));
+                        cuentasContables.ShowDialog();
+                        if (cuentasContables.OkReturn)
+                        {
+                            this.AsignarCuentaPago(Convert.ToInt32(cuentasContables.ValReturn));
+                        }
                     }
                 }
                 if (e.KeyData.Equals(Keys.F4))
@@ -565,6 +567,13 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
+                if (!this.txtFechaEmision.MaskCompleted)
+                {
+                    MessageBox.Show("Ingrese una fecha.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    this.txtFechaEmision.Focus();
+                    return;
+                }
+
                 // A future issue date is allowed, but only after the user confirms it.
                 if (Convert.ToDateTime(this.txtFechaEmision.Text) > Ixmezo.Negocio.Sistema.DateTime.Get().Fecha())
                 {
@@ -599,17 +608,10 @@ namespace Ixmezo.Winforms.Contabilidad
                     return;
                 }
 
-                if (string.IsNullOrEmpty(this.txtFechaEmision.Text))
-                {
-                    MessageBox.Show("Ingrese una fecha.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.txtFechaEmision.Focus();
-                    return;
-                }
-
                 if (string.IsNullOrEmpty(this.txtConcepto.Text))
                 {
                     MessageBox.Show("Ingrese una concepto.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.txtReferencia.Focus();
+                    this.txtConcepto.Focus();
                     return;
                 }
 
@@ -734,8 +736,10 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 // Printing failures are shown with a fixed message and not rethrown, so a saved
                 // receipt is never reported as a failed save.
-                frmImpresionComprobante Comp = new frmImpresionComprobante(25, id);
-                Comp.ShowDialog();
+                using (frmImpresionComprobante Comp = new frmImpresionComprobante(25, id))
+                {
+                    Comp.ShowDialog();
+                }
             }
             catch (Exception)
             {
