@@ -108,9 +108,9 @@ namespace Ixmezo.Winforms.Contabilidad
                 // Seleccionado to false.
                 if (this.grdDetalleDebitos.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcpago") && !string.IsNullOrEmpty(valor.ToString()))
                 {
-                    // Text that is not a number makes Convert.ToDecimal throw. The catch only
-                    // shows the message and does not cancel validation, so the cell keeps the bad
-                    // text.
+                    // Text that is not a number makes Convert.ToDecimal throw. The catch shows
+                    // the message and cancels validation, so the cell must be corrected before
+                    // leaving it.
                     _Ingreso.Debitos[this.grdDetalleDebitos.CurrentRow.Index].Pago = Convert.ToDecimal(valor.ToString());
 
                     // Selection follows the amount: any positive payment marks the debit as
@@ -131,6 +131,7 @@ namespace Ixmezo.Winforms.Contabilidad
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
 
@@ -495,8 +496,15 @@ namespace Ixmezo.Winforms.Contabilidad
             if (e.KeyData == Keys.Enter)
             {
                 // All three boxes must hold integers. Blank or non-numeric text makes
-                // Convert.ToInt32 throw, and this handler has no catch.
-                Buscar(Convert.ToInt32(this.txtEjercicioContable.Text), this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                // Convert.ToInt32 throw, and the error is shown in a message box.
+                try
+                {
+                    Buscar(Convert.ToInt32(this.txtEjercicioContable.Text), this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -739,6 +747,10 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             // Moving the current cell to the right-clicked row makes the context menu actions
             // (modify, delete) work on that row and not on the one selected before.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetallePago.CurrentCell = grdDetallePago.Rows[e.RowIndex].Cells[0];
             grdDetallePago.Select();
         }
