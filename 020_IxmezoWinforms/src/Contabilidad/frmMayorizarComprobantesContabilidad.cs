@@ -25,6 +25,7 @@ namespace Ixmezo.Winforms.Contabilidad
         public int iRegCount = 0;
         public List<ComprobantesLibroDiario> _LibroDiario;
         private BindingSource _BindingSource = new BindingSource();
+        private int iEstadoConsultado = -1;
 
         private Ixmezo.Winforms.Controles.ContextMenuStrip contextMenuStrip;
         private Ixmezo.Winforms.Controles.ToolStripMenuItem tsiConfirmar;
@@ -169,6 +170,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 {
                     _LibroDiario = LibroDiario.Get().ConsultarComprobantesMayorizadosPorFecha(iTipoComprobanteDiario, Convert.ToDateTime(txtFechaDesde.Text), Convert.ToDateTime(txtFechaHasta.Text));
                 }
+                iEstadoConsultado = cboEstados.SelectedIndex;
 
                 _BindingSource = new BindingSource();
                 _BindingSource.DataSource = _LibroDiario;
@@ -208,9 +210,15 @@ namespace Ixmezo.Winforms.Contabilidad
                         return;
                     }
                 }
-                // The operation follows the state chosen in the combo now. The whole loaded list,
-                // with each item's Seleccionado flag, goes to the business layer.
-                if (cboEstados.SelectedIndex == 0)
+                // The operation follows the state the list was loaded with, which must match the
+                // combo. The whole loaded list, with each item's Seleccionado flag, goes to the
+                // business layer.
+                if (cboEstados.SelectedIndex != iEstadoConsultado)
+                {
+                    MessageBox.Show("Genere la consulta para el estado seleccionado.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                if (iEstadoConsultado == 0)
                 {
                     LibroDiario.Get().Mayorizar(_LibroDiario);
                 }
@@ -316,7 +324,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (e.RowIndex < 0) return;
                 // Makes the right-clicked row current, so the context actions and VerDocumento use
                 // the row under the mouse.
-                this.grdDetalle.CurrentCell = this.grdDetalle.Rows[e.RowIndex].Cells[2];
+                this.grdDetalle.CurrentCell = this.grdDetalle.Rows[e.RowIndex].Cells[0];
                 this.grdDetalle.Select();
             }
             catch (Exception ex)
