@@ -137,11 +137,12 @@ namespace Ixmezo.Winforms.Contabilidad
                         }
                     }
 
-                    frmVisorReporte frm = new frmVisorReporte(ds,
-                        @"reportes\contabilidad\rptMovimientosCuentasContablesLista6.rdlc");
-                    // ShowDialog blocks until the viewer is closed.
-                    frm.ShowDialog();
-                    frm.Dispose();
+                    using (frmVisorReporte frm = new frmVisorReporte(ds,
+                        @"reportes\contabilidad\rptMovimientosCuentasContablesLista6.rdlc"))
+                    {
+                        // ShowDialog blocks until the viewer is closed.
+                        frm.ShowDialog();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -191,11 +192,10 @@ namespace Ixmezo.Winforms.Contabilidad
                 }
                 return ds;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // After showing the message, null is returned to the caller instead of a DataSet.
-                MessageBox.Show(ex.Message);
-                return null;
+                // The error goes up to the caller, which shows the message once.
+                throw;
             }
         }
 
