@@ -58,6 +58,7 @@ namespace Ixmezo.Winforms.Contabilidad
         
         //VARIABLES DE CAPTURA 
         int EjercicioContableId = 0;
+        bool _ConsultaCorrecta = false;
         #endregion
 
         #region METODOS INICIALES
@@ -70,13 +71,13 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
+               // Controls are created before the exercise id is resolved, so a failed lookup
+               // below still leaves the form with its controls and the later steps are skipped by the catch.
+               InitializeComponent();
                List<Entidades.EjercicioContable> listaEjercicios=Ixmezo.Negocio.Sistema.EjerciciosContables.Get().ConsultarPorEjercicio(ejercicio);
                // Takes the first exercise returned for the year; an empty list throws here and the
-               // error box is shown, leaving the form uncreated past this point.
+               // error box is shown, skipping the remaining steps.
                EjercicioContableId = listaEjercicios[0].EjercicioContableId;
-               // Controls are created only after the exercise id is resolved, so a failed lookup
-               // above leaves every control null and the later steps are skipped by the catch.
-               InitializeComponent();
                 _Parametros = Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
                 ConsultarEjerciciosContables();
                 cboEjerciciosContables.SelectedValue = EjercicioContableId;
@@ -217,6 +218,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 // Forces the grid to redraw when the BindingSource already pointed at a list, so
                 // the new rows and highlighting are shown.
                 _BindingSource.ResetBindings(false);
+                _ConsultaCorrecta = true;
             }
             catch (Exception exception)
             {
@@ -390,8 +392,9 @@ namespace Ixmezo.Winforms.Contabilidad
         }
         private void btnConsultar_Click(object sender, EventArgs e)
         {
+            _ConsultaCorrecta = false;
             ConsultarDetalle();
-            MessageBox.Show("Proceso realizado satisfactoriamente.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (_ConsultaCorrecta) MessageBox.Show("Proceso realizado satisfactoriamente.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void btnImprimir_Click(object sender, EventArgs e)
