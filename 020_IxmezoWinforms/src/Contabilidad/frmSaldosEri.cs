@@ -272,15 +272,17 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 if (_SaldoEri.Count > 0)
                 {
-                    Ixmezo.Negocio.Winforms.frmConsultaCuentasContable frm = new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(1, null);
-                    frm.ShowDialog();
-                    if (frm.OkReturn)
+                    using (Ixmezo.Negocio.Winforms.frmConsultaCuentasContable frm = new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(1, null))
                     {
-                        // The chosen account id is written straight away for the selected row, not
-                        // held until Guardar, and the grid is then reloaded.
-                        Ixmezo.Negocio.Sistema.Eri.Get().ModificarCuentaContable(_SaldoEri[grdDetalle.CurrentRow.Index].EriId, (int)frm.ValReturn);
-                        ConsultarDetalle();
-                        MessageBox.Show("Proceso realizado satisfactoriamente.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        frm.ShowDialog();
+                        if (frm.OkReturn)
+                        {
+                            // The chosen account id is written straight away for the selected row, not
+                            // held until Guardar, and the grid is then reloaded.
+                            Ixmezo.Negocio.Sistema.Eri.Get().ModificarCuentaContable(_SaldoEri[grdDetalle.CurrentRow.Index].EriId, (int)frm.ValReturn);
+                            ConsultarDetalle();
+                            MessageBox.Show("Proceso realizado satisfactoriamente.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                     }
                 }
             }

@@ -250,15 +250,17 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 if (_SaldoInicialCuentasContables.Count > 0)
                 {
-                    Ixmezo.Negocio.Winforms.frmConsultaCuentasContable frm = new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(1, _SaldoInicialCuentasContables[grdDetalle.CurrentRow.Index].CodigoCuentaContable.Substring(0, 3), Ixmezo.Entorno.GeneroCuentaContable.Auxiliar);
-                    frm.ShowDialog();
-
-                    if (frm.OkReturn)
+                    using (Ixmezo.Negocio.Winforms.frmConsultaCuentasContable frm = new Ixmezo.Negocio.Winforms.frmConsultaCuentasContable(1, _SaldoInicialCuentasContables[grdDetalle.CurrentRow.Index].CodigoCuentaContable.Substring(0, 3), Ixmezo.Entorno.GeneroCuentaContable.Auxiliar))
                     {
-                        Ixmezo.Negocio.Sistema.SaldoCuentasContables.Get().ModificarCuentaContable(_SaldoInicialCuentasContables[grdDetalle.CurrentRow.Index].SaldoCuentaContableId, Convert.ToInt32(frm.ValReturn));
+                        frm.ShowDialog();
 
-                        ConsultarDetalle();
-                        MessageBox.Show("Proceso realizado satisfactoriamente.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        if (frm.OkReturn)
+                        {
+                            Ixmezo.Negocio.Sistema.SaldoCuentasContables.Get().ModificarCuentaContable(_SaldoInicialCuentasContables[grdDetalle.CurrentRow.Index].SaldoCuentaContableId, Convert.ToInt32(frm.ValReturn));
+
+                            ConsultarDetalle();
+                            MessageBox.Show("Proceso realizado satisfactoriamente.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                     }
                 }
             }
