@@ -179,9 +179,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 grcNumeroDocumento.Visible = numeroDocumento;
                 grcAuxiliar.Visible = auxiliar;
                 ConfigurarControles(debe, haber);
-                // InicializarDetalle appends rows to the existing Detalle and never clears it, so
-                // every call adds another 200 blank rows.
-                InicializarDetalle(200);
+                // The two-argument overload has already appended the blank rows.
                 ConfigurarCursorDetalle(3);
                 grdDetalle.Focus();
             }
@@ -445,7 +443,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 {
                     if (String.IsNullOrEmpty(valor.ToString()))
                     {
-                        if (_ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                        if (_ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                         {
                             _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Debe = 0.00M;
                             valor = "0.00";
@@ -456,9 +454,9 @@ namespace Ixmezo.Winforms.Contabilidad
                 {
                     if (String.IsNullOrEmpty(valor.ToString()))
                     {
-                        if (_ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                        if (_ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                         {
-                            _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Debe = 0.00M;
+                            _ComprobanteDiario.Detalle[grdDetalle.CurrentRow.Index].Haber = 0.00M;
                             valor = "0.00";
                         }
                     }
@@ -572,7 +570,7 @@ namespace Ixmezo.Winforms.Contabilidad
                             // Bottom is the lowest Top at which the whole popup panel still fits
                             // inside this control; a lower position is pulled up to 30 pixels
                             // above that limit.
-                            Int32 Bottom = Top + Height - pnlCuentas.Height;
+                            Int32 Bottom = Height - pnlCuentas.Height;
                             if (location > Bottom)
                             {
                                 location = Bottom - 30;
@@ -628,7 +626,7 @@ namespace Ixmezo.Winforms.Contabilidad
         {
             try
             {
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtcdebe") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtchaber") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("dtccodigo"))
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcdebe") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grchaber") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccodigo"))
                 {
                     // Key code 8 is Backspace, which has to pass so the user can correct a digit.
                     if (Char.IsDigit(e.KeyChar) || Char.IsPunctuation(e.KeyChar) || ((int)e.KeyChar).Equals(8))
@@ -1634,7 +1632,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 Editando = true;
                 // Starting an edit in the account columns clears the row, because a new account is
                 // about to be searched.
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("dtccodigo") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("dtcnombre"))
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grccodigo") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().ToLower().Equals("grcnombre"))
                 {
                     LimpiarDetalle();
                     CalcularTotales();
