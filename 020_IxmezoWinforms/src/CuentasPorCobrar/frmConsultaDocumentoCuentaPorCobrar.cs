@@ -250,14 +250,16 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                                 grdDetallePagos.Tag = false;
                                 // The payments are reloaded by the current debit's id because the
                                 // cash entry just closed reported a change, so the grid would
-                                // otherwise show stale amounts. A failed reload is swallowed,
-                                // which leaves the old list bound and Tag still false.
+                                // otherwise show stale amounts. A failed reload is reported and
+                                // leaves the old list bound with Tag set back to true.
                                 _PagosCuentasPorCobrar = PagosCuentasPorCobrar.Get().ConsultarPorDebito(_CuentaPorCobrar.CuentaPorCobrarId);
                                 grdDetallePagos.DataSource = _PagosCuentasPorCobrar;
                                 grdDetallePagos.Tag = true;
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                grdDetallePagos.Tag = true;
+                                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
@@ -393,7 +395,11 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
         {
             // Right-clicking moves the current cell to the clicked row so that menu actions apply
             // to that payment and not to the row that was selected before. A header click gives a
-            // RowIndex of -1 and would throw here.
+            // RowIndex of -1 and is ignored.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetallePagos.CurrentCell = grdDetallePagos.Rows[e.RowIndex].Cells[1];
             grdDetallePagos.Select();
         }
@@ -427,6 +433,10 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
         private void grdDetalleFacturasDebitos_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             // Makes the right-clicked debit row current before the context menu opens.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetalleFacturasDebitos.CurrentCell = grdDetalleFacturasDebitos.Rows[e.RowIndex].Cells[1];
             grdDetalleFacturasDebitos.Select();
         }

@@ -691,8 +691,8 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                         frmConsultaDocumentoCaja frmConsultaDocumentoCaja = new frmConsultaDocumentoCaja(_PagosCuentasPorPagar[grdDetallePagos.CurrentRow.Index].LibroCajaId);
                         frmConsultaDocumentoCaja.ShowDialog();
                         // The payments grid is reloaded only when the viewer reports a change.
-                        // Errors during this reload are ignored so the user still returns to the
-                        // form.
+                        // A failed reload is reported and leaves the old list bound with Tag set
+                        // back to true.
                         if (frmConsultaDocumentoCaja.OkReturn)
                         {
                             try
@@ -703,8 +703,10 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                                 grdDetallePagos.Refresh();
                                 grdDetallePagos.Tag = true;
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                grdDetallePagos.Tag = true;
+                                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
                         }
@@ -725,8 +727,10 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                                 grdDetallePagos.Refresh();
                                 grdDetallePagos.Tag = true;
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                grdDetallePagos.Tag = true;
+                                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
                         }

@@ -465,10 +465,14 @@ namespace Ixmezo.Winforms.CuentasPorPagar
         /// <summary>
         /// Moves the current cell to the right-clicked row, so the context-menu actions act on that
         /// row. Column 1 is used because a cell must be chosen and the grid selects full rows. A
-        /// header right-click has RowIndex -1, which makes Rows[-1] throw.
+        /// header right-click has RowIndex -1 and is ignored.
         /// </summary>
         private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
             grdDetalle.Select();
         }
