@@ -345,7 +345,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
             {
                 System.DateTime fechaq = Convert.ToDateTime(System.DateTime.Now);
                 string fecha = "01/01/" + fechaq.Year.ToString();
-                this.txtFechaHasta.Text = Convert.ToString(fecha);
+                this.txtFechaDesde.Text = Convert.ToString(fecha);
                 this.txtFechaHasta.Text = Convert.ToString(System.DateTime.Now);
                 this.grpFechas.Visible = true;
                 
