@@ -175,8 +175,9 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 // ResetBindings(false) tells the grid the list contents changed without the schema
                 // changing, so columns stay as configured.
                 _BindingSource.ResetBindings(false);
-                // _NotaCredito is not replaced here, so the found credit note's total is shown
-                // again until txtMonto is overwritten just below.
+                // _NotaCredito is replaced with an empty one, so the linked credit note's total
+                // is not shown or linked again.
+                _NotaCredito = new Ixmezo.Negocio.CuentasPorCobrar.CuentaPorCobrar();
                 MostrarTotales();
                 this.txtIdentificacion.Text = null;
                 this.txtNombreProveedor.Text = null;
@@ -224,6 +225,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
             {
                 BuscarTercero(ConsultaTerceros.ValReturn.ToString(), 0);
             }
+            ConsultaTerceros.Dispose();
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -295,9 +297,15 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
         {
             if (e.KeyData == System.Windows.Forms.Keys.Return)
             {
-                // Convert.ToInt32 throws on text that is not a whole number or is too large;
+                // Text that is not a whole number or is too large is refused with a message;
                 // MaxLength of 9 on txtNumero keeps typed input within int range.
-                Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                int numero;
+                if (!int.TryParse(txtNumero.Text, out numero))
+                {
+                    MessageBox.Show("Ingrese un número válido.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                Buscar(txtSerie.Text, numero);
             }
         }
 
@@ -307,6 +315,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
             {
                 frmConsultaDocumentoCuentaPorCobrar objFrm = new frmConsultaDocumentoCuentaPorCobrar(_NotaCredito.CuentaPorCobrarId);
                 objFrm.ShowDialog();
+                objFrm.Dispose();
             }
             catch (Exception ex)
             {

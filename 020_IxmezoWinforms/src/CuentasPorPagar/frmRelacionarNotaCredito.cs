@@ -206,6 +206,9 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 // List<T> raises no change notifications, so after Clear() the grid keeps showing
                 // the old rows until the binding is told to refresh.
                 this._BindingSource.ResetBindings(false);
+                // The linked note is replaced with an empty one, so its total is not shown or
+                // linked again.
+                this._NotaCredito = new Ixmezo.Negocio.CuentasPorPagar.CuentaPorPagar();
                 this.MostrarTotales();
                 this.txtIdentificacion.Text = null;
                 this.txtNombreProveedor.Text = null;
@@ -257,6 +260,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             {
                 this.BuscarTercero(frm.ValReturn.ToString(), 0);
             }
+            frm.Dispose();
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -336,9 +340,15 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             if (e.KeyData == Keys.Return)
             {
                 // MaxLength 9 on txtNumero keeps the digits within Int32. Nine nines is
-                // 999,999,999, which is below 2,147,483,647; a tenth digit could overflow
-                // Convert.ToInt32.
-                this.Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                // 999,999,999, which is below 2,147,483,647. Text that is not a whole number is
+                // refused with a message.
+                int numero;
+                if (!int.TryParse(txtNumero.Text, out numero))
+                {
+                    MessageBox.Show("Ingrese un número válido.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                this.Buscar(txtSerie.Text, numero);
             }
         }
 
@@ -350,6 +360,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 // Buscar.
                 Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar frm = new frmConsultaDocumentoCuentaPorPagar(this._NotaCredito.CuentaPorPagarId);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception x)
             {

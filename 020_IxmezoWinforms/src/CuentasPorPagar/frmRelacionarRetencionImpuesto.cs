@@ -413,6 +413,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             {
                 BuscarTercero(_frmConsultaTercero.ValReturn.ToString(), 0);
             }
+            _frmConsultaTercero.Dispose();
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -523,6 +524,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
 
                 Ixmezo.Winforms.Compras.frmConsultaRetencionImpuesto _frm = new Ixmezo.Winforms.Compras.frmConsultaRetencionImpuesto(RetencionImpuestoId);
                 _frm.ShowDialog();
+                _frm.Dispose();
             }
             catch (Exception ex)
             {
