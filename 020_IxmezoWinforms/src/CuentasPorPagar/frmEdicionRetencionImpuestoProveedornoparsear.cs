@@ -116,10 +116,10 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                         break;
                 }
 
-                txtIdentificacion.Text = mTercero.Identificacion;
-                txtNombreProveedor.Text = mTercero.Nombre;
                 if (mTercero != null)
                 {
+                    txtIdentificacion.Text = mTercero.Identificacion;
+                    txtNombreProveedor.Text = mTercero.Nombre;
                     // The invoice grid is rebound only for a supplier with a positive id.
                     // Otherwise TerceroId and the earlier list stay as they were.
                     if (mTercero.TerceroId > 0)
@@ -442,9 +442,16 @@ namespace Ixmezo.Winforms.CuentasPorPagar
         {
             if (e.KeyData == Keys.Enter)
             {
-                // Convert.ToInt32 throws on empty or non-numeric text, and this handler has no try
-                // block around it.
-                Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                // Convert.ToInt32 throws on empty or non-numeric text; the message is shown to the
+                // user.
+                try
+                {
+                    Buscar(txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                }
+                catch (Exception err)
+                {
+                    MessageBox.Show(err.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
             }
         }
 

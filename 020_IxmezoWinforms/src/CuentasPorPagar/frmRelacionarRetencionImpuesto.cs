@@ -229,11 +229,10 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                         entidades = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarNombreLike(cadbus);
                         break;
                 }
-                txtIdentificacion.Text = entidades.Identificacion;
-                txtNombreProveedor.Text = entidades.Nombre;
-
                 if (entidades != null)
                 {
+                    txtIdentificacion.Text = entidades.Identificacion;
+                    txtNombreProveedor.Text = entidades.Nombre;
                     if (entidades.TerceroId > 0)
                     {
                         this.TerceroId = entidades.TerceroId;
