@@ -128,7 +128,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 if (entidades.Count > 0)
                 {
                     RetencionImpuestoId = entidades[0].RetencionImpuestoId;
-                    TerceroId = entidades[0].RetencionImpuestoId;
+                    TerceroId = entidades[0].TerceroId;
                     txtSerie.Text = entidades[0].Serie;
                     txtNumero.Text = entidades[0].Numero.ToString();
                     txtValorRetenidoIVA.Text = entidades[0].TotalRetencionIVA.ToString();
@@ -172,7 +172,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 if (retenciones.Count > 0)
                 {
                     RetencionImpuestoId = retenciones[0].RetencionImpuestoId;
-                    TerceroId = retenciones[0].RetencionImpuestoId;
+                    TerceroId = retenciones[0].TerceroId;
                     txtSerie.Text = retenciones[0].Serie;
                     txtNumero.Text = retenciones[0].Numero.ToString();
                     txtValorRetenidoIVA.Text = retenciones[0].TotalRetencionIVA.ToString();
@@ -481,16 +481,23 @@ namespace Ixmezo.Winforms.CuentasPorPagar
 
         /// <summary>
         /// Enter looks the receipt up by series and number and opens its detail view only when it
-        /// is found. Convert.ToInt32 throws on text that is not an integer, and this handler has no
-        /// catch of its own, unlike the button handler below.
+        /// is found. Convert.ToInt32 throws on text that is not an integer, and the error is shown
+        /// as a message, as in the button handler below.
         /// </summary>
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
+            try
             {
-                // txtNumero allows up to 9 digits, which always fits in Int32.
-                if (BuscarRetencion(txtSerie.Text, Convert.ToInt32(txtNumero.Text)))
-                    VerDocumento();
+                if (e.KeyData == Keys.Return)
+                {
+                    // txtNumero allows up to 9 digits, which always fits in Int32.
+                    if (BuscarRetencion(txtSerie.Text, Convert.ToInt32(txtNumero.Text)))
+                        VerDocumento();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
