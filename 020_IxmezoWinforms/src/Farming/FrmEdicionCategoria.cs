@@ -49,6 +49,10 @@ namespace Ixmezo.Winforms.Farming
                         // so the handler refreshes the parent code for the chosen parent.
                         cboCategoria.SelectedValue = datos [0].PreguntaPadreId;
                     }
+                    else {
+                        cboCategoria.SelectedIndex = -1;
+                        txtCodigoFotPreguntaPadre.Text = "";
+                    }
 
                     txtCodigoFotPregunta.Text = datos[0].CodigoPregunta;
                     txtNombre.Text = datos[0].Nombre;
