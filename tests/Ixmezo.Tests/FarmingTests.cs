@@ -104,5 +104,22 @@ namespace Ixmezo.Tests
                 Assert.Equal(0L, Escalar("SELECT COUNT(*) FROM Finca WHERE Nombre = 'LA ESPERANZA'"));
             }
         }
+
+        /// <summary>
+        /// A third party with no supplier record, as the menu's first one, opens the farms screen
+        /// with its list and the error shown, and with no farm to add.
+        /// </summary>
+        [Fact]
+        public void LasFincasDeUnTerceroSinProveedorNoSeAgregan()
+        {
+            frmEdicionFincas fincas = null;
+            Atender(() => fincas = new frmEdicionFincas(1));
+            using (fincas)
+            {
+                Assert.Single(Mensajes);
+                Assert.NotNull(Control<DataGridView>(fincas, "grdDetalle"));
+                Assert.False(Control<Control>(fincas, "btnNuevo").Enabled);
+            }
+        }
     }
 }

@@ -58,18 +58,22 @@ namespace Ixmezo.Winforms.Farming
         {
             try
             {
-                // Only the first supplier record for the third party is used; an empty result
-                // throws on the next line and lands in the catch before InitializeComponent runs.
-                var lstTerceroProveedor = Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(terceroId);
-                TerceroProveedorId = lstTerceroProveedor[0].TerceroProveedorId;
                 // Must run before ConsultarDetalle, which writes to grdDetalle and txtInfo.
                 InitializeComponent();
+                // Only the first supplier record for the third party is used; an empty result
+                // throws on the next line and lands in the catch.
+                var lstTerceroProveedor = Ixmezo.Negocio.Sistema.TerceroProveedor.Get().ConsultarIdTercero(terceroId);
+                TerceroProveedorId = lstTerceroProveedor[0].TerceroProveedorId;
                 ConsultarDetalle(TerceroProveedorId);
 
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (btnNuevo != null)
+                {
+                    btnNuevo.Enabled = false;
+                }
             }
         }
 
