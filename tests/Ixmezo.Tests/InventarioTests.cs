@@ -470,6 +470,18 @@ namespace Ixmezo.Tests
             });
         }
 
+        /// <summary>
+        /// Types a weight into a box of a screen as the user corrects it: the box in focus is
+        /// emptied first, then the value typed.
+        /// </summary>
+        static void Corregir(Form pantalla, string caja, string texto)
+        {
+            Control control = Campo<Control>(pantalla, caja);
+            control.Focus();
+            control.Text = "";
+            control.Text = texto;
+        }
+
         static void Llamar(object pantalla, string metodo, params object[] argumentos)
         {
             Type tipo = pantalla.GetType();
@@ -904,7 +916,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The weighing-in screens, the toolbar's (one weight, rice) and the menu's for several
         /// companies, save a ticket with the gross weight read for the supplier, product and plate
-        /// typed; its net weight waits for the weighing out.
+        /// typed, the gross weight emptied and typed again; its net weight waits for the weighing out.
         /// </summary>
         [Fact]
         public void ElPesoDeEntradaDeLaPantallaGuardaElTicket()
@@ -918,7 +930,7 @@ namespace Ixmezo.Tests
                     var mensajes = Operar(pantalla, () =>
                     {
                         Ticket(pantalla, placa);
-                        Campo<Control>(pantalla, "txtPesoBruto").Text = "15000";
+                        Corregir(pantalla, "txtPesoBruto", "15000");
                         Campo<Button>(pantalla, "btnGuardar").PerformClick();
                     });
                     Assert.True(pantalla.OkReturn, string.Join(" | ", mensajes));
@@ -991,7 +1003,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// Both weighing-out screens of other companies, the toolbar's and the menu's, load the
-        /// entry ticket chosen in the list of entries and, with the tare read, leave its net weight.
+        /// entry ticket chosen in the list of entries and, with the tare emptied and typed again,
+        /// leave its net weight.
         /// </summary>
         [Fact]
         public void LosPesosDeSalidaDeOtrasEmpresasCompletanElTicketElegido()
@@ -1018,7 +1031,7 @@ namespace Ixmezo.Tests
                 {
                     var mensajes = Operar(pantalla, () =>
                     {
-                        Campo<Control>(pantalla, "txtTara").Text = "2500";
+                        Corregir(pantalla, "txtTara", "2500");
                         Campo<Button>(pantalla, "btnGuardar").PerformClick();
                     });
                     Assert.True(((Ixmezo.Winforms.Formularios.Modal)pantalla).OkReturn, string.Join(" | ", mensajes));

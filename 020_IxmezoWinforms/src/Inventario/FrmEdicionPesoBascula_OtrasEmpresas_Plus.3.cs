@@ -178,17 +178,20 @@ namespace Ixmezo.Winforms.Inventario
         {
             
             // This runs on every keystroke and on every programmatic assignment, including the
-            // adjust and validate menu items. Empty or non-numeric text makes Convert.ToDecimal
-            // throw, and this handler has no catch.
-            this.AsignarPesoBruto(Convert.ToDecimal(this.txtPesoBruto.Text));
+            // adjust and validate menu items. Empty or non-numeric text is not assigned.
+            decimal valorPesoBruto;
+            if (decimal.TryParse(this.txtPesoBruto.Text, out valorPesoBruto))
+                this.AsignarPesoBruto(valorPesoBruto);
             this.ConfigurarFechaHora(this._PesoBascula);
         }
 
         void txtTara_TextChanged(object sender, EventArgs e)
         {
-            // Same as for gross weight: the text must parse as a decimal, and the date/time is
-            // refreshed after every change.
-            this.AsignarTara(Convert.ToDecimal(this.txtTara.Text));
+            // Same as for gross weight: the value is assigned only when the text parses as a
+            // decimal, and the date/time is refreshed after every change.
+            decimal valorTara;
+            if (decimal.TryParse(this.txtTara.Text, out valorTara))
+                this.AsignarTara(valorTara);
             this.ConfigurarFechaHora(this._PesoBascula);
         }
 
@@ -478,13 +481,17 @@ namespace Ixmezo.Winforms.Inventario
         void txtPorcentajeImpurezas_TextChanged(object sender, EventArgs e)
         {
             // Like the other numeric TextChanged handlers below, this pushes the value on every
-            // edit and requires parseable decimal text.
-            this.AsignarPorcentajeImpurezas(Convert.ToDecimal(this.txtPorcentajeImpurezas.Text));
+            // edit when the text parses as a decimal.
+            decimal valorImpurezas;
+            if (decimal.TryParse(this.txtPorcentajeImpurezas.Text, out valorImpurezas))
+                this.AsignarPorcentajeImpurezas(valorImpurezas);
         }
         
         void txtPrecioUnitario_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarPrecioUnitario(Convert.ToDecimal(this.txtPrecioUnitario.Text));
+            decimal valorPrecio;
+            if (decimal.TryParse(this.txtPrecioUnitario.Text, out valorPrecio))
+                this.AsignarPrecioUnitario(valorPrecio);
         }
         
         void limpiarToolStripMenuItem_Click(object sender, EventArgs e)
@@ -505,12 +512,16 @@ namespace Ixmezo.Winforms.Inventario
         
         void txtPorcentajeHumedad_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarPorcentajeHumedad(Convert.ToDecimal(this.txtPorcentajeHumedad.Text));
+            decimal valorHumedad;
+            if (decimal.TryParse(this.txtPorcentajeHumedad.Text, out valorHumedad))
+                this.AsignarPorcentajeHumedad(valorHumedad);
         }
         
         void txtTaraSacos_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarTaraSacos(Convert.ToDecimal(this.txtTaraSacos.Text));
+            decimal valorTaraSacos;
+            if (decimal.TryParse(this.txtTaraSacos.Text, out valorTaraSacos))
+                this.AsignarTaraSacos(valorTaraSacos);
         }
         
         void btnBuscarSujetoPorIdentificacion_Click(object sender, EventArgs e)
@@ -525,12 +536,16 @@ namespace Ixmezo.Winforms.Inventario
         
         void txtNumeroSacos_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarNumeroBultos(Convert.ToDecimal(this.txtNumeroSacos.Text));
+            decimal valorNumeroSacos;
+            if (decimal.TryParse(this.txtNumeroSacos.Text, out valorNumeroSacos))
+                this.AsignarNumeroBultos(valorNumeroSacos);
         }
         
         void txtFactor_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarFactorConversion(Convert.ToDecimal(this.txtFactor.Text));
+            decimal valorFactor;
+            if (decimal.TryParse(this.txtFactor.Text, out valorFactor))
+                this.AsignarFactorConversion(valorFactor);
         }
         
         void mnuSeleccionarEmpresa_Click(object sender, EventArgs e)
