@@ -185,6 +185,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {               
+                iRegCount = 0;
                 var bodegaId = 0;
                 var idDocumento = 0;
 
