@@ -536,10 +536,10 @@ namespace Ixmezo.Winforms.Inventario
                                         {
                                             if (d1.ProductoId == d2.ProductoId)
                                             {
-                                                // The comparison uses the row's Total, while the
+                                                // The comparison uses the row's SubtotalNeto, and the
                                                 // message shows SubtotalNeto and the difference
                                                 // SubtotalNeto minus inventory Total.
-                                                if ((d1.CostoUnitario != d2.CostoUnitario) || (d1.Total != d2.Total))
+                                                if ((d1.CostoUnitario != d2.CostoUnitario) || (d1.SubtotalNeto != d2.Total))
                                                 {
                                                     string mensaje = "Nota/Crédito/Compra  [" + notaCompra.NombreEstadoDocumento + "][" + notaCompra.FechaEmision.ToShortDateString() + "][" + notaCompra.Serie + "-" + notaCompra.Numero + "][Documento: " + d1.SubtotalNeto.ToString() + "][Inventario: " + d2.Total.ToString() + "][Diferencia: " + (d1.SubtotalNeto - d2.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
                                                     AgregarError(mensaje);
