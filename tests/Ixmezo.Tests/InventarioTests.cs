@@ -440,6 +440,14 @@ namespace Ixmezo.Tests
                 resumir();
                 Assert.Equal(antes + 12.00M, resumen("txtInventarioOtrosIngresos"));
                 Assert.Equal(0M, resumen("__txtInventarioKardexOtrosIngresos"));
+
+                // Over two days, the stock at the end takes in a receipt of the second day.
+                Campo<Control>(formulario, "txtFechaHasta").Text = dia.AddDays(1).ToString("dd/MM/yyyy");
+                resumir();
+                decimal balance = resumen("txtInventarioBalance");
+                Ingresar(1, 7, 2, 3.00M, false, dia.AddDays(1));
+                resumir();
+                Assert.Equal(balance + 6.00M, resumen("txtInventarioBalance"));
             }
         }
 

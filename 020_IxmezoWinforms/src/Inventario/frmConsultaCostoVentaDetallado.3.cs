@@ -173,17 +173,19 @@ namespace Ixmezo.Winforms.Inventario
                 List<CostoVentaInventarioProductos> mListaV;
                 List<CostoVentaInventarioCuentasContables> mListaCC;
 
-                // Any failure in this block is swallowed, so the grids and totals may be left
-                // partly filled, with no error logged.
+                // Any failure in this block is passed on to the caller, which logs it.
                 try
                 {
                     mListaC = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioCostoVentaProductos(fecha);
                     mListaV = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().VentasCostoVentaProductos(fecha);
                     mListaCC = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().ContabilidadCostoVentaCuentasContables(Ixmezo.Entorno.Variables.Parametros.Cuenta_Contable_Grupo_Costo_Ventas, fecha);
 
-                    grdInventarioCostoVentaProductos.DataSource = mListaC;
-                    grdVentasCostoVentaProductos.DataSource = mListaV;
-                    grdVentasCostoVentaCuentas.DataSource = mListaCC;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        grdInventarioCostoVentaProductos.DataSource = mListaC;
+                        grdVentasCostoVentaProductos.DataSource = mListaV;
+                        grdVentasCostoVentaCuentas.DataSource = mListaCC;
+                    });
 
                     decimal mSumatoriaC = 0.00M;
                     decimal mSumatoriaV = 0.00M;
@@ -206,16 +208,21 @@ namespace Ixmezo.Winforms.Inventario
                     foreach (CostoVentaInventarioCuentasContables v in mListaCC)
                     {
                         mSumatoriaDebe = mSumatoriaDebe + v.Debe;
-                        mSumatoriaHaber = v.Haber;
+                        mSumatoriaHaber = mSumatoriaHaber + v.Haber;
+                        // Saldo is the balance run up to each day, so the last row holds the total.
                         mSumatoriaSaldo = v.Saldo;
                     }
 
-                    txtTotalInventarioCostoVentaProductos.Text = mSumatoriaC.ToString();
-                    txtTotalVentasCostoVentaProductos.Text = mSumatoriaV.ToString();
-                    txtTotalVentasCostoVentaCuentasContables.Text = mSumatoriaSaldo.ToString();
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        txtTotalInventarioCostoVentaProductos.Text = mSumatoriaC.ToString();
+                        txtTotalVentasCostoVentaProductos.Text = mSumatoriaV.ToString();
+                        txtTotalVentasCostoVentaCuentasContables.Text = mSumatoriaSaldo.ToString();
+                    });
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             catch (Exception e)
@@ -286,7 +293,7 @@ namespace Ixmezo.Winforms.Inventario
                 InventarioOtrosEgresos = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioCostoModuloPorDocumento(3, fechaDesde, fechaHasta);
                 InventarioCostoVenta = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioCostoModuloPorDocumento(6, fechaDesde, fechaHasta);
                 InventarioNotasCreditoVenta = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioCostoModuloPorDocumento(7, fechaDesde, fechaHasta);
-                InventarioBalance = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioSaldoFinal(fechaDesde);
+                InventarioBalance = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioSaldoFinal(fechaHasta);
 
                 InventarioKardexComprasFacturas = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioCostoKardexPorDocumento(1, fechaDesde, fechaHasta);
                 InventarioKardexComprasLiquidaciones = Ixmezo.Negocio.Sistema.AnalisisDatos.Get().InventarioCostoKardexPorDocumento(9, fechaDesde, fechaHasta);
