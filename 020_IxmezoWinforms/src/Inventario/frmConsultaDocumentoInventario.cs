@@ -71,10 +71,14 @@ namespace Ixmezo.Winforms.Inventario
 
             MostrarDatos(inventarioId);
             // Only logins equal to root or admin, in any letter case, get the posting entry; for
-            // everyone else it keeps its designer visibility.
+            // everyone else it is hidden.
             if (Entorno.Variables.Login.ToLower().Equals("root") || Entorno.Variables.Login.ToLower().Equals("admin"))
             {
                 this.mnuContabilizar.Visible = true;
+            }
+            else
+            {
+                this.mnuContabilizar.Visible = false;
             }
         }
 

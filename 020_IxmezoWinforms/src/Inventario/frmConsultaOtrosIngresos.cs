@@ -44,10 +44,14 @@ namespace Ixmezo.Winforms.Inventario
             MostrarDatos(idOtrosIngresos);
 
             // The posting menu item is shown only for these two logins, compared
-            // case-insensitively. Its designer default is left as is for everyone else.
+            // case-insensitively, and hidden for everyone else.
             if (Variables.Login.ToLower().Equals("root") || Variables.Login.ToLower().Equals("admin"))
             {                
                 this.mnuContabilizar.Visible = true;
+            }
+            else
+            {
+                this.mnuContabilizar.Visible = false;
             }
         }
 
@@ -72,6 +76,10 @@ namespace Ixmezo.Winforms.Inventario
             if (Variables.Login.ToLower().Equals("root") || Variables.Login.ToLower().Equals("admin"))
             {                
                 this.mnuContabilizar.Visible = true;
+            }
+            else
+            {
+                this.mnuContabilizar.Visible = false;
             }
         }
         #endregion
