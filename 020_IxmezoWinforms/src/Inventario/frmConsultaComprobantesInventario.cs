@@ -380,21 +380,21 @@ namespace Ixmezo.Winforms.Inventario
                     // loaded list directly; this holds only while the grid stays bound to that
                     // list unsorted, which every column enforces with NotSortable.
                     var frmPrint = new frmConsultaOtrosIngresos(_OtrosIngresos[this.grdDetalle.CurrentRow.Index].OtrosIngresosId, this);
-                    frmPrint.ShowDialog();
+                    using (frmPrint) frmPrint.ShowDialog();
                 }
                 
                 //Abrir comprobante de egreso
                 if (Convert.ToInt32(this.cboComprobantes.SelectedValue.ToString()) == (int)Documentos.Id.OtrosEgresos)
                 {
                     var frmPrint = new frmConsultaOtrosEgresos(_OtrosEgresos[this.grdDetalle.CurrentRow.Index].OtrosEgresosId, this);
-                    frmPrint.ShowDialog();
+                    using (frmPrint) frmPrint.ShowDialog();
                 }
 
                 //Abrir comprobante de inventario fisico
                 if (Convert.ToInt32(this.cboComprobantes.SelectedValue.ToString()) == (int)Documentos.Id.InventarioFisico)
                 {
                     var frmPrint = new frmConsultaInventarioFisico(_InventarioFisico[this.grdDetalle.CurrentRow.Index].InventarioFisicoId);
-                    frmPrint.ShowDialog();
+                    using (frmPrint) frmPrint.ShowDialog();
                 }
 
                 

@@ -88,19 +88,19 @@ namespace Ixmezo.Winforms.Inventario
                     case 2:
                         {
                             frmConsultaOtrosIngresos frm = new frmConsultaOtrosIngresos(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                     case 3:
                         {
                             frmConsultaOtrosEgresos frm = new frmConsultaOtrosEgresos(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                     case 1:
                         {
                             Compras.frmConsultaCompra frm = new Compras.frmConsultaCompra(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                     // Documents 1 and 9 both open in the purchase viewer, and 5 and 6 both open in
@@ -108,25 +108,25 @@ namespace Ixmezo.Winforms.Inventario
                     case 9:
                         {
                             Compras.frmConsultaCompra frm = new Compras.frmConsultaCompra(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                     case 6:
                         {
                             Ventas.frmConsultaVentas frm = new frmConsultaVentas(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                     case 5:
                         {
                             Ventas.frmConsultaVentas frm = new frmConsultaVentas(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                     case 7:
                         {
                             Ventas.frmConsultaNotaCreditoVenta frm = new Ventas.frmConsultaNotaCreditoVenta(comprobanteId);
-                            frm.ShowDialog();
+                            using (frm) frm.ShowDialog();
                             break;
                         }
                 }
