@@ -304,9 +304,11 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                Ixmezo.Negocio.Winforms.frmConsultaTercero frmConsultaTercero = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null);
-                frmConsultaTercero.ShowDialog();
-                if (frmConsultaTercero.OkReturn) BuscarTercero(frmConsultaTercero.ValReturn.ToString(), 0);
+                using (Ixmezo.Negocio.Winforms.frmConsultaTercero frmConsultaTercero = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null))
+                {
+                    frmConsultaTercero.ShowDialog();
+                    if (frmConsultaTercero.OkReturn) BuscarTercero(frmConsultaTercero.ValReturn.ToString(), 0);
+                }
             }
             catch (Exception ex)
             {

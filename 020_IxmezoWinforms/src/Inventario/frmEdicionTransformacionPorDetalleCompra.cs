@@ -220,7 +220,7 @@ namespace Ixmezo.Winforms.Inventario
 
                     BuscarTercero(_frmBuscar.ValReturn.ToString(),0);
                 }
-               
+                _frmBuscar.Dispose();
             }
             catch (Exception ex)
             {
