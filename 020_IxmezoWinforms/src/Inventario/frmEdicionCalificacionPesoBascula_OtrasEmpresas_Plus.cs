@@ -1279,21 +1279,24 @@ namespace Ixmezo.Winforms.Inventario
 
         /// <summary>
         /// Fires on every keystroke and on programmatic text changes, including the load in
-        /// ConfigurarCampos(1); text that cannot be converted, such as an empty box, throws from
-        /// Convert.ToDecimal outside any try block.
+        /// ConfigurarCampos(1); text that cannot be converted, such as an empty box, is skipped
+        /// and leaves the previous value on the entity.
         /// </summary>
         private void txtPorcentajeImpurezas_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeImpurezas(Convert.ToDecimal(txtPorcentajeImpurezas.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeImpurezas.Text, out valor))
+                AsignarPorcentajeImpurezas(valor);
         }
 
         /// <summary>
-        /// Same rule as the impurity box: conversion happens before the guarded call, so bad text
-        /// is not caught here.
+        /// Same rule as the impurity box: text that cannot be converted is skipped.
         /// </summary>
         private void txtPrecioUnitario_TextChanged(object sender, EventArgs e)
         {
-            AsignarPrecioUnitario(Convert.ToDecimal(txtPrecioUnitario.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPrecioUnitario.Text, out valor))
+                AsignarPrecioUnitario(valor);
         }
 
         /// <summary>
@@ -1301,7 +1304,9 @@ namespace Ixmezo.Winforms.Inventario
         /// </summary>
         private void txtPorcentajeHumedad_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeHumedad(Convert.ToDecimal(txtPorcentajeHumedad.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeHumedad.Text, out valor))
+                AsignarPorcentajeHumedad(valor);
         }
 
         private void btnBuscarSujetoPorIdentificacion_Click(object sender, EventArgs e)
@@ -1317,6 +1322,11 @@ namespace Ixmezo.Winforms.Inventario
         private void mnuSeleccionarEmpresa_Click(object sender, EventArgs e)
         {
             AsignarEmpresa();
+        }
+
+        private void mnuPlaca_Click(object sender, EventArgs e)
+        {
+            txtPlaca.Focus();
         }
 
         private void mnuPorcentajeHumedad_Click(object sender, EventArgs e)
@@ -1801,6 +1811,7 @@ namespace Ixmezo.Winforms.Inventario
             this.mnuPlaca.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.mnuPlaca.Size = new System.Drawing.Size(226, 22);
             this.mnuPlaca.Text = "Placa";
+            this.mnuPlaca.Click += new System.EventHandler(this.mnuPlaca_Click);
             // 
             // mnuPorcentajeHumedad
             // 
