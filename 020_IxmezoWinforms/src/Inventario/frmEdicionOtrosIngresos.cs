@@ -473,7 +473,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccantidad"))
                         grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index].Cells["grcCostoUnitario"];
-                    else
+                    else if (grdDetalle.CurrentRow.Index + 1 < grdDetalle.Rows.Count)
                         grdDetalle.CurrentCell = grdDetalle.Rows[grdDetalle.CurrentRow.Index + 1].Cells["grcCodigo"];
                 }
                 if (Orden.Equals(3))
@@ -661,7 +661,7 @@ namespace Ixmezo.Winforms.Inventario
                     // an empty value.
                     if (string.IsNullOrEmpty(formattedValue.ToString()))
                     {
-                        if (_OtroIngreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                        if (_OtroIngreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                         {
                             _OtroIngreso.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0;
                             formattedValue = 0;
@@ -672,7 +672,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     if (string.IsNullOrEmpty(formattedValue.ToString()))
                     {
-                        if (_OtroIngreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                        if (_OtroIngreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                         {
                             _OtroIngreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0;
                             formattedValue = 0;
@@ -716,6 +716,14 @@ namespace Ixmezo.Winforms.Inventario
                 if (Editando.Equals(true) && (orden.Equals(1) || orden.Equals(2)))
                 {
                     List<Ixmezo.Clases.Productos> productos = BuscarProducto(orden, cadbus);
+                    if (productos == null)
+                    {
+                        LimpiarDetalle();
+                        e.Cancel = true;
+                        this.Editando = false;
+                        this.grdDetalle.EndEdit();
+                        return;
+                    }
                     // No match clears the row, cancels the edit and reports it.
                     if (productos.Count <= 0)
                     {

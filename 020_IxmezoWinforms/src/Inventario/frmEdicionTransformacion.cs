@@ -917,8 +917,16 @@ namespace Ixmezo.Winforms.Inventario
                 if (Editando.Equals(true) && (orden.Equals(1) || orden.Equals(2)))
                 {                    
                     List<Ixmezo.Clases.Productos> productos = BuscarProducto(orden, texto);
-                    // BuscarProducto returns null when no origin warehouse is chosen or a lookup
-                    // fails, so Count here would throw and land in the catch below.
+                    // BuscarProducto returns null, having said why, when no origin warehouse is
+                    // chosen or a lookup fails: the row is cleared and the edit cancelled.
+                    if (productos == null)
+                    {
+                        LimpiarDetalle();
+                        e.Cancel = true;
+                        Editando = false;
+                        grdDetalle.EndEdit();
+                        return;
+                    }
                     if (productos.Count <= 0)
                     {
                         LimpiarDetalle();

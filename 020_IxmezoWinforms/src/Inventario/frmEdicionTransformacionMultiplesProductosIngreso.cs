@@ -1007,7 +1007,14 @@ namespace Ixmezo.Winforms.Inventario
                 if (Editando.Equals(true) && (Orden.Equals(1) || Orden.Equals(2)))
                 {
                     List<Clases.Productos> productos = BuscarProducto(Orden, cadbus);
-
+                    if (productos == null)
+                    {
+                        LimpiarDetalle();
+                        e.Cancel = true;
+                        Editando = false;
+                        grdDetalle.EndEdit();
+                        return;
+                    }
                     if (productos.Count <= 0)
                     {
                         LimpiarDetalle();
