@@ -408,9 +408,10 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     _FactoresConversion.Add(factoresArray[i]);
                 }
-                // The default is parsed as a decimal. An empty or non-numeric value throws here
-                // and is caught by the constructor.
-                _FactorConversion = Convert.ToDecimal(Predeterminado);
+                // The default is parsed as a decimal. An empty default, such as one for an
+                // unlisted process id, keeps the previous value.
+                if (Predeterminado != "")
+                    _FactorConversion = Convert.ToDecimal(Predeterminado);
             }
             // Shows the chosen default factor in the form.
             txtFactor.Text = _FactorConversion.ToString();
@@ -439,6 +440,7 @@ namespace Ixmezo.Winforms.Inventario
                         txtEmpresa.Text = _PesoBascula.Empresa.NombreComercial;
                         _PesoBascula.AsignarEmpresas(form._Empresas);
                     }
+                    form.Dispose();
                 }
                 else
                 {
@@ -596,7 +598,7 @@ namespace Ixmezo.Winforms.Inventario
 
                         // Short or empty lines, such as the empty one between '\r' and '\n', are
                         // skipped so they never reach the display.
-                        if (thisLine.Length >= _Bascula.PosicionFinalPeso)
+                        if (thisLine.Length >= _Bascula.PosicionInicialPeso + _Bascula.PosicionFinalPeso)
                         {
                             // The line holds only digits at this point, so Convert.ToInt32 parses
                             // a plain digit run and drops leading zeros. For example, "001250" is
@@ -685,7 +687,9 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (aplicarcadenainicio)
                 {
-                    inicio = linea.IndexOf(cadenainicio) + cadenainicio.Length;
+                    inicio = linea.IndexOf(cadenainicio);
+                    if (inicio < 0) throw new ArgumentException();
+                    inicio += cadenainicio.Length;
                     valor = linea.Substring(inicio, longitud);
                 }
                 else
