@@ -524,9 +524,8 @@ namespace Ixmezo.Winforms.Inventario
                     txtIdentificacionTransportista.Text = transportista.Identificacion;
                     txtNombreTransportista.Text = transportista.Nombre;
 
-                    // Queried by the subject id already on the record; with no subject yet this
-                    // depends on how an unset id is stored.
-                    List<Ixmezo.Entidades.TerceroTransportista> transportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    // Queried by the carrier just found.
+                    List<Ixmezo.Entidades.TerceroTransportista> transportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(transportista.TerceroId);
 			        if(transportistas.Count > 0)
 			        {
 				        txtPlaca.Text = transportistas[0].Placa;
@@ -563,7 +562,7 @@ namespace Ixmezo.Winforms.Inventario
                     txtIdentificacionTransportista.Text = transportista.Identificacion;
                     txtNombreTransportista.Text = transportista.Nombre;
 
-                    List<Ixmezo.Entidades.TerceroTransportista> transportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    List<Ixmezo.Entidades.TerceroTransportista> transportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(transportista.TerceroId);
                     if (transportistas.Count > 0)
                     {
                         txtPlaca.Text = transportistas[0].Placa;

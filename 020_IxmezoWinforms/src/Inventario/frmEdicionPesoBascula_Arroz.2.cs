@@ -47,7 +47,7 @@ namespace Ixmezo.Winforms.Inventario
 
                     // Only the first plate registered for the carrier is proposed. If the carrier
                     // has none, whatever plate is already typed is kept.
-                    List<TerceroTransportista> _Tt = Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    List<TerceroTransportista> _Tt = Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_Tercero.TerceroId);
 
                     if (_Tt.Count > 0)
                     {
@@ -81,7 +81,7 @@ namespace Ixmezo.Winforms.Inventario
                     txtIdentificacionTransportista.Text = _Tercero.Identificacion;
                     txtNombreTransportista.Text = _Tercero.Nombre;
 
-                    List<TerceroTransportista> _Tt = Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    List<TerceroTransportista> _Tt = Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_Tercero.TerceroId);
 
                     if (_Tt.Count > 0)
                     {
@@ -254,7 +254,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                _PesoBascula.AsignarFactorConversion(2.246M);
+                _PesoBascula.AsignarFactorConversion(factor);
                 MostrarTotal();
             }
             catch (Exception ex)

@@ -641,9 +641,9 @@ namespace Ixmezo.Winforms.Inventario
                     _PesoBascula.AsignarTransportista(tercero.TerceroId);
                     txtIdentificacionTransportista.Text = tercero.Identificacion;
                     txtNombreTransportista.Text = tercero.Nombre;
-                    // The plate comes from the vehicles linked to the record's party (TerceroId),
-                    // not to the carrier just chosen. Only the first link is used.
-                    List<Ixmezo.Entidades.TerceroTransportista> transportistasTercero = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    // The plate comes from the vehicles of the carrier just chosen. Only the first
+                    // link is used.
+                    List<Ixmezo.Entidades.TerceroTransportista> transportistasTercero = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(tercero.TerceroId);
                     if (transportistasTercero.Count > 0)
                     {
                         txtPlaca.Text = transportistasTercero[0].Placa;

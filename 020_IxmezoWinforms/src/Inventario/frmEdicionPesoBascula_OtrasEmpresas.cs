@@ -321,10 +321,9 @@ namespace Ixmezo.Winforms.Inventario
 					txtIdentificacionTransportista.Text = tercero.Identificacion;
 					txtNombreTransportista.Text = tercero.Nombre;
 
-					// The plate lookup uses the party already assigned to the weighing
-					// (_PesoBascula.TerceroId), not the carrier just found. When the list is
-					// empty, the plate box keeps its current text.
-					transportista = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+					// The plate lookup uses the carrier just found. When the list is empty, the
+					// plate box keeps its current text.
+					transportista = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(tercero.TerceroId);
 					if (transportista.Count > 0)
 					{
 						// Only the first plate in the list is used.
@@ -372,7 +371,7 @@ namespace Ixmezo.Winforms.Inventario
 					txtIdentificacionTransportista.Text = tercero.Identificacion;
 					txtNombreTransportista.Text = tercero.Nombre;
 
-					transportista = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+					transportista = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(tercero.TerceroId);
 					if (transportista.Count > 0)
 					{
 						txtPlaca.Text = transportista[0].Placa;

@@ -207,10 +207,9 @@ namespace Ixmezo.Winforms.Inventario
                     _PesoBascula.AsignarTransportista(tercero.TerceroId);
                     txtIdentificacionTransportista.Text = tercero.Identificacion;
                     txtNombreTransportista.Text = tercero.Nombre;
-                    // The plate suggestion comes from the carriers linked to the party
-                    // (TerceroId), not to the carrier just found. Only the first linked plate is
-                    // used.
-                    List<Ixmezo.Entidades.TerceroTransportista> terceroTransportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    // The plate suggestion comes from the carrier just found. Only its first
+                    // plate is used.
+                    List<Ixmezo.Entidades.TerceroTransportista> terceroTransportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(tercero.TerceroId);
                     if (terceroTransportistas.Count > 0)
                     {
                         // An empty list leaves the plate box unchanged.
@@ -249,9 +248,8 @@ namespace Ixmezo.Winforms.Inventario
                     _PesoBascula.AsignarTransportista(tercero.TerceroId);
                     txtIdentificacionTransportista.Text = tercero.Identificacion;
                     txtNombreTransportista.Text = tercero.Nombre;
-                    // As in the other overload, plates are looked up by TerceroId, so a party must
-                    // be assigned first to get a suggestion.
-                    List<Ixmezo.Entidades.TerceroTransportista> terceroTransportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    // As in the other overload, plates are looked up for the carrier found.
+                    List<Ixmezo.Entidades.TerceroTransportista> terceroTransportistas = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(tercero.TerceroId);
                     if (terceroTransportistas.Count > 0)
                     {
                         txtPlaca.Text = terceroTransportistas[0].Placa;
