@@ -337,13 +337,17 @@ namespace Ixmezo.Winforms.Inventario
 
         private void txtPesoBruto_TextChanged(object sender, EventArgs e)
         {
-            AsignarPesoBruto(Convert.ToDecimal(txtPesoBruto.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPesoBruto.Text, out valor))
+                AsignarPesoBruto(valor);
             ConfigurarFechaHora(this._PesoBascula);
         }
 
         private void txtTara_TextChanged(object sender, EventArgs e)
         {
-            AsignarTara(Convert.ToDecimal(txtTara.Text));
+            decimal valor;
+            if (decimal.TryParse(txtTara.Text, out valor))
+                AsignarTara(valor);
             ConfigurarFechaHora(this._PesoBascula);
         }
 
@@ -611,12 +615,16 @@ namespace Ixmezo.Winforms.Inventario
 
         private void txtPorcentajeImpurezas_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeImpurezas(Convert.ToDecimal(txtPorcentajeImpurezas.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeImpurezas.Text, out valor))
+                AsignarPorcentajeImpurezas(valor);
         }
 
         private void txtPrecioUnitario_TextChanged(object sender, EventArgs e)
         {
-            AsignarPrecioUnitario(Convert.ToDecimal(txtPrecioUnitario.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPrecioUnitario.Text, out valor))
+                AsignarPrecioUnitario(valor);
         }
 
         private void txtFactorConversion_TextChanged(object sender, EventArgs e)
@@ -647,7 +655,9 @@ namespace Ixmezo.Winforms.Inventario
 
         private void txtPorcentajeHumedad_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeHumedad(Convert.ToDecimal(txtPorcentajeHumedad.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeHumedad.Text, out valor))
+                AsignarPorcentajeHumedad(valor);
         }
 
         private void btnBuscarSujetoPorIdentificacion_Click(object sender, EventArgs e)
@@ -662,22 +672,30 @@ namespace Ixmezo.Winforms.Inventario
 
         private void txtPorcentajeGranosRojos_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeGranosRojos(Convert.ToDecimal(txtPorcentajeGranosRojos.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeGranosRojos.Text, out valor))
+                AsignarPorcentajeGranosRojos(valor);
         }
 
         private void txtPorcentajeGranosVerdes_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeGranosVerdes(Convert.ToDecimal(txtPorcentajeGranosVerdes.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeGranosVerdes.Text, out valor))
+                AsignarPorcentajeGranosVerdes(valor);
         }
 
         private void txtPorcentajeHongos_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeHongos(Convert.ToDecimal(txtPorcentajeHongos.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeHongos.Text, out valor))
+                AsignarPorcentajeHongos(valor);
         }
 
         private void txtDeterioroCalor_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeDeterioroCalor(Convert.ToDecimal(txtPorcentajeDeterioroCalor.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeDeterioroCalor.Text, out valor))
+                AsignarPorcentajeDeterioroCalor(valor);
         }
 
         private void chkFactor_CheckedChanged(object sender, EventArgs e)
@@ -707,12 +725,16 @@ namespace Ixmezo.Winforms.Inventario
 
         private void txtPorcentajeGranosYososos_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeGranosYesosos(Convert.ToDecimal(txtPorcentajeGranosYesosos.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeGranosYesosos.Text, out valor))
+                AsignarPorcentajeGranosYesosos(valor);
         }
 
         private void txtPorcentajeGranosQuebrados_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeGranosQuebrados(Convert.ToDecimal(txtPorcentajeGranosQuebrados.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeGranosQuebrados.Text, out valor))
+                AsignarPorcentajeGranosQuebrados(valor);
         }
 
         protected override void Dispose(bool disposing)

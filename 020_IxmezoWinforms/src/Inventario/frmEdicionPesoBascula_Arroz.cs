@@ -383,9 +383,10 @@ namespace Ixmezo.Winforms.Inventario
                 if (partialLine != null)
                 {
                     partialLine += PrepareData(StringIn);
-                    // Frames with fewer digits than PosicionFinalPeso are dropped without updating
-                    // the display, so short or noisy frames do not change the shown weight.
-                    if (partialLine.Length >= _Bascula.PosicionFinalPeso)
+                    // Frames with fewer digits than PosicionInicialPeso plus PosicionFinalPeso are
+                    // dropped without updating the display, so short or noisy frames do not change
+                    // the shown weight.
+                    if (partialLine.Length >= _Bascula.PosicionInicialPeso + _Bascula.PosicionFinalPeso)
                     {
                         Ixmezo.Utilitarios.Log.Escribir("Value: " + partialLine);
                         // Convert.ToInt32 removes leading zeros before the display gets the value.
@@ -473,7 +474,12 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (aplicarcadenainicio)
                 {
-                    inicio = linea.IndexOf(cadenainicio) + cadenainicio.Length;
+                    inicio = linea.IndexOf(cadenainicio);
+                    if (inicio < 0)
+                    {
+                        throw new Exception("Error de lectura de datos.");
+                    }
+                    inicio += cadenainicio.Length;
                     datos = linea.Substring(inicio, longitud);
                 }
                 else
