@@ -111,9 +111,11 @@ namespace Ixmezo.Winforms.Inventario
                         try
             {
 
-                // Indexing [0] throws when no scale exists. The catch below then shows the
-                // message, and the form still opens without a scale record.
-                _Bascula =     Ixmezo.Negocio.Sistema.Basculas.Get().ConsultarOrdenCodigo()[0];
+                // When no scale exists the default record is kept, and the check further below
+                // shows the message and closes the form.
+                List<Bascula> basculas = Ixmezo.Negocio.Sistema.Basculas.Get().ConsultarOrdenCodigo();
+                if (basculas.Count > 0)
+                    _Bascula = basculas[0];
                 _PesoBascula = new PesoBascula(_Bascula, modo);
                 
                 _PesoBascula.Modo = modo;
@@ -283,10 +285,10 @@ namespace Ixmezo.Winforms.Inventario
                         // split across two serial reads is rebuilt before it is measured.
                         partialLine += PrepareData(stringIn);
 
-                        // Frames with no more than PosicionFinalPeso digits are discarded, and the
-                        // display keeps its last value. This guards the Substring below against
-                        // reading past the end.
-                        if (partialLine.Length > _Bascula.PosicionFinalPeso)
+                        // Frames with no more than PosicionInicialPeso plus PosicionFinalPeso digits
+                        // are discarded, and the display keeps its last value. This guards the
+                        // Substring below against reading past the end.
+                        if (partialLine.Length > _Bascula.PosicionInicialPeso + _Bascula.PosicionFinalPeso)
                         {
                             
                             Log.Escribir("Value: "+ partialLine);
@@ -379,7 +381,10 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (aplicarcadenainicio)
                 {
-                    inicio = linea.IndexOf(cadenainicio) + cadenainicio.Length;
+                    int posicion = linea.IndexOf(cadenainicio);
+                    if (posicion < 0)
+                        throw new Exception("Error de lectura de datos.");
+                    inicio = posicion + cadenainicio.Length;
                     valor = linea.Substring(inicio, longitud);                   
                 }
                 else
@@ -1151,19 +1156,24 @@ namespace Ixmezo.Winforms.Inventario
 
         /// <summary>
         /// Any change to the text, typed or captured, is pushed into the record and refreshes the
-        /// totals and times. Convert.ToDecimal throws here on text that is not a number.
+        /// totals and times. Text that is not a number, such as an empty box, is ignored.
         /// </summary>
         private void txtPesoBruto_TextChanged(object sender, EventArgs e)
         {
-            AsignarPesoBruto(Convert.ToDecimal(txtPesoBruto.Text));
+            decimal pesoBruto;
+            if (!decimal.TryParse(txtPesoBruto.Text, out pesoBruto))
+                return;
+            AsignarPesoBruto(pesoBruto);
             ConfigurarFechaHora(_PesoBascula);
             //Actualizar Hora.
         }
 
         private void txtTara_TextChanged(object sender, EventArgs e)
         {
-           
-            AsignarTara(Convert.ToDecimal(txtTara.Text));
+            decimal tara;
+            if (!decimal.TryParse(txtTara.Text, out tara))
+                return;
+            AsignarTara(tara);
             ConfigurarFechaHora(_PesoBascula);
             //Actualizar Hora.
         }
