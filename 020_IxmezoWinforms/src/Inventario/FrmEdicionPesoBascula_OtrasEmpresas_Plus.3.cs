@@ -209,6 +209,7 @@ namespace Ixmezo.Winforms.Inventario
                 Ixmezo.Reportes.frmImpresionComprobante frmComprobante = new Ixmezo.Reportes.frmImpresionComprobante(67, pesoBasculaId);
                 
                 frmComprobante.ShowDialog();
+                frmComprobante.Dispose();
             }
             catch (Exception)
             {

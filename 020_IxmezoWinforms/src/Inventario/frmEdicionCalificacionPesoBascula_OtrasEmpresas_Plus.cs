@@ -1073,6 +1073,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(67, pesoBasculaId);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception)
             {

@@ -363,6 +363,7 @@ namespace Ixmezo.Winforms.Inventario
                 Reportes.frmImpresionComprobante impresionComprobante;
                 impresionComprobante = new Reportes.frmImpresionComprobante(67, pesoBasculaId);
                 impresionComprobante.ShowDialog();                
+                impresionComprobante.Dispose();
             }
             catch (Exception)
             {

@@ -1194,6 +1194,7 @@ namespace Ixmezo.Winforms.Inventario
                
                 frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante((int)ReporteFormato.PesoBascula, pesoBasculaId);
                 frmImpresionComprobante.ShowDialog();
+                frmImpresionComprobante.Dispose();
               
             }
             catch (Exception)

@@ -116,14 +116,16 @@ namespace Ixmezo.Winforms.Inventario
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// The first scale by code order drives the decimals, the parse positions and the port. The
-        /// constructor throws into its own catch if no scale exists.
+        /// The first scale by code order drives the decimals, the parse positions and the port. If
+        /// no scale exists, a message is shown and the form closes.
         /// </summary>
         public frmEdicionPesoBascula_MultiplesPesosNetos(Modo modo)
         {
             try
             {
-                _Bascula = Basculas.Get().ConsultarOrdenCodigo()[0];
+                List<Ixmezo.Entidades.Bascula> basculasRegistradas = Basculas.Get().ConsultarOrdenCodigo();
+                if (basculasRegistradas.Count > 0)
+                    _Bascula = basculasRegistradas[0];
             
                 _PesoBascula = new Ixmezo.Negocio.Inventario.PesoBascula(_Bascula, modo);
                 _PesoBascula.Modo = modo;
@@ -319,9 +321,9 @@ namespace Ixmezo.Winforms.Inventario
                     {
                         partialLine += PrepareData(StringIn);
 
-                        // Only lines long enough to reach the configured end position are shown on
-                        // the display. Shorter fragments are dropped by the reset below.
-                        if (partialLine.Length > _Bascula.PosicionFinalPeso)
+                        // Only lines long enough to hold the weight after its start position are
+                        // shown on the display. Shorter fragments are dropped by the reset below.
+                        if (partialLine.Length > _Bascula.PosicionInicialPeso + _Bascula.PosicionFinalPeso)
                         {
                             Log.Escribir("Value: " + partialLine);
 
@@ -416,8 +418,8 @@ namespace Ixmezo.Winforms.Inventario
 
         /// <summary>
         /// When aplicarcadenainicio is true, the read starts right after the first occurrence of
-        /// cadenainicio. Otherwise it starts at inicio. Any out-of-range slice is rethrown as a
-        /// generic read error.
+        /// cadenainicio. Otherwise it starts at inicio. A missing marker, or any out-of-range slice,
+        /// is rethrown as a generic read error.
         /// </summary>
         public static string ObtenerDatos(string linea, bool aplicarcadenainicio, string cadenainicio, int inicio, int longitud)
         {
@@ -427,7 +429,9 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (aplicarcadenainicio)
                 {
-                    inicio = linea.IndexOf(cadenainicio) + cadenainicio.Length;
+                    inicio = linea.IndexOf(cadenainicio);
+                    if (inicio < 0) throw new ArgumentException();
+                    inicio += cadenainicio.Length;
                     datosSalida = linea.Substring(inicio, longitud);
                 }
                 else
@@ -588,7 +592,7 @@ namespace Ixmezo.Winforms.Inventario
                     txtNombreTransportista.Text = transportista.Nombre;
 
                     // 2016.DIC.29 - ASIGNAR PLACA - INICIO
-                    List<Ixmezo.Entidades.TerceroTransportista> listado = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(_PesoBascula.TerceroId);
+                    List<Ixmezo.Entidades.TerceroTransportista> listado = Ixmezo.Negocio.Sistema.TerceroTransportista.Get().ConsultarIdTercero(transportista.TerceroId);
                     if (listado.Count > 0)
                     {
                         txtPlaca.Text = listado[0].Placa;
@@ -944,6 +948,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     BuscarTercero(frm.ValReturn.ToString(), 0);
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -1000,6 +1005,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 BuscarProducto(frm.ValReturn.ToString(), 0);
             }
+            frm.Dispose();
         }
 
         private void chkActivaPesoCargado_CheckedChanged(object sender, EventArgs e)
@@ -1027,6 +1033,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 frmImpresionComprobante frm = new frmImpresionComprobante(67, pesoBasculaId);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception)
             {
@@ -1083,6 +1090,7 @@ namespace Ixmezo.Winforms.Inventario
                     BuscarTercero(frm.ValReturn.ToString(), 0);
                 }
             }
+            frm.Dispose();
         }
 
         private void mnuAgregarTransportista_Click(object sender, EventArgs e)
@@ -1096,6 +1104,7 @@ namespace Ixmezo.Winforms.Inventario
                     BuscarTransportista(frm.ValReturn.ToString(), 0);
                 }
             }
+            frm.Dispose();
         }
 
         // Código de callback
@@ -1194,6 +1203,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 BuscarTercero(frm.ValReturn.ToString(), 0);
             }
+            frm.Dispose();
         }
 
         private void btnAgregarPeso_Click(object sender, EventArgs e)

@@ -329,6 +329,7 @@ namespace Ixmezo.Winforms.Inventario {
                 // building or showing the print form is turned into a generic message.
                 frmImpresionComprobante frmImpresion = new frmImpresionComprobante(67, pesoBasculaId);
                 frmImpresion.ShowDialog();
+                frmImpresion.Dispose();
             }
             catch (Exception) {
                 MessageBox.Show("Existe un error en la impresión del documento.", Variables.TituloAplicacion,
