@@ -307,15 +307,19 @@ namespace Ixmezo.Winforms.Inventario {
         }
 
         private void txtPesoBruto_TextChanged(object sender, EventArgs e) {
-            // This runs on every keystroke. Text that is not numeric, such as a lone "-", makes
-            // Convert.ToDecimal throw, and nothing in this handler catches it. The date and time
-            // are set again after each weight change.
-            AsignarPesoBruto(Convert.ToDecimal(txtPesoBruto.Text));
+            // This runs on every keystroke. Text that is not numeric, such as a lone "-" or an
+            // empty field, is skipped until it parses. The date and time are set again after
+            // each weight change.
+            decimal decPesoBruto;
+            if (!decimal.TryParse(txtPesoBruto.Text, out decPesoBruto)) return;
+            AsignarPesoBruto(decPesoBruto);
             ConfigurarFechaHora(_PesoBascula);
         }
 
         private void txtTara_TextChanged(object sender, EventArgs e) {
-            AsignarTara(Convert.ToDecimal(txtTara.Text));
+            decimal decTara;
+            if (!decimal.TryParse(txtTara.Text, out decTara)) return;
+            AsignarTara(decTara);
             ConfigurarFechaHora(_PesoBascula);
         }
 
@@ -413,6 +417,10 @@ namespace Ixmezo.Winforms.Inventario {
 
                         // forward listening for another portion of data
                         socket.BeginReceive(state.buffer, 0, 1024, SocketFlags.None, new AsyncCallback(OnReceive), state);
+                    }
+                    else {
+                        // the remote side closed the connection
+                        socket.Close();
                     }
                 } catch (SocketException sex) {
                     // 10054 (connection reset) is already covered by the second clause, so the
@@ -556,11 +564,13 @@ namespace Ixmezo.Winforms.Inventario {
         }
 
         private void txtPorcentajeImpurezas_TextChanged(object sender, EventArgs e) {
-            AsignarPorcentajeImpurezas(Convert.ToDecimal(txtPorcentajeImpurezas.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeImpurezas.Text, out valor)) AsignarPorcentajeImpurezas(valor);
         }
 
         private void txtPrecioUnitario_TextChanged(object sender, EventArgs e) {
-            AsignarPrecioUnitario(Convert.ToDecimal(txtPrecioUnitario.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPrecioUnitario.Text, out valor)) AsignarPrecioUnitario(valor);
         }
 
         private void limpiarToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -577,11 +587,13 @@ namespace Ixmezo.Winforms.Inventario {
         }
 
         private void txtPorcentajeHumedad_TextChanged(object sender, EventArgs e) {
-            AsignarPorcentajeHumedad(Convert.ToDecimal(txtPorcentajeHumedad.Text));
+            decimal valor;
+            if (decimal.TryParse(txtPorcentajeHumedad.Text, out valor)) AsignarPorcentajeHumedad(valor);
         }
 
         private void txtTaraSacos_TextChanged(object sender, EventArgs e) {
-            AsignarTaraSacos(Convert.ToDecimal(txtTaraSacos.Text));
+            decimal valor;
+            if (decimal.TryParse(txtTaraSacos.Text, out valor)) AsignarTaraSacos(valor);
         }
 
         private void btnBuscarSujetoPorIdentificacion_Click(object sender, EventArgs e) {
@@ -593,11 +605,13 @@ namespace Ixmezo.Winforms.Inventario {
         }
 
         private void txtNumeroSacos_TextChanged(object sender, EventArgs e) {
-            AsignarNumeroBultos(Convert.ToDecimal(txtNumeroSacos.Text));
+            decimal valor;
+            if (decimal.TryParse(txtNumeroSacos.Text, out valor)) AsignarNumeroBultos(valor);
         }
 
         private void txtFactor_TextChanged(object sender, EventArgs e) {
-            AsignarFactorConversion(Convert.ToDecimal(txtFactor.Text));
+            decimal valor;
+            if (decimal.TryParse(txtFactor.Text, out valor)) AsignarFactorConversion(valor);
             
         }
 
