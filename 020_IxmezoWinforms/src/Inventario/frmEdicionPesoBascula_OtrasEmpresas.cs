@@ -207,7 +207,7 @@ namespace Ixmezo.Winforms.Inventario
 
 			try
 			{
-				if (baseDatos.Equals(baseDatos))
+				if (string.IsNullOrEmpty(baseDatos))
 				{
 					switch (orden)
 					{
@@ -465,11 +465,13 @@ namespace Ixmezo.Winforms.Inventario
 		}
 		private void AsignarPorcentajeHumedad(decimal porcentajeHumedad)
 		{
-			// Unlike the other setters, this one does not refresh the totals. The displayed
-			// figures stay as they were until another value changes.
+			// Like the other setters, this one refreshes the totals. The displayed
+			// figures follow the new value at once.
 			try
 			{
 				_PesoBascula.AsignarPorcentajeHumedad(porcentajeHumedad);
+
+				this.MostrarTotal();
 			}
 			catch (Exception ex)
 			{

@@ -339,14 +339,14 @@ namespace Ixmezo.Winforms.Inventario
         }
 
         /// <summary>
-        /// Unlike the other setters, humidity does not call MostrarTotal, so the totals on screen
-        /// are not refreshed by it.
+        /// Like the other setters, humidity calls MostrarTotal, so the totals on screen follow it.
         /// </summary>
         private void AsignarPorcentajeHumedad(decimal porcentajeHumedad)
         {
             try
             {
                 _PesoBascula.AsignarPorcentajeHumedad(porcentajeHumedad);
+                MostrarTotal();
             }
             catch (Exception e)
             {
