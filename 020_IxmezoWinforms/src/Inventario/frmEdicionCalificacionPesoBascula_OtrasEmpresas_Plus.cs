@@ -223,8 +223,7 @@ namespace Ixmezo.Winforms.Inventario
                 string predeterminado = "";
 
                 // Each process id reads its own key from both sections: 59 "Compra", 1 "Venta", 23
-                // "Ingreso", 24 "Egreso". An unlisted id leaves both strings empty, which then
-                // fails in the conversion below.
+                // "Ingreso", 24 "Egreso". An unlisted id leaves both strings empty.
                 if (procesoId == 59)
                 {
                     factoresHistorial = parametros.GetValue("FactoresConversion", "Compra", "");
@@ -256,10 +255,10 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     _FactoresConversion.Add(factores[i]);
                 }
-                // Convert.ToDecimal on the configured default uses the current culture and throws
-                // on an empty string, so a missing or unparsable "Predeterminados" entry makes the
-                // constructor show an error.
-                _FactorConversion = Convert.ToDecimal(predeterminado);
+                // Convert.ToDecimal on the configured default uses the current culture. An empty
+                // default, such as one for an unlisted process id, keeps the previous value.
+                if (predeterminado != "")
+                    _FactorConversion = Convert.ToDecimal(predeterminado);
 
             }
         }
@@ -288,6 +287,7 @@ namespace Ixmezo.Winforms.Inventario
                         txtEmpresa.Text = _PesoBascula.Empresa.NombreComercial;
                         _PesoBascula.AsignarEmpresas(frmEmpresas._Empresas);
                     }
+                    frmEmpresas.Dispose();
                 }
                 else
                 {

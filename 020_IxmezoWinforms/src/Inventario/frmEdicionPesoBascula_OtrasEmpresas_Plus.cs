@@ -394,9 +394,9 @@ namespace Ixmezo.Winforms.Inventario
                     _FactoresConversion.Add(lstFactores[i]);
                 }
                 // The default is parsed with the current culture's decimal separator. An empty
-                // default, such as one for an unlisted process id, makes Convert.ToDecimal throw,
-                // and that exception reaches the constructor's catch.
-                _FactorConversion = Convert.ToDecimal(factorprede);
+                // default, such as one for an unlisted process id, keeps the previous value.
+                if (factorprede != "")
+                    _FactorConversion = Convert.ToDecimal(factorprede);
             }
             txtFactor.Text = _FactorConversion.ToString();
         }
@@ -425,6 +425,7 @@ namespace Ixmezo.Winforms.Inventario
                         //
                         _PesoBascula.AsignarEmpresas(frmConsulta._Empresas);
                     }
+                    frmConsulta.Dispose();
                 }
                 else
                 {
@@ -595,15 +596,14 @@ namespace Ixmezo.Winforms.Inventario
 					    // The weight is read only once the digit string is long enough. A frame
 					    // that comes up short is discarded without updating the display, because
 					    // partialLine is reset below either way.
-					    if (partialLine.Length >= _Bascula.PosicionFinalPeso)
+					    if (partialLine.Length >= _Bascula.PosicionInicialPeso + _Bascula.PosicionFinalPeso)
 					    {
 					        // Substring takes a start index and a length, so PosicionFinalPeso is
 					        // used here as a length counted from PosicionInicialPeso. For example,
 					        // start 1 and length 6 on "0012345" gives "012345", and
 					        // Convert.ToInt32 turns that into "12345" with the leading zeros
-					        // removed. If PosicionInicialPeso is greater than zero, the guard
-					        // above does not ensure enough characters remain, and Substring
-					        // throws.
+					        // removed. The guard above also counts PosicionInicialPeso, so
+					        // enough characters remain for Substring.
 					        display.Value = Convert.ToInt32(partialLine.Substring(_Bascula.PosicionInicialPeso, _Bascula.PosicionFinalPeso)).ToString();
 					    }
 						partialLine = null;
@@ -695,9 +695,8 @@ namespace Ixmezo.Winforms.Inventario
 
         /// <summary>
         /// With aplicarcadenainicio set, the read starts just after the first occurrence of
-        /// cadenainicio and the passed inicio is ignored. If the marker is absent, IndexOf returns
-        /// -1, so the read starts at cadenainicio.Length - 1. Any out-of-range read is rethrown as
-        /// a generic read error.
+        /// cadenainicio and the passed inicio is ignored. A missing marker, or any out-of-range
+        /// read, is rethrown as a generic read error.
         /// </summary>
         public static string ObtenerDatos(string linea, bool aplicarcadenainicio,
             string cadenainicio, int inicio, int longitud)
@@ -707,7 +706,9 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (aplicarcadenainicio)
                 {
-                    inicio = linea.IndexOf(cadenainicio) + cadenainicio.Length;
+                    inicio = linea.IndexOf(cadenainicio);
+                    if (inicio < 0) throw new ArgumentException();
+                    inicio += cadenainicio.Length;
                     resultado = linea.Substring(inicio, longitud);
                 }
                 else
