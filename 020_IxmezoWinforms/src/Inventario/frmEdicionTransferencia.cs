@@ -469,6 +469,13 @@ namespace Ixmezo.Winforms.Inventario
                 if (Editando.Equals(true) && (opcion.Equals(1) || opcion.Equals(2)))
                 {
                     List<Productos> productos = BuscarProducto(opcion, cadBus);
+                    if (productos == null)
+                    {
+                        e.Cancel = true;
+                        Editando = false;
+                        grdDetalle.EndEdit();
+                        return;
+                    }
                     // An empty result clears the row and cancels the edit. Exactly one match fills
                     // the row and moves to Cantidad. More than one opens the pick list below the
                     // row.
@@ -812,8 +819,8 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("dtccantidad_doe") ||
-                grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("dtccostounitario_doe"))
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccantidad") ||
+                grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccostounitario"))
                 {
                     if (char.IsDigit(e.KeyChar) || char.IsPunctuation(e.KeyChar) || ((int)e.KeyChar).Equals(8))
                     {
