@@ -694,6 +694,7 @@ namespace Ixmezo.Winforms.Inventario
             this.cboPuntosEmision.Size = new System.Drawing.Size(122, 21);
             this.cboPuntosEmision.TabIndex = 325;
             this.cboPuntosEmision.TabStop = false;
+            this.cboPuntosEmision.SelectedIndexChanged += new System.EventHandler(this.cboPuntosEmision_SelectedIndexChanged);
             // 
             // label10
             // 

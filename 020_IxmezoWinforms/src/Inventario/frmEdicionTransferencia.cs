@@ -69,6 +69,7 @@ namespace Ixmezo.Winforms.Inventario
                 ConsultarBodegaDestino();
                 ConsultarNovedades();
                 ConsultarPuntosEmision();
+                cboPuntosEmision_SelectedIndexChanged(this, null);
 
                 // This overrides the designer's N4. For example, a value of 2 gives "N2", so a
                 // cost shows as 1,234.57.
@@ -115,7 +116,7 @@ namespace Ixmezo.Winforms.Inventario
                 cboPuntosEmision.ValueMember = "PuntoEmisionId";
                 // The Tag is set back to true only after DataSource, DisplayMember and ValueMember
                 // are assigned. Selection changes raised while binding therefore skip numbering,
-                // and txtNumero keeps the designer value "0" until the user picks another point.
+                // which the constructor then asks for the point selected.
                 cboPuntosEmision.Tag = true;
             }
             catch (Exception e)

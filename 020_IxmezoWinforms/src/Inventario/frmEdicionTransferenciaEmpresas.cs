@@ -102,6 +102,7 @@ namespace Ixmezo.Winforms.Inventario
                 ConsultarBodegaDestino();
                 ConsultarNovedades();
                 ConsultarPuntosEmision();
+                cboPuntosEmision_SelectedIndexChanged(this, null);
                 // This overrides the designer's "N4" cost format with the configured number of
                 // cost decimals. For example, a setting of 3 gives "N3", so 12.5 shows as 12.500.
                 grcCostounitario.DefaultCellStyle.Format = "N" + Variables.Parametros.Numero_Decimales_Costos;
@@ -485,6 +486,10 @@ namespace Ixmezo.Winforms.Inventario
                 if (Editando.Equals(true) && (typesearch.Equals(1) || typesearch.Equals(2)))
                 {
                     var productos = BuscarProducto(typesearch, valorbusqueda);
+                    if (productos == null)
+                    {
+                        return;
+                    }
                     if (productos.Count > 0)
                     {
                         if (productos.Count.Equals(1))
@@ -569,7 +574,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     puntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
                 };
-                if (string.IsNullOrEmpty(puntoEmisionId.ToString()))
+                if (puntoEmisionId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboPuntosEmision.Focus();
@@ -801,8 +806,8 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("dtccantidad_doe")
-               || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("dtccostounitario_doe"))
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccantidad")
+               || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccostounitario"))
                 {
                     if (char.IsDigit(e.KeyChar) || char.IsPunctuation(e.KeyChar) || e.KeyChar == 8)
                     {
@@ -851,6 +856,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(documentoId, comprobanteId);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception)
             {
@@ -1034,6 +1040,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 txtIdentificacion.Focus();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -1884,6 +1891,7 @@ namespace Ixmezo.Winforms.Inventario
             this.cboPuntosEmision.Size = new System.Drawing.Size(122, 21);
             this.cboPuntosEmision.TabIndex = 325;
             this.cboPuntosEmision.TabStop = false;
+            this.cboPuntosEmision.SelectedIndexChanged += new System.EventHandler(this.cboPuntosEmision_SelectedIndexChanged);
             // 
             // label10
             // 
