@@ -409,7 +409,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     if (string.IsNullOrEmpty(FormattedValue.ToString()))
                     {
-                        if (_TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                        if (_TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                         {
                             _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0;
                             FormattedValue = 0;
@@ -421,7 +421,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     if (string.IsNullOrEmpty(FormattedValue.ToString()))
                     {
-                        if (_TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                        if (_TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                         {
                             _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0;
                             FormattedValue = 0;

@@ -432,12 +432,12 @@ namespace Ixmezo.Winforms.Inventario
             {
                 Object valor = e.FormattedValue;
 
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(valor.ToString()) && _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(valor.ToString()) && _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0;
                     valor = 0;
                 }
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && string.IsNullOrEmpty(valor.ToString()) && _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && string.IsNullOrEmpty(valor.ToString()) && _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     _TransferenciaProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0;
                     valor = 0;

@@ -871,13 +871,13 @@ namespace Ixmezo.Winforms.Inventario
                 
                 // An emptied quantity or cost cell is turned into zero so the row keeps a numeric
                 // value instead of a blank.
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && String.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && String.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado == true)
                 {
                     _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                     valor = 0;
                 }
 
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && String.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && String.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado == true)
                 {
                     _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0.00M;
                     valor = 0;
@@ -1444,10 +1444,9 @@ namespace Ixmezo.Winforms.Inventario
         private void Calcular()
         {
             #region Codigo
-            // Convert.ToDecimal throws on text that is not a number; this method has no catch, so
-            // the exception reaches whichever handler called it (MostrarTotal or the TextChanged
-            // event).
-            decimal cantidad = Convert.ToDecimal(txtCantidadIngreso.Text);
+            // Text that is not a number, such as an emptied box, counts as a quantity of zero.
+            decimal cantidad;
+            decimal.TryParse(txtCantidadIngreso.Text, out cantidad);
             
             // A quantity of zero or less would divide by zero or give a negative cost, so both
             // ingreso fields fall back to zero instead.

@@ -958,14 +958,14 @@ namespace Ixmezo.Winforms.Inventario
             {
                 
                 object valor = e.FormattedValue;
-                // An empty quantity on a row whose Seleccionado equals 1 is stored as zero, so the
+                // An empty quantity on a row whose Seleccionado is set is stored as zero, so the
                 // row never keeps a null quantity.
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") && string.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                   _TransformacionProducto.OtroEgreso._Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0;
                   valor = 0;
                 }
-                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && string.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") && string.IsNullOrEmpty(valor.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0;
                     valor = 0;
@@ -1451,10 +1451,9 @@ namespace Ixmezo.Winforms.Inventario
         /// </summary>
         private void Calcular()
         {
-            // Convert.ToDecimal throws on text it cannot parse. This method has no try block, so
-            // the exception reaches the caller; from txtCantidadIngreso_TextChanged nothing here
-            // catches it.
-            decimal cantidadIngreso = Convert.ToDecimal(txtCantidadIngreso.Text);
+            // Text that is not a number, such as an emptied box, counts as a quantity of zero.
+            decimal cantidadIngreso;
+            decimal.TryParse(txtCantidadIngreso.Text, out cantidadIngreso);
             // A quantity of zero or less skips the division, which avoids a divide-by-zero, and
             // resets both incoming fields to zero.
             if (cantidadIngreso > 0)
