@@ -1200,7 +1200,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             // Holds the index of the first visible row. The popup placement subtracts it so the
             // panel follows the row after scrolling.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
         }
         private void grdDetalle_EditingControlShowing(Object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {

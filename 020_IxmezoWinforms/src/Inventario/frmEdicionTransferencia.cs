@@ -964,7 +964,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             // This stores the NewValue of the latest scroll event. The pop-up placement subtracts
             // it from the row index to get the visible row position.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
         }
 
         private void grdDetalle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)

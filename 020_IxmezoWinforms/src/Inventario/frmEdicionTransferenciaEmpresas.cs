@@ -945,7 +945,7 @@ namespace Ixmezo.Winforms.Inventario
 
         private void grdDetalle_Scroll(object sender, ScrollEventArgs e)
         {
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
         }
 
         /// <summary>

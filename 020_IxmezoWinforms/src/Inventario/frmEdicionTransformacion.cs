@@ -1286,7 +1286,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             #region Codigo
             // Scroll offset in rows, used to place the product pick list under the visible row.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
             #endregion
         }
 

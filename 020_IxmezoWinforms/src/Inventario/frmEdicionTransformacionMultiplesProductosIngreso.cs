@@ -743,8 +743,10 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                frmImpresionComprobante impresionComprobante = new frmImpresionComprobante(documentoId, comprobanteId);
-                impresionComprobante.ShowDialog();
+                using (frmImpresionComprobante impresionComprobante = new frmImpresionComprobante(documentoId, comprobanteId))
+                {
+                    impresionComprobante.ShowDialog();
+                }
             }
             catch (Exception)
             {
@@ -794,6 +796,7 @@ namespace Ixmezo.Winforms.Inventario
                     txtNombreTercero.Text = null;
 
                     //Ingreso
+                    ProductoIngresoId = 0;
                     txtCodigoProductoIngreso.Text = null;
                     txtNombreProductoIngreso.Text = null;
                     txtCantidadIngreso.Text = "0.00";
@@ -953,18 +956,16 @@ namespace Ixmezo.Winforms.Inventario
             {
                 object value = (object)e.FormattedValue;
 
-                // Seleccionado is compared through Equals with the int 1; the value is boxed, so a
-                // bool value never equals 1 and the reset to zero depends on the type the detail
-                // uses.
+                // The reset to zero applies only to rows whose Seleccionado flag is set.
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccantidad") &&
-                    string.IsNullOrEmpty(value.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                    string.IsNullOrEmpty(value.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     this._TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Cantidad = 0.00M;
                     value = 0;
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccostounitario") &&
-                    string.IsNullOrEmpty(value.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado.Equals(1))
+                    string.IsNullOrEmpty(value.ToString()) && _TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
                 {
                     this._TransformacionProducto.OtroEgreso.Detalle[grdDetalle.CurrentRow.Index].CostoUnitario = 0.00M;
                     value = 0;
@@ -1336,7 +1337,10 @@ namespace Ixmezo.Winforms.Inventario
         {
             // This stores the scroll value used to position the product picker panel; it is taken
             // as a count of rows, to match the 18-pixel row step used there.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
+            {
+                RowsScrolling = e.NewValue;
+            }
         }
 
         private void grdDetalle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -1472,7 +1476,8 @@ namespace Ixmezo.Winforms.Inventario
 
         private void Calcular()
         {
-            decimal cantidad = Convert.ToDecimal(txtCantidadIngreso.Text);
+            decimal cantidad;
+            decimal.TryParse(txtCantidadIngreso.Text, out cantidad);
         }
 
         private void btnBuscarProducto_Click(object sender, EventArgs e)
