@@ -176,20 +176,26 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (this.DocumentoId == 2)
                 {
-                    frmConsultaOtrosIngresos frmConsulta = new frmConsultaOtrosIngresos(this.ComprobanteId);
-                    frmConsulta.ShowDialog();
+                    using (frmConsultaOtrosIngresos frmConsulta = new frmConsultaOtrosIngresos(this.ComprobanteId))
+                    {
+                        frmConsulta.ShowDialog();
+                    }
                 }
 
                 if (this.DocumentoId == 3)
                 {
-                    frmConsultaOtrosEgresos frmConsulta = new frmConsultaOtrosEgresos(this.ComprobanteId);
-                    frmConsulta.ShowDialog();
+                    using (frmConsultaOtrosEgresos frmConsulta = new frmConsultaOtrosEgresos(this.ComprobanteId))
+                    {
+                        frmConsulta.ShowDialog();
+                    }
                 }
 
                 if (this.DocumentoId == 67)
                 {
-                    frmConsultaPesoBascula frmConsulta = new frmConsultaPesoBascula(this.ComprobanteId);
-                    frmConsulta.ShowDialog();
+                    using (frmConsultaPesoBascula frmConsulta = new frmConsultaPesoBascula(this.ComprobanteId))
+                    {
+                        frmConsulta.ShowDialog();
+                    }
                 }
                 
             }
@@ -402,9 +408,10 @@ namespace Ixmezo.Winforms.Inventario
             if (e.KeyData == Keys.Return)
             {
                 // Pressing Enter in the number box runs the same search as the Buscar button.
-                // Convert.ToInt32 throws here on text that is not an integer, outside the try in
-                // Buscar.
-                Buscar(this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                // Text that is not an integer is passed as 0, which Buscar rejects with a message.
+                int numero;
+                int.TryParse(this.txtNumero.Text, out numero);
+                Buscar(this.txtSerie.Text, numero);
             }
         }
 
@@ -428,7 +435,9 @@ namespace Ixmezo.Winforms.Inventario
 
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-            Buscar(this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+            int numero;
+            int.TryParse(this.txtNumero.Text, out numero);
+            Buscar(this.txtSerie.Text, numero);
         }
 
         private void frmAnulacionInventario_Load(object sender, EventArgs e)
