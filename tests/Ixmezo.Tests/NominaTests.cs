@@ -123,7 +123,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The disbursement voucher found by its series and number pays the advance roll the
-        /// amount typed.
+        /// amount typed; a number changed after the search is refused until it is searched.
         /// </summary>
         [Fact]
         public void ElEgresoPagaElRolDeAnticipo()
@@ -137,6 +137,11 @@ namespace Ixmezo.Tests
                 pantalla.txtNumeroCE.Text = "1801";
                 Atender(() => Pulsar(pantalla, "btnBuscaProveedor"));
                 Assert.Equal("150", pantalla.txtMontoCE.Text.Split('.', ',')[0]);
+                pantalla.txtNumeroCE.Text = "1899";
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Equal(new[] { "Comprobante de egreso no existe." }, Mensajes);
+                pantalla.txtNumeroCE.Text = "1801";
+                Atender(() => Pulsar(pantalla, "btnBuscaProveedor"));
                 pantalla.txtMontoAnticipo.Text = "100";
                 Atender(() => Pulsar(pantalla, "btnGuardar"));
                 Assert.Empty(Mensajes);

@@ -32,6 +32,8 @@ namespace Ixmezo.Winforms.Nomina
         private int _RolAnticipoNominaId = 0;
         private int _LibroCajaId = 0;
         private int _ContratoNominaId = 0;
+        private string _SerieBuscada = string.Empty;
+        private int _NumeroBuscado = 0;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -93,6 +95,8 @@ namespace Ixmezo.Winforms.Nomina
                     _LibroCajaId = libroCaja[0].LibroCajaId;
                     txtSerieCE.Text = libroCaja[0].Serie;
                     txtNumeroCE.Text = libroCaja[0].Numero.ToString();
+                    _SerieBuscada = txtSerieCE.Text;
+                    _NumeroBuscado = Convert.ToInt32(txtNumeroCE.Text);
                     txtMontoCE.Text = libroCaja[0].Monto.ToString();
                     txtMontoAnticipo.Text = libroCaja[0].Monto.ToString();
                     txtMontoCE.Enabled = true;
@@ -123,9 +127,9 @@ namespace Ixmezo.Winforms.Nomina
         {
             try
             {
-                // Saving needs a successful search first. This resets the form the same way a
-                // failed search does.
-                if (_LibroCajaId <= 0)
+                // Saving needs a successful search of the series and number shown. This resets
+                // the form the same way a failed search does.
+                if (_LibroCajaId <= 0 || txtSerieCE.Text != _SerieBuscada || Convert.ToInt32(txtNumeroCE.Text) != _NumeroBuscado)
                 {
                     _LibroCajaId = 0;
                     txtMontoCE.Text = "0.00";
