@@ -272,10 +272,10 @@ namespace Ixmezo.Winforms.Nomina
             }
             catch (Exception ex)
             {
-                // Closing from inside the constructor is what stops a form with failed loads from
+                // Closing as soon as the form loads is what stops a form with failed loads from
                 // being used.
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.Close();
+                this.Load += delegate { this.Close(); };
             }
         }
         /// <summary>
