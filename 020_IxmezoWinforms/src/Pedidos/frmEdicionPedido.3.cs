@@ -291,14 +291,12 @@ namespace Ixmezo.Winforms.Pedidos
                     if (frmMetodosPagoVenta.OkReturn)
                     {
                         Opcion = MessageBox.Show("¿Desea convertir este pedido en venta?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
-                        if (Opcion == "No")
+                        if (Opcion != "No")
                         {
-                            Cancel = true;
-                            return;
+                            // _VentaId is set only when the payment dialog returned OK and the user
+                            // said Yes; it stays 0 otherwise, and ImprimirVenta is skipped.
+                            _VentaId = Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(venta, _Pedido.PedidoId);
                         }
-                        // _VentaId is set only when the payment dialog returned OK and the user
-                        // said Yes; it stays 0 otherwise, and ImprimirVenta is skipped.
-                        _VentaId = Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(venta, _Pedido.PedidoId);
                     }
                 }
                 // OkReturn is set before printing, so a printing failure, which ImprimirPedido
@@ -360,11 +358,18 @@ namespace Ixmezo.Winforms.Pedidos
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter)
+            try
             {
-                // Convert.ToInt32 throws on empty or non-numeric text, and this handler has no
-                // catch.
-                BuscarPedido(12, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                if (e.KeyData == Keys.Enter)
+                {
+                    // Convert.ToInt32 throws on empty or non-numeric text, and the catch
+                    // reports it.
+                    BuscarPedido(12, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
