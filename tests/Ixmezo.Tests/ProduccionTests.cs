@@ -307,6 +307,32 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A voucher number not found after one that was leaves no voucher chosen, so the shared
+        /// costs are not saved against the earlier voucher.
+        /// </summary>
+        [Fact]
+        public void ElComprobanteNoEncontradoNoRecibeLosCostos()
+        {
+            Ordenes();
+            Comprobante(1705);
+            using (var pantalla = Abrir(() => new frmAsignacionCostosOrdenesProduccion()))
+            {
+                Control<ComboBox>(pantalla, "cboTipoComprobante").SelectedValue = 1;
+                Control<Control>(pantalla, "txtEjercicio").Text = System.DateTime.Today.Year.ToString();
+                Control<Control>(pantalla, "txtSerie").Text = "001001";
+                Control<Control>(pantalla, "txtNumero").Text = "1705";
+                Atender(() => Pulsar(pantalla, "btnBuscarComprobanteDiario"), comprobante => comprobante.Close());
+                Control<Control>(pantalla, "txtNumero").Text = "1799";
+                Atender(() => Pulsar(pantalla, "btnBuscarComprobanteDiario"));
+                Generar(pantalla);
+                Atender(() => Pulsar(pantalla, "bntDistribuir"));
+                Atender(() => Pulsar(pantalla, "btnGuardar"));
+                Assert.Equal(new[] { "Seleccione un comprobante de diario." }, Mensajes);
+            }
+            Assert.Equal("0", Escalar("SELECT COUNT(*) FROM DetalleCostoIndirectoOrdenProduccion WHERE LibroDiarioId = 1705").ToString());
+        }
+
+        /// <summary>
         /// A settled order enters what it produced into its warehouse at its unit cost, in a receipt
         /// tied to it, and is marked settled.
         /// </summary>

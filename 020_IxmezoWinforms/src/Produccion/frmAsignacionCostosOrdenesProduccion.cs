@@ -88,11 +88,12 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             {
+                // LibroDiarioId takes the found voucher's id. On a failed lookup, whether Buscar
+                // returns false or throws, it stays cleared.
+                LibroDiarioId = 0;
                 Negocio.Contabilidad.ComprobanteDiario _ComprobanteDiario = new Negocio.Contabilidad.ComprobanteDiario();
                 if (_ComprobanteDiario.Buscar(Convert.ToInt32(this.txtEjercicio.Text), tipoComprobanteDiarioId, serie, numero))
                 {
-                    // LibroDiarioId changes only when the voucher is found. On a failed lookup the
-                    // previous voucher id stays in place.
                     LibroDiarioId = _ComprobanteDiario.LibroDiarioId;
                     this.txtMonto.Text = _ComprobanteDiario.Monto.ToString();
                     // The voucher amount is also proposed as the cost to distribute. The user may
@@ -102,6 +103,10 @@ namespace Ixmezo.Winforms.Produccion
                     Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario ImprimirComprobante =
                         new Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario(LibroDiarioId);
                     ImprimirComprobante.ShowDialog();
+                }
+                else
+                {
+                    MessageBox.Show("No existe el comprobante de diario.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
             }
@@ -343,7 +348,7 @@ namespace Ixmezo.Winforms.Produccion
             // Obtengo el total de los seleccionados
             foreach (ComprobantesOrdenesProduccion _ComprobantesOrdenesProduccion in _OrdenesProduccion)
             {
-                if (_ComprobantesOrdenesProduccion.Seleccionado)
+                if (_ComprobantesOrdenesProduccion.Seleccionado && _ComprobantesOrdenesProduccion.Cantidad > 0)
                 {
                     _TotalCantidadFormula += _ComprobantesOrdenesProduccion.CantidadFormula * _ComprobantesOrdenesProduccion.BatchesFormula;
                 }
@@ -358,10 +363,9 @@ namespace Ixmezo.Winforms.Produccion
                 if (_ComprobantesOrdenesProduccion.Seleccionado)
                 {
 
-                    // Only selected orders with Cantidad above zero receive a share, yet the total
-                    // above counts every selected order. A selected order with zero Cantidad
-                    // therefore keeps its part of the total but gets no cost, so the assigned
-                    // costs then add up to less than txtCosto.
+                    // Only selected orders with Cantidad above zero receive a share, and the total
+                    // above counts only those same orders, so the assigned costs add up to
+                    // txtCosto.
                     if (_ComprobantesOrdenesProduccion.Cantidad > 0)
                     {
                         // The share is this order's CantidadFormula × BatchesFormula over the same
@@ -653,7 +657,7 @@ namespace Ixmezo.Winforms.Produccion
 
         private void chkTodosTipos_CheckedChanged(object sender, EventArgs e)
         {
-            cboTiposOrdenesProduccion.Enabled = chkTodosTipos.Checked;
+            cboTiposOrdenesProduccion.Enabled = !chkTodosTipos.Checked;
 
         }
 
