@@ -540,7 +540,7 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             {
-                if (_OrdenesProduccion.Count == 0)
+                if (e.RowIndex < 0 || _OrdenesProduccion.Count == 0)
                     return;
 
                 // A double click opens the full order for the current row. The count check skips
@@ -801,7 +801,7 @@ namespace Ixmezo.Winforms.Produccion
 
         private void grdMOD_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (_DetalleManoObraDirectaOrdenProduccion.Count > 0)
+            if (e.RowIndex >= 0 && _DetalleManoObraDirectaOrdenProduccion.Count > 0)
             {
                 Ixmezo.Winforms.Contabilidad.frmConsultaComprobanteDiario _Comprobante = new Contabilidad.frmConsultaComprobanteDiario(_DetalleManoObraDirectaOrdenProduccion[grdMOD.CurrentRow.Index].LibroDiarioId);
                 _Comprobante.ShowDialog();

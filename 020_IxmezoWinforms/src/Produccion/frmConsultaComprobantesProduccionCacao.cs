@@ -200,13 +200,15 @@ namespace Ixmezo.Winforms.Produccion
             {
                 // _OrdenesProduccion stays null until the first successful query, so a
                 // double-click before Generar throws here and is reported by the catch below.
+                if (e.RowIndex < 0)
+                    return;
                 if (_OrdenesProduccion.Count > 0)
                 {
                     // The grid index is used directly as the list index; this holds only while the
                     // grid is unsorted, which the NotSortable columns keep, and while rows are not
                     // filtered.
-                    frmConsultaOrdenProduccionCacao fdic = new frmConsultaOrdenProduccionCacao(_OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
-                    fdic.ShowDialog();
+                    using (frmConsultaOrdenProduccionCacao fdic = new frmConsultaOrdenProduccionCacao(_OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId))
+                        fdic.ShowDialog();
                 }
             }
             catch (Exception ex)
@@ -255,8 +257,8 @@ namespace Ixmezo.Winforms.Produccion
                 // Prints through report 61, passing the id of the order under the current row; any
                 // failure, including no current row, shows only a generic print-error message and
                 // the exception text is dropped.
-                Reportes.frmImpresionComprobante impresion = new Reportes.frmImpresionComprobante(61, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
-                impresion.ShowDialog();
+                using (Reportes.frmImpresionComprobante impresion = new Reportes.frmImpresionComprobante(61, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId))
+                    impresion.ShowDialog();
             }
             catch (Exception)
             {

@@ -285,7 +285,7 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             { 
-                if (_OrdenesProduccion.Count <= 0) return;
+                if (e.RowIndex < 0 || _OrdenesProduccion.Count <= 0) return;
                 // Rows map to orders by position, so the grid's row order must match the order of
                 // _OrdenesProduccion. Re-sorting the grid would open the wrong order.
                 frmConsultaOrdenProduccion frm = new frmConsultaOrdenProduccion(_OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);

@@ -216,7 +216,7 @@ namespace Ixmezo.Winforms.Produccion
 		{
 			try
 			{
-				if (_OrdenesProduccion.Count > 0)
+				if (e.RowIndex >= 0 && _OrdenesProduccion.Count > 0)
 				{
 					// The grid row index is used directly as the list index. This holds because
 					// grid sorting is turned off for most columns and the grid is bound straight

@@ -176,6 +176,7 @@ namespace Ixmezo.Winforms.Produccion
         }
         private void grdBodegas_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             Modificar();
         }
         private void SalirToolStripMenuItem_Click(object sender, EventArgs e)
