@@ -177,12 +177,14 @@ namespace Ixmezo.Winforms.Produccion
         }
 
         /// <summary>
-        /// This constructor lists every formula by code, with no product or active filter, and
-        /// never loads the active combo.
+        /// This constructor first lists every formula by code, with no product or active filter.
+        /// The active combo is loaded so that later sort changes can query.
         /// </summary>
         public frmConsultaFormulasOrdenesProduccion()
         {
             InitializeComponent();
+            ConsultarActiva();
+            cboActiva.SelectedValue = "S";
             _FormulaOrdenProduccion = FormulasOrdenesProduccion.Get().ConsultarOrdenCodigo();
             grdDetalle.DataSource = _FormulaOrdenProduccion;
         }
