@@ -52,11 +52,12 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The orders issued between two dates are listed for their raw material, the voided one
-        /// left out.
+        /// left out; with the all-types box unchecked, only the orders of the type chosen.
         /// </summary>
         [Fact]
         public void LaMateriaPrimaListaLasOrdenesDelPeriodo()
         {
+            Ordenes();
             using (var pantalla = Abrir(() => new frmConsultaInventarioMateriaPrima()))
             {
                 pantalla.txtFechaDesde.Text = System.DateTime.Today.ToShortDateString();
@@ -66,6 +67,14 @@ namespace Ixmezo.Tests
                 var lotes = pantalla.grdDetalle.Rows.Cast<DataGridViewRow>().Select(r => ((ComprobantesOrdenesProduccion)r.DataBoundItem).Lote).ToList();
                 Assert.Contains("L1701", lotes);
                 Assert.DoesNotContain("L1702", lotes);
+
+                Control<CheckBox>(pantalla, "chkTodosTipos").Checked = false;
+                Control<ComboBox>(pantalla, "cboTiposOrdenesProduccion").SelectedValue = 1702;
+                Atender(() => Pulsar(pantalla, "btnGenerar"));
+                Assert.Empty(Mensajes);
+                lotes = pantalla.grdDetalle.Rows.Cast<DataGridViewRow>().Select(r => ((ComprobantesOrdenesProduccion)r.DataBoundItem).Lote).ToList();
+                Assert.Contains("L1710", lotes);
+                Assert.DoesNotContain("L1701", lotes);
             }
         }
 

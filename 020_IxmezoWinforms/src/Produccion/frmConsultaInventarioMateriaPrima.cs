@@ -108,6 +108,7 @@ namespace Ixmezo.Winforms.Produccion
                 // headers.
                 ConfigurarColumnas(2);
                 ConsultarFormulas();
+                ConsultarTiposOrdenProduccion();
             }
             catch (Exception e)
             {
@@ -180,6 +181,7 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             {
+                iRegCount = -1;
                 if (string.IsNullOrEmpty(txtFechaDesde.Text))
                 {
                     MessageBox.Show("Ingrese la fecha inicial de la consulta.", Variables.TituloAplicacion,
@@ -264,8 +266,9 @@ namespace Ixmezo.Winforms.Produccion
                 // own message.
                 if (!ConsultarDetalle())
                 {
-                    MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.",
-                        Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (iRegCount == 0)
+                        MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.",
+                            Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
@@ -308,7 +311,8 @@ namespace Ixmezo.Winforms.Produccion
         private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             // Moves the current cell to column 2 of the clicked row before the menu opens.
-            // Anything that acts on CurrentRow then targets that row.
+            // Anything that acts on CurrentRow then targets that row. A header (-1) is ignored.
+            if (e.RowIndex < 0) return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
