@@ -163,8 +163,7 @@ namespace Ixmezo.Winforms.Produccion
 			{
 				// Variables.ProcesarInventarioAutomaticamente is shared state, so it is set from
 				// the checkbox only for the ModificarFormula call and then put back to true. If
-				// ModificarFormula throws, the catch below skips that reset and the checkbox value
-				// stays in effect.
+				// ModificarFormula throws, the catch below also puts it back to true.
 				Variables.ProcesarInventarioAutomaticamente = chkProcesarInventario.Checked;
 				// Consultar returns a list, and [0] takes its first entry. If the combo has no
 				// selection or the list comes back empty, this throws and the error is shown by
@@ -177,6 +176,7 @@ namespace Ixmezo.Winforms.Produccion
 			}
 			catch (Exception e)
 			{
+				Variables.ProcesarInventarioAutomaticamente = true;
 				MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -240,6 +240,8 @@ namespace Ixmezo.Winforms.Produccion
 		{
 			// Moves the current cell to column 2 of the row that was right-clicked, so that
 			// CurrentRow refers to that row.
+			if (e.RowIndex < 0)
+				return;
 			grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
 			grdDetalle.Select();
 		}

@@ -244,8 +244,8 @@ namespace Ixmezo.Winforms.Ventas
 
                 
                 // The global flag carries the checkbox choice into the business save. It is put
-                // back to true afterwards so other screens keep the default. If Guardar throws,
-                // the reset is skipped and the flag keeps the checkbox value.
+                // back to true afterwards, by the catch below too when Guardar throws, so other
+                // screens keep the default.
                 Variables.ProcesarInventarioAutomaticamente = chkProcesarInventario.Checked;
                 Negocio.Ventas.Ventas.Get().Guardar(_Venta);
                 Variables.ProcesarInventarioAutomaticamente = true;
@@ -331,6 +331,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception ex)
             {
+                Variables.ProcesarInventarioAutomaticamente = true;
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

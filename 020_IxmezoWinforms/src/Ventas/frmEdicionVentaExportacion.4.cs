@@ -212,6 +212,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception ex)
             {
+                Variables.ProcesarInventarioAutomaticamente = true;
                 MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

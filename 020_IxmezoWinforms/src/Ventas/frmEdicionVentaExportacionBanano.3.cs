@@ -190,8 +190,7 @@ namespace Ixmezo.Winforms.Ventas
                 #endregion
 
                 // The global inventory flag takes the checkbox value only for this save and is set
-                // back to true afterwards. If Guardar throws, the reset line is skipped and the
-                // flag keeps the checkbox value.
+                // back to true afterwards, by the catch below too when Guardar throws.
                 Variables.ProcesarInventarioAutomaticamente = chkProcesarInventario.Checked;
                 Negocio.Ventas.Ventas.Get().Guardar(_Venta);
                 Variables.ProcesarInventarioAutomaticamente = true;
@@ -209,6 +208,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception ex)
             {
+                Variables.ProcesarInventarioAutomaticamente = true;
                 // Any exception in the save path is shown as its message, and the form stays open
                 // with its data.
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -235,8 +235,8 @@ namespace Ixmezo.Winforms.Ventas
                 Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(_Venta);
 
                 // Restores the global flag after a successful save, so later inventory work
-                // defaults to automatic processing. If Guardar throws, this line is skipped and
-                // the checkbox value stays in effect until the next save.
+                // defaults to automatic processing. If Guardar throws, the catch below restores
+                // it.
                 Variables.ProcesarInventarioAutomaticamente = true;
 
                 // Set right after the save and before printing, so the caller sees a saved sale
@@ -306,6 +306,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception e)
             {
+                Variables.ProcesarInventarioAutomaticamente = true;
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }

@@ -279,6 +279,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception w)
             {
+                Variables.ProcesarInventarioAutomaticamente = true;
                 MessageBox.Show(w.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

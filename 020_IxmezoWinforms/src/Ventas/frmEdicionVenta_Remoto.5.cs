@@ -212,9 +212,8 @@ namespace Ixmezo.Winforms.Ventas
                     return;
 
                 // The inventory flag is a shared global: it is set from the checkbox only for this
-                // save and put back to true afterwards. If Guardar throws, the reset is skipped
-                // and the unchecked value stays in place for later saves until something sets it
-                // again.
+                // save and put back to true afterwards, by the catch below too when Guardar
+                // throws.
                 Variables.ProcesarInventarioAutomaticamente = chkProcesarInventario.Checked;
                 Ixmezo.Negocio.Ventas.Ventas.Get().Guardar(_Venta);
                 Variables.ProcesarInventarioAutomaticamente = true;
@@ -230,6 +229,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             catch (Exception ex)
             {
+                Variables.ProcesarInventarioAutomaticamente = true;
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
