@@ -224,7 +224,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                RowsScrolling = e.NewValue;
+                if (e.ScrollOrientation == System.Windows.Forms.ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
             }
             catch (Exception ex)
             {

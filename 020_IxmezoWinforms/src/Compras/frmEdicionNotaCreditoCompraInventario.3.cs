@@ -681,7 +681,7 @@ namespace Ixmezo.Winforms.Compras
         {
             // The last scroll position is kept so other grid code can read where the user scrolled
             // to.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
         }
 
         private void grdDetalle_Enter(object sender, EventArgs e)

@@ -1462,9 +1462,9 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                // The popup offset subtracts this value from the row index, so it only lines up
-                // while the scroll event reports the first visible row.
-                RowsScrolling = e.NewValue;
+                // The popup offset subtracts this value from the row index, so only the vertical
+                // scroll, which reports the first visible row, is kept.
+                if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
             }
             catch (Exception ex)
             {

@@ -525,7 +525,8 @@ namespace Ixmezo.Winforms.Produccion
 
         /// <summary>
         /// Fills the current row with the chosen product and marks it as in use. The quantity is
-        /// always reset to zero, so the old quantity is discarded when the product is replaced.
+        /// always reset to zero, so the old quantity is discarded when the product is replaced,
+        /// and the percentages are worked out again without it.
         /// </summary>
         private void AsignarProducto(Ixmezo.Clases.Productos producto)
         {
@@ -549,7 +550,7 @@ namespace Ixmezo.Winforms.Produccion
                 _Detalle[grdDetalle.CurrentRow.Index].Seleccionado = true;
 
 
-                MostrarTotal();
+                AsignarCantidad(0.00M);
 
                 _BindingSource.ResetBindings(false);
 
@@ -595,14 +596,18 @@ namespace Ixmezo.Winforms.Produccion
                 }
 
                 // Same rule as on load: rounding to 2 decimals with midpoints away from zero, so
-                // 12.345 becomes 12.35. The loop is skipped for zero quantities, which also means
-                // it never divides by a zero total.
+                // 12.345 becomes 12.35. Lines with a zero quantity get a percentage of 0 without
+                // dividing, which also means it never divides by a zero total.
                 foreach (DetalleFormulaOrdenProduccionEdicion det in _Detalle)
                 {
 
                     if (det.Seleccionado == true && det.Cantidad>0)
                     {
                         det.Porcentaje = Math.Round((det.Cantidad.Value / total) * 100, 2, MidpointRounding.AwayFromZero);   
+                    }
+                    else if (det.Seleccionado == true)
+                    {
+                        det.Porcentaje = 0.00M;
                     }
 
                 }
@@ -1169,7 +1174,10 @@ namespace Ixmezo.Winforms.Produccion
         {
             // Holds the scroll position used to place the pick list. It comes from e.NewValue,
             // which for vertical scrolling is the first row shown.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
+            {
+                RowsScrolling = e.NewValue;
+            }
         }
 
         private void grdDetalle_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)

@@ -1569,7 +1569,7 @@ namespace Ixmezo.Winforms.Ventas
         /// </summary>
         private void grdDetalle_Scroll(object sender, ScrollEventArgs e)
         {
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
         }
         private void grdDetalle_Enter(object sender, EventArgs e)
         {

@@ -591,7 +591,7 @@ namespace Ixmezo.Winforms.Ventas
         private void grdDetalle_Scroll(object sender, ScrollEventArgs e)
         {
             // The last scroll position is kept for code elsewhere that restores the grid view.
-            RowsScrolling = e.NewValue;
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) RowsScrolling = e.NewValue;
         }
         private void grdDetalle_Enter(object sender, EventArgs e)
         {
