@@ -324,9 +324,9 @@ namespace Ixmezo.Winforms.Produccion
                 {
                     puntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
                 }
-                if (string.IsNullOrEmpty(puntoEmisionId.ToString()))
+                if (puntoEmisionId <= 0)
                 {
-                    MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Seleccione un punto de emisión...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboPuntosEmision.Focus();
                     return;
                 }
@@ -528,8 +528,16 @@ namespace Ixmezo.Winforms.Produccion
         /// </summary>
         private void btnBuscarFormula_Click(object sender, EventArgs e)
         {
-            _OrdenProduccion.BodegaId = Convert.ToInt32(cboBodegas.SelectedValue);
-            _OrdenProduccion.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
+            try
+            {
+                _OrdenProduccion.BodegaId = Convert.ToInt32(cboBodegas.SelectedValue);
+                _OrdenProduccion.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             frmConsultaFormulasOrdenesProduccion frm = new frmConsultaFormulasOrdenesProduccion(_OrdenProduccion);
             frm.ShowDialog();
             if (frm.OkReturn)
@@ -773,9 +781,9 @@ namespace Ixmezo.Winforms.Produccion
                 {
                     puntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
                 }
-                if (string.IsNullOrEmpty(puntoEmisionId.ToString()))
+                if (puntoEmisionId <= 0)
                 {
-                    MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Seleccione un punto de emisión...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboPuntosEmision.Focus();
                     return;
                 }
