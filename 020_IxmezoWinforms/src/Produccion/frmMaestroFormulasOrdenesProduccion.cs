@@ -283,8 +283,8 @@ namespace Ixmezo.Winforms.Produccion
             {
                 btnModificar.Enabled = false;
                 btnImprimir.Enabled = false;
-                tsiEliminar.Enabled = true;
-                tsiModificar.Enabled = true;
+                tsiEliminar.Enabled = false;
+                tsiModificar.Enabled = false;
             }
         }
 
