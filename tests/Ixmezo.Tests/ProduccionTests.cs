@@ -495,7 +495,7 @@ namespace Ixmezo.Tests
         /// <summary>
         /// The lot price of a cocoa purchase: a line of the lot's purchases taken at a higher price
         /// keeps its amount on the dry quantity (100 kg at 2.00 are 80 kg at 2.50), on the purchase's
-        /// line and on the stock line it entered.
+        /// line and on the stock line it entered, and its weight keeps its surcharge.
         /// </summary>
         [Fact]
         public void ElPrecioDelLoteDeCacaoGuardaLaCantidadSecaDeLaCompra()
@@ -507,7 +507,8 @@ namespace Ixmezo.Tests
                 "DELETE FROM Compra_OrdenProduccion WHERE CompraId = 1791; INSERT INTO Compra_OrdenProduccion (CompraId, OrdenProduccionId) VALUES (1791, 1791);" +
                 "REPLACE INTO Inventario (InventarioId, DocumentoId, ComprobanteId, BodegaId, EstadoDocumentoId, FechaEmision, Total) VALUES (1791, 1, 1791, 1, 1, CURDATE(), 200);" +
                 "DELETE FROM Inventario_Compra WHERE CompraId = 1791; INSERT INTO Inventario_Compra (InventarioId, CompraId) VALUES (1791, 1791);" +
-                "REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (1791, 1791, 1701, 1, 100, 2, 200);");
+                "REPLACE INTO DetalleInventario (DetalleInventarioId, InventarioId, ProductoId, UnidadMedidaId, Cantidad, CostoUnitario, Total) VALUES (1791, 1791, 1701, 1, 100, 2, 200);" +
+                "DELETE FROM DetallePesoCompra WHERE DetalleCompraId = 1791; INSERT INTO DetallePesoCompra (DetalleCompraId, Recargo) VALUES (1791, 5);");
             using (var pantalla = Abrir(() => new frmModificarPrecioUnitarioCompraCacao(1791)))
             {
                 pantalla.Show();
@@ -517,8 +518,9 @@ namespace Ixmezo.Tests
                 Atender(() => Pulsar(pantalla, "btnGuardar"));
                 Assert.Equal(new[] { "Registro guardado satisfactoriamente." }, Mensajes);
             }
-            Assert.Equal("80.00:2.50:200.00|80.00:2.50|200.00", Escalar("SELECT CONCAT((SELECT CONCAT(ROUND(Cantidad, 2), ':', ROUND(PrecioUnitario, 2), ':', ROUND(Total, 2)) FROM DetalleCompra WHERE DetalleCompraId = 1791), '|', " +
-                "(SELECT CONCAT(ROUND(Cantidad, 2), ':', ROUND(CostoUnitario, 2)) FROM DetalleInventario WHERE DetalleInventarioId = 1791), '|', (SELECT ROUND(Total, 2) FROM Compra WHERE CompraId = 1791))"));
+            Assert.Equal("80.00:2.50:200.00|80.00:2.50|200.00|5.00", Escalar("SELECT CONCAT((SELECT CONCAT(ROUND(Cantidad, 2), ':', ROUND(PrecioUnitario, 2), ':', ROUND(Total, 2)) FROM DetalleCompra WHERE DetalleCompraId = 1791), '|', " +
+                "(SELECT CONCAT(ROUND(Cantidad, 2), ':', ROUND(CostoUnitario, 2)) FROM DetalleInventario WHERE DetalleInventarioId = 1791), '|', (SELECT ROUND(Total, 2) FROM Compra WHERE CompraId = 1791), '|', " +
+                "(SELECT ROUND(Recargo, 2) FROM DetallePesoCompra WHERE DetalleCompraId = 1791))"));
         }
     }
 }

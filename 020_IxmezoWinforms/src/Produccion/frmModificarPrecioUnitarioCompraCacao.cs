@@ -57,7 +57,10 @@ namespace Ixmezo.Winforms.Produccion
 
                     Decimal total = subtotal;                   
                    
-                    txtRecargo.Text = "0";
+                    if (string.IsNullOrEmpty(txtRecargo.Text))
+                    {
+                        txtRecargo.Text = "0";
+                    }
                     txtSubtotal.Text = subtotal.ToString();
                     txtSubtotalDescuento.Text = "0.00";
                     txtSubtotalNeto.Text = subtotal.ToString();
@@ -113,7 +116,10 @@ namespace Ixmezo.Winforms.Produccion
 
                     txtCantidadSeco.Text = cantidadSeca.ToString();
 
-                    txtRecargo.Text = "0";
+                    if (string.IsNullOrEmpty(txtRecargo.Text))
+                    {
+                        txtRecargo.Text = "0";
+                    }
                     txtSubtotal.Text = subtotal.ToString();
                     txtSubtotalDescuento.Text = "0.00";
                     txtSubtotalNeto.Text = subtotal.ToString();
@@ -226,8 +232,12 @@ namespace Ixmezo.Winforms.Produccion
                 // This reloads with the current filter and shows no success message, unlike
                 // BuscarCompras.
                 _BuscarCompras();
+                Tag = true;
 
-                grdDetalleCompras.CurrentCell = grdDetalleCompras.Rows[posicionGrid].Cells[0];
+                if (posicionGrid < grdDetalleCompras.Rows.Count)
+                {
+                    grdDetalleCompras.CurrentCell = grdDetalleCompras.Rows[posicionGrid].Cells[0];
+                }
                 grdDetalleCompras.Select();
                 // The handler is called directly so the edit boxes are filled again from the
                 // reloaded row.
@@ -270,8 +280,8 @@ namespace Ixmezo.Winforms.Produccion
 
         /// <summary>
         /// Only the checked option picks the query. If a filter field is empty, the method returns
-        /// with Tag left false and the grid still bound to the previous list. The reference number
-        /// only narrows an identification or code search.
+        /// with Tag left false, which its callers set back to true, and the grid still bound to
+        /// the previous list. The reference number only narrows an identification or code search.
         /// </summary>
         private void BuscarCompras()
         {
@@ -412,6 +422,7 @@ namespace Ixmezo.Winforms.Produccion
             try
             {
                 BuscarCompras();
+                Tag = true;
             }
             catch (System.Exception ex)
             {
@@ -436,12 +447,16 @@ namespace Ixmezo.Winforms.Produccion
                 _CostoUnitario = _DetalleCompra[grdDetalleCompras.CurrentRow.Index].CostoUnitario;
 
                 // Only the first weight record's surcharge is used. When there is none, the
-                // surcharge box keeps its previous value.
+                // surcharge is set to 0.
                 List<Ixmezo.Entidades.DetallePesoCompra> detallePesoAdicional = Ixmezo.Negocio.Compras.DetallePesoCompra.Get().Consultar(_DetalleCompra[grdDetalleCompras.CurrentRow.Index].DetalleCompraId);
 
                 if (detallePesoAdicional.Count > 0)
                 {
                     txtRecargo.Text = detallePesoAdicional[0].Recargo.ToString();
+                }
+                else
+                {
+                    txtRecargo.Text = "0";
                 }
 
                 // This recalculates right away so the totals match the newly selected row.
