@@ -162,13 +162,13 @@ namespace Ixmezo.Winforms.Remisiones
                 // from this call.
                 NumeracionDocumento objNumeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(10, puntoEmisionId);
                 this._Despacho.Serie = objNumeracion.Serie;
-                this._Despacho.Numero = objNumeracion.Numero;
+                if (this._Despacho.Modo.Equals(Modo.Agregar))
+                    this._Despacho.Numero = objNumeracion.Numero;
 
                 this.txtSerie.Text = objNumeracion.Serie;
 
                 // In add mode the box shows the next free number. In modify mode it shows the
-                // number already held by _Despacho. Both branches run after _Despacho.Numero was
-                // overwritten just above, so in modify mode the two values are the same.
+                // number already held by _Despacho, which is not overwritten in that mode.
                 if (this._Despacho.Modo.Equals(Modo.Agregar))
                 {
                     this.txtNumero.Text = objNumeracion.Numero.ToString();
@@ -250,6 +250,7 @@ namespace Ixmezo.Winforms.Remisiones
                     // The business object is cleared first, so ConsultarDetalle then binds the
                     // grid to the emptied Detalle list.
                     this._Despacho.Limpiar();
+                    this.VehiculoId = 0;
 
                     this.txtNombre.Text = null;
                     this.txtIdentificacion.Text = null;
@@ -257,10 +258,11 @@ namespace Ixmezo.Winforms.Remisiones
                     this.txtFechaEmision.Text = Convert.ToString(System.DateTime.Now);
                     this.txtFechaEntrega.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
                     this.txtFechaSalida.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
-                    // This puts back the designer's default serie text instead of asking for
-                    // numbering again. The next point selection fetches fresh numbering.
+                    // This puts back the designer's default serie text, then asks again for the
+                    // numbering of the selected point.
                     this.txtSerie.Text = "001001";
                     this.txtNumero.Text = null;
+                    this.ConsultarNumeracion(Convert.ToInt32(this.cboPuntosEmision.SelectedValue));
 
                     ConsultarDetalle();
                 }
@@ -297,9 +299,10 @@ namespace Ixmezo.Winforms.Remisiones
                     //Cliente
                     this.txtNombre.Text = lstTercero[0].Nombre;
                     this.txtIdentificacion.Text = lstTercero[0].Identificacion;
-                    this.txtPlaca.Text = "";
-                    this.txtFechaEntrega.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
-                    this.txtFechaSalida.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
+                    this.txtPlaca.Text = this._Despacho.Placa;
+                    this.VehiculoId = 0;
+                    this.txtFechaEntrega.Text = this._Despacho.FechaEntrega.ToShortDateString();
+                    this.txtFechaSalida.Text = this._Despacho.FechaSalida.ToShortDateString();
                     this.txtFechaEmision.Text = this._Despacho.FechaEmision.ToShortDateString();
                 }
 
@@ -343,12 +346,13 @@ namespace Ixmezo.Winforms.Remisiones
                     return;
                 this._Despacho.PuntoEmisionId = Convert.ToInt32(this.cboPuntosEmision.SelectedValue);
                 // VehiculoId stays 0 until a vehicle is picked through BuscarVehiculo or the code
-                // lookup, so 0 is passed when none was chosen.
-                _Despacho.AsignarVehiculo(this.VehiculoId); 
+                // lookup, so 0 is passed when none was chosen, except in modify mode, where 0
+                // keeps the stored vehicle.
+                if (this.VehiculoId != 0 || this._Despacho.Modo.Equals(Modo.Agregar))
+                    _Despacho.AsignarVehiculo(this.VehiculoId); 
                 this._Despacho.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
                 this._Despacho.Serie = this.txtSerie.Text;
-                // If the number box is empty, as after ConfigurarCampos(2), this throws before
-                // anything is saved.
+                // If the number box is empty, this throws before anything is saved.
                 this._Despacho.Numero = Convert.ToInt32(this.txtNumero.Text);
                 this._Despacho.NumeracionManual = this.chkNumeracionManual.Checked;
                 this._Despacho.FechaEntrega = Convert.ToDateTime(txtFechaEntrega.Text);
@@ -405,6 +409,7 @@ namespace Ixmezo.Winforms.Remisiones
                 // 73 is passed as the voucher type together with the saved dispatch id.
                 Ixmezo.Reportes.frmImpresionComprobante objImpresionDocumento = new Ixmezo.Reportes.frmImpresionComprobante(73, despachoId);
                 objImpresionDocumento.ShowDialog();
+                objImpresionDocumento.Dispose();
             }
             catch (Exception)
             {
@@ -593,10 +598,9 @@ namespace Ixmezo.Winforms.Remisiones
 
         private void chkNumeracionManual_CheckedChanged(object sender, EventArgs e)
         {
-            // This reads the form field Modo, which starts as Agregar and is never set from the
-            // constructor argument. In practice the manual numbering switch always unlocks serie
-            // and number.
-            if (this.Modo.Equals(Modo.Agregar))
+            // This reads the mode held by _Despacho, so the manual numbering switch only unlocks
+            // serie and number in add mode.
+            if (this._Despacho.Modo.Equals(Modo.Agregar))
             {
                 this.txtSerie.Enabled = this.chkNumeracionManual.Checked;
                 this.txtNumero.Enabled = this.chkNumeracionManual.Checked;
