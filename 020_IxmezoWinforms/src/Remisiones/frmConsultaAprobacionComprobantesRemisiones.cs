@@ -314,6 +314,10 @@ namespace Ixmezo.Winforms.Remisiones
         {
             // Moving the current cell to the right-clicked row keeps CurrentRow, which the
             // double-click uses, in line with the row under the menu.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[2];
             grdDetalle.Select();
         }
