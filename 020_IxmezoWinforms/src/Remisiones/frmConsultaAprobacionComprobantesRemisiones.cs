@@ -188,9 +188,13 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
+                // Only a query that ran replaces the BindingSource; a refused one has shown its own
+                // message already.
+                BindingSource bsAnterior = _BindingSource;
                 if (!ConsultarDetalle())
                 {
-                    MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (_BindingSource != bsAnterior)
+                        MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
 
@@ -262,6 +266,7 @@ namespace Ixmezo.Winforms.Remisiones
                     // while the grid is bound to that same list in the same order.
                     frmConsultaRemision Formulario = new frmConsultaRemision(_Remisiones[grdDetalle.CurrentRow.Index].RemisionId);
                     Formulario.ShowDialog();
+                    Formulario.Dispose();
                 }
                 catch (Exception Ex)
                 {

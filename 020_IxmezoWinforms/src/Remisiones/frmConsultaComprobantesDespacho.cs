@@ -238,10 +238,14 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
+                BindingSource bsAnterior = _BindingSource;
                 if (!ConsultarDetalle())
                 {
-                    System.Windows.Forms.MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Ixmezo.Entorno.Variables.TituloAplicacion,
-                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (_BindingSource != bsAnterior)
+                    {
+                        System.Windows.Forms.MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Ixmezo.Entorno.Variables.TituloAplicacion,
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
                 }
                 else
                 {
@@ -281,6 +285,7 @@ namespace Ixmezo.Winforms.Remisiones
                     // index is used directly as the list index.
                     frmConsultaDespacho _frmConsultaDespacho = new frmConsultaDespacho(_Despachos[this.grdDetalle.CurrentRow.Index].DespachoId);
                     _frmConsultaDespacho.ShowDialog();
+                    _frmConsultaDespacho.Dispose();
 
                 }
             }
@@ -339,7 +344,7 @@ namespace Ixmezo.Winforms.Remisiones
 
                 // CellFormatting can fire for rows outside the current list while rebinding, so
                 // the row index is bounded before _Despachos is indexed.
-                if (e.RowIndex < this._Despachos.Count)
+                if (e.RowIndex >= 0 && this._Despachos != null && e.RowIndex < this._Despachos.Count)
                 {
                     if (_Despachos.Count > 0)
                     {

@@ -195,10 +195,13 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
                 // False comes back both when validation stops the query and when it finds zero
-                // rows, so this message is shown in either case.
+                // rows; only a query that ran replaces the BindingSource, so only then is this
+                // message shown.
+                BindingSource bsAnterior = _BindingSource;
                 if (ConsultarDetalle() == false)
                 {
-                    MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (_BindingSource != bsAnterior)
+                        MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 else
@@ -248,6 +251,7 @@ namespace Ixmezo.Winforms.Remisiones
                 // columns shown here are not sortable.
                 frmConsultaRemision frmCopmrobantesRemisiones = new frmConsultaRemision(_Remisiones[grdDetalle.CurrentRow.Index].RemisionId);
                 frmCopmrobantesRemisiones.ShowDialog(this);
+                frmCopmrobantesRemisiones.Dispose();
             }
             catch (Exception ex)
             {
@@ -294,9 +298,9 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                // CellFormatting can fire for row indexes the list does not cover, so this guard
-                // stops _Remisiones from being read out of range.
-                if (e.RowIndex >= _Remisiones.Count)
+                // CellFormatting can fire for row indexes the list does not cover (headers at -1,
+                // or before any query), so this guard stops _Remisiones from being read out of range.
+                if (e.RowIndex < 0 || _Remisiones == null || e.RowIndex >= _Remisiones.Count)
                     return;
 
                 // Highlighting applies only while the selected emission point issues electronic
