@@ -226,7 +226,8 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The guides issued list finds the guide by its number, and its view shows the line it carries.
+        /// The guides issued list finds the guide by its number, unmarked, and its view shows the line
+        /// it carries.
         /// </summary>
         [Fact]
         public void LasGuiasEmitidasSeConsultanPorNumero()
@@ -242,6 +243,12 @@ namespace Ixmezo.Tests
                 Ixmezo.Clases.ComprobantesRemisiones guia = pantalla._Remisiones.Single();
                 Assert.Equal("001001-600", guia.SerieNumero);
                 Assert.Equal("TRANSPORTISTA", guia.NombreTransportista);
+                // A guide in an ordinary state, on a point of electronic vouchers, is not painted violet.
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                System.Drawing.Color fondo = System.Drawing.Color.Empty;
+                grilla.CellFormatting += (o, e) => fondo = e.CellStyle.BackColor;
+                Assert.NotNull(grilla.Rows[0].Cells[0].FormattedValue);
+                Assert.NotEqual(System.Drawing.Color.Violet, fondo);
             }
             using (var vista = new Ixmezo.Winforms.Remisiones.frmConsultaRemision(600))
                 Assert.Equal(4m, ((List<Ixmezo.Clases.DetalleRemision>)Control<System.Windows.Forms.DataGridView>(vista, "grdDetalle").DataSource).Single().Cantidad);

@@ -311,7 +311,7 @@ namespace Ixmezo.Winforms.Remisiones
                     // A row is painted violet when its EstadoDocumentoId is not one of 1, 2, 5, 6,
                     // 7, 8, 14, 15, 20 or 21. State 10 is named on its own, so it stays
                     // highlighted even if it is later added to that list.
-                    if (!(_Remisiones[e.RowIndex].EstadoDocumentoId != 1 &&
+                    if ((_Remisiones[e.RowIndex].EstadoDocumentoId != 1 &&
                         _Remisiones[e.RowIndex].EstadoDocumentoId != 2 &&
                         _Remisiones[e.RowIndex].EstadoDocumentoId != 5 &&
                         _Remisiones[e.RowIndex].EstadoDocumentoId != 15 &&
