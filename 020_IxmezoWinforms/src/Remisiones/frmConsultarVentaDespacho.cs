@@ -87,8 +87,8 @@ namespace Ixmezo.Winforms.Remisiones
                     _DetalleVentaDespacho.DescuentoUnitario = item.DescuentoUnitario;
                     _DetalleVentaDespacho.NombreImpuestoValorAgregado = item.NombreImpuestoValorAgregado;
                     _DetalleVentaDespacho.Subtotal = item.Subtotal;
-                    // SubtotalDescuento is assigned from item.Subtotal.
-                    _DetalleVentaDespacho.SubtotalDescuento = item.Subtotal;
+                    // SubtotalDescuento is assigned from item.SubtotalDescuento.
+                    _DetalleVentaDespacho.SubtotalDescuento = item.SubtotalDescuento;
                     _DetalleVentaDespacho.SubtotalNeto = item.SubtotalNeto;
                     _DetalleVentaDespacho.SubtotalIVA = item.SubtotalIVA;
                     _DetalleVentaDespacho.Total = item.Total;
