@@ -28,7 +28,8 @@ namespace Ixmezo.Winforms.Remisiones
         BindingSource _BindingSource = new BindingSource();
         /// <summary>
         /// Id of the chosen vehicle. It is set only by BuscarVehiculo or by an exact code match in
-        /// txtVehículo_KeyDown. Guardar passes it on even when it is still 0.
+        /// txtVehículo_KeyDown, and cleared on reset and on load. Guardar passes it on even when it
+        /// is still 0, except in edit mode, where 0 keeps the stored vehicle.
         /// </summary>
         int VehiculoId = 0;
 
@@ -127,7 +128,8 @@ namespace Ixmezo.Winforms.Remisiones
                 // The numbering of the dispatch document, the one its save takes.
                 NumeracionDocumento n = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.REMISIONES_DESPACHO, puntoEmisionId);
                 _Despacho.Serie = n.Serie;
-                _Despacho.Numero = n.Numero;
+                if (_Despacho.Modo.Equals(Negocio.Sistema.Modo.Agregar))
+                    _Despacho.Numero = n.Numero;
 
                 txtSerie.Text = n.Serie;
 
@@ -137,8 +139,8 @@ namespace Ixmezo.Winforms.Remisiones
                 }
                 else
                 {
-                    // _Despacho.Numero was overwritten just above with n.Numero, so this shows the
-                    // fetched number too.
+                    // _Despacho.Numero is not overwritten in this mode, so this shows the number it
+                    // already holds.
                     txtNumero.Text = _Despacho.Numero.ToString();
                 }
             }
@@ -199,10 +201,8 @@ namespace Ixmezo.Winforms.Remisiones
 
                     txtPlaca.Text = null;
 
-                    // Unlike the other date fields, this uses the full date and time string from
-                    // System.DateTime.Now. The masked field then receives a longer text than its
-                    // 00/00/0000 mask.
-                    txtFechaEmision.Text = Convert.ToString(System.DateTime.Now);
+                    // Like the other date fields, this uses the short date string.
+                    txtFechaEmision.Text = DateTime.Get().Fecha().ToShortDateString();
                     txtFechaEntrega.Text = DateTime.Get().Fecha().ToShortDateString();
                     txtFechaSalida.Text = DateTime.Get().Fecha().ToShortDateString();
 
@@ -246,10 +246,12 @@ namespace Ixmezo.Winforms.Remisiones
                     txtNombre.Text = l[0].Nombre;
                     txtIdentificacion.Text = l[0].Identificacion;
 
-                    txtPlaca.Text = "";
+                    txtPlaca.Text = _Despacho.Placa;
+                    txtNotas.Text = _Despacho.Notas;
+                    VehiculoId = 0;
 
-                    txtFechaEntrega.Text = DateTime.Get().Fecha().ToShortDateString();
-                    txtFechaSalida.Text = DateTime.Get().Fecha().ToShortDateString();
+                    txtFechaEntrega.Text = _Despacho.FechaEntrega.ToShortDateString();
+                    txtFechaSalida.Text = _Despacho.FechaSalida.ToShortDateString();
                     txtFechaEmision.Text = _Despacho.FechaEmision.ToShortDateString();
                 }
             }
@@ -328,7 +330,8 @@ namespace Ixmezo.Winforms.Remisiones
                 // SelectedValue must be non-null here. If the combo has no issuing points, this
                 // throws and ends in the catch.
                 _Despacho.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
-                _Despacho.AsignarVehiculo(this.VehiculoId);
+                if (this.VehiculoId != 0 || _Despacho.Modo.Equals(Negocio.Sistema.Modo.Agregar))
+                    _Despacho.AsignarVehiculo(this.VehiculoId);
 
                 _Despacho.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
                 _Despacho.Serie = txtSerie.Text;
