@@ -629,6 +629,25 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// The guide of a sale, opened for editing as the sale screen opens it, shows its own serie
+        /// and number, not the next free one.
+        /// </summary>
+        [Fact]
+        public void LaGuiaDeUnaVentaAbiertaParaModificarMuestraSuNumero()
+        {
+            string numero = null;
+            List<string> mensajes = Responder(() =>
+            {
+                using (var pantalla = new Ixmezo.Winforms.Remisiones.frmEdicionRemisionVenta(Ixmezo.Negocio.Sistema.Modo.Modificar, 600))
+                {
+                    pantalla.Show();
+                    numero = Control<System.Windows.Forms.Control>(pantalla, "txtSerie").Text + "-" + Control<System.Windows.Forms.Control>(pantalla, "txtNumero").Text;
+                }
+            });
+            Assert.True(numero == "001001-600", numero + "|" + string.Join("|", mensajes));
+        }
+
+        /// <summary>
         /// The guide screen of products (menu "Guía de Remisión"): the two products chosen in its
         /// look-up, with the trip and the carrier typed, are stored in a delivery guide numbered by
         /// the guides' counter of the emission point.

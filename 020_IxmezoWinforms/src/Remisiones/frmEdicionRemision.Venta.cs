@@ -196,7 +196,7 @@ namespace Ixmezo.Winforms.Remisiones
                 grdDetalle.Refresh();
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -225,6 +225,12 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
+                // A guide loaded for editing keeps its own numbering.
+                if (!_Remision.Modo.Equals(Modo.Ingreso) && _Remision.RemisionId > 0)
+                {
+                    return;
+                }
+
                 // The number is only read for display here. The value saved is the one in
                 // txtNumero when Guardar runs.
                 NumeracionDocumento num = Documentos.Get().ObtenerNumeracionSinActualizar((int)TipoDocumento.GuiaRemision, puntoEmisionId);
@@ -530,6 +536,8 @@ namespace Ixmezo.Winforms.Remisiones
                     txtSerieVenta.Text = _Remision.Venta.Serie;
                     txtNumeroVenta.Text = _Remision.Venta.Numero.ToString();
                     txtFechaEmision.Text = _Remision.FechaEmision.ToShortDateString();
+                    txtSerie.Text = _Remision.Serie;
+                    txtNumero.Text = _Remision.Numero.ToString();
 
                     System.Collections.Generic.List<Bodega> bodega = Negocio.Sistema.Bodegas.Get().Consultar(Negocio.Ventas.Ventas.Get().ObtenerBodegaId(_Remision.Venta.VentaId));
                     txtBodega.Text = bodega[0].Nombre;
@@ -864,7 +872,7 @@ namespace Ixmezo.Winforms.Remisiones
                 txtIdentificacionDestinatario.Text = tercero.Identificacion;
                 txtNombreDestinatario.Text = tercero.Nombre;
                 txtDireccionDestinatario.Text = tercero.Direccion;
-                txtPuntoLlegada.Text = tercero.Direccion + tercero.Direccion;
+                txtPuntoLlegada.Text = tercero.Ciudad;
             }
             catch (Exception ex)
             {

@@ -764,7 +764,7 @@ namespace Ixmezo.Winforms.Remisiones
                 txtIdentificacionDestinatario.Text = tercero.Identificacion;
                 txtNombreDestinatario.Text = tercero.Nombre;
                 txtDireccionDestinatario.Text = tercero.Direccion;
-                txtPuntoLlegada.Text = tercero.Direccion + tercero.Direccion;
+                txtPuntoLlegada.Text = tercero.Ciudad;
             }
             catch (Exception ex)
             {
