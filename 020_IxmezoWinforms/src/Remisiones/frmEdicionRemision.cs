@@ -50,6 +50,7 @@ namespace Ixmezo.Winforms.Remisiones
                 // 10 is the document type this screen numbers and prints; ConsultarNumeracion and
                 // Imprimir pass the same value, so change all three together.
                 _Remision = new Ixmezo.Negocio.Remisiones.Remision(modo, 10);
+                Modo = modo;
                 InitializeComponent();
 
                 // This runs before cboNovedades.SelectedIndex is set below, because setting the
@@ -105,7 +106,7 @@ namespace Ixmezo.Winforms.Remisiones
 
         /// <summary>
         /// Writes a quantity to the current grid row through the document. An exception is reported
-        /// and true is returned, so callers cannot tell a failed assignment from a successful one.
+        /// and false is returned.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -121,7 +122,7 @@ namespace Ixmezo.Winforms.Remisiones
             {
                 grdDetalle.Refresh();
                 MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return true;
+                return false;
             }
 
             return ret;
@@ -136,6 +137,11 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
+                if (_Remision.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Modificar) && _Remision.RemisionId > 0)
+                {
+                    return;
+                }
+
                 Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(10, puntoEmisionId);
 
                 _Remision.Autorizacion = numeracionDocumento.Autorizacion;

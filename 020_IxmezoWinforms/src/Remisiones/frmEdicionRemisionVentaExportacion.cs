@@ -35,6 +35,7 @@ namespace Ixmezo.Winforms.Remisiones
                 // The guide object is built before InitializeComponent. Designer-raised events
                 // such as the point combo's selection change may already use it.
                 _Remision = new Negocio.Remisiones.Remision(modo, (int)Entidades.TipoDocumento.GuiaRemision, true);
+                Modo = modo;
                 InitializeComponent();
                 // The quantity column shows as many decimals as the export-sale parameter sets.
                 // With 3 decimals the format is "N3", so 1234.5 shows as 1,234.500.
@@ -101,9 +102,8 @@ namespace Ixmezo.Winforms.Remisiones
         }
        
         /// <summary>
-        /// Returns false only when the guide refuses the quantity. If it throws, the grid is
-        /// redrawn, the message is shown and true is returned, so callers cannot tell an exception
-        /// from an accepted value.
+        /// Returns false when the guide refuses the quantity. If it throws, the grid is redrawn,
+        /// the message is shown and false is returned.
         /// </summary>
         bool AsignarCantidad(decimal cantidad)
         {
@@ -122,7 +122,7 @@ namespace Ixmezo.Winforms.Remisiones
             {
                 grdDetalle.Refresh();
                 MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                retorno = true;
+                retorno = false;
             }
             return retorno;
         }
@@ -179,6 +179,8 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
+                if (_Remision.Modo.Equals(Negocio.Sistema.Modo.Modificar) && _Remision.RemisionId > 0)
+                    return;
                 // The next number is read without being reserved, so opening or leaving the form
                 // uses up no number. The number saved comes from txtNumero at save time.
                 NumeracionDocumento numer = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Entidades.TipoDocumento.GuiaRemision, (int)puntoEmisionId);
