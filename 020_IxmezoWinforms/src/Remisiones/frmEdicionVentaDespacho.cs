@@ -484,7 +484,7 @@ namespace Ixmezo.Winforms.Remisiones
                     newDetalleVentaDespacho.DescuentoUnitario = item.DescuentoUnitario;
                     newDetalleVentaDespacho.NombreImpuestoValorAgregado = item.NombreImpuestoValorAgregado;
                     newDetalleVentaDespacho.Subtotal = item.Subtotal;
-                    newDetalleVentaDespacho.SubtotalDescuento = item.Subtotal;
+                    newDetalleVentaDespacho.SubtotalDescuento = item.SubtotalDescuento;
                     newDetalleVentaDespacho.SubtotalNeto = item.SubtotalNeto;
                     newDetalleVentaDespacho.SubtotalIVA = item.SubtotalIVA;
                     newDetalleVentaDespacho.Total = item.Total;
