@@ -85,7 +85,7 @@ namespace Ixmezo.Winforms.Remisiones
                     ddv.DescuentoUnitario = dv.DescuentoUnitario;
                     ddv.NombreImpuestoValorAgregado = dv.NombreImpuestoValorAgregado;
                     ddv.Subtotal = dv.Subtotal;
-                    ddv.SubtotalDescuento = dv.Subtotal;
+                    ddv.SubtotalDescuento = dv.SubtotalDescuento;
                     ddv.SubtotalNeto = dv.SubtotalNeto;
                     ddv.SubtotalIVA = dv.SubtotalIVA;
                     ddv.Total = dv.Total;
