@@ -406,6 +406,7 @@ namespace Ixmezo.Winforms.Sistema
             {
                 // Makes the right-clicked row current before the context menu opens, so Quitar
                 // Módulo acts on that row rather than on the one selected earlier.
+                if (e.RowIndex < 0) return;
                 this.grdModulosPorPerfil.CurrentCell = this.grdModulosPorPerfil.Rows[e.RowIndex].Cells[0];
                 this.grdModulosPorPerfil.Select();
             }
