@@ -131,6 +131,7 @@ namespace Ixmezo.Winforms.Sistema
                     // establishment will not show here.
                     ConsultarPerfilesPorModulo(m0[0].ModuloId);
                 }
+                f.Dispose();
             }
             catch (Exception ex)
             {
@@ -391,8 +392,9 @@ namespace Ixmezo.Winforms.Sistema
                 int tipo = 0; //0.- Modulo, 1.- Opciones
 
                 // Level 0 duplicates using the combo's MenuId, not the clicked group's Tag; level
-                // 1 uses the node Tag, which is a PermisoId. Any other level, or no selected node,
-                // leaves id at 0 or throws into the catch.
+                // 1 uses the MenuId of the option at the node's place under its group, in the order
+                // CargarOpciones added them. Any other level, or no selected node, leaves id at 0
+                // or throws into the catch.
                 switch (otrv.SelectedNode.Level)
                 {
                     case 0:
@@ -401,7 +403,7 @@ namespace Ixmezo.Winforms.Sistema
                         break;
 
                     case 1:
-                        id = Convert.ToInt32(otrv.SelectedNode.Tag);
+                        id = Menus.Get().ConsultarOpcionesActivas(Convert.ToInt32(otrv.SelectedNode.Parent.Tag))[otrv.SelectedNode.Index].MenuId;
                         tipo = 1;
                         break;
                 }
@@ -429,7 +431,7 @@ namespace Ixmezo.Winforms.Sistema
                 int tipo = 0; //0.- Modulo, 1.- Opciones
 
                 // Same level to id mapping as Duplicar: level 0 takes the combo's MenuId and level
-                // 1 the option's PermisoId Tag.
+                // 1 the MenuId of the option at the node's place under its group.
                 switch (otrv.SelectedNode.Level)
                 {
                     case 0:
@@ -438,7 +440,7 @@ namespace Ixmezo.Winforms.Sistema
                         break;
 
                     case 1:
-                        id = Convert.ToInt32(otrv.SelectedNode.Tag);
+                        id = Menus.Get().ConsultarOpcionesActivas(Convert.ToInt32(otrv.SelectedNode.Parent.Tag))[otrv.SelectedNode.Index].MenuId;
                         tipo = 1;
                         break;
                 }
@@ -527,7 +529,7 @@ namespace Ixmezo.Winforms.Sistema
 
                 odlgFile.CheckFileExists = true;
                 odlgFile.CheckPathExists = true;
-                odlgFile.DefaultExt = "xls";
+                odlgFile.DefaultExt = "xml";
                 odlgFile.DereferenceLinks = true;
                 odlgFile.Filter = "Archivos XML (*.xml)|*.xml| Todos los Archvios|*.*";
                 odlgFile.Multiselect = false;
@@ -600,8 +602,12 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 // A null e means a call from mnuModificar, so the selected node is used; a group
-                // node's Tag is a MenuId and is passed on as if it were a permission id.
+                // node's Tag is a MenuId, so only option nodes open the permission dialog.
                 TreeNode node = e != null ? e.Node : otrv.SelectedNode;
+                if (node.Level != 1)
+                {
+                    return;
+                }
                 frmConsultaPerfilesPorPermiso f = new frmConsultaPerfilesPorPermiso(_ModuloId, Convert.ToInt32(node.Tag.ToString()));
                 f.ShowDialog();
                 if (f.OkReturn)
@@ -612,6 +618,7 @@ namespace Ixmezo.Winforms.Sistema
                     // neither view shows them.
                     PermisosPorModuloPorPerfil.Get().ActualizarPermisos(m);
                 }
+                f.Dispose();
                 
             }
             catch (Exception ex)
@@ -704,6 +711,7 @@ namespace Ixmezo.Winforms.Sistema
 
                         PermisosPorModuloPorPerfil.Get().ActualizarPermisos(m);
                     }
+                    f.Dispose();
                 }
             }
             catch (Exception ex)

@@ -402,7 +402,7 @@ namespace Ixmezo.Winforms.Sistema
                 // the dialog closes.
                 odlgFile.CheckFileExists = true;
                 odlgFile.CheckPathExists = true;
-                odlgFile.DefaultExt = "xls";
+                odlgFile.DefaultExt = "xml";
                 odlgFile.DereferenceLinks = true;
                 odlgFile.Filter = "Archivos XML (*.xml)|*.xml| Todos los Archvios|*.*";
                 odlgFile.Multiselect = false;
