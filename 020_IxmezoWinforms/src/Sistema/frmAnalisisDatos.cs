@@ -351,14 +351,12 @@ namespace Ixmezo.Winforms.Sistema
                                             if (compraRecord.ProductoId == inventarioRecord.ProductoId)
                                                 if (compraRecord.CostoUnitario != inventarioRecord.CostoUnitario || compraRecord.SubtotalNeto != inventarioRecord.Total)
                                                 {
-                                                    // The message shows compraRecord.Total rather than
-                                                    // SubtotalNeto. An error can therefore show a
-                                                    // Diferencia of zero or one that differs from the
-                                                    // value actually compared.
+                                                    // The message shows SubtotalNeto, so Diferencia is
+                                                    // the amount actually compared.
                                                     String datos = "Factura/Compra [" + compra.NombreEstadoDocumento
                                                                         + "][" + compra.FechaEmision.ToShortDateString()
                                                                         + "][" + compra.Serie + "-" + compra.Numero
-                                                                        + "][Documento: " + compraRecord.Total.ToString() + "][Inventario: " + inventarioRecord.Total.ToString() + "][Diferencia: " + (compraRecord.Total - inventarioRecord.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
+                                                                        + "][Documento: " + compraRecord.SubtotalNeto.ToString() + "][Inventario: " + inventarioRecord.Total.ToString() + "][Diferencia: " + (compraRecord.SubtotalNeto - inventarioRecord.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
 
                                                     AgregarError(datos);
                                                 }
@@ -462,7 +460,7 @@ namespace Ixmezo.Winforms.Sistema
                                                     String datos = "Liquidación/Compra [" + compra.NombreEstadoDocumento
                                                                         + "][" + compra.FechaEmision.ToShortDateString()
                                                                         + "][" + compra.Serie + "-" + compra.Numero
-                                                                        + "][Documento: " + compraRecord.Total.ToString() + "][Inventario: " + inventarioRecord.Total.ToString() + "][Diferencia: " + (compraRecord.Total - inventarioRecord.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
+                                                                        + "][Documento: " + compraRecord.SubtotalNeto.ToString() + "][Inventario: " + inventarioRecord.Total.ToString() + "][Diferencia: " + (compraRecord.SubtotalNeto - inventarioRecord.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
 
                                                     AgregarError(datos);
                                                 }
@@ -557,8 +555,8 @@ namespace Ixmezo.Winforms.Sistema
                                     int j = 0;
                                     foreach (DetalleInventario inventarioRecord in inventarioDetalle)
                                     {
-                                        // The pairing is by index. SubtotalNeto is compared while
-                                        // Total is shown, as for invoices.
+                                        // The pairing is by index. SubtotalNeto is compared and
+                                        // shown, as for invoices.
                                         if (i == j)
                                             if (compraRecord.ProductoId == inventarioRecord.ProductoId)
                                                 if (compraRecord.CostoUnitario != inventarioRecord.CostoUnitario || compraRecord.SubtotalNeto != inventarioRecord.Total)
@@ -566,7 +564,7 @@ namespace Ixmezo.Winforms.Sistema
                                                     String datos = "Nota de Venta/Compra [" + compra.NombreEstadoDocumento
                                                                         + "][" + compra.FechaEmision.ToShortDateString()
                                                                         + "][" + compra.Serie + "-" + compra.Numero
-                                                                        + "][Documento: " + compraRecord.Total.ToString() + "][Inventario: " + inventarioRecord.Total.ToString() + "][Diferencia: " + (compraRecord.Total - inventarioRecord.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
+                                                                        + "][Documento: " + compraRecord.SubtotalNeto.ToString() + "][Inventario: " + inventarioRecord.Total.ToString() + "][Diferencia: " + (compraRecord.SubtotalNeto - inventarioRecord.Total) + "] TIENE DIFERENCIAS EN TOTAL ENTRE DOCUMENTO E INVENTARIO.";
 
                                                     AgregarError(datos);
                                                 }
@@ -657,11 +655,11 @@ namespace Ixmezo.Winforms.Sistema
                                 int j = 0;
                                 foreach (DetalleInventario inventarioRecord in inventarioDetalle)
                                 {
-                                    // The pairing is by index. CostoUnitario and Total are
-                                    // compared, but SubtotalNeto is what the message shows.
+                                    // The pairing is by index. CostoUnitario and SubtotalNeto are
+                                    // compared, and SubtotalNeto is what the message shows.
                                     if (i == j)
                                         if (ncRecord.ProductoId == inventarioRecord.ProductoId)
-                                            if (ncRecord.CostoUnitario != inventarioRecord.CostoUnitario || ncRecord.Total != inventarioRecord.Total)
+                                            if (ncRecord.CostoUnitario != inventarioRecord.CostoUnitario || ncRecord.SubtotalNeto != inventarioRecord.Total)
                                             {
                                                 String datos = "Nota/Crédito/Compra  [" + comprobante.NombreEstadoDocumento
                                                                     + "][" + comprobante.FechaEmision.ToShortDateString()
@@ -1034,7 +1032,7 @@ namespace Ixmezo.Winforms.Sistema
                     kardex[i].Text = (valorModulo - valorKardex).ToString();
                     if (i < 3) { compras += valorModulo; comprasKardex += valorKardex; }
                 }
-                decimal balance = analisis.InventarioSaldoFinal(desde);
+                decimal balance = analisis.InventarioSaldoFinal(hasta);
                 txtInventarioSaldoInicial.Text = saldoInicial.ToString();
                 __txtInventarioKardexSaldoInicial.Text = saldoInicial.ToString();
                 txtInventarioCompras.Text = compras.ToString();
