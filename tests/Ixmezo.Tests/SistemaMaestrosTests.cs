@@ -1094,6 +1094,11 @@ namespace Ixmezo.Tests
 
             Assert.True("PEREZ PEREZ JUAN" == Control<TextBox>(buscar, "txtNombre").Text, string.Join(" / ", mensajes));
             Assert.Equal("TIENDA JUAN", Control<TextBox>(buscar, "txtNombreComercial").Text);
+
+            // The same taxpayer is found by its RUC, checked as a RUC.
+            Control<ComboBox>(buscar, "cboTipoIdentificacion").SelectedIndex = 1;
+            Control<TextBox>(buscar, "txtIdentificacion").Text = "0912345675001";
+            Assert.Empty(Responder(() => Pulsar(buscar, "btnBuscarIdentificacion")));
         }
 
         /// <summary>

@@ -37,8 +37,8 @@ namespace Ixmezo.Winforms.Sistema
         /// </summary>
         public void BuscarPorIdentificacion(string identificacion)
         {
-            // TipoIdentificacion starts at 2. The value 1 set for RUC (index 1) lasts only until
-            // the check below, so the person-type combo is reset to its first entry only when
+            // TipoIdentificacion starts at 2 and is set to 1 for RUC (index 1), so the
+            // person-type combo is reset to its first entry only when
             // Cédula (index 0) is selected.
             int TipoIdentificacion = 2;
             int TipoTercero = 1;
@@ -53,7 +53,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             if (cboTipoIdentificacion.SelectedIndex == 1)
             {
-                TipoIdentificacion = 2;
+                TipoIdentificacion = 1;
             }
 
             // Validation runs before the length checks, so any exception it throws ends the search
