@@ -153,7 +153,7 @@ namespace Ixmezo.Winforms.Sistema
                     // and, with chkUsuario checked, asks the user to select one.
                     if (_Usuarios.Count > 0)
                     {
-                        cboUsuarios.Enabled = true;
+                        cboUsuarios.Enabled = chkUsuario.Checked;
                         cboUsuarios.SelectedIndex = 0;
                     }
                     else
@@ -177,6 +177,7 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
+                iRegCount = -1;
 
                 int UsuarioId = 0;
                 // A null or missing SelectedValue converts to 0, so UsuarioId stays 0. That is
@@ -288,8 +289,8 @@ namespace Ixmezo.Winforms.Sistema
         }
 
         /// <summary>
-        /// Any false result shows the "no results" message, even after a validation message has
-        /// already been shown.
+        /// A false result shows the "no results" message only when the query ran and found no
+        /// entries.
         /// </summary>
         private void btnGenerar_Click(object sender, EventArgs e)
         {
@@ -297,7 +298,10 @@ namespace Ixmezo.Winforms.Sistema
             {
                 if (!ConsultarDetalle())
                 {
-                    MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (iRegCount == 0)
+                    {
+                        MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
                 else
                 {

@@ -103,7 +103,7 @@ namespace Ixmezo.Winforms.Sistema
                     // anyone for that profile.
                     if (lstUsuario.Count > 0)
                     {
-                        cboUsuarios.Enabled = true;
+                        cboUsuarios.Enabled = chkUsuario.Checked;
                         cboUsuarios.SelectedIndex = 0;
                     }
                     else
