@@ -270,10 +270,9 @@ namespace Ixmezo.Winforms.Sistema
         private void rbtFecha_CheckedChanged(object sender, EventArgs e)
         {
             DateTime _d = Convert.ToDateTime(System.DateTime.Now);
-            // This builds the first day of the current month as a day/month/year text, for example
-            // "01/03/2024". Convert.ToDateTime parses it with the current culture, so it depends
-            // on that culture using day-first order.
-            string _dd = "01/" + _d.Month.ToString().PadLeft(2, '0') + "/" + _d.Year.ToString();
+            // This builds the first day of the current month as short-date text in the current
+            // culture's format.
+            string _dd = new DateTime(_d.Year, _d.Month, 1).ToShortDateString();
             txtFechaDesde.Text = Convert.ToString(_dd);
             txtFechaHasta.Text = Convert.ToString(System.DateTime.Now);
         }

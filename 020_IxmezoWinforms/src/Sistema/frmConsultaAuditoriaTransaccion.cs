@@ -124,6 +124,7 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 int iUsuarioId=0;
+                iRegCount = -1;
                 // Convert.ToInt32 of a null SelectedValue gives 0, so "no user" and "empty list"
                 // both end as iUsuarioId 0.
                 if (Convert.ToInt32(cboUsuarios.SelectedValue) > 0)
@@ -185,7 +186,7 @@ namespace Ixmezo.Winforms.Sistema
                 grdDetalle.DataSource = _BindingSource;
                 _BindingSource.ResetBindings(false);
                 // This returns false for zero rows as well as for validation or query failure. The
-                // caller treats any false the same way.
+                // caller tells them apart by iRegCount, which stays -1 on validation or query failure.
                 if (iRegCount > 0)
                 {
                     return true;
@@ -194,6 +195,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception exp)
             {
+                iRegCount = -1;
                 MessageBox.Show(exp.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
@@ -202,9 +204,9 @@ namespace Ixmezo.Winforms.Sistema
         private void rbtFecha_CheckedChanged(object sender, EventArgs e)
         {
             System.DateTime fecha = Convert.ToDateTime(System.DateTime.Now);
-            // This builds the first day of the current month as day/month/year text. For example,
-            // month 3 gives "01/03/" followed by the year.
-            string fecha_inicio = "01/" + fecha.Month.ToString().PadLeft(2, '0') + "/" + fecha.Year.ToString();
+            // This builds the first day of the current month as short-date text in the current
+            // culture's format.
+            string fecha_inicio = new System.DateTime(fecha.Year, fecha.Month, 1).ToShortDateString();
             txtFechaDesde.Text = Convert.ToString(fecha_inicio);
             txtFechaHasta.Text = Convert.ToString(System.DateTime.Now);
         }
@@ -227,7 +229,10 @@ namespace Ixmezo.Winforms.Sistema
             {
                 if (!ConsultarDetalle())
                 {
-                    MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (iRegCount == 0)
+                    {
+                        MessageBox.Show("No existen resultados para los criterios de búsquedas ingresados.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
                     return;
                 }
                 else
