@@ -53,7 +53,10 @@ namespace Ixmezo.Winforms.Sistema
             // year does not trigger ResetOrdesProduccion from the SelectedIndexChanged handler.
             // The first fiscal year returned for today's year is the one selected.
             List<EjercicioContable> list = EjerciciosContables.Get().ConsultarPorEjercicio(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().Year);
-            this.cboEjerciciosContables.SelectedValue = list[0].Ejercicio;
+            if (list.Count > 0)
+            {
+                this.cboEjerciciosContables.SelectedValue = list[0].Ejercicio;
+            }
             this.cboEjerciciosContables.Tag = true;
             // Setting index 0 raises no SelectedIndexChanged if index 0 is already selected, so
             // the handler is called directly to make sure the supplier group is set and the grid
