@@ -272,7 +272,7 @@ namespace Ixmezo.Negocio.Winforms
         }
         private void grdDetalle_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (_Terceros.Count > 0)
+            if (_Terceros != null && _Terceros.Count > 0)
             {
                 AsignaCliente();
                 // The dialog closes even when AsignaCliente rejected the row, so callers must
@@ -331,7 +331,7 @@ namespace Ixmezo.Negocio.Winforms
         private void grdDetalle_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter on the grid accepts the current row only when the last search returned rows.
-            if (e.KeyData.Equals(Keys.Return) && _Terceros.Count > 0) btnAceptar_Click(this, e);
+            if (e.KeyData.Equals(Keys.Return) && _Terceros != null && _Terceros.Count > 0) btnAceptar_Click(this, e);
         }
 
         /// <summary>
