@@ -447,7 +447,7 @@ public partial class frmEdicionCuentasEnlace : Maestro
 
         private void grdDetalle_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (_Detalle.Count > 0)
+            if (_Detalle != null && _Detalle.Count > 0)
             {
                 btnBuscarCuenta_Click(this, null);
             }
@@ -769,6 +769,8 @@ public partial class frmEdicionCuentasEnlace : Maestro
             {
                 // Right-clicking a row moves the current cell to that row's code column, so the
                 // context menu acts on the clicked line.
+                if (e.RowIndex < 0)
+                    return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 grdDetalle.Select();
             }
