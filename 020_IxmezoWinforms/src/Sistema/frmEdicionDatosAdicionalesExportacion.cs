@@ -875,7 +875,7 @@ namespace Ixmezo.Winforms.Sistema
             // 
             this.btnCerrar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCerrar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCerrar.Enabled = false;
+            this.btnCerrar.Enabled = true;
             this.btnCerrar.Location = new System.Drawing.Point(673, 399);
             this.btnCerrar.Name = "btnCerrar";
             this.btnCerrar.Size = new System.Drawing.Size(80, 25);
@@ -883,6 +883,7 @@ namespace Ixmezo.Winforms.Sistema
             this.btnCerrar.Text = "&Cerrar";
             this.btnCerrar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnCerrar.UseVisualStyleBackColor = true;
+            this.btnCerrar.Click += new System.EventHandler(this.btnCerrar_Click);
             // 
             // frmEdicionDatosAdicionalesExportacion
             // 
