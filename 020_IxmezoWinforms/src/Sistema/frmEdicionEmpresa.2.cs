@@ -353,8 +353,8 @@ namespace Ixmezo.Winforms.Sistema
 
                 if (string.IsNullOrEmpty(txtCodigo.Text))
                 {
-                    MessageBox.Show("Ingrese un nombre.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtRazonSocial.Focus();
+                    MessageBox.Show("Ingrese un código.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtCodigo.Focus();
                     return;
                 }
                 if (string.IsNullOrEmpty(txtRazonSocial.Text))
