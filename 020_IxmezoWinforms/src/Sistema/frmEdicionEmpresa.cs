@@ -225,11 +225,11 @@ namespace Ixmezo.Winforms.Sistema
                 this.cboTiposAgenteRetencion.SelectedIndex = 0;
                 this.cboComprobantesElectronicos.SelectedIndex = 0;
 
-                // The record is always read from the company in Variables.Empresa.EmpresaId, not
-                // from the empresaId parameter, which this constructor never reads. Indexing [0]
+                // In edit mode the record is read from the empresaId parameter; otherwise it is
+                // read from the company in Variables.Empresa.EmpresaId. Indexing [0]
                 // throws if the query returns no rows, and the catch below reports that as an
                 // error.
-                Empresa empresa = Empresas.Get().Consultar(Variables.Empresa.EmpresaId)[0];
+                Empresa empresa = Empresas.Get().Consultar(Modo.Equals(Modo.EDICION) ? empresaId : Variables.Empresa.EmpresaId)[0];
 
                 // In insert mode only the suggested code is filled in. Every other field keeps its
                 // designer default or the first list item chosen above, and the id fields stay at
