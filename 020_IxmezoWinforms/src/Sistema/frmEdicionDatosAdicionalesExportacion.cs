@@ -358,9 +358,16 @@ namespace Ixmezo.Winforms.Sistema
 
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on text that is not an integer. This handler does not catch
-            // that exception.
-            BuscarDocumento(6, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+            try
+            {
+                // Convert.ToInt32 throws on text that is not an integer, which the catch below
+                // reports without searching.
+                BuscarDocumento(6, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnGuardar_Click(object sender, EventArgs e)

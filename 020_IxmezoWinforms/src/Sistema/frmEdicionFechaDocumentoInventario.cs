@@ -228,12 +228,19 @@ namespace Ixmezo.Winforms.Sistema
 
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-            // SelectedValue is null when the combo has no data source, in which case ToString
-            // throws before any search runs.
-            Int32 documentoId = Convert.ToInt32(cboDocumentos.SelectedValue.ToString());
-            // Convert.ToInt32 throws on text that is not a whole number in Int32 range, and this
-            // handler has no catch.
-            BuscarDocumento(documentoId, txtSerieActual.Text, Convert.ToInt32(txtNumeroActual.Text));
+            try
+            {
+                // SelectedValue is null when the combo has no data source, in which case ToString
+                // throws before any search runs.
+                Int32 documentoId = Convert.ToInt32(cboDocumentos.SelectedValue.ToString());
+                // Convert.ToInt32 throws on text that is not a whole number in Int32 range, which
+                // the catch below reports without searching.
+                BuscarDocumento(documentoId, txtSerieActual.Text, Convert.ToInt32(txtNumeroActual.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnGuardar_Click(object sender, EventArgs e)
