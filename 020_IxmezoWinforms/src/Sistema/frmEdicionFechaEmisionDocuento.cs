@@ -56,6 +56,7 @@ namespace Ixmezo.Winforms.Sistema
 				// selection changes update DocumentoId and the visibility of the electronic
 				// checkbox.
 				cboDocumentos.Tag = true;
+				cboDocumentos_SelectedIndexChanged(cboDocumentos, EventArgs.Empty);
 
 				// Until a document is loaded, the date box shows the date from
 				// Negocio.Sistema.DateTime.
@@ -94,6 +95,7 @@ namespace Ixmezo.Winforms.Sistema
 				cboDocumentos.DisplayMember = "Nombre";
 				cboDocumentos.ValueMember = "DocumentoId";
 				cboDocumentos.Tag = true;
+				cboDocumentos_SelectedIndexChanged(cboDocumentos, EventArgs.Empty);
 
 				txtFechaEmision.Text = Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
 
@@ -633,7 +635,7 @@ namespace Ixmezo.Winforms.Sistema
             // 
             this.chkLiquidacionesElectronicas.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.chkLiquidacionesElectronicas.AutoSize = true;
-            this.chkLiquidacionesElectronicas.Enabled = false;
+            this.chkLiquidacionesElectronicas.Enabled = true;
             this.chkLiquidacionesElectronicas.Location = new System.Drawing.Point(123, 261);
             this.chkLiquidacionesElectronicas.Name = "chkLiquidacionesElectronicas";
             this.chkLiquidacionesElectronicas.Size = new System.Drawing.Size(152, 17);
