@@ -123,6 +123,7 @@ namespace Ixmezo.Winforms.Sistema
                 DetalleFormatoDocumento.Get().Agregar(FormatoDocumentoId, Imagen,
                     Convert.ToInt32(txtx.Monto), Convert.ToInt32(txty.Monto));
                 // Closing only after Agregar returns keeps the dialog open when saving fails.
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception ex)
@@ -171,7 +172,7 @@ namespace Ixmezo.Winforms.Sistema
             // btnGuardar
             // 
             btnGuardar.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnGuardar.DialogResult = DialogResult.Cancel;
+            btnGuardar.DialogResult = DialogResult.None;
             btnGuardar.Image = Properties.Resources.Diskette16;
             btnGuardar.ImagePadding = 2;
             btnGuardar.Location = new Point(333, 307);
