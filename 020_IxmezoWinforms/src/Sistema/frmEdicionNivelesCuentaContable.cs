@@ -57,8 +57,12 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception exception)
             {
-                // Any failure, including in Consultar, only shows a message, so the dialog still
-                // opens with the default "0" values.
+                // Any failure, including in Consultar, shows a message and the dialog still
+                // opens with the default "0" values; in edit mode saving is disabled.
+                if (this.Modo == Modo.Editando && this.btnGuardar != null)
+                {
+                    this.btnGuardar.Enabled = false;
+                }
                 MessageBox.Show(exception.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
