@@ -736,23 +736,29 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The numbering of documents finds a sale by its series and number and gives it another number.
+        /// The numbering of documents finds a sale by its series and number and gives it another number; a
+        /// sale whose series is not the one its emission point gives keeps its series.
         /// </summary>
         [Fact]
         public void LaNumeracionDeDocumentosCambiaElNumeroDeUnaVenta()
         {
-            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910002, 1, 6, 1, 1, CURDATE(), '001001', 910002)");
-            using (var numeracion = new frmEdicionNumeroDocuentoDocumentos())
+            Sql("REPLACE INTO Venta (VentaId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, FechaEmision, Serie, Numero) VALUES (910002, 1, 6, 1, 1, CURDATE(), '001001', 910002), " +
+                "(910003, 1, 6, 1, 1, CURDATE(), '002001', 910003)");
+            foreach (var (ventaId, serie) in new[] { (910002, "001001"), (910003, "002001") })
             {
-                Assert.Empty(Responder(() => numeracion.Show()));
-                Control<ComboBox>(numeracion, "cboDocumentos").SelectedValue = 6;
-                Control<Control>(numeracion, "txtSerieActual").Text = "001001";
-                Control<Control>(numeracion, "txtNumeroActual").Text = "910002";
-                Assert.Empty(Responder(() => Control<Button>(numeracion, "btnBuscar").PerformClick()));
-                Control<Control>(numeracion, "txtNumeroNuevo").Text = "910012";
-                Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Responder(() => Control<Button>(numeracion, "btnGuardar").PerformClick()));
+                using (var numeracion = new frmEdicionNumeroDocuentoDocumentos())
+                {
+                    Assert.Empty(Responder(() => numeracion.Show()));
+                    Control<ComboBox>(numeracion, "cboDocumentos").SelectedValue = 6;
+                    Control<Control>(numeracion, "txtSerieActual").Text = serie;
+                    Control<Control>(numeracion, "txtNumeroActual").Text = ventaId.ToString();
+                    Assert.Empty(Responder(() => Control<Button>(numeracion, "btnBuscar").PerformClick()));
+                    Control<Control>(numeracion, "txtNumeroNuevo").Text = (ventaId + 10).ToString();
+                    Assert.Equal(new[] { "Registro modificado satisfactoriamente." }, Responder(() => Control<Button>(numeracion, "btnGuardar").PerformClick()));
+                }
             }
             Assert.Equal(910012, Convert.ToInt32(Valor("SELECT Numero FROM Venta WHERE VentaId = 910002")));
+            Assert.Equal("002001-910013", Valor("SELECT CONCAT(Serie, '-', Numero) FROM Venta WHERE VentaId = 910003"));
         }
 
         /// <summary>

@@ -192,10 +192,11 @@ namespace Ixmezo.Winforms.Sistema
 
             if (_Comprobante)
             {
-                // ConfigurarControles calls the emission point handler again, so txtSerieNuevo and
-                // the electronic flag are recomputed from the selected point once the record is
-                // loaded.
+                // The emission point handler is held off here, so the serie and electronic flag
+                // loaded with the record are kept.
+                cboPuntosEmision.Tag = false;
                 ConfigurarControles(1);
+                cboPuntosEmision.Tag = true;
             }
             else
             {
@@ -272,7 +273,7 @@ namespace Ixmezo.Winforms.Sistema
 
                 // The point and date are always sent. The chkCambiarFechaPuntoEmision flag is
                 // passed along so the business layer can tell whether they were meant to change.
-                Negocio.Sistema.Comprobantes.Get().ModificarNumeroDocumento(Convert.ToInt32(cboDocumentos.SelectedValue), _ComprobanteId
+                Negocio.Sistema.Comprobantes.Get().ModificarNumeroDocumento(_DocumentoId, _ComprobanteId
                     , Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString()), Convert.ToDateTime(txtFechaEmision.Text)
                     , txtAutorizacionNuevo.Text, txtSerieNuevo.Text, Convert.ToInt32(txtNumeroNuevo.Text), chkCambiarFechaPuntoEmision.Checked
                     , chkLiquidacionesElectronicas.Checked);
@@ -390,6 +391,9 @@ namespace Ixmezo.Winforms.Sistema
             if ((bool)cboDocumentos.Tag)
             {
                 _DocumentoId = Convert.ToInt32(cboDocumentos.SelectedValue);
+                _Comprobante = false;
+                _ComprobanteId = 0;
+                ConfigurarControles(0);
 
                 chkLiquidacionesElectronicas.Visible = false;
                 if (Convert.ToInt32(cboDocumentos.SelectedValue) == 9)
