@@ -33,6 +33,7 @@ namespace Ixmezo.Winforms.Sistema
 
         private bool Comprobante = false;
         private int ComprobanteId = 0;
+        private int ComprobanteDocumentoId = 0;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -134,6 +135,7 @@ namespace Ixmezo.Winforms.Sistema
 
             if (Comprobante)
             {
+                ComprobanteDocumentoId = documentoId;
                 ConfigurarControles(1);
             }
             else
@@ -181,11 +183,10 @@ namespace Ixmezo.Winforms.Sistema
                     return;
                 }
 
-                // The document type comes from the combo's current selection, not from the one
-                // that was searched, so changing the combo after a search sends the found id with
-                // the new type.
+                // The document type is the one that was searched, so changing the combo after a
+                // search does not alter which type is sent with the found id.
                 Ixmezo.Negocio.Sistema.Comprobantes.Get().ModificarNumeroReferencia(
-                    Convert.ToInt32(cboDocumentos.SelectedValue),
+                    ComprobanteDocumentoId,
                     ComprobanteId,
                     txtAutorizacionNuevo.Text,
                     txtSerieNuevo.Text,
