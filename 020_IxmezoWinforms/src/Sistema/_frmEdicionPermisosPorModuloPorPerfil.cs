@@ -126,9 +126,6 @@ namespace Ixmezo.Winforms.Sistema
                     }
 
                     Ixmezo.Negocio.Sistema.ModulosPorPerfil.Get().Agregar(m_Perfiles);
-                    // The grid is reloaded for the module, but ConsultarPerfilesPorModulo filters
-                    // by Variables.Establecimiento, not by the combo, so links added for another
-                    // establishment will not show here.
                     ConsultarPerfilesPorModulo(m0[0].ModuloId);
                 }
                 f.Dispose();
@@ -226,8 +223,14 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
-                // The list is filtered by the session's establishment, not by cboEstablecimientos.
-                this._PerfilesPorModulo = Ixmezo.Negocio.Sistema.ModulosPorPerfil.Get().ConsultarPorModulo(moduloId, Variables.Establecimiento.EstablecimientoId);
+                // The list is filtered by the establishment picked in cboEstablecimientos, or by
+                // the session's when none is picked.
+                int establecimientoId = Variables.Establecimiento.EstablecimientoId;
+                if (cboEstablecimientos.SelectedIndex >= 0)
+                {
+                    establecimientoId = Convert.ToInt32(cboEstablecimientos.SelectedValue);
+                }
+                this._PerfilesPorModulo = Ixmezo.Negocio.Sistema.ModulosPorPerfil.Get().ConsultarPorModulo(moduloId, establecimientoId);
                 grdPerfilesPorModulo.DataSource = this._PerfilesPorModulo;
                 // _ModuloId stays 0 when the module has no linked profiles; the permission dialogs
                 // opened from the tree and the second grid then receive 0 as the module.
@@ -682,6 +685,7 @@ namespace Ixmezo.Winforms.Sistema
         {
             if (((bool)cboEstablecimientos.Tag) == true)
             {
+                cboModulos_SelectedIndexChanged(this, null);
             }
         }
 

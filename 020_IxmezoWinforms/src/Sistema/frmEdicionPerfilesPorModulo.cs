@@ -92,12 +92,15 @@ namespace Ixmezo.Winforms.Sistema
 
                 frmConsultaPerfiles frm = new frmConsultaPerfiles(establecimientoId, menuId);
                 frm.ShowDialog();
+                var okReturn = frm.OkReturn;
+                var valReturn = frm.ValReturn;
+                frm.Dispose();
 
                 // Profiles are saved only when the dialog reports OkReturn. Then ValReturn is
                 // expected to be a List<Perfil>.
-                if (frm.OkReturn)
+                if (okReturn)
                 {
-                    var lstPerfiles = (List<Perfil>)frm.ValReturn;
+                    var lstPerfiles = (List<Perfil>)valReturn;
                     var lstModuloPerfil = new List<Modulo_Perfil>();
 
                     // Every chosen profile gets one link row for this module and the establishment
@@ -204,9 +207,14 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
-                // Profiles are read for the session's Variables.Establecimiento, not for the
-                // establishment picked in cboEstablecimientos.
-                _PerfilesPorModulo = Ixmezo.Negocio.Sistema.ModulosPorPerfil.Get().ConsultarPorModulo(moduloId, Variables.Establecimiento.EstablecimientoId);
+                // Profiles are read for the establishment picked in cboEstablecimientos, or for
+                // the session's Variables.Establecimiento when none is picked.
+                var establecimientoId = Variables.Establecimiento.EstablecimientoId;
+                if (cboEstablecimientos.SelectedIndex >= 0)
+                {
+                    establecimientoId = Convert.ToInt32(cboEstablecimientos.SelectedValue);
+                }
+                _PerfilesPorModulo = Ixmezo.Negocio.Sistema.ModulosPorPerfil.Get().ConsultarPorModulo(moduloId, establecimientoId);
                 grdPerfilesPorModulo.DataSource = _PerfilesPorModulo;
 
                 // _ModuloId stays 0 when the module has no profiles. It is what
@@ -541,11 +549,12 @@ namespace Ixmezo.Winforms.Sistema
 
         private void cboEstablecimientos_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Returns while establishments are being bound. Nothing else happens on a change.
+            // Returns while establishments are being bound. Otherwise the profile grid is reloaded.
             if ((bool)cboEstablecimientos.Tag == false)
             {
                 return;
             }
+            cboModulos_SelectedIndexChanged(this, null);
         }
 
         private void btnAgregarPerfil_Click(object sender, EventArgs e)
