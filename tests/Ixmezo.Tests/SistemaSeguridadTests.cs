@@ -185,6 +185,31 @@ namespace Ixmezo.Tests
             Assert.True(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 3, permiso));
         }
 
+        /// <summary>
+        /// Once a module is taken from a profile, the permissions of the module shown in its place
+        /// stay through a save.
+        /// </summary>
+        [Fact]
+        public void QuitarUnModuloConservaLosPermisosDelQueQueda()
+        {
+            Sql("REPLACE INTO Perfil (PerfilId, Codigo, Nombre) VALUES (910001, '910', 'VENDEDOR T_M10');" +
+                "REPLACE INTO Modulo_Perfil (Modulo_PerfilId, ModuloId, PerfilId, EstablecimientoId) VALUES (910001, 1, 910001, 1), (910002, 4, 910001, 1);" +
+                "REPLACE INTO Permiso_Modulo_Perfil (Permiso_Modulo_PerfilId, Modulo_PerfilId, PermisoId) SELECT 910001, 910002, PermisoId FROM Permiso WHERE Codigo = 'sistema_menus_gestionar';");
+            try
+            {
+                frmEdicionPermisosPorModuloPorPerfil permisos = null;
+                Assert.Empty(Responder(() => { permisos = new frmEdicionPermisosPorModuloPorPerfil(); permisos.Show(); }));
+                using (permisos)
+                {
+                    Control<ComboBox>(permisos, "cboPerfiles").SelectedValue = 910001;
+                    Assert.Empty(Responder(() => Control<Button>(permisos, "btnEliminarModulo").PerformClick()));
+                    Assert.Equal(new[] { "Permisos actualizados satisfactoriamente...!" }, Responder(() => Control<Button>(permisos, "btnGuardar").PerformClick()));
+                }
+                Assert.True(Permisos.Get().ConsultarPorPerfilPorCodigo(1, 910001, "sistema_menus_gestionar"));
+            }
+            finally { Sql("DELETE FROM Perfil WHERE PerfilId = 910001"); }
+        }
+
         static void Sql(string sentencia)
         {
             using (var conexion = new MySql.Data.MySqlClient.MySqlConnection("server=localhost;port=3306;database=" + Empresa + ";uid=admin;pwd=admin"))

@@ -37,6 +37,7 @@ namespace Ixmezo.Winforms.Sistema
         private bool SelectionChange = true;
         private List<Clases.Menu> _Modulos = new List<Clases.Menu>();
         private bool Cambios = false;
+        private int ModuloPerfilIdCargado = 0;
         #endregion
 
         #region -- FUNCIONES --
@@ -132,6 +133,8 @@ namespace Ixmezo.Winforms.Sistema
                 _PermisosPorModuloPorPerfil.Clear();
                 grdModulosPorPerfil.ClearSelection();
                 otrv.Nodes.Clear();
+                ModuloPerfilIdCargado = 0;
+                Cambios = false;
                 if (!SelectionChange)
                     return;
                 if (cboPerfiles.SelectedIndex >= 0)
@@ -353,6 +356,7 @@ namespace Ixmezo.Winforms.Sistema
                 grdModulosPorPerfil.ClearSelection();
                 _PermisosPorModuloPorPerfil.Clear();
                 ConsultarModulosPorPerfil();
+                grdRelacionados_SelectionChanged(this, null);
             }
             catch (Exception ex)
             {
@@ -368,7 +372,7 @@ namespace Ixmezo.Winforms.Sistema
                 int ModuloPerfilId = 0;
                 if (_ModulosPorPerfil.Count > 0)
                 {
-                    ModuloPerfilId = _ModulosPorPerfil[grdModulosPorPerfil.CurrentRow.Index].Modulo_PerfilId;
+                    ModuloPerfilId = ModuloPerfilIdCargado;
                 }
 
                 if (ModuloPerfilId <= 0)
@@ -634,6 +638,7 @@ namespace Ixmezo.Winforms.Sistema
                     {
                         btnGuardar_Click(this, null);
                     }
+                    Cambios = false;
                 }
                 // The Tag check skips events raised while ConsultarModulosPorPerfil is rebinding
                 // the grid. That method calls this handler itself once the grid Tag is set back to
@@ -660,6 +665,7 @@ namespace Ixmezo.Winforms.Sistema
                             // existing tree nodes and flags items of _PermisosNoRelacionadosMenu,
                             // so both must already be filled for the module.
                             CargarGrupoOpciones(otrv, _ModulosPorPerfil[grdModulosPorPerfil.CurrentRow.Index].ModuloId);
+                            ModuloPerfilIdCargado = _ModulosPorPerfil[grdModulosPorPerfil.CurrentRow.Index].Modulo_PerfilId;
                             ConsultarPermisosNoRelacionadosMenu(_ModulosPorPerfil[grdModulosPorPerfil.CurrentRow.Index].ModuloId);
                             ConsultarPermisosPorModuloPorPerfil(Index);
                         }
@@ -697,6 +703,7 @@ namespace Ixmezo.Winforms.Sistema
             {
                 // The current cell moves to the right-clicked row before the context menu opens,
                 // so Quitar Módulo removes that row and not the one that was selected earlier.
+                if (e.RowIndex < 0) return;
                 grdModulosPorPerfil.CurrentCell = grdModulosPorPerfil.Rows[e.RowIndex].Cells[0];
                 grdModulosPorPerfil.Select();
             }
