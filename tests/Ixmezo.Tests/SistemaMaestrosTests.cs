@@ -229,13 +229,15 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The sales price screen assigns a price to every list of the warehouse's products, saves it with its
-        /// margin over the cost, and a price assigned to one list leaves the other lists as they were.
+        /// margin over the cost, and a price assigned to one list leaves the other lists as they were; a margin
+        /// assigned leaves the price of a product without cost as it was.
         /// </summary>
         [Fact]
         public void LosPreciosAsignadosSeGuardanPorLista()
         {
             Ejecutar("INSERT INTO ListaVenta (ListaVentaId, Codigo, Nombre, Orden) VALUES (2, '002', 'MAYORISTA', 2) ON DUPLICATE KEY UPDATE Codigo = '002'");
             int productoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero, CostoUltimaCompra) VALUES ('P-PRE-1', 'AZUCAR PRECIO', 1, 'S', 'Fisico', 10)");
+            int sinCostoId = Ejecutar("INSERT INTO Producto (Codigo, Nombre, UnidadMedidaId, Activo, Genero, CostoUltimaCompra) VALUES ('P-PRE-2', 'SAL SIN COSTO', 1, 'S', 'Fisico', 0)");
 
             var precios = new Ixmezo.Winforms.Sistema.frmEdicionPreciosProductos();
             Pulsar(precios, "btnGenerar");
@@ -254,6 +256,13 @@ namespace Ixmezo.Tests
 
             Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + productoId)));
             Assert.Equal(12.5m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 1 AND ProductoId = " + productoId)));
+
+            Control<ComboBox>(precios, "cboOrigen").SelectedIndex = 0;
+            Control<TextBox>(precios, "txtValor").Text = "30";
+            Pulsar(precios, "btnEjecutar");
+            Responder(() => Pulsar(precios, "btnGuardar"));
+
+            Assert.Equal(15m, Convert.ToDecimal(Leer("SELECT Precio FROM PrecioProducto WHERE BodegaId = 1 AND ListaVentaId = 2 AND ProductoId = " + sinCostoId)));
         }
 
         /// <summary>

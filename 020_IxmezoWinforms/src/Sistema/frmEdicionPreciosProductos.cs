@@ -214,7 +214,7 @@ namespace Ixmezo.Winforms.Sistema
                     grcPrecio.HeaderText = "Precio " + _ListaVenta.Codigo;
                     grcPrecio.Name = "precio" + _ListaVenta.ListaVentaId.ToString();
                     grcPrecio.ReadOnly = false;
-                    grcUtilidad.Width = 100;
+                    grcPrecio.Width = 100;
                     grcPrecio.SortMode = DataGridViewColumnSortMode.NotSortable;
                     
 
@@ -437,6 +437,16 @@ namespace Ixmezo.Winforms.Sistema
                 // here) continues.
                 if (strPregunta == "No") { return; }
 
+                // The prices in _Precios belong to the warehouse used by the last query.
+                if (BodegaId > 0 && cboBodegas.SelectedIndex >= 0 && Convert.ToInt32(cboBodegas.SelectedValue) != BodegaId)
+                {
+                    MessageBox.Show("Los precios mostrados corresponden a otra bodega. Genere nuevamente la consulta...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                    cboBodegas.Focus();
+
+                    return;
+                }
+
                 if (cboBodegas.SelectedIndex >= 0)
                     BodegaId = Convert.ToInt32(cboBodegas.SelectedValue);
 
@@ -478,21 +488,22 @@ namespace Ixmezo.Winforms.Sistema
                 string strUtilidad = "utilidad" + listaVentaId.ToString();
                 string strPrecio = "precio" + listaVentaId.ToString();
 
-                decimal decCostoRow = Convert.ToDecimal(_Precios.Tables[0].Rows[indice]["Costo"].ToString());
+                decimal decCostoRow = string.IsNullOrEmpty(_Precios.Tables[0].Rows[indice]["Costo"].ToString()) ? 0.00m : Convert.ToDecimal(_Precios.Tables[0].Rows[indice]["Costo"].ToString());
                 decimal decUtilidadRow = Convert.ToDecimal(_Precios.Tables[0].Rows[indice][strUtilidad].ToString());
 
                 // Worked example: costo 10 and utilidad 25 give 2.5, so the price is 12.5. Unlike
                 // cell validation, nothing is rounded here; the grid format only affects display.
                 decimal decUtilidadAplicada = (decCostoRow * decUtilidadRow) / 100;
 
-                _Precios.Tables[0].Rows[indice][strPrecio] = (decCostoRow + decUtilidadAplicada);
+                if (decCostoRow > 0.00m)
+                { _Precios.Tables[0].Rows[indice][strPrecio] = (decCostoRow + decUtilidadAplicada); }
             }
             else
             {
                 string strUtilidad = "utilidad" + listaVentaId.ToString();
                 string strPrecio = "precio" + listaVentaId.ToString();
 
-                decimal decCostoRow = Convert.ToDecimal(_Precios.Tables[0].Rows[indice]["Costo"].ToString());
+                decimal decCostoRow = string.IsNullOrEmpty(_Precios.Tables[0].Rows[indice]["Costo"].ToString()) ? 0.00m : Convert.ToDecimal(_Precios.Tables[0].Rows[indice]["Costo"].ToString());
                 decimal decPrecioRow = Convert.ToDecimal(_Precios.Tables[0].Rows[indice][strPrecio].ToString());
                 decimal decUtilidadRow = 0.00m;
 
@@ -630,15 +641,26 @@ namespace Ixmezo.Winforms.Sistema
             string strOrigen = cboOrigen.Text;
             string strTipo = cboTipo.Text;
 
+            decimal decValor;
+
+            if (!decimal.TryParse(txtValor.Text, out decValor))
+            {
+                MessageBox.Show("Ingrese un valor.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                txtValor.Focus();
+
+                return;
+            }
+
             // A value of "0" is the "Todas" entry added in ConsultarListasVenta with ListaVentaId
             // 0. It applies the action to every price list.
             if (cboListasVenta.SelectedValue.ToString().Equals("0"))
             {
-                this.Ejecutar_Listas_Venta(strAccion, strOrigen, strTipo, Convert.ToDecimal(txtValor.Text));
+                this.Ejecutar_Listas_Venta(strAccion, strOrigen, strTipo, decValor);
             }
             else
             {
-                this.Ejecutar_Lista_Venta(strAccion, strOrigen, strTipo, Convert.ToDecimal(txtValor.Text),Convert.ToInt32(cboListasVenta.SelectedValue.ToString()));
+                this.Ejecutar_Lista_Venta(strAccion, strOrigen, strTipo, decValor,Convert.ToInt32(cboListasVenta.SelectedValue.ToString()));
             }
 
             // Rebinding refreshes the grid with the values changed directly in the DataTable.
