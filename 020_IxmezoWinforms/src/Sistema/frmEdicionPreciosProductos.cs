@@ -367,11 +367,12 @@ namespace Ixmezo.Winforms.Sistema
                         else
                         {
                             MessageBox.Show("Ingrese un porcentaje de utilidad.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                            return;
                         }
 
-                        // The modified flag is set even when the value was empty and only a
-                        // message was shown, so this list's values for the row are still sent on
-                        // save.
+                        // An empty value keeps the cell in edit, so the flag is only set for a
+                        // value that was taken.
                         _Precios.Tables[0].Rows[grdDetalle.CurrentRow.Index]["modificado" + ListaVentaID.ToString()] = 1;
                     }
                 }
@@ -413,6 +414,8 @@ namespace Ixmezo.Winforms.Sistema
                         else
                         {
                             MessageBox.Show("Ingrese un precio.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                            return;
                         }
 
                         _Precios.Tables[0].Rows[grdDetalle.CurrentRow.Index]["modificado" + ListaVentaID.ToString()] = 1;
@@ -420,7 +423,7 @@ namespace Ixmezo.Winforms.Sistema
 
                 }
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { e.Cancel = true; MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         #endregion

@@ -245,6 +245,8 @@ namespace Ixmezo.Winforms.Sistema
                         else
                         {
                             MessageBox.Show("Ingrese un porcentaje de utilidad.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                            return;
                         }
                         _Precios.Tables[0].Rows[grdDetalle.CurrentRow.Index]["modificado" + listaVentaId.ToString()] = 1;
                     }
@@ -289,6 +291,8 @@ namespace Ixmezo.Winforms.Sistema
                         else
                         {
                             MessageBox.Show("Ingrese un precio.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                            return;
                         }
 
                         _Precios.Tables[0].Rows[grdDetalle.CurrentRow.Index]["modificado" + listaVentaId.ToString()] = 1;
@@ -296,7 +300,7 @@ namespace Ixmezo.Winforms.Sistema
                 }
                 #endregion
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (Exception ex) { e.Cancel = true; MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void Guardar()
