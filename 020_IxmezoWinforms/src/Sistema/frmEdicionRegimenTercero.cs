@@ -174,8 +174,10 @@ namespace Ixmezo.Winforms.Sistema
             {
                 // This opens the percentages for the company's withholding agent type combined
                 // with the selected supplier type.
-                frmEdicionPorcentajesRetencionPorTipoAgentePorTipoProveedor form = new frmEdicionPorcentajesRetencionPorTipoAgentePorTipoProveedor(Variables.Empresa.TipoAgenteRetencionId, Convert.ToInt32(cboTipoProveedor.SelectedValue.ToString()));
-                form.ShowDialog();
+                using (frmEdicionPorcentajesRetencionPorTipoAgentePorTipoProveedor form = new frmEdicionPorcentajesRetencionPorTipoAgentePorTipoProveedor(Variables.Empresa.TipoAgenteRetencionId, Convert.ToInt32(cboTipoProveedor.SelectedValue.ToString())))
+                {
+                    form.ShowDialog();
+                }
             }
             catch (Exception ex)
             {
