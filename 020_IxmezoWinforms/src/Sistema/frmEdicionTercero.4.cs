@@ -121,9 +121,15 @@ namespace Ixmezo.Winforms.Sistema
                 _Tercero.Instruccion = cboInstruccion.Text;
                 _Tercero.Discapacidad = cboDiscapacidad.SelectedValue.ToString();
                 _Tercero.EstadoCivil = cboEstadoCivil.Text;
-                // Convert.ToDateTime throws FormatException on empty or unparsable text. That call
-                // is outside the try block, so the exception leaves this method.
-                _Tercero.FechaNacimiento = Convert.ToDateTime(txtFechaNacimiento.Text);
+                // Empty or unparsable text stops the save with a message.
+                System.DateTime fechaNacimiento;
+                if (!System.DateTime.TryParse(txtFechaNacimiento.Text, out fechaNacimiento))
+                {
+                    MessageBox.Show("Ingrese una fecha de nacimiento válida...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtFechaNacimiento.Focus();
+                    return;
+                }
+                _Tercero.FechaNacimiento = fechaNacimiento;
 
                 _Tercero.AsociacionId = Convert.ToInt32(cboAsociaciones.SelectedValue);
             }
@@ -197,13 +203,14 @@ namespace Ixmezo.Winforms.Sistema
                         return;
                     }
                 }
-                // The result count is what signals whether the account exists. The account id
-                // itself is stored below whatever the count is.
+                // The result count is what signals whether the account exists. A chosen account
+                // that is missing stops the save; with none chosen (id 0) the save goes on.
                 var objLisCuentasPorCobrar = Negocio.Sistema.CuentasContables.Get().Consultar(CuentaContableCuentaCobrarId);
                 if (objLisCuentasPorCobrar.Count <= 0)
                 {
                     MessageBox.Show("Cuenta contable de cuentas por cobrar no existe.", Variables.TituloAplicacion, MessageBoxButtons.OK,
                         MessageBoxIcon.Stop);
+                    if (CuentaContableCuentaCobrarId > 0) return;
                 }
                 _Tercero.Cliente = "S";
                 _TerceroCliente.ZonaVentaId = zonaid;
@@ -216,7 +223,7 @@ namespace Ixmezo.Winforms.Sistema
                 // block.
                 _TerceroCliente.MaximoCredito = Convert.ToDecimal(txtMaximoCreditoCliente.Text);
                 _TerceroCliente.PorcentajeInteresMora = Convert.ToDecimal(txtPorcentajeInteresMoraCliente.Text);
-                _TerceroCliente.TipoDescuento = cboTipoDescuento.SelectedValue.ToString();
+                _TerceroCliente.TipoDescuento = strTipoDescuento;
                 // The delivery list is cleared and rebuilt on every save so that pressing save
                 // twice does not duplicate rows. Each row is copied into a new entity object
                 // instead of reusing the grid item.
