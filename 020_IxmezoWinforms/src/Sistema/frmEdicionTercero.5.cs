@@ -214,7 +214,7 @@ namespace Ixmezo.Winforms.Sistema
 
         private void btnBuscaCuentaCuentasxCobrar_Click(object sender, EventArgs e)
         {
-            frmConsultaCuentasContable frmConsultaCuentasContable = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.Pasivos);
+            frmConsultaCuentasContable frmConsultaCuentasContable = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.Activo);
 
             frmConsultaCuentasContable.ShowDialog();
 
@@ -306,12 +306,14 @@ namespace Ixmezo.Winforms.Sistema
         {
             // Right-clicking does not move the current cell by itself. Setting it to the clicked
             // row makes the context menu's delete act on the row under the pointer.
+            if (e.RowIndex < 0) return;
             grdDetalleFincasProveedor.CurrentCell = grdDetalleFincasProveedor.Rows[e.RowIndex].Cells[1];
             grdDetalleFincasProveedor.Select();
         }
 
         private void grdDetalleCertificacionesProveedor_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             grdDetalleCertificacionesProveedor.CurrentCell = grdDetalleCertificacionesProveedor.Rows[e.RowIndex].Cells[1];
             grdDetalleCertificacionesProveedor.Select();
         }
@@ -319,6 +321,7 @@ namespace Ixmezo.Winforms.Sistema
         private void grdDetalleUsuariosPorEmpleados_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             // Column 0 is used here, whereas the farm and certification grids use column 1.
+            if (e.RowIndex < 0) return;
             grdDetalleUsuariosPorEmpleados.CurrentCell = grdDetalleUsuariosPorEmpleados.Rows[e.RowIndex].Cells[0];
             grdDetalleUsuariosPorEmpleados.Select();
         }
