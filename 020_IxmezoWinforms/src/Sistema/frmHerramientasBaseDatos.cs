@@ -242,7 +242,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception x)
             {
-                SendLog(x.Message);
+                System.Diagnostics.Debug.WriteLine(x.Message);
             }
         }
         #endregion
@@ -294,12 +294,18 @@ namespace Ixmezo.Winforms.Sistema
 
                 MessageBox.Show("Antes de realizar esta operación es recomendable respaldar la información de las bases de datos. Se abrirá una ventana para que realice un respaldo.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
+                if (bgwWorker.IsBusy)
+                    return;
+
                 Accion = ACTION.ELIMINAR_DATOS_MOVIMIENTOS;
                 bgwWorker.RunWorkerAsync();
             }
         }
         private void btnCorregiBaseDatos_Click(object sender, EventArgs e)
         {
+            if (bgwWorker.IsBusy)
+                return;
+
             anio = Convert.ToInt32(cboEjerciciosContables.SelectedValue);
             mes = cboPeriodosContables.SelectedIndex;
 
