@@ -91,7 +91,7 @@ namespace Ixmezo.Winforms.Sistema
                     // Reset so that a supplier from an earlier lookup is not saved with the new
                     // entry.
                     TerceroId = 0;
-                    // Clears the other supplier fields. For orden 1 and 2, the text the user typed
+                    // Clears the other supplier fields. For orden 1 to 3, the text the user typed
                     // is left in place.
                     switch (orden)
                     {
@@ -109,7 +109,8 @@ namespace Ixmezo.Winforms.Sistema
                             this.txtNombreProveedor.Text = "";
                             break;
                         case 3: //Nombre
-                            this.txtNombreProveedor.Text = "";
+                            this.txtCodigoProveedor.Text = "";
+                            this.txtIdentificacion.Text = "";
                             break;
                     }
                     MessageBox.Show("Proveedor no existe.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
