@@ -112,14 +112,20 @@ namespace Ixmezo.Winforms.Sistema
                 Variables.IgnorarRegimenMicroEmpresa = chkIgnorarREgimenMicroempresas.Checked;
                 Variables.IgnorarRegimenRIMPE = chkIgnorarRegimenRIMPE.Checked;
                 // Settlement RIMPE validation is turned off only during the import and the
-                // previous value is put back afterwards. If the import throws, the catch below
-                // runs before the restore, so the parameter stays "N" for the rest of the session.
+                // previous value is put back afterwards, even if the import throws.
                 string Validar_Rimpe = Variables.Parametros.Validar_Liquidaciones_Rimpe;
                 Variables.Parametros.Validar_Liquidaciones_Rimpe = "N";
                 // The full DataSet is passed, including rows with Seleccionado = 0; the import
                 // receives the selection flag and Tercero match together with the data.
-                bool huboError = Ixmezo.Negocio.Compras.Compras.Get().ImportarComprasInventario(_DataSet, chkPremio.Checked);
-                Variables.Parametros.Validar_Liquidaciones_Rimpe = Validar_Rimpe;
+                bool huboError;
+                try
+                {
+                    huboError = Ixmezo.Negocio.Compras.Compras.Get().ImportarComprasInventario(_DataSet, chkPremio.Checked);
+                }
+                finally
+                {
+                    Variables.Parametros.Validar_Liquidaciones_Rimpe = Validar_Rimpe;
+                }
 
                 // The form closes only when the import reports no error; otherwise it stays open
                 // with the loaded rows so the user can adjust the selection and retry.
@@ -187,6 +193,7 @@ namespace Ixmezo.Winforms.Sistema
         /// <param name="fileName">Nombre del archivo a desplegar la información</param>
         private void LoadData(string fileName)
         {
+            DataSet _DataSetAnterior = _DataSet;
             try
             {
                 // A fresh DataSet is created on each load so that columns added on a previous load
@@ -273,6 +280,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception Ex)
             {
+                _DataSet = _DataSetAnterior;
                 MessageBox.Show(Ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
