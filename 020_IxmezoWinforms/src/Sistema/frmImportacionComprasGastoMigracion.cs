@@ -112,6 +112,7 @@ namespace Ixmezo.Winforms.Sistema
 
         private void LoadData(string fileName)
         {
+            DataSet anterior = this._DataSet;
             try
             {
                 // A fresh DataSet on each load keeps rows from a previously opened file out of the
@@ -151,6 +152,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception ex)
             {
+                this._DataSet = anterior;
                 MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

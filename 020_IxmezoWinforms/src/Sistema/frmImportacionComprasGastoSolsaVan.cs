@@ -188,6 +188,7 @@ namespace Ixmezo.Winforms.Sistema
         }
         private void LoadData(string fileName)
         {
+            DataSet anterior = _DataSet;
             try
             {
                 if (_TipoArchivo == TIPO_ARCHIVO.XML)
@@ -230,6 +231,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception e)
             {
+                _DataSet = anterior;
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

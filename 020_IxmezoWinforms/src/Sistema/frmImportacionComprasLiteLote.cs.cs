@@ -312,6 +312,7 @@ namespace Ixmezo.Winforms.Sistema
 
         private void LoadData(string fileName)
         {
+            DataSet anterior = _DataSet;
             try
             {
                 if (_TipoArchivo == TIPO_ARCHIVO.XML)
@@ -345,6 +346,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception ex)
             {
+                _DataSet = anterior;
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
