@@ -1841,7 +1841,8 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
         /// <summary>
         /// The import of inventory purchases the menu opens stores the purchases of the file it read,
         /// of every document, with their totals, the payable their credit supplier leaves and the
-        /// purchase type and voucher kind an entered invoice takes, so that their view opens.
+        /// purchase type and voucher kind an entered invoice takes, so that their view opens; a second file
+        /// read on the screen replaces the purchases of the first.
         /// </summary>
         [Fact]
         public void LaImportacionDeInventarioGuardaLasComprasConSuCuentaPorPagar()
@@ -1868,6 +1869,21 @@ REPLACE INTO CuentaContable_Proceso (CuentaContableId, ProcesoId, CampoValor, De
                 Assert.Empty(SistemaSeguridadTests.Responder(() => vista = new Ixmezo.Winforms.Compras.frmConsultaCompra(guardada.CompraId)));
                 vista.Dispose();
             }
+
+            using (var pantalla = (Form)Activator.CreateInstance(Type.GetType(Ixmezo.Negocio.Sistema.Menus.Get().ConsultarOpcion(11041).Formulario + ", IxmezoWinforms")))
+            {
+                MethodInfo cargar = pantalla.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic);
+                pantalla.Show();
+                avisos = SistemaSeguridadTests.Responder(() =>
+                {
+                    cargar.Invoke(pantalla, new object[] { ArchivoCompras("9203") });
+                    cargar.Invoke(pantalla, new object[] { ArchivoCompras("9204") });
+                    Control<Ixmezo.Winforms.Controles.Button>(pantalla, "btnGuardar").PerformClick();
+                });
+            }
+            Variables.IgnorarRegimenMicroEmpresa = Variables.IgnorarRegimenRIMPE = false;
+            Assert.True(Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9204").Count == 1, string.Join(" | ", avisos));
+            Assert.Empty(Compras.Get().ConsultarPorNumeroReferencia(Proveedor, 1, "001001", "9203"));
         }
 
         /// <summary>

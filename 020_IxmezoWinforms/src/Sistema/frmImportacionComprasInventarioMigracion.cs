@@ -227,13 +227,14 @@ namespace Ixmezo.Winforms.Sistema
 
         private void LoadData(String fileName)
         {
+            DataSet anterior = _DataSet;
             try
             {
+                _DataSet = new DataSet();
                 _DataSet.ReadXml(fileName);
 
-                // The column is added to the shared _DataSet, so it must not exist yet; a second
-                // file read into the same instance reaches this Add with "Seleccionado" already
-                // present and ends in the catch below.
+                // The column is added to a new _DataSet for each file, so it does not exist yet
+                // when this Add runs.
                 DataColumn column = _DataSet.Tables["compra"].Columns.Add("Seleccionado", System.Type.GetType("System.Boolean"));
                 column.AllowDBNull = true;
                 column.Unique = false;
@@ -251,6 +252,7 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception e)
             {
+                _DataSet = anterior;
                 MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
