@@ -300,7 +300,7 @@ namespace Ixmezo.Winforms.Sistema
             // 
             // grcNumero
             // 
-            this.grcNumero.DataPropertyName = "NumeroReferencia";
+            this.grcNumero.DataPropertyName = "Numero";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.grcNumero.DefaultCellStyle = dataGridViewCellStyle2;
             this.grcNumero.HeaderText = "Número";
