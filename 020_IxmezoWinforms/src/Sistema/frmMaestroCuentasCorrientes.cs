@@ -87,6 +87,7 @@ namespace Ixmezo.Winforms.Sistema
                     if (Formulario.OkReturn) //Mostrando los datos en pantalla solo cuando se haya guardado el registro
                         this.ConsultarDetalle();
                 }
+                Formulario.Dispose();
             }
             catch (Exception ex)
             {
@@ -120,6 +121,7 @@ namespace Ixmezo.Winforms.Sistema
                 if (Formulario.OkReturn) //Mostrando los datos en pantalla solo cuando se haya guardado el registro
                     this.ConsultarDetalle();
 
+                Formulario.Dispose();
             }
             catch (Exception ex)
             {
