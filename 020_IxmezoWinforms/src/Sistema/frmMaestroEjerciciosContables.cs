@@ -64,7 +64,7 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
-                string answer = MessageBox.Show("¿Está seguro que desea realizar la acción?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2).ToString();
+                string answer = MessageBox.Show("¿Está seguro que desea realizar la acción?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString();
 
                 // MessageBox.Show returns a DialogResult, and its ToString() is compared to "No".
                 // Any answer other than No continues.
@@ -189,8 +189,8 @@ namespace Ixmezo.Winforms.Sistema
                 if (answer == "No")
                     return;
 
-                // EliminarSaldos switches EnviarMensaje off and back on. Its catch block does not
-                // restore the flag.
+                // EliminarSaldos switches EnviarMensaje off and back on. Its catch block also
+                // restores the flag.
                 Variables.EnviarMensaje = false;
                 Ixmezo.Negocio.Sistema.EjerciciosContables.Get().EliminarSaldos(_EjerciciosContables[grdDetalle.CurrentRow.Index].EjercicioContableId);
                 Variables.EnviarMensaje = true;
@@ -199,6 +199,8 @@ namespace Ixmezo.Winforms.Sistema
             }
             catch (Exception ex)
             {
+                Variables.EnviarMensaje = true;
+
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -218,6 +220,8 @@ namespace Ixmezo.Winforms.Sistema
             // On right-click, the clicked row becomes the current row. This way the context-menu
             // actions, which read CurrentRow, work on the row under the mouse and not on the one
             // selected before.
+            if (e.RowIndex < 0)
+                return;
             grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
             grdDetalle.Select();
         }
