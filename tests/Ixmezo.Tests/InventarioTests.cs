@@ -631,6 +631,29 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A receipt and an issue opened again to be modified, their number typed and Enter, show
+        /// the concept they were saved with, not the name of their reason.
+        /// </summary>
+        [Fact]
+        public void ElIngresoYElEgresoAbiertosParaModificarConservanSuConcepto()
+        {
+            var ingreso = OtrosIngresos.Get().Consultar(Ingresar(2, 8, 5, 1.00M))[0];
+            var egreso = OtrosEgresos.Get().Consultar(OtrosEgresos.Get().Guardar(Egreso(2, 8, 1)))[0];
+            var casos = new[] { Tuple.Create((Form)new Ixmezo.Winforms.Inventario.frmEdicionOtrosIngresos(Modo.Modificar), ingreso.Serie, ingreso.Numero, "AJUSTE"),
+                Tuple.Create((Form)new Ixmezo.Winforms.Inventario.frmEdicionOtrosEgresos(Modo.Modificar), egreso.Serie, egreso.Numero, "CONSUMO") };
+            foreach (var caso in casos)
+                using (caso.Item1)
+                    Operar(caso.Item1, () =>
+                    {
+                        Campo<Control>(caso.Item1, "txtSerie").Text = caso.Item2;
+                        Control numero = Campo<Control>(caso.Item1, "txtNumero");
+                        numero.Text = caso.Item3.ToString();
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numero, new object[] { new KeyEventArgs(Keys.Return) });
+                        Assert.Equal(caso.Item4, Campo<Control>(caso.Item1, "txtConcepto").Text);
+                    });
+        }
+
+        /// <summary>
         /// In the main window an issue (Ctrl+E) with more of P8 than its stock left in edit: its
         /// Archivo, Verificar clicked and Alt+G each show the stock refusal, and the review of the
         /// document does not pass; with 3 left in edit instead, the review of a line of 3 passes.

@@ -576,7 +576,7 @@ namespace Ixmezo.Winforms.Inventario
 					puntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
 				}
 
-				if (string.IsNullOrEmpty(puntoEmisionId.ToString()))
+				if (puntoEmisionId <= 0)
 				{
 					MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					cboPuntosEmision.Focus();
@@ -827,6 +827,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
 
 					cboMotivosMovimimientoInventario_SelectedIndexChanged(this, null);
+					txtConcepto.Text = _OtroEgreso.Concepto;
 
 					ConsultarDetalle();
 					_BindingSource.ResetBindings(false);
@@ -1529,7 +1530,7 @@ namespace Ixmezo.Winforms.Inventario
                     puntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
                 }
 
-                if (string.IsNullOrEmpty(puntoEmisionId.ToString()))
+                if (puntoEmisionId <= 0)
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboPuntosEmision.Focus();

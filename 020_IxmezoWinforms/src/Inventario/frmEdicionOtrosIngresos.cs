@@ -567,9 +567,9 @@ namespace Ixmezo.Winforms.Inventario
                         txtNumeroOrdenProduccion.Text = _OtroIngreso.OrdenProduccion.Numero.ToString();
                     }
                     this.ConsultarDetalle();
-                    // The concept comes from the reason name here, which replaces the concept just
-                    // loaded from the document.
+                    // The reason name the handler puts in the concept gives way to the concept loaded.
                     cboMotivosMovimimientoInventario_SelectedIndexChanged(this, null);
+                    txtConcepto.Text = _OtroIngreso.Concepto;
                     this._BindingSource.ResetBindings(false);
                     grdDetalle.Focus();
                 }
@@ -838,7 +838,7 @@ namespace Ixmezo.Winforms.Inventario
                 string mensaje = null;
                 if (cboPuntosEmision.SelectedIndex >= 0)
                     puntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue);
-                if (string.IsNullOrEmpty(puntoEmisionId.ToString()))
+                if (puntoEmisionId <= 0)
                 {
                     MessageBox.Show("Seleccione un punto de emisión...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cboPuntosEmision.Focus();
