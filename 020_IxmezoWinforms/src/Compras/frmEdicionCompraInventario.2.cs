@@ -463,10 +463,11 @@ namespace Ixmezo.Winforms.Compras
                             Editando = false;
                             grdDetalle.EndEdit();
                             // Pops the product pick list up under the edited row. Rows are taken
-                            // as 18 pixels high, and RowsScrolling, set by grdDetalle_Scroll, is
-                            // the first visible row. With Top 100, header height 24, row 7 and 3
-                            // rows scrolled, the panel goes to 18 + 100 + 24 + 4 * 18 = 214.
-                            int fila_actual = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            // at the grid's row height (22 pixels), and RowsScrolling, set by
+                            // grdDetalle_Scroll, is the first visible row. With Top 100, header
+                            // height 24, row 7 and 3 rows scrolled, the panel goes to
+                            // 18 + 100 + 24 + 4 * 22 = 230.
+                            int fila_actual = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlproductos.Top = fila_actual;
                             pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;

@@ -609,12 +609,12 @@ namespace Ixmezo.Winforms.Compras
                                 e.Cancel = true;
                                 Editando = false;
                                 grdDetalle.EndEdit();
-                                // Places the pick list just under the current row, assuming rows
-                                // 18 pixels high and counting rows scrolled out of view; for
-                                // example row 5 with 2 scrolled rows is 54 pixels below the header
-                                // plus 18.
+                                // Places the pick list just under the current row, at the grid's
+                                // row height (22 pixels) and counting rows scrolled out of view;
+                                // for example row 5 with 2 scrolled rows is 66 pixels below the
+                                // header plus 18.
                                 int top = 2 + 16 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight +
-                                          (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                                          (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                                 pnlproductos.Top = top;
                                 pnlproductos.Visible = true;
                                 grdProductos.DataSource = _Productos;

@@ -416,14 +416,14 @@ namespace Ixmezo.Winforms.Compras
 
                     // When several products match, a chooser panel is placed just below the edited
                     // row. For example, with a grid top of 100, a header height of 20, row 5 and 2
-                    // scrolled rows, y = 18 + 100 + 20 + 3*18 = 192. The 18 pixels are taken to be
-                    // the height of one row.
+                    // scrolled rows, y = 18 + 100 + 20 + 3*22 = 204. The 22 pixels are the grid's
+                    // row height.
                     if (_Productos.Count > 1)
                     {
                         e.Cancel = true;
                         Editando = false;
                         grdDetalle.EndEdit();
-                        int y = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                        int y = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                         pnlproductos.Top = y;
                         pnlproductos.Visible = true;
                         grdProductos.DataSource = _Productos;

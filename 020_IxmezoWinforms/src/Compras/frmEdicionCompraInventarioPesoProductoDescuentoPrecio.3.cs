@@ -536,10 +536,10 @@ namespace Ixmezo.Winforms.Compras
                         Editando = false;
                     }
 
-                    // With several matches, a picker panel opens just below the edited row, 18
-                    // pixels per visible row down from the grid header. For example, with the grid
-                    // top at 100, a header of 20, row 5 and 2 rows scrolled: 18 + 100 + 20 + (5 −
-                    // 2) × 18 = 192.
+                    // With several matches, a picker panel opens just below the edited row, one
+                    // row height (22 pixels) per visible row down from the grid header. For
+                    // example, with the grid top at 100, a header of 20, row 5 and 2 rows
+                    // scrolled: 18 + 100 + 20 + (5 − 2) × 22 = 204.
                     if (_Productos.Count > 1)
                     {
                         e.Cancel = true;
@@ -547,7 +547,7 @@ namespace Ixmezo.Winforms.Compras
                         this.grdDetalle.EndEdit();
                         int TopControl = 0;
 
-                        TopControl = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((this.grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                        TopControl = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((this.grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                         pnlproductos.Top = TopControl;
 
                         pnlproductos.Visible = true;

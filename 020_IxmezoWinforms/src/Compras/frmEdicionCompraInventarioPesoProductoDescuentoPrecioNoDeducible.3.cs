@@ -495,11 +495,11 @@ namespace Ixmezo.Winforms.Compras
                                 Editando = false;
                                 grdDetalle.EndEdit();
                                 // Places the product-choice panel just under the edited row,
-                                // assuming every row is 18 pixels high. The first 18 skips the
+                                // at the grid's row height (22 pixels). The first 18 skips the
                                 // edited row itself, and scrolled-off rows are subtracted.
                                 // Example: grid top 100, header 25, row 5, 2 rows scrolled gives
-                                // 18 + 100 + 25 + 3 × 18 = 197.
-                                int m_VerticalPosition = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * (18);
+                                // 18 + 100 + 25 + 3 × 22 = 209.
+                                int m_VerticalPosition = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                                 pnlproductos.Top = m_VerticalPosition;
                                 pnlproductos.Visible = true;
                                 grdProductos.DataSource = _Productos;

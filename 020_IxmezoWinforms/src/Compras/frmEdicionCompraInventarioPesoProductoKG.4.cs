@@ -535,12 +535,12 @@ namespace Ixmezo.Winforms.Compras
                                 e.Cancel = true;
                                 Editando = false;
                                 grdDetalle.EndEdit();
-                                // The panel is placed one 18-pixel row below the edited cell. It
-                                // adds the grid top and header height, then 18 per row counted
-                                // from the first visible row (RowsScrolling). For example, with
-                                // Top 100, header 22, current row 7 and 2 rows scrolled, the panel
-                                // goes to 18+100+22+90 = 230.
-                                int vTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (18 * (grdDetalle.CurrentCell.RowIndex - RowsScrolling));
+                                // The panel is placed 18 pixels below the edited cell. It adds the
+                                // grid top and header height, then the grid's row height (22) per
+                                // row counted from the first visible row (RowsScrolling). For
+                                // example, with Top 100, header 22, current row 7 and 2 rows
+                                // scrolled, the panel goes to 18+100+22+110 = 250.
+                                int vTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.RowTemplate.Height * (grdDetalle.CurrentCell.RowIndex - RowsScrolling));
                                 pnlproductos.Top = vTop;
                                 pnlproductos.Visible = true;
                                 grdProductos.DataSource = _Productos;

@@ -363,12 +363,11 @@ namespace Ixmezo.Winforms.Compras
                                 e.Cancel = true;
                                 this.Editando = false;
                                 this.grdDetalle.EndEdit();
-                                // Places the product picker just below the edited row, at 0x12
-                                // pixels per row plus one more row. For example, grid Top 100,
-                                // header height 20, row 5 and RowsScrolling 2 give 100 + 20 + 3*18
-                                // + 18 = 192. This only lines up while rows keep that fixed
-                                // height.
-                                int num4 = ((this.grdDetalle.Top + this.grdDetalle.ColumnHeadersHeight) + ((this.grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * 0x12)) + 0x12;
+                                // Places the product picker just below the edited row, at the
+                                // grid's row height (22 pixels) per row plus 0x12. For example,
+                                // grid Top 100, header height 20, row 5 and RowsScrolling 2 give
+                                // 100 + 20 + 3*22 + 18 = 204.
+                                int num4 = ((this.grdDetalle.Top + this.grdDetalle.ColumnHeadersHeight) + ((this.grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * this.grdDetalle.RowTemplate.Height)) + 0x12;
                                 this.pnlproductos.Top = num4;
                                 this.pnlproductos.Visible = true;
                                 this.grdProductos.DataSource = this._Productos;

@@ -1171,13 +1171,11 @@ namespace Ixmezo.Winforms.Compras
                                 e.Cancel = true;
                                 Editando = false;
                                 grdDetalle.EndEdit();
-                                // The popup is placed just under the edited row, assuming every
-                                // row is 18 pixels high: 18 + grid top + header height + (visible
-                                // row offset × 18). With the grid at top 79, a 35-pixel header,
-                                // row 7 and 3 rows scrolled, top = 18 + 79 + 35 + 4 × 18 = 204. If
-                                // the row height or the header height changes, the popup no longer
-                                // lines up.
-                                int top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                                // The popup is placed just under the edited row: 18 + grid top +
+                                // header height + (visible row offset × row height, 22 pixels).
+                                // With the grid at top 79, a 35-pixel header, row 7 and 3 rows
+                                // scrolled, top = 18 + 79 + 35 + 4 × 22 = 220.
+                                int top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                                 pnlproductos.Top = top;
                                 pnlproductos.Visible = true;
                                 grdProductos.DataSource = _Productos;

@@ -1222,8 +1222,8 @@ namespace Ixmezo.Winforms.Gastos
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante documento = new Ixmezo.Reportes.frmImpresionComprobante(57, gastoId);
-                documento.ShowDialog();
+                using (Ixmezo.Reportes.frmImpresionComprobante documento = new Ixmezo.Reportes.frmImpresionComprobante(57, gastoId))
+                    documento.ShowDialog();
             }
             catch (Exception)
             {
@@ -1363,7 +1363,7 @@ namespace Ixmezo.Winforms.Gastos
                             e.Cancel = true;
                             Editando = false;
                             grdDetalle.EndEdit();
-                            int alto_panel = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                            int alto_panel = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                             pnlproductos.Top = alto_panel;
                             pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;
@@ -1462,13 +1462,19 @@ namespace Ixmezo.Winforms.Gastos
 
         private void txtPorcentajeIVA_TextChanged(object sender, EventArgs e)
         {
-            _Gasto.AsignarPorcentajeIVA(Convert.ToDecimal(txtPorcentajeIVA.Text));
+            decimal porcentaje;
+            if (!decimal.TryParse(txtPorcentajeIVA.Text, out porcentaje))
+                return;
+            _Gasto.AsignarPorcentajeIVA(porcentaje);
             MostrarTotal();
         }
 
         private void txtDescuento_TextChanged(object sender, EventArgs e)
         {
-            _Gasto.AsignarDescuento(Convert.ToDecimal(txtDescuento.Text));
+            decimal descuento;
+            if (!decimal.TryParse(txtDescuento.Text, out descuento))
+                return;
+            _Gasto.AsignarDescuento(descuento);
             MostrarTotal();
         }
 
@@ -1560,6 +1566,7 @@ namespace Ixmezo.Winforms.Gastos
                 {
                     BuscarTercero(ConsProv.ValReturn.ToString(), 0);
                 }
+                ConsProv.Dispose();
             }
             catch (Exception ex)
             {

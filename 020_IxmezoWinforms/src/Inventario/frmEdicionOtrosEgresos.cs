@@ -1037,12 +1037,12 @@ namespace Ixmezo.Winforms.Inventario
                             Editando = false;
                             grdDetalle.EndEdit();
 
-                            // Places the product picker just under the row being edited. It
-                            // assumes 18 px rows: one row of offset, plus the grid top, the header
-                            // height, and the visible row position. For example, with the grid at
-                            // 76, a 35 px header, editing row 5 and 2 rows scrolled: 18 + 76 + 35
-                            // + (5 - 2) * 18 = 183.
-                            var Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            // Places the product picker just under the row being edited: 18 px of
+                            // offset, plus the grid top, the header height, and the visible row
+                            // position at the grid's row height (22 px). For example, with the grid
+                            // at 76, a 35 px header, editing row 5 and 2 rows scrolled: 18 + 76 +
+                            // 35 + (5 - 2) * 22 = 195.
+                            var Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlProductos.Top =Top;
                            
                             pnlProductos.Visible = true;

@@ -764,9 +764,10 @@ namespace Ixmezo.Winforms.Inventario
                             this.grdDetalle.EndEdit();
                             int dif = 18;
                             // The popup sits just under the edited row: grid top + 18 + header
-                            // height + (visible row index × 18 px). For example, Top 74, header
-                            // 35, row 5 with 2 rows scrolled gives 74 + 18 + 35 + 3 × 18 = 181.
-                            int top = (this.grdDetalle.Top + dif) + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            // height + (visible row index × row height, 22 px). For example, Top
+                            // 74, header 35, row 5 with 2 rows scrolled gives 74 + 18 + 35 + 3 ×
+                            // 22 = 193.
+                            int top = (this.grdDetalle.Top + dif) + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlProductos.Top = top;
                             pnlProductos.Visible = true;
                             grdProductos.DataSource = productos;

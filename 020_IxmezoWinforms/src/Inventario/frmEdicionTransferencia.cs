@@ -518,10 +518,10 @@ namespace Ixmezo.Winforms.Inventario
                             e.Cancel = true;
                             Editando = false;
                             grdDetalle.EndEdit();
-                            // The pop-up list is placed just under the edited row, assuming rows
-                            // 18 pixels high. For example, with grid Top 76, header 35, row 3 and
-                            // RowsScrolling 0 the result is 13 + 76 + 35 + 54 + 5 = 183.
-                            int y = pnlProductos.Top = 13 + (grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18) + 5));
+                            // The pop-up list is placed just under the edited row, at the grid's
+                            // row height (22 pixels). For example, with grid Top 76, header 35,
+                            // row 3 and RowsScrolling 0 the result is 13 + 76 + 35 + 66 + 5 = 195.
+                            int y = pnlProductos.Top = 13 + (grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height) + 5));
                             pnlProductos.Visible = true;
                             grdProductos.DataSource = productos;
                             grdProductos.Focus();

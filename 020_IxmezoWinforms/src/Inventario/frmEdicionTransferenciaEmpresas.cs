@@ -516,11 +516,11 @@ namespace Ixmezo.Winforms.Inventario
                             e.Cancel = true;
                             Editando = false;
                             grdDetalle.EndEdit();
-                            // Places the picker just under the edited row. It assumes 18-pixel
-                            // rows, with RowsScrolling rows scrolled out of view. For example,
-                            // with Top 100, header 35, row 5 and 2 rows scrolled: 18 + 100 + 35 +
-                            // (5 - 2) * 18 = 207.
-                            var res = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling)*18;
+                            // Places the picker just under the edited row. It uses the grid's
+                            // 22-pixel rows, with RowsScrolling rows scrolled out of view. For
+                            // example, with Top 100, header 35, row 5 and 2 rows scrolled: 18 +
+                            // 100 + 35 + (5 - 2) * 22 = 219.
+                            var res = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                             this.pnlProductos.Top = res;
                             this.pnlProductos.Visible = true;
                             grdProductos.DataSource = productos;

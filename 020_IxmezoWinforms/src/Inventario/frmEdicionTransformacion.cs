@@ -963,11 +963,11 @@ namespace Ixmezo.Winforms.Inventario
                             Editando = false;
                             grdDetalle.EndEdit();
                             
-                            // Places the product pick list under the edited row: 18 px per row,
-                            // offset by the header height and the rows scrolled away. Example:
-                            // header 35, grid top 76, row 4 with 1 row scrolled gives 18 + 76 + 35
-                            // + 3×18 = 183.
-                            int nTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            // Places the product pick list under the edited row: the grid's row
+                            // height (22 px) per row, offset by the header height and the rows
+                            // scrolled away. Example: header 35, grid top 76, row 4 with 1 row
+                            // scrolled gives 18 + 76 + 35 + 3×22 = 195.
+                            int nTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlProductos.Top = nTop;
                             
                             pnlProductos.Visible = true;

@@ -1052,11 +1052,11 @@ namespace Ixmezo.Winforms.Inventario
                             Editando = false;
                             grdDetalle.EndEdit();
 
-                            // This assumes rows 18 pixels high: the panel is placed one row below
-                            // the edited cell, taking account of the header height and the rows
+                            // The panel is placed one row below the edited cell, at the grid's row
+                            // height (22 pixels), taking account of the header height and the rows
                             // scrolled off. For example, with Top 4, header 35, current row 5 and
-                            // 2 rows scrolled, the result is 18 + 4 + 35 + 3·18 = 111.
-                            int PosTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                            // 2 rows scrolled, the result is 18 + 4 + 35 + 3·22 = 123.
+                            int PosTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
 
                             pnlProductos.Top = PosTop;
 
@@ -1336,7 +1336,7 @@ namespace Ixmezo.Winforms.Inventario
         private void grdDetalle_Scroll(object sender, ScrollEventArgs e)
         {
             // This stores the scroll value used to position the product picker panel; it is taken
-            // as a count of rows, to match the 18-pixel row step used there.
+            // as a count of rows, to match the row step used there.
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
                 RowsScrolling = e.NewValue;

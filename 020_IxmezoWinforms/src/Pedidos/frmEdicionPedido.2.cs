@@ -380,11 +380,10 @@ namespace Ixmezo.Winforms.Pedidos
                      e.Cancel=true;
                      Editando=false;
                      grdDetalle.EndEdit();
-                     // Places the picker just below the edited row, assuming 18-pixel rows. For
-                     // example, with grid top 100, header 20, row 5 and RowsScrolling 2, the panel
-                     // goes at 18+100+20+3*18 = 192. If the row height changes, this constant must
-                     // change with it.
-                     int th=18+grdDetalle.Top+grdDetalle.ColumnHeadersHeight+(grdDetalle.CurrentCell.RowIndex-RowsScrolling)*18;
+                     // Places the picker just below the edited row. For example, with grid top 100,
+                     // header 20, row 5, RowsScrolling 2 and 22-pixel rows, the panel goes at
+                     // 18+100+20+3*22 = 204.
+                     int th=18+grdDetalle.Top+grdDetalle.ColumnHeadersHeight+(grdDetalle.CurrentCell.RowIndex-RowsScrolling)*grdDetalle.RowTemplate.Height;
                      pnlproductos.Top=th;
                      pnlproductos.Visible=true;
                      grdProductos.DataSource=_Productos;

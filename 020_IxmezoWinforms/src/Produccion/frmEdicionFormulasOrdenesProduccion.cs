@@ -901,11 +901,11 @@ namespace Ixmezo.Winforms.Produccion
 
                             //verifico si en la grilla se ha deslizado
                             int topPos = 0;
-                            // Places the product pick list just under the edited row. 18 matches
-                            // RowTemplate.Height, and RowsScrolling takes off the rows scrolled
-                            // out of view. Example: grid Top 73, header 35, row 4 with no
-                            // scrolling gives 18 + 73 + 35 + 4 * 18 = 198.
-                            topPos = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            // Places the product pick list just under the edited row. Rows are
+                            // RowTemplate.Height (22) high, and RowsScrolling takes off the rows
+                            // scrolled out of view. Example: grid Top 73, header 35, row 4 with no
+                            // scrolling gives 18 + 73 + 35 + 4 * 22 = 214.
+                            topPos = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlProductos.Top = topPos;
 
                             pnlProductos.Visible = true;

@@ -365,14 +365,14 @@ namespace Ixmezo.Winforms.Ventas
                         }
                         // With several matches, a picker panel is placed just under the edited
                         // row. Example: with the grid at Top 100, headers 20 high, the current row
-                        // at 5 and 2 rows scrolled, Top = 18 + 100 + 20 + 3 * 18 = 192. The 18 is
-                        // the assumed row height in pixels.
+                        // at 5 and 2 rows scrolled, Top = 18 + 100 + 20 + 3 * 22 = 204. The 22 is
+                        // the grid's row height in pixels.
                         if (_Productos.Count > 1)
                         {
                             e.Cancel = true;
                             Editando = false;
                             grdDetalle.EndEdit();
-                            int Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                            int Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                             pnlproductos.Top = Top;
                             pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;

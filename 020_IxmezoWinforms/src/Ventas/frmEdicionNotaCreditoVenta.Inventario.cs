@@ -368,11 +368,11 @@ namespace Ixmezo.Winforms.Ventas
                             Editando = false;
                             grdDetalle.EndEdit();
 
-                            // The panel is placed just under the edited row: 18 pixels per row,
-                            // counted from the first visible row. For example, with a grid top of
-                            // 100, a header height of 22, the current row at 7 and 3 rows scrolled
-                            // off, the panel top is 18 + 100 + 22 + 4 * 18 = 212.
-                            int _Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            // The panel is placed just under the edited row: the grid's row height
+                            // (22 pixels) per row, counted from the first visible row. For example,
+                            // with a grid top of 100, a header height of 22, the current row at 7
+                            // and 3 rows scrolled off, the panel top is 18 + 100 + 22 + 4 * 22 = 228.
+                            int _Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             this.pnlproductos.Top = _Top;
                             this.pnlproductos.Visible = true;
 

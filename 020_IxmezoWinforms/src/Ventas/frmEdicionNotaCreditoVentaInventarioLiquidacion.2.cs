@@ -393,9 +393,9 @@ namespace Ixmezo.Winforms.Ventas
 								Editando = false;
 								grdDetalle.EndEdit();
 								// Places the product picker one row below the current visible row,
-								// assuming 18-pixel rows. Example: grid top 100, header 22, row 5
-								// with 2 rows scrolled gives 18 + 100 + 22 + 3 * 18 = 194.
-								int Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+								// at the grid's 22-pixel rows. Example: grid top 100, header 22, row 5
+								// with 2 rows scrolled gives 18 + 100 + 22 + 3 * 22 = 206.
+								int Top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
 								pnlproductos.Top = Top;
 								pnlproductos.Visible = true;
 								grdProductos.DataSource = _Productos;

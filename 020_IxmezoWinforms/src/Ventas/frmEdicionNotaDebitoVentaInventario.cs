@@ -806,10 +806,10 @@ namespace Ixmezo.Winforms.Ventas
                                 this.Editando = false;
                                 this.grdDetalle.EndEdit();
                                 // Places the product picker just under the row being edited. Each
-                                // row is taken as 18 pixels high, and RowsScrolling takes off the
-                                // rows scrolled out of view. Example: grid top 144, header 35, row
-                                // 5 with 2 rows scrolled gives 144 + 35 + 18 + 3 * 18 = 251.
-                                int cadtop = grdDetalle.Top + grdDetalle.ColumnHeadersHeight + 18 + ((grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * 18);
+                                // row is the grid's row height (22 pixels), and RowsScrolling takes
+                                // off the rows scrolled out of view. Example: grid top 144, header
+                                // 35, row 5 with 2 rows scrolled gives 144 + 35 + 18 + 3 * 22 = 263.
+                                int cadtop = grdDetalle.Top + grdDetalle.ColumnHeadersHeight + 18 + ((grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * grdDetalle.RowTemplate.Height);
 
                                 pnlproductos.Top = cadtop;
                                 pnlproductos.Visible = true;

@@ -566,12 +566,12 @@ namespace Ixmezo.Winforms.Ventas
                         {
                             // With several matches, the pick list is shown just below the current
                             // row. For example, the top of the list equals 18 + grid top + header
-                            // height + (row index − scrolled rows) × 18, assuming rows are 18
-                            // pixels high.
+                            // height + (row index − scrolled rows) × the grid's row height (22
+                            // pixels).
                             e.Cancel = true;
                             Editando = false;
                             grdDetalle.EndEdit();
-                            int topProductos = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                            int topProductos = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlproductos.Top = topProductos;
                             pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;

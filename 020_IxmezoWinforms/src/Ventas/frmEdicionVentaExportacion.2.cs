@@ -683,11 +683,11 @@ namespace Ixmezo.Winforms.Ventas
                             Editando = false;
                             grdDetalle.EndEdit();
                             // Places the product list panel just under the row being edited,
-                            // assuming an 18-pixel row height. RowsScrolling takes away the rows
+                            // at the grid's 22-pixel row height. RowsScrolling takes away the rows
                             // scrolled out of view. Example: grid Top 100, header 24, row 5,
-                            // scrolled 2 gives 18 + 100 + 24 + 3 * 18 = 196.
+                            // scrolled 2 gives 18 + 100 + 24 + 3 * 22 = 208.
                             var top = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight +
-                                      (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                                      (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                             pnlproductos.Top = top;
                             pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;

@@ -720,12 +720,12 @@ namespace Ixmezo.Winforms.Ventas
 							e.Cancel = true;
 							this.Editando = false;
 							this.grdDetalle.EndEdit();
-							// The pick list is placed just under the current row, assuming
-							// 18-pixel rows. For example, with grid Top 40, header 20, row 5 and 2
-							// rows scrolled: 18+40+20+3*18 = 132.
+							// The pick list is placed just under the current row, at the grid's
+							// 22-pixel rows. For example, with grid Top 40, header 20, row 5 and 2
+							// rows scrolled: 18+40+20+3*22 = 144.
 							int top = 18 + this.grdDetalle.Top +
 										this.grdDetalle.ColumnHeadersHeight +
-										(this.grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * 18;
+										(this.grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * grdDetalle.RowTemplate.Height;
 							this.pnlproductos.Top = top;
 							this.pnlproductos.Visible = true;
 							this.grdProductos.DataSource = _Productos;

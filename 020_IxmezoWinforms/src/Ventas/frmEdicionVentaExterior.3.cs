@@ -569,10 +569,10 @@ namespace Ixmezo.Winforms.Ventas
                         Editando = false;
                         grdDetalle.EndEdit();
 
-                        // This assumes rows 18 pixels high and places the panel one row below the
-                        // current visible row. For example, with the grid top at 100, a header of
-                        // 22, row 5 and 2 rows scrolled: 18 + 100 + 22 + (5 - 2) * 18 = 194.
-                        int alto = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18);
+                        // This places the panel one row below the current visible row, at the grid's
+                        // row height (22 pixels). For example, with the grid top at 100, a header of
+                        // 22, row 5 and 2 rows scrolled: 18 + 100 + 22 + (5 - 2) * 22 = 206.
+                        int alto = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height);
                         
                         pnlproductos.Top = alto;
                         pnlproductos.Visible = true;

@@ -242,12 +242,12 @@ namespace Ixmezo.Winforms.Ventas
                             Editando = false;
                             grdDetalle.EndEdit();
                             // Places the product picker just below the current visible row,
-                            // assuming each row is 18 pixels high. For example, with grid Top 100,
+                            // at the grid's row height (22 pixels). For example, with grid Top 100,
                             // header 20, row 5 and RowsScrolling 2, the result is 18 + 100 + 20 +
-                            // 3 × 18 = 192.
+                            // 3 × 22 = 204.
                             int X =
                             18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex
-                            - RowsScrolling) * 18);
+                            - RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlproductos.Top = X;
                             this.pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;

@@ -239,10 +239,10 @@ namespace Ixmezo.Winforms.Ventas
                             e.Cancel = true;
                             Editando = false;
                             grdDetalle.EndEdit();
-                            // Places the panel just below the current row, assuming 18-pixel rows.
+                            // Places the panel just below the current row, at the grid's 22-pixel rows.
                             // Example: Top 40, header 23, current row 5, 2 rows scrolled gives 18
-                            // + 40 + 23 + 3 * 18 = 135.
-                            int height = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * 18);
+                            // + 40 + 23 + 3 * 22 = 147.
+                            int height = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + ((grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * grdDetalle.RowTemplate.Height);
                             pnlproductos.Top = height;
                             pnlproductos.Visible = true;
                             grdProductos.DataSource = _Productos;

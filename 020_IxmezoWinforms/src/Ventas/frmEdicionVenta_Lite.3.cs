@@ -542,11 +542,11 @@ namespace Ixmezo.Winforms.Ventas
                                 e.Cancel = true;
                                 Editando = false;
                                 grdDetalle.EndEdit();
-                                // Places the pick list just under the current row, assuming rows
-                                // 18 pixels high. For example, a grid at Top 100 with a 20-pixel
-                                // header, on row 5 with 2 rows scrolled, gives 18+100+20+3·18 =
-                                // 192.
-                                int iTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                                // Places the pick list just under the current row, at the grid's
+                                // 22-pixel rows. For example, a grid at Top 100 with a 20-pixel
+                                // header, on row 5 with 2 rows scrolled, gives 18+100+20+3·22 =
+                                // 204.
+                                int iTop = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                                 pnlproductos.Top = iTop;
                                 pnlproductos.Visible = true;
                                 grdProductos.DataSource = _Productos;

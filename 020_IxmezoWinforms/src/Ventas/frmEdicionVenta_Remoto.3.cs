@@ -559,10 +559,10 @@ namespace Ixmezo.Winforms.Ventas
                         Editando = false;
                         grdDetalle.EndEdit();
 
-                        // The popup's top is placed under the edited row, assuming rows are 18
-                        // pixels high. For example, with Top 40, header 23, row 5 and 2 rows
-                        // scrolled, it is 18+40+23+3*18 = 135.
-                        int desplazamientox = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * 18;
+                        // The popup's top is placed under the edited row, at the grid's row height
+                        // (22 pixels). For example, with Top 40, header 23, row 5 and 2 rows
+                        // scrolled, it is 18+40+23+3*22 = 147.
+                        int desplazamientox = 18 + grdDetalle.Top + grdDetalle.ColumnHeadersHeight + (grdDetalle.CurrentCell.RowIndex - RowsScrolling) * grdDetalle.RowTemplate.Height;
                         this.pnlproductos.Top = desplazamientox;
                         this.pnlproductos.Visible = true;
                         this.grdProductos.DataSource = this._Productos;
