@@ -918,22 +918,16 @@ namespace Ixmezo.Winforms.Inventario
                 {                    
                     List<Ixmezo.Clases.Productos> productos = BuscarProducto(orden, texto);
                     // BuscarProducto returns null, having said why, when no origin warehouse is
-                    // chosen or a lookup fails: the row is cleared and the edit cancelled.
-                    if (productos == null)
-                    {
-                        LimpiarDetalle();
-                        e.Cancel = true;
-                        Editando = false;
-                        grdDetalle.EndEdit();
-                        return;
-                    }
-                    if (productos.Count <= 0)
+                    // chosen or a lookup fails: the row is cleared and the edit cancelled as for
+                    // no match, without the message.
+                    if (productos == null || productos.Count <= 0)
                     {
                         LimpiarDetalle();
                         e.Cancel = true;
                         Editando = false;
                         grdDetalle.EndEdit();                      
-                        MessageBox.Show("Producto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        if (productos != null)
+                            MessageBox.Show("Producto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
                     {

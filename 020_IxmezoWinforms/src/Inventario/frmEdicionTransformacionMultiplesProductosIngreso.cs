@@ -1008,15 +1008,7 @@ namespace Ixmezo.Winforms.Inventario
                 if (Editando.Equals(true) && (Orden.Equals(1) || Orden.Equals(2)))
                 {
                     List<Clases.Productos> productos = BuscarProducto(Orden, cadbus);
-                    if (productos == null)
-                    {
-                        LimpiarDetalle();
-                        e.Cancel = true;
-                        Editando = false;
-                        grdDetalle.EndEdit();
-                        return;
-                    }
-                    if (productos.Count <= 0)
+                    if (productos == null || productos.Count <= 0)
                     {
                         LimpiarDetalle();
                         // The cell edit is cancelled in every branch, because the row values are
@@ -1025,7 +1017,8 @@ namespace Ixmezo.Winforms.Inventario
                         e.Cancel = true;
                         Editando = false;
                         grdDetalle.EndEdit();
-                        MessageBox.Show("Producto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        if (productos != null)
+                            MessageBox.Show("Producto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
                     {
