@@ -240,6 +240,7 @@ namespace Ixmezo.Winforms.Caja {
 
         private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e) {
             try {
+                if (e.RowIndex < 0) return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 grdDetalle.Select();
             } catch (Exception ex) {

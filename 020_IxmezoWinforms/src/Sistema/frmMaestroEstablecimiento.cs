@@ -213,6 +213,8 @@ namespace Ixmezo.Winforms.Sistema
             {
                 // Moving the current cell to the right-clicked row makes the context menu's
                 // Modificar and Eliminar act on that row, since both read CurrentRow.
+                if (e.RowIndex < 0)
+                    return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 this.grdDetalle.Select();
             }

@@ -395,8 +395,9 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 // Moves the current row to the row under the pointer before the context menu
-                // opens, so menu actions apply to that row. On a header, e.RowIndex is -1,
-                // Rows[-1] throws, and the error is shown to the user.
+                // opens, so menu actions apply to that row. On a header, e.RowIndex is -1 and
+                // nothing is selected.
+                if (e.RowIndex < 0) return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 grdDetalle.Select();
             }
