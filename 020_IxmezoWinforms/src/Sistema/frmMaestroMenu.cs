@@ -400,7 +400,7 @@ namespace Ixmezo.Winforms.Sistema
 					{
 						this.odlgFile.CheckFileExists = true;
 						this.odlgFile.CheckPathExists = true;
-						this.odlgFile.DefaultExt = "xls";
+						this.odlgFile.DefaultExt = "xml";
 						this.odlgFile.DereferenceLinks = true;
 						this.odlgFile.Filter = "Archivos XML (*.xml)|*.xml| Todos los Archvios|*.*";
 						this.odlgFile.Multiselect = false;
