@@ -97,7 +97,7 @@ namespace Ixmezo.Winforms.Sistema
                     cmbAutomatizar_Libro_Banco.Text = null;
                     cmbTipo_calculo_descuentos_productos.Text = null;
                     cboModo_contabilizacion_lote_ventas.Text = null;
-                    cboModo_contabilizacion_lote_ventas.Text = null;
+                    cboModo_contabilizacion_ventas.Text = null;
                 }
                 // The load branch reads _Parametros on almost every line. It must be assigned
                 // before this runs; a null reference here ends up in the catch, with no control
