@@ -49,6 +49,7 @@ namespace Ixmezo.Winforms.Sistema {
                 // or the boxes would show the previous account.
                 BuscarCuentaContableGrupoRetenciones(_Parametros.Cuenta_Contable_Grupo_Retenciones.ToString(), 0);
             }
+            fr.Dispose();
         }
         #endregion
     
@@ -67,6 +68,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Anticipo_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Anticipo_Sueldo(_Parametros.Cuenta_Contable_Nomina_Anticipo_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -92,6 +94,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Gasto_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Gasto_Sueldo(_Parametros.Cuenta_Contable_Nomina_Gasto_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -117,6 +120,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Bonificaciones = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Bonificaciones(_Parametros.Cuenta_Contable_Nomina_Bonificaciones.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -142,6 +146,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Horas_Extras = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Horas_Extras(_Parametros.Cuenta_Contable_Nomina_Horas_Extras.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -168,6 +173,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Gasto_Decimo_Tercer_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Gasto_Decimo_Tercer_Sueldo(_Parametros.Cuenta_Contable_Nomina_Gasto_Decimo_Tercer_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -194,6 +200,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Gasto_Decimo_Cuarto_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Gasto_Decimo_Cuarto_Sueldo(_Parametros.Cuenta_Contable_Nomina_Gasto_Decimo_Cuarto_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -220,6 +227,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Gasto_Fondos_Reserva = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Gasto_Fondos_Reserva(_Parametros.Cuenta_Contable_Nomina_Gasto_Fondos_Reserva.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -245,6 +253,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Aporte_Personal = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Aporte_Personal(_Parametros.Cuenta_Contable_Nomina_Aporte_Personal.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -271,6 +280,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Retenciones = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Retenciones(_Parametros.Cuenta_Contable_Nomina_Retenciones.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -297,6 +307,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Prestamos_Quirografarios = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Prestamos_Quirografarios(_Parametros.Cuenta_Contable_Nomina_Prestamos_Quirografarios.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -322,6 +333,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Pasivo_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Pasivo_Sueldo(_Parametros.Cuenta_Contable_Nomina_Pasivo_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -347,6 +359,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Gasto_Vacaciones = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Gasto_Vacaciones(_Parametros.Cuenta_Contable_Nomina_Gasto_Vacaciones.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -373,6 +386,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Pasivo_Decimo_Tercer_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Pasivo_Decimo_Tercer_Sueldo(_Parametros.Cuenta_Contable_Nomina_Pasivo_Decimo_Tercer_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -398,6 +412,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Pasivo_Decimo_Cuarto_Sueldo = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Pasivo_Decimo_Cuarto_Sueldo(_Parametros.Cuenta_Contable_Nomina_Pasivo_Decimo_Cuarto_Sueldo.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -423,6 +438,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Pasivo_Fondos_Reserva = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Pasivo_Fondos_Reserva(_Parametros.Cuenta_Contable_Nomina_Pasivo_Fondos_Reserva.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -448,6 +464,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Pasivo_Vacaciones = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Pasivo_Vacaciones(_Parametros.Cuenta_Contable_Nomina_Pasivo_Vacaciones.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
@@ -472,6 +489,7 @@ namespace Ixmezo.Winforms.Sistema {
                 _Parametros.Cuenta_Contable_Nomina_Aporte_Patronal = Convert.ToInt32(fr.ValReturn);
                 Buscar_Cuenta_Contable_Nomina_Aporte_Patronal(_Parametros.Cuenta_Contable_Nomina_Aporte_Patronal.ToString(), 0);
             }
+            fr.Dispose();
         }
 
         /// <summary>
