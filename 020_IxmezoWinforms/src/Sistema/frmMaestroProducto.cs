@@ -486,18 +486,20 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
-                Ixmezo.Winforms.Sistema.frmEdicionComponenteKit frmComponenteKit = new Ixmezo.Winforms.Sistema.frmEdicionComponenteKit();
-                frmComponenteKit.ShowDialog();
-                // The component is added only when the dialog reports OkReturn. Closing it any
-                // other way adds nothing.
-                if (frmComponenteKit.OkReturn)
+                using (Ixmezo.Winforms.Sistema.frmEdicionComponenteKit frmComponenteKit = new Ixmezo.Winforms.Sistema.frmEdicionComponenteKit())
                 {
-                    // ValReturn must hold a ProductoKit. A different type fails the cast, and the
-                    // catch reports it.
-                    _ProductoKit.Add((ProductoKit)frmComponenteKit.ValReturn);
-                    // The kit list is changed in place, so the binding source is reset to make the
-                    // grid show the added component.
-                    _BindingSourceProductoKit.ResetBindings(false);
+                    frmComponenteKit.ShowDialog();
+                    // The component is added only when the dialog reports OkReturn. Closing it any
+                    // other way adds nothing.
+                    if (frmComponenteKit.OkReturn)
+                    {
+                        // ValReturn must hold a ProductoKit. A different type fails the cast, and the
+                        // catch reports it.
+                        _ProductoKit.Add((ProductoKit)frmComponenteKit.ValReturn);
+                        // The kit list is changed in place, so the binding source is reset to make the
+                        // grid show the added component.
+                        _BindingSourceProductoKit.ResetBindings(false);
+                    }
                 }
             }
             catch (Exception e) { MessageBox.Show(e.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
