@@ -363,18 +363,28 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A product added in a class of the product screen is saved under the suggested code with the
-        /// name typed, and gets its stock row and a price of zero in each warehouse and sale list.
+        /// name typed, and gets its stock row and a price of zero in each warehouse and sale list. A product
+        /// begun after the saved one is clicked in the list, not saved yet, gives that one no establishment
+        /// with the + button of the tab Establecimientos.
         /// </summary>
         [Fact]
         public void UnProductoAgregadoEnLaPantallaSeGuardaConSusPrecios()
         {
             int claseId;
-            var mensajes = AgregarEnPantalla("AG", "LECHE AGREGADA", null, out claseId);
+            Form pantalla;
+            var mensajes = AgregarEnPantalla("AG", "LECHE AGREGADA", null, out claseId, out pantalla);
 
             object productoId = Leer("SELECT ProductoId FROM Producto WHERE Nombre = 'LECHE AGREGADA' AND Codigo REGEXP '^[0-9]+$' AND ClaseProductoId = " + claseId);
             Assert.True(productoId != null, string.Join(" / ", mensajes));
             Assert.Equal(Leer("SELECT COUNT(*) FROM ListaVenta"), Leer("SELECT COUNT(*) FROM PrecioProducto WHERE BodegaId = 1 AND ProductoId = " + productoId));
             Assert.Equal(1L, Leer("SELECT COUNT(*) FROM StockBodega WHERE BodegaId = 1 AND ProductoId = " + productoId));
+
+            string ligados = "SELECT COUNT(*) FROM Producto_Establecimiento WHERE ProductoId = " + productoId;
+            object antes = Leer(ligados);
+            Control<TabControl>(AbrirPrecios(pantalla, claseId), "tabProducto").SelectedTab = Control<TabPage>(pantalla, "tabEstablecimientos");
+            Control<ToolStripMenuItem>(pantalla, "tsiAgregarProducto").PerformClick();
+            mensajes = Responder(() => Pulsar(pantalla, "btnAgregarEstablecimiento"));
+            Assert.True(antes.Equals(Leer(ligados)), string.Join(" / ", mensajes));
         }
 
         /// <summary>

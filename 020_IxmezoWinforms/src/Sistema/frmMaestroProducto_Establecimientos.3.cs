@@ -489,16 +489,20 @@ namespace Ixmezo.Winforms.Sistema
         }
 
         /// <summary>
-        /// Links the product at the current grid row to the selected branch and then refreshes the
-        /// list. It depends on the grid row still matching _Productos. A null SelectedValue becomes
+        /// Links the product being edited (ProductoId) to the selected branch and then refreshes the
+        /// list. Nothing is linked while the product has no id yet. A null SelectedValue becomes
         /// 0 through Convert.ToInt32.
         /// </summary>
         private void AgregarEstablecimiento()
         {
             try
             {
-                ProductosPorEstablecimiento.Get().Agregar(_Productos[grdProductos.CurrentRow.Index].ProductoId, Convert.ToInt32(cboEstablecimientos.SelectedValue));
-                ConsultarEstablecimientosAsignados(_Productos[grdProductos.CurrentRow.Index].ProductoId);
+                if (ProductoId == 0)
+                {
+                    return;
+                }
+                ProductosPorEstablecimiento.Get().Agregar(ProductoId, Convert.ToInt32(cboEstablecimientos.SelectedValue));
+                ConsultarEstablecimientosAsignados(ProductoId);
             }
             catch (Exception ex)
             {
