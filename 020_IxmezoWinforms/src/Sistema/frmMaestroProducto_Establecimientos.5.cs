@@ -229,7 +229,7 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 int columnIndex = this.grdPrecios.CurrentCell.ColumnIndex;
-                if ((this.grdPrecios.Columns[columnIndex].Name.ToString().Equals("grcporcentajeutilidad")) || (this.grdPrecios.Columns[columnIndex].Name.ToString().Equals("grcprecio")))
+                if ((this.grdPrecios.Columns[columnIndex].Name.ToString().ToLower().Equals("grcporcentajeutilidad")) || (this.grdPrecios.Columns[columnIndex].Name.ToString().ToLower().Equals("grcprecio")))
                 {
                     // Digits, punctuation and backspace (character 8) are allowed, so a decimal
                     // separator can be typed. A minus sign is punctuation too, so it gets through
@@ -255,7 +255,7 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 int columnIndex = this.grdDescuentos.CurrentCell.ColumnIndex;
-                if ((this.grdDescuentos.Columns[columnIndex].Name.ToString().Equals("grccantidad")) || (this.grdDescuentos.Columns[columnIndex].Name.ToString().Equals("grcporcentajedescuento")) || (this.grdDescuentos.Columns[columnIndex].Name.ToString().Equals("grcvalordescuento")))
+                if ((this.grdDescuentos.Columns[columnIndex].Name.ToString().ToLower().Equals("grccantidaddescuento")) || (this.grdDescuentos.Columns[columnIndex].Name.ToString().ToLower().Equals("grcporcentajedescuento")) || (this.grdDescuentos.Columns[columnIndex].Name.ToString().ToLower().Equals("grcvalordescuento")))
                 {
                     // These are the same key rules as for the price grid, applied to the quantity,
                     // percentage and value columns.
@@ -681,6 +681,10 @@ namespace Ixmezo.Winforms.Sistema
             {
                 // Right-clicking a row first makes it current and loads it, so the context menu
                 // acts on that product.
+                if (e.RowIndex < 0)
+                {
+                    return;
+                }
                 this.grdProductos.CurrentCell = grdProductos.Rows[e.RowIndex].Cells[0];
                 this.grdProductos.Select();
                 grdProductos_SelectionChanged(this, null);
