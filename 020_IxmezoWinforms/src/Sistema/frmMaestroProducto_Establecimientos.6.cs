@@ -574,9 +574,10 @@ namespace Ixmezo.Winforms.Sistema
                     ((Ixmezo.Winforms.Controles.TextBox)e.Control).CharacterCasing = CharacterCasing.Lower;
                 }
 
-                // Removing a handler that is not attached does nothing, so this line is safe to
-                // run on every edit.
+                // The handler is removed before it is added, so the reused editing control holds
+                // it once.
                 e.Control.KeyPress -= new KeyPressEventHandler(ValidgrdPrecios);
+                e.Control.KeyPress += new KeyPressEventHandler(ValidgrdPrecios);
             }
             catch (Exception ex)
             {
@@ -629,6 +630,7 @@ namespace Ixmezo.Winforms.Sistema
                 }
               
                 e.Control.KeyPress -= new KeyPressEventHandler(ValidgrdDescuentos);
+                e.Control.KeyPress += new KeyPressEventHandler(ValidgrdDescuentos);
             }
             catch (Exception ex)
             {
