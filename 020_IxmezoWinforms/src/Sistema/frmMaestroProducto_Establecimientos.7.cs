@@ -227,12 +227,14 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
-                var consulta = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.Ingresos);
-                consulta.ShowDialog();
-                // The id is taken only when the dialog was confirmed. Cancelling keeps the current
-                // account.
-                if (consulta.OkReturn)
-                    BuscarCuentaContableIngresos(Convert.ToInt32(consulta.ValReturn));
+                using (var consulta = new frmConsultaCuentasContable(0, null, GeneroCuentaContable.Ingresos))
+                {
+                    consulta.ShowDialog();
+                    // The id is taken only when the dialog was confirmed. Cancelling keeps the current
+                    // account.
+                    if (consulta.OkReturn)
+                        BuscarCuentaContableIngresos(Convert.ToInt32(consulta.ValReturn));
+                }
             }
             catch (Exception ex)
             {
