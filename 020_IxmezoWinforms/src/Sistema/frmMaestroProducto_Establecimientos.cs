@@ -592,11 +592,10 @@ namespace Ixmezo.Winforms.Sistema
         {
             try
             {
-                // SelectedValue is read before the null-or-empty test, so with no basic unit
-                // selected (for example when the basic-unit list comes back empty) the ToString
-                // call throws and the catch below shows the exception text instead of the warning
-                // in the else branch.
-                if (!string.IsNullOrEmpty(cboUnidadesBasicas.SelectedValue.ToString()))
+                // With no basic unit selected (for example when the basic-unit list comes back
+                // empty) SelectedValue converts to an empty string and the else branch shows the
+                // warning.
+                if (!string.IsNullOrEmpty(Convert.ToString(cboUnidadesBasicas.SelectedValue)))
                 {
                     // Tag is set to false for the time the data source and its members are being
                     // bound; the selection change events raised by that binding fire while Tag is
