@@ -61,10 +61,9 @@ namespace Ixmezo.Winforms.Sistema
                         break;
                     case 1:
                         int idx = index;
-                        // Reads the row under the grid's current row, not the index argument, so
-                        // grdProductos.CurrentRow must be set and _Productos must line up row for
+                        // Reads the row at the index argument, so _Productos must line up row for
                         // row with the grid.
-                        Producto _Producto = _Productos[grdProductos.CurrentRow.Index];
+                        Producto _Producto = _Productos[idx];
                         ProductoId = _Producto.ProductoId;
                         // Appends the service code and name to the tree path kept in
                         // txtDireccion.Tag; when the tag is null the text starts with " >> ".
