@@ -49,8 +49,11 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 // Moves the current cell to column 0 of the row under the pointer, so the context
-                // menu works on that row. A header row gives RowIndex -1, so the indexer throws
-                // and the message box below shows it.
+                // menu works on that row. A header row gives RowIndex -1 and has no row to move to.
+                if (e.RowIndex < 0)
+                {
+                    return;
+                }
                 grdProductos.CurrentCell = grdProductos.Rows[e.RowIndex].Cells[0];
                 grdProductos.Select();
                 // Called by hand with null args, so grdProductos_SelectionChanged must not read
@@ -131,6 +134,7 @@ namespace Ixmezo.Winforms.Sistema
                     // Nodes.Add appends, so the new node is the last one in the collection.
                     tvwClasificacion.Nodes[tvwClasificacion.Nodes.Count - 1].Tag = x.ValReturn.ToString();
                 }
+                x.Dispose();
             }
             catch (Exception ex)
             {
@@ -799,6 +803,10 @@ namespace Ixmezo.Winforms.Sistema
                             
                         }
 
+                        if (grdPrecios.EditingControl != null)
+                        {
+                            grdPrecios.EditingControl.Text = ValorCosto.ToString();
+                        }
                         grdPrecios.Refresh();
                     }
 
