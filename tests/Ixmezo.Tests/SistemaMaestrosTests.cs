@@ -195,7 +195,7 @@ namespace Ixmezo.Tests
     
         /// <summary>
         /// A basic unit added in its edit dialog is saved under its code and listed by the units screen
-        /// that the menu opens.
+        /// that the menu opens, which shows the reporting units of the first basic unit at once.
         /// </summary>
         [Fact]
         public void UnaUnidadBasicaAgregadaSeListaEnElMaestro()
@@ -208,6 +208,8 @@ namespace Ixmezo.Tests
             Form maestro = AbrirDesdeMenu("frmMaestroUnidadMedida");
             var unidades = (List<UnidadMedida>)Control<ComboBox>(maestro, "cmbUnidadesBasicas").DataSource;
             Assert.Contains(unidades, u => u.Nombre == "KILOGRAMO" && u.Basica == "S");
+            var reportes = (List<UnidadMedida>)Control<DataGridView>(maestro, "grdUnidadesReportes").DataSource;
+            Assert.Contains(reportes, u => u.UnidadMedidaId == unidades[0].UnidadMedidaId);
         }
 
         /// <summary>

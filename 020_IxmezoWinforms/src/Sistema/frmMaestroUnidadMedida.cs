@@ -80,6 +80,15 @@ namespace Ixmezo.Winforms.Sistema
                 cmbUnidadesBasicas.DisplayMember = "Nombre";
                 cmbUnidadesBasicas.ValueMember   = "UnidadMedidaId";
                 cmbUnidadesBasicas.Tag = true;
+                if (_UnidadMedida.Count > 0)
+                {
+                    ConsultarUnidadesReportes();
+                }
+                else
+                {
+                    _UnidadMedidaReportes = new List<UnidadMedida>();
+                    grdUnidadesReportes.DataSource = _UnidadMedidaReportes;
+                }
             }
             catch (Exception ex)
             {
@@ -157,7 +166,6 @@ namespace Ixmezo.Winforms.Sistema
                 UnidadesMedida.Get().Eliminar(_UnidadMedida[cmbUnidadesBasicas.SelectedIndex].UnidadMedidaId);
 
                 ConsultarUnidadesBasicas();
-                ConsultarUnidadesReportes();
                 MessageBox.Show("Registro borrado satisfactoriamente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
@@ -291,8 +299,8 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 // The emptiness test looks at _UnidadMedida while the row is read from
-                // _UnidadMedidaReportes, so an empty grid under a non-empty base list still
-                // reaches the indexer; the catch then shows the exception text.
+                // _UnidadMedidaReportes: the grid, loaded with the base units, always lists the
+                // selected base unit itself, so it has a row whenever base units exist.
                 if ((_UnidadMedida.Count <= 0) || (string.IsNullOrEmpty(_UnidadMedidaReportes[grdUnidadesReportes.CurrentRow.Index].UnidadMedidaId.ToString())))
                 {
                     MessageBox.Show("Seleccione una unidad.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
