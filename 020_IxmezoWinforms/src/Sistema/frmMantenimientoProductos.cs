@@ -183,14 +183,19 @@ namespace Ixmezo.Winforms.Sistema
                 // selection in the tree picks the target class. The ticked products are read from
                 // the list still loaded from the previous class, so this loop must run before
                 // ConsultarProductos replaces _Productos.
+                if (Modo == "M" && this.LineaClase == "L")
+                {
+                    MessageBox.Show("Seleccione la clase para mover los productos...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 if (Modo == "M")
                 {
                     foreach (Ixmezo.Entidades.Producto producto in _Productos)
                     {
                         if (producto.Seleccionado)
                         {
-                            // When the selected node is a line (level 0), IdClase was just set to
-                            // 0, so ticked products are sent to class 0.
+                            // A pending move returns above on a line node (level 0), so IdClase
+                            // here is the id of the selected class.
                             Ixmezo.Negocio.Sistema.Productos.Get().ModificarClaseProducto(producto.ProductoId, IdClase);
                         }
                     }
