@@ -144,9 +144,9 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 //--Unidades
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("grccantidad") |
-                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("grcpreciounitario") |
-                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("grcporcentajedescuento"))
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccantidad") |
+                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") |
+                    grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento"))
                 {
                     // Digits, punctuation (which includes the decimal separator) and backspace are
                     // accepted in these columns. The | operator evaluates every test with no short
@@ -435,7 +435,7 @@ namespace Ixmezo.Winforms.Ventas
                     _Venta.TerceroId = 0;
                     _Venta.VendedorId = 0;
                     BuscarTercero(Variables.Parametros.Codigo_Cliente_Predeterminado_Factura, 1);
-                    BuscarVendedor(this.txtCodigoVendedor.Text, 4, true);
+                    BuscarVendedor(this.txtCodigoVendedor.Text, 1, true);
                     ConsultarDetalle();
                 }
 
