@@ -177,14 +177,13 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
-        /// A check box cell raises CellValueChanged only once its edit is committed. Moving focus
-        /// out of the grid ends the edit, so a single click updates the total right away.
+        /// A check box cell raises CellValueChanged only once its edit is committed. Ending the
+        /// edit here commits it, so a single click updates the total right away.
         /// </summary>
         private void grdDetalle_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // txttotal is a label in this grid's parent, not a grid cell, so focusing it pulls
-            // focus away from the grid.
-            txttotal.Focus();
+            // Commits the pending check box value so CellValueChanged is raised.
+            grdDetalle.EndEdit();
         }
 
         protected override void Dispose(bool disposing)
