@@ -18,6 +18,7 @@ namespace Ixmezo.Winforms.Ventas
         public frmConsultaMetodosPagoVenta(int ventaId)
         {
             InitializeComponent();
+            grdDetallePago.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Right && e.RowIndex >= 0) grdDetallePago_CellContextMenuStripChanged(s, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex)); };
             // Takes the first result of the lookup; if the sale id matches nothing, indexing the
             // empty result throws here in the constructor, before any message box can catch it.
             this._Venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(ventaId)[0];
@@ -53,7 +54,8 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 // The sale's emission date is handed to the dialog as its starting date.
-                frmEdicionPagoRetencionIVA frmEdicionPagoRetencionIVA = new frmEdicionPagoRetencionIVA(this._Venta.FechaEmision);
+                using (frmEdicionPagoRetencionIVA frmEdicionPagoRetencionIVA = new frmEdicionPagoRetencionIVA(this._Venta.FechaEmision))
+                {
                 frmEdicionPagoRetencionIVA.ShowDialog();
                 // The entry is saved only when the edit dialog reports OK; closing it any other
                 // way adds nothing.
@@ -66,6 +68,7 @@ namespace Ixmezo.Winforms.Ventas
                     // stay aligned with the stored entries.
                     this.ConsultarDetalle();
                 }
+                }
             }
             catch (Exception ex)
             {
@@ -77,12 +80,14 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                frmEdicionPagoRetencionRenta frmEdicionPagoRetencionRenta = new frmEdicionPagoRetencionRenta(this._Venta.FechaEmision);
+                using (frmEdicionPagoRetencionRenta frmEdicionPagoRetencionRenta = new frmEdicionPagoRetencionRenta(this._Venta.FechaEmision))
+                {
                 frmEdicionPagoRetencionRenta.ShowDialog();
                 if (frmEdicionPagoRetencionRenta.OkReturn)
                 {
                     Ixmezo.Negocio.Ventas.DetalleMetodoPagoVenta.Get().AgregarRetencionRenta(this._Venta.VentaId, 7, frmEdicionPagoRetencionRenta.CuentaContableId, 0, frmEdicionPagoRetencionRenta.FechaVencimiento, frmEdicionPagoRetencionRenta.NumeroDocumento, frmEdicionPagoRetencionRenta.Monto);
                     this.ConsultarDetalle();
+                }
                 }
             }
             catch (Exception ex)
@@ -129,7 +134,7 @@ namespace Ixmezo.Winforms.Ventas
 
         private void grdDetallePago_CellContextMenuStripChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Moves the current cell to the row whose context menu changed, so Eliminar acts on
+            // Moves the current cell to the right-clicked row, so Eliminar acts on
             // that row; column 1 is the emission date column.
             grdDetallePago.CurrentCell = grdDetallePago.Rows[e.RowIndex].Cells[1];
             grdDetallePago.Select();
