@@ -158,9 +158,9 @@ namespace Ixmezo.Winforms.Ventas
 
             MostrarDatos(ventaId);
 
-            // The navigation constructor uses the currency format instead. With 2 decimals the
-            // format is "C2" and the value carries the current culture's currency symbol.
-            grcPrecioUnitario.DefaultCellStyle.Format = "C" + this._Parametros.Numero_Decimales_Precios;
+            // The navigation constructor uses the same number format. With 2 decimals the
+            // format is "N2", with no currency symbol.
+            grcPrecioUnitario.DefaultCellStyle.Format = "N" + this._Parametros.Numero_Decimales_Precios;
             SettingPieFactura();
             // Both arrows start enabled. ValidarBotones then turns off whichever one would step
             // past the first or last row of the parent grid.
