@@ -240,7 +240,6 @@ namespace Ixmezo.Winforms.Caja {
 
         private void grdDetalle_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e) {
             try {
-                if (e.RowIndex < 0) return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 grdDetalle.Select();
             } catch (Exception ex) {
@@ -261,8 +260,10 @@ namespace Ixmezo.Winforms.Caja {
         private void grdDetalle_CellContextMenuStripNeeded_1(object sender, DataGridViewCellContextMenuStripNeededEventArgs e) {
             try {
                 // A right-click does not move the current row on its own. Setting it here makes
-                // Anular act on the row under the pointer. A header cell gives RowIndex -1, and
-                // Rows[-1] throws, which the catch reports.
+                // Anular act on the row under the pointer. A header cell gives RowIndex -1 and has
+                // no row to move to.
+                if (e.RowIndex < 0)
+                    return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 grdDetalle.Select();
             } catch (Exception ex) {

@@ -110,6 +110,8 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // Moves the current cell to the row under the right-click, so context-menu actions
                 // work on that row rather than the earlier selection.
+                if (e.RowIndex < 0)
+                    return;
                 grdDetalle.CurrentCell = grdDetalle.Rows[e.RowIndex].Cells[1];
                 grdDetalle.Select();
             }
