@@ -141,7 +141,10 @@ namespace Ixmezo.Winforms.Ventas
 
 				string _FechaServidor = Ixmezo.Negocio.Sistema.DateTime.Get().FechaHora().ToShortDateString();
 				txtGeneral_Referencia.Text = _Venta.ReferenciaPago;
+				chkDiferir.CheckedChanged -= this.chkDiferir_CheckedChanged;
 				chkDiferir.Checked = _Venta.DiferirPago;
+				btnDiferir.Enabled = chkDiferir.Checked;
+				chkDiferir.CheckedChanged += this.chkDiferir_CheckedChanged;
 
 				Cuotas.Clear();
 
@@ -316,6 +319,7 @@ namespace Ixmezo.Winforms.Ventas
 					{
 						_Venta.AsignarMontoEfectivo(frmPago.Monto);
 					}
+					frmPago.Dispose();
 					MostrarDatos();
 					break;
 				case 9:
@@ -336,6 +340,7 @@ namespace Ixmezo.Winforms.Ventas
 					{
 						_Venta.AgregarDetalleGiro(9, frmPagoTransferencia.CuentaContableId, frmPagoTransferencia.Fecha, frmPagoTransferencia.FechaVencimiento, frmPagoTransferencia.Monto);
 					}
+					frmPagoTransferencia.Dispose();
 					MostrarDatos();
 					break;
 				case 2:
@@ -346,6 +351,7 @@ namespace Ixmezo.Winforms.Ventas
 					{
 						_Venta.AgregarDetalleCheque(2, frmCheque.CuentaContableId, frmCheque.BancoId, frmCheque.FechaVencimiento, frmCheque.NumeroDocumento, frmCheque.Titular, frmCheque.Monto, "");
 					}
+					frmCheque.Dispose();
 					MostrarDatos();
 					break;
 				case 4:
@@ -356,6 +362,7 @@ namespace Ixmezo.Winforms.Ventas
 					{
 						_Venta.AgregarDetalleTarjetaCredito(4, frmTrjtCredito.CuentaContableId, frmTrjtCredito.TarjetaCreditoId, frmTrjtCredito.Fecha, frmTrjtCredito.NumeroDocumento, frmTrjtCredito.Monto);
 					}
+					frmTrjtCredito.Dispose();
 					MostrarDatos();
 					break;
 				case 3:
@@ -366,6 +373,7 @@ namespace Ixmezo.Winforms.Ventas
 					{
 						_Venta.AgregarDetalleDeposito(3, frmDeposito.CuentaContableId, frmDeposito.CuentaCorrienteId, frmDeposito.FechaVencimiento, frmDeposito.NumeroDocumento, frmDeposito.Monto);
 					}
+					frmDeposito.Dispose();
 					MostrarDatos();
 					break;
 				case 5:
@@ -380,6 +388,7 @@ namespace Ixmezo.Winforms.Ventas
 						// an account or card id.
 						_Venta.AgregarDetalleRetencionIVA(6, frmRetencionIVA.CuentaContableId, 0, frmRetencionIVA.FechaVencimiento, frmRetencionIVA.NumeroDocumento, frmRetencionIVA.Monto);
 					}
+					frmRetencionIVA.Dispose();
 					MostrarDatos();
 					break;
 				case 7:
@@ -390,6 +399,7 @@ namespace Ixmezo.Winforms.Ventas
 					{
 						_Venta.AgregarDetalleRetencionRenta(7, frmRetencionRenta.CuentaContableId, 0, frmRetencionRenta.FechaVencimiento, frmRetencionRenta.NumeroDocumento, frmRetencionRenta.Monto);
 					}
+					frmRetencionRenta.Dispose();
 					MostrarDatos();
 					break;
 			}
@@ -590,6 +600,7 @@ namespace Ixmezo.Winforms.Ventas
 			{
 				ConfigurarMetodoPago(System.Convert.ToInt32(frmMetodos.ValReturn));
 			}
+			frmMetodos.Dispose();
 			MostrarDatos();
 			this.btnaceptar.Focus();
 		}
@@ -598,8 +609,12 @@ namespace Ixmezo.Winforms.Ventas
 		
 		private void btnCancelar_Click(object sender, System.EventArgs e)
 		{
-			// Cancel still writes the displayed due date into the sale before closing.
-			_Venta.FechaVencimiento = System.Convert.ToDateTime(txtGeneral_FechaVencimiento.Text);
+			// Cancel still writes the displayed due date into the sale before closing, when it is a valid date.
+			System.DateTime fechaVencimiento;
+			if (System.DateTime.TryParse(txtGeneral_FechaVencimiento.Text, out fechaVencimiento))
+			{
+				_Venta.FechaVencimiento = fechaVencimiento;
+			}
 			OkReturn = false;
 			this.Close();
 		}
