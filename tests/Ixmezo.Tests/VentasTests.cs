@@ -491,7 +491,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The credit note of amounts (menu "Nota de Crédito por Valores") finds the invoice it
-        /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less.
+        /// credits, takes the taxed amount typed with its VAT, and the sale owes that much less; the
+        /// amount box emptied while it is corrected asks nothing.
         /// </summary>
         [Fact]
         public void LaPantallaDeNotaDeCreditoPorValoresRebajaLaVenta()
@@ -501,6 +502,9 @@ namespace Ixmezo.Tests
             {
                 pantalla.Show();
                 pantalla.GetType().GetMethod("BuscarDocumento", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(pantalla, new object[] { venta.Serie, venta.Numero });
+                // The amount is typed as a user corrects it: the box in focus emptied first.
+                Assert.True(Control<System.Windows.Forms.Control>(pantalla, "txtGravados").Focus());
+                Escribir(pantalla, "txtGravados", "");
                 Escribir(pantalla, "txtGravados", "10");
                 Escribir(pantalla, "txtConcepto", "Descuento concedido");
                 Assert.Equal(new[] { "¿Desea guardar esta nota de crédito?" }, SistemaSeguridadTests.Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick(),

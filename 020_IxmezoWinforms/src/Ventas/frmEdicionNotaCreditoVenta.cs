@@ -901,6 +901,7 @@ namespace Ixmezo.Winforms.Ventas
 				{
 					Ixmezo.Reportes.frmImpresionComprobante frmImpresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante(36, list[0].LibroDiarioId);
 					frmImpresionComprobante.ShowDialog();
+					frmImpresionComprobante.Dispose();
 				}
 			}
 			catch (Exception)
@@ -927,9 +928,12 @@ namespace Ixmezo.Winforms.Ventas
 		{
 			if (e.KeyData == Keys.Return)
 			{
-				// Convert.ToInt32 throws on non-numeric text, and this handler has no catch of its
-				// own.
-				BuscarDocumento(txtSerieVenta.Text, Convert.ToInt32(txtNumeroVenta.Text));
+				// Empty or non-numeric text starts no search.
+				int numeroVenta;
+				if (int.TryParse(txtNumeroVenta.Text, out numeroVenta))
+				{
+					BuscarDocumento(txtSerieVenta.Text, numeroVenta);
+				}
 			}
 		}
 
@@ -937,7 +941,11 @@ namespace Ixmezo.Winforms.Ventas
 		{
 			if (e.KeyData == Keys.Return)
 			{
-				BuscarNotaCreditoVenta(this._NotaCreditoVenta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+				int numero;
+				if (int.TryParse(txtNumero.Text, out numero))
+				{
+					BuscarNotaCreditoVenta(this._NotaCreditoVenta.DocumentoId, txtSerie.Text, numero);
+				}
 			}
 		}
 
@@ -1201,25 +1209,37 @@ namespace Ixmezo.Winforms.Ventas
 		}
 
 		/// <summary>
-		/// The amount handlers convert the text directly and have no catch. Text that does not
-		/// parse as a decimal throws out of the event.
+		/// The amount handlers pass over text that does not parse as a decimal yet (an emptied box,
+		/// a lone minus) until the box writes its value back as it loses the focus.
 		/// </summary>
 		private void txtGravados_TextChanged(object sender, EventArgs e)
 		{
-			this._NotaCreditoVenta.AsignarGravados(Convert.ToDecimal(this.txtGravados.Text));
-			this.MostrarTotal();
+			decimal gravados;
+			if (decimal.TryParse(this.txtGravados.Text, out gravados))
+			{
+				this._NotaCreditoVenta.AsignarGravados(gravados);
+				this.MostrarTotal();
+			}
 		}
 
 		private void txtNoGravados_TextChanged(object sender, EventArgs e)
 		{
-			this._NotaCreditoVenta.AsignarNoGravados(Convert.ToDecimal(this.txtNoGravados.Text));
-			this.MostrarTotal();
+			decimal noGravados;
+			if (decimal.TryParse(this.txtNoGravados.Text, out noGravados))
+			{
+				this._NotaCreditoVenta.AsignarNoGravados(noGravados);
+				this.MostrarTotal();
+			}
 		}
 
 		private void txtExcentos_TextChanged(object sender, EventArgs e)
 		{
-			this._NotaCreditoVenta.AsignarExcentos(Convert.ToDecimal(this.txtExcentos.Text));
-			this.MostrarTotal();
+			decimal excentos;
+			if (decimal.TryParse(this.txtExcentos.Text, out excentos))
+			{
+				this._NotaCreditoVenta.AsignarExcentos(excentos);
+				this.MostrarTotal();
+			}
 		}
 
 		/// <summary>
@@ -1257,8 +1277,12 @@ namespace Ixmezo.Winforms.Ventas
 
 		private void txtNoObjeto_TextChanged(object sender, EventArgs e)
 		{
-			this._NotaCreditoVenta.AsignarNoObjeto(Convert.ToDecimal(this.txtNoObjeto.Text));
-			this.MostrarTotal();
+			decimal noObjeto;
+			if (decimal.TryParse(this.txtNoObjeto.Text, out noObjeto))
+			{
+				this._NotaCreditoVenta.AsignarNoObjeto(noObjeto);
+				this.MostrarTotal();
+			}
 		}
 
 		private void chkPagarDebito_Click(object sender, EventArgs e)

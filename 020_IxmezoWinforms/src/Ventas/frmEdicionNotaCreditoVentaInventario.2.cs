@@ -370,6 +370,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 frmImpresionComprobante Reporte = new frmImpresionComprobante(Convert.ToInt32(TipoDocumentoLocal.NotaCreditoVenta), ventaId);
                 Reporte.ShowDialog();
+                Reporte.Dispose();
             }
             catch (Exception)
             {
