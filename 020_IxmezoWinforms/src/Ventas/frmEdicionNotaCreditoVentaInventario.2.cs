@@ -382,11 +382,18 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter)
+            try
             {
-                // Convert.ToInt32 throws on empty or non-numeric text, and this handler has no
-                // catch, so the exception leaves the event.
-                BuscarNotaCreditoVenta(_NotaCreditoVenta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                if (e.KeyData == Keys.Enter)
+                {
+                    // Convert.ToInt32 throws on empty or non-numeric text. That falls to the catch
+                    // block, which shows the conversion message.
+                    BuscarNotaCreditoVenta(_NotaCreditoVenta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                }
+            }
+            catch (Exception Excepcion)
+            {
+                MessageBox.Show(Excepcion.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
