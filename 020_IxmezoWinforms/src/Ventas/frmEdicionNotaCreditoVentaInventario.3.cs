@@ -102,8 +102,15 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumeroVenta_KeyDown(object sender, KeyEventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-integer text, and this handler has no catch.
-            if (e.KeyData == Keys.Enter) this.BuscarVenta(this.txtSerieVenta.Text, Convert.ToInt32(this.txtNumeroVenta.Text));
+            try
+            {
+                // Convert.ToInt32 throws on empty or non-integer text, and the catch shows the message.
+                if (e.KeyData == Keys.Enter) this.BuscarVenta(this.txtSerieVenta.Text, Convert.ToInt32(this.txtNumeroVenta.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void chkNumeracionManual_CheckedChanged(object sender, EventArgs e)
