@@ -126,9 +126,9 @@ namespace Ixmezo.Winforms.Ventas
                             int _BodegaId = 0;
                             int _ListaVentaId = 0;
                             if (cboPuntosEmision.SelectedIndex >= 0) { _BodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId; }
-                            if (!(_BodegaId > 0)) { MessageBox.Show("Seleccione una bodega."); }
+                            if (!(_BodegaId > 0)) { MessageBox.Show("Seleccione una bodega."); return; }
                             if (cboListasVenta.SelectedIndex >= 0) { _ListaVentaId = Convert.ToInt32(cboListasVenta.SelectedValue); }
-                            if (!(_ListaVentaId > 0)) { MessageBox.Show("Seleccione una lista de venta."); }
+                            if (!(_ListaVentaId > 0)) { MessageBox.Show("Seleccione una lista de venta."); return; }
                             Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 
                             // The unit change reprices the row, so it takes the issue date, the

@@ -109,6 +109,7 @@ namespace Ixmezo.Winforms.Ventas
 						if (bodegaId <= 0)
 						{
 							MessageBox.Show("Seleccione una bodega.");
+							return;
 						}
 						if (cboListasVenta.SelectedIndex >= 0)
 						{
@@ -117,6 +118,7 @@ namespace Ixmezo.Winforms.Ventas
 						if (listaVentaId <= 0)
 						{
 							MessageBox.Show("Seleccione una lista de venta.");
+							return;
 						}
 						Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 						_NotaCreditoVenta.AsignarUnidadMedida(grdDetalle.CurrentRow.Index, Convert.ToInt32(frmConsultaUnidadMedida.ValReturn), Convert.ToDateTime(txtFechaEmision.Text), bodegaId, listaVentaId);

@@ -587,11 +587,10 @@ namespace Ixmezo.Winforms.Ventas
                             {
                                 bodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
                             }
-                            // Unlike the other paths, these warnings do not return. The unit
-                            // change still runs with the values found.
                             if (bodegaId <= 0)
                             {
                                 MessageBox.Show("Seleccione una bodega.");
+                                return;
                             }
                             if (cboListasVenta.SelectedIndex >= 0)
                             {
@@ -600,6 +599,7 @@ namespace Ixmezo.Winforms.Ventas
                             if (listaVentaId <= 0)
                             {
                                 MessageBox.Show("Seleccione una lista de venta.");
+                                return;
                             }
                             Ixmezo.Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 
