@@ -86,10 +86,17 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumeroVenta_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.Equals(Keys.Return))
+            try
             {
-                // The search runs only on Return, with the series and number exactly as typed.
-                BuscarCompra(txtSerieVenta.Text, Convert.ToInt32(txtNumeroVenta.Text));
+                if (e.KeyData.Equals(Keys.Return))
+                {
+                    // The search runs only on Return, with the series and number exactly as typed.
+                    BuscarCompra(txtSerieVenta.Text, Convert.ToInt32(txtNumeroVenta.Text));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
