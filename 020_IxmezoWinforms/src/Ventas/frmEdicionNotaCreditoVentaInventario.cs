@@ -485,8 +485,8 @@ namespace Ixmezo.Winforms.Ventas
         
         /// <summary>
         /// Returns the note's own verdict on the quantity. It returns false only when the warehouse
-        /// or price list is missing or the note rejects the amount. If an exception is thrown, the
-        /// message is shown and true is returned.
+        /// or price list is missing, the note rejects the amount or an exception is thrown, whose
+        /// message is shown.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -525,9 +525,8 @@ namespace Ixmezo.Winforms.Ventas
             {
                 MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // This line is reached only after a caught exception. The edit is then reported as
-            // accepted.
-            return true;
+            // This line is reached only after a caught exception, and the edit is refused.
+            return false;
         }
         
         private void AsignarPrecioUnitario(decimal precioUnitario)

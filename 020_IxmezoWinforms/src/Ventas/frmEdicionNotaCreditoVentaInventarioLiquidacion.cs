@@ -526,7 +526,7 @@ namespace Ixmezo.Winforms.Ventas
                 MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
         private void AsignarPrecioUnitario(decimal precioUnitario)
         {

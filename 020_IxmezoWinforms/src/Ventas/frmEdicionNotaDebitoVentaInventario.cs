@@ -428,9 +428,9 @@ namespace Ixmezo.Winforms.Ventas
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // Reached only after an exception was shown. The call then counts as accepted, so the
-            // cell is not held.
-            return true;
+            // Reached only after an exception was shown. The call then counts as refused, so the
+            // cell is held.
+            return false;
         }
         private void AsignarPrecioUnitario(decimal precioUnitario)
         {
