@@ -336,6 +336,7 @@ namespace Ixmezo.Winforms.Ventas
                 // The ventaId parameter receives the credit note id from Guardar.
                 frmImpresionComprobante frmimprimirAgenda = new frmImpresionComprobante((int)Enumerados.MenuInventario.NotaCreditoVenta, ventaId);
                 frmimprimirAgenda.ShowDialog();
+                frmimprimirAgenda.Dispose();
             }
             catch (Exception)
             {

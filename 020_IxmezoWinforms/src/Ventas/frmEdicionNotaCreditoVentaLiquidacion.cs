@@ -581,6 +581,7 @@ namespace Ixmezo.Winforms.Ventas
                     txtGravados.Text = "0.00";
                     txtNoGravados.Text = "0.00";
                     txtExcentos.Text = "0.00";
+                    txtNoObjeto.Text = "0.00";
                     txtFechaEmision.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
                     txtFechaEmisionVenta.Text = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha().ToShortDateString();
 
@@ -879,6 +880,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     Ixmezo.Reportes.frmImpresionComprobante _frmImpresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante((int)Ixmezo.Negocio.Sistema.Documentos.ComprobanteDiario, librosDiario[0].LibroDiarioId);
                     _frmImpresionComprobante.ShowDialog();
+                    _frmImpresionComprobante.Dispose();
                 }
             }
             catch (Exception)
@@ -904,13 +906,20 @@ namespace Ixmezo.Winforms.Ventas
 
         /// <summary>
         /// Enter loads the linked document. Convert.ToInt32 throws if the number box holds text
-        /// that is not an integer, and this handler has no catch.
+        /// that is not an integer, and the message is then shown by the catch.
         /// </summary>
         private void txtNumeroVenta_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.Equals(Keys.Return))
+            try
             {
-                BuscarDocumento(txtSerieCompra.Text, Convert.ToInt32(txtNumeroCompra.Text));
+                if (e.KeyData.Equals(Keys.Return))
+                {
+                    BuscarDocumento(txtSerieCompra.Text, Convert.ToInt32(txtNumeroCompra.Text));
+                }
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -918,9 +927,16 @@ namespace Ixmezo.Winforms.Ventas
         {
             // Enter looks up a credit note by the typed series and number, using the entity's
             // current DocumentoId.
-            if (e.KeyData.Equals(Keys.Return))
+            try
             {
-                BuscarNotaCreditoVenta(_NotaCreditoVenta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                if (e.KeyData.Equals(Keys.Return))
+                {
+                    BuscarNotaCreditoVenta(_NotaCreditoVenta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                }
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1188,23 +1204,29 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
-        /// Convert.ToDecimal throws on an empty or partial value, and these amount handlers have no
-        /// catch. The boxes start at "0.00" with two decimals, for example "125.50" becomes
+        /// These amount handlers ignore an empty or partial value until it parses as a decimal.
+        /// The boxes start at "0.00" with two decimals, for example "125.50" becomes
         /// 125.50M.
         /// </summary>
         private void txtGravados_TextChanged(object sender, EventArgs e)
         {
-            _NotaCreditoVenta.AsignarGravados(Convert.ToDecimal(txtGravados.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtGravados.Text, out valor)) return;
+            _NotaCreditoVenta.AsignarGravados(valor);
             MostrarTotal();
         }
         private void txtNoGravados_TextChanged(object sender, EventArgs e)
         {
-            _NotaCreditoVenta.AsignarNoGravados(Convert.ToDecimal(txtNoGravados.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtNoGravados.Text, out valor)) return;
+            _NotaCreditoVenta.AsignarNoGravados(valor);
             MostrarTotal();
         }
         private void txtExcentos_TextChanged(object sender, EventArgs e)
         {
-            _NotaCreditoVenta.AsignarExcentos(Convert.ToDecimal(txtExcentos.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtExcentos.Text, out valor)) return;
+            _NotaCreditoVenta.AsignarExcentos(valor);
             MostrarTotal();
         }
 
@@ -1222,7 +1244,9 @@ namespace Ixmezo.Winforms.Ventas
         {
             // Like the other amount handlers, this copies the value into the entity first, so that
             // MostrarTotal reads the updated Subtotal, IVA and Total.
-            _NotaCreditoVenta.AsignarNoObjeto(Convert.ToDecimal(txtNoObjeto.Text));
+            decimal valor;
+            if (!decimal.TryParse(txtNoObjeto.Text, out valor)) return;
+            _NotaCreditoVenta.AsignarNoObjeto(valor);
             MostrarTotal();
         }
 
