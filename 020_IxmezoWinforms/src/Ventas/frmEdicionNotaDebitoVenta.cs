@@ -388,7 +388,7 @@ namespace Ixmezo.Winforms.Ventas
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return true;
+                return false;
             }
         }
 
@@ -648,6 +648,7 @@ namespace Ixmezo.Winforms.Ventas
                     txtNotas.Text = null;
                     txtGravados.Text = "0.00";
                     txtNoGravados.Text = "0.00";
+                    txtNoObjeto.Text = "0.00";
                     txtExcentos.Text = "0.00";
                     txtFechaEmision.Text = DateTime.Get().Fecha().ToShortDateString();
                     txtFechaEmisionVenta.Text = DateTime.Get().Fecha().ToShortDateString();
@@ -935,8 +936,8 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(55, NotaDebitoVentaId);
-                frm.ShowDialog();
+                using (Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(55, NotaDebitoVentaId))
+                    frm.ShowDialog();
             }
             catch
             {
@@ -962,13 +963,13 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
-        /// Convert.ToInt32 throws on an empty or non-numeric sale number, and this handler has no
-        /// catch of its own.
+        /// An empty or non-numeric sale number is ignored and no search is made.
         /// </summary>
         private void txtNumeroVenta_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.Equals(Keys.Return))
-                this.BuscarVenta(this.txtSerieVenta.Text, Convert.ToInt32(this.txtNumeroVenta.Text));
+            int numeroVenta;
+            if (e.KeyData.Equals(Keys.Return) && int.TryParse(this.txtNumeroVenta.Text, out numeroVenta))
+                this.BuscarVenta(this.txtSerieVenta.Text, numeroVenta);
         }
 
         /// <summary>
@@ -980,9 +981,10 @@ namespace Ixmezo.Winforms.Ventas
         {
             // The search uses the DocumentoId currently held by the note, which is kept in sync
             // with cboDocumentos.
-            if (e.KeyData.Equals(Keys.Return))
+            int numero;
+            if (e.KeyData.Equals(Keys.Return) && int.TryParse(this.txtNumero.Text, out numero))
             {
-                this.BuscarNotaDebitoVenta(this._NotaDebitoVenta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                this.BuscarNotaDebitoVenta(this._NotaDebitoVenta.DocumentoId, this.txtSerie.Text, numero);
             }
         }
 
@@ -1324,24 +1326,33 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
-        /// The text has to parse as a decimal. The designer starts it at "0.00", and
-        /// ConfigurarCampos resets it to that value.
+        /// Text that does not parse as a decimal yet (an emptied box) is passed over. The designer
+        /// starts it at "0.00", and ConfigurarCampos resets it to that value.
         /// </summary>
         private void txtGravados_TextChanged(object sender, EventArgs e)
         {
-            this._NotaDebitoVenta.AsignarGravados(Convert.ToDecimal(this.txtGravados.Text));
+            decimal gravados;
+            if (!decimal.TryParse(this.txtGravados.Text, out gravados))
+                return;
+            this._NotaDebitoVenta.AsignarGravados(gravados);
             this.MostrarTotal();
         }
 
         private void txtNoGravados_TextChanged(object sender, EventArgs e)
         {
-            this._NotaDebitoVenta.AsignarNoGravados(Convert.ToDecimal(this.txtNoGravados.Text));
+            decimal noGravados;
+            if (!decimal.TryParse(this.txtNoGravados.Text, out noGravados))
+                return;
+            this._NotaDebitoVenta.AsignarNoGravados(noGravados);
             this.MostrarTotal();
         }
 
         private void txtExcentos_TextChanged(object sender, EventArgs e)
         {
-            this._NotaDebitoVenta.AsignarExcentos(Convert.ToDecimal(this.txtExcentos.Text));
+            decimal excentos;
+            if (!decimal.TryParse(this.txtExcentos.Text, out excentos))
+                return;
+            this._NotaDebitoVenta.AsignarExcentos(excentos);
             this.MostrarTotal();
         }
         #endregion
@@ -1376,7 +1387,10 @@ namespace Ixmezo.Winforms.Ventas
         /// </summary>
         private void txtNoObjeto_TextChanged(object sender, EventArgs e)
         {
-            this._NotaDebitoVenta.AsignarNoObjeto(Convert.ToDecimal(this.txtNoObjeto.Text));
+            decimal noObjeto;
+            if (!decimal.TryParse(this.txtNoObjeto.Text, out noObjeto))
+                return;
+            this._NotaDebitoVenta.AsignarNoObjeto(noObjeto);
             this.MostrarTotal();
         }
     }

@@ -1377,6 +1377,7 @@ namespace Ixmezo.Winforms.Ventas
                 // The voucher is printed as the sales debit note it is.
                 frmImpresionComprobante oImpresion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO, ventaId);
                 oImpresion.ShowDialog();
+                oImpresion.Dispose();
             }
             catch (Exception)
             {
@@ -1385,10 +1386,12 @@ namespace Ixmezo.Winforms.Ventas
         }
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter on the note number loads that note for the current document type.
-            if (e.KeyData == Keys.Return)
+            // Enter on the note number loads that note for the current document type; an empty
+            // or non-numeric number starts no search.
+            int numero;
+            if (e.KeyData == Keys.Return && int.TryParse(this.txtNumero.Text, out numero))
             {
-                this.BuscarNotaDebitoVenta(this._NotaDebitoVenta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                this.BuscarNotaDebitoVenta(this._NotaDebitoVenta.DocumentoId, this.txtSerie.Text, numero);
             }
         }
         private void btnBuscarCliente_Click(object sender, EventArgs e)
@@ -1778,10 +1781,12 @@ namespace Ixmezo.Winforms.Ventas
         }
         private void txtNumeroVenta_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter on the sale number looks up the invoice in the typed series.
-            if (e.KeyData == Keys.Return)
+            // Enter on the sale number looks up the invoice in the typed series; an empty or
+            // non-numeric number starts no search.
+            int numeroVenta;
+            if (e.KeyData == Keys.Return && int.TryParse(this.txtNumeroVenta.Text, out numeroVenta))
             {
-                this.BuscarVenta(this.txtSerieVenta.Text, Convert.ToInt32(this.txtNumeroVenta.Text));
+                this.BuscarVenta(this.txtSerieVenta.Text, numeroVenta);
             }
         }
         private void chkNumeracionManual_CheckedChanged(object sender, EventArgs e)
