@@ -23,14 +23,16 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Negocio.Winforms.frmConsultaTercero Consulta = new Negocio.Winforms.frmConsultaTercero(0, (string)null, Clases.TipoTercero.Vendedor);
-                Consulta.ShowDialog();
-
-                // The salesperson is loaded only when the search dialog was confirmed. ValReturn
-                // is passed on as text.
-                if (Consulta.OkReturn)
+                using (Ixmezo.Negocio.Winforms.frmConsultaTercero Consulta = new Negocio.Winforms.frmConsultaTercero(0, (string)null, Clases.TipoTercero.Vendedor))
                 {
-                    BuscarVendedor((Consulta.ValReturn.ToString()), 0, true);
+                    Consulta.ShowDialog();
+
+                    // The salesperson is loaded only when the search dialog was confirmed. ValReturn
+                    // is passed on as text.
+                    if (Consulta.OkReturn)
+                    {
+                        BuscarVendedor((Consulta.ValReturn.ToString()), 0, true);
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -86,15 +88,17 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Winforms.Sistema.frmEdicionTercero ed = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Agregando, 0, Ixmezo.Clases.TipoTercero.Cliente);
-                // The edit dialog is shown only when the form reports itself as Valid.
-                if (ed.Valid)
+                using (Ixmezo.Winforms.Sistema.frmEdicionTercero ed = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Agregando, 0, Ixmezo.Clases.TipoTercero.Cliente))
                 {
-                    ed.ShowDialog();
-                    // The customer is looked up only when the dialog was confirmed.
-                    if (ed.OkReturn)
+                    // The edit dialog is shown only when the form reports itself as Valid.
+                    if (ed.Valid)
                     {
-                        BuscarTercero(ed.ValReturn.ToString(), 0);
+                        ed.ShowDialog();
+                        // The customer is looked up only when the dialog was confirmed.
+                        if (ed.OkReturn)
+                        {
+                            BuscarTercero(ed.ValReturn.ToString(), 0);
+                        }
                     }
                 }
             }
@@ -339,11 +343,18 @@ namespace Ixmezo.Winforms.Ventas
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
             // The date is assigned before the detail and totals are refreshed, so both see the new
-            // emission date. There is no try/catch here, so text that Convert.ToDateTime cannot
-            // parse throws out of the Validated handler.
-            _Proforma.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            ConsultarDetalle();
-            MostrarTotal();
+            // emission date. Text that Convert.ToDateTime cannot parse is reported through the
+            // message box below.
+            try
+            {
+                _Proforma.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// Evento Click enla opción del menú convertirNotaVenta

@@ -161,13 +161,20 @@ namespace Ixmezo.Winforms.Ventas
 
         /// <summary>
         /// Changing the date reloads the detail and then the totals, so lines get values that match
-        /// the new date. A bad date throws here, because there is no catch.
+        /// the new date. A bad date is reported by the catch.
         /// </summary>
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            _Venta.AsignarFechaEmision(Convert.ToDateTime(this.txtFechaEmision.Text));
-            this.ConsultarDetalle();
-            this.MostrarTotal();
+            try
+            {
+                _Venta.AsignarFechaEmision(Convert.ToDateTime(this.txtFechaEmision.Text));
+                this.ConsultarDetalle();
+                this.MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
