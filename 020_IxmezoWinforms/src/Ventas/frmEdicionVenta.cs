@@ -167,6 +167,11 @@ namespace Ixmezo.Winforms.Ventas
                     _frmEdicionVenta(VentasComprobantes[0].DocumentoId, Negocio.Sistema.Modo.Modificar);
                     BuscarVenta(VentasComprobantes[0].VentaId);
                 }
+                else
+                {
+                    Valid = false;
+                    MessageBox.Show("No existe una venta asociada al comprobante.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             catch (Exception ex1)
             {
