@@ -146,9 +146,9 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                // These names are compared in lowercase without calling ToLower, so the filter
-                // only applies if the column names are lowercase exactly as written here.
-                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("grccantidad") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("grcpreciounitario") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToString().Equals("grcporcentajedescuento"))
+                // The column name is lowercased before comparing, so the filter applies
+                // whatever the casing of the column names in the designer.
+                if (grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grccantidad") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grcpreciounitario") || grdDetalle.Columns[grdDetalle.CurrentCell.ColumnIndex].Name.ToLower().Equals("grcporcentajedescuento"))
                 {
                     // Punctuation is allowed so a decimal separator can be typed, but
                     // char.IsPunctuation also lets through other marks such as commas and hyphens.
