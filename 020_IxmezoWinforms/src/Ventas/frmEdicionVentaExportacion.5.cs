@@ -172,8 +172,10 @@ namespace Ixmezo.Winforms.Ventas
         this._Venta.DesactivarCalculoSaldo();
 
         // The verification form is modal, so this method returns only after it closes.
-        frmVerifcarDocumento Formulario = new frmVerifcarDocumento(this._Venta);
-        Formulario.ShowDialog();
+        using (frmVerifcarDocumento Formulario = new frmVerifcarDocumento(this._Venta))
+        {
+          Formulario.ShowDialog();
+        }
       }
       catch (Exception Error)
       {
