@@ -478,9 +478,9 @@ namespace Ixmezo.Winforms.Ventas
                         BuscarTercero(Ixmezo.Entorno.Variables.Parametros.Codigo_Cliente_Predeterminado_Factura, 1);
                     }
 
-                    // The invoice branch checks the sales note seller flag but loads the invoice
-                    // seller code, so both parameters matter for invoices.
-                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Nota_Venta.ToUpper().Equals("S"))
+                    // The invoice branch checks the invoice seller flag and loads the invoice
+                    // seller code.
+                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Factura.ToUpper().Equals("S"))
                     {
                         txtCodigoVendedor.Text = Ixmezo.Entorno.Variables.Parametros.Codigo_Vendedor_Predeterminado_Factura;
                         BuscarVendedor(txtCodigoVendedor.Text, 4, true);
@@ -502,9 +502,8 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("S"))
                     {
-                        // The sales note branch loads the invoice default customer code; only the
-                        // on/off flag comes from the sales note setting.
-                        BuscarTercero(Ixmezo.Entorno.Variables.Parametros.Codigo_Cliente_Predeterminado_Factura, 1);
+                        // The sales note branch loads the sales note default customer code.
+                        BuscarTercero(Ixmezo.Entorno.Variables.Parametros.Codigo_Cliente_Predeterminado_Nota_Venta, 1);
                     }
 
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Nota_Venta.ToUpper().Equals("S"))
@@ -513,9 +512,9 @@ namespace Ixmezo.Winforms.Ventas
                         BuscarVendedor(txtCodigoVendedor.Text, 4, true);
                     }
 
-                    // In this branch focus goes to the customer name when a default customer was
-                    // loaded, which is the reverse of the invoice branch.
-                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("S"))
+                    // As in the invoice branch, focus goes to the customer name when no default
+                    // customer was loaded.
+                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("N"))
                     {
                         txtNombreCliente.Focus();
                     }

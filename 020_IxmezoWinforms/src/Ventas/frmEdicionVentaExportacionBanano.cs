@@ -476,9 +476,7 @@ namespace Ixmezo.Winforms.Ventas
                     // Configuracion de cliente predeterminado.
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("S"))
                     {
-                        // The sales note branch checks the sales note flag but loads the invoice
-                        // default customer code.
-                        BuscarTercero(Ixmezo.Entorno.Variables.Parametros.Codigo_Cliente_Predeterminado_Factura, 1);
+                        BuscarTercero(Ixmezo.Entorno.Variables.Parametros.Codigo_Cliente_Predeterminado_Nota_Venta, 1);
                     }
 
                     // Configuracion de vendedor predeterminado.
