@@ -236,15 +236,22 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter)
+            try
             {
-                // Pressing Enter in the number box only looks up an existing document in view
-                // mode. It uses the current document, series and number. Number text that is not
-                // an integer throws here, and this handler has no catch block.
-                if (_Venta.Modo.Equals(Modo.Visualizacion))
+                if (e.KeyData == Keys.Enter)
                 {
-                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    // Pressing Enter in the number box only looks up an existing document in view
+                    // mode. It uses the current document, series and number. Number text that is not
+                    // an integer throws here, and the catch below reports it.
+                    if (_Venta.Modo.Equals(Modo.Visualizacion))
+                    {
+                        BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

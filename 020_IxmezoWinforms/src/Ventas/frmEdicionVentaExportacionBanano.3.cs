@@ -173,20 +173,22 @@ namespace Ixmezo.Winforms.Ventas
 
                 // The payment methods dialog works on the same _Venta instance. Closing it without
                 // OkReturn ends the save with Cancel still false.
-                frmEdicionMetodosPagoVenta _frmMetodosPagoVenta = new frmEdicionMetodosPagoVenta(_Venta);
-                _frmMetodosPagoVenta.ShowDialog();
-
-                if (_frmMetodosPagoVenta.OkReturn)
+                using (frmEdicionMetodosPagoVenta _frmMetodosPagoVenta = new frmEdicionMetodosPagoVenta(_Venta))
                 {
-                    resultado = MessageBox.Show("¿Desea guardar esta venta?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
-                    if (resultado == "No")
+                    _frmMetodosPagoVenta.ShowDialog();
+
+                    if (_frmMetodosPagoVenta.OkReturn)
                     {
-                        Cancel = true;
-                        return;
+                        resultado = MessageBox.Show("¿Desea guardar esta venta?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
+                        if (resultado == "No")
+                        {
+                            Cancel = true;
+                            return;
+                        }
                     }
+                    else
+                        return;
                 }
-                else
-                    return;
                 #endregion
 
                 // The global inventory flag takes the checkbox value only for this save and is set
@@ -223,8 +225,10 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante _frmComprobante = new Ixmezo.Reportes.frmImpresionComprobante(_Venta.DocumentoId, ventaId);
-                _frmComprobante.ShowDialog();
+                using (Ixmezo.Reportes.frmImpresionComprobante _frmComprobante = new Ixmezo.Reportes.frmImpresionComprobante(_Venta.DocumentoId, ventaId))
+                {
+                    _frmComprobante.ShowDialog();
+                }
             }
             catch (Exception)
             {
@@ -245,7 +249,14 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // The search runs only in modify mode. In insert mode Enter on the number does
                     // nothing.
-                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    try
+                    {
+                        BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
             #endregion
@@ -255,11 +266,13 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Negocio.Winforms.frmConsultaTercero _frm = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null, TipoTercero.Cliente);
-                _frm.ShowDialog();
-                if (_frm.OkReturn)
+                using (Ixmezo.Negocio.Winforms.frmConsultaTercero _frm = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null, TipoTercero.Cliente))
                 {
-                    BuscarTercero(_frm.ValReturn.ToString(), 0);
+                    _frm.ShowDialog();
+                    if (_frm.OkReturn)
+                    {
+                        BuscarTercero(_frm.ValReturn.ToString(), 0);
+                    }
                 }
             }
             catch (Exception ex)
@@ -468,11 +481,13 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                Ixmezo.Negocio.Winforms.frmConsultaTercero _frm = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null, TipoTercero.Vendedor);
-                _frm.ShowDialog();
-                if (_frm.OkReturn)
+                using (Ixmezo.Negocio.Winforms.frmConsultaTercero _frm = new Ixmezo.Negocio.Winforms.frmConsultaTercero(0, null, TipoTercero.Vendedor))
                 {
-                    BuscarVendedor(_frm.ValReturn.ToString(), 0, true);
+                    _frm.ShowDialog();
+                    if (_frm.OkReturn)
+                    {
+                        BuscarVendedor(_frm.ValReturn.ToString(), 0, true);
+                    }
                 }
             }
             catch (Exception ex)
@@ -717,6 +732,8 @@ namespace Ixmezo.Winforms.Ventas
             // Additional data can be edited only for a selected row. The row's product name is
             // copied in as the description first. On OK, the returned data replaces the row's
             // data, and its description becomes the row's product name.
+            if (grdDetalle.CurrentRow == null || grdDetalle.CurrentRow.Index >= _Venta.Detalle.Count)
+                return;
             if (_Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
             {
                 _Venta.Detalle[grdDetalle.CurrentRow.Index].DatoAdicionalDetalleVenta.Descripcion = _Venta.Detalle[grdDetalle.CurrentRow.Index].NombreProducto;
