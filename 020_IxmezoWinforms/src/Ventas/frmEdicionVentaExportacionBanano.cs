@@ -451,7 +451,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
 
                     // Configuracion de vendedor predeterminado.
-                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Nota_Venta.ToUpper().Equals("S"))
+                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Factura.ToUpper().Equals("S"))
                     {
                         // The seller is loaded with search order 4 and the flag true, the same
                         // call in both branches.
