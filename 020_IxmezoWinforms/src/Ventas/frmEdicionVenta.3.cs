@@ -203,11 +203,11 @@ namespace Ixmezo.Winforms.Ventas
                                     bodegaId = System.Convert.ToInt32(cboBodegas.SelectedValue.ToString());
                                 }
 
-                                // Unlike F8, these checks only warn. The flow goes on with a 0 id
-                                // and leaves any rejection to AsignarUnidadMedida.
+                                // As in F8, a missing warehouse, list or unit stops the change.
                                 if (bodegaId <= 0)
                                 {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
                                 }
 
                                 if (cboListasVenta.SelectedIndex >= 0)
@@ -218,6 +218,7 @@ namespace Ixmezo.Winforms.Ventas
                                 if (listaVentaId <= 0)
                                 {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
                                 }
 
                                 unidadMedidaId = System.Convert.ToInt32(consultaUnidadMedida.ValReturn);
@@ -225,6 +226,7 @@ namespace Ixmezo.Winforms.Ventas
                                 if (unidadMedidaId <= 0)
                                 {
                                     MessageBox.Show("Seleccione una unidad de medida.");
+                                    return;
                                 }
 
                                 Validaciones.Fecha.Get().Validar(System.Convert.ToDateTime(txtFechaEmision.Text));

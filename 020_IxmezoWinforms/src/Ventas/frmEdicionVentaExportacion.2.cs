@@ -440,12 +440,10 @@ namespace Ixmezo.Winforms.Ventas
                                 if (cboPuntosEmision.SelectedIndex >= 0)
                                     bodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
 
-                                // Here a missing warehouse or list only shows a message. It does
-                                // not stop the code, so AsignarUnidadMedida can still be called
-                                // with an id of 0.
                                 if (bodegaId <= 0)
                                 {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
                                 }
 
                                 if (cboListasVenta.SelectedIndex >= 0)
@@ -454,6 +452,7 @@ namespace Ixmezo.Winforms.Ventas
                                 if (listaId <= 0)
                                 {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
                                 }
                                 Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 

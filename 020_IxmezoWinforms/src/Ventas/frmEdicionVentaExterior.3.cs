@@ -205,18 +205,27 @@ namespace Ixmezo.Winforms.Ventas
                                     bodegaId = Convert.ToInt32(cboBodegas.SelectedValue.ToString());
 
                                 if (bodegaId <= 0)
+                                {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
+                                }
 
                                 if (cboListasVenta.SelectedIndex >= 0)
                                     listaVentaId = Convert.ToInt32(cboListasVenta.SelectedValue);
 
                                 if (listaVentaId <= 0)
+                                {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
+                                }
 
                                 unidadMedidaId = Convert.ToInt32(consulta.ValReturn);
 
                                 if (unidadMedidaId <= 0)
+                                {
                                     MessageBox.Show("Seleccione una unidad de medida.");
+                                    return;
+                                }
 
                                 Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
 
