@@ -663,6 +663,30 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// An export invoice, plain or of bananas, opens with the seller the parameters name for
+        /// invoices, whatever the sales note's parameter says.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano))]
+        public void LaPantallaDeExportacionTomaElVendedorPredeterminadoDeLaFactura(Type tipo)
+        {
+            Ejecutar("UPDATE Parametro SET Predeterminar_Vendedor_Factura = 'S', Codigo_Vendedor_Predeterminado_Factura = 'V501', Predeterminar_Vendedor_Nota_Venta = 'N'");
+            try
+            {
+                Ixmezo.Winforms.Formularios.Edicion pantalla = null;
+                Assert.Empty(Responder(() => pantalla = (Ixmezo.Winforms.Formularios.Edicion)Activator.CreateInstance(tipo, 6, Ixmezo.Negocio.Sistema.Modo.Agregar)));
+                using (pantalla)
+                    Assert.Equal("VENDEDOR DE PRUEBA", Control<System.Windows.Forms.Control>(pantalla, "txtNombreVendedor").Text);
+            }
+            finally
+            {
+                Ejecutar("UPDATE Parametro SET Predeterminar_Vendedor_Factura = 'N', Codigo_Vendedor_Predeterminado_Factura = ''");
+                Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
+            }
+        }
+
+        /// <summary>
         /// On the sale screen a line's quantity may be typed in boxes and loose units: eight boxes of
         /// twelve and three units make 99 units, priced and taxed as such, and the line is stored
         /// with its boxes and units.

@@ -270,7 +270,7 @@ namespace Ixmezo.Winforms.Ventas
 				if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Factura.ToUpper().Equals("S"))
 				{
 					this.txtCodigoVendedor.Text = Ixmezo.Entorno.Variables.Parametros.Codigo_Vendedor_Predeterminado_Factura;
-					this.BuscarVendedor(this.txtCodigoVendedor.Text, 4, true);
+					this.BuscarVendedor(this.txtCodigoVendedor.Text, 1, true);
 				}
 
 				if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Factura.ToUpper().Equals("N"))

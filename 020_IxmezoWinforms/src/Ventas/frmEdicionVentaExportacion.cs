@@ -483,7 +483,7 @@ namespace Ixmezo.Winforms.Ventas
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Factura.ToUpper().Equals("S"))
                     {
                         txtCodigoVendedor.Text = Ixmezo.Entorno.Variables.Parametros.Codigo_Vendedor_Predeterminado_Factura;
-                        BuscarVendedor(txtCodigoVendedor.Text, 4, true);
+                        BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                     }
 
                     // With no default customer, focus goes to the customer name; otherwise it goes
@@ -509,7 +509,7 @@ namespace Ixmezo.Winforms.Ventas
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Nota_Venta.ToUpper().Equals("S"))
                     {
                         txtCodigoVendedor.Text = Ixmezo.Entorno.Variables.Parametros.Codigo_Vendedor_Predeterminado_Nota_Venta;
-                        BuscarVendedor(txtCodigoVendedor.Text, 4, true);
+                        BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                     }
 
                     // As in the invoice branch, focus goes to the customer name when no default

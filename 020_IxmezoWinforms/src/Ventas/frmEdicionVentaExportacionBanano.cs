@@ -453,10 +453,10 @@ namespace Ixmezo.Winforms.Ventas
                     // Configuracion de vendedor predeterminado.
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Factura.ToUpper().Equals("S"))
                     {
-                        // The seller is loaded with search order 4 and the flag true, the same
+                        // The seller is looked up by its code (order 1) with the flag true, the same
                         // call in both branches.
                         txtCodigoVendedor.Text = Ixmezo.Entorno.Variables.Parametros.Codigo_Vendedor_Predeterminado_Factura;
-                        BuscarVendedor(txtCodigoVendedor.Text, 4, true);
+                        BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                     }
 
                     // Without a default customer the focus goes to the customer name so it is
@@ -483,7 +483,7 @@ namespace Ixmezo.Winforms.Ventas
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Nota_Venta.ToUpper().Equals("S"))
                     {
                         txtCodigoVendedor.Text = Ixmezo.Entorno.Variables.Parametros.Codigo_Vendedor_Predeterminado_Nota_Venta;
-                        BuscarVendedor(txtCodigoVendedor.Text, 4, true);
+                        BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                     }
 
                     if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("N"))

@@ -408,11 +408,11 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     if (orden.Equals(1))
                     {
-                        // For sales notes, customer focus value 0 goes to the salesperson code
-                        // field, not the customer code field.
+                        // For sales notes, customer focus value 0 goes to the customer code
+                        // field, as for invoices.
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 0)
                         {
-                            txtCodigoVendedor.Focus();
+                            txtCodigoTercero.Focus();
                         }
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 1)
                         {
@@ -542,7 +542,7 @@ namespace Ixmezo.Winforms.Ventas
                     _Venta.TerceroId = 0;
                     _Venta.VendedorId = 0;
                     BuscarTercero(Variables.Parametros.Codigo_Cliente_Predeterminado_Factura, 1);
-                    BuscarVendedor(txtCodigoVendedor.Text, 4, true);
+                    BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                     ConsultarDetalle();
                 }
                 if (orden.Equals(2))
