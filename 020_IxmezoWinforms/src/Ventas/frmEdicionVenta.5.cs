@@ -314,7 +314,7 @@ namespace Ixmezo.Winforms.Ventas
 
                                     if (frm1.OkReturn)
                                     {
-                                        frmEdicionRemisionVenta frm2 = new frmEdicionRemisionVenta(Modo.Modificar, consulta1[0].RemisionId);
+                                        frmEdicionRemisionVenta frm2 = new frmEdicionRemisionVenta(Modo.Modificar, Convert.ToInt32(frm1.ValReturn));
                                         frm2.ShowDialog();
                                     }
                                 }

@@ -290,7 +290,7 @@ namespace Ixmezo.Winforms.Ventas
                                     f1.ShowDialog();
                                     if (f1.OkReturn)
                                     {
-                                        frmEdicionRemisionVenta f11 = new frmEdicionRemisionVenta(Modo.Consulta, remisiones[0].RemisionId);
+                                        frmEdicionRemisionVenta f11 = new frmEdicionRemisionVenta(Modo.Consulta, Convert.ToInt32(f1.ValReturn));
                                         f11.ShowDialog();
                                     }
                                 }
@@ -399,14 +399,21 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter)
+            try
             {
-                if (_Venta.Modo.Equals(Modo.Consulta))
+                if (e.KeyData == Keys.Enter)
                 {
-                    // Looks up by document, series and number, and only in query mode. A
-                    // non-numeric number throws here, and this handler has no catch.
-                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, System.Convert.ToInt32(txtNumero.Text));
+                    if (_Venta.Modo.Equals(Modo.Consulta))
+                    {
+                        // Looks up by document, series and number, and only in query mode. A
+                        // non-numeric number throws here, and the catch below reports it.
+                        BuscarVenta(_Venta.DocumentoId, txtSerie.Text, System.Convert.ToInt32(txtNumero.Text));
+                    }
                 }
+            }
+            catch (Exception f)
+            {
+                MessageBox.Show(f.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 

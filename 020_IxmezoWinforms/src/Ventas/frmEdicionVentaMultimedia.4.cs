@@ -438,9 +438,7 @@ namespace Ixmezo.Winforms.Ventas
                                 formConRemisiones.ShowDialog();
                                 if (formConRemisiones.OkReturn)
                                 {
-                                    // The note opened here is always remision[0], whatever was
-                                    // chosen in frmConsultaRemisiones.
-                                    frmEdicionRemisionVenta formEdRemisionVenta = new frmEdicionRemisionVenta(Sistema.Modo.Editar, remision[0].RemisionId);
+                                    frmEdicionRemisionVenta formEdRemisionVenta = new frmEdicionRemisionVenta(Sistema.Modo.Editar, Convert.ToInt32(formConRemisiones.ValReturn));
                                     formEdRemisionVenta.ShowDialog();
                                 }
                             }

@@ -403,9 +403,9 @@ namespace Ixmezo.Winforms.Ventas
                                     ConsultaRemisiones.ShowDialog();
                                     if (ConsultaRemisiones.OkReturn)
                                     {
-                                        // The guide editor opens in Cambiar mode with a RemisionId
-                                        // taken from the Remisiones list.
-                                        frmEdicionRemisionVenta EdicionRemisionVenta = new frmEdicionRemisionVenta(Ixmezo.Negocio.Sistema.Modo.Cambiar, Remisiones[0].RemisionId);
+                                        // The guide editor opens in Cambiar mode with the RemisionId
+                                        // chosen in the Remisiones list.
+                                        frmEdicionRemisionVenta EdicionRemisionVenta = new frmEdicionRemisionVenta(Ixmezo.Negocio.Sistema.Modo.Cambiar, Convert.ToInt32(ConsultaRemisiones.ValReturn));
                                         EdicionRemisionVenta.ShowDialog();
                                     }
                                 }
