@@ -175,9 +175,16 @@ namespace Ixmezo.Winforms.Ventas
         {
             // The detail is queried again after the date is set, and only then is the total shown,
             // so the total uses the reloaded lines.
-            _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            ConsultarDetalle();
-            MostrarTotal();
+            try
+            {
+                _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
@@ -188,9 +195,10 @@ namespace Ixmezo.Winforms.Ventas
 
         private void mnuAgregarPesoBascula_Click(object sender, EventArgs e)
         {
+            Winforms.Inventario.frmConsultaPesoBascula_MultiplesPesosNetos frmConsultaPesosBascula = null;
             try
             {
-                Winforms.Inventario.frmConsultaPesoBascula_MultiplesPesosNetos frmConsultaPesosBascula = new Inventario.frmConsultaPesoBascula_MultiplesPesosNetos(Negocio.Sistema.Modo.Modificacion);
+                frmConsultaPesosBascula = new Inventario.frmConsultaPesoBascula_MultiplesPesosNetos(Negocio.Sistema.Modo.Modificacion);
                 frmConsultaPesosBascula.ActivarBotonAceptar();
                 frmConsultaPesosBascula.ShowDialog();
                 
@@ -255,6 +263,13 @@ namespace Ixmezo.Winforms.Ventas
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (frmConsultaPesosBascula != null)
+                {
+                    frmConsultaPesosBascula.Dispose();
+                }
             }
         }
 
