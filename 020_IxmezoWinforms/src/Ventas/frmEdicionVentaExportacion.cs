@@ -440,17 +440,19 @@ namespace Ixmezo.Winforms.Ventas
                 // consumes no number; the final number is assigned elsewhere.
                 Ixmezo.Entidades.NumeracionDocumento _Numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(_Venta.DocumentoId, puntoEmisionId);
 
-                // Authorization, series and number are copied onto the sale before the text boxes
-                // are filled, so the sale and the screen agree.
-                _Venta.Autorizacion = _Numeracion.Autorizacion;
-                _Venta.Serie = _Numeracion.Serie;
-                _Venta.Numero = _Numeracion.Numero;
+                // A new sale takes the authorization, series and number before the text boxes are
+                // filled, so the sale and the screen agree; an existing sale keeps its own.
+                if (_Venta.Modo.Equals(Modo.Nuevo))
+                {
+                    _Venta.Autorizacion = _Numeracion.Autorizacion;
+                    _Venta.Serie = _Numeracion.Serie;
+                    _Venta.Numero = _Numeracion.Numero;
+                }
 
-                txtSerie.Text = _Numeracion.Serie;
+                txtSerie.Text = _Venta.Serie;
 
                 // A new document shows the next available number; for other modes the sale number
-                // is displayed. That number was overwritten just above with the one from the
-                // numbering.
+                // is displayed.
                 if (_Venta.Modo.Equals(Modo.Nuevo))
                 {
                     txtNumero.Text = _Numeracion.Numero.ToString();

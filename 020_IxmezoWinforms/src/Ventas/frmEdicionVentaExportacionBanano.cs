@@ -411,11 +411,14 @@ namespace Ixmezo.Winforms.Ventas
                 // number; the value shown can still change before saving.
                 Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(_Venta.Entidad.DocumentoId, puntoEmisionId);
 
-                _Venta.Entidad.Autorizacion = numeracion.Autorizacion;
-                _Venta.Entidad.Serie = numeracion.Serie;
-                _Venta.Entidad.Numero = numeracion.Numero;
+                if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Agregar))
+                {
+                    _Venta.Entidad.Autorizacion = numeracion.Autorizacion;
+                    _Venta.Entidad.Serie = numeracion.Serie;
+                    _Venta.Entidad.Numero = numeracion.Numero;
+                }
 
-                txtSerie.Text = numeracion.Serie;
+                txtSerie.Text = _Venta.Entidad.Serie;
                 // A new sale shows the next number from the sequence; an existing sale keeps its
                 // own number in the box.
                 if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Agregar))

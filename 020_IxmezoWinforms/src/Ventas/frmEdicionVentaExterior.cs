@@ -196,7 +196,7 @@ namespace Ixmezo.Winforms.Ventas
                 grcPrecioVenta.DefaultCellStyle.Format = "N" + Variables.Parametros.Numero_Decimales_Precios;                
                 grcValorDescuentoPrecioVenta.DefaultCellStyle.Format = "N" + Variables.Parametros.Numero_Decimales_Precios;                
                 grcPrecio.DefaultCellStyle.Format = "N" + Variables.Parametros.Numero_Decimales_Precios;
-                grcCantidad.DefaultCellStyle.Format = "N" + Variables.Parametros.Numero_Decimales_Cantidad_Venta_Locales;
+                grcCantidad.DefaultCellStyle.Format = "N" + Variables.Parametros.Numero_Decimales_Cantidad_Venta_Exportacion;
                 // Permissions are applied before the lists are loaded. Their results only touch
                 // ReadOnly and Enabled flags, which later data binding leaves alone.
                 AplicarPermisos();
@@ -515,7 +515,7 @@ namespace Ixmezo.Winforms.Ventas
 
         /// <summary>
         /// ConsultarNumeracion copies the authorization, series and number for this document type
-        /// and emission point into the sale and the series and number boxes.
+        /// and emission point into the sale in add mode, and fills the series and number boxes.
         /// </summary>
         private void ConsultarNumeracion(int puntoEmisionId)
         {
@@ -537,10 +537,13 @@ namespace Ixmezo.Winforms.Ventas
                     return;
                 }                
                 #endregion
-                _Venta.Autorizacion = numeracion.Autorizacion;
-                _Venta.Serie= numeracion.Serie;
-                _Venta.Numero = numeracion.Numero;
-                txtSerie.Text = numeracion.Serie;
+                if (_Venta.Modo == Modo.Agregar)
+                {
+                    _Venta.Autorizacion = numeracion.Autorizacion;
+                    _Venta.Serie= numeracion.Serie;
+                    _Venta.Numero = numeracion.Numero;
+                }
+                txtSerie.Text = _Venta.Serie;
                 // In add mode the number box shows the number just obtained.
                 if (_Venta.Modo == Modo.Agregar)
                 {

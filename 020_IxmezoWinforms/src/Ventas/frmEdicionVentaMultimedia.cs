@@ -421,14 +421,16 @@ namespace Ixmezo.Winforms.Ventas
                 }
 
 
-                // The authorization, series and number are copied into the Venta in both modes, so
-                // in edit mode _Venta.Numero already holds the fetched number by the time the else
-                // branch reads it.
-                _Venta.Autorizacion = numDoc.Autorizacion;
-                _Venta.Serie = numDoc.Serie;
-                _Venta.Numero = numDoc.Numero;
+                // The authorization, series and number are copied into the Venta only in add mode;
+                // in edit mode the sale keeps its own.
+                if (_Venta.Modo.Equals(Modo.Agregar))
+                {
+                    _Venta.Autorizacion = numDoc.Autorizacion;
+                    _Venta.Serie = numDoc.Serie;
+                    _Venta.Numero = numDoc.Numero;
+                }
 
-                this.txtSerie.Text = numDoc.Serie;
+                this.txtSerie.Text = _Venta.Serie;
 
                 if (_Venta.Modo.Equals(Modo.Agregar))
                     this.txtNumero.Text = numDoc.Numero.ToString();

@@ -406,14 +406,17 @@ namespace Ixmezo.Winforms.Ventas
                     return;
                 }
 
-                _Venta.Autorizacion = num.Autorizacion;
-                _Venta.Serie = num.Serie;
-                _Venta.Numero = num.Numero;
+                if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
+                {
+                    _Venta.Autorizacion = num.Autorizacion;
+                    _Venta.Serie = num.Serie;
+                    _Venta.Numero = num.Numero;
+                }
 
-                txtSerie.Text = num.Serie;
+                txtSerie.Text = _Venta.Serie;
 
-                // A new document shows the fetched number; in edit mode the sale's number is
-                // shown, which at this point was already overwritten by the fetched one.
+                // A new document shows the fetched number; in edit mode the sale's own number is
+                // shown.
                 if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                 {
                     this.txtNumero.Text = num.Numero.ToString();
