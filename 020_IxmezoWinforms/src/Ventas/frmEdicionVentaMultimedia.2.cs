@@ -451,17 +451,18 @@ namespace Ixmezo.Winforms.Ventas
                                 int bodegaid = 0;
                                 int listaventaid = 0;
                                 if (cboPuntosEmision.SelectedIndex >= 0) bodegaid = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
-                                // Unlike the other handlers, a missing warehouse or list here only
-                                // shows a message and does not return, so AsignarUnidadMedida
-                                // still runs with an id of 0.
+                                // As in the other handlers, a missing warehouse or list shows a
+                                // message and returns before AsignarUnidadMedida runs.
                                 if (bodegaid <= 0)
                                 {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
                                 }
                                 if (cboListasVenta.SelectedIndex >= 0) listaventaid = Convert.ToInt32(cboListasVenta.SelectedValue);
                                 if (listaventaid <= 0)
                                 {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
                                 }
                                 Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
                                 // The unit is set before the packages dialog opens, so the dialog
