@@ -539,11 +539,18 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
+            try
             {
-                // Enter loads the sale with this series and number. If the number text is not an
-                // integer, the exception is not caught here.
-                this.BuscarVenta(_Venta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                if (e.KeyData == Keys.Return)
+                {
+                    // Enter loads the sale with this series and number. If the number text is not an
+                    // integer, the exception message is shown.
+                    this.BuscarVenta(_Venta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
