@@ -384,19 +384,32 @@ namespace Ixmezo.Winforms.Ventas
             // Runs after validation, not on each keystroke. The date is set before the detail is
             // reloaded, so date-dependent values are recalculated against the new date before
             // totals are shown.
-            _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            ConsultarDetalle();
+            try
+            {
+                _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                ConsultarDetalle();
 
-            MostrarTotal();
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
             // This reads the percentage box, not the discounts box, so a change here applies the
-            // percentage again. It has no try/catch, so text that is not a number throws out of
-            // the event.
-            AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
-            MostrarTotal();
+            // percentage again. Text that is not a number shows an error box.
+            try
+            {
+                AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void mnuAgregarPesoBascula_Click(object sender, EventArgs e)
@@ -467,6 +480,7 @@ namespace Ixmezo.Winforms.Ventas
             // Only lines marked Seleccionado open the extra-data editor. The editor starts with
             // the product name as the description, and the returned description then replaces the
             // product name on the line.
+            if (this.grdDetalle.CurrentRow == null || this.grdDetalle.CurrentRow.Index >= _Venta.Detalle.Count) return;
             if (_Venta.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado)
             {
                 _Venta.Detalle[this.grdDetalle.CurrentRow.Index].DatoAdicionalDetalleVenta.Descripcion = _Venta.Detalle[this.grdDetalle.CurrentRow.Index].NombreProducto;
