@@ -243,7 +243,7 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 else
                 {
-                    this.grcNombreBodega.Visible = true;
+                    this.grcNombreBodega.Visible = false;
                 }
 
                 // The default customer and salesperson are filled in only after the grid columns
@@ -281,6 +281,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 if (frmTercero.OkReturn)
                     this.BuscarTercero(frmTercero.ValReturn.ToString(), 0);
+                frmTercero.Dispose();
 
             }
             catch (Exception ex)
