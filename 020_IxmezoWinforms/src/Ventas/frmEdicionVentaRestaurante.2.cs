@@ -572,13 +572,19 @@ namespace Ixmezo.Winforms.Ventas
                                 int unidadMedidaId = 0;
 
                                 if (bodegaId <= 0)
+                                {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
+                                }
 
                                 if (cboListasVenta.SelectedIndex >= 0)
                                     listaVentaId = Convert.ToInt32(cboListasVenta.SelectedValue);
 
                                 if (listaVentaId <= 0)
+                                {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
+                                }
 
                                 unidadMedidaId = Convert.ToInt32(frmConsultaUnidadMedida.ValReturn);
 
