@@ -617,12 +617,21 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// The restaurant sale screen (menu "Factura de Restaurante") issues the invoice.
+        /// The restaurant sale screen (menu "Factura de Restaurante") issues the invoice at the
+        /// session's emission point, here one whose id is not that of its warehouse.
         /// </summary>
         [Fact]
         public void LaPantallaDeVentaDeRestauranteGuardaLaFactura()
         {
-            VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, null, Vendedor.ToString(), 0, true);
+            Ejecutar("INSERT INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'PUNTO DE EMISION 002', '002', 'N');"
+                + " INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion) VALUES (2, 6, 2, '1234567890', '001002', 0, CURDATE(), CURDATE());");
+            try
+            {
+                Variables.PuntoEmision = PuntosEmision.Get().Consultar(2).Single();
+                int ventaId = VentaPorPantalla(() => new Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante(6, Ixmezo.Negocio.Sistema.Modo.Agregar), null, null, Vendedor.ToString(), 0, true);
+                Assert.Equal(2, Convert.ToInt32(Leer("SELECT PuntoEmisionId FROM Venta WHERE VentaId = " + ventaId)));
+            }
+            finally { Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;"); }
         }
 
         /// <summary>

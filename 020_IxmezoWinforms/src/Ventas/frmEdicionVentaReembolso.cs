@@ -1253,11 +1253,12 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter)
+            int numero;
+            if (e.KeyData == Keys.Enter && int.TryParse(this.txtNumero.Text, out numero))
             {
                 // Looks up an existing sale with the same document type by its series and number.
                 // In modify mode a match fills the screen.
-                this.BuscarNotaCreditoVenta(_Venta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                this.BuscarNotaCreditoVenta(_Venta.DocumentoId, this.txtSerie.Text, numero);
             }
 
         }

@@ -285,7 +285,7 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 // PuntoEmisionId, PuntoEmision and BodegaId all come from the global emission
                 // point, not from anything chosen on this form.
-                _Venta.PuntoEmisionId = Variables.PuntoEmision.BodegaId;
+                _Venta.PuntoEmisionId = Variables.PuntoEmision.PuntoEmisionId;
                 _Venta.PuntoEmision = Variables.PuntoEmision;
                 _Venta.BodegaId = Variables.PuntoEmision.BodegaId;
                 if (_Venta.BodegaId <= 0)
@@ -446,6 +446,7 @@ namespace Ixmezo.Winforms.Ventas
                             // Document type 25 is passed with the cash-book id, not the sale id.
                             frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(25, DetallesPago[0].LibroCajaId);
                             frmImpresionComprobante.ShowDialog();
+                            frmImpresionComprobante.Dispose();
                         }
                     }
                 }
@@ -466,6 +467,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(_Venta.DocumentoId, ventaId);
                 frmImpresionComprobante.ShowDialog();
+                frmImpresionComprobante.Dispose();
 
                 // Impresión adicional
                 if (File.Exists("ImpresionDocumentosAdicionalesVenta.xml"))
@@ -499,6 +501,7 @@ namespace Ixmezo.Winforms.Ventas
                         frmImpresionComprobante_.ConfigurarFormato(Formato);
                     }
                     frmImpresionComprobante_.ShowDialog();
+                    frmImpresionComprobante_.Dispose();
                 }
             }
             catch (Exception)
@@ -513,11 +516,18 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtNumero_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
+            try
             {
-                // Enter loads the sale with this series and number. A number box that does not
-                // hold a number throws here, because this handler has no try block.
-                BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                if (e.KeyData == Keys.Return)
+                {
+                    // Enter loads the sale with this series and number. A number box that does not
+                    // hold a number ends in the catch handler.
+                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
