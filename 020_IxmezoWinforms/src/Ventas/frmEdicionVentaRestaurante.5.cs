@@ -322,11 +322,18 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            // Changing the issue date reloads the detail and then the totals, in that order, since
-            // line prices may depend on the date.
-            this._Venta.AsignarFechaEmision(Convert.ToDateTime(this.txtFechaEmision.Text));
-            this.ConsultarDetalle();
-            this.MostrarTotal();
+            try
+            {
+                // Changing the issue date reloads the detail and then the totals, in that order, since
+                // line prices may depend on the date.
+                this._Venta.AsignarFechaEmision(Convert.ToDateTime(this.txtFechaEmision.Text));
+                this.ConsultarDetalle();
+                this.MostrarTotal();
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         /// <summary>
@@ -335,8 +342,15 @@ namespace Ixmezo.Winforms.Ventas
         /// </summary>
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarPorcentajeDescuento(Convert.ToDecimal(this.txtPorcentajeDescuento.Text));
-            this.MostrarTotal();
+            try
+            {
+                this.AsignarPorcentajeDescuento(Convert.ToDecimal(this.txtPorcentajeDescuento.Text));
+                this.MostrarTotal();
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message, Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void mnuAgregarPesoBascula_Click(object sender, EventArgs e)
@@ -430,6 +444,8 @@ namespace Ixmezo.Winforms.Ventas
         {
             // Extra details are edited only for lines marked Seleccionado; double-clicking other
             // rows does nothing.
+            if (this.grdDetalle.CurrentRow == null || this.grdDetalle.CurrentRow.Index >= _Venta.Detalle.Count)
+                return;
             if (_Venta.Detalle[this.grdDetalle.CurrentRow.Index].Seleccionado)
             {
                 // The description is seeded from the product name so the dialog opens with the
