@@ -301,6 +301,7 @@ namespace Ixmezo.Winforms.Ventas
                         // form shows the data saved in the editor.
                         BuscarTercero(f.ValReturn.ToString(), 0);
                     }
+                    f.Dispose();
 
                 }
                 else
@@ -641,7 +642,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
 
 
-                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("S"))
+                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("N"))
                     {
                         this.txtNombreCliente.Focus();
                     }
@@ -693,7 +694,7 @@ namespace Ixmezo.Winforms.Ventas
                         BuscarTercero(txtCodigoTercero.Text, 1);
                     }
 
-                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("S"))
+                    if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Cliente_Nota_Venta.ToUpper().Equals("N"))
                     {
                         this.txtNombreCliente.Focus();
                     }
