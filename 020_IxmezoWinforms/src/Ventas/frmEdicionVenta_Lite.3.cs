@@ -174,12 +174,12 @@ namespace Ixmezo.Winforms.Ventas
                                 {
                                     iBodegaId = Convert.ToInt32(cboBodegas.SelectedValue.ToString());
                                 }
-                                // Unlike F8, the missing warehouse, sale list and unit warnings
-                                // here do not stop the flow, so AsignarUnidadMedida can still
-                                // receive zero ids.
+                                // As in F8, a missing warehouse, sale list or unit ends the
+                                // handler after its message.
                                 if (iBodegaId <= 0)
                                 {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
                                 }
                                 if (cboListasVenta.SelectedIndex >= 0)
                                 {
@@ -188,12 +188,14 @@ namespace Ixmezo.Winforms.Ventas
                                 if (iListaVenta <= 0)
                                 {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
                                 }
                                 iUnidadMedida = Convert.ToInt32(frm.ValReturn);
 
                                 if (iUnidadMedida <= 0)
                                 {
                                     MessageBox.Show("Seleccione una unidad de medida.");
+                                    return;
                                 }
 
                                 Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));

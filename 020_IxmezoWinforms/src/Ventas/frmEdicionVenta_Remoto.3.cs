@@ -197,11 +197,12 @@ namespace Ixmezo.Winforms.Ventas
                                 {
                                     bodegaid = Convert.ToInt32(this.cboBodegas.SelectedValue.ToString());
                                 }
-                                // Unlike F8, these warnings do not return, so the flow continues
-                                // with an id of 0.
+                                // As in F8, a missing warehouse, sale list or unit ends the
+                                // handler after its message.
                                 if (bodegaid <= 0)
                                 {
                                     MessageBox.Show("Seleccione una bodega.");
+                                    return;
                                 }
                                 if (cboListasVenta.SelectedIndex >= 0)
                                 {
@@ -210,12 +211,14 @@ namespace Ixmezo.Winforms.Ventas
                                 if (listaventaid <= 0)
                                 {
                                     MessageBox.Show("Seleccione una lista de venta.");
+                                    return;
                                 }
 
                                 umedidaid = Convert.ToInt32(fm.ValReturn);
                                 if (umedidaid <= 0)
                                 {
                                     MessageBox.Show("Seleccione una unidad de medida.");
+                                    return;
                                 }
 
                                 Fecha.Get().Validar(Convert.ToDateTime(this.txtFechaEmision.Text));
