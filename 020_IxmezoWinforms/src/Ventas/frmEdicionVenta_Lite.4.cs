@@ -526,10 +526,10 @@ namespace Ixmezo.Winforms.Ventas
                     if (orden.Equals(1))
                     {
                         // For sales notes, setting 0 of the customer focus option moves focus to
-                        // the salesperson code box, not the customer code box.
+                        // the customer code box.
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 0)
                         {
-                            txtCodigoVendedor.Focus();
+                            txtCodigoTercero.Focus();
                         }
 
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 1)
