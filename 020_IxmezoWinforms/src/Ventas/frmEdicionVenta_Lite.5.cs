@@ -404,9 +404,16 @@ namespace Ixmezo.Winforms.Ventas
             {
                 if (_Venta.Modo.Equals(Sistema.Modo.Editar))
                 {
-                    // Loading a sale by number works only in edit mode; the number box must hold
-                    // an integer or the conversion throws.
-                    BuscarVenta(_Venta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    // Loading a sale by number works only in edit mode; a number box that holds
+                    // no integer is reported.
+                    try
+                    {
+                        BuscarVenta(_Venta.DocumentoId, this.txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    }
+                    catch (Exception w)
+                    {
+                        MessageBox.Show(w.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }
