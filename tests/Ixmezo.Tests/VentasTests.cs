@@ -608,6 +608,20 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the light sale screen an issue date left empty is reported when the box is left.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeVentaLigeraAvisaLaFechaVacia()
+        {
+            var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar));
+            var fecha = Control<System.Windows.Forms.Control>(pantalla, "txtFechaEmision");
+            fecha.Text = "";
+            Assert.Single(Responder(() => typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(fecha, new object[] { EventArgs.Empty })));
+            Responder(pantalla.Dispose);
+        }
+
+        /// <summary>
         /// The remote sale screen (menu "Factura Remota") issues the invoice.
         /// </summary>
         [Fact]

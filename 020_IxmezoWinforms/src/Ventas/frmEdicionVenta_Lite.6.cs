@@ -99,9 +99,14 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                // Convert.ToDecimal throws on empty or partial text, such as while the field is
-                // being cleared. The catch turns that into a message box on each keystroke.
-                AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+                // Empty or partial text, such as while the field is being cleared, is ignored
+                // until it holds a valid number.
+                decimal porcentajeDescuento;
+                if (!decimal.TryParse(txtPorcentajeDescuento.Text, out porcentajeDescuento))
+                {
+                    return;
+                }
+                AsignarPorcentajeDescuento(porcentajeDescuento);
                 // The grid is refreshed only when the discount is spread per product, because only
                 // then do the line values change. The parameter is compared case-insensitively
                 // against "S".
@@ -217,12 +222,19 @@ namespace Ixmezo.Winforms.Ventas
         #endregion FechaEmisionValidated
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            // The date is parsed from the mask text, and a date that cannot be parsed throws
-            // because there is no try/catch. The detail is reloaded because prices may depend on
+            // The date is parsed from the mask text, and a date that cannot be parsed is
+            // reported in a message box. The detail is reloaded because prices may depend on
             // the date.
-            _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            ConsultarDetalle();
-            MostrarTotal();
+            try
+            {
+                _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
@@ -299,6 +311,10 @@ namespace Ixmezo.Winforms.Ventas
         {
             // Only selected lines open the extra-data editor. The product name is copied into
             // Descripcion first, so the dialog opens prefilled with it.
+            if (grdDetalle.CurrentRow == null || grdDetalle.CurrentRow.IsNewRow)
+            {
+                return;
+            }
             if (_Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
             {
                 _Venta.Detalle[grdDetalle.CurrentRow.Index].DatoAdicionalDetalleVenta.Descripcion = _Venta.Detalle[grdDetalle.CurrentRow.Index].NombreProducto;

@@ -747,10 +747,13 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                // Each keystroke converts the whole text, so an empty or partial value such as "-"
-                // throws and shows a message box while the user is still typing. The same holds
-                // for miscellaneous charges and ICE.
-                AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+                // Empty or partial text, such as while the field is being cleared, is ignored
+                // until it holds a valid number. Miscellaneous charges and ICE still convert the
+                // whole text on each keystroke.
+                decimal porcentajeDescuento;
+                if (!decimal.TryParse(txtPorcentajeDescuento.Text, out porcentajeDescuento))
+                    return;
+                AsignarPorcentajeDescuento(porcentajeDescuento);
                 MostrarTotal();
             }
             catch (Exception ex)

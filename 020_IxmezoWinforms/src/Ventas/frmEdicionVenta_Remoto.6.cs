@@ -33,10 +33,17 @@ namespace Ixmezo.Winforms.Ventas
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
             // Changing the date reloads the detail and the total, since the lines depend on the
-            // emission date. An invalid date text makes the conversion throw here.
-            _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            ConsultarDetalle();
-            MostrarTotal();
+            // emission date. An invalid date text is reported in a message box.
+            try
+            {
+                _Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
@@ -114,7 +121,9 @@ namespace Ixmezo.Winforms.Ventas
         private void grdDetalle_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only lines marked Seleccionado open the extra-details editor; double clicks on other
-            // lines do nothing.
+            // lines, or with no current line, do nothing.
+            if (grdDetalle.CurrentRow == null || grdDetalle.CurrentRow.IsNewRow)
+                return;
             if (_Venta.Detalle[grdDetalle.CurrentRow.Index].Seleccionado)
             {
                 // The description is seeded from the current product name, so the dialog opens
