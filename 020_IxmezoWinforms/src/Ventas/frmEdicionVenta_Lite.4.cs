@@ -413,7 +413,7 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 else
                 {
-                    btnModificarTercero.Enabled = true;
+                    btnModificarTercero.Enabled = false;
                 }
             }
             catch (Exception Ex)

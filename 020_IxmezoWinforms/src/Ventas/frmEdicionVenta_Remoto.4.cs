@@ -299,7 +299,7 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 else
                 {
-                    btnModificarTercero.Enabled = true;
+                    btnModificarTercero.Enabled = false;
                 }
             }
             catch (Exception Ex)
@@ -385,9 +385,9 @@ namespace Ixmezo.Winforms.Ventas
                     if (orden.Equals(1))
                     {
                         // For DocumentoId 5, a customer focus value of 0 moves focus to the
-                        // salesperson code box, not the customer code box.
+                        // customer code box.
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 0)
-                            this.txtCodigoVendedor.Focus();
+                            this.txtCodigoTercero.Focus();
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 1)
                             this.txtIdentificacion.Focus();
                         if (Variables.Parametros.Foco_Cliente_Nota_Venta == 2)
