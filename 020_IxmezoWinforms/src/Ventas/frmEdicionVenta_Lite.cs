@@ -450,19 +450,19 @@ namespace Ixmezo.Winforms.Ventas
                     return;
                 }
 
-                _Venta.Autorizacion = Numeracion.Autorizacion;
-                _Venta.Serie = Numeracion.Serie;
-                _Venta.Numero = Numeracion.Numero;
-                txtSerie.Text = Numeracion.Serie;
-
-                // Only add mode shows the freshly read number; other modes show the number held by
-                // _Venta.
+                // Only add mode takes and shows the freshly read numbering; other modes show the
+                // series and number held by _Venta.
                 if (_Venta.Modo.Equals(Negocio.Sistema.Modo.Agregar))
                 {
+                    _Venta.Autorizacion = Numeracion.Autorizacion;
+                    _Venta.Serie = Numeracion.Serie;
+                    _Venta.Numero = Numeracion.Numero;
+                    txtSerie.Text = Numeracion.Serie;
                     txtNumero.Text = Numeracion.Numero.ToString();
                 }
                 else
                 {
+                    txtSerie.Text = _Venta.Serie;
                     txtNumero.Text = _Venta.Numero.ToString();
                 }
             }

@@ -444,17 +444,17 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 
 
-                _Venta.Autorizacion = numeracionDocumento.Autorizacion;
-                _Venta.Serie = numeracionDocumento.Serie;
-                _Venta.Numero =  numeracionDocumento.Numero;
-                txtSerie.Text = numeracionDocumento.Serie;
-
                 if (_Venta.Modo.Equals(Modo.Agregar))
                 {
+                    _Venta.Autorizacion = numeracionDocumento.Autorizacion;
+                    _Venta.Serie = numeracionDocumento.Serie;
+                    _Venta.Numero =  numeracionDocumento.Numero;
+                    txtSerie.Text = numeracionDocumento.Serie;
                     txtNumero.Text = numeracionDocumento.Numero.ToString();
                 }
                 else
                 {
+                    txtSerie.Text = _Venta.Serie;
                     txtNumero.Text = _Venta.Numero.ToString();
                 }
             }
