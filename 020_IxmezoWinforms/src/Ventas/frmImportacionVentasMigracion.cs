@@ -89,6 +89,7 @@ namespace Ixmezo.Winforms.Ventas
 		}
 		private void LoadData(string fileName)
 		{
+			DataSet anterior = _DataSet;
 			try
 			{
 				_DataSet = new DataSet();
@@ -129,6 +130,7 @@ namespace Ixmezo.Winforms.Ventas
 			}
 			catch (Exception ex)
 			{
+				_DataSet = anterior;
 				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
