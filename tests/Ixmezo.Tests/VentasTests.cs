@@ -1756,7 +1756,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The restore screen finds an annulled invoice by its number and restores it with the reason
-        /// typed.
+        /// typed; Enter on the number box emptied asks for a number.
         /// </summary>
         [Fact]
         public void LaPantallaDeRestauracionRestauraUnaVentaAnulada()
@@ -1766,6 +1766,9 @@ namespace Ixmezo.Tests
             Ixmezo.Negocio.Ventas.Ventas.Get().Anular(6, ventaId, "Error");
             using (var pantalla = new Ixmezo.Winforms.Ventas.frmRestauracionVenta(6))
             {
+                pantalla.Show();
+                Control<System.Windows.Forms.Control>(pantalla, "txtNumero").Focus();
+                Assert.Equal(new[] { "Ingrese un número de documento..." }, Responder(() => Teclear(pantalla, "txtNumero", "")));
                 Escribir(pantalla, "txtSerie", venta.Serie);
                 Escribir(pantalla, "txtNumero", venta.Numero.ToString());
                 Escribir(pantalla, "txtMotivo", "Anulada por error");

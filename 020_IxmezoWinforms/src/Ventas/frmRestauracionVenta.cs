@@ -442,7 +442,9 @@ namespace Ixmezo.Winforms.Ventas
         {
             // Called with a null EventArgs from the second constructor, so the handler must not
             // use its arguments.
-            Buscar(txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+            int numero;
+            int.TryParse(this.txtNumero.Text, out numero);
+            Buscar(txtSerie.Text, numero);
         }
 
         /// <summary>
@@ -477,7 +479,9 @@ namespace Ixmezo.Winforms.Ventas
             // Enter in the number box searches the same way as the search button.
             if (e.KeyData == Keys.Enter)
             {
-                Buscar(txtSerie.Text, Convert.ToInt32(this.txtNumero.Text));
+                int numero;
+                int.TryParse(this.txtNumero.Text, out numero);
+                Buscar(txtSerie.Text, numero);
             }
         }
 
