@@ -292,7 +292,7 @@ namespace Ixmezo.Winforms
         private void btnAceptar_Click_1(object sender, EventArgs e)
         {
             // Only the first record is accepted, and only after a search has returned at least
-            // one. btnAceptar has DialogResult Cancel, so the dialog closes with Cancel after this
+            // one. btnAceptar has DialogResult OK, so the dialog closes with OK after this
             // handler runs.
             if (_PesosBascula.Count > 0)
                 Aceptar(_PesosBascula[0]);
@@ -364,7 +364,7 @@ namespace Ixmezo.Winforms
             // btnAceptar
             // 
             this.btnAceptar.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnAceptar.DialogResult = DialogResult.Cancel;
+            this.btnAceptar.DialogResult = DialogResult.OK;
             this.btnAceptar.Location = new Point(573, 308);
             this.btnAceptar.Name = "btnAceptar";
             this.btnAceptar.Size = new Size(80, 25);
