@@ -89,9 +89,8 @@ namespace Ixmezo.Winforms
                 this.NumeroDecimales = numeroDecimales;
                 this.NumeroBultos = detalle.NumeroBultos;
                 this.UnidadesBulto = detalle.UnidadesBulto;
-                // A null value throws here, before InitializeComponent. The catch shows the
-                // message, and the form's controls are never created.
-                this.Adicional = detalle.UnidadesAdicionalesBulto.Value;
+                // A null value is read as zero.
+                this.Adicional = detalle.UnidadesAdicionalesBulto.GetValueOrDefault();
                 this.Cantidad = Convert.ToDecimal(detalle.Cantidad);
                 this.PermitirFraccionBultos = detalle.PermitirFraccionBulto;
                 this.PermitirFraccionUnidad = detalle.PermitirFraccionUnidad;

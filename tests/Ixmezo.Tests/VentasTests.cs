@@ -729,9 +729,12 @@ namespace Ixmezo.Tests
                 Assert.Empty(SistemaSeguridadTests.Responder(() =>
                 {
                     Teclear(pantalla, 0, "grcCodigo", "P504");
+                    // F7 shows the boxes of the new line, which has no loose units yet: one box of twelve.
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle"), new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F7) });
                     Teclear(pantalla, 0, "grcCantidadCajas", "8");
                     Teclear(pantalla, 0, "grcUnidadesAdicionalesCaja", "3");
-                }));
+                }, (Ixmezo.Winforms.frmConsultaBultos bultos) => Assert.Equal(12M, Convert.ToDecimal(Control<System.Windows.Forms.Control>(bultos, "txtTotal").Text))));
                 GuardarPagado(pantalla);
             }
             Assert.Equal("99.00 12.00 3.00 8.00 113.85", Leer("SELECT CONCAT_WS(' ', ROUND(Cantidad, 2), ROUND(UnidadesBulto, 2), ROUND(UnidadesAdicionalesBulto, 2), ROUND(CantidadBultos, 2), ROUND(Total, 2)) FROM DetalleVenta WHERE VentaId > " + ultima));
