@@ -195,7 +195,7 @@ namespace Ixmezo.Winforms
                     _DetalleDocumentoDashboard = Ixmezo.Negocio.Sistema.DetalleDocumentoDashboard.Get().ConsultarEstadsPorPuntoEmision(ejercicio, puntoEmisionId, documentoId, estadoDocumentoId);
                     _BindingSource.DataSource = _DetalleDocumentoDashboard;
 
-                    grdDetalle.DataSource = _DetalleDocumentoDashboard;
+                    grdDetalle.DataSource = _BindingSource;
                 }
                 else 
                 {
