@@ -150,7 +150,7 @@ namespace Ixmezo.Winforms
         {
             try
             {
-                if (_PuntoEmisionId > 0)
+                if (_PuntoEmisionId <= 0)
                 {
                     ConsultarDetalle(_Ejercicio, 0, _DocumentoId, _EstadoDocumentoId);
                 }

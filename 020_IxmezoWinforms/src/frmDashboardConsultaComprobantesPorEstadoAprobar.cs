@@ -73,7 +73,7 @@ namespace Ixmezo.Winforms
         {
             try
             {
-                if (_PuntoEmisionId > 0)
+                if (_PuntoEmisionId <= 0)
                 {
                     this.ConsultarDetalle(_Ejercicio, 0, _DocumentoId, _EstadoDocumentoId);
                 }
