@@ -102,8 +102,6 @@ namespace Ixmezo.Winforms
 
             _DocumentoId = documentoId;
             _TerceroId = terceroId;
-            // In this mode _Fecha is not assigned, so it keeps its field initializer when passed
-            // to the advance search in AsignarCuenta.
             _Tipo = 2;
 
             InitializeComponent();
@@ -144,7 +142,7 @@ namespace Ixmezo.Winforms
         {
             try
             {
-                frmConsultaDocumentosCajaCruce form = new frmConsultaDocumentosCajaCruce(_DetalleLibroCajaCruceId, _DocumentoId, _TerceroId, _Fecha);
+                frmConsultaDocumentosCajaCruce form = new frmConsultaDocumentosCajaCruce(_DetalleLibroCajaCruceId, _DocumentoId, _TerceroId, txtFecha.Fecha);
                 form.ShowDialog();
 
                 if (form.OkReturn)
@@ -352,7 +350,7 @@ namespace Ixmezo.Winforms
 
                             List<LibroCaja> libroCajaAModificar = Negocio.Contabilidad.LibroCaja.Get().Consultar(detalleCruceActual[0].LibroCajaId);
 
-                            string respuesta = MessageBox.Show("El monto que desea cruzar ya se encuentra relacionado a los comprobantes " + texto + " ¿Desea continuar?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
+                            string respuesta = texto == String.Empty ? "Yes" : MessageBox.Show("El monto que desea cruzar ya se encuentra relacionado a los comprobantes " + texto + " ¿Desea continuar?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
 
                             if (respuesta == "No")
                             {
@@ -409,6 +407,11 @@ namespace Ixmezo.Winforms
             // instead of manual editing.
             chkCambiarCuentaContable.Visible = !chkSeleccionarAnticipo.Checked;
             btnBuscarCuentaContable.Visible = chkSeleccionarAnticipo.Checked;
+
+            if (!chkSeleccionarAnticipo.Checked)
+            {
+                _DetalleLibroCajaCruceId = 0;
+            }
         }
         #endregion
     }
