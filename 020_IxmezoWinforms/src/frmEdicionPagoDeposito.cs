@@ -155,10 +155,10 @@ namespace Ixmezo.Winforms
 
             cboCuentasContables.SelectedValue = Negocio.Sistema.MetodosPago.Get().ConsultarPorTipo("deposito").CuentaContableId;
             txtFechaVencimiento.Text = detalle.FechaEmision.ToShortDateString();
-            cboCuentasContables.SelectedValue = detalle.CuentaContableId;
             // Changing the bank account raises SelectedIndexChanged, which sets the ledger combo
             // from the selected bank account.
             cboCuentasCorrientes.SelectedValue = detalle.CuentaCorrienteId;
+            cboCuentasContables.SelectedValue = detalle.CuentaContableId;
             txtMonto.Text = detalle.Monto.ToString();
             txtNumeroDocumento.Text = detalle.NumeroDocumento;
             // Each of these three assignments raises TextChanged, which calls CalcularMonto. Once
@@ -394,6 +394,10 @@ namespace Ixmezo.Winforms
                 // The already-linked list is passed to the selection dialog.
                 f = new frmConsultaChequesNoRelacionados(_DetalleChequesLibroCaja);
                 f.ShowDialog();
+                if (!f.OkReturn)
+                {
+                    return;
+                }
                 Decimal montoTotal;
                 if (f.OkReturn)
                 {
@@ -437,6 +441,7 @@ namespace Ixmezo.Winforms
                 // resulting exception is shown as a message.
                 _DetalleChequesLibroCaja.RemoveAt(grdDetalleCheques.CurrentRow.Index);
                 _BindingSource.ResetBindings(false);
+                txtMontoCheques.Text = _DetalleChequesLibroCaja.Sum(c => c.Monto).ToString();
             }
             catch (Exception ex)
             {

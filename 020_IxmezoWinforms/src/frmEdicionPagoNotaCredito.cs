@@ -90,10 +90,10 @@ namespace Ixmezo.Winforms
 
             // Replaces the system date set above, so the edited entry keeps its own issue date.
             txtFecha.Text = detalle.FechaEmision.ToShortDateString();
-            cboCuentasContables.SelectedValue = detalle.CuentaContableId;
-            // Set after the ledger account so that, when the selection changes, the handler
-            // replaces detalle.CuentaContableId with the account linked to this bank account.
+            // When the selection changes, the handler sets the account linked to this bank
+            // account; detalle.CuentaContableId is restored after it.
             cboCuentasCorrientes.SelectedValue = detalle.CuentaCorrienteId;
+            cboCuentasContables.SelectedValue = detalle.CuentaContableId;
             txtMonto.Text = detalle.Monto.ToString();
             txtNumeroDocumento.Text = detalle.NumeroDocumento;
         }

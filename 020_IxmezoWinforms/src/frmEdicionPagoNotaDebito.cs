@@ -68,11 +68,10 @@ namespace Ixmezo.Winforms
             this.cboCuentasContables.SelectedValue = Negocio.Sistema.MetodosPago.Get().ConsultarPorTipo("deposito").CuentaContableId;
             // This replaces the system date set above, so the entry keeps its own issue date.
             this.txtFecha.Text = detalle.FechaEmision.ToShortDateString();
-            this.cboCuentasContables.SelectedValue = detalle.CuentaContableId;
-            // Tag is already true here. If this changes the selected index, the handler replaces
-            // the ledger account set on the previous line with the bank account's own ledger
-            // account.
+            // Tag is already true here. If this changes the selected index, the handler sets the
+            // bank account's own ledger account; the saved one is restored after it.
             this.cboCuentasCorrientes.SelectedValue = detalle.CuentaCorrienteId;
+            this.cboCuentasContables.SelectedValue = detalle.CuentaContableId;
             this.txtMonto.Text = detalle.Monto.ToString();
             this.txtNumeroDocumento.Text = detalle.NumeroDocumento;
         }

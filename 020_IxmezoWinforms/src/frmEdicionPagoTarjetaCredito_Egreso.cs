@@ -69,11 +69,10 @@ namespace Ixmezo.Winforms
             this.cboCuentasCorrientes_SelectedIndexChanged(null, null);
             this.cboCuentasContables.SelectedValue = Ixmezo.Negocio.Sistema.MetodosPago.Get().ConsultarPorTipo("tarjeta_credito").CuentaContableId;
             this.txtFecha.Text = detallePago.FechaEmision.ToShortDateString();
-            // Restores the saved ledger account. Line 71 then selects the current account, which
-            // raises SelectedIndexChanged and sets the ledger account to that current account's
-            // one.
-            this.cboCuentasContables.SelectedValue = detallePago.CuentaContableId;
+            // Selecting the current account raises SelectedIndexChanged, which sets its ledger
+            // account; the saved ledger account is restored after it.
             this.cboCuentasCorrientes.SelectedValue = detallePago.CuentaCorrienteId;
+            this.cboCuentasContables.SelectedValue = detallePago.CuentaContableId;
             this.txtNumeroDocumento.Text = detallePago.NumeroDocumento;
             this.txtMonto.Text = detallePago.Monto.ToString();
         }
@@ -88,8 +87,8 @@ namespace Ixmezo.Winforms
             this.cboCuentasCorrientes_SelectedIndexChanged(null, null);
             this.cboCuentasContables.SelectedValue = Ixmezo.Negocio.Sistema.MetodosPago.Get().ConsultarPorTipo("tarjeta_credito").CuentaContableId;
             this.txtFecha.Text = detallePago.FechaEmision.ToShortDateString();
-            this.cboCuentasContables.SelectedValue = detallePago.CuentaContableId;
             this.cboCuentasCorrientes.SelectedValue = detallePago.CuentaCorrienteId;
+            this.cboCuentasContables.SelectedValue = detallePago.CuentaContableId;
             this.txtNumeroDocumento.Text = detallePago.NumeroDocumento;
             this.txtMonto.Text = detallePago.Monto.ToString();
         }
