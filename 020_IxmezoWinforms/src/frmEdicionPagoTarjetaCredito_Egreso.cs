@@ -122,9 +122,9 @@ namespace Ixmezo.Winforms
         {
             try
             {
-                // Lists only accounts of the Ingreso genero, ordered by name. SelectedValue can
+                // Lists only accounts of the Egreso genero, ordered by name. SelectedValue can
                 // match only accounts in this list.
-                this.cboCuentasContables.DataSource = Ixmezo.Negocio.Sistema.CuentasContables.Get().ConsultarOrdenNombrePorGenero(Entorno.GeneroCuentaContable.Ingreso);
+                this.cboCuentasContables.DataSource = Ixmezo.Negocio.Sistema.CuentasContables.Get().ConsultarOrdenNombrePorGenero(Entorno.GeneroCuentaContable.Egreso);
                 this.cboCuentasContables.DisplayMember = "Nombre";
                 this.cboCuentasContables.ValueMember = "CuentaContableId";
             }
