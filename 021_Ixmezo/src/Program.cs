@@ -44,9 +44,6 @@ namespace Ixmezo
 		{
             try
             {
-                if (System.IO.Directory.Exists(Variables.PathDocumentos))
-                    System.IO.Directory.CreateDirectory(Variables.PathDocumentos);
-
                 #region Descargar Actualizador
                 string Password = _PerfilDescargar.GetValue("Conexion", "Password", "");
 
@@ -81,6 +78,9 @@ namespace Ixmezo
                 }
 
                 Variables.PathDocumentos = Directorio;
+
+                if (!System.IO.Directory.Exists(Variables.PathDocumentos))
+                    System.IO.Directory.CreateDirectory(Variables.PathDocumentos);
 
                 //Configuracion Regional
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("es-PE");
