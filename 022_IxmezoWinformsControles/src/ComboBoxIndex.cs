@@ -56,6 +56,7 @@ namespace Ixmezo.Winforms.Controles
         /// </summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            base.OnSelectedIndexChanged(e);
             _IntEventArgs ie = new _IntEventArgs(_Index);
             // Nothing is raised when no handler is attached.
             if (SelectedIndexChanged_Index != null)
