@@ -86,9 +86,9 @@ namespace Ixmezo.Winforms.Controles
                         if (this.CurRow >= this.Rows.Count - 1)
                             this.CurRow = this.Rows.Count - 1;
                         if (this.CurRow >= 0)
-                            this.CurrentCell = this.Rows[this.CurRow].Cells[1];
+                            this.CurrentCell = this.Rows[this.CurRow].Cells[Math.Min(1, this.ColumnCount - 1)];
                         else
-                            this.CurrentCell = this.Rows[0].Cells[1];
+                            this.CurrentCell = this.Rows[0].Cells[Math.Min(1, this.ColumnCount - 1)];
                     }
                     this.SelectIndex = true;
                 }
