@@ -99,11 +99,11 @@ namespace Ixmezo.Winforms.Controles
                         // Clamps to the last row. With 3 rows, a saved index of 5 becomes 2.
                         if (this.CurRow >= this.Rows.Count - 1)
                             this.CurRow = this.Rows.Count - 1;
-                        // Selects cell 1, so the grid must have at least two columns.
+                        // Selects cell 1, or cell 0 when the grid has a single column.
                         if (this.CurRow >= 0)
-                            this.CurrentCell = this.Rows[this.CurRow].Cells[1];
+                            this.CurrentCell = this.Rows[this.CurRow].Cells[Math.Min(1, this.ColumnCount - 1)];
                         else
-                            this.CurrentCell = this.Rows[0].Cells[1];
+                            this.CurrentCell = this.Rows[0].Cells[Math.Min(1, this.ColumnCount - 1)];
                     }
                     this.SelectIndex = true;
                 }

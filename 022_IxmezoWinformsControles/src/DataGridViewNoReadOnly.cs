@@ -78,11 +78,11 @@ namespace Ixmezo.Winforms.Controles
                     {
                         if (this.CurRow >= this.Rows.Count - 1)
                             this.CurRow = this.Rows.Count - 1;
-                        // Selects column 1, so at least two columns are required.
+                        // Selects column 1, or column 0 when the grid has a single column.
                         if (this.CurRow >= 0)
-                            this.CurrentCell = this.Rows[this.CurRow].Cells[1];
+                            this.CurrentCell = this.Rows[this.CurRow].Cells[Math.Min(1, this.ColumnCount - 1)];
                         else
-                            this.CurrentCell = this.Rows[0].Cells[1];
+                            this.CurrentCell = this.Rows[0].Cells[Math.Min(1, this.ColumnCount - 1)];
                     }
                     // After an empty reload this stays false, so nothing is recorded until a later
                     // restore.
