@@ -352,8 +352,10 @@ namespace Ixmezo.Winforms.Ventas
                 if (_Venta.Modo.Equals(Modo.Edicion))
                 {
                     // Enter on the number loads an existing sale only in edit mode; a non-numeric
-                    // number throws out of this handler because it has no try block.
-                    BuscarVenta(_Venta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    // number is ignored.
+                    int numero;
+                    if (int.TryParse(txtNumero.Text, out numero))
+                        BuscarVenta(_Venta.DocumentoId, txtSerie.Text, numero);
                 }
             }
         }
