@@ -65,7 +65,7 @@ namespace Ixmezo.Winforms.Sistema
                         if(reporte.Origen.ToLower().Equals("archivo"))
                         {
                             string directorio = Path.GetDirectoryName(reporte.NombreArchivo);
-                            string[] partes = directorio.Split('\\');
+                            string[] partes = directorio.Split('\\', '/');
                             string archivo = Path.GetFileName(reporte.NombreArchivo);
                             // The local copy keeps the full relative path of NombreArchivo under
                             // the application folder, so the remote and local layouts match.
@@ -73,9 +73,8 @@ namespace Ixmezo.Winforms.Sistema
                             string directorioLocal = Path.GetDirectoryName(rutaLocal);
                             // Only the first two directory levels of NombreArchivo form the FTP
                             // folder, e.g. "Reportes\Ventas\x.rpt" gives "Reportes/Ventas". With
-                            // fewer than two levels partes[1] throws, and the outer catch then
-                            // ends the whole run, not just this report.
-                            string directorioRemoto = partes[0] + "/" + partes[1];
+                            // fewer than two levels partes[1] throws, and the per-file catch below
+                            // logs it and skips only this report.
                             string nombreArchivo = archivo;
 
 
@@ -87,6 +86,7 @@ namespace Ixmezo.Winforms.Sistema
                                 {
                                     // Any failure for one file is caught and logged below, so the
                                     // remaining reports still download.
+                                    string directorioRemoto = partes[0] + "/" + partes[1];
                                     Descargar(Entorno.Variables.ServidorFtp,Entorno.Variables.UsuarioFtp,Entorno.Variables.PasswordFtp,directorioRemoto, nombreArchivo, directorioLocal);    
                                 }catch(Exception ex)
                                 {
@@ -298,7 +298,8 @@ namespace Ixmezo.Winforms.Sistema
             {
                 // A right-click does not move the selection by itself. Setting the current cell
                 // here makes the menu's Modificar act on the clicked row. On the header row
-                // RowIndex is -1, and the resulting error is caught below.
+                // RowIndex is -1, and nothing is selected.
+                if (e.RowIndex < 0) return;
                 this.grdDetalle.CurrentCell = this.grdDetalle.Rows[e.RowIndex].Cells[1];
                 this.grdDetalle.Select();
             }
@@ -316,14 +317,14 @@ namespace Ixmezo.Winforms.Sistema
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // The button stays disabled until RunWorkerCompleted, which blocks a second run while
+            // one is in progress.
+            this.btnActualizarArchivos.Enabled = false;
             this.bkgWorker.RunWorkerAsync();
         }
 
         private void bkgWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // The button stays disabled until RunWorkerCompleted, which blocks a second run while
-            // one is in progress.
-            this.btnActualizarArchivos.Enabled = false;
             ActualizarArchivos();
         }
 
