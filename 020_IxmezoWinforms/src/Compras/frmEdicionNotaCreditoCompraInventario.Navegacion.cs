@@ -259,8 +259,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         orden = 3;
                         this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad = new decimal?(Convert.ToDecimal(formattedValue.ToString()));
-                        bool flag = this.AsignarCantidad(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad.Value);
-                        if (!flag)
+                        if (!this.AsignarCantidad(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad.Value))
                         {
                             orden = 0;
                         }
@@ -269,8 +268,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         orden = 3;
                         this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos = new decimal?(Convert.ToDecimal(formattedValue.ToString()));
-                        bool flag2 = this.AsignarCantidadCajas(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos.Value);
-                        if (!flag2)
+                        if (!this.AsignarCantidadCajas(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].CantidadBultos.Value))
                         {
                             orden = 0;
                         }
@@ -288,8 +286,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         orden = 3;
                         this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto = new decimal?(Convert.ToDecimal(formattedValue.ToString()));
-                        bool flag3 = this.AsignarUnidadesAdicionalesCaja(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto.Value);
-                        if (!flag3)
+                        if (!this.AsignarUnidadesAdicionalesCaja(this._NotaCreditoCompra.Detalle[this.grdDetalle.CurrentRow.Index].UnidadesAdicionalesBulto.Value))
                         {
                             orden = 0;
                         }
@@ -367,8 +364,7 @@ namespace Ixmezo.Winforms.Compras
                                 // grid's row height (22 pixels) per row plus 0x12. For example,
                                 // grid Top 100, header height 20, row 5 and RowsScrolling 2 give
                                 // 100 + 20 + 3*22 + 18 = 204.
-                                int num4 = ((this.grdDetalle.Top + this.grdDetalle.ColumnHeadersHeight) + ((this.grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * this.grdDetalle.RowTemplate.Height)) + 0x12;
-                                this.pnlproductos.Top = num4;
+                                this.pnlproductos.Top = ((this.grdDetalle.Top + this.grdDetalle.ColumnHeadersHeight) + ((this.grdDetalle.CurrentCell.RowIndex - this.RowsScrolling) * this.grdDetalle.RowTemplate.Height)) + 0x12;
                                 this.pnlproductos.Visible = true;
                                 this.grdProductos.DataSource = this._Productos;
                                 this.grdProductos.Focus();
@@ -411,24 +407,24 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                int num = 0;
-                // The cursor moves to the next row only when one exists. On the last row num stays
+                int filaSiguiente = 0;
+                // The cursor moves to the next row only when one exists. On the last row filaSiguiente stays
                 // 0, so "next row" targets fall back to the current row instead of going out of
                 // range.
                 if (this.grdDetalle.CurrentRow.Index < (this._NotaCreditoCompra.Detalle.Count - 1))
                 {
-                    num = 1;
+                    filaSiguiente = 1;
                 }
                 if (Orden == 1)
                 {
                     switch (Variables.Parametros.Tipo_Desplazamiento_Detalle_Factura)
                     {
                         case 1:
-                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcCodigo"];
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcCodigo"];
                             break;
 
                         case 2:
-                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcNombre"];
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcNombre"];
                             break;
 
                         case 3:
@@ -453,19 +449,19 @@ namespace Ixmezo.Winforms.Compras
                     switch (Variables.Parametros.Tipo_Desplazamiento_Detalle_Factura)
                     {
                         case 1:
-                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcCodigo"];
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcCodigo"];
                             break;
 
                         case 2:
-                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcNombre"];
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcNombre"];
                             break;
 
                         case 3:
-                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcCodigo"];
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcCodigo"];
                             break;
 
                         case 4:
-                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcNombre"];
+                            this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcNombre"];
                             break;
 
                         // Modes 5 and 6 go from quantity to unit cost in the same row. From any
@@ -477,7 +473,7 @@ namespace Ixmezo.Winforms.Compras
                             }
                             else
                             {
-                                this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcCodigo"];
+                                this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcCodigo"];
                             }
                             break;
 
@@ -488,7 +484,7 @@ namespace Ixmezo.Winforms.Compras
                             }
                             else
                             {
-                                this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + num].Cells["grcNombre"];
+                                this.grdDetalle.CurrentCell = this.grdDetalle.Rows[this.grdDetalle.CurrentRow.Index + filaSiguiente].Cells["grcNombre"];
                             }
                             break;
                     }

@@ -502,10 +502,10 @@ namespace Ixmezo.Winforms.Compras
         {
             // On an exception this returns false, the same result as a rejected assignment, as
             // does a missing warehouse.
-            bool flag2;
+            bool resultado;
             try
             {
-                bool flag = true;
+                bool asignada = true;
                 int bodegaId = 0;
                 int vendedorId = 0;
                 if (this.cboPuntosEmision.SelectedIndex >= 0)
@@ -521,16 +521,16 @@ namespace Ixmezo.Winforms.Compras
                 // The business object decides whether the quantity is accepted, using the line
                 // index, the date and the warehouse. Its result is passed back to the caller
                 // unchanged.
-                flag = this._NotaCreditoCompra.AsignarCantidad(this.grdDetalle.CurrentRow.Index, Convert.ToDateTime(this.txtFechaEmision.Text), bodegaId, cantidad);
+                asignada = this._NotaCreditoCompra.AsignarCantidad(this.grdDetalle.CurrentRow.Index, Convert.ToDateTime(this.txtFechaEmision.Text), bodegaId, cantidad);
                 this.MostrarTotal();
-                return flag;
+                return asignada;
             }
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                flag2 = false;
+                resultado = false;
             }
-            return flag2;
+            return resultado;
         }
 
         /// <summary>
