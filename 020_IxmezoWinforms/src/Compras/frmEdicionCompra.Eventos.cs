@@ -449,13 +449,13 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// The whole handler is skipped while Flag is false, so programmatic changes to chkEgreso
+        /// The whole handler is skipped while AtenderCambioEgreso is false, so programmatic changes to chkEgreso
         /// during loading do not create or clear the voucher. Unchecking always clears
         /// ComprobanteEgreso and stops voucher calculation before the balance is recalculated.
         /// </summary>
         private void chkEgreso_CheckedChanged(object sender, EventArgs e)
         {
-            if (Flag)
+            if (AtenderCambioEgreso)
             {
                 if (!chkEgreso.Checked)
                 {

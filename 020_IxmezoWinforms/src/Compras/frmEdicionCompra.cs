@@ -129,7 +129,7 @@ namespace Ixmezo.Winforms.Compras
         private Winforms.Controles.ComboBox cboTiposComprobante;
         private Winforms.Controles.CheckBox chkElectronica;
         private bool ComprobanteEgreso = false;
-        private bool Flag = true;
+        private bool AtenderCambioEgreso = true;
         private Winforms.Controles.Button btnModificarTercero;
         private Winforms.Controles.Label label3;
         public Winforms.Controles.NumericBox txtIRBP;
@@ -327,12 +327,12 @@ namespace Ixmezo.Winforms.Compras
                     _Compra.CalcularSaldo();
                 }
 
-                // Flag is false only while chkEgreso is checked and ConfigurarEgreso runs. If
-                // ConfigurarEgreso throws, control goes to the catch and Flag stays false.
-                Flag = false;
+                // AtenderCambioEgreso is false only while chkEgreso is checked and ConfigurarEgreso runs. If
+                // ConfigurarEgreso throws, control goes to the catch and AtenderCambioEgreso stays false.
+                AtenderCambioEgreso = false;
                 chkEgreso.Checked = true;
                 this.ConfigurarEgreso(cajaId);
-                Flag = true;
+                AtenderCambioEgreso = true;
 
                 // Set only when every prefill step succeeded, because any exception jumps to the
                 // catch before this line.

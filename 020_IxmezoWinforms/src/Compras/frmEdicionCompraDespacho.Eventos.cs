@@ -356,13 +356,13 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Only acts once Flag is set, so changes made to the checkbox while the form is still
+        /// Only acts once AtenderCambioEgreso is set, so changes made to the checkbox while the form is still
         /// being filled do not create or drop the payment voucher. Unchecking keeps the voucher
         /// data but stops the purchase from counting it and recalculates the balance.
         /// </summary>
         private void chkEgreso_CheckedChanged(object sender, EventArgs e)
         {
-            if (Flag)
+            if (AtenderCambioEgreso)
             {
                 if (chkEgreso.Checked == false)
                 {

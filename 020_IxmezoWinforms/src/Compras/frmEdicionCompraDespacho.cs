@@ -152,7 +152,7 @@ namespace Ixmezo.Winforms.Compras
 
         private Boolean ComprobanteEgreso = false;
 
-        private Boolean Flag = true;
+        private Boolean AtenderCambioEgreso = true;
 
         private DateTime FechaEmisionRetencion = DateTime.Now;
 
@@ -307,12 +307,12 @@ namespace Ixmezo.Winforms.Compras
                     ConfigurarRetencion(conceptoRetencionImpuestoRentaId, fechaEmisionRetencion);
                     _Compra.CalcularSaldo();
                 }
-                // Flag is false only while the egreso checkbox is ticked and the egreso is
+                // AtenderCambioEgreso is false only while the egreso checkbox is ticked and the egreso is
                 // configured for cajaId. Keep both steps inside this window.
-                Flag = false;
+                AtenderCambioEgreso = false;
                 chkEgreso.Checked = true;
                 ConfigurarEgreso(cajaId);
-                Flag = true;
+                AtenderCambioEgreso = true;
                 // CerrarVentana is set only by this constructor; the other constructor leaves it
                 // false.
                 CerrarVentana = true;

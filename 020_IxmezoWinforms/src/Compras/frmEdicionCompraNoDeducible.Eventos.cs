@@ -393,12 +393,12 @@ namespace Ixmezo.Winforms.Compras
         }
 
         /// <summary>
-        /// Flag gates the whole handler, so setting chkEgreso.Checked while Flag is false changes
+        /// AtenderCambioEgreso gates the whole handler, so setting chkEgreso.Checked while AtenderCambioEgreso is false changes
         /// neither the voucher nor the balance.
         /// </summary>
         private void chkEgreso_CheckedChanged(object sender, EventArgs e)
         {
-            if (Flag)
+            if (AtenderCambioEgreso)
             {
                 if (!chkEgreso.Checked)
                 {

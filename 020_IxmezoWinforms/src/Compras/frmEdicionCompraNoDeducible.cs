@@ -36,7 +36,7 @@ namespace Ixmezo.Winforms.Compras
         /// <summary>
         /// Starts true; the invoice constructor clears it only while the egreso is configured.
         /// </summary>
-        bool Flag = true;
+        bool AtenderCambioEgreso = true;
         System.DateTime FechaEmisionRetencion = System.DateTime.Now;
 
         #endregion
@@ -339,12 +339,12 @@ namespace Ixmezo.Winforms.Compras
                     this._Compra.CalcularSaldo();
                 }
 
-                // Flag is false only while the egreso is checked and configured for cajaId, and
+                // AtenderCambioEgreso is false only while the egreso is checked and configured for cajaId, and
                 // goes back to true after. If ConfigurarEgreso throws, the catch leaves it false.
-                Flag = false;
+                AtenderCambioEgreso = false;
                 chkEgreso.Checked = true;
                 ConfigurarEgreso(cajaId);
-                Flag = true;
+                AtenderCambioEgreso = true;
                 // Only this constructor sets CerrarVentana.
                 CerrarVentana = true;
             }
@@ -579,30 +579,30 @@ namespace Ixmezo.Winforms.Compras
 
             if (Variables.Parametros.Asignar_PuntoEmision_Usuario_Compra.ToUpper().Equals("S"))
             {
-                // This local Flag hides the form's Flag field. It only records whether a
+                // This local flag only records whether a
                 // gasto-specific point was applied, so the general purchase points below are tried
                 // only when none was.
-                bool Flag = false;
+                bool puntoGastoAsignado = false;
 
                 if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId > 0 && _Compra.DocumentoId == 1)
                 {
-                    Flag = true;
+                    puntoGastoAsignado = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId;
                 }
 
                 if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId > 0 && _Compra.DocumentoId == 9)
                 {
-                    Flag = true;
+                    puntoGastoAsignado = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId;
                 }
 
                 if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId > 0 && _Compra.DocumentoId == 59)
                 {
-                    Flag = true;
+                    puntoGastoAsignado = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId;
                 }
 
-                if (!Flag)
+                if (!puntoGastoAsignado)
                 {
                     if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;

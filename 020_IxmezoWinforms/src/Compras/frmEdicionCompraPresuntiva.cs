@@ -94,7 +94,7 @@ namespace Ixmezo.Winforms.Compras
         private Winforms.Controles.MaskedTextBox txtSerieReferencia;
         private Winforms.Controles.NumericBox txtNumeroReferencia;
         private Winforms.Controles.TextBox txtAutorizacionReferencia;
-        private bool Flag = true;
+        private bool AtenderCambioEgreso = true;
         /// <summary>
         /// Used only when FechaRetencion is true, which the prefill constructor sets.
         /// </summary>
@@ -242,11 +242,11 @@ namespace Ixmezo.Winforms.Compras
                     this.ConfigurarRetencion(conceptoRetencionImpuestoRentaId, fechaEmisionRetencion);
                     this._Compra.CalcularSaldo();
                 }               
-                // Flag is false only while ConfigurarEgreso runs. If that call throws, Flag stays
+                // AtenderCambioEgreso is false only while ConfigurarEgreso runs. If that call throws, AtenderCambioEgreso stays
                 // false, because only the normal path sets it back to true.
-                this.Flag = false;
+                this.AtenderCambioEgreso = false;
                 this.ConfigurarEgreso(cajaId);
-                this.Flag = true;
+                this.AtenderCambioEgreso = true;
                 // Set only when the whole prefill path completes. Any exception above leaves it
                 // false.
                 this.CerrarVentana = true;
