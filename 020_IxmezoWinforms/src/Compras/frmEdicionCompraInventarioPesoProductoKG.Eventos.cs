@@ -571,12 +571,12 @@ namespace Ixmezo.Winforms.Compras
                 // C) MontoRecargoCompra en FICHA DE PRODUCTOS
                 // Ecuacion: PrecioUnitario(Restado) MontoRecargoCompra
                 
-                var obj = _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario;
+                var precioUnitario = _Compra.Detalle[grdDetalle.CurrentRow.Index].PrecioUnitario;
                 var pRecargoCompra = producto[0].MontoRecargoCompra;
                 // The unit price shown is the row's price minus the product's purchase surcharge,
                 // and the surcharge goes into txtRecargo separately. With a price of 50.00 and a
                 // surcharge of 5.00, txtPrecioUnitario shows 45.00 and txtRecargo shows 5.00.
-                var ecuacionRestado = obj - pRecargoCompra;
+                var ecuacionRestado = precioUnitario - pRecargoCompra;
                                 
                 txtPrecioUnitario.Text = ecuacionRestado.ToString();
                 //CALCULAR EL RECARGO

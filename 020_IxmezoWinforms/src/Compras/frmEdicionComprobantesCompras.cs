@@ -457,26 +457,26 @@ namespace Ixmezo.Winforms.Compras
 		{
 			try
 			{
-				Ixmezo.Entidades.Tercero obj = new Ixmezo.Entidades.Tercero();
+				Ixmezo.Entidades.Tercero tercero = new Ixmezo.Entidades.Tercero();
 				switch (orden)
 				{
 					case 0:
-						obj = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarId(Convert.ToInt32(cadbus));
+						tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarId(Convert.ToInt32(cadbus));
 						break;
 					case 1:
-						obj = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarCodigoLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
+						tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarCodigoLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
 						break;
 					case 2:
-						obj= Ixmezo.Negocio.Winforms.Terceros.Get().BuscarIdentificacionLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
+						tercero= Ixmezo.Negocio.Winforms.Terceros.Get().BuscarIdentificacionLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
 						break;
 					case 3:
-						obj = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarNombreLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
+						tercero = Ixmezo.Negocio.Winforms.Terceros.Get().BuscarNombreLike(Ixmezo.Clases.TipoTercero.Proveedor, cadbus);
 						break;
 				}
 				// The id is stored before the name is shown, so a failed lookup leaves the
 				// previous TerceroId in place.
-				TerceroId = obj.TerceroId;
-				txtNombreProveedor.Text = "[" + obj.Identificacion + "] " + obj.Nombre;
+				TerceroId = tercero.TerceroId;
+				txtNombreProveedor.Text = "[" + tercero.Identificacion + "] " + tercero.Nombre;
 			}
 			catch (Exception ex)
 			{
