@@ -21,7 +21,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Document 9 takes the voucher path; every other document prints the first journal
                 // entry linked to the purchase, under document 36.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     // The surcharge variant is used only when the group-surcharge parameter is
                     // "S", the supplier belongs to at least one group, and the first group's
@@ -265,7 +265,7 @@ namespace Ixmezo.Winforms.Compras
             // Document 9 and non-expense purchases use Imprimir. The literal 009 is the integer 9.
             if (_Compra.Gasto.ToUpper().Equals("S"))
             {
-                if (_Compra.DocumentoId != 009)
+                if (_Compra.DocumentoId != (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     ImprimirComprobanteDiario(_Compra.CompraId);
                 }

@@ -209,7 +209,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Only states 12, 13 and 24 may be notified; any other state gets the refusal
                 // message and the state is left untouched.
-                if (Compra[0].EstadoDocumentoId != 13 && Compra[0].EstadoDocumentoId != 12 && Compra[0].EstadoDocumentoId != 24)
+                if (Compra[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.PUBLICADO && Compra[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOTIFICADO && Compra[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.NONOTIFICADO)
                 {
                     MessageBox.Show("Para notificar este documento debe estar en Estado PUBLICADO o NOTIFICADO.", Ixmezo.Entorno.Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
@@ -280,16 +280,16 @@ namespace Ixmezo.Winforms.Compras
 
                 // Only document ids 1, 9 and 59 get a caption prefix; any other id leaves whatever
                 // caption the form had, with the series and number appended to it.
-                if (this._Compra.DocumentoId == 1) this.Text = "Consulta de factura Nº: ";
-                if (this._Compra.DocumentoId == 9) this.Text = "Consulta de liquidación de compra Nº: ";
-                if (this._Compra.DocumentoId == 59) this.Text = "Consulta de nota de venta Nº: ";
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) this.Text = "Consulta de factura Nº: ";
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) this.Text = "Consulta de liquidación de compra Nº: ";
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA) this.Text = "Consulta de nota de venta Nº: ";
                 this.Text += this._Compra.Serie + "-" + this._Compra.Numero.ToString();
                 // The caption ends with the state name in capitals and the internal purchase id,
                 // for example "...001-123 [ANULADO][4512]" for purchase 4512.
                 this.Text += " [" + EstadoDocumento[0].Nombre.ToUpper() +"][" + this._Compra.CompraId + "]";
                 // State 3 gets a coloured background; the same state drives the annul/restore
                 // menus below, so both checks must change together.
-                if (EstadoDocumento[0].EstadoDocumentoId == 3)
+                if (EstadoDocumento[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     this.BackColor = System.Drawing.Color.LightCoral;
                 }
@@ -303,12 +303,12 @@ namespace Ixmezo.Winforms.Compras
                 // For purchase settlements in any of the listed states, the authorization field is
                 // prefixed with the authorization date when an authorized record exists; otherwise
                 // the plain stored value set just above stays.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
-                    if (this._Compra.EstadoDocumentoId == 9 || this._Compra.EstadoDocumentoId == 22
-                        || this._Compra.EstadoDocumentoId == 11 || this._Compra.EstadoDocumentoId == 23
-                        || this._Compra.EstadoDocumentoId == 13 || this._Compra.EstadoDocumentoId == 12
-                        || this._Compra.EstadoDocumentoId == 24)
+                    if (this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.AUTORIZADO || this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOEXPORTADO
+                        || this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.EXPORTADO || this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOPUBLICADO
+                        || this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.PUBLICADO || this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOTIFICADO
+                        || this._Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NONOTIFICADO)
                     {
                         List<Ixmezo.Entidades.AutorizacionCompra> AutorizacionLiquidacion = Ixmezo.Negocio.Sistema.AutorizacionCompra.Get().ConsultarAutorizado(compraId);
                         if (AutorizacionLiquidacion.Count > 0)
@@ -415,7 +415,7 @@ namespace Ixmezo.Winforms.Compras
                     this.grdDetalle.Visible = true;
                 }
 
-                if(_Compra.DocumentoId == 1)
+                if(_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     this.mnuImprimirFactura.Visible = true;
                 else
                     this.mnuImprimirFactura.Visible = false;
@@ -458,7 +458,7 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 // Every state except 3 offers annulment; state 3 offers only restoration.
-                if (estadoDocumentoId != 3)
+                if (estadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     this.mnuAnular.Visible = true;
                     this.mnuRestaurar.Visible = false;

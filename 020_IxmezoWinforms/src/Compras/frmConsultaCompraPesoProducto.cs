@@ -216,7 +216,7 @@ namespace Ixmezo.Winforms.Compras
 
             // Only states 13, 12 and 24 may be notified; every notification then sets state 13,
             // whose name the message gives as PUBLICADO.
-            if (compra[0].EstadoDocumentoId != 13 && compra[0].EstadoDocumentoId != 12 && compra[0].EstadoDocumentoId != 24)
+            if (compra[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.PUBLICADO && compra[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOTIFICADO && compra[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.NONOTIFICADO)
             {
                 MessageBox.Show("Para notificar este documento debe estar en Estado PUBLICADO o NOTIFICADO.", 
                     Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information); return;
@@ -277,7 +277,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // DocumentoId 1 is titled as a purchase; any other value is titled as a purchase
                 // settlement.
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     Text = "Consulta de compra Nº: ";
                 }
@@ -292,9 +292,9 @@ namespace Ixmezo.Winforms.Compras
                 txtAutorizacion.Text = _Compra.Autorizacion;
                 // The authorization date is prefixed only for these states and only when an
                 // authorized record exists; otherwise the bare authorization text is shown.
-                if (_Compra.EstadoDocumentoId == 9 || _Compra.EstadoDocumentoId == 22 || _Compra.EstadoDocumentoId == 11 || 
-                    _Compra.EstadoDocumentoId == 23 || _Compra.EstadoDocumentoId == 13 || _Compra.EstadoDocumentoId == 12 ||
-                    _Compra.EstadoDocumentoId == 24)
+                if (_Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.AUTORIZADO || _Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOEXPORTADO || _Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.EXPORTADO || 
+                    _Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOPUBLICADO || _Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.PUBLICADO || _Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOTIFICADO ||
+                    _Compra.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NONOTIFICADO)
                 {
                     if (autorizacion.Count > 0)
                     {
@@ -475,7 +475,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (Entorno.Variables.Parametros.Gestionar_Recargo_Grupos_Terceros_Compra.ToUpper().Equals("S"))
                     {

@@ -956,17 +956,17 @@ namespace Ixmezo.Winforms.Compras
                         {
                             if (_Compras.Count > 0)
                             {
-                                if (_Compras[e.RowIndex].EstadoDocumentoId == 1 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 2 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 5 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 15 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 14 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 8 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 6 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 7 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 20 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 21 ||
-                                   _Compras[e.RowIndex].EstadoDocumentoId == 10)
+                                if (_Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.GENERADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.PENDIENTE ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.APROBADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.DEVUELTO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.FIRMADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ENVIADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOGENERADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOFIRMADO ||
+                                   _Compras[e.RowIndex].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOAUTORIZADO)
                                 {
                                     e.CellStyle.ForeColor = Color.Black;
                                     e.CellStyle.BackColor = Color.Violet;

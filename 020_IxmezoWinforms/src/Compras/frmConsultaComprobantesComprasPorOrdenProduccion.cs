@@ -313,7 +313,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     // Purchase-type documents open the weighed-product detail when the purchase
                     // has weight lines, and the plain purchase detail otherwise.
-                    if ((DocumentoId == 1) || (DocumentoId == 9) || (DocumentoId == 59))
+                    if ((DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) || (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) || (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA))
                     {
                         // The row index is used directly as an index into _Compras; this holds
                         // only while the grid is bound to _Compras unsorted and unfiltered, so
@@ -332,7 +332,7 @@ namespace Ixmezo.Winforms.Compras
                         }
                     }
 
-                    if (DocumentoId == 4)
+                    if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
                     {
                         // _NotasCreditoCompra and _NotasDebitoCompra are never filled on this
                         // screen, so these branches depend on the combo offering document 4 or 65;
@@ -340,7 +340,7 @@ namespace Ixmezo.Winforms.Compras
                         var ofrmNotaCreditoCompra = new frmConsultaNotaCreditoCompra(_NotasCreditoCompra[grdDetalle.CurrentRow.Index].NotaCreditoCompraId);
                         ofrmNotaCreditoCompra.ShowDialog();
                     }
-                    if (DocumentoId == 65)
+                    if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO)
                     {
                         var frmNotaDebitoCompra = new frmConsultaNotaDebitoCompra(_NotasDebitoCompra[grdDetalle.CurrentRow.Index].NotaDebitoCompraId);
                         frmNotaDebitoCompra.ShowDialog();

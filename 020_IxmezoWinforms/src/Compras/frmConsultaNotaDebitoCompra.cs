@@ -52,7 +52,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // State 3 is the same state that turns the form background LightCoral in
                 // ConsultarCabecera; only one of Anular or Restaurar is visible at a time.
-                if (estadoDocumentoId != 3)
+                if (estadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     mnuAnular.Visible = true;
                     mnuRestaurar.Visible = false;
@@ -163,7 +163,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // The colour is set in both branches so stepping from a note in state 3 to one in
                 // another state resets the background.
-                if (estadoDocumento[0].EstadoDocumentoId == 3)
+                if (estadoDocumento[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     this.BackColor = System.Drawing.Color.LightCoral;
                 }

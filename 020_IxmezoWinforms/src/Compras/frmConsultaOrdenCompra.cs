@@ -110,7 +110,7 @@ namespace Ixmezo.Winforms.Compras
                 this.Text = this.Text + " [" + estadoDocumento[0].Nombre.ToUpper() + "][" + this._OrdenCompra.OrdenCompraId + "]";
                 // State 3 paints the form light coral. Every other state restores the normal
                 // control colour, so a reused form does not keep the red.
-                if (estadoDocumento[0].EstadoDocumentoId == 3)
+                if (estadoDocumento[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     BackColor = Color.LightCoral;
                 }
@@ -165,7 +165,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (estadoDocumentoId != 3)
+                if (estadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     this.mnuAnular.Visible = true;
                     this.mnuRestaurar.Visible = false;

@@ -154,7 +154,7 @@ namespace Ixmezo.Winforms.Compras
                 // Only states 13, 12 and 24 may be re-notified. The check reads a fresh copy from
                 // the business layer, not _Retencion, so it sees state changes made since the form
                 // was loaded.
-                if (RetencionesImpuesto[0].EstadoDocumentoId != 13 && RetencionesImpuesto[0].EstadoDocumentoId != 12 && RetencionesImpuesto[0].EstadoDocumentoId != 24)
+                if (RetencionesImpuesto[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.PUBLICADO && RetencionesImpuesto[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOTIFICADO && RetencionesImpuesto[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.NONOTIFICADO)
                 {
                     MessageBox.Show("Para notificar este documento debe estar en Estado PUBLICADO o NOTIFICADO o NO NOTIFICADO.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -236,7 +236,7 @@ namespace Ixmezo.Winforms.Compras
                 this.Text = "Retención No. " + _Retencion.Serie + "-" + _Retencion.Numero.ToString() + " [" + EstadosGasto[0].Nombre.ToUpper() + "][Ref:" + _Retencion.RetencionImpuestoId.ToString() + "]";
                 // State 3 tints the form LightCoral. ConfigurarAnulacionRestauracion uses the same
                 // id to offer Restaurar instead of Anular, so the two checks must change together.
-                if (EstadosGasto[0].EstadoDocumentoId == 3)
+                if (EstadosGasto[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     this.BackColor = Color.LightCoral;
                 }
@@ -253,13 +253,13 @@ namespace Ixmezo.Winforms.Compras
                 // Only for this set of states is the authorization prefixed with the date of the
                 // first authorized record. Example: "[date time] 1234...". Other states show the
                 // bare authorization text.
-                if (_Retencion.EstadoDocumentoId == 9 ||
-                    _Retencion.EstadoDocumentoId == 22 ||
-                    _Retencion.EstadoDocumentoId == 11 ||
-                    _Retencion.EstadoDocumentoId == 23 ||
-                    _Retencion.EstadoDocumentoId == 13 ||
-                    _Retencion.EstadoDocumentoId == 12 ||
-                    _Retencion.EstadoDocumentoId == 24)
+                if (_Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.AUTORIZADO ||
+                    _Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOEXPORTADO ||
+                    _Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.EXPORTADO ||
+                    _Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOPUBLICADO ||
+                    _Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.PUBLICADO ||
+                    _Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NOTIFICADO ||
+                    _Retencion.EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.NONOTIFICADO)
                 {
                     if (Autorizaciones.Count > 0)
                     {
@@ -323,7 +323,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Any state other than 3 shows Anular and hides Restaurar. The designer starts
                 // with Restaurar hidden.
-                if (estadoDocumentoId != 3)
+                if (estadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     mnuAnular.Visible = true;
                     mnuRestaurar.Visible = false;

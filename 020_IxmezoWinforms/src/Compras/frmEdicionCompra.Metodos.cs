@@ -87,7 +87,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void GenerarNumeroAutorizacionReferencia()
         {
-            if (!_Compra.Modo.Equals(Modo.Agregar) || _Compra.DocumentoId != 1 || !chkElectronica.Checked) return;
+            if (!_Compra.Modo.Equals(Modo.Agregar) || _Compra.DocumentoId != (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || !chkElectronica.Checked) return;
             _Compra.SerieReferencia = txtSerieReferencia.Text;
             _Compra.NumeroReferencia = txtNumeroReferencia.Text;
             _Compra.GenerarNumeroAutorizacionReferencia();

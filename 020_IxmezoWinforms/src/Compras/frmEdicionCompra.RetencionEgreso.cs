@@ -32,7 +32,7 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     NumeracionDocumento numeracionDocumento;
 
@@ -84,19 +84,19 @@ namespace Ixmezo.Winforms.Compras
                 // The [0] indexing assumes each lookup returns at least one row; an empty result
                 // throws and leaves the combo unbound. Documents other than 1, 59 and 9 get an
                 // empty list.
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     _TiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido(1)[0]);
                     _TiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido(15)[0]);
                     _TiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido(41)[0]);
                 } 
                 
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {   
                     _TiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido(2)[0]);
                 }
 
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {  
                     _TiposComprobante.Add(TiposComprobante.Get().ConsultarNombreExtendido(3)[0]);
                 }

@@ -409,7 +409,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarElectronica(PuntoEmision puntoEmision)
         {
-            if (_Compra.DocumentoId != 9) return;
+            if (_Compra.DocumentoId != (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) return;
 
             bool electronica = puntoEmision.ComprobantesElectronicos.ToUpper().Equals("S")
                 && puntoEmision.LiquidacionElectronica.ToUpper().Equals("S");
@@ -424,9 +424,9 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarTiposComprobantes()
         {
-            if (_Compra.DocumentoId == 1) _Compra.AsignarTipoComprobante(1);
-            if (_Compra.DocumentoId == 9) _Compra.AsignarTipoComprobante(3);
-            if (_Compra.DocumentoId == 59) _Compra.AsignarTipoComprobante(2);
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) _Compra.AsignarTipoComprobante(1);
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) _Compra.AsignarTipoComprobante(3);
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA) _Compra.AsignarTipoComprobante(2);
 
             cboTiposComprobante.SelectedValue = _Compra.TipoComprobanteId;
         }
@@ -457,7 +457,7 @@ namespace Ixmezo.Winforms.Compras
 
             // Document 59 leaves here with CompraElectronica false and skips the withholding rules
             // and the final assignment below.
-            if (_Compra.DocumentoId == 59)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
             {
                 chkCompraSujetaRetencion.Enabled = false;
                 chkCompraSujetaRetencion.Checked = false;
@@ -479,7 +479,7 @@ namespace Ixmezo.Winforms.Compras
             }
             else
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     if (Variables.Parametros.Emitir_Retencion_Facturas_Compra.ToUpper().Equals("S"))
                     {
@@ -498,7 +498,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                 }
 
-                if (_Compra.DocumentoId == 9 &&
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION &&
                     !Variables.Parametros.Emitir_Retencion_Liquidaciones_Compra.ToUpper().Equals("S"))
                 {
                     chkCompraSujetaRetencion.Checked = false;
@@ -517,9 +517,9 @@ namespace Ixmezo.Winforms.Compras
             // Documents other than 1, 9 and 59 leave TabText unchanged.
             if (_Compra.Modo == Modo.Agregar)
             {
-                if (_Compra.DocumentoId == 1) TabText = "Agregar de Factura";
-                if (_Compra.DocumentoId == 59) TabText = "Agregar de N/Venta";
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) TabText = "Agregar de Factura";
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA) TabText = "Agregar de N/Venta";
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Agregar Liquidación";
                     chkNumeracionManual.Enabled = true;
@@ -528,9 +528,9 @@ namespace Ixmezo.Winforms.Compras
 
             if (_Compra.Modo == Modo.Modificar)
             {
-                if (_Compra.DocumentoId == 1) TabText = "Modificar Factura";
-                if (_Compra.DocumentoId == 59) TabText = "Modificar N/Venta";
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) TabText = "Modificar Factura";
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA) TabText = "Modificar N/Venta";
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Modificar Liquidación";
                     chkNumeracionManual.Enabled = true;
@@ -551,17 +551,17 @@ namespace Ixmezo.Winforms.Compras
                 // 4 for document 1.
                 bool asignadoGasto = false;
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     asignadoGasto = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId;
                 }
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     asignadoGasto = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId;
                 }
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     asignadoGasto = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId;
@@ -569,11 +569,11 @@ namespace Ixmezo.Winforms.Compras
 
                 if (!asignadoGasto)
                 {
-                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
-                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
-                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
                 }
 
@@ -585,14 +585,14 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Without per-user assignment for purchases, only the general ids apply and the
                 // gasto ids are ignored.
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
 
                 Log.Escribir(Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId.ToString());
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
 
                 // Same as above: the handler must run even when no assignment changed the selected

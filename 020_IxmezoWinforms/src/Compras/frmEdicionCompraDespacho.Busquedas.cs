@@ -281,7 +281,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void GenerarNumeroAutorizacionReferencia() {
             if (_Compra.Modo.Equals(Modo.Agregar) && _Compra.GenerarAutorizacion) {
-                if (_Compra.DocumentoId == 1) {                                                             
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) {                                                             
                     _Compra.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
                     _Compra.SerieReferencia = txtSerieReferencia.Text;
                     _Compra.NumeroReferencia = txtNumeroReferencia.Text;

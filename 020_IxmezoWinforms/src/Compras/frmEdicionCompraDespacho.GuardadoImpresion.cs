@@ -135,7 +135,7 @@ namespace Ixmezo.Winforms.Compras
                 // For document 59 the withholding is saved only when the user ticks the box. For
                 // other documents a parameter value other than "N" forces it on, and only "N"
                 // leaves the choice to the checkbox.
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
                 }

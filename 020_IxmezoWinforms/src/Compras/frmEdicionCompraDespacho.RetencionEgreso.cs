@@ -32,17 +32,17 @@ namespace Ixmezo.Winforms.Compras
                 // Each document type offers its own receipt types: 1 gives three, 59 and 9 one
                 // each, and any other type leaves the list empty. Each lookup takes the first row,
                 // so a missing row throws into the catch.
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(1)[0]);
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(15)[0]);
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(41)[0]);
                 }
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(2)[0]);
                 }                
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(3)[0]);
                 }

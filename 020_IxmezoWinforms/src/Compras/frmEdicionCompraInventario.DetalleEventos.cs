@@ -40,7 +40,7 @@ namespace Ixmezo.Winforms.Compras
                 // Purchases with DocumentoId 9 print their own voucher using the purchase id. All
                 // others print the first journal entry linked to the purchase with voucher type
                 // 36. Nothing is shown when no journal entry exists.
-                if (_Compra.DocumentoId==9)
+                if (_Compra.DocumentoId==(int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     using (frmImpresionComprobante frm = new frmImpresionComprobante(_Compra.DocumentoId, compraId))
                         frm.ShowDialog();

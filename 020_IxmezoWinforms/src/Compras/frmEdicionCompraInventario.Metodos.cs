@@ -157,7 +157,7 @@ namespace Ixmezo.Winforms.Compras
                     cboFormasPago.SelectedValue = _Compra.FormaPagoId;
                     chkElectronica.Checked = _Compra.CompraElectronica;
 
-                    if (_Compra.DocumentoId == 59)
+                    if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     {
                         // For document 59 the checkboxes are set only when the purchase is not
                         // subject to retention; otherwise they keep their current state.
@@ -491,7 +491,7 @@ namespace Ixmezo.Winforms.Compras
                 //Si viene desde la factura, aqui validar el check del ck factura
                 // The payment form is set before the withholding, whose balance reads it.
                 _Compra.AsignarFormaPago(_FormasPago[cboFormasPago.SelectedIndex]);
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
                 }

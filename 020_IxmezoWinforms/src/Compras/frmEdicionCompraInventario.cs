@@ -241,7 +241,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarElectronica(PuntoEmision puntoEmision)
         {
-            if (_Compra.DocumentoId == 9)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
             {
                 if (puntoEmision.ComprobantesElectronicos.ToUpper().Equals("S") && puntoEmision.LiquidacionElectronica.ToUpper().Equals("S"))
                 {
@@ -280,7 +280,7 @@ namespace Ixmezo.Winforms.Compras
 
             // A sales note is never flagged electronic on screen, whatever the constructor set
             // before.
-            if (_Compra.DocumentoId == 59) //Nota de venta
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA) //Nota de venta
             {
                 chkElectronica.Checked = false;
             }
@@ -303,7 +303,7 @@ namespace Ixmezo.Winforms.Compras
             // A sales note never carries the source-withholding flag. The zero-amount income tax
             // option is forced on and locked, and a withholding is always added, whether or not
             // the sales-note parameter is "S".
-            if (_Compra.DocumentoId == 59) //Nota de venta
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA) //Nota de venta
             {
                 chkCompraSujetaRetencion.Tag = false;
                 chkCompraSujetaRetencion.Enabled = false;
@@ -336,7 +336,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     chkAgregarRetencion.Checked = true;
                 }
-                else if (_Compra.DocumentoId == 1) //1
+                else if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA) //1
                 {
                     // For an invoice the withholding flag stays free to change and starts
                     // unchecked; the zero-amount option is forced on and locked.
@@ -356,7 +356,7 @@ namespace Ixmezo.Winforms.Compras
                         chkAgregarRetencion.Enabled = true;
                     }
                 }
-                else if (_Compra.DocumentoId == 9) //9
+                else if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) //9
                 {
                     // For a settlement with the parameter set to "S" every control keeps its
                     // current state.
@@ -383,18 +383,18 @@ namespace Ixmezo.Winforms.Compras
             cboPuntosEmision.SelectedValue = Variables.PuntoEmisionPrincipal.PuntoEmisionId;
             if (Variables.Parametros.Asignar_PuntoEmision_Usuario_Compra.ToUpper().Equals("S"))
             {
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
                 }
 
                 Ixmezo.Utilitarios.Log.Escribir(Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId.ToString());
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
                 }
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
                 }
@@ -405,18 +405,18 @@ namespace Ixmezo.Winforms.Compras
             }
             else
             {
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
                 }
 
                 Ixmezo.Utilitarios.Log.Escribir(Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId.ToString());
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
                 }
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
                 }
@@ -433,17 +433,17 @@ namespace Ixmezo.Winforms.Compras
         {
             if (_Compra.Modo.Equals(Negocio.Sistema.Modo.Agregar))
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     TabText = "Agregar Factura";
                     _Compra.Concepto = "Compra a ";
                 }
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     TabText = "Agregar N/Venta";
                     _Compra.Concepto = "Compra a ";
                 }
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Agregar Liquidación";
                     _Compra.Concepto = "Agregar Liquidación de Compra a ";
@@ -452,15 +452,15 @@ namespace Ixmezo.Winforms.Compras
             }
             else
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     TabText = "Modificar Factura";
                 }
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     TabText = "Modificar N/Venta";
                 }
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Modificar Liquidación";
                     chkNumeracionManual.Enabled = true;

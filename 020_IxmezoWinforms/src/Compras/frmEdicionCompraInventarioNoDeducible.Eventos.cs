@@ -614,7 +614,7 @@ namespace Ixmezo.Winforms.Compras
                         _Compra.AsignarCompraSujetaRetencion(chkCompraSujetaRetencion.Checked, false);
 
                         // chkAgregarRetencion is re-enabled only when DocumentoId is 59.
-                        if (_Compra.DocumentoId == 59)
+                        if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                         {
                             chkAgregarRetencion.Enabled = true;
                         }

@@ -112,7 +112,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // All three branches pass the same checkbox value, so the withholding flag always
                 // follows chkAgregarRetencion whatever the document or parameter.
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
                 else if (!Variables.Parametros.Emitir_Retenciones.ToUpper().Equals("N"))
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
@@ -246,7 +246,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Document 9 prints its own voucher; every other document prints the first journal
                 // entry linked to the purchase, and nothing prints when there is none.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     var frm = new frmImpresionComprobante(_Compra.DocumentoId, compraId);
                     frm.ShowDialog();

@@ -179,7 +179,7 @@ namespace Ixmezo.Winforms.Compras
                     // The withholding boxes are changed only for document 59 when the purchase is
                     // not subject to withholding. In every other case they keep whatever state
                     // they had before.
-                    if (_Compra.DocumentoId == 59 && !_Compra.CompraSujetaRetencion)
+                    if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA && !_Compra.CompraSujetaRetencion)
                     {
                         chkCompraSujetaRetencion.Checked = false;
                         if (_Compra.ExisteRetencion)

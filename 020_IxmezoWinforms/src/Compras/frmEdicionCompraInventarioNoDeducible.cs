@@ -220,7 +220,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarElectronica(PuntoEmision puntoEmision)
         {
-            if (_Compra.DocumentoId == 9)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
             {
                 if (puntoEmision.ComprobantesElectronicos.ToUpper().Equals("S") &&
                     puntoEmision.LiquidacionElectronica.ToUpper().Equals("S"))
@@ -258,7 +258,7 @@ namespace Ixmezo.Winforms.Compras
 
             // Document type 59 is never marked electronic on screen, whatever the purchase
             // reported in the constructor.
-            if (_Compra.DocumentoId == 59)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
             {
                 chkElectronica.Checked = false;
             }
@@ -279,7 +279,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarCompraSujetaRetencion(Negocio.Compras.Compra _Compra)
         {
-            if (_Compra.DocumentoId == 59)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
             {
                 chkCompraSujetaRetencion.Tag = false;
                 chkCompraSujetaRetencion.Checked = false;
@@ -311,7 +311,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // Reached only when withholding is globally "N"; invoices (type 1) may still carry
                 // a withholding when their own setting is "S".
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     if (Variables.Parametros.Emitir_Retencion_Facturas_Compra.ToUpper().Equals("S"))
                     {
@@ -332,7 +332,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // Settlements (type 9) keep their current check state when their setting is "S";
                 // otherwise withholding is switched off.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (Variables.Parametros.Emitir_Retencion_Liquidaciones_Compra.ToUpper().Equals("S"))
                     {
@@ -356,16 +356,16 @@ namespace Ixmezo.Winforms.Compras
            
             if (Variables.Parametros.Asignar_PuntoEmision_Usuario_Compra.ToUpper().Equals("S"))
             {
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
                 }
                 Log.Escribir(Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId.ToString());
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
                 }
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
                 }
@@ -376,16 +376,16 @@ namespace Ixmezo.Winforms.Compras
             }
             else
             {
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
                 }
                 Log.Escribir(Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId.ToString());
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
                 }
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
                 }
@@ -407,17 +407,17 @@ namespace Ixmezo.Winforms.Compras
         {
             if (_Compra.Modo.Equals(Modo.Agregar))
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     TabText = "(*)Agregar Factura";
                     _Compra.Concepto = "Compra a ";
                 }
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     TabText = "(*)Agregar N/Venta";
                     _Compra.Concepto = "Compra a ";
                 }
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "(*)Agregar Liquidación";
                     _Compra.Concepto = "Agregar Liquidación de Compra a ";
@@ -426,15 +426,15 @@ namespace Ixmezo.Winforms.Compras
             }
             else
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     TabText = "(*)Modificar Factura";
                 }
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     TabText = "(*)Modificar N/Venta";
                 }
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "(*)Modificar Liquidación";
                     chkNumeracionManual.Enabled = true;

@@ -500,7 +500,7 @@ namespace Ixmezo.Winforms.Compras
                 // For document 59 the withholding is kept only when the
                 // Emitir_Comprobante_Retencion_Nota_Venta parameter is "S". Every other document
                 // always keeps it.
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     if (Variables.Parametros.Emitir_Comprobante_Retencion_Nota_Venta.ToUpper().Equals("S"))
                     {
@@ -618,7 +618,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Document 9 prints its own voucher. Any other document prints the first journal
                 // entry linked to the purchase, and nothing at all when there is none.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(9, compraId);
                     frm.ShowDialog();

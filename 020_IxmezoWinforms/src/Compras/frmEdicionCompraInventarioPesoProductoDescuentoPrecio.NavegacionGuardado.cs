@@ -543,7 +543,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // For document 59 the withholding follows the checkbox; for other documents it is
                 // forced on unless the setting is "N".
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
                 }

@@ -100,19 +100,19 @@ namespace Ixmezo.Winforms.Compras
         {
             if (_Compra.Modo.Equals(Negocio.Sistema.Modo.Agregar))
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     TabText = "Agregar Factura/Compra";
                     _Compra.Concepto = "Compra a ";
                 }
 
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     TabText = "Agregar N/V Compra";
                     _Compra.Concepto = "Compra a ";
                 }
 
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Agregar Liquidación";
                     _Compra.Concepto = "Agregar Liquidación de Compra a ";
@@ -122,17 +122,17 @@ namespace Ixmezo.Winforms.Compras
 
             if (_Compra.Modo.Equals(Negocio.Sistema.Modo.Modificar))
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     TabText = "Modificar Factura/Compra";
                 }
 
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     TabText = "Modificar N/V Compra";
                 }
 
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Modificar Liquidación";
                     chkNumeracionManual.Enabled = true;

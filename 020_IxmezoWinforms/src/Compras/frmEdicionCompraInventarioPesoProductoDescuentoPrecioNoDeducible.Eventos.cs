@@ -758,7 +758,7 @@ namespace Ixmezo.Winforms.Compras
             chkCompraSujetaRetencion.Checked = true;
             ConfigurarCompraSujetaRetencion(_Compra);
 
-            if (_Compra.DocumentoId == 1)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
             {
                 if (chkElectronica.Checked)
                 {

@@ -29,7 +29,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Document 9 opens the voucher with the supplier group's surcharge only when both
                 // the parameter and the group flag are "S". The comparison ignores case.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (Variables.Parametros.Gestionar_Recargo_Grupos_Terceros_Compra.ToUpper().Equals("S"))
                     {

@@ -497,7 +497,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // Whether to save the withholding always follows the "add withholding" checkbox,
                 // whatever the document type or the withholding parameter.
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     _Compra.AsignarGuardarRetencion(chkAgregarRetencion.Checked);
                 }

@@ -70,7 +70,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarElectronica(PuntoEmision puntoEmision)
         {
-            if (_Compra.DocumentoId != 9) return;
+            if (_Compra.DocumentoId != (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) return;
             bool electronica = puntoEmision.ComprobantesElectronicos.ToUpper().Equals("S") && puntoEmision.LiquidacionElectronica.ToUpper().Equals("S");
             _Compra.AsignarCompraElectronica(electronica);
             chkElectronica.Checked = electronica;
@@ -84,7 +84,7 @@ namespace Ixmezo.Winforms.Compras
         private void ConfigurarCompraSujetaRetencion(Ixmezo.Negocio.Compras.Compra compra)
         {
             chkCompraSujetaRetencion.Tag = false;
-            if (compra.DocumentoId == 59)
+            if (compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
             {
                 chkCompraSujetaRetencion.Checked = false;
                 cboConceptoRetencionImpuestoRenta.Enabled = chkRetencionRentaMontoCero.Checked = chkAgregarRetencion.Enabled = chkAgregarRetencion.Checked = true;
@@ -92,13 +92,13 @@ namespace Ixmezo.Winforms.Compras
             }
             else if (Variables.Parametros.Emitir_Retenciones.ToUpper().Equals("N"))
             {
-                if (compra.DocumentoId == 1 && Variables.Parametros.Emitir_Retencion_Facturas_Compra.ToUpper().Equals("S"))
+                if (compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA && Variables.Parametros.Emitir_Retencion_Facturas_Compra.ToUpper().Equals("S"))
                 {
                     chkCompraSujetaRetencion.Enabled = cboConceptoRetencionImpuestoRenta.Enabled = chkRetencionRentaMontoCero.Checked = true;
                     chkCompraSujetaRetencion.Checked = chkRetencionRentaMontoCero.Enabled = false;
                     return;
                 }
-                if (compra.DocumentoId == 1 || (compra.DocumentoId == 9 && !Variables.Parametros.Emitir_Retencion_Liquidaciones_Compra.ToUpper().Equals("S")))
+                if (compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || (compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION && !Variables.Parametros.Emitir_Retencion_Liquidaciones_Compra.ToUpper().Equals("S")))
                     chkCompraSujetaRetencion.Checked = chkAgregarRetencion.Checked = false;
             }
             else chkAgregarRetencion.Checked = true;
@@ -115,18 +115,18 @@ namespace Ixmezo.Winforms.Compras
             // or 9 leaves both unchanged. Manual numbering is enabled only for document 9.
             if (this._Compra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
-                if (this._Compra.DocumentoId == 1)
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     this.TabText = "Agregar Factura/Compra";
                     // The concept ends with "a " so the supplier name can be appended after it.
                     this._Compra.Concepto = "Compra a ";
                 }
-                if (this._Compra.DocumentoId == 59)
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     this.TabText = "Agregar N/V Compra";
                     this._Compra.Concepto = "Compra a ";
                 }
-                if (this._Compra.DocumentoId == 9)
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     this.TabText = "Agregar Liquidación";
                     this._Compra.Concepto = "Agregar Liquidación de Compra a ";
@@ -135,15 +135,15 @@ namespace Ixmezo.Winforms.Compras
             }
             if (this._Compra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Modificar))
             {
-                if (this._Compra.DocumentoId == 1)
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     this.TabText = "Modificar Factura/Compra";
                 }
-                if (this._Compra.DocumentoId == 59)
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     this.TabText = "Modificar N/V Compra";
                 }
-                if (this._Compra.DocumentoId == 9)
+                if (this._Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     this.TabText = "Modificar Liquidación";
                     this.chkNumeracionManual.Enabled = true;

@@ -20,19 +20,19 @@ namespace Ixmezo.Winforms.Compras
 			// document id not listed here leaves the tab text and concept unchanged.
 			if (_Compra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Add))
 			{
-				if (_Compra.DocumentoId == 1)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
 				{
 					TabText = "Agregar Factura/Compra";
 					// On add, the concept is seeded with a prefix so that the supplier name can be
 					// appended later.
 					_Compra.Concepto = ("Compra a ");
 				}
-				if (_Compra.DocumentoId == 59)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 				{
 					TabText = "Agregar N/V Compra";
 					_Compra.Concepto = ("Compra a ");
 				}
-				if (_Compra.DocumentoId == 9)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
 				{
 					TabText = "Agregar Liquidación";
 					_Compra.Concepto = "Agregar Liquidación de Compra a ";
@@ -43,15 +43,15 @@ namespace Ixmezo.Winforms.Compras
 			}
 			if (_Compra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Update))
 			{
-				if (_Compra.DocumentoId == 1)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
 				{
 					TabText = "Modificar Factura/Compra";
 				}
-				if (_Compra.DocumentoId == 59)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 				{
 					TabText = "Modificar N/V Compra";
 				}
-				if (_Compra.DocumentoId == 9)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
 				{
 					TabText = "Modificar Liquidación";
 					chkNumeracionManual.Enabled = true;

@@ -701,7 +701,7 @@ namespace Ixmezo.Winforms.Compras
 
             ConfigurarCompraSujetaRetencion(_Compra);
 
-            if (_Compra.DocumentoId == 1)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
             {
                 if (chkElectronica.Checked)
                 {

@@ -28,7 +28,7 @@ namespace Ixmezo.Winforms.Compras
                 // when both the parameter and the supplier group enable surcharges. Any other
                 // document prints the first journal entry linked to the purchase, and nothing is
                 // printed if there is none.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     // verificando los registros parametros
                     if (Variables.Parametros.Gestionar_Recargo_Grupos_Terceros_Compra.ToUpper().Equals("S"))

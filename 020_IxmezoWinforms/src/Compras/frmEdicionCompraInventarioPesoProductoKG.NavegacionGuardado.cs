@@ -504,7 +504,7 @@ namespace Ixmezo.Winforms.Compras
 
 
                 //Bloque de programación que modifica el valor Retención en la Entidad
-                if (this._Compra.DocumentoId==59 )
+                if (this._Compra.DocumentoId==(int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA )
                 {
                     this._Compra.AsignarGuardarRetencion(this.chkAgregarRetencion.Checked);
                 }

@@ -321,7 +321,7 @@ namespace Ixmezo.Winforms.Compras
 				if (cboConceptoRetencionImpuestoRenta.SelectedValue != null)
 					_Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
 
-				if (_Compra.DocumentoId == 59)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 				{
 					// Tag is false while Checked changes and is set back to true afterwards; keep
 					// this order around the Checked assignment.
@@ -427,7 +427,7 @@ namespace Ixmezo.Winforms.Compras
 				if (cboConceptoRetencionImpuestoRenta.SelectedValue != null)
 					_Compra.AsignarConceptoRetencionImpuestoRenta(Convert.ToInt32(cboConceptoRetencionImpuestoRenta.SelectedValue.ToString()));
 
-				if (_Compra.DocumentoId == 59)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 				{
 					chkCompraSujetaRetencion.Checked = false;
 					cboConceptoRetencionImpuestoRenta.Enabled = false;
@@ -470,7 +470,7 @@ namespace Ixmezo.Winforms.Compras
 		private void ConfigurarCompraSujetaRetencion(Negocio.Compras.Compra _Compra)
 		{
 			//Si es Nota externa sujeta a retención
-			if (_Compra.DocumentoId == 59)
+			if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 			{
 				chkCompraSujetaRetencion.Tag = true;
 				chkCompraSujetaRetencion.Checked = false;
@@ -501,7 +501,7 @@ namespace Ixmezo.Winforms.Compras
 				}
 
 				//Retenciones en factura de compra
-				if (_Compra.DocumentoId == 1)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
 				{
 					// For invoices with retention enabled, the user chooses whether the purchase
 					// is subject to retention, while the zero-amount option is forced on and
@@ -523,7 +523,7 @@ namespace Ixmezo.Winforms.Compras
 				}
 
 				//Retenciones en liquidaciones de compra
-				if (_Compra.DocumentoId == 9)
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
 				{
 					// Liquidations keep their current retention state unless the parameter is
 					// something other than "S".
@@ -541,7 +541,7 @@ namespace Ixmezo.Winforms.Compras
 		/// </summary>
 		private void ConfigurarElectronica(PuntoEmision puntoEmision)
 		{
-			if (_Compra.DocumentoId == 9)
+			if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
 			{
 				// Both flags of the issuing point must be "S"; if either one is not, the purchase
 				// is marked as non-electronic.
@@ -576,21 +576,21 @@ namespace Ixmezo.Winforms.Compras
 
 				if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0)
 					//Si hay punto de emisión para compras de facturas, entonces se selecciona
-					if (_Compra.DocumentoId == 1)
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
 					{
 						cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
 					}
 
 				if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0)
 					//Si hay punto de emisión para compras de liquidación, entonces se selecciona
-					if (_Compra.DocumentoId == 9)
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
 					{
 						cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
 					}
 
 				if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0)
 					//Si hay punto de emisión para compras de nota venta, entonces se selecciona
-					if (_Compra.DocumentoId == 59)
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 					{
 						cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
 					}
@@ -605,21 +605,21 @@ namespace Ixmezo.Winforms.Compras
 				// document type.
 				if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0)
 					//Si hay punto de emisión para compras de facturas, entonces se selecciona
-					if (_Compra.DocumentoId == 1)
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
 					{
 						cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
 					}
 
 				if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0)
 					//Si hay punto de emisión para compras de liquidación, entonces se selecciona
-					if (_Compra.DocumentoId == 9)
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
 					{
 						cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
 					}
 
 				if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0)
 					//Si hay punto de emisión para compras de nota venta, entonces se selecciona
-					if (_Compra.DocumentoId == 59)
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
 					{
 						cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
 					}

@@ -25,7 +25,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Only document 9 has reference numbering to fill. For other documents, the
                 // reference fields are left untouched.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     NumeracionDocumento NumLiquidacion;
                     // Electronic sale points number from their own point. Otherwise, the sale
@@ -70,7 +70,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 List<TipoComprobante> tiposComprobante = new List<TipoComprobante>();
 
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     // Each lookup takes the first match. An empty result throws, and the combo
                     // then stays unbound.
@@ -78,11 +78,11 @@ namespace Ixmezo.Winforms.Compras
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(15)[0]);
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(41)[0]);
                 }
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(2)[0]);
                 }
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     tiposComprobante.Add(Ixmezo.Negocio.Sistema.TiposComprobante.Get().ConsultarNombreExtendido(3)[0]);
                 }

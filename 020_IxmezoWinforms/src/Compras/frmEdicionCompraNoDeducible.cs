@@ -421,7 +421,7 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarElectronica(PuntoEmision puntoEmision)
         {
-            if (_Compra.DocumentoId == 9)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
             {
                 if (puntoEmision.ComprobantesElectronicos.ToUpper().Equals("S") && puntoEmision.LiquidacionElectronica.ToUpper().Equals("S"))
                 {
@@ -442,13 +442,13 @@ namespace Ixmezo.Winforms.Compras
         /// </summary>
         private void ConfigurarTiposComprobantes()
         {
-            if (_Compra.DocumentoId == 1)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 _Compra.AsignarTipoComprobante(1); // Tipo: Comprobante Factura
 
-            if (_Compra.DocumentoId == 9)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 _Compra.AsignarTipoComprobante(3); // Tipo: Comprobante Liquidación
 
-            if (_Compra.DocumentoId == 59)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 _Compra.AsignarTipoComprobante(2); // Tipo: Comprobante Documento
 
             cboTiposComprobante.SelectedValue = _Compra.TipoComprobanteId;        
@@ -480,7 +480,7 @@ namespace Ixmezo.Winforms.Compras
 
             // A sales note keeps the retention concept enabled but is not marked subject to
             // retention and is never electronic.
-            if (_Compra.DocumentoId == 59)
+            if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
             {
                 chkCompraSujetaRetencion.Checked = false;
                 cboConceptoRetencionImpuestoRenta.Enabled = true;
@@ -501,7 +501,7 @@ namespace Ixmezo.Winforms.Compras
                 }
                 else
                 {
-                    if (_Compra.DocumentoId == 1)
+                    if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     {
                         if (Variables.Parametros.Emitir_Retencion_Facturas_Compra.ToUpper().Equals("S"))
                         {
@@ -517,7 +517,7 @@ namespace Ixmezo.Winforms.Compras
                         }
                     }
 
-                    if (_Compra.DocumentoId == 9)
+                    if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                     {  
                         if (!Variables.Parametros.Emitir_Retencion_Liquidaciones_Compra.ToUpper().Equals("S"))
                         {
@@ -539,13 +539,13 @@ namespace Ixmezo.Winforms.Compras
         {
             if (this._Compra.Modo == Modo.Insertar)
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     TabText = "Agregar de Factura (No Deducible)";
 
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     TabText = "Agregar de N/Venta";
 
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Agregar Liquidación";
                     chkNumeracionManual.Enabled = true;
@@ -554,13 +554,13 @@ namespace Ixmezo.Winforms.Compras
 
             if (this._Compra.Modo == Modo.Modificar)
             {
-                if (_Compra.DocumentoId == 1)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     TabText = "Modificar Factura";
 
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     TabText = "Modificar N/Venta";
 
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     TabText = "Modificar Liquidación";
                     chkNumeracionManual.Enabled = true;
@@ -584,19 +584,19 @@ namespace Ixmezo.Winforms.Compras
                 // only when none was.
                 bool puntoGastoAsignado = false;
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     puntoGastoAsignado = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaGastoId;
                 }
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId > 0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     puntoGastoAsignado = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionGastoId;
                 }
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     puntoGastoAsignado = true;
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaGastoId;
@@ -604,13 +604,13 @@ namespace Ixmezo.Winforms.Compras
 
                 if (!puntoGastoAsignado)
                 {
-                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
 
-                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == 9)
+                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
 
-                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                    if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                         cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
                 }
 
@@ -620,16 +620,16 @@ namespace Ixmezo.Winforms.Compras
             }
             else
             {
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == 1)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraFacturaId;
 
                 // Logs the user's liquidation point id before it is used.
                 Log.Escribir(Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId.ToString());
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId>0 && _Compra.DocumentoId == 9)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId>0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraLiquidacionId;
 
-                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == 59)
+                if (Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId > 0 && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     cboPuntosEmision.SelectedValue = Variables.PuntoEmision_Usuario.PuntoEmisionCompraNotaVentaId;
 
                 cboPuntosEmision_SelectedIndexChanged(this, null);

@@ -521,7 +521,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 if (_Compra.GenerarAutorizacion)
                 {
-                    if (_Compra.DocumentoId == 1)
+                    if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     {
                         // An invalid date throws here. This method has no handler of its own, so
                         // the caller's catch reports it.

@@ -347,7 +347,7 @@ namespace Ixmezo.Winforms.Compras
                     return;
                 }
 
-                if (_Compra.DocumentoId == 59)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     _Compra.AsignarGuardarRetencion(true);
                 }

@@ -533,7 +533,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Supplier validation runs only for document type 9; for any other type the button
                 // does nothing.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     _Compra.ValidarTercero();
                     // The box colour and text follow the purchase's validation flag after the

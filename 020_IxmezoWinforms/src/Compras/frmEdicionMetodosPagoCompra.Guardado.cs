@@ -32,7 +32,7 @@ namespace Ixmezo.Winforms.Compras
 				// Documents with DocumentoId 9 check the supplier's identity first. Under the
 				// "ESTRICTA" setting an unvalidated supplier blocks the save. Under any other
 				// setting the user may continue, and "No" is the default button.
-				if (_Compra.DocumentoId == 9) {
+				if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) {
 					// The automatic validation runs only when the parameter is "S", in any letter
 					// case. Otherwise TerceroValidado keeps whatever state it already had.
 					if (Variables.Parametros.Validar_Automaticamente_Identificacion_Liquidacion_Compra.ToUpper().Equals("S")) {
@@ -71,7 +71,7 @@ namespace Ixmezo.Winforms.Compras
 				// series "001001" or the user must confirm saving anyway. Placing the file there
 				// turns the check off without a code change.
 				if (!File.Exists(Path.Combine(Variables.PathAplicacion, "ValidacionSerieLiquidacionCompra.xml"))) {
-					if (_Compra.DocumentoId == 9) {
+					if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) {
 						if (!_Compra.PuntoEmision.LiquidacionElectronica.ToUpper().Equals("S")) {
 							if (!txtSerieReferencia.Text.Equals("001001")) {
 								string message =
@@ -95,14 +95,14 @@ namespace Ixmezo.Winforms.Compras
 				// supplier, while 9 points to the document numbering window. Any other document
 				// type skips the check.
 				if (Convert.ToDateTime(txtFechaCaducidadReferencia.Text) < _Compra.FechaEmision &&
-				    !_Compra.CompraElectronica && (_Compra.DocumentoId == 1 || _Compra.DocumentoId == 59)) {
+				    !_Compra.CompraElectronica && (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)) {
 					MessageBox.Show("[COMPRA] La fecha de caducidad debe ser mayor o igual a la fecha de emisión. " +
 					                "Si desea predeterminar esta fecha consulte al proveedor [" + _Compra.Tercero.Nombre + "] y modifique la fecha de caducidad.",
 					                Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;
 				}
 				if (Convert.ToDateTime(txtFechaCaducidadReferencia.Text) < _Compra.FechaEmision &&
-				    !_Compra.CompraElectronica && _Compra.DocumentoId == 9) {
+				    !_Compra.CompraElectronica && _Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION) {
 					MessageBox.Show("[COMPRA] La fecha de caducidad debe ser mayor o igual a la fecha de emisión. " +
 					                "Si desea predeterminar esta fecha puede hacerlo en la ventana de /Sistem/Edición/Numeración de Documentos.",
 					                Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

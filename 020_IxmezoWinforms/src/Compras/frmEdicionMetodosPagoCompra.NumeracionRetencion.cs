@@ -14,7 +14,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Only document type 9 is handled here; for any other DocumentoId this method
                 // changes nothing on the form.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (_Compra.Modo.Equals(Negocio.Sistema.Modo.Nuevo))
                     {

@@ -478,7 +478,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Supplier validation only runs for document 9; for any other document the button
                 // does nothing.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     _Compra.ValidarTercero();
 

@@ -18,7 +18,7 @@ namespace Ixmezo.Winforms.Compras
             {
                 // Only document type 9 is handled; every other document leaves the reference
                 // fields as they are.
-                if (_Compra.DocumentoId == 9)
+                if (_Compra.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (_Compra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                     {

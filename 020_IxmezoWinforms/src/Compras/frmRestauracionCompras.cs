@@ -293,19 +293,19 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                if (DocumentoId == 1 || DocumentoId == 9 || DocumentoId == 59)
+                if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION || DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     using (var ventana = new frmConsultaCompra(ComprobanteId))
                         ventana.ShowDialog();
                 }
 
-                if (DocumentoId == 4)
+                if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
                 {
                     using (var ventana = new frmConsultaNotaCreditoCompra(ComprobanteId))
                         ventana.ShowDialog();
                 }
 
-                if (DocumentoId == 65)
+                if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO)
                 {
                     using (var ventana = new frmConsultaNotaDebitoCompra(ComprobanteId))
                         ventana.ShowDialog();
@@ -352,7 +352,7 @@ namespace Ixmezo.Winforms.Compras
 
                 if (BuscarDocumento(serie, numero).Equals(true))
                 {
-                    if (DocumentoId == 1 || DocumentoId == 9 || DocumentoId == 59)
+                    if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION || DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     {
                         string Documentos = Negocio.Compras.Compras.Get().ConsultarDocumentosRelacionados(ComprobanteId);
 
@@ -385,7 +385,7 @@ namespace Ixmezo.Winforms.Compras
                         }
 
                     }
-                    if (DocumentoId == 4)
+                    if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
                     {
                         string Documentos = Negocio.Compras.NotasCreditoCompra.Get().ConsultarDocumentosRelacionados(ComprobanteId);
 
@@ -413,7 +413,7 @@ namespace Ixmezo.Winforms.Compras
                         }
                     }
 
-                    if (DocumentoId == 65)
+                    if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO)
                     {
                         string Documentos = Negocio.Compras.NotasDebitoCompra.Get().ConsultarDocumentosRelacionados(ComprobanteId);
 
@@ -481,17 +481,17 @@ namespace Ixmezo.Winforms.Compras
 
                 // The service is chosen by the same type grouping as the search. The restore acts
                 // on ComprobanteId from the last successful search.
-                if (DocumentoId == 1 || DocumentoId == 9 || DocumentoId == 59)
+                if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION || DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     Negocio.Compras.Compras.Get().Restaurar(ComprobanteId, txtMotivo.Text);
                 }
 
-                if (DocumentoId == 4)
+                if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)
                 {
                     Negocio.Compras.NotasCreditoCompra.Get().Restaurar(ComprobanteId, txtMotivo.Text);
                 }
 
-                if (DocumentoId == 65)
+                if (DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO)
                 {
                     Negocio.Compras.NotasDebitoCompra.Get().Restaurar(ComprobanteId, txtMotivo.Text);
                 }
