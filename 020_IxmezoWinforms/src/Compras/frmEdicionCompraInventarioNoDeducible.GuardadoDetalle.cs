@@ -424,9 +424,9 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                bool aux = _Compra.AsignarCantidad(grdDetalle.CurrentRow.Index, cantidad);
+                bool asignada = _Compra.AsignarCantidad(grdDetalle.CurrentRow.Index, cantidad);
                 MostrarTotal();
-                return aux;
+                return asignada;
             }
             catch (Exception fail)
             {

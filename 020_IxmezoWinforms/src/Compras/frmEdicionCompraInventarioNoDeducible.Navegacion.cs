@@ -29,12 +29,12 @@ namespace Ixmezo.Winforms.Compras
             try
             {
                 bool existe = false;
-                int temporal = 0;
+                int terceroId = 0;
 
                 // A non-null result means a registered supplier was found. Otherwise "existe" and
-                // "temporal" tell the next branch whether to open the third-party editor for that
+                // "terceroId" tell the next branch whether to open the third-party editor for that
                 // id.
-                if (_Compra.BuscarTercero(cadbus, orden, out existe, out temporal) != null)
+                if (_Compra.BuscarTercero(cadbus, orden, out existe, out terceroId) != null)
                 {
                     txtIdentificacion.Text = _Compra.Tercero.Identificacion;
                     txtNombreProveedor.Text = _Compra.Tercero.Nombre;
@@ -57,18 +57,18 @@ namespace Ixmezo.Winforms.Compras
                     txtConcepto.Focus();
                     btnModificarTercero.Enabled = true;
                 }
-                else if (existe && temporal > 0)
+                else if (existe && terceroId > 0)
                 {
-                    // The third party exists only under the temporary id, so it is opened in
+                    // The third party exists but is no supplier yet, so it is opened in
                     // insert mode and set up as a supplier. If the user confirms, the search is
                     // run again with that id and search order 0, which loads the new supplier
                     // through the first branch.
-                    frmEdicionTercero edicionTercero = new frmEdicionTercero(Modo.Insertar, temporal);
+                    frmEdicionTercero edicionTercero = new frmEdicionTercero(Modo.Insertar, terceroId);
                     edicionTercero.ConfigurarProveedor();
                     edicionTercero.ShowDialog();
                     if (edicionTercero.OkReturn)
                     {
-                        BuscarTercero(temporal.ToString(), 0);
+                        BuscarTercero(terceroId.ToString(), 0);
                     }
                     edicionTercero.Dispose();
                 }

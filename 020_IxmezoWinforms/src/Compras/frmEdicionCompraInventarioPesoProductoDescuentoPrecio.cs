@@ -430,9 +430,9 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                var ordenCodigoOptimizada = false;
+                var noProveedor = false;
                 int terceroId = 0;
-                var tercero = _Compra.BuscarTercero(cadbus, orden, out ordenCodigoOptimizada, out terceroId);
+                var tercero = _Compra.BuscarTercero(cadbus, orden, out noProveedor, out terceroId);
 
                 if (tercero != null)
                 {
@@ -682,7 +682,7 @@ namespace Ixmezo.Winforms.Compras
                 }
                 else
                 {
-                    if (ordenCodigoOptimizada && terceroId > 0)
+                    if (noProveedor && terceroId > 0)
                     {
                         var edicion = new frmEdicionTercero(Negocio.Sistema.Modo.Modificar, terceroId);
                         edicion.ConfigurarProveedor();

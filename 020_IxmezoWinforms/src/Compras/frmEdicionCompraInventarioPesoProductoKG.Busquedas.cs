@@ -455,12 +455,12 @@ namespace Ixmezo.Winforms.Compras
 						foreach (GrupoTercero gt in g_t_t) grupos.Add(gt);
 					}
 
-					string g = "";
-					if (grupos.Count > 0) g = grupos[0].Nombre;
+					string nombreGrupo = "";
+					if (grupos.Count > 0) nombreGrupo = grupos[0].Nombre;
 					// This assumes that the supplier type lookup returns at least one row; an
 					// empty result throws and goes to the outer error handler.
 					string tipoProveedor = "(" + TiposProveedor.Get().Consultar(_Compra.TerceroProveedor.TipoProveedorId)[0].Nombre + ")";
-					if (grupos.Count > 0) lblTipoProveedor.Text = "[" + g + "]" + " " + tipoProveedor;
+					if (grupos.Count > 0) lblTipoProveedor.Text = "[" + nombreGrupo + "]" + " " + tipoProveedor;
 					else lblTipoProveedor.Text = tipoProveedor;
 					// Supplier types 96, 97 and 99 are shown in red.
 					if (_Compra.TerceroProveedor.TipoProveedorId == 96 || _Compra.TerceroProveedor.TipoProveedorId == 97 || _Compra.TerceroProveedor.TipoProveedorId == 99)

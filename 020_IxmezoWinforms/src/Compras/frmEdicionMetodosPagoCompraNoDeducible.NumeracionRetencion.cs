@@ -246,7 +246,7 @@ namespace Ixmezo.Winforms.Compras
                 }
 
                 var valor = e.FormattedValue;
-                string valor2 = null;
+                string textoCelda = null;
 
                 var indice = grdDetalle.CurrentCell.ColumnIndex;
                 int opcion = 0;
@@ -256,26 +256,26 @@ namespace Ixmezo.Winforms.Compras
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grccodigoconceptoretencionimpuestorenta"))
                 {
                     opcion = 1;
-                    valor2 = valor.ToString();
+                    textoCelda = valor.ToString();
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcporcentaje"))
                 {
                     opcion = 2;
-                    valor2 = valor.ToString();
+                    textoCelda = valor.ToString();
                 }
 
                 if (grdDetalle.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcmonto"))
                 {
                     opcion = 3;
-                    valor2 = valor.ToString();
+                    textoCelda = valor.ToString();
                 }
 
                 // Committing a code, percentage or amount happens only while Editando is true; a
                 // validation fired by leaving a cell without editing skips these updates.
                 if (Editando.Equals(true) && opcion.Equals(1))
                 {
-                    var consulta = Ixmezo.Negocio.Sistema.ConceptosRetencionImpuestoRenta.Get().Consultar(valor2);
+                    var consulta = Ixmezo.Negocio.Sistema.ConceptosRetencionImpuestoRenta.Get().Consultar(textoCelda);
                     if (consulta.Count <= 0)
                     {
                         // An unknown concept code keeps the cell in validation and shows a
@@ -297,13 +297,13 @@ namespace Ixmezo.Winforms.Compras
                 {
                     // Convert.ToDecimal throws on text that is not a number; the catch below
                     // reports it and the row keeps its old percentage.
-                    _Compra.AsignarPorcentajeRetencionImpuestoRenta(grdDetalle.CurrentRow.Index, Convert.ToDecimal(valor2));
+                    _Compra.AsignarPorcentajeRetencionImpuestoRenta(grdDetalle.CurrentRow.Index, Convert.ToDecimal(textoCelda));
                     ConfigurarDatosCompra();
                 }
 
                 if (Editando.Equals(true) && opcion.Equals(3))
                 {
-                    _Compra.AsignarMontoRetencionImpuestoRenta(grdDetalle.CurrentRow.Index, Convert.ToDecimal(valor2));
+                    _Compra.AsignarMontoRetencionImpuestoRenta(grdDetalle.CurrentRow.Index, Convert.ToDecimal(textoCelda));
                     ConfigurarDatosCompra();
                 }
 

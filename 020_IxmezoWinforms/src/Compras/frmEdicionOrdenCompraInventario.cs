@@ -1213,8 +1213,8 @@ namespace Ixmezo.Winforms.Compras
                     // reach numeric cells. Everything else is swallowed.
                     if (!char.IsDigit(e.KeyChar) && !char.IsPunctuation(e.KeyChar))
                     {
-                        int placeHolder = (int)e.KeyChar;
-                        if (!placeHolder.Equals(8))
+                        int tecla = (int)e.KeyChar;
+                        if (!tecla.Equals(8))
                         {
                             e.Handled = true;
                         }
@@ -1235,8 +1235,8 @@ namespace Ixmezo.Winforms.Compras
                 {
                     if (!char.IsDigit(e.KeyChar))
                     {
-                        int placeHolder = (int)e.KeyChar;
-                        if (!placeHolder.Equals(8))
+                        int tecla = (int)e.KeyChar;
+                        if (!tecla.Equals(8))
                         {
                             e.Handled = true;
                         }
