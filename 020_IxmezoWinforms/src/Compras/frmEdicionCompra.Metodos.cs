@@ -125,7 +125,7 @@ namespace Ixmezo.Winforms.Compras
                 InicializarRetencion();
                 btnModificarTercero.Enabled = true;
                 chkEgreso.Enabled = true;
-                chkValidarIdentificacion.Checked = chkValidarIdentificacion.Enabled = tercero.TipoIdentificacionId == 1;
+                chkValidarIdentificacion.Checked = chkValidarIdentificacion.Enabled = tercero.TipoIdentificacionId == (int)Entorno.Constantes.TIPO_IDENTIFICACION.RUC;
                 txtConcepto.Focus();
             }
             catch (Exception ex)

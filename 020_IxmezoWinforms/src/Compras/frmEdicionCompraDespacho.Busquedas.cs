@@ -222,7 +222,7 @@ namespace Ixmezo.Winforms.Compras
 
                     // Only identification type 1 enables the validation checkbox, and it is
                     // checked by default. Any other type disables and unchecks it.
-                    if (terceroBuscar.TipoIdentificacionId == 1) {
+                    if (terceroBuscar.TipoIdentificacionId == (int)Entorno.Constantes.TIPO_IDENTIFICACION.RUC) {
                         chkValidarIdentificacion.Enabled = true;
                         chkValidarIdentificacion.Checked = true;
                     } else {

@@ -458,7 +458,7 @@ namespace Ixmezo.Winforms.Compras
                     var colDetalle = Ixmezo.Negocio.Contabilidad.DetalleLibroCaja.Get().Consultar(colLibroCaja[0].LibroCajaId);
                     foreach (var detalle in colDetalle)
                     {
-                        if (detalle.MetodoPagoId == 2)
+                        if (detalle.MetodoPagoId == (int)Entorno.Constantes.METODOS_PAGO.CHEQUE)
                         {
                             try
                             {

@@ -143,7 +143,7 @@ namespace Ixmezo.Winforms.Compras
                     List<Clases.DetalleLibroCaja> detalle = Negocio.Contabilidad.DetalleLibroCaja.Get().Consultar(lc[0].LibroCajaId);
                     foreach (Clases.DetalleLibroCaja item in detalle)
                     {
-                        if (item.MetodoPagoId==2)
+                        if (item.MetodoPagoId==(int)Entorno.Constantes.METODOS_PAGO.CHEQUE)
                         {
                             // The inner try lets a failure on one cash-book line show an error
                             // without stopping the loop over the remaining lines.

@@ -351,7 +351,7 @@ namespace Ixmezo.Winforms.Compras
                     List<DetalleLibroCaja> detalles =
                         Ixmezo.Negocio.Contabilidad.DetalleLibroCaja.Get().Consultar(libros[0].LibroCajaId);
                     foreach (DetalleLibroCaja detalle in detalles)
-                        if (detalle.MetodoPagoId == 2)
+                        if (detalle.MetodoPagoId == (int)Entorno.Constantes.METODOS_PAGO.CHEQUE)
                             try
                             {
                                 List<LibroBanco> libroBancos =

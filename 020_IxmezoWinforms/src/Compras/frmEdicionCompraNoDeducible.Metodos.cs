@@ -55,7 +55,7 @@ namespace Ixmezo.Winforms.Compras
                 {
                     txtIdentificacion.Text = tercero.Identificacion;
                     txtNombreProveedor.Text = tercero.Nombre;
-                    chkValidarIdentificacion.Enabled = chkValidarIdentificacion.Checked = tercero.TipoIdentificacionId == 1;
+                    chkValidarIdentificacion.Enabled = chkValidarIdentificacion.Checked = tercero.TipoIdentificacionId == (int)Entorno.Constantes.TIPO_IDENTIFICACION.RUC;
                     if (_Compra.SustentoTributarioId > 0) cboSustentoTributario.SelectedValue = _Compra.SustentoTributarioId;
                     cboFormasPago_SelectedIndexChanged(this, null);
                     InicializarRetencion();

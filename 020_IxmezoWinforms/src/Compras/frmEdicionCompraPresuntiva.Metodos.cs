@@ -623,7 +623,7 @@ namespace Ixmezo.Winforms.Compras
 
                     foreach (Ixmezo.Clases.DetalleLibroCaja item in detalleLibroCaja)
                     {
-                        if (item.MetodoPagoId == 2)
+                        if (item.MetodoPagoId == (int)Entorno.Constantes.METODOS_PAGO.CHEQUE)
                         {
                             try
                             {

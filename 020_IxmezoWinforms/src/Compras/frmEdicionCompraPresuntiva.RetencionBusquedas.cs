@@ -457,7 +457,7 @@ namespace Ixmezo.Winforms.Compras
 
                     // Only identification type 1 enables and checks identity validation. Every
                     // other type disables it and clears the check.
-                    if (TerceroP.TipoIdentificacionId == 1)
+                    if (TerceroP.TipoIdentificacionId == (int)Entorno.Constantes.TIPO_IDENTIFICACION.RUC)
                     {
                         chkValidarIdentificacion.Enabled = true;
                         chkValidarIdentificacion.Checked = true;

@@ -256,7 +256,7 @@ namespace Ixmezo.Winforms.Compras
                 // Identification checking is offered only for identification type 1; for any other
                 // type it is switched off and forced unchecked so a stale setting cannot carry
                 // over.
-                if (compra.Tercero.TipoIdentificacionId == 1)
+                if (compra.Tercero.TipoIdentificacionId == (int)Entorno.Constantes.TIPO_IDENTIFICACION.RUC)
                 {
                     chkValidarIdentificacion.Enabled = true;
                     chkValidarIdentificacion.Checked = Variables.ValidarIdentificacion;

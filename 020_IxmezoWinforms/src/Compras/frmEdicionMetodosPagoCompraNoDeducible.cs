@@ -401,7 +401,7 @@ namespace Ixmezo.Winforms.Compras
 
                 // Identity validation can only be turned on for identification type 1. For any
                 // other type it is cleared and locked.
-                if (compra.Tercero.TipoIdentificacionId == 1)
+                if (compra.Tercero.TipoIdentificacionId == (int)Entorno.Constantes.TIPO_IDENTIFICACION.RUC)
                 {
                     chkValidarIdentificacion.Enabled = true;
                     chkValidarIdentificacion.Checked = Variables.ValidarIdentificacion;

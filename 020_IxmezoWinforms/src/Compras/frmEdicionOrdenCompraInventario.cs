@@ -881,7 +881,7 @@ namespace Ixmezo.Winforms.Compras
                     {
                         // Only cheque payment lines print a bank voucher, and a failure on one
                         // cheque does not stop the rest.
-                        if (_DetalleLibroCaja.MetodoPagoId == 2)
+                        if (_DetalleLibroCaja.MetodoPagoId == (int)Entorno.Constantes.METODOS_PAGO.CHEQUE)
                         {
                             try
                             {
