@@ -494,9 +494,9 @@ namespace Ixmezo.Winforms.Compras
                 // "LC-001-001-123".
                 switch (_Compra.DocumentoId)
                 {
-                    case 1: sigla = "FC"; break;
-                    case 9: sigla = "LC"; break;
-                    case 59: sigla = "NV"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA: sigla = "FC"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION: sigla = "LC"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA: sigla = "NV"; break;
                 }
 
                 _Compra.Egreso.Referencia = sigla + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
@@ -546,9 +546,9 @@ namespace Ixmezo.Winforms.Compras
 
                 switch (_Compra.DocumentoId)
                 {
-                    case 1: sigla = "FC"; break;
-                    case 9: sigla = "LC"; break;
-                    case 59: sigla = "NV"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA: sigla = "FC"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION: sigla = "LC"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA: sigla = "NV"; break;
                 }
 
                 _Compra.Egreso.Referencia = sigla + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
@@ -572,9 +572,9 @@ namespace Ixmezo.Winforms.Compras
                 //consultar si es compra, nota de venta o liquidación
                 switch (_Compra.DocumentoId)
                 {
-                    case 1: sigla = "FC"; break;
-                    case 9: sigla = "LC"; break;
-                    case 59: sigla = "NV"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA: sigla = "FC"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION: sigla = "LC"; break;
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA: sigla = "NV"; break;
                 }
 
                 _Compra.Egreso.Referencia = sigla + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;

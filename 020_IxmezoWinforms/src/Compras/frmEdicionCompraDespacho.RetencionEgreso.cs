@@ -463,13 +463,13 @@ namespace Ixmezo.Winforms.Compras
                 String TipoComprobante = "FC";
                 switch (_Compra.DocumentoId)
                 {
-                    case 1:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                         TipoComprobante = "FC";
                         break;
-                    case 9:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                         TipoComprobante = "LC";
                         break;
-                    case 59:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                         TipoComprobante = "NV";
                         break;
                 }
@@ -518,13 +518,13 @@ namespace Ixmezo.Winforms.Compras
                 String TipoComprobante = "FC";
                 switch (_Compra.DocumentoId)
                 {
-                    case 1:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                         TipoComprobante = "FC";
                         break;
-                    case 9:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                         TipoComprobante = "LC";
                         break;
-                    case 59:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                         TipoComprobante = "NV";
                         break;
                 }
@@ -548,13 +548,13 @@ namespace Ixmezo.Winforms.Compras
                 _Compra.Egreso.Concepto = this.txtConcepto.Text;
                 switch (_Compra.DocumentoId)
                 {
-                    case 1:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                         TipoComprobante = "FC";
                         break;
-                    case 9:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                         TipoComprobante = "LC";
                         break;
-                    case 59:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                         TipoComprobante = "NV";
                         break;
                 }

@@ -260,15 +260,15 @@ namespace Ixmezo.Winforms.Compras
 
             switch (_Compra.DocumentoId)
             {
-                case 1:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                     abreviaturaDocumento = "FC";
                     break;
 
-                case 59:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                     abreviaturaDocumento = "NV";
                     break;
 
-                case 9:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                     abreviaturaDocumento = "LC";
                     break;
             }
@@ -290,15 +290,15 @@ namespace Ixmezo.Winforms.Compras
 
             switch (_Compra.DocumentoId)
             {
-                case 1:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                     abreviaturaDocumento = "FC";
                     break;
                 
-                case 59:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                     abreviaturaDocumento = "NV";
                     break;
                 
-                case 9:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                     abreviaturaDocumento = "LC";
                     break;
             }
@@ -423,13 +423,13 @@ namespace Ixmezo.Winforms.Compras
                     var InicialesDocumento = "FC";
                     switch (_Compra.DocumentoId)
                     {
-                        case 1:
+                        case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                             InicialesDocumento = "FC";
                             break;
-                        case 9:
+                        case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                             InicialesDocumento = "LC";
                             break;
-                        case 59:
+                        case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                             InicialesDocumento = "NV";
                             break;
                             

@@ -491,13 +491,13 @@ namespace Ixmezo.Winforms.Compras
                 String TipoReferencia = "FC";
                 switch (_Compra.DocumentoId)
                 {
-                    case 1:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                         TipoReferencia = "FC";
                         break;
-                    case 9:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                         TipoReferencia = "LC";
                         break;
-                    case 59:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                         TipoReferencia = "NV";
                         break;
                 }
@@ -550,13 +550,13 @@ namespace Ixmezo.Winforms.Compras
                 String TipoReferencia = "FC";
                 switch (_Compra.DocumentoId)
                 {
-                    case 1:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                         TipoReferencia = "FC";
                         break;
-                    case 9:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                         TipoReferencia = "LC";
                         break;
-                    case 59:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                         TipoReferencia = "NV";
                         break;
                 }
@@ -582,13 +582,13 @@ namespace Ixmezo.Winforms.Compras
 
                 switch (_Compra.DocumentoId)
                 {
-                    case 1:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                         TipoReferencia = "FC";
                         break;
-                    case 9:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                         TipoReferencia = "LC";
                         break;
-                    case 59:
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                         TipoReferencia = "NV";
                         break;
                 }

@@ -336,13 +336,13 @@ namespace Ixmezo.Winforms.Compras
             // "FC-001-002-45".
             switch (_Compra.DocumentoId)
             {
-                case 1:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                     documentoCodigo = "FC";
                     break;
-                case 59:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                     documentoCodigo = "NV";
                     break;
-                case 9:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                     documentoCodigo = "LC";
                     break;
             }
@@ -364,13 +364,13 @@ namespace Ixmezo.Winforms.Compras
             // no code.
             switch (_Compra.DocumentoId)
             {
-                case 1:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                     documentoCodigo = "FC";
                     break;
-                case 59:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                     documentoCodigo = "NV";
                     break;
-                case 9:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                     documentoCodigo = "LC";
                     break;
             }

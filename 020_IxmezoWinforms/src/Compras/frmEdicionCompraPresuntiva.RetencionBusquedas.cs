@@ -183,13 +183,13 @@ namespace Ixmezo.Winforms.Compras
                 // prefix.
                 switch (_Compra.DocumentoId)
                 {
-                    case 1: //01 Factura
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA: //01 Factura
                         TipoComprobante = "FC";
                         break;
-                    case 9: //03 Liquidación de compra
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION: //03 Liquidación de compra
                         TipoComprobante = "LC";
                         break;
-                    case 59: //Nota de venta
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA: //Nota de venta
                         TipoComprobante = "NV";
                         break;
                 }
@@ -211,13 +211,13 @@ namespace Ixmezo.Winforms.Compras
 
                 switch (_Compra.DocumentoId)
                 {
-                    case 1: //01 Factura
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA: //01 Factura
                         TipoComprobante = "FC";
                         break;
-                    case 9: //03 Liquidación de compra
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION: //03 Liquidación de compra
                         TipoComprobante = "LC";
                         break;
-                    case 59: //Nota de venta
+                    case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA: //Nota de venta
                         TipoComprobante = "NV";
                         break;
                 }

@@ -194,7 +194,7 @@ namespace Ixmezo.Winforms.Compras
 
             switch (DocumentoId)
             {
-                case 1:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA:
                     // Only the Compras lookup receives DocumentoId, because types 1, 9 and 59
                     // share that table. The credit and debit note services are queried by series
                     // and number alone.
@@ -213,7 +213,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case 9:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION:
                     var consultaTicket = Negocio.Compras.Compras.Get().ConsultarPorNumeroParaRestaurar(DocumentoId, serie, numero);
 
                     if (consultaTicket.Count > 0)
@@ -229,7 +229,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case 59:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA:
                     var consultaNotasCredito = Negocio.Compras.Compras.Get().ConsultarPorNumeroParaRestaurar(DocumentoId, serie, numero);
 
                     if (consultaNotasCredito.Count > 0)
@@ -245,7 +245,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case 4:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO:
                     var consultaNotaCredito = Negocio.Compras.NotasCreditoCompra.Get().ConsultarPorNumeroParaRestaurar(serie, numero);
 
                     if (consultaNotaCredito.Count > 0)
@@ -260,7 +260,7 @@ namespace Ixmezo.Winforms.Compras
                     }
                     break;
 
-                case 65:
+                case (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO:
                     var consultaNotaDebito = Negocio.Compras.NotasDebitoCompra.Get().ConsultarPorNumeroParaRestaurar(serie, numero);
 
                     if (consultaNotaDebito.Count > 0)
