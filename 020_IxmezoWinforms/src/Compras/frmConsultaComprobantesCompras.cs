@@ -120,14 +120,14 @@ namespace Ixmezo.Winforms.Compras
         {
             try
             {
-                decimal monto1 = 0.00M;
-                decimal monto2 = 0.00M;
-                decimal monto3 = 0.00M;
-                decimal monto4 = 0.00M;
-                decimal monto5 = 0.00M;
-                decimal monto6 = 0.00M;
-                decimal monto7 = 0.00M;
-                decimal monto8 = 0.00M;
+                decimal sumaNoGravados = 0.00M;
+                decimal sumaGravados = 0.00M;
+                decimal sumaNoObjeto = 0.00M;
+                decimal sumaExcentos = 0.00M;
+                decimal sumaDescuento = 0.00M;
+                decimal sumaSubtotal = 0.00M;
+                decimal sumaIVA = 0.00M;
+                decimal sumaTotal = 0.00M;
 
                 // All three purchase-type codes share _Compras, so they are summed from the same
                 // list.
@@ -135,14 +135,14 @@ namespace Ixmezo.Winforms.Compras
                 {
                     foreach (var compra in _Compras)
                     {
-                        monto1 += compra.NoGravados;
-                        monto2 += compra.Gravados;
-                        monto3 += compra.NoObjeto;
-                        monto4 += compra.Excentos;
-                        monto5 += compra.Descuento;
-                        monto6 += compra.Subtotal;
-                        monto7 += compra.IVA;
-                        monto8 += compra.Total;
+                        sumaNoGravados += compra.NoGravados;
+                        sumaGravados += compra.Gravados;
+                        sumaNoObjeto += compra.NoObjeto;
+                        sumaExcentos += compra.Excentos;
+                        sumaDescuento += compra.Descuento;
+                        sumaSubtotal += compra.Subtotal;
+                        sumaIVA += compra.IVA;
+                        sumaTotal += compra.Total;
                     }
                 }
 
@@ -152,14 +152,14 @@ namespace Ixmezo.Winforms.Compras
                     // type-4 query has been run.
                     foreach (var compra in _NotasCreditoCompra)
                     {
-                        monto1 += compra.NoGravados;
-                        monto2 += compra.Gravados;
-                        monto3 += compra.NoObjeto;
-                        monto4 += compra.Excentos;
-                        monto5 += compra.Descuento;
-                        monto6 += compra.Subtotal;
-                        monto7 += compra.IVA;
-                        monto8 += compra.Total;
+                        sumaNoGravados += compra.NoGravados;
+                        sumaGravados += compra.Gravados;
+                        sumaNoObjeto += compra.NoObjeto;
+                        sumaExcentos += compra.Excentos;
+                        sumaDescuento += compra.Descuento;
+                        sumaSubtotal += compra.Subtotal;
+                        sumaIVA += compra.IVA;
+                        sumaTotal += compra.Total;
                     }
                 }
 
@@ -169,27 +169,27 @@ namespace Ixmezo.Winforms.Compras
                     // run.
                     foreach (var compra in _NotasDebitoCompra)
                     {
-                        monto1 += compra.NoGravados;
-                        monto2 += compra.Gravados;
-                        monto3 += compra.NoObjeto;
-                        monto4 += compra.Excentos;
-                        monto5 += compra.Descuento;
-                        monto6 += compra.Subtotal;
-                        monto7 += compra.IVA;
-                        monto8 += compra.Total;
+                        sumaNoGravados += compra.NoGravados;
+                        sumaGravados += compra.Gravados;
+                        sumaNoObjeto += compra.NoObjeto;
+                        sumaExcentos += compra.Excentos;
+                        sumaDescuento += compra.Descuento;
+                        sumaSubtotal += compra.Subtotal;
+                        sumaIVA += compra.IVA;
+                        sumaTotal += compra.Total;
                     }
                 }
 
                 // decimal.ToString uses the thread culture set in the constructor. It does not use
                 // the "N2" format that the grid columns use.
-                txtNoGravados.Text = monto1.ToString();
-                txtGravados.Text = monto2.ToString();
-                txtNoObjeto.Text = monto3.ToString();
-                txtExcentos.Text = monto4.ToString();
-                txtDescuento.Text = monto5.ToString();
-                txtSubtotal.Text = monto6.ToString();
-                txtImpuesto.Text = monto7.ToString();
-                txtTotal.Text = monto8.ToString();
+                txtNoGravados.Text = sumaNoGravados.ToString();
+                txtGravados.Text = sumaGravados.ToString();
+                txtNoObjeto.Text = sumaNoObjeto.ToString();
+                txtExcentos.Text = sumaExcentos.ToString();
+                txtDescuento.Text = sumaDescuento.ToString();
+                txtSubtotal.Text = sumaSubtotal.ToString();
+                txtImpuesto.Text = sumaIVA.ToString();
+                txtTotal.Text = sumaTotal.ToString();
             }
             catch (Exception ex)
             {

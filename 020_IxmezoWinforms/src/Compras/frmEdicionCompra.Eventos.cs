@@ -479,22 +479,22 @@ namespace Ixmezo.Winforms.Compras
                         // Starts from "FC" so that a document type outside the three cases still
                         // produces a reference, unlike the reference-number handlers, where the
                         // prefix stays null.
-                        string td = "FC";
+                        string sigla = "FC";
 
                         switch (_Compra.DocumentoId)
                         {
                             case (int)Comprobante.Tipo.Factura:
-                                td = "FC";
+                                sigla = "FC";
                                 break;
                             case (int)Comprobante.Tipo.LiquidacionCompra:
-                                td = "LC";
+                                sigla = "LC";
                                 break;
                             case (int)Comprobante.Tipo.NotaVenta:
-                                td = "NV";
+                                sigla = "NV";
                                 break;
                         }
 
-                        _Compra.Egreso.Referencia = td + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
+                        _Compra.Egreso.Referencia = sigla + "-" + txtSerieReferencia.Text + "-" + txtNumeroReferencia.Text;
                         // CalcularEgreso has to be set before CalcularEgresoCaja and
                         // CalcularTotal, and MostrarTotal runs after them so the form shows the
                         // recalculated figures.
