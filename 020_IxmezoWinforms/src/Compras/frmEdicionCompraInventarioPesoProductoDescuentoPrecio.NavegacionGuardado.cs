@@ -184,21 +184,21 @@ namespace Ixmezo.Winforms.Compras
                         this.lblTipoProveedor.ForeColor = Color.Green;
                     }
 
-                    string cr = string.Empty;
-                    // A failure in the allowance check is shown but does not stop the load; cr
+                    string cupo = string.Empty;
+                    // A failure in the allowance check is shown but does not stop the load; cupo
                     // stays empty and no allowance text is added.
                     try
                     {
-                        cr = Ixmezo.Negocio.Compras.Compras.Get().VerificarCupoCompra(_Compra);
+                        cupo = Ixmezo.Negocio.Compras.Compras.Get().VerificarCupoCompra(_Compra);
                     }
                     catch (Exception exception2)
                     {
                         MessageBox.Show(exception2.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    if (!string.IsNullOrEmpty(cr))
+                    if (!string.IsNullOrEmpty(cupo))
                     {
-                        this.lblTipoProveedor.Text = this.lblTipoProveedor.Text + " [Cupo]" + cr;
+                        this.lblTipoProveedor.Text = this.lblTipoProveedor.Text + " [Cupo]" + cupo;
                     }
 
                     if (Variables.Parametros.Calcular_Cupo_Maximo_Compra_Proveedor.Equals("S"))
@@ -208,7 +208,7 @@ namespace Ixmezo.Winforms.Compras
                         // can display different figures.
                         if (Variables.Parametros.Calcular_Cupo_Mensual_Maximo_Compra_Proveedor.Equals("S"))
                         {
-                            this.txtNotas.Text = "Cupo de compra: " + cr;
+                            this.txtNotas.Text = "Cupo de compra: " + cupo;
                         }
                         else
                         {

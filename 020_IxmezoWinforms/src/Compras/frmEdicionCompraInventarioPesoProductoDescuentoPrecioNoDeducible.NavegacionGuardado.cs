@@ -69,15 +69,15 @@ namespace Ixmezo.Winforms.Compras
                     // The supplier's group membership is read once and reused for the label and
                     // the group checks below. When there are several entries, only the first is
                     // used.
-                    var tpt = Negocio.Sistema.TercerosPorGrupoTercero.Get().ConsultarPorTercero(_Compra.Tercero.TerceroId);
-                    var nombretpt = "";
-                    if (tpt.Count > 0)
-                        nombretpt = tpt[0].Nombre;
+                    var gruposTercero = Negocio.Sistema.TercerosPorGrupoTercero.Get().ConsultarPorTercero(_Compra.Tercero.TerceroId);
+                    var nombreGrupo = "";
+                    if (gruposTercero.Count > 0)
+                        nombreGrupo = gruposTercero[0].Nombre;
                     // Assumes the supplier type query returns at least one row. An empty result
                     // throws and ends up in the outer catch.
-                    var nombretp = "(" + Negocio.Sistema.TiposProveedor.Get().Consultar(_Compra.TerceroProveedor.TipoProveedorId)[0].Nombre + ")";
-                    if (tpt.Count > 0) lblTipoProveedor.Text = "[" + nombretpt + "] " + nombretp;
-                    else lblTipoProveedor.Text = nombretp;
+                    var tipoProveedor = "(" + Negocio.Sistema.TiposProveedor.Get().Consultar(_Compra.TerceroProveedor.TipoProveedorId)[0].Nombre + ")";
+                    if (gruposTercero.Count > 0) lblTipoProveedor.Text = "[" + nombreGrupo + "] " + tipoProveedor;
+                    else lblTipoProveedor.Text = tipoProveedor;
 
                     // These supplier type ids turn the label red. When groups are managed, the
                     // green/red colour set further down replaces this one.
@@ -96,11 +96,11 @@ namespace Ixmezo.Winforms.Compras
                     if (Variables.Parametros.Gestionar_Grupos_Terceros_Compra.ToUpper().Equals("S"))
                     {
                         _Compra.AsignarGrupoTercero(0);
-                        if (tpt.Count > 0)
+                        if (gruposTercero.Count > 0)
                         {
-                            if (!tpt[0].Activo.ToUpper().Equals("N"))
+                            if (!gruposTercero[0].Activo.ToUpper().Equals("N"))
                             {
-                                _Compra.AsignarGrupoTercero(tpt[0].GrupoTerceroId);
+                                _Compra.AsignarGrupoTercero(gruposTercero[0].GrupoTerceroId);
                                 lblTipoProveedor.ForeColor = System.Drawing.Color.Green;
                                 // The surcharge box is cleared and enabled only when both manual
                                 // surcharge and group surcharge are on and the group allows
@@ -108,7 +108,7 @@ namespace Ixmezo.Winforms.Compras
                                 if (Variables.Parametros.Gestionar_Manualmente_Monto_Recargo_Compra.ToUpper().Equals("S") && Variables.Parametros.Gestionar_Recargo_Grupos_Terceros_Compra.ToUpper().Equals("S"))
                                 {
                                     txtRecargo.Text = "0.00";
-                                    if (tpt[0].RecargoCompra.ToUpper().Equals("S"))
+                                    if (gruposTercero[0].RecargoCompra.ToUpper().Equals("S"))
                                     {
                                         txtRecargo.Enabled = true;
                                         chkPremio.Enabled = true;
@@ -130,7 +130,7 @@ namespace Ixmezo.Winforms.Compras
                                 }
                                 // An inactive group only shows an error here. The form is not
                                 // blocked at this point.
-                                MessageBox.Show("El grupo de proveedores [" + tpt[0].Nombre + "] se encuentra inactivo y no se le puede realizar compras al proveedor seleccionado.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show("El grupo de proveedores [" + gruposTercero[0].Nombre + "] se encuentra inactivo y no se le puede realizar compras al proveedor seleccionado.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                         else

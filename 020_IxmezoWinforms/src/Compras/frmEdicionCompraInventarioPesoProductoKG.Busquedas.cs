@@ -428,15 +428,15 @@ namespace Ixmezo.Winforms.Compras
 					txtIdentificacion.Text = tercero.Identificacion;
 					txtNombreProveedor.Text = tercero.Nombre;
 					grupos.Clear();
-					var g_t_t = TercerosPorGrupoTercero.Get().ConsultarPorTercero(tercero.TerceroId);
+					var gruposTercero = TercerosPorGrupoTercero.Get().ConsultarPorTercero(tercero.TerceroId);
 					bool SeleccionVerdadero = false;
 					// With more than one group the user is made to choose one; the dialog is shown
 					// again until a selection is made, so it cannot be closed without choosing.
-					if (g_t_t.Count > 1)
+					if (gruposTercero.Count > 1)
 					{
 						do
 						{
-							frmConsultaGruposTerceros f = new frmConsultaGruposTerceros(g_t_t);
+							frmConsultaGruposTerceros f = new frmConsultaGruposTerceros(gruposTercero);
 							f.ShowDialog();
 							if (f.OkReturn)
 							{
@@ -452,7 +452,7 @@ namespace Ixmezo.Winforms.Compras
 					}
 					else
 					{
-						foreach (GrupoTercero gt in g_t_t) grupos.Add(gt);
+						foreach (GrupoTercero gt in gruposTercero) grupos.Add(gt);
 					}
 
 					string nombreGrupo = "";
