@@ -450,25 +450,25 @@ namespace Ixmezo.Winforms.Compras
                 this._Compra.AsignarValidarDetallePeso(true);
                 if ((this._Compra.ValidarDetallePeso))
                 {
-                    decimal subTotal1 = new decimal(0);
-                    decimal subTotalAux1 = new decimal(0);
+                    decimal sumaTotalDetallePeso = new decimal(0);
+                    decimal sumaTotal = new decimal(0);
                     foreach (DetalleCompraEdicion det in this._Compra.Detalle)
                     {
                         if (det.Seleccionado)
                         {
-                            subTotal1 = new decimal(0);
+                            sumaTotalDetallePeso = new decimal(0);
                             // Only selected lines are checked. A line passes when its weight
                             // entries add up to its total: 10.00 + 15.50 = 25.50 matches a line
                             // total of 25.50.
                             foreach (DetallePesoCompra detPeso in det.DetallePesoCompra)
                             {
-                                subTotal1 = subTotal1 + detPeso.Total;
+                                sumaTotalDetallePeso = sumaTotalDetallePeso + detPeso.Total;
 
                             }
                             // This running sum covers selected lines only. It is compared against
                             // the whole purchase total after the loop.
-                            subTotalAux1 = subTotalAux1 + subTotal1;
-                            if (subTotal1 != det.Total) //Validación del valor total del producto con el de peso
+                            sumaTotal = sumaTotal + sumaTotalDetallePeso;
+                            if (sumaTotalDetallePeso != det.Total) //Validación del valor total del producto con el de peso
                             {
                                 if (MessageBox.Show("[COMPRA] " + det.Producto.Codigo + "-" + det.Producto.Nombre + Environment.NewLine + "Total de detalle de peso no coincide con total de detalle de la compra.  ¿Desea Continuar?",
                                    Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString() == "No")
@@ -486,7 +486,7 @@ namespace Ixmezo.Winforms.Compras
                         }
                     } //Fin del ciclo para detalle
 
-                    if (subTotalAux1 != this._Compra.Total) //Validación del valor total de la compra con el suma del peso
+                    if (sumaTotal != this._Compra.Total) //Validación del valor total de la compra con el suma del peso
                     {
                         // The check is short-circuited by the flag, so only one confirmation is
                         // ever shown per save. When the flag is already false, execution falls
