@@ -255,17 +255,16 @@ namespace Ixmezo
 
                 if (Guardar)
                 {
-                    // The cast to Perfil shows that Xml is used through the Perfil type. The
-                    // reference is cleared right after writing, so this static field never stays
-                    // set between sign-ins.
+                    // The reference is cleared right after writing, so this static field never
+                    // stays set between sign-ins.
                     _Perfil = new Xml("Torrono.xml");
 
-                    ((Perfil) _Perfil).SetValue("Conexion", "ServidorBaseDatos", txtServer.Text);
-                    ((Perfil) _Perfil).SetValue("Conexion", "PuertoServidorBaseDatos", txtPuerto.Text);
-                    ((Perfil) _Perfil).SetValue("Conexion", "Usuario", txtUsuario.Text);
-                    ((Perfil) _Perfil).SetValue("Conexion", "BaseDatos", Variables.BaseDatos);
-                    ((Perfil) _Perfil).SetValue("Conexion", "BaseDatosSistema", Variables.BaseDatosSistema);
-                    ((Perfil) _Perfil).SetValue("Conexion", "PrefijoBaseDatos", Variables.PrefijoBaseDatos);
+                    _Perfil.SetValue("Conexion", "ServidorBaseDatos", txtServer.Text);
+                    _Perfil.SetValue("Conexion", "PuertoServidorBaseDatos", txtPuerto.Text);
+                    _Perfil.SetValue("Conexion", "Usuario", txtUsuario.Text);
+                    _Perfil.SetValue("Conexion", "BaseDatos", Variables.BaseDatos);
+                    _Perfil.SetValue("Conexion", "BaseDatosSistema", Variables.BaseDatosSistema);
+                    _Perfil.SetValue("Conexion", "PrefijoBaseDatos", Variables.PrefijoBaseDatos);
 
                     _Perfil = null;
                 }
