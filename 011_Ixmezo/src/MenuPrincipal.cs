@@ -174,7 +174,7 @@ namespace Ixmezo
                                         Argumentos[ix] = Convert.ToChar(parametro[1]);
                                         break;
                                     case "STRING":
-                                        Argumentos[ix] = parametro[1].ToString();
+                                        Argumentos[ix] = parametro[1];
                                         break;
                                     case "INT32":
                                         Argumentos[ix] = Convert.ToInt32(parametro[1]);
@@ -250,8 +250,7 @@ namespace Ixmezo
                         // "REP". A wrong base type throws on the cast.
                         if (clase.Acoplable == 1)
                         {
-                            object obj = Activator.CreateInstance(type, Argumentos);
-                            WinFormsUI.Docking.DockContent dock = (WinFormsUI.Docking.DockContent)obj;
+                            WinFormsUI.Docking.DockContent dock = (WinFormsUI.Docking.DockContent)Activator.CreateInstance(type, Argumentos);
 
                             // A form whose Valid is false is constructed but never shown.
                             if (dock.Valid)
@@ -266,7 +265,7 @@ namespace Ixmezo
                         }
                         else
                         {
-                            object obj = Activator.CreateInstance(type, Argumentos);
+                            object instancia = Activator.CreateInstance(type, Argumentos);
                             // For "REP" the constructor runs and nothing more is done with the
                             // instance here.
                             if(clase.TipoFormulario.ToUpper().Equals("REP"))
@@ -274,7 +273,7 @@ namespace Ixmezo
                             }
                             else
                             {
-                                Winforms.Formularios.Modal dock = (Winforms.Formularios.Modal)obj;
+                                Winforms.Formularios.Modal dock = (Winforms.Formularios.Modal)instancia;
 
                                 if (dock.Valid)
                                 {
@@ -343,7 +342,7 @@ namespace Ixmezo
                                         Argumentos[ix] = Convert.ToChar(parametro[1]);
                                         break;
                                     case "STRING":
-                                        Argumentos[ix] = parametro[1].ToString();
+                                        Argumentos[ix] = parametro[1];
                                         break;
                                     case "INT32":
                                         Argumentos[ix] = Convert.ToInt32(parametro[1]);
@@ -427,8 +426,7 @@ namespace Ixmezo
                         if (clase.Acoplable == 1)
                         {
                             
-                            object obj = Activator.CreateInstance(type, Argumentos);
-                            WinFormsUI.Docking.DockContent dock = (WinFormsUI.Docking.DockContent)obj;
+                            WinFormsUI.Docking.DockContent dock = (WinFormsUI.Docking.DockContent)Activator.CreateInstance(type, Argumentos);
 
                             if (dock.Valid)
                             {
@@ -442,7 +440,7 @@ namespace Ixmezo
                         }
                         else
                         {
-                            object obj = Activator.CreateInstance(type, Argumentos);
+                            object instancia = Activator.CreateInstance(type, Argumentos);
 
 
 
@@ -451,7 +449,7 @@ namespace Ixmezo
                             }
                             else
                             {
-                                Winforms.Formularios.Modal dock = (Winforms.Formularios.Modal)obj;
+                                Winforms.Formularios.Modal dock = (Winforms.Formularios.Modal)instancia;
 
                                 if (dock.Valid)
                                 {
@@ -509,10 +507,10 @@ namespace Ixmezo
 
                 if (this.trvMain.Nodes.Count > 0) this.trvMain.Nodes.Clear();
 
-                System.Collections.Generic.List<Clases.Menu> objeto = new System.Collections.Generic.List<Clases.Menu>();
+                System.Collections.Generic.List<Clases.Menu> modulos = new System.Collections.Generic.List<Clases.Menu>();
 
-                objeto = Negocio.Sistema.Menus.Get().ConsultarModulos();
-                foreach (Clases.Menu m in objeto)
+                modulos = Negocio.Sistema.Menus.Get().ConsultarModulos();
+                foreach (Clases.Menu m in modulos)
                 {
                     System.Collections.Generic.List<Clases.Menu> MenuGrupoOpciones = new System.Collections.Generic.List<Clases.Menu>();
                     MenuGrupoOpciones = Negocio.Sistema.Menus.Get().ConsultarGruposOpcionesActivas(m.MenuId);
@@ -528,7 +526,7 @@ namespace Ixmezo
                         this.trvMain.Nodes[i].Tag = 0;
                         // Image numbers are positions in imglist. A module not listed here keeps
                         // the tree's default image, index 0.
-                        switch (Convert.ToInt32(m.ModuloId))
+                        switch (m.ModuloId)
                         {
                             case (int)Entorno.Constantes.Modulos.Inventario:
                                 this.trvMain.Nodes[i].ImageIndex = 2;
@@ -685,16 +683,16 @@ namespace Ixmezo
                                 this.trvMain.Nodes[i].ImageIndex = 28;
                                 this.trvMain.Nodes[i].SelectedImageIndex = 28;
 
-                                System.Collections.ArrayList aList = new System.Collections.ArrayList();
+                                System.Collections.ArrayList idsVistos = new System.Collections.ArrayList();
 
                                 // Keeps only the first occurrence of each MenuId, in the order
                                 // ConsultarPorUsuario returns. Example: ids 7, 3, 7, 5 give nodes
-                                // 7, 3, 5. aList receives every id, repeats included, and is only
+                                // 7, 3, 5. idsVistos receives every id, repeats included, and is only
                                 // used for this check.
                                 foreach (Entidades.Menu menuPor in optMenu)
                                 {
                                     Boolean found = false;
-                                    foreach (var menu in aList)
+                                    foreach (var menu in idsVistos)
                                     {
                                         Utilitarios.Log.Escribir(Convert.ToInt32(menu).ToString() + "@" + menuPor.MenuId.ToString());
                                         if (Convert.ToInt32(menu) == menuPor.MenuId)
@@ -713,7 +711,7 @@ namespace Ixmezo
                                         // The Tag is the MenuId, so a double-click on this root
                                         // goes through the level-0 branch of CargarOpcion.
                                         trvMain.Nodes[i].Tag = menuPor.MenuId;
-                                        switch (Convert.ToInt32(menuPor.ModuloId))
+                                        switch (menuPor.ModuloId)
                                         {
                                             case (int)Entorno.Constantes.Modulos.Inventario:
                                                 trvMain.Nodes[i].ImageIndex = 2;
@@ -782,7 +780,7 @@ namespace Ixmezo
                                         }
                                     }
                                     Utilitarios.Log.Escribir("Agregar menu reciente a ArrayList");
-                                    aList.Add(menuPor.MenuId);
+                                    idsVistos.Add(menuPor.MenuId);
                                 }
                             }
                         }
@@ -813,7 +811,7 @@ namespace Ixmezo
                     string key = m.MenuId.ToString() + "@" + m.Nombre;
                     trw.Nodes.Add(key, m.Nombre);
                     trw.Nodes[i].Tag = m.MenuId;
-                    switch (Convert.ToInt32(m.ModuloId))
+                    switch (m.ModuloId)
                     {
                         case (int)Entorno.Constantes.Modulos.Inventario:
                             trw.Nodes[i].ImageIndex = 2;
