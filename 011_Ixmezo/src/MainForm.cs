@@ -227,7 +227,7 @@ namespace Ixmezo
 				m_menuPrincipal.DummyMenuPrincipalLoad();
                 // Only profile 1 gets the Ejecutar item and its separator. MenuItemEjecutarClick
                 // checks the profile again before opening the dialog.
-                if (Convert.ToInt32(Variables.Perfil.PerfilId) == 1)
+                if (Variables.Perfil.PerfilId == 1)
                 {
                   menuItemEjecutar.Visible = true;
                   SeparatorEjecutar.Visible = true;
@@ -730,7 +730,7 @@ namespace Ixmezo
             {
                 // Rechecked here so that the Ctrl+R shortcut cannot open the dialog for other
                 // profiles.
-                if (Convert.ToInt32(Variables.Perfil.PerfilId) == 1)
+                if (Variables.Perfil.PerfilId == 1)
                 {
                     Ejecutar f = new Ejecutar(dockPanel);
                     f.ShowDialog();
@@ -1225,7 +1225,7 @@ namespace Ixmezo
                 {
                     // This parameter is compared to "S" exactly, without case folding, unlike the
                     // other "S" checks in this class.
-                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.ToString().Equals("S"))
+                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.Equals("S"))
                     {
                         frmConsultaComprobantesBascula f = new frmConsultaComprobantesBascula();
                         f.Show(dockPanel);
@@ -1287,7 +1287,7 @@ namespace Ixmezo
                 {
                     // On exit weighing, the other-companies mode opens the edit dialog in
                     // Modificar. On entry it opens the query form docked.
-                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.ToString().Equals("S"))
+                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.Equals("S"))
                     {
                         frmEdicionPesoBascula_OtrasEmpresas f = new frmEdicionPesoBascula_OtrasEmpresas(Modo.Modificar);
                         f.ShowDialog();

@@ -156,7 +156,7 @@ namespace Ixmezo
                 m_menuPrincipal.DummyMenuPrincipalLoad();
                 // The Ejecutar item and its separator start hidden in the designer and are shown
                 // only for profile id 1. Nothing here hides them again.
-                if (Convert.ToInt32(Variables.Perfil.PerfilId) == 1) {
+                if (Variables.Perfil.PerfilId == 1) {
                     menuItemEjecutar.Visible = true;
                     separatorEjecutar.Visible = true;
                 }
@@ -750,7 +750,7 @@ namespace Ixmezo
             {
                 // The profile check is repeated here, so the Ejecutar window opens only for
                 // profile id 1 however this handler is reached.
-                if (Convert.ToInt32(Variables.Perfil.PerfilId) == 1)
+                if (Variables.Perfil.PerfilId == 1)
                 {
                     Ejecutar frmEjecutar = new Ejecutar(dockPanel);
                     frmEjecutar.ShowDialog();
@@ -1444,7 +1444,7 @@ namespace Ixmezo
                 // other value opens the multiple-net-weight form.
                 if (basculas[0].MultiplesPesos.ToUpper().Equals("N"))
                 {
-                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.ToString().Equals("S"))
+                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.Equals("S"))
                     {
                         frmConsultaComprobantesBascula frm = new frmConsultaComprobantesBascula();
                         frm.Show(dockPanel);
@@ -1514,7 +1514,7 @@ namespace Ixmezo
             {
                 if (basculas[0].MultiplesPesos.ToUpper().Equals("N"))
                 {
-                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.ToString().Equals("S"))
+                    if (Variables.Parametros.Gestionar_Pesos_Bascula_Otras_Empresas.Equals("S"))
                     {
 
                         // Here the "other companies" setting opens an edit form directly, whereas
