@@ -155,8 +155,7 @@ namespace Ixmezo
             System.DateTime datahora = System.DateTime.Now;
             // The parts are not zero-padded, so month 3, day 5 gives "35", and the length of the
             // result varies.
-            string fuso = datahora.Year.ToString() + datahora.Month.ToString() + datahora.Day.ToString() + "_" + datahora.Hour.ToString() + datahora.Minute.ToString() + datahora.Second.ToString();
-            return fuso;
+            return datahora.Year.ToString() + datahora.Month.ToString() + datahora.Day.ToString() + "_" + datahora.Hour.ToString() + datahora.Minute.ToString() + datahora.Second.ToString();
         }
 
         #endregion
