@@ -89,10 +89,10 @@ namespace Ixmezo.Mensajes
             try
             {
                 // Aadimos la fecha de la entrada en el log
-                string line = DateTime.Now.ToString();
+                string fecha = DateTime.Now.ToString();
 
                 // Aadimos el mensaje
-                string texto = "[" + line + "] " + mensaje;
+                string texto = "[" + fecha + "] " + mensaje;
                 // Relative path, so the file is created in the current working directory; Append
                 // creates it if missing.
                 using (FileStream fs = new FileStream("Pandora.ERP.Datos.Actualizador.log", FileMode.Append))
