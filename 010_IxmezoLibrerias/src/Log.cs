@@ -60,14 +60,10 @@ namespace Ixmezo.Utilitarios
 		{
 			try
 			{
-         System.DateTime.Now.ToString();
-
-        string strTexto = data;
-
 			using (FileStream fileStream = new FileStream(fileName, FileMode.Append))
 			using (StreamWriter streamWriter = new StreamWriter(fileStream))
 			{
-			streamWriter.WriteLine(strTexto);
+			streamWriter.WriteLine(data);
 			}
 			}
 			catch
