@@ -1485,21 +1485,21 @@ namespace Ixmezo
                 return;
             }
 
-            List<Ixmezo.Clases.Empresas> list = Ixmezo.Negocio.Sistema.Empresas.Get().ConsultarPorLogin();
+            List<Ixmezo.Clases.Empresas> empresas = Ixmezo.Negocio.Sistema.Empresas.Get().ConsultarPorLogin();
 
             // With an empty company list, nothing is changed and this window stays visible.
-            if (list.Count > 0)
+            if (empresas.Count > 0)
             {
                 // Variables.Empresas is cleared and rebuilt from the login query before the
                 // selector opens, so it never keeps companies from the previous session.
                 Variables.Empresas.Clear();
                 
-                foreach (Ixmezo.Clases.Empresas e1 in list)
+                foreach (Ixmezo.Clases.Empresas item in empresas)
                 {
-                    Variables.Empresas.Add(e1.Empresa);
+                    Variables.Empresas.Add(item.Empresa);
                 }
 
-                Empresa empresa = new Empresa(list);
+                Empresa empresa = new Empresa(empresas);
                 empresa.Show();
                 // The main window is hidden, not closed, so MainForm_Closing and its session
                 // logout do not run here.
@@ -1725,18 +1725,18 @@ namespace Ixmezo
                 return;
             }
 
-            List<Ixmezo.Clases.Empresas> list = Ixmezo.Negocio.Sistema.Empresas.Get().ConsultarPorLogin();
+            List<Ixmezo.Clases.Empresas> empresas = Ixmezo.Negocio.Sistema.Empresas.Get().ConsultarPorLogin();
 
-            if (list.Count > 0)
+            if (empresas.Count > 0)
             {
                 Variables.Empresas.Clear();
                 
-                foreach (Ixmezo.Clases.Empresas e1 in list)
+                foreach (Ixmezo.Clases.Empresas item in empresas)
                 {
-                    Variables.Empresas.Add(e1.Empresa);
+                    Variables.Empresas.Add(item.Empresa);
                 }
 
-                Empresa empresa = new Empresa(list);
+                Empresa empresa = new Empresa(empresas);
                 empresa.Show();
                 // Its tray icon and update timer go with its session, as they would in MainForm_FormClosed.
                 notifyIcon.Dispose();
