@@ -309,12 +309,12 @@ namespace Ixmezo
                 {
                     Usuarios.Get().IniciarSesionRemota(_Empresas[IndiceEmpresa].BaseDatos, EmpresaId, CodigoEstablecimiento, EstablecimientoId, RecordarEmpresa, chkDarkMode.Checked);
 
-                    MainForm main2 = new MainForm();
+                    MainForm main = new MainForm();
                     // This form is TopMost, so it is hidden before the new window is shown to keep
                     // it from covering that window. It is hidden rather than closed because
                     // closing it exits the application.
                     Hide();
-                    main2.Show();
+                    main.Show();
                     Hide();
                 }
                 else
