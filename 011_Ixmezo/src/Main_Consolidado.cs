@@ -889,9 +889,9 @@ namespace Ixmezo
                 // DialogResult.ToString() returns "No" for the No button. Answering No cancels the
                 // close and keeps the session open.
                 // A window left hidden by a change of company asks nothing as the application's exit closes it.
-                String result = !Visible ? "Yes" : MessageBox.Show("¿Desea cerrar la sesión de " + this.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
+                String respuesta = !Visible ? "Yes" : MessageBox.Show("¿Desea cerrar la sesión de " + this.Text + "?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
                 
-                if (result == "No")
+                if (respuesta == "No")
                 {
                     e.Cancel = true;
                     return;
@@ -1477,10 +1477,10 @@ namespace Ixmezo
         {
             // DialogResult.ToString() returns "No" for the No button, which aborts before anything
             // is changed.
-            String result = MessageBox.Show("Esta operación cerrará la sesión en la empresa actual y podría perder datos que no hayan sido guardados." + Environment.NewLine + "¿Desea continuar?",
+            String respuesta = MessageBox.Show("Esta operación cerrará la sesión en la empresa actual y podría perder datos que no hayan sido guardados." + Environment.NewLine + "¿Desea continuar?",
                 Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1).ToString();
 
-            if (result == "No")
+            if (respuesta == "No")
             {
                 return;
             }
@@ -1717,10 +1717,10 @@ namespace Ixmezo
         private void mnuSeleccionarEmpresa_Click(object sender, EventArgs e)
         {
             // Same flow as mnuEmpresas_Click, with the confirmation text for admin mode.
-            String result = MessageBox.Show("Esta operación cerrará la sesión en [Modo Admin], ¿Desea continuar?",
+            String respuesta = MessageBox.Show("Esta operación cerrará la sesión en [Modo Admin], ¿Desea continuar?",
                 Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1).ToString();
 
-            if (result == "No")
+            if (respuesta == "No")
             {
                 return;
             }
