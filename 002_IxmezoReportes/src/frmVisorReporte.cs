@@ -148,10 +148,10 @@ namespace Ixmezo.Reportes
                 if (Resultado == "No")
                     return;
 
-                DescargarIni objservidor = new DescargarIni();
-                objservidor.Read(_Guid);
+                DescargarIni descargarIni = new DescargarIni();
+                descargarIni.Read(_Guid);
 
-                string contrasena = objservidor.Password;
+                string contrasena = descargarIni.Password;
                 string DirectorioLocal = Path.GetDirectoryName(NombreArchivo);
                 string[] ArrayDirectorioLocal = DirectorioLocal.Split('\\');
 

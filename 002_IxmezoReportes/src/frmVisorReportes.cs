@@ -138,8 +138,8 @@ namespace Ixmezo.Reportes
                 {
                     tr.ArchivoControl = tr.ArchivoControl.Replace("Torrono.", "Pandora.");
                     tr.Control = tr.Control.Replace("Torrono.", "Pandora.");
-                    var asembly = Assembly.LoadFile(Path.Combine(Variables.PathAplicacion, tr.ArchivoControl));
-                    Type type = asembly.GetType(tr.Control);
+                    var ensamblado = Assembly.LoadFile(Path.Combine(Variables.PathAplicacion, tr.ArchivoControl));
+                    Type type = ensamblado.GetType(tr.Control);
                     _Top = (_Top) + (Inc);
 
                     object[] parametros = new object[0];
@@ -158,7 +158,7 @@ namespace Ixmezo.Reportes
                                     parametros[iIndex] = Convert.ToChar(partes[1]);
                                     break;
                                 case "STRING":
-                                    parametros[iIndex] = partes[1].ToString();
+                                    parametros[iIndex] = partes[1];
                                     break;
                                 case "INT32":
                                 case "INTEGER":
@@ -178,8 +178,7 @@ namespace Ixmezo.Reportes
                         }
                     }
 
-                    object o = Activator.CreateInstance(type, parametros);
-                    var tControl = (Ixmezo.Reportes.Controles.Base)o;
+                    var tControl = (Ixmezo.Reportes.Controles.Base)Activator.CreateInstance(type, parametros);
                     tControl.AsignarTitulo(tr.TituloControl);
 
                     tControl.Top = _Top;
@@ -292,8 +291,8 @@ namespace Ixmezo.Reportes
 
                 if (_Reportes[cboReportes.SelectedIndex].Origen.ToUpper().Equals("PROGRAMACION"))
                 {
-                    var e2 = new frmCamposReporte(report);
-                    e2.ShowDialog();
+                    var camposReporte = new frmCamposReporte(report);
+                    camposReporte.ShowDialog();
                 }
                 else
                 {
@@ -350,9 +349,9 @@ namespace Ixmezo.Reportes
                 var resultado = MessageBox.Show("Para actualizar el archivo se requiere conexión a internet. Esta acción podría tardar varios minutos dependiendo de la velocidad de su conexión. ¿Desea continuar?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1).ToString();
                 if (resultado == "No") { return; }
 
-                var di = new DescargarIni();
-                di.Read(_Guid);
-                var sPassword = di.Password;
+                var descargarIni = new DescargarIni();
+                descargarIni.Read(_Guid);
+                var sPassword = descargarIni.Password;
 
                 var path = Path.GetDirectoryName(NombreArchivo);
                 var partes = path.Split('\\');
@@ -505,8 +504,8 @@ namespace Ixmezo.Reportes
                     btnCollapsed.Visible = false;
                 }
             }
-            catch (System.Exception f)
-            { MessageBox.Show(f.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information); }
+            catch (System.Exception ex)
+            { MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information); }
         }
 
         private void splitContainer_Panel1_Paint(object sender, PaintEventArgs e)
@@ -548,11 +547,11 @@ namespace Ixmezo.Reportes
             try
             {
                 if (_DataSet == null) { return; }
-                frmExportarReporte e2 = new frmExportarReporte(_DataSet);
-                e2.ShowDialog();
+                frmExportarReporte exportarReporte = new frmExportarReporte(_DataSet);
+                exportarReporte.ShowDialog();
             }
-            catch (System.Exception r)
-            { MessageBox.Show(r.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            catch (System.Exception ex)
+            { MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         #endregion

@@ -355,7 +355,7 @@ namespace Ixmezo.Reportes
                                     parametrosControl[i] = Convert.ToChar(detalle[1]);
                                     break;
                                 case "STRING":
-                                    parametrosControl[i] = detalle[1].ToString();
+                                    parametrosControl[i] = detalle[1];
                                     break;
                                 case "INT32":
                                     parametrosControl[i] = Convert.ToInt32(detalle[1]);
@@ -377,8 +377,7 @@ namespace Ixmezo.Reportes
                         }
                     }
 
-                    object instancia = Activator.CreateInstance(t, parametrosControl);
-                    Controles.Base miCtrl = (Controles.Base)instancia;
+                    Controles.Base miCtrl = (Controles.Base)Activator.CreateInstance(t, parametrosControl);
                     miCtrl.AsignarTitulo(parametro.TituloControl);
                     miCtrl.Top = _Top;
                     _Top += miCtrl.Height / 2;
@@ -451,7 +450,7 @@ namespace Ixmezo.Reportes
 
                 string procedimientoAlmacenado = "Call " + nombreProcedimiento + "(";
                 string coma = "";
-                string coma2 = "";
+                string comaTitulo = "";
                 string titulo = null;
                 if (origen.ToUpper().Equals("ARCHIVO"))
                 {
@@ -471,18 +470,18 @@ namespace Ixmezo.Reportes
                 {
                     if (!tb.Nombre.ToUpper().Equals("VARIABLE"))
                     {
-                        titulo = titulo + coma2 + tb.ObtenerTexto();
+                        titulo = titulo + comaTitulo + tb.ObtenerTexto();
                     }
                     string valor = tb.ObtenerValor().ToString();
                     procedimientoAlmacenado = procedimientoAlmacenado + coma + valor;
                     coma = ", ";
                     if (tb.Nombre.ToUpper().Equals("VARIABLE"))
                     {
-                        coma2 = "";
+                        comaTitulo = "";
                     }
                     else
                     {
-                        coma2 = ", ";
+                        comaTitulo = ", ";
                     }
                 }
                 procedimientoAlmacenado = procedimientoAlmacenado + ")";
