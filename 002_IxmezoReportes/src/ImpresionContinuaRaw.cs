@@ -856,14 +856,14 @@ namespace Ixmezo.Reportes
                         case ("INT"):
                             switch (Convert.ToInt32(values[1]))
                             {
-                                case (27):
-                                    xcomandosESCPOS = xcomandosESCPOS + Strings.Chr(27);
+                                case ((int)EnumCaracteresEspeciales.Escape):
+                                    xcomandosESCPOS = xcomandosESCPOS + Strings.Chr((int)EnumCaracteresEspeciales.Escape);
                                     break;
-                                case (10):
-                                    xcomandosESCPOS = xcomandosESCPOS + Strings.Chr(10);
+                                case ((int)EnumCaracteresEspeciales.Salto):
+                                    xcomandosESCPOS = xcomandosESCPOS + Strings.Chr((int)EnumCaracteresEspeciales.Salto);
                                     break;
-                                case (12):
-                                    xcomandosESCPOS = xcomandosESCPOS + Strings.Chr(12);
+                                case ((int)EnumCaracteresEspeciales.Pagina):
+                                    xcomandosESCPOS = xcomandosESCPOS + Strings.Chr((int)EnumCaracteresEspeciales.Pagina);
                                     break;
                                 default:
                                     xcomandosESCPOS = xcomandosESCPOS + Strings.Chr(Convert.ToInt32(values[1]));
@@ -871,7 +871,7 @@ namespace Ixmezo.Reportes
                             }
                             break;
                         case ("STRING"):
-                            xcomandosESCPOS = xcomandosESCPOS + values[1].ToString();
+                            xcomandosESCPOS = xcomandosESCPOS + values[1];
                             break;
                     }
                     j++;

@@ -690,12 +690,12 @@ namespace Ixmezo.Reportes
                                     comando += Microsoft.VisualBasic.Strings.Chr((Int32)EnumCaracteresEspeciales.Pagina).ToString();
                                     break;
                                 default:
-                                    comando += Microsoft.VisualBasic.Strings.Chr((Int32)Convert.ToInt32(parametros[1])).ToString();
+                                    comando += Microsoft.VisualBasic.Strings.Chr(Convert.ToInt32(parametros[1])).ToString();
                                     break;
                             }
                             break;
                         case "STRING":
-                            comando += parametros[1].ToString();
+                            comando += parametros[1];
                             break;
                     }
                 }
@@ -957,8 +957,7 @@ namespace Ixmezo.Reportes
                         if (text.Length > len)
                         {
                             //Regresa el texto de correspondiente
-                            String X = text.Substring(0, len - 1);
-                            return X;
+                            return text.Substring(0, len - 1);
                         }
 
                         //Si la longitud del campo es mayor o igual al texto se deja igual
@@ -976,9 +975,9 @@ namespace Ixmezo.Reportes
                             // the first 5 characters, "..." and the last 10 - (5 + 3) = 2
                             // characters are kept. With len 5 the tail is empty: 2 characters plus
                             // "...".
-                            String p1 = text.Substring(0, n);
-                            String p2 = text.Substring(text.Length - (len - (n + 3)), len - (n + 3));
-                            return p1 + "..." + p2;
+                            String prefix = text.Substring(0, n);
+                            String suffix = text.Substring(text.Length - (len - (n + 3)), len - (n + 3));
+                            return prefix + "..." + suffix;
                         }
 
                         //Si la longitud del campo es mayor o igual al texto se deja igual
