@@ -174,10 +174,10 @@ namespace Ixmezo.Apis
             try
             {
                 var fecha = DateTime.Now.ToString();
-                var men = "[" + fecha + "] " + mensaje;
+                var linea = "[" + fecha + "] " + mensaje;
                 using (FileStream fs = new FileStream("log.whatsapp.dat", FileMode.Append))
                 using (StreamWriter sw = new StreamWriter(fs))
-                    sw.WriteLine(men);
+                    sw.WriteLine(linea);
             }
             catch (Exception)
             {
