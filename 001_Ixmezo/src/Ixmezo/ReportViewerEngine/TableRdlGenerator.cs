@@ -164,13 +164,13 @@ namespace Ixmezo.ReportViewerEngine
 
         private TableCellType CreateHeaderTableCell(Field _field)
         {
-            TableCellType _TableRows = new TableCellType();
+            TableCellType _TableCell = new TableCellType();
 
-            _TableRows.Items = new object[] { 
+            _TableCell.Items = new object[] { 
             CreateHeaderTableCellReportItems(_field)
             };
 
-            return _TableRows;
+            return _TableCell;
         }
 
         private ReportItemsType CreateHeaderTableCellReportItems(Field _field)
@@ -186,9 +186,9 @@ namespace Ixmezo.ReportViewerEngine
 
         private TextboxType CreateHeaderTableCellTextbox(Field _field)
         {
-            TextboxType _Textsbox = new TextboxType();
+            TextboxType _Textbox = new TextboxType();
 
-            _Textsbox.Name = _field.FieldName + "_Header";
+            _Textbox.Name = _field.FieldName + "_Header";
 
             string valor = "";
             // When groups exist the page header row is left blank, because each group header row
@@ -201,19 +201,19 @@ namespace Ixmezo.ReportViewerEngine
             // In this textbox the Value comes before the Style, while the detail and group footer
             // textboxes put the Style first. The order of ItemsElementName below must follow
             // whichever order Items uses.
-            _Textsbox.Items = new object[] { 
+            _Textbox.Items = new object[] { 
             valor,
             CreateHeaderTableCellTextboxStyle(_field),
             true
             };
 
-            _Textsbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
+            _Textbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
             ItemsChoiceType14.Value,
             ItemsChoiceType14.Style,
             ItemsChoiceType14.CanGrow
             };
 
-            return _Textsbox;
+            return _Textbox;
         }
 
         private StyleType CreateHeaderTableCellTextboxStyle(Field _field)
@@ -332,13 +332,13 @@ namespace Ixmezo.ReportViewerEngine
         /// </summary>
         private TableCellType CreateTableCell(Field _field)
         {
-            TableCellType _TableRows = new TableCellType();
+            TableCellType _TableCell = new TableCellType();
 
-            _TableRows.Items = new object[] { 
+            _TableCell.Items = new object[] { 
             CreateTableCellReportItems(_field)
             };
 
-            return _TableRows;
+            return _TableCell;
         }
 
         /// <summary>
@@ -360,25 +360,25 @@ namespace Ixmezo.ReportViewerEngine
         /// </summary>
         private TextboxType CreateTableCellTextbox(Field _field)
         {
-            TextboxType _Textsbox = new TextboxType();
+            TextboxType _Textbox = new TextboxType();
 
-            _Textsbox.Name = _field.FieldName;
+            _Textbox.Name = _field.FieldName;
 
             // The value is a field reference expression. For FieldName "Importe" it becomes
             // "=Fields!Importe.Value", so FieldName must match a dataset field name exactly.
-            _Textsbox.Items = new object[] { 
+            _Textbox.Items = new object[] { 
             CreateTableCellTextboxStyle(_field),
             "=Fields!" + _field.FieldName + ".Value",
             true
             };
 
-            _Textsbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
+            _Textbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
             ItemsChoiceType14.Style,
             ItemsChoiceType14.Value,
             ItemsChoiceType14.CanGrow
             };
 
-            return _Textsbox;
+            return _Textbox;
         }
 
         private StyleType CreateTableCellTextboxStyle(Field _field)
@@ -526,13 +526,13 @@ namespace Ixmezo.ReportViewerEngine
 
         private TableCellType CreateFooterTableCell(Field _field)
         {
-            TableCellType _TableRows = new TableCellType();
+            TableCellType _TableCell = new TableCellType();
 
-            _TableRows.Items = new object[] { 
+            _TableCell.Items = new object[] { 
             CreateFooterTableCellReportItems(_field)
             };
 
-            return _TableRows;
+            return _TableCell;
         }
 
         private ReportItemsType CreateFooterTableCellReportItems(Field _field)
@@ -548,12 +548,12 @@ namespace Ixmezo.ReportViewerEngine
 
         private TextboxType CreateFooterTableCellTextbox(Field _field)
         {
-            TextboxType _Textsbox = new TextboxType();
+            TextboxType _Textbox = new TextboxType();
 
             // Footer textbox names add a suffix to the field name. Textbox names must be unique
             // within a report, so the detail, header, footer and group textboxes for one field
             // each carry a different suffix.
-            _Textsbox.Name = _field.FieldName + "_Footer";
+            _Textbox.Name = _field.FieldName + "_Footer";
 
             string valorFooter = "";
             // Total fields get a bordered style and non-total fields get a borderless one, so only
@@ -563,12 +563,12 @@ namespace Ixmezo.ReportViewerEngine
                 // Sum is evaluated over the whole dataset here, because the table footer sits
                 // outside any group scope.
                 valorFooter = "=Sum(Fields!" + _field.FieldName + ".Value)";
-                _Textsbox.Items = new object[] { 
+                _Textbox.Items = new object[] { 
                     valorFooter,
                     this.CreateFooterTableCellTextboxStyle(_field),
                     true
                 };
-                _Textsbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
+                _Textbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
                 ItemsChoiceType14.Value,
                 ItemsChoiceType14.Style,
                 ItemsChoiceType14.CanGrow
@@ -576,19 +576,19 @@ namespace Ixmezo.ReportViewerEngine
             }
             else
             {
-                _Textsbox.Items = new object[] { 
+                _Textbox.Items = new object[] { 
                     valorFooter,
                     this._CreateFooterTableCellTextboxStyle(_field),
                     true
                 };
-                _Textsbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
+                _Textbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
                 ItemsChoiceType14.Value,
                 ItemsChoiceType14.Style,
                 ItemsChoiceType14.CanGrow
                 };
             }
 
-            return _Textsbox;
+            return _Textbox;
         }
 
         private StyleType _CreateFooterTableCellTextboxStyle(Field _field)
@@ -873,13 +873,13 @@ namespace Ixmezo.ReportViewerEngine
 
         private TableCellType CreateTableGroupHeaderTableCell(Field _field)
         {
-            TableCellType _TableRows = new TableCellType();
+            TableCellType _TableCell = new TableCellType();
 
-            _TableRows.Items = new object[] { 
+            _TableCell.Items = new object[] { 
             CreateTableGroupHeaderTableCellReportItems(_field)
             };
 
-            return _TableRows;
+            return _TableCell;
         }
 
         private ReportItemsType CreateTableGroupHeaderTableCellReportItems(Field _field)
@@ -895,25 +895,25 @@ namespace Ixmezo.ReportViewerEngine
 
         private TextboxType CreateTableGroupHeaderTableCellTextbox(Field _field)
         {
-            TextboxType _Textsbox = new TextboxType();
+            TextboxType _Textbox = new TextboxType();
 
-            _Textsbox.Name = _field.FieldName + "_TableGroup" + m_groupIndex.ToString() + "_Header";
+            _Textbox.Name = _field.FieldName + "_TableGroup" + m_groupIndex.ToString() + "_Header";
 
             // Group headers repeat the column titles at the start of each group. This is why the
             // page header is blank when groups exist.
-            _Textsbox.Items = new object[] { 
+            _Textbox.Items = new object[] { 
             _field.HeaderName,
             CreateTableGroupHeaderTableCellTextboxStyle(_field),
             true
             };
 
-            _Textsbox.ItemsElementName = new Rdl.ItemsChoiceType14[] {
+            _Textbox.ItemsElementName = new Rdl.ItemsChoiceType14[] {
             ItemsChoiceType14.Value,
             ItemsChoiceType14.Style,
             ItemsChoiceType14.CanGrow
             };
 
-            return _Textsbox;
+            return _Textbox;
         }
 
         private StyleType CreateTableGroupHeaderTableCellTextboxStyle(Field _field)
@@ -991,13 +991,13 @@ namespace Ixmezo.ReportViewerEngine
 
         private TableCellType CreateTableGroupFooterTableCell(Field _field)
         {
-            TableCellType _TableRows = new TableCellType();
+            TableCellType _TableCell = new TableCellType();
 
-            _TableRows.Items = new object[] { 
+            _TableCell.Items = new object[] { 
             CreateTableGroupFooterTableCellReportItems(_field)
             };
 
-            return _TableRows;
+            return _TableCell;
         }
 
         private ReportItemsType CreateTableGroupFooterTableCellReportItems(Field _field)
@@ -1013,9 +1013,9 @@ namespace Ixmezo.ReportViewerEngine
 
         private TextboxType CreateTableGroupFooterTableCellTextbox(Field _field)
         {
-            TextboxType _Textsbox = new TextboxType();
+            TextboxType _Textbox = new TextboxType();
 
-            _Textsbox.Name = _field.FieldName + "_TableGroup" + m_groupIndex.ToString() + "_Footer";
+            _Textbox.Name = _field.FieldName + "_TableGroup" + m_groupIndex.ToString() + "_Footer";
 
             string valorFooter = "";
             if (_field.isTotalField)
@@ -1026,19 +1026,19 @@ namespace Ixmezo.ReportViewerEngine
             }
 
             // Non-total fields get an empty Value, which leaves their group footer cells blank.
-            _Textsbox.Items = new object[] { 
+            _Textbox.Items = new object[] { 
             CreateTableGroupFooterTableCellTextboxStyle(_field),
             valorFooter,
             true
             };
 
-            _Textsbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
+            _Textbox.ItemsElementName = new Rdl.ItemsChoiceType14[] { 
             ItemsChoiceType14.Style,
             ItemsChoiceType14.Value,
             ItemsChoiceType14.CanGrow
             };
 
-            return _Textsbox;
+            return _Textbox;
         }
 
         private StyleType CreateTableGroupFooterTableCellTextboxStyle(Field _field)
