@@ -485,8 +485,7 @@ namespace Ixmezo.Reportes
                                                     // throw here and surface as "Error Decimal".
                                                     if (value.Substring(value.Length - 3, 1).Equals("."))
                                                     {
-                                                       string f = value.Substring(0, value.Length - 3).Replace(',', '.') + "," + value.Substring(value.Length - 2, value.Length - (value.Length - 2));
-                                                       value = f; 
+                                                       value = value.Substring(0, value.Length - 3).Replace(',', '.') + "," + value.Substring(value.Length - 2, value.Length - (value.Length - 2));
                                                     }
                                                     
                                                 }
@@ -714,8 +713,7 @@ namespace Ixmezo.Reportes
 
                                                 if (value.Substring(value.Length - 3, 1).Equals("."))
                                                 {
-                                                   string f = value.Substring(0, value.Length - 3).Replace(',', '.') + "," + value.Substring(value.Length - 2, value.Length - (value.Length - 2));
-                                                   value = f; 
+                                                   value = value.Substring(0, value.Length - 3).Replace(',', '.') + "," + value.Substring(value.Length - 2, value.Length - (value.Length - 2));
                                                 }
                                                
                                             }

@@ -1028,7 +1028,7 @@ namespace Ixmezo.Reportes
             int j = 0;
             string alineacion = "i";
             decimal longitud;
-            int tmp = i;
+            int inicioDetalle = i;
             string valor = null;
             int decimales = 0;
             string tipoDato = null;
@@ -1039,7 +1039,7 @@ namespace Ixmezo.Reportes
             {
                 for (j = 0; j < _Detalle.Tables[0].Rows.Count; j++)
                 {
-                    i = tmp;
+                    i = inicioDetalle;
                     finLinea = false;
                     // Each detail row moves interlineado millimetres further down from the
                     // previous one. On the first row, the layout Y below replaces this value.
@@ -1181,7 +1181,7 @@ namespace Ixmezo.Reportes
             else
             {
                 //Dibuja los detalles que encuentre asociados a este documento
-                i = tmp;
+                i = inicioDetalle;
                 finLinea = false;
                 y = y + interlineado;
                 while (!finLinea)
