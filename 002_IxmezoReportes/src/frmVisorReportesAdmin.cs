@@ -519,8 +519,8 @@ namespace Ixmezo.Reportes
                     try
                     {
                         reportViewer.LocalReport.LoadReportDefinition(reader);
-                        ReportParameter p1 = new ReportParameter("NombreEmpresa", Entorno.Variables.Establecimiento.NombreComercial);
-                        reportViewer.LocalReport.SetParameters(p1);
+                        ReportParameter rp = new ReportParameter("NombreEmpresa", Entorno.Variables.Establecimiento.NombreComercial);
+                        reportViewer.LocalReport.SetParameters(rp);
                         reportViewer.LocalReport.DataSources.Add(new ReportDataSource("DataSet", ds.Tables[0]));
                         
                         reportViewer.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);

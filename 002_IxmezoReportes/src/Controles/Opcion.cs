@@ -52,7 +52,7 @@ namespace Ixmezo.Reportes.Controles {
                 cboOpciones.ValueMember = valueMember;
 
                 int maxwidth = 0;
-                int temp = 0;
+                int anchoTexto = 0;
                 Graphics graphics = cboOpciones.CreateGraphics();
                 Font font = cboOpciones.Font;
                 // Room for the scrollbar is added only when there are more items than the dropdown
@@ -62,12 +62,12 @@ namespace Ixmezo.Reportes.Controles {
 
 
                 for (int i = 0; i < _Opciones.Tables[0].Rows.Count; i++) {
-                    temp = (int)(graphics.MeasureString(_Opciones.Tables[0].Rows[i][displayMember].ToString(), font).Width) + vertScrollBarWidth;
+                    anchoTexto = (int)(graphics.MeasureString(_Opciones.Tables[0].Rows[i][displayMember].ToString(), font).Width) + vertScrollBarWidth;
                     // Texts wider than 530 px are skipped, so the width tracks the widest entry up
                     // to 530 plus 15 px. For example, entries of 120 and 600 px give 135. With no
                     // rows the width is 15.
-                    if (temp > maxwidth && temp <= 530) {
-                        maxwidth = temp;
+                    if (anchoTexto > maxwidth && anchoTexto <= 530) {
+                        maxwidth = anchoTexto;
                     }
                 }
                 graphics.Dispose();
