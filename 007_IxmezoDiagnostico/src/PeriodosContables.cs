@@ -187,9 +187,9 @@ namespace Ixmezo.Diagnostico
                 // These documents are loaded but never read again in this method. Each lookup
                 // still throws if its id returns no row.
                 List<Documento> documentos = new List<Documento>();
-                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar(1)[0]);
-                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar(9)[0]);
-                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar(59)[0]);
+                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)[0]);
+                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)[0]);
+                documentos.Add(Datos.Async.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)[0]);
 
                 List<PuntoEmision> puntosEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
                 TimeSpan ts = fechaHasta - fechaDesde;
@@ -294,7 +294,7 @@ namespace Ixmezo.Diagnostico
                         // Journal entries under process 59 for this issuing point and day. Only
                         // those whose purchase has no account payable count as the shared daily
                         // purchase entry.
-                        List<LibroDiario> libroDiarios = Datos.Async.Contabilidad.LibroDiario.Get().ConsultarPorProcesoPorFecha(p.PuntoEmisionId, 59, fecha);
+                        List<LibroDiario> libroDiarios = Datos.Async.Contabilidad.LibroDiario.Get().ConsultarPorProcesoPorFecha(p.PuntoEmisionId, (int)Constantes.PROCESOS.COMPRAS_INVENTARIO, fecha);
                         foreach (LibroDiario ld in libroDiarios)
                         {
                             List<Compra> compras = Datos.Async.Contabilidad.LibroDiarioPorCompra.Get().ConsultarPorLibroDiario(ld.LibroDiarioId);
@@ -347,7 +347,7 @@ namespace Ixmezo.Diagnostico
                 foreach (PuntoEmision p in puntosEmision)
                 {
                     // The first argument, 6, is passed through to the sales query unchanged.
-                    List<ComprobantesVenta> documentos = Datos.Async.Ventas.Ventas.Get().ConsultarComprobantesPorFecha(6, p.PuntoEmisionId, fechaDesde, fechaHasta);
+                    List<ComprobantesVenta> documentos = Datos.Async.Ventas.Ventas.Get().ConsultarComprobantesPorFecha((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, p.PuntoEmisionId, fechaDesde, fechaHasta);
 
                     foreach (ComprobantesVenta d in documentos)
                     {
@@ -410,14 +410,14 @@ namespace Ixmezo.Diagnostico
                         {
                             foreach (LibroDiario ld in diarios)
                             {
-                                if (ld.ProcesoId == 63)
+                                if (ld.ProcesoId == (int)Constantes.PROCESOS.INVENTARIO_COSTO_VENTA)
                                 {
                                     // A cost-of-sales entry must equal the sale's TotalCostos, and
                                     // a sale entry must equal the sale's Total.
                                     if (ld.Monto != ventas[0].TotalCostos)
                                         mensaje += nombreDocumento + "Costo de Venta, Existen diferencias entre el documento [" + ventas[0].TotalCostos + "] y el comprobante de diario [" + ld.Monto + "]." + Environment.NewLine + Environment.NewLine;
                                 }
-                                if (ld.ProcesoId == 1)
+                                if (ld.ProcesoId == (int)Constantes.PROCESOS.VENTAS_FACTURA)
                                 {
                                     if (ld.Monto != ventas[0].Total)
                                         mensaje += nombreDocumento + "Venta, Existen diferencias entre el documento [" + ventas[0].Total + "] y el comprobante de diario [" + ld.Monto + "]." + Environment.NewLine + Environment.NewLine;
@@ -453,7 +453,7 @@ namespace Ixmezo.Diagnostico
                 {
                     // The name shown in the report always comes from document 2, whatever the
                     // receipt's own document type is.
-                    string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(2)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                    string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
                     List<DetalleOtrosIngresos> detalles = Datos.Async.Inventario.DetalleOtrosIngresos.Get().Consultar(d.OtrosIngresosId);
                     decimal sumaDetalle = 0.00M;
                     foreach (DetalleOtrosIngresos dI in detalles)
@@ -528,7 +528,7 @@ namespace Ixmezo.Diagnostico
                 foreach (ComprobantesOtrosEgresos d in documentos)
                 {
                     // The name shown in the report always comes from document 3.
-                    string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar(3)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
+                    string nombreDocumento = "[" + Datos.Async.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)[0].Nombre + " " + d.Serie + "-" + d.Numero + "] ";
                     List<DetalleOtrosEgresos> detalles = Datos.Async.Inventario.DetalleOtrosEgresos.Get().Consultar(d.OtrosEgresosId);
                     decimal sumaDetalle = 0.00M;
                     foreach (DetalleOtrosEgresos dE in detalles)
