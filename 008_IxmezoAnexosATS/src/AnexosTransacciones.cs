@@ -2254,7 +2254,7 @@ namespace Ixmezo.Anexos.ATS
                         // row. Example: details (NoObjeto 10, NoGravados 0, Gravados 100, IVA 12)
                         // and (0, 20, 50, 6) give baseNoGraIva 10, baseImponible 20, baseImpGrav
                         // 150, montoIva 18 and totbasesImpReemb 180.
-                        if (DocumentoId == 9)
+                        if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                         {
                             List<DetalleReembolsoCompra> detalleReembolso = Datos.Compras.DetalleReembolsoCompra.Get().Consultar(CompraId);
                             foreach (DetalleReembolsoCompra reembolso in detalleReembolso)
@@ -2975,7 +2975,7 @@ namespace Ixmezo.Anexos.ATS
                     {
                         // Same DocumentoId 9 summing as the monthly overload. For example, detail
                         // sums of 10, 20 and 150 give totbasesImpReemb 180.
-                        if (DocumentoId == 9)
+                        if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                         {
                             List<DetalleReembolsoCompra> detalleReembolso = Datos.Compras.DetalleReembolsoCompra.Get().Consultar(CompraId);
                             foreach (DetalleReembolsoCompra reembolso in detalleReembolso)
@@ -3498,9 +3498,8 @@ namespace Ixmezo.Anexos.ATS
                 // empty lookup throws. numeraciones is read only when both flags are "S", so an
                 // empty numbering list fails only in that case.
                 List<Entidades.Establecimiento> establecimientos = Datos.Sistema.Establecimientos.Get().Consultar(puntosEmision[0].EstablecimientoId);
-                // The arguments 2 and 6 are passed through as given, and only the first row
-                // returned is used.
-                List<NumeracionDocumentos> numeraciones = Datos.Sistema.NumeracionDocumentos.Get().Consultar(2, puntoEmisionId, 6);
+                // Only the first row returned is used.
+                List<NumeracionDocumentos> numeraciones = Datos.Sistema.NumeracionDocumentos.Get().Consultar((int)Constantes.MODULOS.VENTAS, puntoEmisionId, (int)Constantes.DOCUMENTOS.VENTAS_FACTURA);
 
                 if (establecimientos[0].ComprobantesElectronicos.ToUpper().Equals("S") && puntosEmision[0].ComprobantesElectronicos.ToUpper().Equals("S"))
                 {
