@@ -125,7 +125,7 @@ namespace Ixmezo.Reportes
                 }
 
                 //Para la impresion de productos que requieren recetario
-                if (documentoId == 6 && Ixmezo.Entorno.Variables.Parametros.Gestionar_Recetarios_Productos.ToUpper().Equals("S"))
+                if (documentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA && Ixmezo.Entorno.Variables.Parametros.Gestionar_Recetarios_Productos.ToUpper().Equals("S"))
                 {
                     ods = Ixmezo.Negocio.Sistema.Comprobantes.Get().ConsultarDetalle(documentoId, comprobanteId, 0, 0, 0);
                     for (int i = 0; i < ods.Tables[0].Rows.Count; i++)

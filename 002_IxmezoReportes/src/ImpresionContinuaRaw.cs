@@ -133,7 +133,7 @@ namespace Ixmezo.Reportes
         {
             NumeroFilas = 0;
             /*Abrir cajon de Dinero*/
-            if (DocumentoId == 6 || DocumentoId == 5)
+            if (DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA || DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
             {
                 OpenCashDrawer(PrintName);
             }
