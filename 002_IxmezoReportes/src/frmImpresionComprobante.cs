@@ -46,7 +46,7 @@ namespace Ixmezo.Reportes
         private int DocumentoId = 0;
         private int ComprobanteId = 0;
         private bool Formato = false;
-        private int NumeroComprbante = 0;
+        private int NumeroComprobante = 0;
         private byte[] CashDrawer;
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace Ixmezo.Reportes
 
                 for (int i = 1; i <= copias; i++)
                 {
-                    ImpresionComprobante.Imprimir(DocumentoId, ComprobanteId, _FormatosDocumentos[cboFormatosDocumentos.SelectedIndex], txtNombreImpresora.Text, CashDrawer, lblDocumento.Text, NumeroComprbante);
+                    ImpresionComprobante.Imprimir(DocumentoId, ComprobanteId, _FormatosDocumentos[cboFormatosDocumentos.SelectedIndex], txtNombreImpresora.Text, CashDrawer, lblDocumento.Text, NumeroComprobante);
                 }
 
                 if (chkCerrar.Checked == true)
@@ -435,84 +435,84 @@ namespace Ixmezo.Reportes
                 var consulta = Negocio.Inventario.OtrosIngresos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Otros Ingresos No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Otros_Egresos)
             {
                 var consulta = Negocio.Inventario.OtrosEgresos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Otros Egresos No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Liquidacion_Peso_Bascula)
             {
                 var consulta = PesosBascula.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Peso Báscula No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Transformacion_Productos)
             {
                 var consulta = TransformacionesProductos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Transformación de Productos No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Transferencia_Productos)
             {
                 var consulta = TransferenciasProductos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Transferencia de Productos No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Compra)
             {
                 var consulta = Compras.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Liquidacion_Compra)
             {
                 var consulta = Compras.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Liquidación de Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.NotaVentaLiquidacionCompra)
             {
                 var consulta = Compras.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota/Venta de Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Nota_Credito_Compra)
             {
                 var consulta = NotasCreditoCompra.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Crédito en Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Debito_Compra)
             {
                 var consulta = NotasDebitoCompra.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Débito en Compra No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Nota_De_Venta)
             {
                 var consulta = Ventas.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Venta No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Factura)
             {
                 var consulta = Ventas.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Factura No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Proformas)
@@ -520,7 +520,7 @@ namespace Ixmezo.Reportes
                 var consulta = Proformas.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Proforma No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Nota_Credito)
@@ -528,21 +528,21 @@ namespace Ixmezo.Reportes
                 var consulta = NotasCreditoVenta.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Crédito No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Nota_Debito)
             {
                 var consulta = NotasDebitoVenta.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Nota de Débito No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Pedido)
             {
                 var consulta = Pedidos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Pedido No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Cuentas_Por_Pagar_Proveedor
@@ -555,7 +555,7 @@ namespace Ixmezo.Reportes
                 List<Entidades.Documento> documento = Negocio.Sistema.Documentos.Get().Consultar(cuenta[0].DocumentoId);
                 lblDocumento.Text = "Cuentas Por Pagar (" + documento[0].Nombre + ") No: ";
                 lblDocumento.Text += cuenta[0].Serie + "-" + cuenta[0].Numero;
-                NumeroComprbante = cuenta[0].Numero;
+                NumeroComprobante = cuenta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Comprobante_Retencion)
@@ -563,7 +563,7 @@ namespace Ixmezo.Reportes
                 var consulta = RetencionesImpuesto.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Comprobante de Retención No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Cuentas_Por_Cobrar_Cliente
@@ -577,7 +577,7 @@ namespace Ixmezo.Reportes
                 List<Entidades.Documento> documento = Negocio.Sistema.Documentos.Get().Consultar(cuenta[0].DocumentoId);
                 lblDocumento.Text = "Cuentas Por Cobrar (" + documento[0].Nombre + ") No: ";
                 lblDocumento.Text += cuenta[0].Serie + "-" + cuenta[0].Numero;
-                NumeroComprbante = cuenta[0].Numero;
+                NumeroComprobante = cuenta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Ingreso_Caja)
@@ -585,7 +585,7 @@ namespace Ixmezo.Reportes
                 var consulta = Negocio.Contabilidad.LibroCaja.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Comprobante de Ingreso No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Egreso_Caja)
@@ -593,7 +593,7 @@ namespace Ixmezo.Reportes
                 var consulta = Negocio.Contabilidad.LibroCaja.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Comprobante de Egreso No: ";
                 lblDocumento.Text += consulta[0].Serie + "-" + consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Cierre_Caja)
@@ -601,7 +601,7 @@ namespace Ixmezo.Reportes
                 var consulta = CierresCaja.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Comprobante de Cierre de Caja No: ";
                 lblDocumento.Text += consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Cheque)
@@ -609,7 +609,7 @@ namespace Ixmezo.Reportes
                 var consulta = Negocio.Banco.LibroBanco.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Cheque No: ";
                 lblDocumento.Text += consulta[0].NumeroDocumento + " (" + consulta[0].Serie + "-" + consulta[0].Numero + ")";
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Gasto_Tipo1)
@@ -617,7 +617,7 @@ namespace Ixmezo.Reportes
                 var consulta = Negocio.Gastos.Gastos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Gasto No: ";
                 lblDocumento.Text += consulta[0].Numero + " (" + consulta[0].Serie + "-" + consulta[0].Numero + ")";
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Despacho)
@@ -625,7 +625,7 @@ namespace Ixmezo.Reportes
                 var consulta = Despachos.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Despacho No: ";
                 lblDocumento.Text += consulta[0].Numero + " (" + consulta[0].Serie + "-" + consulta[0].Numero + ")";
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Remision)
@@ -633,7 +633,7 @@ namespace Ixmezo.Reportes
                 var consulta = Remisiones.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Guía de Remisión No: ";
                 lblDocumento.Text += consulta[0].Numero + " (" + consulta[0].Serie + "-" + consulta[0].Numero + ")";
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Comprobante_Diario)
@@ -641,7 +641,7 @@ namespace Ixmezo.Reportes
                 var consulta = Negocio.Contabilidad.LibroDiario.Get().Consultar(comprobanteId);
                 var consultaTipoComprobanteDiario = TiposComprobanteDiario.Get().Consultar(consulta[0].TipoComprobanteDiarioId);
                 lblDocumento.Text = "Comprobante/Diario Tipo: " + consultaTipoComprobanteDiario[0].Nombre + " No: " + consultaTipoComprobanteDiario[0].Codigo + "-" + consulta[0].Serie + "-" + consulta[0].NumeroTipoComprobante;
-                NumeroComprbante = consulta[0].NumeroTipoComprobante;
+                NumeroComprobante = consulta[0].NumeroTipoComprobante;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Orden_Produccion)
@@ -649,7 +649,7 @@ namespace Ixmezo.Reportes
                 var consulta = OrdenesProduccion.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Orden de Producción No: ";
                 lblDocumento.Text += consulta[0].Numero;
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
 
             if (documentoId == (int)Negocio.Sistema.TiposDocumentos.Rol_Pago_Nomina)
@@ -657,7 +657,7 @@ namespace Ixmezo.Reportes
                 var consulta = RolesPagoNomina.Get().Consultar(comprobanteId);
                 lblDocumento.Text = "Rol Pago Individual No: ";
                 lblDocumento.Text += " (" + consulta[0].Serie + "-" + consulta[0].Numero + ")";
-                NumeroComprbante = consulta[0].Numero;
+                NumeroComprobante = consulta[0].Numero;
             }
         }
 
