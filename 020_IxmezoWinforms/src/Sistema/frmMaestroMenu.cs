@@ -67,7 +67,7 @@ namespace Ixmezo.Winforms.Sistema
 			this.ConsultarModulos();
 			// The handler was skipped during binding, so this call loads the tree for whichever
 			// module ended up selected.
-			this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+			this.cboModulos_SelectedIndexChanged(this, null);
 		}
 
 		private void ConsultarModulos()
@@ -77,15 +77,15 @@ namespace Ixmezo.Winforms.Sistema
 				// Keep this before the DataSource assignment so the index changes raised during
 				// binding skip the reload. If binding throws, Tag stays false and the tree is
 				// never reloaded until the form is recreated.
-				this.cboModulos.Tag = (object)false;
-				this.cboModulos.DataSource = (object)Menus.Get().ConsultarModulos();
+				this.cboModulos.Tag = false;
+				this.cboModulos.DataSource = Menus.Get().ConsultarModulos();
 				this.cboModulos.DisplayMember = "Nombre";
 				this.cboModulos.ValueMember = "MenuId";
-				this.cboModulos.Tag = (object)true;
+				this.cboModulos.Tag = true;
 			}
 			catch (Exception ex)
 			{
-				int num = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -95,13 +95,13 @@ namespace Ixmezo.Winforms.Sistema
 			{
 				if (string.IsNullOrEmpty(this.txtNombre.Text))
 				{
-					int num = (int)MessageBox.Show("Ingrse un nombre.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("Ingrse un nombre.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					this.txtNombre.Focus();
 				}
 			}
 			catch (Exception ex)
 			{
-				int num = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -112,25 +112,25 @@ namespace Ixmezo.Winforms.Sistema
 		{
 			try
 			{
-				// num stays 0 when nothing is selected, and the check below catches that case.
-				int num = 0;
+				// moduloId stays 0 when nothing is selected, and the check below catches that case.
+				int moduloId = 0;
 				if (this.cboModulos.SelectedIndex >= 0)
 				{
-					num = Convert.ToInt32(this.cboModulos.SelectedValue.ToString());
+					moduloId = Convert.ToInt32(this.cboModulos.SelectedValue.ToString());
 				}
-				if (num <= 0)
+				if (moduloId <= 0)
 				{
-					int num2 = (int)MessageBox.Show("Seleccione un módulo...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("Seleccione un módulo...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				else if (string.IsNullOrEmpty(this.txtNombre.Text))
 				{
-					int num3 = (int)MessageBox.Show("Ingrse un nombre.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("Ingrse un nombre.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					this.txtNombre.Focus();
 				}
 			}
 			catch (Exception ex)
 			{
-				int num4 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -138,14 +138,14 @@ namespace Ixmezo.Winforms.Sistema
 		{
 			try
 			{
-				// num mirrors the index of the node just added. It only lines up because Nodes is
+				// indice mirrors the index of the node just added. It only lines up because Nodes is
 				// cleared first and each item adds exactly one root node.
-				int num = -1;
+				int indice = -1;
 				trv.Nodes.Clear();
 				System.Collections.Generic.List<Ixmezo.Clases.Menu> list = Menus.Get().ConsultarGruposOpciones(ModuloId);
 				foreach (Ixmezo.Clases.Menu item in list)
 				{
-					num++;
+					indice++;
 					// Node key is the MenuId and the name, for example "12 Ventas". The id keeps
 					// two groups with the same name distinct.
 					string key = item.MenuId.ToString() + " " + item.Nombre;
@@ -154,17 +154,17 @@ namespace Ixmezo.Winforms.Sistema
 					// here.
 					if (item.Activo.ToUpper().Equals("N"))
 					{
-						trv.Nodes[num].ForeColor = Color.Red;
+						trv.Nodes[indice].ForeColor = Color.Red;
 					}
-					trv.Nodes[num].Tag = item.MenuId;
-					trv.Nodes[num].ImageIndex = item.IndiceImagen;
+					trv.Nodes[indice].Tag = item.MenuId;
+					trv.Nodes[indice].ImageIndex = item.IndiceImagen;
 					// Options are loaded per group, one query for each group.
-					this.CargarOpciones(item.MenuId, trv.Nodes[num]);
+					this.CargarOpciones(item.MenuId, trv.Nodes[indice]);
 				}
 			}
 			catch (Exception ex)
 			{
-				int num2 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -173,39 +173,39 @@ namespace Ixmezo.Winforms.Sistema
 			try
 			{
 				// The group node is newly created, so its child indices start at zero and match
-				// num.
-				int num = -1;
+				// indice.
+				int indice = -1;
 				System.Collections.Generic.List<Ixmezo.Clases.Menu> list = Menus.Get().ConsultarOpciones(IdGrupoOpciones);
 				foreach (Ixmezo.Clases.Menu item in list)
 				{
-					num++;
+					indice++;
 					// Child key prefixes the parent's FullPath, which is built from node texts
 					// with the tree's path separator. For example, "Ventas\34 Facturas".
 					string key = trw.FullPath + "\\" + item.MenuId.ToString() + " " + item.Nombre;
-					string text = item.Nombre;
+					string texto = item.Nombre;
 					// With both boxes checked, an option shows as "Facturas C--> FAC P--> VT01".
 					// Empty codes add nothing.
 					if (this.chkMostrarCodigo.Checked && !string.IsNullOrEmpty(item.Codigo))
 					{
-						text = text + " C--> " + item.Codigo;
+						texto = texto + " C--> " + item.Codigo;
 					}
 					if (this.chkPermisos.Checked && !string.IsNullOrEmpty(item.CodigoPermiso))
 					{
-						text = text + " P--> " + item.CodigoPermiso;
+						texto = texto + " P--> " + item.CodigoPermiso;
 					}
-					trw.Nodes.Add(key, text);
+					trw.Nodes.Add(key, texto);
 					if (item.Activo.ToUpper().Equals("N"))
 					{
-						trw.Nodes[num].ForeColor = Color.Red;
+						trw.Nodes[indice].ForeColor = Color.Red;
 					}
-					trw.Nodes[num].Tag = item.MenuId;
-					trw.Nodes[num].ImageIndex = item.IndiceImagen;
-					trw.Nodes[num].SelectedImageIndex = item.IndiceImagenSeleccionada;
+					trw.Nodes[indice].Tag = item.MenuId;
+					trw.Nodes[indice].ImageIndex = item.IndiceImagen;
+					trw.Nodes[indice].SelectedImageIndex = item.IndiceImagenSeleccionada;
 				}
 			}
 			catch (Exception ex)
 			{
-				int num2 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -224,11 +224,11 @@ namespace Ixmezo.Winforms.Sistema
 					// The group's MenuId, taken from the node Tag, becomes the parent of the new
 					// option.
 					int intNodoPadre = Convert.ToInt32(this.otrv.SelectedNode.Tag);
-					frmEdicionOpcion frmEdicionOpcion2 = new frmEdicionOpcion(unModo, intNodoPadre);
-					int num3 = (int)frmEdicionOpcion2.ShowDialog();
-					if (frmEdicionOpcion2.OkReturn)
+					frmEdicionOpcion frmOpcion = new frmEdicionOpcion(unModo, intNodoPadre);
+					frmOpcion.ShowDialog();
+					if (frmOpcion.OkReturn)
 					{
-						this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+						this.cboModulos_SelectedIndexChanged(this, null);
 					}
 					break;
 				}
@@ -236,7 +236,7 @@ namespace Ixmezo.Winforms.Sistema
 			}
 			catch (Exception ex)
 			{
-				int num4 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -248,16 +248,16 @@ namespace Ixmezo.Winforms.Sistema
 				// A new group is attached to the module currently chosen in the combo. The 0
 				// passed as the third argument marks that there is no existing group to edit.
 				int intModulo = Convert.ToInt32(this.cboModulos.SelectedValue);
-				frmEdicionGrupoOpciones frmEdicionGrupoOpciones2 = new frmEdicionGrupoOpciones(unModo, intModulo, 0);
-				int num = (int)frmEdicionGrupoOpciones2.ShowDialog();
-				if (frmEdicionGrupoOpciones2.OkReturn)
+				frmEdicionGrupoOpciones frmGrupoOpciones = new frmEdicionGrupoOpciones(unModo, intModulo, 0);
+				frmGrupoOpciones.ShowDialog();
+				if (frmGrupoOpciones.OkReturn)
 				{
-					this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+					this.cboModulos_SelectedIndexChanged(this, null);
 				}
 			}
 			catch (Exception ex)
 			{
-				int num2 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -265,28 +265,28 @@ namespace Ixmezo.Winforms.Sistema
 		{
 			try
 			{
-				int num = 0;
+				int menuId = 0;
 				// At level 0 the id passed to Duplicar is the module's, not the selected group's.
-				// At level 1 it is the option's own MenuId. Any other level leaves num at 0, so
+				// At level 1 it is the option's own MenuId. Any other level leaves menuId at 0, so
 				// nothing is duplicated.
 				switch (this.otrv.SelectedNode.Level)
 				{
 				case 0:
-					num = Convert.ToInt32(this.cboModulos.SelectedValue);
+					menuId = Convert.ToInt32(this.cboModulos.SelectedValue);
 					break;
 				case 1:
-					num = Convert.ToInt32(this.otrv.SelectedNode.Tag);
+					menuId = Convert.ToInt32(this.otrv.SelectedNode.Tag);
 					break;
 				}
-				if (num > 0)
+				if (menuId > 0)
 				{
-					Menus.Get().Duplicar(Convert.ToInt32(num));
-					this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+					Menus.Get().Duplicar(Convert.ToInt32(menuId));
+					this.cboModulos_SelectedIndexChanged(this, null);
 				}
 			}
 			catch (Exception ex)
 			{
-				int num3 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -294,37 +294,37 @@ namespace Ixmezo.Winforms.Sistema
 		{
 			try
 			{
-				int num = 0;
+				int menuId = 0;
 				// Groups cannot be deleted here; only options (level 1) can.
 				switch (this.otrv.SelectedNode.Level)
 				{
 				case 0:
-					int num3 = (int)MessageBox.Show("No se puede eliminar un grupo de opciones del menú.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("No se puede eliminar un grupo de opciones del menú.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					break;
 				case 1:
 				{
 					// Button2 makes No the default, so pressing Enter does not delete. The
 					// DialogResult is compared through its name string.
-					string b = MessageBox.Show("¿Desea eliminar la opción de menú seleccionada?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2).ToString();
-					if (b == "No")
+					string respuesta = MessageBox.Show("¿Desea eliminar la opción de menú seleccionada?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2).ToString();
+					if (respuesta == "No")
 					{
 						break;
 					}
-					num = Convert.ToInt32(this.otrv.SelectedNode.Tag);
+					menuId = Convert.ToInt32(this.otrv.SelectedNode.Tag);
 					break;
 				}
 				}
-				// num stays 0 when the user declines or a group is selected, which skips the
+				// menuId stays 0 when the user declines or a group is selected, which skips the
 				// delete and the reload.
-				if (num > 0)
+				if (menuId > 0)
 				{
-					Menus.Get().Eliminar(Convert.ToInt32(num));
-					this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+					Menus.Get().Eliminar(Convert.ToInt32(menuId));
+					this.cboModulos_SelectedIndexChanged(this, null);
 				}
 			}
 			catch (Exception ex)
 			{
-				int num4 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -332,24 +332,24 @@ namespace Ixmezo.Winforms.Sistema
 		{
 			try
 			{
-				int num = 0;
+				int moduloId = 0;
 				// The login is compared case-insensitively against "root" and "admin". A null
 				// login throws, and the catch block reports it.
 				if (!Variables.Login.ToLower().Equals("root") && !Variables.Login.ToLower().Equals("admin"))
 				{
-					int num2 = (int)MessageBox.Show("Esta operación solo puede ser realizada por el usuario admin.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("Esta operación solo puede ser realizada por el usuario admin.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				else
 				{
 					if (this.cboModulos.SelectedIndex >= 0)
 					{
-						num = Convert.ToInt32(this.cboModulos.SelectedValue);
+						moduloId = Convert.ToInt32(this.cboModulos.SelectedValue);
 					}
 					// A module must be chosen, because the whole module menu is exported to the
 					// chosen folder.
-					if (num <= 0)
+					if (moduloId <= 0)
 					{
-						int num3 = (int)MessageBox.Show("Seleccione un módulo...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show("Seleccione un módulo...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					else
 					{
@@ -362,8 +362,8 @@ namespace Ixmezo.Winforms.Sistema
 						{
 						case DialogResult.OK:
 							path = this.FolderBrowserDialog.SelectedPath;
-							Menus.Get().Exportar(num, path);
-							int num4 = (int)MessageBox.Show("Menú exportado satisfactoriamente. ", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							Menus.Get().Exportar(moduloId, path);
+							MessageBox.Show("Menú exportado satisfactoriamente. ", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							break;
 						}
 					}
@@ -371,7 +371,7 @@ namespace Ixmezo.Winforms.Sistema
 			}
 			catch (Exception ex)
 			{
-				int num5 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -379,22 +379,22 @@ namespace Ixmezo.Winforms.Sistema
 		{
 			try
 			{
-				int num = 0;
+				int moduloId = 0;
 				if (!Variables.Login.ToLower().Equals("root") && !Variables.Login.ToLower().Equals("admin"))
 				{
-					int num3 = (int)MessageBox.Show("Esta operación solo puede ser realizada por el usuario admin.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("Esta operación solo puede ser realizada por el usuario admin.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				else
 				{
 					if (this.cboModulos.SelectedIndex >= 0)
 					{
-						num = Convert.ToInt32(this.cboModulos.SelectedValue);
+						moduloId = Convert.ToInt32(this.cboModulos.SelectedValue);
 					}
 					// Import writes into the module selected in the combo. The tree is not
 					// reloaded afterwards.
-					if (num <= 0)
+					if (moduloId <= 0)
 					{
-						int num4 = (int)MessageBox.Show("Seleccione un módulo...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show("Seleccione un módulo...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					else
 					{
@@ -412,15 +412,15 @@ namespace Ixmezo.Winforms.Sistema
 						if (this.odlgFile.ShowDialog() == DialogResult.OK)
 						{
 							string fileName = this.odlgFile.FileName;
-							Menus.Get().Importar(num, fileName);
-							int num5 = (int)MessageBox.Show("Menú importado satisfactorimente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							Menus.Get().Importar(moduloId, fileName);
+							MessageBox.Show("Menú importado satisfactorimente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				int num6 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -442,24 +442,24 @@ namespace Ixmezo.Winforms.Sistema
 				// selection change.
 				if ((bool)this.cboModulos.Tag)
 				{
-					int num = 0;
+					int moduloId = 0;
 					if (this.cboModulos.SelectedIndex >= 0)
 					{
-						num = Convert.ToInt32(this.cboModulos.SelectedValue);
+						moduloId = Convert.ToInt32(this.cboModulos.SelectedValue);
 					}
 					// An empty module list or a non-positive id leaves the previous tree and name
 					// untouched.
-					if (num > 0)
+					if (moduloId > 0)
 					{
 						this.txtNombre.Text = this.cboModulos.Text;
-						this.CargarGrupoOpciones(this.otrv, num);
+						this.CargarGrupoOpciones(this.otrv, moduloId);
 						this.otrv.ExpandAll();
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				int num2 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -477,29 +477,29 @@ namespace Ixmezo.Winforms.Sistema
 				{
 					Modo unModo = Modo.Modificar;
 					int intModulo = Convert.ToInt32(this.cboModulos.SelectedValue.ToString());
-					int num = Convert.ToInt32(this.otrv.SelectedNode.Tag.ToString());
-					frmEdicionGrupoOpciones frmEdicionGrupoOpciones2 = new frmEdicionGrupoOpciones(unModo, intModulo, num);
-					int num2 = (int)frmEdicionGrupoOpciones2.ShowDialog();
-					if (frmEdicionGrupoOpciones2.OkReturn)
+					int grupoOpcionesId = Convert.ToInt32(this.otrv.SelectedNode.Tag.ToString());
+					frmEdicionGrupoOpciones frmGrupoOpciones = new frmEdicionGrupoOpciones(unModo, intModulo, grupoOpcionesId);
+					frmGrupoOpciones.ShowDialog();
+					if (frmGrupoOpciones.OkReturn)
 					{
-						this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+						this.cboModulos_SelectedIndexChanged(this, null);
 					}
 				}
 				else
 				{
-					Modo unModo2 = Modo.Modificar;
-					int num3 = Convert.ToInt32(this.otrv.SelectedNode.Tag.ToString());
-					frmEdicionOpcion frmEdicionOpcion2 = new frmEdicionOpcion(unModo2, num3);
-					int num4 = (int)frmEdicionOpcion2.ShowDialog();
-					if (frmEdicionOpcion2.OkReturn)
+					Modo unModo = Modo.Modificar;
+					int opcionId = Convert.ToInt32(this.otrv.SelectedNode.Tag.ToString());
+					frmEdicionOpcion frmOpcion = new frmEdicionOpcion(unModo, opcionId);
+					frmOpcion.ShowDialog();
+					if (frmOpcion.OkReturn)
 					{
-						this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+						this.cboModulos_SelectedIndexChanged(this, null);
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				int num5 = (int)MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -540,12 +540,12 @@ namespace Ixmezo.Winforms.Sistema
 
 		private void mnuModificar_Click(object sender, System.EventArgs e)
 		{
-			this.trvNode_MouseDoubleClick(this, (TreeNodeMouseClickEventArgs)null);
+			this.trvNode_MouseDoubleClick(this, null);
 		}
 
 		private void chkPermisos_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+			this.cboModulos_SelectedIndexChanged(this, null);
 		}
 
 		private void otrv_AfterSelect(object sender, TreeViewEventArgs e)
@@ -554,7 +554,7 @@ namespace Ixmezo.Winforms.Sistema
 
 		private void chkMostrarCodigo_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.cboModulos_SelectedIndexChanged(this, (System.EventArgs)null);
+			this.cboModulos_SelectedIndexChanged(this, null);
 		}
 
 		private void mnuAgregarOpcion_Click(object sender, System.EventArgs e)
