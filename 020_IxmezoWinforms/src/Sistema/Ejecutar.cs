@@ -32,17 +32,17 @@ namespace Ixmezo.Winforms.Sistema
                 Type type = oAssembly.GetType(txtFormulario.Text.Trim());
                 if (type == null)
                     throw new Exception("El formulario " + txtFormulario.Text + " no existe en " + txtArchivo.Text + ".");
-                object obj = Activator.CreateInstance(type);
+                object formulario = Activator.CreateInstance(type);
                 Close();
-                WinFormsUI.Docking.DockContent dock = obj as WinFormsUI.Docking.DockContent;
+                WinFormsUI.Docking.DockContent dock = formulario as WinFormsUI.Docking.DockContent;
                 if (dock != null)
                 {
                     if (dock.Valid) dock.Show(MainDockPanel);
                 }
                 else
                 {
-                    ((Form)obj).ShowDialog();
-                    ((Form)obj).Dispose();
+                    ((Form)formulario).ShowDialog();
+                    ((Form)formulario).Dispose();
                 }
             }
             catch (Exception ex)
