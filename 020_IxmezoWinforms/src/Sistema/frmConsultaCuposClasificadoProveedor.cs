@@ -350,13 +350,13 @@ namespace Ixmezo.Winforms.Sistema
                 if (this._Cupos.Tables[0].Rows.Count > 0)
                 {
                     // This is 0.00, a zero with scale 2.
-                    decimal num = new decimal(0, 0, 0, false, 2);
-                    decimal d = Convert.ToDecimal(this._Cupos.Tables[0].Rows[e.RowIndex]["cupoMaximoClasificado"].ToString());
+                    decimal cupoClasificado = new decimal(0, 0, 0, false, 2);
+                    decimal cupoMaximo = Convert.ToDecimal(this._Cupos.Tables[0].Rows[e.RowIndex]["cupoMaximoClasificado"].ToString());
                     // Rows with no positive maximum are left uncoloured, which also avoids
                     // dividing by zero in the percentage.
-                    if (d > 0)
+                    if (cupoMaximo > 0)
                     {
-                        num = Convert.ToDecimal(this._Cupos.Tables[0].Rows[e.RowIndex]["cupoClasificado"].ToString());
+                        cupoClasificado = Convert.ToDecimal(this._Cupos.Tables[0].Rows[e.RowIndex]["cupoClasificado"].ToString());
                         // Running out of quota is checked first, so violet takes priority over
                         // orange.
                         if (Convert.ToDecimal(this._Cupos.Tables[0].Rows[e.RowIndex]["cupoDisponible"].ToString()) <= 0M)
@@ -364,7 +364,7 @@ namespace Ixmezo.Winforms.Sistema
                             e.CellStyle.ForeColor = Color.Black;
                             e.CellStyle.BackColor = Color.Violet;
                         }
-                        else if (Math.Round((num / d) * 100M, 2, MidpointRounding.AwayFromZero) > 75M)
+                        else if (Math.Round((cupoClasificado / cupoMaximo) * 100M, 2, MidpointRounding.AwayFromZero) > 75M)
                         {
                             e.CellStyle.ForeColor = Color.Black;
                             e.CellStyle.BackColor = Color.Orange;
