@@ -382,7 +382,7 @@ namespace Ixmezo.Winforms.Sistema
                 int i = -1;
                 tvwClasificacion.Nodes.Clear();
                 List<LineaProducto> list = LineasProducto.Get().ConsultarOrdenNombre("Fisico");
-                int num = 0;
+                int lineas = 0;
                 foreach (LineaProducto item in list)
                 {
                     i++;
@@ -395,7 +395,7 @@ namespace Ixmezo.Winforms.Sistema
                     // Errors inside CargarClases are caught there, so a failure for one line does
                     // not stop the other lines from loading.
                     CargarClases(tvwClasificacion.Nodes[i], item);
-                    num++;
+                    lineas++;
                 }
             }
             catch (Exception ex)
@@ -408,7 +408,7 @@ namespace Ixmezo.Winforms.Sistema
             try
             {
                 int i = -1;
-                int num = 0;
+                int clases = 0;
                 List<ClaseProducto> list = ClasesProducto.Get().ConsultarPorLineaProducto(linea.LineaProductoId);
                 foreach (ClaseProducto item in list)
                 {
@@ -416,7 +416,7 @@ namespace Ixmezo.Winforms.Sistema
                     string key = "ClaseProductoId_" + item.ClaseProductoId;
                     trw.Nodes.Add(key, item.Codigo + " " + item.Nombre);
                     trw.Nodes[i].Tag = item.ClaseProductoId;
-                    num++;
+                    clases++;
                 }
             }
             catch (Exception ex)

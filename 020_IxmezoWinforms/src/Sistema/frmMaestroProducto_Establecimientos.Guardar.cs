@@ -309,9 +309,9 @@ namespace Ixmezo.Winforms.Sistema
                     int i = 0;
                     // The loop does not stop at the first match. Index i assumes grid rows are in
                     // the same order as _Productos.
-                    foreach (Producto obj in _Productos)
+                    foreach (Producto producto in _Productos)
                     {
-                        if (obj.ProductoId == productoId)
+                        if (producto.ProductoId == productoId)
                         {
                             grdProductos.CurrentCell = grdProductos.Rows[i].Cells[0];
                             
