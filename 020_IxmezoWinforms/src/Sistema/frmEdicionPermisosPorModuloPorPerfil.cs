@@ -219,9 +219,9 @@ namespace Ixmezo.Winforms.Sistema
                 // list. Rebinding the DataSource below makes the grid show the flags.
                 foreach (PermisosPorModulosPorPerfil item in _PermisosNoRelacionadosMenu)
                 {
-                    foreach (PermisosPorModulosPorPerfil item2 in _PermisosPorModuloPorPerfil)
+                    foreach (PermisosPorModulosPorPerfil guardado in _PermisosPorModuloPorPerfil)
                     {
-                        if (item2.PermisoId == item.PermisoId)
+                        if (guardado.PermisoId == item.PermisoId)
                         {
                             item.Seleccionado = true;
                         }
