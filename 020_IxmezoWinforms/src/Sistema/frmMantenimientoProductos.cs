@@ -62,24 +62,24 @@ namespace Ixmezo.Winforms.Sistema
         /// </summary>
         private void CargarLineas()
         {
-            int va1 = 0;
+            int indice = 0;
             try
             {
-                va1 = -1; 
+                indice = -1; 
                 this.tvwClasificacion.Nodes.Clear();
                 // Lines come ordered by name and filtered by the "Fisico" argument. Each line then
                 // loads its own classes, which is one class query per line.
                 List<Ixmezo.Entidades.LineaProducto> Lst = Ixmezo.Negocio.Sistema.LineasProducto.Get().ConsultarOrdenNombre("Fisico");
-                foreach (Ixmezo.Entidades.LineaProducto val in Lst)
+                foreach (Ixmezo.Entidades.LineaProducto linea in Lst)
                 {
-                    va1 = va1 + 1;
+                    indice = indice + 1;
                     // Id del nodo denominado LineaProductoId_ + id de la línea
-                    string id = Convert.ToString("LineaProductoId_" + val.LineaProductoId);
-                    this.tvwClasificacion.Nodes.Add(id, val.Codigo + " " + val.Nombre);
+                    string id = Convert.ToString("LineaProductoId_" + linea.LineaProductoId);
+                    this.tvwClasificacion.Nodes.Add(id, linea.Codigo + " " + linea.Nombre);
                     // Colocar en el tag del nodo el id como un tipo entero.
-                    this.tvwClasificacion.Nodes[va1].Tag = Convert.ToInt32(val.LineaProductoId);
+                    this.tvwClasificacion.Nodes[indice].Tag = Convert.ToInt32(linea.LineaProductoId);
 
-                    CargarClases(this.tvwClasificacion.Nodes[va1], val);
+                    CargarClases(this.tvwClasificacion.Nodes[indice], linea);
                 }
             }
             catch (Exception ex)
@@ -95,20 +95,20 @@ namespace Ixmezo.Winforms.Sistema
         /// <param name="linea"></param>
         private void CargarClases(TreeNode trw, Ixmezo.Entidades.LineaProducto linea)
         {
-            // va1 indexes the child just added under trw. It starts at -1 because this method only
+            // indice indexes the child just added under trw. It starts at -1 because this method only
             // ever fills a new, empty line node.
-            int va1 = -1;
+            int indice = -1;
             try
             {
                 List<Ixmezo.Entidades.ClaseProducto> Lst = Ixmezo.Negocio.Sistema.ClasesProducto.Get().ConsultarPorLineaProducto(linea.LineaProductoId);
-                foreach (Ixmezo.Entidades.ClaseProducto val in Lst)
+                foreach (Ixmezo.Entidades.ClaseProducto clase in Lst)
                 {
-                    va1 = va1 + 1;
+                    indice = indice + 1;
                     // Id del nodo denominado ClaseProductoId_ + id de la clase
-                    string id = Convert.ToString("ClaseProductoId_" + val.ClaseProductoId);
-                    trw.Nodes.Add(id, val.Codigo + " " + val.Nombre);
+                    string id = Convert.ToString("ClaseProductoId_" + clase.ClaseProductoId);
+                    trw.Nodes.Add(id, clase.Codigo + " " + clase.Nombre);
                     // Colocar en el tag del nodo el id como un tipo entero.
-                    trw.Nodes[va1].Tag = Convert.ToInt32(val.ClaseProductoId);
+                    trw.Nodes[indice].Tag = Convert.ToInt32(clase.ClaseProductoId);
                 }
             }
             catch (Exception ex)
@@ -281,9 +281,9 @@ namespace Ixmezo.Winforms.Sistema
                     int Nreg = 0;
                     // The grid rows follow the order of _Productos, so the list position Nreg is
                     // also the row index of the product.
-                    foreach (Producto val in _Productos)
+                    foreach (Producto producto in _Productos)
                     {
-                        if (val.ProductoId == productoId)
+                        if (producto.ProductoId == productoId)
                         {
                             grdProductos.CurrentCell = grdProductos.Rows[Nreg].Cells[0];
                             grdProductos.Select();
