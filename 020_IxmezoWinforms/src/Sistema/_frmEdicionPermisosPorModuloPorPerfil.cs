@@ -101,8 +101,8 @@ namespace Ixmezo.Winforms.Sistema
                 // The combo's value is a MenuId, not a ModuloId; the menu record is looked up to
                 // get the ModuloId used for profile links. Indexing [0] assumes the lookup returns
                 // at least one row, and an empty list throws into the catch below.
-                var m0 = Menus.Get().Consultar(Convert.ToInt32(cboModulos.SelectedValue));
-                moduloId = m0[0].ModuloId;
+                var menus = Menus.Get().Consultar(Convert.ToInt32(cboModulos.SelectedValue));
+                moduloId = menus[0].ModuloId;
 
                 // The profile picker is given the establishment and module so it can scope its
                 // list; it returns a list of Perfil only when OkReturn is true.
@@ -118,7 +118,7 @@ namespace Ixmezo.Winforms.Sistema
                     foreach (Perfil perfil in m)
                     {
                         Ixmezo.Entidades.Modulo_Perfil modulos = new Modulo_Perfil();
-                        modulos.ModuloId = m0[0].ModuloId;
+                        modulos.ModuloId = menus[0].ModuloId;
                         modulos.PerfilId = perfil.PerfilId;
                         modulos.EstablecimientoId = empresaid;
 
@@ -126,7 +126,7 @@ namespace Ixmezo.Winforms.Sistema
                     }
 
                     Ixmezo.Negocio.Sistema.ModulosPorPerfil.Get().Agregar(m_Perfiles);
-                    ConsultarPerfilesPorModulo(m0[0].ModuloId);
+                    ConsultarPerfilesPorModulo(menus[0].ModuloId);
                 }
                 f.Dispose();
             }
@@ -163,8 +163,8 @@ namespace Ixmezo.Winforms.Sistema
 
                 // Same MenuId to ModuloId lookup as in AgregarModulo, needed to reload the
                 // profiles grid after the delete.
-                var m0 = Menus.Get().Consultar(Convert.ToInt32(cboModulos.SelectedValue));
-                ConsultarPerfilesPorModulo(m0[0].ModuloId);
+                var menus = Menus.Get().Consultar(Convert.ToInt32(cboModulos.SelectedValue));
+                ConsultarPerfilesPorModulo(menus[0].ModuloId);
             }
             catch (Exception ex)
             {
@@ -589,9 +589,9 @@ namespace Ixmezo.Winforms.Sistema
                     otrv.ExpandAll();
                     // The tree is keyed by the combo's MenuId, while both grids need the ModuloId
                     // from the menu record.
-                    var m0 = Menus.Get().Consultar(modulo);
-                    this.ConsultarPerfilesPorModulo(m0[0].ModuloId);
-                    this.ConsultarPermisosNoRelacionadosMenu(m0[0].ModuloId);
+                    var menus = Menus.Get().Consultar(modulo);
+                    this.ConsultarPerfilesPorModulo(menus[0].ModuloId);
+                    this.ConsultarPermisosNoRelacionadosMenu(menus[0].ModuloId);
                 }
             }
             catch (Exception ex)
