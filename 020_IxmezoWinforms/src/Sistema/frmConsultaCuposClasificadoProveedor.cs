@@ -349,8 +349,7 @@ namespace Ixmezo.Winforms.Sistema
             {
                 if (this._Cupos.Tables[0].Rows.Count > 0)
                 {
-                    // This is 0.00, a zero with scale 2.
-                    decimal cupoClasificado = new decimal(0, 0, 0, false, 2);
+                    decimal cupoClasificado = 0.00M;
                     decimal cupoMaximo = Convert.ToDecimal(this._Cupos.Tables[0].Rows[e.RowIndex]["cupoMaximoClasificado"].ToString());
                     // Rows with no positive maximum are left uncoloured, which also avoids
                     // dividing by zero in the percentage.
