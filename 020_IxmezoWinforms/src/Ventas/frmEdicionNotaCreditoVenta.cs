@@ -141,8 +141,7 @@ namespace Ixmezo.Winforms.Ventas
 			{
 				try
 				{
-					bool flag = _NotaCreditoVenta.Buscar(documentoId, serie, numero);
-					if (flag)
+					if (_NotaCreditoVenta.Buscar(documentoId, serie, numero))
 					{
 						ConfigurarCampos(2);
 					}
@@ -168,8 +167,7 @@ namespace Ixmezo.Winforms.Ventas
 			{
 				try
 				{
-					bool flag = _NotaCreditoVenta.BuscarDocumento(Convert.ToInt32(cboDocumentos.SelectedValue), serie, numero);
-					if (flag)
+					if (_NotaCreditoVenta.BuscarDocumento(Convert.ToInt32(cboDocumentos.SelectedValue), serie, numero))
 					{
 						ConfigurarCampos(2);
 					}
@@ -350,7 +348,6 @@ namespace Ixmezo.Winforms.Ventas
 			bool result;
 			try
 			{
-				bool flag = true;
 				int bodegaId = 0;
 				if (this.cboPuntosEmision.SelectedIndex >= 0)
 				{
@@ -365,7 +362,7 @@ namespace Ixmezo.Winforms.Ventas
 				{
 					Ixmezo.Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(this.txtFechaEmision.Text));
 					this.MostrarTotal();
-					result = flag;
+					result = true;
 				}
 			}
 			catch (Exception ex)
@@ -757,7 +754,7 @@ namespace Ixmezo.Winforms.Ventas
 		{
 			try
 			{
-				string text = null;
+				string Pregunta = null;
 				Cancel = false;
 				// Restores the mode the form was opened with, since loading a note can change the
 				// note object's mode.
@@ -828,11 +825,11 @@ namespace Ixmezo.Winforms.Ventas
 											}
 											else
 											{
-												text = MessageBox.Show("¿Desea guardar esta nota de crédito?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
+												Pregunta = MessageBox.Show("¿Desea guardar esta nota de crédito?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
 												// Cancel records the user's refusal so code that
 												// reads it can tell a declined save from a completed
 												// one.
-												if (text == "No")
+												if (Pregunta == "No")
 												{
 													Cancel = true;
 												}

@@ -244,8 +244,7 @@ namespace Ixmezo.Winforms.Ventas
                     if (puntosEmision.Count > 1)
                     {
                         YesNo = MessageBox.Show("Existe más de un punto de emisión. ¿Está seguro de que el seleccionado es el correcto?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2).ToString();
-                        bool flag = YesNo == "No";
-                        if (flag)
+                        if (YesNo == "No")
                         {
                             return;
                         }
@@ -264,15 +263,13 @@ namespace Ixmezo.Winforms.Ventas
                     MessageBox.Show("Seleccione un documento. ", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                bool SelectedIndex = this.cboFormasPago.SelectedIndex >= 0;
-                if (SelectedIndex)
+                if (this.cboFormasPago.SelectedIndex >= 0)
                 {
                     // The payment method id comes from the combo when it has a selection.
                     // Otherwise the id already in _Venta is kept and checked next.
                     this._Venta.FormaPagoId = System.Convert.ToInt32(this.cboFormasPago.SelectedValue);
                 }
-                bool flag3 = !(this._Venta.FormaPagoId > 0);
-                if (flag3)
+                if (!(this._Venta.FormaPagoId > 0))
                 {
                     MessageBox.Show("Ingrese una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboFormasPago.Focus();
@@ -280,22 +277,18 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 // The same rule applies to the price list: take the combo value if one is
                 // selected, then require an id greater than 0.
-                bool flag4 = !(this.cboListasVenta.SelectedIndex < 0);
-                if (flag4)
+                if (!(this.cboListasVenta.SelectedIndex < 0))
                 {
 
-                    Venta venta = _Venta;
-                    venta.ListaVentaId = System.Convert.ToInt32(this.cboListasVenta.SelectedValue);
+                    _Venta.ListaVentaId = System.Convert.ToInt32(this.cboListasVenta.SelectedValue);
                 }
-                bool flag5 = !(_Venta.ListaVentaId > 0);
-                if (flag5)
+                if (!(_Venta.ListaVentaId > 0))
                 {
                     MessageBox.Show("Ingrese una lista de venta...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboListasVenta.Focus();
                     return;
                 }
-                bool flag6 = this.cboFormasPago.SelectedIndex >= 0;
-                if (flag6)
+                if (this.cboFormasPago.SelectedIndex >= 0)
                 {
                     this._Venta.FormaPagoId = System.Convert.ToInt32(this.cboFormasPago.SelectedValue);
                     // The full payment method object is copied into the sale along with its id.
@@ -305,15 +298,13 @@ namespace Ixmezo.Winforms.Ventas
                 }
                 // An int always converts to a non-empty string, so this check never fails after
                 // the id check above.
-                bool flag7 = string.IsNullOrEmpty(this._Venta.FormaPagoId.ToString());
-                if (flag7)
+                if (string.IsNullOrEmpty(this._Venta.FormaPagoId.ToString()))
                 {
                     MessageBox.Show("Seleccione una forma de pago...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboFormasPago.Focus();
                     return;
                 }
-                bool flag8 = this.cboPuntosEmision.SelectedIndex >= 0;
-                if (flag8)
+                if (this.cboPuntosEmision.SelectedIndex >= 0)
                 {
                     // The issuing point decides the warehouse. The sale's BodegaId is always the
                     // issuing point's BodegaId, so the warehouse check below fails only if that
@@ -323,22 +314,19 @@ namespace Ixmezo.Winforms.Ventas
                     this._Venta.BodegaId = this._PuntosEmision[this.cboPuntosEmision.SelectedIndex].BodegaId;
                 }
 
-                bool flag9 = !(this._Venta.BodegaId > 0);
-                if (flag9)
+                if (!(this._Venta.BodegaId > 0))
                 {
                     MessageBox.Show("Seleccione una bodega...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.cboPuntosEmision.Focus();
                     return;
                 }
-                bool flag10 = string.IsNullOrEmpty(this.txtFechaEmision.Text);
-                if (flag10)
+                if (string.IsNullOrEmpty(this.txtFechaEmision.Text))
                 {
                     MessageBox.Show("Ingrese la fecha...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtFechaEmision.Focus();
                     return;
                 }
-                bool flag11 = !(this._Venta.TerceroId > 0);
-                if (flag11)
+                if (!(this._Venta.TerceroId > 0))
                 {
                     MessageBox.Show("Ingrese un cliente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtNombreCliente.Focus();
@@ -347,15 +335,13 @@ namespace Ixmezo.Winforms.Ventas
                 // The seller is looked up again from the code text before the check, so a code the
                 // user typed but never confirmed still counts.
                 this.BuscarVendedor(this.txtCodigoVendedor.Text, 1, false);
-                bool flag12 = !(this._Venta.VendedorId > 0);
-                if (flag12)
+                if (!(this._Venta.VendedorId > 0))
                 {
                     MessageBox.Show("Ingrese un vendedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtNombreVendedor.Focus();
                     return;
                 }
-                bool flag13 = string.IsNullOrEmpty(this.txtConcepto.Text);
-                if (flag13)
+                if (string.IsNullOrEmpty(this.txtConcepto.Text))
                 {
                     MessageBox.Show("Ingrese un concepto...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.txtConcepto.Focus();
@@ -385,8 +371,7 @@ namespace Ixmezo.Winforms.Ventas
                 if (frmEdicionMetodosPagoVenta.OkReturn)
                 {
                     YesNo = MessageBox.Show("¿Desea guardar esta venta?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
-                    bool flag14 = YesNo == "No";
-                    if (flag14)
+                    if (YesNo == "No")
                     {
                         this.Cancel = true;
                         return;
