@@ -426,7 +426,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                NumeracionDocumento Numero = Documentos.Get().ObtenerNumeracionSinActualizar(14, puntoEmisionId);
+                NumeracionDocumento Numero = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.VENTAS_PROFORMA, puntoEmisionId);
                 _Proforma.Autorizacion = Numero.Autorizacion;
                 _Proforma.Serie = Numero.Serie;
                 _Proforma.Numero = Numero.Numero;

@@ -114,7 +114,7 @@ namespace Ixmezo.Winforms.Ventas
 		{
 			try
 			{
-				NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(7, puntoEmisionId);
+				NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, puntoEmisionId);
 				txtSerie.Text = numeracionDocumento.Serie;
 				if (_NotaCreditoVenta.Modo.Equals(Modo.Nuevo))
 				{
@@ -231,9 +231,9 @@ namespace Ixmezo.Winforms.Ventas
 			try
 			{
 				List<Documento> list = new List<Documento>();
-				list.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(6)[0]);
-				list.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(5)[0]);
-				list.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(9)[0]);
+				list.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.VENTAS_FACTURA)[0]);
+				list.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)[0]);
+				list.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)[0]);
 				// Tag is false while DataSource is assigned because binding raises
 				// SelectedIndexChanged. The handler reads Tag and ignores those events until it is
 				// set back to true at the end.
@@ -475,7 +475,7 @@ namespace Ixmezo.Winforms.Ventas
 		{
 			try
 			{
-				if (this._NotaCreditoVenta.DocumentoId == 6)
+				if (this._NotaCreditoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
 				{
 					if (orden.Equals(1))
 					{
@@ -490,7 +490,7 @@ namespace Ixmezo.Winforms.Ventas
 						}
 					}
 				}
-				if (this._NotaCreditoVenta.DocumentoId == 6)
+				if (this._NotaCreditoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
 				{
 					if (orden.Equals(1))
 					{
@@ -896,7 +896,7 @@ namespace Ixmezo.Winforms.Ventas
 				List<LibroDiario> list = Ixmezo.Negocio.Contabilidad.LibroDiarioPorNotaCreditoVenta.Get().ConsultarPorNotaCreditoVenta(id);
 				if (list.Count > 0)
 				{
-					Ixmezo.Reportes.frmImpresionComprobante frmImpresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante(36, list[0].LibroDiarioId);
+					Ixmezo.Reportes.frmImpresionComprobante frmImpresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, list[0].LibroDiarioId);
 					frmImpresionComprobante.ShowDialog();
 					frmImpresionComprobante.Dispose();
 				}
@@ -2297,7 +2297,7 @@ namespace Ixmezo.Winforms.Ventas
 
 		private Modo _Modo = Modo.Nuevo;
 
-		private NotaCreditoVenta _NotaCreditoVenta = new NotaCreditoVenta(7, 0);
+		private NotaCreditoVenta _NotaCreditoVenta = new NotaCreditoVenta((int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, 0);
 
 		private List<Productos> _Productos = new List<Productos>();
 

@@ -112,7 +112,7 @@ namespace Ixmezo.Winforms.Ventas
         private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcSubtotalDescuentoPrecioVenta;
         private System.Windows.Forms.DataGridViewTextBoxColumn grcSubtotalIVA;
         private Ixmezo.Winforms.Controles.DataGridViewTextBoxColumn grcTotal;
-        private Ixmezo.Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta(7, 0);
+        private Ixmezo.Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Ixmezo.Negocio.Ventas.NotaCreditoVenta((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, 0);
         private List<Ixmezo.Clases.Productos> _Productos = new List<Ixmezo.Clases.Productos>();
         private List<Ixmezo.Entidades.FormaPago> _FormasPago;
         private List<Ixmezo.Entidades.PuntoEmision> _PuntosEmision;
@@ -196,7 +196,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // The next number is read without being reserved, so two open screens can show the
                 // same number. In modify mode, the note's own number is shown instead.
-                Ixmezo.Entidades.NumeracionDocumento _NumeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(7, puntoEmisionId);
+                Ixmezo.Entidades.NumeracionDocumento _NumeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, puntoEmisionId);
                 this.txtSerie.Text = _NumeracionDocumento.Serie;
                 if (_NotaCreditoVenta.Modo == Ixmezo.Negocio.Sistema.Modo.Agregar)
                     this.txtNumero.Text = _NumeracionDocumento.Numero.ToString();
@@ -238,7 +238,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // The original sale is looked up as document type 6 whatever is chosen in the
                     // documents combo. The fields are set up again only when the sale is found.
-                    if (this._NotaCreditoVenta.BuscarPorVenta(6, serie, numero))
+                    if (this._NotaCreditoVenta.BuscarPorVenta((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA, serie, numero))
                         this.ConfigurarCampos(2);
                 }
                 catch (Exception ex)
@@ -334,8 +334,8 @@ namespace Ixmezo.Winforms.Ventas
                 // Only the first record returned for types 6 and 5 is used, and 6 is listed first.
                 // Each query must return at least one row, or indexing with [0] throws and the
                 // combo is left empty.
-                Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(6)[0]);
-                Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(5)[0]);
+                Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA)[0]);
+                Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)[0]);
 
                 // Tag is false while the data source, display and value members are set, and true
                 // once they are all in place. This brackets the rebinding so that any handler that

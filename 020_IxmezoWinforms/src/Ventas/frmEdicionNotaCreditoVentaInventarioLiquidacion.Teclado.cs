@@ -538,7 +538,7 @@ namespace Ixmezo.Winforms.Ventas
 			{
 				// Document 6 uses the invoice focus setting and document 5 the sales note setting.
 				// Other documents, and any orden other than 1, change no focus.
-				if (_NotaCreditoVenta.DocumentoId == 6 && orden.Equals(1))
+				if (_NotaCreditoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA && orden.Equals(1))
 				{
 					switch (Variables.Parametros.Foco_Cliente_Factura)
 					{
@@ -550,7 +550,7 @@ namespace Ixmezo.Winforms.Ventas
 							break;
 					}
 				}
-				if (_NotaCreditoVenta.DocumentoId != 5)
+				if (_NotaCreditoVenta.DocumentoId != (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
 				{
 					return;
 				}

@@ -26,7 +26,7 @@ namespace Ixmezo.Winforms.Ventas
         private bool Cancel = false;
         private int NumeroCopias = 0;
         private decimal MaximoCredito = 0.00m;
-        private Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Negocio.Ventas.NotaCreditoVenta(7,
+        private Negocio.Ventas.NotaCreditoVenta _NotaCreditoVenta = new Negocio.Ventas.NotaCreditoVenta((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO,
                                                                                                           0);
         private List<Entidades.FormaPago> _FormasPago;
         private List<Clases.Productos> _Productos = new List<Clases.Productos>();
@@ -184,7 +184,7 @@ namespace Ixmezo.Winforms.Ventas
                 // DocumentoId is set to 9 again after the selection-change handler runs, so the
                 // note always leaves the constructor with that document id, whatever the handler
                 // did to it.
-                _NotaCreditoVenta.DocumentoId = 9;
+                _NotaCreditoVenta.DocumentoId = (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION;
             }
             catch (Exception ex)
             {
@@ -197,7 +197,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // Only the serie always comes from the issuing point's numbering; the number is
                 // taken from it only when adding.
-                Entidades.NumeracionDocumento numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(7, puntoEmisionId);
+                Entidades.NumeracionDocumento numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO, puntoEmisionId);
 
                 this.txtSerie.Text = numeracion.Serie;
 
@@ -248,7 +248,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // The sale is looked up as document 9 by its serie and number; fields are
                     // locked only when it is found.
-                    if (this._NotaCreditoVenta.BuscarDocumento(9, serie, numero))
+                    if (this._NotaCreditoVenta.BuscarDocumento((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, serie, numero))
                     {
                         ConfigurarCampos((int)Negocio.Winforms.EstadoKontroller.ConfigurarCampos.Bloquear);
                     }

@@ -480,7 +480,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                if (_NotaCreditoVenta.DocumentoId == 6)
+                if (_NotaCreditoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     if (orden.Equals(1))
                     {
@@ -495,7 +495,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                 }
 
-                if (_NotaCreditoVenta.DocumentoId == 6)
+                if (_NotaCreditoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     if (orden.Equals(1))
                     {

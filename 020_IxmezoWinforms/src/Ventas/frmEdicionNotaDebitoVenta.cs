@@ -47,7 +47,7 @@ namespace Ixmezo.Winforms.Ventas
         private int NumeroCopias = 0;
 
         private Modo _Modo = Modo.Agregar;
-        private NotaDebitoVenta _NotaDebitoVenta = new NotaDebitoVenta(55, 0);
+        private NotaDebitoVenta _NotaDebitoVenta = new NotaDebitoVenta((int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO, 0);
         private List<Productos> _Productos = new List<Productos>();
         private BindingSource _BindingSource = new BindingSource();
         #endregion
@@ -56,7 +56,7 @@ namespace Ixmezo.Winforms.Ventas
         { 
             try
             {
-                int _DocumentoId = 55;
+                int _DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO;
 
                 _Modo = modo;
                 this._NotaDebitoVenta = new NotaDebitoVenta(_DocumentoId, 0);
@@ -141,7 +141,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // This reads the next series and number without moving the counter, so opening or
                 // refreshing the form does not use up a number.
-                NumeracionDocumento numeracion = Documentos.Get().ObtenerNumeracionSinActualizar(55, puntoEmisionId);
+                NumeracionDocumento numeracion = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO, puntoEmisionId);
                 txtSerie.Text = numeracion.Serie;
                 // In Agregar mode the next free number is shown. In Modificar mode the loaded note
                 // keeps its own number, even when the issuing point changes.
@@ -195,7 +195,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // This looks up the note by the sale it points to, using the series and number
                     // typed in the sale fields. Fields are only filled when a match is found.
-                    if (_NotaDebitoVenta.BuscarPorVenta(6, serie, numero))
+                    if (_NotaDebitoVenta.BuscarPorVenta((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, serie, numero))
                         ConfigurarCampos(2);
                 }
                 catch (Exception ex)
@@ -513,7 +513,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                if (this._NotaDebitoVenta.DocumentoId == 6)
+                if (this._NotaDebitoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     #region Configura el foco de cliente
                     if (orden.Equals(1))
@@ -544,7 +544,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                     #endregion
                 }
-                if (this._NotaDebitoVenta.DocumentoId == 6)
+                if (this._NotaDebitoVenta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     #region Configura el foco de cliente
                     if (orden.Equals(1))
@@ -936,7 +936,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                using (Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(55, NotaDebitoVentaId))
+                using (Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO, NotaDebitoVentaId))
                     frm.ShowDialog();
             }
             catch

@@ -355,7 +355,7 @@ namespace Ixmezo.Winforms.Ventas
                         if (resultado.Count > 0)
                         {
                             // 25 is the document id passed for the receipt print.
-                            frmImpresionComprobante frm = new frmImpresionComprobante(25, resultado[0].LibroCajaId);
+                            frmImpresionComprobante frm = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, resultado[0].LibroCajaId);
                             frm.ShowDialog();
                         }
                     }

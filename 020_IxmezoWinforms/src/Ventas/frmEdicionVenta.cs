@@ -223,18 +223,18 @@ namespace Ixmezo.Winforms.Ventas
                 ConfigurarCentrosCosto();
                 ConfigurarCampos(0);
 				
-				if (_Venta.DocumentoId == 5)
+				if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     CboDocumento.SelectedIndex = 0;
-                    this._Venta.DocumentoId = 5;
+                    this._Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
                     this.Text = CboDocumento.Text;
                     TabText = CboDocumento.Text;
                 }
 
-                if (_Venta.DocumentoId == 6)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     CboDocumento.SelectedIndex = 1;
-                    this._Venta.DocumentoId = 6;
+                    this._Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_FACTURA;
                     this.Text = CboDocumento.Text;
                     TabText = CboDocumento.Text;
                 }
@@ -393,7 +393,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             if (_Venta.Modo.Equals(Negocio.Sistema.Modo.Agregar))
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     TabText = "Agregar Nota/Venta";
                 }
@@ -404,7 +404,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             else
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     TabText = "Modificar Nota/Venta";
                 }

@@ -207,17 +207,17 @@ namespace Ixmezo.Winforms.Ventas
 
                 // Document 5 is the sales note and is expected at combo index 0; document 6 is the
                 // invoice at index 1. Any other id leaves the combo and the titles untouched.
-                if (_Venta.Entidad.DocumentoId == 5)
+                if (_Venta.Entidad.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     cboDocumento.SelectedIndex = 0;
-                    _Venta.Entidad.DocumentoId = 5;
+                    _Venta.Entidad.DocumentoId = (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
                     this.Text = cboDocumento.Text;
                     this.TabText = cboDocumento.Text;
                 }
-                if (_Venta.Entidad.DocumentoId == 6)
+                if (_Venta.Entidad.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     cboDocumento.SelectedIndex = 1;
-                    _Venta.Entidad.DocumentoId = 6;
+                    _Venta.Entidad.DocumentoId = (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA;
                     this.Text = cboDocumento.Text;
                     this.TabText = cboDocumento.Text;
                 }
@@ -293,14 +293,14 @@ namespace Ixmezo.Winforms.Ventas
             if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Agregar))
             {
                 // Any document other than 5 is captioned as an invoice.
-                if (_Venta.Entidad.DocumentoId == 5)
+                if (_Venta.Entidad.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                     TabText = "Agregar Nota/Venta";
                 else
                     TabText = "Agregar Factura/Venta";
             }
             else
             {
-                if (_Venta.Entidad.DocumentoId == 5)
+                if (_Venta.Entidad.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                     TabText = "Modificar Nota/Venta";
                 else
                     TabText = "Modificar Factura/Venta";

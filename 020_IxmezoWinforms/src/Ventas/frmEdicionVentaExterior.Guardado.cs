@@ -328,7 +328,7 @@ namespace Ixmezo.Winforms.Ventas
                         var pagos = Ixmezo.Negocio.Contabilidad.PagosLibroCajaCuentasPorCobrar.Get().ConsultarPorCuentasPorCobrar(cxcs[0].CuentaPorCobrarId);
                         if (pagos.Count > 0)
                         {
-                            frmImpresionComprobante f = new frmImpresionComprobante(25, pagos[0].LibroCajaId);
+                            frmImpresionComprobante f = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, pagos[0].LibroCajaId);
                             f.ShowDialog();
                         }   
                     }

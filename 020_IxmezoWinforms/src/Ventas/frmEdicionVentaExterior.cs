@@ -217,13 +217,13 @@ namespace Ixmezo.Winforms.Ventas
                 // untouched here.
                 if(_Venta.DocumentoId==5){
                     CboDocumento.SelectedIndex = 0;
-                    _Venta.DocumentoId = 5;
+                    _Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
                     this.Text = CboDocumento.Text;
                     base.TabText = CboDocumento.Text;
                 }
-                if (_Venta.DocumentoId == 6) {
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA) {
                     CboDocumento.SelectedIndex = 1;
-                    _Venta.DocumentoId = 6;
+                    _Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_FACTURA;
                     this.Text = CboDocumento.Text;
                     base.TabText = CboDocumento.Text;
                 }                
@@ -376,7 +376,7 @@ namespace Ixmezo.Winforms.Ventas
         {            
             if (_Venta.Modo == Modo.Agregar)
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     base.TabText = "Agregar Venta Ext";
                 }
@@ -386,7 +386,7 @@ namespace Ixmezo.Winforms.Ventas
            
             else
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     base.TabText = "Modificar Ventas Ext";
                 }

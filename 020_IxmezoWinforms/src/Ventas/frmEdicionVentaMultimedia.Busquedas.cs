@@ -610,7 +610,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // DocumentoId 6 (invoice) and 5 (sales note) each read their own focus parameters.
                 // Any other document type leaves focus unchanged.
-                if (_Venta.DocumentoId == 6)//--->Factura
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)//--->Factura
                 {
                     // orden 1 focuses the customer field: 0 for code, 1 for identification, 2 for
                     // name.
@@ -646,7 +646,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                 }
 
-                if (_Venta.DocumentoId == 5)//--->Nota de Venta
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)//--->Nota de Venta
                 {
                     if (orden.Equals(1))
                     {

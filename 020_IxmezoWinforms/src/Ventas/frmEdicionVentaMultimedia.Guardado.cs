@@ -460,7 +460,7 @@ namespace Ixmezo.Winforms.Ventas
                         {
                             // The receipt uses document type 25, with the cash book entry id as
                             // its key.
-                            Ixmezo.Reportes.frmImpresionComprobante impresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante(25, libroCaja[0].LibroCajaId);
+                            Ixmezo.Reportes.frmImpresionComprobante impresionComprobante = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, libroCaja[0].LibroCajaId);
                             impresionComprobante.ShowDialog();
                         }
                     }

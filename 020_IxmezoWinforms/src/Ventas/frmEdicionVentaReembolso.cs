@@ -224,7 +224,7 @@ namespace Ixmezo.Winforms.Ventas
                 // Reads the next series and number without reserving them. Two screens open on the
                 // same issuing point can therefore show the same number, and the number that is
                 // actually stored is settled when the document is saved.
-                NumeracionDocumento Numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(6, puntoEmisionId);
+                NumeracionDocumento Numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, puntoEmisionId);
                 txtSerie.Text = Numeracion.Serie;
                 // In Agregar mode the next free number is shown. In any other mode the saved
                 // document's own number is kept, so changing the issuing point does not renumber
@@ -353,7 +353,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // A match loads the linked purchase, then shows its series, number, date and
                     // supplier, and moves focus to the entry lines.
-                    if (_Venta.BuscarFacturaReembolso(6, serie, numero))
+                    if (_Venta.BuscarFacturaReembolso((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, serie, numero))
                     {
                         this.ConfigurarCamposFacturaReembolso();
                         this.grdDetalle.Focus();
@@ -746,7 +746,7 @@ namespace Ixmezo.Winforms.Ventas
                 // invoice settings and 5 the sales-note settings; any other id leaves focus
                 // unchanged. For the invoice, customer focus 1 is the identification field and 2
                 // the name field.
-                if (_Venta.DocumentoId == 6)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     if (orden.Equals(1))
                     {
@@ -776,7 +776,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                 }
 
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     if (orden.Equals(1))
                     {
@@ -1162,7 +1162,7 @@ namespace Ixmezo.Winforms.Ventas
                 _Venta.NumeracionManual = this.chkNumeracionManual.Checked;
                 _Venta.Serie = txtSerie.Text;
                 _Venta.Numero = Convert.ToInt32(txtNumero.Text);
-                _Venta.DocumentoId = 6;
+                _Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_FACTURA;
                 
                 // This overwrites the issuing point set from the selected index above, using the
                 // combo's value member; both point at the same item as long as the list order is

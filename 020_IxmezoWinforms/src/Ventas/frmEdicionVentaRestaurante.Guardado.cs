@@ -444,7 +444,7 @@ namespace Ixmezo.Winforms.Ventas
                         if (DetallesPago.Count > 0)
                         {
                             // Document type 25 is passed with the cash-book id, not the sale id.
-                            frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante(25, DetallesPago[0].LibroCajaId);
+                            frmImpresionComprobante frmImpresionComprobante = new frmImpresionComprobante((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, DetallesPago[0].LibroCajaId);
                             frmImpresionComprobante.ShowDialog();
                             frmImpresionComprobante.Dispose();
                         }

@@ -220,21 +220,21 @@ namespace Ixmezo.Winforms.Ventas
 
                 // Only documents 5 and 6 pick a combo entry; any other id leaves the combo, the
                 // title and the tab text as they were.
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     CboDocumento.SelectedIndex = 0;
                     // Reassigning the same id after changing the combo keeps it at 5 even if the
                     // combo's selection handler changed it.
-                    _Venta.DocumentoId = 5;
+                    _Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA;
                     this.Text = CboDocumento.Text;
                     TabText = CboDocumento.Text;
 
                 }
 
-                if (_Venta.DocumentoId == 6)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     CboDocumento.SelectedIndex = 1;
-                    _Venta.DocumentoId = 6;
+                    _Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_FACTURA;
                     this.Text = CboDocumento.Text;
                     TabText = CboDocumento.Text;
 
@@ -353,7 +353,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     this.TabText = "Agregar Nota/Venta";
                 }
@@ -365,7 +365,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             else
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     this.TabText = "Modificar Nota/Venta";
                 }

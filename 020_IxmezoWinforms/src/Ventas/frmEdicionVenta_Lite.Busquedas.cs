@@ -486,7 +486,7 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                if (_Venta.DocumentoId == 6)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA)
                 {
                     if (orden.Equals(1))
                     {
@@ -521,7 +521,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                 }
 
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     if (orden.Equals(1))
                     {

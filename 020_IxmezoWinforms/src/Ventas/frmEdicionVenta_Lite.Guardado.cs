@@ -307,7 +307,7 @@ namespace Ixmezo.Winforms.Ventas
                             if (pagosLibroCaja.Count > 0)
                             {
                                 Ixmezo.Winforms.Formularios.Base Frm =
-                                    new Ixmezo.Reportes.frmImpresionComprobante(25, pagosLibroCaja[0].LibroCajaId);
+                                    new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, pagosLibroCaja[0].LibroCajaId);
                                 Frm.ShowDialog();
                             }
                         }

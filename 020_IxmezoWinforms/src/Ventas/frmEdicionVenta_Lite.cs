@@ -217,7 +217,7 @@ namespace Ixmezo.Winforms.Ventas
 
                 if (_Venta.DocumentoId==6)
                 {
-                    _Venta.DocumentoId = 6;
+                    _Venta.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_FACTURA;
                 }
 
                 // The document-level discount starts at zero on every open, whatever the loaded
@@ -333,7 +333,7 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // Document 5 is titled as a note and every other document id as an invoice. The
                 // form Text always mirrors TabText.
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     TabText = "Agregar Nota/Venta";
                 }
@@ -344,7 +344,7 @@ namespace Ixmezo.Winforms.Ventas
             }
             else
             {
-                if (_Venta.DocumentoId == 5)
+                if (_Venta.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)
                 {
                     TabText = "Modificar Nota/Venta";
                 }

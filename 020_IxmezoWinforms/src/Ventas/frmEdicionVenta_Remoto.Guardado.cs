@@ -259,7 +259,7 @@ namespace Ixmezo.Winforms.Ventas
                         {
                             // Document type 25 is passed as a literal id, together with the
                             // cash-book entry id rather than the sale id.
-                            frmImpresionComprobante ComprobanteDocumento = new frmImpresionComprobante(25, lista[0].LibroCajaId);
+                            frmImpresionComprobante ComprobanteDocumento = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, lista[0].LibroCajaId);
                             ComprobanteDocumento.ShowDialog();
                         }
                     }
