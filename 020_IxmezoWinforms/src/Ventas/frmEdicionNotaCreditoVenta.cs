@@ -45,7 +45,7 @@ namespace Ixmezo.Winforms.Ventas
 		{
 			try
 			{
-				int documentoId = 7;
+				int documentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO;
 				_Modo = modo;
 				_NotaCreditoVenta = new NotaCreditoVenta(documentoId, 0);
 				_NotaCreditoVenta.DocumentoId = documentoId;

@@ -256,7 +256,7 @@ namespace Ixmezo.Winforms.Ventas
                 string DesicionRestauracion = null;
                 if (BuscarDocumento(serie, numero).Equals(true))
                 {
-                    if (DocumentoId == 6 || DocumentoId == 5)//06: Factura, 05: Boleta
+                    if (DocumentoId == (int)DocumentosVenta.FacturaVenta || DocumentoId == (int)DocumentosVenta.BoletaVenta)//06: Factura, 05: Boleta
                     {
                         string documentoRelacionado = Ixmezo.Negocio.Ventas.Ventas.Get().ConsultarDocumentosRelacionados(ComprobanteId);
                         if (!string.IsNullOrEmpty(documentoRelacionado))
@@ -284,7 +284,7 @@ namespace Ixmezo.Winforms.Ventas
                         }
                     }
 
-                    if (DocumentoId == 7)//07: Nota de Credito
+                    if (DocumentoId == (int)DocumentosVenta.NotaCreditoVenta)//07: Nota de Credito
                     {
                         // Credit notes check their own related documents and follow the same
                         // Yes/No rule as sales.
@@ -309,7 +309,7 @@ namespace Ixmezo.Winforms.Ventas
                         }
                     }
 
-                    if (DocumentoId == 55)//55: Nota de Debito
+                    if (DocumentoId == (int)DocumentosVenta.NotaDebitoVenta)//55: Nota de Debito
                     {
                         // Debit notes follow the same rule.
                         string documentoRelacionado = Ixmezo.Negocio.Ventas.NotasDebitoVenta.Get().ConsultarDocumentosRelacionados(ComprobanteId);
@@ -371,21 +371,21 @@ namespace Ixmezo.Winforms.Ventas
 
                 // The restore uses the DocumentoId and ComprobanteId from the last successful
                 // search, not the parameters.
-                if (DocumentoId == 6) // 06: Factura
+                if (DocumentoId == (int)DocumentosVenta.FacturaVenta) // 06: Factura
                 {
                     Ixmezo.Negocio.Ventas.Ventas.Get().Restaurar(DocumentoId, ComprobanteId, this.txtMotivo.Text);
                 }
-                if (DocumentoId == 5) // 05: Boleta
+                if (DocumentoId == (int)DocumentosVenta.BoletaVenta) // 05: Boleta
                 {
                     // Boletas go through the same sales restore as facturas, with DocumentoId
                     // telling them apart.
                     Ixmezo.Negocio.Ventas.Ventas.Get().Restaurar(DocumentoId, ComprobanteId, this.txtMotivo.Text);
                 }
-                if (DocumentoId == 7) // 07: Nota de Credito
+                if (DocumentoId == (int)DocumentosVenta.NotaCreditoVenta) // 07: Nota de Credito
                 {
                     Ixmezo.Negocio.Ventas.NotasCreditoVenta.Get().Restaurar(ComprobanteId, this.txtMotivo.Text);
                 }
-                if (DocumentoId == 55) // 55: Nota Debito
+                if (DocumentoId == (int)DocumentosVenta.NotaDebitoVenta) // 55: Nota Debito
                 {
                     Ixmezo.Negocio.Ventas.NotasDebitoVenta.Get().Restaurar(ComprobanteId, this.txtMotivo.Text);
                 }
@@ -456,12 +456,12 @@ namespace Ixmezo.Winforms.Ventas
             {
                 // Only facturas and boletas open a viewer. For other types the button does
                 // nothing.
-                if (DocumentoId == 6 || DocumentoId == 5)//06: Factura, 05: Boleta
+                if (DocumentoId == (int)DocumentosVenta.FacturaVenta || DocumentoId == (int)DocumentosVenta.BoletaVenta)//06: Factura, 05: Boleta
                 {
                     frmConsultaVentas oFormulario = new frmConsultaVentas(ComprobanteId);
                     oFormulario.ShowDialog();
                 }
-                if (DocumentoId == 7)//07: Nota de Credito
+                if (DocumentoId == (int)DocumentosVenta.NotaCreditoVenta)//07: Nota de Credito
                 {
                 }
             }
