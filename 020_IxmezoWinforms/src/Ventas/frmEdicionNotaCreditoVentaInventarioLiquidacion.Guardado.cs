@@ -59,8 +59,8 @@ namespace Ixmezo.Winforms.Ventas
                 // parameters by code before refreshing the detail.
                 if (orden.Equals(1))
                 {
-                    ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).TerceroId = 0;
-                    ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).VendedorId = 0;
+                    _NotaCreditoVenta.TerceroId = 0;
+                    _NotaCreditoVenta.VendedorId = 0;
                     BuscarTercero(Variables.Parametros.Codigo_Cliente_Predeterminado_Factura, (int)TipoBusquedaTercero.Codigo);
                     ConsultarDetalle();
                 }
@@ -106,7 +106,7 @@ namespace Ixmezo.Winforms.Ventas
                     }
                     else
                     {
-                        txtFechaEmision.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).FechaEmision.ToShortDateString();
+                        txtFechaEmision.Text = _NotaCreditoVenta.FechaEmision.ToShortDateString();
                     }
 
                     // Numbering is queried before the Modificar branch below. That branch then
@@ -115,18 +115,18 @@ namespace Ixmezo.Winforms.Ventas
 
                     if (_NotaCreditoVenta.Modo == Modo.Modificar)
                     {
-                        txtSerie.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Serie;
-                        txtNumero.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Numero.ToString();
+                        txtSerie.Text = _NotaCreditoVenta.Serie;
+                        txtNumero.Text = _NotaCreditoVenta.Numero.ToString();
                     }
 
                     txtSerieVenta.Text = _NotaCreditoVenta.SerieVenta;
                     txtNumeroVenta.Text = _NotaCreditoVenta.NumeroVenta.ToString();
-                    txtPorcentajeDescuento.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).PorcentajeDescuento.ToString();
-                    txtImpuesto.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).IVA.ToString();
-                    txtMiscelaneos.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Miscelaneos.ToString();
-                    txtNotas.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Notas;
+                    txtPorcentajeDescuento.Text = _NotaCreditoVenta.PorcentajeDescuento.ToString();
+                    txtImpuesto.Text = _NotaCreditoVenta.IVA.ToString();
+                    txtMiscelaneos.Text = _NotaCreditoVenta.Miscelaneos.ToString();
+                    txtNotas.Text = _NotaCreditoVenta.Notas;
                     // The stored VendedorId is passed as text with a search by code.
-                    BuscarVendedor(((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).VendedorId.ToString(), (int)TipoBusquedaVendedor.Codigo, true);
+                    BuscarVendedor(_NotaCreditoVenta.VendedorId.ToString(), (int)TipoBusquedaVendedor.Codigo, true);
                     ConsultarDetalle();
                     MostrarTotal();
                     // ResetBindings(false) re-reads the bound values without rebuilding the grid's
@@ -138,7 +138,7 @@ namespace Ixmezo.Winforms.Ventas
                     // already in the box.
                     if (_NotaCreditoVenta.Modo == Modo.Modificar)
                     {
-                        txtConcepto.Text = ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Concepto;
+                        txtConcepto.Text = _NotaCreditoVenta.Concepto;
                     }
                 }
             }
@@ -189,7 +189,7 @@ namespace Ixmezo.Winforms.Ventas
                 MostrarTotal();
                 // In Modificar mode a note must have been loaded first. An id of zero or less
                 // means nothing was found.
-                if (_NotaCreditoVenta.Modo == Modo.Modificar && ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).NotaCreditoVentaId <= 0)
+                if (_NotaCreditoVenta.Modo == Modo.Modificar && _NotaCreditoVenta.NotaCreditoVentaId <= 0)
                 {
                     MessageBox.Show("Seleccione un documento. ", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -199,7 +199,7 @@ namespace Ixmezo.Winforms.Ventas
                 // earlier value, and the check below judges that value.
                 if (cboPuntosEmision.SelectedIndex >= 0)
                 {
-                    ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).PuntoEmisionId = _PuntosEmision[cboPuntosEmision.SelectedIndex].PuntoEmisionId;
+                    _NotaCreditoVenta.PuntoEmisionId = _PuntosEmision[cboPuntosEmision.SelectedIndex].PuntoEmisionId;
                     _NotaCreditoVenta.BodegaId = _PuntosEmision[cboPuntosEmision.SelectedIndex].BodegaId;
                 }
                 if (_NotaCreditoVenta.BodegaId <= 0)
@@ -215,13 +215,13 @@ namespace Ixmezo.Winforms.Ventas
                     txtFechaEmision.Focus();
                     return;
                 }
-                if (((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).TerceroId <= 0)
+                if (_NotaCreditoVenta.TerceroId <= 0)
                 {
                     MessageBox.Show("Ingrese un cliente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtNombreCliente.Focus();
                     return;
                 }
-                if (((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).VendedorId <= 0)
+                if (_NotaCreditoVenta.VendedorId <= 0)
                 {
                     MessageBox.Show("Ingrese un vendedor...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -280,14 +280,14 @@ namespace Ixmezo.Winforms.Ventas
                 // Field values are copied into the entity only after validation and both
                 // confirmations have passed.
                 _NotaCreditoVenta.NumeracionManual = chkNumeracionManual.Checked;
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Serie = txtSerie.Text;
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Numero = Convert.ToInt32(txtNumero.Text);
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).DocumentoId = (int)Enumerados.MenuInventario.NotaCreditoVenta;
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Concepto = txtConcepto.Text;
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Referencia = "";
-                ((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).Notas = txtNotas.Text;
+                _NotaCreditoVenta.Serie = txtSerie.Text;
+                _NotaCreditoVenta.Numero = Convert.ToInt32(txtNumero.Text);
+                _NotaCreditoVenta.DocumentoId = (int)Enumerados.MenuInventario.NotaCreditoVenta;
+                _NotaCreditoVenta.PuntoEmisionId = Convert.ToInt32(cboPuntosEmision.SelectedValue.ToString());
+                _NotaCreditoVenta.FechaEmision = Convert.ToDateTime(txtFechaEmision.Text);
+                _NotaCreditoVenta.Concepto = txtConcepto.Text;
+                _NotaCreditoVenta.Referencia = "";
+                _NotaCreditoVenta.Notas = txtNotas.Text;
                 _NotaCreditoVenta.SerieVenta = txtSerieVenta.Text;
                 _NotaCreditoVenta.NumeroVenta = Convert.ToInt32(txtNumeroVenta.Text);
                 _NotaCreditoVenta.RecibirProductos = chkRecibirProductos.Checked;
@@ -309,7 +309,7 @@ namespace Ixmezo.Winforms.Ventas
                 OkReturn = true;
                 // The id comes from the entity after Guardar. The voucher shows the note
                 // just saved, not the earlier invoice.
-                Imprimir(((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).NotaCreditoVentaId);
+                Imprimir(_NotaCreditoVenta.NotaCreditoVentaId);
                 // ShowDialog in Imprimir is modal, so the form is cleared for the next note only
                 // after the print window closes.
                 ConfigurarCampos(0);
@@ -334,9 +334,9 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 // The ventaId parameter receives the credit note id from Guardar.
-                frmImpresionComprobante frmimprimirAgenda = new frmImpresionComprobante((int)Enumerados.MenuInventario.NotaCreditoVenta, ventaId);
-                frmimprimirAgenda.ShowDialog();
-                frmimprimirAgenda.Dispose();
+                frmImpresionComprobante frmImpresion = new frmImpresionComprobante((int)Enumerados.MenuInventario.NotaCreditoVenta, ventaId);
+                frmImpresion.ShowDialog();
+                frmImpresion.Dispose();
             }
             catch (Exception)
             {
@@ -360,7 +360,7 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     // Non-numeric text in txtNumero throws in Convert.ToInt32, and the catch shows
                     // the message.
-                    BuscarNotaCreditoVenta(((Ixmezo.Entidades.NotaCreditoVenta)_NotaCreditoVenta).DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
+                    BuscarNotaCreditoVenta(_NotaCreditoVenta.DocumentoId, txtSerie.Text, Convert.ToInt32(txtNumero.Text));
                 }
             }
             catch (Exception ex)
@@ -379,13 +379,13 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                frmConsultaTercero frmconsductercero = new frmConsultaTercero(0, null, TipoTercero.Cliente);
-                frmconsductercero.ShowDialog();
+                frmConsultaTercero frmConsulta = new frmConsultaTercero(0, null, TipoTercero.Cliente);
+                frmConsulta.ShowDialog();
 
-                if (frmconsductercero.OkReturn)
+                if (frmConsulta.OkReturn)
                 {
                     // ValReturn holds the customer id, so the search is by Id.
-                    BuscarTercero(frmconsductercero.ValReturn.ToString(), (int)TipoBusquedaTercero.Id);
+                    BuscarTercero(frmConsulta.ValReturn.ToString(), (int)TipoBusquedaTercero.Id);
                 }
 
             }
@@ -706,13 +706,13 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                frmConsultaTercero frmconsductercero = new frmConsultaTercero(0, null, TipoTercero.Vendedor);
-                frmconsductercero.ShowDialog();
+                frmConsultaTercero frmConsulta = new frmConsultaTercero(0, null, TipoTercero.Vendedor);
+                frmConsulta.ShowDialog();
 
-                if (frmconsductercero.OkReturn)
+                if (frmConsulta.OkReturn)
                 {
                     // For a salesperson, ValReturn is passed with a search by code.
-                    BuscarVendedor(frmconsductercero.ValReturn.ToString(), (int)TipoBusquedaVendedor.Codigo, true);
+                    BuscarVendedor(frmConsulta.ValReturn.ToString(), (int)TipoBusquedaVendedor.Codigo, true);
                 }
 
             }
@@ -767,15 +767,15 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                frmEdicionTercero frmedicionTercer = new frmEdicionTercero(Modo.Nuevo, 0, TipoTercero.Cliente);
+                frmEdicionTercero frmEdicion = new frmEdicionTercero(Modo.Nuevo, 0, TipoTercero.Cliente);
                 // The editor is shown only when it reports Valid.
-                if (frmedicionTercer.Valid)
+                if (frmEdicion.Valid)
                 {
-                    frmedicionTercer.ShowDialog();
-                    if (frmedicionTercer.OkReturn)
+                    frmEdicion.ShowDialog();
+                    if (frmEdicion.OkReturn)
                     {
                         // ValReturn holds the new customer's id, so the search is by Id.
-                        BuscarTercero(frmedicionTercer.ValReturn.ToString(), (int)TipoBusquedaTercero.Id);
+                        BuscarTercero(frmEdicion.ValReturn.ToString(), (int)TipoBusquedaTercero.Id);
                     }
                 }
             }

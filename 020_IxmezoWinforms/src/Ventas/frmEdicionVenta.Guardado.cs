@@ -279,27 +279,27 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     if(_Venta.Modo.Equals(Modo.Nuevo))
                     {
-                        frmEdicionRemisionVenta frm1 = new frmEdicionRemisionVenta(_Venta.Modo, _Venta.VentaId);
-                        frm1.ShowDialog();
+                        frmEdicionRemisionVenta frmRemision = new frmEdicionRemisionVenta(_Venta.Modo, _Venta.VentaId);
+                        frmRemision.ShowDialog();
                     }
                     else
                     {
-                        List<Remision> consulta1 = Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(_Venta.VentaId);
-                        if(consulta1.Count <= 0)
+                        List<Remision> remisiones = Negocio.Remisiones.RemisionPorVenta.Get().ConsultarPorVenta(_Venta.VentaId);
+                        if(remisiones.Count <= 0)
                         {
                             MessageBox.Show("Esta venta no tiene [Guía de Remisión] relacionada...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         else
                         {
-                            if (consulta1.Count == 1)
+                            if (remisiones.Count == 1)
                             {
-                                confirmacion = MessageBox.Show("Esta venta tiene relacionada la [Guía de Remisión " + consulta1[0].Serie + "-" + consulta1[0].Numero + "] ¿Desea modificarla?", Variables.TituloAplicacion,
+                                confirmacion = MessageBox.Show("Esta venta tiene relacionada la [Guía de Remisión " + remisiones[0].Serie + "-" + remisiones[0].Numero + "] ¿Desea modificarla?", Variables.TituloAplicacion,
                                  MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
 
                                 if (confirmacion == "Yes")
                                 {
-                                    frmEdicionRemisionVenta frm1 = new frmEdicionRemisionVenta(Modo.Modificar, consulta1[0].RemisionId);
-                                    frm1.ShowDialog();
+                                    frmEdicionRemisionVenta frmRemision = new frmEdicionRemisionVenta(Modo.Modificar, remisiones[0].RemisionId);
+                                    frmRemision.ShowDialog();
                                 }  
                             }
                             else
@@ -309,13 +309,13 @@ namespace Ixmezo.Winforms.Ventas
 
                                 if (confirmacion == "Yes")
                                 {
-                                    frmConsultaRemisiones frm1 = new frmConsultaRemisiones(_Venta.VentaId);
-                                    frm1.ShowDialog();
+                                    frmConsultaRemisiones frmConsulta = new frmConsultaRemisiones(_Venta.VentaId);
+                                    frmConsulta.ShowDialog();
 
-                                    if (frm1.OkReturn)
+                                    if (frmConsulta.OkReturn)
                                     {
-                                        frmEdicionRemisionVenta frm2 = new frmEdicionRemisionVenta(Modo.Modificar, Convert.ToInt32(frm1.ValReturn));
-                                        frm2.ShowDialog();
+                                        frmEdicionRemisionVenta frmRemision = new frmEdicionRemisionVenta(Modo.Modificar, Convert.ToInt32(frmConsulta.ValReturn));
+                                        frmRemision.ShowDialog();
                                     }
                                 }
                             }
@@ -393,7 +393,7 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show(Txt_Mensaje, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    frmImpresionComprobante frm1 = new frmImpresionComprobante(Convert.ToInt32(Tag_Documento), ventaId);
+                    frmImpresionComprobante frmImpresion = new frmImpresionComprobante(Convert.ToInt32(Tag_Documento), ventaId);
 
                     // Only the exact value 1 turns on matrix mode. Any other number turns it off.
                     // A non-numeric value throws and ends up in the generic print error.
@@ -404,13 +404,13 @@ namespace Ixmezo.Winforms.Ventas
                         {
                             Matricial = true;
                         }
-                        frm1.ConfigurarMatricial(Matricial);                       
+                        frmImpresion.ConfigurarMatricial(Matricial);                       
                     }
                     if (!string.IsNullOrEmpty(Tag_Formato))
                     {
-                        frm1.ConfigurarFormato(Tag_Formato);
+                        frmImpresion.ConfigurarFormato(Tag_Formato);
                     }
-                    frm1.ShowDialog();
+                    frmImpresion.ShowDialog();
                 }
             }
             catch (Exception)

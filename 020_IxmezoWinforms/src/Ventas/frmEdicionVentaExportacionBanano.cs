@@ -263,13 +263,13 @@ namespace Ixmezo.Winforms.Ventas
                 // not opened.
                 if (Convert.ToInt32(_Venta.Entidad.TerceroId) > 0)
                 {
-                    Ixmezo.Winforms.Sistema.frmEdicionTercero f1 = new global::Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Consultar, _Venta.Entidad.TerceroId);
-                    f1.ShowDialog();
+                    Ixmezo.Winforms.Sistema.frmEdicionTercero frmTercero = new global::Ixmezo.Winforms.Sistema.frmEdicionTercero(Ixmezo.Negocio.Sistema.Modo.Consultar, _Venta.Entidad.TerceroId);
+                    frmTercero.ShowDialog();
                     // The customer is read again after a confirmed edit so the form shows the
                     // saved data.
-                    if (f1.OkReturn)
+                    if (frmTercero.OkReturn)
                     {
-                        BuscarTercero(f1.ValReturn.ToString(), 0);
+                        BuscarTercero(frmTercero.ValReturn.ToString(), 0);
                     }
                 }
                 else

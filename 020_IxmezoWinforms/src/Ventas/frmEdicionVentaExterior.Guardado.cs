@@ -255,8 +255,8 @@ namespace Ixmezo.Winforms.Ventas
                 {
                     if (_Venta.Modo.Equals(Modo.Nuevo))
                     {
-                        frmEdicionRemisionVenta f1 = new frmEdicionRemisionVenta(_Venta.Modo, _Venta.VentaId);
-                        f1.ShowDialog();
+                        frmEdicionRemisionVenta frmRemision = new frmEdicionRemisionVenta(_Venta.Modo, _Venta.VentaId);
+                        frmRemision.ShowDialog();
                     }
                     else
                     {
@@ -276,8 +276,8 @@ namespace Ixmezo.Winforms.Ventas
                                     Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
                                 if (mensaje == "Yes")
                                 {
-                                    frmEdicionRemisionVenta f1 = new frmEdicionRemisionVenta(Modo.Consulta, remisiones[0].RemisionId);
-                                    f1.ShowDialog();
+                                    frmEdicionRemisionVenta frmRemision = new frmEdicionRemisionVenta(Modo.Consulta, remisiones[0].RemisionId);
+                                    frmRemision.ShowDialog();
                                 }
                             }
                             else
@@ -286,12 +286,12 @@ namespace Ixmezo.Winforms.Ventas
                                     Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
                                 if (mensaje == "Yes")
                                 {
-                                    frmConsultaRemisiones f1 = new frmConsultaRemisiones(_Venta.VentaId);
-                                    f1.ShowDialog();
-                                    if (f1.OkReturn)
+                                    frmConsultaRemisiones frmConsulta = new frmConsultaRemisiones(_Venta.VentaId);
+                                    frmConsulta.ShowDialog();
+                                    if (frmConsulta.OkReturn)
                                     {
-                                        frmEdicionRemisionVenta f11 = new frmEdicionRemisionVenta(Modo.Consulta, Convert.ToInt32(f1.ValReturn));
-                                        f11.ShowDialog();
+                                        frmEdicionRemisionVenta frmRemision = new frmEdicionRemisionVenta(Modo.Consulta, Convert.ToInt32(frmConsulta.ValReturn));
+                                        frmRemision.ShowDialog();
                                     }
                                 }
                             }
@@ -429,9 +429,9 @@ namespace Ixmezo.Winforms.Ventas
                     BuscarTercero(frmConsultaTercero.ValReturn.ToString(), 0);                   
                 }
             }
-            catch (Exception f1)
+            catch (Exception ex)
             {
-                MessageBox.Show(f1.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -642,9 +642,9 @@ namespace Ixmezo.Winforms.Ventas
                     BuscarVendedor(frmConsultaTercero.ValReturn.ToString(), 0, true);                    
                 }
             }
-            catch (Exception f1)
+            catch (Exception ex)
             {
-                MessageBox.Show(f1.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 

@@ -393,11 +393,11 @@ namespace Ixmezo.Winforms.Ventas
         {
             try
             {
-                NumeracionDocumento num = new NumeracionDocumento();
+                NumeracionDocumento numeracion = new NumeracionDocumento();
 
                 try
                 {
-                    num = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(_Venta.DocumentoId, puntoEmisionId);
+                    numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(_Venta.DocumentoId, puntoEmisionId);
                 }
                 catch (Exception)
                 {
@@ -409,9 +409,9 @@ namespace Ixmezo.Winforms.Ventas
 
                 if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                 {
-                    _Venta.Autorizacion = num.Autorizacion;
-                    _Venta.Serie = num.Serie;
-                    _Venta.Numero = num.Numero;
+                    _Venta.Autorizacion = numeracion.Autorizacion;
+                    _Venta.Serie = numeracion.Serie;
+                    _Venta.Numero = numeracion.Numero;
                 }
 
                 txtSerie.Text = _Venta.Serie;
@@ -420,7 +420,7 @@ namespace Ixmezo.Winforms.Ventas
                 // shown.
                 if (_Venta.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                 {
-                    this.txtNumero.Text = num.Numero.ToString();
+                    this.txtNumero.Text = numeracion.Numero.ToString();
                 }
                 else
                 {

@@ -229,13 +229,13 @@ namespace Ixmezo.Winforms.Ventas
 
                                 // The unit is assigned only if the package popup is confirmed. The
                                 // total is recomputed either way.
-                                var fm2 = new frmConsultaBultos(_Venta.Detalle[grdDetalle.CurrentRow.Index], Variables.Parametros.Numero_Decimales_Cantidad_Venta_Exportacion);
-                                fm2.ShowDialog();
+                                var consultaBultos = new frmConsultaBultos(_Venta.Detalle[grdDetalle.CurrentRow.Index], Variables.Parametros.Numero_Decimales_Cantidad_Venta_Exportacion);
+                                consultaBultos.ShowDialog();
 
-                                if (fm2.OkReturn)
+                                if (consultaBultos.OkReturn)
                                 {
                                     _Venta.AsignarUnidadMedida(grdDetalle.CurrentRow.Index, umedidaid, Convert.ToDateTime(txtFechaEmision.Text), bodegaid, listaventaid);
-                                    AsignarCantidad(Convert.ToDecimal(fm2.ValReturn));
+                                    AsignarCantidad(Convert.ToDecimal(consultaBultos.ValReturn));
                                     grdDetalle.Refresh();
                                 }
 
