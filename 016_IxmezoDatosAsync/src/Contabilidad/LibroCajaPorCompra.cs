@@ -32,20 +32,20 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// </summary>
 		public int Agregar(LibroCaja_Compra libroCaja_Compra)
 		{
-			int num;
+			int libroCajaCompraId;
 			try
 			{
 				Servicios<LibroCaja_Compra> servicio = new Servicios<LibroCaja_Compra>();
 				MySqlParameter[] mySqlParameter = new MySqlParameter[2];
 				mySqlParameter[0] = new MySqlParameter("_LibroCajaId", libroCaja_Compra.LibroCajaId);
 				mySqlParameter[1] = new MySqlParameter("_CompraId", libroCaja_Compra.CompraId);
-				num = servicio.Insert("spLibroCajaPorCompraAgregar", libroCaja_Compra, mySqlParameter);
+				libroCajaCompraId = servicio.Insert("spLibroCajaPorCompraAgregar", libroCaja_Compra, mySqlParameter);
 			}
 			catch (Exception exception)
 			{
 				throw new BaseDatosException(exception.Message);
 			}
-			return num;
+			return libroCajaCompraId;
 		}
 
 		public List<Compra> ConsultarPorLibroCaja(int _LibroCajaId)

@@ -27,20 +27,20 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// </summary>
 		public int Agregar(LibroCaja_CuentaPorCobrar libroCaja_CuentaPorCobrar)
 		{
-			int num;
+			int libroCajaCuentaPorCobrarId;
 			try
 			{
 				Servicios<LibroCaja_CuentaPorCobrar> servicio = new Servicios<LibroCaja_CuentaPorCobrar>();
 				MySqlParameter[] mySqlParameter = new MySqlParameter[2];
 				mySqlParameter[0] = new MySqlParameter("_LibroCajaId", libroCaja_CuentaPorCobrar.LibroCajaId);
 				mySqlParameter[1] = new MySqlParameter("_CuentaPorCobrarId", libroCaja_CuentaPorCobrar.CuentaPorCobrarId);
-				num = servicio.Insert("spLibroCajaPorCuentaPorCobrarAgregar", libroCaja_CuentaPorCobrar, mySqlParameter);
+				libroCajaCuentaPorCobrarId = servicio.Insert("spLibroCajaPorCuentaPorCobrarAgregar", libroCaja_CuentaPorCobrar, mySqlParameter);
 			}
 			catch (Exception exception)
 			{
 				throw new BaseDatosException(exception.Message);
 			}
-			return num;
+			return libroCajaCuentaPorCobrarId;
 		}
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace Ixmezo.Datos.Async.Contabilidad
 		/// </summary>
 		public int Agregar(PagoLibroCajaCuentaPorPagar pagoLibroCajaPorCuentaPorPagar)
 		{
-			int num;
+			int pagoLibroCajaCuentaPorPagarId;
 			try
 			{
 				Servicios<PagoLibroCajaCuentaPorPagar> servicio = new Servicios<PagoLibroCajaCuentaPorPagar>();
@@ -53,13 +53,13 @@ namespace Ixmezo.Datos.Async.Contabilidad
 				mySqlParameter[0] = new MySqlParameter("_CuentaPorPagarId", pagoLibroCajaPorCuentaPorPagar.CuentaPorPagarId);
 				mySqlParameter[1] = new MySqlParameter("_LibroCajaId", pagoLibroCajaPorCuentaPorPagar.LibroCajaId);
 				mySqlParameter[2] = new MySqlParameter("_Monto", pagoLibroCajaPorCuentaPorPagar.Monto);
-				num = servicio.Insert("spPagosLibroCajaCuentasPorPagarAgregar", pagoLibroCajaPorCuentaPorPagar, mySqlParameter);
+				pagoLibroCajaCuentaPorPagarId = servicio.Insert("spPagosLibroCajaCuentasPorPagarAgregar", pagoLibroCajaPorCuentaPorPagar, mySqlParameter);
 			}
 			catch (Exception exception)
 			{
 				throw new BaseDatosException(exception.Message);
 			}
-			return num;
+			return pagoLibroCajaCuentaPorPagarId;
 		}
 
 		/// <summary>
