@@ -158,7 +158,7 @@ namespace Ixmezo.Datos.Async
                 command.CommandType = CommandType.Text;
                 command.Parameters.Clear();
 
-                return (Int32)(Int32.Parse(command.ExecuteScalar().ToString()));
+                return Int32.Parse(command.ExecuteScalar().ToString());
 
             }
             catch (Exception ex)
