@@ -83,16 +83,16 @@ namespace Ixmezo.Datos.Produccion
         /// Inserts breed, week and quantity in that order. The entity is passed to Insert along
         /// with the parameters, and the int that Insert returns is passed back.
         /// </summary>
-        public int Agregar(Entidades.TablaAlimentacionActivoBiologico claseProducto)
+        public int Agregar(Entidades.TablaAlimentacionActivoBiologico tablaAlimentacionActivoBiologico)
         {
             try
             {
                 Servicios<Entidades.TablaAlimentacionActivoBiologico> _Insertar = new Servicios<Entidades.TablaAlimentacionActivoBiologico>();
-                MySqlParameter _ProvinciaIdPAg = new MySqlParameter("_ProvinciaId", claseProducto.RazaId);
-                MySqlParameter _CodigoPAg = new MySqlParameter("_Codigo", claseProducto.Semana);
-                MySqlParameter _NombrePAg = new MySqlParameter("_Nombre", claseProducto.Cantidad);
+                MySqlParameter _ProvinciaIdPAg = new MySqlParameter("_ProvinciaId", tablaAlimentacionActivoBiologico.RazaId);
+                MySqlParameter _CodigoPAg = new MySqlParameter("_Codigo", tablaAlimentacionActivoBiologico.Semana);
+                MySqlParameter _NombrePAg = new MySqlParameter("_Nombre", tablaAlimentacionActivoBiologico.Cantidad);
 
-                return _Insertar.Insert("spTablaAlimentacionActivoBiologicoAgregar", claseProducto, _ProvinciaIdPAg, _CodigoPAg, _NombrePAg);
+                return _Insertar.Insert("spTablaAlimentacionActivoBiologicoAgregar", tablaAlimentacionActivoBiologico, _ProvinciaIdPAg, _CodigoPAg, _NombrePAg);
             }
             catch
                 (Exception _Excepcion)

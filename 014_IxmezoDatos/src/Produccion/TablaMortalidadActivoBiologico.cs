@@ -85,16 +85,16 @@ namespace Ixmezo.Datos.Produccion
         /// entity itself is also passed to Insert, alongside the parameters. Returns the int that
         /// Insert gives back.
         /// </summary>
-        public int Agregar(Entidades.TablaMortalidadActivoBiologico claseProducto)
+        public int Agregar(Entidades.TablaMortalidadActivoBiologico tablaMortalidadActivoBiologico)
         {
             try
             {
                 Servicios<Entidades.TablaMortalidadActivoBiologico> _Insertar = new Servicios<Entidades.TablaMortalidadActivoBiologico>();
-                MySqlParameter _ProvinciaIdPAg = new MySqlParameter("_ProvinciaId", claseProducto.RazaId);
-                MySqlParameter _CodigoPAg = new MySqlParameter("_Codigo", claseProducto.Semana);
-                MySqlParameter _NombrePAg = new MySqlParameter("_Nombre", claseProducto.Porcentaje);
+                MySqlParameter _ProvinciaIdPAg = new MySqlParameter("_ProvinciaId", tablaMortalidadActivoBiologico.RazaId);
+                MySqlParameter _CodigoPAg = new MySqlParameter("_Codigo", tablaMortalidadActivoBiologico.Semana);
+                MySqlParameter _NombrePAg = new MySqlParameter("_Nombre", tablaMortalidadActivoBiologico.Porcentaje);
 
-                return _Insertar.Insert("spTablaMortalidadActivoBiologicoAgregar", claseProducto, _ProvinciaIdPAg, _CodigoPAg, _NombrePAg);
+                return _Insertar.Insert("spTablaMortalidadActivoBiologicoAgregar", tablaMortalidadActivoBiologico, _ProvinciaIdPAg, _CodigoPAg, _NombrePAg);
             }
             catch
                 (Exception _Excepcion)

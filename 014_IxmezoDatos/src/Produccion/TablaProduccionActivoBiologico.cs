@@ -83,16 +83,16 @@ namespace Ixmezo.Datos.Produccion
         /// Inserts breed, week and percentage in that order. The entity is passed to Insert along
         /// with the parameters, and the int that Insert returns is passed back.
         /// </summary>
-        public int Agregar(Entidades.TablaProduccionActivoBiologico claseProducto)
+        public int Agregar(Entidades.TablaProduccionActivoBiologico tablaProduccionActivoBiologico)
         {
             try
             {
                 Servicios<Entidades.TablaProduccionActivoBiologico> _Insertar = new Servicios<Entidades.TablaProduccionActivoBiologico>();
-                MySqlParameter _ProvinciaIdPAg = new MySqlParameter("_ProvinciaId", claseProducto.RazaId);
-                MySqlParameter _CodigoPAg = new MySqlParameter("_Codigo", claseProducto.Semana);
-                MySqlParameter _NombrePAg = new MySqlParameter("_Nombre", claseProducto.Porcentaje);
+                MySqlParameter _ProvinciaIdPAg = new MySqlParameter("_ProvinciaId", tablaProduccionActivoBiologico.RazaId);
+                MySqlParameter _CodigoPAg = new MySqlParameter("_Codigo", tablaProduccionActivoBiologico.Semana);
+                MySqlParameter _NombrePAg = new MySqlParameter("_Nombre", tablaProduccionActivoBiologico.Porcentaje);
 
-                return _Insertar.Insert("spTablaProduccionActivoBiologicoAgregar", claseProducto, _ProvinciaIdPAg, _CodigoPAg, _NombrePAg);
+                return _Insertar.Insert("spTablaProduccionActivoBiologicoAgregar", tablaProduccionActivoBiologico, _ProvinciaIdPAg, _CodigoPAg, _NombrePAg);
             }
             catch
                 (Exception _Excepcion)

@@ -28,21 +28,21 @@ namespace Ixmezo.Datos.Sistema
         /// Writes an audit row and then tags it with the identifier of the current transaction, so
         /// rows written in one transaction can later be found together.
         /// </summary>
-        public void Agregar(Ixmezo.Entidades.AuditoriaDocumento estadoDocumento_Documento)
+        public void Agregar(Ixmezo.Entidades.AuditoriaDocumento auditoriaDocumento)
         { 
             try
             {
                 var _Servicios = new Servicios<Ixmezo.Entidades.AuditoriaDocumento>();
-                var _MyParametros01 = new MySqlParameter("_PuntoEmisionId", estadoDocumento_Documento.PuntoEmisionId);
-                var _MyParametros02 = new MySqlParameter("_DocumentoId", estadoDocumento_Documento.DocumentoId);
-                var _MyParametros03 = new MySqlParameter("_ComprobanteId", estadoDocumento_Documento.ComprobanteId);
-                var _MyParametros04 = new MySqlParameter("_EstadoDocumentoId", estadoDocumento_Documento.EstadoDocumentoId);
-                var _MyParametros05 = new MySqlParameter("_SesionId", estadoDocumento_Documento.SesionId);
-                var _MyParametros06 = new MySqlParameter("_Motivo", estadoDocumento_Documento.Motivo);
+                var _MyParametros01 = new MySqlParameter("_PuntoEmisionId", auditoriaDocumento.PuntoEmisionId);
+                var _MyParametros02 = new MySqlParameter("_DocumentoId", auditoriaDocumento.DocumentoId);
+                var _MyParametros03 = new MySqlParameter("_ComprobanteId", auditoriaDocumento.ComprobanteId);
+                var _MyParametros04 = new MySqlParameter("_EstadoDocumentoId", auditoriaDocumento.EstadoDocumentoId);
+                var _MyParametros05 = new MySqlParameter("_SesionId", auditoriaDocumento.SesionId);
+                var _MyParametros06 = new MySqlParameter("_Motivo", auditoriaDocumento.Motivo);
                 // The file column is always inserted empty here.
                 var _MyParametros07 = new MySqlParameter("_Archivo", "");
                 // The insert must run first because the second step needs the new row's id.
-                int auditoriaDocumentoId = _Servicios.Insert("spAuditoriaDocumentosAgregar", estadoDocumento_Documento, _MyParametros01, _MyParametros02, _MyParametros03, _MyParametros04, _MyParametros05, 
+                int auditoriaDocumentoId = _Servicios.Insert("spAuditoriaDocumentosAgregar", auditoriaDocumento, _MyParametros01, _MyParametros02, _MyParametros03, _MyParametros04, _MyParametros05, 
                                                              _MyParametros06, _MyParametros07);
                 var _MyParametros08 = new MySqlParameter("_AuditoriaDocumentoId", auditoriaDocumentoId);
                 // Reads BaseDatos.Transaccion, so this must run while that transaction is set; if

@@ -138,18 +138,18 @@ namespace Ixmezo.Datos.Sistema
         }
 
         /// <summary>
-        /// The parameter is named claseProducto but holds a Canton; the entity is passed to Insert
-        /// alongside the parameters and the returned int is handed back to the caller.
+        /// The entity is passed to Insert alongside the parameters and the returned int is handed
+        /// back to the caller.
         /// </summary>
-        public int Agregar(Canton claseProducto)
+        public int Agregar(Canton canton)
         {
             try
             {
                 Servicios<Canton> servicios = new Servicios<Canton>();
-                MySqlParameter ProvinciaId = new MySqlParameter("_ProvinciaId", claseProducto.ProvinciaId);
-                MySqlParameter Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
-                return servicios.Insert("spCantonesAgregar", claseProducto, ProvinciaId, Codigo, Nombre);
+                MySqlParameter ProvinciaId = new MySqlParameter("_ProvinciaId", canton.ProvinciaId);
+                MySqlParameter Codigo = new MySqlParameter("_Codigo", canton.Codigo);
+                MySqlParameter Nombre = new MySqlParameter("_Nombre", canton.Nombre);
+                return servicios.Insert("spCantonesAgregar", canton, ProvinciaId, Codigo, Nombre);
             }
             catch (Exception ex)
             {
@@ -160,15 +160,15 @@ namespace Ixmezo.Datos.Sistema
         /// <summary>
         /// Sends the id with every other field, so all columns are rewritten from the entity.
         /// </summary>
-        public void Modificar(Canton claseProducto)
+        public void Modificar(Canton canton)
         {
             try
             {
                 Servicios<Canton> servicios = new Servicios<Canton>();
-                MySqlParameter CantonId = new MySqlParameter("_CantonId", claseProducto.CantonId);
-                MySqlParameter ProvinciaId = new MySqlParameter("_ProvinciaId", claseProducto.ProvinciaId);
-                MySqlParameter Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter CantonId = new MySqlParameter("_CantonId", canton.CantonId);
+                MySqlParameter ProvinciaId = new MySqlParameter("_ProvinciaId", canton.ProvinciaId);
+                MySqlParameter Codigo = new MySqlParameter("_Codigo", canton.Codigo);
+                MySqlParameter Nombre = new MySqlParameter("_Nombre", canton.Nombre);
                 servicios.Update("spCantonesModificar", CantonId, ProvinciaId, Codigo, Nombre);
             }
             catch (Exception ex)

@@ -98,17 +98,17 @@ namespace Ixmezo.Datos.Sistema
         /// Only the code and name are sent; the returned int is whatever Insert yields from the
         /// procedure.
         /// </summary>
-        public int Agregar(Ixmezo.Entidades.TipoIngresoExterior provincia)
+        public int Agregar(Ixmezo.Entidades.TipoIngresoExterior tipoIngresoExterior)
         {
             try
             {
                 var baseDatos = new Servicios<Ixmezo.Entidades.TipoIngresoExterior>();
-                var _cmdCodigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                var _cmdNombre = new MySqlParameter("_Nombre", provincia.Nombre);
+                var _cmdCodigo = new MySqlParameter("_Codigo", tipoIngresoExterior.Codigo);
+                var _cmdNombre = new MySqlParameter("_Nombre", tipoIngresoExterior.Nombre);
 
                 // The entity is passed along with the parameters, so Insert has access to it as
                 // well as to the parameter values.
-                return baseDatos.Insert("spTiposIngresoExteriorAgregar", provincia, _cmdCodigo, _cmdNombre);
+                return baseDatos.Insert("spTiposIngresoExteriorAgregar", tipoIngresoExterior, _cmdCodigo, _cmdNombre);
             }
             catch (Exception e)
             {
@@ -119,16 +119,16 @@ namespace Ixmezo.Datos.Sistema
         /// <summary>
         /// All three fields are sent, so a field left unset on the entity is written as that value.
         /// </summary>
-        public void Modificar(Ixmezo.Entidades.TipoIngresoExterior provincia)
+        public void Modificar(Ixmezo.Entidades.TipoIngresoExterior tipoIngresoExterior)
         {
             try
             {
                 var baseDatos = new Servicios<Ixmezo.Entidades.TipoIngresoExterior>();
-                var _cmdTipoIngresoExteriorId = new MySqlParameter("_TipoIngresoExteriorId", provincia.TipoIngresoExteriorId);
-                var _cmdCodigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                var _cmdNombre = new MySqlParameter("_Nombre", provincia.Nombre);
+                var _cmdTipoIngresoExteriorId = new MySqlParameter("_TipoIngresoExteriorId", tipoIngresoExterior.TipoIngresoExteriorId);
+                var _cmdCodigo = new MySqlParameter("_Codigo", tipoIngresoExterior.Codigo);
+                var _cmdNombre = new MySqlParameter("_Nombre", tipoIngresoExterior.Nombre);
 
-                baseDatos.Update("spTiposIngresoExteriorModificar", provincia, _cmdTipoIngresoExteriorId, _cmdCodigo, _cmdNombre);
+                baseDatos.Update("spTiposIngresoExteriorModificar", tipoIngresoExterior, _cmdTipoIngresoExteriorId, _cmdCodigo, _cmdNombre);
             }
             catch (Exception e)
             {
