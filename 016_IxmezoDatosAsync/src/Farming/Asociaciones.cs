@@ -119,7 +119,7 @@ namespace Ixmezo.Datos.Async.Farming
 			}
 		}
 
-        public int Agregar(Asociacion banco)
+        public int Agregar(Asociacion asociacion)
         {
             try
             {
@@ -127,12 +127,12 @@ namespace Ixmezo.Datos.Async.Farming
 
 				// Code, name and notes are passed as stored in the entity; no validation or
 				// trimming happens before the insert.
-				MySqlParameter codigoParam = new MySqlParameter("_Codigo", banco.Codigo);
-                MySqlParameter nombreParam = new MySqlParameter("_Nombre", banco.Nombre);
-				MySqlParameter notasParam = new MySqlParameter("_Notas", banco.Notas);
+				MySqlParameter codigoParam = new MySqlParameter("_Codigo", asociacion.Codigo);
+                MySqlParameter nombreParam = new MySqlParameter("_Nombre", asociacion.Nombre);
+				MySqlParameter notasParam = new MySqlParameter("_Notas", asociacion.Notas);
 
                 // Returns the integer produced by Insert for fpAsociacionesAgregar.
-                return services.Insert("fpAsociacionesAgregar", banco, codigoParam, nombreParam, notasParam);                
+                return services.Insert("fpAsociacionesAgregar", asociacion, codigoParam, nombreParam, notasParam);                
             }
             catch (Exception ex)
             {
@@ -140,7 +140,7 @@ namespace Ixmezo.Datos.Async.Farming
             }
         }
 
-        public void Modificar(Asociacion banco)
+        public void Modificar(Asociacion asociacion)
         {
             try
             {
@@ -148,12 +148,12 @@ namespace Ixmezo.Datos.Async.Farming
 
                 // The id identifies the row to update, and the other three values replace its
                 // fields.
-                MySqlParameter provinciaIdParam = new MySqlParameter("_AsociacionId", banco.AsociacionId);
-				MySqlParameter codigoParam = new MySqlParameter("_Codigo", banco.Codigo);
-                MySqlParameter nombreParam = new MySqlParameter("_Nombre", banco.Nombre);
-				MySqlParameter notasParam = new MySqlParameter("_Notas", banco.Notas);
+                MySqlParameter provinciaIdParam = new MySqlParameter("_AsociacionId", asociacion.AsociacionId);
+				MySqlParameter codigoParam = new MySqlParameter("_Codigo", asociacion.Codigo);
+                MySqlParameter nombreParam = new MySqlParameter("_Nombre", asociacion.Nombre);
+				MySqlParameter notasParam = new MySqlParameter("_Notas", asociacion.Notas);
 
-                services.Update("fpAsociacionesModificar", banco, provinciaIdParam, codigoParam, nombreParam, notasParam);
+                services.Update("fpAsociacionesModificar", asociacion, provinciaIdParam, codigoParam, nombreParam, notasParam);
                 
             }
             catch (Exception ex)

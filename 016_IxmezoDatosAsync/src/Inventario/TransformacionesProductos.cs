@@ -35,7 +35,7 @@ namespace Ixmezo.Datos.Async.Inventario
         /// Inserts a new transformation document and returns the Int32 that Datos.Insert returns
         /// for it.
         /// </summary>
-        public Int32 Agregar(TransformacionProducto _ConsumoInventario)
+        public Int32 Agregar(TransformacionProducto _TransformacionProducto)
         {
             try
             {
@@ -45,25 +45,25 @@ namespace Ixmezo.Datos.Async.Inventario
 
                 // Each parameter name carries a leading underscore and must match the stored
                 // procedure's parameter name exactly, or the call fails.
-                MySqlParameter PuntoEmisionId = new MySqlParameter("_PuntoEmisionId", _ConsumoInventario.PuntoEmisionId);
-                MySqlParameter MotivoMovimientoInventarioId = new MySqlParameter("_MotivoMovimientoInventarioId", _ConsumoInventario.MotivoMovimientoInventarioId);
-                MySqlParameter EstadoDocumentoId = new MySqlParameter("_EstadoDocumentoId", _ConsumoInventario.EstadoDocumentoId);
-                MySqlParameter TerceroId = new MySqlParameter("_TerceroId", _ConsumoInventario.TerceroId);
+                MySqlParameter PuntoEmisionId = new MySqlParameter("_PuntoEmisionId", _TransformacionProducto.PuntoEmisionId);
+                MySqlParameter MotivoMovimientoInventarioId = new MySqlParameter("_MotivoMovimientoInventarioId", _TransformacionProducto.MotivoMovimientoInventarioId);
+                MySqlParameter EstadoDocumentoId = new MySqlParameter("_EstadoDocumentoId", _TransformacionProducto.EstadoDocumentoId);
+                MySqlParameter TerceroId = new MySqlParameter("_TerceroId", _TransformacionProducto.TerceroId);
                 // Both the outgoing and incoming stock movement ids are sent on insert, so the
                 // document is recorded together with its two stock movements.
-                MySqlParameter OtrosEgresosId = new MySqlParameter("_OtrosEgresosId", _ConsumoInventario.OtrosEgresosId);
-                MySqlParameter OtrosIngresosId = new MySqlParameter("_OtrosIngresosId", _ConsumoInventario.OtrosIngresosId);
+                MySqlParameter OtrosEgresosId = new MySqlParameter("_OtrosEgresosId", _TransformacionProducto.OtrosEgresosId);
+                MySqlParameter OtrosIngresosId = new MySqlParameter("_OtrosIngresosId", _TransformacionProducto.OtrosIngresosId);
                 // Serie and Numero are sent only here; Modificar never sends them, so once the
                 // document is inserted they cannot be changed through this class.
-                MySqlParameter Serie = new MySqlParameter("_Serie", _ConsumoInventario.Serie);
-                MySqlParameter Numero = new MySqlParameter("_Numero", _ConsumoInventario.Numero);
-                MySqlParameter FechaEmision = new MySqlParameter("_FechaEmision", _ConsumoInventario.FechaEmision);
-                MySqlParameter Total = new MySqlParameter("_Total", _ConsumoInventario.Total);
-                MySqlParameter Notas = new MySqlParameter("_Notas", _ConsumoInventario.Notas);
+                MySqlParameter Serie = new MySqlParameter("_Serie", _TransformacionProducto.Serie);
+                MySqlParameter Numero = new MySqlParameter("_Numero", _TransformacionProducto.Numero);
+                MySqlParameter FechaEmision = new MySqlParameter("_FechaEmision", _TransformacionProducto.FechaEmision);
+                MySqlParameter Total = new MySqlParameter("_Total", _TransformacionProducto.Total);
+                MySqlParameter Notas = new MySqlParameter("_Notas", _TransformacionProducto.Notas);
 
                 // The array lists every value the insert procedure receives; adding a column means
                 // adding both the parameter and its array entry.
-                return Datos.Insert("spTransformacionProductoAgregar", _ConsumoInventario, new MySqlParameter[] { PuntoEmisionId, MotivoMovimientoInventarioId, EstadoDocumentoId, TerceroId, OtrosEgresosId, OtrosIngresosId, Serie, Numero, FechaEmision, Total, Notas });
+                return Datos.Insert("spTransformacionProductoAgregar", _TransformacionProducto, new MySqlParameter[] { PuntoEmisionId, MotivoMovimientoInventarioId, EstadoDocumentoId, TerceroId, OtrosEgresosId, OtrosIngresosId, Serie, Numero, FechaEmision, Total, Notas });
             }
             catch (Exception Ex)
             {
@@ -76,21 +76,21 @@ namespace Ixmezo.Datos.Async.Inventario
         /// <summary>
         /// Updates an existing document identified by TransformacionProductoId.
         /// </summary>
-        public void Modificar(TransformacionProducto _ConsumoInventario)
+        public void Modificar(TransformacionProducto _TransformacionProducto)
         {
             try
             {
                 Servicios<TransformacionProducto> Datos = new Servicios<TransformacionProducto>();
                 // Only the reason, third party, issue date, total and notes can change; the issue
                 // point, status, number and stock movement ids are not sent.
-                MySqlParameter TransformacionProductoId = new MySqlParameter("_TransformacionProductoId", _ConsumoInventario.TransformacionProductoId);
-                MySqlParameter MotivoMovimientoInventarioId = new MySqlParameter("_MotivoMovimientoInventarioId", _ConsumoInventario.MotivoMovimientoInventarioId);
-                MySqlParameter TerceroId = new MySqlParameter("_TerceroId", _ConsumoInventario.TerceroId);
-                MySqlParameter FechaEmision = new MySqlParameter("_FechaEmision", _ConsumoInventario.FechaEmision);
-                MySqlParameter Total = new MySqlParameter("_Total", _ConsumoInventario.Total);
-                MySqlParameter Notas = new MySqlParameter("_Notas", _ConsumoInventario.Notas);
+                MySqlParameter TransformacionProductoId = new MySqlParameter("_TransformacionProductoId", _TransformacionProducto.TransformacionProductoId);
+                MySqlParameter MotivoMovimientoInventarioId = new MySqlParameter("_MotivoMovimientoInventarioId", _TransformacionProducto.MotivoMovimientoInventarioId);
+                MySqlParameter TerceroId = new MySqlParameter("_TerceroId", _TransformacionProducto.TerceroId);
+                MySqlParameter FechaEmision = new MySqlParameter("_FechaEmision", _TransformacionProducto.FechaEmision);
+                MySqlParameter Total = new MySqlParameter("_Total", _TransformacionProducto.Total);
+                MySqlParameter Notas = new MySqlParameter("_Notas", _TransformacionProducto.Notas);
                 
-                Datos.Update("spTransformacionProductoModificar", _ConsumoInventario, new MySqlParameter[] { TransformacionProductoId, MotivoMovimientoInventarioId, TerceroId, FechaEmision, Total, Notas });
+                Datos.Update("spTransformacionProductoModificar", _TransformacionProducto, new MySqlParameter[] { TransformacionProductoId, MotivoMovimientoInventarioId, TerceroId, FechaEmision, Total, Notas });
             }
             catch (Exception Ex)
             {

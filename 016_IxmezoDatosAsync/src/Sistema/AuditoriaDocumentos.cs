@@ -25,23 +25,23 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Adds one audit entry; although it adds a row, it goes through Servicios.Update, so no
         /// new id is returned.
         /// </summary>
-        public void Agregar(AuditoriaDocumento estadoDocumento_Documento)
+        public void Agregar(AuditoriaDocumento auditoriaDocumento)
         {
             try
             {
                 Servicios<AuditoriaDocumento> servicios = new Servicios<AuditoriaDocumento>();
-                MySqlParameter _pPuntoEmisionId = new MySqlParameter("_PuntoEmisionId", estadoDocumento_Documento.PuntoEmisionId);
-                MySqlParameter _pDocumentoId = new MySqlParameter("_DocumentoId", estadoDocumento_Documento.DocumentoId);
-                MySqlParameter _pComprobanteId = new MySqlParameter("_ComprobanteId", estadoDocumento_Documento.ComprobanteId);
-                MySqlParameter _pEstadoDocumentoId = new MySqlParameter("_EstadoDocumentoId", estadoDocumento_Documento.EstadoDocumentoId);
+                MySqlParameter _pPuntoEmisionId = new MySqlParameter("_PuntoEmisionId", auditoriaDocumento.PuntoEmisionId);
+                MySqlParameter _pDocumentoId = new MySqlParameter("_DocumentoId", auditoriaDocumento.DocumentoId);
+                MySqlParameter _pComprobanteId = new MySqlParameter("_ComprobanteId", auditoriaDocumento.ComprobanteId);
+                MySqlParameter _pEstadoDocumentoId = new MySqlParameter("_EstadoDocumentoId", auditoriaDocumento.EstadoDocumentoId);
                 // SesionId ties the entry to the session that made the change.
-                MySqlParameter _pSesionId = new MySqlParameter("_SesionId", estadoDocumento_Documento.SesionId);
-                MySqlParameter _pMotivo = new MySqlParameter("_Motivo", estadoDocumento_Documento.Motivo);
+                MySqlParameter _pSesionId = new MySqlParameter("_SesionId", auditoriaDocumento.SesionId);
+                MySqlParameter _pMotivo = new MySqlParameter("_Motivo", auditoriaDocumento.Motivo);
                 // The file column is always sent as an empty string; any value on the entity is
                 // not passed.
                 MySqlParameter _pArchivo = new MySqlParameter("_Archivo", "");
 
-                servicios.Update("spAuditoriaDocumentosAgregar", estadoDocumento_Documento, 
+                servicios.Update("spAuditoriaDocumentosAgregar", auditoriaDocumento, 
                                                                 _pPuntoEmisionId, 
                                                                 _pDocumentoId, 
                                                                 _pComprobanteId, 

@@ -128,17 +128,17 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public int Agregar(Canton claseProducto)
+        public int Agregar(Canton canton)
         {
             try
             {
                 Servicios<Canton> _Insertar = new Servicios<Canton>();
-                MySqlParameter _ProvinciaIdParametro = new MySqlParameter("_ProvinciaId", claseProducto.ProvinciaId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter _ProvinciaIdParametro = new MySqlParameter("_ProvinciaId", canton.ProvinciaId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", canton.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", canton.Nombre);
                 // The province id attaches the new canton to its province; the returned int is the
                 // new id.
-                int _Id = _Insertar.Insert("spCantonesAgregar", claseProducto, _ProvinciaIdParametro, _Codigo, _Nombre);
+                int _Id = _Insertar.Insert("spCantonesAgregar", canton, _ProvinciaIdParametro, _Codigo, _Nombre);
 
                 return _Id;
             }
@@ -146,15 +146,15 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public void Modificar(Canton claseProducto)
+        public void Modificar(Canton canton)
         {
             try
             {
                 Servicios<Canton> _Update = new Servicios<Canton>();
-                MySqlParameter _CantonIdParametro = new MySqlParameter("_CantonId", claseProducto.CantonId);
-                MySqlParameter _ProvinciaIdParametro = new MySqlParameter("_ProvinciaId", claseProducto.ProvinciaId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter _CantonIdParametro = new MySqlParameter("_CantonId", canton.CantonId);
+                MySqlParameter _ProvinciaIdParametro = new MySqlParameter("_ProvinciaId", canton.ProvinciaId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", canton.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", canton.Nombre);
                 // The canton id selects the row; the province, code and name are overwritten.
                 _Update.Update("spCantonesModificar",_CantonIdParametro, _ProvinciaIdParametro, _Codigo, _Nombre);
             }

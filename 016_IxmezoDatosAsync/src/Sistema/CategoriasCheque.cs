@@ -104,15 +104,15 @@ namespace Ixmezo.Datos.Async.Sistema
         /// The argument holds a CategoriaCheque, whatever its name says. Only code and name are
         /// sent.
         /// </summary>
-        public int Agregar(CategoriaCheque provincia)
+        public int Agregar(CategoriaCheque categoriaCheque)
         {
             try
             {
                 Servicios<CategoriaCheque> datos = new Servicios<CategoriaCheque>();
-                MySqlParameter Codigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter Nombre = new MySqlParameter("_Nombre", provincia.Nombre);
+                MySqlParameter Codigo = new MySqlParameter("_Codigo", categoriaCheque.Codigo);
+                MySqlParameter Nombre = new MySqlParameter("_Nombre", categoriaCheque.Nombre);
 
-                return datos.Insert("spCategoriasChequeAgregar", provincia, Codigo, Nombre);
+                return datos.Insert("spCategoriasChequeAgregar", categoriaCheque, Codigo, Nombre);
             }
             catch (Exception ex)
             {
@@ -123,16 +123,16 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// The row is chosen by CategoriaChequeId, while code and name are overwritten.
         /// </summary>
-        public void Modificar(CategoriaCheque provincia)
+        public void Modificar(CategoriaCheque categoriaCheque)
         {
             try
             {
                 Servicios<CategoriaCheque> datos = new Servicios<CategoriaCheque>();
-                MySqlParameter CategoriaId = new MySqlParameter("_CategoriaChequeId", provincia.CategoriaChequeId);
-                MySqlParameter Codigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter Nombre = new MySqlParameter("_Nombre", provincia.Nombre);
+                MySqlParameter CategoriaId = new MySqlParameter("_CategoriaChequeId", categoriaCheque.CategoriaChequeId);
+                MySqlParameter Codigo = new MySqlParameter("_Codigo", categoriaCheque.Codigo);
+                MySqlParameter Nombre = new MySqlParameter("_Nombre", categoriaCheque.Nombre);
 
-                datos.Update("spCategoriasChequeModificar", provincia, CategoriaId, Codigo, Nombre);
+                datos.Update("spCategoriasChequeModificar", categoriaCheque, CategoriaId, Codigo, Nombre);
             }
             catch (Exception ex)
             {

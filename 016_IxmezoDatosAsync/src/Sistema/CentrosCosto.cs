@@ -100,19 +100,18 @@ namespace Ixmezo.Datos.Async.Sistema
     }
 
     /// <summary>
-    /// The argument is named banco but is a CentroCosto; code, name and Estado are sent to the
-    /// procedure.
+    /// Code, name and Estado are sent to the procedure.
     /// </summary>
-    public int Agregar(CentroCosto banco)
+    public int Agregar(CentroCosto centroCosto)
     {
       try
       {
         var servicios = new Servicios<CentroCosto>();
-        var _codigo = new MySqlParameter("_Codigo", banco.Codigo);
-        var _nombre = new MySqlParameter("_Nombre", banco.Nombre);
-        var _estado = new MySqlParameter("_Estado", banco.Estado);
+        var _codigo = new MySqlParameter("_Codigo", centroCosto.Codigo);
+        var _nombre = new MySqlParameter("_Nombre", centroCosto.Nombre);
+        var _estado = new MySqlParameter("_Estado", centroCosto.Estado);
 
-        return servicios.Insert("spCentrosCostoAgregar", banco, _codigo, _nombre, _estado);
+        return servicios.Insert("spCentrosCostoAgregar", centroCosto, _codigo, _nombre, _estado);
       }
       catch (Exception ex)
       {
@@ -123,17 +122,17 @@ namespace Ixmezo.Datos.Async.Sistema
     /// <summary>
     /// "_CentroCostoId" selects the row to update; the other three values overwrite it.
     /// </summary>
-    public void Modificar(CentroCosto banco)
+    public void Modificar(CentroCosto centroCosto)
     {
       try
       {
         var servicios = new Servicios<CentroCosto>();
-        var _bancoId = new MySqlParameter("_CentroCostoId", banco.CentroCostoId);
-        var _codigo = new MySqlParameter("_Codigo", banco.Codigo);
-        var _nombre = new MySqlParameter("_Nombre", banco.Nombre);
-        var _estado = new MySqlParameter("_Estado", banco.Estado);
+        var _bancoId = new MySqlParameter("_CentroCostoId", centroCosto.CentroCostoId);
+        var _codigo = new MySqlParameter("_Codigo", centroCosto.Codigo);
+        var _nombre = new MySqlParameter("_Nombre", centroCosto.Nombre);
+        var _estado = new MySqlParameter("_Estado", centroCosto.Estado);
 
-        servicios.Update("spCentrosCostoModificar", banco, _bancoId, _codigo, _nombre, _estado);
+        servicios.Update("spCentrosCostoModificar", centroCosto, _bancoId, _codigo, _nombre, _estado);
       }
       catch (Exception ex)
       {

@@ -33,14 +33,14 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Adds one certification-to-supplier link and returns what Insert gives back for the new
         /// row.
         /// </summary>
-        public Int32 Agregar(Ixmezo.Entidades.Certificacion_TerceroProveedor usuario_TerceroProveedor)
+        public Int32 Agregar(Ixmezo.Entidades.Certificacion_TerceroProveedor certificacion_TerceroProveedor)
         {
             try
             {
                 Servicios<Ixmezo.Entidades.Certificacion_TerceroProveedor> servicios = new Servicios<Ixmezo.Entidades.Certificacion_TerceroProveedor>();
-                MySqlParameter param1 = new MySqlParameter("_CertificacionId", usuario_TerceroProveedor.CertificacionId);
-                MySqlParameter param2 = new MySqlParameter("_TerceroProveedorId", usuario_TerceroProveedor.TerceroProveedorId);
-                return servicios.Insert("spCertificacionPorTerceroProveedorAgregar", usuario_TerceroProveedor, param1, param2);
+                MySqlParameter param1 = new MySqlParameter("_CertificacionId", certificacion_TerceroProveedor.CertificacionId);
+                MySqlParameter param2 = new MySqlParameter("_TerceroProveedorId", certificacion_TerceroProveedor.TerceroProveedorId);
+                return servicios.Insert("spCertificacionPorTerceroProveedorAgregar", certificacion_TerceroProveedor, param1, param2);
             }
             catch (Exception ex)
             {

@@ -158,21 +158,21 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Función utilizada para agregar la certificacion
         /// </summary>
-        /// <param name="banco"></param>
+        /// <param name="certificacion"></param>
         /// <returns></returns>
-        public Int32 Agregar(Ixmezo.Entidades.Certificacion banco)
+        public Int32 Agregar(Ixmezo.Entidades.Certificacion certificacion)
         {
             try
             {
                 Servicios<Ixmezo.Entidades.Certificacion> servicios = new Servicios<Ixmezo.Entidades.Certificacion>();
                 // The id is not sent on insert; the value returned by Insert is what the caller
                 // should take as the new id.
-                MySqlParameter param2 = new MySqlParameter("_Codigo", banco.Codigo);
-                MySqlParameter param3 = new MySqlParameter("_Nombre", banco.Nombre);
-                MySqlParameter param4 = new MySqlParameter("_Notas", banco.Notas);
+                MySqlParameter param2 = new MySqlParameter("_Codigo", certificacion.Codigo);
+                MySqlParameter param3 = new MySqlParameter("_Nombre", certificacion.Nombre);
+                MySqlParameter param4 = new MySqlParameter("_Notas", certificacion.Notas);
                 // The entity is passed along with the parameters so Insert can work with it; the
                 // parameter names must match the procedure's argument names.
-                return servicios.Insert("spCertificacionesAgregar", banco, param2, param3, param4);
+                return servicios.Insert("spCertificacionesAgregar", certificacion, param2, param3, param4);
             }
             catch (Exception ex)
             {
@@ -183,19 +183,19 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Función utilizada para modificar la certificacion
         /// </summary>
-        /// <param name="banco"></param>
+        /// <param name="certificacion"></param>
         /// <returns></returns>
-        public void Modificar(Ixmezo.Entidades.Certificacion banco)
+        public void Modificar(Ixmezo.Entidades.Certificacion certificacion)
         {
             try
             {
                 Servicios<Ixmezo.Entidades.Certificacion> servicios = new Servicios<Ixmezo.Entidades.Certificacion>();
-                MySqlParameter param1 = new MySqlParameter("_CertificacionId", banco.CertificacionId);
-                MySqlParameter param2 = new MySqlParameter("_Codigo", banco.Codigo);
-                MySqlParameter param3 = new MySqlParameter("_Nombre", banco.Nombre);
-                MySqlParameter param4 = new MySqlParameter("_Notas", banco.Notas);
+                MySqlParameter param1 = new MySqlParameter("_CertificacionId", certificacion.CertificacionId);
+                MySqlParameter param2 = new MySqlParameter("_Codigo", certificacion.Codigo);
+                MySqlParameter param3 = new MySqlParameter("_Nombre", certificacion.Nombre);
+                MySqlParameter param4 = new MySqlParameter("_Notas", certificacion.Notas);
                 // The id goes first here because the procedure needs it to find the row to update.
-                servicios.Update("spCertificacionesModificar", banco, param1, param2, param3, param4);
+                servicios.Update("spCertificacionesModificar", certificacion, param1, param2, param3, param4);
             }
             catch (Exception ex)
             {

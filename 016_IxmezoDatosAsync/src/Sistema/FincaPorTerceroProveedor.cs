@@ -26,15 +26,15 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Adds one farm–supplier pair and returns the integer produced by Servicios.Insert.
         /// </summary>
-        public int Agregar(Finca_TerceroProveedor usuario_TerceroProveedor)
+        public int Agregar(Finca_TerceroProveedor finca_TerceroProveedor)
         {
             try
             {
                 Servicios<Finca_TerceroProveedor> serviciosAsync = new Servicios<Finca_TerceroProveedor>();
-                MySqlParameter parFincaId = new MySqlParameter("_FincaId", usuario_TerceroProveedor.FincaId);
-                MySqlParameter parTerceroProveedorId = new MySqlParameter("_TerceroProveedorId", usuario_TerceroProveedor.TerceroProveedorId);
+                MySqlParameter parFincaId = new MySqlParameter("_FincaId", finca_TerceroProveedor.FincaId);
+                MySqlParameter parTerceroProveedorId = new MySqlParameter("_TerceroProveedorId", finca_TerceroProveedor.TerceroProveedorId);
 
-                return serviciosAsync.Insert("spFincaPorTerceroProveedorAgregar", usuario_TerceroProveedor, parFincaId, parTerceroProveedorId);
+                return serviciosAsync.Insert("spFincaPorTerceroProveedorAgregar", finca_TerceroProveedor, parFincaId, parTerceroProveedorId);
             }
             catch (Exception ex)
             {

@@ -153,9 +153,9 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Función utilizada para agregar la finca
         /// </summary>
-        /// <param name="banco"></param>
+        /// <param name="finca"></param>
         /// <returns></returns>
-        public Int32 Agregar(Ixmezo.Entidades.Finca banco)
+        public Int32 Agregar(Ixmezo.Entidades.Finca finca)
         {
             try
             {
@@ -163,14 +163,14 @@ namespace Ixmezo.Datos.Async.Sistema
                 // All four of these parameters carry the name _Codigo but hold different values
                 // (parish, enclosure, farm zone, code), so what reaches the procedure depends on
                 // how MySqlParameter objects that share one name are bound.
-                MySqlParameter param1 = new MySqlParameter("_Codigo", banco.ParroquiaId);
-                MySqlParameter param2 = new MySqlParameter("_Codigo", banco.RecintoId);
-                MySqlParameter param3 = new MySqlParameter("_Codigo", banco.ZonaFincaId);
-                MySqlParameter param4 = new MySqlParameter("_Codigo", banco.Codigo);
-                MySqlParameter param5 = new MySqlParameter("_Nombre", banco.Nombre);
-                MySqlParameter param6 = new MySqlParameter("_Notas", banco.Notas);
+                MySqlParameter param1 = new MySqlParameter("_Codigo", finca.ParroquiaId);
+                MySqlParameter param2 = new MySqlParameter("_Codigo", finca.RecintoId);
+                MySqlParameter param3 = new MySqlParameter("_Codigo", finca.ZonaFincaId);
+                MySqlParameter param4 = new MySqlParameter("_Codigo", finca.Codigo);
+                MySqlParameter param5 = new MySqlParameter("_Nombre", finca.Nombre);
+                MySqlParameter param6 = new MySqlParameter("_Notas", finca.Notas);
                 // Passes six parameters, in the order parish, enclosure, zone, code, name, notes.
-                return servicios.Insert("spFincasAgregar", banco, param1, param2, param3, param4, param5, param6);
+                return servicios.Insert("spFincasAgregar", finca, param1, param2, param3, param4, param5, param6);
             }
             catch (Exception ex)
             {
@@ -181,23 +181,23 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Función utilizada para modificar la finca
         /// </summary>
-        /// <param name="banco"></param>
+        /// <param name="finca"></param>
         /// <returns></returns>
-        public void Modificar(Ixmezo.Entidades.Finca banco)
+        public void Modificar(Ixmezo.Entidades.Finca finca)
         {
             try
             {
                 Servicios<Ixmezo.Entidades.Finca> servicios = new Servicios<Ixmezo.Entidades.Finca>();
                 // The farm id comes first, and then the same six values as in Agregar.
-                MySqlParameter param1 = new MySqlParameter("_FincaId", banco.FincaId);
-                MySqlParameter param2 = new MySqlParameter("_Codigo", banco.ParroquiaId);
-                MySqlParameter param3 = new MySqlParameter("_Codigo", banco.RecintoId);
-                MySqlParameter param4 = new MySqlParameter("_Codigo", banco.ZonaFincaId);
-                MySqlParameter param5 = new MySqlParameter("_Codigo", banco.Codigo);
-                MySqlParameter param6 = new MySqlParameter("_Nombre", banco.Nombre);
-                MySqlParameter param7 = new MySqlParameter("_Notas", banco.Notas);
+                MySqlParameter param1 = new MySqlParameter("_FincaId", finca.FincaId);
+                MySqlParameter param2 = new MySqlParameter("_Codigo", finca.ParroquiaId);
+                MySqlParameter param3 = new MySqlParameter("_Codigo", finca.RecintoId);
+                MySqlParameter param4 = new MySqlParameter("_Codigo", finca.ZonaFincaId);
+                MySqlParameter param5 = new MySqlParameter("_Codigo", finca.Codigo);
+                MySqlParameter param6 = new MySqlParameter("_Nombre", finca.Nombre);
+                MySqlParameter param7 = new MySqlParameter("_Notas", finca.Notas);
                 // As in Agregar, the three foreign keys and the code share the _Codigo name.
-                servicios.Update("spFincasModificar", banco, param1, param2, param3, param4, param5, param6, param7);
+                servicios.Update("spFincasModificar", finca, param1, param2, param3, param4, param5, param6, param7);
             }
             catch (Exception ex)
             {

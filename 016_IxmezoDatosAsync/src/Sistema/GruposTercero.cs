@@ -130,19 +130,19 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public int Agregar(GrupoTercero bodega)
+        public int Agregar(GrupoTercero grupoTercero)
         {
             try
             {
                 Servicios<GrupoTercero> _Insertar = new Servicios<GrupoTercero>();
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", bodega.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", bodega.Nombre);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", grupoTercero.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", grupoTercero.Nombre);
                 // Cliente and Proveedor are passed as they are stored on the entity, unlike the
                 // query methods, which convert bools to "S" or "N".
-                MySqlParameter _Cliente = new MySqlParameter("_Cliente", bodega.Cliente);
-                MySqlParameter _Proveedor = new MySqlParameter("_Proveedor", bodega.Proveedor);
+                MySqlParameter _Cliente = new MySqlParameter("_Cliente", grupoTercero.Cliente);
+                MySqlParameter _Proveedor = new MySqlParameter("_Proveedor", grupoTercero.Proveedor);
                 // The returned int is taken as the new group's id.
-                int _Id = _Insertar.Insert("spGruposTerceroAgregar", bodega, _Codigo, _Nombre, _Cliente, _Proveedor);
+                int _Id = _Insertar.Insert("spGruposTerceroAgregar", grupoTercero, _Codigo, _Nombre, _Cliente, _Proveedor);
 
                 return _Id;
             }

@@ -100,19 +100,19 @@ namespace Ixmezo.Datos.Async.Sistema {
         }
 
         /// <summary>
-        /// The parameter is named bodega but holds a MarcaProducto. Only code and name are sent,
-        /// and the entity is passed to Insert, whose int result is returned.
+        /// Only code and name are sent, and the entity is passed to Insert, whose int result is
+        /// returned.
         /// </summary>
-        public Int32 Agregar(MarcaProducto bodega)
+        public Int32 Agregar(MarcaProducto marcaProducto)
         {
             try
             {
                 Servicios<MarcaProducto> bd = new Servicios<MarcaProducto>();
 
-                MySqlParameter codigo = new MySqlParameter("_Codigo", bodega.Codigo);
-                MySqlParameter nombre = new MySqlParameter("_Nombre", bodega.Nombre);
+                MySqlParameter codigo = new MySqlParameter("_Codigo", marcaProducto.Codigo);
+                MySqlParameter nombre = new MySqlParameter("_Nombre", marcaProducto.Nombre);
 
-                return bd.Insert("spMarcasProductosAgregar", bodega, codigo, nombre);
+                return bd.Insert("spMarcasProductosAgregar", marcaProducto, codigo, nombre);
             }
             catch (Exception ex)
             {

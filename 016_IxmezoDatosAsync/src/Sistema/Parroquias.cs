@@ -128,17 +128,17 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public int Agregar(Parroquia claseProducto)
+        public int Agregar(Parroquia parroquia)
         {
             try
             {
                 Servicios<Parroquia> _Insertar = new Servicios<Parroquia>();
-                MySqlParameter _CantonIdParametro = new MySqlParameter("_CantonId", claseProducto.CantonId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter _CantonIdParametro = new MySqlParameter("_CantonId", parroquia.CantonId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", parroquia.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", parroquia.Nombre);
                 // The canton id links the new parish to its canton; the returned int is the new
                 // id.
-                int _Id = _Insertar.Insert("spParroquiasAgregar", claseProducto, _CantonIdParametro, _Codigo, _Nombre);
+                int _Id = _Insertar.Insert("spParroquiasAgregar", parroquia, _CantonIdParametro, _Codigo, _Nombre);
 
                 return _Id;
             }
@@ -146,15 +146,15 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public void Modificar(Parroquia claseProducto)
+        public void Modificar(Parroquia parroquia)
         {
             try
             {
                 Servicios<Parroquia> _Update = new Servicios<Parroquia>();
-                MySqlParameter _ParroquiaIdParametro = new MySqlParameter("_ParroquiaId", claseProducto.ParroquiaId);
-                MySqlParameter _CantonIdParametro = new MySqlParameter("_CantonId", claseProducto.CantonId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter _ParroquiaIdParametro = new MySqlParameter("_ParroquiaId", parroquia.ParroquiaId);
+                MySqlParameter _CantonIdParametro = new MySqlParameter("_CantonId", parroquia.CantonId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", parroquia.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", parroquia.Nombre);
                 // The parish id picks the row; the canton, code and name are replaced.
                 _Update.Update("spParroquiasModificar",_ParroquiaIdParametro, _CantonIdParametro, _Codigo, _Nombre);
             }

@@ -115,16 +115,16 @@ namespace Ixmezo.Datos.Async.Sistema
         /// Returns the value Servicios.Insert gives back for spPerfilesAgregar. The id is not sent,
         /// only code and name.
         /// </summary>
-        public int Agregar(Perfil banco)
+        public int Agregar(Perfil perfil)
         {
             try
             {
                 var servicios = new Servicios<Perfil>();
 
-                var _Codigo = new MySqlParameter("_Codigo", banco.Codigo);
-                var _Nombre = new MySqlParameter("_Nombre", banco.Nombre);
+                var _Codigo = new MySqlParameter("_Codigo", perfil.Codigo);
+                var _Nombre = new MySqlParameter("_Nombre", perfil.Nombre);
 
-                return servicios.Insert("spPerfilesAgregar", banco, _Codigo, _Nombre);
+                return servicios.Insert("spPerfilesAgregar", perfil, _Codigo, _Nombre);
             }
             catch (Exception ex)
             {
@@ -137,16 +137,16 @@ namespace Ixmezo.Datos.Async.Sistema
         /// "empresa2" calls "empresa2.spPerfilesAgregar". The schema name is concatenated rather
         /// than passed as a parameter.
         /// </summary>
-        public int Agregar(string baseDatos, Perfil banco)
+        public int Agregar(string baseDatos, Perfil perfil)
         {
             try
             {
                 var servicios = new Servicios<Perfil>();
 
-                var _Codigo = new MySqlParameter("_Codigo", banco.Codigo);
-                var _Nombre = new MySqlParameter("_Nombre", banco.Nombre);
+                var _Codigo = new MySqlParameter("_Codigo", perfil.Codigo);
+                var _Nombre = new MySqlParameter("_Nombre", perfil.Nombre);
 
-                return servicios.Insert(baseDatos + "." + "spPerfilesAgregar", banco, _Codigo, _Nombre);
+                return servicios.Insert(baseDatos + "." + "spPerfilesAgregar", perfil, _Codigo, _Nombre);
             }
             catch (Exception ex)
             {
@@ -154,17 +154,17 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
 
-        public void Modificar(Perfil banco)
+        public void Modificar(Perfil perfil)
         {
             try
             {
                 var servicios = new Servicios<Perfil>();
 
-                var _PerfilId = new MySqlParameter("_PerfilId", banco.PerfilId);
-                var _Codigo = new MySqlParameter("_Codigo", banco.Codigo);
-                var _Nombre = new MySqlParameter("_Nombre", banco.Nombre);
+                var _PerfilId = new MySqlParameter("_PerfilId", perfil.PerfilId);
+                var _Codigo = new MySqlParameter("_Codigo", perfil.Codigo);
+                var _Nombre = new MySqlParameter("_Nombre", perfil.Nombre);
 
-                servicios.Update("spPerfilesModificar", banco, _PerfilId, _Codigo, _Nombre);
+                servicios.Update("spPerfilesModificar", perfil, _PerfilId, _Codigo, _Nombre);
             }
             catch (Exception ex)
             {

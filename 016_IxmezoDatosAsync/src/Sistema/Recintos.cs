@@ -128,17 +128,17 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public int Agregar(Recinto claseProducto)
+        public int Agregar(Recinto recinto)
         {
             try
             {
                 Servicios<Recinto> _Insertar = new Servicios<Recinto>();
-                MySqlParameter _ParroquiaIdParametro = new MySqlParameter("_ParroquiaId", claseProducto.ParroquiaId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter _ParroquiaIdParametro = new MySqlParameter("_ParroquiaId", recinto.ParroquiaId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", recinto.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", recinto.Nombre);
                 // The parish id is required so the new precinct is attached to its parish; the
                 // return value is the id from Insert.
-                int _Id = _Insertar.Insert("spRecintosAgregar", claseProducto, _ParroquiaIdParametro, _Codigo, _Nombre);
+                int _Id = _Insertar.Insert("spRecintosAgregar", recinto, _ParroquiaIdParametro, _Codigo, _Nombre);
 
                 return _Id;
             }
@@ -146,15 +146,15 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public void Modificar(Recinto claseProducto)
+        public void Modificar(Recinto recinto)
         {
             try
             {
                 Servicios<Recinto> _Update = new Servicios<Recinto>();
-                MySqlParameter _RecintoIdParametro = new MySqlParameter("_RecintoId", claseProducto.RecintoId);
-                MySqlParameter _ParroquiaIdParametro = new MySqlParameter("_ParroquiaId", claseProducto.ParroquiaId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", claseProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", claseProducto.Nombre);
+                MySqlParameter _RecintoIdParametro = new MySqlParameter("_RecintoId", recinto.RecintoId);
+                MySqlParameter _ParroquiaIdParametro = new MySqlParameter("_ParroquiaId", recinto.ParroquiaId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", recinto.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", recinto.Nombre);
                 // The id selects the row to change; the parish, code and name are overwritten.
                 _Update.Update("spRecintosModificar",_RecintoIdParametro, _ParroquiaIdParametro, _Codigo, _Nombre);
             }

@@ -96,7 +96,7 @@ namespace Ixmezo.Datos.Async.Sistema
             }
         }
         // ___________________________________________________
-        public System.Int32 Agregar(Ixmezo.Entidades.Rol transaccion)
+        public System.Int32 Agregar(Ixmezo.Entidades.Rol rol)
         {
             try
             {
@@ -104,12 +104,12 @@ namespace Ixmezo.Datos.Async.Sistema
 
                 // The id is not sent; the returned Int32 from Insert is the value the caller
                 // should treat as the new role's result.
-                MySqlParameter parametro1 = new MySqlParameter("_Codigo", transaccion.Codigo);
-                MySqlParameter parametro2 = new MySqlParameter("_Nombre", transaccion.Nombre);
+                MySqlParameter parametro1 = new MySqlParameter("_Codigo", rol.Codigo);
+                MySqlParameter parametro2 = new MySqlParameter("_Nombre", rol.Nombre);
 
                 // The entity is passed along with the parameters so Insert can use it in addition
                 // to the explicit values.
-                return Servicio.Insert("spRolesAgregar", transaccion, parametro1,
+                return Servicio.Insert("spRolesAgregar", rol, parametro1,
                                                                       parametro2);
             }
             catch (Exception Error)
@@ -119,7 +119,7 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         // ___________________________________________________
-        public void Modificar(Ixmezo.Entidades.Rol transaccion)
+        public void Modificar(Ixmezo.Entidades.Rol rol)
         {
             try
             {
@@ -127,11 +127,11 @@ namespace Ixmezo.Datos.Async.Sistema
 
                 // The id selects the row to change; code and name are overwritten with the
                 // entity's current values.
-                MySqlParameter parametro1 = new MySqlParameter("_RolId",    transaccion.RolId);
-                MySqlParameter parametro2 = new MySqlParameter("_Codigo",   transaccion.Codigo);
-                MySqlParameter parametro3 = new MySqlParameter("_Nombre",   transaccion.Nombre);
+                MySqlParameter parametro1 = new MySqlParameter("_RolId",    rol.RolId);
+                MySqlParameter parametro2 = new MySqlParameter("_Codigo",   rol.Codigo);
+                MySqlParameter parametro3 = new MySqlParameter("_Nombre",   rol.Nombre);
 
-                Servicio.Update("spRolesModificar", transaccion, parametro1,
+                Servicio.Update("spRolesModificar", rol, parametro1,
                                                                  parametro2,
                                                                  parametro3);
             }

@@ -114,15 +114,15 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Adds an entry with only its code and name, and returns the int from Servicios.Insert.
         /// </summary>
-        public int Agregar(SustentoTributario provincia)
+        public int Agregar(SustentoTributario sustentoTributario)
         {
             try
             {
                 Servicios<SustentoTributario> servicios = new Servicios<SustentoTributario>();
-                MySqlParameter parameter1 = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter parameter2 = new MySqlParameter("_Nombre", provincia.Nombre);
+                MySqlParameter parameter1 = new MySqlParameter("_Codigo", sustentoTributario.Codigo);
+                MySqlParameter parameter2 = new MySqlParameter("_Nombre", sustentoTributario.Nombre);
 
-                return servicios.Insert("spSustentosTributariosAgregar", provincia, parameter1, parameter2);
+                return servicios.Insert("spSustentosTributariosAgregar", sustentoTributario, parameter1, parameter2);
             }
             catch (Exception ex)
             {
@@ -133,16 +133,16 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Sends the key with the code and name, overwriting both.
         /// </summary>
-        public void Modificar(SustentoTributario provincia)
+        public void Modificar(SustentoTributario sustentoTributario)
         {
             try
             {
                 Servicios<SustentoTributario> servicios = new Servicios<SustentoTributario>();
-                MySqlParameter parameter1 = new MySqlParameter("_SustentoTributarioId", provincia.SustentoTributarioId);
-                MySqlParameter parameter2 = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter parameter3 = new MySqlParameter("_Nombre", provincia.Nombre);
+                MySqlParameter parameter1 = new MySqlParameter("_SustentoTributarioId", sustentoTributario.SustentoTributarioId);
+                MySqlParameter parameter2 = new MySqlParameter("_Codigo", sustentoTributario.Codigo);
+                MySqlParameter parameter3 = new MySqlParameter("_Nombre", sustentoTributario.Nombre);
 
-                servicios.Update("spSustentosTributariosModificar", provincia, parameter1, parameter2, parameter3);
+                servicios.Update("spSustentosTributariosModificar", sustentoTributario, parameter1, parameter2, parameter3);
             }
             catch (Exception ex)
             {

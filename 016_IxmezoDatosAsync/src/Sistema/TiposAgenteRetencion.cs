@@ -95,17 +95,16 @@ namespace Ixmezo.Datos.Async.Sistema
 		}
 
 		/// <summary>
-		/// The parameter is named banco but holds a withholding-agent type. Only Codigo and Nombre
-		/// are sent.
+		/// Only Codigo and Nombre are sent.
 		/// </summary>
-		public int Agregar(global::Ixmezo.Entidades.TipoAgenteRetencion banco)
+		public int Agregar(global::Ixmezo.Entidades.TipoAgenteRetencion tipoAgenteRetencion)
 		{
 			try
 			{
 				Servicios<Ixmezo.Entidades.TipoAgenteRetencion> servicios = new Servicios<Ixmezo.Entidades.TipoAgenteRetencion>();
-				global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", banco.Codigo);
-				global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", banco.Nombre);
-				return servicios.Insert("spTiposAgenteRetencionAgregar", banco, new global::MySql.Data.MySqlClient.MySqlParameter[2]
+				global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", tipoAgenteRetencion.Codigo);
+				global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", tipoAgenteRetencion.Nombre);
+				return servicios.Insert("spTiposAgenteRetencionAgregar", tipoAgenteRetencion, new global::MySql.Data.MySqlClient.MySqlParameter[2]
 				{
 					param,
 					param2
@@ -120,15 +119,15 @@ namespace Ixmezo.Datos.Async.Sistema
 		/// <summary>
 		/// The row is identified by TipoAgenteRetencionId, while Codigo and Nombre are overwritten.
 		/// </summary>
-		public void Modificar(global::Ixmezo.Entidades.TipoAgenteRetencion banco)
+		public void Modificar(global::Ixmezo.Entidades.TipoAgenteRetencion tipoAgenteRetencion)
 		{
 			try
 			{
 				Servicios<Ixmezo.Entidades.TipoAgenteRetencion> servicios = new Servicios<Ixmezo.Entidades.TipoAgenteRetencion>();
-				global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_TipoAgenteRetencionId", banco.TipoAgenteRetencionId);
-				global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", banco.Codigo);
-				global::MySql.Data.MySqlClient.MySqlParameter param3 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", banco.Nombre);
-				servicios.Update("spTiposAgenteRetencionModificar", banco, new global::MySql.Data.MySqlClient.MySqlParameter[3]
+				global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_TipoAgenteRetencionId", tipoAgenteRetencion.TipoAgenteRetencionId);
+				global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", tipoAgenteRetencion.Codigo);
+				global::MySql.Data.MySqlClient.MySqlParameter param3 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", tipoAgenteRetencion.Nombre);
+				servicios.Update("spTiposAgenteRetencionModificar", tipoAgenteRetencion, new global::MySql.Data.MySqlClient.MySqlParameter[3]
 				{
 					param,
 					param2,

@@ -100,17 +100,16 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// The parameter is named provincia but holds an identification type. Only Codigo and
-        /// Nombre are stored.
+        /// Only Codigo and Nombre are stored.
         /// </summary>
-        public int Agregar(global::Ixmezo.Entidades.TipoIdentificacion provincia)
+        public int Agregar(global::Ixmezo.Entidades.TipoIdentificacion tipoIdentificacion)
         {
             try
             {
                 Servicios<Ixmezo.Entidades.TipoIdentificacion> servicios = new Servicios<Ixmezo.Entidades.TipoIdentificacion>();
-                global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", provincia.Codigo);
-                global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", provincia.Nombre);
-                return servicios.Insert("spTiposIdentificacionAgregar", provincia, new global::MySql.Data.MySqlClient.MySqlParameter[2]
+                global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", tipoIdentificacion.Codigo);
+                global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", tipoIdentificacion.Nombre);
+                return servicios.Insert("spTiposIdentificacionAgregar", tipoIdentificacion, new global::MySql.Data.MySqlClient.MySqlParameter[2]
                 {
                     param,
                     param2
@@ -125,15 +124,15 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// The row is located by TipoIdentificacionId, while Codigo and Nombre are replaced.
         /// </summary>
-        public void Modificar(global::Ixmezo.Entidades.TipoIdentificacion provincia)
+        public void Modificar(global::Ixmezo.Entidades.TipoIdentificacion tipoIdentificacion)
         {
             try
             {
                 Servicios<Ixmezo.Entidades.TipoIdentificacion> servicios = new Servicios<Ixmezo.Entidades.TipoIdentificacion>();
-                global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_TipoIdentificacionId", provincia.TipoIdentificacionId);
-                global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", provincia.Codigo);
-                global::MySql.Data.MySqlClient.MySqlParameter param3 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", provincia.Nombre);
-                servicios.Update("spTiposIdentificacionModificar", provincia, new global::MySql.Data.MySqlClient.MySqlParameter[3]
+                global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_TipoIdentificacionId", tipoIdentificacion.TipoIdentificacionId);
+                global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Codigo", tipoIdentificacion.Codigo);
+                global::MySql.Data.MySqlClient.MySqlParameter param3 = new global::MySql.Data.MySqlClient.MySqlParameter("_Nombre", tipoIdentificacion.Nombre);
+                servicios.Update("spTiposIdentificacionModificar", tipoIdentificacion, new global::MySql.Data.MySqlClient.MySqlParameter[3]
                 {
                     param,
                     param2,

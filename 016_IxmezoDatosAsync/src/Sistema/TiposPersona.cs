@@ -103,18 +103,17 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// The parameter is named provincia but holds a TipoPersona; only Codigo and Nombre are
-        /// sent, the id is left for the database to assign.
+        /// Only Codigo and Nombre are sent, the id is left for the database to assign.
         /// </summary>
-        public int Agregar(TipoPersona provincia)
+        public int Agregar(TipoPersona tipoPersona)
         {
             try
             {
                 Servicios<TipoPersona> servicios = new Servicios<TipoPersona>();
-                MySqlParameter codigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter nombre = new MySqlParameter("_Nombre", provincia.Nombre);
+                MySqlParameter codigo = new MySqlParameter("_Codigo", tipoPersona.Codigo);
+                MySqlParameter nombre = new MySqlParameter("_Nombre", tipoPersona.Nombre);
                 // The int returned by Insert is handed straight back to the caller.
-                return servicios.Insert("spTiposPersonaAgregar", provincia, new MySqlParameter[] { codigo, nombre });
+                return servicios.Insert("spTiposPersonaAgregar", tipoPersona, new MySqlParameter[] { codigo, nombre });
             }
             catch (Exception ex)
             {
@@ -125,15 +124,15 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// The id parameter selects the row; Codigo and Nombre overwrite its current values.
         /// </summary>
-        public void Modificar(TipoPersona provincia)
+        public void Modificar(TipoPersona tipoPersona)
         {
             try
             {
                 Servicios<TipoPersona> servicios = new Servicios<TipoPersona>();
-                MySqlParameter tipoPersonaId = new MySqlParameter("_TipoPersonaId", provincia.TipoPersonaId);
-                MySqlParameter codigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter nombre = new MySqlParameter("_Nombre", provincia.Nombre);
-                servicios.Update("spTiposPersonaModificar", provincia, new MySqlParameter[] { tipoPersonaId, codigo, nombre });
+                MySqlParameter tipoPersonaId = new MySqlParameter("_TipoPersonaId", tipoPersona.TipoPersonaId);
+                MySqlParameter codigo = new MySqlParameter("_Codigo", tipoPersona.Codigo);
+                MySqlParameter nombre = new MySqlParameter("_Nombre", tipoPersona.Nombre);
+                servicios.Update("spTiposPersonaModificar", tipoPersona, new MySqlParameter[] { tipoPersonaId, codigo, nombre });
             }
             catch (Exception ex)
             {

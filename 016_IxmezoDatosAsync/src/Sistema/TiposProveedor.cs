@@ -104,14 +104,14 @@ namespace Ixmezo.Datos.Async.Sistema
         /// <summary>
         /// Only Codigo and Nombre go to the procedure; the new id comes back from the database.
         /// </summary>
-        public int Agregar(TipoProveedor provincia)
+        public int Agregar(TipoProveedor tipoProveedor)
         {
             try
             {
                 Servicios<TipoProveedor> servicios = new Servicios<TipoProveedor>();
-                MySqlParameter codigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter nombre = new MySqlParameter("_Nombre", provincia.Nombre);
-                return servicios.Insert("spTiposProveedorAgregar", provincia, new MySqlParameter[] { codigo, nombre });
+                MySqlParameter codigo = new MySqlParameter("_Codigo", tipoProveedor.Codigo);
+                MySqlParameter nombre = new MySqlParameter("_Nombre", tipoProveedor.Nombre);
+                return servicios.Insert("spTiposProveedorAgregar", tipoProveedor, new MySqlParameter[] { codigo, nombre });
             }
             catch (Exception ex)
             {
@@ -123,15 +123,15 @@ namespace Ixmezo.Datos.Async.Sistema
         /// The _TipoProveedorId parameter picks the row to change; Codigo and Nombre replace the
         /// stored values.
         /// </summary>
-        public void Modificar(TipoProveedor provincia)
+        public void Modificar(TipoProveedor tipoProveedor)
         {
             try
             {
                 Servicios<TipoProveedor> servicios = new Servicios<TipoProveedor>();
-                MySqlParameter tipoProveedorId = new MySqlParameter("_TipoProveedorId", provincia.TipoProveedorId);
-                MySqlParameter codigo = new MySqlParameter("_Codigo", provincia.Codigo);
-                MySqlParameter nombre = new MySqlParameter("_Nombre", provincia.Nombre);
-                servicios.Update("spTiposProveedorModificar", provincia, new MySqlParameter[] { tipoProveedorId, codigo, nombre });
+                MySqlParameter tipoProveedorId = new MySqlParameter("_TipoProveedorId", tipoProveedor.TipoProveedorId);
+                MySqlParameter codigo = new MySqlParameter("_Codigo", tipoProveedor.Codigo);
+                MySqlParameter nombre = new MySqlParameter("_Nombre", tipoProveedor.Nombre);
+                servicios.Update("spTiposProveedorModificar", tipoProveedor, new MySqlParameter[] { tipoProveedorId, codigo, nombre });
             }
             catch (Exception ex)
             {

@@ -114,17 +114,17 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public int Agregar(ZonaFinca bodega)
+        public int Agregar(ZonaFinca zonaFinca)
         {
             try
             {
                 Servicios<ZonaFinca> _Insertar = new Servicios<ZonaFinca>();
-                MySqlParameter _ProvinciaId = new MySqlParameter("_ProvinciaId", bodega.ProvinciaId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", bodega.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", bodega.Nombre);
+                MySqlParameter _ProvinciaId = new MySqlParameter("_ProvinciaId", zonaFinca.ProvinciaId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", zonaFinca.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", zonaFinca.Nombre);
                 // The entity is passed along with the parameters; the returned int is taken as the
                 // new row's id.
-                int _Id = _Insertar.Insert("spZonasFincasAgregar", bodega, _ProvinciaId, _Codigo, _Nombre);
+                int _Id = _Insertar.Insert("spZonasFincasAgregar", zonaFinca, _ProvinciaId, _Codigo, _Nombre);
 
                 return _Id;
             }
@@ -132,15 +132,15 @@ namespace Ixmezo.Datos.Async.Sistema
             { throw new BaseDatosException(_Excepcion.Message); }
         }
 
-        public void Modificar(ZonaFinca marcaProducto)
+        public void Modificar(ZonaFinca zonaFinca)
         {
             try
             {
                 Servicios<ZonaFinca> _Update = new Servicios<ZonaFinca>();
-                MySqlParameter _ZonaFincaId = new MySqlParameter("_ZonaFincaId", marcaProducto.ZonaFincaId);
-                MySqlParameter _ProvinciaId = new MySqlParameter("_ProvinciaId", marcaProducto.ProvinciaId);
-                MySqlParameter _Codigo = new MySqlParameter("_Codigo", marcaProducto.Codigo);
-                MySqlParameter _Nombre = new MySqlParameter("_Nombre", marcaProducto.Nombre);
+                MySqlParameter _ZonaFincaId = new MySqlParameter("_ZonaFincaId", zonaFinca.ZonaFincaId);
+                MySqlParameter _ProvinciaId = new MySqlParameter("_ProvinciaId", zonaFinca.ProvinciaId);
+                MySqlParameter _Codigo = new MySqlParameter("_Codigo", zonaFinca.Codigo);
+                MySqlParameter _Nombre = new MySqlParameter("_Nombre", zonaFinca.Nombre);
                 // Parameters are given in the same order the other methods use: id, province,
                 // code, name.
                 _Update.Update("spZonasFincasModificar",_ZonaFincaId, _ProvinciaId, _Codigo, _Nombre);
