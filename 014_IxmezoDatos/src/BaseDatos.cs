@@ -18,6 +18,7 @@ using Ixmezo.Mensajes;
 using TRANSACCION = Ixmezo.Entorno.Constantes.TRANSACCIONES;
 using PERMISOS = Ixmezo.Entorno.Constantes.PERMISOS;
 using Permiso = Ixmezo.Entidades.Permiso;
+using EstadoAutorizacionPermiso = Ixmezo.Clases.AutorizacionPermiso.EstadoAutorizacionPermiso;
 
 /// <summary>
 /// Clase para generar el puente a la base de datos
@@ -350,12 +351,12 @@ namespace Ixmezo.Datos
                                 }
                                 else
                                 {
-                                    if (_AutorizacionPermiso[0].Estado == 0)
+                                    if (_AutorizacionPermiso[0].Estado == (int)EstadoAutorizacionPermiso.Creado)
                                     {
                                         throw new BaseDatosException("Sr. usuario este proceso requiere autorización previa. La solicituid aún no ha sido autorizada.");
                                     }
                                     else
-                                        if (_AutorizacionPermiso[0].Estado == 1)
+                                        if (_AutorizacionPermiso[0].Estado == (int)EstadoAutorizacionPermiso.Autorizado)
                                     {
                                         Autorizado = true;
                                         AutorizacionPermisoId = _AutorizacionPermiso[0].AutorizacionPermisoId;
@@ -377,7 +378,7 @@ namespace Ixmezo.Datos
                     try
                     {
                         if (Autorizado)
-                            Datos.Sistema.AutorizacionPermiso.Get().ModificarEstado(AutorizacionPermisoId, 2); //2 COMPLETADO
+                            Datos.Sistema.AutorizacionPermiso.Get().ModificarEstado(AutorizacionPermisoId, (int)EstadoAutorizacionPermiso.Aplicado);
                     }
                     catch { }
                 }
@@ -425,8 +426,8 @@ namespace Ixmezo.Datos
                         _AutorizacionPermiso = Datos.Sistema.AutorizacionPermiso.Get().ConsultarPorUsuarioPorComprobante(permiso.PermisoId, Variables.Usuario.UsuarioId, Variables.DocumentoId, Variables.ComprobanteId);
                         if (_AutorizacionPermiso.Count > 0)
                         {
-                            if (_AutorizacionPermiso[0].Estado == 1)
-                                Datos.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermiso[0].AutorizacionPermisoId, 2); //2 COMPLETADO
+                            if (_AutorizacionPermiso[0].Estado == (int)EstadoAutorizacionPermiso.Autorizado)
+                                Datos.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermiso[0].AutorizacionPermisoId, (int)EstadoAutorizacionPermiso.Aplicado);
                         }
                     }
                 }

@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Threading;
 using System.Transactions;
 using MySql.Data.MySqlClient;
+using EstadoAutorizacionPermiso = Ixmezo.Clases.AutorizacionPermiso.EstadoAutorizacionPermiso;
 
 namespace Ixmezo.Datos.Async
 {
@@ -359,20 +360,20 @@ namespace Ixmezo.Datos.Async
                         // Estado 0 means pending, 1 means approved and not yet used, and 2 means
                         // already used. An approved request is consumed inside the transaction, and
                         // a used one makes a new request.
-                        if (_AutorizacionPermisos[0].Estado == 0)
+                        if (_AutorizacionPermisos[0].Estado == (int)EstadoAutorizacionPermiso.Creado)
                         {
                             throw new BaseDatosException("Sr. usuario este proceso requiere autorización previa. La solicituid aún no ha sido autorizada.");
                         }
-                        else if (_AutorizacionPermisos[0].Estado == 1)
+                        else if (_AutorizacionPermisos[0].Estado == (int)EstadoAutorizacionPermiso.Autorizado)
                         {
                             // When a transaction is already active this write joins it; otherwise
                             // the approval is consumed inside the transaction started below.
                             if (TransaccionIniciada)
                             {
-                                Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermisos[0].AutorizacionPermisoId, 2);
+                                Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermisos[0].AutorizacionPermisoId, (int)EstadoAutorizacionPermiso.Aplicado);
                             }
                         }
-                        else if (_AutorizacionPermisos[0].Estado == 2)
+                        else if (_AutorizacionPermisos[0].Estado == (int)EstadoAutorizacionPermiso.Aplicado)
                         {
                             Ixmezo.Entidades.AutorizacionPermiso _AutorizacionPermiso = new AutorizacionPermiso();
                             _AutorizacionPermiso.PermisoId = _Permisos[0].PermisoId;
@@ -443,9 +444,9 @@ namespace Ixmezo.Datos.Async
                         {
                             List<Ixmezo.Entidades.AutorizacionPermiso> _AutorizacionesUsuario = Datos.Async.Sistema.AutorizacionPermiso.Get().ConsultarPorUsuario(permiso.PermisoId, Ixmezo.Entorno.Variables.Usuario.UsuarioId);
 
-                            if (_AutorizacionesUsuario.Count > 0 && _AutorizacionesUsuario[0].Estado == 1)
+                            if (_AutorizacionesUsuario.Count > 0 && _AutorizacionesUsuario[0].Estado == (int)EstadoAutorizacionPermiso.Autorizado)
                             {
-                                Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionesUsuario[0].AutorizacionPermisoId, 2);
+                                Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionesUsuario[0].AutorizacionPermisoId, (int)EstadoAutorizacionPermiso.Aplicado);
                             }
                         }
 
@@ -459,9 +460,9 @@ namespace Ixmezo.Datos.Async
                             // inside the transaction.
                             if (_AutorizacionPermisos.Count > 0)
                             {
-                                if (_AutorizacionPermisos[0].Estado == 1)
+                                if (_AutorizacionPermisos[0].Estado == (int)EstadoAutorizacionPermiso.Autorizado)
                                 {
-                                    Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermisos[0].AutorizacionPermisoId, 2);
+                                    Datos.Async.Sistema.AutorizacionPermiso.Get().ModificarEstado(_AutorizacionPermisos[0].AutorizacionPermisoId, (int)EstadoAutorizacionPermiso.Aplicado);
                                 }
                             }
                             
