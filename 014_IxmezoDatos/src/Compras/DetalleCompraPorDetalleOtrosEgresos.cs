@@ -122,9 +122,9 @@ namespace Ixmezo.Datos.Compras
                 Servicios<DetalleCompra_DetalleOtrosEgresos> servicio = new Servicios<DetalleCompra_DetalleOtrosEgresos>();
                 MySqlParameter _DetalleCompraId2 = new MySqlParameter("_DetalleCompraId", _DetalleCompraId);
                 MySqlParameter _DetalleOtrosEgresosId2 = new MySqlParameter("_DetalleOtrosEgresosId", _DetalleOtrosEgresosId);
-                MySqlParameter _DetalleOtrosEgresosId3 = new MySqlParameter("_Cantidad", _Cantidad);
+                MySqlParameter _Cantidad2 = new MySqlParameter("_Cantidad", _Cantidad);
 
-                servicio.Execute("spDetalleCompraPorDetalleOtrosEgresosAgregar", _DetalleCompraId2, _DetalleOtrosEgresosId2, _DetalleOtrosEgresosId3);
+                servicio.Execute("spDetalleCompraPorDetalleOtrosEgresosAgregar", _DetalleCompraId2, _DetalleOtrosEgresosId2, _Cantidad2);
             }
             catch (Exception e)
             {
