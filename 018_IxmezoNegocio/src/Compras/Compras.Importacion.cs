@@ -256,10 +256,10 @@ namespace Ixmezo.Negocio.Compras
                         if (detalle.Genero.ToUpper().Equals("FISICO"))
                         {
                             transaccionIniciada = true;
-                            foreach (Ixmezo.Entidades.DetallePesoCompra item2 in item.DetallePesoCompra)
+                            foreach (Ixmezo.Entidades.DetallePesoCompra detallePeso in item.DetallePesoCompra)
                             {
-                                item2.DetalleCompraId = item.DetalleCompraId;
-                                Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().Agregar(item2);
+                                detallePeso.DetalleCompraId = item.DetalleCompraId;
+                                Ixmezo.Datos.Async.Compras.DetallePesoCompra.Get().Agregar(detallePeso);
                             }
                         }
                     }

@@ -144,8 +144,8 @@ namespace Ixmezo.Negocio.Farming
                 // Variables.BaseDatos, using the "fp" prefix.
                 String sql = "SELECT Table_Name,AUTO_INCREMENT,Engine FROM Information_Schema.Tables WHERE Table_Type = 'BASE TABLE' " +
                     "AND Table_Schema = '" + Variables.BaseDatos + "' " + "AND Table_Name = '" + "fp" + encuesta.Tabla + "';";
-                DataSet dt = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
-                if (dt.Tables[0].Rows.Count > 0)
+                DataSet resultado = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
+                if (resultado.Tables[0].Rows.Count > 0)
                 {
                     throw new NegocioException("Tabla '" + encuesta.Tabla + "' ya existe.");
                 }
@@ -207,9 +207,9 @@ namespace Ixmezo.Negocio.Farming
                 // The survey record is saved here and confirmed only once its table is found.
                 String sql = "SELECT Table_Name,AUTO_INCREMENT,Engine FROM Information_Schema.Tables WHERE Table_Type = 'BASE TABLE' " +
                     "AND Table_Schema = '" + Variables.BaseDatos + "' " + "AND Table_Name = '" + "fp" + oEncuesta[0].Tabla + "';";
-                DataSet dt = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
+                DataSet resultado = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
                 // The survey's table must already exist before columns can be added to it.
-                if (dt.Tables[0].Rows.Count <= 0)
+                if (resultado.Tables[0].Rows.Count <= 0)
                 {
                     throw new NegocioException("Tabla '" + oEncuesta[0].Tabla + "' no existe.");
                 }
@@ -220,7 +220,7 @@ namespace Ixmezo.Negocio.Farming
 
                 // DESCRIBE returns one row per existing column, with the column name in "Field".
                 sql = "DESCRIBE " + Variables.BaseDatos + ".fp" + oEncuesta[0].Tabla;
-                dt = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
+                resultado = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
 
                 for (int i = 0; i < oPreguntas.Count; i++)
                 {
@@ -229,15 +229,15 @@ namespace Ixmezo.Negocio.Farming
                     if (oPreguntas[i].Genero.ToUpper().Equals("PREGUNTA"))
                     {
                         oPreguntas[i].Nombre = oPreguntas[i].Nombre.Replace(' ', '_').ToLower();
-                        bool edur = false;
-                        for (int j = 0; j < dt.Tables[0].Rows.Count; j++)
+                        bool existeColumna = false;
+                        for (int j = 0; j < resultado.Tables[0].Rows.Count; j++)
                         {
-                            if (dt.Tables[0].Rows[j]["Field"].ToString().ToLower().Equals(oPreguntas[i].Codigo.ToLower()))
+                            if (resultado.Tables[0].Rows[j]["Field"].ToString().ToLower().Equals(oPreguntas[i].Codigo.ToLower()))
                             {
-                                edur = true;
+                                existeColumna = true;
                             }
                         }
-                        if (!edur)
+                        if (!existeColumna)
                         {
                             // Each new column is added in its own transaction.
                             transaccion = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion();
@@ -271,10 +271,10 @@ namespace Ixmezo.Negocio.Farming
 
                 String sql = "SELECT TerceroId FROM " + "fp" + oEncuesta[0].Tabla + " WHERE TerceroId = " + terceroId +
                     " AND EncuestaId = " + encuestaId + ";";
-                DataSet dt = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
+                DataSet resultado = Ixmezo.Datos.BaseDatos.Get().ExecuteQueryDataSetDirect(sql);
                 // Keeps at most one row per producer per survey. When a row already exists,
                 // nothing is inserted.
-                if (dt.Tables[0].Rows.Count <= 0)
+                if (resultado.Tables[0].Rows.Count <= 0)
                 {
                     // New rows start with today's date and status 'PENDIENTE'.
                     sql = "INSERT INTO  " + "fp" + oEncuesta[0].Tabla + " (EncuestaId,TerceroId,Fecha,Estado) VALUES (" + 

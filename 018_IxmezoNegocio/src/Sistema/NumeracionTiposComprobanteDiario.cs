@@ -145,18 +145,18 @@ namespace Ixmezo.Negocio.Sistema
                                 if (numeracionTipoComprobateDiario.Count <= 0)
                                 {
                                     // Creo la numeración
-                                    Ixmezo.Entidades.NumeracionTipoComprobanteDiario num = new Ixmezo.Entidades.NumeracionTipoComprobanteDiario();
-                                    num.TipoComprobanteDiarioId = tCD.TipoComprobanteDiarioId;
-                                    num.PuntoEmisionId = peE.PuntoEmisionId;
+                                    Ixmezo.Entidades.NumeracionTipoComprobanteDiario numeracion = new Ixmezo.Entidades.NumeracionTipoComprobanteDiario();
+                                    numeracion.TipoComprobanteDiarioId = tCD.TipoComprobanteDiarioId;
+                                    numeracion.PuntoEmisionId = peE.PuntoEmisionId;
                                     // A new counter starts at 0, so the first number previewed is
                                     // 1.
-                                    num.Numero = 0;
+                                    numeracion.Numero = 0;
                                     // Series is the establishment number and the issuing-point
                                     // number, each padded to three digits: "1" and "2" give
                                     // "001002". Longer values are not cut.
-                                    num.Serie = es.Numero.PadLeft(3, '0') + peE.Numero.PadLeft(3, '0');
+                                    numeracion.Serie = es.Numero.PadLeft(3, '0') + peE.Numero.PadLeft(3, '0');
 
-                                    Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(ej.Ejercicio, num);
+                                    Ixmezo.Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(ej.Ejercicio, numeracion);
                                 }
                                 else
                                 {

@@ -29,11 +29,10 @@ namespace Ixmezo.Negocio.Sistema
         {
             try
             {
-                int num = Datos.Async.Sistema.TiposOrdenProduccion.Get().CodigoSugerido();
+                int codigo = Datos.Async.Sistema.TiposOrdenProduccion.Get().CodigoSugerido();
                 // Pads the data layer's number to at least three digits: 7 becomes "007" and 42
                 // becomes "042", while 1234 stays "1234".
-                string numeracion = num.ToString().PadLeft(3, '0');
-                return numeracion;                
+                return codigo.ToString().PadLeft(3, '0');
             }
             catch (Exception ex)
             {

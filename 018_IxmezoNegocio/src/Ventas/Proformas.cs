@@ -465,14 +465,14 @@ namespace Ixmezo.Negocio.Ventas
                 // Document type 14 is the one used for proformas throughout this class: numbering,
                 // the duplicate check and every audit call all pass 14. Changing it in one place
                 // without the others would split numbering from auditing.
-                Entidades.NumeracionDocumento num = Sistema.Documentos.Get().ObtenerNumeracion(14, Proforma.PuntoEmisionId);
+                Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion(14, Proforma.PuntoEmisionId);
 
-                Proforma.Numero = num.Numero;
-                Proforma.Serie = num.Serie;
-                Proforma.Autorizacion = num.Autorizacion;
+                Proforma.Numero = numeracion.Numero;
+                Proforma.Serie = numeracion.Serie;
+                Proforma.Autorizacion = numeracion.Autorizacion;
                 // FechaCaducidad was set from Fecha a few lines up, and it is overwritten here by
                 // the numbering record's expiry. So the last assignment wins.
-                Proforma.FechaCaducidad = num.FechaCaducidad;
+                Proforma.FechaCaducidad = numeracion.FechaCaducidad;
                 // The duplicate check runs after numbering is assigned and before the insert. If
                 // any row already exists for this series and number in the current establishment,
                 // the save is refused rather than reusing the number.
