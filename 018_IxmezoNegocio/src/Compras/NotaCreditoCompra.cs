@@ -336,7 +336,7 @@ namespace Ixmezo.Negocio.Compras
                             // unit, so 25 units give 50.00. With UnidadesBulto at zero, the price
                             // is used per unit.
                             decimal CostoPorBulto = Math.Round((decimal)_Detalle[indice].PrecioUnitario / (decimal)_Detalle[indice].UnidadesBulto, 8, MidpointRounding.AwayFromZero);
-                            _Detalle[indice].Subtotal = Math.Round((decimal)CostoPorBulto * (decimal)_Detalle[indice].Cantidad, 2, MidpointRounding.AwayFromZero);
+                            _Detalle[indice].Subtotal = Math.Round(CostoPorBulto * (decimal)_Detalle[indice].Cantidad, 2, MidpointRounding.AwayFromZero);
                         }
                         else
                         {
@@ -1536,7 +1536,7 @@ namespace Ixmezo.Negocio.Compras
                 Subtotal = SubtotalGravados + SubtotalNoGravados + SubtotalExcentos;
 
                 // El IVA se calcula despues sobre el Subtotal.
-                IVA = Math.Round((decimal)SubtotalGravados * (decimal)PorcentajeIVA / 100, 2, MidpointRounding.AwayFromZero);
+                IVA = Math.Round(SubtotalGravados * PorcentajeIVA / 100, 2, MidpointRounding.AwayFromZero);
                 Total = Subtotal + IVA + ICE + Miscelaneos;
             }
             catch (Exception ex)
@@ -1592,7 +1592,7 @@ namespace Ixmezo.Negocio.Compras
                     SubtotalNoGravados = NoGravados - DescuentoNoGravados;
                     SubtotalExcentos = Excentos - DescuentoExcentos;
                     Descuento = DescuentoGravados + DescuentoNoGravados + DescuentoExcentos;
-                    IVA = Math.Round((decimal)SubtotalGravados * PorcentajeIVADocumento / 100, 2, MidpointRounding.AwayFromZero);
+                    IVA = Math.Round(SubtotalGravados * PorcentajeIVADocumento / 100, 2, MidpointRounding.AwayFromZero);
                     Subtotal = SubtotalGravados + SubtotalNoGravados + SubtotalExcentos;
                     Total = Subtotal + IVA + ICE + Miscelaneos;
                 }
@@ -1620,7 +1620,7 @@ namespace Ixmezo.Negocio.Compras
                 Subtotal = Gravados + NoGravados + Excentos - Descuento;
 
                 // El IVA se calcula despues sobre el Subtotal.
-                IVA = Math.Round((decimal)SubtotalGravados * (decimal)PorcentajeIVA / 100, 2, MidpointRounding.AwayFromZero);
+                IVA = Math.Round(SubtotalGravados * PorcentajeIVA / 100, 2, MidpointRounding.AwayFromZero);
                 Total = Subtotal + IVA + ICE + Miscelaneos;
             }
             catch (Exception ex)

@@ -75,7 +75,7 @@ namespace Ixmezo.Negocio.Compras
                 // the authorization checks below so those checks see the replaced value.
                 if (retencionImpuesto.DocumentoId == 9)
                 {
-                    List<PuntoEmision> pes = Negocio.Sistema.PuntosEmision.Get().Consultar((int) retencionImpuesto.PuntoEmisionId);
+                    List<PuntoEmision> pes = Negocio.Sistema.PuntosEmision.Get().Consultar(retencionImpuesto.PuntoEmisionId);
                     if (pes.Count > 0)
                     {
                         if (!string.IsNullOrEmpty(pes[0].LiquidacionElectronica))
@@ -599,7 +599,7 @@ namespace Ixmezo.Negocio.Compras
                     Ixmezo.Negocio.Sistema.Validaciones.Serie.Get().Validar(retencionImpuesto.Serie, "[RETENCIÓN] Error en el número de serie del número del sistema de la retención.");
                     Ixmezo.Negocio.Sistema.Validaciones.Numero.Get().Validar(retencionImpuesto.Numero, "[RETENCIÓN] Error en el número del sistema de la retención.");
 
-                    Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarNumeracionDocumento(retencionImpuesto.RetencionImpuestoId, (int) retencionImpuesto.PuntoEmisionId, retencionImpuesto.Autorizacion, retencionImpuesto.Serie, retencionImpuesto.Numero);
+                    Ixmezo.Datos.Async.Compras.RetencionesImpuesto.Get().ModificarNumeracionDocumento(retencionImpuesto.RetencionImpuestoId, retencionImpuesto.PuntoEmisionId, retencionImpuesto.Autorizacion, retencionImpuesto.Serie, retencionImpuesto.Numero);
                 }
                
                 List<RetencionImpuesto> existente = Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuesto.RetencionImpuestoId);

@@ -214,7 +214,7 @@ namespace Ixmezo.Negocio.Sistema
                 { throw new NegocioException("Cuenta contable no existe."); }
 
                 List<ConceptoRetencionImpuestoRenta> consultarPorCodigo = Get().Consultar(codigo);
-                ConceptoRetencionImpuestoRenta concepto = Get().Consultar(idConceptoRetencionImpuestoRenta)[0] as ConceptoRetencionImpuestoRenta;
+                ConceptoRetencionImpuestoRenta concepto = Get().Consultar(idConceptoRetencionImpuestoRenta)[0];
 
                 // More than one row for a code is treated as corrupt data rather than as a
                 // duplicate.

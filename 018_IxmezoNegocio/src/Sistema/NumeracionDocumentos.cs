@@ -55,7 +55,7 @@ namespace Ixmezo.Negocio.Sistema
                     {throw new NegocioException("[SISTEMA] No existe documento [" + documentoId.ToString() + "]");}
                     throw new NegocioException("[SISTEMA] No existe numeración para el documento [" + documentos[0].Nombre + "]");
                 }
-                return numeracionesDocumentos[0] as NumeracionDocumento;
+                return numeracionesDocumentos[0];
             }
             catch (System.Exception ex)
             {
@@ -76,7 +76,7 @@ namespace Ixmezo.Negocio.Sistema
                     { throw new NegocioException("[SISTEMA] No existe documento [" + documentoId.ToString() + "]"); }
                     throw new NegocioException("[SISTEMA] No existe numeración para el documento [" + documentos[0].Nombre + "]");
                 }
-                return numeracionesDocumentos[0] as NumeracionDocumento;
+                return numeracionesDocumentos[0];
             }
             catch (System.Exception ex)
             {

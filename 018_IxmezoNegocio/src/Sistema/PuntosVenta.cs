@@ -29,7 +29,7 @@ namespace Ixmezo.Negocio.Sistema
                 List<PuntoVenta> puntosVenta = Datos.PuntosVenta.Get().ConsultarOrdenCodigo(establecimientoId);
                 if (puntosVenta.Count <= 0)
                 { puntosVenta = new List<PuntoVenta>(); }
-                return puntosVenta[0] as PuntoVenta;              
+                return puntosVenta[0];              
             }
             catch (System.Exception ex)
             {

@@ -47,7 +47,7 @@ namespace Ixmezo.Negocio.Sistema
         {
             MySql.Data.MySqlClient.MySqlConnectionStringBuilder cadena = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder();
             cadena.Server = Variables.ServidorBaseDatos;
-            cadena.Port = (uint)Variables.PuertoServidorBaseDatos;
+            cadena.Port = Variables.PuertoServidorBaseDatos;
             cadena.UserID = usuario;
             cadena.Password = password;
             try
