@@ -67,7 +67,7 @@ namespace Ixmezo.Negocio.Compras
                             string identificacion = dsxml.Tables["compra"].Rows[i]["Identificacion"].ToString();
                             decimal subtotal = Convert.ToDecimal(dsxml.Tables["compra"].Rows[i]["Subtotal"].ToString());
                             Utilitarios.Log.Escribir("Compra: " + serieReferencia + "-" + numeroReferencia);
-                            System.Collections.Generic.List<Entidades.Compra> lstCompra = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia(9, serieReferencia, numeroReferencia);
+                            System.Collections.Generic.List<Entidades.Compra> lstCompra = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, serieReferencia, numeroReferencia);
                             // When several documents share the series and number, the match falls
                             // back to emission date, the integer part of the subtotal and the
                             // third party's identification.
@@ -269,7 +269,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         string serieReferencia = dsxml.Tables["compra"].Rows[i]["SerieReferencia"].ToString();
                         string numeroReferencia = dsxml.Tables["compra"].Rows[i]["NumeroReferencia"].ToString();
-                        System.Collections.Generic.List<Entidades.Compra> lstCompra = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia(9, serieReferencia, numeroReferencia);
+                        System.Collections.Generic.List<Entidades.Compra> lstCompra = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, serieReferencia, numeroReferencia);
                         // Only absence is reported. Duplicates that match more than once are not
                         // logged here.
                         if (!(lstCompra.Count > 0))

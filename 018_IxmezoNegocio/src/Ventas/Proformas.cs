@@ -465,7 +465,7 @@ namespace Ixmezo.Negocio.Ventas
                 // Document type 14 is the one used for proformas throughout this class: numbering,
                 // the duplicate check and every audit call all pass 14. Changing it in one place
                 // without the others would split numbering from auditing.
-                Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion(14, Proforma.PuntoEmisionId);
+                Entidades.NumeracionDocumento numeracion = Sistema.Documentos.Get().ObtenerNumeracion((int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, Proforma.PuntoEmisionId);
 
                 Proforma.Numero = numeracion.Numero;
                 Proforma.Serie = numeracion.Serie;
@@ -476,7 +476,7 @@ namespace Ixmezo.Negocio.Ventas
                 // The duplicate check runs after numbering is assigned and before the insert. If
                 // any row already exists for this series and number in the current establishment,
                 // the save is refused rather than reusing the number.
-                List<Entidades.Proforma> tabla = Get().ConsultarPorNumero(14, Proforma.Serie, Proforma.Numero);
+                List<Entidades.Proforma> tabla = Get().ConsultarPorNumero((int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, Proforma.Serie, Proforma.Numero);
 
 
                 // Any match at all counts as a collision here, because the new proforma has no id
@@ -500,7 +500,7 @@ namespace Ixmezo.Negocio.Ventas
                 }
 
 
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado(14, Proforma.ProformaId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Ingresado((int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, Proforma.ProformaId);
 
 
                 // Existing detail rows for this id are deleted before the selected lines are
@@ -613,7 +613,7 @@ namespace Ixmezo.Negocio.Ventas
                 // The result of this lookup is not used afterwards.
                 List<Entidades.Proforma> tabla = Get().Consultar(proformaId);                
                
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado(14, proformaId, estadoDocumentoId, motivo);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().CambiarEstado((int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, proformaId, estadoDocumentoId, motivo);
                 Ixmezo.Datos.Async.Ventas.Proformas.Get().ModificarEstado(proformaId, estadoDocumentoId);
 
 
@@ -770,7 +770,7 @@ namespace Ixmezo.Negocio.Ventas
                 {
                     throw new NegocioException("El documento no existe...");
                 }
-                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, 14, tablaEditar[0].Serie, tablaEditar[0].Numero);
+                List<Ixmezo.Entidades.Proforma> tabla = Ixmezo.Datos.Async.Ventas.Proformas.Get().ConsultarPorNumero(Entorno.Variables.Establecimiento.EstablecimientoId, (int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, tablaEditar[0].Serie, tablaEditar[0].Numero);
                 if (tabla.Count != 0)
                 {
 
@@ -796,7 +796,7 @@ namespace Ixmezo.Negocio.Ventas
                 Ixmezo.Datos.Async.Ventas.Proformas.Get().Modificar(Proforma);
 
 
-                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(14, tablaEditar[0].ProformaId);
+                Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado((int)Entorno.Constantes.DOCUMENTOS.VENTAS_PROFORMA, tablaEditar[0].ProformaId);
 
 
 
