@@ -2752,9 +2752,8 @@ namespace Ixmezo.Negocio.Compras
             decimal valuetruncada = Math.Truncate(value);
             decimal valorpordecimales = value - valuetruncada;
             int iPotencia = (int)Math.Pow(10d, decimalPlaces);
-            decimal iTemp2 = Math.Truncate(valorpordecimales * iPotencia) / iPotencia;
-            decimal resultado = valuetruncada + iTemp2;
-            return resultado;
+            decimal decimalesTruncados = Math.Truncate(valorpordecimales * iPotencia) / iPotencia;
+            return valuetruncada + decimalesTruncados;
         }
 
         public void AsignarPrecioDetallePeso(decimal precio)

@@ -33,22 +33,22 @@ namespace Ixmezo.Negocio.Compras
                 // LIQUIDACIÓN and NOTA/VENTA. Only rows whose destination equals INVENTARIO,
                 // compared case-insensitively, are kept. Output follows this order: invoices
                 // first, then settlements, then sales notes.
-                List<ComprobantesCompra> tmp = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 1, fechaEmision, fechaEmision, "%");
-                foreach (ComprobantesCompra comprobante in tmp)
+                List<ComprobantesCompra> porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 1, fechaEmision, fechaEmision, "%");
+                foreach (ComprobantesCompra comprobante in porDocumento)
                 {
                     if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
                         comprobantes.Add(comprobante);
                 }
 
-                tmp = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 9, fechaEmision, fechaEmision, "%");
-                foreach (ComprobantesCompra comprobante in tmp)
+                porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 9, fechaEmision, fechaEmision, "%");
+                foreach (ComprobantesCompra comprobante in porDocumento)
                 {
                     if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
                         comprobantes.Add(comprobante);
                 }
 
-                tmp = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 59, fechaEmision, fechaEmision, "%");
-                foreach (ComprobantesCompra comprobante in tmp)
+                porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 59, fechaEmision, fechaEmision, "%");
+                foreach (ComprobantesCompra comprobante in porDocumento)
                 {
                     if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
                         comprobantes.Add(comprobante);

@@ -127,7 +127,7 @@ namespace Ixmezo.Negocio.Sistema
                 // The code lookup finds who already owns the code; the id lookup loads the record
                 // being edited.
                 List<Ixmezo.Entidades.Raza> consulta = Ixmezo.Negocio.Sistema.Razas.Get().Consultar(codigo);
-                List<Ixmezo.Entidades.Raza> consulta2 = Ixmezo.Negocio.Sistema.Razas.Get().Consultar(idRaza);
+                List<Ixmezo.Entidades.Raza> registros = Ixmezo.Negocio.Sistema.Razas.Get().Consultar(idRaza);
 
                 // More than one row for a code means the catalogue already holds duplicates, and
                 // the edit is refused.
@@ -140,16 +140,16 @@ namespace Ixmezo.Negocio.Sistema
                 {
                     // A single match is allowed only when it is the record being edited, so saving
                     // with an unchanged code passes.
-                    if (consulta[0].RazaId != consulta2[0].RazaId)
+                    if (consulta[0].RazaId != registros[0].RazaId)
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
 
                 // The loaded record is changed and written back, keeping any fields not set here.
-                consulta2[0].Codigo = codigo;
-                consulta2[0].Nombre = nombre;
-                Ixmezo.Datos.Async.Sistema.Razas.Get().Modificar(consulta2[0]);
+                registros[0].Codigo = codigo;
+                registros[0].Nombre = nombre;
+                Ixmezo.Datos.Async.Sistema.Razas.Get().Modificar(registros[0]);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)

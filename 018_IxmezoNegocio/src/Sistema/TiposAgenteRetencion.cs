@@ -104,9 +104,9 @@ namespace Ixmezo.Negocio.Sistema
 
                 // Any existing row with this code, even one, rejects the insert with a
                 // NegocioException.
-                List<TiposAgenteRetencionModel> temp = Negocio.Sistema.TiposAgenteRetencion.Get().Consultar(codigo);
+                List<TiposAgenteRetencionModel> conCodigo = Negocio.Sistema.TiposAgenteRetencion.Get().Consultar(codigo);
 
-                if (temp.Count > 0)
+                if (conCodigo.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
                 }
@@ -141,32 +141,32 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_AGENTE_RETENCION_MODIFICAR,
                     Constantes.PERMISOS.TIPOS_AGENTE_RETENCION);
 
-                List<TiposAgenteRetencionModel> temp1 = Negocio.Sistema.TiposAgenteRetencion.Get().Consultar(codigo);
-                // temp2 is indexed with [0] below, so an id with no matching row fails there and
+                List<TiposAgenteRetencionModel> conCodigo = Negocio.Sistema.TiposAgenteRetencion.Get().Consultar(codigo);
+                // registros is indexed with [0] below, so an id with no matching row fails there and
                 // comes back as a NegocioException.
-                List<TiposAgenteRetencionModel> temp2 = Negocio.Sistema.TiposAgenteRetencion.Get().Consultar(idTipoAgenteRetencion);
+                List<TiposAgenteRetencionModel> registros = Negocio.Sistema.TiposAgenteRetencion.Get().Consultar(idTipoAgenteRetencion);
 
                 // More than one row for the same code means the uniqueness rule is already broken,
                 // so the change is refused.
-                if (temp1.Count > 1)
+                if (conCodigo.Count > 1)
                 {
-                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + conCodigo.Count.ToString()+" o más registros");
                 }
 
-                if (temp1.Count == 1)
+                if (conCodigo.Count == 1)
                 {
                     // The code belongs to another record, so keeping it would create a duplicate.
-                    if (!(temp1[0].TipoAgenteRetencionId == temp2[0].TipoAgenteRetencionId))
+                    if (!(conCodigo[0].TipoAgenteRetencionId == registros[0].TipoAgenteRetencionId))
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
                 // The loaded record is edited in place, so any fields not set here keep their
                 // stored values.
-                temp2[0].Codigo = codigo;
-                temp2[0].Nombre = nombre;
+                registros[0].Codigo = codigo;
+                registros[0].Nombre = nombre;
                  
-                Datos.Async.Sistema.TiposAgenteRetencion.Get().Modificar(temp2[0]);
+                Datos.Async.Sistema.TiposAgenteRetencion.Get().Modificar(registros[0]);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

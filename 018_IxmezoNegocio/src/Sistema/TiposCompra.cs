@@ -156,7 +156,7 @@ namespace Ixmezo.Negocio.Sistema
                 }
 
                 List<Ixmezo.Entidades.TipoCompra> consulta = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().ConsultarPorCodigo(codigo);
-                List<Ixmezo.Entidades.TipoCompra> consulta2 = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Consultar(tipoCompraId);
+                List<Ixmezo.Entidades.TipoCompra> registros = Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Consultar(tipoCompraId);
 
                 // Several rows for one code means existing duplicates, and the edit stops.
                 if (consulta.Count > 1)
@@ -167,16 +167,16 @@ namespace Ixmezo.Negocio.Sistema
                 if (consulta.Count == 1)
                 {
                     // A matching code passes only if it belongs to the record being edited.
-                    if (consulta[0].TipoCompraId != consulta2[0].TipoCompraId)
+                    if (consulta[0].TipoCompraId != registros[0].TipoCompraId)
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
 
                 // The loaded record is edited in place and saved, keeping any fields not set here.
-                consulta2[0].Codigo = codigo;
-                consulta2[0].Nombre = nombre;
-                Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Modificar(consulta2[0]);
+                registros[0].Codigo = codigo;
+                registros[0].Nombre = nombre;
+                Ixmezo.Datos.Async.Sistema.TiposCompra.Get().Modificar(registros[0]);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(comenzoTransaccion);
             }
             catch (Exception e)

@@ -111,9 +111,9 @@ namespace Ixmezo.Negocio.Sistema
 
                 TiposComprobanteDiarioModel model = new TiposComprobanteDiarioModel();
 
-                List<TiposComprobanteDiarioModel> temp = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
+                List<TiposComprobanteDiarioModel> conCodigo = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
 
-                if (temp.Count > 0)
+                if (conCodigo.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
                 }
@@ -137,16 +137,16 @@ namespace Ixmezo.Negocio.Sistema
                 // añadir tipo comproabnte diario a la tabla de numeracion
                 foreach (PuntoEmision p in tipoPuntoEmision)
                 {
-                    NumeracionTipoComprobanteDiario modeTemp = new NumeracionTipoComprobanteDiario();
-                    modeTemp.TipoComprobanteDiarioId = id;
-                    modeTemp.PuntoEmisionId = p.PuntoEmisionId;
+                    NumeracionTipoComprobanteDiario numeracion = new NumeracionTipoComprobanteDiario();
+                    numeracion.TipoComprobanteDiarioId = id;
+                    numeracion.PuntoEmisionId = p.PuntoEmisionId;
                     // Numbering starts at 0 for each point.
-                    modeTemp.Numero = 0;
+                    numeracion.Numero = 0;
                     // The series joins the establishment number and the point number as text with
                     // no padding, e.g. 1 and 2 give "12".
-                    modeTemp.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
+                    numeracion.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
 
-                    Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
+                    Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, numeracion);
                 }
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
@@ -171,48 +171,48 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_COMPROBANTE_DIARIO_MODIFICAR,
                     Constantes.PERMISOS.TIPOS_COMPROBANTE_DIARIO);
 
-                List<TiposComprobanteDiarioModel> temp1 = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
+                List<TiposComprobanteDiarioModel> conCodigo = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(codigo);
                 // Indexing with [0] throws if the id does not exist, and the failure comes back as
                 // a NegocioException.
-                TiposComprobanteDiarioModel temp2 = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(TipoComprobanteDiarioId)[0];
+                TiposComprobanteDiarioModel registro = Negocio.Sistema.TiposComprobanteDiario.Get().Consultar(TipoComprobanteDiarioId)[0];
 
-                if (temp1.Count > 1)
+                if (conCodigo.Count > 1)
                 {
-                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + conCodigo.Count.ToString()+" o más registros");
                 }
 
-                if (temp1.Count == 1)
+                if (conCodigo.Count == 1)
                 {
                     // The code is taken by a different record, so the change is refused.
-                    if (!(temp1[0].TipoComprobanteDiarioId == temp2.TipoComprobanteDiarioId))
+                    if (!(conCodigo[0].TipoComprobanteDiarioId == registro.TipoComprobanteDiarioId))
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
-                temp2.Codigo = codigo;
-                temp2.Nombre = nombre;
-                temp2.Tipo = tipo;
-                temp2.Numero = numero;
-                temp2.Notas = notas;
+                registro.Codigo = codigo;
+                registro.Nombre = nombre;
+                registro.Tipo = tipo;
+                registro.Numero = numero;
+                registro.Notas = notas;
 
-                Datos.Async.Sistema.TiposComprobanteDiario.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposComprobanteDiario.Get().Modificar(registro);
 
                 List<PuntoEmision> tipoPuntoEmision = Datos.Async.Sistema.PuntosEmision.Get().ConsultarOrdenCodigo(Variables.Establecimiento.EstablecimientoId);
                 // añadir tipo comproabnte diario a la tabla de numeracion
                 foreach (PuntoEmision p in tipoPuntoEmision)
                 {
                     // Only missing rows are created; existing counters keep their current number.
-                    List<NumeracionTipoComprobanteDiario> temp = Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(Variables.EjercicioContable.Ejercicio, temp2.TipoComprobanteDiarioId, p.PuntoEmisionId);
+                    List<NumeracionTipoComprobanteDiario> numeraciones = Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().ConsultarNumeracionSinActualizar(Variables.EjercicioContable.Ejercicio, registro.TipoComprobanteDiarioId, p.PuntoEmisionId);
                     
-                    if (temp.Count <= 0)
+                    if (numeraciones.Count <= 0)
                     {
-                        NumeracionTipoComprobanteDiario modeTemp = new NumeracionTipoComprobanteDiario();
-                        modeTemp.TipoComprobanteDiarioId = temp2.TipoComprobanteDiarioId;
-                        modeTemp.PuntoEmisionId = p.PuntoEmisionId;
-                        modeTemp.Numero = 0;
-                        modeTemp.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
+                        NumeracionTipoComprobanteDiario numeracion = new NumeracionTipoComprobanteDiario();
+                        numeracion.TipoComprobanteDiarioId = registro.TipoComprobanteDiarioId;
+                        numeracion.PuntoEmisionId = p.PuntoEmisionId;
+                        numeracion.Numero = 0;
+                        numeracion.Serie = Variables.Establecimiento.Numero.ToString() + p.Numero.ToString();
 
-                        Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, modeTemp);
+                        Datos.Async.Sistema.NumeracionTiposComprobanteDiario.Get().Agregar(Variables.EjercicioContable.Ejercicio, numeracion);
                     }
                 }
 

@@ -98,10 +98,10 @@ namespace Ixmezo.Negocio.Sistema
 
                 TiposIdentificacionModel model = new TiposIdentificacionModel();
 
-                List<TiposIdentificacionModel> temp = Negocio.Sistema.TiposIdentificacion.Get().Consultar(codigo);
+                List<TiposIdentificacionModel> conCodigo = Negocio.Sistema.TiposIdentificacion.Get().Consultar(codigo);
 
                 // Any existing row with this code rejects the insert.
-                if (temp.Count > 0)
+                if (conCodigo.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
                 }
@@ -137,32 +137,32 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_IDENTIFICACION_MODIFICAR,
                     Constantes.PERMISOS.TIPOS_IDENTIFICACION);
 
-                List<TiposIdentificacionModel> temp1 = Negocio.Sistema.TiposIdentificacion.Get().Consultar(codigo);
+                List<TiposIdentificacionModel> conCodigo = Negocio.Sistema.TiposIdentificacion.Get().Consultar(codigo);
                 // [0] throws when the id is unknown, and that failure is surfaced as a
                 // NegocioException.
-                TiposIdentificacionModel temp2 = Negocio.Sistema.TiposIdentificacion.Get().Consultar(idTipoIdentificacion)[0];
+                TiposIdentificacionModel registro = Negocio.Sistema.TiposIdentificacion.Get().Consultar(idTipoIdentificacion)[0];
 
                 // More than one match means duplicate codes already exist, so the change is
                 // refused.
-                if (temp1.Count > 1)
+                if (conCodigo.Count > 1)
                 {
-                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + conCodigo.Count.ToString()+" o más registros");
                 }
 
-                if (temp1.Count == 1)
+                if (conCodigo.Count == 1)
                 {
                     // The code is held by a different record.
-                    if (!(temp1[0].TipoIdentificacionId == temp2.TipoIdentificacionId))
+                    if (!(conCodigo[0].TipoIdentificacionId == registro.TipoIdentificacionId))
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
-                temp2.Codigo = codigo;
-                temp2.Nombre = nombre;
-                temp2.CodigoCompraATS = codigoComprasATS;
-                temp2.CodigoVentaATS = codigoVentasATS;
+                registro.Codigo = codigo;
+                registro.Nombre = nombre;
+                registro.CodigoCompraATS = codigoComprasATS;
+                registro.CodigoVentaATS = codigoVentasATS;
 
-                Datos.Async.Sistema.TiposIdentificacion.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposIdentificacion.Get().Modificar(registro);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

@@ -94,10 +94,10 @@ namespace Ixmezo.Negocio.Sistema
 
                 TiposPersonaModel model = new TiposPersonaModel();
 
-                List<TiposPersonaModel> temp = Negocio.Sistema.TiposPersona.Get().Consultar(codigo);
+                List<TiposPersonaModel> conCodigo = Negocio.Sistema.TiposPersona.Get().Consultar(codigo);
                 
                 // Any existing row with this code rejects the insert.
-                if (temp.Count > 0)
+                if (conCodigo.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
                 }
@@ -127,29 +127,29 @@ namespace Ixmezo.Negocio.Sistema
             {
                 bool principio = Datos.BaseDatos.Get().IniciarTransaccion();
 
-                List<TiposPersonaModel> temp1 = Negocio.Sistema.TiposPersona.Get().Consultar(codigo);
+                List<TiposPersonaModel> conCodigo = Negocio.Sistema.TiposPersona.Get().Consultar(codigo);
                 // [0] throws when the id has no row, and the failure is rewrapped below.
-                TiposPersonaModel temp2 = Negocio.Sistema.TiposPersona.Get().Consultar(idTipoPersona)[0];
+                TiposPersonaModel registro = Negocio.Sistema.TiposPersona.Get().Consultar(idTipoPersona)[0];
 
                 // More than one row for this code means duplicates already exist, so the change is
                 // refused.
-                if (temp1.Count > 1)
+                if (conCodigo.Count > 1)
                 {
-                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + conCodigo.Count.ToString()+" o más registros");
                 }
 
-                if (temp1.Count == 1)
+                if (conCodigo.Count == 1)
                 {
                     // The new code is held by a different record.
-                    if (!(temp1[0].TipoPersonaId == temp2.TipoPersonaId))
+                    if (!(conCodigo[0].TipoPersonaId == registro.TipoPersonaId))
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
-                temp2.Codigo = codigo;
-                temp2.Nombre = nombre;
+                registro.Codigo = codigo;
+                registro.Nombre = nombre;
 
-                Datos.Async.Sistema.TiposPersona.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposPersona.Get().Modificar(registro);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }

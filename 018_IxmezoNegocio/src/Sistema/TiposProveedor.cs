@@ -99,10 +99,10 @@ namespace Ixmezo.Negocio.Sistema
                 TiposProveedorModel model = new TiposProveedorModel();
 
                 // The duplicate check runs inside the open transaction, before the insert.
-                List<TiposProveedorModel> temp = Negocio.Sistema.TiposProveedor.Get().Consultar(codigo);
+                List<TiposProveedorModel> conCodigo = Negocio.Sistema.TiposProveedor.Get().Consultar(codigo);
 
                 // Any existing row with this code rejects the insert.
-                if (temp.Count > 0)
+                if (conCodigo.Count > 0)
                 {
                     throw new NegocioException("Ya existe un registro guardado con el código " + codigo);
                 }
@@ -134,29 +134,29 @@ namespace Ixmezo.Negocio.Sistema
                     Constantes.TRANSACCIONES.TIPOS_PROVEEDOR_MODIFICAR,
                     Constantes.PERMISOS.TIPOS_PROVEEDOR);
 
-                List<TiposProveedorModel> temp1 = Negocio.Sistema.TiposProveedor.Get().Consultar(codigo);
+                List<TiposProveedorModel> conCodigo = Negocio.Sistema.TiposProveedor.Get().Consultar(codigo);
                 // [0] throws when the id is unknown, and the failure comes back as a
                 // NegocioException.
-                TiposProveedorModel temp2 = Negocio.Sistema.TiposProveedor.Get().Consultar(idTipoProveedor)[0];
+                TiposProveedorModel registro = Negocio.Sistema.TiposProveedor.Get().Consultar(idTipoProveedor)[0];
 
                 // Duplicate codes already stored make the change fail.
-                if (temp1.Count > 1)
+                if (conCodigo.Count > 1)
                 {
-                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + temp1.Count.ToString()+" o más registros");
+                    throw new NegocioException("Existe un error en la consulta por código del registro. La consulta devuelve " + conCodigo.Count.ToString()+" o más registros");
                 }
 
-                if (temp1.Count == 1)
+                if (conCodigo.Count == 1)
                 {
                     // The code belongs to another supplier type.
-                    if (!(temp1[0].TipoProveedorId == temp2.TipoProveedorId))
+                    if (!(conCodigo[0].TipoProveedorId == registro.TipoProveedorId))
                     {
                         throw new NegocioException("Ya existe un registro guardado con el código ." + codigo);
                     }
                 }
-                temp2.Codigo = codigo;
-                temp2.Nombre = nombre;
+                registro.Codigo = codigo;
+                registro.Nombre = nombre;
 
-                Datos.Async.Sistema.TiposProveedor.Get().Modificar(temp2);
+                Datos.Async.Sistema.TiposProveedor.Get().Modificar(registro);
 
                 Datos.BaseDatos.Get().ConfirmarTransaccion(principio);
             }
