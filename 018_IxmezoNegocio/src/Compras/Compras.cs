@@ -33,21 +33,21 @@ namespace Ixmezo.Negocio.Compras
                 // LIQUIDACIÓN and NOTA/VENTA. Only rows whose destination equals INVENTARIO,
                 // compared case-insensitively, are kept. Output follows this order: invoices
                 // first, then settlements, then sales notes.
-                List<ComprobantesCompra> porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 1, fechaEmision, fechaEmision, "%");
+                List<ComprobantesCompra> porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA, fechaEmision, fechaEmision, "%");
                 foreach (ComprobantesCompra comprobante in porDocumento)
                 {
                     if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
                         comprobantes.Add(comprobante);
                 }
 
-                porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 9, fechaEmision, fechaEmision, "%");
+                porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION, fechaEmision, fechaEmision, "%");
                 foreach (ComprobantesCompra comprobante in porDocumento)
                 {
                     if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
                         comprobantes.Add(comprobante);
                 }
 
-                porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, 59, fechaEmision, fechaEmision, "%");
+                porDocumento = Datos.Compras.Compras.Get().ConsultarComprobantesPorPuntoPorFecha(puntoEmisionId, (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA, fechaEmision, fechaEmision, "%");
                 foreach (ComprobantesCompra comprobante in porDocumento)
                 {
                     if (comprobante.Destino.ToUpper().Equals("INVENTARIO"))
@@ -101,15 +101,15 @@ namespace Ixmezo.Negocio.Compras
                         // lookup indexes [0], so a purchase, supplier or supplier-provider row
                         // missing from the data makes the indexing throw, and the whole export
                         // fails through the catch block.
-                        if (datosCompra[0].EstadoDocumentoId != 3)
+                        if (datosCompra[0].EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                         {
                             string documento = null;
 
-                            if (datosCompra[0].DocumentoId == 1)
+                            if (datosCompra[0].DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                                 documento = "FACTURA";
-                            if (datosCompra[0].DocumentoId == 9)
+                            if (datosCompra[0].DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                                 documento = "LIQUIDACIÓN";
-                            if (datosCompra[0].DocumentoId == 59)
+                            if (datosCompra[0].DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                                 documento = "NOTA/VENTA";
 
                             _XmlWriter.WriteStartElement("compra");
@@ -133,7 +133,7 @@ namespace Ixmezo.Negocio.Compras
                             // point has electronic vouchers enabled and settlement electronics set
                             // to S, each compared case-insensitively. Every other document is
                             // written as N.
-                            if (datosCompra[0].DocumentoId == 9)
+                            if (datosCompra[0].DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                             {
                                 if (puntosEmision[0].ComprobantesElectronicos.ToUpper().Equals("S"))
                                 {
