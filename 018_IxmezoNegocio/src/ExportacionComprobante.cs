@@ -27,12 +27,12 @@ namespace Ixmezo.Negocio
 
             // Document types 48 and 6 must have matching withholding or sales records; an empty
             // result aborts before any rendering or file write.
-            if (formatoDocumento.DocumentoId == 48 && RetencionesImpuesto.Get().Consultar(comprobanteId).Count <= 0)
+            if (formatoDocumento.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION && RetencionesImpuesto.Get().Consultar(comprobanteId).Count <= 0)
             {
                 throw new Exception("No existe comprobante para exportar. [" + documentoId + "-" + comprobanteId);
             }
 
-            if (formatoDocumento.DocumentoId == 6 && Ventas.Ventas.Get().Consultar(comprobanteId).Count <= 0)
+            if (formatoDocumento.DocumentoId == (int)Constantes.DOCUMENTOS.VENTAS_FACTURA && Ventas.Ventas.Get().Consultar(comprobanteId).Count <= 0)
             {
                 throw new Exception("No existe comprobante para exportar. [" + documentoId + "-" + comprobanteId);
             }

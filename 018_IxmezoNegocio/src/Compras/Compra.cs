@@ -744,7 +744,7 @@ namespace Ixmezo.Negocio.Compras
 
                 //MENSAJE DE ADVERTENCIA - CAMBIO DE ESTADO CONTRIBUYENTE - 2014-09-10
                   
-                if (DocumentoId == 9)
+                if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     // Builds the 13-character registry form from the first 10 digits plus "001".
                     // An identification shorter than 10 characters throws here and ends in the
@@ -899,7 +899,7 @@ namespace Ixmezo.Negocio.Compras
             {
                 if (CompraElectronica)
                 {
-                    if (DocumentoId == 1)
+                    if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                     {
                         List<Tercero> listTercero;
                         DateTime fechaEmision;
@@ -1882,21 +1882,21 @@ namespace Ixmezo.Negocio.Compras
 
                     if(parametro.Validar_Proveedor_Compra.ToUpper().Equals("S"))
                     {
-                        if (DocumentoId == 1)//FACTURA COMPRA
+                        if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)//FACTURA COMPRA
                         { 
                             if (tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
                             {
                                 MessageBox.Show("Este contribuyente es de clase RISE, por favor seleccione el documento de Nota de Venta de Compra.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
-                        if (DocumentoId == 59)//NOTA VENTA COMPRA
+                        if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)//NOTA VENTA COMPRA
                         {
                             if (!tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
                             {
                                 MessageBox.Show("Este contribuyente NO es de clase RISE, por favor seleccione el documento de Factura de Compra.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
-                        if (DocumentoId == 9)//LIQUIDACIÓN COMPRA
+                        if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)//LIQUIDACIÓN COMPRA
                         {
                             if (tercero.TipoIdentificacionId == 2)//RUC
                             {
@@ -1942,7 +1942,7 @@ namespace Ixmezo.Negocio.Compras
                     return false;
                 }
                 
-                if (compras[0].EstadoDocumentoId == 3)
+                if (compras[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     MessageBox.Show("La compra No: " + serie + "-" + numero + " se encuentra anulada y no se puede modificar.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -2146,11 +2146,11 @@ namespace Ixmezo.Negocio.Compras
                     }
                 }
                 /////Fin Asignación de productos por fecha
-                if (DocumentoId == 1 || DocumentoId == 59)//FACTURA COMPRA
+                if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA || DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)//FACTURA COMPRA
                 {
                     _Detalle[indice].ConceptoRetencionImpuestoRentaId = producto.ConceptoRetencionImpuestoRentaFacturaId;
                 }
-                if (DocumentoId == 9)//LIQUIDACIÓN COMPRA
+                if (DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)//LIQUIDACIÓN COMPRA
                 {
                     _Detalle[indice].ConceptoRetencionImpuestoRentaId = producto.ConceptoRetencionImpuestoRentaLiquidacionId;
                 }

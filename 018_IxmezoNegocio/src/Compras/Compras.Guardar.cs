@@ -734,7 +734,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     // State 3 is the state the message treats as annulled, so annulled documents
                     // cannot be selected here.
-                    if (listaCompras[0].EstadoDocumentoId == 3)
+                    if (listaCompras[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException(" El documento se encuentra anulado.");
                     }
@@ -763,7 +763,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     // Only documents in state 3 can be restored. An empty result passes through
                     // unchanged.
-                    if (listaCompras[0].EstadoDocumentoId != 3)
+                    if (listaCompras[0].EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException(" El documento no se encuentra anulado.");
                     }
@@ -966,10 +966,10 @@ namespace Ixmezo.Negocio.Compras
                 ValidarTercero(compra);
                 if (compra.Total <= 0)
                     throw new NegocioException("[COMPRA] No existe total del documento.");
-                Constantes.PERMISOS permiso = compra.DocumentoId == 9 ? Constantes.PERMISOS.COMPRAS_LIQUIDACION_COSTO_GASTO_AGREGAR
-                    : compra.DocumentoId == 59 ? Constantes.PERMISOS.COMPRAS_NOTA_VENTA_COSTO_GASTO_AGREGAR : Constantes.PERMISOS.COMPRAS_FACTURA_COSTO_GASTO_AGREGAR;
-                Constantes.TRANSACCIONES transaccionId = compra.DocumentoId == 9 ? Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_AGREGAR
-                    : compra.DocumentoId == 59 ? Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_AGREGAR : Constantes.TRANSACCIONES.COMPRAS_FACTURA_AGREGAR;
+                Constantes.PERMISOS permiso = compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION ? Constantes.PERMISOS.COMPRAS_LIQUIDACION_COSTO_GASTO_AGREGAR
+                    : compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA ? Constantes.PERMISOS.COMPRAS_NOTA_VENTA_COSTO_GASTO_AGREGAR : Constantes.PERMISOS.COMPRAS_FACTURA_COSTO_GASTO_AGREGAR;
+                Constantes.TRANSACCIONES transaccionId = compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION ? Constantes.TRANSACCIONES.COMPRAS_LIQUIDACION_AGREGAR
+                    : compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA ? Constantes.TRANSACCIONES.COMPRAS_NOTA_VENTA_AGREGAR : Constantes.TRANSACCIONES.COMPRAS_FACTURA_AGREGAR;
                 bool transaccion = baseDatos.IniciarTransaccion(transaccionId, permiso);
                 // What is written through the other data layer (the number, the payable) joins a
                 // transaction of its own, confirmed and rolled back with this one.
@@ -1084,7 +1084,7 @@ namespace Ixmezo.Negocio.Compras
             if (parametros.Validar_Proveedor_Compra.ToUpper().Equals("S"))
             {                
 
-                if (compra.DocumentoId == 9)
+                if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (compra.Tercero.TipoIdentificacionId != 2)
                     {
@@ -1518,7 +1518,7 @@ namespace Ixmezo.Negocio.Compras
 
             if (Variables.Parametros.Validar_Proveedor_Compra.ToUpper().Equals("S"))
             {
-                if (compra.DocumentoId == 1)
+                if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     if (tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
                     {
@@ -1531,7 +1531,7 @@ namespace Ixmezo.Negocio.Compras
 
                 }
 
-                if (compra.DocumentoId == 59)
+                if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     if (!tercero.ClaseContribuyente.ToUpper().Equals("RISE"))
                     {
@@ -1543,7 +1543,7 @@ namespace Ixmezo.Negocio.Compras
                     }
                 }
 
-                if (compra.DocumentoId == 9)
+                if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     if (!(tercero.TipoIdentificacionId == 2))
                     {
@@ -1561,7 +1561,7 @@ namespace Ixmezo.Negocio.Compras
         {
             #region Validar Documento Referencia
 
-            if ((compra.DocumentoId == 1) || (compra.DocumentoId == 59))
+            if ((compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA) || (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA))
             {
 
                 // For documents 1 and 59, duplicates are searched per supplier. For other

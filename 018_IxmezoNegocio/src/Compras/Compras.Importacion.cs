@@ -119,7 +119,7 @@ namespace Ixmezo.Negocio.Compras
 
                 this.ValidarCompraInventarioSyvevan(compra);
 
-                compra.EstadoDocumentoId = 1;
+                compra.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
                 compra.FechaContabilizacion = compra.FechaEmision;
 
                 if (string.IsNullOrEmpty(compra.Serie))
@@ -749,7 +749,7 @@ namespace Ixmezo.Negocio.Compras
                     throw new NegocioException("[COMPRA] No existe total del documento.");
                 }
 
-                compra.EstadoDocumentoId = 1;
+                compra.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
                 // Unlike ImportarCompras, the accounting date comes from compra.Fecha rather than
                 // from the issue date.
                 compra.FechaContabilizacion = compra.Fecha;

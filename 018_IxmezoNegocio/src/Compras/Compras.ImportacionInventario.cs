@@ -202,7 +202,7 @@ namespace Ixmezo.Negocio.Compras
 
                 // A new purchase is always stored with document state 1. Its accounting date
                 // equals its record date.
-                compra.EstadoDocumentoId = 1;
+                compra.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
                 compra.FechaContabilizacion = compra.Fecha;
 
                 if (!compra.NumeracionManual)

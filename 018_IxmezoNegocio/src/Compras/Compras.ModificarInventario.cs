@@ -57,15 +57,15 @@ namespace Ixmezo.Negocio.Compras
                 bool boolTransaccion = false;
 
                 //Dependiendo del tipo de documento que se está ingresando, genera la transacción tu tipo
-                if (compra.DocumentoId == 1)
+                if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)
                 {
                     boolTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.COMPRA_PRODUCTO_MODIFICAR, Constantes.PERMISOS.COMPRA_PRODUCTO_MODIFICAR);
                 }
-                else if (compra.DocumentoId == 9)
+                else if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     boolTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.COMPRA_IMPORTACION_MODIFICAR, Constantes.PERMISOS.COMPRA_IMPORTACION_MODIFICAR);
                 }
-                else if (compra.DocumentoId == 59)
+                else if (compra.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     boolTransaccion = BaseDatos.Get().IniciarTransaccion(Constantes.TRANSACCIONES.NOTA_COMPRA_MODIFICAR, Constantes.PERMISOS.NOTA_COMPRA_MODIFICAR);
                 }
@@ -103,7 +103,7 @@ namespace Ixmezo.Negocio.Compras
 
                 // The header is saved with state 2, and its accounting date is taken from Fecha,
                 // not from FechaEmision.
-                compra.EstadoDocumentoId = 2;
+                compra.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
                 compra.FechaContabilizacion = compra.Fecha;
 
                 Datos.Compras.Compras.Get().Modificar(compra);

@@ -991,7 +991,7 @@ namespace Ixmezo.Negocio.Compras
                     MessageBox.Show("Existen " + Datos.Count.ToString() + " documentos con esta misma serie y número.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                else if (Datos[0].EstadoDocumentoId == 3) // Anulado
+                else if (Datos[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO) // Anulado
                 {
                     MessageBox.Show("La Nota de Crédito No: " + serie + "-" + numero.ToString() + " se encuentra anulada y no se puede modificar.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -1045,7 +1045,7 @@ namespace Ixmezo.Negocio.Compras
                     MessageBox.Show("Existen " + Datos.Count.ToString() + " documentos con esta misma serie y número.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                else if (Datos[0].EstadoDocumentoId == 3) // Anulado
+                else if (Datos[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO) // Anulado
                 {
                     MessageBox.Show("La _Compra No: " + serie + "-" + numero.ToString() + " se encuentra anulada y no se puede modificar.", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;

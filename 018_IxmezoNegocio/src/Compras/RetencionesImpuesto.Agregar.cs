@@ -36,7 +36,7 @@ namespace Ixmezo.Negocio.Compras
                 var compraIdSeleccionado = compraId;
                 var listaDocumentosPorNumeroReferencia = new List<Entidades.Compra>();
 
-                if (retencionImpuesto.DocumentoId == 1 || retencionImpuesto.DocumentoId == 59)
+                if (retencionImpuesto.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA || retencionImpuesto.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                     listaDocumentosPorNumeroReferencia = Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId, retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, retencionImpuesto.NumeroReferencia);
                 else
                     listaDocumentosPorNumeroReferencia = Datos.Compras.Compras.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia,
@@ -62,7 +62,7 @@ namespace Ixmezo.Negocio.Compras
                 // only happens when the emission point has both electronic receipts and electronic
                 // liquidation set to "S" and the matched purchase is marked electronic. It runs
                 // before the authorization checks, so that value is the one validated below.
-                if (retencionImpuesto.DocumentoId == 9)//LIQUIDACION DE COMPRA
+                if (retencionImpuesto.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)//LIQUIDACION DE COMPRA
                 {
                     var listaDocumentoPuntoEmision = Datos.Async.Sistema.PuntosEmision.Get().Consultar(retencionImpuesto.PuntoEmisionId);
                     if (listaDocumentoPuntoEmision.Count > 0)
@@ -136,7 +136,7 @@ namespace Ixmezo.Negocio.Compras
                 // tercero plus series and number. Other documents are searched by series and
                 // number alone. In both branches a match with EstadoDocumentoId 3 (voided) does
                 // not block the new receipt.
-                if (retencionImpuesto.DocumentoId == 1 || retencionImpuesto.DocumentoId == 59)
+                if (retencionImpuesto.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA || retencionImpuesto.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     var numeroReferenciaRetencionRegistrada =
                                         Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId,
@@ -152,7 +152,7 @@ namespace Ixmezo.Negocio.Compras
                         {
                             foreach (var retencionRegistrada in numeroReferenciaRetencionRegistrada)
                             {
-                                if (retencionRegistrada.PuntoEmisionId == retencionImpuesto.PuntoEmisionId && retencionRegistrada.EstadoDocumentoId != 3)
+                                if (retencionRegistrada.PuntoEmisionId == retencionImpuesto.PuntoEmisionId && retencionRegistrada.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                                     throw new NegocioException("[RETENCIÓN] Este proveedor ya tiene una retención con la serie y número de referencia ingresados.");
                             }
                         }                        
@@ -162,7 +162,7 @@ namespace Ixmezo.Negocio.Compras
                 {
                     var numeroReferenciaRetencionRegistrada = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId,
                                         retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
-                    var retencionVigente = numeroReferenciaRetencionRegistrada.Find(r => r.EstadoDocumentoId != 3);
+                    var retencionVigente = numeroReferenciaRetencionRegistrada.Find(r => r.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO);
                     if (retencionVigente != null)
                     {
                         var mensajeError = "[RETENCIÓN] El número de referencia ingresado ya esta registrado en la retención de impuesto No. " + retencionVigente.Serie + "-" + retencionVigente.Numero.ToString();
@@ -300,7 +300,7 @@ namespace Ixmezo.Negocio.Compras
                     if (listaCompra[0].FechaEmision != retencionImpuesto.FechaEmisionReferencia)
                         throw new NegocioException("[RETENCIÓN] La fecha de la compra seleccionada es diferente a la fecha del documento de referencia de la retención.");
 
-                    if (listaCompra[0].EstadoDocumentoId == 3)
+                    if (listaCompra[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                         throw new NegocioException("[RETENCIÓN] La compra seleccionada se encuentra ANULADA.");
 
                     // Purchases subject to withholding are checked by TipoSujetaRetencion. TOTAL
@@ -596,7 +596,7 @@ namespace Ixmezo.Negocio.Compras
                     throw new NegocioException("[RETENCIÓN] La compra a la que hace referencia no existe.");
 
                 // The receipt always starts with EstadoDocumentoId 1, whatever the caller set.
-                retencionImpuesto.EstadoDocumentoId = 1;
+                retencionImpuesto.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
                 // With automatic numbering, number, authorization and series come from document
                 // type 48 at the emission point via ObtenerNumeracion. With manual numbering only
                 // the series is taken, using a lookup that does not advance the counter. The

@@ -40,7 +40,7 @@ namespace Ixmezo.Negocio.Compras
                 }
                 else if (lista.Count == 1)
                 {
-                    if (lista[0].EstadoDocumentoId == 3)
+                    if (lista[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException(" El documento se encuentra anulado.");
                     }
@@ -73,12 +73,12 @@ namespace Ixmezo.Negocio.Compras
                 }
                 else if (lista.Count == 1)
                 {
-                    if (lista[0].EstadoDocumentoId == 4)
+                    if (lista[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.RESTAURADO)
                     {
                         throw new NegocioException(" El documento se encuentra restaurado.");
                     }
 
-                    if (lista[0].EstadoDocumentoId != 3)
+                    if (lista[0].EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException("Para restaurar este documento debe estar anulado.");
                     }

@@ -46,7 +46,7 @@ namespace Ixmezo.Negocio.Compras
                 // Document types 1 and 59 are looked up by supplier plus reference series and
                 // number. Other document types are looked up by reference series and number alone.
                 // The duplicate-voucher check further down uses the same split.
-                if (retencionImpuesto.DocumentoId == 1 || retencionImpuesto.DocumentoId == 59)
+                if (retencionImpuesto.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || retencionImpuesto.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     resultado = Ixmezo.Datos.Compras.Compras.Get().ConsultarPorTerceroPorNumeroReferencia(retencionImpuesto.TerceroId, retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, retencionImpuesto.NumeroReferencia);
                 }
@@ -73,7 +73,7 @@ namespace Ixmezo.Negocio.Compras
                 // electronic settlements and the matched purchase is electronic, the reference
                 // authorization is overwritten with the purchase's access key. This runs before
                 // the authorization checks below so those checks see the replaced value.
-                if (retencionImpuesto.DocumentoId == 9)
+                if (retencionImpuesto.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)
                 {
                     List<PuntoEmision> pes = Negocio.Sistema.PuntosEmision.Get().Consultar(retencionImpuesto.PuntoEmisionId);
                     if (pes.Count > 0)
@@ -270,7 +270,7 @@ namespace Ixmezo.Negocio.Compras
                 // This is the duplicate-reference check. For document types 1 and 59, another
                 // voucher by the same supplier with the same reference conflicts only if it shares
                 // the emission point. Purchases with voucher type 42 are exempt.
-                if (retencionImpuesto.DocumentoId == 1 || retencionImpuesto.DocumentoId == 59)
+                if (retencionImpuesto.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || retencionImpuesto.DocumentoId == (int)Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)
                 {
                     // Convert.ToInt32 throws on a non-numeric or out-of-range NumeroReferencia.
                     // The Numero validator above is expected to have rejected such input already.
@@ -291,7 +291,7 @@ namespace Ixmezo.Negocio.Compras
                     List<RetencionImpuesto> resultadoRetencion = Datos.Async.Compras.RetencionesImpuesto.Get().ConsultarPorNumeroReferencia(retencionImpuesto.DocumentoId, retencionImpuesto.SerieReferencia, Convert.ToInt32(retencionImpuesto.NumeroReferencia));
                     // For other document types, any other voucher using the reference conflicts
                     // unless its state is 3, which the purchase check below treats as annulled.
-                    RetencionImpuesto retencionVigente = resultadoRetencion.Find(r => r.RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId && r.EstadoDocumentoId != 3);
+                    RetencionImpuesto retencionVigente = resultadoRetencion.Find(r => r.RetencionImpuestoId != retencionImpuesto.RetencionImpuestoId && r.EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO);
                     if (retencionVigente != null)
                     {
                         string msj = "[RETENCIÓN] El número de referencia ingresado ya esta registrado en la retención de impuesto No. " + retencionVigente.Serie + "-" + retencionVigente.Numero.ToString();
@@ -333,7 +333,7 @@ namespace Ixmezo.Negocio.Compras
                     {
                         throw new NegocioException("[RETENCIÓN] La fecha de la compra seleccionada es diferente a la fecha del documento de referencia de la retención.");
                     }
-                    if (compra[0].EstadoDocumentoId == 3)
+                    if (compra[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException("[RETENCIÓN] La compra seleccionada se encuentra ANULADA.");
                     }
@@ -604,7 +604,7 @@ namespace Ixmezo.Negocio.Compras
                
                 List<RetencionImpuesto> existente = Datos.Async.Compras.RetencionesImpuesto.Get().Consultar(retencionImpuesto.RetencionImpuestoId);
 
-                retencionImpuesto.EstadoDocumentoId = 2;
+                retencionImpuesto.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO;
                 // Access key document code "07" is used. Series and number come from the stored
                 // voucher, read after any manual renumbering above, not from the incoming object.
                 retencionImpuesto.ClaveAcceso = Ixmezo.Negocio.Sistema.Comprobantes.Get().GenerarClaveAcceso("07", existente[0].Serie, existente[0].Numero, retencionImpuesto.FechaEmision);

@@ -289,7 +289,7 @@ namespace Ixmezo.Negocio.Compras
                         if (retencionExistente.PuntoEmisionId == retencionImpuesto.PuntoEmisionId)
                         {
                             // Checked against every match returned.
-                            if(retencionExistente.EstadoDocumentoId != 3)
+                            if(retencionExistente.EstadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                                 throw new NegocioException("[RETENCIÓN] Este proveedor ya tiene una retención con la serie y número de referencia ingresados.");
                         }
                     }
@@ -436,7 +436,7 @@ namespace Ixmezo.Negocio.Compras
                         throw new NegocioException("[RETENCIÓN] La fecha de la compra seleccionada es diferente a la fecha del documento de referencia de la retención.");
                     }
 
-                    if (compraReferencia[0].EstadoDocumentoId == 3)
+                    if (compraReferencia[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException("[RETENCIÓN] La compra seleccionada se encuentra ANULADA.");
                     }
@@ -730,7 +730,7 @@ namespace Ixmezo.Negocio.Compras
                 }
 
                 // The receipt is saved in state 1.
-                retencionImpuesto.EstadoDocumentoId = 1;
+                retencionImpuesto.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
 
                 // With automatic numbering, number and authorization come from the issuing point's
                 // sequence. With manual numbering, only the series is taken, read without

@@ -636,7 +636,7 @@ namespace Ixmezo.Negocio.Inventario
 
                 // Documents in state 3 are refused here, since the message reports them as
                 // cancelled and not editable.
-                if (documentos[0].EstadoDocumentoId == 3)
+                if (documentos[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     MessageBox.Show("Otros Ingresos No: " + documentos[0].Serie + "-" + documentos[0].Numero.ToString() + " se encuentra anulado y no se puede modificar.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -691,7 +691,7 @@ namespace Ixmezo.Negocio.Inventario
                     return false;
                 }
 
-                if (documentos[0].EstadoDocumentoId == 3)
+                if (documentos[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     MessageBox.Show("Otros Ingresos No: " + serie + "-" + numero.ToString() + " se encuentra anulado y no se puede modificar.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
 

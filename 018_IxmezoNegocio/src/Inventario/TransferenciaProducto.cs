@@ -282,7 +282,7 @@ namespace Ixmezo.Negocio.Inventario
                     MessageBox.Show("Existen " + _TransferenciaProductos.Count + " documentos con esta misma serie y número.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
-                else if (_TransferenciaProductos[0].EstadoDocumentoId == 3)
+                else if (_TransferenciaProductos[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     MessageBox.Show("Otros Ingresos No: " + serie + "-" + numero.ToString() + " se encuentra anulado y no se puede modificar.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;

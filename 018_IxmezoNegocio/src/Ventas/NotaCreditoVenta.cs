@@ -945,7 +945,7 @@ namespace Ixmezo.Negocio.Ventas
                 }
                 // A document with status 3 is treated as cancelled and cannot be opened for
                 // editing.
-                if (NotaCreditoVentas[0].EstadoDocumentoId == 3)
+                if (NotaCreditoVentas[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     MessageBox.Show("La Nota de Crédito No: " + serie + "-" + numero.ToString() + " se encuentra anulada y no se puede modificar.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -998,7 +998,7 @@ namespace Ixmezo.Negocio.Ventas
                     MessageBox.Show("Existen " + ventas.Count.ToString() + " documentos con esta misma serie y número.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                if (ventas[0].EstadoDocumentoId == 3)
+                if (ventas[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     MessageBox.Show("La _Venta No: " + serie + "-" + numero.ToString() + " se encuentra anulada y no se puede modificar.", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;

@@ -640,7 +640,7 @@ namespace Ixmezo.Negocio.Ventas
                     throw new NegocioException("Porcentaje de descuento de factura mayor al permitido de : " + Variables.Parametros.Porcentaje_Maximo_Descuento_Factura_Venta);
                 }
 
-                notaCreditoVenta.EstadoDocumentoId = 1;
+                notaCreditoVenta.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.INGRESADO;
                 notaCreditoVenta.Referencia = "Ninguna";
                 notaCreditoVenta.FechaElaboracion = notaCreditoVenta.Fecha;
                 notaCreditoVenta.FechaCaducidad = notaCreditoVenta.Fecha;
@@ -985,7 +985,7 @@ namespace Ixmezo.Negocio.Ventas
                 notaCreditoVenta.ClaveAcceso = Negocio.Sistema.Comprobantes.Get().GenerarClaveAcceso("04", notaCreditoVenta.Serie, notaCreditoVenta.Numero, notaCreditoVenta.FechaEmision);
                 notaCreditoVenta.NotaCreditoVentaId = notasCredito[0].NotaCreditoVentaId;
                 // An edit stores EstadoDocumentoId 2, while a new note stores 1.
-                notaCreditoVenta.EstadoDocumentoId = 2;
+                notaCreditoVenta.EstadoDocumentoId = (int)Constantes.ESTADO_DOCUMENTO.EDITADO;
                 notaCreditoVenta.Referencia = "Ninguna";
                 // Fecha and the dates derived from it are reset to the current server time on
                 // every edit. Referencia is overwritten below, so "Nota/Credito" is the value

@@ -173,7 +173,7 @@ namespace Ixmezo.Negocio.Ventas
                 }              
                 if (tabla.Count == 1)
                 {
-                    if (tabla[0].EstadoDocumentoId == 3)
+                    if (tabla[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException(" El documento se encuentra anulado.");
                     }
@@ -198,7 +198,7 @@ namespace Ixmezo.Negocio.Ventas
                 }
                 if (tabla.Count == 1)
                 {
-                    if (tabla[0].EstadoDocumentoId == 3)
+                    if (tabla[0].EstadoDocumentoId == (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException(" El documento se encuentra anulado.");
                     }
@@ -226,7 +226,7 @@ namespace Ixmezo.Negocio.Ventas
                 }
                 if (tabla.Count == 1)
                 {
-                    if (tabla[0].EstadoDocumentoId != 3)
+                    if (tabla[0].EstadoDocumentoId != (int)Entorno.Constantes.ESTADO_DOCUMENTO.ANULADO)
                     {
                         throw new NegocioException(" El documento no se encuentra anulado.");
                     }
@@ -456,7 +456,7 @@ namespace Ixmezo.Negocio.Ventas
 
                 // State 1 is set on insert. Modificar sets 2, Anular passes 3, and Restaurar
                 // passes 4. The ConsultarPorNumeroPara* methods treat only state 3 as voided.
-                Proforma.EstadoDocumentoId = 1;
+                Proforma.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.INGRESADO;
                 Proforma.UsuarioId = Entorno.Variables.Usuario.UsuarioId;
 
                 Proforma.FechaElaboracion = Proforma.Fecha;
@@ -788,7 +788,7 @@ namespace Ixmezo.Negocio.Ventas
                 // The id is taken again from the stored row, and the state moves to 2 (edited)
                 // before the header is rewritten.
                 Proforma.ProformaId = tablaEditar[0].ProformaId;
-                Proforma.EstadoDocumentoId = 2;
+                Proforma.EstadoDocumentoId = (int)Entorno.Constantes.ESTADO_DOCUMENTO.EDITADO;
 
 
 
