@@ -49,15 +49,15 @@ namespace Ixmezo.Negocio.Winforms
         {
             List<SiNo> siNos = new List<SiNo>();
 
-            SiNo n1 = new SiNo();
-            n1.SiNoId = "S";
-			n1.Nombre = "SI";
-            siNos.Add(n1);
+            SiNo si = new SiNo();
+            si.SiNoId = "S";
+			si.Nombre = "SI";
+            siNos.Add(si);
 
-            SiNo n2 = new SiNo();
-            n2.SiNoId = "N";
-			n2.Nombre = "NO";
-            siNos.Add(n2);
+            SiNo no = new SiNo();
+            no.SiNoId = "N";
+			no.Nombre = "NO";
+            siNos.Add(no);
 
             return siNos;
         }
@@ -84,15 +84,15 @@ namespace Ixmezo.Negocio.Winforms
         {
             List<TipoDescuento> tiposDescuento = new List<TipoDescuento>();
 
-            TipoDescuento n1 = new TipoDescuento();
-            n1.TipoDescuentoId = "Cantidad";
-            n1.Nombre = "Cantidad";
-            tiposDescuento.Add(n1);
+            TipoDescuento porCantidad = new TipoDescuento();
+            porCantidad.TipoDescuentoId = "Cantidad";
+            porCantidad.Nombre = "Cantidad";
+            tiposDescuento.Add(porCantidad);
 
-            TipoDescuento n2 = new TipoDescuento();
-            n2.TipoDescuentoId = "Valor";
-            n2.Nombre = "Valor";
-            tiposDescuento.Add(n2);
+            TipoDescuento porValor = new TipoDescuento();
+            porValor.TipoDescuentoId = "Valor";
+            porValor.Nombre = "Valor";
+            tiposDescuento.Add(porValor);
 
             return tiposDescuento;
         }
