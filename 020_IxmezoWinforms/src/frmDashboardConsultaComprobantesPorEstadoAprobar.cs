@@ -142,7 +142,7 @@ namespace Ixmezo.Winforms
                 // BindingSource over a List, which does not sort, so clicking a header leaves that
                 // order unchanged.
                 Int32 codigo = _DetalleDocumentoDashboard[grdDetalle.CurrentRow.Index].ComprobanteId;
-                if (_DocumentoId == 09)
+                if (_DocumentoId == (int)Variables.Documentos.Compra)
                 {
                     List<DetallePesoCompra> data = Ixmezo.Negocio.Compras.DetallePesoCompra.Get().ConsultarPorCompra(codigo);
                     // A purchase with weight detail rows opens the weight view; any other purchase
@@ -158,7 +158,7 @@ namespace Ixmezo.Winforms
                         _frmConsultaCompra.ShowDialog();
                     }
                 }
-                if (_DocumentoId == 6)
+                if (_DocumentoId == (int)Variables.Documentos.Venta)
                 {
                     List<Venta> data = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(codigo);
                     // Only an Exportacion value of "S", in either case, opens the export view. The
@@ -174,22 +174,22 @@ namespace Ixmezo.Winforms
                         _frmConsultaVentas.ShowDialog();
                     }
                 }
-                if (_DocumentoId == 7)
+                if (_DocumentoId == (int)Variables.Documentos.NotaCredito)
                 {
                     frmConsultaNotaCreditoVenta _frmConsultaNotaCreditoVenta = new frmConsultaNotaCreditoVenta(codigo);
                     _frmConsultaNotaCreditoVenta.ShowDialog();
                 }
-                if (_DocumentoId == 55)
+                if (_DocumentoId == (int)Variables.Documentos.NotaDebito)
                 {
                     frmConsultaNotaDebitoVenta _frmConsultaNotaDebitoVenta = new frmConsultaNotaDebitoVenta(codigo);
                     _frmConsultaNotaDebitoVenta.ShowDialog();
                 }
-                if (_DocumentoId == 48)
+                if (_DocumentoId == (int)Variables.Documentos.RetencionImpuesto)
                 {
                     frmConsultaRetencionImpuesto _frmConsultaRetencionImpuesto = new frmConsultaRetencionImpuesto(codigo);
                     _frmConsultaRetencionImpuesto.ShowDialog();
                 }
-                if (_DocumentoId == 10)
+                if (_DocumentoId == (int)Variables.Documentos.Remision)
                 {
                     frmConsultaRemision _frmConsultaRemision = new frmConsultaRemision(codigo);
                     _frmConsultaRemision.ShowDialog();
@@ -233,16 +233,16 @@ namespace Ixmezo.Winforms
             {
                 // Every branch sends only the ticked rows. With none ticked, Aprobar still runs
                 // with an empty list.
-                if (_DocumentoId == 48)
+                if (_DocumentoId == (int)Variables.Documentos.RetencionImpuesto)
                 {
                     List<ComprobantesRetencionesImpuesto> items = new List<ComprobantesRetencionesImpuesto>();
                     foreach (DetalleDocumentoDashboard item in _DetalleDocumentoDashboard)
                     {
                         if (item.Seleccionado)
                         {
-                            ComprobantesRetencionesImpuesto obj = new ComprobantesRetencionesImpuesto();
-                            obj.RetencionImpuestoId = item.ComprobanteId;
-                            obj.Seleccionado = true;
+                            ComprobantesRetencionesImpuesto comprobante = new ComprobantesRetencionesImpuesto();
+                            comprobante.RetencionImpuestoId = item.ComprobanteId;
+                            comprobante.Seleccionado = true;
 
                             // Only a reference with exactly one hyphen fills serie and number. For
                             // example, "001-000123" gives serie "001" and number "000123". With no
@@ -251,10 +251,10 @@ namespace Ixmezo.Winforms
                             String[] serieNumero = item.SerieNumeroReferencia.Split('-');
                             if (serieNumero.Length == 2)
                             {
-                                obj.SerieReferencia = serieNumero[0];
-                                obj.NumeroReferencia = serieNumero[1];
+                                comprobante.SerieReferencia = serieNumero[0];
+                                comprobante.NumeroReferencia = serieNumero[1];
                             }
-                            items.Add(obj);
+                            items.Add(comprobante);
                         }
                     }
                     Ixmezo.Negocio.Compras.RetencionesImpuesto.Get().Aprobar(items);
@@ -263,24 +263,24 @@ namespace Ixmezo.Winforms
                     OkReturn = true;
                 }
 
-                if (_DocumentoId == 09)
+                if (_DocumentoId == (int)Variables.Documentos.Compra)
                 {
                     List<ComprobantesCompra> items = new List<ComprobantesCompra>();
                     foreach (DetalleDocumentoDashboard item in _DetalleDocumentoDashboard)
                     {
                         if (item.Seleccionado)
                         {
-                            ComprobantesCompra obj = new ComprobantesCompra();
-                            obj.CompraId = item.ComprobanteId;
-                            obj.Seleccionado = true;
+                            ComprobantesCompra comprobante = new ComprobantesCompra();
+                            comprobante.CompraId = item.ComprobanteId;
+                            comprobante.Seleccionado = true;
 
                             String[] serieNumero = item.SerieNumeroReferencia.Split('-');
                             if (serieNumero.Length == 2)
                             {
-                                obj.SerieReferencia = serieNumero[0];
-                                obj.NumeroReferencia = serieNumero[1];
+                                comprobante.SerieReferencia = serieNumero[0];
+                                comprobante.NumeroReferencia = serieNumero[1];
                             }
-                            items.Add(obj);
+                            items.Add(comprobante);
                         }
                     }
                     Ixmezo.Negocio.Compras.Compras.Get().Aprobar(_PuntoEmisionId, items);
@@ -289,72 +289,72 @@ namespace Ixmezo.Winforms
 
                 // Sales, credit notes, debit notes and delivery notes send only the id and the
                 // tick. The serie and number are not split for them.
-                if (_DocumentoId == 6)
+                if (_DocumentoId == (int)Variables.Documentos.Venta)
                 {
                     List<ComprobantesVenta> items = new List<ComprobantesVenta>();
                     foreach (DetalleDocumentoDashboard item in _DetalleDocumentoDashboard)
                     {
                         if (item.Seleccionado)
                         {
-                            ComprobantesVenta obj = new ComprobantesVenta();
-                            obj.VentaId = item.ComprobanteId;
-                            obj.Seleccionado = true;
+                            ComprobantesVenta comprobante = new ComprobantesVenta();
+                            comprobante.VentaId = item.ComprobanteId;
+                            comprobante.Seleccionado = true;
 
-                            items.Add(obj);
+                            items.Add(comprobante);
                         }
                     }
                     Ixmezo.Negocio.Ventas.Ventas.Get().Aprobar(items);
                     OkReturn = true;
                 }
 
-                if (_DocumentoId == 7)
+                if (_DocumentoId == (int)Variables.Documentos.NotaCredito)
                 {
                     List<ComprobantesNotaCreditoVenta> items = new List<ComprobantesNotaCreditoVenta>();
                     foreach (DetalleDocumentoDashboard item in _DetalleDocumentoDashboard)
                     {
                         if (item.Seleccionado)
                         {
-                            ComprobantesNotaCreditoVenta obj = new ComprobantesNotaCreditoVenta();
-                            obj.NotaCreditoVentaId = item.ComprobanteId;
-                            obj.Seleccionado = true;
+                            ComprobantesNotaCreditoVenta comprobante = new ComprobantesNotaCreditoVenta();
+                            comprobante.NotaCreditoVentaId = item.ComprobanteId;
+                            comprobante.Seleccionado = true;
 
-                            items.Add(obj);
+                            items.Add(comprobante);
                         }
                     }
                     Ixmezo.Negocio.Ventas.NotasCreditoVenta.Get().Aprobar(items);
                     OkReturn = true;
                 }
 
-                if (_DocumentoId == 55)
+                if (_DocumentoId == (int)Variables.Documentos.NotaDebito)
                 {
                     List<ComprobantesNotaDebitoVenta> items = new List<ComprobantesNotaDebitoVenta>();
                     foreach (DetalleDocumentoDashboard item in _DetalleDocumentoDashboard)
                     {
                         if (item.Seleccionado)
                         {
-                            ComprobantesNotaDebitoVenta obj = new ComprobantesNotaDebitoVenta();
-                            obj.NotaDebitoVentaId = item.ComprobanteId;
-                            obj.Seleccionado = true;
+                            ComprobantesNotaDebitoVenta comprobante = new ComprobantesNotaDebitoVenta();
+                            comprobante.NotaDebitoVentaId = item.ComprobanteId;
+                            comprobante.Seleccionado = true;
 
-                            items.Add(obj);
+                            items.Add(comprobante);
                         }
                     }
                     Ixmezo.Negocio.Ventas.NotasDebitoVenta.Get().Aprobar(items);
                     OkReturn = true;
                 }
 
-                if (_DocumentoId == 10)
+                if (_DocumentoId == (int)Variables.Documentos.Remision)
                 {
                     List<ComprobantesRemisiones> items = new List<ComprobantesRemisiones>();
                     foreach (DetalleDocumentoDashboard item in _DetalleDocumentoDashboard)
                     {
                         if (item.Seleccionado)
                         {
-                            ComprobantesRemisiones obj = new ComprobantesRemisiones();
-                            obj.RemisionId = item.ComprobanteId;
-                            obj.Seleccionado = true;
+                            ComprobantesRemisiones comprobante = new ComprobantesRemisiones();
+                            comprobante.RemisionId = item.ComprobanteId;
+                            comprobante.Seleccionado = true;
 
-                            items.Add(obj);
+                            items.Add(comprobante);
                         }
                     }
                     Ixmezo.Negocio.Remisiones.Remisiones.Get().Aprobar(items);
