@@ -216,8 +216,8 @@ namespace Ixmezo.Winforms
 
                 // Only the first record's product is passed on. A ticket whose product this
                 // company lacks is not found: the records are emptied, so Aceptar hands nothing back.
-                bool hayEroror = ConfigurarFactorConversion(Variables.Empresa.Identificacion, _Empresas[cboEmpresas.SelectedIndex].Identificacion,_PesosBascula[0].Producto.Codigo,_PesosBascula[0].Producto.CodigoAlterno);
-                if (hayEroror)
+                bool hayError = ConfigurarFactorConversion(Variables.Empresa.Identificacion, _Empresas[cboEmpresas.SelectedIndex].Identificacion,_PesosBascula[0].Producto.Codigo,_PesosBascula[0].Producto.CodigoAlterno);
+                if (hayError)
                 {
                     grdDetalle.DataSource = _PesosBascula = new List<PesoBascula>();
                     return;
@@ -225,7 +225,7 @@ namespace Ixmezo.Winforms
 
                 MessageBox.Show(string.Format(@"Peso de báscula [{0}] se encontrado satisfactoriamente.", _PesosBascula[0].Serie + "-" + _PesosBascula[0].Numero), Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                if (!hayEroror)
+                if (!hayError)
                     Aceptar(_PesosBascula[0]);
             }
             catch (Exception ex)

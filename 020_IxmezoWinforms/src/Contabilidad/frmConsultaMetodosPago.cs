@@ -107,7 +107,7 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 OkReturn = true;
                 // Returns the id of the list entry at the grid's current row, cast to Int32.
-                ValReturn = (Int32)_MetodosPago[grdDetalle.CurrentRow.Index].MetodoPagoId;
+                ValReturn = _MetodosPago[grdDetalle.CurrentRow.Index].MetodoPagoId;
                 Close();
             }
             catch (Exception ex)

@@ -291,9 +291,9 @@ namespace Ixmezo.Winforms.Contabilidad
             try
             {
                 object newValue = e.FormattedValue;
-                int num = this.grdDetallePago.CurrentCell.ColumnIndex;
+                int columnaactual = this.grdDetallePago.CurrentCell.ColumnIndex;
                 string msg = null;
-                int num2 = 0;
+                int foundcod = 0;
 
                 // An emptied amount cell is stored as zero before the Editando check, so clearing
                 // a cell always resets the model amount even outside an edit.
@@ -311,18 +311,18 @@ namespace Ixmezo.Winforms.Contabilidad
 
                 if ((this.grdDetallePago.Columns[e.ColumnIndex].Name.ToString().ToLower().Equals("grcmontopago")) && (!string.IsNullOrEmpty(newValue.ToString())))
                 {
-                    num2 = 3;
+                    foundcod = 3;
                     // The typed amount is written to the model and then spread over the debits by
                     // AsignarMontoPago. Text that does not convert to decimal throws and is
                     // reported.
                     this._Ingreso.DetallePago[this.grdDetallePago.CurrentRow.Index].Monto = Convert.ToDecimal(newValue.ToString());
-                    this.AsignarMontoPago((decimal)this._Ingreso.DetallePago[this.grdDetallePago.CurrentRow.Index].Monto);
+                    this.AsignarMontoPago(this._Ingreso.DetallePago[this.grdDetallePago.CurrentRow.Index].Monto);
                 }
 
                 // Once the model holds the amount, the grid's own commit is cancelled and the edit
                 // is ended. Editando is turned off first, so the validation that EndEdit fires
                 // returns early.
-                if ((this.Editando) && (num2.Equals(3)))
+                if ((this.Editando) && (foundcod.Equals(3)))
                 {
                     e.Cancel = true;
                     this.Editando = false;

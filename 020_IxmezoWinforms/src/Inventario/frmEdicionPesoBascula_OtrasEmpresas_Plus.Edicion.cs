@@ -99,9 +99,9 @@ namespace Ixmezo.Winforms.Inventario
 
                     // The same party can also be the carrier. Answering Yes reuses its id through
                     // the id lookup, orden 0.
-                    string x = MessageBox.Show("Desea agregar al mismo [Sujeto] como [Transportista]?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
+                    string resultado = MessageBox.Show("Desea agregar al mismo [Sujeto] como [Transportista]?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
 
-                    if (x == "Yes")
+                    if (resultado == "Yes")
                     {
                         BuscarTransportista(tercero.TerceroId.ToString(), 0);
                     }
@@ -158,9 +158,9 @@ namespace Ixmezo.Winforms.Inventario
 
                     txtIdentificacionTransportista.Focus();
 
-                    string x = MessageBox.Show("Desea agregar al mismo [Sujeto] como [Transportista]?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
+                    string resultado = MessageBox.Show("Desea agregar al mismo [Sujeto] como [Transportista]?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
 
-                    if (x == "Yes")
+                    if (resultado == "Yes")
                     {
                         BuscarTransportista(tercero.TerceroId.ToString(), 0, baseDatos);
                     }

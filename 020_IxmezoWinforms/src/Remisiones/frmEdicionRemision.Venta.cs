@@ -233,17 +233,17 @@ namespace Ixmezo.Winforms.Remisiones
 
                 // The number is only read for display here. The value saved is the one in
                 // txtNumero when Guardar runs.
-                NumeracionDocumento num = Documentos.Get().ObtenerNumeracionSinActualizar((int)TipoDocumento.GuiaRemision, puntoEmisionId);
-                _Remision.Autorizacion = num.Autorizacion;
-                _Remision.Serie = num.Serie;
-                _Remision.Numero = num.Numero;
+                NumeracionDocumento numeracion = Documentos.Get().ObtenerNumeracionSinActualizar((int)TipoDocumento.GuiaRemision, puntoEmisionId);
+                _Remision.Autorizacion = numeracion.Autorizacion;
+                _Remision.Serie = numeracion.Serie;
+                _Remision.Numero = numeracion.Numero;
 
-                txtSerie.Text = num.Serie;
+                txtSerie.Text = numeracion.Serie;
                 // In Ingreso the box shows the next number. In other modes it shows the guide's
                 // own number.
                 if (_Remision.Modo.Equals(Modo.Ingreso))
                 {
-                    txtNumero.Text = num.Numero.ToString();
+                    txtNumero.Text = numeracion.Numero.ToString();
                 }
                 else
                 {

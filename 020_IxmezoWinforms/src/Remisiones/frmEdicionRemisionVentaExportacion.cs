@@ -160,8 +160,7 @@ namespace Ixmezo.Winforms.Remisiones
                     // The typed text is stored on the line first and then checked by
                     // AsignarCantidad against the guide's rules.
                     _Remision.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(valor.ToString());
-                    bool retorno = AsignarCantidad(_Remision.Detalle[grdDetalle.CurrentRow.Index].Cantidad);
-                    if (!retorno)
+                    if (!AsignarCantidad(_Remision.Detalle[grdDetalle.CurrentRow.Index].Cantidad))
                     {
                         code = 0;
                     }
@@ -183,18 +182,18 @@ namespace Ixmezo.Winforms.Remisiones
                     return;
                 // The next number is read without being reserved, so opening or leaving the form
                 // uses up no number. The number saved comes from txtNumero at save time.
-                NumeracionDocumento numer = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Entidades.TipoDocumento.GuiaRemision, (int)puntoEmisionId);
+                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Entidades.TipoDocumento.GuiaRemision, puntoEmisionId);
 
-                _Remision.Autorizacion = numer.Autorizacion;
-                _Remision.Serie = numer.Serie;
-                _Remision.Numero = numer.Numero;
+                _Remision.Autorizacion = numeracion.Autorizacion;
+                _Remision.Serie = numeracion.Serie;
+                _Remision.Numero = numeracion.Numero;
 
-                txtSerie.Text = numer.Serie;
+                txtSerie.Text = numeracion.Serie;
                 // In Agregar mode the proposed next number is shown. Otherwise the number held by
                 // the guide is shown.
                 if (_Remision.Modo.Equals(Negocio.Sistema.Modo.Agregar))
                 {
-                    txtNumero.Text = numer.Numero.ToString();
+                    txtNumero.Text = numeracion.Numero.ToString();
                 }
                 else
                 {

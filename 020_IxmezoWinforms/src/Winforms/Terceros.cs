@@ -359,7 +359,7 @@ namespace Ixmezo.Negocio.Winforms
                 // be returned.
                 if (terc != null)
                 {
-                    if ((int)terc.TerceroId == 0)
+                    if (terc.TerceroId == 0)
                     {
                         terc = null;
                     }
@@ -863,7 +863,7 @@ namespace Ixmezo.Negocio.Winforms
                 // here. The returns above exit before reaching this check.
                 if (terc != null)
                 {
-                    if ((int)terc.TerceroId <= 0)
+                    if (terc.TerceroId <= 0)
                     {
                         terc = null;
                     }
