@@ -126,7 +126,7 @@ namespace Ixmezo.Winforms.Banco
             try
             {
                 Ixmezo.Reportes.frmImpresionComprobante frm =
-                    new Ixmezo.Reportes.frmImpresionComprobante(40, LibroBancoId);
+                    new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.LIBRO_BANCO_DEPOSITO, LibroBancoId);
                 frm.ShowDialog();
             }
             catch (Exception)

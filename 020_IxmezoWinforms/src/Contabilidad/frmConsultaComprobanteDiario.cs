@@ -199,7 +199,7 @@ namespace Ixmezo.Winforms.Contabilidad
                     btnVerDocumento.Enabled = true;
                     ConsultarDocumento(comprobante[0].DocumentoId, comprobante[0].LibroDiarioId);
                     // For these two document ids, void and restore are disabled on this screen.
-                    if (comprobante[0].DocumentoId == 35 || comprobante[0].DocumentoId == 25)
+                    if (comprobante[0].DocumentoId == (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_EGRESO || comprobante[0].DocumentoId == (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO)
                     {
                         anularToolStripMenuItem.Enabled = false;
                         restaurarToolStripMenuItem.Enabled = false;
@@ -277,7 +277,7 @@ namespace Ixmezo.Winforms.Contabilidad
         {            
             try
             {
-                frmImpresionComprobante frm = new frmImpresionComprobante(36, _ComprobanteDiario.LibroDiarioId);
+                frmImpresionComprobante frm = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, _ComprobanteDiario.LibroDiarioId);
                 frm.ShowDialog();
             }
             catch (Exception)

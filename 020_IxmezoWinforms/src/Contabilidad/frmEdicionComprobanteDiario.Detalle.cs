@@ -549,7 +549,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 // The report is opened as a modal dialog, so saving does not carry on until the
                 // user closes it. Any error inside it is reported only with a generic printing
                 // message.
-                frmImpresionComprobante _frmImpresionComprobante = new frmImpresionComprobante(36, libroDiarioId);
+                frmImpresionComprobante _frmImpresionComprobante = new frmImpresionComprobante((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_DIARIO, libroDiarioId);
                 _frmImpresionComprobante.ShowDialog();
             }
             catch (Exception)

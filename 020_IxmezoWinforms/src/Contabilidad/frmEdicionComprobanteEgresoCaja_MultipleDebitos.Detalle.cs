@@ -613,7 +613,7 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 // 35 and 13 are document type codes passed to the print form; after the voucher,
                 // each line with MetodoPagoId 2 prints its first linked bank document.
-                Reportes.frmImpresionComprobante frm = new Reportes.frmImpresionComprobante(35, id);
+                Reportes.frmImpresionComprobante frm = new Reportes.frmImpresionComprobante((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_EGRESO, id);
                 frm.ShowDialog();
                 frm.Dispose();
 
@@ -629,7 +629,7 @@ namespace Ixmezo.Winforms.Contabilidad
                             var libroBancosxDetalleLibroCajaId = Negocio.Banco.LibroBancoPorDetalleLibroCaja.Get().ConsultarPorLibroCaja(detalleCaja.DetalleLibroCajaId);
                             if (libroBancosxDetalleLibroCajaId.Count > 0)
                             {
-                                frm = new Reportes.frmImpresionComprobante(13, libroBancosxDetalleLibroCajaId[0].LibroBancoId);
+                                frm = new Reportes.frmImpresionComprobante((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.LIBRO_BANCO_CHEQUE, libroBancosxDetalleLibroCajaId[0].LibroBancoId);
                                 frm.ShowDialog();
                                 frm.Dispose();
                             }

@@ -736,7 +736,7 @@ namespace Ixmezo.Winforms.Contabilidad
             {
                 // Printing failures are shown with a fixed message and not rethrown, so a saved
                 // receipt is never reported as a failed save.
-                using (frmImpresionComprobante Comp = new frmImpresionComprobante(25, id))
+                using (frmImpresionComprobante Comp = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO, id))
                 {
                     Comp.ShowDialog();
                 }

@@ -416,9 +416,9 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
                 {
                     // Deleting is offered only for payments whose DocumentoId is 25, 31 or 33; any
                     // other document type keeps the menu item disabled.
-                    if (_PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == 25 ||
-                        _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == 31 ||
-                        _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == 33)
+                    if (_PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_INGRESO ||
+                        _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_PAGO ||
+                        _PagosCuentasPorCobrar[grdDetallePagos.CurrentRow.Index].DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_COBRAR_NOTA_CREDITO)
                     {
                         mnuEliminarPago.Enabled = true;
                     }

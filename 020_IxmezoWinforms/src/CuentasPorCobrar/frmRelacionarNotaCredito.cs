@@ -203,7 +203,7 @@ namespace Ixmezo.Winforms.CuentasPorCobrar
             {
                 // The first argument selects the voucher kind to print; the id is passed through
                 // unchanged.
-                Ixmezo.Reportes.frmImpresionComprobante Imprime = new Ixmezo.Reportes.frmImpresionComprobante(48, retencionId);
+                Ixmezo.Reportes.frmImpresionComprobante Imprime = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION, retencionId);
                 Imprime.ShowDialog();
             }
             catch (Exception)

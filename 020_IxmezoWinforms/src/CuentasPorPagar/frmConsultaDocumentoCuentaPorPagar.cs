@@ -292,7 +292,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
 
                 // The two type checks are separate ifs. A DocumentoId in neither set leaves the
                 // tab control empty, and one in both would end with the debit tab.
-                if (_CuentaPorPagar.DocumentoId == 26 || _CuentaPorPagar.DocumentoId == 28)
+                if (_CuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_PAGO || _CuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_CREDITO)
                 {
                     SettingCamposPagoCredito(_CuentaPorPagar);
                     if (tabControl.Controls.Count > 0)
@@ -302,7 +302,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                     ConsultarPagos();
                     tabControl.Controls.Add(tabPagoCredito);
                 }
-                if (( _CuentaPorPagar.DocumentoId == 15 || _CuentaPorPagar.DocumentoId == 30 || _CuentaPorPagar.DocumentoId == 60) || _CuentaPorPagar.DocumentoId == 27)
+                if (( _CuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_FACTURA || _CuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_LIQUIDACION || _CuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_VENTA) || _CuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_DEBITO)
                 {
                     SettingCamposFacturaDebito(_CuentaPorPagar);
                     if (tabControl.Controls.Count > 0)
@@ -432,7 +432,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
 
                 // Only types 15, 30 and 60 can have a linked purchase and withholdings. Type 27
                 // gets neither the purchase menu nor the withholding buttons.
-                if (cuentaPorPagar.DocumentoId == 15 || cuentaPorPagar.DocumentoId == 30 || cuentaPorPagar.DocumentoId == 60)
+                if (cuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_FACTURA || cuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_LIQUIDACION || cuentaPorPagar.DocumentoId == (int)Constantes.DOCUMENTOS.CUENTAS_PAGAR_NOTA_VENTA)
                 {
                     List<DetallePagosRetencionImpuestoCuentaPorPagar> relacionarRetencionPago = PagosRetencionImpuestoCuentasPorPagar.Get().ConsultarPorCuentasPorPagar(cuentaPorPagar.CuentaPorPagarId);
 
@@ -818,7 +818,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
 
                     // A single | on two bools evaluates both sides, and the result is the same as
                     // ||.
-                    if (_PagosCuentasPorPagar[grdDetallePagos.CurrentRow.Index].DocumentoId == 48 | _PagosCuentasPorPagar[grdDetallePagos.CurrentRow.Index].DocumentoId == 35)
+                    if (_PagosCuentasPorPagar[grdDetallePagos.CurrentRow.Index].DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION | _PagosCuentasPorPagar[grdDetallePagos.CurrentRow.Index].DocumentoId == (int)Constantes.DOCUMENTOS.CONTABILIDAD_COMPROBANTE_EGRESO)
                     {
                         mnuEliminarPago.Enabled = true;
                     }

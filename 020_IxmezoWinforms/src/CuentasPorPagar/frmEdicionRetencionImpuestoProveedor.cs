@@ -327,7 +327,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante f = new Ixmezo.Reportes.frmImpresionComprobante(48, retencionId);
+                Ixmezo.Reportes.frmImpresionComprobante f = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION, retencionId);
                 f.ShowDialog();
             }
             catch (Exception)

@@ -235,7 +235,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             try
             {
                 // Imprimir
-                frmImpresionComprobante frm = new frmImpresionComprobante(48, retencionId);
+                frmImpresionComprobante frm = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION, retencionId);
                 frm.ShowDialog();
             }
             catch (Exception)

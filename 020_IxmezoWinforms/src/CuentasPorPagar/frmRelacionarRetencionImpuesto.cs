@@ -386,7 +386,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
             try
             {
                 // 48 is passed through unchanged to the print form together with the receipt id.
-                frmImpresionComprobante _Reporte = new frmImpresionComprobante(48, retencionId);
+                frmImpresionComprobante _Reporte = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION, retencionId);
                 _Reporte.ShowDialog();
             }
             catch (Exception)

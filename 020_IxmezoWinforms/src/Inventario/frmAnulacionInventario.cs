@@ -62,11 +62,11 @@ namespace Ixmezo.Winforms.Inventario
                     return;
                 }
 
-                if (DocumentoId == 2)
+                if (DocumentoId == (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)
                     Negocio.Inventario.OtrosIngresos.Get().Anular(ComprobanteId, txtMotivo.Text);
-                if (DocumentoId == 3)
+                if (DocumentoId == (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)
                     Negocio.Inventario.OtrosEgresos.Get().Anular(ComprobanteId, txtMotivo.Text);
-                if (DocumentoId == 67)
+                if (DocumentoId == (int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA)
                     Negocio.Inventario.PesosBascula.Get().Anular(ComprobanteId, txtMotivo.Text);
 
                 MessageBox.Show("Documento anulado satisfactoriamente...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

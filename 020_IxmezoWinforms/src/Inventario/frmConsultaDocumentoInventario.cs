@@ -122,7 +122,7 @@ namespace Ixmezo.Winforms.Inventario
                 // For type 2 the origin comes from BodegaOrigenId and the destination from
                 // BodegaId, while type 3 uses BodegaId as origin and BodegaDestinoId as
                 // destination.
-                if (_Inventario[0].DocumentoId == 2)//Otros Ingresos
+                if (_Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)//Otros Ingresos
                 {
                     List<Ixmezo.Entidades.OtrosIngresos> _OtrosIngresos = Ixmezo.Negocio.Inventario.OtrosIngresos.Get().Consultar(_Inventario[0].ComprobanteId);
                     // When the source document is missing, warehouse labels keep "Bodega:" and the
@@ -143,7 +143,7 @@ namespace Ixmezo.Winforms.Inventario
                         this.lblBodegaDestino.Text = "Bodega Destino:";
                     }
                 }
-                if (_Inventario[0].DocumentoId == 3)//Otros Egresos
+                if (_Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)//Otros Egresos
                 {
                     List<Ixmezo.Entidades.OtrosEgresos> _OtrosEgresos = Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Consultar(_Inventario[0].ComprobanteId);
                     if (_OtrosEgresos.Count > 0)
@@ -161,7 +161,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
                 }
                 // Types 1, 59 and 9 all read their counterparty from the purchase document.
-                if (_Inventario[0].DocumentoId == 1 || _Inventario[0].DocumentoId == 59 || _Inventario[0].DocumentoId == 9)//Compras
+                if (_Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_FACTURA || _Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA || _Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)//Compras
                 {
                     List<Ixmezo.Entidades.Compra> _Compras = Ixmezo.Negocio.Compras.Compras.Get().Consultar(_Inventario[0].ComprobanteId);
                     if (_Compras.Count > 0)
@@ -170,7 +170,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
 
                 }
-                if (_Inventario[0].DocumentoId == 4)//Nota Credito de Compra
+                if (_Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO)//Nota Credito de Compra
                 {
                     List<Ixmezo.Entidades.NotaCreditoCompra> _NotasCreditoCompras = Ixmezo.Negocio.Compras.NotasCreditoCompra.Get().Consultar(_Inventario[0].ComprobanteId);
                     if (_NotasCreditoCompras.Count > 0)
@@ -179,7 +179,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
                 }
                 // Types 5 and 6 both read their counterparty from the sale document.
-                if (_Inventario[0].DocumentoId == 6 || _Inventario[0].DocumentoId == 5)//Venta
+                if (_Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA || _Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_VENTA)//Venta
                 {
                     List<Ixmezo.Entidades.Venta> _Ventas = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(_Inventario[0].ComprobanteId);
                     if (_Ventas.Count > 0)
@@ -187,7 +187,7 @@ namespace Ixmezo.Winforms.Inventario
                         terceroId = _Ventas[0].TerceroId;
                     }
                 }
-                if (_Inventario[0].DocumentoId == 7)//Nota de Credito de Venta
+                if (_Inventario[0].DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO)//Nota de Credito de Venta
                 {
                     List<Ixmezo.Entidades.NotaCreditoVenta> _NotasCreditoVentas = Ixmezo.Negocio.Ventas.NotasCreditoVenta.Get().Consultar(_Inventario[0].ComprobanteId);
                     if (_NotasCreditoVentas.Count > 0)

@@ -353,7 +353,7 @@ namespace Ixmezo.Winforms.Inventario
             try
             {
                 // Any failure shows a fixed message, and the exception text is discarded.
-                frmImpresionComprobante frm = new frmImpresionComprobante(2, _OtrosIngresos.OtrosIngresosId);
+                frmImpresionComprobante frm = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, _OtrosIngresos.OtrosIngresosId);
                 frm.ShowDialog();
             }
             catch (Exception)

@@ -255,7 +255,7 @@ namespace Ixmezo.Winforms.Inventario
                 // Reads the next number for document 63 at the given emission point without
                 // advancing the sequence. The number shown can still change before the document is
                 // saved.
-                var Numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(63, puntoEmisionId);
+                var Numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, puntoEmisionId);
                 txtNumero.Text = Numeracion.Numero.ToString();
             }
             catch (System.Exception ex)

@@ -377,7 +377,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(67, puntoEmisionId);
+                Ixmezo.Entidades.NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, puntoEmisionId);
                 txtSerie.Text = numeracion.Serie;
                 if (_PesoBascula.Modo.Equals(Modo.Agregar))
                 {
@@ -1071,7 +1071,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante(67, pesoBasculaId);
+                Ixmezo.Reportes.frmImpresionComprobante frm = new Ixmezo.Reportes.frmImpresionComprobante((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, pesoBasculaId);
                 frm.ShowDialog();
                 frm.Dispose();
             }

@@ -159,7 +159,7 @@ namespace Ixmezo.Winforms.Inventario
                 // The numbering is only read here, not reserved. The series always follows the
                 // issuing point. The number is proposed only when adding; when editing, the number
                 // stored on the document is kept.
-                var datos = Documentos.Get().ObtenerNumeracionSinActualizar(3, puntoEmisionId);
+                var datos = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS, puntoEmisionId);
                 txtSerie.Text = datos.Serie;
                 if (_OtroEgreso.Modo.Equals(Modo.Agregar))
                 {
@@ -731,7 +731,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                using (var f = new frmImpresionComprobante(3, otrosEgresoId))
+                using (var f = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS, otrosEgresoId))
                     f.ShowDialog();
             }
             catch (Exception ex)

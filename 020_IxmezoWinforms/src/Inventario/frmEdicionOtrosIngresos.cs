@@ -162,7 +162,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                NumeracionDocumento numeracion = Documentos.Get().ObtenerNumeracionSinActualizar(2, puntoEmisionId);
+                NumeracionDocumento numeracion = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, puntoEmisionId);
                 txtSerie.Text = numeracion.Serie;
                 if (_OtroIngreso.Modo.Equals(Modo.Adicion))
                     txtNumero.Text = numeracion.Numero.ToString();
@@ -976,7 +976,7 @@ namespace Ixmezo.Winforms.Inventario
             try
             {
                 Ixmezo.Reportes.frmImpresionComprobante frm;
-                frm = new Ixmezo.Reportes.frmImpresionComprobante(2, otrosIngresoId);
+                frm = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, otrosIngresoId);
                 frm.ShowDialog();
             }
             catch (Exception)

@@ -661,7 +661,7 @@ namespace Ixmezo.Winforms.Inventario
                 // Document type 2 is read without moving the counter forward. In insert mode the
                 // shown number is only a preview. In edit mode the stored number is kept, and only
                 // the series comes from numbering.
-                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(2, puntoEmisionId);
+                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, puntoEmisionId);
                 txtSerie.Text = numeracion.Serie;
                 if (_PesoBascula.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Insertar))
                 {

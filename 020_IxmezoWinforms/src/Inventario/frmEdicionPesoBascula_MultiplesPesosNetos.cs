@@ -518,7 +518,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 // Reads the next number for this issue point without advancing it. The number is
                 // reserved only when the document is saved.
-                NumeracionDocumento numeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar(2, puntoEmisionId);
+                NumeracionDocumento numeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, puntoEmisionId);
 
                 // A new document shows the next free number. An edited one keeps its own.
                 if (_PesoBascula.Modo.Equals(Modo.Agregar))
@@ -1031,7 +1031,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                frmImpresionComprobante frm = new frmImpresionComprobante(67, pesoBasculaId);
+                frmImpresionComprobante frm = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, pesoBasculaId);
                 frm.ShowDialog();
                 frm.Dispose();
             }

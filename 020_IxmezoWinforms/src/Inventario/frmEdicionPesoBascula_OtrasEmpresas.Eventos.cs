@@ -331,7 +331,7 @@ namespace Ixmezo.Winforms.Inventario {
             try {
                 // 67 is passed as the voucher kind together with the record id. Any failure while
                 // building or showing the print form is turned into a generic message.
-                frmImpresionComprobante frmImpresion = new frmImpresionComprobante(67, pesoBasculaId);
+                frmImpresionComprobante frmImpresion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, pesoBasculaId);
                 frmImpresion.ShowDialog();
                 frmImpresion.Dispose();
             }

@@ -121,7 +121,7 @@ namespace Ixmezo.Winforms.Inventario
 		{
 			try
 			{
-				NumeracionDocumento numeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar(67, puntoEmisionId);
+				NumeracionDocumento numeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, puntoEmisionId);
 
 				txtSerie.Text = numeracionDocumento.Serie;
 

@@ -39,7 +39,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 // This reads the next series and number without consuming it. A new ticket shows
                 // that preview number, and an edited ticket keeps its own saved number.
-                NumeracionDocumento entidad = Documentos.Get().ObtenerNumeracionSinActualizar(67, puntoEmisionId);
+                NumeracionDocumento entidad = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, puntoEmisionId);
 
                 txtSerie.Text = entidad.Serie;
 

@@ -206,7 +206,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 // The second argument is the id of the weighing to print. Any failure is reduced
                 // to a generic message, and the exception details are dropped.
-                Ixmezo.Reportes.frmImpresionComprobante frmComprobante = new Ixmezo.Reportes.frmImpresionComprobante(67, pesoBasculaId);
+                Ixmezo.Reportes.frmImpresionComprobante frmComprobante = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA, pesoBasculaId);
                 
                 frmComprobante.ShowDialog();
                 frmComprobante.Dispose();

@@ -132,7 +132,7 @@ namespace Ixmezo.Winforms.Inventario
                 // The number is fetched without updating the sequence, so it is only shown here.
                 // Picking points back and forth does not use up numbers. In Modificar mode the
                 // number of the loaded transfer is kept instead.
-                NumeracionDocumento numeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar(66, puntoEmisionId);
+                NumeracionDocumento numeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_TRANSFERENCIA_PRODUCTO, puntoEmisionId);
                 if (_TransferenciaProducto.Modo.Equals(Modo.Agregar))
                 {
                     txtNumero.Text = numeracionDocumento.Numero.ToString();

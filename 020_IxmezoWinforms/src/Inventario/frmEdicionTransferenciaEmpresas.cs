@@ -162,7 +162,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(66, puntoEmisionId);
+                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_TRANSFERENCIA_PRODUCTO, puntoEmisionId);
                 if (_TransferenciaProducto.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                 {                    
                     txtNumero.Text = numeracion.Numero.ToString();

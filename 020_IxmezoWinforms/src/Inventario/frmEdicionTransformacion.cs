@@ -117,7 +117,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 // Reads the next number for document 63 at the chosen point of emission without
                 // advancing it, so showing it reserves nothing.
-                NumeracionDocumento _NumeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar(63, puntoEmisionId);
+                NumeracionDocumento _NumeracionDocumento = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, puntoEmisionId);
                 txtNumero.Text = _NumeracionDocumento.Numero.ToString();
             }
             catch (Exception e)

@@ -114,7 +114,7 @@ namespace Ixmezo.Winforms.Inventario
                 // Document 63 is the same id that Guardar prints first, so the number shown is the
                 // next one for that document at the chosen issuing point. The call reads the
                 // number without reserving it, so the saved document may get a different number.
-                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(63, puntoEmisionId);
+                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, puntoEmisionId);
 
                 txtNumero.Text = numeracionDocumento.Numero.ToString();
             }

@@ -168,7 +168,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 // The number is read for document 63 without updating the stored numbering, so
                 // what is shown here is a preview of the next number.
-                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(63, puntoEmisionId);
+                NumeracionDocumento numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.INVENTARIO_TRANSFORMACION_PRODUCTO, puntoEmisionId);
                 txtNumero.Text = numeracion.Numero.ToString();
 
             }

@@ -174,7 +174,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             try
             {
-                if (this.DocumentoId == 2)
+                if (this.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)
                 {
                     using (frmConsultaOtrosIngresos frmConsulta = new frmConsultaOtrosIngresos(this.ComprobanteId))
                     {
@@ -182,7 +182,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
                 }
 
-                if (this.DocumentoId == 3)
+                if (this.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)
                 {
                     using (frmConsultaOtrosEgresos frmConsulta = new frmConsultaOtrosEgresos(this.ComprobanteId))
                     {
@@ -190,7 +190,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
                 }
 
-                if (this.DocumentoId == 67)
+                if (this.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA)
                 {
                     using (frmConsultaPesoBascula frmConsulta = new frmConsultaPesoBascula(this.ComprobanteId))
                     {
@@ -241,7 +241,7 @@ namespace Ixmezo.Winforms.Inventario
                 // parameter.
                 if (this.BuscaDocumento(serie, numero).Equals(true))
                 {
-                    if (this.DocumentoId == 2)
+                    if (this.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)
                     {
                         // A non-empty string lists closed documents that depend on this receipt
                         // and is shown to the user as is. An empty or null string means nothing
@@ -276,7 +276,7 @@ namespace Ixmezo.Winforms.Inventario
                         }
                     }
 
-                    if (this.DocumentoId == 3)
+                    if (this.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)
                     {
                         // Same related-document check as for receipts, using the issues business
                         // object.
@@ -308,7 +308,7 @@ namespace Ixmezo.Winforms.Inventario
 
                     // Scale weighings have no related-document check, so the buttons are enabled
                     // directly.
-                    if (this.DocumentoId == 67)
+                    if (this.DocumentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA)
                     {
                         this.btnRestaurar.Enabled = true;
                         this.btnVerDocumento.Enabled = true;

@@ -327,7 +327,7 @@ namespace Ixmezo.Winforms.Pedidos
         {
             try
             {
-                frmImpresionComprobante impresion = new frmImpresionComprobante(12, pedidoId);
+                frmImpresionComprobante impresion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.PEDIDOS_PEDIDO, pedidoId);
                 impresion.ShowDialog();
             }
             catch (Exception)
@@ -339,7 +339,7 @@ namespace Ixmezo.Winforms.Pedidos
         {
             try
             {
-                frmImpresionComprobante impresion = new frmImpresionComprobante(6, ventaId);
+                frmImpresionComprobante impresion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.VENTAS_FACTURA, ventaId);
                 impresion.ShowDialog();
             }
             catch (Exception)

@@ -95,7 +95,7 @@ namespace Ixmezo.Winforms.Pedidos{
                     // Reads the next authorization, series and number for document type 12 at this
                     // point of issue without reserving them, so the number shown can still be
                     // taken by another order.
-                    numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(12, puntoEmisionId);
+                    numeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.PEDIDOS_PEDIDO, puntoEmisionId);
                 } catch (System.Exception) {
                     MessageBox.Show("Existe un error con la númeración del documento.", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Leaves the order's authorization, series and number unchanged when the

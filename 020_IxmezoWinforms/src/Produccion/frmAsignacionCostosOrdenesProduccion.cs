@@ -675,7 +675,7 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante _ImprimirOrdenProduccion = new frmImpresionComprobante(61, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
+                Ixmezo.Reportes.frmImpresionComprobante _ImprimirOrdenProduccion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.PRODUCCION_ORDEN, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
                 _ImprimirOrdenProduccion.ShowDialog();
             }
             catch (Exception)
@@ -689,7 +689,7 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             {
-                Ixmezo.Reportes.frmImpresionComprobante _ImprimirOrdenProduccion = new frmImpresionComprobante(61, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
+                Ixmezo.Reportes.frmImpresionComprobante _ImprimirOrdenProduccion = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.PRODUCCION_ORDEN, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
                 _ImprimirOrdenProduccion.ShowDialog();
             }
             catch (Exception)
@@ -707,7 +707,7 @@ namespace Ixmezo.Winforms.Produccion
                 List<Entidades.OtrosIngresos> _Comprobantes = Negocio.Inventario.OtrosIngresosPorOrdenProduccion.Get().ConsultarPorOrdenProduccion(_OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId);
                 if (_Comprobantes.Count > 0)
                 {
-                    Ixmezo.Reportes.frmImpresionComprobante _ImprimirComprobante = new frmImpresionComprobante(2, _Comprobantes[0].OtrosIngresosId);
+                    Ixmezo.Reportes.frmImpresionComprobante _ImprimirComprobante = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS, _Comprobantes[0].OtrosIngresosId);
                     _ImprimirComprobante.ShowDialog();
                 }
             }

@@ -257,7 +257,7 @@ namespace Ixmezo.Winforms.Produccion
                 // Prints through report 61, passing the id of the order under the current row; any
                 // failure, including no current row, shows only a generic print-error message and
                 // the exception text is dropped.
-                using (Reportes.frmImpresionComprobante impresion = new Reportes.frmImpresionComprobante(61, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId))
+                using (Reportes.frmImpresionComprobante impresion = new Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.PRODUCCION_ORDEN, _OrdenesProduccion[grdDetalle.CurrentRow.Index].OrdenProduccionId))
                     impresion.ShowDialog();
             }
             catch (Exception)

@@ -99,7 +99,7 @@ namespace Ixmezo.Winforms.Produccion
             {
                 // The numbering is read without being advanced, so showing it reserves nothing.
                 // The number actually assigned is decided when the order is saved.
-                var numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(61, puntoEmisionId);
+                var numeracion = Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.PRODUCCION_ORDEN, puntoEmisionId);
                 txtSerie.Text = numeracion.Serie;
                 // In Modificar mode only the series is refreshed. The number of the loaded order
                 // is kept, so changing the issuing point does not renumber an existing order.
@@ -441,7 +441,7 @@ namespace Ixmezo.Winforms.Produccion
         {
             try
             {
-                frmImpresionComprobante frmReportes = new frmImpresionComprobante(61, ordenProduccionId);
+                frmImpresionComprobante frmReportes = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.PRODUCCION_ORDEN, ordenProduccionId);
                 frmReportes.ShowDialog();
             }
             catch (Exception)

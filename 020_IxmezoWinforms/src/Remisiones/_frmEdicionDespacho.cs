@@ -160,7 +160,7 @@ namespace Ixmezo.Winforms.Remisiones
                 // This reads the next serie and number for document type 10 at the given point
                 // without reserving it. The saved number is taken from txtNumero at save time, not
                 // from this call.
-                NumeracionDocumento objNumeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(10, puntoEmisionId);
+                NumeracionDocumento objNumeracion = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.REMISIONES_GUIA, puntoEmisionId);
                 this._Despacho.Serie = objNumeracion.Serie;
                 if (this._Despacho.Modo.Equals(Modo.Agregar))
                     this._Despacho.Numero = objNumeracion.Numero;
@@ -407,7 +407,7 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
                 // 73 is passed as the voucher type together with the saved dispatch id.
-                Ixmezo.Reportes.frmImpresionComprobante objImpresionDocumento = new Ixmezo.Reportes.frmImpresionComprobante(73, despachoId);
+                Ixmezo.Reportes.frmImpresionComprobante objImpresionDocumento = new Ixmezo.Reportes.frmImpresionComprobante((int)Constantes.DOCUMENTOS.REMISIONES_DESPACHO, despachoId);
                 objImpresionDocumento.ShowDialog();
                 objImpresionDocumento.Dispose();
             }

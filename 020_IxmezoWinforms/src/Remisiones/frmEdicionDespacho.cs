@@ -402,7 +402,7 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                frmImpresionComprobante f = new frmImpresionComprobante(73, despachoId);
+                frmImpresionComprobante f = new frmImpresionComprobante((int)Constantes.DOCUMENTOS.REMISIONES_DESPACHO, despachoId);
                 f.ShowDialog();
             }
             catch (Exception)

@@ -142,7 +142,7 @@ namespace Ixmezo.Winforms.Remisiones
                     return;
                 }
 
-                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(10, puntoEmisionId);
+                Ixmezo.Entidades.NumeracionDocumento numeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.REMISIONES_GUIA, puntoEmisionId);
 
                 _Remision.Autorizacion = numeracionDocumento.Autorizacion;
                 _Remision.Serie = numeracionDocumento.Serie;
@@ -602,7 +602,7 @@ namespace Ixmezo.Winforms.Remisiones
         {
             try
             {
-                frmImpresionComprobante f = new frmImpresionComprobante(10, remisionId);
+                frmImpresionComprobante f = new frmImpresionComprobante((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.REMISIONES_GUIA, remisionId);
                 f.ShowDialog();
             }
             catch (Exception)
