@@ -352,7 +352,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 // A document in state 3 is painted LightCoral. Every other state resets to the
                 // normal control color, which is needed because the same form instance is reused
                 // when navigating.
-                if (estadoDocumento[0].EstadoDocumentoId == 3)
+                if (estadoDocumento[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     BackColor = System.Drawing.Color.LightCoral;
                 }
@@ -402,7 +402,7 @@ namespace Ixmezo.Winforms.CuentasPorPagar
                 Text = documento[0].Nombre + " No. " + cuentaPorPagar.Serie + "-" + cuentaPorPagar.Numero;
                 Text = Text + " [" + estadoDocumento[0].Nombre.ToUpper() + "]" + "[" + cuentaPorPagar.CuentaPorPagarId + "]";
 
-                if (estadoDocumento[0].EstadoDocumentoId == 3)
+                if (estadoDocumento[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     BackColor = System.Drawing.Color.LightCoral;
                 }

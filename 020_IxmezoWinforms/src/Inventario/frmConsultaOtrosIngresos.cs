@@ -95,12 +95,12 @@ namespace Ixmezo.Winforms.Inventario
                 #region Anular - Restaurar
                 // Only state 3 shows Restaurar and hides Anular. Every other state does the
                 // opposite, so exactly one of the two items is visible at a time.
-                if (estadoDocumentoId != 3)
+                if (estadoDocumentoId != (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     mnuAnular.Visible = true;
                     mnuRestaurar.Visible = false;
                 }
-                else if (estadoDocumentoId == 3)
+                else if (estadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     mnuAnular.Visible = false;
                     mnuRestaurar.Visible = true;
@@ -208,7 +208,7 @@ namespace Ixmezo.Winforms.Inventario
 
                 // The background is reset explicitly in both branches. When stepping from a
                 // state-3 document to another one, the previous colour would otherwise stay.
-                if (listEstadoDocumento[0].EstadoDocumentoId == 3)
+                if (listEstadoDocumento[0].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     this.BackColor = System.Drawing.Color.LightCoral;
                 }
@@ -257,7 +257,7 @@ namespace Ixmezo.Winforms.Inventario
                 }
 
                 //Fecha de anulación
-                if (_OtrosIngresos.EstadoDocumentoId == 3)
+                if (_OtrosIngresos.EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.ANULADO)
                 {
                     // A line break is added only when there are notes already, so the annulation
                     // label does not start with a blank line.

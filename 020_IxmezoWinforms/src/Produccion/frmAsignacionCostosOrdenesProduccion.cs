@@ -230,7 +230,7 @@ namespace Ixmezo.Winforms.Produccion
 
                 // State 19 is the same state that CellFormatting paints light green. An order in
                 // that state needs one more confirmation before it is liquidated again.
-                if (_OrdenProduccion.EstadoDocumentoId == 19)
+                if (_OrdenProduccion.EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.LIQUIDADO)
                 {
                     _respuesta = MessageBox.Show("¿La actual orden de producción se encuentra liquidada desea continuar?",
                     Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString();
@@ -814,7 +814,7 @@ namespace Ixmezo.Winforms.Produccion
             // rebound, so the index is checked first.
             if (e.RowIndex < _OrdenesProduccion.Count)
             {
-                if (_OrdenesProduccion[e.RowIndex].EstadoDocumentoId == 19)
+                if (_OrdenesProduccion[e.RowIndex].EstadoDocumentoId == (int)Constantes.ESTADO_DOCUMENTO.LIQUIDADO)
                     e.CellStyle.BackColor = Color.LightGreen;
             }
         }
