@@ -26,7 +26,7 @@ namespace Ixmezo.Winforms.Inventario
                 {
                     // The second argument pairs with the kind of text passed: 3 with a typed name,
                     // 2 with an identification, and 0 with a value returned from a lookup dialog.
-                    this.BuscarTercero(Convert.ToString(this.txtNombreTercero.Text), 3, _PesoBascula.Empresa.BaseDatos);
+                    this.BuscarTercero(this.txtNombreTercero.Text, 3, _PesoBascula.Empresa.BaseDatos);
                 }
             }
             catch (Exception ex)
@@ -41,7 +41,7 @@ namespace Ixmezo.Winforms.Inventario
             {
                 if (e.KeyData.Equals(Keys.Enter))
                 {
-                    this.BuscarTransportista(Convert.ToString(this.txtNombreTransportista.Text), 3, _PesoBascula.Empresa.BaseDatos);
+                    this.BuscarTransportista(this.txtNombreTransportista.Text, 3, _PesoBascula.Empresa.BaseDatos);
                 }
             }
             catch (Exception ex)
@@ -138,7 +138,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             if (e.KeyData.Equals(Keys.Enter))
             {
-                this.BuscarProducto(Convert.ToString(this.txtCodigoProducto.Text), 1);
+                this.BuscarProducto(this.txtCodigoProducto.Text, 1);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Ixmezo.Winforms.Inventario
         {
             if (e.KeyData.Equals(Keys.Enter))
             {
-                this.BuscarProducto(Convert.ToString(this.txtNombreProducto.Text), 2);
+                this.BuscarProducto(this.txtNombreProducto.Text, 2);
             }
         }
         
@@ -527,12 +527,12 @@ namespace Ixmezo.Winforms.Inventario
         
         void btnBuscarSujetoPorIdentificacion_Click(object sender, EventArgs e)
         {
-            this.BuscarTercero(Convert.ToString(this.txtIdentificacionTercero.Text), 2, _PesoBascula.Empresa.BaseDatos);
+            this.BuscarTercero(this.txtIdentificacionTercero.Text, 2, _PesoBascula.Empresa.BaseDatos);
         }
         
         void btnBuscarTransportistaPorIdentificacion_Click(object sender, EventArgs e)
         {
-            this.BuscarTransportista(Convert.ToString(this.txtIdentificacionTransportista.Text), 2, _PesoBascula.Empresa.BaseDatos);
+            this.BuscarTransportista(this.txtIdentificacionTransportista.Text, 2, _PesoBascula.Empresa.BaseDatos);
         }
         
         void txtNumeroSacos_TextChanged(object sender, EventArgs e)
