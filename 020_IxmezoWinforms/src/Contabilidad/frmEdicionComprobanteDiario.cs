@@ -534,7 +534,7 @@ namespace Ixmezo.Winforms.Contabilidad
                     // Only the first element of each list is used; any further linked documents
                     // are ignored.
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 2; // otros ingresos
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS; // otros ingresos
                     this.ComprobanteId = otrosIngresos[0].OtrosIngresosId;
                     this.txtSerieDocumento.Text = otrosIngresos[0].Serie;
                     this.txtNumeroDocumento.Text = otrosIngresos[0].Numero.ToString();
@@ -543,7 +543,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (otrosEgresos.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 3; // otros egresos
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS; // otros egresos
                     this.ComprobanteId = otrosEgresos[0].OtrosEgresosId;
                     this.txtSerieDocumento.Text = otrosEgresos[0].Serie;
                     this.txtNumeroDocumento.Text = otrosEgresos[0].Numero.ToString();
@@ -552,7 +552,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (comprasDetalleLibroDiario.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 1; // compra
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA; // compra
                     this.ComprobanteId = comprasDetalleLibroDiario[0].CompraId;
                     this.txtSerieDocumento.Text = comprasDetalleLibroDiario[0].Serie;
                     this.txtNumeroDocumento.Text = comprasDetalleLibroDiario[0].Numero.ToString();
@@ -561,7 +561,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (comprasLibroDiario.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 1; // compra
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_FACTURA; // compra
                     this.ComprobanteId = comprasLibroDiario[0].CompraId;
                     this.txtSerieDocumento.Text = comprasLibroDiario[0].Serie;
                     this.txtNumeroDocumento.Text = comprasLibroDiario[0].Numero.ToString();
@@ -570,7 +570,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (notasCreditoCompra.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 4; // nota de credito compra
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_CREDITO; // nota de credito compra
                     this.ComprobanteId = notasCreditoCompra[0].NotaCreditoCompraId;
                     this.txtSerieDocumento.Text = notasCreditoCompra[0].Serie;
                     this.txtNumeroDocumento.Text = notasCreditoCompra[0].Numero.ToString();
@@ -579,7 +579,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (notaDebitoCompra.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 65; // nota de debito compra
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_NOTA_DEBITO; // nota de debito compra
                     this.ComprobanteId = notaDebitoCompra[0].NotaDebitoCompraId;
                     this.txtSerieDocumento.Text = notaDebitoCompra[0].Serie;
                     this.txtNumeroDocumento.Text = notaDebitoCompra[0].Numero.ToString();
@@ -588,7 +588,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (retenciones.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 48; // retencion
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION; // retencion
                     this.ComprobanteId = retenciones[0].RetencionImpuestoId;
                     this.txtSerieDocumento.Text = retenciones[0].Serie;
                     this.txtNumeroDocumento.Text = retenciones[0].Numero.ToString();
@@ -597,7 +597,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (ventas.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 6; // venta
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_FACTURA; // venta
                     this.ComprobanteId = ventas[0].VentaId;
                     this.txtSerieDocumento.Text = ventas[0].Serie;
                     this.txtNumeroDocumento.Text = ventas[0].Numero.ToString();
@@ -606,7 +606,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (notasCreditoVenta.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 7; // notacredito;
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_CREDITO; // notacredito;
                     this.ComprobanteId = notasCreditoVenta[0].NotaCreditoVentaId;
                     this.txtSerieDocumento.Text = notasCreditoVenta[0].Serie;
                     this.txtNumeroDocumento.Text = notasCreditoVenta[0].Numero.ToString();
@@ -615,7 +615,7 @@ namespace Ixmezo.Winforms.Contabilidad
                 if (notaDebitoVenta.Count > 0)
                 {
                     this.DocumentoEncontrado = true;
-                    this.DocumentoId = 55; // notadebito;
+                    this.DocumentoId = (int)Constantes.DOCUMENTOS.VENTAS_NOTA_DEBITO; // notadebito;
                     this.ComprobanteId = notaDebitoVenta[0].NotaDebitoVentaId;
                     this.txtSerieDocumento.Text = notaDebitoVenta[0].Serie;
                     this.txtNumeroDocumento.Text = notaDebitoVenta[0].Numero.ToString();

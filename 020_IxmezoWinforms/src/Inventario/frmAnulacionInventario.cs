@@ -27,17 +27,17 @@ namespace Ixmezo.Winforms.Inventario
             InitializeComponent();
             try
             {
-                if (documentoId == 2)
+                if (documentoId == (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)
                 {
                     Entidades.OtrosIngresos ingreso = Negocio.Inventario.OtrosIngresos.Get().Consultar(comprobanteId)[0];
                     txtDocumento.Text = "OTROS INGRESOS " + ingreso.Serie + "-" + ingreso.Numero;
                 }
-                if (documentoId == 3)
+                if (documentoId == (int)Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)
                 {
                     Entidades.OtrosEgresos egreso = Negocio.Inventario.OtrosEgresos.Get().Consultar(comprobanteId)[0];
                     txtDocumento.Text = "OTROS EGRESOS " + egreso.Serie + "-" + egreso.Numero;
                 }
-                if (documentoId == 67)
+                if (documentoId == (int)Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA)
                 {
                     Entidades.PesoBascula peso = Negocio.Inventario.PesosBascula.Get().Consultar(comprobanteId)[0];
                     txtDocumento.Text = "PESO DE BASCULA " + peso.Serie + "-" + peso.Numero;

@@ -232,9 +232,9 @@ namespace Ixmezo.Winforms.Inventario
                 // Index 0 of each result is taken without checking for an empty list. If a
                 // document id is not found, an exception is raised and caught, and the combo is
                 // left unbound.
-                _Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(1)[0]);
-                _Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(9)[0]);
-                _Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(59)[0]);
+                _Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)[0]);
+                _Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)[0]);
+                _Documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)[0]);
 
                 cboDocumentosCompras.DataSource = _Documentos;
                 cboDocumentosCompras.DisplayMember = "Nombre";

@@ -126,9 +126,9 @@ namespace Ixmezo.Winforms.Inventario
                 List<Documento> items = new List<Documento>();
                 // Each document is looked up by id and only the first result is kept. If a lookup
                 // returns an empty list, the index throws, and the combo is left unbound.
-                items.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(1)[0]);
-                items.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(9)[0]);
-                items.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(59)[0]);
+                items.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_FACTURA)[0]);
+                items.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_LIQUIDACION)[0]);
+                items.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.COMPRAS_NOTA_VENTA)[0]);
                 cboDocumentosCompras.DataSource = items;
                 cboDocumentosCompras.DisplayMember = "Nombre";
                 cboDocumentosCompras.ValueMember = "DocumentoId";

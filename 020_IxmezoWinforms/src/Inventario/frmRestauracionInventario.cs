@@ -38,7 +38,7 @@ namespace Ixmezo.Winforms.Inventario
 
                 // Only receipts (2) and issues (3) are prefilled from comprobanteId. For any other
                 // type the fields keep their defaults and stay editable.
-                if (documentoId == 2)
+                if (documentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)
                 {
                     List<OtrosIngresos> otrosIngresos = Ixmezo.Negocio.Inventario.OtrosIngresos.Get().Consultar(comprobanteId);
                     if (otrosIngresos.Count > 0)
@@ -56,7 +56,7 @@ namespace Ixmezo.Winforms.Inventario
                     }
                 }
 
-                if (documentoId == 3)
+                if (documentoId == (int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)
                 {
                     List<OtrosEgresos> otrosEgresos = Ixmezo.Negocio.Inventario.OtrosEgresos.Get().Consultar(comprobanteId);
                     if (otrosEgresos.Count > 0)
@@ -86,9 +86,9 @@ namespace Ixmezo.Winforms.Inventario
 
                 // Each Consultar call takes the first row for that id. An empty result throws, and
                 // the catch below shows its message, leaving the combo without a data source.
-                documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(2)[0]);
-                documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(3)[0]);
-                documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(67)[0]);
+                documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_INGRESOS)[0]);
+                documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_OTROS_EGRESOS)[0]);
+                documentos.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.INVENTARIO_PESO_BASCULA)[0]);
 
                 // DisplayMember and ValueMember are set after DataSource. SelectedValue in the
                 // constructors is only set after this method returns.

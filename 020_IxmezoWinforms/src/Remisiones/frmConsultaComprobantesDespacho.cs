@@ -92,7 +92,7 @@ namespace Ixmezo.Winforms.Remisiones
             {
                 // The argument is passed as given to the document lookup; the combo lists what it
                 // returns.
-                this.cboComprobantes.DataSource = Documentos.Get().Consultar(73);
+                this.cboComprobantes.DataSource = Documentos.Get().Consultar((int)Constantes.DOCUMENTOS.REMISIONES_DESPACHO);
                 this.cboComprobantes.DisplayMember = "Nombre";
                 this.cboComprobantes.ValueMember = "DocumentoId";
             }

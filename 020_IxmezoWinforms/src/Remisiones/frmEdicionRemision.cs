@@ -212,7 +212,7 @@ namespace Ixmezo.Winforms.Remisiones
             try
             {
                 List<Ixmezo.Entidades.Documento> _List = new List<Documento>();
-                _List.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar(6)[0]);
+                _List.Add(Ixmezo.Negocio.Sistema.Documentos.Get().Consultar((int)Ixmezo.Entorno.Constantes.DOCUMENTOS.VENTAS_FACTURA)[0]);
             }
             catch (Exception ex)
             {
