@@ -25,7 +25,7 @@ namespace Ixmezo.Reportes
             viewer.PrintDialog();
         }
 
-        public static void PrintByPriner(Form formulario, ReportViewer viewer, string nombreImpresora)
+        public static void PrintByPrinter(Form formulario, ReportViewer viewer, string nombreImpresora)
         {
             List<Stream> paginas = new List<Stream>();
             Warning[] advertencias;

@@ -337,7 +337,7 @@ namespace Ixmezo.Reportes
 
         public void PrintByPrinter(string Printername)
         {
-            PrintReportViewer.PrintByPriner(this, this.reportViewer,  Printername);
+            PrintReportViewer.PrintByPrinter(this, this.reportViewer,  Printername);
         }
 
         /// <summary>
