@@ -49,10 +49,10 @@ namespace Ixmezo.Actualizacion
 				_newVersion = new System.Version(Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents)));
 				
 				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=getupdatefilename");
-				object updatefilename = Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents));
+				object updatefilename = System.IO.Path.GetFileName(Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents)));
 				
 				urlContents = wClient.DownloadData(UpdateURL + "?id=" + identificacion + "&project=" + projectname + "&action=getexecutefilename");
-				object executefilename = Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents));
+				object executefilename = System.IO.Path.GetFileName(Strings.Trim(System.Text.Encoding.ASCII.GetString(urlContents)));
 				
 				if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe.config"))) {
 					System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pandora.Actualizador.exe.config"));
@@ -66,9 +66,9 @@ namespace Ixmezo.Actualizacion
 				updateconfig.WriteLine("		<add key=\"ProcessName\" value=\"" + processname + "\" />");
 				updateconfig.WriteLine("		<add key=\"WaitParentToExit\" value=\"1\" />");
 				updateconfig.WriteLine("		<add key=\"KillParentAfterWait\" value=\"1\" />");
-				updateconfig.WriteLine("		<add key=\"FileUpdate\" value=\"" + updatefilename + "\" />");
-				updateconfig.WriteLine("		<add key=\"BasePath\" value=\"" + System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\" />");
-				updateconfig.WriteLine("		<add key=\"StartExe\" value=\"" + executefilename + "\" />");
+				updateconfig.WriteLine("		<add key=\"FileUpdate\" value=\"" + System.Security.SecurityElement.Escape((string)updatefilename) + "\" />");
+				updateconfig.WriteLine("		<add key=\"BasePath\" value=\"" + System.Security.SecurityElement.Escape(System.IO.Path.GetDirectoryName(Application.ExecutablePath)) + "\" />");
+				updateconfig.WriteLine("		<add key=\"StartExe\" value=\"" + System.Security.SecurityElement.Escape((string)executefilename) + "\" />");
 				updateconfig.WriteLine("		<add key=\"KillParentAfterWait\" value=\"1\" />");
 				updateconfig.WriteLine("	</appSettings>");
 				updateconfig.WriteLine("</configuration>");

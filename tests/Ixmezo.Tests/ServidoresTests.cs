@@ -85,7 +85,8 @@ namespace Ixmezo.Tests
             string fuente = Path.Combine(Path.GetTempPath(), "t_upd_" + Guid.NewGuid());
             Directory.CreateDirectory(fuente);
             File.WriteAllText(Path.Combine(fuente, "version.txt"), "9.0.0.0");
-            using (ZipArchive zip = ZipFile.Open(Path.Combine(fuente, "Ixmezo-9.0.0.0.zip"), ZipArchiveMode.Create))
+            // The package's name, as the check writes it into the updater's settings, carries an "&".
+            using (ZipArchive zip = ZipFile.Open(Path.Combine(fuente, "Ixmezo&Pandora-9.0.0.0.zip"), ZipArchiveMode.Create))
             using (StreamWriter escritor = new StreamWriter(zip.CreateEntry("actualizado/LEEME.txt").Open()))
                 escritor.Write("9.0.0.0");
             DatosActualizadorTests.Crear();
