@@ -7,10 +7,7 @@ namespace Ixmezo.Reportes.Clases.CuentasPorCobrar
     /// </summary>
     public class CuentasPorCobrarBalance
     {
-        /// <summary>
-        /// An int, so leading zeros in the identification are dropped.
-        /// </summary>
-        public int TerceroIdentificacion { get; set; }
+        public string TerceroIdentificacion { get; set; }
         public string TerceroNombre { get; set; }
         public string TerceroTelefonos { get; set; }
         public decimal TerceroClienteMaximoCredito { get; set; }

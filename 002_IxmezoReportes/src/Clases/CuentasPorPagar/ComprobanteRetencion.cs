@@ -10,10 +10,7 @@ namespace Ixmezo.Reportes.Clases.CuentasPorPagar
     {
         public int PeriodoFiscal { get; set; }
         public DateTime FechaEmision { get; set; }
-        /// <summary>
-        /// Held as an int, so identifications with leading zeros lose them.
-        /// </summary>
-        public int IdentificacionTercero { get; set; }
+        public string IdentificacionTercero { get; set; }
         public string NombreTercero { get; set; }
         public string DireccionTercero { get; set; }
 

@@ -7,10 +7,7 @@ namespace Ixmezo.Reportes.Clases.CuentasPorPagar
     /// </summary>
     public class CuentasPorPagarBalance
     {
-        /// <summary>
-        /// An int, so leading zeros in the identification are dropped.
-        /// </summary>
-        public int TerceroIdentificacion { get; set; }
+        public string TerceroIdentificacion { get; set; }
         public string TerceroNombre { get; set; }
         public decimal TerceroProveedorMaximoCredito { get; set; }
         public DateTime TerceroProveedorFechaUltimaTransaccion { get; set; }
