@@ -1606,8 +1606,8 @@ namespace Ixmezo.Datos.Compras
         /// <returns></returns>
         public List<Compra> ConsultarPorFechaPorEstadoDocumento(int _DocumentoId, int _EstablecimientoId, DateTime _FechaDesde, DateTime _FechaHasta, int _EstadoDocumentoId, string _Referencia)
         {
-            // It calls the same procedure as ConsultarPorFecha but with an extra
-            // _EstadoDocumentoId, so the procedure has to accept that sixth parameter.
+            // It calls its own status procedure, with one more parameter than ConsultarPorFecha,
+            // _EstadoDocumentoId.
             try
             {
                 Servicios<Compra> _servicios = new Servicios<Compra>();
@@ -1621,7 +1621,7 @@ namespace Ixmezo.Datos.Compras
                 MySqlParameter _referenciaParametro = new MySqlParameter("_Referencia", _Referencia);
 
                 // Ejecutar consulta
-                return _servicios.Select("spComprasConsultarPorFecha", _documentoIdParametro, _establecimientoIdParametro, _fechaDesdeParametro,
+                return _servicios.Select("spComprasConsultarPorFechaPorEstadoDocumento", _documentoIdParametro, _establecimientoIdParametro, _fechaDesdeParametro,
                     _fechaHastaParametro, _estadoDocumentoIdParametro, _referenciaParametro);
             }
             catch (Exception _e)
