@@ -130,7 +130,8 @@ namespace Ixmezo.Datos.Nomina
 
 
         /// <summary>
-        /// Sends the advance id and the new issue date to spRolAnticipoNominaModificarMonto.
+        /// Sends the advance id, the new issue date and the new amount to
+        /// spRolAnticipoNominaModificarMonto.
         /// </summary>
         public void ModificarMonto(Int32 _RolAnticipoNominaId, DateTime _FechaEmision, decimal _Monto)
         {
@@ -139,12 +140,13 @@ namespace Ixmezo.Datos.Nomina
                 Servicios<Entidades.RolAnticipoNomina> _Servicios = new Servicios<Entidades.RolAnticipoNomina>();
                 List<MySqlParameter> Parametros = new List<MySqlParameter>();
 
-                MySqlParameter pRolAnticipoNominaId = new MySqlParameter("_TerceroId", _RolAnticipoNominaId);
+                MySqlParameter pRolAnticipoNominaId = new MySqlParameter("_RolAnticipoNominaId", _RolAnticipoNominaId);
                 MySqlParameter pFechaEmision = new MySqlParameter("_FechaEmision", _FechaEmision);
-                MySqlParameter pMonto = new MySqlParameter("_FechaEmision", _Monto);
+                MySqlParameter pMonto = new MySqlParameter("_Monto", _Monto);
 
                 Parametros.Add(pRolAnticipoNominaId);
                 Parametros.Add(pFechaEmision);
+                Parametros.Add(pMonto);
 
                 _Servicios.Update("spRolAnticipoNominaModificarMonto", Parametros.ToArray());
             }
