@@ -780,7 +780,7 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
 
         /// <summary>
         /// A parameter changed on the system parameters screen and saved is what the session's
-        /// parameters read afterwards.
+        /// parameters read afterwards; so is one saved through the 016 data layer.
         /// </summary>
         [Fact]
         public void ParametroGuardadoSeLeeEnLosParametrosDeLaSesion()
@@ -792,6 +792,9 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
                 Assert.Equal(new[] { "Registros actualizados satisfactoriamente." }, Mensajes);
                 Assert.Equal("t_m09@ejemplo.ec", Variables.Parametros.Email_Predeterminado_Terceros);
             }
+            Variables.Parametros.Email_Predeterminado_Terceros = "t_m09@otro.ec";
+            Ixmezo.Datos.Async.Sistema.Parametros.Get().Modificar(Variables.Parametros);
+            Assert.Equal("t_m09@otro.ec", Ixmezo.Negocio.Sistema.Parametros.Get().Consultar().Email_Predeterminado_Terceros);
         }
     }
 }

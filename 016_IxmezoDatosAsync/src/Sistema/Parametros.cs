@@ -85,8 +85,8 @@ namespace Ixmezo.Datos.Async.Sistema
             // The branch id comes from the entity, not from a separate argument. The entity must
             // already carry the id of the branch whose settings are being replaced.
             MySqlParameter p1 = new MySqlParameter("_EstablecimientoId", _Parametro.EstablecimientoId);
-            // Each MySqlParameter name has to match the name the stored procedure declares,
-            // because the values are sent by name and not by position.
+            // The values are sent by position, not by name, so their order in the Update call
+            // has to follow the order in which the stored procedure declares its arguments.
             MySqlParameter p2 = new MySqlParameter("_Impuesto_Incluido_Precio_Compra", _Parametro.Impuesto_Incluido_Precio_Compra);
             MySqlParameter p3 = new MySqlParameter("_Impuesto_Incluido_Precio_Venta", _Parametro.Impuesto_Incluido_Precio_Venta);
             MySqlParameter p4 = new MySqlParameter("_Porcentaje_Impuesto_Producto", _Parametro.Porcentaje_Impuesto_Producto);
@@ -222,10 +222,61 @@ namespace Ixmezo.Datos.Async.Sistema
             MySqlParameter p134 = new MySqlParameter("Monto_Maximo_Mensual_Efectivo_Liquidacion_Compra", _Parametro.Monto_Maximo_Anual_Efectivo_Liquidacion_Compra);
             MySqlParameter p135 = new MySqlParameter("Validar_Numeraciones_Peso_Bascula", _Parametro.Validar_Numeraciones_Peso_Bascula);
             MySqlParameter p136 = new MySqlParameter("Gestionar_Automaticamente_Numero_Referencia_Liquidacion_Compra", _Parametro.Gestionar_Automaticamente_Numero_Referencia_Liquidacion_Compra);
+            MySqlParameter p137 = new MySqlParameter("_Validar_Monto_Maximo_Liquidacion_Compra", _Parametro.Validar_Monto_Maximo_Liquidacion_Compra);
+            MySqlParameter p138 = new MySqlParameter("_Validar_Monto_Maximo_Diario_Liquidacion_Compra", _Parametro.Validar_Monto_Maximo_Diario_Liquidacion_Compra);
+            MySqlParameter p139 = new MySqlParameter("_Validar_Monto_Maximo_Anual_Liquidacion_Compra", _Parametro.Validar_Monto_Maximo_Anual_Liquidacion_Compra);
+            MySqlParameter p140 = new MySqlParameter("_Validar_Monto_Maximo_Efectivo_Factura_Compra", _Parametro.Validar_Monto_Maximo_Efectivo_Factura_Compra);
+            MySqlParameter p141 = new MySqlParameter("_Validar_Monto_Maximo_Diario_Efectivo_Factura_Compra", _Parametro.Validar_Monto_Maximo_Diario_Efectivo_Factura_Compra);
+            MySqlParameter p142 = new MySqlParameter("_Validar_Monto_Maximo_Efectivo_Liquidacion_Compra", _Parametro.Validar_Monto_Maximo_Efectivo_Liquidacion_Compra);
+            MySqlParameter p143 = new MySqlParameter("_Monto_Maximo_Liquidacion_Compra", _Parametro.Monto_Maximo_Liquidacion_Compra);
+            MySqlParameter p144 = new MySqlParameter("_Monto_Maximo_Diario_Liquidacion_Compra", _Parametro.Monto_Maximo_Diario_Liquidacion_Compra);
+            MySqlParameter p145 = new MySqlParameter("_Monto_Maximo_Anual_Liquidacion_Compra", _Parametro.Monto_Maximo_Anual_Liquidacion_Compra);
+            MySqlParameter p146 = new MySqlParameter("_Monto_Maximo_Liquidacion_Compra_Negocio_Popular", _Parametro.Monto_Maximo_Liquidacion_Compra_Negocio_Popular);
+            MySqlParameter p147 = new MySqlParameter("_Monto_Maximo_Diario_Liquidacion_Compra_Negocio_Popular", _Parametro.Monto_Maximo_Diario_Liquidacion_Compra_Negocio_Popular);
+            MySqlParameter p148 = new MySqlParameter("_Monto_Maximo_Anual_Liquidacion_Compra_Negocio_Popular", _Parametro.Monto_Maximo_Anual_Liquidacion_Compra_Negocio_Popular);
+            MySqlParameter p149 = new MySqlParameter("_Monto_Maximo_Efectivo_Factura_Compra", _Parametro.Monto_Maximo_Efectivo_Factura_Compra);
+            MySqlParameter p150 = new MySqlParameter("_Monto_Maximo_Diario_Efectivo_Factura_Compra", _Parametro.Monto_Maximo_Diario_Efectivo_Factura_Compra);
+            MySqlParameter p151 = new MySqlParameter("_Monto_Maximo_Efectivo_Liquidacion_Compra", _Parametro.Monto_Maximo_Efectivo_Liquidacion_Compra);
+            MySqlParameter p152 = new MySqlParameter("_Cuenta_Contable_Nomina_Gasto_Sueldo", _Parametro.Cuenta_Contable_Nomina_Gasto_Sueldo);
+            MySqlParameter p153 = new MySqlParameter("_Cuenta_Contable_Nomina_Bonificaciones", _Parametro.Cuenta_Contable_Nomina_Bonificaciones);
+            MySqlParameter p154 = new MySqlParameter("_Cuenta_Contable_Nomina_Horas_Extras", _Parametro.Cuenta_Contable_Nomina_Horas_Extras);
+            MySqlParameter p155 = new MySqlParameter("_Cuenta_Contable_Nomina_Gasto_Decimo_Tercer_Sueldo", _Parametro.Cuenta_Contable_Nomina_Gasto_Decimo_Tercer_Sueldo);
+            MySqlParameter p156 = new MySqlParameter("_Cuenta_Contable_Nomina_Gasto_Decimo_Cuarto_Sueldo", _Parametro.Cuenta_Contable_Nomina_Gasto_Decimo_Cuarto_Sueldo);
+            MySqlParameter p157 = new MySqlParameter("_Cuenta_Contable_Nomina_Gasto_Fondos_Reserva", _Parametro.Cuenta_Contable_Nomina_Gasto_Fondos_Reserva);
+            MySqlParameter p158 = new MySqlParameter("_Cuenta_Contable_Nomina_Anticipo_Sueldo", _Parametro.Cuenta_Contable_Nomina_Anticipo_Sueldo);
+            MySqlParameter p159 = new MySqlParameter("_Cuenta_Contable_Nomina_Aporte_Personal", _Parametro.Cuenta_Contable_Nomina_Aporte_Personal);
+            MySqlParameter p160 = new MySqlParameter("_Cuenta_Contable_Nomina_Retenciones", _Parametro.Cuenta_Contable_Nomina_Retenciones);
+            MySqlParameter p161 = new MySqlParameter("_Cuenta_Contable_Nomina_Prestamos_Quirografarios", _Parametro.Cuenta_Contable_Nomina_Prestamos_Quirografarios);
+            MySqlParameter p162 = new MySqlParameter("_Cuenta_Contable_Nomina_Pasivo_Sueldo", _Parametro.Cuenta_Contable_Nomina_Pasivo_Sueldo);
+            MySqlParameter p163 = new MySqlParameter("_Cuenta_Contable_Nomina_Gasto_Vacaciones", _Parametro.Cuenta_Contable_Nomina_Gasto_Vacaciones);
+            MySqlParameter p164 = new MySqlParameter("_Cuenta_Contable_Nomina_Pasivo_Decimo_Tercer_Sueldo", _Parametro.Cuenta_Contable_Nomina_Pasivo_Decimo_Tercer_Sueldo);
+            MySqlParameter p165 = new MySqlParameter("_Cuenta_Contable_Nomina_Pasivo_Decimo_Cuarto_Sueldo", _Parametro.Cuenta_Contable_Nomina_Pasivo_Decimo_Cuarto_Sueldo);
+            MySqlParameter p166 = new MySqlParameter("_Cuenta_Contable_Nomina_Pasivo_Fondos_Reserva", _Parametro.Cuenta_Contable_Nomina_Pasivo_Fondos_Reserva);
+            MySqlParameter p167 = new MySqlParameter("_Cuenta_Contable_Nomina_Pasivo_Vacaciones", _Parametro.Cuenta_Contable_Nomina_Pasivo_Vacaciones);
+            MySqlParameter p168 = new MySqlParameter("_Cuenta_Contable_Nomina_Aporte_Patronal", _Parametro.Cuenta_Contable_Nomina_Aporte_Patronal);
+            MySqlParameter p169 = new MySqlParameter("_Concepto_Retencion_Impuesto_Renta_Compra_No_Sujeta_RetencionId", _Parametro.Concepto_Retencion_Impuesto_Renta_Compra_No_Sujeta_RetencionId);
+            MySqlParameter p170 = new MySqlParameter("_Emitir_Retenciones", _Parametro.Emitir_Retenciones);
+            MySqlParameter p171 = new MySqlParameter("_Emitir_Liquidaciones_Compra_Electronicas", _Parametro.Emitir_Liquidaciones_Compra_Electronicas);
+            MySqlParameter p172 = new MySqlParameter("_Sustento_Tributario_Compra_Productos_Agricolas", _Parametro.Sustento_Tributario_Compra_Productos_Agricolas);
+            MySqlParameter p173 = new MySqlParameter("_Gestionar_Cajas_Punto_Emision", _Parametro.Gestionar_Cajas_Punto_Emision);
+            MySqlParameter p174 = new MySqlParameter("_Gestionar_Peso_Bascula", _Parametro.Gestionar_Peso_Bascula);
+            MySqlParameter p175 = new MySqlParameter("_Gestionar_Pesos_Bascula_Otras_Empresas", _Parametro.Gestionar_Pesos_Bascula_Otras_Empresas);
+            MySqlParameter p176 = new MySqlParameter("_Tipo_Costo_Transformacion_Productos", _Parametro.Tipo_Costo_Transformacion_Productos);
+            MySqlParameter p177 = new MySqlParameter("_Permitir_Tercero_Suspendido_Liquidacion_Compra", _Parametro.Permitir_Tercero_Suspendido_Liquidacion_Compra);
+            MySqlParameter p178 = new MySqlParameter("_Contribuyente_Regimen_Micro_Empresas", _Parametro.Contribuyente_Regimen_Micro_Empresas);
+            MySqlParameter p179 = new MySqlParameter("_Concepto_Retencion_Impuesto_Renta_Regimen_MicroempresasId", _Parametro.Concepto_Retencion_Impuesto_Renta_Regimen_MicroempresasId);
+            MySqlParameter p180 = new MySqlParameter("_Contribuyente_Agente_Retencion_Renta_IVA", _Parametro.Contribuyente_Agente_Retencion_Renta_IVA);
+            MySqlParameter p181 = new MySqlParameter("_Emitir_Guiar_Remision_En_Venta", _Parametro.Emitir_Guiar_Remision_En_Venta);
+            MySqlParameter p182 = new MySqlParameter("_Validar_Liquidaciones_Rimpe", _Parametro.Validar_Liquidaciones_Rimpe);
+            MySqlParameter p183 = new MySqlParameter("_Mostrar_Opciones_Recientes_Menu_Principal", _Parametro.Mostrar_Opciones_Recientes_Menu_Principal);
+            MySqlParameter p184 = new MySqlParameter("_Calcular_Cupo_Mensual_Maximo_Compra_Proveedor", _Parametro.Calcular_Cupo_Mensual_Maximo_Compra_Proveedor);
+            MySqlParameter p185 = new MySqlParameter("_Calcular_Cupo_Maximo_Compra_Proveedor_Por_Grupo_Tercero", _Parametro.Calcular_Cupo_Maximo_Compra_Proveedor_Por_Grupo_Tercero);
+            MySqlParameter p186 = new MySqlParameter("_Contribuyente_Rimpe", _Parametro.Contribuyente_Rimpe);
+            MySqlParameter p187 = new MySqlParameter("_Email_Predeterminado_Terceros", _Parametro.Email_Predeterminado_Terceros);
             // Every parameter built above goes in this single call, so a new setting needs both
             // its own MySqlParameter and a place in this list. The entity itself is also passed
             // along with the parameters.
-            Lista.Update("spParametrosModificar", _Parametro, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18, p19, p20, p21, p22, p23, p24, p25, p26, p27, p28, p29, p30, p31, p32, p33, p34, p35, p36, p37, p38, p39, p40, p41, p42, p43, p44, p45, p46, p47, p48, p49, p50, p51, p52, p53, p54, p55, p56, p57, p58, p59, p60, p61, p62, p63, p64, p65, p66, p67, p68, p69, p70, p71, p72, p73, p74, p75, p76, p77, p78, p79, p80, p81, p82, p83, p84, p85, p86, p87, p88, p89, p90, p91, p92, p93, p94, p95, p96, p97, p98, p99, p100, p101, p102, p103, p104, p105, p106, p107, p108, p109, p110, p111, p112, p113, p114, p115, p116, p117, p118, p119, p120, p121, p122, p123, p124, p125, p126, p127, p128, p129,p130,p131,p132,p133,p134,p135,p136);
+            Lista.Update("spParametrosModificar", _Parametro, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11, p12, p13, p14, p15, p16, p17, p18, p19, p20, p21, p22, p23, p24, p25, p26, p27, p28, p29, p30, p31, p32, p33, p34, p35, p36, p37, p38, p39, p40, p41, p42, p43, p44, p45, p46, p47, p48, p49, p50, p51, p52, p53, p54, p55, p56, p57, p58, p59, p60, p61, p62, p63, p64, p65, p66, p67, p68, p69, p70, p71, p72, p73, p74, p75, p76, p77, p78, p79, p80, p81, p82, p83, p84, p85, p86, p87, p88, p89, p90, p91, p92, p93, p94, p95, p96, p97, p98, p99, p100, p101, p102, p103, p104, p105, p106, p107, p108, p109, p110, p111, p112, p113, p114, p115, p116, p117, p118, p119, p120, p121, p122, p123, p124, p125, p126, p127, p128, p129, p130, p137, p138, p139, p140, p141, p142, p131, p132, p143, p144, p145, p146, p147, p148, p149, p150, p151, p133, p134, p135, p136, p152, p153, p154, p155, p156, p157, p158, p159, p160, p161, p162, p163, p164, p165, p166, p167, p168, p169, p170, p171, p172, p173, p174, p175, p176, p177, p178, p179, p180, p181, p182, p183, p184, p185, p186, p187);
         }
         catch (Exception ex)
         {
