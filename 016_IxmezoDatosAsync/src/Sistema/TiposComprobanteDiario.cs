@@ -93,7 +93,7 @@ namespace Ixmezo.Datos.Async.Sistema
 		}
 
 		/// <summary>
-		/// Numbering is read with the same procedure that ModificarNumeracion passes to Update.
+		/// Reads the numbering data for one journal voucher type.
 		/// </summary>
 		public global::System.Collections.Generic.List<Ixmezo.Entidades.TipoComprobanteDiario> ConsultarNumeracion(int TipoComprobanteDiarioId)
 		{
@@ -110,7 +110,7 @@ namespace Ixmezo.Datos.Async.Sistema
 		}
 
 		/// <summary>
-		/// The two parameters go to spTiposComprobanteDiarioConsultarNumeracion through the Update
+		/// The two parameters go to spTiposComprobanteDiarioModificarNumeracion through the Update
 		/// overload that takes no entity. The other update calls in this layer pass the entity as
 		/// well.
 		/// </summary>
@@ -121,7 +121,7 @@ namespace Ixmezo.Datos.Async.Sistema
 				Servicios<Ixmezo.Entidades.TipoComprobanteDiario> servicios = new Servicios<Ixmezo.Entidades.TipoComprobanteDiario>();
 				global::MySql.Data.MySqlClient.MySqlParameter param = new global::MySql.Data.MySqlClient.MySqlParameter("_TipoComprobanteDiarioId", _TipoComprobanteDiarioId);
 				global::MySql.Data.MySqlClient.MySqlParameter param2 = new global::MySql.Data.MySqlClient.MySqlParameter("_Numero", _Numero);
-				servicios.Update("spTiposComprobanteDiarioConsultarNumeracion", new global::MySql.Data.MySqlClient.MySqlParameter[2]
+				servicios.Update("spTiposComprobanteDiarioModificarNumeracion", new global::MySql.Data.MySqlClient.MySqlParameter[2]
 				{
 					param,
 					param2

@@ -105,8 +105,7 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// Sends the update to the same procedure name that ConsultarNumeracion reads from, with an
-        /// extra _Numero parameter.
+        /// Stores the last number given to a formula of this type.
         /// </summary>
         public void ModificarNumeracion(int _TipoFormulaOrdenProduccionId, int _Numero)
         {
@@ -117,7 +116,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 var paramoTipoFormuloOrdenProduccionId = new MySqlParameter("_TipoFormulaOrdenProduccionId", _TipoFormulaOrdenProduccionId);
                 var paramoNumero = new MySqlParameter("_Numero", _Numero);
 
-                oServicios.Update("spTiposFormulaOrdenProduccionConsultarNumeracion",
+                oServicios.Update("spTiposFormulaOrdenProduccionModificarNumeracion",
                         paramoTipoFormuloOrdenProduccionId,
                         paramoNumero);
             }
