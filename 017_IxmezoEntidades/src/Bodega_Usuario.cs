@@ -15,10 +15,7 @@ namespace Ixmezo.Entidades
         public int BodegaCompraLiquidacionId { get; set; }
         public int BodegaCompraNotaVentaId { get; set; }
 
-        /// <summary>
-        /// Typed as PuntoEmision even though it is named Bodega.
-        /// </summary>
-        public virtual PuntoEmision Bodega { get; set; }
+        public virtual Bodega Bodega { get; set; }
         public virtual Usuario Usuario { get; set; }
     }
 }

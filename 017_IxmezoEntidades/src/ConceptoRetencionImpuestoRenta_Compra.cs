@@ -10,10 +10,7 @@ namespace Ixmezo.Entidades
         public int CompraId { get; set; }
         public decimal Monto { get; set; }
     
-        /// <summary>
-        /// Despite its name, this navigation property is typed as CuentaPorPagar.
-        /// </summary>
-        public virtual CuentaPorPagar ConceptoRetencionImpuestoRenta { get; set; }
+        public virtual ConceptoRetencionImpuestoRenta ConceptoRetencionImpuestoRenta { get; set; }
         public virtual Compra Compra { get; set; }
     }
 }

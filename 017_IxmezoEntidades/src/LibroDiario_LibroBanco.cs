@@ -9,10 +9,7 @@ namespace Ixmezo.Entidades
         public int LibroBancoId { get; set; }
         public int LibroDiarioId { get; set; }
     
-        /// <summary>
-        /// Navigation is typed LibroCaja while its key is named LibroBancoId.
-        /// </summary>
-        public virtual LibroCaja LibroBanco { get; set; }
+        public virtual LibroBanco LibroBanco { get; set; }
         public virtual LibroDiario LibroDiario { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace Ixmezo.Entidades
 
 
 
-        public virtual Compra RetencionImpuesto { get; set; }
+        public virtual RetencionImpuesto RetencionImpuesto { get; set; }
         public virtual LibroDiario LibroDiario { get; set; }
     }
 }

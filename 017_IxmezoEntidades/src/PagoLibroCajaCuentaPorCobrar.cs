@@ -9,11 +9,7 @@ namespace Ixmezo.Entidades
         public int CuentaPorCobrarId { get; set; }
         public int LibroCajaId { get; set; }
         public decimal Monto { get; set; }
-        /// <summary>
-        /// Despite its name, this navigation property is typed CuentaPorPagar and keyed by
-        /// CuentaPorCobrarId.
-        /// </summary>
-        public virtual CuentaPorPagar CuentaPorCobrar { get; set; }
+        public virtual CuentaPorCobrar CuentaPorCobrar { get; set; }
         public virtual LibroCaja LibroCaja { get; set; }
     }
 }
