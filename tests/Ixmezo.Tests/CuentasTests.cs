@@ -213,7 +213,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A withholding voucher pays the invoice by its total once; relating it a second time is
-        /// refused and the balance stays.
+        /// refused and the balance stays. Removing it in the invoice's view gives the balance back,
+        /// and the invoice's last payment is no longer the withholding.
         /// </summary>
         [Fact]
         public void UnaRetencionSeAplicaUnaSolaVez()
@@ -223,11 +224,25 @@ namespace Ixmezo.Tests
             Assert.Equal(saldo - 12m, Pagar(Factura).Saldo);
             Assert.Throws<NegocioException>(() => CuentasPorPagar.Get().RelacionarRetencionImpuesto(Retencion, Factura));
             Assert.Equal(saldo - 12m, Pagar(Factura).Saldo);
+
+            using (var vista = new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(Factura))
+            {
+                vista.Show();
+                Application.DoEvents();
+                DataGridView pagos = Control<DataGridView>(vista, "grdDetallePagos");
+                var lista = Control<System.Collections.Generic.List<Ixmezo.Clases.PagosCuentaPorPagar>>(vista, "_PagosCuentasPorPagar");
+                pagos.CurrentCell = pagos.Rows[lista.FindIndex(p => p.DocumentoId == (int)Constantes.DOCUMENTOS.COMPRAS_COMPROBANTE_RETENCION)].Cells[1];
+                Responder(() => Control<ToolStripMenuItem>(vista, "mnuEliminarPago").PerformClick());
+            }
+            Assert.Equal(saldo, Pagar(Factura).Saldo);
+            Assert.NotEqual(12m, Pagar(Factura).MontoUltimoPago);
+            Assert.NotEqual(new System.DateTime(2024, 3, 2), Pagar(Factura).FechaUltimoPago);
         }
 
         /// <summary>
         /// A credit note of the customer pays its invoice: both balances go down by the note; the
-        /// invoice's view shows the payment, and removing it there gives each its balance back.
+        /// invoice's view shows the payment, and removing it there gives each its balance back and
+        /// leaves the invoice with no last payment.
         /// </summary>
         [Fact]
         public void UnaNotaDeCreditoPagaLaFacturaDelClienteYElPagoEliminadoDevuelveLosSaldos()
@@ -247,6 +262,8 @@ namespace Ixmezo.Tests
                 Assert.Equal("50.00", Control<Control>(vista, "txtSaldo").Text);
             }
             Assert.Equal(5m, Cobrar(NotaCreditoCliente).Saldo);
+            Assert.Equal(0m, Cobrar(FacturaCredito).MontoUltimoPago);
+            Assert.Equal(Cobrar(FacturaCredito).FechaEmision, Cobrar(FacturaCredito).FechaUltimoPago);
         }
 
         /// <summary>

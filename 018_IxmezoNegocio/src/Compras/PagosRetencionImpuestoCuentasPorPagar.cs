@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Ixmezo.Negocio.Compras
 {
@@ -54,6 +55,11 @@ namespace Ixmezo.Negocio.Compras
                 CuentasPorPagar.CuentasPorPagar cuentas = CuentasPorPagar.CuentasPorPagar.Get();
                 Ixmezo.Entidades.CuentaPorPagar cuenta = cuentas.Consultar(pago.CuentaPorPagarId)[0];
                 decimal pagosAcumulados = cuentas.ConsultarPagosAcumuladosPorDebito(cuenta.CuentaPorPagarId);
+                // The last payment is now the latest one that remains; with none left the payable
+                // stands as it was issued.
+                Ixmezo.Clases.PagosCuentaPorPagar ultimo = CuentasPorPagar.PagosCuentasPorPagar.Get().ConsultarPorDebito(cuenta.CuentaPorPagarId).OrderBy(p => p.FechaEmision).LastOrDefault();
+                cuenta.FechaUltimoPago = ultimo == null ? cuenta.FechaEmision : ultimo.FechaEmision;
+                cuenta.MontoUltimoPago = ultimo == null ? 0 : ultimo.Monto;
                 cuentas.ModificarPagos(cuenta.CuentaPorPagarId, cuenta.FechaUltimoPago, cuenta.MontoUltimoPago, pagosAcumulados, cuenta.Total - pagosAcumulados, cuenta.Total, cuentas.ConsultarNumeroPagosPorDebito(cuenta.CuentaPorPagarId));
                 Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().Editado(cuenta.DocumentoId, cuenta.CuentaPorPagarId, "Eliminación de pago con retención.");
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(transaccion);

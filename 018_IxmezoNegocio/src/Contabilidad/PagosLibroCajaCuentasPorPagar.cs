@@ -1,5 +1,6 @@
 using Ixmezo.Datos;
 using System.Collections.Generic;
+using System.Linq;
 using Ixmezo.Datos.CuentasPorPagar;
 using Ixmezo.Entidades;
 
@@ -73,8 +74,11 @@ namespace Ixmezo.Negocio.Contabilidad
                     cxp.Saldo = cxp.Monto - cxp.PagosAcumulados;
                     cxp.NumeroPagos = Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ConsultarNumeroPagosPorDebito(cxp.CuentaPorPagarId);
 
-                    // Last-payment date and amount are written back unchanged from the stored
-                    // payable.
+                    // The last payment is now the latest one that remains; with none left the
+                    // payable stands as it was issued.
+                    Ixmezo.Clases.PagosCuentaPorPagar ultimo = Ixmezo.Negocio.CuentasPorPagar.PagosCuentasPorPagar.Get().ConsultarPorDebito(cxp.CuentaPorPagarId).OrderBy(p => p.FechaEmision).LastOrDefault();
+                    cxp.FechaUltimoPago = ultimo == null ? cxp.FechaEmision : ultimo.FechaEmision;
+                    cxp.MontoUltimoPago = ultimo == null ? 0 : ultimo.Monto;
                     Ixmezo.Datos.Async.CuentasPorPagar.CuentasPorPagar.Get().ModificarPagos(cxp.CuentaPorPagarId, cxp.FechaUltimoPago,
                                                                                        cxp.MontoUltimoPago, cxp.PagosAcumulados,
                                                                                        cxp.Saldo, cxp.Total, cxp.NumeroPagos);

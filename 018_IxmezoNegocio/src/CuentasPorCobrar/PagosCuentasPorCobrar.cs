@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ixmezo.Entidades;
 using Ixmezo.Clases;
 
@@ -123,8 +124,11 @@ namespace Ixmezo.Negocio.CuentasPorCobrar
                     OConsultaCredito.NumeroPagos = Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ConsultarNumeroPagosPorDebito(OConsultaCredito.CuentaPorCobrarId);
 
 
-                    // Last payment date and amount are written back unchanged from the loaded
-                    // record.
+                    // The last payment is now the latest one that remains; with none left the debt
+                    // stands as it was issued.
+                    PagosCuentaPorCobrar ultimo = ConsultarPorDebito(OConsultaCredito.CuentaPorCobrarId).OrderBy(p => p.FechaEmision).LastOrDefault();
+                    OConsultaCredito.FechaUltimoPago = ultimo == null ? OConsultaCredito.FechaEmision : ultimo.FechaEmision;
+                    OConsultaCredito.MontoUltimoPago = ultimo == null ? 0 : ultimo.Monto;
                     Datos.Async.CuentasPorCobrar.CuentasPorCobrar.Get().ModificarPagos(OConsultaCredito.CuentaPorCobrarId, OConsultaCredito.FechaUltimoPago, OConsultaCredito.MontoUltimoPago, OConsultaCredito.PagosAcumulados, OConsultaCredito.Saldo, OConsultaCredito.Total, OConsultaCredito.NumeroPagos);
                     // The credit that paid it has that amount back.
                     CuentasPorCobrar.Get().CorregirSaldo(cobrar.CuentaPorCobrarCreditoId);
