@@ -148,6 +148,8 @@ namespace Ixmezo.Tests
             Assert.Equal(15M, Stock(1, 1));
             Assert.Equal(3.00M, Costo(1, 1));
             Assert.Equal(15.00M, Ixmezo.Datos.Async.Inventario.OtrosEgresos.Get().Consultar(egresoId)[0].Total);
+            using (var conexion = BaseDatosTests.Abrir(Empresa))
+                Assert.Equal("10.00 5.00", new MySqlCommand("SELECT CONCAT((SELECT ROUND(CantidadBultos, 2) FROM DetalleOtrosIngresos WHERE OtrosIngresosId = " + primero + "), ' ', (SELECT ROUND(CantidadBultos, 2) FROM DetalleOtrosEgresos WHERE OtrosEgresosId = " + egresoId + "))", conexion).ExecuteScalar());
 
             OtrosIngresos.Get().Anular(primero, "ERROR DE DIGITACION");
             Assert.Equal(5M, Stock(1, 1));

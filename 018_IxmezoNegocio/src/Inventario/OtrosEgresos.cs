@@ -382,6 +382,7 @@ namespace Ixmezo.Negocio.Inventario
                         // The new detail ID is written back onto the edit line. This is set before
                         // Inventario.Agregar runs, which receives the same document object.
                         item.DetalleOtrosEgresosId = detalleOtrosegresosId;
+                        detalle.DetalleOtrosEgresosId = detalleOtrosegresosId;
                         Ixmezo.Datos.Inventario.DetalleOtrosEgresos.Get().ModificarDatosBultos(detalle);
 
                         decimal stock = Ixmezo.Negocio.Sistema.Productos.Get().Stock(otroEgreso.BodegaId, item.ProductoId, otroEgreso.FechaEmision);
@@ -773,6 +774,7 @@ namespace Ixmezo.Negocio.Inventario
                         
                         int detalleMovimientosId = Ixmezo.Datos.Inventario.DetalleOtrosEgresos.Get().Agregar(detalle);
                         item.DetalleOtrosEgresosId = detalleMovimientosId;
+                        detalle.DetalleOtrosEgresosId = detalleMovimientosId;
                         Ixmezo.Datos.Inventario.DetalleOtrosEgresos.Get().ModificarDatosBultos(detalle);
 
                         foreach (Ixmezo.Clases.DetalleSeriesProductos itemSerieProducto in item.DetalleSeriesProductos)

@@ -432,6 +432,7 @@ namespace Ixmezo.Negocio.Inventario
                         // below use it.
                         int detalleOtrosIngresosId = Datos.Inventario.DetalleOtrosIngresos.Get().Agregar(detalle);
                         detalleEdicion.DetalleOtrosIngresosId = detalleOtrosIngresosId;
+                        detalle.DetalleOtrosIngresosId = detalleOtrosIngresosId;
 
                         Datos.Inventario.DetalleOtrosIngresos.Get().ModificarDatosBultos(detalle);
 
@@ -679,6 +680,7 @@ namespace Ixmezo.Negocio.Inventario
 
                         int detalleOtrosIngresosId = Datos.Inventario.DetalleOtrosIngresos.Get().Agregar(detalle);
                         detalleEdicion.DetalleOtrosIngresosId = detalleOtrosIngresosId;
+                        detalle.DetalleOtrosIngresosId = detalleOtrosIngresosId;
 
                         Datos.Inventario.DetalleOtrosIngresos.Get().ModificarDatosBultos(detalle);
 
