@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -96,7 +96,16 @@ namespace Ixmezo.Tests
             Form empresa = ElegirEmpresa();
             Assert.Empty(SistemaSeguridadTests.Responder(() => Control<Button>(empresa, "BtnLogin").PerformClick()));
             Assert.False(empresa.Visible);
-            return Application.OpenForms.OfType<MainForm>().Single(f => f.Visible);
+            MainForm main = Application.OpenForms.OfType<MainForm>().Single(f => f.Visible);
+            // The dashboard the main window opens with reads its lists on a worker over the session's one
+            // connection; as a user does, the test lets it finish before the next step.
+            foreach (var tablero in main.dockPanel.Documents.OfType<Ixmezo.Winforms.Sistema.frmDashboard>())
+            {
+                var trabajo = (BackgroundWorker)typeof(Ixmezo.Winforms.Sistema.frmDashboard).GetField("bgwWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tablero);
+                for (Stopwatch reloj = Stopwatch.StartNew(); trabajo.IsBusy && reloj.ElapsedMilliseconds < 30000; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+            }
+            return main;
         }
 
         static TreeView Menu(MainForm main)
