@@ -39,10 +39,10 @@ namespace Ixmezo.Winforms.Formularios.Transacciones.Ventas
           cboBodega.Visible = false;
           mVenta.FabricarComprobante();
           ConfigurarReferenciaTablet();
-          // The discount amount is reset to zero after the receipt is built, so any discount set
-          // earlier is not carried into Vender.
-          mVenta.MontoDescuento = 0;
           mVenta.Vender();
+          // The discount amount is reset to zero once the sale is recorded with it, so it is not
+          // carried into the next sale.
+          mVenta.MontoDescuento = 0;
         }
     }
 }
