@@ -178,13 +178,20 @@ namespace Ixmezo.Winforms.Ventas
         }
 
         /// <summary>
-        /// This handler reads the percentage box, not the discounts box, and has no try/catch, so
-        /// bad text throws out of the event.
+        /// This handler reads the percentage box, not the discounts box; text that is not a number
+        /// shows an error message.
         /// </summary>
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
-            this.AsignarPorcentajeDescuento(Convert.ToDecimal(this.txtPorcentajeDescuento.Text));
-            this.MostrarTotal();
+            try
+            {
+                this.AsignarPorcentajeDescuento(Convert.ToDecimal(this.txtPorcentajeDescuento.Text));
+                this.MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void mnuAgregarPesoBascula_Click(object sender, EventArgs e)

@@ -189,8 +189,15 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
-            AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
-            MostrarTotal();
+            try
+            {
+                AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void mnuAgregarPesoBascula_Click(object sender, EventArgs e)

@@ -239,9 +239,14 @@ namespace Ixmezo.Winforms.Ventas
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
-            // Reads txtPorcentajeDescuento rather than the sender. There is no try/catch here, so
-            // bad text raises an unhandled exception.
-            AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+            // Reads txtPorcentajeDescuento rather than the sender; empty or partial text is ignored,
+            // as the percentage box's own handler ignores it.
+            decimal porcentajeDescuento;
+            if (!decimal.TryParse(txtPorcentajeDescuento.Text, out porcentajeDescuento))
+            {
+                return;
+            }
+            AsignarPorcentajeDescuento(porcentajeDescuento);
             MostrarTotal();
         }
 

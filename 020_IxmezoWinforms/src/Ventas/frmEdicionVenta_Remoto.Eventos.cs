@@ -49,8 +49,11 @@ namespace Ixmezo.Winforms.Ventas
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
             // The percentage is read from txtPorcentajeDescuento whenever txtDescuentos changes.
-            // Text that is not a decimal makes the conversion throw.
-            AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+            // Empty or partial text is ignored, as the percentage box's own handler ignores it.
+            decimal porcentajeDescuento;
+            if (!decimal.TryParse(txtPorcentajeDescuento.Text, out porcentajeDescuento))
+                return;
+            AsignarPorcentajeDescuento(porcentajeDescuento);
             MostrarTotal();
         }
 

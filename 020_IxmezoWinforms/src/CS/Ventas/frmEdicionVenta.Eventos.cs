@@ -365,11 +365,17 @@ namespace Ixmezo.Winforms.CS.Ventas
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
         {
-            // The discount is read from txtPorcentajeDescuento, not from the sender. This handler
-            // has no try block, so text that does not convert raises the exception outside this
-            // method.
-            this.AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
-            this.MostrarTotal();
+            // The discount is read from txtPorcentajeDescuento, not from the sender. Text that does
+            // not convert shows an error message.
+            try
+            {
+                this.AsignarPorcentajeDescuento(Convert.ToDecimal(txtPorcentajeDescuento.Text));
+                this.MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         protected override void Dispose(bool disposing)
