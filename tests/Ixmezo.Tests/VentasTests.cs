@@ -465,6 +465,34 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A stored credit note found by its number on the credit note screen opened to modify, and a
+        /// stored quote found on the proforma screen, keep their number when another emission point
+        /// is chosen and then their own again.
+        /// </summary>
+        [Fact]
+        public void UnDocumentoEncontradoConservaSuNumeroAlCambiarElPuntoDeEmision()
+        {
+            int numeroNota = NotasCreditoVenta.Get().Consultar(NotasCreditoVenta.Get().Guardar(NotaDeVenta(VentaGuardada(2, Gravado, 1)))).Single().Numero;
+            int numeroProforma = Proformas.Get().Consultar(Proformas.Get().Guardar(NuevaProforma())).Single().Numero;
+            Ejecutar("INSERT INTO PuntoEmision (PuntoEmisionId, EstablecimientoId, BodegaId, Codigo, Numero, Nombre, Alias, ComprobantesElectronicos) VALUES (2, 1, 1, '002', '002', 'PUNTO DE EMISION 002', '002', 'N');"
+                + " INSERT INTO NumeracionDocumento (PuntoEmisionId, DocumentoId, ModuloId, Autorizacion, Serie, Numero, FechaCaducidad, FechaElaboracion) SELECT 2, DocumentoId, ModuloId, '1234567890', '001002', 0, CURDATE(), CURDATE() FROM Documento;");
+            try
+            {
+                foreach (var (pantalla, numero) in new (System.Windows.Forms.Form, int)[] {
+                    (Abrir(() => new Ixmezo.Winforms.CS.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Modificar)), numeroNota),
+                    (Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionProforma(Ixmezo.Negocio.Sistema.Modo.Agregar)), numeroProforma) })
+                    using (pantalla)
+                    {
+                        Responder(() => Teclear(pantalla, "txtNumero", numero.ToString()));
+                        var puntos = Control<System.Windows.Forms.ComboBox>(pantalla, "cboPuntosEmision");
+                        Assert.Empty(Responder(() => { puntos.SelectedValue = 2; puntos.SelectedValue = 1; }));
+                        Assert.Equal(numero.ToString(), Control<System.Windows.Forms.Control>(pantalla, "txtNumero").Text);
+                    }
+            }
+            finally { Ejecutar("DELETE FROM NumeracionDocumento WHERE PuntoEmisionId = 2; DELETE FROM PuntoEmision WHERE PuntoEmisionId = 2;"); }
+        }
+
+        /// <summary>
         /// The inventory credit note of a purchase liquidation (menu "Nota de Crédito de Liquidación
         /// con Inventario") finds the liquidation by its number, takes the line typed back into stock,
         /// and stores the note of its total.

@@ -427,9 +427,13 @@ namespace Ixmezo.Winforms.Ventas
             try
             {
                 NumeracionDocumento Numero = Documentos.Get().ObtenerNumeracionSinActualizar((int)Constantes.DOCUMENTOS.VENTAS_PROFORMA, puntoEmisionId);
-                _Proforma.Autorizacion = Numero.Autorizacion;
-                _Proforma.Serie = Numero.Serie;
-                _Proforma.Numero = Numero.Numero;
+                // Only a new quote takes the fetched numbering; a loaded one keeps its own.
+                if (_Proforma.Modo.Equals(Modo.Nuevo))
+                {
+                    _Proforma.Autorizacion = Numero.Autorizacion;
+                    _Proforma.Serie = Numero.Serie;
+                    _Proforma.Numero = Numero.Numero;
+                }
                 txtSerie.Text = Numero.Serie;
                 if (_Proforma.Modo.Equals(Modo.Nuevo))
                 {

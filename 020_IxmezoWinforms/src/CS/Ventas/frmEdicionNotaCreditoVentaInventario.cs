@@ -110,14 +110,17 @@ namespace Ixmezo.Winforms.CS.Ventas
 
               Ixmezo.Entidades.NumeracionDocumento numdoc = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(this._NotaCreditoVenta.DocumentoId, puntoEmisionId);
 
-                this._NotaCreditoVenta.Autorizacion = numdoc.Autorizacion;
-                this._NotaCreditoVenta.Serie = numdoc.Serie;
-                this._NotaCreditoVenta.Numero = numdoc.Numero;
+                // Only a new note takes the fetched numbering; a loaded note keeps its own.
+                if (this._NotaCreditoVenta.Modo.Equals(Modo.Crear))
+                {
+                    this._NotaCreditoVenta.Autorizacion = numdoc.Autorizacion;
+                    this._NotaCreditoVenta.Serie = numdoc.Serie;
+                    this._NotaCreditoVenta.Numero = numdoc.Numero;
+                }
                 this.txtSerie.Text = numdoc.Serie;
 
                 // On create the displayed number is the fetched one. On modify it keeps the number
-                // of the loaded note, even though Serie and Numero on the entity were just
-                // overwritten above.
+                // of the loaded note.
                 if (this._NotaCreditoVenta.Modo.Equals(Modo.Crear))
                 {
                     this.txtNumero.Text = numdoc.Numero.ToString();

@@ -223,13 +223,16 @@ namespace Ixmezo.Winforms.CS.Compras.Notas_Crédito
             try
             {
                 Ixmezo.Entidades.NumeracionDocumento _NumeracionDocumento = Ixmezo.Negocio.Sistema.Documentos.Get().ObtenerNumeracionSinActualizar(_NotaCreditoCompra.DocumentoId, puntoEmisionId);
-                _NotaCreditoCompra.Autorizacion = _NumeracionDocumento.Autorizacion;
-                _NotaCreditoCompra.Serie = _NumeracionDocumento.Serie;
-                _NotaCreditoCompra.Numero = _NumeracionDocumento.Numero;
+                if (_NotaCreditoCompra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
+                {
+                    _NotaCreditoCompra.Autorizacion = _NumeracionDocumento.Autorizacion;
+                    _NotaCreditoCompra.Serie = _NumeracionDocumento.Serie;
+                    _NotaCreditoCompra.Numero = _NumeracionDocumento.Numero;
+                }
                 txtSerie.Text = _NumeracionDocumento.Serie;
-                // In Nuevo mode the suggested number replaces the text box; in any other mode the
-                // note's own Numero is shown. Either way, Autorizacion, Serie and Numero on the
-                // entity take the values returned by the numbering.
+                // In Nuevo mode the suggested number replaces the text box and the entity takes
+                // the numbering; in any other mode the note's own Autorizacion, Serie and Numero
+                // stay and its Numero is shown.
                 if (_NotaCreditoCompra.Modo.Equals(Ixmezo.Negocio.Sistema.Modo.Nuevo))
                 {
                     txtNumero.Text = _NumeracionDocumento.Numero.ToString();
