@@ -714,17 +714,20 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// An export invoice, plain or of bananas, opens with the seller the parameters name for
-        /// invoices, whatever the sales note's parameter says.
+        /// An export invoice, plain or of bananas, and a light invoice open with the seller the
+        /// parameters name for invoices, whatever the sales note's parameter says.
         /// </summary>
         [Theory]
         [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaExportacion))]
         [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaExportacionBanano))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite))]
         public void LaPantallaDeExportacionTomaElVendedorPredeterminadoDeLaFactura(Type tipo)
         {
             Ejecutar("UPDATE Parametro SET Predeterminar_Vendedor_Factura = 'S', Codigo_Vendedor_Predeterminado_Factura = 'V501', Predeterminar_Vendedor_Nota_Venta = 'N'");
             try
             {
+                // The parameters as a session that starts now reads them.
+                Ixmezo.Negocio.Sistema.Parametros.Get().Consultar();
                 Ixmezo.Winforms.Formularios.Edicion pantalla = null;
                 Assert.Empty(Responder(() => pantalla = (Ixmezo.Winforms.Formularios.Edicion)Activator.CreateInstance(tipo, 6, Ixmezo.Negocio.Sistema.Modo.Agregar)));
                 using (pantalla)

@@ -158,11 +158,10 @@ namespace Ixmezo.Winforms.Ventas
                     }
                     else if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Factura.ToUpper().Equals("S"))
                     {
-                        _ = Variables.TerceroVendedor_Predeterminado_Factura;
                         txtCodigoVendedor.Text = Variables.Parametros.Codigo_Vendedor_Predeterminado_Factura;
-                        // The default seller is only shown in the text boxes. BuscarVendedor is
-                        // not called on this path.
                         txtNombreVendedor.Text = Variables.Vendedor_Predeterminado_Factura.Nombre;
+                        // The default seller is assigned to the sale by its code.
+                        BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                         ConfigurarCursorDetalle(3);
                         grdDetalle.Focus();
 
@@ -204,9 +203,9 @@ namespace Ixmezo.Winforms.Ventas
                     }
                     else if (Ixmezo.Entorno.Variables.Parametros.Predeterminar_Vendedor_Nota_Venta.ToUpper().Equals("S"))
                     {
-                        _ = Variables.TerceroVendedor_Predeterminado_Nota_Venta;
                         txtCodigoVendedor.Text = Variables.Parametros.Codigo_Vendedor_Predeterminado_Nota_Venta;
                         txtNombreVendedor.Text = Variables.Vendedor_Predeterminado_Nota_Venta.Nombre;
+                        BuscarVendedor(txtCodigoVendedor.Text, 1, true);
                         ConfigurarCursorDetalle(3);
                         grdDetalle.Focus();
                     }
