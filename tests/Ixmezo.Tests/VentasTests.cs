@@ -650,6 +650,47 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the sale screens a weighbridge ticket weighed in but not out, without net weight, chosen
+        /// by "Agregar Peso de Báscula" on a line of a product typed is refused with its message and
+        /// leaves the line's quantity open: the quantity typed next stands on the line.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVenta))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVenta_Remoto))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaMultimedia))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaRestaurante))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVentaExterior))]
+        public void UnTicketDeBasculaSinPesoNetoNoBloqueaLaCantidad(Type tipo)
+        {
+            Ejecutar("REPLACE INTO PesoBascula (PesoBasculaId, TerceroId, ProductoId, Fecha, FechaEmision, FechaEntrada, Serie, Numero, Placa, PesoBruto) VALUES (500, 500, 500, NOW(), NOW(), NOW(), '001001', 500, 'GBA-500', 15000)");
+            // The culture the program sets at its start, given back when the screen closes.
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE", true);
+            System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            var pantalla = Abrir(() => (Ixmezo.Winforms.Formularios.Edicion)Activator.CreateInstance(tipo, 6, Ixmezo.Negocio.Sistema.Modo.Agregar));
+            try
+            {
+                Assert.Empty(Responder(() => Teclear(pantalla, 0, "grcCodigo", "P500")));
+                Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").CurrentCell = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells["grcCodigo"];
+                Assert.Equal(new[] { "Peso incompleto. Peso Neto no existe..." }, Responder(() => Control<System.Windows.Forms.ToolStripMenuItem>(pantalla, "mnuAgregarPesoBascula").PerformClick(),
+                    (Ixmezo.Winforms.Inventario.frmConsultaPesoBascula_MultiplesPesosNetos tickets) =>
+                    {
+                        var lista = Control<System.Windows.Forms.DataGridView>(tickets, "grdDetalle");
+                        lista.CurrentCell = lista.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((Ixmezo.Clases.ComprobantesPesoBascula)r.DataBoundItem).PesoBasculaId == 500).Cells[0];
+                        Control<System.Windows.Forms.Button>(tickets, "btnAceptar").PerformClick();
+                    }));
+                Assert.Empty(Responder(() => Teclear(pantalla, 0, "grcCantidad", "2")));
+                Assert.Equal(2m, Convert.ToDecimal(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").Rows[0].Cells["grcCantidad"].Value));
+            }
+            finally
+            {
+                Responder(pantalla.Dispose);
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>
         /// The remote sale screen (menu "Factura Remota") issues the invoice.
         /// </summary>
         [Fact]

@@ -235,13 +235,9 @@ namespace Ixmezo.Winforms.Ventas
 
                     PesoBascula pesoBascula = _Venta.AgregarPesoBascula(this.grdDetalle.CurrentRow.Index, Convert.ToDateTime(this.txtFechaEmision.Text), bodegaId, listaVentaId, Convert.ToInt32(Formulario.ValReturn));
 
-                    // Quantity is locked as soon as the weight is added, even if the checks below
-                    // reject it, because the quantity now comes from the weighbridge.
-                    this.CantidadBloqueada = true;
-                    this.grcCantidad.ReadOnly = true;
-
                     // A net weight or quintal count of zero or less means the weighing is
-                    // incomplete; the grid is not refreshed and the customer is not looked up.
+                    // incomplete: no line was added, the quantity stays open, the grid is not
+                    // refreshed and the customer is not looked up.
                     if (pesoBascula.PesoNeto <= 0)
                     {
                         MessageBox.Show("Peso incompleto. Peso Neto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -252,6 +248,11 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show("Peso incompleto. Quintales no existen...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+
+                    // Quantity is locked once the weight is added, because the quantity now comes
+                    // from the weighbridge.
+                    this.CantidadBloqueada = true;
+                    this.grcCantidad.ReadOnly = true;
 
                     this._BindingSource.ResetBindings(false);
 

@@ -239,13 +239,8 @@ namespace Ixmezo.Winforms.Ventas
                     // The ticket's weight fills the grid row that is current. The ticket id comes
                     // back from the dialog as ValReturn.
                     Entidades.PesoBascula pPesoBascula = _Venta.AgregarPesoBascula(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), pVentaBodegaId, pListaBodegaId, Convert.ToInt32(frmConsultaPesosBascula.ValReturn));
-                    // Quantity is locked from this point on, even when the weight checks below
-                    // return early.
-                    CantidadBloqueada = true;
-                    grcCantidad.ReadOnly = true;
-
-                    // A ticket with no net weight or no quintales stops here, before the grid is
-                    // refreshed and before the customer is loaded.
+                    // A ticket with no net weight or no quintales stops here, before the quantity
+                    // is locked, the grid is refreshed and the customer is loaded.
                     if (pPesoBascula.PesoNeto <= 0)
                     {
                         MessageBox.Show("Peso incompleto. Peso Neto no existe...", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -256,6 +251,9 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show("Peso incompleto. Quintales no existen...", Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                    // Quantity is locked from this point on.
+                    CantidadBloqueada = true;
+                    grcCantidad.ReadOnly = true;
 
                     // ResetBindings(false) makes the grid show the row values just changed in
                     // _Venta.

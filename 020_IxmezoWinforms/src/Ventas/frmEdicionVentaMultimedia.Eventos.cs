@@ -442,12 +442,6 @@ namespace Ixmezo.Winforms.Ventas
                     // needs both ids. Both must be above zero, so an unselected combo, index -1,
                     // stops here with a message.
                     PesoBascula RegistroPesoBascula = _Venta.AgregarPesoBascula(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), BodegaId, ListaVentaId, Convert.ToInt32(frm.ValReturn));
-                    // Quantity is locked before the weight checks below. An incomplete weight
-                    // still leaves the quantity column read-only for the rest of the session,
-                    // since only the selection handler reads this flag.
-                    CantidadBloqueada = true;
-                    grcCantidad.ReadOnly = true;
-
                     if (RegistroPesoBascula.PesoNeto <= 0)
                     {                        
                         MessageBox.Show("Peso incompleto. Peso Neto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -458,10 +452,14 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show("Peso incompleto. Quintales no existen...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                    // Quantity is locked once a complete weight is added. The quantity column then
+                    // stays read-only for the rest of the session, since only the selection
+                    // handler reads this flag.
+                    CantidadBloqueada = true;
+                    grcCantidad.ReadOnly = true;
 
-                    // The grid is rebound only when net weight and quintals are both positive.
-                    // Either early return above leaves the new weight record undisplayed until the
-                    // next rebind.
+                    // The grid is rebound only when net weight and quintals are both positive;
+                    // an incomplete weight adds no line.
                     _BindingSource.ResetBindings(false);
                     grdDetalle.Select();
                     // The customer comes from the weight record, so picking a weight also replaces

@@ -399,16 +399,9 @@ namespace Ixmezo.Winforms.Ventas
                         Convert.ToInt32(frmConsultaPesoBascula_MultiplesPesosNetos.ValReturn)
                         );
 
-                    // Quantity is locked before the weight checks run, so even when the ticket
-                    // turns out incomplete the row stays read-only. CantidadBloqueada also stops
-                    // grdDetalle_SelectionChanged from unlocking the column when the user moves to
-                    // another row.
-                    CantidadBloqueada = true;
-                    this.grcCantidad.ReadOnly = true;
-
-                    // An incomplete ticket returns before the grid is rebound and before the
-                    // customer is taken from the ticket, so neither happens for a ticket without
-                    // net weight or quintales.
+                    // An incomplete ticket returns before the quantity is locked, the grid is
+                    // rebound and the customer is taken from the ticket, so none happens for a
+                    // ticket without net weight or quintales.
                     if (pesoBascula.PesoNeto <= 0)
                     {
                         MessageBox.Show("Peso incompleto. Peso Neto no existe...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -420,6 +413,12 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show("Peso incompleto. Quintales no existen...", Ixmezo.Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
+
+                    // Quantity is locked once the ticket is added. CantidadBloqueada also stops
+                    // grdDetalle_SelectionChanged from unlocking the column when the user moves to
+                    // another row.
+                    CantidadBloqueada = true;
+                    this.grcCantidad.ReadOnly = true;
 
                     // The line was changed on _Venta, not through the grid, so the binding is
                     // reset to make the new quantity and price visible. False means only values

@@ -283,12 +283,10 @@ namespace Ixmezo.Winforms.Ventas
                     }
 
                     // The ticket is inserted at the current detail row, so grdDetalle must have a
-                    // CurrentRow. Quantity is locked even if the weight checks below then fail.
+                    // CurrentRow. Quantity is locked only once the weight checks below pass.
                     PesoBascula _PesoBascula = _Venta.AgregarPesoBascula(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), BodegaId, PreciosVentasId, Convert.ToInt32(Frm.ValReturn));
-                    CantidadBloqueada = true;
-                    grcCantidad.ReadOnly = true;
-                    // These checks run after AgregarPesoBascula has already been called. On
-                    // failure the line stays in _Venta, but the grid is not refreshed.
+                    // An incomplete ticket leaves the line as it was: AgregarPesoBascula adds
+                    // nothing for it.
                     if (_PesoBascula.PesoNeto <= 0) 
                     {
                         MessageBox.Show("Peso incompleto. Peso Neto no existe...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -299,6 +297,8 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show("Peso incompleto. Quintales no existen...", Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                    CantidadBloqueada = true;
+                    grcCantidad.ReadOnly = true;
                     _BindingSource.ResetBindings(false);
                     grdDetalle.Select();
                     // The client is loaded from the ticket's TerceroId. Mode 0 is used here,

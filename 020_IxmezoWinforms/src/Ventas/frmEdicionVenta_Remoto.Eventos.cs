@@ -88,9 +88,6 @@ namespace Ixmezo.Winforms.Ventas
                     // focused before adding a weight. The remaining arguments come from the form,
                     // and ValReturn is converted to an int id.
                     PesoBascula pesoBascula = _Venta.AgregarPesoBascula(grdDetalle.CurrentRow.Index, Convert.ToDateTime(txtFechaEmision.Text), bodegaId, listaVentaId, Convert.ToInt32(ventana.ValReturn));
-                    //Bloquear Cantidad
-                    CantidadBloqueada = true;
-                    grcCantidad.ReadOnly = true;
 
                     if (pesoBascula.PesoNeto <= 0)
                     {
@@ -103,6 +100,9 @@ namespace Ixmezo.Winforms.Ventas
                         MessageBox.Show("Peso incompleto. Quintales no existen...", Variables.TituloAplicacion, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                    //Bloquear Cantidad
+                    CantidadBloqueada = true;
+                    grcCantidad.ReadOnly = true;
 
                     // The weight changed the detail line behind the binding, so the grid is
                     // refreshed to show the new values.
