@@ -256,27 +256,37 @@ namespace Ixmezo.Tests
         public void LaTransformacionPasaElCostoConsumidoAlProductoElaborado()
         {
             Ingresar(1, 4, 10, 5.00M);
+            Transformar(1, 4, 4, 5, 2);
+
+            Assert.Equal(6M, Stock(1, 4));
+            Assert.Equal(2M, Stock(1, 5));
+            Assert.Equal(10.00M, Costo(1, 5));
+        }
+
+        /// <summary>
+        /// Saves, through the business layer, the transformation in one warehouse of a quantity of
+        /// one product consumed into a quantity of another made.
+        /// </summary>
+        static TransformacionProducto Transformar(int bodegaId, int consumidoId, decimal consumido, int elaboradoId, decimal elaborado)
+        {
             var transformacion = new TransformacionProducto();
             transformacion.AsignarModo(Modo.Agregar);
             transformacion.AsignarTercero(1);
             transformacion.AsignarPuntoEmision(Variables.PuntoEmision.PuntoEmisionId);
             transformacion.AsignarMotiovMovimientoInventario(1);
-            transformacion.AsignarBodegaOrigen(1);
-            transformacion.AsignarBodegaDestino(1);
+            transformacion.AsignarBodegaOrigen(bodegaId);
+            transformacion.AsignarBodegaDestino(bodegaId);
             transformacion.AsignarFechaEmision(Ixmezo.Negocio.Sistema.DateTime.Get().Fecha());
             transformacion.AsignarConcepto("PILADO");
             transformacion.AsignarNotas("");
             transformacion.AsignarContabilizar(false);
-            transformacion.AsignarProductoEgreso(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, Producto(4));
-            transformacion.AsignarCantidadEgreso(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), 1, 4);
-            transformacion.AsignarProductoIngreso(5);
-            transformacion.AsignarCantidadIngreso(2);
+            transformacion.AsignarProductoEgreso(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, Producto(consumidoId));
+            transformacion.AsignarCantidadEgreso(0, Ixmezo.Negocio.Sistema.DateTime.Get().Fecha(), bodegaId, consumido);
+            transformacion.AsignarProductoIngreso(elaboradoId);
+            transformacion.AsignarCantidadIngreso(elaborado);
             transformacion.Procesar();
             TransformacionesProductos.Get().Agregar(transformacion);
-
-            Assert.Equal(6M, Stock(1, 4));
-            Assert.Equal(2M, Stock(1, 5));
-            Assert.Equal(10.00M, Costo(1, 5));
+            return transformacion;
         }
 
         /// <summary>
@@ -826,6 +836,26 @@ namespace Ixmezo.Tests
                     Campo<ToolStripMenuItem>(pantalla, "mnuGuardar").PerformClick();
                 });
             Assert.Equal(new[] { consumido - 2, elaborado + 1 }, new[] { Stock(2, 8), Stock(2, 9) });
+        }
+
+        /// <summary>
+        /// The view of a saved transformation works the made product's unit cost out again as its
+        /// quantity is typed over, the box emptied on the way counting as no quantity.
+        /// </summary>
+        [Fact]
+        public void LaVistaDeLaTransformacionRecalculaElCostoAlCorregirLaCantidad()
+        {
+            Ingresar(2, 8, 4, 3.00M);
+            TransformacionProducto transformacion = Transformar(2, 8, 2, 9, 1);
+            decimal total = 0, costo = 0;
+            using (var vista = new Ixmezo.Winforms.Inventario.frmConsultaTransformacionProducto(transformacion.TransformacionProductoId))
+                Assert.Empty(Operar(vista, () =>
+                {
+                    Corregir(vista, "txtCantidadIngreso", "4");
+                    total = Convert.ToDecimal(Campo<Control>(vista, "txtTotal").Text);
+                    costo = Convert.ToDecimal(Campo<Control>(vista, "txtCostoUnitarioIngreso").Text);
+                }));
+            Assert.Equal(Math.Round(total / 4, 2), Math.Round(costo, 2));
         }
 
         /// <summary>

@@ -697,8 +697,7 @@ namespace Ixmezo.Winforms.Inventario
         }
 
         /// <summary>
-        /// Changing the incoming quantity recalculates the unit cost. Calcular has no handler of
-        /// its own, so non-numeric text throws from here.
+        /// Changing the incoming quantity recalculates the unit cost.
         /// </summary>
         private void txtCantidadIngreso_TextChanged(object sender, EventArgs e)
         {
@@ -915,7 +914,9 @@ namespace Ixmezo.Winforms.Inventario
         /// </summary>
         private void Calcular()
         {
-            decimal cantidad = Convert.ToDecimal(txtCantidadIngreso.Text);
+            // Text that is not a number, such as an emptied box, counts as a quantity of zero.
+            decimal cantidad;
+            decimal.TryParse(txtCantidadIngreso.Text, out cantidad);
 
             if (cantidad > 0.00M)
             {
