@@ -581,6 +581,32 @@ REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) 
         }
 
         /// <summary>
+        /// On a cash disbursement, the supplier's account that "Agregar cuenta" offers, accepted,
+        /// goes on the line where the cursor stands: the first, cleared with F2 after the supplier
+        /// filled it.
+        /// </summary>
+        [Fact]
+        public void ElEgresoAgregaLaCuentaDelProveedorAceptada()
+        {
+            Ejecutar(@"REPLACE INTO Tercero (TerceroId, Codigo, Identificacion, Nombre, Proveedor) VALUES (34, '034', '0917000034001', 'PROVEEDOR DE LA CUENTA', 'S');
+REPLACE INTO TerceroProveedor (TerceroProveedorId, TerceroId, CuentaContableId) VALUES (34, 34, 21);");
+            using (Form egreso = Opcion(14202, Modo.Agregar, true))
+            {
+                egreso.Show();
+                ComprasTests.Clic(Campo<Control>(egreso, "txtIdentificacion"), new System.Drawing.Point(10, 10), "0917000034001");
+                ComprobanteDiario cancelacion = Campo<Ixmezo.Winforms.Contabilidad.grdDetalleComprobanteDiario>(egreso, "grdDetalleCancelacion").ComprobanteDiario;
+                Assert.Empty(Mensajes(() => { InicioTests.Xdotool("key Return"); ComprasTests.Esperar(() => cancelacion.Detalle[0].CuentaContableId == Proveedores); }, DialogResult.None));
+                DataGridView grilla = Campo<DataGridView>(Campo<Control>(egreso, "grdDetalleCancelacion"), "grdDetalle");
+                grilla.CurrentCell = grilla.Rows[0].Cells["grcCodigo"];
+                Assert.Empty(Tecla(grilla, Keys.F2));
+                Assert.Equal(0, cancelacion.Detalle[0].CuentaContableId);
+                Campo<Control>(egreso, "txtConcepto").Text = "PAGO CON LA CUENTA DEL PROVEEDOR";
+                Assert.Single(Mensajes(() => Campo<Button>(egreso, "btnAgregarCancelacion").PerformClick(), DialogResult.Yes, "frmConsultaTipoCancelacion:key Escape"));
+                Assert.Equal(Proveedores, cancelacion.Detalle[0].CuentaContableId);
+            }
+        }
+
+        /// <summary>
         /// Enter on the cell in edit, as the message loop hands it to the cell, which DoEvents does
         /// not.
         /// </summary>

@@ -619,11 +619,12 @@ namespace Ixmezo.Winforms.Contabilidad
                                                       MessageBoxIcon.Question,
                                                       MessageBoxDefaultButton.Button1).ToString();
 
-                    // When the user accepts the supplier's account, the method returns here and
-                    // the account chooser below is skipped. The chooser is opened only when the
-                    // user declines or when no account was found.
+                    // When the user accepts the supplier's account, it goes into the current row
+                    // of the cancellation grid and the account chooser below is skipped. The
+                    // chooser is opened only when the user declines or when no account was found.
                     if (strLectura == "Yes")
                     {
+                        grdDetalleCancelacion.AsignarCuenta(grdDetalleCancelacion.grdDetalle.CurrentRow.Index, lstCuentaContables[0].CuentaContableId);
                         return;
                     }
                 }
@@ -632,6 +633,10 @@ namespace Ixmezo.Winforms.Contabilidad
             using (Negocio.Winforms.frmConsultaCuentasContable frmCuentasContables = new Negocio.Winforms.frmConsultaCuentasContable(0, null, GeneroCuentaContable.Pasivo))
             {
                 frmCuentasContables.ShowDialog();
+                if (frmCuentasContables.OkReturn)
+                {
+                    grdDetalleCancelacion.AsignarCuenta(grdDetalleCancelacion.grdDetalle.CurrentRow.Index, Convert.ToInt32(frmCuentasContables.ValReturn));
+                }
             }
         }
         private void btnAgregarPago_Click(object sender, EventArgs e)
