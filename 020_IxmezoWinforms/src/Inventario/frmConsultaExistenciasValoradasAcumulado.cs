@@ -265,7 +265,7 @@ namespace Ixmezo.Winforms.Inventario
                 // the list is empty, so the viewer gets an empty data set.
                 DataSet dataSet = _ExistenciaValoradas.ToDataSet();
 
-                _frmVisorReporte = new frmVisorReporte(dataSet, @"Reportes\Contabilidad\rptMovimientosCuentaContable.rdlc");
+                _frmVisorReporte = new frmVisorReporte(dataSet, @"Reportes\Inventario\rptExistenciasValoradas.rdlc");
                 _frmVisorReporte.ShowDialog();
                 _frmVisorReporte.Dispose();
                 _frmVisorReporte = null;
