@@ -210,6 +210,20 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Deleting the sections of a report removes each of its sections and none of another
+        /// report's, though one of those has the report's number as its id.
+        /// </summary>
+        [Fact]
+        public void LasSeccionesDeUnReporteSeEliminanSinTocarLasDeOtro()
+        {
+            DatosAsyncTests.Mysql("USE " + Empresa + @"; REPLACE INTO DetalleSeccionReporte (DetalleSeccionReporteId, ReporteId, CampoAgrupamientoId, Total, Orden)
+                VALUES (2, 3, 2502, 'S', 1), (3, 2, 2502, 'S', 1), (4, 2, 2502, 'N', 2);");
+            DetalleSeccionesReporte.Get().EliminarPorReporte(2);
+            Assert.Empty(DetalleSeccionesReporte.Get().ConsultarPorReporte(2));
+            Assert.Single(DetalleSeccionesReporte.Get().ConsultarPorReporte(3));
+        }
+
+        /// <summary>
         /// The rows of a report, once generated, are exported to the workbook the user names, a
         /// row per client under the titles of the columns.
         /// </summary>

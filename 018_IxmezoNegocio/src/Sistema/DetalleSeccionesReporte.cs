@@ -99,14 +99,14 @@ namespace Ixmezo.Negocio.Sistema
         }
 
         /// <summary>
-        /// Passes the report identifier to the data-layer Eliminar, the same method the
-        /// single-detail delete uses.
+        /// Passes the report identifier to the data-layer EliminarPorReporte, which removes every
+        /// section of that report.
         /// </summary>
         public void EliminarPorReporte(int reporteId)
         {
             try
             {
-                Datos.Async.Sistema.DetalleSeccionReporte.Get().Eliminar(reporteId);
+                Datos.Async.Sistema.DetalleSeccionReporte.Get().EliminarPorReporte(reporteId);
             }
             catch (Exception ex)
             {
