@@ -300,6 +300,20 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A third-party group added and then deleted is logged as an addition and a deletion of third
+        /// parties.
+        /// </summary>
+        [Fact]
+        public void UnGrupoDeTercerosSeRegistraComoOperacionDeTerceros()
+        {
+            const string ultima = "SELECT t.Codigo FROM AuditoriaTransaccion a INNER JOIN Transaccion t ON t.TransaccionId = a.TransaccionId ORDER BY a.AuditoriaTransaccionId DESC LIMIT 1";
+            int grupoId = Ixmezo.Negocio.Sistema.GruposTercero.Get().Agregar("7", "GRUPO SIETE", "N", "S", "S");
+            Assert.Equal("sistema_tercero_agregar", Leer(ultima).ToString().ToLower());
+            Ixmezo.Negocio.Sistema.GruposTercero.Get().Eliminar(grupoId);
+            Assert.Equal("sistema_tercero_eliminar", Leer(ultima).ToString().ToLower());
+        }
+
+        /// <summary>
         /// Products ticked in one class and moved are listed under the class chosen next in the tree;
         /// the ticked ones deleted are gone; a product's bar code is drawn from its code.
         /// </summary>

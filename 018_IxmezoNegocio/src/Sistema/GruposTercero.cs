@@ -96,7 +96,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 // Opens a transaction with the operation and permission constants shown here.
-                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.ZONAS_FINCAS_ADICIONAR, Entorno.Constantes.PERMISOS.ZONAS_FINCAS);
+                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.SISTEMA_TERCERO_AGREGAR, Entorno.Constantes.PERMISOS.SISTEMA_TERCEROS_GESTIONAR);
 
                 // Instancia la entidad GrupoTercero para guardar la tupla
                 Ixmezo.Entidades.GrupoTercero GrupoTercero;
@@ -138,7 +138,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 // Uses the modify operation and permission constants.
-                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.ZONAS_FINCAS_MODIFICAR, Entorno.Constantes.PERMISOS.ZONAS_FINCAS);
+                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.SISTEMA_TERCERO_MODIFICAR, Entorno.Constantes.PERMISOS.SISTEMA_TERCEROS_GESTIONAR);
                 //Verifico que el código exista
                 List<Ixmezo.Entidades.GrupoTercero> GrupoTerceros = Get().ConsultarPorCodigo(codigo.PadLeft(3, '0'));
                 List<Ixmezo.Entidades.GrupoTercero> GrupoTerceroModificar;
@@ -183,7 +183,7 @@ namespace Ixmezo.Negocio.Sistema
             try
             {
                 // Opens the delete transaction with the constants shown before removing the group.
-                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.ZONAS_FINCAS_ELIMINAR, Entorno.Constantes.PERMISOS.ZONAS_FINCAS);
+                bool iniciado = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Entorno.Constantes.TRANSACCIONES.SISTEMA_TERCERO_ELIMINAR, Entorno.Constantes.PERMISOS.SISTEMA_TERCEROS_GESTIONAR);
 
                 Ixmezo.Datos.Sistema.GruposTercero.Get().Eliminar(GrupoTerceroId);
                 Ixmezo.Datos.BaseDatos.Get().ConfirmarTransaccion(iniciado);
