@@ -218,7 +218,7 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// A transfer issues from the origin and receives the same units at the same cost in the
-        /// destination, and links both documents.
+        /// destination, and links both documents; set not to be posted, its receipt is not posted.
         /// </summary>
         [Fact]
         public void LaTransferenciaMueveElStockAlCostoDeOrigen()
@@ -246,6 +246,7 @@ namespace Ixmezo.Tests
             Assert.Equal(Costo(1, 3), Costo(2, 3));
             Ixmezo.Entidades.TransferenciaProducto guardada = TransferenciasProductos.Get().Consultar(ids[0])[0];
             Assert.Equal(new[] { ids[1], ids[2] }, new[] { guardada.OtrosEgresosId, guardada.OtrosIngresosId });
+            Assert.Empty(Ixmezo.Datos.Async.Contabilidad.LibroDiarioPorOtrosIngresos.Get().ConsultarPorOtrosIngresos(ids[2]));
         }
 
         /// <summary>
