@@ -717,7 +717,7 @@ namespace Ixmezo.Reportes
                 string fullPath = System.IO.Path.Combine(Entorno.Variables.PathAplicacion, NombreArchivo);
                 string directorioDescarga = System.IO.Path.GetDirectoryName(fullPath);
 
-                string directorioRemoto = path[0] + "/" + path[1];
+                string directorioRemoto = string.Join("/", path, 0, Math.Min(2, path.Length));
                 string archivoRemoto = nombreArchivo;
                 if (!string.IsNullOrEmpty(nombreArchivo))
                 {

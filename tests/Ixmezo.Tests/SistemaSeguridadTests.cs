@@ -404,6 +404,58 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// Updating the report files asks the download host for each file report, one whose file
+        /// stands in a single folder as well: a file the host lacks is logged and the run goes on.
+        /// </summary>
+        [Fact]
+        public void LaActualizacionDeArchivosPideCadaReporteDeArchivo()
+        {
+            try
+            {
+                using (var programacion = new frmMaestroReportesProgramacion())
+                {
+                    programacion.Show();
+                    Elegir(Control<ComboBox>(programacion, "cboModulos"), 4);
+                    Responder(() => Control<Button>(programacion, "btnNueva").PerformClick(), (frmEdicionReportesProgramacion edicion) =>
+                    {
+                        Control<TextBox>(edicion, "txtCodigo").Text = "T11";
+                        Control<TextBox>(edicion, "txtNombre").Text = "Bases de datos en una carpeta";
+                        Control<TextBox>(edicion, "txtNombreArchivo").Text = @"Reportes\rptT11.rdlc";
+                        Control<ComboBox>(edicion, "cboOrigen").Text = "ARCHIVO";
+                        Control<Button>(edicion, "btnGuardar").PerformClick();
+                    });
+                    new Configuracion.Xml("Pandora.xml").SetValue("Conexion", "UrlDescargas", "ftp://127.0.0.1:" + ServidorLocal.PuertoLibre());
+                    long inicio = File.Exists(Ixmezo.Utilitarios.Log.fileName) ? new FileInfo(Ixmezo.Utilitarios.Log.fileName).Length : 0;
+                    // The worker reports its end through the thread's context, a queue this test drains.
+                    var bucle = new Bucle();
+                    System.Threading.SynchronizationContext previo = System.Threading.SynchronizationContext.Current;
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(bucle);
+                    try
+                    {
+                        Button actualizar = Control<Button>(programacion, "btnActualizarArchivos");
+                        Assert.Empty(Responder(() =>
+                        {
+                            actualizar.PerformClick();
+                            for (var espera = Stopwatch.StartNew(); !actualizar.Enabled && espera.ElapsedMilliseconds < 60000; ) bucle.Atender();
+                        }));
+                    }
+                    finally
+                    {
+                        WindowsFormsSynchronizationContext.AutoInstall = true;
+                        System.Threading.SynchronizationContext.SetSynchronizationContext(previo);
+                    }
+                    using (var lector = new FileStream(Ixmezo.Utilitarios.Log.fileName, FileMode.Open, FileAccess.Read))
+                    {
+                        lector.Seek(inicio, SeekOrigin.Begin);
+                        Assert.Contains("Archivo no existe...[Reportes/rptT11.rdlc]", new StreamReader(lector).ReadToEnd());
+                    }
+                }
+            }
+            finally { Sql("DELETE FROM " + Sistema + ".Reporte WHERE Codigo = 'T11'"); }
+        }
+
+        /// <summary>
         /// A transaction and the document it wrote are audited: the audit of transactions lists it
         /// by its kind, and opens the documents it wrote.
         /// </summary>

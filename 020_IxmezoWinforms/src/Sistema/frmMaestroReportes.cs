@@ -72,9 +72,8 @@ namespace Ixmezo.Winforms.Sistema
                             string rutaLocal = Path.Combine(Variables.PathAplicacion,reporte.NombreArchivo);
                             string directorioLocal = Path.GetDirectoryName(rutaLocal);
                             // Only the first two directory levels of NombreArchivo form the FTP
-                            // folder, e.g. "Reportes\Ventas\x.rpt" gives "Reportes/Ventas". With
-                            // fewer than two levels partes[1] throws, and the per-file catch below
-                            // logs it and skips only this report.
+                            // folder, e.g. "Reportes\Ventas\x.rpt" gives "Reportes/Ventas"; a path
+                            // with one level keeps that one.
                             string nombreArchivo = archivo;
 
 
@@ -86,7 +85,7 @@ namespace Ixmezo.Winforms.Sistema
                                 {
                                     // Any failure for one file is caught and logged below, so the
                                     // remaining reports still download.
-                                    string directorioRemoto = partes[0] + "/" + partes[1];
+                                    string directorioRemoto = string.Join("/", partes, 0, Math.Min(2, partes.Length));
                                     Descargar(Entorno.Variables.ServidorFtp,Entorno.Variables.UsuarioFtp,Entorno.Variables.PasswordFtp,directorioRemoto, nombreArchivo, directorioLocal);    
                                 }catch(Exception ex)
                                 {

@@ -58,15 +58,13 @@ namespace Ixmezo.Winforms.Sistema
 
                             // Only the first two segments of the stored relative directory form
                             // the remote folder. For "Reportes\Ventas\Mensual\r.rpt" the remote
-                            // path is "Reportes/Ventas" and deeper levels are dropped. A path with
-                            // fewer than two segments throws here, and the outer catch ends the
-                            // whole run rather than just this report.
-                            string nuevoDirectorioRemoto = directorios[0] +"/"+ directorios[1];
+                            // path is "Reportes/Ventas" and deeper levels are dropped; a path with
+                            // one segment keeps that one.
+                            string nuevoDirectorioRemoto = string.Join("/", directorios, 0, Math.Min(2, directorios.Length));
                             string nuevoNombreArchivo = nombreArchivo;
 
                             // A NombreArchivo that ends in a separator gives an empty file name,
-                            // and that report is skipped. This check runs after the split above,
-                            // so it doesn't protect against a short path.
+                            // and that report is skipped.
                             if( string.IsNullOrEmpty(nombreArchivo) ){
                                 continue;
                             }
