@@ -750,11 +750,10 @@ namespace Ixmezo.Winforms.Sistema
                 this.CalcularFechaDeclaracion();
 
                 // The certificate check runs only when both the company and the establishment have
-                // electronic receipts set to "S". A null value throws, and the remaining steps in
-                // this handler are skipped.
-                if (Entorno.Variables.Empresa.ComprobantesElectronicos.ToUpper().Equals("S"))
+                // electronic receipts set to "S"; a null value counts as not set.
+                if ("S".Equals(Entorno.Variables.Empresa.ComprobantesElectronicos?.ToUpper()))
                 {
-                    if (Entorno.Variables.Establecimiento.ComprobantesElectronicos.ToUpper().Equals("S"))
+                    if ("S".Equals(Entorno.Variables.Establecimiento.ComprobantesElectronicos?.ToUpper()))
                     {
                         this.CalcularFechaCaducidadFirmaElectronica();
                     }
@@ -762,15 +761,6 @@ namespace Ixmezo.Winforms.Sistema
 
                 this.grdDetalle.Tag = true;
                 this.grdDetalle_SelectionChanged(this, null);
-                // Busy is cleared only on this path. If an exception occurs earlier in this
-                // handler, Busy stays true and every later Consultar and Imprimir call is ignored.
-                this.Busy = false;
-                this.btnActualizar.Enabled = true;
-                this.cboEjerciciosContables.Enabled = true;
-                // The issuing-point combo is re-enabled only while the checkbox is checked,
-                // matching chkPuntoEmision_CheckedChanged.
-                this.cboPuntosEmision.Enabled = this.chkPuntoEmision.Checked;
-                this.TabText = this.Text;
 
                 this.grdTercerosProveedores.DataSource = this._TerceroProveedores;
                 this.txtProveedoresMicroempresas.Text = this._TerceroProveedores.Count.ToString();
@@ -780,6 +770,18 @@ namespace Ixmezo.Winforms.Sistema
             catch (Exception ex)
             {
                 Ixmezo.Utilitarios.Log.Escribir("Dashdboard: " + ex.Message);
+            }
+            finally
+            {
+                // Busy is cleared on every path, so a failed step does not leave later Consultar
+                // and Imprimir calls ignored.
+                this.Busy = false;
+                this.btnActualizar.Enabled = true;
+                this.cboEjerciciosContables.Enabled = true;
+                // The issuing-point combo is re-enabled only while the checkbox is checked,
+                // matching chkPuntoEmision_CheckedChanged.
+                this.cboPuntosEmision.Enabled = this.chkPuntoEmision.Checked;
+                this.TabText = this.Text;
             }
         }
 
