@@ -173,6 +173,31 @@ namespace Ixmezo.Tests
             Assert.True(consulta.OkReturn);
             Assert.Equal(terceroId, consulta.ValReturn);
         }
+
+        /// <summary>
+        /// A seller who is no customer, chosen by seller code in the customers' look-up and added as a
+        /// customer when asked, is a customer on file with his customer row; his edit screen, offered
+        /// next, is closed as it opens.
+        /// </summary>
+        [Fact]
+        public void LaConsultaDeClientesAgregaElRolAlVendedorElegido()
+        {
+            int terceroId = Ejecutar("INSERT INTO Tercero (TipoIdentificacionId, TipoPersonaId, ProvinciaId, PaisId, Codigo, Identificacion, Nombre, Direccion, Cliente, Vendedor) " +
+                "VALUES (2, 1, 1, 1, 'V-ROL', '0912345683', 'VENDEDOR SIN CLIENTE', 'CENTRO', 'N', 'S')");
+            Ejecutar("INSERT INTO TerceroVendedor (TerceroId, Codigo) VALUES (" + terceroId + ", 'V-ROL')");
+            var consulta = new Ixmezo.Negocio.Winforms.frmConsultaTercero(6, "V-ROL", TipoTercero.Cliente);
+            using (var edicion = new Timer { Interval = 50 })
+            {
+                edicion.Tick += (o, e) => Application.OpenForms.OfType<Ixmezo.Winforms.Sistema.frmEdicionTercero>().Where(f => f.Visible).ToList().ForEach(f => f.Close());
+                edicion.Start();
+                Responder(() => Pulsar(consulta, "btnAceptar"));
+            }
+
+            Assert.True(consulta.OkReturn);
+            Assert.Equal(terceroId, consulta.ValReturn);
+            Assert.Equal("S", Leer("SELECT Cliente FROM Tercero WHERE TerceroId = " + terceroId));
+            Assert.Equal(1L, Leer("SELECT COUNT(*) FROM TerceroCliente WHERE TerceroId = " + terceroId));
+        }
     
         /// <summary>
         /// The product look-up lists the active products whose name matches, hands back the one chosen,

@@ -236,15 +236,24 @@ namespace Ixmezo.Negocio.Winforms
                             veneste = "Transportista";
                             break;
                     }
-                    // Answering Yes accepts the id. Answering No returns with no value and
-                    // OkReturn false.
+                    // Answering Yes adds the role, then offers the party's edit screen for it, and
+                    // accepts the id; a role that cannot be added leaves OkReturn false. Answering
+                    // No returns with no value and OkReturn false.
                     if (estipo)
                     {
                         var msg = MessageBox.Show(@"El tercero que usted seleccionó es " + estipos + @" pero no es " + veneste +
                                                         @"¿Desea agregarlo automaticamente como " + veneste + " en este momento?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
                         if (msg == "Yes")
                         {
+                            Negocio.Sistema.Terceros.Get().AgregarRol(Tipo, _terceroid);
                             msg = MessageBox.Show(@"Desea modificar alguna información del " + veneste + @" agregado?", Variables.TituloAplicacion, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString();
+                            if (msg == "Yes")
+                            {
+                                using (var edicion = new Ixmezo.Winforms.Sistema.frmEdicionTercero(Negocio.Sistema.Modo.Modificar, _terceroid, Tipo))
+                                {
+                                    edicion.ShowDialog();
+                                }
+                            }
                         }
                         else
                         {
