@@ -542,21 +542,19 @@ namespace Ixmezo.Negocio.Sistema
             {
                 iniciada = Ixmezo.Datos.BaseDatos.Get().IniciarTransaccion(Ixmezo.Entorno.Constantes.TRANSACCIONES.SISTEMA_TERCERO_MODIFICAR, Ixmezo.Entorno.Constantes.PERMISOS.SISTEMA_TERCEROS_GESTIONAR);
                 Ixmezo.Entidades.Tercero tercero = Ixmezo.Datos.Sistema.Terceros.Get().Consultar(terceroId)[0];
+                AsignarRol(tipo, tercero);
                 switch (tipo)
                 {
                     case Ixmezo.Clases.TipoTercero.Cliente:
-                        tercero.Cliente = "S";
                         GuardarRol(Ixmezo.Datos.Sistema.TerceroCliente.Get().ConsultarIdTercero(terceroId), r => r.TerceroClienteId, rolId => { },
                             () => Ixmezo.Datos.Sistema.TerceroCliente.Get().Agregar(new Ixmezo.Entidades.TerceroCliente { TerceroId = terceroId }));
                         break;
                     case Ixmezo.Clases.TipoTercero.Proveedor:
-                        tercero.Proveedor = "S";
                         GuardarRol(Ixmezo.Datos.Sistema.TerceroProveedor.Get().ConsultarIdTercero(terceroId), r => r.TerceroProveedorId, rolId => { },
                             () => Ixmezo.Datos.Sistema.TerceroProveedor.Get().Agregar(new Ixmezo.Entidades.TerceroProveedor { TerceroId = terceroId, AutorizacionComprobanteCompra = "",
                                 SerieComprobanteCompra = "", FechaCaducidadComprobanteCompra = System.DateTime.Today, TipoCupoMaximoCompra = "" }));
                         break;
                     case Ixmezo.Clases.TipoTercero.Vendedor:
-                        tercero.Vendedor = "S";
                         GuardarRol(Ixmezo.Datos.Async.Sistema.TerceroVendedor.Get().ConsultarIdTercero(terceroId), r => r.TerceroVendedorId, rolId => { },
                             () => Ixmezo.Datos.Async.Sistema.TerceroVendedor.Get().Agregar(new Ixmezo.Entidades.TerceroVendedor { TerceroId = terceroId, Codigo = tercero.Codigo }));
                         break;
@@ -566,7 +564,6 @@ namespace Ixmezo.Negocio.Sistema
                             () => Ixmezo.Datos.Sistema.TerceroEmpleado.Get().Agregar(new Ixmezo.Entidades.TerceroEmpleado { TerceroId = terceroId, Codigo = tercero.Codigo }));
                         break;
                     case Ixmezo.Clases.TipoTercero.Transportista:
-                        tercero.Transportista = "S";
                         GuardarRol(Ixmezo.Datos.Async.Sistema.TerceroTransportista.Get().ConsultarIdTercero(terceroId), r => r.TerceroTransportistaId, rolId => { },
                             () => Ixmezo.Datos.Async.Sistema.TerceroTransportista.Get().Agregar(new Ixmezo.Entidades.TerceroTransportista { TerceroId = terceroId, Placa = "" }));
                         break;
