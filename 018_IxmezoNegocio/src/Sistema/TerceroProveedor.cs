@@ -193,10 +193,11 @@ namespace Ixmezo.Negocio.Sistema
                     identificacion = identificacion.Substring(0, 10) + "%";
                     List<Entidades.Tercero> listaTercero = Datos.Async.Sistema.Terceros.Get().ConsultarIdentificacionLike(identificacion);
                     
-                    // A missing third party ends the import with a warning, without confirming the
+                    // A missing third party ends the import with a warning, cancelling the
                     // transaction, so earlier rows of this run are not committed.
                     if (listaTercero.Count <= 0)
                     {
+                        BaseDatos.Get().CancelarTransaccion();
                         Mensaje.EnviarAdvertencia("Tercero no existe " + identificacion);
                         Log.Escribir("Tercero no existe " + identificacion);
                         return;
@@ -207,6 +208,7 @@ namespace Ixmezo.Negocio.Sistema
                     // Same early exit when the third party exists but has no supplier record.
                     if (listaTerceroKardex.Count <=0)
                     {
+                        BaseDatos.Get().CancelarTransaccion();
                         Mensaje.EnviarAdvertencia("Tercero proveedor no existe." + identificacion);
                         Log.Escribir("Tercero proveedor no existe." + identificacion);
                         return;
