@@ -388,5 +388,22 @@ REPLACE INTO CuentaPorPagar (CuentaPorPagarId, DocumentoId, ProcesoId, TerceroId
             Assert.Equal((int)Constantes.ESTADO_DOCUMENTO.INGRESADO, LibroDiario.Get().Consultar(marcado).Single().EstadoDocumentoId);
             Assert.Equal("REVISION", Ixmezo.Negocio.Sistema.AuditoriaDocumentos.Get().ConsultarPorComprobante(36, marcado).Last().Motivo);
         }
+
+        /// <summary>
+        /// Moving a line of a voucher linked to a cash book with no line of that account and amount
+        /// is refused, and the voucher keeps its account: the change made before the refusal is
+        /// rolled back, not left pending.
+        /// </summary>
+        [Fact]
+        public void CambiarLaCuentaSinLineaDeCajaQueCoincidaNoDejaElCambioPendiente()
+        {
+            int libroDiarioId = LibroDiario.Get().Agregar(Comprobante(Caja, 15.00M, Capital, 15.00M));
+            Ejecutar("INSERT INTO LibroCaja (Serie) VALUES ('001001'); INSERT INTO LibroDiario_LibroCaja (LibroCajaId, LibroDiarioId) SELECT LAST_INSERT_ID(), MAX(LibroDiarioId) FROM LibroDiario;");
+            var movimiento = new Ixmezo.Clases.MovimientosPorCuentaContable { Seleccionado = true, LibroDiarioId = libroDiarioId, CuentaContableId = Caja, Debe = 15.00M };
+            movimiento.DetalleLibroDiarioId = DetalleLibroDiario.Get().Consultar(libroDiarioId).Single(d => d.Debe > 0).DetalleLibroDiarioId;
+
+            Assert.Throws<NegocioException>(() => DetalleLibroDiario.Get().MidificarCuentaContable(new List<Ixmezo.Clases.MovimientosPorCuentaContable> { movimiento }, Bancos));
+            Assert.Equal(Caja, DetalleLibroDiario.Get().Consultar(libroDiarioId).Single(d => d.Debe > 0).CuentaContableId);
+        }
     }
 }

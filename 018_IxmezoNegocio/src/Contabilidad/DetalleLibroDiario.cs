@@ -54,8 +54,9 @@ namespace Ixmezo.Negocio.Contabilidad
         /// <summary>
         /// Moves each selected movement to cuentaContableId inside one transaction, together with
         /// the matching cash book line when the diary entry is linked to a cash book. A failure in
-        /// any selected movement is rethrown as NegocioException before ConfirmarTransaccion runs,
-        /// so the commit happens only after every selected movement is processed.
+        /// any selected movement rolls the transaction back and is rethrown as NegocioException
+        /// before ConfirmarTransaccion runs, so the commit happens only after every selected
+        /// movement is processed.
         /// </summary>
         public void MidificarCuentaContable(List<Ixmezo.Clases.MovimientosPorCuentaContable> movimientosCuentaContable, int cuentaContableId)
         {
@@ -124,6 +125,7 @@ namespace Ixmezo.Negocio.Contabilidad
             }
             catch (Exception exception)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(exception.Message);
             }
         }
