@@ -415,6 +415,23 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// On the credit note (menu "Nota de Crédito") a quantity typed while the date box is left
+        /// incomplete is refused with its message: the cell stays for another and the line keeps 3.
+        /// </summary>
+        [Fact]
+        public void LaPantallaDeNotaDeCreditoNoTomaLaCantidadConLaFechaIncompleta()
+        {
+            Ixmezo.Entidades.Venta venta = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(VentaGuardada(2, Gravado, 3)).Single();
+            var pantalla = Abrir(() => new Ixmezo.Winforms.CS.Ventas.frmEdicionNotaCreditoVentaInventario(Ixmezo.Negocio.Sistema.Modo.Agregar),
+                "BuscarVenta", new object[] { venta.Serie, venta.Numero });
+            Control<System.Windows.Forms.Control>(pantalla, "txtFechaEmision").Text = "";
+            Assert.Single(Responder(() => Teclear(pantalla, 0, "grcCantidad", "1")));
+            Assert.True(Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle").IsCurrentCellInEditMode);
+            Assert.Equal(3m, Control<Ixmezo.Negocio.Ventas.NotaCreditoVenta>(pantalla, "_NotaCreditoVenta").Detalle[0].Cantidad);
+            Responder(pantalla.Dispose);
+        }
+
+        /// <summary>
         /// The inventory credit note (menu "Nota de Crédito de Inventario") finds the sale by its
         /// number, takes one of its three units back into stock, and the sale owes that much less;
         /// opened from the menu of the main window, Guardar's key, F12, saves it.

@@ -387,8 +387,7 @@ namespace Ixmezo.Winforms.CS.Ventas
 
         /// <summary>
         /// Asks the note to accept the quantity and returns its answer. A false result makes the
-        /// cell validation keep the user in the cell. When an exception is shown, the method still
-        /// returns true.
+        /// cell validation keep the user in the cell, as does an exception, shown here.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -425,7 +424,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                 MessageBox.Show(Ex.Message, Entorno.Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -745,12 +744,9 @@ namespace Ixmezo.Winforms.CS.Ventas
                     if (!string.IsNullOrEmpty(value.ToString()))
                     {
                         flagvalidado = 3;
-                        // The value is written to the line before AsignarCantidad, so the note
-                        // validates the new quantity. When AsignarCantidad refuses it, flag 0
-                        // keeps the cursor in the cell.
-                        this._NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(value.ToString());
-
-                        if (AsignarCantidad(this._NotaCreditoVenta.Detalle[this.grdDetalle.CurrentRow.Index].Cantidad.Value) == false)
+                        // The typed value goes to the note's check. When AsignarCantidad refuses
+                        // it, flag 0 keeps the cursor in the cell.
+                        if (AsignarCantidad(Convert.ToDecimal(value.ToString())) == false)
                             flagvalidado = 0;
                     }
                 }

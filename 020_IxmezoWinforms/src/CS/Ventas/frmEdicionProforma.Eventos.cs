@@ -244,11 +244,18 @@ namespace Ixmezo.Winforms.CS.Ventas
         /// </summary>
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            _Proforma.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            // The detail is reloaded after the date changes, then totals are recomputed from it;
-            // this order is kept so totals use the reloaded lines.
-            ConsultarDetalle();
-            MostrarTotal();
+            try
+            {
+                _Proforma.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                // The detail is reloaded after the date changes, then totals are recomputed from
+                // it; this order is kept so totals use the reloaded lines.
+                ConsultarDetalle();
+                MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

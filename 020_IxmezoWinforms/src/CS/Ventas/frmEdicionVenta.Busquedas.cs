@@ -124,12 +124,11 @@ namespace Ixmezo.Winforms.CS.Ventas
                     orden = 3;
                     // Convert.ToDecimal throws on text it cannot parse under es-PE. The outer
                     // catch shows the message, and the cell validation is then not cancelled.
-                    this._Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad = Convert.ToDecimal(valor.ToString());
-                    // If AsignarCantidad returns false, orden falls to 0 and the user stays on the
-                    // quantity cell. If it returns true, the grid is rebound and the cell
-                    // reselected, and Editando is set back to true so the orden 3 block below
-                    // still runs.
-                    Boolean mensaje = AsignarCantidad(this._Venta.Detalle[grdDetalle.CurrentRow.Index].Cantidad.Value);
+                    // If AsignarCantidad returns false, the line keeps the quantity it had, orden
+                    // falls to 0 and the user stays on the quantity cell. If it returns true, the
+                    // grid is rebound and the cell reselected, and Editando is set back to true so
+                    // the orden 3 block below still runs.
+                    Boolean mensaje = AsignarCantidad(Convert.ToDecimal(valor.ToString()));
                     if (!mensaje)
                     {
                         orden = 0;

@@ -117,8 +117,7 @@ namespace Ixmezo.Winforms.CS.Ventas
 
         /// <summary>
         /// Sets the quantity of the current row. It returns the result of the business call, or
-        /// false when the warehouse or price list is missing. After an exception it returns true,
-        /// so a caller cannot tell a failure that raised an error from a success.
+        /// false when the warehouse or price list is missing or after an exception.
         /// </summary>
         private bool AsignarCantidad(decimal cantidad)
         {
@@ -169,7 +168,7 @@ namespace Ixmezo.Winforms.CS.Ventas
                 MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>

@@ -354,13 +354,19 @@ namespace Ixmezo.Winforms.CS.Ventas
 
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            // This handler has no try block, so a date that Convert.ToDateTime cannot parse raises
-            // the exception outside this method. The detail is queried again after the date is
-            // set, so anything that depends on the issue date is refreshed before the total is
-            // shown.
-            this._Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            this.ConsultarDetalle();
-            this.MostrarTotal();
+            // A date that Convert.ToDateTime cannot parse is reported in a message box. The detail
+            // is queried again after the date is set, so anything that depends on the issue date
+            // is refreshed before the total is shown.
+            try
+            {
+                this._Venta.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                this.ConsultarDetalle();
+                this.MostrarTotal();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void txtDescuentos_TextChanged(object sender, EventArgs e)
