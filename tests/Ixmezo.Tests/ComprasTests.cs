@@ -1667,6 +1667,25 @@ UPDATE Parametro SET Punto_Emision_Compras_No_Deducibles = 2;");
         }
 
         /// <summary>
+        /// On the presumptive and the non-deductible purchase an issue date left empty is reported
+        /// when the box is left.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Ixmezo.Winforms.Compras.frmEdicionCompraPresuntiva))]
+        [InlineData(typeof(Ixmezo.Winforms.Compras.frmEdicionCompraNoDeducible))]
+        public void LasPantallasDeCompraAvisanLaFechaVacia(Type tipo)
+        {
+            Form pantalla = null;
+            Assert.Empty(SistemaSeguridadTests.Responder(() => { pantalla = (Form)Activator.CreateInstance(tipo, 1, Modo.Agregar); pantalla.Show(); }));
+            using (pantalla)
+            {
+                var fecha = Control<Control>(pantalla, "txtFechaEmision");
+                fecha.Text = "";
+                Assert.Single(SistemaSeguridadTests.Responder(() => typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fecha, new object[] { EventArgs.Empty })));
+            }
+        }
+
+        /// <summary>
         /// The dispatch purchase (menu "Compra de Despachos") takes the carrier's unpaid dispatches
         /// chosen in their list, with their amount: it is stored as an expense of that amount and pays
         /// those dispatches, which are no longer offered as unpaid until the purchase is annulled.

@@ -323,17 +323,24 @@ namespace Ixmezo.Winforms.Compras
 
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            // Validar runs before the date is stored, so a rejected date throws and _Compra keeps
-            // its previous emission date.
-            Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text)); 
+            // Validar runs before the date is stored, so a rejected date, or text that is no
+            // date, is reported in a message box and _Compra keeps its previous emission date.
+            try
+            {
+                Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text)); 
 
-            _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            // Payment terms, totals, authorization and the IVA tourism setting all depend on the
-            // emission date, so they are refreshed after it changes.
-            cboFormasPago_SelectedIndexChanged(this, null);
-            MostrarTotal();
-            GenerarNumeroAutorizacionReferencia();
-            ConfigurarIVATurismo();
+                _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                // Payment terms, totals, authorization and the IVA tourism setting all depend on the
+                // emission date, so they are refreshed after it changes.
+                cboFormasPago_SelectedIndexChanged(this, null);
+                MostrarTotal();
+                GenerarNumeroAutorizacionReferencia();
+                ConfigurarIVATurismo();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnEgreso_Click(object sender, EventArgs e)

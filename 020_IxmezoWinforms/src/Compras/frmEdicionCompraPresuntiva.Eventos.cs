@@ -389,15 +389,22 @@ namespace Ixmezo.Winforms.Compras
 
         private void txtFechaEmision_Validated(object sender, EventArgs e)
         {
-            // Validation runs before the date is assigned. A date that Validar rejects by throwing
-            // never reaches _Compra, and the exception leaves this handler uncaught.
-            Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
-            _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
-            // Runs after the new date is in _Compra, so the payment-form handler and the totals
-            // see it.
-            cboFormasPago_SelectedIndexChanged(this, null);
-            MostrarTotal();
-            GenerarNumeroAutorizacionReferencia();
+            // Validation runs before the date is assigned. A date that Validar rejects, or text
+            // that is no date, never reaches _Compra and is reported in a message box.
+            try
+            {
+                Negocio.Sistema.Validaciones.Fecha.Get().Validar(Convert.ToDateTime(txtFechaEmision.Text));
+                _Compra.AsignarFechaEmision(Convert.ToDateTime(txtFechaEmision.Text));
+                // Runs after the new date is in _Compra, so the payment-form handler and the totals
+                // see it.
+                cboFormasPago_SelectedIndexChanged(this, null);
+                MostrarTotal();
+                GenerarNumeroAutorizacionReferencia();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Variables.TituloAplicacion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnFechaLiquidacion_Click(object sender, EventArgs e)
