@@ -755,6 +755,39 @@ REPLACE INTO CuentaPorCobrar (CuentaPorCobrarId, PuntoEmisionId, DocumentoId, Te
         }
 
         /// <summary>
+        /// A bank debit note of a disbursement and a bank credit note of a receipt on the second
+        /// bank account, with a ledger account other than that bank account's, opened again from
+        /// the payments and accepted keep their ledger account.
+        /// </summary>
+        [Fact]
+        public void LaNotaBancariaModificadaConservaSuCuentaContable()
+        {
+            Ejecutar("REPLACE INTO CuentaCorriente (CuentaCorrienteId, CuentaContableId, BancoId, Codigo, Numero, Nombre, Estado) VALUES (2, 12, 1, '002', '2234567890', 'SEGUNDA CUENTA', 'A');");
+            try
+            {
+                foreach (var caso in new[] {
+                    new { Menu = 14202, Campo = "_Egreso", Modificar = "modificarToolStripMenuItem", Agregar = (Action<ComprobanteCaja>)(c => ((ComprobanteEgreso)c).AgregarDetalleNotaDebito(Caja, 2, System.DateTime.Today, "NB-1", 10.00M, "NOTA")) },
+                    new { Menu = 14201, Campo = "_Ingreso", Modificar = "mnuModficar", Agregar = (Action<ComprobanteCaja>)(c => ((ComprobanteIngreso)c).AgregarDetalleNotaCredito(Caja, 2, System.DateTime.Today, "NB-1", 10.00M, "NOTA")) } })
+                    using (Form pantalla = Opcion(caso.Menu, Modo.Agregar, true))
+                    {
+                        pantalla.Show();
+                        ComprobanteCaja comprobante = Campo<ComprobanteCaja>(pantalla, caso.Campo);
+                        caso.Agregar(comprobante);
+                        Campo<BindingSource>(pantalla, "_BindingSourceDetallePago").ResetBindings(false);
+                        DataGridView pagos = Campo<DataGridView>(pantalla, "grdDetallePago");
+                        pagos.CurrentCell = pagos.Rows[0].Cells[0];
+                        Assert.Empty(SistemaSeguridadTests.Responder(() => Campo<ToolStripMenuItem>(pantalla, caso.Modificar).PerformClick(),
+                            (Form nota) => Campo<Button>(nota, "btnAceptar").PerformClick()));
+                        Assert.Equal(new[] { 2, Caja }, new[] { comprobante.DetallePago.Single().CuentaCorrienteId, comprobante.DetallePago.Single().CuentaContableId });
+                    }
+            }
+            finally
+            {
+                Ejecutar("DELETE FROM CuentaCorriente WHERE CuentaCorrienteId = 2;");
+            }
+        }
+
+        /// <summary>
         /// A stored journal voucher opened for editing, as the list of issued vouchers opens it,
         /// keeps its number and takes the new concept and amounts of its lines.
         /// </summary>
