@@ -49,7 +49,7 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// Returns third parties for the given module id, filtered by the given name.
+        /// Returns the third parties linked to no group, searched by the given criterion and name.
         /// </summary>
         public List<Tercero> ConsultarPorGrupoTerceroNoRelacionados(int _ModuloId, string _Nombre)
         {
@@ -60,7 +60,7 @@ namespace Ixmezo.Datos.Async.Sistema
                     new MySqlParameter("_ModuloId", _ModuloId),
                     new MySqlParameter("_ModuloId", _Nombre)
                 };
-                return _Servicios.Select("spTerceroPorGrupoTerceroConsultarNoRelacionados", _Parametros);
+                return _Servicios.Select("spTerceroPorGrupoTerceroConsultarNoRelacionadosGrupos", _Parametros);
             }
             catch (Exception ex)
             {
