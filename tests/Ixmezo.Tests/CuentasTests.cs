@@ -240,6 +240,41 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// A cash payment removed in one view of the invoice is gone from a second view opened
+        /// before: removing it there fails, and the next payment removed in the first view is
+        /// stored, not left pending.
+        /// </summary>
+        [Fact]
+        public void UnPagoDeCajaYaEliminadoEnOtraVistaNoDejaPendienteElSiguiente()
+        {
+            Ejecutar(@"REPLACE INTO CuentaPorPagar (CuentaPorPagarId, PuntoEmisionId, DocumentoId, TerceroId, EstadoDocumentoId, Serie, Numero, FechaEmision, FechaVencimiento, Concepto, Monto, Saldo, Total)
+                    VALUES (1509, 1, 15, 1500, 1, '001001', 1509, '2024-03-07', '2024-03-07', 'FACTURA PAGADA POR CAJA', 20, 5, 20);
+                REPLACE INTO LibroCaja (LibroCajaId, DocumentoId, EstadoDocumentoId, TerceroId, PuntoEmisionId, Serie, Numero, FechaEmision, Monto) VALUES
+                    (1501, 35, 1, 1500, 1, '001001', 1501, '2024-03-07', 10), (1502, 35, 1, 1500, 1, '001001', 1502, '2024-03-08', 5);
+                REPLACE INTO PagoLibroCajaCuentaPorPagar (PagoLibroCajaCuentaPorPagarId, CuentaPorPagarId, LibroCajaId, Monto) VALUES (1501, 1509, 1501, 10), (1502, 1509, 1502, 5);");
+            Action<Form, int> eliminar = (vista, pagoId) =>
+            {
+                DataGridView pagos = Control<DataGridView>(vista, "grdDetallePagos");
+                pagos.CurrentCell = pagos.Rows[Control<System.Collections.Generic.List<Ixmezo.Clases.PagosCuentaPorPagar>>(vista, "_PagosCuentasPorPagar").FindIndex(p => p.Id == pagoId)].Cells[1];
+                Responder(() => Control<ToolStripMenuItem>(vista, "mnuEliminarPago").PerformClick());
+            };
+            using (var primera = new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(1509))
+            using (var segunda = new Ixmezo.Winforms.CuentasPorPagar.frmConsultaDocumentoCuentaPorPagar(1509))
+            {
+                primera.Show();
+                segunda.Show();
+                eliminar(primera, 1501);
+                eliminar(segunda, 1501);
+                eliminar(primera, 1502);
+            }
+            using (var conexion = new MySqlConnection("Server=localhost;Port=3306;Database=" + Empresa + ";Uid=admin;Pwd=admin;AllowUserVariables=true"))
+            {
+                conexion.Open();
+                Assert.Equal(0L, Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM PagoLibroCajaCuentaPorPagar WHERE CuentaPorPagarId = 1509", conexion).ExecuteScalar()));
+            }
+        }
+
+        /// <summary>
         /// A credit note of the customer pays its invoice: both balances go down by the note; the
         /// invoice's view shows the payment, and removing it there gives each its balance back and
         /// leaves the invoice with no last payment.

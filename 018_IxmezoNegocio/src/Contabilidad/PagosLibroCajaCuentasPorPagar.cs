@@ -92,6 +92,7 @@ namespace Ixmezo.Negocio.Contabilidad
             }
             catch (System.Exception Ex)
             {
+                Ixmezo.Datos.Async.BaseDatos.Get().CancelarTransaccion();
                 throw new NegocioException(Ex.Message);
             }
         }
