@@ -86,7 +86,8 @@ namespace Ixmezo.Tests
 
         /// <summary>
         /// The clock's attendance report is turned into one row a day of the employee of each
-        /// attendance number: the day worked with its times, the day missed as a fault.
+        /// attendance number: the day worked with its times, the day missed as a fault, and so the
+        /// day whose entry is shorter than hh:mm.
         /// </summary>
         [Fact]
         public void ElArchivoDeAsistenciaDaUnaFilaPorDia()
@@ -95,9 +96,10 @@ namespace Ixmezo.Tests
             using (var libro = new XLWorkbook())
             {
                 IXLWorksheet hoja = libro.AddWorksheet("Reporte de Asistencia");
-                hoja.Cell("C3").Value = "2024-01-01 ~ 2024-01-02";
+                hoja.Cell("C3").Value = "2024-01-01 ~ 2024-01-03";
                 hoja.Cell("C5").Value = "7";
                 hoja.Cell(6, 1).Value = "08:00 18:30";
+                hoja.Cell(6, 3).SetValue("8:00");
                 libro.SaveAs(reporte);
             }
             // The screen writes its result to c:\temp\, which Mono reads as the folder c:/temp under
@@ -118,6 +120,7 @@ namespace Ixmezo.Tests
                 IXLWorksheet hoja = libro.Worksheet(1);
                 Assert.Equal("1801|(7)EMPLEADO UNO|OK|08:00|18:30", string.Join("|", hoja.Cell(2, 2).GetString(), hoja.Cell(2, 3).GetString(), hoja.Cell(2, 6).GetString(), hoja.Cell(2, 7).GetString(), hoja.Cell(2, 8).GetString()));
                 Assert.Equal("FALTA", hoja.Cell(3, 6).GetString());
+                Assert.Equal("FALTA", hoja.Cell(4, 6).GetString());
             }
         }
 

@@ -154,7 +154,7 @@ namespace Ixmezo.Winforms.Nomina
                             {
                                 if (cadena.Length >= 4)  // si tiene jornada
                                 {
-                                    horaentrada = cadena.Substring(0, 5);
+                                    horaentrada = cadena.Substring(0, Math.Min(5, cadena.Length));
                                     Log("Entrada: " + horaentrada);
                                     if (horaentrada.Trim().Length < 5)
                                     {
@@ -453,7 +453,7 @@ namespace Ixmezo.Winforms.Nomina
                                         {
                                             if (cadena.Length >= 4)  // si tiene jornada
                                             {
-                                                horaentrada = cadena.Substring(0, 5);
+                                                horaentrada = cadena.Substring(0, Math.Min(5, cadena.Length));
                                                 Log("Entrada: " + horaentrada);
                                                 if (horaentrada.Trim().Length < 5)
                                                 {
