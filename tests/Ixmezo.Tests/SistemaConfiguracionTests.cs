@@ -654,6 +654,42 @@ UPDATE CuentaFlujoEfectivo SET CuentaContableId = 1;");
         }
 
         /// <summary>
+        /// A new company is saved with the person type chosen for it, as a modified one is.
+        /// </summary>
+        [Fact]
+        public void EmpresaNuevaGuardaSuTipoDePersona()
+        {
+            Escalar("INSERT INTO Tercero (TerceroId, Codigo, Identificacion, Nombre) VALUES (9903, 'T9903', '0900000003', 'REPRESENTANTE NUEVA')");
+            Action<Form> tercero = consulta =>
+            {
+                Control<RadioButton>(consulta, "rbtCodigo").Checked = true;
+                Control<Control>(consulta, "txtCadena").Text = "T9903";
+                Pulsar(consulta, "btnBuscar");
+                Pulsar(consulta, "btnAceptar");
+            };
+            using (var empresa = Abrir(() => new frmEdicionEmpresa(Modo.Agregar, 0)))
+            {
+                Atender(() => Pulsar(empresa, "btnBuscarRepresentanteLegal"), tercero);
+                Atender(() => Pulsar(empresa, "btnBuscarContador"), tercero);
+                Control<ComboBox>(empresa, "cboTipoPersona").SelectedValue = 2;
+                Control<ComboBox>(empresa, "cboPais").SelectedIndex = 0;
+                Control<TextBox>(empresa, "txtRazonSocial").Text = "EMPRESA NUEVA S.A.";
+                Control<TextBox>(empresa, "txtIdentificacion").Text = "0990000000099";
+                Control<TextBox>(empresa, "txtCiudad").Text = "GUAYAQUIL";
+                Control<TextBox>(empresa, "txtDireccion").Text = "AV. 1";
+                Control<TextBox>(empresa, "txtTelefonos").Text = "042111111";
+                Control<TextBox>(empresa, "txtNumeroEstablecimientosAbiertos").Text = "1";
+                Control<TextBox>(empresa, "txtNumeroEstablecimientosCerrados").Text = "0";
+                foreach (string fecha in new[] { "txtFechaInicio", "txtFechaInscripcion", "txtFechaConstitucion" })
+                    Control<Control>(empresa, fecha).Text = new System.DateTime(2024, 1, 2).ToShortDateString();
+                Atender(() => Pulsar(empresa, "btnGuardar"));
+            }
+
+            Assert.Equal("Registro guardado satisfactoriamente.", Mensajes.First());
+            Assert.Equal("2", Convert.ToString(Escalar("SELECT TipoPersonaId FROM Empresa WHERE Identificacion = '0990000000099'")));
+        }
+
+        /// <summary>
         /// The export data of an export invoice, found by its series and number, are saved with the
         /// customs declaration built from the district, the sale's year, the regime and the
         /// correlative typed.

@@ -182,7 +182,7 @@ namespace Ixmezo.Datos.Async.Sistema
         }
 
         /// <summary>
-        /// Agregar binds 25 fields. TipoPersonaId, TokenId, the electronic-voucher settings, the
+        /// Agregar binds 26 fields. TokenId, the electronic-voucher settings, the
         /// accounting settings and the capital and result accounts are not sent here. Those columns
         /// are written only through Modificar.
         /// </summary>
@@ -200,6 +200,7 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter _RepresentanteLegalId = new MySqlParameter("_RepresentanteLegalId", empresa.RepresentanteLegalId);                
                 MySqlParameter _TipoAgenteRetencionId = new MySqlParameter("_TipoAgenteRetencionId", empresa.TipoAgenteRetencionId);                
                 MySqlParameter _TipoIdentificacionId = new MySqlParameter("_TipoIdentificacionId", empresa.TipoIdentificacionId);                
+                MySqlParameter _TipoPersonaId = new MySqlParameter("_TipoPersonaId", empresa.TipoPersonaId);                
                 MySqlParameter _ContadorId = new MySqlParameter("_ContadorId", empresa.ContadorId);                
                 // Each parameter name must match the one declared by spEmpresasAgregar. Binding is
                 // by name, so a name mismatch fails even when the order is right.
@@ -233,6 +234,7 @@ namespace Ixmezo.Datos.Async.Sistema
                     _RepresentanteLegalId,
                     _TipoAgenteRetencionId,
                     _TipoIdentificacionId,
+                    _TipoPersonaId,
                     _ContadorId,
                     _Identificacion,
                     _Codigo,
@@ -287,8 +289,8 @@ namespace Ixmezo.Datos.Async.Sistema
                 MySqlParameter _TipoIdentificacionId = new MySqlParameter("_TipoIdentificacionId", empresa.TipoIdentificacionId);                
                 MySqlParameter _TipoPersonaId = new MySqlParameter("_TipoPersonaId", empresa.TipoPersonaId);                
                 MySqlParameter _ContadorId = new MySqlParameter("_ContadorId", empresa.ContadorId);                
-                // TokenId and TipoPersonaId are only sent on update, so a freshly added company
-                // gets whatever the insert procedure sets for them.
+                // TokenId is only sent on update, so a freshly added company
+                // gets whatever the insert procedure sets for it.
                 MySqlParameter _TokenId = new MySqlParameter("_TokenId", empresa.TokenId);                
                 MySqlParameter _Identificacion = new MySqlParameter("_Identificacion", empresa.Identificacion);                
                 MySqlParameter _Codigo = new MySqlParameter("_Codigo", empresa.Codigo);                

@@ -116,7 +116,7 @@ namespace Ixmezo.Negocio.Sistema
             }
         }
 
-        public int Agregar(int paisId, int representanteLegalId, int tipoAgenteRetencionId, int tipoIdentificacionId, int contadorId, string identificacion, string codigo,
+        public int Agregar(int paisId, int representanteLegalId, int tipoAgenteRetencionId, int tipoIdentificacionId, int tipoPersonaId, int contadorId, string identificacion, string codigo,
             string razonSocial, string nombreComercial, string ciudad, string direccion, string telefonos, string email, string estado, string registroEmpresarial,
             string claseContribuyente, System.DateTime fechaInicio, System.DateTime fechaInscripcion, System.DateTime fechaConstitucion, string actividadEconomicaPrincipal,
             string obligacionesTributarias, int numeroEstablecimientosAbiertos, int numeroEstablecimientosCerrados, string jurisdiccion, string notas)
@@ -126,7 +126,7 @@ namespace Ixmezo.Negocio.Sistema
                 return Ixmezo.Datos.Async.Sistema.Empresas.Get().Agregar(new Ixmezo.Entidades.Empresa
                 {
                     PaisId = paisId, RepresentanteLegalId = representanteLegalId, TipoAgenteRetencionId = tipoAgenteRetencionId, TipoIdentificacionId = tipoIdentificacionId,
-                    ContadorId = contadorId, Identificacion = identificacion, Codigo = codigo, RazonSocial = razonSocial, NombreComercial = nombreComercial, Ciudad = ciudad,
+                    TipoPersonaId = tipoPersonaId, ContadorId = contadorId, Identificacion = identificacion, Codigo = codigo, RazonSocial = razonSocial, NombreComercial = nombreComercial, Ciudad = ciudad,
                     Direccion = direccion, Telefonos = telefonos, Email = email, Estado = estado, RegistroEmpresarial = registroEmpresarial, ClaseContribuyente = claseContribuyente,
                     FechaInicio = fechaInicio, FechaInscripcion = fechaInscripcion, FechaConstitucion = fechaConstitucion, ActividadEconomicaPrincipal = actividadEconomicaPrincipal,
                     ObligacionesTributarias = obligacionesTributarias, NumeroEstablecimientosAbiertos = numeroEstablecimientosAbiertos,

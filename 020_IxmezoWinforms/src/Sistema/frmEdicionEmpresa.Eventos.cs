@@ -403,7 +403,7 @@ namespace Ixmezo.Winforms.Sistema
                     // establishment-count boxes here without a prior check. Empty or malformed
                     // text throws, which the outer catch turns into an error message, and nothing
                     // is saved.
-                    Ixmezo.Negocio.Sistema.Empresas.Get().Agregar(PaisId, RepresentanteLegalId, TipoAgenteRetencionId, TipoIdentificacionId, ContadorId, txtIdentificacion.Text, txtCodigo.Text, txtRazonSocial.Text, txtNombreComercial.Text, txtCiudad.Text, txtDireccion.Text, txtTelefonos.Text,
+                    Ixmezo.Negocio.Sistema.Empresas.Get().Agregar(PaisId, RepresentanteLegalId, TipoAgenteRetencionId, TipoIdentificacionId, TipoPersonaId, ContadorId, txtIdentificacion.Text, txtCodigo.Text, txtRazonSocial.Text, txtNombreComercial.Text, txtCiudad.Text, txtDireccion.Text, txtTelefonos.Text,
                         txtEmail.Text, cboEstado.Text, txtRegistroEmpresarial.Text,
                         cboClaseContribuyente.Text, Convert.ToDateTime(txtFechaInicio.Text), Convert.ToDateTime(txtFechaInscripcion.Text), Convert.ToDateTime(txtFechaConstitucion.Text),
                         txtActividadEconómicaPrincipal.Text, txtObligacionesTributarias.Text, Convert.ToInt32(txtNumeroEstablecimientosAbiertos.Text), Convert.ToInt32(txtNumeroEstablecimientosCerrados.Text), txtJurisdiccion.Text, txtNotas.Text);
