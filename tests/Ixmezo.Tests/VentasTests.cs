@@ -653,12 +653,15 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
-        /// On the light sale screen an issue date left empty is reported when the box is left.
+        /// On the light and the full sale screen an issue date left empty is reported when the box
+        /// is left.
         /// </summary>
-        [Fact]
-        public void LaPantallaDeVentaLigeraAvisaLaFechaVacia()
+        [Theory]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite))]
+        [InlineData(typeof(Ixmezo.Winforms.Ventas.frmEdicionVenta))]
+        public void LasPantallasDeVentaAvisanLaFechaVacia(Type tipo)
         {
-            var pantalla = Abrir(() => new Ixmezo.Winforms.Ventas.frmEdicionVenta_Lite(6, Ixmezo.Negocio.Sistema.Modo.Agregar));
+            var pantalla = Abrir(() => (Ixmezo.Winforms.Formularios.Edicion)Activator.CreateInstance(tipo, 6, Ixmezo.Negocio.Sistema.Modo.Agregar));
             var fecha = Control<System.Windows.Forms.Control>(pantalla, "txtFechaEmision");
             fecha.Text = "";
             Assert.Single(Responder(() => typeof(System.Windows.Forms.Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
