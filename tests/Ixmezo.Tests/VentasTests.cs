@@ -1736,6 +1736,43 @@ namespace Ixmezo.Tests
         }
 
         /// <summary>
+        /// With prices that carry their VAT, on the inventory credit note of a sale of 2 of the taxed
+        /// product at 10 and 1 of the service at 5: 10 typed into the taxed line's -% with Enter takes
+        /// 1.74 off its net, and the VAT comes out of the taxed line alone: 2.35, total 23.00.
+        /// </summary>
+        [Fact]
+        public void ConIVAIncluidoElDescuentoDeLaNotaSeAplicaYSoloLoGravadoLlevaIVA()
+        {
+            System.DateTime hoy = Ixmezo.Negocio.Sistema.DateTime.Get().Fecha();
+            Venta venta = NuevaVenta(2);
+            venta.AsignarProducto(0, hoy, 1, 1, Producto(Gravado));
+            venta.AsignarCantidad(0, hoy, 1, 1, 2);
+            venta.AsignarProducto(1, hoy, 1, 1, Producto(Servicio));
+            venta.VendedorId = Vendedor;
+            string numero = Ixmezo.Negocio.Ventas.Ventas.Get().Consultar(Guardar(venta)).Single().Numero.ToString();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-PE");
+            Ejecutar("UPDATE Parametro SET Impuesto_Incluido_Precio_Venta = 'S'");
+            try
+            {
+                var pantalla = InicioTests.Abrir("12019");
+                var grilla = Control<System.Windows.Forms.DataGridView>(pantalla, "grdDetalle");
+                Assert.Empty(SistemaSeguridadTests.Responder(() =>
+                {
+                    ComprasTests.Clic(Control<System.Windows.Forms.Control>(pantalla, "txtNumeroVenta"), new System.Drawing.Point(10, 10), numero);
+                    InicioTests.Pulsar("Return");
+                    ComprasTests.Clic(grilla, grilla.GetCellDisplayRectangle(grilla.Columns["grcPorcentajeDescuento"].Index, 0, false).Location + new System.Drawing.Size(10, 10), "10");
+                    InicioTests.Pulsar("Return");
+                }));
+                Assert.Equal(new[] { 1.74m, 2.35m, 23.00m }, new[] { "txtDescuentos", "txtImpuesto", "txtTotal" }.Select(c => Convert.ToDecimal(Control<System.Windows.Forms.Control>(pantalla, c).Text)));
+            }
+            finally
+            {
+                Ejecutar("UPDATE Parametro SET Impuesto_Incluido_Precio_Venta = 'N'");
+                InicioTests.Cerrar();
+            }
+        }
+
+        /// <summary>
         /// The screen of the menu option given, in the main window reached from Login, or where keys are
         /// given the document they open there.
         /// </summary>

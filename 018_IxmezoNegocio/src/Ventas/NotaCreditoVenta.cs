@@ -1501,10 +1501,14 @@ namespace Ixmezo.Negocio.Ventas
                 {
                 decimal ipv = this.PorcentajeIVA;
                 decimal SI = Math.Round((ipv / 100.0M) + 1.00M, 2, MidpointRounding.AwayFromZero);
-                // DescuentoPrecioVenta is subtracted from the VAT-inclusive sum before net and VAT
-                // are split out of the total.
+                // DescuentoPrecioVenta, the lines' discount at their VAT-inclusive price (the taxed
+                // lines' discount is taken on their net), is subtracted from the VAT-inclusive sum
+                // before net and VAT are split out of its taxed part; the untaxed and exempt amounts
+                // carry no VAT.
+                this.DescuentoPrecioVenta = Math.Round(this.DescuentoGravados * SI, 2, MidpointRounding.AwayFromZero) + this.DescuentoNoGravados + this.DescuentoExcentos;
                 this.Total = this.Gravados + this.NoGravados + this.Excentos - this.DescuentoPrecioVenta;
-                decimal subtotal = Math.Round(this.Total / SI, 2, MidpointRounding.AwayFromZero);
+                decimal sinIVA = this.NoGravados - this.DescuentoNoGravados + this.Excentos - this.DescuentoExcentos;
+                decimal subtotal = Math.Round((this.Total - sinIVA) / SI, 2, MidpointRounding.AwayFromZero) + sinIVA;
                 this.Gravados = Math.Round(this.Gravados / SI, 2, MidpointRounding.AwayFromZero);
                 this.SubtotalGravados = this.Gravados - this.DescuentoGravados;
                 this.SubtotalNoGravados = this.NoGravados - this.DescuentoNoGravados;
