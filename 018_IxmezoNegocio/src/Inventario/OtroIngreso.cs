@@ -319,8 +319,8 @@ namespace Ixmezo.Negocio.Inventario
 
                     foreach (DetalleSeriesProductos d in _Detalle[indice].DetalleSeriesProductos)
                     {
-                        
-                        _Detalle[indice].Cantidad = _Detalle[indice].Cantidad + cantidad;
+                        if (d.Seleccionado)
+                            _Detalle[indice].Cantidad = _Detalle[indice].Cantidad + cantidad;
                     }
 
                     CalcularTotalDetalle(indice);
