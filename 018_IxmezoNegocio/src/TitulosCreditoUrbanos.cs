@@ -86,10 +86,12 @@ namespace Ixmezo.Negocio
                             titulo.B = b;
                             titulo.Nivel = nivel;
                             titulo.PH = pH;
-                            Datos.TitulosCreditoUrbano.Get().Agregar(titulo);
-                            // The counter update is not in a transaction with the insert, so
-                            // concurrent calls can issue the same number.
+                            // The counter is written back before the title is inserted, so a
+                            // failed update issues no title and leaves no number to be reused.
+                            // The two steps are not in one transaction, so concurrent calls can
+                            // still issue the same number.
                             Datos.NumeracionDocumentos.Get().Modificar(fechaEmision.Year, 1, numero);
+                            Datos.TitulosCreditoUrbano.Get().Agregar(titulo);
                         }
                     }
                 }
